@@ -1,0 +1,3 @@
+namespace Lorvolin.Bus.AdminConsole.AcCommon
+{
+}

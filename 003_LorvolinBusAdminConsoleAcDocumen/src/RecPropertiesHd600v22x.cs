@@ -1,0 +1,23 @@
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.PlugIn;
+using Lorvolin.Bus.FormMessage;
+
+namespace Lorvolin.Bus.AdminConsole.AcDocument
+{
+    /// <summary>  
+    /// Hybrid DVRのプロパティデータ(HD600v2.2x用)
+    /// </summary>
+    public class RecPropertiesHd600v22x : RecPropertiesHd600v10x
+    {
+        #region 関数
+
+        /// <summary>
+        /// This constructor adds nothing; all behaviour comes from RecPropertiesHd600v10x.
+        /// </summary>
+        public RecPropertiesHd600v22x()
+        {
+        }
+       
+		#endregion //関数
+    }
+}

@@ -1,0 +1,20 @@
+namespace Lorvolin.Bus.AdminConsole.AcDocument
+{
+	/// <summary>
+	/// NX4(Ver.2.0.x)用録画録音プロパティクラス
+	/// </summary>
+	public class RecPropertiesNx4V20x : RecPropertiesCommonNx001
+	{
+		/// <summary>
+		/// コンストラクタを定義します。
+		/// </summary>
+		public RecPropertiesNx4V20x()
+		{
+			// バージョン初期化。
+			this.RecModel	= (int)RecProperties.RecModel.Model400;	// 400:NX4
+
+			// 初期化。
+			Initialize();
+		}
+	}
+}

@@ -1,0 +1,59 @@
+using System;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcSetting;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+    /// <summary>
+    /// Adds stamp 0xfffb and size 133836 to the Nv25 chain while keeping every older pair.
+    /// </summary>
+    public unsafe class DataFileNv25v12x : DataFileNv25v11x
+    {
+        protected override int CheckVerBin(ushort fileVersion)
+        {
+            var errFileVersionWv520 = (3000 + 28);
+            // For example 0xfffd fails here, falls to the base, and is accepted there by the first
+            // release check.
+            if (0xfffb != fileVersion && 3000 != base.CheckVerBin(fileVersion))
+            {
+                return errFileVersionWv520;
+            }
+            return 3000;
+        }
+
+        protected override int CheckSizeBin(int len)
+        {
+            var errFileSizeWv520 = (3000 + 26);
+            // Sizes accepted at this level: 133836, 103304 and 103268.
+            if (133836 != len && 3000 != base.CheckSizeBin(len))
+            {
+                return errFileSizeWv520;
+            }
+            return 3000;
+        }
+
+        protected override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
+        {
+            // Returns on the first failing step, and each step writes its own log line.
+            var retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
+            if (3000 != retVal)
+            {
+                AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", ((ushort)723 + (ushort)0), this.Endian(*(((ushort*)(pFileBuf + 4))))));
+                return retVal;
+            }
+            retVal = this.CheckSizeBin(dwFileLen);
+            if (3000 != retVal)
+            {
+                AppLog.Write("Size Error!:" + ((ushort)730 + (ushort)0));
+                return retVal;
+            }
+            return 3000;
+        }
+
+        protected override uint GetSoftwareVersion()
+        {
+            // Evaluates to 65531.
+            return (64508 + 1023);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcSetting;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+    /// <summary>
+    /// Adds stamp 0xfffa and size 133916 to the Nv25 chain.
+    /// </summary>
+    public unsafe class DataFileNv25v13x : DataFileNv25v12x
+    {
+        protected override int CheckVerBin(ushort fileVersion)
+        {
+            var errFileVersionWv520 = (3000 + 28);
+            // Stamps count down by one per release, so 0xfffa through 0xfffd are all accepted
+            // here.
+            if (0xfffa != fileVersion && 3000 != base.CheckVerBin(fileVersion))
+            {
+                return errFileVersionWv520;
+            }
+            return 3000;
+        }
+
+        protected override int CheckSizeBin(int len)
+        {
+            var errFileSizeWv520 = (3000 + 26);
+            // Any size from the four accepted lengths passes, whatever stamp the file carries.
+            if (133916 != len && 3000 != base.CheckSizeBin(len))
+            {
+                return errFileSizeWv520;
+            }
+            return 3000;
+        }
+
+        protected override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
+        {
+            // Logs the raw stamp in hex as well as the tag number, so the rejected value shows up
+            // in the log.
+            var retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
+            if (3000 != retVal)
+            {
+                AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", ((ushort)262 + (ushort)0), this.Endian(*(((ushort*)(pFileBuf + 4))))));
+                return retVal;
+            }
+            retVal = this.CheckSizeBin(dwFileLen);
+            if (3000 != retVal)
+            {
+                AppLog.Write("Size Error!:" + ((ushort)269 + (ushort)0));
+                return retVal;
+            }
+            return 3000;
+        }
+
+        protected override uint GetSoftwareVersion()
+        {
+            // Evaluates to 65530.
+            return (64506 + 1024);
+        }
+    }
+}

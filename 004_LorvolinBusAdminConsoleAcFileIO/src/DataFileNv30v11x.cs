@@ -1,0 +1,58 @@
+using System;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcSetting;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+    /// <summary>
+    /// Adds stamp 0xfffd and size 103300 to the Nv30 first release pair.
+    /// </summary>
+    public unsafe class DataFileNv30v11x : DataFileNv30v10x
+    {
+        protected override int CheckSizeBin(int len)
+        {
+            var errFileSizeWv520 = (3000 + 26);
+            // Passes on 103300 or 103256; any other length returns 3026.
+            if (103300 != len && 3000 != base.CheckSizeBin(len))
+            {
+                return errFileSizeWv520;
+            }
+            return 3000;
+        }
+
+        protected override int CheckVerBin(ushort fileVersion)
+        {
+            var errFileVersionWv520 = (3000 + 28);
+            // Passes on 0xfffd or 0xfffe.
+            if (0xfffd != fileVersion && 3000 != base.CheckVerBin(fileVersion))
+            {
+                return errFileVersionWv520;
+            }
+            return 3000;
+        }
+
+        protected override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
+        {
+            // Reads the stamp twice, once to check it and again only when writing the log.
+            var retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
+            if (3000 != retVal)
+            {
+                AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 203, this.Endian(*(((ushort*)(pFileBuf + 4))))));
+                return retVal;
+            }
+            retVal = this.CheckSizeBin(dwFileLen);
+            if (3000 != retVal)
+            {
+                AppLog.Write("Size Error!:" + 210);
+                return retVal;
+            }
+            return 3000;
+        }
+
+        protected override uint GetSoftwareVersion()
+        {
+            // Evaluates to 65533.
+            return (64509 + 1024);
+        }
+    }
+}

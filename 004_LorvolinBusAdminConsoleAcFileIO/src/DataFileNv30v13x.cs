@@ -1,0 +1,58 @@
+using System;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcSetting;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+    /// <summary>
+    /// Adds stamp 0xfffb and size 133912 to the Nv30 chain.
+    /// </summary>
+    public unsafe class DataFileNv30v13x : DataFileNv30v12x
+    {
+        protected override int CheckSizeBin(int len)
+        {
+            var errFileSizeWv520 = (3000 + 26);
+            // Any earlier Nv30 size also passes, through the base call.
+            if (133912 != len && 3000 != base.CheckSizeBin(len))
+            {
+                return errFileSizeWv520;
+            }
+            return 3000;
+        }
+
+        protected override int CheckVerBin(ushort fileVersion)
+        {
+            var errFileVersionWv520 = (3000 + 28);
+            // Accepts 0xfffb through 0xfffe.
+            if (0xfffb != fileVersion && 3000 != base.CheckVerBin(fileVersion))
+            {
+                return errFileVersionWv520;
+            }
+            return 3000;
+        }
+
+        protected override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
+        {
+            // Reads a two-byte value at offset 4, so the buffer must be longer than five bytes.
+            var retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
+            if (3000 != retVal)
+            {
+                AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 273, this.Endian(*(((ushort*)(pFileBuf + 4))))));
+                return retVal;
+            }
+            retVal = this.CheckSizeBin(dwFileLen);
+            if (3000 != retVal)
+            {
+                AppLog.Write("Size Error!:" + 280);
+                return retVal;
+            }
+            return 3000;
+        }
+
+        protected override uint GetSoftwareVersion()
+        {
+            // Evaluates to 65531.
+            return (64507 + 1024);
+        }
+    }
+}

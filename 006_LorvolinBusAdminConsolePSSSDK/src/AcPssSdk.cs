@@ -1,0 +1,196 @@
+namespace Lorvolin.Bus.AdminConsole.PSSSDK
+{
+    /// <summary>
+    /// Connection settings.
+    /// </summary>
+    /// <example>
+    /// Set this value in <see cref="AcCommon.DeviceInfoBasic.ConnectMode"/>.
+    /// </example>
+    public enum ConnectMode
+    {
+        /// <summary>Static</summary>
+        Static = 0,
+        /// <summary>Dynamic</summary>
+        Dhcp,
+        /// <summary>Automatic</summary>
+        Auto,
+        /// <summary>Advanced</summary>
+        Advanced,
+    }
+
+    /// <summary>
+    /// Represents the method that will handle the
+    /// <see cref="PingGetInfoDetector.DeviceDetectionCompleted"/> event of a
+    /// <see cref="PingGetInfoDetector"/>.
+    /// </summary>
+    /// <param name="sender">Event source</param>
+    /// <param name="e"><see cref="DeviceDetectionCompletedEventArgs"/> that contains the event data</param>
+    /// <example>
+    /// How to register the event.
+    /// <code>
+    /// private void Init() {
+    ///    var detector = PingGetInfoDetector.GetInstance();
+    ///    detector.DeviceDetectionCompleted +=
+    ///       (sender, e) => {
+    ///          // ...Write the code for the result to be output.
+    ///       };
+    /// }
+    /// </code>
+    /// </example>
+    public delegate void DeviceDetectionCompletedEventHandler(object sender, DeviceDetectionCompletedEventArgs e);
+
+    /// <summary>
+    /// Represents the method that will handle a device detection progress changed event.
+    /// </summary>
+    /// <param name="sender">Event source</param>
+    /// <param name="e">
+    /// <see cref="DeviceDetectionProgressChangedEventArgs"/>
+    /// that contains the event data
+    /// </param>
+    public delegate void DeviceDetectionProgressChangedEventHandler(object sender, DeviceDetectionProgressChangedEventArgs e);
+
+    /// <summary>
+    /// DNS method description.
+    /// </summary>
+    /// <example>
+    /// Set this value in <see cref="AcCommon.DeviceInfoBasic.DnsMode"/> and
+    /// <see cref="AcCommon.DeviceInfoBasic.DnsModePlane"/>.
+    /// </example>
+    public enum DnsMode
+    {
+        /// <summary>Automatic acquisition</summary>
+        Auto = 0,
+        /// <summary>Do not use</summary>
+        Off,
+        /// <summary>Manual setup</summary>
+        Manual,
+    }
+
+    /// <summary>
+    /// Indicate the normal completed of setting or getting information.
+    /// Process success, waring and failed.
+    /// </summary>
+    /// <example>
+    /// Reference this value in <see cref="AcCommon.DeviceInfoBasic.Result"/>.
+    /// </example>
+    public enum ErrorCode
+    {
+        /// <summary>Succeeded</summary>
+        Success      =  0,
+        /// <summary>Now busy</summary>
+        Busy         =  1,
+        /// <summary>Warning</summary>
+        Warning      =  2,
+        /// <summary>Failed</summary>
+        Failure      =  3,
+    }
+
+    /// <summary>
+    /// Continuous IP address assignment order description.
+    /// </summary>
+    /// <example>
+    /// Set this value in <see cref="AcCommon.DeviceInfoBasic.IpAddressAutoOrder"/>.
+    /// </example>
+    public enum IPAddressAutoOrder
+    {
+        /// <summary>Ascending order</summary>
+        Ascending = 0,
+        /// <summary>Descending order</summary>
+        Descending,
+    }
+
+    /// <summary>
+    /// Indicate the status of IP address change enable/disable.
+    /// </summary>
+    /// <example>
+    /// Reference this value in <see cref="AcCommon.DeviceInfoBasic.IpAddressChangeStatus"/>.
+    /// </example>
+    public enum IPAddressChangeStatus
+    {
+        /// <summary>Disable</summary>
+        Disable = 0,
+        /// <summary>Enable</summary>
+        Enable = 1,
+    }
+
+    /// <summary>
+    /// Represents the method that will handle the
+    /// <see cref="IPAddressSetup.IPAddressSetupCompleted"/> event of a
+    /// <see cref="IPAddressSetup"/>.
+    /// </summary>
+    /// <param name="sender">Event source</param>
+    /// <param name="e">
+    /// <see cref="IPAddressSetupCompletedEventArgs"/>
+    /// that contains the event data
+    /// </param>
+    /// <example>
+    /// How to register the event.
+    /// <code>
+    /// private void Init() {
+    ///    var setup = new IPAddressSetup();
+    ///    setup.IPAddressSetupCompleted +=
+    ///       (sender, e) => {
+    ///          // ...Write the code for the result to be output.
+    ///       };
+    /// }
+    /// </code>
+    /// </example>
+    public delegate void IPAddressSetupCompletedEventHandler(object sender, IPAddressSetupCompletedEventArgs e);
+
+    /// <summary>
+    /// IP address assignment enum definition.
+    /// </summary>
+    /// <example>
+    /// Set this value in <see cref="IPAddressSetup.SetupMode"/>.
+    /// </example>
+    public enum IPAddressSetupKind
+    {
+        /// <summary>Continuous IP address assignment</summary>
+        AssignAuto = 0,
+        /// <summary>General settings</summary>
+        Setup = 1,
+    }
+
+    /// <summary>
+    /// Represents the method that will handle the
+    /// <see cref="IPAddressSetup.IPAddressSetupProgressChanged"/> event of a
+    /// <see cref="IPAddressSetup"/>.
+    /// </summary>
+    /// <param name="sender">Event source</param>
+    /// <param name="e">
+    /// <see cref="IPAddressSetupProgressChangedEventArgs"/>
+    /// that contains the event data
+    /// </param>
+    /// <example>
+    /// How to register the event.
+    /// <code>
+    /// private void Init() {
+    ///    var setup = new IPAddressSetup();
+    ///    setup.IPAddressSetupProgressChanged +=
+    ///       (sender, e) => {
+    ///          // ...Write the code for the result to be output.
+    ///       };
+    /// }
+    /// </code>
+    /// </example>
+    public delegate void IPAddressSetupProgressChangedEventHandler(object sender, IPAddressSetupProgressChangedEventArgs e);
+
+    /// <summary>
+    /// User authentication settings.
+    /// This does not return values in the PSS SDK.
+    /// </summary>
+    /// <example>
+    /// Set this value in <see cref="AcCommon.DeviceInfoBasic.UserAuthState"/>.
+    /// </example>
+    public enum UserAuthState
+    {
+        /// <summary>No authentication</summary>
+        UnSupported     =  0,
+        /// <summary>No user registered</summary>
+        NoUserRegist    =  1,
+        /// <summary>User registered</summary>
+        UserRegist      =  2,
+        /// <summary>Easy IP Setup Software not supported</summary>
+        NoEasyIp        =  3,
+    }
+}

@@ -1,0 +1,23 @@
+using Lorvolin.Bus.AdminConsole.AcProtocol;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+
+namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
+{
+    /// <summary>
+    /// HD309Aを制御するクラス。
+    /// </summary>
+    public class RecCtrlHD309A : RecCtrlHD300
+    {
+        /// <summary>
+        /// レコーダの型名
+        /// </summary>
+        public override int ModelNo
+        {
+            get
+            {
+                return 9;
+            }
+        }
+    }
+}

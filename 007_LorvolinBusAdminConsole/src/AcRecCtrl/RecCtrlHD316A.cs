@@ -1,0 +1,24 @@
+using Lorvolin.Bus.AdminConsole.AcProtocol;
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+
+namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
+{
+    /// <summary>
+    /// HD316Aを制御するクラス。
+    /// </summary>
+    public class RecCtrlHD316A : RecCtrlHD300
+    {
+        /// <summary>
+        /// レコーダの型名
+        /// </summary>
+        public override int ModelNo
+        {
+            get
+            {
+                return 6;
+            }
+        }
+    }
+
+}

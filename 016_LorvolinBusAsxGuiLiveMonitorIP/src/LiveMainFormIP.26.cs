@@ -1,0 +1,752 @@
+using System.Collections.Specialized;    // NameValueCollection 用
+
+using System.Runtime.InteropServices;    //リモート結合
+
+using System.IO;                         // StreamReader 用
+
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+
+using System.Windows.Forms;
+using System.Windows.Controls;
+
+using CustomUpdown;                     // カスタムアップダウンorDataGridView
+using PcaTheme;
+
+using GuiLib;                        // CommandKeyForm
+using Fw;
+using EvClient;
+using AsDbClient;
+
+using Lib_AsAudio;
+using SyncPlayClient;
+
+using Lorvolin.ASM300.Liveip.Ax.FaceMatchingIF;
+
+using RegistDialog = Lorvolin.ASM300.Liveip.Registration.RegistDialog;
+using AsLibVIAPI = Lorvolin.ASM300.Liveip.Gui.Lib.AsLibVIAPI;
+using CameraControl = Lorvolin.ASM300.Liveip.Gui.Live.CameraControl;
+using Regex = System.Text.RegularExpressions.Regex;
+using Match = System.Text.RegularExpressions.Match;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching;
+using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
+
+
+namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
+{
+    #region class LiveMainFormIP
+
+    public partial class LiveMainFormIP : System.Windows.Forms.Form
+    {
+
+
+        #region メッセージ定義
+        // ***********************************************************************************
+        // メインからサーバに対するメッセージ
+        public const int WMP_MAIN_P_CAM_AUTO_PATROL                     = 18;  // 自動巡視
+        public const int WMP_MAIN_P_CAM_AUTO_PATROL2                    = 19;  // 自動巡視2
+        public const int WMP_MAIN_P_CAM_AUTO_PATROL3                    = 20;  // 自動巡視3
+        public const int WMP_MAIN_P_CAM_AUTO_PATROL4                    = 21;  // 自動巡視4
+        public const int WMP_MAIN_P_CAM_AUTO_END                        = 22;  // 自動巡視END
+
+        public const int WMP_MAIN_P_CAM_LUMI_DOWN                       = 23;  // 輝度下げ
+        public const int WMP_MAIN_P_CAM_LUMI_NORMAL                     = 24;  // 輝度通常
+        public const int WMP_MAIN_P_CAM_LUMI_UP                         = 25;  // 輝度上げ
+        public const int WMP_MAIN_P_CAM_LUMI_END                        = 26;  // 輝度ＥＮＤ
+
+        public const int WMP_MAIN_P_CAM_PRESET                          = 27;  // ﾌﾟﾘｾｯﾄ
+        public const int WMP_MAIN_P_CAM_PRESET_SAVE                     = 28;  // ﾌﾟﾘｾｯﾄSAVE
+
+        public const int WMP_MAIN_P_CAM_AUX_OPEN                        = 29;  // 補助灯ＯＮ
+        public const int WMP_MAIN_P_CAM_AUX_CLOSE                       = 30;  // 補助灯ＦＦ
+        public const int WMP_MAIN_P_CAM_PANTILT_UP                      = 31;  //PTZ
+        public const int WMP_MAIN_P_CAM_PANTILT_RUP                     = 32;
+        public const int WMP_MAIN_P_CAM_PANTILT_RDOWN                   = 34;
+        public const int WMP_MAIN_P_CAM_PANTILT_DOWN                    = 35;
+        public const int WMP_MAIN_P_CAM_PANTILT_LDOWN                   = 36;
+        public const int WMP_MAIN_P_CAM_PANTILT_LEFT                    = 37;
+        public const int WMP_MAIN_P_CAM_PANTILT_LUP                     = 38;
+        public const int WMP_MAIN_P_CAM_PANTILT_XY                      = 39;
+        public const int WMP_MAIN_P_CAM_PANTILT_PAD_END                 = 40;  //PTZ
+
+        /// <summary>
+        /// Worth 56. FullAreaNoToChildLayoutNo uses it as the lower bound of the 56..59 range for
+        /// the second child in the 64-split.
+        /// </summary>
+        public const int WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS               = 56;  // 自動追尾かオートフォーカスか
+
+        /// <summary>
+        /// Worth 42. FullAreaNoToChildLayoutNo uses it as the upper bound of the 40..42 range for
+        /// the second child in the 36-split.
+        /// </summary>
+        public const int WMP_PLAY_SEARCH_DATA                           = 42;  // シーンデータ 再生/停止
+
+        /// <summary>
+        /// Worth 43. It bounds the 40..43 range and starts the 43..45 range in
+        /// FullAreaNoToChildLayoutNo.
+        /// </summary>
+        public const int WMP_MAIN_P_JUDGE_IMAEG                         = 43;  // テスト(画像判定)
+
+        /// <summary>
+        /// Worth 44 and 45. FullAreaNoToChildLayoutNo uses these as range bounds for the third
+        /// child in the 36-, 49- and 64-splits.
+        /// </summary>
+        public const int WMP_MAIN_C_GET_CAMERA_TEXT = 44;              // カメラ制御情報取得要求
+        public const int WMP_MAIN_P_SET_CAMERA_TEXT = 45;              // カメラ情報更新要求
+
+        // ========================================================================
+        // 検索
+        // ========================================================================
+        public const int WMP_MAIN_P_SEARCH_PLAY = 46;
+        /// <summary>
+        /// Worth 46 and 47. They end the 44..46 and 44..47 ranges for the third child in the 49-
+        /// and 64-splits.
+        /// </summary>
+        public const int WMP_MAIN_P_EASY_SEARCH_PLAY = 47;
+
+        // マルチ表示
+        public const int WMP_MAIN_P_PLAY_MULTI = 51;
+        // 完全ネットワーク障害対応 start
+        public const int WMP_MAIN_P_STOP_AREA = 52;
+        // 完全ネットワーク障害対応 end
+		public const int WMP_MAIN_P_CONTROLLER_PT_END = 54;
+
+        /// <summary>
+        /// Worth 55. It ends the 52..55 range for the third child in the 64-split.
+        /// </summary>
+        public const int WMP_MAIN_P_DIRECT_FIRST_PLAY = 55;
+
+		// 完全ネットワーク障害対応 start
+        public const int WMP_MONI_C_FULL_NETWORK_ERR_EVENT = 63;
+		// 完全ネットワーク障害対応 end
+
+        #endregion メッセージ定義
+
+
+        #region メンバ変数
+
+        private int _LiveMonitorIPIdx = 0;
+
+		#endregion メンバ変数
+
+        /// <summary>
+        /// FullAreaNoToChildLayoutNo reads the area-number table of the current split through this.
+        /// It must be set before that method runs.
+        /// </summary>
+        ImageAreaUC uiaImageArea;
+
+        /// <summary>
+        /// フルエリア番号に対するエリア番号変換
+        /// </summary>
+        /// <param name="parentAreaNo"></param>
+        /// <returns></returns>
+        private int FullAreaNoToChildLayoutNo(ImageAreaUC.AreaModeType areaMode, int parentAreaNo)
+        {
+            // Stays -1 unless a branch below matches. Each empty case, and each mode not listed
+            // under the current index, falls through to this value.
+            int iRet = -1;
+            // The screen count comes from the mode first and is then adjusted by GetScreenCount.
+            // The table fetched below is for that adjusted count.
+            int iScnNum = AreaModeToScreenCnt(areaMode);
+            iScnNum = GetScreenCount(iScnNum, areaMode);
+            // The equality checks below read up to 16 entries of this table, matching the count
+            // each mode implies. The table must be at least that long for the mode in use, or
+            // indexing throws.
+            int[] aryAreaNo = uiaImageArea.ScreenCompnent.GetAreaNo(iScnNum);
+            
+            switch (_LiveMonitorIPIdx)
+            {
+
+                #region 0 n4 親画面
+
+                // Index 0 takes the top-left part of the parent grid. For the table-driven modes
+                // the number passes through unchanged when it appears in the split's table.
+                case 0:
+                    switch (areaMode)
+                    {
+                        case ImageAreaUC.AreaModeType.OneMode:
+                            // A single-view split only maps parent area 0.
+                            if (parentAreaNo == 0)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.TwoAMode:
+                        case ImageAreaUC.AreaModeType.TwoBMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.FourAMode:
+                        case ImageAreaUC.AreaModeType.FourMode:
+                        case ImageAreaUC.AreaModeType.FourEMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.FourBMode:
+                            // Parent areas 2..3 and 10..11 become 0..1 and 8..9. Both rows shift
+                            // left by 2.
+                            if (parentAreaNo >= 2 && parentAreaNo <= 3)
+                            {
+                                iRet = (parentAreaNo - 2);
+                            }
+                            else if (parentAreaNo >= 10 && parentAreaNo <= 11)
+                            {
+                                iRet = (parentAreaNo - 2);
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.FourCMode:
+                            // Bounds are 16..17 and 24..25, since the constants are worth 24 and
+                            // 25. Subtracting 16 gives 0..1 and 8..9.
+                            if (parentAreaNo >= 16 && parentAreaNo <= 17)
+                            {
+                                iRet = (parentAreaNo - 16);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_UP)
+                            {
+                                iRet = (parentAreaNo - 16);
+                            }
+
+                            break;
+
+                        case ImageAreaUC.AreaModeType.FourDMode:
+                            // Constants give 18..19 and 26..27. Subtracting 18 gives 0..1 and
+                            // 8..9.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL2)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_AUTO_PATROL);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_END && parentAreaNo <= WMP_MAIN_P_CAM_PRESET)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_AUTO_PATROL);
+                            }
+
+                            break;
+
+                        case ImageAreaUC.AreaModeType.FiveAMode:
+                        case ImageAreaUC.AreaModeType.FiveMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3] || parentAreaNo == aryAreaNo[4])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.SixAMode:
+                        case ImageAreaUC.AreaModeType.SixBMode:
+                        case ImageAreaUC.AreaModeType.SixCMode:
+                        case ImageAreaUC.AreaModeType.SixMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3] || parentAreaNo == aryAreaNo[4] || parentAreaNo == aryAreaNo[5])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.NineMode:
+                        case ImageAreaUC.AreaModeType.NineEtcMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3] || parentAreaNo == aryAreaNo[4] || parentAreaNo == aryAreaNo[5] || parentAreaNo == aryAreaNo[6] || parentAreaNo == aryAreaNo[7] || parentAreaNo == aryAreaNo[8])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.SixteenMode:
+							if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3] ||
+                                parentAreaNo == aryAreaNo[4] || parentAreaNo == aryAreaNo[5] || parentAreaNo == aryAreaNo[6] || parentAreaNo == aryAreaNo[7] ||
+                                parentAreaNo == aryAreaNo[8] || parentAreaNo == aryAreaNo[9] || parentAreaNo == aryAreaNo[10] || parentAreaNo == aryAreaNo[11] ||
+                                parentAreaNo == aryAreaNo[12] || parentAreaNo == aryAreaNo[13] || parentAreaNo == aryAreaNo[14] || parentAreaNo == aryAreaNo[15])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.TwentyFiveMode:
+                        case ImageAreaUC.AreaModeType.ThirtySixMode:
+                            // This child keeps a 3-wide block from the first three rows: 0..2,
+                            // 8..10 and 16..18, where the constant is worth 18. Numbers are
+                            // unchanged.
+                            if (parentAreaNo >= 0 && parentAreaNo <= 2)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            else if (parentAreaNo >= 8 && parentAreaNo <= 10)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            else if (parentAreaNo >= 16 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.FortyNineMode:
+                        case ImageAreaUC.AreaModeType.SixtyFourMode:
+                            // This child keeps a 4-wide block from four rows: 0..3, 8..11, 16..19
+                            // and 24..27. The constants are worth 19, 24 and 27. Numbers are
+                            // unchanged.
+                            if (parentAreaNo >= 0 && parentAreaNo <= 3)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            else if (parentAreaNo >= 8 && parentAreaNo <= 11)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            else if (parentAreaNo >= 16 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL2)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_PRESET)
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.ThreeAMode:
+                        case ImageAreaUC.AreaModeType.ThreeBMode:
+                        case ImageAreaUC.AreaModeType.ThreeCMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.SevenMode:
+                        case ImageAreaUC.AreaModeType.SevenAMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3] || parentAreaNo == aryAreaNo[4] || parentAreaNo == aryAreaNo[5] || parentAreaNo == aryAreaNo[6])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.TenMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3] || parentAreaNo == aryAreaNo[4] || parentAreaNo == aryAreaNo[5] || parentAreaNo == aryAreaNo[6] || parentAreaNo == aryAreaNo[7] || parentAreaNo == aryAreaNo[8] || parentAreaNo == aryAreaNo[9])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirteenMode:
+                            if (parentAreaNo == aryAreaNo[0] || parentAreaNo == aryAreaNo[1] || parentAreaNo == aryAreaNo[2] || parentAreaNo == aryAreaNo[3] ||
+                                parentAreaNo == aryAreaNo[4] || parentAreaNo == aryAreaNo[5] || parentAreaNo == aryAreaNo[6] || parentAreaNo == aryAreaNo[7] ||
+                                parentAreaNo == aryAreaNo[8] || parentAreaNo == aryAreaNo[9] || parentAreaNo == aryAreaNo[10] || parentAreaNo == aryAreaNo[11] ||
+                                parentAreaNo == aryAreaNo[12])
+                            {
+                                iRet = parentAreaNo;
+                            }
+                            break;
+
+                    }
+                    break;
+
+                #endregion
+
+                #region 1 n4 親画面 １段目
+                // Index 1 takes the block to the right of index 0's block in the larger splits.
+                // Its rows are shifted left so they start at column 0. The smaller splits give
+                // this child nothing and return -1.
+                case 1:
+                    switch (areaMode)
+                    {
+                        case ImageAreaUC.AreaModeType.OneMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourDMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FiveAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.NineMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.NineEtcMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwelveAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwelveBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirteenAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirteenBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixteenMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwentyFiveMode:
+                            // Areas 3..4, 11..12 and 19..20 minus 3 give 0..1, 8..9 and 16..17.
+                            // For example, parent 12 becomes 9.
+                            if (parentAreaNo >= 3 && parentAreaNo <= 4)
+                            {
+                                iRet = (parentAreaNo - 3);
+                            }
+                            else if (parentAreaNo >= 11 && parentAreaNo <= 12)
+                            {
+                                iRet = (parentAreaNo - 3);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL2 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL3)
+                            {
+                                iRet = (parentAreaNo - 3);
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirtySixMode:
+                            // Areas 3..5, 11..13 and 19..21 minus 3 give 0..2, 8..10 and 16..18.
+                            if (parentAreaNo >= 3 && parentAreaNo <= 5)
+                            {
+                                iRet = (parentAreaNo - 3);
+                            }
+                            else if (parentAreaNo >= 11 && parentAreaNo <= 13)
+                            {
+                                iRet = (parentAreaNo - 3);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL2 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL4)
+                            {
+                                iRet = (parentAreaNo - 3);
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.FortyNineMode:
+                            // Areas 4..6, 12..14, 20..22 and 28..30 minus 4 give 0..2, 8..10,
+                            // 16..18 and 24..26.
+                            if (parentAreaNo >= 4 && parentAreaNo <= 6)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            else if (parentAreaNo >= 12 && parentAreaNo <= 14)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL3 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_END)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET_SAVE && parentAreaNo <= WMP_MAIN_P_CAM_AUX_CLOSE)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.SixtyFourMode:
+                            // Areas 4..7, 12..15, 20..23 and 28..31 minus 4 give 0..3, 8..11,
+                            // 16..19 and 24..27.
+                            if (parentAreaNo >= 4 && parentAreaNo <= 7)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            else if (parentAreaNo >= 12 && parentAreaNo <= 15)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL3 && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_DOWN)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET_SAVE && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_UP)
+                            {
+                                iRet = (parentAreaNo - 4);
+                            }
+                            break;
+                    }
+                    break;
+
+                #endregion
+
+                #region 2 n4 親画面 ２段目
+                // Index 2 takes the block below index 0's block. The subtracted offset moves that
+                // block's first area to 0. Only the 25-, 36-, 49- and 64-splits give it areas.
+                case 2:
+                    switch (areaMode)
+                    {
+                        case ImageAreaUC.AreaModeType.OneMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourDMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FiveAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.NineMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.NineEtcMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwelveAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwelveBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirteenAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirteenBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixteenMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwentyFiveMode:
+                            // 25-split: areas 24..26 and 32..34 minus 24 give 0..2 and 8..10. For
+                            // example, parent 33 becomes 9.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_END)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_RDOWN)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                            }
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirtySixMode:
+                            // 36-split: areas 24..26, 32..34 and 40..42 minus 24 give 0..2, 8..10
+                            // and 16..18.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_END)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_RDOWN)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_PAD_END && parentAreaNo <= WMP_PLAY_SEARCH_DATA)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                            }
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FortyNineMode:
+                            // 49-split: areas 32..35, 40..43 and 48..51 minus 32 give 0..3, 8..11
+                            // and 16..19.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_DOWN)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_PAD_END && parentAreaNo <= WMP_MAIN_P_JUDGE_IMAEG)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                            }
+                            else if (parentAreaNo >= 48 && parentAreaNo <= WMP_MAIN_P_PLAY_MULTI)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                            }
+                            break;
+                        case ImageAreaUC.AreaModeType.SixtyFourMode:
+                            // 64-split adds a fourth row: areas 32..35, 40..43, 48..51 and 56..59
+                            // minus 32 give 0..3, 8..11, 16..19 and 24..27.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_DOWN)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_PAD_END && parentAreaNo <= WMP_MAIN_P_JUDGE_IMAEG)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                            }
+                            else if (parentAreaNo >= 48 && parentAreaNo <= WMP_MAIN_P_PLAY_MULTI)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS && parentAreaNo <= 59)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                            }
+                            break;
+                    }
+                    break;
+
+                #endregion
+
+                #region 3 n4 親画面 ３段目～
+                // Index 3 takes the block diagonally below and to the right. Only the 25-, 36-,
+                // 49- and 64-splits give it areas.
+                case 3:
+                    switch (areaMode)
+                    {
+                        case ImageAreaUC.AreaModeType.OneMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FourDMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FiveAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.EightCMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.NineMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.NineEtcMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwelveAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwelveBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirteenAMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirteenBMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixteenMode:
+
+                            break;
+                        case ImageAreaUC.AreaModeType.TwentyFiveMode:
+                            // 25-split: areas 27..28 and 35..36 minus 27 give 0..1 and 8..9.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET && parentAreaNo <= WMP_MAIN_P_CAM_PRESET_SAVE)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_DOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_LDOWN)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                            }
+
+                            break;
+                        case ImageAreaUC.AreaModeType.ThirtySixMode:
+                            // 36-split: areas 27..29, 35..37 and 43..45 minus 27 give 0..2, 8..10
+                            // and 16..18.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET && parentAreaNo <= WMP_MAIN_P_CAM_AUX_OPEN)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_DOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_LEFT)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_JUDGE_IMAEG && parentAreaNo <= WMP_MAIN_P_SET_CAMERA_TEXT)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                            }
+
+                            break;
+                        case ImageAreaUC.AreaModeType.FortyNineMode:
+                            // 49-split: areas 36..39, 44..46 and 52..54 minus 36 give 0..3, 8..10
+                            // and 16..18.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_LDOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_LUP)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_C_GET_CAMERA_TEXT && parentAreaNo <= WMP_MAIN_P_SEARCH_PLAY)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_STOP_AREA && parentAreaNo <= WMP_MAIN_P_CONTROLLER_PT_END)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                            }
+
+                            break;
+                        case ImageAreaUC.AreaModeType.SixtyFourMode:
+                            // 64-split: areas 36..39, 44..47, 52..55 and 60..63 minus 36 give
+                            // 0..3, 8..11, 16..19 and 24..27. For example, parent 63 becomes 27.
+                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_LDOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_XY)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_C_GET_CAMERA_TEXT && parentAreaNo <= WMP_MAIN_P_EASY_SEARCH_PLAY)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                            }
+                            else if (parentAreaNo >= WMP_MAIN_P_STOP_AREA && parentAreaNo <= WMP_MAIN_P_DIRECT_FIRST_PLAY)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                            }
+                            else if (parentAreaNo >= 60 && parentAreaNo <= WMP_MONI_C_FULL_NETWORK_ERR_EVENT)
+                            {
+                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                            }
+
+                            break;
+                    }
+                    break;
+                #endregion //3 n4 親画面 ３段目～
+            }
+            // 該当しない親画面の場合は -1
+
+            return iRet;
+        }
+
+    }
+	    #endregion class LiveMainFormIP
+}

@@ -1,0 +1,11 @@
+using Lorvolin.Bus.Asx.Logic.MainApAPI.EventList;
+using Lorvolin.Bus.Asx.Logic.MainApAPI.EventListControl;
+using Lorvolin.Bus.Asx.Logic.MainApAPI.EventListControl.SenseReport;
+
+namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
+{
+    /// <summary>
+    /// イベントリストデータ出力通知の定義です。
+    /// </summary>
+    internal delegate void AlarmImageFormOutputNotification();
+}

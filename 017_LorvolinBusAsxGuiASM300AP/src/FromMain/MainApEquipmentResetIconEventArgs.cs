@@ -1,0 +1,13 @@
+using Lorvolin.Bus.Asx.Logic.MainApAPI.Equipment;
+using Lorvolin.Bus.Asx.Logic.MainApAPI.EquipmentAux;
+using Lorvolin.Bus.Asx.Logic.MainApAPI.EquipmentStatus;
+using Lorvolin.Bus.Asx.Logic.MainApAPI.Alarm;
+
+
+namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
+{
+    /// <summary>
+    /// 機器アイコンリセット通知イベントハンドラの定義です。
+    /// </summary>
+    public delegate void MainApEquipmentResetIconHandler(object sender, MainApEquipmentEventArgs e);
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using Lorvolin.Bus.Asx.FW.Common.Model;
+
+namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
+{
+    /// <summary>
+    /// ControllerSettingPart.xaml の相互作用ロジック
+    /// </summary>
+    public partial class ControllerSettingPart : Grid
+    {
+        public ControllerSettingPart()
+        {
+            InitializeComponent();
+            // 機種が290Hx以外の場合
+            if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup != Lineup.ASM290H)
+            {
+                // Only the 290H lineup keeps this tab; on every other lineup the tab control ends
+                // up with no items.
+                Tab.Items.Remove( ControllerInnerBasicSettingTabItem );
+            }
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using Lorvolin.Bus.Asx.FW.APLogLib;
+using System.Collections.Generic;
+using System.Windows.Controls;
+
+namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems
+{
+	/// <summary>
+	/// Base tab that forwards window and drag events to delegates set by subclasses; any delegate
+	/// left unset makes its Exec call only log.
+	/// </summary>
+	public class AsmTabItem : TabItem
+	{
+		protected delegate void DelegateDragStarted(bool isSelected);
+		protected delegate void DelegateDragCompleted(bool isSelected);
+		protected delegate void DelegateParentMoving();
+		protected delegate void DelegateParentSizing();
+		protected delegate void DelegateParentScaling(double scale);
+		protected delegate void DelegateParentClosing();
+		protected delegate void DelegateTabClosing();
+		protected delegate void DelegateSettingsChanged(SettingsType type);
+
+		protected DelegateDragStarted TabDragStarted;
+		protected DelegateDragCompleted TabDragCompleted;
+		protected DelegateParentMoving ParentMoving;
+		protected DelegateParentSizing ParentSizing;
+		protected DelegateParentScaling ParentScaling;
+		protected DelegateParentClosing ParentClosing;
+		protected DelegateTabClosing TabClosing;
+		protected DelegateSettingsChanged SettingsChanged;
+
+		/// <summary>
+		/// These are the settings kinds this tab reacts to; the list is passed in by the subclass.
+		/// </summary>
+		public List<SettingsType> SettingsTypeList { get; private set; }
+		/// <summary>
+		/// This is set by the subclass; LiveTabItem passes true.
+		/// </summary>
+		public bool IsWindowable { get; private set; }
+		
+		public AsmTabItem(List<SettingsType> settingsTypeList, bool isWindowable)
+		{
+			this.SettingsTypeList = settingsTypeList;
+			this.IsWindowable = isWindowable;
+		}
+
+		/// <summary>
+		/// Each Exec method logs the concrete type, then calls the delegate if one was set.
+		/// </summary>
+		public void ExecDragStarted()
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+
+			if (TabDragStarted != null)
+			{
+				// Passes the current selection state so the content can tell whether the dragged
+				// tab is the visible one.
+				TabDragStarted(IsSelected);
+			}
+		}
+
+		public void ExecDragCompleted()
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+			if (TabDragCompleted != null)
+			{
+				TabDragCompleted(IsSelected);
+			}
+		}
+
+		public void ExecParentMoving()
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+			if (ParentMoving != null)
+			{
+				ParentMoving();
+			}
+		}
+
+		public void ExecParentSizing()
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+			if (ParentSizing != null)
+			{
+				ParentSizing();
+			}
+		}
+
+		/// <summary>
+		/// The scale value is forwarded unchanged; no range is checked here.
+		/// </summary>
+		public void ExecParentScaling(double scale)
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+			if (ParentScaling != null)
+			{
+				ParentScaling(scale);
+			}
+		}
+
+		public void ExecParentClosing()
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+			if (ParentClosing != null)
+			{
+				ParentClosing();
+			}
+		}
+
+		public void ExecTabClosing()
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+			if (TabClosing != null)
+			{
+				TabClosing();
+			}
+		}
+
+		/// <summary>
+		/// The type is forwarded even if it is not in SettingsTypeList; filtering is up to the
+		/// receiver.
+		/// </summary>
+		public void ExecSettingsChaged(SettingsType type)
+		{
+			APLog.PrintEx("ASM300", APLog.LogLevel.DEBUG, this.GetType().ToString());
+			if (SettingsChanged != null)
+			{
+				SettingsChanged(type);
+			}
+		}
+	}
+}

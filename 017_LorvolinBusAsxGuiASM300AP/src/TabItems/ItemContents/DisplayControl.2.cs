@@ -1,0 +1,723 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Input;
+using System.ComponentModel;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using Lorvolin.Bus.Asx.Gui.ASM300AP.Const;
+using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
+using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
+using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
+using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
+using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.LiveIPMenuUC;
+using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.Common.COMMON_DEFINISION;
+using Lorvolin.Bus.Asx.FW.Common.COMMON_RESOURCE;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
+
+namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
+{
+    /// <summary>
+    /// 表示制御の処理を行うクラス。
+    /// </summary>
+    public partial class DisplayControl : WcfCall
+    {
+        #region ツールバー操作イベント
+        /// <summary>
+        /// ツールバー　クロッピング5イベントを行う画面です。
+        /// </summary>
+        /// <param name="sender">イベント発生元</param>
+        private void ToolbarCropping05_Button_Click(object sender, RoutedEventArgs e)
+        {
+            // The click is ignored when the view is already one division with five-way cropping,
+            // so the same layout is not rebuilt.
+            if(_owner._commonData._areaMode.Equals(AreaModeType.OneDiv)
+                && _owner._commonData._croppingMode.Equals(CroppingComponent.CroppingType.Five))
+            {
+                return;
+            }
+            // The wait cursor is reset with no try/finally, so an exception in the handler leaves
+            // it showing.
+            _owner.Cursor = Cursors.Wait;
+            // _DisplayMode must be set before tbrCroppingArea_Click, because that handler is
+            // expected to read it to choose the layout.
+            this._DisplayMode = STROKES_SWITCH_FIVE_CROPPING_TAGNO;
+            _owner.commonControl.tbrCroppingArea_Click(null, null);
+            _owner.Cursor = Cursors.Arrow;
+        }
+
+        /// <summary>
+        /// ツールバー　クロッピング1イベントを行う画面です。
+        /// </summary>
+        /// <param name="sender">イベント発生元</param>
+        private void ToolbarCropping01_Button_Click(object sender, RoutedEventArgs e)
+        {
+            // Same guard as the five-way button, for one division with single cropping.
+            if(_owner._commonData._areaMode.Equals(AreaModeType.OneDiv)
+                && _owner._commonData._croppingMode.Equals(CroppingComponent.CroppingType.One))
+            {
+                return;
+            }
+            _owner.Cursor = Cursors.Wait;
+            this._DisplayMode = STROKES_SWITCH_ONE_CROPPING_TAGNO;
+            _owner.commonControl.tbrCroppingArea_Click(null, null);
+            _owner.Cursor = Cursors.Arrow;
+        }
+        #endregion
+
+        #region public 関数
+        #region フォーマット間ＩＦ関数
+        /// <summary>
+        /// 表示状態を反映する。
+        /// システムメニューで設定した情報を反映する。
+        /// </summary>
+        private void SetSystemMenu()
+        {
+            APLog.Print("DisplayControl", APLog.LogLevel.Debug, "SetSystemMenu()");
+            // Settings are only re-applied for the 300 lineup; for any other lineup this method
+            // only writes the log line.
+            if ((int)ConstantManager.Lineup == 300)
+            {
+                //ライブメニュー非表示指定を取得する。
+                bool blLiveMenuVisible = Assistants.RegistryAssistant.Instance.OpeData.LiveFormMenuPanelVisible;
+                var masterWindow = (MasterWindow)System.Windows.Application.Current.MainWindow;
+                //タブバー
+                if (_owner.TabId == 0)
+                {
+                    //メインフォームを表示する
+                    MainFormPanelVisible(Assistants.RegistryAssistant.Instance.OpeData.MainFormPanelVisible);
+
+                    //メインフォーム操作パネルを表示する
+                    MainFormOperationPanelVisible(Assistants.RegistryAssistant.Instance.OpeData.MainFormOperationPanelVisible);
+                }
+                else if (_owner.TabId == 1)
+                {
+                    //ライブメニュー１を表示する
+                    masterWindow.LiveMenuControl.SetMenuPanelState1();
+                    masterWindow.LiveMenuControl.menuHideIndication(RegistryAssistant.Instance.Live1Data, 
+                        masterWindow.Live1TabItem, blLiveMenuVisible);
+                }
+                else if (_owner.TabId == 2)
+                {
+                    //ライブメニュー２を表示する
+                    masterWindow.LiveMenuControl.SetMenuPanelState2();
+                    masterWindow.LiveMenuControl.menuHideIndication(RegistryAssistant.Instance.Live2Data, 
+                        masterWindow.Live2TabItem, blLiveMenuVisible);
+                }
+                else if (_owner.TabId == 3)
+                {
+                    //ライブメニュー３を表示する
+                    masterWindow.LiveMenuControl.SetMenuPanelState3();
+                    masterWindow.LiveMenuControl.menuHideIndication(RegistryAssistant.Instance.Live3Data, 
+                        masterWindow.Live3TabItem, blLiveMenuVisible);
+                }
+                else if (_owner.TabId == 4)
+                {
+                    //ライブメニュー４を表示する
+                    masterWindow.LiveMenuControl.SetMenuPanelState4();
+                    masterWindow.LiveMenuControl.menuHideIndication(RegistryAssistant.Instance.Live4Data, 
+                        masterWindow.Live4TabItem, blLiveMenuVisible);
+                }
+
+                //動画カメラ情報を表示する
+                CameraSelectDisplayMode(Assistants.RegistryAssistant.Instance.OpeData.InformationBar);
+
+                //切り出し時の音声アイコンの常時表示を行う
+                ExtractionAudioIconMode(Assistants.RegistryAssistant.Instance.OpeData.ExtractionAudioIconMode);
+
+                //切り出し範囲表示を行う
+                CroppingRectDisplayMode(Assistants.RegistryAssistant.Instance.OpeData.CroppingRectDisplayMode);
+
+                //顔枠表示を行う
+                OpeFaceFrameDisplay(Assistants.RegistryAssistant.Instance.OpeData.OpeFaceFrameDisplay == 0 ? false : true);
+
+                //フレーム表示タイプ チェック状態変更
+                if (Assistants.RegistryAssistant.Instance.OpeData.OpeFrameDisplay == 1)
+                {
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayFrameBeforeAfter.IsChecked = true;
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayFrameAfter.IsChecked = false;
+                }
+                else if (Assistants.RegistryAssistant.Instance.OpeData.OpeFrameDisplay == 2)
+                {
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayFrameBeforeAfter.IsChecked = false;
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayFrameAfter.IsChecked = true;
+                }
+                else
+                {
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayFrameBeforeAfter.IsChecked = false;
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayFrameAfter.IsChecked = false;
+                }
+
+                //動体軌跡表示を行う
+                if (Assistants.RegistryAssistant.Instance.OpeData.OpeTraceDisplay == 1)
+                {
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayTrajectory.IsChecked = true;
+                }
+                else
+                {
+                    ((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayTrajectory.IsChecked = false;
+                }
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// メインフォームパネルの表示状態を変更する。
+        /// </summary>
+        public void MainFormPanelVisible(Boolean isOpen)
+        {
+            APLog.Print("DisplayControl", APLog.LogLevel.Debug, "MainFormPanelVisible()");
+            //設定状態をレジストリに保存する。
+            Assistants.RegistryAssistant.Instance.OpeData.MainFormPanelVisible = isOpen;
+            // The value is written to the registry before the panel menu is rebuilt, so the
+            // rebuild can read the new state.
+            _owner.userLevelResourceControl.ControlPanelDisplayMenu();
+            _owner.SendFlgDownloadNtyEvent(isOpen);
+        }
+
+        /// <summary>
+        /// メインフォーム操作パネルの表示メソッド
+        /// </summary>
+        /// <param name="isOpen">表示か非表示か</param>
+        public void MainFormOperationPanelVisible(Boolean isOpen)
+        {
+            // パネル表示状態変更
+            APLog.Print("DisplayControl", APLog.LogLevel.Debug, "MainFormOperationPanelVisible()");
+
+            //設定状態をレジストリに保存する。
+            Assistants.RegistryAssistant.Instance.OpeData.MainFormOperationPanelVisible = isOpen;
+            _owner.userLevelResourceControl.ControlPanelDisplayOperation();
+        }
+        
+        /// <summary>
+        /// 動画カメラ情報表示のモードを設定します
+        /// </summary>
+        /// <param name="sw">表示モード（表示:true 非表示:false）</param>
+        public void CameraSelectDisplayMode(Boolean sw)
+        {
+            APLog.Print("DisplayControl", APLog.LogLevel.Debug, 
+                "CameraSelectDisplayMode()");
+
+            //設定状態をレジストリに保存する。
+            Assistants.RegistryAssistant.Instance.OpeData.InformationBar = sw;
+            // The setting is kept in three places, the registry, _G and the WCF notice, and all
+            // must agree.
+            _G._cameraTimeDateIsChecked = sw;
+            WcfCtlCall(new Action<bool>(LiveIP_Assist.WcfCtl.CamDateChangeNty), sw);
+        }
+
+        /// <summary>
+        /// 切り出し時の音声アイコンの常時表示を行うメソッドです。
+        /// </summary>
+        /// <param name="sw">常時か否か</param>
+        public void ExtractionAudioIconMode(Boolean sw)
+        {
+            APLog.Print("DisplayControl", APLog.LogLevel.Debug,
+                "ExtractionAudioIconMode()");
+            // One chained assignment stores the value in both _G and the registry.
+            _G._exAudioIconAlwaysDispleayMode = Assistants.RegistryAssistant.Instance.OpeData.ExtractionAudioIconMode = sw;
+
+            if (sw)
+            {
+                WcfCtlCall(new Action<SvExtractionAudioNtyData.AudioType, string>(LiveIP_Assist.WcfCtl.ExtractionAudioNty),
+                    SvExtractionAudioNtyData.AudioType.AlwaysDisplay, "1");
+            }
+            else
+            {
+                // Turning the setting off always sends code 3. When the mic setting grid is
+                // hidden, code 0 is also sent after it.
+                WcfCtlCall(new Action<SvExtractionAudioNtyData.AudioType, string>(LiveIP_Assist.WcfCtl.ExtractionAudioNty),
+                    SvExtractionAudioNtyData.AudioType.TemporaryOff, "3");
+                if (_owner.MicSettingGrid.IsVisible == false)
+                {
+                    WcfCtlCall(new Action<SvExtractionAudioNtyData.AudioType, string>(LiveIP_Assist.WcfCtl.ExtractionAudioNty),
+                        SvExtractionAudioNtyData.AudioType.TemporaryOff, "0");
+                }
+            }
+        }
+
+        /// <summary>
+        /// 切り出し範囲表示を行うメソッドです。
+        /// </summary>
+        /// <param name="sw">行うか否か</param>
+        public void CroppingRectDisplayMode(Boolean sw)
+        {
+            APLog.Print("DisplayControl", APLog.LogLevel.Debug,
+                "CroppingRectDisplayMode()");
+            Assistants.RegistryAssistant.Instance.OpeData.CroppingRectDisplayMode = sw;
+            if (sw)
+            {
+                WcfCtlCall(new Action<SvCroppingNtyData.CroppingAreaType, string>(LiveIP_Assist.WcfCtl.CroppingNty),
+                    SvCroppingNtyData.CroppingAreaType.Display, "1");
+            }
+            else
+            {
+                WcfCtlCall(new Action<SvCroppingNtyData.CroppingAreaType, string>(LiveIP_Assist.WcfCtl.CroppingNty),
+                    SvCroppingNtyData.CroppingAreaType.Display, "0");
+            }
+        }
+
+        /// <summary>
+        /// 顔枠表示を行うメソッドです。
+        /// </summary>
+        /// <param name="sw">実施有無</param>
+        public void OpeFaceFrameDisplay(Boolean sw)
+        {
+            // 顔枠表示状態変更
+            APLog.Print("DisplayControl", APLog.LogLevel.Debug,
+                "OpeFaceFrameDisplay()");
+
+            Assistants.RegistryAssistant.Instance.OpeData.OpeFaceFrameDisplay = sw ? 1 : 0;
+            // FaceFrameValid stores the flag as 1 or 0 to match what the registry stores.
+            FaceFrameValid = sw ? 1 : 0;
+            WcfCtlCall(new Action<int>(LiveIP_Assist.WcfCtl.FaceflameCheckNty), FaceFrameValid);
+        }
+
+        /// <summary>
+        /// フレーム表示（変化前後）のチェック状態変更メソッドです。
+        /// </summary>
+        /// <param name="sw">フレーム表示状態</param>
+        public void DisplayFrameBeforeAfter_CheckChanged(Boolean sw)
+        {
+            try
+            {
+                // While _G._firstAvmdFrame is set, check changes are ignored, so setting IsChecked
+                // during the initial restore does not write back or notify.
+                if (!_G._firstAvmdFrame)
+                {
+                    if (sw == true)
+                    {
+                        RegistryAssistant.Instance.OpeData.OpeFrameDisplay = _G._avmdFrameValid = 1;
+                        WcfCtlCall(new Action<SvAvmdCheckNtyData.AvmdType, int>(LiveIP_Assist.WcfCtl.AvmdCheckNty), 
+                            SvAvmdCheckNtyData.AvmdType.AvmdFrameDisplay, _G._avmdFrameValid);
+                        CommonControlEvent.OperationLogWriterLap("OPE_LOG_AVMD_FRAME",
+                            false, false, false, _G);
+                        ((MasterWindow)System.Windows.Application.Current.MainWindow).
+                            menuFlyout.OpeViewSettingFlyout.DisplayFrameAfter.IsChecked = false;
+                    }
+                    else if ((((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.
+                        OpeViewSettingFlyout.DisplayFrameAfter.IsChecked == false && 
+                        RegistryAssistant.Instance.OpeData.OpeFrameDisplay != 0))
+                    {
+
+                        RegistryAssistant.Instance.OpeData.OpeFrameDisplay = _G._avmdFrameValid = 0;
+                        WcfCtlCall(new Action<SvAvmdCheckNtyData.AvmdType, int>(LiveIP_Assist.WcfCtl.AvmdCheckNty),
+                            SvAvmdCheckNtyData.AvmdType.AvmdFrameDisplay, _G._avmdFrameValid);
+                        CommonControlEvent.OperationLogWriterLap("OPE_LOG_AVMD_NOT_FRAME",
+                            false, false, false, _G);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Failures are logged at Debug level and swallowed. The registry and _G may
+                // already hold the new value even if the notice failed.
+                APLog.Print("ERROR", APLog.LogLevel.Debug,
+                    "WCFサービスでエラー発生。" + ex);
+            }
+        }
+
+        /// <summary>
+        /// フレーム表示（変化後）のチェック状態変更メソッドです。
+        /// </summary>
+        /// <param name="sw">フレーム表示状態</param>
+        public void DisplayFrameAfter_CheckChanged(Boolean sw)
+        {
+            try
+            {
+                if (!_G._firstAvmdFrame)
+                {
+                    APLog.Print("MainForm", APLog.LogLevel.Debug,
+                        "mnuAvmdFrame2_CheckedChanged");
+                    if (sw == true)
+                    {
+                        RegistryAssistant.Instance.OpeData.OpeFrameDisplay = _G._avmdFrameValid = 2;
+                        WcfCtlCall(new Action<SvAvmdCheckNtyData.AvmdType, int>(LiveIP_Assist.WcfCtl.AvmdCheckNty),
+                            SvAvmdCheckNtyData.AvmdType.AvmdFrameDisplay, _G._avmdFrameValid);
+                        CommonControlEvent.OperationLogWriterLap("OPE_LOG_AVMD_FRAME2",
+                            false, false, false, _G);
+                        ((MasterWindow)System.Windows.Application.Current.MainWindow).
+                            menuFlyout.OpeViewSettingFlyout.DisplayFrameBeforeAfter.IsChecked = false;
+                    }
+                    else if ((((MasterWindow)System.Windows.Application.Current.MainWindow).menuFlyout.OpeViewSettingFlyout.DisplayFrameBeforeAfter.IsChecked == false
+                        && RegistryAssistant.Instance.OpeData.OpeFrameDisplay != 0))
+                    {
+                        RegistryAssistant.Instance.OpeData.OpeFrameDisplay = _G._avmdFrameValid = 0;
+                        WcfCtlCall(new Action<SvAvmdCheckNtyData.AvmdType, int>(LiveIP_Assist.WcfCtl.AvmdCheckNty),
+                            SvAvmdCheckNtyData.AvmdType.AvmdFrameDisplay, _G._avmdFrameValid);
+                        CommonControlEvent.OperationLogWriterLap("OPE_LOG_AVMD_NOT_FRAME",
+                            false, false, false, _G);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                APLog.Print("ERROR", APLog.LogLevel.Debug,
+                    "WCFサービスでエラー発生。" + ex);
+            }
+        }
+
+        /// <summary>
+        /// 軌跡線表示のチェック状態変更メソッドです。
+        /// </summary>
+        /// <param name="sw">軌跡線表示状態</param>
+        public void OpeTraceDisplay(Boolean sw)
+        {
+            try
+            {
+                // This uses the same first-restore guard, here _G._firstAvmdTraceLine.
+                if (!_G._firstAvmdTraceLine)
+                {
+                    APLog.Print("MainForm", APLog.LogLevel.Debug,
+                        "mnuAvmdTraceLine_CheckedChanged");
+                    RegistryAssistant.Instance.OpeData.OpeTraceDisplay = 
+                        _G._traceLineValid = (sw == true ? 1 : 0);
+                    WcfCtlCall(new Action<SvAvmdCheckNtyData.AvmdType, int>(LiveIP_Assist.WcfCtl.AvmdCheckNty),
+                        SvAvmdCheckNtyData.AvmdType.AvmdTraceDisplay,
+                        _G._traceLineValid);
+                }
+            }
+            catch (Exception ex)
+            {
+                APLog.Print("ERROR", APLog.LogLevel.Debug,
+                    "WCFサービスでエラー発生。" + ex);
+            }
+        }
+        
+        /// <summary>
+        /// 表示停止メソッド。
+        /// </summary>
+        public void StopPlay()
+        {
+            // PTZ presets are cleared and the play state is set to Non before the display change
+            // request is sent.
+            LiveIP_Assist.WcfCtl.FisheyeCtlNty(
+                SvFisheyeCtlNtyData.FisheyeCtlDataType.ClearAllPtzPreset, 0, 0);
+            _G.PlayState = PlayStateType.Non;// 再生インタフェース「再生状態停止中」設定
+            LiveIP_Assist.WcfCtl.HddCommandNty(
+                SvHddCommandNtyData.CommandType.DisplayChangeReq, IntPtr.Zero);
+        }
+        #endregion
+
+        #region 画面タイプ座標変換関数
+        /// <summary>
+        /// 画面タイプ座標変換関数（座標情報をタイプに変換する）
+        /// </summary>
+        public AreaModeType ScreenCntToAreaMode(int screenCnt)
+        {
+            // Any screen count not listed falls back to one division.
+            var areaMode = AreaModeType.OneDiv;
+            switch (screenCnt)
+            {
+                case 1:
+                    areaMode = AreaModeType.OneDiv;
+                    break;
+                case 201:
+                    areaMode = AreaModeType.TwoDiv;
+                    break;
+                case 202:
+                    areaMode = AreaModeType.TwoDivAspect;
+                    break;
+                case 4:
+                    areaMode = AreaModeType.FourDiv;
+                    break;
+                case 401:
+                    areaMode = AreaModeType.FourDivCrossI;
+                    break;
+                case 402:
+                    areaMode = AreaModeType.FourDivCrossII;
+                    break;
+                case 403:
+                    areaMode = AreaModeType.FourDivCrossIII;
+                    break;
+                case 404:
+                    areaMode = AreaModeType.FourDivCrossIV;
+                    break;
+                case 405:
+                    areaMode = AreaModeType.FourDivAspect;
+                    break;
+                case 5:
+                    areaMode = AreaModeType.FiveDiv;
+                    break;
+                case 6:
+                    areaMode = AreaModeType.SixDiv;
+                    break;
+                case 601:
+                // Both 601 and 603 map to the same layout.
+                case 603:
+                    areaMode = AreaModeType.SpecificCrossIOne;
+                    break;
+                case 9:
+                    areaMode = AreaModeType.NineDiv;
+                    break;
+                // In 999, 301 and similar codes the leading digit groups variants of a base count.
+                // For example 401 to 405 are four-division variants.
+                case 999:
+                    areaMode = AreaModeType.NineDivCenterPanoramic;
+                    break;
+                case 16:
+                    areaMode = AreaModeType.SixteenDiv;
+                    break;
+                case 25:
+                    areaMode = AreaModeType.TwentyFiveDiv;
+                    break;
+                case 36:
+                    areaMode = AreaModeType.ThirtySixDiv;
+                    break;
+                case 49:
+                    areaMode = AreaModeType.FortyNineDiv;
+                    break;
+                case 64:
+                    areaMode = AreaModeType.SixtyFourDiv;
+                    break;
+                case 301:
+                    areaMode = AreaModeType.Panoramic;
+                    break;
+                case 302:
+                    areaMode = AreaModeType.PanoramicPlus4Div;
+                    break;
+                case 303:
+                    areaMode = AreaModeType.FullView4Div;
+                    break;
+                case 7:
+                    areaMode = AreaModeType.Panoramic6Div;
+                    break;
+                case 701:
+                    areaMode = AreaModeType.Panoramic6DivAspect;
+                    break;
+                case 10:
+                    areaMode = AreaModeType.Panoramic9Div;
+                    break;
+                case 13:
+                    areaMode = AreaModeType.Panoramic12Div;
+                    break;
+            }
+            return areaMode;
+        }
+        #endregion
+
+        public void StartGroupLive(CameraGroupModel groupInfo, bool speedUp, string message = "")
+        {
+            try
+            {
+                int imageAreaGridLeft;
+                int imageAreaGridTop;
+
+                LiveIpProcessAssistant.GetProcessDisplayArea(
+                    Window.GetWindow(_owner), _owner.ImageAreaGrid, out imageAreaGridLeft, out imageAreaGridTop);
+
+                int imageAreaGridWidth = (int)_owner.ImageAreaGrid.ActualWidth;
+                int imageAreaGridHeight = (int)_owner.ImageAreaGrid.ActualHeight;
+
+                bool cameraExists = false;
+
+                // The lambda is only built here and handed to SetAction; nothing in this method
+                // runs it. The grid position and size are read before it and captured, and
+                // cameraExists is set only inside it, so it stays false for the rest of this
+                // method.
+                Action action = () =>
+                {
+                    // With speedUp set, only the stream-change notice is sent. The per-camera
+                    // database setup, cropping, area mode, group selection and play-state changes
+                    // below are all skipped.
+                    if (speedUp)
+                    {
+                        _owner.setControl.SendStreamChangeNotice(
+                            LiveIpProcessAssistant.Conf.Data.Stream.DefaultStreamingMode);
+                    }
+                    else
+                    {
+                        // Item2 of CameraArea is the list of cameras to prepare. A camera is
+                        // passed to InitializeDBData only when GetIpAddress succeeds for its
+                        // DomainIpAddress; a failed lookup skips that camera without an error.
+                        LinkedList<CameraGroupCameraModel> groupCameraInfoList = groupInfo.CameraArea.Item2;
+                        foreach (CameraGroupCameraModel cameraInfo in groupCameraInfoList)
+                        {
+                            string outIpAddress;
+                            int outPortNo;
+                            var isSuccess = LiveIpProcessAssistant.Conf.GetIpAddress(
+                                cameraInfo.DomainIpAddress, out outIpAddress, out outPortNo);
+
+                            if (isSuccess)
+                            {
+                                _owner.gLiveIp.DBData.InitializeDBData(cameraInfo);
+                            }
+                        }
+
+                        // Cropping is switched before the cropping notice goes out, and the area
+                        // mode and group are applied after it. Moving these calls changes which
+                        // state the other windows see first.
+                        _owner.commonControl.tbrCroppingArea_Click(null, null);
+
+                        // The zoom argument is fixed at 1.0f. All other values are taken from the
+                        // owner's current NoticeEvent.
+                        _owner.NoticeControl.CroppingNoticeOtherWindow(
+                            SvCommon.PtzRect.StartFlag,
+                            _owner.NoticeEvent.PanSpeedStart,
+                            _owner.NoticeEvent.TiltSpeedStart,
+                            _owner.NoticeEvent.ZoomSpeedStart,
+                            _owner.NoticeEvent.FoucsSpeedStart,
+                            _owner.NoticeEvent.CountTimeStart,
+                            _owner.NoticeEvent.PresetNoStart,
+                            _owner.NoticeEvent.Left,
+                            _owner.NoticeEvent.Top,
+                            _owner.NoticeEvent.Width,
+                            _owner.NoticeEvent.Height,
+                            1.0f,
+                            _owner.NoticeEvent.TargetImageW,
+                            _owner.NoticeEvent.TargetImageH,
+                            _owner.NoticeEvent.MaxImageSizeW,
+                            _owner.NoticeEvent.MaxImageSizeH);
+
+                        _owner.commonControl.ChangeAreaMode(_areaMode);
+
+                        // The current id is copied into SelCarairaId before the group selection
+                        // handler runs, so the handler works against this id.
+                        _owner.commonControl.SelCarairaId = _owner.commonControl.CarairaId;
+
+                        _owner.commonControl.cbxGroup_SelectionChanged(null, null);
+
+                        _owner.NoticeControl.SendStreamTypeChange(LiveIpProcessAssistant.Conf.Data.Stream.DefaultStreamingMode);
+
+                        _owner.NoticeControl.StreamModeChangeNoticeOtherWindow(LiveIpProcessAssistant.Conf.Data.Stream.DefaultStreamingMode);
+
+                        // The disabled indexes are sent as one list before any area is set to play
+                        // or pause.
+                        _owner.gLiveIp.SendLiveDisableNty(groupInfo.DisabledIndexes.ToList());
+
+                        // PlayState1Cameras are started live (PlayStateType.Normal) with time code
+                        // 0. Only these requests carry the message text.
+                        groupCameraInfoList = groupInfo.PlayState1Cameras;
+                        foreach (CameraGroupCameraModel camera in groupCameraInfoList)
+                        {
+                            cameraExists = true;
+
+                            ImageAreaUserControl.StateChangeRequest request
+                                = new ImageAreaUserControl.StateChangeRequest()
+                                {
+                                    Message = message,
+                                    InfoIndex = (byte)camera.InfoIdArea.Item1,
+                                    InfoId = camera.InfoIdArea.Item2.To5ByteData(),
+                                    ClientId = camera.ClientId.To7ByteData(),
+                                    PlayStateType = PlayStateType.Normal,
+                                    TimeCode = 0
+                                };
+
+                            // The state change is queued first, so the PTZ speed limits and move
+                            // mode are applied to the area after it has taken the request. The
+                            // list is run at once, in the order it was filled.
+                            LinkedList<Action> actionList = new LinkedList<Action>();
+
+                            // camera.Index must be a valid key or index into ProcessPoint, or the
+                            // lookup throws. Any exception is only caught by the outer handler if
+                            // the lambda runs inside this try.
+                            ImageAreaUserControl imageAreaUC = _owner.ProcessPoint[camera.Index];
+                            actionList.AddLast(() => imageAreaUC.StateChangeAction(request));
+
+                            if (camera.PtzMode)
+                            {
+                                APLog.Print(
+                                    ElementNameConstData.AdvCameraControl,
+                                    APLog.LogLevel.Debug,
+                                    "ImageView_ValueChanged");
+
+                                actionList.AddLast(
+                                    () => imageAreaUC.PanSpeedMax = camera.PanMaxSpeed);
+                                actionList.AddLast(
+                                    () => imageAreaUC.TiltSpeedMax = camera.TiltMaxSpeed);
+                                actionList.AddLast(
+                                    () => imageAreaUC.ZoomSpeedMax = camera.ZoomMaxSpeed);
+                                actionList.AddLast(
+                                    () => imageAreaUC.FocusSpeedMax = camera.FocusMaxSpeed);
+
+                                // PtzMovable picks Move or Unmove. It is read only when PtzMode is
+                                // set; otherwise the area's PTZ type is left unchanged.
+                                if (camera.PtzMovable)
+                                {
+                                    actionList.AddLast(
+                                        () => imageAreaUC.PtzModeType = ImageAreaUserControl.PtzType.Move);
+                                }
+                                else
+                                {
+                                    actionList.AddLast(
+                                        () => imageAreaUC.PtzModeType = ImageAreaUserControl.PtzType.Unmove);
+                                }
+                            }
+
+                            foreach (var action1 in actionList)
+                            {
+                                action1.Invoke();
+                            }
+                        }
+
+                        // The download list is refreshed between the live cameras and the paused
+                        // ones.
+                        _owner.LiveIpDownLoadListControl.Perform();
+
+                        // PlayState2Cameras are put into the paused state with time code 0,
+                        // without a message or PTZ settings.
+                        groupCameraInfoList = groupInfo.PlayState2Cameras;
+                        foreach (CameraGroupCameraModel camera in groupCameraInfoList)
+                        {
+                            cameraExists = true;
+
+                            ImageAreaUserControl.StateChangeRequest request
+                                = new ImageAreaUserControl.StateChangeRequest()
+                                {
+                                    InfoIndex = (byte)camera.InfoIdArea.Item1,
+                                    InfoId = camera.InfoIdArea.Item2.To5ByteData(),
+                                    ClientId = camera.ClientId.To7ByteData(),
+                                    PlayStateType = PlayStateType.Pause,
+                                    TimeCode = 0
+                                };
+
+                            _owner.ProcessPoint[camera.Index].StateChangeAction(request);
+                        }
+
+                        // Passing null sends the pause notice to the other windows without naming
+                        // a single camera.
+                        _owner.NoticeControl.PlayStateChangeNoticeOtherWindow(null, PlayStateType.Pause);
+
+                        BackGround.Asx.BusinessLogic.Container.ErrorInformation errorInformation;
+
+                        SvSensorUseNtyData.SensorUseNtyData sensorUseNty = LiveIpProcessAssistant.Conf.SensorUseData;
+
+                        // Only the first sensor entry is used. An empty Data array throws here,
+                        // and the device request below is then not sent.
+                        ushort sensorId = (ushort)sensorUseNty.Data[0].SensorId;
+
+                        _owner.GetErrorInformationSensoerUseNty(out errorInformation, sensorId);
+
+                        // The device info request is sent only when an area is in play state 1 or
+                        // 2 and the model is one of the three listed.
+                        if ((_owner.PlayState1Contains || _owner.PlayState2Contains) &&
+                            (CommonDefinition.MODEL_BS1 == ConstantManager.ModelInfo ||
+                            CommonDefinition.MODEL_IP300 == ConstantManager.ModelInfo ||
+                            CommonDefinition.MODEL_IP6290 == ConstantManager.ModelInfo))
+                        {
+                            APLog.Print(
+                                ElementNameConstData.AdvCameraControl,
+                                APLog.LogLevel.Debug,
+                                "<<<DeviceInfoGetRequestOption>>>");
+
+                            _owner.NoticeControl.SendDevGetReqNty();
+                        }
+                    }
+                };
+
+                // The prepared action is handed to the WCF control here.
+                LiveIP_Assist.WcfCtl.SetAction(action);
+            }
+            catch (Exception ex)
+            {
+                APLog.Print(
+                    "DisplayControl", APLog.LogLevel.Error, ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.CgiLib;
+using System;
+using System.Net;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
+{
+	public class AudioStatusCgiRetAnalyzer : ICgiRetAnalyzer
+	{
+		public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
+		{
+			APLog.Print("Camera4K2K", APLog.LogLevel.Info, "AudioStatusCgiRetAnalyzer.Analyze()");
+			CameraAudioInfo cameraAudioInfo = new CameraAudioInfo();
+			cameraAudioInfo.Result = CameraAudioResult.InternalError;
+			// Anything but an OK status with a non-empty body returns InternalError with no mode
+			// or output fields set.
+			if (HttpStatusCode.OK != statusCode || string.IsNullOrEmpty(cgi))
+			{
+				return cameraAudioInfo;
+			}
+			string html = AudioStatusCgiRetAnalyzer.ClearHtmlTag(cgi);
+			System.Collections.Generic.Dictionary<string, string> dictionary = AudioStatusCgiRetAnalyzer.SplitString(html);
+			// Without aEnable the reply is treated as unusable and stays InternalError.
+			if (!dictionary.ContainsKey("aEnable"))
+			{
+				return cameraAudioInfo;
+			}
+			string aEnable = dictionary["aEnable"];
+			// An unrecognised aEnable value leaves AudioMode at its default but still counts as
+			// Success below.
+			switch (aEnable)
+			{
+			case "0":
+				cameraAudioInfo.AudioMode = AudioMode.Off;
+				break;
+			case "1":
+			case "in":
+				cameraAudioInfo.AudioMode = AudioMode.In;
+				break;
+			case "out":
+				cameraAudioInfo.AudioMode = AudioMode.Out;
+				break;
+			case "inout":
+				cameraAudioInfo.AudioMode = AudioMode.InOut;
+				break;
+			case "inout_full":
+				cameraAudioInfo.AudioMode = AudioMode.InOutFull;
+				break;
+			}
+			// Success is set once aEnable is present; aOutUID and aOutStatus are optional and each
+			// missing key returns early with what has been filled so far.
+			cameraAudioInfo.Result = CameraAudioResult.Success;
+			if (!dictionary.ContainsKey("aOutUID"))
+			{
+				return cameraAudioInfo;
+			}
+			cameraAudioInfo.OutUid = dictionary["aOutUID"];
+			if (!dictionary.ContainsKey("aOutStatus"))
+			{
+				return cameraAudioInfo;
+			}
+			string outStatus = dictionary["aOutStatus"];
+			if (outStatus == "on")
+			{
+				cameraAudioInfo.OutStatus = OutStatus.On;
+				return cameraAudioInfo;
+			}
+			// Any aOutStatus other than "on" or "off" leaves OutStatus at its default.
+			if (!(outStatus == "off"))
+			{
+				return cameraAudioInfo;
+			}
+			cameraAudioInfo.OutStatus = OutStatus.Off;
+			return cameraAudioInfo;
+		}
+
+		/// <summary>
+		/// Script and noscript blocks are removed with their content first; the generic tag pattern
+		/// would strip only their tags and leave script text behind as lines.
+		/// </summary>
+		private static string ClearHtmlTag(string html)
+		{
+			System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("<(no)?script.*?script>", System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+			System.Text.RegularExpressions.Regex regex2 = new System.Text.RegularExpressions.Regex("<.*?>", System.Text.RegularExpressions.RegexOptions.Singleline);
+			string text = regex.Replace(html, "");
+			return regex2.Replace(text, "");
+		}
+
+		/// <summary>
+		/// Parses "key=value" lines into a dictionary. Lines without both a key and a value are
+		/// skipped. A key repeated on two lines makes Add throw, and anything after a second '=' in
+		/// a line is dropped, so "a=b=c" gives "a" -&gt; "b".
+		/// </summary>
+		private static System.Collections.Generic.Dictionary<string, string> SplitString(string cgiRetStr)
+		{
+			System.Collections.Generic.Dictionary<string, string> dictionary = new System.Collections.Generic.Dictionary<string, string>();
+			string[] separator = new string[]
+			{
+				"\n",
+				"\r\n"
+			};
+			string[] separator2 = new string[]
+			{
+				"="
+			};
+			string[] array = cgiRetStr.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+			foreach (string text in array)
+			{
+				string[] array2 = text.Split(separator2, StringSplitOptions.RemoveEmptyEntries);
+				if (array2.Length >= 2)
+				{
+					dictionary.Add(array2[0].Trim(), array2[1].Trim());
+				}
+			}
+			return dictionary;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// カメラ音声情報取得結果
+    /// </summary>
+    public enum CameraAudioResult : int
+    {
+        /// <summary>
+        /// These values match the ReturnInfo return codes 0 to 3.
+        /// </summary>
+        Ok = 0,
+        Ng = 1,
+        TimeOut = 2,
+        AnalysisNg = 3,
+    }
+}

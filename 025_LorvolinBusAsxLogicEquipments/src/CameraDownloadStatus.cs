@@ -1,0 +1,22 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// カメラダウンロード状態
+    /// </summary>
+    public enum CameraDownloadStatus : int
+    {
+        /// <summary>
+        /// These values differ from DownloadStatus from 5 on, so the two enums are not
+        /// interchangeable.
+        /// </summary>
+        DownloadOk = 0,
+        DownloadNg = 1,
+        Downloading = 2,
+        NotData = 3,
+        FileExistence = 4,
+        ReStreaming = 5,
+        AnotherDownloading = 6,
+        FileNum = 7,
+        DataWriteError = 8,
+    }
+}

@@ -1,0 +1,28 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// カタログ情報取得CGI呼び出し結果
+    /// </summary>
+    public enum CatalogInfoCallCgiResult : int
+    {
+        /// <summary>
+        /// The NotRetry values tell the caller not to retry, unlike CannotConnect and
+        /// FailedToAnalyze.
+        /// </summary>
+        Ok = 0,
+        CannotConnect = 1,
+        FailedToCallCgi = 2,
+        FailedToAnalyze = 3,
+        CannotConnectNotRetry = 4,
+        FailedToAnalyzeNotRetry = 5,
+        Unauthorized = 6,
+        TerminalError = 7,
+        ServerSettingError = 8,
+        POSTerminalMatchError = 9,
+        POSTerminalUnregisteredError = 10,
+        POSTerminalInvalidError = 11,
+        Forbidden = 12,
+        UrlNotFound = 13,
+        AuthenticationErr = 14,
+    }
+}

@@ -1,0 +1,14 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 暗号化種別
+    /// </summary>
+    public enum CipherType : int
+    {
+        /// <summary>
+        /// 0 means off and 1 means on.
+        /// </summary>
+        Off = 0,
+        On = 1,
+    }
+}

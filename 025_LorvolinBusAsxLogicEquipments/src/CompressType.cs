@@ -1,0 +1,18 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 圧縮方式
+    /// </summary>
+    public enum CompressType : byte
+    {
+        /// <summary>
+        /// The underlying type is byte; H265 is 5 and comes after AUDIO1.
+        /// </summary>
+        None = 0,
+        Jpeg = 1,
+        Mpeg4 = 2,
+        H264 = 3,
+        AUDIO1 = 4,
+        H265 = 5,
+    }
+}

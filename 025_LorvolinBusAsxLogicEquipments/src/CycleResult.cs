@@ -1,0 +1,15 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// シーケンス処理結果
+    /// </summary>
+    public enum CycleResult : int
+    {
+        /// <summary>
+        /// Complete is 0; every nonzero value means the sequence did not finish.
+        /// </summary>
+        Complete = 0,
+        Cancel = 1,
+        Abort = 2,
+    }
+}

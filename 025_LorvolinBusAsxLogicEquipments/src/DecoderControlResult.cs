@@ -1,0 +1,16 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// デコーダ制御結果
+    /// </summary>
+    public enum DecoderControlResult : int
+    {
+        /// <summary>
+        /// Same codes as CameraAudioResult.
+        /// </summary>
+        Ok = 0,
+        Ng = 1,
+        TimeOut = 2,
+        AnalysisNg = 3,
+    }
+}

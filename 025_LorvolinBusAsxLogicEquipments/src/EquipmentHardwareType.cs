@@ -1,0 +1,19 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 機器ハードウェア種別
+    /// </summary>
+    public enum EquipmentHardwareType : byte
+    {
+        /// <summary>
+        /// The underlying type is byte; the default value 0 is Recorder.
+        /// </summary>
+        Recorder = 0,
+        Camera = 1,
+        Encoder = 2,
+        Decoder = 3,
+        FMServer = 4,
+        NetworkMic = 5,
+        POS = 6,
+    }
+}

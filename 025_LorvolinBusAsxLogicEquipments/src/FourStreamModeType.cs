@@ -1,0 +1,15 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 4ストリームモード種別
+    /// </summary>
+    public enum FourStreamModeType : int
+    {
+        /// <summary>
+        /// None (0) means not given; Off is 2.
+        /// </summary>
+        None = 0,
+        On = 1,
+        Off = 2,
+    }
+}

@@ -1,0 +1,36 @@
+using System.IO;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>バイナリデータを送信したCGIの値を保持するデータ型です。</summary>
+    public class HttpBinItem
+    {
+        private MemoryStream _httpBody;
+
+        /// <summary>
+        /// HTTPBODYを初期化する
+        /// </summary>
+        public HttpBinItem(byte[] httpBody)
+        {
+            // Null and empty input both give an empty stream, so HttpBody is never null.
+            if (httpBody == null || httpBody.Length == 0)
+            {
+                _httpBody = new MemoryStream(0);
+            }
+            else
+            {
+                _httpBody = new MemoryStream();
+                _httpBody.Write(httpBody, 0, httpBody.Length);
+                // Rewound so that readers start at the first byte instead of at the end of the
+                // written data.
+                _httpBody.Position = 0;
+            }
+        }
+
+        /// <summary>HTTPBODY。</summary>
+        public MemoryStream HttpBody
+        {
+            get { return _httpBody; }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.Security.Permissions;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Lorvolin.Bus.Asx.Logic.DataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    #region ReturnInfoクラス
+	/// <summary>
+	/// ReturnInfoクラス
+	/// </summary>
+	[Serializable]
+	public sealed class ReturnInfo : ISerializable
+	{
+		private Int32 _type = 0;
+		private Int32 _return = 0;
+        private Int32[] _areaNo = null;
+        private Int32 _liveIP = 0; //REQー06-452対応
+        private EquipmentModel _eq = null;
+
+		#region コンストラクタ
+		#region publicメソッド
+		/// <summary>
+		/// <para>ReturnInfoクラスの初期化を行います。</para>
+		/// <para>Initializes a new instance of the ReturnInfo class.</para>
+		/// </summary>
+		/// <param name="type">処理種別、0:CGIコマンド操作終了時 1:CGIコマンド中断時 </param>
+		/// <param name="result">戻り値</param>
+		/// <param name="liveIP">liveIP</param>
+		/// <param name="eq">機器情報</param>
+		/// <param name="AreaNo">デコーダで指定された処理区間</param>
+		public ReturnInfo(Int32 type, Int32 result, Int32 liveIP = 0 , EquipmentModel eq = null , Int32[] AreaNo = null)
+		{
+			// Type and result are stored as given; no range check is made here.
+			_type = type;
+			_return = result;
+            _areaNo = AreaNo;
+            _liveIP = liveIP; //REQー06-452対応
+            _eq = eq;
+		}
+
+		/// <summary>
+		/// <para>独自にシリアライズ処理を行う時に使用します。</para>
+		/// <para>Populates a SerializationInfo with the data needed to serialize the target object.</para>
+		/// </summary>
+		/// <param name="info">シリアル化したオブジェクトデータを保持する SerializationInfo</param>
+		/// <param name="context">このシリアル化のコンテキストであるStreamingContext</param>
+		/// <exception cref="System.ArgumentNullException">info パラメータが null です。</exception>
+		/// <exception cref="System.Security.SecurityException">呼び出し元に、必要なアクセス許可がありません。</exception>
+		[SecurityPermission(SecurityAction.Demand, SerializationFormatter = true)]
+		public void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			if (info == null)
+			{
+				throw new ArgumentNullException("info");
+			}
+			info.AddValue("type", _type);
+			// The return value is stored under the key "VisibilityEnhancementResult", and the
+			// constructor reads the same key; renaming only one side breaks deserializing.
+			info.AddValue("VisibilityEnhancementResult", _return);
+            info.AddValue("AreaNo", _areaNo);
+            info.AddValue("liveIP", _liveIP); //REQー06-452対応
+            // EquipmentModel must itself be serializable, or serializing a ReturnInfo that holds
+            // one fails.
+            info.AddValue("eq", _eq);
+		}
+		#endregion // publicメソッド
+
+		#region privateメソッド
+		/// <summary>
+		/// <para>独自にデシリアライズ処理を行う時に使用します。</para>
+		/// <para>Initializes a new instance of the ReturnInfo class.</para>
+		/// </summary>
+		/// <param name="info">逆シリアル化したオブジェクトデータが含まれている SerializationInfo</param>
+		/// <param name="context">このストリームのソースおよび作成先に関連付けられている StreamingContext</param>
+		private ReturnInfo(SerializationInfo info, StreamingContext context)
+		{
+			_type = (Int32)info.GetValue("type", typeof(Int32));
+			_return = (Int32)info.GetValue("VisibilityEnhancementResult", typeof(Int32));
+            // AreaNo defaults to null in the constructor, so it may come back null after
+            // deserializing.
+            _areaNo = (Int32[])info.GetValue("AreaNo", typeof(Int32[]));
+            _liveIP = (Int32)info.GetValue("liveIP", typeof(Int32)); //REQー06-452対応
+            _eq = (EquipmentModel)info.GetValue("eq", typeof(EquipmentModel));
+		}
+		#endregion // privateメソッド
+		#endregion // コンストラクタ
+
+		#region プロパティ
+		/// <summary>
+		/// 処理のタイプを取得します。
+        /// 1:コマンドの中断
+        /// 2 - 機器状態取得中
+        /// 8:機器情報取得要求中
+		/// </summary>
+		public Int32 Type
+		{
+			get { return _type; }
+		}
+
+		/// <summary>
+		/// 戻り値を取得します。
+		/// 0:操作OK完了
+        /// 1:操作NG完了
+        /// 2:タイムアウト完了
+        /// 3:CGI解析NG
+		/// </summary>
+		public Int32 ReturnValue
+		{
+			get { return _return; }
+		}
+
+        /// <summary>
+        /// エリア番号を取得します。
+        /// </summary>
+        public Int32[] AreaNo
+        {
+            get { return _areaNo; }
+        }
+
+        //ーー>>  REQー06-452対応
+        /// <summary>
+        /// liveIPを取得します。
+        /// </summary>
+        public Int32 LiveIP
+        {
+            get { return _liveIP; }
+        }
+        //ーー<<  REQー06-452対応
+
+        /// <summary>
+        /// eqを取得します。
+        /// </summary>
+        public EquipmentModel Equipment
+        {
+            get { return _eq; }
+        }
+        #endregion // プロパティ
+	}
+    #endregion // ReturnInfoクラス
+}

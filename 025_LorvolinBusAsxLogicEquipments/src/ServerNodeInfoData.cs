@@ -1,0 +1,118 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+	#region ServerNodeInfoDataクラス
+	/// <summary>
+	/// ServerNodeInfoData
+	/// </summary>
+	[Serializable]
+	public class ServerNodeInfoData
+	{
+		/// <summary>
+		/// The class is marked Serializable, so every field type, including the item collection,
+		/// must be serializable too.
+		/// </summary>
+		private CatalogInfoCallCgiResult				_result;
+		private Collection<ServerNodeInfoItem>	_hdrInfoItems;
+		private String _particularPersonName;
+		private Int32 _particularPersonServerInfo;
+
+		#region コンストラクタ
+		/// <summary>
+		/// <para>ServerNodeInfoDataクラスの初期化を行います。</para>
+		/// <para>Initializes a new instance of the ServerNodeInfoData class.</para>
+		/// </summary>
+		/// <param name="result">GetInfoで発生したエラーの種類</param>
+		/// <param name="svrInfoItems">ServerNodeInfoItemのコレクション</param>
+		public ServerNodeInfoData(CatalogInfoCallCgiResult result, Collection<ServerNodeInfoItem> svrInfoItems, String particularPersonName, Int32 particularPersonServerInfo)
+		{
+			_result = result;
+            // The collection is held by reference, so later changes by the caller show through
+            // Items.
+            _hdrInfoItems = svrInfoItems;
+            _particularPersonName = particularPersonName;
+            _particularPersonServerInfo = particularPersonServerInfo;
+		}
+		#endregion // コンストラクタ
+
+		/// <summary>
+		/// GetInfoで発生したエラーの種類を取得します。
+		/// CatalogInfoCallCgiResultを参照して下さい。
+		/// </summary>
+		public CatalogInfoCallCgiResult Result
+		{
+			get { return _result; }
+		}
+
+		/// <summary>
+		/// ServerNodeInfoItemのコレクションを取得します。
+		/// </summary>
+		public Collection<ServerNodeInfoItem> Items
+		{
+			get { return _hdrInfoItems; }
+		}
+
+        /// <summary>
+        /// Unlike Result and Items, these two values can be replaced after construction.
+        /// </summary>
+        public String ParticularPersonName
+        {
+            get { return _particularPersonName; }
+            set { _particularPersonName = value; }
+        }
+
+        public Int32 ParticularPersonServerInfo
+        {
+            get { return _particularPersonServerInfo; }
+            set { _particularPersonServerInfo = value; }
+        }
+	}
+	#endregion // ServerNodeInfoDataクラス
+
+	#region ServerNodeInfoItemクラス
+	/// <summary>
+	/// ServerNodeInfoItemクラス
+	/// </summary>
+	[Serializable]
+	public class ServerNodeInfoItem
+	{
+		private Int32 _id;
+		/// <summary>
+		/// The address string is stored exactly as given, with no trimming of scheme or slashes.
+		/// </summary>
+		private String _ipAddress;
+
+		#region コンストラクタ
+		/// <summary>
+		/// <para>ServerNodeInfoItemクラスの初期化を行います。</para>
+		/// <para>Initializes a new instance of the ServerNodeInfoItem class.</para>
+		/// </summary>
+		/// <param name="id">サーバノードID</param>
+		/// <param name="ipAddress">IPアドレス</param>
+		public ServerNodeInfoItem(Int32 id, String ipAddress)
+		{
+			_id = id;
+			_ipAddress = ipAddress;
+		}
+		#endregion // コンストラクタ
+
+		/// <summary>
+		/// サーバノードIDを取得します。
+		/// </summary>
+		public Int32 ID
+		{
+			get { return _id; }
+		}
+
+		/// <summary>
+		/// IPアドレスを取得します。
+		/// </summary>
+		public String IPAddress
+		{
+			get { return _ipAddress; }
+		}
+	}
+	#endregion //　ServerNodeInfoItemクラス
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
+{
+    /// <summary>
+    /// mic state notify data class
+    /// </summary>
+    [DataContract]
+    public class ClMicStateNtyData
+    {
+        /// <summary>
+        /// Delegate for ClMicStateNtyEvent.
+        /// </summary>
+        /// <param name="type">ClMicStateNtyData.MicType.</param>
+        public delegate void DelegateClMicStateNtyEvent(MicType type);
+        /// <summary>
+        /// mic type
+        /// </summary>
+        public enum MicType : int
+        {
+            /// <summary>
+            /// no mic
+            /// </summary>
+            NO = 0,
+            /// <summary>
+            /// mic normal
+            /// </summary>
+            STATE = 1,
+            /// <summary>
+            /// mic gray icon
+            /// </summary>
+            GRAY = 2,
+            /// <summary>
+            /// mic mute
+            /// </summary>
+            MUTE = 3
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
+{
+    /// <summary>
+    /// sound state notify data class
+    /// </summary>
+    [DataContract]
+    public class ClSoundStateNtyData
+    {
+        /// <summary>
+        /// Delegate for ClSoundStateNtyEvent.
+        /// </summary>
+        /// <param name="type">ClSoundStateNtyData.SoundType.</param>
+        public delegate void DelegateClSoundStateNtyEvent(SoundType type);
+        /// <summary>
+        /// sound type
+        /// </summary>
+        public enum SoundType : int
+        {
+            /// <summary>
+            /// no sound
+            /// </summary>
+            NO = 0,
+            /// <summary>
+            /// sound gray icon
+            /// </summary>
+            GRAY = 1,
+            /// <summary>
+            /// sound normal
+            /// </summary>
+            STATE = 2,
+            /// <summary>
+            /// sound mute
+            /// </summary>
+            MUTE = 3
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
+{
+    /// <summary>
+    /// state notify data class 
+    /// </summary>
+    [DataContract]
+    public class ClStateNtyData
+    {
+        /// <summary>
+        /// Delegate for ClStateNtyEvent.
+        /// </summary>
+        /// <param name="type">ClStateNtyData.StateType.</param>
+        /// <param name="data">ClStateNtyData.</param>
+        public delegate void DelegateClStateNtyEvent(StateType type, ClStateNtyData data);
+        /// <summary>
+        /// state type
+        /// </summary>
+        public enum StateType : int
+        {
+            /// <summary>
+            /// SD backup
+            /// </summary>
+            SD_BACKUP = 0,
+            /// <summary>
+            /// alarm
+            /// </summary>
+            ALARM,
+            /// <summary>
+            /// error
+            /// </summary>
+            ERROR,
+            /// <summary>
+            /// rec
+            /// </summary>
+            REC,
+            /// <summary>
+            /// download
+            /// </summary>
+            DOWNLOAD,
+            /// <summary>
+            /// SD date
+            /// </summary>
+            SD_DATA
+        }
+        /// <summary>
+        /// parameter
+        /// </summary>
+        [DataMember]
+        
+        public int Param = -1;
+    }
+}

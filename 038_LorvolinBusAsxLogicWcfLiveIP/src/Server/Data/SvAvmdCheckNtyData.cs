@@ -1,0 +1,40 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    [DataContract]
+    public class SvAvmdCheckNtyData
+    {
+        /// <summary>
+        /// FLAME is 0 and TRACE is 1; the value travels beside val, which is -1 when unset.
+        /// </summary>
+        public enum AvmdType
+        {
+            /// <summary>
+            /// フレーム
+            /// </summary>
+            FLAME = 0x00,
+
+            /// <summary>
+            /// トレース
+            /// </summary>
+            TRACE = 0x01
+        }
+
+        /// <summary>
+        /// 値
+        /// </summary>
+        [DataMember]
+        public int val = -1;
+
+        /// <summary>
+        /// 自カメラナビ映像枠表示通知コールバック関数のデリゲートを定義します。
+        /// ASR500Pantiltにて実装してください。
+        /// </summary>
+        /// <param name="type">表示種別</param>
+        /// <param name="data">データ</param>
+        public delegate void DelegateSvAvmdCheckNtyEvent(AvmdType type, SvAvmdCheckNtyData data);
+
+    }
+}

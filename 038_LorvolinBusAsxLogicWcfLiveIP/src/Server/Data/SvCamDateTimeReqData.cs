@@ -1,0 +1,25 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// val is -1 until it is set.
+    /// </summary>
+    [DataContract]
+    public class SvCamDateTimeReqData
+    {
+        /// <summary>
+        /// 値
+        /// </summary>
+        [DataMember]
+        public int val = -1;
+
+        /// <summary>
+        /// カメラ日時受信通知コールバック関数のデリゲートを定義する。
+        /// ASR500Pantiltにて実装してください。
+        /// </summary>
+        /// <param name="data">受信データ</param>
+        public delegate void DelegateSvCamDateTimeReqEvent(SvCamDateTimeReqData data);
+    }
+}

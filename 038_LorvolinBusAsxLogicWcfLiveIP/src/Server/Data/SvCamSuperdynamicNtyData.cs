@@ -1,0 +1,31 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// スーパーダイナミック制御データ
+    /// </summary>
+    [DataContract]
+    public class SvCamSuperdynamicNtyData: BaseData
+    {
+        /// <summary>
+        /// ON is 0 and OFF is 1.
+        /// </summary>
+        public enum SuperdynamicType
+        {
+            /// <summary>
+            /// ON is 0.
+            /// </summary>
+            ON = 0x00,
+            /// <summary>
+            /// OFF is 1.
+            /// </summary>
+            OFF = 0x01,
+        }
+        /// <summary>
+        /// The type is passed beside the data.
+        /// </summary>
+        public delegate void DelegateSvCamSuperdynamicNtyEvent(SuperdynamicType type, SvCamSuperdynamicNtyData data);
+    }
+}

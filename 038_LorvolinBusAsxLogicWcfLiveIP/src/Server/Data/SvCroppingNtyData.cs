@@ -1,0 +1,45 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// Cropping notice; the CroppingAreaType value says how to read msgdata.
+    /// </summary>
+    [DataContract]
+    public class SvCroppingNtyData 
+    {
+        /// <summary>
+        /// Values numbered 0 to 3.
+        /// </summary>
+        public enum CroppingAreaType
+        {
+            /// <summary>
+            /// AREA is 0.
+            /// </summary>
+            AREA = 0,
+            /// <summary>
+            /// MODE_CHECK is 1.
+            /// </summary>
+            MODE_CHECK = 1,
+            /// <summary>
+            /// RECT_DISPLAY_MODE is 2.
+            /// </summary>
+            RECT_DISPLAY_MODE = 2,
+            /// <summary>
+            /// GROUP_ID is 3.
+            /// </summary>
+            GROUP_ID = 3
+        }
+
+        /// <summary>
+        /// The message is sent as a string; it starts empty.
+        /// </summary>
+        [DataMember]
+        public string msgdata = string.Empty;
+        /// <summary>
+        /// The type is passed beside the data.
+        /// </summary>
+        public delegate void DelegateSvCroppingNtyEvent(CroppingAreaType type, SvCroppingNtyData data);
+    }
+}

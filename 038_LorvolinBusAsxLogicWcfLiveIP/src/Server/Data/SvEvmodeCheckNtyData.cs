@@ -1,0 +1,39 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// MAIN is 0 and MONITOR is 1; val is -1 when unset.
+    /// </summary>
+    [DataContract]
+    public class SvEvmodeCheckNtyData
+    {
+        /// <summary>
+        /// The type is passed beside the data.
+        /// </summary>
+        public enum EvmodeCheckType
+        {
+            /// <summary>
+            /// メイン
+            /// </summary>
+            MAIN = 0x00,
+            /// <summary>
+            /// モニター
+            /// </summary>
+            MONITOR = 0x01
+        }
+
+        /// <summary>
+        /// 値
+        /// </summary>
+        [DataMember]
+        public int val = -1;
+
+        /// <summary>
+        /// 解像度変更通知コールバック関数のデリゲートを定義します。
+        /// ASR500Pantiltにて実装してください。
+        /// </summary>
+        public delegate void DelegateSvEvmodeCheckNtyEvent(EvmodeCheckType type, SvEvmodeCheckNtyData data);
+    }
+}

@@ -1,0 +1,78 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// AudioType values run from 0 to 11; settingMode is a string that starts empty.
+    /// </summary>
+    [DataContract]
+    public class SvExtractionAudioNtyData
+    {
+        public enum AudioType
+        {
+            /// <summary>
+            /// MODE is 0.
+            /// </summary>
+            MODE=0,
+            /// <summary>
+            /// POSITION1 is 1.
+            /// </summary>
+            POSITION1=1,
+            /// <summary>
+            /// POSITION2 is 2.
+            /// </summary>
+            POSITION2=2,
+            /// <summary>
+            /// VOICE_CLEAR is 3.
+            /// </summary>
+            VOICE_CLEAR=3,
+            /// <summary>
+            /// RELOAD is 4.
+            /// </summary>
+            RELOAD=4,
+            /// <summary>
+            /// REGIST is 5.
+            /// </summary>
+            REGIST=5,
+            /// <summary>
+            /// CHECK is 6.
+            /// </summary>
+            CHECK=6,
+            /// <summary>
+            /// CHECK_START is 7.
+            /// </summary>
+            CHECK_START=7,
+            /// <summary>
+            /// REDUCTION is 8.
+            /// </summary>
+            REDUCTION=8,
+            /// <summary>
+            /// STATUS_INITIALIZE is 9.
+            /// </summary>
+            STATUS_INITIALIZE=9,
+            /// <summary>
+            /// GROUP_ID is 10.
+            /// </summary>
+            GROUP_ID=10,
+            /// <summary>
+            /// MIC_VOLUME is 11.
+            /// </summary>
+            MIC_VOLUME=11,
+        }
+
+        /// <summary>
+        /// settingMode starts empty.
+        /// </summary>
+        [DataMember]
+        public string settingMode = string.Empty;
+
+        /// <summary>
+        /// 音声抽出機能制御通知コールバック関数のデリゲートを定義します。
+        /// 音声抽出機能制御通知を受信すると呼ばれます。
+        /// </summary>
+        /// <param name="type">種別</param>
+        /// <param name="data">受信データ</param>
+        public delegate void DelegateSvExtractionAudioNtyEvent(AudioType type, SvExtractionAudioNtyData data);
+    }
+}

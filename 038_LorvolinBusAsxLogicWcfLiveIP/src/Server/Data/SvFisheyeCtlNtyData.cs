@@ -1,0 +1,63 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// 方向入力制御通知データ
+    /// </summary>
+    [DataContract]
+    public class SvFisheyeCtlNtyData
+    {
+        /// <summary>
+        /// 方向入力制御種別
+        /// </summary>
+        public enum FisheyeCtlDataType
+        {
+            /// <summary>
+            /// レジストリ情報読み込み
+            /// </summary>
+            REGISTRY_READ = 0x00,
+
+            /// <summary>
+            /// レジストリ情報書き込み
+            /// </summary>
+            REGISTRY_WRITE = 0x01,
+
+            /// <summary>
+            /// 展開方向画面表示
+            /// </summary>
+            CONTROL_DISPLAY = 0x02,
+
+            /// <summary>
+            /// 設定変更受信
+            /// </summary>
+            RECEIVE_CHANGE = 0x03,
+
+            /// <summary>
+            /// Value 4; the other four values have their own comments.
+            /// </summary>
+            DELETE_PLAYCROPLIST = 0x04
+        }
+
+        /// <summary>
+        /// メッセージ内容：カメラID
+        /// </summary>
+        [DataMember]
+        public int cameraID = -1;
+
+        /// <summary>
+        /// メッセージ内容：機器ID
+        /// </summary>
+        [DataMember]
+        public int equipmentID = -1;
+
+        /// <summary>
+        /// 方向入力制御通知コールバック関数のデリゲートを定義します。
+        /// 方向入力制御通知を受信すると呼ばれます。
+        /// </summary>
+        /// <param name="type">種別</param>
+        /// <param name="data">受信データ</param>
+        public delegate void DelegateSvFisheyeCtlNtyEvent(FisheyeCtlDataType type, SvFisheyeCtlNtyData data);
+    }
+}

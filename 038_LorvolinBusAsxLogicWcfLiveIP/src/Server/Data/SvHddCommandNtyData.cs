@@ -1,0 +1,116 @@
+using System;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using static Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvHddCommandNtyData;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// Values start at 1, so 0 matches no named command.
+    /// </summary>
+    [DataContract]
+    public class SvHddCommandNtyData
+    {
+        /// <summary>
+        /// Values 1 to 17.
+        /// </summary>
+        public enum CommandType
+        {
+            /// <summary>
+            /// Last Replay
+            /// </summary>
+            PLAY_LAST = 1,
+
+            /// <summary>
+            /// Rapid Replay Rewind
+            /// </summary>
+            BACK_FAST_PLAY = 2,
+
+            /// <summary>
+            /// Skip Reverse Reproduce
+            /// </summary>
+            BACK_SKIP = 3,
+
+            /// <summary>
+            /// Reverse Reproduce
+            /// </summary>
+            BACK_PLAY = 4,
+
+            /// <summary>
+            /// Reproduce
+            /// </summary>
+            START_PLAY = 5,
+
+            /// <summary>
+            /// Skip Reproduce
+            /// </summary>
+            SKIP = 6,
+
+            /// <summary>
+            /// Rapid Reproduction
+            /// </summary>
+            FAST_PLAY = 7,
+
+            /// <summary>
+            /// Backward Jump
+            /// </summary>
+            BACK_JUMP = 8,
+
+            /// <summary>
+            /// Counter Flip
+            /// </summary>
+            BACK_FRAME_PLAY = 9,
+
+            /// <summary>
+            /// Pause
+            /// </summary>
+            PAUSE = 10,
+
+            /// <summary>
+            /// Stop
+            /// </summary>
+            STOP_PLAY = 11,
+
+            /// <summary>
+            /// Flip Forward
+            /// </summary>
+            FRAME_PLAY = 12,
+
+            /// <summary>
+            /// Forward Jump
+            /// </summary>
+            JUMP = 13,
+
+            /// <summary>
+            /// Speed Up
+            /// </summary>
+            SPEED_UP = 14,
+
+            /// <summary>
+            /// Speed Down
+            /// </summary>
+            SPEED_DOWN = 15,
+
+            /// <summary>
+            /// Recording Start
+            /// </summary>
+            RECORD_START = 16,
+
+            /// <summary>
+            /// Recording Stop
+            /// </summary>
+            RECORD_STOP = 17,
+        }
+
+        /// <summary>
+        /// An IntPtr is a process-local pointer; its value means nothing to another process.
+        /// </summary>
+        [DataMember]
+        public System.IntPtr IParam;
+
+        /// <summary>
+        /// The command type is passed beside the data.
+        /// </summary>
+        public delegate void DelegateSvHddCommandNtyEvent(CommandType type, SvHddCommandNtyData data);
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.Serialization;
+using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// ライブ映像表示開始通知データ
+    /// </summary>
+    [DataContract]
+    public class SvLiveStartNtyData : BaseData
+    {
+        /// <summary>
+        /// ライブ映像表示の表示タイプ(SvLiveStartNtyDataで使用)
+        /// </summary>
+        public enum LiveType
+        {
+            /// <summary>
+            /// １画面
+            /// </summary>
+            ONE_SCREEN,
+
+            /// <summary>
+            /// 選択画面
+            /// </summary>
+            SELECT_SCREEN,
+
+            /// <summary>
+            /// 指定画面
+            /// </summary>
+            DESIGNATE_SCREEN,
+        };
+
+        /// <summary>カメラ映像表示の機器ID</summary>
+        [DataMember]
+        public Int32 equipmentID;
+
+        /// <summary>カメラ映像表示のカメラID</summary>
+        [DataMember]
+        public Int32 cameraID;
+
+        /// <summary>アラームメッセージ</summary>
+        [DataMember]
+        public String alarmMessage;
+
+        /// <summary>
+        /// イベントのデリゲート
+        /// </summary>
+        /// <param name="type">表示タイプ</param>
+        /// <param name="data">SvLiveStartNtyData</param>
+        public delegate void DelegateSvLiveStartNtyEvent(LiveType type, SvLiveStartNtyData data);
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Runtime.Serialization;
+using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// MOR RGB命令情報通知データ
+    /// </summary>
+    [DataContract]
+    public class SvMorPcNtyData
+    {
+        /// <summary>
+        /// MOR RGB命令情報のMORPC種類(SvMorPcNtyDataで使用)
+        /// </summary>
+        public enum MorPcType
+        {
+            /// <summary>
+            /// フラグ
+            /// </summary>
+            FLAG,
+
+            /// <summary>
+            /// メニュー
+            /// </summary>
+            MENU,
+
+            /// <summary>
+            /// 使用
+            /// </summary>
+            USE,
+
+            /// <summary>
+            /// タイトル
+            /// </summary>
+            TITLE,
+
+            /// <summary>
+            /// 初期化
+            /// </summary>
+            INITIALIZATION
+
+        }
+
+        /// <summary>画面遷移用のフラグ</summary>
+        [DataMember]
+        public Boolean pcMorFlag;
+
+        /// <summary>カメラID</summary>
+        [DataMember]
+        public Int32 cameraId = -1;
+
+        /// <summary>文字列のタイプ</summary>
+        [DataMember]
+        public Int32 txtType = -1;
+
+        /// <summary>文字列の文字位置</summary>
+        [DataMember]
+        public Int32 txtPosition = -1;
+
+        /// <summary>表示文字列</summary>
+        [DataMember]
+        public String sendMsg = String.Empty;
+
+        /// <summary>
+        /// イベントのデリゲート
+        /// </summary>
+        /// <param name="type">MOR RGB命令情報のMORPC種類</param>
+        /// <param name="data">MOR RGB命令情報通知データ</param>
+        public delegate void DelegateSvMorPcNtyEvent(MorPcType type, SvMorPcNtyData data);
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Runtime.Serialization;
+using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// 黒画解除状態通知データ
+    /// </summary>
+    [DataContract]
+    public class SvResetSelNtyData
+    {
+        /// <summary>
+        /// 黒画解除状態通知の種類(SvResetSelNtyDataで使用)
+        /// </summary>
+        public enum ResetType
+        {
+            /// <summary>
+            /// ALARM
+            /// </summary>
+            ALARM,
+
+            /// <summary>
+            /// ERROR
+            /// </summary>
+            ERROR,
+
+            /// <summary>
+            /// MANUAL
+            /// </summary>
+            MANUAL,
+
+            /// <summary>
+            /// MUTE
+            /// </summary>
+            MUTE,
+
+        };
+
+        /// <summary>選択状態</summary>
+        [DataMember]
+        public Int32 val = -1;
+
+        /// <summary>
+        /// イベントのデリゲート
+        /// </summary>
+        /// <param name="type">黒画解除状態通知の種類</param>
+        /// <param name="data">黒画解除状態通知データ</param>
+        public delegate void DelegateSvResetSelNtyEvent(ResetType type, SvResetSelNtyData data);
+    }
+}

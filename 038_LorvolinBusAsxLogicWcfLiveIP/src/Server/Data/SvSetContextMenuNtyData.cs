@@ -1,0 +1,35 @@
+using System.ServiceModel;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// Not a DataContract; only the nested enum and delegate are used.
+    /// </summary>
+    public class SvSetContextMenuNtyData
+    {
+        /// <summary>
+        /// Menu type passed straight to the callback: MAIN 0, FULL 1, LIVE 2.
+        /// </summary>
+        public enum ContextMenuType
+        {
+            /// <summary>
+            /// メイン
+            /// </summary>
+            MAIN = 0x00,
+
+            /// <summary>
+            /// フル
+            /// </summary>
+            FULL = 0x01,
+
+            /// <summary>
+            /// ライブ
+            /// </summary>
+            LIVE = 0x02
+        }
+
+        // DelegateSvSetContextMenuNtyEventデリゲートの実装
+        public delegate void DelegateSvSetContextMenuNtyEvent(ContextMenuType type);
+
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.Serialization;
+using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// 静止画・印刷データ通知データ
+    /// </summary>
+    [DataContract]
+    public class SvStillPictureNtyData
+    {
+        /// <summary>
+        /// 静止画・印刷データ通知の種類(SvStillPictureNtyDataで使用)
+        /// </summary>
+        public enum PicutureType
+        {
+            /// <summary>
+            /// Still
+            /// </summary>
+            Still,
+
+            /// <summary>
+            /// PRINT
+            /// </summary>
+            PRINT
+
+        }
+
+        /// <summary>保存データの取得方法</summary>
+        [DataMember]
+        public Int32 saveType = -1;
+
+        /// <summary>
+        /// イベントのデリゲート
+        /// </summary>
+        /// <param name="type">静止画・印刷データ通知の種類</param>
+        /// <param name="data">静止画・印刷データ通知データ</param>
+        public delegate void DelegateSvStillPictureNtyEvent(PicutureType type, SvStillPictureNtyData data);
+    }
+}

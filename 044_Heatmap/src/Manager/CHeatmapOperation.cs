@@ -1,0 +1,3788 @@
+using Heatmap.Common;
+using Heatmap.Data;
+using Heatmap.UI.Common;
+using PsAPIWpfLib;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows;
+using System.Xml.Serialization;
+
+namespace Heatmap.Manager
+{
+  public class CHeatmapOperation
+  {
+    private static int[] MoveMapProgressRatio = new int[2]
+    {
+      20,
+      20
+    };
+    private static int[] MoveMapProgressTotal = new int[2]
+    {
+      0,
+      20
+    };
+    private static int[] RetentionMapProgressRatio = new int[2]
+    {
+      20,
+      20
+    };
+    private static int[] RetentionMapProgressTotal = new int[2]
+    {
+      40,
+      60
+    };
+    private static int[] LinecrossProgressRatio = new int[2]
+    {
+      20,
+      40
+    };
+    private static int[] LinecrossMapProgressTotal = new int[2]
+    {
+      0,
+      40
+    };
+    private static int[] SaveIntervalProgressRatio = new int[4]
+    {
+      5,
+      5,
+      5,
+      5
+    };
+    private static int[] SaveIntervalProgressTotal = new int[4]
+    {
+      80,
+      85,
+      90,
+      95
+    };
+    private static int[] ProgressRatio = new int[16]
+    {
+      0,
+      15,
+      15,
+      30,
+      20,
+      50,
+      5,
+      5,
+      5,
+      5,
+      70,
+      15,
+      15,
+      50,
+      50,
+      0
+    };
+    private static int[] ProgressTotal = new int[16]
+    {
+      0,
+      0,
+      15,
+      0,
+      30,
+      50,
+      50,
+      55,
+      60,
+      65,
+      70,
+      70,
+      80,
+      0,
+      50,
+      100
+    };
+    private static int OldProgressValue = 0;
+    private AppManager app;
+    private CHeatmapOperation instance;
+    private String psapi_ErrMessage = String.Empty;
+    private long psapi_ErrCode;
+    private PsAPIWpfLib.PsAPIWpfLib psapiCtrl;
+    private char[,] map_area = new char[64, 64];
+    private Dictionary<string, string> dicCameraTimeZoneInfo = new Dictionary<string, string>();
+    private double time_zone;
+    private long isdst;
+    private bool draw_cancel_flg;
+    private string updata_jpeg_path = String.Empty;
+    private Dictionary<DateTime, List<string>> dic_csv_path = new Dictionary<DateTime, List<string>>();
+    private String psapi_ex_errno = String.Empty;
+    private String summertime_id = String.Empty;
+    private GraphData move_manager_file_15m = new GraphData();
+    private GraphData move_manager_file_1h = new GraphData();
+    private GraphData move_manager_file_12h = new GraphData();
+    private GraphData move_manager_file_24h = new GraphData();
+    private GraphData retention_manager_file_15m = new GraphData();
+    private GraphData retention_manager_file_1h = new GraphData();
+    private GraphData retention_manager_file_12h = new GraphData();
+    private GraphData retention_manager_file_24h = new GraphData();
+    private GraphData linecross_manager_file_15m = new GraphData();
+    private GraphData linecross_manager_file_1h = new GraphData();
+    private GraphData linecross_manager_file_12h = new GraphData();
+    private GraphData linecross_manager_file_24h = new GraphData();
+    private List<bool> linecross_line_flag = new List<bool>();
+    private bool linecrossLineStateMeassageCheak;
+    private DateTime InOutTime = DateTime.MinValue;
+    private SystemEnum.HeatmapKind slider_image_type;
+    private HeatmapCameraData cameraInfo = new HeatmapCameraData();
+    private DateTimeSpan _dts;
+    private int Param_CsvType = int.MinValue;
+    private string Param_GetPath = string.Empty;
+    private DateTime Param_GetTime = DateTime.MinValue;
+    private SystemEnum.PsaipResultCode Param_ReturnCode;
+
+    public PsAPIWpfLib.PsAPIWpfLib PsapiCtrl
+    {
+      get
+      {
+        return this.psapiCtrl;
+      }
+      set
+      {
+        this.psapiCtrl = value;
+        this.psapiCtrl.OnError += new EventHandler<OnErrorArgs>(this.psapiCtrl_OnError);
+      }
+    }
+
+    public SystemEnum.TimeIntervalType interval { get; set; }
+
+    public long file_period { get; set; }
+
+    public long rgbMaxValue_Accumulation { get; set; }
+
+    public long rgbMaxValue_Everytime { get; set; }
+
+    public HeatmapCameraData CameraInfo
+    {
+      get
+      {
+        return this.cameraInfo;
+      }
+      set
+      {
+        this.cameraInfo = value;
+      }
+    }
+
+    public CHeatmapOperation Instance
+    {
+      get
+      {
+        return this.instance;
+      }
+    }
+
+    public event CHeatmapOperation.SetProgressValueEventHandler OnGetDataProgressEvent;
+
+    public event CHeatmapOperation.SetProgressValueEventHandler OnDisplayDataProgressEvent;
+
+    public CHeatmapOperation()
+    {
+      if (this.instance != null)
+        return;
+      this.instance = this;
+    }
+
+    public string WritePsapiExceptionString(string str)
+    {
+      return string.Format(str, (object) this.psapi_ex_errno);
+    }
+
+    public void SetPsapiExceptionString(string str)
+    {
+      this.psapi_ex_errno = string.Empty;
+      this.psapi_ex_errno = str.ToString();
+    }
+
+    public GraphData GetHeatmapManagerData(long csv_type, SystemEnum.TimeIntervalType scale)
+    {
+      GraphData graphData = new GraphData();
+      if (csv_type == 0L)
+      {
+        switch (scale)
+        {
+          case SystemEnum.TimeIntervalType.min_15:
+            graphData = this.move_manager_file_15m;
+            break;
+          case SystemEnum.TimeIntervalType.hour_1:
+            graphData = this.move_manager_file_1h;
+            break;
+          case SystemEnum.TimeIntervalType.hour_12:
+            graphData = this.move_manager_file_12h;
+            break;
+          case SystemEnum.TimeIntervalType.hour_24:
+            graphData = this.move_manager_file_24h;
+            break;
+          default:
+            this.app.Log.Write(string.Format("表示間隔エラー:{0}", (object) scale.ToString()));
+            break;
+        }
+      }
+      else if (csv_type == 1L)
+      {
+        switch (scale)
+        {
+          case SystemEnum.TimeIntervalType.min_15:
+            graphData = this.retention_manager_file_15m;
+            break;
+          case SystemEnum.TimeIntervalType.hour_1:
+            graphData = this.retention_manager_file_1h;
+            break;
+          case SystemEnum.TimeIntervalType.hour_12:
+            graphData = this.retention_manager_file_12h;
+            break;
+          case SystemEnum.TimeIntervalType.hour_24:
+            graphData = this.retention_manager_file_24h;
+            break;
+          default:
+            this.app.Log.Write(string.Format("表示間隔エラー:{0}", (object) scale.ToString()));
+            break;
+        }
+      }
+      else
+        this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) csv_type.ToString()));
+      return graphData;
+    }
+
+    public GraphData GetLinecrossData(SystemEnum.TimeIntervalType scale)
+    {
+      GraphData graphData = new GraphData();
+      switch (scale)
+      {
+        case SystemEnum.TimeIntervalType.min_15:
+          graphData = this.linecross_manager_file_15m;
+          break;
+        case SystemEnum.TimeIntervalType.hour_1:
+          graphData = this.linecross_manager_file_1h;
+          break;
+        case SystemEnum.TimeIntervalType.hour_12:
+          graphData = this.linecross_manager_file_12h;
+          break;
+        case SystemEnum.TimeIntervalType.hour_24:
+          graphData = this.linecross_manager_file_24h;
+          break;
+        default:
+          this.app.Log.Write(string.Format("表示間隔エラー:{0}", (object) scale.ToString()));
+          break;
+      }
+      return graphData;
+    }
+
+    public List<bool> linecrossGetLineState()
+    {
+      return this.linecross_line_flag;
+    }
+
+    public bool linecrossLineStateCheak()
+    {
+      this.linecrossLineStateMeassageCheak = false;
+      for (int index = 0; index < this.linecross_line_flag.Count; ++index)
+      {
+        if (this.linecross_line_flag[index])
+          return false;
+      }
+      for (int index = 0; index < this.linecross_line_flag.Count; ++index)
+        this.linecross_line_flag[index] = true;
+      this.linecrossLineStateMeassageCheak = true;
+      return true;
+    }
+
+    public bool LinecrossLineStateMeassageCheak()
+    {
+      return this.linecrossLineStateMeassageCheak;
+    }
+
+    public string GetJpegDataFullPath()
+    {
+      return this.updata_jpeg_path;
+    }
+
+    public SystemEnum.PsaipResultCode CheackDownloadPeriodWarning(DateTime start_time, DateTime end_time, long camera_id, long csv_type, ref int count)
+    {
+      List<DateTime> display_time_list = new List<DateTime>();
+      count = 0;
+      DateTime now = DateTime.Now;
+      DateTime dateTime1 = now.AddHours((double) -now.Hour);
+      DateTime dateTime2 = dateTime1.AddMinutes((double) -dateTime1.Minute);
+      DateTime dateTime3 = dateTime2.AddSeconds((double) -dateTime2.Second).AddDays(-1.0);
+      DateTime dateTime4 = end_time.AddDays(1.0);
+      DateTime dateTime5 = start_time;
+      List<DateTime> dateTimeList = new List<DateTime>();
+      dateTimeList.Add(dateTime3);
+      dateTimeList.Add(dateTime3.AddDays(1.0));
+      DateTime dateTime6 = dateTime4;
+      if (dateTimeList[0] <= start_time)
+      {
+        // end_time is treated as an inclusive date, so 1 day is added. For example, the range
+        // yesterday..today gives 2.
+        count = (int) (dateTime4 - start_time).TotalDays;
+        return SystemEnum.PsaipResultCode.Ok;
+      }
+      if (dateTimeList[0] <= dateTime4)
+      {
+        count = 1;
+        dateTime6 = dateTimeList[0];
+      }
+      if (dateTimeList[1] < dateTime4)
+      {
+        count = 2;
+        dateTime6 = dateTimeList[0];
+      }
+      this.GetExistDaysDataList(camera_id, csv_type, ref display_time_list);
+      while (dateTime5 < dateTime6.AddMinutes(-1.0))
+      {
+        bool flag = false;
+        for (int index = 0; index < display_time_list.Count; ++index)
+        {
+          if (dateTime5 <= display_time_list[index] && dateTime5.AddDays(1.0) > display_time_list[index] && display_time_list[index] <= dateTime6)
+          {
+            flag = true;
+            break;
+          }
+        }
+        if (!flag)
+          ++count;
+        dateTime5 = dateTime5.AddDays(1.0);
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public bool DownloadInOutCheack(DateTime start_time, DateTime end_time)
+    {
+      bool flag1 = this.ReserchSummerTime(start_time);
+      bool flag2 = this.ReserchSummerTime(end_time);
+      return flag1 && !flag2;
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapInitSetting(DateTime start_time, DateTime end_time, bool in_out_flag = false)
+    {
+      this.updata_jpeg_path = string.Empty;
+      return this.InitSetting(start_time, end_time, 0L, in_out_flag);
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapDownLoad(DateTime start_time, DateTime end_time, bool in_out_flag)
+    {
+      this.updata_jpeg_path = string.Empty;
+      this.draw_cancel_flg = false;
+      DateTime time = start_time;
+      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
+      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
+      // The DST decision uses the camera's rule at the start time only. The whole range is shifted
+      // back one more hour, so 10:00 local at +540 during DST becomes 00:00 UTC rather than 01:00.
+      if (this.ReserchSummerTime(time))
+      {
+        this.isdst = 1L;
+        dateTime1 = dateTime1.AddMinutes(-60.0);
+        dateTime2 = dateTime2.AddMinutes(-60.0);
+      }
+      else
+        this.isdst = 0L;
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", (object) dateTime1.ToString(), (object) dateTime2.ToString()));
+      this.UpDateProgressVer(0.0, 0.0, 0, 0);
+      SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 0L, in_out_flag);
+      if (ret1 != SystemEnum.PsaipResultCode.Ok)
+        return ret1;
+      this.UpDateProgressVer(0.0, 0.0, 0, 40);
+      SystemEnum.PsaipResultCode ret2 = this.DownloadData(dateTime1, dateTime2, 1L, in_out_flag);
+      if (ret2 != SystemEnum.PsaipResultCode.Ok)
+        return ret2;
+      this.UpDateProgressVer(0.0, 0.0, 0, 80);
+      SystemEnum.PsaipResultCode ret3 = this.DataSaveInterval(this.CameraInfo);
+      if (ret3 != SystemEnum.PsaipResultCode.Ok)
+        return ret3;
+      this.UpDateProgressVer(0.0, 0.0, 0, 100);
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapGetListActualData(DateTime start_time, DateTime end_time)
+    {
+      DateTime start_time1 = this.LocalTimeToUtcConvert(start_time);
+      DateTime end_time1 = this.LocalTimeToUtcConvert(end_time);
+      // isdst was set by the last download or CheckLackData call, so this shift matches the UTC
+      // window used when the files were fetched. Calling this first would use a stale or default
+      // isdst.
+      if (this.isdst == 1L)
+      {
+        start_time1 = start_time1.AddHours(-1.0);
+        end_time1 = end_time1.AddHours(-1.0);
+      }
+      // The interval argument counts 15-minute slots: 1, 4, 48 and 96 give 15 min, 1 h, 12 h and
+      // 24 h buckets. Each table is rebuilt from scratch over the same UTC window.
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 1, this.move_manager_file_15m);
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 4, this.move_manager_file_1h);
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 48, this.move_manager_file_12h);
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 96, this.move_manager_file_24h);
+      // InOutTime must come from the 1-hour table before the 12 h and 24 h tables are shifted,
+      // because the conversion below reads it.
+      this.HeatmapGetInOutTime(this.move_manager_file_1h);
+      this.HeatmapSummertTimeConvert(ref this.move_manager_file_12h);
+      this.HeatmapSummertTimeConvert(ref this.move_manager_file_24h);
+      SystemEnum.PsaipResultCode psaipResultCode2 = this.HeatmapManagerDataSetting(start_time1, end_time1, SystemEnum.CameraDataType.heatmap_Move);
+      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode2;
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 1, this.retention_manager_file_15m);
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 4, this.retention_manager_file_1h);
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 48, this.retention_manager_file_12h);
+      this.HeatmapManageDataManageInit(start_time1, end_time1, 96, this.retention_manager_file_24h);
+      this.HeatmapSummertTimeConvert(ref this.retention_manager_file_12h);
+      this.HeatmapSummertTimeConvert(ref this.retention_manager_file_24h);
+      SystemEnum.PsaipResultCode psaipResultCode3 = this.HeatmapManagerDataSetting(start_time1, end_time1, SystemEnum.CameraDataType.heatmap_Retention);
+      if (psaipResultCode3 != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode3;
+      this.HeatmapCsvManagerDataOutPut(this.move_manager_file_15m, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.min_15);
+      this.HeatmapCsvManagerDataOutPut(this.move_manager_file_1h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_1);
+      this.HeatmapCsvManagerDataOutPut(this.move_manager_file_12h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_12);
+      this.HeatmapCsvManagerDataOutPut(this.move_manager_file_24h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_24);
+      this.HeatmapCsvManagerDataOutPut(this.retention_manager_file_15m, SystemEnum.CameraDataType.heatmap_Retention, SystemEnum.TimeIntervalType.min_15);
+      this.HeatmapCsvManagerDataOutPut(this.retention_manager_file_1h, SystemEnum.CameraDataType.heatmap_Retention, SystemEnum.TimeIntervalType.hour_1);
+      this.HeatmapCsvManagerDataOutPut(this.retention_manager_file_12h, SystemEnum.CameraDataType.heatmap_Retention, SystemEnum.TimeIntervalType.hour_12);
+      this.HeatmapCsvManagerDataOutPut(this.retention_manager_file_24h, SystemEnum.CameraDataType.heatmap_Retention, SystemEnum.TimeIntervalType.hour_24);
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapDrawImage(DateTime start_time, DateTime end_time, long csv_type, SystemEnum.TimeIntervalType scale)
+    {
+      int num = -1;
+      string str = string.Empty;
+      this.updata_jpeg_path = string.Empty;
+      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
+      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", (object) dateTime1.ToString(), (object) dateTime2.ToString(), (object) scale.ToString()));
+      long csvTypeToMode = this.GetCsvTypeToMode(csv_type);
+      GraphData heatmapManagerData = this.GetHeatmapManagerData(csv_type, scale);
+      for (int index = 0; index < heatmapManagerData.DataList.Count; ++index)
+      {
+        if (heatmapManagerData.DataList[index].UtcStartDateTime >= dateTime1 && heatmapManagerData.DataList[index].UtcStartDateTime <= dateTime2)
+        {
+          switch (heatmapManagerData.DataList[index].CsvState)
+          {
+            case SystemEnum.CsvManagerState.InitData:
+            case SystemEnum.CsvManagerState.NonData:
+            case SystemEnum.CsvManagerState.InvalidData:
+              continue;
+            case SystemEnum.CsvManagerState.OverData:
+              return SystemEnum.PsaipResultCode.CameraOver;
+            default:
+              this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", (object) csvTypeToMode.ToString(), (object) heatmapManagerData.DataList[index].CsvPathList.Count.ToString()));
+              for (int index1 = 0; index1 < heatmapManagerData.DataList[index].CsvPathList.Count; ++index1)
+              {
+                try
+                {
+                  num = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, heatmapManagerData.DataList[index].CsvPathList[index1]);
+                }
+                catch (Exception ex)
+                {
+                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", (object) ex.ToString(), (object) heatmapManagerData.DataList[index].CsvPathList[index1]));
+                  this.app.SetExceptionString(ex.ToString());
+                  return SystemEnum.PsaipResultCode.InternalErr;
+                }
+                if (num != 0)
+                {
+                  this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+                  this.SetPsapiExceptionString(num.ToString());
+                  return SystemEnum.PsaipResultCode.PsapiErr;
+                }
+              }
+              this.app.Log.Write(string.Format("CSVファイル登録終了"));
+              str = heatmapManagerData.DataList[index].JpegPath;
+              continue;
+          }
+        }
+      }
+      if (str != string.Empty)
+      {
+        SystemEnum.PsaipResultCode ret = this.SetDrawDisplay(csvTypeToMode, str);
+        if (ret != SystemEnum.PsaipResultCode.Ok)
+          return ret;
+        this.updata_jpeg_path = str;
+      }
+      else
+        return SystemEnum.PsaipResultCode.NoData;
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapClearDrawInfo()
+    {
+      long num = 0;
+      long csvTypeToMode = this.GetCsvTypeToMode(0L);
+      try
+      {
+        this.psapi_ErrCode = 0L;
+        this.app.Log.Write(string.Format("ヒートマップ描画画像クリア開始"));
+        this.psapiCtrl.ClearImage();
+        this.app.Log.Write(string.Format("ヒートマップ描画画像クリア開始"));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ヒートマップ描画画像クリアエラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (this.psapi_ErrCode != 0L)
+      {
+        this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+        this.SetPsapiExceptionString(this.psapi_ErrCode.ToString());
+        return SystemEnum.PsaipResultCode.PsapiErr;
+      }
+      try
+      {
+        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア開始,モード:{0}", (object) csvTypeToMode.ToString()));
+        num = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
+        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア終了,結果:{0}", (object) num.ToString()));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ヒートマップ描画情報クリアエラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num != 0L)
+      {
+        this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+        this.SetPsapiExceptionString(num.ToString());
+        return SystemEnum.PsaipResultCode.PsapiErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapSlidebarUpdata(long value, SystemEnum.HeatmapKind type)
+    {
+      SystemEnum.PsaipResultCode ret = SystemEnum.PsaipResultCode.InternalErr;
+      this.SetChartMapRGBMaxValue(value, 0L);
+      if (this.updata_jpeg_path == string.Empty)
+        return SystemEnum.PsaipResultCode.NoData;
+      if (type == this.slider_image_type)
+      {
+        ret = this.SetDrawDisplay(this.GetCsvTypeToMode(0L), this.updata_jpeg_path);
+        if (ret != SystemEnum.PsaipResultCode.Ok)
+          return ret;
+      }
+      this.slider_image_type = type;
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapCameDateWrite(int Id, HeatmapCameraData cameraInfo)
+    {
+      string filename = this.app.GetDataPath((long) Id) + "\\Camera.xml";
+      return this.SetCametaSettingFileWrite(filename, cameraInfo);
+    }
+
+    public HeatmapCameraData HeatmapCameDateRead(int Id)
+    {
+      HeatmapCameraData data = new HeatmapCameraData();
+      this.SetCametaSettingFileRead(this.app.GetDataPath((long) Id) + "\\Camera.xml", ref data);
+      return data;
+    }
+
+    private void HeatmapSummertTimeConvert(ref GraphData work_data)
+    {
+      if (this.InOutTime == DateTime.MinValue)
+        return;
+      for (int index = 0; index < work_data.DataList.Count; ++index)
+      {
+        if (work_data.DataList[index].DispStartDateTime >= this.InOutTime)
+        {
+          work_data.DataList[index].UtcStartDateTime = work_data.DataList[index].UtcStartDateTime.AddHours(1.0);
+          work_data.DataList[index].DispStartDateTime = work_data.DataList[index].DispStartDateTime.AddHours(1.0);
+        }
+        if (work_data.DataList[index].DispEndDateTime >= this.InOutTime)
+        {
+          work_data.DataList[index].UtcEndDateTime = work_data.DataList[index].UtcEndDateTime.AddHours(1.0);
+          work_data.DataList[index].DispEndDateTime = work_data.DataList[index].DispEndDateTime.AddHours(1.0);
+        }
+      }
+      // After the shift the last bucket runs past the requested range, so it is dropped. This
+      // assumes the list is non-empty; an empty table would throw here.
+      work_data.DataList.Remove(work_data.DataList[work_data.DataList.Count - 1]);
+    }
+
+    private void HeatmapGetInOutTime(GraphData work_data)
+    {
+      bool summerTime = work_data.DataList[0].SummerTime;
+      this.InOutTime = DateTime.MinValue;
+      if (!summerTime)
+        return;
+      for (int index = 0; index < work_data.DataList.Count; ++index)
+      {
+        if (!work_data.DataList[index].SummerTime)
+        {
+          this.InOutTime = work_data.DataList[index].DispStartDateTime;
+          break;
+        }
+      }
+    }
+
+    public SystemEnum.PsaipResultCode LinecrossInitSetting(DateTime start_time, DateTime end_time, bool in_out_flag = false)
+    {
+      return this.InitSetting(start_time, end_time, 2L, in_out_flag);
+    }
+
+    public SystemEnum.PsaipResultCode LinecrossDownLoad(DateTime start_time, DateTime end_time, bool in_out_flag)
+    {
+      this.draw_cancel_flg = false;
+      DateTime time = start_time;
+      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
+      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
+      if (this.ReserchSummerTime(time))
+      {
+        this.isdst = 1L;
+        dateTime1 = dateTime1.AddMinutes(-60.0);
+        dateTime2 = dateTime2.AddMinutes(-60.0);
+      }
+      else
+        this.isdst = 0L;
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", (object) dateTime1.ToString(), (object) dateTime2.ToString()));
+      this.UpDateProgressVer(0.0, 0.0, 0, 0);
+      SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 2L, in_out_flag);
+      if (ret1 != SystemEnum.PsaipResultCode.Ok)
+        return ret1;
+      this.UpDateProgressVer(0.0, 0.0, 0, 80);
+      SystemEnum.PsaipResultCode ret2 = this.DataSaveInterval(this.CameraInfo);
+      if (ret2 != SystemEnum.PsaipResultCode.Ok)
+        return ret2;
+      this.UpDateProgressVer(0.0, 0.0, 0, 100);
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode LinecrossGetListActualData(DateTime start_time, DateTime end_time)
+    {
+      this.linecross_line_flag.Clear();
+      DateTime start_time1 = this.LocalTimeToUtcConvert(start_time);
+      DateTime end_time1 = this.LocalTimeToUtcConvert(end_time);
+      if (this.isdst == 1L)
+      {
+        start_time1 = start_time1.AddHours(-1.0);
+        end_time1 = end_time1.AddHours(-1.0);
+      }
+      this.linecrossManageDataManageInit(start_time1, end_time1, 1, this.linecross_manager_file_15m);
+      this.linecrossManageDataManageInit(start_time1, end_time1, 4, this.linecross_manager_file_1h);
+      this.linecrossManageDataManageInit(start_time1, end_time1, 48, this.linecross_manager_file_12h);
+      this.linecrossManageDataManageInit(start_time1, end_time1, 96, this.linecross_manager_file_24h);
+      this.LinecrossGetInOutTime(this.linecross_manager_file_1h);
+      this.LinecrossSummertTimeConvert(ref this.linecross_manager_file_12h);
+      this.LinecrossSummertTimeConvert(ref this.linecross_manager_file_24h);
+      SystemEnum.PsaipResultCode psaipResultCode1 = this.LinecrossManagerDataSetting(start_time1, end_time1);
+      if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode1;
+      this.LinecrossCsvManagerDataOutPut(this.linecross_manager_file_15m, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.min_15);
+      this.LinecrossCsvManagerDataOutPut(this.linecross_manager_file_1h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_1);
+      this.LinecrossCsvManagerDataOutPut(this.linecross_manager_file_12h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_12);
+      this.LinecrossCsvManagerDataOutPut(this.linecross_manager_file_24h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_24);
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode LinecrossDrawImage(DateTime start_time, DateTime end_time, SystemEnum.TimeIntervalType scale)
+    {
+      int num = -1;
+      string str = string.Empty;
+      this.updata_jpeg_path = string.Empty;
+      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
+      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", (object) dateTime1.ToString(), (object) dateTime2.ToString(), (object) scale.ToString()));
+      long csvTypeToMode = this.GetCsvTypeToMode(2L);
+      GraphData linecrossData = this.GetLinecrossData(scale);
+      for (int index = 0; index < linecrossData.DataList.Count; ++index)
+      {
+        if (linecrossData.DataList[index].UtcStartDateTime >= dateTime1 && linecrossData.DataList[index].UtcStartDateTime <= dateTime2)
+        {
+          switch (linecrossData.DataList[index].CsvState)
+          {
+            case SystemEnum.CsvManagerState.InitData:
+            case SystemEnum.CsvManagerState.NonData:
+            case SystemEnum.CsvManagerState.InvalidData:
+              continue;
+            case SystemEnum.CsvManagerState.OverData:
+              return SystemEnum.PsaipResultCode.CameraOver;
+            default:
+              this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", (object) csvTypeToMode.ToString(), (object) linecrossData.DataList[index].CsvPathList.Count.ToString()));
+              for (int index1 = 0; index1 < linecrossData.DataList[index].CsvPathList.Count; ++index1)
+              {
+                try
+                {
+                  num = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, linecrossData.DataList[index].CsvPathList[index1]);
+                }
+                catch (Exception ex)
+                {
+                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", (object) ex.ToString(), (object) linecrossData.DataList[index].CsvPathList[index1]));
+                  this.app.SetExceptionString(ex.ToString());
+                  return SystemEnum.PsaipResultCode.InternalErr;
+                }
+                if (num != 0)
+                {
+                  this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+                  this.SetPsapiExceptionString(num.ToString());
+                  return SystemEnum.PsaipResultCode.PsapiErr;
+                }
+              }
+              this.app.Log.Write(string.Format("CSVファイル登録終了"));
+              str = linecrossData.DataList[index].JpegPath;
+              continue;
+          }
+        }
+      }
+      if (str != string.Empty)
+      {
+        SystemEnum.PsaipResultCode ret = this.SetDrawDisplay(csvTypeToMode, str);
+        if (ret != SystemEnum.PsaipResultCode.Ok)
+          return ret;
+        this.updata_jpeg_path = str;
+      }
+      else
+        return SystemEnum.PsaipResultCode.NoData;
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode LinecrossClearDrawInfo()
+    {
+      long num = 0;
+      long csvTypeToMode = this.GetCsvTypeToMode(2L);
+      try
+      {
+        this.app.Log.Write(string.Format("ラインクロス描画画像クリア開始"));
+        this.psapiCtrl.ClearImage();
+        this.app.Log.Write(string.Format("ラインクロス描画画像クリア開始"));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ラインクロス描画画像クリアエラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num != 0L)
+      {
+        this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+        this.SetPsapiExceptionString(num.ToString());
+        return SystemEnum.PsaipResultCode.PsapiErr;
+      }
+      try
+      {
+        this.app.Log.Write(string.Format("ラインクロス描画情報クリア開始,モード:{0}", (object) csvTypeToMode.ToString()));
+        num = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
+        this.app.Log.Write(string.Format("ラインクロス描画情報クリア終了,結果:{0}", (object) num.ToString()));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ラインクロス描画情報クリアエラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num != 0L)
+      {
+        this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+        this.SetPsapiExceptionString(num.ToString());
+        return SystemEnum.PsaipResultCode.PsapiErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private void LinecrossSummertTimeConvert(ref GraphData work_data)
+    {
+      if (this.InOutTime == DateTime.MinValue)
+        return;
+      for (int index = 0; index < work_data.DataList.Count; ++index)
+      {
+        if (work_data.DataList[index].DispStartDateTime >= this.InOutTime)
+        {
+          work_data.DataList[index].UtcStartDateTime = work_data.DataList[index].UtcStartDateTime.AddHours(1.0);
+          work_data.DataList[index].DispStartDateTime = work_data.DataList[index].DispStartDateTime.AddHours(1.0);
+        }
+        if (work_data.DataList[index].DispEndDateTime >= this.InOutTime)
+        {
+          work_data.DataList[index].UtcEndDateTime = work_data.DataList[index].UtcEndDateTime.AddHours(1.0);
+          work_data.DataList[index].DispEndDateTime = work_data.DataList[index].DispEndDateTime.AddHours(1.0);
+        }
+      }
+      work_data.DataList.Remove(work_data.DataList[work_data.DataList.Count - 1]);
+    }
+
+    private void LinecrossGetInOutTime(GraphData work_data)
+    {
+      bool summerTime = work_data.DataList[0].SummerTime;
+      this.InOutTime = DateTime.MinValue;
+      if (!summerTime)
+        return;
+      for (int index = 0; index < work_data.DataList.Count; ++index)
+      {
+        if (!work_data.DataList[index].SummerTime)
+        {
+          this.InOutTime = work_data.DataList[index].DispStartDateTime;
+          break;
+        }
+      }
+    }
+
+    private SystemEnum.PsaipResultCode InitSetting(DateTime start_time, DateTime end_time, long csv_type, bool in_out_flag = false)
+    {
+      int num = -1;
+      string str = string.Empty;
+      this.psapiCtrl.IPAddr = this.cameraInfo.IpAddress;
+      this.psapiCtrl.HttpPort = this.cameraInfo.Port;
+      this.psapiCtrl.UserName = this.cameraInfo.User;
+      this.psapiCtrl.Password = this.cameraInfo.Pass;
+      this.psapiCtrl.DeviceType = 2;
+      this.psapiCtrl.SecureCommMode = this.cameraInfo.Ssl ? 1 : 0;
+      this.psapiCtrl.OnErrorEnable = 1;
+      this.app.Log.Write(string.Format("カメラ設定,IP:{0},ポート:{1},ユーザ名:{2},パスワード:{3},デバイスタイプ:{4},エラー有効:{5},SSL:{6}", (object) this.psapiCtrl.IPAddr.ToString(), (object) this.psapiCtrl.HttpPort.ToString(), (object) this.psapiCtrl.UserName.ToString(), (object) "********", (object) this.psapiCtrl.DeviceType.ToString(), (object) this.psapiCtrl.OnErrorEnable.ToString(), (object) this.psapiCtrl.SecureCommMode.ToString()));
+      CHeatmapOperation.GetPsApiDataState psApiDataState = this.CheckLackData(start_time, end_time, csv_type, in_out_flag);
+      // Heatmap move and retention data are downloaded together, so both must be complete to skip
+      // the camera. Line-crossing only checks its own type.
+      if (psApiDataState == CHeatmapOperation.GetPsApiDataState.Data && (csv_type == 0L ? this.CheckLackData(start_time, end_time, 1L, in_out_flag) : (csv_type == 1L ? this.CheckLackData(start_time, end_time, 0L, in_out_flag) : CHeatmapOperation.GetPsApiDataState.Data)) == CHeatmapOperation.GetPsApiDataState.Data)
+      {
+        SystemEnum.PsaipResultCode localCameraSetting = this.SetLocalCameraSetting();
+        if (localCameraSetting == SystemEnum.PsaipResultCode.Ok)
+          return localCameraSetting;
+      }
+      bool flag = false;
+      try
+      {
+        this.psapi_ErrCode = 0L;
+        this.app.Log.Write(string.Format("カメラOpen開始"));
+        num = this.psapiCtrl.Open();
+        this.app.Log.Write(string.Format("カメラOpen完了,結果:{0}", (object) num));
+        if (num == -1)
+        {
+          this.app.ErrType = ErrorType.ConnErr_PsApiOpen;
+          SystemEnum.PsaipResultCode localCameraSetting = this.SetLocalCameraSetting();
+          if (localCameraSetting == SystemEnum.PsaipResultCode.Ok)
+            return localCameraSetting;
+          return SystemEnum.PsaipResultCode.CommunicationErr;
+        }
+        // This is set only after a successful Open, so the finally block closes only what was
+        // opened.
+        flag = true;
+        this.psapi_ErrCode = 0L;
+        this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得開始"));
+        str = this.psapiCtrl.GetDevTimeZone();
+        this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) str));
+        this.app.Log.Write(string.Format("カメラSetDataCGI送信開始"));
+        HttpStatusCode statusCode;
+        this.dicCameraTimeZoneInfo = CgiSender.Analyze(CgiSender.SendCgi(this.CameraInfo.IpAddress, this.CameraInfo.Port, "cgi-bin/setdata", this.CameraInfo.User, this.CameraInfo.Pass, this.CameraInfo.Ssl, out statusCode));
+        this.app.Log.Write(string.Format("カメラSetDataCGI送信終了 Status Code : " + ((int) statusCode).ToString() + " " + statusCode.ToString()));
+        if (statusCode != HttpStatusCode.OK)
+        {
+          if (statusCode == HttpStatusCode.Unauthorized)
+            this.app.ErrType = ErrorType.ConnErr_Unauthorized;
+          else if (CgiSender.CustomSslPolicyError == 1)
+            this.app.ErrType = ErrorType.ConnErr_CertificateErrors;
+          else if (CgiSender.CustomSslPolicyError == 2)
+            this.app.ErrType = ErrorType.ConnErr_ExpiredDate;
+          else if (CgiSender.CustomSslPolicyError == 4)
+            this.app.ErrType = ErrorType.ConnErr_NameMismatch;
+          else if (CgiSender.CustomSslPolicyError == 16)
+            this.app.ErrType = ErrorType.ConnErr_HttpsConnectionRefused;
+          else
+            this.app.ErrType = ErrorType.ConnErr_Common;
+          SystemEnum.PsaipResultCode localCameraSetting = this.SetLocalCameraSetting();
+          if (localCameraSetting == SystemEnum.PsaipResultCode.Ok)
+            return localCameraSetting;
+          return SystemEnum.PsaipResultCode.CommunicationErr;
+        }
+        // These keys are required. A reply missing any of them throws KeyNotFoundException, which
+        // goes to the catch block and falls back to saved settings.
+        this.cameraInfo.CgiTimezone = this.dicCameraTimeZoneInfo["TIMEZONE"];
+        this.cameraInfo.CgiStime = this.dicCameraTimeZoneInfo["STIME"];
+        this.cameraInfo.CgiStimesMon = this.dicCameraTimeZoneInfo["STIMES_MON"];
+        this.cameraInfo.CgiStimesWeek = this.dicCameraTimeZoneInfo["STIMES_WEEK"];
+        this.cameraInfo.CgiStimesDotw = this.dicCameraTimeZoneInfo["STIMES_DOTW"];
+        this.cameraInfo.CgiStimesHour = this.dicCameraTimeZoneInfo["STIMES_HOUR"];
+        this.cameraInfo.CgiStimesAmpm = this.dicCameraTimeZoneInfo["STIMES_AMPM"];
+        this.cameraInfo.CgiStimeeMon = this.dicCameraTimeZoneInfo["STIMEE_MON"];
+        this.cameraInfo.CgiStimeeWeek = this.dicCameraTimeZoneInfo["STIMEE_WEEK"];
+        this.cameraInfo.CgiStimeeDotw = this.dicCameraTimeZoneInfo["STIMEE_DOTW"];
+        this.cameraInfo.CgiStimeeHour = this.dicCameraTimeZoneInfo["STIMEE_HOUR"];
+        this.cameraInfo.CgiStimeeAmpm = this.dicCameraTimeZoneInfo["STIMEE_AMPM"];
+        if (this.psapi_ErrCode != 0L)
+        {
+          this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+          SystemEnum.PsaipResultCode localCameraSetting = this.SetLocalCameraSetting();
+          if (localCameraSetting == SystemEnum.PsaipResultCode.Ok)
+            return localCameraSetting;
+          this.SetPsapiExceptionString(this.psapi_ErrCode.ToString());
+          return SystemEnum.PsaipResultCode.PsapiErr;
+        }
+        // GetDevTimeZone returns "zone,dst". Only the zone is parsed here. The DST part must be
+        // non-empty but is not used, because DST comes from the CGI rules.
+        string[] strArray = str.Split(',');
+        if (strArray[0] == "")
+        {
+          this.app.Log.Write(string.Format("タイムゾーン取得エラー"));
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        if (strArray[1] == "")
+        {
+          this.app.Log.Write(string.Format("サマータイム取得エラー"));
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        this.time_zone = double.Parse(strArray[0], NumberStyles.Any, (IFormatProvider) CultureInfo.InvariantCulture);
+      }
+      catch (Exception ex)
+      {
+        SystemEnum.PsaipResultCode localCameraSetting = this.SetLocalCameraSetting();
+        if (localCameraSetting == SystemEnum.PsaipResultCode.Ok)
+          return localCameraSetting;
+        if (this.psapi_ErrCode != 0L)
+        {
+          this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+          this.SetPsapiExceptionString(this.psapi_ErrCode.ToString());
+          return SystemEnum.PsaipResultCode.PsapiErr;
+        }
+        this.app.Log.Write("Message : " + ex.Message.ToString() + ", StackTrace : " + ex.StackTrace);
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      finally
+      {
+        try
+        {
+          if (flag)
+          {
+            this.psapi_ErrCode = 0L;
+            this.app.Log.Write(string.Format("カメラClose開始"));
+            this.psapiCtrl.Close();
+            this.app.Log.Write(string.Format("カメラClose完了"));
+          }
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write("Close失敗 Message : " + ex.Message.ToString() + ", StackTrace : " + ex.StackTrace);
+        }
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private bool ReserchSummerTime(DateTime time)
+    {
+      return CgiSender.CalSummerTime(this.dicCameraTimeZoneInfo, time);
+    }
+
+    private SystemEnum.PsaipResultCode DownloadData(DateTime start_time, DateTime end_time, long csv_type, bool in_out_flag = false)
+    {
+      List<DateTime> dateTimeList1 = new List<DateTime>();
+      List<DateTime> dateTimeList2 = new List<DateTime>();
+      FileListData file_list1 = new FileListData();
+      FileListData file_list2 = new FileListData();
+      SystemEnum.PsaipResultCode psaipResultCode1 = SystemEnum.PsaipResultCode.InternalErr;
+      List<int> progress_val_list = new List<int>();
+      this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+      string str;
+      try
+      {
+        switch (csv_type)
+        {
+          case 0:
+            str = this.app.GetPsApiHeatmapMovInfo();
+            break;
+          case 1:
+            str = this.app.GetPsApiHeatmapLoiInfo();
+            break;
+          case 2:
+            str = this.app.GetPsApiMovObjCnt();
+            break;
+          default:
+            this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", (object) csv_type.ToString()));
+            return SystemEnum.PsaipResultCode.InternalErr;
+        }
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      // The work folder is deleted and recreated, so leftovers from an earlier or cancelled run
+      // never get moved into the cache.
+      this.DeleteDirectoryData(str);
+      try
+      {
+        Directory.CreateDirectory(str);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      CHeatmapOperation.FileCreateResult fileCreateResult = this.CameraFolderCreate(csv_type);
+      if (fileCreateResult == CHeatmapOperation.FileCreateResult.Err)
+        return SystemEnum.PsaipResultCode.InternalErr;
+      this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+      // Each day spans [day, day + 1 day - 1 minute], which matches the inclusive end used by
+      // FileSearchList.
+      for (DateTime dateTime1 = start_time; dateTime1 < end_time; dateTime1 = dateTime1.AddDays(1.0))
+      {
+        dateTimeList1.Add(dateTime1);
+        DateTime dateTime2 = dateTime1.AddDays(1.0);
+        DateTime dateTime3 = dateTime2.AddMinutes(-1.0);
+        dateTimeList2.Add(dateTime3);
+      }
+      // When a DST switch falls inside the range, the last day's start is moved one hour later.
+      // This throws if the range covered no whole day, leaving the list empty.
+      if (in_out_flag)
+      {
+        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
+        DateTime dateTime = dateTimeList1[dateTimeList1.Count - 1];
+        dateTimeList1.Add(dateTime.AddHours(1.0));
+      }
+      this.GetProgressValue((int) csv_type, CHeatmapOperation.GetDataPragressFuncEnum.Get, out progress_val_list);
+      for (int index = 0; index < dateTimeList1.Count; ++index)
+      {
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          // On cancel, files already fetched are kept by moving them into the cache before the
+          // work folder is deleted.
+          this.MoveCsvFileAndJpegFile(str, csv_type);
+          this.DeleteDirectoryData(str);
+          this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", (object) csv_type.ToString()));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+        file_list1.Clear();
+        psaipResultCode1 = this.FileSearchList(3L, dateTimeList1[index], dateTimeList2[index], out file_list1);
+        if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
+          return psaipResultCode1;
+        file_list2.Clear();
+        SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(csv_type, dateTimeList1[index], dateTimeList2[index], out file_list2);
+        if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+          return psaipResultCode2;
+        List<DateTimeSpan> lackdateList;
+        CHeatmapOperation.GetPsApiDataState psApiDataState = this.DownloadDataCheack(dateTimeList1[index], dateTimeList2[index], csv_type, ref file_list1, ref file_list2, out lackdateList);
+        long num = csv_type;
+        DateTime time = this.UtcTimeToLocalConvert(dateTimeList1[index]);
+        switch (psApiDataState)
+        {
+          case CHeatmapOperation.GetPsApiDataState.Csv:
+            // Adding 10 to the type code appears to ask the download window for CSV only. For a
+            // full-day fetch, only type 1 gets it, so types 0 and 2 fetch CSVs and frames.
+            num += 10L;
+            psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, time);
+            // A failed fetch returns Ok and ends the loop early. The files fetched so far stay in
+            // the work folder without being moved.
+            if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+              return SystemEnum.PsaipResultCode.Ok;
+            break;
+          case CHeatmapOperation.GetPsApiDataState.CsvAndJpeg:
+            if (csv_type == 1L)
+              num += 10L;
+            psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, time);
+            if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+              return SystemEnum.PsaipResultCode.Ok;
+            break;
+          case CHeatmapOperation.GetPsApiDataState.LackCsv:
+          case CHeatmapOperation.GetPsApiDataState.LackJpeg:
+          case CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg:
+            // DateTimeSpan is assigned by reference here, so editing a copy edits the list entry.
+            // The start is floored to the hour and converted to local time. An end not on the hour
+            // is rounded up to the next hour, then converted to local.
+            foreach (DateTimeSpan dateTimeSpan in lackdateList)
+            {
+              DateTimeSpan dateTimeSpan1 = dateTimeSpan;
+              dateTimeSpan1.Start = this.UtcTimeToLocalConvert(dateTimeSpan.Start.AddMinutes((double) (-1 * dateTimeSpan.Start.Minute)));
+              if (dateTimeSpan.End.Minute != 0)
+              {
+                DateTimeSpan dateTimeSpan2 = dateTimeSpan;
+                dateTimeSpan2.End = dateTimeSpan.End.AddMinutes((double) (60 - dateTimeSpan.End.Minute));
+              }
+              dateTimeSpan.End = this.UtcTimeToLocalConvert(dateTimeSpan.End);
+            }
+            List<DateTimeSpan> dateTimeSpanList = new List<DateTimeSpan>();
+            // Overlapping or touching spans are merged, so each stretch is fetched once. Spans
+            // that do not overlap any stored span are kept as new entries.
+            foreach (DateTimeSpan dateTimeSpan1 in lackdateList)
+            {
+              bool flag = true;
+              foreach (DateTimeSpan dateTimeSpan2 in dateTimeSpanList)
+              {
+                if (dateTimeSpan1.Start >= dateTimeSpan2.Start && dateTimeSpan1.Start <= dateTimeSpan2.End)
+                {
+                  if (dateTimeSpan1.End > dateTimeSpan2.End)
+                    dateTimeSpan2.End = dateTimeSpan1.End;
+                  flag = false;
+                }
+                else if (dateTimeSpan1.End >= dateTimeSpan2.Start && dateTimeSpan1.End <= dateTimeSpan2.End)
+                {
+                  if (dateTimeSpan1.Start < dateTimeSpan2.Start)
+                    dateTimeSpan2.Start = dateTimeSpan1.Start;
+                  flag = false;
+                }
+                else if (dateTimeSpan1.Start <= dateTimeSpan2.Start && dateTimeSpan1.End >= dateTimeSpan2.End)
+                {
+                  dateTimeSpan2.Start = dateTimeSpan1.Start;
+                  dateTimeSpan2.End = dateTimeSpan1.End;
+                  flag = false;
+                }
+              }
+              if (flag)
+                dateTimeSpanList.Add(dateTimeSpan1);
+            }
+            foreach (DateTimeSpan dateTimeSpan in dateTimeSpanList)
+            {
+              this.app.Log.Write(string.Format("欠損データ取得期間:Start[{0}]～End[{1}]", (object) dateTimeSpan.Start.ToString(), (object) dateTimeSpan.End.ToString()));
+              psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, dateTimeSpan.Start, dateTimeSpan);
+              if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+                return SystemEnum.PsaipResultCode.Ok;
+            }
+            break;
+          case CHeatmapOperation.GetPsApiDataState.Data:
+            break;
+        }
+        // Progress moves through this type's band. For example, move data (ratio 20, base 0) on
+        // day 3 of 10 reports 6%.
+        this.UpDateProgressVer((double) index, (double) dateTimeList1.Count, progress_val_list[0], progress_val_list[1]);
+      }
+      this.MoveCsvFileAndJpegFile(str, csv_type);
+      this.DeleteDirectoryData(str);
+      if (this.draw_cancel_flg)
+      {
+        this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", (object) csv_type.ToString()));
+        return SystemEnum.PsaipResultCode.DrawCancel;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private CHeatmapOperation.GetPsApiDataState DownloadDataCheack(DateTime start_time, DateTime end_time, long csv_type, ref FileListData jpeg_file_list, ref FileListData csv_file_list, out List<DateTimeSpan> lackdateList)
+    {
+      CHeatmapOperation.GetPsApiDataState psApiDataState = CHeatmapOperation.GetPsApiDataState.Init;
+      DateTime time1 = new DateTime();
+      DateTime time2 = new DateTime();
+      DateTime start_time1 = new DateTime();
+      lackdateList = new List<DateTimeSpan>();
+      // The return value of this call is discarded.
+      this.DownloadPeriodCheack();
+      bool flag = false;
+      switch (csv_type)
+      {
+        case 0:
+        case 1:
+          flag = this.app.Data.CameraSetting.SelectData.HeatmapMetaDataHourEnable;
+          break;
+        case 2:
+          flag = this.app.Data.CameraSetting.SelectData.PeopleCountMetaDataHourEnable;
+          break;
+      }
+      if (flag)
+      {
+        // With no frames or no CSVs for the day, the whole day is one gap.
+        if (csv_file_list.DataList.Count == 0 || jpeg_file_list.DataList.Count == 0)
+        {
+          DateTimeSpan dateTimeSpan = new DateTimeSpan(start_time, end_time);
+          lackdateList.Add(dateTimeSpan);
+          psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
+          this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) start_time.ToString(), (object) end_time.ToString()));
+        }
+        else
+        {
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+          if (start_time < time1)
+          {
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(start_time, time1);
+            lackdateList.Add(dateTimeSpan);
+            psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) start_time.ToString(), (object) time1.ToString()));
+          }
+          if (!this.CsvFilePathCheack(time1, time2, csv_type))
+          {
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(time1, time2);
+            lackdateList.Add(dateTimeSpan);
+            psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time1.ToString(), (object) time2.ToString()));
+          }
+          if (jpeg_file_list.DataList.Count > 1)
+          {
+            for (int index = 0; index < jpeg_file_list.DataList.Count - 1; ++index)
+            {
+              this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+              this.GetFileNameInDataTime(jpeg_file_list.DataList[index + 1].FilePath, ref start_time1, CHeatmapOperation.GetStartOrEndTime.Start);
+              // If a frame does not end where the next one starts, the interval between them is a
+              // gap. If the frames are contiguous, the earlier frame still needs its paired CSV.
+              if (time2 != start_time1)
+              {
+                DateTimeSpan dateTimeSpan = new DateTimeSpan(time2, start_time1);
+                lackdateList.Add(dateTimeSpan);
+                psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
+                this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time2.ToString(), (object) start_time1.ToString()));
+              }
+              else
+              {
+                this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+                if (!this.CsvFilePathCheack(time1, time2, csv_type))
+                {
+                  psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
+                  DateTimeSpan dateTimeSpan = new DateTimeSpan(time1, time2);
+                  lackdateList.Add(dateTimeSpan);
+                  this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time1.ToString(), (object) time2.ToString()));
+                }
+              }
+            }
+          }
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+          if (end_time > time2)
+          {
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(time2, end_time);
+            lackdateList.Add(dateTimeSpan);
+            psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time2.ToString(), (object) end_time.ToString()));
+          }
+          if (!this.CsvFilePathCheack(time1, time2, csv_type))
+          {
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(time1, time2);
+            lackdateList.Add(dateTimeSpan);
+            psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time1.ToString(), (object) time2.ToString()));
+          }
+        }
+        // lackdateList decides the result. psApiDataState holds whichever Lack state was set last,
+        // so the state reports only the most recent kind of gap.
+        if (lackdateList.Count != 0)
+          return psApiDataState;
+        return CHeatmapOperation.GetPsApiDataState.Data;
+      }
+      // Without hourly metadata, any gap at the start, the middle or the end means re-downloading
+      // the whole day. A frame missing only its CSV downgrades the state to Csv, unless a full-day
+      // reason appears later.
+      if (jpeg_file_list.DataList.Count == 0)
+        return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+      if (!this.CsvFilePathCheack(time1, time2, csv_type))
+        psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
+      if (start_time < time1)
+        return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
+      if (jpeg_file_list.DataList.Count > 1)
+      {
+        for (int index = 0; index < jpeg_file_list.DataList.Count - 1; ++index)
+        {
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[index + 1].FilePath, ref start_time1, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (time2 != start_time1)
+            return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (!this.CsvFilePathCheack(time1, time2, csv_type))
+            psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
+        }
+      }
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+      if (end_time > time2)
+        return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
+      if (!this.CsvFilePathCheack(time1, time2, csv_type))
+        psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
+      // Init surviving to here means every frame was contiguous, covered the day and had its CSV.
+      if (psApiDataState == CHeatmapOperation.GetPsApiDataState.Init)
+        psApiDataState = CHeatmapOperation.GetPsApiDataState.Data;
+      return psApiDataState;
+    }
+
+    private DateTime DownloadPeriodCheack()
+    {
+      DateTime utcNow = DateTime.UtcNow;
+      DateTime dateTime1 = this.UtcTimeToLocalConvert(utcNow);
+      DateTime dateTime2 = dateTime1.AddHours((double) -dateTime1.Hour);
+      DateTime dateTime3 = dateTime2.AddMinutes((double) -dateTime2.Minute);
+      DateTime dateTime4 = dateTime3.AddSeconds((double) -dateTime3.Second);
+      DateTime dateTime5 = this.LocalTimeToUtcConvert(dateTime4);
+      DateTime dateTime6 = dateTime5.AddDays(-1.0);
+      DateTime time = dateTime6.AddMinutes(-1.0);
+      if (this.isdst == 1L)
+        time = time.AddHours(-1.0);
+      return time;
+    }
+
+    private SystemEnum.PsaipResultCode HeatmapManageDataManageInit(DateTime start_time, DateTime end_time, int interval, GraphData work_data)
+    {
+      DateTime dateTime = start_time;
+      work_data.ClearData();
+      while (dateTime < end_time)
+      {
+        try
+        {
+          DateTime time1 = dateTime.AddMinutes((double) (interval * 15));
+          List<int> intList = new List<int>();
+          List<string> csvPathList = new List<string>();
+          DateTime time2 = this.UtcTimeToLocalConvert(dateTime);
+          DateTime time3 = time2;
+          bool flag = this.ReserchSummerTime(time3);
+          time2 = time3.AddMinutes((double) (interval * 15));
+          DateTime time4 = time2.AddSeconds(-1.0);
+          SystemEnum.CsvManagerState state = SystemEnum.CsvManagerState.InitData;
+          work_data.AddData(dateTime, time1.AddSeconds(-1.0), time3, time4, flag, this.time_zone, string.Empty, intList, csvPathList, state);
+          dateTime = time1;
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("管理情報初期化失敗:{0},表示間隔:{1}", (object) ex.ToString(), (object) interval.ToString()));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode linecrossManageDataManageInit(DateTime start_time, DateTime end_time, int interval, GraphData work_data)
+    {
+      DateTime dateTime = start_time;
+      work_data.ClearData();
+      work_data.TitleList.Add("Date");
+      for (int index = 1; index <= 12; ++index)
+      {
+        work_data.TitleList.Add("L" + index.ToString() + " A→B");
+        work_data.TitleList.Add("L" + index.ToString() + " B→A");
+      }
+      while (dateTime < end_time)
+      {
+        try
+        {
+          DateTime time1 = dateTime.AddMinutes((double) (interval * 15));
+          List<int> intList = new List<int>();
+          for (int index = 0; index < 24; ++index)
+            intList.Add(0);
+          List<string> csvPathList = new List<string>();
+          DateTime time2 = this.UtcTimeToLocalConvert(dateTime);
+          DateTime time3 = time2;
+          bool flag = this.ReserchSummerTime(time3);
+          time2 = time3.AddMinutes((double) (interval * 15));
+          DateTime time4 = time2.AddSeconds(-1.0);
+          SystemEnum.CsvManagerState state = SystemEnum.CsvManagerState.InitData;
+          work_data.AddData(dateTime, time1.AddSeconds(-1.0), time3, time4, flag, this.time_zone, string.Empty, intList, csvPathList, state);
+          dateTime = time1;
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("管理情報初期化失敗:{0},表示間隔:{1}", (object) ex.ToString(), (object) interval.ToString()));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode GetCameraFileInfo(string[] split_data, string file_path, out TimeZoneAndDtr timezone_and_dtr)
+    {
+      timezone_and_dtr = new TimeZoneAndDtr();
+      int num1 = 0;
+      int num2 = 0;
+      timezone_and_dtr.Interval = split_data[4];
+      if (split_data[5][0].ToString() == "+")
+      {
+        num1 = int.Parse(split_data[5].Substring(1, 2));
+        num2 = int.Parse(split_data[5].Substring(4));
+        timezone_and_dtr.TimeZone = num1 * 60 + num2;
+      }
+      else if (split_data[5][0].ToString() == "-")
+      {
+        num1 = -int.Parse(split_data[5].Substring(1, 2));
+        num2 = -int.Parse(split_data[5].Substring(4));
+        timezone_and_dtr.TimeZone = -(num1 * 60 + num2);
+      }
+      else
+      {
+        this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) split_data[5].ToString(), (object) file_path));
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (split_data[6] == "IN")
+      {
+        timezone_and_dtr.Dtr = true;
+      }
+      else
+      {
+        if (!(split_data[6] == "OUT"))
+        {
+          this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) split_data[6].ToString(), (object) file_path));
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        timezone_and_dtr.Dtr = false;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode JpegFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, out string jpeg_file_path)
+    {
+      jpeg_file_path = string.Empty;
+      string str1 = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string str2 = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string str3 = this.app.GetDataPath((long) this.cameraInfo.No, 3L) + "\\";
+      jpeg_file_path = str3 + "index_" + str1 + "_" + str2 + ".jpg";
+      if (!File.Exists(jpeg_file_path))
+        return SystemEnum.PsaipResultCode.InternalErr;
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private bool CsvFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, long csv_type)
+    {
+      string str1 = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string str2 = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string str3 = this.app.GetDataPath((long) this.cameraInfo.No, csv_type) + "\\";
+      switch (csv_type)
+      {
+        case 0:
+          str3 += "heatmap_mov_info";
+          break;
+        case 1:
+          str3 += "heatmap_loi_info";
+          break;
+        case 2:
+          str3 += "mov_obj_cnt";
+          break;
+        default:
+          this.app.Log.Write(string.Format("CSV種別エラー:種別:{0}", (object) csv_type.ToString()));
+          break;
+      }
+      string str7 = str3 + "_" + str1 + "_" + str2 + ".csv";
+      if (!File.Exists(str7))
+        return false;
+      return true;
+    }
+
+    private SystemEnum.PsaipResultCode HeatmapManagerDataSetting(DateTime start_time, DateTime end_time, SystemEnum.CameraDataType csv_type)
+    {
+      FileListData out_list = new FileListData();
+      this.app.GetDataPath((long) this.cameraInfo.No, (long) csv_type);
+      SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList((int) csv_type, start_time, end_time, out out_list);
+      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode2;
+      if (out_list.DataList.Count == 0)
+        return SystemEnum.PsaipResultCode.NoData;
+      for (int index = 0; index < out_list.DataList.Count; ++index)
+      {
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          this.app.Log.Write(string.Format("表示キャンセル"));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+        string filePath = out_list.DataList[index].FilePath;
+        StreamReader streamReader = new StreamReader(filePath, Encoding.GetEncoding("Shift_JIS"));
+        string[] split = streamReader.ReadLine().Split(',');
+        TimeZoneAndDtr timezone_and_dtr;
+        SystemEnum.PsaipResultCode psaipResultCode3 = this.GetCameraFileInfo(split, out_list.DataList[index].FilePath, out timezone_and_dtr);
+        if (psaipResultCode3 != SystemEnum.PsaipResultCode.Ok)
+        {
+          streamReader.Close();
+          streamReader.Dispose();
+          return psaipResultCode3;
+        }
+        streamReader.Close();
+        streamReader.Dispose();
+        DateTime utc_start_time = new DateTime();
+        if (this.GetFileNameInDataTime(filePath, ref utc_start_time, CHeatmapOperation.GetStartOrEndTime.Start) != SystemEnum.PsaipResultCode.Ok)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        DateTime utc_end_time = new DateTime();
+        if (this.GetFileNameInDataTime(filePath, ref utc_end_time, CHeatmapOperation.GetStartOrEndTime.End) != SystemEnum.PsaipResultCode.Ok)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        if (csv_type == 0)
+          this.HeatmapManageMoveReadDataSetting(utc_start_time, utc_end_time, filePath, timezone_and_dtr);
+        else
+          this.HeatmapManageRetentionReadDataSetting(utc_start_time, utc_end_time, filePath, timezone_and_dtr);
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private void HeatmapManageMoveReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, TimeZoneAndDtr timezone_and_dtr)
+    {
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.move_manager_file_15m, timezone_and_dtr);
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.move_manager_file_1h, timezone_and_dtr);
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.move_manager_file_12h, timezone_and_dtr);
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.move_manager_file_24h, timezone_and_dtr);
+    }
+
+    private void HeatmapManageRetentionReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, TimeZoneAndDtr timezone_and_dtr)
+    {
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.retention_manager_file_15m, timezone_and_dtr);
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.retention_manager_file_1h, timezone_and_dtr);
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.retention_manager_file_12h, timezone_and_dtr);
+      this.HeatmapManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.retention_manager_file_24h, timezone_and_dtr);
+    }
+
+    private void LinecrossReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, TimeZoneAndDtr timezone_and_dtr, List<int> value_data)
+    {
+      this.LinecrossManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.linecross_manager_file_15m, timezone_and_dtr, value_data);
+      this.LinecrossManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.linecross_manager_file_1h, timezone_and_dtr, value_data);
+      this.LinecrossManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.linecross_manager_file_12h, timezone_and_dtr, value_data);
+      this.LinecrossManageReadDataSetting(utc_start_time, utc_end_time, file_path, this.linecross_manager_file_24h, timezone_and_dtr, value_data);
+    }
+
+    private void HeatmapManageReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, GraphData work_data, TimeZoneAndDtr timezone_and_dtr)
+    {
+      int num = work_data.dataListIndex;
+      for (; num < work_data.DataList.Count; ++num)
+      {
+        // A file belongs to the bucket whose UTC span contains the file's start stamp.
+        if (work_data.DataList[num].UtcStartDateTime <= utc_start_time && work_data.DataList[num].UtcEndDateTime >= utc_start_time)
+        {
+          // This compares the bucket length (end + 1 minute - start) with the file length. A file
+          // longer than the bucket, such as a 1-hour CSV against 15-minute buckets, cannot be
+          // split, so every bucket it covers is marked OverData.
+          TimeSpan timeSpan1 = work_data.DataList[num].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[num].UtcStartDateTime;
+          TimeSpan timeSpan2 = utc_end_time - utc_start_time;
+          string jpeg_file_path = string.Empty;
+          if (this.JpegFilePathCheack(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
+          {
+            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.InvalidData;
+          }
+          else if (timeSpan1 < timeSpan2)
+          {
+            // The loop marks consecutive buckets until one ends at or after the file end, or the
+            // table runs out. The bound check guards the index after ++num.
+            for (DateTime dateTime = work_data.DataList[num].UtcEndDateTime; dateTime < utc_end_time && num < work_data.DataList.Count; dateTime = work_data.DataList[num].UtcEndDateTime)
+            {
+              work_data.DataList[num].CsvPathList.Add(file_path);
+              work_data.DataList[num].JpegPath = jpeg_file_path;
+              work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OverData;
+              ++num;
+              if (num >= work_data.DataList.Count)
+                break;
+            }
+          }
+          else if (work_data.DataList[num].CsvPathList.Count == 0)
+          {
+            work_data.DataList[num].CsvPathList.Add(file_path);
+            work_data.DataList[num].JpegPath = jpeg_file_path;
+            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
+          }
+          else
+          {
+            work_data.DataList[num].CsvPathList.Add(file_path);
+            work_data.DataList[num].JpegPath = jpeg_file_path;
+            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
+          }
+          work_data.dataListIndex = num;
+          break;
+        }
+        // Buckets passed over without a matching file become NonData if they are empty. Otherwise
+        // they are checked for gaps, but that check reads dataListIndex, which still points at the
+        // last matched bucket and not at num.
+        if (work_data.DataList[num].CsvPathList.Count == 0)
+          work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.NonData;
+        else
+          this.HeatmapManageReadDataDeficitCheack(ref work_data);
+      }
+      // When the scan reaches the last bucket, the cursor is parked there and the final bucket's
+      // state is settled, because no later file will visit it.
+      if (num < work_data.DataList.Count - 1)
+        return;
+      int index = work_data.DataList.Count - 1;
+      work_data.dataListIndex = index;
+      if (work_data.DataList[index].CsvPathList.Count == 0)
+        work_data.DataList[index].CsvState = SystemEnum.CsvManagerState.NonData;
+      else
+        this.HeatmapManageReadDataDeficitCheack(ref work_data);
+    }
+
+    private void LinecrossManageReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, GraphData work_data, TimeZoneAndDtr timezone_and_dtr, List<int> value_data)
+    {
+      int num = work_data.dataListIndex;
+      for (; num < work_data.DataList.Count; ++num)
+      {
+        if (work_data.DataList[num].UtcStartDateTime <= utc_start_time && work_data.DataList[num].UtcEndDateTime >= utc_start_time)
+        {
+          TimeSpan timeSpan1 = work_data.DataList[num].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[num].UtcStartDateTime;
+          TimeSpan timeSpan2 = utc_end_time - utc_start_time;
+          string jpeg_file_path = string.Empty;
+          if (this.JpegFilePathCheack(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
+          {
+            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.InvalidData;
+          }
+          else if (timeSpan1 < timeSpan2)
+          {
+            for (DateTime dateTime = work_data.DataList[num].UtcEndDateTime; dateTime < utc_end_time && num < work_data.DataList.Count; dateTime = work_data.DataList[num].UtcEndDateTime)
+            {
+              work_data.DataList[num].CsvPathList.Add(file_path);
+              work_data.DataList[num].JpegPath = jpeg_file_path;
+              work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OverData;
+              work_data.DataList[num].DataList.Clear();
+              for (int index = 0; index < value_data.Count; ++index)
+                work_data.DataList[num].DataList.Add(value_data[index]);
+              ++num;
+              if (num >= work_data.DataList.Count)
+                break;
+            }
+          }
+          else if (work_data.DataList[num].CsvPathList.Count == 0)
+          {
+            work_data.DataList[num].CsvPathList.Add(file_path);
+            work_data.DataList[num].JpegPath = jpeg_file_path;
+            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
+            work_data.DataList[num].DataList.Clear();
+            for (int index = 0; index < value_data.Count; ++index)
+              work_data.DataList[num].DataList.Add(value_data[index]);
+          }
+          else
+          {
+            work_data.DataList[num].CsvPathList.Add(file_path);
+            work_data.DataList[num].JpegPath = jpeg_file_path;
+            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
+            // This relies on value_data having at least as many entries as the bucket. Both are
+            // 24, from LinecrossCsvFileRead and linecrossManageDataManageInit.
+            for (int index = 0; index < work_data.DataList[num].DataList.Count; ++index)
+              work_data.DataList[num].DataList[index] += value_data[index];
+          }
+          work_data.dataListIndex = num;
+          break;
+        }
+        if (work_data.DataList[num].CsvPathList.Count == 0)
+          work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.NonData;
+        else
+          this.HeatmapManageReadDataDeficitCheack(ref work_data);
+      }
+      if (num < work_data.DataList.Count - 1)
+        return;
+      int index1 = work_data.DataList.Count - 1;
+      work_data.dataListIndex = index1;
+      if (work_data.DataList[index1].CsvPathList.Count == 0)
+        work_data.DataList[index1].CsvState = SystemEnum.CsvManagerState.NonData;
+      else
+        this.HeatmapManageReadDataDeficitCheack(ref work_data);
+    }
+
+    private void HeatmapManageReadDataDeficitCheack(ref GraphData work_data)
+    {
+      int index = work_data.dataListIndex;
+      DateTime time1 = new DateTime();
+      DateTime time2 = new DateTime();
+      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[0], ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[0], ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+      if (work_data.DataList[index].UtcStartDateTime < time1)
+        work_data.DataList[index].CsvState = work_data.DataList[index].UtcEndDateTime.AddMinutes(1.0) >= time2 ? SystemEnum.CsvManagerState.DeficitData : SystemEnum.CsvManagerState.OverData;
+      if (work_data.DataList[index].CsvPathList.Count > 1)
+      {
+        for (int index1 = 0; index1 < work_data.DataList[index].CsvPathList.Count - 1; ++index1)
+        {
+          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1], ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1 + 1], ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (time2 != time1)
+          {
+            work_data.DataList[index].CsvState = SystemEnum.CsvManagerState.DeficitData;
+            break;
+          }
+        }
+      }
+      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[work_data.DataList[index].CsvPathList.Count - 1], ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+      // UtcEndDateTime is hh:mm:59, so adding one second reaches the next bucket start. A file
+      // ending exactly there covers the bucket fully.
+      if (work_data.DataList[index].UtcEndDateTime.AddSeconds(1.0) <= time2)
+        return;
+      work_data.DataList[index].CsvState = SystemEnum.CsvManagerState.DeficitData;
+    }
+
+    private SystemEnum.PsaipResultCode LinecrossManagerDataSetting(DateTime start_time, DateTime end_time)
+    {
+      FileListData out_list = new FileListData();
+      TimeZoneAndDtr timezone_and_dtr = new TimeZoneAndDtr();
+      this.app.GetDataPath((long) this.cameraInfo.No, 2L);
+      SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(2L, start_time, end_time, out out_list);
+      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode2;
+      if (out_list.DataList.Count == 0)
+        return SystemEnum.PsaipResultCode.NoData;
+      for (int index = 0; index < out_list.DataList.Count; ++index)
+      {
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          this.app.Log.Write(string.Format("表示キャンセル"));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+        string filePath = out_list.DataList[index].FilePath;
+        DateTime utc_start_time = new DateTime();
+        if (this.GetFileNameInDataTime(filePath, ref utc_start_time, CHeatmapOperation.GetStartOrEndTime.Start) != SystemEnum.PsaipResultCode.Ok)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        DateTime utc_end_time = new DateTime();
+        if (this.GetFileNameInDataTime(filePath, ref utc_end_time, CHeatmapOperation.GetStartOrEndTime.End) != SystemEnum.PsaipResultCode.Ok)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        List<int> value_list = new List<int>();
+        this.LinecrossCsvFileRead(filePath, index, out value_list, out timezone_and_dtr, out_list.DataList.Count - 1);
+        this.LinecrossReadDataSetting(utc_start_time, utc_end_time, filePath, timezone_and_dtr, value_list);
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode LinecrossCsvFileRead(string file_path, int file_cnt, out List<int> line_list, out TimeZoneAndDtr timezone_and_dtr, int last_cnt)
+    {
+      line_list = new List<int>();
+      timezone_and_dtr = new TimeZoneAndDtr();
+      int index = 0;
+      StreamReader streamReader = new StreamReader(file_path, Encoding.GetEncoding("Shift_JIS"));
+      for (int index1 = 0; index1 < 24; ++index1)
+        line_list.Add(0);
+      while (streamReader.Peek() >= 0)
+      {
+        string s = "";
+        try
+        {
+          s = streamReader.ReadLine();
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("ファイ読み込みエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        string[] strArray = s.Split(',');
+        if (index == 0)
+        {
+          int num1 = 0;
+          int num2 = 0;
+          if (strArray[5][0].ToString() == "+")
+          {
+            num1 = int.Parse(strArray[5].Substring(1, 2));
+            num2 = int.Parse(strArray[5].Substring(4));
+            timezone_and_dtr.TimeZone = num1 * 60 + num2;
+          }
+          else if (strArray[5][0].ToString() == "-")
+          {
+            num1 = -int.Parse(strArray[5].Substring(1, 2));
+            num2 = -int.Parse(strArray[5].Substring(4));
+            timezone_and_dtr.TimeZone = -(num1 * 60 + num2);
+          }
+          else
+          {
+            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) strArray[5].ToString(), (object) file_path));
+            return SystemEnum.PsaipResultCode.InternalErr;
+          }
+          if (strArray[6] == "IN")
+          {
+            timezone_and_dtr.Dtr = true;
+          }
+          else
+          {
+            if (!(strArray[6] == "OUT"))
+            {
+              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) strArray[6].ToString(), (object) file_path));
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+            timezone_and_dtr.Dtr = false;
+          }
+        }
+        else
+        {
+          if (strArray.Length != 6)
+          {
+            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) strArray.Length.ToString(), (object) file_path));
+            return SystemEnum.PsaipResultCode.InternalErr;
+          }
+          try
+          {
+            // Only the last file in the range decides which lines are active: two flags are added
+            // per line. Fields 0 to 3 all zero means the line is not set up.
+            if (file_cnt == last_cnt)
+            {
+              if (int.Parse(strArray[0]) == 0 && int.Parse(strArray[1]) == 0 && int.Parse(strArray[2]) == 0 && int.Parse(strArray[3]) == 0)
+              {
+                this.linecross_line_flag.Add(false);
+                this.linecross_line_flag.Add(false);
+              }
+              else
+              {
+                this.linecross_line_flag.Add(true);
+                this.linecross_line_flag.Add(true);
+              }
+            }
+            line_list[(index - 1) * 2] = int.Parse(strArray[4]);
+            line_list[(index - 1) * 2 + 1] = int.Parse(strArray[5]);
+          }
+          catch (Exception ex)
+          {
+            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) strArray[4].ToString(), (object) strArray[5].ToString(), (object) file_path));
+            this.app.SetExceptionString(ex.ToString());
+            return SystemEnum.PsaipResultCode.InternalErr;
+          }
+        }
+        ++index;
+      }
+      try
+      {
+        streamReader.Close();
+        streamReader.Dispose();
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ファイルクローズエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private void UpDateProgressVer(double numerator, double denominator, int ratio, int total)
+    {
+      double num = 0.0;
+      if (denominator == 0.0)
+        num = (double) total;
+      else
+        num = numerator / denominator * (double) ratio + (double) total;
+      if ((int) num == CHeatmapOperation.OldProgressValue)
+        return;
+      CHeatmapOperation.OldProgressValue = (int) num;
+      if (this.OnGetDataProgressEvent == null)
+        return;
+      this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) num));
+      this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2}\n", (object) num, (object) ratio, (object) total));
+    }
+
+    private void HeatmapCsvManagerDataOutPut(GraphData work_data, SystemEnum.CameraDataType csv_type, SystemEnum.TimeIntervalType scale)
+    {
+      this.app.Log.Write(string.Format(",CSV管理情報開始,CSV種別:{0},スケール:{1}", (object) csv_type.ToString(), (object) scale.ToString()));
+      this.app.Log.Write(string.Format(",UTC開始時刻,UTC終了時刻,LOCAL開始時刻,LOCAL終了時刻,夏時刻,タイムゾーン,状態,JPEGファイルパス,CSVファイル"));
+      for (int index = 0; index < work_data.DataList.Count; ++index)
+      {
+        string str = ",";
+        str = str + work_data.DataList[index].UtcStartDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].UtcEndDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].DispStartDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].DispEndDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].SummerTime.ToString() + ",";
+        str = str + work_data.DataList[index].TimezoneForMinute.ToString() + ",";
+        str = str + work_data.DataList[index].CsvState.ToString() + ",";
+        str = str + work_data.DataList[index].JpegPath.ToString() + ",";
+        if (work_data.DataList[index].CsvPathList.Count != 0)
+        {
+          str += work_data.DataList[index].CsvPathList[0];
+          this.app.Log.Write(string.Format(str));
+          for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
+            this.app.Log.Write(string.Format(",,,,,,,,,{0}", (object) work_data.DataList[index].CsvPathList[index1]));
+        }
+        else
+          this.app.Log.Write(string.Format(str));
+      }
+    }
+
+    private void LinecrossCsvManagerDataOutPut(GraphData work_data, SystemEnum.CameraDataType csv_type, SystemEnum.TimeIntervalType scale)
+    {
+      this.app.Log.Write(string.Format(",CSV管理情報開始,CSV種別:{0},スケール:{1}", (object) csv_type.ToString(), (object) scale.ToString()));
+      this.app.Log.Write(string.Format(",UTC開始時刻,UTC終了時刻,LOCAL開始時刻,LOCAL終了時刻,夏時刻,タイムゾーン,状態,JPEGファイルパス,AB1,BA1,AB2,BA2,AB3,BA3,AB4,BA4,AB5,BA5,AB6,BA6,AB7,BA7,AB8,BA8,AB9,BA9,AB10,BA10,AB11,BA11,AB12,BA12,CSVファイル"));
+      for (int index = 0; index < work_data.DataList.Count; ++index)
+      {
+        string str = ",";
+        str = str + work_data.DataList[index].UtcStartDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].UtcEndDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].DispStartDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].DispEndDateTime.ToString() + ",";
+        str = str + work_data.DataList[index].SummerTime.ToString() + ",";
+        str = str + work_data.DataList[index].TimezoneForMinute.ToString() + ",";
+        str = str + work_data.DataList[index].CsvState.ToString() + ",";
+        str += work_data.DataList[index].JpegPath.ToString();
+        for (int index1 = 0; index1 < work_data.DataList[index].DataList.Count; ++index1)
+          str = str + "," + work_data.DataList[index].DataList[index1].ToString();
+        str += ",";
+        if (work_data.DataList[index].CsvPathList.Count != 0)
+        {
+          str += work_data.DataList[index].CsvPathList[0];
+          this.app.Log.Write(string.Format(str));
+          for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
+            this.app.Log.Write(string.Format(",,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,{0}", (object) work_data.DataList[index].CsvPathList[index1]));
+        }
+        else
+          this.app.Log.Write(string.Format(str));
+      }
+    }
+
+    private void GetProgressValue(int type, CHeatmapOperation.GetDataPragressFuncEnum func, out List<int> value)
+    {
+      value = new List<int>();
+      switch (type)
+      {
+        case 0:
+          value.Add(CHeatmapOperation.MoveMapProgressRatio[(int) func]);
+          value.Add(CHeatmapOperation.MoveMapProgressTotal[(int) func]);
+          break;
+        case 1:
+          value.Add(CHeatmapOperation.RetentionMapProgressRatio[(int) func]);
+          value.Add(CHeatmapOperation.RetentionMapProgressTotal[(int) func]);
+          break;
+        case 2:
+          value.Add(CHeatmapOperation.LinecrossProgressRatio[(int) func]);
+          value.Add(CHeatmapOperation.LinecrossMapProgressTotal[(int) func]);
+          break;
+        default:
+          this.app.Log.Write(string.Format("進捗種別取得エラー:種別:{0},機能:{1}", (object) type.ToString(), (object) func.ToString()));
+          break;
+      }
+    }
+
+    public void Initialize()
+    {
+      if (this.app == null)
+        this.app = new AppManager().Instance;
+      string dataPath = this.app.GetDataPath();
+      if (Directory.Exists(dataPath))
+        return;
+      Directory.CreateDirectory(dataPath);
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapDrawDisplay(DateTime start_time, DateTime end_time, long csv_type, long graph_type, char[,] map_area, out GraphData graph_data, out FileListData file_list)
+    {
+      graph_data = new GraphData();
+      file_list = new FileListData();
+      this.map_area = map_area;
+      this.draw_cancel_flg = false;
+      if (this.psapiCtrl == null)
+      {
+        this.app.Log.Write(string.Format("psapiCtrl : null"));
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (graph_type == 0L)
+        this.SetChartMapRGBMaxValue(this.rgbMaxValue_Everytime, graph_type);
+      else
+        this.SetChartMapRGBMaxValue(this.rgbMaxValue_Accumulation, graph_type);
+      SystemEnum.PsaipResultCode sdCametraData = this.GetSdCametraData(start_time, end_time, csv_type, graph_type, out graph_data, out file_list);
+      if (sdCametraData != SystemEnum.PsaipResultCode.Ok)
+        this.SetProgressVer(0.0, 0.0, CHeatmapOperation.PragressEnum.End, CHeatmapOperation.OperationType.GetData);
+      return sdCametraData;
+    }
+
+    public SystemEnum.PsaipResultCode LinecrossDrawDisplay(DateTime start_time, DateTime end_time, out GraphData graph_data, out FileListData file_list)
+    {
+      graph_data = new GraphData();
+      file_list = new FileListData();
+      this.draw_cancel_flg = false;
+      if (this.psapiCtrl != null)
+        return this.GetSdCametraData(start_time, end_time, 2L, 0L, out graph_data, out file_list);
+      this.app.Log.Write(string.Format("psapiCtrl : null"));
+      return SystemEnum.PsaipResultCode.InternalErr;
+    }
+
+    public SystemEnum.PsaipResultCode HeatmapTimeChange(DateTime start_time, DateTime display_time, string jpg_path, long csv_type, long graph_type)
+    {
+      if (this.psapiCtrl != null)
+        return this.SetTimeDraw(start_time, display_time, jpg_path, csv_type, graph_type);
+      this.app.Log.Write(string.Format("psapiCtrl : null"));
+      return SystemEnum.PsaipResultCode.InternalErr;
+    }
+
+    public SystemEnum.PsaipResultCode LinecrossTimeChange(DateTime start_time, DateTime display_time, string jpg_path)
+    {
+      if (this.psapiCtrl != null)
+        return this.SetTimeDraw(start_time, display_time, jpg_path, 2L, 0L);
+      this.app.Log.Write(string.Format("psapiCtrl : null"));
+      return SystemEnum.PsaipResultCode.InternalErr;
+    }
+
+    public SystemEnum.PsaipResultCode GetFolderCameraList(out List<HeatmapCameraData> camera_list)
+    {
+      string[] strArray = new string[0];
+      camera_list = new List<HeatmapCameraData>();
+      HeatmapCameraData data = new HeatmapCameraData();
+      try
+      {
+        strArray = Directory.GetDirectories(this.app.GetDataPath(), "*");
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("フォルダリスト作成エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      for (int index = 0; index < strArray.Length; ++index)
+      {
+        string path = strArray[index] + "\\Camera.xml";
+        if (File.Exists(path) && this.SetCametaSettingFileRead(path, ref data) == SystemEnum.PsaipResultCode.Ok)
+          camera_list.Add(data);
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode GetExistDaysDataList(long camera_id, long csv_type, ref List<DateTime> display_time_list)
+    {
+      Dictionary<DateTime, DateTime> dictionary = new Dictionary<DateTime, DateTime>();
+      string[] strArray = new string[0];
+      DateTime dateTime = new DateTime();
+      try
+      {
+        if (!Directory.Exists(this.app.GetDataPath(camera_id)))
+          return SystemEnum.PsaipResultCode.NoData;
+        string path = this.app.GetDataPath((long) (int) camera_id) + "\\Camera.xml";
+        if (!File.Exists(path))
+          return SystemEnum.PsaipResultCode.NoData;
+        HeatmapCameraData data = new HeatmapCameraData();
+        this.SetCametaSettingFileRead(path, ref data);
+        this.time_zone = data.Timezone;
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("フォルダ有無確認エラー:{0},カメラID:{1}", (object) ex.ToString(), (object) camera_id.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      SystemEnum.PsaipResultCode psaipResultCode1 = this.GetFileList(this.app.GetDataPath(camera_id, csv_type), "*.csv", out strArray);
+      if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode1;
+      if (strArray.Length == 0)
+        return SystemEnum.PsaipResultCode.NoData;
+      for (int index = 0; index < strArray.Length; ++index)
+      {
+        SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(strArray[index], ref dateTime, CHeatmapOperation.GetStartOrEndTime.Start);
+        if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+          return psaipResultCode2;
+        DateTime dateTime1 = this.UtcTimeToLocalConvert(dateTime);
+        DateTime dateTime2 = dateTime1.AddHours((double) -dateTime1.Hour);
+        DateTime dateTime3 = dateTime2.AddMinutes((double) -dateTime2.Minute);
+        DateTime key = dateTime3.AddSeconds((double) -dateTime3.Second);
+        if (!dictionary.ContainsKey(key))
+          dictionary.Add(key, key);
+      }
+      foreach (DateTime dateTime4 in dictionary.Values)
+        display_time_list.Add(dateTime4);
+      return psaipResultCode1;
+    }
+
+    public void HeatmapDrawCancelInterrupt()
+    {
+      this.draw_cancel_flg = true;
+    }
+
+    public SystemEnum.PsaipResultCode ResetChartSaveData(long camera_id)
+    {
+      return this.DeleteDirectoryData(this.app.GetDataPath(camera_id));
+    }
+
+    public SystemEnum.PsaipResultCode ResetChartSaveData()
+    {
+      return this.DeleteDirectoryData(this.app.GetDataPath());
+    }
+
+    public SystemEnum.PsaipResultCode DataSaveInterval(HeatmapCameraData cameraData)
+    {
+      DateTime dateTime1 = new DateTime();
+      string[] file_list = new string[0];
+      DateTime utcNow = DateTime.UtcNow;
+      DateTime dateTime2 = utcNow.AddDays((double) -this.file_period);
+      for (int index1 = 0; index1 < 4; ++index1)
+      {
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          this.app.Log.Write(string.Format("表示キャンセル"));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+        SystemEnum.PsaipResultCode fileList = this.GetFileList(this.app.GetDataPath((long) cameraData.No, (long) index1), "*.*", out file_list);
+        if (fileList == SystemEnum.PsaipResultCode.NoData)
+          continue;
+        if (fileList == SystemEnum.PsaipResultCode.InternalErr)
+          return fileList;
+        if (file_list.Length == 0)
+        {
+          this.DeleteDirectoryData(this.app.GetDataPath((long) cameraData.No, (long) index1));
+          this.UpDateProgressVer(0.0, 0.0, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
+        }
+        else
+        {
+          SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(file_list[0], ref dateTime1, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+            return psaipResultCode2;
+          for (int index2 = 0; index2 < file_list.Length; ++index2)
+          {
+            if (this.draw_cancel_flg)
+            {
+              this.draw_cancel_flg = false;
+              this.app.Log.Write(string.Format("表示キャンセル"));
+              return SystemEnum.PsaipResultCode.DrawCancel;
+            }
+            // dateTime1 is the start stamp of the next file, read only after the current one was
+            // deleted. A delete failure is logged and the loop continues.
+            if (dateTime1 < dateTime2)
+            {
+              try
+              {
+                File.Delete(file_list[index2]);
+                if (index2 + 1 < file_list.Length)
+                  psaipResultCode2 = this.GetFileNameInDataTime(file_list[index2 + 1], ref dateTime1, CHeatmapOperation.GetStartOrEndTime.Start);
+              }
+              catch (Exception ex)
+              {
+                this.app.Log.Write(string.Format("ファイル削除エラー:{0},削除ファイル:{1}", (object) ex.ToString(), (object) file_list[index2]));
+                this.app.SetExceptionString(ex.ToString());
+              }
+              this.UpDateProgressVer((double) index2, (double) file_list.Length, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
+            }
+            else
+              break;
+          }
+        }
+      }
+      try
+      {
+        string dataPath = this.app.GetDataPath((long) cameraData.No);
+        if (Directory.Exists(dataPath) && Directory.GetDirectories(dataPath, "*").Length == 0)
+          this.ResetChartSaveData((long) cameraData.No);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("フォルダリストエラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    public SystemEnum.PsaipResultCode GetJpegDrawData(string path)
+    {
+      long num = -1;
+      try
+      {
+        this.app.Log.Write(string.Format("スナップショット開始,フォルダパス:{0}", (object) path));
+        num = this.psapiCtrl.SaveJpegImage(path);
+        this.app.Log.Write(string.Format("スナップショット終了,結果:{0}", (object) num.ToString()));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("スナップショット例外発生エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num == 0L)
+        return SystemEnum.PsaipResultCode.Ok;
+      this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+      this.SetPsapiExceptionString(num.ToString());
+      return SystemEnum.PsaipResultCode.PsapiErr;
+    }
+
+    public void SetChartMapRGBMaxValue(long heatmap_max_val, long graph_type)
+    {
+      this.app.Log.Write(string.Format("ヒートマップ最大値設定開始,値:{0},種別:{1}", (object) heatmap_max_val.ToString(), (object) graph_type));
+      this.psapiCtrl.HMRange = (int) heatmap_max_val;
+      this.app.Log.Write(string.Format("ヒートマップ最大値設定終了"));
+    }
+
+    public SystemEnum.PsaipResultCode SetHeartmapDisplayAria(char[,] mask)
+    {
+      int num1 = 0;
+      string str = "";
+      for (int index1 = 0; index1 < 64; ++index1)
+      {
+        for (int index2 = 0; index2 < 64; ++index2)
+        {
+          int num2 = (int) mask[index1, index2];
+          str += num2.ToString("d");
+        }
+      }
+      try
+      {
+        this.app.Log.Write(string.Format("ヒートマップエリア設定開始,エリア:{0}", (object) str));
+        num1 = this.psapiCtrl.SetHMMask(str);
+        this.app.Log.Write(string.Format("ヒートマップエリア設定終了,結果:{0}", (object) num1.ToString()));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ヒートマップエリア設定エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num1 == 0)
+        return SystemEnum.PsaipResultCode.Ok;
+      this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+      this.SetPsapiExceptionString(num1.ToString());
+      return SystemEnum.PsaipResultCode.PsapiErr;
+    }
+
+    public SystemEnum.PsaipResultCode SetLinecrossColor(long line_no, long line_color, long font_color)
+    {
+      long num = 0;
+      try
+      {
+        this.app.Log.Write(string.Format("ラインクロス色設定開始,ラインNo:{0},ライン色:{1},文字色:{2}", (object) line_no.ToString(), (object) line_color.ToString(), (object) font_color.ToString()));
+        num = (long) this.psapiCtrl.SetPCColor((int) line_no, (int) line_color, (int) font_color);
+        this.app.Log.Write(string.Format("ライン色設定終了,結果:{0}", (object) num.ToString()));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ラインクロス色設定エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num == 0L)
+        return SystemEnum.PsaipResultCode.Ok;
+      this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+      this.SetPsapiExceptionString(num.ToString());
+      return SystemEnum.PsaipResultCode.PsapiErr;
+    }
+
+    public SystemEnum.PsaipResultCode SetLinecrossDisplayAria(long line_no, bool mode)
+    {
+      int num2 = 0;
+      if (mode)
+        num2 = 1;
+      this.app.Log.Write(string.Format("ラインクロス表示エリア設定開始,ラインNo:{0},モード色:{1}", (object) line_no.ToString(), (object) mode.ToString()));
+      int num3 = this.psapiCtrl.SetPCVisibleEnable((int) line_no, num2);
+      this.app.Log.Write(string.Format("ラインクロス表示エリア設定終了,結果:{0}", (object) num3.ToString()));
+      if (num3 == 0)
+        return SystemEnum.PsaipResultCode.Ok;
+      this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+      this.SetPsapiExceptionString(num3.ToString());
+      return SystemEnum.PsaipResultCode.PsapiErr;
+    }
+
+    private void psapiCtrl_OnError(object sender, OnErrorArgs e)
+    {
+      if (e.errorCode == -22171239L)
+        return;
+      this.psapi_ErrCode = e.errorCode;
+      this.psapi_ErrMessage = "[PS-API OnError] errorCode[" + e.errorCode.ToString() + "] description[" + e.description + "]";
+    }
+
+    private SystemEnum.PsaipResultCode GetSdCametraData(DateTime start_time, DateTime end_time, long csv_type, long graph_type, out GraphData graph_data, out FileListData file_list)
+    {
+      SystemEnum.PsaipResultCode psaipResultCode = SystemEnum.PsaipResultCode.InternalErr;
+      graph_data = new GraphData();
+      file_list = new FileListData();
+      this.dic_csv_path.Clear();
+      for (int index = 0; index < 3; ++index)
+      {
+        switch (index)
+        {
+          case 0:
+            if (this.cameraInfo.IpAddress != string.Empty)
+            {
+              this.CameraSet();
+              // The PC branch returns Ok without changing time_zone, so the value saved by earlier
+              // calls is used for conversion.
+              psaipResultCode = this.GetTimeZoneAndIsDest(CHeatmapOperation.GetTimeZoenId.Pc);
+              if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+                return psaipResultCode;
+              start_time = this.LocalTimeToUtcConvert(start_time);
+              end_time = this.LocalTimeToUtcConvert(end_time);
+              SystemEnum.PsaipResultCode csvFileaAndJpeg = this.GetCsvFileaAndJpeg(start_time, end_time, csv_type);
+              if (csvFileaAndJpeg != SystemEnum.PsaipResultCode.Ok)
+                return csvFileaAndJpeg;
+            }
+            else
+            {
+              psaipResultCode = this.GetTimeZoneAndIsDest(CHeatmapOperation.GetTimeZoenId.Pc);
+              if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+                return psaipResultCode;
+              start_time = this.LocalTimeToUtcConvert(start_time);
+              end_time = this.LocalTimeToUtcConvert(end_time);
+              FileListData csv_file_list = new FileListData();
+              FileListData jpeg_file_list = new FileListData();
+              List<DateTime> invaild_list = new List<DateTime>();
+              List<DateTime> actual_list = new List<DateTime>();
+              psaipResultCode = this.GetCsvAndJpegFileList(csv_type, start_time, end_time, ref csv_file_list, ref jpeg_file_list);
+              if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+                return psaipResultCode;
+              psaipResultCode = this.GetInvalidCsvDataDateDay(csv_file_list, jpeg_file_list, out invaild_list, out actual_list);
+              if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+                return psaipResultCode;
+            }
+            break;
+          case 1:
+            psaipResultCode = this.DataSaveInterval(this.CameraInfo);
+            if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+              return psaipResultCode;
+            break;
+          case 2:
+            psaipResultCode = this.ChartDataCreate(start_time, end_time, csv_type, graph_type, out graph_data, out file_list);
+            if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+              return psaipResultCode;
+            break;
+        }
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          this.app.Log.Write(string.Format("表示キャンセル"));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode SetTimeDraw(DateTime start_time, DateTime end_time, string jpg_path, long csv_type, long graph_type)
+    {
+      SystemEnum.PsaipResultCode psaipResultCode = SystemEnum.PsaipResultCode.InternalErr;
+      long csvTypeToMode = this.GetCsvTypeToMode(csv_type);
+      Stopwatch stopwatch = new Stopwatch();
+      if (csvTypeToMode < 0L)
+        return SystemEnum.PsaipResultCode.InternalErr;
+      for (int index = 0; index < 3; ++index)
+      {
+        switch (index)
+        {
+          case 0:
+            stopwatch.Restart();
+            psaipResultCode = this.ClearDrawInfo(csvTypeToMode);
+            stopwatch.Stop();
+            this.app.Log.Write(string.Format("[処理時間] ClearDrawInfo = {0}", (object) stopwatch.ElapsedMilliseconds));
+            if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+              return psaipResultCode;
+            break;
+          case 1:
+            stopwatch.Restart();
+            psaipResultCode = this.SetDrawInfo(start_time, end_time, csv_type, graph_type, csvTypeToMode);
+            stopwatch.Stop();
+            this.app.Log.Write(string.Format("[処理時間] SetDrawInfo = {0}", (object) stopwatch.ElapsedMilliseconds));
+            if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+              return psaipResultCode;
+            break;
+          case 2:
+            stopwatch.Restart();
+            psaipResultCode = this.SetDrawDisplay(csvTypeToMode, jpg_path);
+            stopwatch.Stop();
+            this.app.Log.Write(string.Format("[処理時間] SetDrawDisplay = {0}", (object) stopwatch.ElapsedMilliseconds));
+            if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+              return psaipResultCode;
+            break;
+        }
+      }
+      if (this.draw_cancel_flg)
+      {
+        this.draw_cancel_flg = false;
+        this.app.Log.Write(string.Format("表示キャンセル"));
+        return SystemEnum.PsaipResultCode.DrawCancel;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private void CameraSet()
+    {
+      this.psapiCtrl.IPAddr = this.cameraInfo.IpAddress;
+      this.psapiCtrl.HttpPort = this.cameraInfo.Port;
+      this.psapiCtrl.UserName = this.cameraInfo.User;
+      this.psapiCtrl.Password = this.cameraInfo.Pass;
+      this.psapiCtrl.SecureCommMode = this.cameraInfo.Ssl ? 1 : 0;
+      this.psapiCtrl.DeviceType = 2;
+      this.psapiCtrl.OnErrorEnable = 1;
+      this.app.Log.Write(string.Format("カメラ設定,IP:{0},ポート:{1},ユーザ名:{2},パスワード:{3},デバイスタイプ:{4},エラー有効:{5},SSL:{6}", (object) this.psapiCtrl.IPAddr.ToString(), (object) this.psapiCtrl.HttpPort.ToString(), (object) this.psapiCtrl.UserName.ToString(), (object) "********", (object) this.psapiCtrl.DeviceType.ToString(), (object) this.psapiCtrl.OnErrorEnable.ToString(), (object) this.psapiCtrl.SecureCommMode.ToString()));
+    }
+
+    private SystemEnum.PsaipResultCode GetTimeZoneAndIsDest(CHeatmapOperation.GetTimeZoenId time_zoen_id)
+    {
+      string str = "540,0";
+      if (time_zoen_id == CHeatmapOperation.GetTimeZoenId.Pc)
+      {
+        try
+        {
+          TimeZoneInfo local = TimeZoneInfo.Local;
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("PCタイムゾーン取得エラー:{0}", (object) ex.ToString()));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+      }
+      else
+      {
+        try
+        {
+          this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得開始"));
+          str = this.psapiCtrl.GetDevTimeZone();
+          this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) str));
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("PS-API:タイムゾーン&サマータイム取得エラー:{0}", (object) ex.ToString()));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        if (this.psapi_ErrCode != 0L)
+        {
+          this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+          this.SetPsapiExceptionString(this.psapi_ErrCode.ToString());
+          return SystemEnum.PsaipResultCode.PsapiErr;
+        }
+        string[] strArray = str.Split(',');
+        try
+        {
+          if (strArray[0] == "")
+          {
+            this.app.Log.Write(string.Format("タイムゾーン取得エラー"));
+            return SystemEnum.PsaipResultCode.InternalErr;
+          }
+          if (strArray[1] == "")
+          {
+            this.app.Log.Write(string.Format("サマータイム取得エラー"));
+            return SystemEnum.PsaipResultCode.InternalErr;
+          }
+          this.time_zone = (double) int.Parse(strArray[0]);
+          this.isdst = (long) int.Parse(strArray[1]);
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("タイムゾーンまたはサマータイム取得エラー:{0}", (object) ex.ToString()));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode GetCsvFileaAndJpeg(DateTime start_time, DateTime end_time, long csv_type)
+    {
+      FileListData csv_file_list = new FileListData();
+      FileListData jpeg_file_list = new FileListData();
+      List<DateTime> end_time_list = new List<DateTime>();
+      List<DateTime> display_time_list = new List<DateTime>();
+      List<DateTime> invaild_list = new List<DateTime>();
+      List<int> progress_val_list = new List<int>();
+      SystemEnum.PsaipResultCode psaipResultCode = SystemEnum.PsaipResultCode.Ok;
+      CHeatmapOperation.FileCreateResult fileCreateResult = CHeatmapOperation.FileCreateResult.Err;
+      string workPsApiFullName = this.app.GetWorkPsApiFullName();
+      try
+      {
+        Directory.CreateDirectory(workPsApiFullName);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+      this.GetProgressValue((int) csv_type, CHeatmapOperation.GetDataPragressFuncEnum.Get, out progress_val_list);
+      psaipResultCode = this.GetStartTimeAndEndTimeList(start_time, end_time, SystemEnum.TimeIntervalType.hour_24, out end_time_list, false);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode;
+      psaipResultCode = this.GetCsvAndJpegFileList(csv_type, start_time, end_time, ref csv_file_list, ref jpeg_file_list);
+      if (psaipResultCode == SystemEnum.PsaipResultCode.InternalErr)
+        return psaipResultCode;
+      fileCreateResult = this.CameraFolderCreate(csv_type);
+      if (fileCreateResult == CHeatmapOperation.FileCreateResult.Ok && csv_file_list.DataList.Count > 0 && jpeg_file_list.DataList.Count > 0)
+      {
+        psaipResultCode = this.GetInvalidCsvDataDateDay(csv_file_list, jpeg_file_list, out invaild_list, out display_time_list);
+        if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        for (int index = 0; index < invaild_list.Count; ++index)
+        {
+          if (this.draw_cancel_flg)
+          {
+            this.draw_cancel_flg = false;
+            psaipResultCode = this.DeleteDirectoryData(workPsApiFullName);
+            this.app.Log.Write(string.Format("表示キャンセル"));
+            return SystemEnum.PsaipResultCode.DrawCancel;
+          }
+          psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, invaild_list[index]);
+          if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+            return psaipResultCode;
+          this.UpDateProgressVer((double) index, (double) csv_file_list.DataList.Count, progress_val_list[0], progress_val_list[1]);
+        }
+        Dictionary<DateTime, int> dictionary = this.CsvCheackResult(start_time, end_time, csv_file_list, end_time_list);
+        int index1 = 0;
+        foreach (DateTime key in dictionary.Keys)
+        {
+          end_time_list.Add(key);
+          if (this.draw_cancel_flg)
+          {
+            this.draw_cancel_flg = false;
+            psaipResultCode = this.DeleteDirectoryData(workPsApiFullName);
+            this.app.Log.Write(string.Format("表示キャンセル"));
+            return SystemEnum.PsaipResultCode.DrawCancel;
+          }
+          psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, key);
+          if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+            return psaipResultCode;
+          this.UpDateProgressVer((double) index1, (double) dictionary.Count, progress_val_list[0], progress_val_list[1]);
+          ++index1;
+        }
+      }
+      else
+      {
+        if (fileCreateResult == CHeatmapOperation.FileCreateResult.Err)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        for (int index = 0; index < end_time_list.Count; ++index)
+        {
+          if (this.draw_cancel_flg)
+          {
+            this.draw_cancel_flg = false;
+            psaipResultCode = this.DeleteDirectoryData(workPsApiFullName);
+            this.app.Log.Write(string.Format("表示キャンセル"));
+            return SystemEnum.PsaipResultCode.DrawCancel;
+          }
+          this.UpDateProgressVer((double) index, (double) end_time_list.Count, progress_val_list[0], progress_val_list[1]);
+          psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, end_time_list[index]);
+          if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+            return psaipResultCode;
+        }
+      }
+      psaipResultCode = this.MoveCsvFileAndJpegFile(workPsApiFullName, csv_type);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+      {
+        this.DeleteDirectoryData(workPsApiFullName);
+        return psaipResultCode;
+      }
+      psaipResultCode = this.DeleteDirectoryData(workPsApiFullName);
+      return psaipResultCode;
+    }
+
+    private CHeatmapOperation.FileCreateResult CameraFolderCreate(long csv_type)
+    {
+      try
+      {
+        if (!Directory.Exists(this.app.GetDataPath((long) this.CameraInfo.No)))
+          Directory.CreateDirectory(this.app.GetDataPath((long) this.CameraInfo.No));
+        if (!Directory.Exists(this.app.GetDataPath((long) this.CameraInfo.No, 3L)))
+          Directory.CreateDirectory(this.app.GetDataPath((long) this.CameraInfo.No, 3L));
+        if (!Directory.Exists(this.app.GetDataPath((long) this.CameraInfo.No, csv_type)))
+          Directory.CreateDirectory(this.app.GetDataPath((long) this.CameraInfo.No, csv_type));
+        HeatmapCameraData heatmapCameraData = this.HeatmapCameDateRead(this.CameraInfo.No);
+        this.cameraInfo.heatmapRetentionColorValue = heatmapCameraData.heatmapRetentionColorValue;
+        this.cameraInfo.heatmapCountColorValue = heatmapCameraData.heatmapCountColorValue;
+        this.cameraInfo.Timezone = this.time_zone;
+        this.SetCametaSettingFileWrite(this.app.GetDataPath((long) this.CameraInfo.No) + "\\Camera.xml", this.cameraInfo);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("フォルダ作成エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return CHeatmapOperation.FileCreateResult.Err;
+      }
+      return CHeatmapOperation.FileCreateResult.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode GetInvalidCsvDataDateDay(FileListData csv_file_list, FileListData jpeg_file_list, out List<DateTime> invaild_list, out List<DateTime> actual_list)
+    {
+      bool flag = false;
+      DateTime time1 = new DateTime();
+      Dictionary<DateTime, int> dictionary1 = new Dictionary<DateTime, int>();
+      Dictionary<DateTime, int> dictionary2 = new Dictionary<DateTime, int>();
+      invaild_list = new List<DateTime>();
+      actual_list = new List<DateTime>();
+      for (int index = 0; index < jpeg_file_list.DataList.Count; ++index)
+      {
+        time1 = jpeg_file_list.DataList[index].DateTime;
+        flag = dictionary1.ContainsKey(time1);
+        if (flag)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        dictionary1.Add(time1, 0);
+      }
+      for (int index = 0; index < csv_file_list.DataList.Count; ++index)
+      {
+        time1 = csv_file_list.DataList[index].DateTime;
+        flag = dictionary1.ContainsKey(time1);
+        if (!flag)
+        {
+          try
+          {
+            DateTime key = time1.AddHours((double) -time1.Hour);
+            dictionary2.Add(key, 0);
+          }
+          catch (ArgumentException)
+          {
+          }
+          catch (Exception ex)
+          {
+            this.app.Log.Write(string.Format("不正ファイル保持エラー:{0}", (object) ex.ToString()));
+            this.app.SetExceptionString(ex.ToString());
+            return SystemEnum.PsaipResultCode.InternalErr;
+          }
+        }
+        else
+        {
+          DateTime time2 = this.UtcTimeToLocalConvert(time1);
+          actual_list.Add(time2);
+        }
+      }
+      foreach (DateTime key in dictionary2.Keys)
+        invaild_list.Add(key);
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private Dictionary<DateTime, int> CsvCheackResult(DateTime start_time, DateTime end_time, FileListData csv_file_list, List<DateTime> display_time_list)
+    {
+      List<DateTime> dateTimeList = new List<DateTime>();
+      if (display_time_list.Count > 1 && display_time_list[display_time_list.Count - 1] < end_time)
+        display_time_list.Add(end_time);
+      for (int index = 0; index < csv_file_list.DataList.Count - 1; ++index)
+      {
+        DateTime time1 = new DateTime();
+        DateTime time2 = new DateTime();
+        this.GetFileNameInDataTime(csv_file_list.DataList[index + 1].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+        this.GetFileNameInDataTime(csv_file_list.DataList[index].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+        if (time1 != time2)
+        {
+          dateTimeList.Add(time1);
+          this.app.Log.Write(string.Format("再取得対象のCSVファイル:{0},{1}", (object) csv_file_list.DataList[index].FilePath, (object) csv_file_list.DataList[index + 1].FilePath));
+        }
+      }
+      if (csv_file_list.DataList[0].DateTime > start_time)
+      {
+        for (DateTime dateTime = start_time; csv_file_list.DataList[0].DateTime > dateTime; dateTime = dateTime.AddDays(1.0))
+          dateTimeList.Add(dateTime);
+      }
+      DateTime time = new DateTime();
+      this.GetFileNameInDataTime(csv_file_list.DataList[csv_file_list.DataList.Count - 1].FilePath, ref time, CHeatmapOperation.GetStartOrEndTime.End);
+      if (time < end_time)
+      {
+        for (DateTime dateTime = time; dateTime < end_time; dateTime = dateTime.AddDays(1.0))
+          dateTimeList.Add(dateTime);
+      }
+      Dictionary<DateTime, int> dictionary = new Dictionary<DateTime, int>();
+      for (int index1 = 0; index1 < dateTimeList.Count; ++index1)
+      {
+        for (int index2 = 0; index2 < display_time_list.Count - 1; ++index2)
+        {
+          if (display_time_list.Count == 1)
+          {
+            dictionary[display_time_list[index2]] = 0;
+          }
+          else
+          {
+            if (display_time_list[index2] <= dateTimeList[index1] && display_time_list[index2 + 1] >= dateTimeList[index1])
+              dictionary[display_time_list[index2]] = 0;
+          }
+        }
+      }
+      return dictionary;
+    }
+
+    /// <summary>
+    /// The download window must run on its own STA thread as a modal dialog. Join blocks the caller
+    /// until it closes, so the Param_ fields must not change during the call, and the return code
+    /// is read after Join.
+    /// </summary>
+    private SystemEnum.PsaipResultCode SetPsApiToCsvFileReg(long csv_type, string get_path, DateTime display_time, DateTimeSpan dts = null)
+    {
+      this.Param_CsvType = (int) csv_type;
+      this.Param_GetPath = get_path;
+      this.Param_GetTime = display_time;
+      this._dts = dts;
+      Thread thread = new Thread(new ThreadStart(this.GetData));
+      thread.IsBackground = true;
+      thread.SetApartmentState(ApartmentState.STA);
+      thread.Start();
+      thread.Join();
+      return this.Param_ReturnCode;
+    }
+
+    private void GetData()
+    {
+      DownloadDataWindow downloadDataWindow = new DownloadDataWindow();
+      downloadDataWindow.CameraInfo = this.cameraInfo;
+      downloadDataWindow.CsvType = this.Param_CsvType;
+      downloadDataWindow.Path = this.Param_GetPath;
+      downloadDataWindow.GetTime = this.Param_GetTime;
+      downloadDataWindow.TimeZone = (int) this.time_zone;
+      // SummerTime is always passed as 0. The DST shift has already been applied to the times
+      // given.
+      downloadDataWindow.SummerTime = 0;
+      downloadDataWindow.DTSpan = this._dts;
+      downloadDataWindow.ShowDialog();
+      this.Param_ReturnCode = downloadDataWindow.ReturnCode;
+      this.SetPsapiExceptionString(downloadDataWindow.psapi_ex_errno);
+      downloadDataWindow.Close();
+    }
+
+    private SystemEnum.PsaipResultCode MoveCsvFileAndJpegFile(string get_path, long csv_type)
+    {
+      string[] file_list = new string[0];
+      string str1 = "";
+      string path2 = "";
+      List<int> progress_val_list = new List<int>();
+      SystemEnum.PsaipResultCode fileList = this.GetFileList(get_path, "*.*", out file_list);
+      if (fileList != SystemEnum.PsaipResultCode.Ok)
+        return fileList;
+      this.GetProgressValue((int) csv_type, CHeatmapOperation.GetDataPragressFuncEnum.Move, out progress_val_list);
+      for (int index = 0; index < file_list.Length; ++index)
+      {
+        try
+        {
+          // Removing the work-folder prefix leaves "\name.ext", which is added to the target
+          // folder.
+          path2 = file_list[index].Replace(get_path, "");
+          str1 = "";
+          if (file_list[index].IndexOf(".csv") > 0)
+          {
+            str1 = this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+          }
+          else
+          {
+            if (file_list[index].IndexOf(".jpg") <= 0)
+            {
+              this.app.Log.Write(string.Format("ファイル名拡張子不正:{0}", (object) file_list[index]));
+              continue;
+            }
+            str1 = this.app.GetDataPath((long) this.cameraInfo.No, 3L);
+          }
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("ファイル中ファイル名エラー:{0},移動ファイルパス：{1},", (object) ex.ToString(), (object) get_path));
+        }
+        try
+        {
+          File.Move(file_list[index], str1 + path2);
+        }
+        catch (IOException)
+        {
+          this.app.Log.Write(string.Format("存在するファイルを移動:{0}", (object) file_list[index]));
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("ファイル移動エラー:{0}", (object) ex.ToString()));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        this.UpDateProgressVer((double) index, (double) file_list.Length, progress_val_list[0], progress_val_list[1]);
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode ChartDataCreate(DateTime start_time, DateTime end_time, long csv_type, long graph_type, out GraphData graph_data, out FileListData file_list)
+    {
+      graph_data = new GraphData();
+      file_list = new FileListData();
+      FileListData out_list1 = new FileListData();
+      FileListData out_list2 = new FileListData();
+      GraphData work_data = new GraphData();
+      List<int> value_list = new List<int>();
+      List<int> total_list = new List<int>();
+      List<DateTime> dateTimeList1 = new List<DateTime>();
+      List<DateTime> dateTimeList2 = new List<DateTime>();
+      Dictionary<DateTime, int> dictionary1 = new Dictionary<DateTime, int>();
+      DateTime time1 = new DateTime();
+      DateTime file_end_time;
+      TimeZoneAndDtr timezone_and_dtr = new TimeZoneAndDtr();
+      SystemEnum.PsaipResultCode psaipResultCode = SystemEnum.PsaipResultCode.InternalErr;
+      long csvTypeToMode1;
+      // A heatmap has one value per point and line-crossing has 24.
+      if ((csvTypeToMode1 = this.GetCsvTypeToMode(csv_type)) == 0L)
+        total_list.Add(0);
+      else
+        total_list.AddRange((IEnumerable<int>) new int[24]);
+      this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+      psaipResultCode = this.FileSearchList(csv_type, start_time, end_time, out out_list1);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode;
+      if (out_list1.DataList.Count == 0)
+        return SystemEnum.PsaipResultCode.NoData;
+      for (int index = 0; index < out_list1.DataList.Count; ++index)
+      {
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          this.app.Log.Write(string.Format("表示キャンセル"));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+        value_list.Clear();
+        psaipResultCode = this.GetCsvFileDataResult(csvTypeToMode1, out_list1.DataList[index].FilePath, out value_list, out file_end_time, out timezone_and_dtr);
+        if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+          return psaipResultCode;
+        psaipResultCode = this.GetFileNameInDataTime(out_list1.DataList[index].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+        if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+          return psaipResultCode;
+        DateTime dateTime1 = time1;
+        DateTime time3 = this.UtcTimeToLocalConvert(dateTime1);
+        DateTime dateTime2 = this.NowTimeToFloorConvert(this.interval, time3);
+        string str = "CSVファイル取得データ(UTC,LOCAL,CONVERT,VALUE),";
+        string message1 = (str + time1.ToString() + "," + this.UtcTimeToLocalConvert(dateTime2).ToString()) + "," + dateTime2.ToString();
+        for (int index1 = 0; index1 < value_list.Count; ++index1)
+          message1 = message1 + "," + value_list[index1].ToString();
+        this.app.Log.Write(string.Format(message1));
+        DateTime time4 = this.UtcTimeToLocalConvert(file_end_time);
+        DateTime end_time1 = this.NowTimeToFloorConvert(this.interval, time4);
+        switch (csv_type)
+        {
+          case 0:
+          case 1:
+            total_list[0] += value_list[0];
+            break;
+          case 2:
+            for (int index1 = 0; index1 < 24; ++index1)
+              total_list[index1] += value_list[index1];
+            break;
+          default:
+            this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) csv_type.ToString()));
+            return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        List<string> stringList = new List<string>();
+        // This writes the running total, which includes every earlier file. In per-interval mode
+        // (graph_type 0), the total restarts at the first file of each bucket, so the bucket ends
+        // up as the sum of its own files.
+        if (dictionary1.ContainsKey(dateTime2))
+        {
+          for (int index1 = 0; index1 < value_list.Count; ++index1)
+            work_data.DataList[work_data.DataList.Count - 1].DataList[index1] = total_list[index1];
+          this.dic_csv_path[dateTime2].Add(out_list1.DataList[index].FilePath);
+        }
+        else
+        {
+          dictionary1.Add(dateTime2, 0);
+          stringList.Add(out_list1.DataList[index].FilePath);
+          this.dic_csv_path.Add(dateTime2, stringList);
+          dateTimeList2.Add(end_time1);
+          if (graph_type == 0L)
+          {
+            work_data.AddData(dateTime2, value_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
+            for (int index1 = 0; index1 < value_list.Count; ++index1)
+              total_list[index1] = value_list[index1];
+          }
+          else
+            work_data.AddData(dateTime2, total_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
+        }
+      }
+      psaipResultCode = this.GetStartTimeAndEndTimeList(this.UtcTimeToLocalConvert(start_time), this.UtcTimeToLocalConvert(end_time), this.interval, out dateTimeList1, true);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+        return SystemEnum.PsaipResultCode.InternalErr;
+      List<DateTime> display_time_index_list = new List<DateTime>();
+      psaipResultCode = this.SetChartPameter(csvTypeToMode1, dateTimeList1, graph_type, work_data, out graph_data, dateTimeList2, ref display_time_index_list);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode;
+      Dictionary<DateTime, int> dictionary2 = new Dictionary<DateTime, int>();
+      Dictionary<DateTime, int> dictionary3 = new Dictionary<DateTime, int>();
+      for (int index = 0; index < display_time_index_list.Count; ++index)
+        dictionary2.Add(display_time_index_list[index], 0);
+      psaipResultCode = this.FileSearchList(3L, start_time, end_time, out out_list2);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode;
+      for (int index = 0; index < out_list2.DataList.Count; ++index)
+      {
+        DateTime time3 = out_list2.DataList[index].DateTime;
+        DateTime time4 = this.UtcTimeToLocalConvert(time3);
+        DateTime key = this.NowTimeToFloorConvert(this.interval, time4);
+        if (dictionary2.ContainsKey(key))
+        {
+          // When several frames fall in one bucket, later frames replace earlier ones, so the
+          // newest frame is used for display.
+          if (dictionary3.ContainsKey(key))
+          {
+            file_list.DataList[file_list.DataList.Count - 1].FilePath = out_list2.DataList[index].FilePath;
+          }
+          else
+          {
+            dictionary3.Add(key, 0);
+            file_list.AddData(key, out_list2.DataList[index].FilePath);
+          }
+        }
+      }
+      this.app.Log.Write(string.Format("グラフデータ生成"));
+      for (int index = 0; index < graph_data.DataList.Count; ++index)
+      {
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          this.app.Log.Write(string.Format("表示キャンセル"));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+        string message2 = graph_data.DataList[index].UtcStartDateTime.ToString();
+        for (int index1 = 0; index1 < graph_data.DataList[index].DataList.Count; ++index1)
+          message2 = message2 + "," + graph_data.DataList[index].DataList[index1].ToString();
+        this.app.Log.Write(string.Format((message2 + "," + graph_data.DataList[index].SummerTime.ToString()) + "," + graph_data.DataList[index].TimezoneForMinute.ToString()));
+      }
+      this.app.Log.Write(string.Format("JPEGファイルリスト"));
+      for (int index = 0; index < file_list.DataList.Count; ++index)
+      {
+        string format = string.Empty + (object) file_list.DataList[index].DateTime + "," + file_list.DataList[index].FilePath;
+        this.app.Log.Write(string.Format(format));
+      }
+      return psaipResultCode;
+    }
+
+    private SystemEnum.PsaipResultCode SetChartPameter(long execution_mode, List<DateTime> display_time_list, long graph_type, GraphData local_graph_data, out GraphData graph_data, List<DateTime> end_time_list, ref List<DateTime> csv_time_index_list)
+    {
+      graph_data = new GraphData();
+      int index1 = 0;
+      double timeZone = this.time_zone;
+      List<int> zero_list = new List<int>();
+      List<int> last_list = new List<int>();
+      // local_graph_data must have at least one entry. ChartDataCreate returns NoData before
+      // calling this when no files exist.
+      DateTime utcStartDateTime = local_graph_data.DataList[index1].UtcStartDateTime;
+      if (execution_mode == 0L)
+      {
+        zero_list.Add(0);
+        last_list.Add(0);
+      }
+      else
+      {
+        zero_list.AddRange((IEnumerable<int>) new int[24]);
+        last_list.AddRange((IEnumerable<int>) new int[24]);
+      }
+      for (int index2 = 0; index2 < display_time_list.Count; ++index2)
+      {
+        if (this.draw_cancel_flg)
+        {
+          this.draw_cancel_flg = false;
+          this.app.Log.Write(string.Format("表示キャンセル"));
+          return SystemEnum.PsaipResultCode.DrawCancel;
+        }
+        if (display_time_list[index2] == local_graph_data.DataList[index1].UtcStartDateTime)
+        {
+          graph_data.AddData(display_time_list[index2], local_graph_data.DataList[index1].DataList, local_graph_data.DataList[index1].SummerTime, local_graph_data.DataList[index1].TimezoneForMinute);
+          last_list = local_graph_data.DataList[index1].DataList;
+          timeZone = local_graph_data.DataList[index1].TimezoneForMinute;
+          csv_time_index_list.Add(local_graph_data.DataList[index1].UtcStartDateTime);
+          // The index stops on the last entry, so later display times keep comparing against it
+          // instead of reading past the list.
+          if (index1 < local_graph_data.DataList.Count - 1)
+            ++index1;
+        }
+        else if (display_time_list[index2] < utcStartDateTime)
+        {
+          if (execution_mode == 0L && graph_type == 0L)
+            graph_data.AddData(display_time_list[index2], zero_list, false, this.time_zone);
+          else
+            graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+        }
+        else if (end_time_list[index1] > display_time_list[index2] && index1 < local_graph_data.DataList.Count)
+        {
+          DateTime dateTime = new DateTime();
+          switch (this.interval)
+          {
+            case SystemEnum.TimeIntervalType.min_15:
+              dateTime = display_time_list[index2].AddMinutes(15.0);
+              break;
+            case SystemEnum.TimeIntervalType.hour_1:
+              dateTime = display_time_list[index2].AddHours(1.0);
+              break;
+            case SystemEnum.TimeIntervalType.hour_12:
+              dateTime = display_time_list[index2].AddHours(12.0);
+              break;
+            case SystemEnum.TimeIntervalType.hour_24:
+              dateTime = display_time_list[index2].AddDays(1.0);
+              break;
+            default:
+              this.app.Log.Write(string.Format("インターバル時刻不正", (object) this.interval.ToString()));
+              break;
+          }
+          if (end_time_list[index1] < dateTime)
+            graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+          else if (graph_type == 0L)
+            graph_data.AddData(display_time_list[index2], zero_list, false, this.time_zone);
+          else
+            graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+        }
+        else if (graph_type == 0L)
+          graph_data.AddData(display_time_list[index2], zero_list, false, this.time_zone);
+        else
+          graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+      }
+      graph_data.TitleList.Add("Date");
+      switch (execution_mode)
+      {
+        case 0:
+          graph_data.TitleList.Add("Heatmap");
+          return SystemEnum.PsaipResultCode.Ok;
+        case 1:
+          for (int index2 = 1; index2 <= 12; ++index2)
+          {
+            graph_data.TitleList.Add("L" + index2.ToString() + " A→B");
+            graph_data.TitleList.Add("L" + index2.ToString() + " B→A");
+          }
+          return SystemEnum.PsaipResultCode.Ok;
+        default:
+          this.app.Log.Write(string.Format("実行モードエラー:{0}", (object) execution_mode.ToString()));
+          return SystemEnum.PsaipResultCode.InternalErr;
+      }
+    }
+
+    private SystemEnum.PsaipResultCode GetCsvFileDataResult(long execution_mode, string file_path, out List<int> line_list, out DateTime file_end_time, out TimeZoneAndDtr timezone_and_dtr)
+    {
+      line_list = new List<int>();
+      timezone_and_dtr = new TimeZoneAndDtr();
+      file_end_time = new DateTime();
+      int num1 = 0;
+      SystemEnum.PsaipResultCode psaipResultCode = this.GetFileNameInDataTime(file_path, ref file_end_time, CHeatmapOperation.GetStartOrEndTime.End);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+        return SystemEnum.PsaipResultCode.InternalErr;
+      StreamReader streamReader = new StreamReader(file_path, Encoding.GetEncoding("Shift_JIS"));
+      if (execution_mode == 0L)
+        line_list.Add(0);
+      else
+        line_list.AddRange((IEnumerable<int>) new int[24]);
+      while (streamReader.Peek() >= 0)
+      {
+        string s = "";
+        try
+        {
+          s = streamReader.ReadLine();
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("ファイ読み込みエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+          this.app.SetExceptionString(ex.ToString());
+          return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        string[] strArray = s.Split(',');
+        int index = 0;
+        if (num1 == 0)
+        {
+          int num2 = 0;
+          int num3 = 0;
+          if (strArray[5][0].ToString() == "+")
+          {
+            num2 = int.Parse(strArray[5].Substring(1, 2));
+            num3 = int.Parse(strArray[5].Substring(4));
+            timezone_and_dtr.TimeZone = num2 * 60 + num3;
+          }
+          else if (strArray[5][0].ToString() == "-")
+          {
+            num2 = -int.Parse(strArray[5].Substring(1, 2));
+            num3 = -int.Parse(strArray[5].Substring(4));
+            timezone_and_dtr.TimeZone = -(num2 * 60 + num3);
+          }
+          else
+          {
+            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) strArray[5].ToString(), (object) file_path));
+            return SystemEnum.PsaipResultCode.InternalErr;
+          }
+          if (strArray[6] == "IN")
+          {
+            timezone_and_dtr.Dtr = true;
+          }
+          else
+          {
+            if (!(strArray[6] == "OUT"))
+            {
+              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) strArray[6].ToString(), (object) file_path));
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+            timezone_and_dtr.Dtr = false;
+          }
+        }
+        else
+        {
+          if (execution_mode != 0L)
+          {
+            if (execution_mode != 1L)
+            {
+              this.app.Log.Write(string.Format("実行モード不正{0}", (object) execution_mode.ToString()));
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+            if (strArray.Length != 6)
+            {
+              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) strArray.Length.ToString(), (object) file_path));
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+            try
+            {
+              line_list[(num1 - 1) * 2] = int.Parse(strArray[4]);
+              line_list[(num1 - 1) * 2 + 1] = int.Parse(strArray[5]);
+            }
+            catch (Exception ex)
+            {
+              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) strArray[4].ToString(), (object) strArray[5].ToString(), (object) file_path));
+              this.app.SetExceptionString(ex.ToString());
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+          }
+          else
+          {
+            if (strArray.Length != 64)
+            {
+              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:64→{0},ファイルパス:{1}", (object) strArray.Length.ToString(), (object) file_path));
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+            try
+            {
+              for (index = 0; index < strArray.Length; ++index)
+              {
+                // Cells are compared with the number 1, not the character '1', so the mask must
+                // hold raw 0/1 values. More than 64 data rows overflow map_area and return
+                // InternalErr.
+                if ((int) this.map_area[num1 - 1, index] == 1)
+                  line_list[0] += int.Parse(strArray[index]);
+              }
+            }
+            catch (Exception ex)
+            {
+              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:{0},不正箇所:{1},ファイルパス:{2}", (object) ex.ToString(), (object) index.ToString(), (object) file_path));
+              this.app.SetExceptionString(ex.ToString());
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+          }
+        }
+        ++num1;
+      }
+      try
+      {
+        streamReader.Close();
+        streamReader.Dispose();
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ファイルクローズエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode ClearDrawInfo(long mode)
+    {
+      long num = 0;
+      try
+      {
+        this.app.Log.Write(string.Format("描画情報クリア開始,モード:{0}", (object) mode.ToString()));
+        num = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) mode);
+        this.app.Log.Write(string.Format("描画情報クリア終了,結果:{0}", (object) num.ToString()));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("描画情報クリアエラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num == 0L)
+        return SystemEnum.PsaipResultCode.Ok;
+      this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+      this.SetPsapiExceptionString(num.ToString());
+      return SystemEnum.PsaipResultCode.PsapiErr;
+    }
+
+    private SystemEnum.PsaipResultCode SetDrawInfo(DateTime start_time, DateTime display_time, long csv_type, long grah_type, long execution_mode)
+    {
+      int num1 = -1;
+      List<DateTime> dateTimeList = new List<DateTime>();
+      DateTime startTime = DateTime.Now;
+      DateTime endTime = DateTime.Now;
+      Stopwatch stopwatch = new Stopwatch();
+      if (grah_type == 0L)
+      {
+        startTime = this.NowTimeToFloorConvert(this.interval, display_time);
+        endTime = this.NowTimeToEndtimeConvert(this.interval, display_time);
+      }
+      else
+      {
+        startTime = this.NowTimeToFloorConvert(this.interval, start_time);
+        endTime = this.NowTimeToEndtimeConvert(this.interval, display_time);
+      }
+      stopwatch.Restart();
+      this.GetStartTimeAndEndTimeList(startTime, endTime, this.interval, out dateTimeList, true);
+      stopwatch.Stop();
+      this.app.Log.Write(string.Format("[処理時間] GetStartTimeAndEndTimeList = {0}", (object) stopwatch.ElapsedMilliseconds));
+      int num3 = 0;
+      for (int index = 0; index < dateTimeList.Count; ++index)
+      {
+        DateTime key = dateTimeList[index];
+        if (this.dic_csv_path.ContainsKey(key))
+        {
+          int count = this.dic_csv_path[key].Count;
+          for (int index1 = 0; index1 < count; ++index1)
+          {
+            if (this.draw_cancel_flg)
+            {
+              this.draw_cancel_flg = false;
+              this.app.Log.Write(string.Format("表示キャンセル"));
+              return SystemEnum.PsaipResultCode.DrawCancel;
+            }
+            try
+            {
+              stopwatch.Restart();
+              num1 = this.psapiCtrl.AddAnalyticsTargetFile((int) execution_mode, this.dic_csv_path[key][index1]);
+              stopwatch.Stop();
+              this.app.Log.Write(string.Format("[処理時間] psapiCtrl.AddAnalyticsTargetFile {0}回目 = {1}", (object) num3, (object) stopwatch.ElapsedMilliseconds));
+            }
+            catch (Exception ex)
+            {
+              this.app.Log.Write(string.Format("PS-API:描画情報設定エラー:{0}", (object) ex.ToString()));
+              this.app.SetExceptionString(ex.ToString());
+              return SystemEnum.PsaipResultCode.InternalErr;
+            }
+            if (num1 != 0)
+            {
+              this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+              this.SetPsapiExceptionString(num1.ToString());
+              return SystemEnum.PsaipResultCode.PsapiErr;
+            }
+            stopwatch.Restart();
+            stopwatch.Stop();
+            this.app.Log.Write(string.Format("[処理時間] SetProgressVer {0}回目 = {1}", (object) num3++, (object) stopwatch.ElapsedMilliseconds));
+          }
+        }
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode SetDrawDisplay(long execution_mode, string jpg_path)
+    {
+      long num = 0;
+      try
+      {
+        this.app.Log.Write(string.Format("JPEG画像描画開始,モード:{0},ファイルパス:{1}", (object) execution_mode.ToString(), (object) jpg_path));
+        num = (long) this.psapiCtrl.DrawAnalyticsImage((int) execution_mode, jpg_path);
+        this.app.Log.Write(string.Format("JPEG画像描画終了,結果:{0}", (object) num.ToString()));
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("PS-API:重畳画像描画エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      if (num == 0L)
+        return SystemEnum.PsaipResultCode.Ok;
+      this.app.Log.Write(string.Format(this.psapi_ErrMessage));
+      this.SetPsapiExceptionString(num.ToString());
+      return SystemEnum.PsaipResultCode.PsapiErr;
+    }
+
+    private SystemEnum.PsaipResultCode DeleteDirectoryData(string path)
+    {
+      try
+      {
+        if (Directory.Exists(path))
+          Directory.Delete(path, true);
+      }
+      catch (Exception ex)
+      {
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode SetCametaSettingFileWrite(string filename, HeatmapCameraData data)
+    {
+      string destFileName = filename.Replace("\\Camera.xml", "\\TmpCamera.xml");
+      if (File.Exists(filename))
+      {
+        if (File.Exists(destFileName))
+          File.Delete(destFileName);
+        File.Move(filename, destFileName);
+      }
+      try
+      {
+        FileStream fileStream = new FileStream(filename, FileMode.Create);
+        new XmlSerializer(typeof (HeatmapCameraData)).Serialize((Stream) fileStream, (object) data);
+        this.app.Log.Write(string.Format("カメラ設定ファイル書き込み:ファイル名:{0}", (object) filename));
+        fileStream.Close();
+        fileStream.Dispose();
+        if (File.Exists(destFileName))
+          File.Delete(destFileName);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("カメラ設定ファイル書き込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode SetCametaSettingFileRead(string filename, ref HeatmapCameraData data)
+    {
+      try
+      {
+        bool flag = false;
+        string destFileName = filename.Replace("\\Camera.xml", "\\TmpCamera.xml");
+        FileStream fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.None);
+        try
+        {
+          data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize((Stream) fileStream);
+          flag = true;
+        }
+        catch (Exception ex)
+        {
+          this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+          this.app.SetExceptionString(ex.ToString());
+        }
+        finally
+        {
+          fileStream.Close();
+          fileStream.Dispose();
+        }
+        if (!flag)
+        {
+          File.Delete(filename);
+          if (File.Exists(destFileName))
+          {
+            FileStream fileStream1 = new FileStream(destFileName, FileMode.Open, FileAccess.Read, FileShare.None);
+            try
+            {
+              data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize((Stream) fileStream1);
+              flag = true;
+            }
+            catch (Exception ex)
+            {
+              this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+              this.app.SetExceptionString(ex.ToString());
+              flag = false;
+            }
+            finally
+            {
+              fileStream1.Close();
+              fileStream1.Dispose();
+            }
+            if (!flag)
+              return SystemEnum.PsaipResultCode.InternalErr;
+            File.Move(destFileName, filename);
+          }
+          else
+            return SystemEnum.PsaipResultCode.InternalErr;
+        }
+        if (File.Exists(destFileName))
+          File.Delete(destFileName);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode GetStartTimeAndEndTimeList(DateTime start_time, DateTime end_time, SystemEnum.TimeIntervalType interval, out List<DateTime> display_time_list, bool time_cut_ope = true)
+    {
+      display_time_list = new List<DateTime>();
+      DateTime time1 = start_time;
+      if (time_cut_ope)
+        time1 = this.NowTimeToFloorConvert(interval, time1);
+      DateTime time2 = time1;
+      while (time2 <= end_time)
+      {
+        display_time_list.Add(time2);
+        switch (interval)
+        {
+          case SystemEnum.TimeIntervalType.min_15:
+            time2 = time2.AddMinutes(15.0);
+            break;
+          case SystemEnum.TimeIntervalType.hour_1:
+            time2 = time2.AddHours(1.0);
+            break;
+          case SystemEnum.TimeIntervalType.hour_12:
+            time2 = time2.AddHours(12.0);
+            break;
+          case SystemEnum.TimeIntervalType.hour_24:
+            time2 = time2.AddDays(1.0);
+            break;
+          default:
+            this.app.Log.Write(string.Format("表示期間エラー:{0}", (object) interval.ToString()));
+            return SystemEnum.PsaipResultCode.InternalErr;
+        }
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode GetCsvAndJpegFileList(long csv_type, DateTime start_time, DateTime end_time, ref FileListData csv_file_list, ref FileListData jpeg_file_list)
+    {
+      SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(csv_type, start_time, end_time, out csv_file_list);
+      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode2;
+      return this.FileSearchList(3L, start_time, end_time, out jpeg_file_list);
+    }
+
+    private SystemEnum.PsaipResultCode FileSearchList(long get_type, DateTime start_time, DateTime end_time, out FileListData out_list)
+    {
+      string[] file_list = new string[0];
+      out_list = new FileListData();
+      string path = this.app.GetDataPath((long) this.cameraInfo.No, get_type);
+      string str;
+      switch ((int) get_type)
+      {
+        case 0:
+        case 1:
+        case 2:
+          str = "*.csv";
+          break;
+        case 3:
+          str = "*.jpg";
+          break;
+        default:
+          this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) get_type.ToString()));
+          return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      SystemEnum.PsaipResultCode psaipResultCode = this.GetFileList(path, str, out file_list);
+      if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
+        return psaipResultCode;
+      for (int index = 0; index < file_list.Length; ++index)
+      {
+        DateTime time = new DateTime();
+        SystemEnum.PsaipResultCode psaipResultCode1 = this.GetFileNameInDataTime(file_list[index], ref time, CHeatmapOperation.GetStartOrEndTime.Start);
+        if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
+          return SystemEnum.PsaipResultCode.InternalErr;
+        if (!(time < start_time) && !(time > end_time))
+          out_list.AddData(time, file_list[index]);
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode GetFileList(string path, string @extension, out string[] file_list)
+    {
+      file_list = new string[0];
+      try
+      {
+        if (!Directory.Exists(path))
+          return SystemEnum.PsaipResultCode.NoData;
+        file_list = Directory.GetFiles(path, extension, SearchOption.TopDirectoryOnly);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ファイルリストエラー:{0},ファイルパス:{1},拡張子{2}", (object) ex.ToString(), (object) path, (object) extension));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private SystemEnum.PsaipResultCode GetFileNameInDataTime(string file_full_path, ref DateTime get_time, CHeatmapOperation.GetStartOrEndTime type)
+    {
+      try
+      {
+        // Cached file names end in a fixed 29-character tail "yyyyMMddHHmm_yyyyMMddHHmm.ext": the
+        // start stamp is at offset 0 and the end stamp at offset 13. Any name shorter than 29
+        // characters throws, which is logged and reported as InternalErr.
+        string str1 = file_full_path.Substring(file_full_path.Length - 29, 29);
+        string s = type != CHeatmapOperation.GetStartOrEndTime.Start ? str1.Substring(13, 12) : str1.Substring(0, 12);
+        // This turns "202401021530" into "2024/01/02 15:30" so DateTime.Parse with the invariant
+        // culture reads it without depending on the PC's regional format.
+        s = s.Insert(4, "/");
+        s = s.Insert(7, "/");
+        s = s.Insert(10, " ");
+        s = s.Insert(13, ":");
+        get_time = DateTime.Parse(s, (IFormatProvider) CultureInfo.InvariantCulture);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("ファイル名内時刻取得エラー:{0},ファイルパス:{1},取得種別:{2}", (object) ex.ToString(), (object) file_full_path, (object) type));
+        this.app.SetExceptionString(ex.ToString());
+        return SystemEnum.PsaipResultCode.InternalErr;
+      }
+      return SystemEnum.PsaipResultCode.Ok;
+    }
+
+    private void SetProgressVer(double numerator, double denominator, CHeatmapOperation.PragressEnum num, CHeatmapOperation.OperationType type)
+    {
+      double num1 = 0.0;
+      if (denominator == 0.0)
+        num1 = (double) CHeatmapOperation.ProgressTotal[(int) num];
+      else
+        num1 = numerator / denominator * (double) CHeatmapOperation.ProgressRatio[(int) num] + (double) CHeatmapOperation.ProgressTotal[(int) num];
+      if ((int) num1 == CHeatmapOperation.OldProgressValue)
+        return;
+      CHeatmapOperation.OldProgressValue = (int) num1;
+      if (type == CHeatmapOperation.OperationType.GetData)
+      {
+        if (this.OnGetDataProgressEvent == null)
+          return;
+        this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) num1));
+        this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) num1, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
+      }
+      else
+      {
+        if (this.OnDisplayDataProgressEvent == null)
+          return;
+        this.OnDisplayDataProgressEvent((object) this, new SetProgressValueEventArgs((int) num1));
+        this.app.Log.Write(string.Format("データ表示プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) num1, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
+      }
+    }
+
+    private long GetCsvTypeToMode(long csv_type)
+    {
+      long num = -1;
+      switch (csv_type)
+      {
+        case 0:
+        case 1:
+          num = 0L;
+          break;
+        case 2:
+          num = 1L;
+          break;
+        default:
+          this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) csv_type.ToString()));
+          break;
+      }
+      return num;
+    }
+
+    private DateTime LocalTimeToUtcConvert(DateTime time)
+    {
+      time = time.AddMinutes(-this.time_zone);
+      return time;
+    }
+
+    private DateTime UtcTimeToLocalConvert(DateTime time)
+    {
+      time = time.AddMinutes(this.time_zone);
+      return time;
+    }
+
+    private DateTime NowTimeToFloorConvert(SystemEnum.TimeIntervalType interval, DateTime now_time)
+    {
+      DateTime dateTime = now_time;
+      DateTime time = dateTime.AddSeconds((double) -dateTime.Second);
+      switch (interval)
+      {
+        case SystemEnum.TimeIntervalType.min_15:
+          if (time.Minute >= 0 && time.Minute <= 14)
+          {
+            time = time.AddMinutes((double) -time.Minute);
+            break;
+          }
+          if (time.Minute >= 15 && time.Minute <= 29)
+          {
+            time = time.AddMinutes((double) (15 - time.Minute));
+            break;
+          }
+          if (time.Minute >= 30 && time.Minute <= 44)
+          {
+            time = time.AddMinutes((double) (30 - time.Minute));
+            break;
+          }
+          if (time.Minute >= 45 && time.Minute <= 59)
+          {
+            time = time.AddMinutes((double) (45 - time.Minute));
+            break;
+          }
+          break;
+        case SystemEnum.TimeIntervalType.hour_1:
+          time = time.AddMinutes((double) -time.Minute);
+          break;
+        case SystemEnum.TimeIntervalType.hour_12:
+          time = time.AddMinutes((double) -time.Minute);
+          if (time.Hour >= 0 && time.Hour <= 11)
+          {
+            time = time.AddHours((double) -time.Hour);
+            break;
+          }
+          if (time.Hour >= 12 && time.Hour <= 23)
+          {
+            time = time.AddHours((double) (12 - time.Hour));
+            break;
+          }
+          break;
+        case SystemEnum.TimeIntervalType.hour_24:
+          time = time.AddMinutes((double) -time.Minute);
+          time = time.AddHours((double) -time.Hour);
+          break;
+        default:
+          this.app.Log.Write(string.Format("開始時刻変換フォーマットエラー:{0}", (object) interval.ToString()));
+          break;
+      }
+      return time;
+    }
+
+    private DateTime NowTimeToEndtimeConvert(SystemEnum.TimeIntervalType interval, DateTime now_time)
+    {
+      DateTime dateTime = this.NowTimeToFloorConvert(interval, now_time);
+      DateTime time = dateTime;
+      switch (interval)
+      {
+        case SystemEnum.TimeIntervalType.min_15:
+          time = dateTime.AddMinutes(14.0);
+          break;
+        case SystemEnum.TimeIntervalType.hour_1:
+          time = dateTime.AddMinutes(59.0);
+          break;
+        case SystemEnum.TimeIntervalType.hour_12:
+          time = dateTime.AddHours(11.0);
+          time = time.AddMinutes(59.0);
+          break;
+        case SystemEnum.TimeIntervalType.hour_24:
+          time = dateTime.AddHours(23.0);
+          time = time.AddMinutes(59.0);
+          break;
+        default:
+          this.app.Log.Write(string.Format("終了時刻変換フォーマットエラー:{0}", (object) interval.ToString()));
+          break;
+      }
+      return time;
+    }
+
+    private void NowTimeToStartEndConvert(SystemEnum.TimeIntervalType interval, DateTime now_time, out DateTime startTime, out DateTime endTime)
+    {
+      startTime = this.NowTimeToFloorConvert(interval, now_time);
+      endTime = this.NowTimeToEndtimeConvert(interval, now_time);
+    }
+
+    private CHeatmapOperation.GetPsApiDataState CheckLackData(DateTime start_time, DateTime end_time, long csv_type, bool in_out_flag = false)
+    {
+      CHeatmapOperation.GetPsApiDataState psApiDataState = CHeatmapOperation.GetPsApiDataState.Init;
+      List<DateTime> dateTimeList1 = new List<DateTime>();
+      List<DateTime> dateTimeList2 = new List<DateTime>();
+      FileListData jpeg_file_list = new FileListData();
+      FileListData csv_file_list = new FileListData();
+      string path = string.Empty;
+      DateTime dateTime1 = start_time;
+      DateTime dateTime2 = this.LocalTimeToUtcConvert(start_time);
+      DateTime dateTime3 = this.LocalTimeToUtcConvert(end_time);
+      // This sets isdst as a side effect, and the later list builders rely on it.
+      if (this.ReserchSummerTime(dateTime1))
+      {
+        this.isdst = 1L;
+        dateTime2 = dateTime2.AddMinutes(-60.0);
+        dateTime3 = dateTime3.AddMinutes(-60.0);
+      }
+      else
+        this.isdst = 0L;
+      this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+      try
+      {
+        switch (csv_type)
+        {
+          case 0:
+            path = this.app.GetPsApiHeatmapMovInfo();
+            break;
+          case 1:
+            path = this.app.GetPsApiHeatmapLoiInfo();
+            break;
+          case 2:
+            path = this.app.GetPsApiMovObjCnt();
+            break;
+          default:
+            this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", (object) csv_type.ToString()));
+            return psApiDataState;
+        }
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return psApiDataState;
+      }
+      this.DeleteDirectoryData(path);
+      try
+      {
+        Directory.CreateDirectory(path);
+      }
+      catch (Exception ex)
+      {
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.SetExceptionString(ex.ToString());
+        return psApiDataState;
+      }
+      if (this.CameraFolderCreate(csv_type) == CHeatmapOperation.FileCreateResult.Err)
+        return psApiDataState;
+      this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+      for (DateTime dateTime5 = dateTime2; dateTime5 < dateTime3; dateTime5 = dateTime5.AddDays(1.0))
+      {
+        dateTimeList1.Add(dateTime5);
+        DateTime dateTime6 = dateTime5.AddDays(1.0);
+        DateTime dateTime7 = dateTime6.AddMinutes(-1.0);
+        dateTimeList2.Add(dateTime7);
+      }
+      if (in_out_flag)
+      {
+        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
+        DateTime dateTime4 = dateTimeList1[dateTimeList1.Count - 1];
+        dateTimeList1.Add(dateTime4.AddHours(1.0));
+      }
+      for (int index = 0; index < dateTimeList1.Count; ++index)
+      {
+        jpeg_file_list.Clear();
+        if (this.FileSearchList(3L, dateTimeList1[index], dateTimeList2[index], out jpeg_file_list) != SystemEnum.PsaipResultCode.Ok)
+          break;
+        csv_file_list.Clear();
+        if (this.FileSearchList(csv_type, dateTimeList1[index], dateTimeList2[index], out csv_file_list) != SystemEnum.PsaipResultCode.Ok)
+          break;
+        List<DateTimeSpan> lackdateList;
+        psApiDataState = this.DownloadDataCheack(dateTimeList1[index], dateTimeList2[index], csv_type, ref jpeg_file_list, ref csv_file_list, out lackdateList);
+        if (psApiDataState != CHeatmapOperation.GetPsApiDataState.Data)
+          return psApiDataState;
+      }
+      this.MoveCsvFileAndJpegFile(path, csv_type);
+      this.DeleteDirectoryData(path);
+      return psApiDataState;
+    }
+
+    private SystemEnum.PsaipResultCode SetLocalCameraSetting()
+    {
+      try
+      {
+        HeatmapCameraData data = new HeatmapCameraData();
+        if (this.SetCametaSettingFileRead(this.app.GetDataPath((long) this.CameraInfo.No) + "\\Camera.xml", ref data) != SystemEnum.PsaipResultCode.InternalErr)
+        {
+          this.time_zone = data.Timezone;
+          this.dicCameraTimeZoneInfo.Clear();
+          if (data.CgiTimezone != string.Empty)
+          {
+            this.app.Log.Write(string.Format("前回カメラ設定ファイルでダウンロード"));
+            this.dicCameraTimeZoneInfo["TIMEZONE"] = data.CgiTimezone;
+            this.dicCameraTimeZoneInfo["STIME"] = data.CgiStime;
+            this.dicCameraTimeZoneInfo["STIMES_MON"] = data.CgiStimesMon;
+            this.dicCameraTimeZoneInfo["STIMES_WEEK"] = data.CgiStimesWeek;
+            this.dicCameraTimeZoneInfo["STIMES_DOTW"] = data.CgiStimesDotw;
+            this.dicCameraTimeZoneInfo["STIMES_HOUR"] = data.CgiStimesHour;
+            this.dicCameraTimeZoneInfo["STIMES_AMPM"] = data.CgiStimesAmpm;
+            this.dicCameraTimeZoneInfo["STIMEE_MON"] = data.CgiStimeeMon;
+            this.dicCameraTimeZoneInfo["STIMEE_WEEK"] = data.CgiStimeeWeek;
+            this.dicCameraTimeZoneInfo["STIMEE_DOTW"] = data.CgiStimeeDotw;
+            this.dicCameraTimeZoneInfo["STIMEE_HOUR"] = data.CgiStimeeHour;
+            this.dicCameraTimeZoneInfo["STIMEE_AMPM"] = data.CgiStimeeAmpm;
+            return SystemEnum.PsaipResultCode.Ok;
+          }
+        }
+      }
+      catch
+      {
+        this.app.Log.Write(string.Format("カメラ設定ファイルにエラー"));
+      }
+      return SystemEnum.PsaipResultCode.NoData;
+    }
+
+    private enum GetPsApiDataState
+    {
+      Init,
+      Data,
+      Csv,
+      CsvAndJpeg,
+      LackCsvAndJpeg,
+      LackCsv,
+      LackJpeg,
+    }
+
+    private enum GetTimeZoenId
+    {
+      Pc,
+      Cam,
+    }
+
+    private enum GetSdCametraDataEnum
+    {
+      GetCsvFileaAndJpeg,
+      DataSaveInterval,
+      ChartDataCreate,
+      Max,
+    }
+
+    private enum SetTimeDrawEnum
+    {
+      ClearDrawInfo,
+      SetDrawInfo,
+      SetDrawDisplay,
+      Max,
+    }
+
+    private enum PragressEnum
+    {
+      Start,
+      ConnectCameraDataInvalid,
+      ConnecCameraDataGet,
+      ConnecCameraNoDataGet,
+      ConnecDataMove,
+      DataSaveIntervalStart,
+      HeatmapLoi,
+      HeatmapMov,
+      LineCrossMov,
+      JpegIndex,
+      FileGet,
+      ChartResult,
+      ChartDataCreateStart,
+      SetDrawInfo,
+      SetDrawDisplay,
+      End,
+      Max,
+    }
+
+    private enum FileCreateResult
+    {
+      Ok,
+      Err,
+      Create,
+    }
+
+    private enum GetStartOrEndTime
+    {
+      Start,
+      End,
+    }
+
+    private enum OperationType
+    {
+      GetData,
+      DisplayData,
+    }
+
+    private enum GetDataPragressFuncEnum
+    {
+      Get,
+      Move,
+    }
+
+    public delegate void SetProgressValueEventHandler(object sender, SetProgressValueEventArgs e);
+  }
+}

@@ -1,0 +1,29 @@
+namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+{
+    /// <summary>
+    /// 顔照合アプリ共通定数クラス
+    /// </summary>
+    public static class FaceMatchingConst
+    {
+        public static readonly string MAN = "0";
+        public static readonly string WOMAN = "1";
+        public static readonly string UNKNOWN = "-1";
+        public static readonly string CATEGORY_MOST_IMPORTANT = "0";
+        public static readonly string CATEGORY_IMPORTANT = "1";
+        public static readonly string CATEGORY_ATTENTION = "2";
+        public static readonly string CLASS_MIN = "1";
+        public static readonly string CLASS_2ND = "2";
+        public static readonly string CLASS_3RD = "3";
+        public static readonly string CLASS_4TH = "4";
+        public static readonly string CLASS_5TH = "5";
+        public static readonly string CLASS_MAX = "6";
+        public static readonly string CLASS_UNKNOWN = "-1";
+        public static readonly string RES_OK = "0";
+        public static readonly string RES_NG = "-1";
+        public static readonly string RES_BUSY = "-9";
+        public static readonly string REG_MAX_CHK_INRANGE = "0";
+        public static readonly string REG_MAX_CHK_OVER = "-1";
+        public static readonly string REG_MAX_CHK_ERROR = "-2";
+        
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using Lorvolin.Bus.Asx.FW.Common;
+
+namespace Lorvolin.Bus.Asx.FW.Common
+{
+    /// <summary>
+    /// 登録機器設定補正クラス
+    /// </summary>
+    public class EquipmentSettingAdjustment
+    {
+        private static object _syncRoot = new object();
+        private static EquipmentSettingAdjustment _instance;
+        private Dictionary<string, Object> _table;
+        private XmlDocument _reader;
+        private static string _fileName = GetApplicationXmlPath() + "\\EquipmentSettingAdjustment.xml";
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        private EquipmentSettingAdjustment()
+        {
+            // LOAD
+            Load();
+        }
+
+        /// <summary>
+        /// 自インスタンス取得
+        /// </summary>
+        public static EquipmentSettingAdjustment Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    lock (_syncRoot)
+                    {
+                        if (_instance == null)
+                        {
+                            _instance = new EquipmentSettingAdjustment();
+                        }
+                    }
+                }
+                return _instance;
+            }
+        }
+
+        /// <summary>
+        /// XMLをDictionaryへ読込む
+        /// </summary>
+        public void Load()
+        {
+            _table = new Dictionary<string, object>();
+            _reader = new XmlDocument();
+            _reader.Load(_fileName);
+
+            XmlNodeList nodeList = ((XmlDocument)(_reader.Clone())).GetElementsByTagName("notTurnOffStream");
+            for (int i = 0; i < nodeList.Count; i++)
+            {
+
+                // ノード取得
+                XmlElement node = (XmlElement)(nodeList.Item(i));
+
+                // キーデータ読込
+                string keyData = node.GetAttribute("name");
+                _table.Add(keyData, null);
+            }
+        }
+
+        public bool CheckNotTurnOffStream(string key)
+        {
+            if(key != string.Empty)
+            {
+                foreach (string cameraModel in _table.Keys)
+                {
+                    if (key.Contains(cameraModel))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 実行file名前取得
+        /// </summary>
+        /// <returns></returns>
+        private static string GetAssemblyPath()
+        {
+            // xxx\xxx\xx.dllのフルパスで返る
+            string strFilePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
+
+            // dll名を削除して、フォルダ名を取得する
+            int intLastYen = strFilePath.LastIndexOf('\\');
+            return strFilePath.Substring(0, intLastYen);
+        }
+
+        /// <summary>
+        /// Get the folder name where xml files are stored
+        /// </summary>
+        /// <returns></returns>
+        private static string GetApplicationXmlPath()
+        {
+            string xmlPath = GetAssemblyPath() + "\\aplxml";
+
+            return xmlPath;
+        }
+    }
+}

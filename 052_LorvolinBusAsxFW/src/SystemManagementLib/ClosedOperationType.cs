@@ -1,0 +1,30 @@
+using Lorvolin.Bus.Asx.FW.Common;
+
+namespace Lorvolin.Bus.Asx.FW.SystemManagementLib
+{
+    /// <summary>
+    /// 操作終了時の処理種別
+    /// </summary>
+    public enum ClosedOperationType
+    {
+        /// <summary>
+        /// 処理しない
+        /// </summary>
+        Nothing = 0,
+
+        /// <summary>
+        /// アプリケーション停止
+        /// </summary>
+        ApplicationShutdown = 1,
+
+        /// <summary>
+        /// システムシャットダウン
+        /// </summary>
+        SystemShutdown = 2,
+
+        /// <summary>
+        /// システム再起動
+        /// </summary>
+        SystemRestart = 3,
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.ObjectModel;
+using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+	/// <summary>
+	/// Wraps SqlAlarmLinkageInfo and returns every alarm-to-camera linkage row.
+	/// </summary>
+	public class AlarmLinkageInfo : IAlarmLinkageInfo, ICommand, IDisposable
+	{
+		private SqlAlarmLinkageInfo _sqlSqlFMServerCameraInfo;
+
+		public AlarmLinkageInfo()
+		{
+			_sqlSqlFMServerCameraInfo = new SqlAlarmLinkageInfo();
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing && _sqlSqlFMServerCameraInfo != null)
+			{
+				_sqlSqlFMServerCameraInfo.Dispose();
+				_sqlSqlFMServerCameraInfo = null;
+			}
+		}
+
+		public int GetAlarmLinkageList(out Collection<AlarmLinkageModel> alInfoData)
+		{
+			APLog.Print("AsDB", APLog.LogLevel.Info, "Camera.GetCameraList(CameraModel)");
+			alInfoData = null;
+			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetAlarmLinkageInfoExecTrans, 0, 1000, isTransaction: false);
+			// Wraps the helper's list without copying. The helper creates a new list on each
+			// query. Returns 1 when no rows are read.
+			alInfoData = new Collection<AlarmLinkageModel>(_sqlSqlFMServerCameraInfo.DataAlarmLinkageInfo);
+			if (alInfoData.Count == 0)
+			{
+				return 1;
+			}
+			return 0;
+		}
+	}
+}

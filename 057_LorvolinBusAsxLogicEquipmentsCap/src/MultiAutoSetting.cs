@@ -1,0 +1,15 @@
+using Lorvolin.Bus.Asx.FW.Config;
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {
+    /// <summary>
+    /// Off is 0 and the default, while None is last, so None is not the default value.
+    /// </summary>
+    public enum MultiAutoSetting {
+        Off,
+        On,
+        On_image,
+        Off_image,
+        None
+    }
+}

@@ -1,0 +1,12 @@
+using Lorvolin.Bus.Asx.FW.Config;
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {
+    /// <summary>
+    /// Off is 0, so an unset RtspMode reads as Off.
+    /// </summary>
+    public enum RtspMode {
+        Off,
+        On
+    }
+}

@@ -1,0 +1,91 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
+{
+    /// <summary>
+    /// カメラ設定AutoBackFocusクラスです。
+    /// </summary>
+    public class CameraAutoBackFocusComponent : ICameraAutoBackFocus, Lorvolin.Bus.Asx.FW.Common.ICommand
+    {
+        /// <summary>
+        /// HD300コンポーネント
+        /// </summary>
+        private Hd300Component _equipment;
+
+        /// <summary>
+        /// CameraModelリスト
+        /// </summary>
+        private System.Collections.ObjectModel.Collection<Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel> _cameraModels = new System.Collections.ObjectModel.Collection<Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel>();
+
+        private const string COMMAND_NAME = "CameraAutoBackFocus";
+
+
+        /// <summary>
+        /// CameraAutoBackFocusのコンストラクタです
+        /// </summary>
+        /// <param name="equipment">機器</param>
+        public CameraAutoBackFocusComponent(Lorvolin.Bus.Asx.FW.Equipments.IEquipment equipment)
+        {
+            // The trace text names a different component; searching logs for this class name will
+            // not find constructor entries.
+            Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("Hd300", Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.TRACE, "CameraPresetEntryComponent.CameraPresetEntryComponent()");
+            this._equipment = (Hd300Component)equipment;
+            Lorvolin.Bus.Asx.Logic.AsDB.Camera camera = new Lorvolin.Bus.Asx.Logic.AsDB.Camera();
+            // The camera list is read once here, so cameras added to the recorder later are not
+            // seen until a new instance is built.
+            camera.GetCameraList(this._equipment.EquipmentId, out this._cameraModels);
+            camera.Dispose();
+            camera = null;
+        }
+
+        #region --------------------■ICameraAutoBackFocus メンバ ---------------------------------------------
+        /// <summary>
+        /// オートバックフォーカスを行います
+        /// </summary>
+        /// <param name="chNo">CH番号</param>
+        public virtual void CameraAutoBackFocus(int chNo)
+        {
+            Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("Hd300", Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.TRACE, "CameraAutoBackFocusComponent.AutoBackFocus()");
+            Lorvolin.Bus.Asx.FW.Common.ICommand command;
+            // Requests reach the camera only when a directly connected camera sits on the channel
+            // and resolves the command; otherwise the call does nothing and reports nothing.
+            if (CheckDirectCamera(chNo, out command) && command != null)
+            {
+                // The cast assumes the camera's command for this name implements
+                // ICameraAutoBackFocus; any other type throws InvalidCastException.
+                ICameraAutoBackFocus AutoBackFocus = (ICameraAutoBackFocus)command;
+
+                AutoBackFocus.CameraAutoBackFocus(chNo);
+            }
+        }
+        #endregion
+
+        #region --------------------■DirectCameraであるかの判定 ---------------------------------------------
+        /// <summary>
+        /// DirectCameraであるかを判定します
+        /// </summary>
+        /// <param name="chNo">チャンネル</param>
+        /// <param name="command">カメラのコマンド</param>
+        private bool CheckDirectCamera(int chNo, out Lorvolin.Bus.Asx.FW.Common.ICommand command)
+        {
+            bool result = false;
+            command = null;
+
+            foreach (Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel collection in this._cameraModels)
+            {
+                // GetTarget 2 marks a camera reached directly rather than through the recorder;
+                // the first match on the channel wins.
+                if ((collection.ChannelId == chNo) && (collection.GetTarget == 2))
+                {
+                    // QueryCommand's result is dereferenced with no null check, so a camera with
+                    // no registered command throws here instead of returning false.
+                    command = Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager.Instance.QueryCommand(collection.CameraId, COMMAND_NAME, null).Command;
+                    result = true;
+                    break;
+                }
+            }
+
+            return result;
+        }
+        #endregion
+    }
+
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Windows.Forms;
+
+using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.PropEditor;
+
+namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
+{
+    public partial class PageRecSrvNtpV33 : CommonPageSetup
+    {
+        #region define
+
+        protected enum WordIds
+        {
+            Dummy = 0,              // dummy
+
+            /// <summary>
+            /// Ids index the word table; the labels' designer text is replaced by these at
+            /// construction.
+            /// </summary>
+            TimeAdjust = 2261001,   // "NTP自動時刻合わせ"
+            NtpSrvAdr  = 2261003,   // "NTPサーバーアドレス"
+            NtpSrvAdr2 = 2261004,   // "NTPサーバーアドレス2"
+        };
+
+        #endregion
+
+        public PageRecSrvNtpV33()
+        {
+            InitializeComponent();
+
+            this.labelTimeAdjust.Text = MainApp.WordCtrl.GetWord((int)WordIds.TimeAdjust);
+            this.labelNtpSrvAdr.Text = MainApp.WordCtrl.GetWord((int)WordIds.NtpSrvAdr);
+            this.labelNtpSrvAdr2.Text = MainApp.WordCtrl.GetWord((int)WordIds.NtpSrvAdr2);
+
+            // Radio captions come from the same property id 214, choice 1 for on and 0 for off.
+            this.radioTimeAdjustOn.Text     = MainApp.PropRec.GetString(214, 1);
+            this.radioTimeAdjustOff.Text    = MainApp.PropRec.GetString(214, 0);
+        }
+
+        /// <summary>
+        /// Load
+        /// </summary>
+        private void PageRecSrvNtp_Load(object sender, EventArgs e)
+        {
+            CommonControl.SetTextProperty(215, this.txtNtpSrvAdr);
+            CommonControl.SetTextProperty(438, this.txtNtpSrvAdr2);
+
+            bool val = false;
+            MainApp.PropRec.GetValue(214, ref val);
+            this.radioTimeAdjustOn.Checked = val;
+            this.radioTimeAdjustOff.Checked = !val;
+
+            string str = null;
+            MainApp.PropRec.GetValue(215, ref str);
+            this.txtNtpSrvAdr.Text = str;
+            // The same local is reused for 438; if GetValue leaves it untouched, the second box
+            // shows the first address instead of an empty field.
+            MainApp.PropRec.GetValue(438, ref str);
+            this.txtNtpSrvAdr2.Text = str;
+        }
+
+        /// <summary>
+        /// Save
+        /// </summary>
+        /// <returns>true:OK / false:NG</returns>
+        public override bool SaveProperties()
+        {
+            int RetValue = 0;
+
+            // check
+            RetValue = MainApp.PropRec.CheckValue(214, this.radioTimeAdjustOn.Checked);
+            // Checks run in on-screen order and stop at the first non-zero code, so only one field
+            // is flagged per save and nothing is stored while any value fails.
+            if (RetValue != 0)
+            {
+                CommonControl.Error(this, this.radioTimeAdjustOn, RetValue);
+                return false;
+            }
+
+            RetValue = MainApp.PropRec.CheckValue(215, this.txtNtpSrvAdr.Text);
+            if (RetValue != 0)
+            {
+                CommonControl.Error(this, this.txtNtpSrvAdr, RetValue);
+                return false;
+            }
+
+            RetValue = MainApp.PropRec.CheckValue(438, this.txtNtpSrvAdr2.Text);
+            if (RetValue != 0)
+            {
+                CommonControl.Error(this, this.txtNtpSrvAdr2, RetValue);
+                return false;
+            }
+
+            // store changed values
+            bool val = false;
+            MainApp.PropRec.GetValue(214, ref val);
+            if (this.radioTimeAdjustOn.Checked != val)
+            {
+                MainApp.PropRec.SetValue(214, this.radioTimeAdjustOn.Checked);
+                MainApp.PropRec.IsChanged = true;
+            }
+
+            string str = null;
+            MainApp.PropRec.GetValue(215, ref str);
+            if (this.txtNtpSrvAdr.Text != str)
+            {
+                MainApp.PropRec.SetValue(215, this.txtNtpSrvAdr.Text);
+                MainApp.PropRec.IsChanged = true;
+            }
+            // str still holds the 215 value here; if GetValue for 438 does not overwrite it, the
+            // comparison is made against the first address.
+            MainApp.PropRec.GetValue(438, ref str);
+            if (this.txtNtpSrvAdr2.Text != str)
+            {
+                MainApp.PropRec.SetValue(438, this.txtNtpSrvAdr2.Text);
+                MainApp.PropRec.IsChanged = true;
+            }
+
+            return true;
+        }
+    }
+}
