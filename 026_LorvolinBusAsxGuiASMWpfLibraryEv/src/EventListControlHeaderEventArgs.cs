@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EventListData = Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl.EventListControl.EventListData;
 
 namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl
 {

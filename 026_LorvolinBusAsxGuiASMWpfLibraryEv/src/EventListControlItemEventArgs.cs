@@ -1,3 +1,5 @@
+using EventListData = Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl.EventListControl.EventListData;
+
 namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl
 {
     /// <summary>

@@ -177,6 +177,15 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
                 }
             }
 
+            /// <summary>
+            /// TreeNode と同じ名前で表示文字列(Name)を扱う
+            /// </summary>
+            public string Text
+            {
+                get { return Name; }
+                set { Name = value; }
+            }
+
             public BitmapImage Icon
             {
                 get
