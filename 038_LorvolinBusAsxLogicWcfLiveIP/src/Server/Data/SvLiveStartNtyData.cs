@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
 
 namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
 {
@@ -29,6 +28,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// 指定画面
             /// </summary>
             DESIGNATE_SCREEN,
+
+            SINGLE_EQUIPMENT = ONE_SCREEN,
+            BINARY_PATTERN = SELECT_SCREEN,
+            AREA = DESIGNATE_SCREEN,
         };
 
         /// <summary>カメラ映像表示の機器ID</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
 
 namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
 {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
 
 namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
 {

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Base;
 using System.Runtime.Serialization;
 
 namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
