@@ -4,7 +4,7 @@ namespace AxDrareRix
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
-    public partial class AxcalberexCtrl : AxHost
+    public partial class AxipropsapiCtrl : AxHost
     {
         /// <summary>
         /// Hidden keeps the designer from writing this value into InitializeComponent, so it must

@@ -25,34 +25,34 @@ namespace AxDrareRix {
         private AxHost.ConnectionPointCookie cookie;
         /// <summary>
         /// One delegate field per COM event follows. Each holds the handlers that .NET code has
-        /// attached to the matching event. OnImageRefresh, Notify and OnSearchCB use plain
-        /// System.EventHandler because they pass no event-specific arguments.
+        /// attached to the matching event. OnImageRefresh, OnSearchExCB (t) and OnSearchCB use
+        /// plain System.EventHandler because they pass no event-specific arguments.
         /// </summary>
-        private _IipropsapiCtrlEvents_OnErrorEventHandler _IipropsapiCtrlEvents_OnErrorEvent;
-        private _IipropsapiCtrlEvents_OnDevStatusEventHandler _IipropsapiCtrlEvents_OnDevStatusEvent;
-        private _IipropsapiCtrlEvents_OnRecStatusEventHandler _IipropsapiCtrlEvents_OnRecStatusEvent;
-        private _IipropsapiCtrlEvents_OnPlayStatusEventHandler _IipropsapiCtrlEvents_OnPlayStatusEvent;
-        private _IipropsapiCtrlEvents_OnOpStatusEventHandler _IipropsapiCtrlEvents_OnOpStatusEvent;
-        private _IipropsapiCtrlEvents_OnAlmStatusEventHandler _IipropsapiCtrlEvents_OnAlmStatusEvent;
-        private System.EventHandler _IipropsapiCtrlEvents_OnImageRefreshEvent;
-        private _IipropsapiCtrlEvents_OnRecStatusCBEventHandler _IipropsapiCtrlEvents_OnRecStatusCBEvent;
-        private _IipropsapiCtrlEvents_OnPlayStatusCBEventHandler _IipropsapiCtrlEvents_OnPlayStatusCBEvent;
-        private _IipropsapiCtrlEvents_OnOpStatusCBEventHandler _IipropsapiCtrlEvents_OnOpStatusCBEvent;
-        private _IipropsapiCtrlEvents_OnAlmStatusCBEventHandler _IipropsapiCtrlEvents_OnAlmStatusCBEvent;
-        private _IipropsapiCtrlEvents_MouseMoveEventHandler _IipropsapiCtrlEvents_MouseMoveEvent;
-        private _IipropsapiCtrlEvents_MouseDownEventHandler _IipropsapiCtrlEvents_MouseDownEvent;
-        private _IipropsapiCtrlEvents_MouseUpEventHandler _IipropsapiCtrlEvents_MouseUpEvent;
-        private _IipropsapiCtrlEvents_DblClickEventHandler _IipropsapiCtrlEvents_DblClickEvent;
-        private _IipropsapiCtrlEvents_MouseWheelEventHandler _IipropsapiCtrlEvents_MouseWheelEvent;
-        private System.EventHandler _IipropsapiCtrlEvents_NotifyEvent;
-        private _IipropsapiCtrlEvents_OnFtpStatusCBEventHandler _IipropsapiCtrlEvents_OnFtpStatusCBEvent;
-        private System.EventHandler _IipropsapiCtrlEvents_OnSearchCBEvent;
-        private _IipropsapiCtrlEvents_OnRecordStatusEventHandler _IipropsapiCtrlEvents_OnRecordStatusEvent;
-        private _IipropsapiCtrlEvents_OnSaveFileEventHandler _IipropsapiCtrlEvents_OnSaveFileEvent;
-        private _IipropsapiCtrlEvents_OnConvertFileEventHandler _IipropsapiCtrlEvents_OnConvertFileEvent;
-        private _IipropsapiCtrlEvents_OnDetectAlterationEventHandler _IipropsapiCtrlEvents_OnDetectAlterationEvent;
-        private _IipropsapiCtrlEvents_OnRecStreamStatusEventHandler _IipropsapiCtrlEvents_OnRecStreamStatusEvent;
-        private _IipropsapiCtrlEvents_OnMP4DownloadStatusEventHandler _IipropsapiCtrlEvents_OnMP4DownloadStatusEvent;
+        private _IipropsapiCtrlEvents_OnErrorEventHandler a;
+        private _IipropsapiCtrlEvents_OnDevStatusEventHandler b;
+        private _IipropsapiCtrlEvents_OnRecStatusEventHandler c;
+        private _IipropsapiCtrlEvents_OnPlayStatusEventHandler d;
+        private _IipropsapiCtrlEvents_OnOpStatusEventHandler f;
+        private _IipropsapiCtrlEvents_OnAlmStatusEventHandler g;
+        private System.EventHandler h;
+        private _IipropsapiCtrlEvents_OnRecStatusCBEventHandler i;
+        private _IipropsapiCtrlEvents_OnPlayStatusCBEventHandler j;
+        private _IipropsapiCtrlEvents_OnOpStatusCBEventHandler k;
+        private _IipropsapiCtrlEvents_OnAlmStatusCBEventHandler l;
+        private _IipropsapiCtrlEvents_MouseMoveEventHandler m;
+        private _IipropsapiCtrlEvents_MouseDownEventHandler n;
+        private _IipropsapiCtrlEvents_MouseUpEventHandler o;
+        private _IipropsapiCtrlEvents_DblClickEventHandler p;
+        private _IipropsapiCtrlEvents_MouseWheelEventHandler q;
+        private System.EventHandler t;
+        private _IipropsapiCtrlEvents_OnFtpStatusCBEventHandler s;
+        private System.EventHandler r;
+        private _IipropsapiCtrlEvents_OnRecordStatusEventHandler u;
+        private _IipropsapiCtrlEvents_OnSaveFileEventHandler v;
+        private _IipropsapiCtrlEvents_OnConvertFileEventHandler w;
+        private _IipropsapiCtrlEvents_OnDetectAlterationEventHandler z;
+        private _IipropsapiCtrlEvents_OnRecStreamStatusEventHandler aa;
+        private _IipropsapiCtrlEvents_OnMP4DownloadStatusEventHandler ab;
 
         /// <summary>
         /// The GUID passed to the base class must match the ClsidAttribute on the class. AxHost

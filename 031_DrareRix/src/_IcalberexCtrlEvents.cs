@@ -13,7 +13,7 @@ namespace DrareRix {
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("A586A933-054A-4D38-97E2-D0D0BEF1E846")]
-    public interface _IcalberexCtrlEvents {
+    public interface _IipropsapiCtrlEvents {
         
         /// <summary>
         /// Errors arrive as a numeric code plus a text description that is marshalled from a BSTR.
@@ -144,7 +144,7 @@ namespace DrareRix {
     
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed partial class _IcalberexCtrlEvents_SinkHelper : _IcalberexCtrlEvents {
+    public sealed partial class _IipropsapiCtrlEvents_SinkHelper : _IipropsapiCtrlEvents {
         
         /// <summary>
         /// The sink forwards each event to at most one delegate. With no delegate attached, the
@@ -384,7 +384,7 @@ namespace DrareRix {
         /// Every handler starts detached and the cookie starts at zero, so events that arrive
         /// before any handler is set are discarded.
         /// </summary>
-        internal _IcalberexCtrlEvents_SinkHelper()
+        internal _IipropsapiCtrlEvents_SinkHelper()
         {
             // The cookie is kept with the sink so the same value can be used when this sink is
             // detached again.

@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
+using CALRIVEX.Lib.VIApi;
 
 namespace CALRIVEX.Lib.EvApi
 {
@@ -101,7 +102,7 @@ namespace CALRIVEX.Lib.EvApi
                 // The time zone value and the later flag values are stored as returned, with no
                 // error check.
                 err = Library.EVAPI_GetServerTimezone(evHandle);
-                info.TimeZone = err;
+                info.TimeZone = err.ToString();
 
                 err = Library.EVAPI_IsServerDST(evHandle);
                 if (err < 0)

@@ -5,7 +5,8 @@ using System.Reflection;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Diagnostics;
-using CALRIVEX.Lib.UtilityAPI;
+using CALRIVEX.Lib.VIApi;
+using UA = CALRIVEX.Lib.VIApi.UtilityAPI;
 using CALRIVEX.Lib.ControlTool;
 
 namespace CALRIVEX.Lib.EvApi

@@ -14,6 +14,8 @@ using System.Text;
 
 using Videoinsight.LIB;
 using Videoinsight.LIB.VISPlayer;
+using VI.Toolkit.DataModel;
+using CALRIVEX.Lib.VIApi;
 using System.Linq;
 
 public class VISvr
@@ -107,7 +109,7 @@ public class VISvr
         }
     }
 
-    private VIDownload m_download = null;
+    private clsVIDownload m_download = null;
     public int DownLoadProgress
     {
         get
@@ -321,7 +323,7 @@ public class VISvr
     private AsyncRequestObject RetrieveServerMetadata()
     {
         AsyncRequestObject asro = new AsyncRequestObject();
-        asro.task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CC_Login, m_user, m_pass, m_connToken, "NOLOGIN"), asro.cancellationToken, GetServerMetadata);
+        asro.task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CC_Login, m_user, m_pass, m_connToken, "NOLOGIN"), asro.cancellationToken, GetServerMetadata);
 
         return asro;
     }
@@ -352,7 +354,7 @@ public class VISvr
                     switch (WaitHandle.WaitAny(new WaitHandle[] { ar.AsyncWaitHandle, ct.WaitHandle }))
                     {
                         case 0:
-                            result = VI.GetFirstIPv4(Dns.EndGetHostAddresses(ar));
+                            result = Videoinsight.LIB.VI.GetFirstIPv4(Dns.EndGetHostAddresses(ar));
                             break;
                         case 1:
                             ct.ThrowIfCancellationRequested();
@@ -1320,7 +1322,7 @@ public class VISvr
         drh.Use2ndStream = m_Use2ndStream;
 
         m_asrLiveStream = new AsyncRequestObject();
-        m_asrLiveStream.task = ServerRequest((short)m_metadata.DefaultPort, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CC_LiveControl, m_user, m_pass, m_connToken, drh), m_asrLiveStream.cancellationToken, GetServerLiveStream, TaskCreationOptions.LongRunning);
+        m_asrLiveStream.task = ServerRequest((short)m_metadata.DefaultPort, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CC_LiveControl, m_user, m_pass, m_connToken, drh), m_asrLiveStream.cancellationToken, GetServerLiveStream, TaskCreationOptions.LongRunning);
 
         return 0;
     }
@@ -1369,7 +1371,7 @@ public class VISvr
         ccmh.StrParameter2 = cmd;
         ccmh.StrParameter3 = "";
 
-        ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
+        ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
     }
 
     public ArrayList GetPTZPresets(int cameraID)
@@ -1384,7 +1386,7 @@ public class VISvr
         ccmh.StrParameter2 = "1";
         ccmh.StrParameter3 = "";
 
-        Task<Object> task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken);
+        Task<Object> task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken);
 
         try
         {
@@ -1423,7 +1425,7 @@ public class VISvr
     {
         if (m_cameras != null)
         {
-            m_onlykeyframe = VI.SPKeyFrameOnly(m_cameras.Count, speed);
+            m_onlykeyframe = Videoinsight.LIB.VI.SPKeyFrameOnly(m_cameras.Count, speed);
         }
         else
         {
@@ -1904,7 +1906,7 @@ public class VISvr
         scr.RequestObject = m_cameras;
 
         m_asrPlaybackStreamCmd = new AsyncRequestObject();
-        m_asrPlaybackStreamCmd.task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CCLS_PlayBack, m_user, m_pass, m_connToken, scr), m_asrPlaybackStreamCmd.cancellationToken, GetServerPlaybackStreamCmd, TaskCreationOptions.LongRunning);
+        m_asrPlaybackStreamCmd.task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CCLS_PlayBack, m_user, m_pass, m_connToken, scr), m_asrPlaybackStreamCmd.cancellationToken, GetServerPlaybackStreamCmd, TaskCreationOptions.LongRunning);
 
         ct.WaitHandle.WaitOne();
     }
@@ -1961,7 +1963,7 @@ public class VISvr
         scr.RequestObject = cams;
 
         m_asrPlaybackStreamData = new AsyncRequestObject();
-        m_asrPlaybackStreamData.task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CCLS_PlayBack, m_user, m_pass, m_connToken, scr), m_asrPlaybackStreamData.cancellationToken, GetServerPlaybackStreamData, TaskCreationOptions.LongRunning);
+        m_asrPlaybackStreamData.task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CCLS_PlayBack, m_user, m_pass, m_connToken, scr), m_asrPlaybackStreamData.cancellationToken, GetServerPlaybackStreamData, TaskCreationOptions.LongRunning);
 
         return 0;
     }
@@ -1988,7 +1990,7 @@ public class VISvr
             scr.RequestObject = cams;
 
             m_asrPlaybackStreamData = new AsyncRequestObject();
-            m_asrPlaybackStreamData.task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CCLS_PlayBack, m_user, m_pass, m_connToken, scr), m_asrPlaybackStreamData.cancellationToken, GetServerPlaybackStreamData, TaskCreationOptions.LongRunning);
+            m_asrPlaybackStreamData.task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CCLS_PlayBack, m_user, m_pass, m_connToken, scr), m_asrPlaybackStreamData.cancellationToken, GetServerPlaybackStreamData, TaskCreationOptions.LongRunning);
         }
     }
     public void StopPlaybackStream()
@@ -2071,7 +2073,7 @@ public class VISvr
                         ccmh.StrParameter2 = preset.PresetID.ToString();
                         ccmh.StrParameter3 = preset.PresetName;
 
-                        ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
+                        ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
 
                         break;
                     }
@@ -2090,7 +2092,7 @@ public class VISvr
         ccmh.StrParameter2 = presetID.ToString();
         ccmh.StrParameter3 = presetName;
 
-        ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
+        ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
     }
 
     public void DeletePreset(int cameraID, int presetID, string presetName)
@@ -2103,7 +2105,7 @@ public class VISvr
         ccmh.StrParameter2 = presetID.ToString();
         ccmh.StrParameter3 = presetName;
 
-        ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
+        ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
     }
 
     public void SetPreset(int cameraID, int presetID, string presetName)
@@ -2116,7 +2118,7 @@ public class VISvr
         ccmh.StrParameter2 = presetID.ToString();
         ccmh.StrParameter3 = presetName;
 
-        ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
+        ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CmdC_Action, m_user, m_pass, m_connToken, ccmh), m_cancellationToken, null);
     }
 
 
@@ -2165,7 +2167,7 @@ public class VISvr
 
         XmlSerializer s = new XmlSerializer(typeof(CommandChannel.VideoSpan));
 
-        Task<object> task = ServerRequestXML(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.Debug_DVRCacheFramePlaybackVideoFileInfoFrom_DATETIME, m_user, m_pass, m_connToken, cmdHeader), m_cancellationToken, s);
+        Task<object> task = ServerRequestXML(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.Debug_DVRCacheFramePlaybackVideoFileInfoFrom_DATETIME, m_user, m_pass, m_connToken, cmdHeader), m_cancellationToken, s);
 
         try
         {
@@ -2696,7 +2698,7 @@ public class VISvr
                 StopDownload();
             }
 
-            m_download = new VIDownload(cameraID, strUID, strPWD, UID, strIP, nPORT, sTime, eTime, DstFullFileName, bForceJPG, bTimeStampWaterMark);
+            m_download = new clsVIDownload(cameraID, strUID, strPWD, UID, strIP, nPORT, sTime, eTime, DstFullFileName, bForceJPG, bTimeStampWaterMark);
 
             m_download.StartClipping();
             m_IsStartClipping = true;
@@ -2775,7 +2777,7 @@ public class VISvr
     {
         Server retServerMetaData = null;
 
-        Task<Object> task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CC_Login, m_user, m_pass, m_connToken, "NOLOGIN"), m_cancellationToken);
+        Task<Object> task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.CC_Login, m_user, m_pass, m_connToken, "NOLOGIN"), m_cancellationToken);
         try
         {
             if (task.Wait(m_waittimeout))
@@ -3149,7 +3151,7 @@ public class VISvr
         CommonCMDHeader cmdHeader = new CommonCMDHeader();
         cmdHeader.IntParameter1 = CameraID;
         cmdHeader.StrParameter1 = strDay;
-        bytes = VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.QCC_DVR_DATETIME_Tracker_Per_Day, m_user, m_pass, m_connToken, cmdHeader);
+        bytes = Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.QCC_DVR_DATETIME_Tracker_Per_Day, m_user, m_pass, m_connToken, cmdHeader);
 
         Task<Byte[]> task = ServerRequestNoDeserialize(m_port, bytes, m_cancellationToken);
 
@@ -3208,7 +3210,7 @@ public class VISvr
         cmdHeader.StrParameter2 = strEndDttm;
         cmdHeader.StrParameter3 = "";
 
-        Task<object> task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.QQQCC_DVR_GetRecordInformation, m_user, m_pass, m_connToken, cmdHeader), m_cancellationToken);
+        Task<object> task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.QQQCC_DVR_GetRecordInformation, m_user, m_pass, m_connToken, cmdHeader), m_cancellationToken);
 
         try
         {
@@ -3247,7 +3249,7 @@ public class VISvr
         cmdHeader.StrParameter2 = strEndDttm;
         cmdHeader.StrParameter3 = "";
 
-        Task<object> task = ServerRequest(m_port, VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.QQQQCC_DVR_GetMotionDetectInformation, m_user, m_pass, m_connToken, cmdHeader), m_cancellationToken);
+        Task<object> task = ServerRequest(m_port, Videoinsight.LIB.VI.SetRequestHeaderObj(VITypes.ClientType.Lib, VITypes.CommandCodes.QQQQCC_DVR_GetMotionDetectInformation, m_user, m_pass, m_connToken, cmdHeader), m_cancellationToken);
 
         try
         {

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using UA = CALRIVEX.Lib.VIApi.UtilityAPI;
+
 namespace CALRIVEX.Lib.VIApi
 {
 	public partial class UserVIAPI : UserControl

@@ -6,9 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Videoinsight.LIB;
 using CALRIVEX.Lib.VIApi;
-using Videoinsight.LIB.Pack;
 using System.Threading;
 using System.Threading.Tasks;
+
+using UA = CALRIVEX.Lib.VIApi.UtilityAPI;
 
 namespace CALRIVEX.Lib.VIApi
 {
@@ -223,11 +224,11 @@ namespace CALRIVEX.Lib.VIApi
                     }
                     if (item.Value.IsPTZ)
                     {
-                        ci.PTZ                  = (uint)1; // TRUE
+                        ci.PTZ                  = 1; // TRUE
                     }
                     else
                     {
-                        ci.PTZ = (uint)0;               // FALSE
+                        ci.PTZ = 0;               // FALSE
                     }
                     // Quality is always 0 because the camera metadata has no value for it.
                     ci.Quality              = 0;

@@ -1,13 +1,8 @@
 using System;
 using System.Linq;
 using System.Threading;
-using SDPframe;
-using Videoinsight.Client.Core.Vintage;
-using Videoinsight.Lib;
-using Videoinsight.Lib.Core.Vintage;
-using Videoinsight.Lib.Enums;
-using Videoinsight.Lib.Types;
-using VIDEOINSIGHT.LIB;
+
+using UA = CALRIVEX.Lib.VIApi.UtilityAPI;
 
 namespace CALRIVEX.Lib.VIApi
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Timers;
 using System.IO;
 using Videoinsight.LIB;
+using DirPTZ = CALRIVEX.Lib.VIApi.UserVIAPI.PTZControl;
 
 namespace CALRIVEX.Lib.VIApi
 {

@@ -8,6 +8,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Videoinsight.LIB;
 
+using UA = CALRIVEX.Lib.VIApi.UtilityAPI;
+
 namespace CALRIVEX.Lib.VIApi
 {
     public partial class UserVIAPI : UserControl

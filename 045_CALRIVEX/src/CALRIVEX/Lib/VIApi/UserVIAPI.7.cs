@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VILib;
+using UA = CALRIVEX.Lib.VIApi.UtilityAPI;
 
 namespace CALRIVEX.Lib.VIApi
 {
@@ -327,6 +327,9 @@ namespace CALRIVEX.Lib.VIApi
         {
             Normal = 0,
             Reverse = 1,
+            FORWARD = Normal,
+            // StopLive passes it to PlayControl, where 1 is STOP_LIVE.
+            PAUSE = 1,
         }
 
         public enum DispModeType
@@ -346,6 +349,7 @@ namespace CALRIVEX.Lib.VIApi
 
         public enum ErrorType : int
         {
+            NoError = 0,
             ParameterError = -1,
             DllNotFound = -2,
             OpenError = -3,
@@ -425,6 +429,14 @@ namespace CALRIVEX.Lib.VIApi
             ShutterClose = 12,
             FocusFar = 13,
             FocusNear = 14,
+            // Names used by the PTZ methods.
+            DownLeft = LeftDown,
+            DownRight = RightDown,
+            IrisOpen = ShutterOpen,
+            IrisClose = ShutterClose,
+            PanTiltStop = Stop,
+            IrisStop = Stop,
+            FocusStop = Stop,
         }
 
         private enum PlayControlType : int

@@ -172,7 +172,6 @@ namespace CALRIVEX.Lib.VIApi
         //
         // STOP/STREAMING/PLAYBACK
         //
-        enum MyStateType { NO_OPERATION, STOP_HTTP, STOP, STOPPING, EOS, Reconnecting, STREAMING, STREAMING_HTTP, PLAYBACKING, PLAYBACKING_HTTP }
         /// <summary>
         /// Starts as NO_OPERATION, so no streaming or playback state is assumed before the first
         /// operation.

@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using VI.Toolkit.Comunication;
 
 namespace VI.Toolkit.DataModel
 {

@@ -1,0 +1,456 @@
+/*
+ * Stand-in for evAPI.dll, the native client library of the network video recorder that
+ * 037 CALRIVEX.Lib.EvApi (Library.cs) calls through P/Invoke. It exports the functions the
+ * UserEvAPI control uses: session, server/device/camera/audio information, recording search,
+ * export and the report callback. The recorder itself is simulated from a small data file
+ * (EVAPI_STANDIN_DATA, else evapi-standin.txt beside this library): a section per recorder
+ * with its cameras and recorded spans; searches and exports are computed from those spans.
+ * Live frames and audio data are not served.
+ *
+ * Data file lines (times in UTC, "YYYY-MM-DDTHH:MM:SS"):
+ *   recorder <host> <port> <user> <password>
+ *   server <timezone-minutes> <dst 0|1> <serial> <model> <version> <description...>
+ *   device <id> <port> <ip> <serial> <firmware> <user> <password> <name...>
+ *   camera <id> <device-id> <input> <format> <width> <height> <fps> <ptz 0|1> <name...>
+ *   audio <id> <device-id> <type-bits> <samples-per-second> <name...>
+ *   rec <camera-or-audio-id> <start> <end> <event-bits>
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <time.h>
+
+typedef void (*evapi_callback)(void *handle, int type, unsigned value, void *payload);
+
+enum { CB_LOGIN = 1, CB_DISCONNECTED = 2, CB_SEARCH_RESULT = 3, CB_SEARCH_COMPLETE = 4,
+       CB_EXPORT_PROGRESS = 5, CB_EXPORT_COMPLETE = 6, CB_LICENSE = 7 };
+
+#pragma pack(push, 1)
+typedef struct { unsigned camera; int start; int end; unsigned events; } search_payload;
+typedef struct {
+    unsigned cb; unsigned id; int deviceId; const char *name; unsigned cbName;
+    int type; int format; int samplesPerSecond; int bitsPerSecond; int samplesPerBuffer;
+} audio_stream;
+#pragma pack(pop)
+
+typedef struct { unsigned id, port; char ip[64], serial[64], firmware[64], user[64], pass[64], name[128]; } device_t;
+typedef struct { unsigned id, device, input, format, width, height, fps, ptz; char name[128]; } camera_t;
+typedef struct { unsigned id, device, type, rate; char name[128]; } audio_t;
+typedef struct { unsigned id; int start, end; unsigned events; } rec_t;
+
+typedef struct { int type; unsigned value; search_payload payload; } event_t;
+
+#define MAXN 256
+typedef struct {
+    evapi_callback cb;
+    int nonblocking, open, timeout;
+    char user[64], pass[64];
+    int tz, dst;
+    char serial[64], model[64], version[64], description[128];
+    device_t dev[MAXN]; int ndev;
+    camera_t cam[MAXN]; int ncam;
+    audio_t aud[MAXN]; int naud;
+    rec_t rec[4 * MAXN]; int nrec;
+    event_t *queue; int nqueue, cqueue;
+    unsigned search_ids[MAXN]; int nsearch; int search_start, search_end;
+} evapi_t;
+
+static void push(evapi_t *h, int type, unsigned value, const search_payload *p)
+{
+    if (h->nqueue == h->cqueue) {
+        h->cqueue = h->cqueue ? h->cqueue * 2 : 64;
+        h->queue = realloc(h->queue, h->cqueue * sizeof(event_t));
+    }
+    event_t *e = &h->queue[h->nqueue++];
+    e->type = type;
+    e->value = value;
+    if (p) e->payload = *p; else memset(&e->payload, 0, sizeof e->payload);
+}
+
+/* Delivers queued reports; a callback may start another call that queues more. */
+static void deliver(evapi_t *h)
+{
+    while (h->nqueue > 0) {
+        event_t e = h->queue[0];
+        memmove(h->queue, h->queue + 1, (h->nqueue - 1) * sizeof(event_t));
+        h->nqueue--;
+        if (h->cb) h->cb(h, e.type, e.value, e.type == CB_SEARCH_RESULT ? &e.payload : NULL);
+    }
+}
+
+static void report(evapi_t *h, int type, unsigned value, const search_payload *p)
+{
+    push(h, type, value, p);
+    if (!h->nonblocking) deliver(h);
+}
+
+static int parse_time(const char *s)
+{
+    struct tm t;
+    memset(&t, 0, sizeof t);
+    if (sscanf(s, "%d-%d-%dT%d:%d:%d", &t.tm_year, &t.tm_mon, &t.tm_mday, &t.tm_hour, &t.tm_min, &t.tm_sec) != 6) return 0;
+    t.tm_year -= 1900;
+    t.tm_mon -= 1;
+    return (int)timegm(&t);
+}
+
+static const char *rest(const char *line, int skip)
+{
+    while (skip-- > 0) {
+        while (*line == ' ') line++;
+        while (*line && *line != ' ') line++;
+    }
+    while (*line == ' ') line++;
+    return line;
+}
+
+static FILE *open_data(void)
+{
+    const char *env = getenv("EVAPI_STANDIN_DATA");
+    if (env && *env) return fopen(env, "r");
+    Dl_info info;
+    char path[1024];
+    if (!dladdr((void *)open_data, &info) || !info.dli_fname) return NULL;
+    snprintf(path, sizeof path, "%s", info.dli_fname);
+    char *slash = strrchr(path, '/');
+    snprintf(slash ? slash + 1 : path, sizeof path - (slash ? (size_t)(slash + 1 - path) : 0), "evapi-standin.txt");
+    return fopen(path, "r");
+}
+
+/* Loads the section of the recorder at host:port; 0 when there is none. */
+static int load(evapi_t *h, const char *host, unsigned port)
+{
+    FILE *f = open_data();
+    if (!f) return 0;
+    char line[512];
+    int in = 0, found = 0;
+    while (fgets(line, sizeof line, f)) {
+        line[strcspn(line, "\r\n")] = 0;
+        char kind[16] = "";
+        sscanf(line, "%15s", kind);
+        if (!strcmp(kind, "recorder")) {
+            char rhost[128];
+            unsigned rport;
+            in = sscanf(line, "recorder %127s %u %63s %63s", rhost, &rport, h->user, h->pass) == 4
+                 && !strcmp(rhost, host) && rport == port;
+            found |= in;
+        } else if (!in) {
+            continue;
+        } else if (!strcmp(kind, "server")) {
+            sscanf(line, "server %d %d %63s %63s %63s", &h->tz, &h->dst, h->serial, h->model, h->version);
+            snprintf(h->description, sizeof h->description, "%s", rest(line, 6));
+        } else if (!strcmp(kind, "device") && h->ndev < MAXN) {
+            device_t *d = &h->dev[h->ndev];
+            if (sscanf(line, "device %u %u %63s %63s %63s %63s %63s", &d->id, &d->port, d->ip, d->serial, d->firmware, d->user, d->pass) == 7) {
+                snprintf(d->name, sizeof d->name, "%s", rest(line, 8));
+                h->ndev++;
+            }
+        } else if (!strcmp(kind, "camera") && h->ncam < MAXN) {
+            camera_t *c = &h->cam[h->ncam];
+            if (sscanf(line, "camera %u %u %u %u %u %u %u %u", &c->id, &c->device, &c->input, &c->format, &c->width, &c->height, &c->fps, &c->ptz) == 8) {
+                snprintf(c->name, sizeof c->name, "%s", rest(line, 9));
+                h->ncam++;
+            }
+        } else if (!strcmp(kind, "audio") && h->naud < MAXN) {
+            audio_t *a = &h->aud[h->naud];
+            if (sscanf(line, "audio %u %u %u %u", &a->id, &a->device, &a->type, &a->rate) == 4) {
+                snprintf(a->name, sizeof a->name, "%s", rest(line, 5));
+                h->naud++;
+            }
+        } else if (!strcmp(kind, "rec") && h->nrec < 4 * MAXN) {
+            rec_t *r = &h->rec[h->nrec];
+            char s[32], e[32];
+            if (sscanf(line, "rec %u %31s %31s %u", &r->id, s, e, &r->events) == 4) {
+                r->start = parse_time(s);
+                r->end = parse_time(e);
+                h->nrec++;
+            }
+        }
+    }
+    fclose(f);
+    return found;
+}
+
+static camera_t *find_camera(evapi_t *h, unsigned id)
+{
+    for (int i = 0; i < h->ncam; i++) if (h->cam[i].id == id) return &h->cam[i];
+    return NULL;
+}
+
+static device_t *find_device(evapi_t *h, unsigned id)
+{
+    for (int i = 0; i < h->ndev; i++) if (h->dev[i].id == id) return &h->dev[i];
+    return NULL;
+}
+
+static audio_t *find_audio(evapi_t *h, unsigned id)
+{
+    for (int i = 0; i < h->naud; i++) if (h->aud[i].id == id) return &h->aud[i];
+    return NULL;
+}
+
+static int copy_str(char *buf, unsigned size, const char *s)
+{
+    if (!buf || size == 0) return -1;
+    snprintf(buf, size, "%s", s);
+    return (int)strlen(buf);
+}
+
+/* ---------------- session ---------------- */
+const char *EVAPI_GetVersion(void) { return "stand-in 1.0"; }
+void *EVAPI_Init(void) { return calloc(1, sizeof(evapi_t)); }
+int EVAPI_SetCallback(evapi_t *h, evapi_callback cb) { if (!h) return -1; h->cb = cb; return 0; }
+void EVAPI_SetTimeout(evapi_t *h, unsigned timeout) { if (h) h->timeout = (int)timeout; }
+int EVAPI_SetNonBlocking(evapi_t *h, int mode) { if (!h) return -1; h->nonblocking = mode; return 0; }
+
+int EVAPI_Open(evapi_t *h, const char *host, unsigned short port)
+{
+    if (!h || !host) return -1;
+    h->ndev = h->ncam = h->naud = h->nrec = 0;
+    h->open = load(h, host, port);
+    return h->open ? 0 : -1;
+}
+
+int EVAPI_Login(evapi_t *h, const char *user, const char *pass)
+{
+    if (!h || !h->open) return -1;
+    int ok = user && pass && !strcmp(user, h->user) && !strcmp(pass, h->pass);
+    report(h, CB_LOGIN, ok, NULL);
+    return 0;
+}
+
+int EVAPI_Select(evapi_t *h, unsigned timeout)
+{
+    if (!h || !h->open) return -1;
+    deliver(h);
+    return 0;
+}
+
+int EVAPI_Close(evapi_t *h) { if (!h) return -1; h->open = 0; h->nqueue = 0; return 0; }
+void EVAPI_Cleanup(evapi_t *h) { if (h) { free(h->queue); free(h); } }
+
+/* ---------------- server ---------------- */
+int EVAPI_GetServerDescription(evapi_t *h, char *b, unsigned n) { return copy_str(b, n, h->description); }
+int EVAPI_GetServerSerial(evapi_t *h, char *b, unsigned n) { return copy_str(b, n, h->serial); }
+int EVAPI_GetServerVersion(evapi_t *h, char *b, unsigned n) { return copy_str(b, n, h->version); }
+int EVAPI_GetServerModel(evapi_t *h, char *b, unsigned n) { return copy_str(b, n, h->model); }
+int EVAPI_GetServerPackageType(evapi_t *h, char *b, unsigned n) { return copy_str(b, n, "standard"); }
+int EVAPI_GetServerTimezone(evapi_t *h) { return h ? h->tz : 0; }
+int EVAPI_IsServerDST(evapi_t *h) { return h && h->open ? h->dst : -1; }
+int EVAPI_GetMemoryThrottle(evapi_t *h) { return 0; }
+int EVAPI_IsEnterpriseEx(evapi_t *h) { return 0; }
+int EVAPI_IsEnterprise(evapi_t *h) { return 0; }
+int EVAPI_IsRestricted(evapi_t *h) { return 0; }
+
+/* Licence queries are always answered "not licensed". */
+int EVAPI_LicenseRequest(evapi_t *h) { if (!h || !h->open) return -1; report(h, CB_LICENSE, 0, NULL); return 0; }
+int EVAPI_GetLicenseExpiration(evapi_t *h) { return 0; }
+int EVAPI_IsLicenseExpired(evapi_t *h) { return 1; }
+int EVAPI_GetLicensedMac(evapi_t *h, char *b, unsigned n) { copy_str(b, n, ""); return -1; }
+
+/* ---------------- devices ---------------- */
+unsigned EVAPI_NumDevices(evapi_t *h) { return h ? (unsigned)h->ndev : 0; }
+unsigned EVAPI_GetDeviceId(evapi_t *h, unsigned i) { return h && i < (unsigned)h->ndev ? h->dev[i].id : 0; }
+int EVAPI_IsDeviceEnabled(evapi_t *h, unsigned id) { return find_device(h, id) ? 1 : 0; }
+int EVAPI_GetDeviceName(evapi_t *h, unsigned id, char *b, unsigned n) { device_t *d = find_device(h, id); return d ? copy_str(b, n, d->name) : -1; }
+int EVAPI_GetDeviceIP(evapi_t *h, unsigned id, char *b, unsigned n) { device_t *d = find_device(h, id); return d ? copy_str(b, n, d->ip) : -1; }
+int EVAPI_GetDevicePort(evapi_t *h, unsigned id) { device_t *d = find_device(h, id); return d ? (int)d->port : -1; }
+int EVAPI_GetDeviceSerial(evapi_t *h, unsigned id, char *b, unsigned n) { device_t *d = find_device(h, id); return d ? copy_str(b, n, d->serial) : -1; }
+int EVAPI_GetDeviceSerialCanonical(evapi_t *h, unsigned id, char *b, unsigned n) { return EVAPI_GetDeviceSerial(h, id, b, n); }
+
+int EVAPI_GetDeviceFirmware(evapi_t *h, unsigned id, char *b, unsigned *n)
+{
+    device_t *d = find_device(h, id);
+    if (!d || !n) return -1;
+    int len = copy_str(b, *n, d->firmware);
+    *n = (unsigned)len;
+    return len;
+}
+
+int EVAPI_GetDeviceCredentials(evapi_t *h, unsigned id, char *u, unsigned *un, char *p, unsigned *pn)
+{
+    device_t *d = find_device(h, id);
+    if (!d || !un || !pn) return -1;
+    *un = (unsigned)copy_str(u, *un, d->user);
+    *pn = (unsigned)copy_str(p, *pn, d->pass);
+    return 0;
+}
+
+/* ---------------- cameras ---------------- */
+unsigned EVAPI_NumCameras(evapi_t *h) { return h ? (unsigned)h->ncam : 0; }
+unsigned EVAPI_GetCameraId(evapi_t *h, unsigned i) { return h && i < (unsigned)h->ncam ? h->cam[i].id : 0xFFFFFFFFu; }
+unsigned EVAPI_NumMultistreamCameras(evapi_t *h) { return 0; }
+unsigned EVAPI_GetMultistreamCameraId(evapi_t *h, unsigned i) { return 0xFFFFFFFFu; }
+unsigned EVAPI_GetParentCameraId(evapi_t *h, unsigned id) { return id; }
+int EVAPI_IsPrimary(evapi_t *h, unsigned id) { return find_camera(h, id) ? 1 : 0; }
+int EVAPI_IsCropped(evapi_t *h, unsigned id) { return 0; }
+int EVAPI_GetCameraName(evapi_t *h, unsigned id, char *b, unsigned n) { camera_t *c = find_camera(h, id); return c ? copy_str(b, n, c->name) : -1; }
+unsigned EVAPI_GetCamerasDeviceId(evapi_t *h, unsigned id) { camera_t *c = find_camera(h, id); return c ? c->device : 0xffffff00u; }
+int EVAPI_GetCameraInputNumber(evapi_t *h, unsigned id) { camera_t *c = find_camera(h, id); return c ? (int)c->input : -1; }
+int EVAPI_GetCameraFormat(evapi_t *h, unsigned id) { camera_t *c = find_camera(h, id); return c ? (int)c->format : -1; }
+int EVAPI_GetCameraFramerate(evapi_t *h, unsigned id) { camera_t *c = find_camera(h, id); return c ? (int)c->fps : -1; }
+int EVAPI_GetCameraQuality(evapi_t *h, unsigned id) { return find_camera(h, id) ? 0 : -1; }
+int EVAPI_IsPTZEnabled(evapi_t *h, unsigned id) { camera_t *c = find_camera(h, id); return c ? (int)c->ptz : 0; }
+int EVAPI_IsCameraEnabled(evapi_t *h, unsigned id) { return find_camera(h, id) ? 1 : 0; }
+int EVAPI_GetType(evapi_t *h, unsigned id, char *b, unsigned n) { camera_t *c = find_camera(h, id); return c ? copy_str(b, n, c->format == 5 ? "H.264" : "JPEG") : -1; }
+
+int EVAPI_GetCameraResolution(evapi_t *h, unsigned id, intptr_t *w, intptr_t *ht)
+{
+    camera_t *c = find_camera(h, id);
+    if (!c || !w || !ht) return -1;
+    *w = c->width;
+    *ht = c->height;
+    return 0;
+}
+
+/* ---------------- audio ---------------- */
+unsigned EVAPI_NumAudios(evapi_t *h, int device)
+{
+    unsigned n = 0;
+    for (int i = 0; h && i < h->naud; i++) if ((int)h->aud[i].device == device) n++;
+    return n;
+}
+
+unsigned EVAPI_GetAudioId(evapi_t *h, int device, unsigned index)
+{
+    for (int i = 0; h && i < h->naud; i++)
+        if ((int)h->aud[i].device == device && index-- == 0) return h->aud[i].id;
+    return 0;
+}
+
+int EVAPI_GetAudioInfo(evapi_t *h, unsigned id, audio_stream *s)
+{
+    audio_t *a = find_audio(h, id);
+    if (!a || !s) return -1;
+    s->id = a->id;
+    s->deviceId = (int)a->device;
+    s->name = a->name;
+    s->cbName = (unsigned)strlen(a->name);
+    s->type = (int)a->type;
+    s->format = 0;
+    s->samplesPerSecond = (int)a->rate;
+    s->bitsPerSecond = (int)a->rate * 16;
+    s->samplesPerBuffer = (int)a->rate / 10;
+    return 0;
+}
+
+int EVAPI_RecvStream(evapi_t *h, unsigned id, int enable) { return find_audio(h, id) ? 0 : -1; }
+void *EVAPI_GetAudioData(evapi_t *h, int decomp, unsigned *pcb) { if (pcb) *pcb = 0; return NULL; }
+
+/* ---------------- live (no frames are served) ---------------- */
+int EVAPI_StreamMultiCamera(evapi_t *h, const unsigned *cams, unsigned count)
+{
+    for (unsigned i = 0; i < count; i++) if (!find_camera(h, cams[i])) return -1;
+    return 0;
+}
+
+int EVAPI_GetDibSizedEx(evapi_t *h, unsigned id, void *buf, unsigned size, void *hdr, int w, int ht) { return 0; }
+
+/* ---------------- search and export ---------------- */
+
+/*
+ * Reports every recorded span of the given cameras/audio inputs that overlaps [start, end],
+ * whole, then the completion. A new search replaces the reports still queued from the last one.
+ */
+int EVAPI_SearchMultiCamera(evapi_t *h, const unsigned *ids, unsigned count, int *start, int *end)
+{
+    if (!h || !h->open || !start || !end) return -1;
+    h->nqueue = 0;
+    h->nsearch = 0;
+    for (unsigned i = 0; i < count && i < MAXN; i++) h->search_ids[h->nsearch++] = ids[i];
+    h->search_start = *start;
+    h->search_end = *end;
+    unsigned found = 0;
+    for (int r = 0; r < h->nrec; r++) {
+        rec_t *rec = &h->rec[r];
+        for (int i = 0; i < h->nsearch; i++) {
+            if (rec->id != h->search_ids[i] || rec->end < *start || *end < rec->start) continue;
+            search_payload p = { rec->id, rec->start, rec->end, rec->events };
+            push(h, CB_SEARCH_RESULT, 0, &p);
+            found++;
+        }
+    }
+    push(h, CB_SEARCH_COMPLETE, found, NULL);
+    if (!h->nonblocking) deliver(h);
+    return 0;
+}
+
+int EVAPI_SearchCamera(evapi_t *h, unsigned camera, int *start, int *end)
+{
+    return EVAPI_SearchMultiCamera(h, &camera, 1, start, end);
+}
+
+static void put32(FILE *f, uint32_t v) { fputc(v & 0xff, f); fputc((v >> 8) & 0xff, f); fputc((v >> 16) & 0xff, f); fputc(v >> 24, f); }
+static void put16(FILE *f, uint16_t v) { fputc(v & 0xff, f); fputc(v >> 8, f); }
+static void fcc(FILE *f, const char *s) { fwrite(s, 1, 4, f); }
+static long begin(FILE *f, const char *id, const char *type) { long p = ftell(f); fcc(f, id); put32(f, 0); fcc(f, type); return p; }
+static void end_chunk(FILE *f, long p) { long e = ftell(f); fseek(f, p + 4, SEEK_SET); put32(f, (uint32_t)(e - p - 8)); fseek(f, e, SEEK_SET); }
+
+/*
+ * Writes the spans of the first searched camera, clipped to the last search's range, as an
+ * uncompressed AVI: one 160x120 frame per started minute of footage, its shade taken from the
+ * camera and the minute, so different footage gives different files.
+ */
+int EVAPI_Export(evapi_t *h, const char *fn, int type)
+{
+    if (!h || !h->open || !fn || h->nsearch == 0) return -1;
+    enum { W = 160, H = 120 };
+    unsigned cam = h->search_ids[0];
+    int frames = 0;
+    for (int r = 0; r < h->nrec; r++) {
+        rec_t *rec = &h->rec[r];
+        if (rec->id != cam || rec->end < h->search_start || h->search_end < rec->start) continue;
+        int s = rec->start > h->search_start ? rec->start : h->search_start;
+        int e = rec->end < h->search_end ? rec->end : h->search_end;
+        frames += (e - s) / 60 + 1;
+    }
+    FILE *f = fopen(fn, "wb");
+    if (!f) { report(h, CB_EXPORT_COMPLETE, 1, NULL); return 0; }
+    long riff = begin(f, "RIFF", "AVI ");
+    long hdrl = begin(f, "LIST", "hdrl");
+    fcc(f, "avih"); put32(f, 56);
+    put32(f, 1000000); put32(f, 0); put32(f, 0); put32(f, 0x10); put32(f, frames); put32(f, 0);
+    put32(f, 1); put32(f, 0); put32(f, W); put32(f, H); put32(f, 0); put32(f, 0); put32(f, 0); put32(f, 0);
+    long strl = begin(f, "LIST", "strl");
+    fcc(f, "strh"); put32(f, 56);
+    fcc(f, "vids"); fcc(f, "DIB "); put32(f, 0); put32(f, 0); put32(f, 0); put32(f, 1); put32(f, 1);
+    put32(f, 0); put32(f, frames); put32(f, W * H * 3); put32(f, (uint32_t)-1); put32(f, 0);
+    put16(f, 0); put16(f, 0); put16(f, W); put16(f, H);
+    fcc(f, "strf"); put32(f, 40);
+    put32(f, 40); put32(f, W); put32(f, H); put16(f, 1); put16(f, 24); put32(f, 0); put32(f, W * H * 3);
+    put32(f, 0); put32(f, 0); put32(f, 0); put32(f, 0);
+    end_chunk(f, strl);
+    end_chunk(f, hdrl);
+    long movi = begin(f, "LIST", "movi");
+    static unsigned char pixels[W * H * 3];
+    int done = 0;
+    for (int r = 0; r < h->nrec; r++) {
+        rec_t *rec = &h->rec[r];
+        if (rec->id != cam || rec->end < h->search_start || h->search_end < rec->start) continue;
+        int s = rec->start > h->search_start ? rec->start : h->search_start;
+        int e = rec->end < h->search_end ? rec->end : h->search_end;
+        for (int t = s; t <= e; t += 60) {
+            unsigned char shade = (unsigned char)((t / 60) % 200 + 40);
+            for (int i = 0; i < W * H; i++) {
+                pixels[i * 3] = shade;
+                pixels[i * 3 + 1] = (unsigned char)(cam * 40);
+                pixels[i * 3 + 2] = (unsigned char)(i % W);
+            }
+            fcc(f, "00db"); put32(f, sizeof pixels);
+            fwrite(pixels, 1, sizeof pixels, f);
+            done++;
+            report(h, CB_EXPORT_PROGRESS, (unsigned)(done * 100 / (frames ? frames : 1)), NULL);
+        }
+    }
+    end_chunk(f, movi);
+    end_chunk(f, riff);
+    int failed = ferror(f);
+    fclose(f);
+    report(h, CB_EXPORT_COMPLETE, failed ? 1 : 0, NULL);
+    return 0;
+}
+
+int EVAPI_EndExport(evapi_t *h) { return h ? 0 : -1; }
