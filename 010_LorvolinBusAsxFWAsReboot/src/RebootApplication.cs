@@ -76,7 +76,7 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
 
 
                 // ファームアプリ起動
-                string path = ConstantManager.GetAssemblyPath() + "\\" + _processName;
+                string path = System.IO.Path.Combine(ConstantManager.GetAssemblyPath(), _processName);
                 // After the last wait ps may still list processes, and then the restart is logged
                 // as failed and nothing is started.
                 if (ps.Length == 0)

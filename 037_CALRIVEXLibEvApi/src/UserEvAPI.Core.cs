@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using CALRIVEX.Lib.VIApi;
+using ErrorType = CALRIVEX.Lib.VIApi.UserVIAPI.ErrorType;
 using CALRIVEX.Lib.ControlTool;
 
 namespace CALRIVEX.Lib.EvApi
@@ -33,36 +34,6 @@ namespace CALRIVEX.Lib.EvApi
 
         private delegate int EVAPISelectDelegate(UInt32 Timeout);
 
-        public enum ErrorType : int
-        {
-            NoError = 0,
-            ParameterError = -1,
-            DllNotFound = -2,
-            OpenError = -3,
-            AlreadyOpened = -4,
-            NotOpenedYet = -5,
-            APIError = -6,
-            WindowError = -7,
-            LoginFailed = -8,
-            GetDeviceInfoError = -9,
-            GetDeviceIDError = -10,
-            GetCameraInfoError = -11,
-            GetCameraIDError = -12,
-            ServerDisconnect = -13,
-            CameraDisconnect = -14,
-            ServerStorageAlarm = -15,
-            LiveStartError = -16,
-            ServerConfigNotification = -17,
-            DirectoryNotExist = -18,
-            DownloadError = -19,
-            GetAudioIDError = -20,
-            GetAudioInfoError = -21,
-            GetRecvStreamError = -22,
-            GetAudioDataError = -23,
-            SetAudioFrameError = -24,
-            Exception = -100,
-        }
-
         private enum StateType
         {
             NO_OPERATION,
@@ -74,24 +45,9 @@ namespace CALRIVEX.Lib.EvApi
             DOWNLOAD_COMPLETE,
         }
 
-        public struct MonitorInfo
-        {
-            public IntPtr WindowHandle;
-            public UInt32 CameraID;
-            public bool Current;
-            public string FrameTime;
-            public int ResolutionHeight;
-            public int ResolutionWidth;
-            public int PicturePosTopX;
-            public int PicturePosTopY;
-            public int PicturePosBottomX;
-            public int PicturePosBottomY;
-            public int AudioRcvEnable;
-        }
-
         private struct MonitorInfoInternal
         {
-            public MonitorInfo BaseInfo;
+            public UserVIAPI.MonitorInfo BaseInfo;
             public IntPtr OriginalWndPorc;
         }
 

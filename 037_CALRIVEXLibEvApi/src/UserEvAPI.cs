@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using CALRIVEX.Lib.VIApi;
+using ErrorType = CALRIVEX.Lib.VIApi.UserVIAPI.ErrorType;
 
 namespace CALRIVEX.Lib.EvApi
 {

@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Diagnostics;
 using CALRIVEX.Lib.VIApi;
+using ErrorType = CALRIVEX.Lib.VIApi.UserVIAPI.ErrorType;
 using UA = CALRIVEX.Lib.VIApi.UtilityAPI;
 using CALRIVEX.Lib.ControlTool;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using CALRIVEX.Lib.EvApi;
+using CALRIVEX.Lib.VIApi;
 using Xunit;
 
 namespace Lorvolin.Bus.Tests.CALRIVEXLibEvApi
@@ -76,7 +77,7 @@ namespace Lorvolin.Bus.Tests.CALRIVEXLibEvApi
         {
             using (UserEvAPI api = Connect("wrong"))
             {
-                Assert.Equal((int)UserEvAPI.ErrorType.LoginFailed, api.Open());
+                Assert.Equal((int)UserVIAPI.ErrorType.LoginFailed, api.Open());
                 Assert.False(api.IsOpened());
             }
         }

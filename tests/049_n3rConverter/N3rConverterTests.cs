@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Tests.N3rConverter
             string oldDir = Environment.CurrentDirectory;
             string oldLog = Environment.GetEnvironmentVariable("N3RLOGDIR");
             // The program reads conf/ from the current folder and logs to N3RLOGDIR.
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(N3rConverterTests).Assembly.Location);
             Environment.SetEnvironmentVariable("N3RLOGDIR", logDir);
             try
             {

@@ -15,7 +15,7 @@ namespace Lorvolin.Bus.Tests.SQLServerSetup
         [Fact]
         public void StartsInstallerWithParametersFromResourceFile()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string bin = Path.GetDirectoryName(typeof(SQLServerSetupTests).Assembly.Location);
             string dir = Path.Combine(Path.GetTempPath(), "sqlsetup_" + Guid.NewGuid().ToString("N"));
             string component = Path.Combine(dir, "Component");
             Directory.CreateDirectory(component);

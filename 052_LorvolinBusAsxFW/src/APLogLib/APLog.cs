@@ -29,6 +29,55 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
             Information = 2,
             Debug = 3,
             Sequence = 4,
+
+            // Other spellings of the five levels used by the callers across the suite.
+            A_ERR = Error, CRT = Error, Critical = Error, EMERGENCY = Error, ERR = Error,
+            ERROR = Error, ERROR_ = Error, ERROR_3 = Error, Emergency = Error, ErrorLevel = Error,
+            FATAL = Error, Fatal = Error, LOG_ERROR = Error, L_SYSTEMFAIL = Error, _ERR = Error,
+            HIGH = Warning, High = Warning, Level1 = Warning, SIGNIFICANCE = Warning, W = Warning,
+            WARN = Warning, WARNING = Warning, Warn = Warning,
+            APPLICATION = Information, Always = Information, COMMON = Information,
+            CONFIRM = Information, CONTROL = Information, EventLevel = Information,
+            INF = Information, INFO = Information, INFOMATION = Information, INFOR = Information,
+            INFORMATION = Information, Info = Information, Info3 = Information,
+            L3_INFORM = Information, LOGLEVEL_INFO = Information, LOGLV_INFO = Information,
+            LOG_INF = Information, LOG_INFO = Information, LOG_INFORMATIONAL = Information,
+            Level2 = Information, LpgLevel2 = Information, MESSAGE = Information,
+            MIDDLE = Information, Medium = Information, Message = Information, Middle = Information,
+            NORMAL = Information, NOTICE = Information, Normal = Information, Notice = Information,
+            OPERATE = Information, Operation = Information, OutPut = Information,
+            Output = Information, PG_NORMAL = Information, Print = Information,
+            STANDARD = Information, Status = Information, WORK = Information, Write = Information,
+            kLogLevelINFO = Information,
+            ALL = Debug, API = Debug, APLOG_T_STEP4 = Debug, APTrace = Debug, All = Debug,
+            BELOW_NOMAR = Debug, CALL = Debug, D = Debug, DBG = Debug, DEBUG = Debug,
+            DEBUG2 = Debug, DEBUG3 = Debug, DEBUG5 = Debug, DEBUG_ = Debug, DEBUG_3 = Debug,
+            DEBUG_LOG1 = Debug, DETAIL = Debug, Debug000 = Debug, Debug1 = Debug, Debug7 = Debug,
+            DebugInfo = Debug, DebugPrint = Debug, DebugShort = Debug, Detail = Debug,
+            Developer = Debug, FL_MANAGED = Debug, FaultAnalysis = Debug, Fine = Debug,
+            Finest = Debug, Flow = Debug, Function = Debug, INFOFUNCTION = Debug, K_DEBUG = Debug,
+            LEVEL3 = Debug, LEVEL_LOW = Debug, LOG_APP_FUNC = Debug, LOG_DEBUG = Debug,
+            LOG_LV_TRACE = Debug, LOG_VERBOSE = Debug, LOW = Debug, LV3 = Debug,
+            LV_5_MODULE = Debug, L_TRACE = Debug, Level3 = Debug, Level_3 = Debug, LogDEBUG = Debug,
+            LogLevelTrace = Debug, Low = Debug, LpgLevel3 = Debug, METHOD = Debug, Method = Debug,
+            MethodCall = Debug, MethodTrace = Debug, None = Debug, NotImportant = Debug,
+            Path = Debug, Performance = Debug, REPAIR = Debug, Run = Debug, RunLevel = Debug,
+            Start = Debug, Step = Debug, Support = Debug, TEST = Debug, TRACE = Debug, TRC = Debug,
+            TRCE = Debug, Trace = Debug, TraceW = Debug, Up = Debug, VERBOSE = Debug,
+            Verbose = Debug, _3 = Debug, _DEBUG = Debug, debug = Debug,
+        }
+
+        /// <summary>
+        /// ログに書くレベル名（LogLevel の別名ではなく、この5つの名前で書く）
+        /// </summary>
+        private static readonly string[] LevelNames = { "Error", "Warning", "Information", "Debug", "Sequence" };
+
+        /// <summary>
+        /// ログ出力元ID
+        /// </summary>
+        public static class LogType
+        {
+            public const string TRACE = "TRACE";
         }
 
         /// <summary>
@@ -274,7 +323,7 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
                     string str = String.Format(null,
                                                "{0}|{1}|{2}|{3}|{4}|{5}",
                                                DateTime.Now.ToString(@"yyyy/MM/dd HH:mm:ss.ffffff",
-                                                                     null), level, th_ID,
+                                                                     null), LevelNames[(int)level], th_ID,
                                                threaName, id, log);
                     int strLen = Encoding.UTF8.GetBytes(str).Length + _CrLfLen;
 

@@ -234,7 +234,7 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
         public static string GetAssemblyPath()
         {
             string assmPath = Assembly.GetExecutingAssembly().Location;
-            int index = assmPath.LastIndexOf('\\');
+            int index = assmPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return assmPath.Substring(0, index);
         }
 

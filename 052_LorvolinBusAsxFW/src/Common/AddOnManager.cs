@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Microsoft.Win32;
+using RegistryKey = Microsoft.Win32.RegistryKey;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.AsEK;
@@ -234,7 +235,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // 自分自身のパス
             string path = Assembly.GetExecutingAssembly().Location;
             // 自分自身のパスから最後の\を検索
-            int i = path.LastIndexOf('\\');
+            int i = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             // パス部分を取り出し
             return path.Substring(0, i);
         }

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.Logic.Services;
 using System;
 using System.Text.RegularExpressions;
 namespace Lorvolin.Bus.Asx.FW.Common

@@ -6,7 +6,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Text;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Common;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Xml.Serialization;
-using Lorvolin.Bus.Asx.Logic.Services;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {

@@ -4,9 +4,8 @@ using System.Linq;
 using System.Xml;
 using System.IO;
 using System.Management;
-using Lorvolin.Bus.Asx.FW.LogLib;     
 using Lorvolin.Bus.Asx.FW.RegistryLib;  
-using LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {
@@ -1440,7 +1439,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf('\\');
+            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスを返す
             return strLocation.Substring(0, num);
@@ -1456,7 +1455,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf('\\');
+            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにaplxmlを付加
             return strLocation.Substring(0, num) + "\\aplxml";
@@ -1470,7 +1469,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf('\\');
+            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにusrxmlを付加
             return strLocation.Substring(0, num) + "\\usrxml";
@@ -1483,7 +1482,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf('\\');
+            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにbackupを付加
             return strLocation.Substring(0, num) + "\\backup";
@@ -1499,7 +1498,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf('\\');
+            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにaplxmlを付加
             return strLocation.Substring(0, num) + "\\aplxml";
@@ -1731,8 +1730,11 @@ namespace Lorvolin.Bus.Asx.FW.Common
             //接続定数をロード
             Load();
 
-            //OSバージョンを取得
-            GetOSVersion();
+            //OSバージョンを取得（WMI は Windows のみ。他の OS では 0.0.0 のまま）
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                GetOSVersion();
+            }
 
             //物理占有メモリサイズ取得
             GetTotalVisibleMemorySize();

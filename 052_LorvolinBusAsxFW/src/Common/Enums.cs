@@ -52,74 +52,77 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// 権限エラー
         /// </summary>
         NotPermitted = -2,
+        /// <summary>
+        /// コマンド未登録（CommandManager に無いコマンド名）
+        /// </summary>
+        CommandNotFound = -3,
+
+        // Other spellings of Ok used by the callers across the suite.
+        Allow = Ok,
+        Approved = Ok,
+        Aquired = Ok,
+        Available = Ok,
+        CMD_EXEC_SUCCEED = Ok,
+        COMMAND_STATUS_SUCCESS = Ok,
+        Command = Ok,
+        Completed = Ok,
+        ENABLE = Ok,
+        Enabled = Ok,
+        Executable = Ok,
+        Executed = Ok,
+        GetOk = Ok,
+        NORMAL = Ok,
+        NoError = Ok,
+        None = Ok,
+        NoneError = Ok,
+        Normal = Ok,
+        NormalEnd = Ok,
+        OK = Ok,
+        Permission = Ok,
+        Permit = Ok,
+        Permitted = Ok,
+        Processable = Ok,
+        Ready = Ok,
+        SUCCEED = Ok,
+        SUCCESS = Ok,
+        Succeed = Ok,
+        Succeeded = Ok,
+        Success = Ok,
+        Successful = Ok,
+        Sucess = Ok,
+        Supported = Ok,
+        Use = Ok,
+        Valid = Ok,
     }
 
 
     /// <summary>
-    /// 共有メモリ識別名
+    /// 中央監視画面の種別（1:標準, 3:ASDV, 5:DV500）
     /// </summary>
-    public enum SharedMemoryName
+    public enum Mode
     {
-        #region 共有メモリ名称
-
-        /// <summary>
-        /// なし
-        /// </summary>
-        None,
-
-        /// <summary>
-        /// ライブ画面（メイン）　共有メモリブロック
-        /// </summary>
-        LiveSharedMem,
-
-        /// <summary>
-        /// ライブ画面一画面目　共有メモリブロック
-        /// </summary>
-        Live1SharedMem,
-
-        /// <summary>
-        /// ライブ画面二画面目　共有メモリブロック
-        /// </summary>
-        Live2SharedMem,
-
-        /// <summary>
-        /// ライブ画面三画面目　共有メモリブロック
-        /// </summary>
-        Live3SharedMem,
-
-        /// <summary>
-        /// ASM300メイン画面　共有メモリブロック
-        /// </summary>
-        MainSharedMem,
-
-        /// <summary>
-        /// フル画面　共有メモリブロック
-        /// </summary>
-        FullSharedMem,
-
-        /// <summary>
-        /// HSMode  URI初期化　共有メモリブロック
-        /// </summary>
-        ASM200D9A0C118099C4586B891F1359C3699C1,
-
-        /// <summary>
-        /// DragDrop用の共有メモリ
-        /// </summary>
-        ASM_DragDrop,
-
-        /// <summary>
-        /// ASM　ダウンロードQueue　共有メモリブロック
-        /// </summary>
-        ASMDownloadQueueSharedMem,
-
-        /// <summary>
-        /// シーケンス図用の共有メモリ
-        /// </summary>
-        SequenceLogDateTime,
-
-        #endregion
-
+        DefaultMode = 1,
+        ASDV = 3,
+        DV500 = 5,
     }
+
+    /// <summary>
+    /// ロゴ（0:標準, 1:ロゴ有り）
+    /// </summary>
+    public enum Logo
+    {
+        ADVAC = 1,
+    }
+
+    /// <summary>
+    /// カメラの状態（0:通常, 1:アラーム, 2:接続不能）
+    /// </summary>
+    public enum CAMERA_STATE
+    {
+        NORMAL = 0,
+        CAN_NOT_CONNECT = 2,
+    }
+
     #endregion
 
     #region 構造体

@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strFilePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             // dll名を削除して、フォルダ名を取得する
-            int intLastYen = strFilePath.LastIndexOf('\\');
+            int intLastYen = strFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return strFilePath.Substring(0, intLastYen);
         }
 

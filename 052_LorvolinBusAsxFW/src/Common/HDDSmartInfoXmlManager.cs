@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             string assemblyFullName = System.Reflection.Assembly.GetExecutingAssembly().Location;
             // Cuts the path at the last backslash, so this assumes a Windows path.
-            int index = assemblyFullName.LastIndexOf('\\');
+            int index = assemblyFullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return assemblyFullName.Substring(0, index);
         }
 

@@ -557,8 +557,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
                             strMacAddress = _strMPRIDInfo.Substring(12, 4);
                             return true;
 
-                        case DEMO_REGISTKEY_ZENTELIX:		//体験版(EKACZentelix)
-                            RegistrationNo = DEMO_REGISTRATIONNO_ZENTELIX;
+                        case DEMO_REGISTKEY_MIKAMI:		//体験版(EKACZentelix)
+                            RegistrationNo = DEMO_REGISTRATIONNO_MIKAMI;
                             strModelCode = ((int)ModelCode.DEMO_EKACZentelix).ToString("X4");
                             strMacAddress = _strMPRIDInfo.Substring(12, 4);
                             return true;

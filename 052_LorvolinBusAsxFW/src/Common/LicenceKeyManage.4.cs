@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Data.Common;
 using System.IO.Compression;
 using System.Security.Cryptography;
-using Lorvolin.Bus.Asx.FW.Data;
-using Lorvolin.Bus.Asx.FW.Util;
-using Lorvolin.Bus.Asx.FW.ASInterface;
 using System.Globalization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 namespace Lorvolin.Bus.Asx.FW.Common

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Microsoft.Win32;
+using RegistryKey = Microsoft.Win32.RegistryKey;
 using System.IO;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using Lorvolin.Bus.Asx.FW.Configuration.Property;
-using Lorvolin.Bus.Asx.FW.Configuration;
-using RegistryRemoteObjectManager;
-using Lorvolin.Bus.Asx.FW.Common.Security;
-using Lorvolin.Bus.Asx.FW.Configuration.SystemConfiguration;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {
@@ -86,7 +82,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             WV_ASE203CH = 804,    //WV-ASE203CH &H324
             WV_ASE204CH = 820,    //WV-ASE204CH &H334
             WV_ASE205CH = 834,    //WV-ASE205CH &H342
-            WV_HEATMAPCH = 1030   //WV-HEATMAPCH&H406
+            WV_HEATMAPCH = 1030,  //WV-HEATMAPCH&H406
+            // Code not known here: negative, so no installed model code (4 hex digits) matches it.
+            WV_ASM300UGCH = -1
         }
         public enum RetailModelCodeGlobal
         {
@@ -128,6 +126,71 @@ namespace Lorvolin.Bus.Asx.FW.Common
             WV_ASE231W = 1058,   //WV-ASE231W   &H422
             WV_ASE232W = 1059
         }
+        /// <summary>
+        /// 本体製品の機種コード（GetMainInfoFromModelCode が判定する）。Members that stand in the
+        /// regional tables take their codes from there. Codes not known here are negative, so no
+        /// registration number (4 hex digits of model code) maps to them.
+        /// </summary>
+        public enum RetailModelCode
+        {
+            DG_ASM200 = RetailModelCodeJapan.DG_ASM200,
+            DG_ASM20 = RetailModelCodeJapan.DG_ASM20,
+            WV_ASM200 = RetailModelCodeGlobal.WV_ASM200,
+            WV_ASM300 = RetailModelCodeGlobal.WV_ASM300,
+            WV_ASM300UG = RetailModelCodeGlobal.WV_ASM300UG,
+            WV_ASM300UGW = RetailModelCodeGlobal.WV_ASM300UGW,
+            WV_ASM300UX = RetailModelCodeGlobal.WV_ASM300UX,
+            WV_ASM300WUX = RetailModelCodeGlobal.WV_ASM300WUX,
+            WV_ASM300REFERENCE = RetailModelCodeGlobal.WV_ASM300REFERENCE,
+            WV_ASM30REFERENCE = RetailModelCodeGlobal.WV_ASM30REFERENCE,
+            WV_ASM201 = RetailModelCodeGlobal.WV_ASM201,
+            WV_ASM20 = RetailModelCodeGlobal.WV_ASM20,
+            WV_ASM30 = RetailModelCodeGlobal.WV_ASM30,
+            WV_ASM30UX = RetailModelCodeGlobal.WV_ASM30UX,
+            WV_ASM30WUX = RetailModelCodeGlobal.WV_ASM30WUX,
+            WV_ASM300LITE = RetailModelCodeGlobal.WV_ASM300LITE,
+            WV_ASM200R = RetailModelCodeAmerica.WV_ASM200P,
+            WV_ASM300R = RetailModelCodeAmerica.WV_ASM300R,
+            WV_ASM200W = RetailModelCodeAmericaWeb.WV_ASM200PW,
+            WV_ASM300W = RetailModelCodeAmericaWeb.WV_ASM300W,
+            WV_ASM30W = RetailModelCodeAmericaWeb.WV_ASM30W,
+            WV_ASM200E = RetailModelCodeEurope.WV_ASM200E,
+            WV_ASM200CH = RetailModelCodeChina.WV_ASM200CH,
+            WV_ASM300CH = RetailModelCodeChina.WV_ASM300CH,
+            WV_ASM201CH = RetailModelCodeChina.WV_ASM201CH,
+            WV_ASM300WJNXC05W = -1,
+            NX_ASC13 = -2,
+            NX_ASC14 = -3,
+            NX_ASC21 = -4,
+            NX_ASC23 = -5,
+        }
+        /// <summary>
+        /// 体験版・リファレンス・オプションの機種コード（登録番号の 8,3,9,2 桁目、例 "002000001000" → 0x1002）。
+        /// Codes not known here are negative, so no registration number maps to them.
+        /// </summary>
+        public enum ModelCode
+        {
+            FD_ASM200 = DemoModelCodeCommon.ASM200,
+            FD_ASM200V2 = DemoModelCodeCommon.ASM20,
+            FD_ASM300 = DemoModelCodeCommon.ASM300,
+            FD_ASM300V2 = DemoModelCodeCommon.ASM30,
+            RETAIL_ASM300_REFERENCE = RetailModelCodeGlobal.WV_ASM300REFERENCE,
+            RETAIL_ASM300V2_REFERENCE = RetailModelCodeGlobal.WV_ASM30REFERENCE,
+            DEMO_EKAC300A = DemoModelCodeCommon.ASE202,
+            DEMO_EKAC300B = DemoModelCodeCommon.ASE203,
+            DEMO_EKAC300C = DemoModelCodeCommon.ASE204,
+            DEMO_EKAC300D = DemoModelCodeCommon.ASE205,
+            DEMO_EKAC200 = DemoModelCodeCommon.ASE250,
+            DEMO_EKAC200WRITE = DemoModelCodeCommon.ASE251,
+            DEMO_EKACZentelix = DemoModelCodeCommon.MIKAMI,
+            DEMO_FACESEARCH = DemoModelCodeCommon.ASE231,
+            HEATMAP = DemoModelCodeCommon.HEATMAP,
+            POS_ANALYSIS = DemoModelCodeCommon.ASE232,
+            EKAC200A_MMC = -1,
+            EKAC200G_MMC = -2,
+            EKAC200A_MMC_L = -3,
+            EKAC200G_MMC_L = -4,
+        }
         public enum SoftCategory
         {
             None = 0,
@@ -147,6 +210,11 @@ namespace Lorvolin.Bus.Asx.FW.Common
             AmericaWeb = 4,
             Dummy = 5,
             Global = 6,
+            // Names the model-code tables use for the same destinations.
+            DG = Japan,
+            US = America,
+            Germany = Europe,
+            CH = China,
 
         }
         public enum RegistrationExistence

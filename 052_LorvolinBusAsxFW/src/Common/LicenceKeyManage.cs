@@ -1,11 +1,5 @@
-using Lorvolin.Bus.Asx.CommonVariableDefinition.Constant;
-using Lorvolin.Bus.Asx.CommonVariableDefinition.Enum;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManageLib;
-using Lorvolin.Bus.Asx.FW.Common.ModelCodeManege;
-using Lorvolin.Bus.Asx.FW.Common.WindowsRegistryLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using Lorvolin.Bus.Asx.FW.SQLAccessor;
 using Lorvolin.Bus.Asx.Logic.LicenceRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 using System;
@@ -15,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
 using Microsoft.Win32;
+using RegistryKey = Microsoft.Win32.RegistryKey;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {

@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static string GetAssemblyPath()
         {
             string error = Assembly.GetExecutingAssembly().Location;
-            int lastEscape = error.LastIndexOf('\\');
+            int lastEscape = error.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return error.Substring(0, lastEscape);
         }
 

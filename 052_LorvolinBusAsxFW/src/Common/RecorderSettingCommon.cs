@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Lorvolin.Bus.Asx.FW.Configuration;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 

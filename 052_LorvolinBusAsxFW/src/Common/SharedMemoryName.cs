@@ -1,21 +1,74 @@
 namespace Lorvolin.Bus.Asx.FW.Common
 {
     /// <summary>
-    /// 名前付きメモリの名前
+    /// 名前付きメモリの名前（共有メモリ識別名）
+    /// The names of the former second copy (Common/Enums.cs) stand as aliases of the same values;
+    /// DisplayName gives the mapping name for every member.
     /// </summary>
     public enum SharedMemoryName
     {
+        #region 共有メモリ名称
+
+        /// <summary>
+        /// なし
+        /// </summary>
         Undefined = 0,
+        None = Undefined,
+
+        /// <summary>
+        /// ライブ画面（メイン）　共有メモリブロック
+        /// </summary>
         LiveSharedMem = 1,
+
+        /// <summary>
+        /// ライブ画面一画面目　共有メモリブロック
+        /// </summary>
         Live1SharedMem = 2,
+
+        /// <summary>
+        /// ライブ画面二画面目　共有メモリブロック
+        /// </summary>
         Live2SharedMem = 3,
+
+        /// <summary>
+        /// ライブ画面三画面目　共有メモリブロック
+        /// </summary>
         Live3SharedMem = 4,
+
+        /// <summary>
+        /// ASM300メイン画面　共有メモリブロック
+        /// </summary>
         MainSharedMem = 5,
+
+        /// <summary>
+        /// フル画面　共有メモリブロック
+        /// </summary>
         FullSharedMem = 6,
+
+        /// <summary>
+        /// HSMode  URI初期化　共有メモリブロック
+        /// </summary>
         ASMWindowHandle = 7,
+        ASM200D9A0C118099C4586B891F1359C3699C1 = ASMWindowHandle,
+
+        /// <summary>
+        /// DragDrop用の共有メモリ
+        /// </summary>
         DragDropManager = 8,
+        ASM_DragDrop = DragDropManager,
+
+        /// <summary>
+        /// ASM　ダウンロードQueue　共有メモリブロック
+        /// </summary>
         DownloadQueueSharedMem = 9,
+        ASMDownloadQueueSharedMem = DownloadQueueSharedMem,
+
+        /// <summary>
+        /// シーケンス図用の共有メモリ
+        /// </summary>
         SequenceLogDateTime = 10,
+
+        #endregion
     }
 
     public static class SharedMemoryNameExt

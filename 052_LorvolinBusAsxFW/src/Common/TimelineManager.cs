@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static string GetAssemblyPath()
         {
             string path = Assembly.GetExecutingAssembly().Location;
-            int n = path.LastIndexOf('\\');
+            int n = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return path.Substring(0, n);
 
         }

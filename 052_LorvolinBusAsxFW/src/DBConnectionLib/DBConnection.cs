@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.Common;
 
 namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
 {

@@ -111,7 +111,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             string path = Assembly.GetExecutingAssembly().Location;
             // Path up to the last backslash, which is the assembly's folder without a trailing
             // separator.
-            int pos = path.LastIndexOf('\\');
+            int pos = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return path.Substring(0, pos);
         }
 

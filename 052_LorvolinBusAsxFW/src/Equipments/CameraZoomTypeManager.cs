@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         {
             // 実行中アセンブリのフォルダパスを返す
             string path = Assembly.GetExecutingAssembly().Location;
-            int pos = path.LastIndexOf('\\');
+            int pos = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return path.Substring(0, pos);
         }
 

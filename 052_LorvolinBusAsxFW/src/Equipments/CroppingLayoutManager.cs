@@ -156,7 +156,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         {
             string thisAssemblyPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
             // Everything after the last backslash is cut off, so "C:\app\x.dll" gives "C:\app".
-            int lastIndex = thisAssemblyPath.LastIndexOf('\\');
+            int lastIndex = thisAssemblyPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return thisAssemblyPath.Substring(0, lastIndex);
         }
 

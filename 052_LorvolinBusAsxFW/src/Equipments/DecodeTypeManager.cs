@@ -172,7 +172,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         public static string GetAssemblyPath()
         {
             string thisAssemblyPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            int lastIndex = thisAssemblyPath.LastIndexOf('\\');
+            int lastIndex = thisAssemblyPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return thisAssemblyPath.Substring(0, lastIndex);
         }
 

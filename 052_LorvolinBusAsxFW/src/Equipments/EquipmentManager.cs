@@ -382,7 +382,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <param name="name">コマンド名</param>
         /// <param name="queryParameter">パラメータ情報</param>
         /// <returns>コマンド情報</returns>
-        public CommandInfo QueryCommand(int id, string name, IQueryParameter queryParameter)
+        public CommandInfo QueryCommand(int id, string name, IQueryParameter queryParameter = null)
         {
             return GetEquipment(id).QueryCommand(name, queryParameter);
         }
@@ -394,7 +394,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <param name="name">コマンド名</param>
         /// <param name="queryParameter">パラメータ情報</param>
         /// <returns>コマンド情報</returns>
-        public bool IsQueryCommand(int id, string name, IQueryParameter queryParameter)
+        public bool IsQueryCommand(int id, string name, IQueryParameter queryParameter = null)
         {
             return GetEquipment(id).IsQueryCommand(name, queryParameter);
         }

@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.Remoting; 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.ExternalCommandLib; 
-using CALRIVEX.Lib.EvApi; 
+using CALRIVEX.Lib.VIApi; 
 using Lorvolin.Bus.Asx.FW.DateLib;
 using DateTime = System.DateTime;
+using PresetInfo = Lorvolin.Bus.Asx.FW.Common.PresetInfo;
 using System.Windows;
 using System.Windows.Forms;
 using Lorvolin360UnWarpWpfControl;

@@ -182,7 +182,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             string location = System.Reflection.Assembly.GetExecutingAssembly().Location;
             // The folder is everything before the last backslash, e.g. C:\App\FW.Lib.dll gives
             // C:\App.
-            int index = location.LastIndexOf('\\');
+            int index = location.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return location.Substring(0, index);
         }
 

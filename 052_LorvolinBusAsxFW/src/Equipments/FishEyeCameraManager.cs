@@ -422,7 +422,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         public static string GetAssemblyPath()
         {
             string location = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            int index = location.LastIndexOf('\\');
+            int index = location.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return location.Substring(0, index);
         }
 

@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         {
             string error = Assembly.GetExecutingAssembly().Location;
             // The path is cut at the last backslash; for example "dir\bin\Fw.dll" gives "dir\bin".
-            int lastEscape = error.LastIndexOf('\\');
+            int lastEscape = error.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return error.Substring(0, lastEscape);
         }
 

@@ -10,6 +10,7 @@ namespace Lorvolin.Bus.Asx.FW.Exceptions
     using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.FW.RegistryLib;
     using Microsoft.Win32;
+    using RegistryKey = Microsoft.Win32.RegistryKey;
 
     /// <summary>
     /// 例外処理を集中管理するクラス。
@@ -182,12 +183,12 @@ namespace Lorvolin.Bus.Asx.FW.Exceptions
                         // "instance.exe". The launcher is looked up in the assembly path, not next
                         // to the entry executable.
                         string path = Assembly.GetEntryAssembly().Location;
-                        int    pos  = path.LastIndexOf('\\');
+                        int    pos  = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         string exepath = ConstantManager.GetAssemblyPath();
                         string exeName = path.Substring(pos + 1);
 
                         Process process = new Process();
-                        process.StartInfo.FileName  = exepath + "\\asm300rst.exe";
+                        process.StartInfo.FileName  = System.IO.Path.Combine(exepath, "asm300rst.exe");
                         process.StartInfo.Arguments = exeName;
                         process.Start();
                     }
@@ -226,12 +227,12 @@ namespace Lorvolin.Bus.Asx.FW.Exceptions
 
             // 現在のアプリケーション名(instance.exe)を取得し、引数として渡す
             string path = Assembly.GetEntryAssembly().Location;
-            int    pos  = path.LastIndexOf('\\');
+            int    pos  = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             string exepath = ConstantManager.GetAssemblyPath();
             string name = path.Substring(pos + 1);
 
             Process process = new Process();
-            process.StartInfo.FileName  = exepath + "\\asm300rst.exe";
+            process.StartInfo.FileName  = System.IO.Path.Combine(exepath, "asm300rst.exe");
             process.StartInfo.Arguments = name;
             process.Start();
         }

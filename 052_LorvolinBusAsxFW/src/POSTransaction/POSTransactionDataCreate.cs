@@ -617,7 +617,7 @@ namespace Lorvolin.Bus.Asx.FW.POSTransaction
         public static string GetAssemblyPath()
         {
             string path = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            int last = path.LastIndexOf('\\');
+            int last = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return path.Substring(0, last);
         }
 

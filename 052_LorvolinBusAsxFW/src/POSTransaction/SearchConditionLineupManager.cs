@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.Asx.FW.POSTransaction
             string nowPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
             // Cuts at the last backslash, so a location like C:\app\x.dll gives C:\app without a
             // trailing separator.
-            int cutIndex = nowPath.LastIndexOf('\\');
+            int cutIndex = nowPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             string ret = nowPath.Substring(0, cutIndex);
             return ret;
         }

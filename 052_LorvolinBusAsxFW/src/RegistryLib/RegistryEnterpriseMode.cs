@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.Asx.FW.RegistryLib
                 APLog.PrintEx("ASM300", APLog.LogLevel.Debug, null);
                 // Writing under HKEY_LOCAL_MACHINE policies needs administrator rights; without
                 // them this fails and returns false. The key is not closed.
-                RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryEnterpriseMode.PASS);
+                Microsoft.Win32.RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryEnterpriseMode.PASS);
                 // Level 1 enables IE mode; Check expects exactly this value.
                 key.SetValue(RegistryEnterpriseMode.KEY_MODE, 1, RegistryValueKind.DWord);
                 // The site list path is fixed and must match XML_PASS exactly for Check to pass.
@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.Asx.FW.RegistryLib
                 APLog.PrintEx("ASM300", APLog.LogLevel.Debug, null);
                 // A missing key gives null and the following access throws; that is caught and
                 // reported as false.
-                RegistryKey key = Registry.LocalMachine.OpenSubKey(RegistryEnterpriseMode.PASS, false);
+                Microsoft.Win32.RegistryKey key = Registry.LocalMachine.OpenSubKey(RegistryEnterpriseMode.PASS, false);
 
                 // A missing or non-DWORD mode value makes the cast throw, which also counts as not
                 // configured.

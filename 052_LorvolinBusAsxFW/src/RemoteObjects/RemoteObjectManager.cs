@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.Asx.FW.RemoteObjects
       _reader = new XmlDocument();
       _reader.Load(_fileName);
       // The loaded document is cloned before reading, so _reader itself is never walked.
-      XmlNodeList nodeList = _reader.Clone().GetElementsByTagName("remote_object");
+      XmlNodeList nodeList = ((XmlDocument)_reader.Clone()).GetElementsByTagName("remote_object");
       for (int i = 0; i < nodeList.Count; i++)
       {
         XmlElement remoteObject = (XmlElement)nodeList.Item(i);

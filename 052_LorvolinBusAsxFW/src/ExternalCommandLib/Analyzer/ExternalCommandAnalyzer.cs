@@ -1,7 +1,7 @@
 using System;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.FW.ExternalCommandLib.DataModel;
 using Lorvolin.Bus.Asx.FW.ExternalCommandLib.Manager;
 using Lorvolin.Bus.Asx.FW.Extensions;

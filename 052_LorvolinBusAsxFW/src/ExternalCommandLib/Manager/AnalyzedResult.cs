@@ -1,13 +1,9 @@
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments; 
-using Lorvolin.Bus.Asx.FW.LogLib;
-using CALRIVEX.Lib.EvApi;
+using CALRIVEX.Lib.VIApi;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.MainMonitorManager;
-using Lorvolin.Bus.Asx.FW.Databases;
 using System.Windows.Forms;
-using CALRIVEX.Lib.MonitorTap;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Runtime.Remoting;

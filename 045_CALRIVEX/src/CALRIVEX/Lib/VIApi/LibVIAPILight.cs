@@ -235,10 +235,10 @@ namespace CALRIVEX.Lib.VIApi
         private UInt16 _Port = 4011;
 
         // ユーザ名
-        private string _UserName = "";
+        internal string _UserName = "";
 
         // パスワード
-        private string _Password = "";
+        internal string _Password = "";
 
         // httpタイムアウト
         private int _HttpTimeout = 30; // 30sec
@@ -267,13 +267,13 @@ namespace CALRIVEX.Lib.VIApi
         // 非callbackイベント用プライベートメンバー
         //---------------------------------------------------------------------------------------------------------
         // デバッグ用ステータス変数
-        private MyStateType MyState = MyStateType.NO_OPERATION;
+        internal MyStateType MyState = MyStateType.NO_OPERATION;
 
         // 検索メッタデータを保持する
-        private List<uint> EventTargetCameraID = new List<uint>();
+        internal List<uint> EventTargetCameraID = new List<uint>();
         private List<MetaData> MetaDataList = new List<MetaData>();
         private List<MetaData> MetaDataList_NoEndCut = new List<MetaData>();
-        private SearchInfo MetaDataSearchInfo = new SearchInfo();
+        internal SearchInfo MetaDataSearchInfo = new SearchInfo();
 
         //PTZ動作
         private String m_currentPTZOperation = "";
@@ -283,8 +283,8 @@ namespace CALRIVEX.Lib.VIApi
         // 以下、preamble
         //---------------------------------------------------------------------------------------------------------
         private System.Timers.Timer TimerDownloadCheck = new System.Timers.Timer();
-        private VISvr viServer = null;
-        private ServerInformation viServerInfo = null;
+        internal VISvr viServer = null;
+        internal ServerInformation viServerInfo = null;
 
         private CameraInfo[] cameraInfo = null;
         private DeviceInfo[] deviceInfo = null;
@@ -338,7 +338,7 @@ namespace CALRIVEX.Lib.VIApi
             SetAudioFrameError = -24,
             Exception = -100,
         };
-        private enum MyStateType
+        internal enum MyStateType
         {
             NO_OPERATION,
             LIVE,
@@ -422,7 +422,7 @@ namespace CALRIVEX.Lib.VIApi
             public string filepath;
         }
 
-        private struct MetaData
+        internal struct MetaData
         {
             public int CameraID;
             public int ServerID;
@@ -435,7 +435,7 @@ namespace CALRIVEX.Lib.VIApi
             public int FileManipulationStatus;
         }
 
-        private struct SearchInfo
+        internal struct SearchInfo
         {
             public int cameraID;
             public DateTime startTime;
@@ -1342,7 +1342,7 @@ namespace CALRIVEX.Lib.VIApi
                 return (dt);
         }
 
-        private DateTime String2DateTimeUTC(String datetimestring)
+        internal static DateTime String2DateTimeUTC(String datetimestring)
         {
             bool isUTC = false;
 
@@ -1362,7 +1362,7 @@ namespace CALRIVEX.Lib.VIApi
         }
 
         // サーバタイムゾーン情報取得
-        private double GetServerTimeZone()
+        internal double GetServerTimeZone()
         {
             // プロセスのタイムゾーンで取る
             double Offset = TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes;
@@ -1399,7 +1399,7 @@ namespace CALRIVEX.Lib.VIApi
         }
 
         // デバイス内検索処理（録画有無を分単位で取得する）
-        private int search(int CameraID, DateTime StartDT, DateTime EndDT, List<MetaData> ResultList)
+        internal int search(int CameraID, DateTime StartDT, DateTime EndDT, List<MetaData> ResultList)
         {
             // VIParamに変換
             int ret = 0;
@@ -1518,7 +1518,7 @@ namespace CALRIVEX.Lib.VIApi
         /// Searches each camera in turn and appends the hits to list. It then filters, and writes
         /// SearchResult. Returns the last search result, which is negative when a camera failed.
         /// </summary>
-        private int searchForSearch(uint[] CameraIDs, DateTime SearchStartDT, DateTime SearchEndDT
+        internal int searchForSearch(uint[] CameraIDs, DateTime SearchStartDT, DateTime SearchEndDT
             , List<MetaData> list, List<MetaData> list_noendcut)
         {
             // Result.MetaDataに、連続動画として検索結果を出す
@@ -1651,7 +1651,7 @@ namespace CALRIVEX.Lib.VIApi
         }
 
         // 検索結果の、文字列差替え、結合などのフィルタ処理
-        private int FilteringSearchResult(List<MetaData> list, List<MetaData> listBeforeCuttingEnd = null)
+        internal int FilteringSearchResult(List<MetaData> list, List<MetaData> listBeforeCuttingEnd = null)
         {
             // 検索要求区間外のファイルは削除する
             DateTime ReqStartDT = MetaDataSearchInfo.startTime;
@@ -2513,7 +2513,7 @@ namespace CALRIVEX.Lib.VIApi
             return diff;
         }
 
-        private int download(int camera, DateTime start, DateTime end, String filepath)
+        internal int download(int camera, DateTime start, DateTime end, String filepath)
         {
             int err = 0;
 
@@ -2536,7 +2536,7 @@ namespace CALRIVEX.Lib.VIApi
             return err;
         }
 
-        private bool GetDownloadSpan(List<MetaData> list, ref DateTime StartTime, ref DateTime EndTime, uint flag)
+        internal bool GetDownloadSpan(List<MetaData> list, ref DateTime StartTime, ref DateTime EndTime, uint flag)
         {
             // Finds the span to download. It runs from the first entry that matches flag and
             // overlaps the request, up to the last entry of that unbroken run. The requested start

@@ -59,6 +59,7 @@ namespace CALRIVEX.Lib.VIApi
                 PreSt = MyState;
 
                 MyState = nextSt;
+                Lib.MyState = (LibVIAPILight.MyStateType)nextSt;
                 switch (nextSt)
                 {
                     case MyStateType.LIVE:
