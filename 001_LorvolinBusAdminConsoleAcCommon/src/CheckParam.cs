@@ -20,6 +20,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
     //======================================================================//
     public class CheckParam
     {
+        /// <summary>ChkIpv4Unit の chkFlag：全0/全1/先頭0/クラスD,E/ループバック/リンクローカルを検査する</summary>
+        public const int ChkIpCMN_COLLECTION = 1;
+
         //                                  //
         //  MEMBER:  CONSTRUCTOR FUNCTION   //
         //                                  //
@@ -1141,6 +1144,41 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         ClassDOct4AllOne = 524288,
         ClassEOct4Zero = 1048576,
         ClassEOct4AllOne = 2097152,
+
+        // ChkDevAddress で使う別名
+        CIP_ADDRESS = Ip,
+        CIP_ZERO = AllZero,
+        CIP_ONE = AllOne,
+        CIP_OCTET1ZERO = Oct1Zero,
+        CIP_OCTET4ZERO = Oct4Zero,
+        CIP_OCTET4ONE = Oct4AllOne,
+        CIP_OCTET1ZERO_OCTET4ONE = Oct1ZeroOct4AllOne,
+        CIP_CLASSD = ClassD,
+        CIP_CLASSD_OCTET4ZERO = ClassDOct4Zero,
+        CIP_CLASSD_OCTET4ONE = ClassDOct4AllOne,
+        CIP_CLASSE = ClassE,
+        CIP_CLASSE_OCTET4ZERO = ClassEOct4Zero,
+        CIP_CLASSE_OCTET4ONE = ClassEOct4AllOne,
+        CIP_LOOPBACK = Loopback,
+        CIP_LINKLOCALADDR = LinkLocal,
+        ChkIpFmt_MUST = Ip,
+        ChkIpHost = AllZero,
+        ChkIpBroad = AllOne,
+        ChkIpMcast = ClassD,
+        ChkIpLoopBack = Loopback,
+        ChkIpLinkLocal = LinkLocal,
+        MASK_IPV4 = Ip,
+        MASK_UNICAST_ONLY = ClassD | ClassE,
+        MASK_ALLOW_EMPTY = Dummy,
+        CHK_IPV4_ADD_ONLY = Ip,
+        CHK_IPV6_ADD_ONLY = Dummy,
+        CHK_LINK_LOCAL_ACCEPT = Dummy,
+        CHK_DNS_NAME_ACCEPT = Dummy,
+        CHK_MDNS_NAME_ACCEPT = Dummy,
+        /// <summary>サーバー等の機器アドレス：書式と全0/全1/先頭0/クラスD,E/ループバック/リンクローカル</summary>
+        DEVADD_1 = Ip | AllZero | AllOne | Oct1Zero | ClassD | ClassE | Loopback | LinkLocal,
+        /// <summary>書式と全0/全1のみ</summary>
+        DEVADD_0 = Ip | AllZero | AllOne,
     }
     //
     public enum ChkIpRet

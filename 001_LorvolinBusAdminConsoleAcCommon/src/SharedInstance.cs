@@ -20,9 +20,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         /// </summary>
         private static WordingCtrl s_WordingCtrl = null;
         /// <summary>
-        /// Starts with a null Logger so AppLog is never null even before a real logger is assigned.
+        /// Starts with the default log file name so AppLog is never null even before a real logger is assigned.
         /// </summary>
-        private static AppLogCtrl s_AppLog = new AppLogCtrl((Logger)null);
+        private static AppLogCtrl s_AppLog = new AppLogCtrl((string)null);
         private static bool s_bLogging = false;
         private static CheckParam s_CheckParam = new CheckParam();
         /// <summary>
@@ -104,6 +104,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         }
 
         public static WordingCtrl WordingCtrl
+        {
+            set { s_WordingCtrl = value; }
+            get { return s_WordingCtrl; }
+        }
+
+        /// <summary>WordingCtrl の別名</summary>
+        public static WordingCtrl Wording
         {
             set { s_WordingCtrl = value; }
             get { return s_WordingCtrl; }

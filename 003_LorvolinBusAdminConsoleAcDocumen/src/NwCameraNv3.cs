@@ -13,6 +13,16 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected string            m_strModelName;
         protected byte[]            m_arrCamMACAdr;
 
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="macAddrLength">MACアドレスのバイト数</param>
+        public NwCameraNv3(int macAddrLength)
+        {
+            m_strModelName = string.Empty;
+            m_arrCamMACAdr = new byte[macAddrLength];
+        }
+
         public byte FindResult
         {
             get

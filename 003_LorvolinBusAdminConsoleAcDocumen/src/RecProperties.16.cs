@@ -4,7 +4,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     /// <summary>
     /// この管理に登録されたプロパティの名前をEnum値で扱えるようにする便利クラス
     /// </summary>
-    public class RecProperties
+    public partial class RecProperties
     {
         //-----------------
         /// <summary>

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.Runtime.InteropServices;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.wshLink;
-using AcShared;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

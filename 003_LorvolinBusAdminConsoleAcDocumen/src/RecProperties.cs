@@ -860,7 +860,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             // Property 1 is written from the shared encoding type: 1 when it is Ntsc, 2 for any
             // other type.
-            if ( SystemAdmin.TelevisionEncodingTypes.Ntsc == SharedInstance.TelevisionEncodingType)
+            if ( AcCommon.SystemAdmin.TelevisionEncodingTypes.NTSC == SharedInstance.TelevisionEncodingType)
             {
                 // The change flag is raised if the stored value differs from the written one, so
                 // an instance whose stored value was other than 1 reports IsChanged after

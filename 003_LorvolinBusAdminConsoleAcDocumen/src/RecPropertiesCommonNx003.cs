@@ -1,8 +1,4 @@
 using System.Collections;
-using Lorvolin.Bus.DownLoad;
-using Lorvolin.Bus.FormMessage;
-using Lorvolin.Bus.Mcd;
-using Lorvolin.Bus.PlugIn;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

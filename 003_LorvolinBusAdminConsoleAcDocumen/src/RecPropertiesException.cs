@@ -133,6 +133,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             m_lastValueRectangle = value;
         }
 
+        public RecPropertiesException(string funcName, int propKind, DateAndTime value)
+        {
+            m_lastFunctionName = funcName;
+            m_lastPropKind = propKind;
+            m_lastValueDateTime = null;
+            m_lastValueArrayByte = null;
+            m_lastValueInt = -1;
+            m_lastValueFloat = -1.0f;
+            m_lastValueString = null;
+        }
+
         public RecPropertiesException(string funcName, int propKind, byte[] value)
         {
             m_lastFunctionName = funcName;

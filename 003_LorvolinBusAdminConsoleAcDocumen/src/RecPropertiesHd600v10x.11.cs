@@ -1,5 +1,4 @@
 using System;
-using AcCommon;
 using System.Xml.Serialization;
 using System.Drawing;
 

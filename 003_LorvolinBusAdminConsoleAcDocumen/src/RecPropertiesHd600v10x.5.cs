@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 	/// <summary>
 	/// RECプロパティ（HD600Scc ver1.0.2用）
 	/// </summary>
-	public class RecPropertiesHd600v10x : RecPropertiesHd600
+	public partial class RecPropertiesHd600v10x : RecPropertiesHd600
 	{
 		#region V10X Overridable function
 

@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
-    public class RecPropertiesHd600v10x : RecPropertiesHd600
+    public partial class RecPropertiesHd600v10x : RecPropertiesHd600
     {
         /// <summary>
         /// Override that first builds the base model's tables and then replaces or adds the tables

@@ -1,14 +1,13 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Lorvolin.Bus.Com;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     /// <summary>
     /// HD600シリーズV1.01前期レコード情報クラス
     /// </summary>
-    public class RecPropertiesHd600v10x : RecPropertiesHd600
+    public partial class RecPropertiesHd600v10x : RecPropertiesHd600
     {
         #region プロパティの実態の取得のオーバーライド
 

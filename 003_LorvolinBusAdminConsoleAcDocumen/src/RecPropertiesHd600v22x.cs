@@ -1,6 +1,4 @@
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.PlugIn;
-using Lorvolin.Bus.FormMessage;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

@@ -1,7 +1,5 @@
 using System.Collections;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.PlugIn;
-using Lorvolin.Bus.FormMessage;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

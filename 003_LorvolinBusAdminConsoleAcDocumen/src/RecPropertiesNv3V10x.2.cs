@@ -3,7 +3,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     //=====================================================================
     // クラス  レコーダーのプロパティ管理クラス for NV3.10.x
     //=====================================================================
-    public class RecPropertiesNv3V10x : RecPropertiesNv2V21x
+    public partial class RecPropertiesNv3V10x : RecPropertiesNv2V21x
     {
         //-------------------------------------------------------------------------------------
         // セットValueテーブル

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdministratorConsole.AcCommon;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

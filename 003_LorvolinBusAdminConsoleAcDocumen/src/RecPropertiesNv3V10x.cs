@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     /// Extends the parent's string tables with the property ids this recorder model adds. Each id
     /// maps to a Hashtable from a device setting value to localized display text.
     /// </summary>
-    public class RecPropertiesNv3V10x : RecPropertiesNv2V21x
+    public partial class RecPropertiesNv3V10x : RecPropertiesNv2V21x
     {
         /// <summary>
         /// 文字テーブルの初期化を行います。

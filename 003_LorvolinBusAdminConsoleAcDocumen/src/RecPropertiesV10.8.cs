@@ -1,23 +1,10 @@
 using System.Collections;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcDocument;
 
-
-public class RecPropertiesV10 : RecPropertiesNd400
+namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
-    protected int[]   m_optCamChannel;
-    protected int[]   m_optProgram;
-    protected int[]   m_optPriority;
-    protected int[]   m_optStartMoni;
-    protected Hashtable m_tblCamAudio;
-    protected Hashtable m_tblRateType1;
-    protected Hashtable m_tblRateType2;
-    protected Hashtable m_tblRateType3;
-    protected Hashtable m_tblRateType4;
-    protected Hashtable m_tblRateTypeLive;
-    protected Hashtable m_tblRegCameras;
-    protected Hashtable m_tblRegCamComp;
-
+public partial class RecPropertiesV10 : RecPropertiesNd400
+{
     /// <summary>
     /// The base call runs first, and m_optOnOff is not assigned here, so it must already hold its
     /// value before line 81. Every table is rebuilt on each call, so nothing survives from an
@@ -362,4 +349,5 @@ public class RecPropertiesV10 : RecPropertiesNd400
         m_tblRegCamComp.Add(35, tblMode420p10L);
         m_tblRegCamComp.Add(36, tblMode420p10L);
     }
+}
 }

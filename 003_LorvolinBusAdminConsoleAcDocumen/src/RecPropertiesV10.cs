@@ -3,7 +3,7 @@ using System;
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     // クラス定義
-    public class RecPropertiesV10 : RecPropertiesNd400
+    public partial class RecPropertiesV10 : RecPropertiesNd400
     {
         protected byte m_sysFrontLock;
         protected byte m_sysErrorTime;

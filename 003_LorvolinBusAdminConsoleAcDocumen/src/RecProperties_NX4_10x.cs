@@ -681,8 +681,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             // One table instance is shared by three keys, so changing it changes all three.
             Hashtable validity = new Hashtable();
-            validity.Add(Bus.AdminConsole.AcCommon.AcCommon.WD_DOC_CMN_FALSE, m_wordCtrl.GetWord(Bus.AdminConsole.AcCommon.Word.Id.DOC_NW_DEV_DHCP_INVALID));
-            validity.Add(Bus.AdminConsole.AcCommon.AcCommon.WD_DOC_CMN_TRUE, m_wordCtrl.GetWord(Bus.AdminConsole.AcCommon.Word.Id.DOC_NW_DEV_DHCP_ENABLE));
+            validity.Add(Bus.AdminConsole.AcCommon.Word.WD_DOC_CMN_FALSE, m_wordCtrl.GetWord(Bus.AdminConsole.AcCommon.Word.Id.DOC_NW_DEV_DHCP_INVALID));
+            validity.Add(Bus.AdminConsole.AcCommon.Word.WD_DOC_CMN_TRUE, m_wordCtrl.GetWord(Bus.AdminConsole.AcCommon.Word.Id.DOC_NW_DEV_DHCP_ENABLE));
             // The false/true values use DHCP enable/disable words as their display text for these
             // on/off options.
             m_tblStrings[FnNo.ALMOUT_EVRECORDING] = validity;          //RecProuperties/Alarm

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Lorvolin.Bus.AdminConsole.AcFunction;
-using LibUtility;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

@@ -159,6 +159,26 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             Any = 0xFFFFFFFF        // 全角含む全ての文字
         }
 
+        // 文字数・文字種の定数（各機種の GetTxtProp で使用）
+        public const int MIN0 = 0;
+        public const int MIN1 = 1;
+        public const int MIN5 = 5;
+        public const int MAX3 = 3;
+        public const int MAX5 = 5;
+        public const int MAX14 = 14;
+        public const int MAX16 = 16;
+        public const int MAX32 = 32;
+        public const int MAX255 = 255;
+        public const int MAX65535 = 65535;
+        public const int ATTR_NONE = (int)CharMode.None;
+        public const int ATTR_ALL_UP_CHAR = (int)CharMode.Alpha;
+        public const int ATTR_ALL_LOW_CHAR = (int)CharMode.Alpha;
+        public const int ATTR_NUM = (int)CharMode.Numeric;
+        public const int ATTR_DIGIT = (int)CharMode.Numeric;
+        public const int ATTR_ALNUM = (int)CharMode.AlphaNumeric;
+        /// <summary>記号は文字パターン(PattenChar)で指定する</summary>
+        public const int ATTR_SYMBOL = (int)CharMode.None;
+
         protected int m_maxLength;
         protected int m_minLength;
         protected int m_maxValue;

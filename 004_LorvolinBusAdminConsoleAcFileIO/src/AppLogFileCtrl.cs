@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     /// <remarks>
     /// ファイルに出力する機能を実装する
     /// </remarks>
-    public class AppLogFileCtrl : FileCtrl, IComparer
+    public partial class AppLogFileCtrl : FileCtrl, IComparer
     {
         /// <summary>ログ出力形式</summary>
         /// <remarks>出力形式の区分は、出力する情報の違いで区分する</remarks>
@@ -291,7 +291,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 dtnull = (DateTime)m_Datas[eDataTypes.DtStart];
             }
             string strFileName = CreateLogFileName(strKeyword, dtnull);
-            return Save(fmt, strFileName);
+            return Save(fmt, Path.Combine(strLogPath, strFileName));
         }
 
         //private methods

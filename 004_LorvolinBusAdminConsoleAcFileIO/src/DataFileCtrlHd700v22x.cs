@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // The merge is done entirely by the DataFileCtrlHd600v22x logic, and its result is
             // returned unchanged.
             var temp = new DataFileCtrlHd600v22x();
-            ret = temp.MergeFileBin(baseFile, copyFile, newFile, mergeFlg);
+            ret = temp.Merge((int)FileType.Bin, baseFile, copyFile, newFile, mergeFlg);
             if (AppErr.ERR_SETUP_FILE_NORMAL == ret)
             {
                 return AppErr.ERR_SETUP_FILE_NORMAL;

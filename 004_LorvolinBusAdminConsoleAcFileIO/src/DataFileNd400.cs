@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     /// NICM-4000
     /// WJ-NT104など
     /// </summary>
-    public class DataFileNd400 : DataFileCtrl
+    public partial class DataFileNd400 : DataFileCtrl
     {
         protected RecPropertiesNd4V34x m_sPropRec = null;
         protected List<RecStructData> m_fRecPropNd4 = null;

@@ -13,6 +13,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         protected RecPropertiesNv2V21x m_sPropRec;
         protected List<RecStructData> m_fRecPropNv2;
 
+        /// <summary>ヘッダ内のファイルバージョン（16bit）の位置</summary>
+        protected const int TYP_SETUP_FILECHK_VER = 4;
+
         /// <summary>
         /// Bit flags that pick which setting groups a merge copies. Group masks are ORs of their
         /// members, so changing a member bit also means updating its mask.

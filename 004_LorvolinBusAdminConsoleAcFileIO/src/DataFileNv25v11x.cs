@@ -1,6 +1,5 @@
 using System;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.AcSetting;
 
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {

@@ -1,8 +1,6 @@
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using System;
 
-using Lorvolin.Bus.SimplesLib;
-using Lorvolin.Bus.AdminConsole.AcCommon.Enums;
 
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {

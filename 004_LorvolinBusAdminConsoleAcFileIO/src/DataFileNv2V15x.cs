@@ -1,8 +1,4 @@
-using Lorvolin.Bus.AdminConsole.AcDefine;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.AcEnum;
-using Deffile2 = Lorvolin.Bus.AdminConsole.AcOperation.AcDefFile;
-using Lorvolin.Bus.AdminConsole.AcSetting;
 
 namespace Lorvolin.Bus.AdminConsole.AcFileIO
 {

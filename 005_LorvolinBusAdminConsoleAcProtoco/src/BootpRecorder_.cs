@@ -219,7 +219,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// </summary>
         /// <param name="nRet">通知する変更結果</param>
         /// <param name="pMacAddr">通知するMACアドレス</param>
-        virtual public void CallbackChangeIpFunc(int nRet, byte[] pMacAddr)
+        public override void CallbackChangeIpFunc(int nRet, byte[] pMacAddr)
         {            
             // With no callback registered, results are dropped. The callback runs on whichever
             // thread reports the result, not on the thread that called StartChangeIP.
@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <summary>
         /// 初期化
         /// </summary>
-        protected int InitProtocol()
+        protected override int InitProtocol()
         {
             // プロトコルの初期化
             int nRet = base.InitProtocol(2, 17, 10669, 2848);

@@ -49,11 +49,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				int ret = 0;
 				ProtocolFtpExt outFtp = new ProtocolFtpExt();
 
-				outFtp.TimeoutSend = this.m_Timeout;
-				outFtp.TimeoutRecv = this.m_Timeout;
+				outFtp.TimeoutSend = this.m_nSendTimeout;
+				outFtp.TimeoutRecv = this.m_nRecvTimeout;
 
-				string userName = m_userName;
-				string password = m_password;
+				string userName = m_strUserName;
+				string password = m_strPassword;
 
 				// The host part of the base URI is turned into a numeric address, so a host name
 				// that is not an IP literal depends on how ConvertIp.ToInt handles it.
@@ -150,11 +150,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				int ret = 0;
 				ProtocolFtpExt outFtp = new ProtocolFtpExt();
 
-				outFtp.TimeoutSend = this.m_Timeout;
-				outFtp.TimeoutRecv = this.m_Timeout;
+				outFtp.TimeoutSend = this.m_nSendTimeout;
+				outFtp.TimeoutRecv = this.m_nRecvTimeout;
 
-				string userName = m_userName;
-				string password = m_password;
+				string userName = m_strUserName;
+				string password = m_strPassword;
 
 				ret = outFtp.Connect(ConvertIp.ToInt(this.m_BaseUri.Host), userName, password);
 				if (!outFtp.IsSuccess(ret))
@@ -251,6 +251,30 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 		}
 
 		/// <summary>
+		/// FTPファイル削除メソッド（相対パス指定）
+		/// </summary>
+		public int DeleteFile(string relPath, ref int ftpStatusCode)
+		{
+			if (String.IsNullOrEmpty(relPath))
+				return CommonDef.ErrCode_Protocol_ArgumentErr;
+
+			WebRequest request;
+			int ret = CreateBaseWebRequest(this.m_BaseUri, this.m_nPortNo, this.m_nSendTimeout, relPath.Replace('\\', '/'), out request);
+			if (CommonDef.FTPSuccessCode != ret)
+				return ret;
+
+			request.Method = WebRequestMethods.Ftp.DeleteFile;
+			WebResponse response = null;
+			ret = SendRequest(request, ref response);
+			if (null != response)
+			{
+				ftpStatusCode = (int)((FtpWebResponse)response).StatusCode;
+				response.Close();
+			}
+			return ret;
+		}
+
+		/// <summary>
 		/// パスとファイル名の足し算メソッド
 		/// </summary>
 		public static string ConcatPathFileName(string pathName, string fileName)
@@ -313,12 +337,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 		/// <summary>
 		/// FTP接続の共通部分を生成するメソッドです
 		/// </summary>
-		protected override int CreateBaseWebRequest(Uri ftpUri, int portNo, int sendTimeout, string relPath, ref WebRequest ftpRequest)
+		protected override int CreateBaseWebRequest(Uri ftpUri, int portNo, int sendTimeout, string relPath, out WebRequest ftpRequest)
 		{
 			//  親クラスの同じメソッドを呼び出し
 			//  200                     : 正常
 			//  それ以外                : エラー
-			int ret = base.CreateBaseWebRequest(ftpUri, portNo, sendTimeout, relPath, ref ftpRequest);
+			int ret = base.CreateBaseWebRequest(ftpUri, portNo, sendTimeout, relPath, out ftpRequest);
 			// If the base request could not be built, its error code is returned unchanged and no
 			// FTP settings are applied.
 			if (CommonDef.FTPSuccessCode != ret)
@@ -332,10 +356,10 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			try
 			{
 				//  送信期限を設定
-				ftp.ReadWriteTimeout = this.m_Timeout;
+				ftp.ReadWriteTimeout = this.m_nRecvTimeout;
 
 				//  認証設定
-				ftp.Credentials = new NetworkCredential(this.m_userName, this.m_password);
+				ftp.Credentials = new NetworkCredential(this.m_strUserName, this.m_strPassword);
 
 				//  パッシブモードの指定
 				ftp.UsePassive = this.m_bPassive;

@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             try
             {
                 Init();
-                Host          = new IPAddress(Lorvolin.Bus.AdminConsole.AcCommon.Network.IntIPv4AddrToByteArry(nIPAddr));
+                Host          = new IPAddress(Network.IntIPv4AddrToByteArry(nIPAddr));
                   Uri uriBase = new Uri(Uri.UriSchemeFtp + Uri.SchemeDelimiter + ConvertIp.ToString(Host.GetAddressBytes()));
                 m_BaseUri     = uriBase;
                 m_nFtpPortNo  = nFtpPortNo;
@@ -256,7 +256,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             try
             {
                 Init();
-                Host = new IPAddress(Lorvolin.Bus.AdminConsole.AcCommon.Network.IntIPv4AddrToByteArry(nIPAddr));
+                Host = new IPAddress(Network.IntIPv4AddrToByteArry(nIPAddr));
                   Uri uriBase = new Uri(Uri.UriSchemeFtp + Uri.SchemeDelimiter + ConvertIp.ToString(Host.GetAddressBytes()));
                 m_BaseUri     = uriBase;
                   Int32 nPortNo = uriBase.Port;
@@ -547,7 +547,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <returns></returns>
         public Int32 Connect( Int32 nIpAddr, string strUser, string strPass )
         {
-            IPAddress ipAddr = new IPAddress( Lorvolin.Bus.AdminConsole.AcCommon.Network.IntIPv4AddrToByteArry( nIpAddr ) );
+            IPAddress ipAddr = new IPAddress( Network.IntIPv4AddrToByteArry( nIpAddr ) );
 
             Int32 nFtpPortNo = m_nFtpPortNo;
 

@@ -45,7 +45,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             /// <summary>
             /// イメージ
             /// </summary>
-            Image = 2
+            Image = 2,
+            /// <summary>
+            /// 応答ヘッダ行＋本文の文字列（ProtocolHttp）
+            /// </summary>
+            HeaderBodyAll = 3
         }
 
         /// <summary>
@@ -1527,7 +1531,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             {
                 // A null response is rejected only after the status and data have been stored; the
                 // exception message is the ErrBadParm name.
-                throw new ArgumentNullException(eErrClasses.ErrBadParm.ToString());
+                throw new ArgumentNullException(Lorvolin.Bus.AdminConsole.AcCommon.DeviceDataInfo.eErrDetails.ErrBadParm.ToString());
             }
             m_headerCollection = webRes.Headers;
         }
@@ -1635,8 +1639,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         public ChangeIpInfo(BootpInfoDevice newIpAddr)
         {
             m_pNewIpAddr           = newIpAddr;
-            // Without an explicit state, the change starts at BOOTP_CHANGE_START.
-            m_nBootpIpChangeState  = (int)StdBootpDevice.eBOOTP_IP_CHANGE_STATE.BOOTP_CHANGE_START;
+            // Without an explicit state, the change starts at REQ_CHG_IP.
+            m_nBootpIpChangeState  = (int)ChangeIpState.REQ_CHG_IP;
 
             m_ReqStartDate         = null;
         }

@@ -1,6 +1,4 @@
 using System.Net.Sockets;
-using Lorvolin.Bus.AdminConsole.Common;
-using Lorvolin.Bus.AdminConsole.AcIPCInterface;
 
 namespace Lorvolin.Bus.AdminConsole.AcProtocol
 {

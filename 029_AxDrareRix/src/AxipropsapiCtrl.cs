@@ -754,5 +754,21 @@ namespace AxDrareRix {
                 return (string)this.ocx.SearchResult;
             }
         }
+    
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual int SecureCommunicationMode {
+            get {
+                if (this.ocx == null) {
+                    throw new AxHost.InvalidActiveXStateException("SecureCommunicationMode", AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return (int)this.ocx.SecureCommunicationMode;
+            }
+            set {
+                if (this.ocx == null) {
+                    throw new AxHost.InvalidActiveXStateException("SecureCommunicationMode", AxHost.ActiveXInvokeKind.PropertySet);
+                }
+                this.ocx.SecureCommunicationMode = value;
+            }
+        }
     }
 }

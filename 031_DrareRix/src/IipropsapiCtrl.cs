@@ -109,6 +109,7 @@ namespace DrareRix
         [DispId(342)] int CropMarkerMode { get; }
         [DispId(0x00000001)] string IPAddr { get; set; }
         [DispId(0x00000002)] int HttpPort { get; set; }
+        int SecureCommunicationMode { get; set; }
         [DispId(0x00000003)] int HttpTimeout { get; set; }
         [DispId(0x00000004)] string ProxyName { get; set; }
         [DispId(0x00000005)] int ProxyPort { get; set; }

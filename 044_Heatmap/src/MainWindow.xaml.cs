@@ -1,17 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Interop;
-using Heatmap.Communication;
-using Heatmap.Configuration;
 using Heatmap.Manager;
-using Heatmap.PerformanceIndex;
-using Heatmap.PiOperationHistoryController;
-using Heatmap.ProductList;
-using IPROPSLib;
-using ClassLibrary.Log;
-using Heatmap.ProductDirectory;
-using Heatmap.OperationSetting;
-using Heatmap.Lot;
 
 namespace Heatmap
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Lorvolin.Bus.AdminConsole.AcCommon.Properties;
 
 namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
 {

@@ -218,7 +218,18 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         MC_SUD638          ,
 
         MC_OTHER           ,
-        NoOfCameraModels  = MC_OTHER + 1 
+        NoOfCameraModels  = MC_OTHER + 1 ,
+
+        /* エンコーダー機種の別名（SADeviceProperty.IsEncoderModel の一覧） */
+        EncoderOLD         = MC_GXE100,
+        IPELAN             = MC_GXE500,
+        IPELAN2            = MC_GXE500_1,
+        IPELAN3            = MC_GXE500_2,
+        IPELAN4            = MC_GXE500_3,
+        IPELAN5            = MC_GXE500_4,
+        /* 機種表にないエンコーダー */
+        GP8                = NoOfCameraModels + 1,
+        GP9                = NoOfCameraModels + 2,
     };
     public enum ModelDecoder
     {

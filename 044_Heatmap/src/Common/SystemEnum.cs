@@ -25,6 +25,7 @@ namespace Heatmap.Common
             FileWriteErr = -7,
             PsapiErr = -8,
             Busy = -9,
+            Success = Ok,
         }
 
         // メッセージ種類
@@ -41,6 +42,7 @@ namespace Heatmap.Common
         {
             HeatmapMode = 0,
             LineCrossMode = 1,
+            Density = HeatmapMode,
         }
         // カメラデータの特性
         public enum CameraDataType
@@ -52,6 +54,10 @@ namespace Heatmap.Common
             heatmap_Retention = 1,
             linecross = 2,
             Image = 3,
+            heatmap_mov_info = heatmap_Move,
+            heatmap_loi_info = heatmap_Retention,
+            mov_obj_cnt = linecross,
+            time_index = Image,
         }
 
         /// <summary>
@@ -66,6 +72,7 @@ namespace Heatmap.Common
             NoSelect = 0,
             AllSelect,
             PartSelect,
+            NonSelect = NoSelect,
         }
 
 
@@ -75,6 +82,7 @@ namespace Heatmap.Common
             Heatmap = 0,
             Linecount = 1,
             Setting = 2,
+            HEATMAP = Heatmap,
         }
         // ヒートマップタブ表示 UserCount or Retention
         public enum HeatmapKind
@@ -112,6 +120,7 @@ namespace Heatmap.Common
             HeatmapGraph,
             UserCountGraph,
             UserCountList,
+            Heatmap = HeatmapGraph,
         }
         // VLからの無駄データ確認
         public enum CsvManagerState

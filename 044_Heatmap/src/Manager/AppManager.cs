@@ -10,10 +10,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using super_resolution;
-using heatmap_pseudocolor_lib;
 using static Heatmap.Common.SystemEnum;
 using System.Windows.Interop;
+using XMLManager = Lorvolin.Bus.Asx.FW.Common.ConstantManager;
 
 namespace Heatmap.Manager
 {

@@ -2,7 +2,6 @@ using System;
 
 using Heatmap;
 using Heatmap.Common;
-using Heatmap.Common.AES_Lib;
 
 namespace Heatmap.Manager
 {

@@ -11,7 +11,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using Heatmap.Common;
-using Heatmap.Common.SystemEnum;
+using static Heatmap.Common.SystemEnum;
 using Heatmap.Data;
 using Heatmap.Manager;
 using Heatmap.UI.UserCountControl;

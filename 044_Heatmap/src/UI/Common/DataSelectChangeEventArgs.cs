@@ -4,7 +4,6 @@ using System.Windows.Controls;
 
 using Heatmap.Common;
 using Heatmap.Manager;
-using Heatmap.Logic;
 using Heatmap.Data;
 using Heatmap.UI.Common;
 

@@ -1,5 +1,4 @@
-using Heatmap.Common.SystemEnum;
-using Log;
+using static Heatmap.Common.SystemEnum;
 using System;
 using System.Windows;
 using System.Windows.Controls;

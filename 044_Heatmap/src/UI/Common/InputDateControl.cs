@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 
 using Heatmap.Common;
-using Heatmap.Logic;
 using Heatmap.Manager;
 
 namespace Heatmap.UI.Common

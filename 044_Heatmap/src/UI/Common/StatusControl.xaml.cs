@@ -1,4 +1,4 @@
-using Heatmap.Common.SystemEnum;
+using static Heatmap.Common.SystemEnum;
 using System;
 using System.Windows;
 using System.Windows.Controls;

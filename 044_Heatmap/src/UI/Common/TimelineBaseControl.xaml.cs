@@ -6,7 +6,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using Heatmap.Manager;
-using Heatmap.Common.SystemEnum;
+using static Heatmap.Common.SystemEnum;
 using Heatmap.Data;
 
 namespace Heatmap.UI.Common

@@ -48,13 +48,13 @@ namespace Heatmap.UI.Converter
         List<DateTime> dateTimeList = null;
         // The day list depends on the current mode. Any mode other than heatmap or line-cross
         // leaves the list null, so every day stays white.
-        Common.SystemEnum.ExecutionMode executionMode = app.Data.NowMode;
+        Heatmap.Common.SystemEnum.ExecutionMode executionMode = app.Data.NowMode;
 
-        if (executionMode == Common.SystemEnum.ExecutionMode.HeatmapMode)
+        if (executionMode == Heatmap.Common.SystemEnum.ExecutionMode.HeatmapMode)
         {
           dateTimeList = app.Data.HeatmapNowCameraDataList;
         }
-        else if (executionMode == Common.SystemEnum.ExecutionMode.LineCrossMode)
+        else if (executionMode == Heatmap.Common.SystemEnum.ExecutionMode.LineCrossMode)
         {
           dateTimeList = app.Data.UsercountNowCameraDataList;
         }

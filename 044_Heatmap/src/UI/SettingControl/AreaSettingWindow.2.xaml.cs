@@ -4,10 +4,6 @@ using System.Windows.Media;
 using System.Windows.Shapes;
 using System.Xml.Serialization;
 
-using Heatmap.Shared;
-using Heatmap.Infrastructure.Logger;
-using Heatmap.Infrastructure.Config;
-using Heatmap.Shared.DataModel;
 
 namespace Heatmap.UI.SettingControl
 {

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Shapes;
-using Heatmap.Common.SystemEnum;
+using static Heatmap.Common.SystemEnum;
 using Heatmap.Manager;
 using Heatmap.Properties;
 
@@ -25,8 +25,6 @@ namespace Heatmap.UI.SettingControl
         private Point selectEndPoint;
         private OnOff Selecting = OnOff.On;
         private bool _areaMouseDownFlag = false;
-
-        public char[,] AreaDisplayList { get; set; }
 
         //--------------------------------------------------
         // エリア選択状態更新

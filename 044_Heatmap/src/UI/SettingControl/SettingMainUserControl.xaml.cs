@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using Heatmap.Common;
+using XMLManager = Lorvolin.Bus.Asx.FW.Common.ConstantManager;
 
 namespace Heatmap.UI.SettingControl
 {

@@ -1,0 +1,591 @@
+using System;
+using System.Drawing;
+
+namespace Lorvolin.Bus.AdminConsole.AcDocument
+{
+    /// <summary>
+    /// HD600 Vr1.0x の選択肢取得と入力値チェック
+    /// </summary>
+    public partial class RecPropertiesHd600v10x
+    {
+        /// <summary>
+        /// カメラ番号の選択肢（first から N_CAM_COUNT_HD600 まで）
+        /// </summary>
+        private static int[] CameraNumbers(int first)
+        {
+            int[] values = new int[N_CAM_COUNT_HD600 - first + 1];
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = first + i;
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// VMD エリアの無効時の矩形
+        /// </summary>
+        protected virtual int GetOptEveVmdAreaRectangle(ref Rectangle propOptions)
+        {
+            propOptions = Rectangle.Empty;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 特別日（condition は月、その月の日数まで）
+        /// </summary>
+        protected virtual int GetOptSchSpecialDay(int condition, ref int[] propOptions)
+        {
+            if ((condition < 1) || (condition > 12))
+            {
+                return GetOptSchSpecialDay(ref propOptions);
+            }
+            int days = DateTime.DaysInMonth(2000, condition);
+            propOptions = new int[days];
+            for (int i = 0; i < days; i++)
+            {
+                propOptions[i] = i + 1;
+            }
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 緊急録画 カメラ画質
+        /// </summary>
+        protected virtual int GetOptEmeCamRecQuality(ref int[] propOptions)
+        {
+            propOptions = new int[] { (int)SharedEnum.NET.QUALITY_LEVEL_1, (int)SharedEnum.NET.QUALITY_LEVEL_2, (int)SharedEnum.NET.QUALITY_LEVEL_3, (int)SharedEnum.NET.QUALITY_LEVEL_4, (int)SharedEnum.NET.QUALITY_LEVEL_5 };
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 端子アラーム モニター動作
+        /// </summary>
+        protected virtual int GetOptEveTermTrmMonitorAction(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 端子アラーム 録画カメラ（0:なし）
+        /// </summary>
+        protected virtual int GetOptEveTermTrmRecCam(ref int[] propOptions)
+        {
+            propOptions = CameraNumbers(0);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// サイトアラーム モニター動作
+        /// </summary>
+        protected virtual int GetOptEveSiteMonitorAction(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// サイトアラーム 録画カメラ（0:なし）
+        /// </summary>
+        protected virtual int GetOptEveSiteRecCam(ref int[] propOptions)
+        {
+            propOptions = CameraNumbers(0);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// ビデオロス カメラチャンネル
+        /// </summary>
+        protected virtual int GetOptEveVideoCamCh(ref int[] propOptions)
+        {
+            propOptions = CameraNumbers(1);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// ビデオロス 動作モード
+        /// </summary>
+        protected virtual int GetOptEveVideoOperationMode(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// ビデオロス モニター動作
+        /// </summary>
+        protected virtual int GetOptEveVideoMonitorAction(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// ビデオロス 録画カメラ（0:なし）
+        /// </summary>
+        protected virtual int GetOptEveVideoRecCam(ref int[] propOptions)
+        {
+            propOptions = CameraNumbers(0);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD カメラチャンネル
+        /// </summary>
+        protected virtual int GetOptEveVmdCamCh(ref int[] propOptions)
+        {
+            propOptions = CameraNumbers(1);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD 出力
+        /// </summary>
+        protected virtual int GetOptEveVmdCamOutput(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD 動作モード
+        /// </summary>
+        protected virtual int GetOptEveVmdOperationMode(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD モニター動作
+        /// </summary>
+        protected virtual int GetOptEveVmdMonitorAction(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD 録画カメラ（0:なし）
+        /// </summary>
+        protected virtual int GetOptEveVmdRecCam(ref int[] propOptions)
+        {
+            propOptions = CameraNumbers(0);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD 検知
+        /// </summary>
+        protected virtual int GetOptEveVmdCamDetect(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD 全エリア
+        /// </summary>
+        protected virtual int GetOptEveVmdAreaAll(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// VMD 感度
+        /// </summary>
+        protected virtual int GetOptEveVmdAreaSensitivity(ref int[] propOptions)
+        {
+            propOptions = new int[] { 1, 2, 3, 4, 5 };
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// スケジュール カメラ解像度
+        /// </summary>
+        protected virtual int GetOptSchCamResolution(ref int[] propOptions)
+        {
+            propOptions = new int[] { (int)SharedEnum.NET.RESOLUTION_VGA, (int)SharedEnum.NET.RESOLUTION_QVGA };
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// スケジュール 手動録画画質
+        /// </summary>
+        protected virtual int GetOptSchCamManualQuality(ref int[] propOptions)
+        {
+            propOptions = new int[] { (int)SharedEnum.NET.QUALITY_LEVEL_1, (int)SharedEnum.NET.QUALITY_LEVEL_2, (int)SharedEnum.NET.QUALITY_LEVEL_3, (int)SharedEnum.NET.QUALITY_LEVEL_4, (int)SharedEnum.NET.QUALITY_LEVEL_5 };
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// スケジュール 予約録画画質
+        /// </summary>
+        protected virtual int GetOptSchCamScheduleQuality(ref int[] propOptions)
+        {
+            return GetOptSchCamManualQuality(ref propOptions);
+        }
+
+        /// <summary>
+        /// スケジュール イベント前録画画質
+        /// </summary>
+        protected virtual int GetOptSchCamEvtPreQuality(ref int[] propOptions)
+        {
+            return GetOptSchCamManualQuality(ref propOptions);
+        }
+
+        /// <summary>
+        /// スケジュール イベント後録画画質
+        /// </summary>
+        protected virtual int GetOptSchCamEvtPostQuality(ref int[] propOptions)
+        {
+            return GetOptSchCamManualQuality(ref propOptions);
+        }
+
+        /// <summary>
+        /// カメラ時刻表示位置
+        /// </summary>
+        protected virtual int GetOptDispCamTimePosition(ref int[] propOptions)
+        {
+            propOptions = new int[] { (int)RecCamTimePosiNv2.SETUP_DISP_LUPPER, (int)RecCamTimePosiNv2.SETUP_DISP_LLOWER, (int)RecCamTimePosiNv2.SETUP_DISP_RUPPER, (int)RecCamTimePosiNv2.SETUP_DISP_RLOWER };
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// カメラタイトル表示位置
+        /// </summary>
+        protected virtual int GetOptDispCamTitlePosition(ref int[] propOptions)
+        {
+            propOptions = new int[] { (int)MoniCamTitlePosiNv3.SETUP_DISP_LUPPER, (int)MoniCamTitlePosiNv3.SETUP_DISP_LLOWER, (int)MoniCamTitlePosiNv3.SETUP_DISP_RUPPER, (int)MoniCamTitlePosiNv3.SETUP_DISP_RLOWER };
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 境界線表示
+        /// </summary>
+        protected virtual int GetOptDispBoarderMode(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 画面分割 有効
+        /// </summary>
+        protected virtual int GetOptDispSetScreenEnable(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 画面分割 カメラ（0:なし）
+        /// </summary>
+        protected virtual int GetOptDispSetScreenCamDisp(ref int[] propOptions)
+        {
+            propOptions = CameraNumbers(0);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// モニター1 時刻表示
+        /// </summary>
+        protected virtual int GetOptDispMon1TimeDateDisplay(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// モニター1 カメラタイトル表示
+        /// </summary>
+        protected virtual int GetOptDispMon1CameraTitleDisplay(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// モニター1 アラーム表示
+        /// </summary>
+        protected virtual int GetOptDispMon1AlarmDisplay(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// モニター1 ログイン時画面
+        /// </summary>
+        protected virtual int GetOptDispMon1LoginScreen(ref int[] propOptions)
+        {
+            return GetOptDispMon1LiveSeqScreen(ref propOptions);
+        }
+
+        /// <summary>
+        /// モニター1 シークレット表示
+        /// </summary>
+        protected virtual int GetOptDispMon1SecretView(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValDispNetLiveSeq1Screen(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ1_SCREEN, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValDispNetLiveSeq1Preset(int condition, int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ1_PRESET, condition, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（文字列の入力制限）
+        /// </summary>
+        protected virtual int ChkValDispNetLiveSeq1PresetDisp(int condition, string value)
+        {
+            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ1_PRESETDISP, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValDispNetLiveSeq1DwellTime(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ1_DWELLTIME, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValDispNetLiveSeq4Screen(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ4_SCREEN, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValDispNetLiveSeq4DwellTime(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ4_DWELLTIME, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValDispCascade(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_DISP_CASCADE, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValDispCascadeSequence(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_DISP_CASCADE_SEQUENCE, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（文字列の入力制限）
+        /// </summary>
+        protected virtual int ChkValDispCamtitleDisplay(string value)
+        {
+            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_CAMTITLE_DISPLAY, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（文字列の入力制限）
+        /// </summary>
+        protected virtual int ChkValDispCamtitleEmbeddedRec(string value)
+        {
+            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_CAMTITLE_EMBEDDED_REC, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetCamCtrlComp(int condition, int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_CAMCTRL_COMPANY_TYPE, condition, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetCamCtrlType(int condition, int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_CAMCTRL_CONTROL_TYPE, condition, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataUnitAddressSystem(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_UNIT_ADD_SYSTEM, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataUnitAddressController(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_UNIT_ADD_CONTROLLER, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataBaudRate(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_BAUD, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataDataBit(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_DATA, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataParity(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_PARITY, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataStopBit(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_STOP, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataRetryTiming(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_RETRY_TIMING, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataAlarmData(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_ALARM_DATA, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetPSDataCameraNumberSetup(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_CAMERA_NUMBER_SETUP, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetRS485Protocol(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_RS485_PROTOCOL, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetRS485BaudRate(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_RS485_BAUD_RATE, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetRS485DataBit(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_RS485_DATA_BIT, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetRS485Parity(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_RS485_PARITY, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetRS485StopBit(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_RS485_STOP_BIT, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValNetRS485ControlCameraCh(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_RS485_CONTROL_CAMERA_CH, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（文字列の入力制限）
+        /// </summary>
+        protected virtual int ChkValUsrBaseFrontPanelAutoLoginUser(string value)
+        {
+            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_USR_BAS_FRONTPANEL_AUTOLOGINUSER, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValUsrBaseFrontPanelAutoLogin(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_USR_BAS_FRONTPANEL_AUTOLOGIN, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValUsrBaseFrontPanelAutoLogout(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_USR_BAS_FRONTPANEL_AUTOLOGOUT, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（選択肢にあること）
+        /// </summary>
+        protected virtual int ChkValUsrBaseFrontPanelQuickLogin(int value)
+        {
+            return CheckOption((int)EN_PROP_TAG.PROP_TAG_USR_BAS_FRONTPANEL_QUICKLOGIN, value);
+        }
+
+        /// <summary>
+        /// 入力値チェック（文字列の入力制限）
+        /// </summary>
+        protected virtual int ChkValUsrBasePSDataPSDuser(string value)
+        {
+            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_USR_BAS_PSDATA_PSDUSER, value);
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Xunit;
+
+namespace Lorvolin.Bus.Tests.AcFileIO
+{
+    /// <summary>
+    /// J44: recorder .bin setting files written from properties, read back, validated, and refused
+    /// when the checksum is broken.
+    /// </summary>
+    public class SettingFileTests : IDisposable
+    {
+        private const int Bin = (int)DataFileCtrl.FileType.Bin;
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "acfileio_" + Guid.NewGuid().ToString("N"));
+
+        public SettingFileTests()
+        {
+            Directory.CreateDirectory(m_dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_dir, true);
+        }
+
+        private static T NewProps<T>() where T : RecProperties, new()
+        {
+            T props = new T();
+            props.InitFuncs(false);
+            return props;
+        }
+
+        private static void FlipByte(string file, int offset)
+        {
+            byte[] data = File.ReadAllBytes(file);
+            data[offset] ^= 0x5A;
+            File.WriteAllBytes(file, data);
+        }
+
+        [Fact]
+        public void Nd400FileRoundTripsAndRefusesBadChecksum()
+        {
+            string file = Path.Combine(m_dir, "nd.bin");
+            RecPropertiesNd4V34x src = NewProps<RecPropertiesNd4V34x>();
+            Assert.Equal(0, src.SetValue((int)RecProperties.PropRecKind.SysDateDateFormat, 2));
+            Assert.Equal(0, src.SetValue((int)RecProperties.PropRecKind.SysBasLockPass, "4321"));
+            Assert.Equal(0, src.SetValue((int)RecProperties.PropRecKind.SchTimeStartHour, 2, 5, 13));
+
+            DataFileNd4V33x io = new DataFileNd4V33x();
+            Assert.True(io.Save(Bin, file, src));
+            Assert.Equal(97776, new FileInfo(file).Length);
+            Assert.True(io.IsValidSetupFile(Bin, file));
+
+            RecPropertiesNd4V34x dst = NewProps<RecPropertiesNd4V34x>();
+            Assert.True(io.Load(Bin, file, dst));
+            int n = 0;
+            string s = null;
+            dst.GetValue((int)RecProperties.PropRecKind.SysDateDateFormat, ref n);
+            Assert.Equal(2, n);
+            dst.GetValue((int)RecProperties.PropRecKind.SysBasLockPass, ref s);
+            Assert.Equal("4321", s);
+            dst.GetValue((int)RecProperties.PropRecKind.SchTimeStartHour, 2, 5, ref n);
+            Assert.Equal(13, n);
+
+            FlipByte(file, 40);
+            Assert.False(io.Load(Bin, file, NewProps<RecPropertiesNd4V34x>()));
+            // An older reader refuses the newer file version.
+            Assert.False(new DataFileNd4V10x().IsValidSetupFile(Bin, file));
+        }
+
+        [Fact]
+        public void Nv300FileRoundTripsAndRefusesBadChecksum()
+        {
+            string file = Path.Combine(m_dir, "nv.bin");
+            RecPropertiesNv3V10x src = NewProps<RecPropertiesNv3V10x>();
+            Assert.Equal(0, src.SetValue((int)RecProperties.PropRecKind.SysDateDateFormat, 2));
+            Assert.Equal(0, src.SetValue((int)RecProperties.PropRecKind.SysDateInYear, 3, 2030));
+            Assert.Equal(0, src.SetValue((int)RecProperties.PropRecKind.NWCamSetModelNameNv3, 5, "CAM-5"));
+
+            DataFileNv30v10x io = new DataFileNv30v10x();
+            Assert.True(io.Save(Bin, file, src));
+            Assert.Equal(103256, new FileInfo(file).Length);
+            Assert.True(io.IsValidSetupFile(Bin, file));
+
+            RecPropertiesNv3V10x dst = NewProps<RecPropertiesNv3V10x>();
+            Assert.True(io.Load(Bin, file, dst));
+            int n = 0;
+            string s = null;
+            dst.GetValue((int)RecProperties.PropRecKind.SysDateDateFormat, ref n);
+            Assert.Equal(2, n);
+            dst.GetValue((int)RecProperties.PropRecKind.SysDateInYear, 3, ref n);
+            Assert.Equal(2030, n);
+            dst.GetValue((int)RecProperties.PropRecKind.NWCamSetModelNameNv3, 5, ref s);
+            Assert.Equal("CAM-5", s);
+
+            FlipByte(file, 20000);
+            Assert.False(io.Load(Bin, file, NewProps<RecPropertiesNv3V10x>()));
+        }
+    }
+}

@@ -1,0 +1,118 @@
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Lorvolin.Bus.AdminConsole.AcProtocol;
+using Xunit;
+
+namespace Lorvolin.Bus.Tests.AcProtocol
+{
+    /// <summary>
+    /// J45: Telnet log-in and one command through ProtocolTelnet against a local listener that
+    /// plays the recorder's shell.
+    /// </summary>
+    public class TelnetTests
+    {
+        private const string Prompt = "admin$ ";
+
+        private static Thread StartShell(TcpListener listener)
+        {
+            Thread thread = new Thread(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    Write(stream, "login: ");
+                    ReadLine(stream, true);
+                    Write(stream, "\r\nPassword:");
+                    if ("secret" != ReadLine(stream, false))
+                    {
+                        Write(stream, "\r\nLogin incorrect\r\nlogin: ");
+                        Thread.Sleep(2000);
+                        return;
+                    }
+                    Write(stream, "\r\n" + Prompt);
+                    string command;
+                    while (null != (command = ReadLine(stream, true)))
+                    {
+                        Write(stream, ("uname" == command ? "AC-REC 1.0" : "unknown") + "\r\n" + Prompt);
+                    }
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            return thread;
+        }
+
+        private static void Write(Stream stream, string text)
+        {
+            byte[] data = Encoding.ASCII.GetBytes(text);
+            stream.Write(data, 0, data.Length);
+        }
+
+        /// <summary>
+        /// Reads one line up to CR; like a shell, echoes what is typed unless it is a password.
+        /// </summary>
+        private static string ReadLine(Stream stream, bool echo)
+        {
+            StringBuilder line = new StringBuilder();
+            try
+            {
+                int c;
+                while (0 <= (c = stream.ReadByte()))
+                {
+                    if ('\r' == c)
+                    {
+                        return line.ToString();
+                    }
+                    if (0 != c && '\n' != c)
+                    {
+                        line.Append((char)c);
+                        if (echo)
+                        {
+                            stream.WriteByte((byte)c);
+                        }
+                    }
+                }
+            }
+            catch (IOException)
+            {
+            }
+            return null;
+        }
+
+        [Fact]
+        public void LogsInAndRunsCommand()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartShell(listener);
+            ProtocolTelnet telnet = new ProtocolTelnet();
+            string banner = string.Empty;
+            int ret = telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 9000, "admin", "secret", Prompt, ref banner);
+            Assert.Equal(200, ret);
+            Assert.True(telnet.IsConnected());
+
+            string res = null;
+            Assert.Equal(200, telnet.SendCommand("uname\r", 1500, ref res));
+            Assert.Contains("AC-REC 1.0", res);
+            telnet.Disconnect();
+            listener.Stop();
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartShell(listener);
+            ProtocolTelnet telnet = new ProtocolTelnet();
+            string banner = string.Empty;
+            int ret = telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 9000, "admin", "wrong", Prompt, ref banner);
+            Assert.NotEqual(200, ret);
+            Assert.False(telnet.IsConnected());
+            listener.Stop();
+        }
+    }
+}
