@@ -1,5 +1,4 @@
 using System;
-using Lorvolin.Bus.Asx.FW.Util;
 
 namespace Lorvolin.Bus.Asx.FW.Account
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
-using Lorvolin.Bus.Asx.FW.Util;
 
 namespace Lorvolin.Bus.Asx.FW.Account
 {

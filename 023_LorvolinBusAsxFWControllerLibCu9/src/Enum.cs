@@ -30,6 +30,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         Up,
         /// <summary>キーダウン</summary>
         Down,
+        /// <summary>キーアップ (Cu950Controller reads the released SHIFT as Off)</summary>
+        Off = Up,
     }
 
     /// <summary>
