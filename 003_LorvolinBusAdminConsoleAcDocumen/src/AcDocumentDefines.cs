@@ -576,7 +576,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     /// <summary>IPv4 アドレスチェックの種別（ChkIpv4Unit の chkFlag）</summary>
     public static class AcDataDefine
     {
-        public const int ChkIpCMN_COLLECTION = 1;
         public const int ChkIpBNC_CHK = 2;
         public const int ChkIpV4_UNIT_COL = 4;
     }

@@ -1,7 +1,8 @@
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     /// <summary>
-    /// NX4 のプロパティ種別ID。値は RecProperties.PropRecKind と同じ。
+    /// NX4 のプロパティ種別ID。値は RecProperties.PropRecKind と同じ。PropRecKind にない名前には
+    /// 2000 番台の仮の番号を充てた（元のコードに値がない）。
     /// </summary>
     public enum PROPERTY_ID
     {

@@ -6,6 +6,7 @@
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
+    using AcCommon = Lorvolin.Bus.AdminConsole.AcDocument;   // TextProperty は AcDocument にある
     //************************************************************************
     /// <summary>
     ///      HDDクラス.
@@ -309,417 +310,417 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         #region    ---  文字列入力制限定義
         //--------------------------------------------------------------------
         // パスワード
-        protected override int GetTxtPropSysBasLockPass(ref TextProperty properties)
+        protected override int GetTxtPropSysBasLockPass(ref AcCommon.TextProperty properties)
         {
             // Unlike the other password fields, this lock password has equal minimum and maximum
             // lengths of 5.
-            properties = new TextProperty(5, 5, true, false, true, 2);
+            properties = new AcCommon.TextProperty(5, 5, true, false, true, 2);
             return 0;
         }
 
         // プリセット
-        protected override int GetTxtPropEveTermTrmPreset(ref TextProperty properties)
+        protected override int GetTxtPropEveTermTrmPreset(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 0, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 0, 256, false, true, true, 2);
             return 0;
         }
         // プリセット表示名
-        protected override int GetTxtPropEveTermTrmPresetDisp(ref TextProperty properties)
+        protected override int GetTxtPropEveTermTrmPresetDisp(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 1, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 1, 256, false, true, true, 2);
             return 0;
         }
 
         // アラームポート
-        protected override int GetTxtPropEveSiteAlmPort(ref TextProperty properties)
+        protected override int GetTxtPropEveSiteAlmPort(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
         // プリセット
-        protected override int GetTxtPropEveSiteCamPreset(ref TextProperty properties)
+        protected override int GetTxtPropEveSiteCamPreset(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 0, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 0, 256, false, true, true, 2);
             return 0;
         }
         // プリセット表示名
-        protected override int GetTxtPropEveSiteCamPresetDisp(ref TextProperty properties)
+        protected override int GetTxtPropEveSiteCamPresetDisp(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 1, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 1, 256, false, true, true, 2);
             return 0;
         }
 
         // プリセット
-        protected override int GetTxtPropEveCmdCamPreset(ref TextProperty properties)
+        protected override int GetTxtPropEveCmdCamPreset(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 0, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 0, 256, false, true, true, 2);
             return 0;
         }
         // プリセット表示名
-        protected override int GetTxtPropEveCmdCamPresetDisp(ref TextProperty properties)
+        protected override int GetTxtPropEveCmdCamPresetDisp(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 1, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 1, 256, false, true, true, 2);
             return 0;
         }
 
         // IPアドレス
-        protected override int GetTxtPropCamNetAddress(ref TextProperty properties)
+        protected override int GetTxtPropCamNetAddress(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.");
             return 0;
         }
         // HTTPポートNo.
-        protected override int GetTxtPropCamNetPort(ref TextProperty properties)
+        protected override int GetTxtPropCamNetPort(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
         // タイトル
-        protected override int GetTxtPropCamNetTitle(ref TextProperty properties)
+        protected override int GetTxtPropCamNetTitle(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 16, false, true, false, 0, "\t\r\n!$%'<=>@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(1, 16, false, true, false, 0, "\t\r\n!$%'<=>@[\\]^_`{|}~");
             return 0;
         }
         // ユーザ名
-        protected override int GetTxtPropCamNetUser(ref TextProperty properties)
+        protected override int GetTxtPropCamNetUser(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, false, true, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, false, true, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // パスワード
-        protected override int GetTxtPropCamNetPassword(ref TextProperty properties)
+        protected override int GetTxtPropCamNetPassword(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
 
         // タイトル
-        protected override int GetTxtPropCamGroupTitle(ref TextProperty properties)
+        protected override int GetTxtPropCamGroupTitle(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 16, false, true, false, 0, "\t\n!\"$%&'<=>@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(1, 16, false, true, false, 0, "\t\n!\"$%&'<=>@[\\]^_`{|}~");
             return 0;
         }
         // プリセット
-        protected override int GetTxtPropCamStepPreset1seq(ref TextProperty properties)
+        protected override int GetTxtPropCamStepPreset1seq(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 0, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 0, 256, false, true, true, 2);
             return 0;
         }
         // プリセット表示名
-        protected override int GetTxtPropCamStepPresetDis1seq(ref TextProperty properties)
+        protected override int GetTxtPropCamStepPresetDis1seq(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 3, 1, 256, false, true, true, 2);
+            properties = new AcCommon.TextProperty(0, 3, 1, 256, false, true, true, 2);
             return 0;
         }
 
         // アドレス
-        protected override int GetTxtPropSrvNtpServerAddress(ref TextProperty properties)
+        protected override int GetTxtPropSrvNtpServerAddress(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.");
             return 0;
         }
 
         // アドレス
-        protected override int GetTxtPropSrvFtpServerAddress(ref TextProperty properties)
+        protected override int GetTxtPropSrvFtpServerAddress(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.");
             return 0;
         }
         // ユーザ名
-        protected override int GetTxtPropSrvFtpUserName(ref TextProperty properties)
+        protected override int GetTxtPropSrvFtpUserName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, false, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, false, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // パスワード
-        protected override int GetTxtPropSrvFtpPassword(ref TextProperty properties)
+        protected override int GetTxtPropSrvFtpPassword(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // 保存フォルダ
-        protected override int GetTxtPropSrvFtpIntSrvDir(ref TextProperty properties)
+        protected override int GetTxtPropSrvFtpIntSrvDir(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "!#$%'()+,-./;=@[\\]^_`{}");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "!#$%'()+,-./;=@[\\]^_`{}");
             return 0;
         }
         // Interval settings
-        protected override int GetTxtPropSrvFtpIntervalNum(ref TextProperty properties)
+        protected override int GetTxtPropSrvFtpIntervalNum(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 4, 1, 1440, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 4, 1, 1440, false, true, true, 2);
             return 0;
         }
         // 保存フォルダ
-        protected override int GetTxtPropSrvFtpAlmSrvDir(ref TextProperty properties)
+        protected override int GetTxtPropSrvFtpAlmSrvDir(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "!#$%'()+,-./;=@[\\]^_`{}");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "!#$%'()+,-./;=@[\\]^_`{}");
             return 0;
         }
         // ポート番号
-        protected override int GetTxtPropSrvMailSmtpPortNum(ref TextProperty properties)
+        protected override int GetTxtPropSrvMailSmtpPortNum(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
         // アドレス
-        protected override int GetTxtPropSrvMailSmtpSrvAdr(ref TextProperty properties)
+        protected override int GetTxtPropSrvMailSmtpSrvAdr(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.");
             return 0;
         }
         // アドレス
-        protected override int GetTxtPropSrvMailPopSrvAdr(ref TextProperty properties)
+        protected override int GetTxtPropSrvMailPopSrvAdr(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.");
             return 0;
         }
         // SMTP AUTH ユーザ名
-        protected override int GetTxtPropSrvMailAuthUserName(ref TextProperty properties)
+        protected override int GetTxtPropSrvMailAuthUserName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, false, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, false, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // SMTP AUTH パスワード
-        protected override int GetTxtPropSrvMailAuthPassword(ref TextProperty properties)
+        protected override int GetTxtPropSrvMailAuthPassword(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // アドレス
-        protected override int GetTxtPropSrvMailToAddress(ref TextProperty properties)
+        protected override int GetTxtPropSrvMailToAddress(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.@_");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.@_");
             return 0;
         }
         // From アドレス
-        protected override int GetTxtPropSrvMailFromAddress(ref TextProperty properties)
+        protected override int GetTxtPropSrvMailFromAddress(ref AcCommon.TextProperty properties)
         {
             // The From address takes a minimum of 1 and a maximum of 127, while the To address
             // takes 0 and 255.
-            properties = new TextProperty(1, 127, false, true, true, 3, "-.@_");
+            properties = new AcCommon.TextProperty(1, 127, false, true, true, 3, "-.@_");
             return 0;
         }
 
         // アドレス
-        protected override int GetTxtPropSrvProxySrvAddress(ref TextProperty properties)
+        protected override int GetTxtPropSrvProxySrvAddress(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.");
             return 0;
         }
         // ポート番号
-        protected override int GetTxtPropSrvProxyPort(ref TextProperty properties)
+        protected override int GetTxtPropSrvProxyPort(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
-        protected override int GetTxtPropSrvProxyExceptAdr(ref TextProperty properties)
+        protected override int GetTxtPropSrvProxyExceptAdr(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 128, false, true, true, 3, "*.;");
+            properties = new AcCommon.TextProperty(0, 128, false, true, true, 3, "*.;");
             return 0;
         }
 
         // HTTP
-        protected override int GetTxtPropNetHttpProt(ref TextProperty properties)
+        protected override int GetTxtPropNetHttpProt(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
         // FTP
-        protected override int GetTxtPropNetFtpProt(ref TextProperty properties)
+        protected override int GetTxtPropNetFtpProt(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
 
         // IP ADDRESS
-        protected override int GetTxtPropNetIpv4CamIpAdr(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4CamIpAdr(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // SUBNET MASK
-        protected override int GetTxtPropNetIpv4CamMask(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4CamMask(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // DEFAULT GATAWAY
-        protected override int GetTxtPropNetIpv4CamGateway(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4CamGateway(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // IP ADDRESS
-        protected override int GetTxtPropNetIpv4PcIpAdr(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4PcIpAdr(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // SUBNET MASK
-        protected override int GetTxtPropNetIpv4PcMask(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4PcMask(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // DEFAULT GATAWAY
-        protected override int GetTxtPropNetIpv4PcGateway(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4PcGateway(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // IP ADDRESS
-        protected override int GetTxtPropNetIpv4MntIpAdr(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4MntIpAdr(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // SUBNET MASK
-        protected override int GetTxtPropNetIpv4MntMask(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4MntMask(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // DEFAULT GATAWAY
-        protected override int GetTxtPropNetIpv4MntGateway(ref TextProperty properties)
+        protected override int GetTxtPropNetIpv4MntGateway(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
 
         // プライマリサーバ
-        protected override int GetTxtPropNetDnsPrimary(ref TextProperty properties)
+        protected override int GetTxtPropNetDnsPrimary(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // セカンダリサーバ
-        protected override int GetTxtPropNetDnsSecondary(ref TextProperty properties)
+        protected override int GetTxtPropNetDnsSecondary(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // ドメイン名
-        protected override int GetTxtPropNetDnsDomainName(ref TextProperty properties)
+        protected override int GetTxtPropNetDnsDomainName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(1, 255, false, true, true, 3, "-.");
             return 0;
         }
 
         // ポート番号
-        protected override int GetTxtPropNetPortNumCam(ref TextProperty properties)
+        protected override int GetTxtPropNetPortNumCam(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
 
         // ユーザ名
-        protected override int GetTxtPropNetDdnsUserName(ref TextProperty properties)
+        protected override int GetTxtPropNetDdnsUserName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, false, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, false, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // パスワード
-        protected override int GetTxtPropNetDdnsPassword(ref TextProperty properties)
+        protected override int GetTxtPropNetDdnsPassword(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, true, false, true, 3, "!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // ホスト名
-        protected override int GetTxtPropNetDdnsHostName(ref TextProperty properties)
+        protected override int GetTxtPropNetDdnsHostName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(1, 255, false, true, true, 3, "-.");
             return 0;
         }
         
         // コミュニティ名
-        protected override int GetTxtPropNetSnmpCommunity(ref TextProperty properties)
+        protected override int GetTxtPropNetSnmpCommunity(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 32, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 32, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // コンタクト名
-        protected override int GetTxtPropNetSnmpContact(ref TextProperty properties)
+        protected override int GetTxtPropNetSnmpContact(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // システム名
-        protected override int GetTxtPropNetSnmpSystemName(ref TextProperty properties)
+        protected override int GetTxtPropNetSnmpSystemName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
         // ロケーション名
-        protected override int GetTxtPropNetSnmpLocation(ref TextProperty properties)
+        protected override int GetTxtPropNetSnmpLocation(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
             return 0;
         }
 
         // ポートNo
-        protected override int GetTxtPropNetPanpPort(ref TextProperty properties)
+        protected override int GetTxtPropNetPanpPort(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 5, 1, 65535, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 5, 1, 65535, false, true, true, 2);
             return 0;
         }
         // IPアドレス／ホストアドレス
-        protected override int GetTxtPropNetPanpAddress(ref TextProperty properties)
+        protected override int GetTxtPropNetPanpAddress(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(0, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(0, 255, false, true, true, 3, "-.");
             return 0;
         }
 
         // ユーザ名
-        protected override int GetTxtPropUsrAdminName(ref TextProperty properties)
+        protected override int GetTxtPropUsrAdminName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(5, 14, false, false, true, 3);
+            properties = new AcCommon.TextProperty(5, 14, false, false, true, 3);
             return 0;
         }
         // パスワード
-        protected override int GetTxtPropUsrAdminPassword(ref TextProperty properties)
+        protected override int GetTxtPropUsrAdminPassword(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(5, 8, true, false, true, 3);
+            properties = new AcCommon.TextProperty(5, 8, true, false, true, 3);
             return 0;
         }
 
         // ユーザ名
-        protected override int GetTxtPropUsrUserName(ref TextProperty properties)
+        protected override int GetTxtPropUsrUserName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(5, 14, false, false, true, 3);
+            properties = new AcCommon.TextProperty(5, 14, false, false, true, 3);
             return 0;
         }
         // パスワード
-        protected override int GetTxtPropUsrUserPassword(ref TextProperty properties)
+        protected override int GetTxtPropUsrUserPassword(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(5, 8, true, false, true, 3);
+            properties = new AcCommon.TextProperty(5, 8, true, false, true, 3);
             return 0;
         }
 
         // IP ADDRESS
-        protected override int GetTxtPropUsrHostIpAdr(ref TextProperty properties)
+        protected override int GetTxtPropUsrHostIpAdr(ref AcCommon.TextProperty properties)
         {
             // This overload takes "*" as an extra allowed character, which the first-octet setting
             // below does not.
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2, "*");
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2, "*");
             return 0;
         }
         // IP ADDRESS
-        protected override int GetTxtPropUsrHostIpAdr1Oct(ref TextProperty properties)
+        protected override int GetTxtPropUsrHostIpAdr1Oct(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 3, 0, 255, false, true, true, 2);
+            properties = new AcCommon.TextProperty(1, 3, 0, 255, false, true, true, 2);
             return 0;
         }
         // IP ADDRESS
-        protected override int GetTxtPropUsrHostIpAdr4Oct(ref TextProperty properties)
+        protected override int GetTxtPropUsrHostIpAdr4Oct(ref AcCommon.TextProperty properties)
         {
             // The last octet has a lower bound of 1 instead of 0 and also allows "*".
-            properties = new TextProperty(1, 3, 1, 255, false, true, true, 2, "*");
+            properties = new AcCommon.TextProperty(1, 3, 1, 255, false, true, true, 2, "*");
             return 0;
         }
         // ホスト名
-        protected override int GetTxtPropNetDdnsUpdateHostName(ref TextProperty properties)
+        protected override int GetTxtPropNetDdnsUpdateHostName(ref AcCommon.TextProperty properties)
         {
-            properties = new TextProperty(1, 255, false, true, true, 3, "-.");
+            properties = new AcCommon.TextProperty(1, 255, false, true, true, 3, "-.");
             return 0;
         }
         #endregion

@@ -2,6 +2,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     /// <summary>
     /// プロパティ種別ID と、録画レート表／カメラ機種表のキー（製品番号×65536＋圧縮方式番号）。
+    /// PropRecKind にない NetAuEnablePlaybackMakerrName は仮の番号（元のコードに値がない）。
     /// </summary>
     public enum RecPropertyName
     {

@@ -1,7 +1,8 @@
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     /// <summary>
-    /// NV3 のプロパティ種別ID（入力チェック対象）と入力チェックのエラーコード。
+    /// NV3 のプロパティ種別ID（入力チェック対象）と入力チェックのエラーコード。PropRecKind にない名前には
+    /// 2000 番台の仮の番号を充てた（元のコードに値がない）。
     /// </summary>
     public enum Resm
     {

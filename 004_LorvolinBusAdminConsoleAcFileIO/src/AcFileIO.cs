@@ -576,7 +576,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         { 
             // Only the system device kind is checked. Any other kind is reported as "not
             // supported", not as "too old".
-            if (eSaDeviceKinds.Recorder == deviceType)
+            if (eSaDeviceKinds.SAC_DEV_KIND_SYSTEM == deviceType)
             {
                 // These two models are checked against the PT400 group threshold (3.35), not the
                 // ND300 one.
@@ -697,7 +697,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             }
 
             // 増設機器バージョン／モデルNOチェック
-            nRetCode = CanVersionUpExtendUnit(eSaDeviceKinds.Recorder,
+            nRetCode = CanVersionUpExtendUnit(eSaDeviceKinds.SAC_DEV_KIND_SYSTEM,
                                               (int)modelNo,
                                               systemVer);
             if (!IsSuccess(nRetCode))

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Text;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 
@@ -10,10 +9,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     /// ND400 設定ファイル（.bin）の読み書き
     /// </summary>
     /// <remarks>
+    /// ND400 の .bin の実際の配置は元のコードのどこにもない（LoadBin/SaveBin の本体がない）。以下はこのクラスが
+    /// 書いたファイルを読み戻すための仮の配置で、実機が書いたファイルは読めない。元のコードに合わせたのは
+    /// [4..5] のバージョンとファイルサイズ（CheckSizeBinNd4、各版の CheckVerBin/CheckSizeBin）だけで、
+    /// チェックサムの位置は NV300 の LoadBinNv に倣った仮のもの。
     /// 配置：[4..5] ファイルバージョン、[8..11] ソフト版数（いずれもビッグエンディアン）、
     /// [16..] RecProperties の値取得テーブルに登録された全プロパティを番号順に並べたブロック、
     /// 末尾 4 バイト目から 2 バイトに先頭 (サイズ-5) バイトのチェックサム（NV300 と同じ位置関係）。
-    /// ブロック：番号(2)、型(1)、添字数(1)、各次元の要素数(2)、値。値は int 4 バイト、bool 1 バイト、
+    /// ブロック：番号(2)、型(1)、添字数(0～2)(1)、各次元の要素数(2)、値。値は int 4 バイト、bool 1 バイト、
     /// 文字列・バイト列は長さ(2)＋内容(UTF-8)。番号 0xFFFF で終わり、残りは 0。
     /// ファイルサイズとバージョンは、このクラスが受け付ける組み合わせのうち最も新しいもの。
     /// </remarks>
@@ -31,7 +34,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             String = 3,
             Float = 4,
             DateTime = 5,
-            Rectangle = 6,
             Bytes = 7
         }
 
@@ -164,7 +166,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     int n = 0;
                     int extentPos = extents.Count;
                     extents.Add(0);
-                    for (int i = 0; i < ND4_MAX_INDEX && TryGetNd4(propRec, kind, vk, out value, i, 0, 0, dims); i++)
+                    for (int i = 0; i < ND4_MAX_INDEX && TryGetNd4(propRec, kind, vk, out value, i, 0, dims); i++)
                     {
                         n++;
                         if (1 == dims)
@@ -175,23 +177,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         int m = 0;
                         int innerPos = extents.Count;
                         extents.Add(0);
-                        for (int j = 0; j < ND4_MAX_INDEX && TryGetNd4(propRec, kind, vk, out value, i, j, 0, dims); j++)
+                        for (int j = 0; j < ND4_MAX_INDEX && TryGetNd4(propRec, kind, vk, out value, i, j, dims); j++)
                         {
                             m++;
-                            if (2 == dims)
-                            {
-                                values.Add(value);
-                                continue;
-                            }
-                            int l = 0;
-                            int lastPos = extents.Count;
-                            extents.Add(0);
-                            for (int k = 0; k < ND4_MAX_INDEX && TryGetNd4(propRec, kind, vk, out value, i, j, k, dims); k++)
-                            {
-                                l++;
-                                values.Add(value);
-                            }
-                            extents[lastPos] = (ushort)l;
+                            values.Add(value);
                         }
                         extents[innerPos] = (ushort)m;
                     }
@@ -222,20 +211,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             else if (typeof(string) == t) vk = Nd4ValueKind.String;
             else if (typeof(float) == t) vk = Nd4ValueKind.Float;
             else if (typeof(DateAndTime) == t) vk = Nd4ValueKind.DateTime;
-            else if (typeof(Rectangle) == t) vk = Nd4ValueKind.Rectangle;
             else if (typeof(byte[]) == t) vk = Nd4ValueKind.Bytes;
-            return 0 != vk && 0 <= dims && dims <= 3;
+            // ND400 系の値取得テーブルにある型と添字数（添字 3 つ・Rectangle はない）
+            return 0 != vk && 0 <= dims && dims <= 2;
         }
 
         private static bool TryGetNd4(RecProperties propRec, int kind, Nd4ValueKind vk, out object value)
         {
-            return TryGetNd4(propRec, kind, vk, out value, 0, 0, 0, 0);
+            return TryGetNd4(propRec, kind, vk, out value, 0, 0, 0);
         }
 
         /// <summary>
         /// 公開 GetValue で値を取得する（取得できない添字・型は false）
         /// </summary>
-        private static bool TryGetNd4(RecProperties p, int kind, Nd4ValueKind vk, out object value, int i, int j, int k, int dims)
+        private static bool TryGetNd4(RecProperties p, int kind, Nd4ValueKind vk, out object value, int i, int j, int dims)
         {
             value = null;
             int ret = -1;
@@ -246,23 +235,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     case Nd4ValueKind.Int:
                         {
                             int v = 0;
-                            ret = (0 == dims) ? p.GetValue(kind, ref v) : (1 == dims) ? p.GetValue(kind, i, ref v)
-                                : (2 == dims) ? p.GetValue(kind, i, j, ref v) : p.GetValue(kind, i, j, k, ref v);
+                            ret = (0 == dims) ? p.GetValue(kind, ref v) : (1 == dims) ? p.GetValue(kind, i, ref v) : p.GetValue(kind, i, j, ref v);
                             value = v;
                             break;
                         }
                     case Nd4ValueKind.Bool:
                         {
                             bool v = false;
-                            ret = (0 == dims) ? p.GetValue(kind, ref v) : (1 == dims) ? p.GetValue(kind, i, ref v)
-                                : (2 == dims) ? p.GetValue(kind, i, j, ref v) : p.GetValue(kind, i, j, k, ref v);
+                            ret = (0 == dims) ? p.GetValue(kind, ref v) : (1 == dims) ? p.GetValue(kind, i, ref v) : p.GetValue(kind, i, j, ref v);
                             value = v;
                             break;
                         }
                     case Nd4ValueKind.String:
                         {
                             string v = string.Empty;
-                            if (3 == dims) return false;
                             ret = (0 == dims) ? p.GetValue(kind, ref v) : (1 == dims) ? p.GetValue(kind, i, ref v) : p.GetValue(kind, i, j, ref v);
                             value = v;
                             break;
@@ -280,14 +266,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             DateAndTime v = null;
                             if (1 < dims) return false;
                             ret = (0 == dims) ? p.GetValue(kind, ref v) : p.GetValue(kind, i, ref v);
-                            value = v;
-                            break;
-                        }
-                    case Nd4ValueKind.Rectangle:
-                        {
-                            Rectangle v = Rectangle.Empty;
-                            if (0 != dims && 2 != dims) return false;
-                            ret = (0 == dims) ? p.GetValue(kind, ref v) : p.GetValue(kind, i, j, ref v);
                             value = v;
                             break;
                         }
@@ -324,7 +302,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 int dims = r.Byte();
                 if (0 == dims)
                 {
-                    SetNd4(propRec, kind, r.Value(vk), 0, 0, 0, 0);
+                    SetNd4(propRec, kind, r.Value(vk), 0, 0, 0);
                     continue;
                 }
                 int n = r.UShort();
@@ -332,38 +310,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 {
                     for (int i = 0; i < n; i++)
                     {
-                        SetNd4(propRec, kind, r.Value(vk), i, 0, 0, 1);
+                        SetNd4(propRec, kind, r.Value(vk), i, 0, 1);
                     }
                     continue;
                 }
                 int[] m = new int[n];
-                List<int> last = new List<int>();
                 for (int i = 0; i < n; i++)
                 {
                     m[i] = r.UShort();
-                    if (3 == dims)
-                    {
-                        for (int j = 0; j < m[i]; j++)
-                        {
-                            last.Add(r.UShort());
-                        }
-                    }
                 }
-                int c = 0;
                 for (int i = 0; i < n; i++)
                 {
                     for (int j = 0; j < m[i]; j++)
                     {
-                        if (2 == dims)
-                        {
-                            SetNd4(propRec, kind, r.Value(vk), i, j, 0, 2);
-                            continue;
-                        }
-                        int l = last[c++];
-                        for (int k = 0; k < l; k++)
-                        {
-                            SetNd4(propRec, kind, r.Value(vk), i, j, k, 3);
-                        }
+                        SetNd4(propRec, kind, r.Value(vk), i, j, 2);
                     }
                 }
             }
@@ -372,21 +332,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// <summary>
         /// 公開 SetValue で値を設定する（このモデルにない・受け付けない値は設定しない）
         /// </summary>
-        private static void SetNd4(RecProperties p, int kind, object value, int i, int j, int k, int dims)
+        private static void SetNd4(RecProperties p, int kind, object value, int i, int j, int dims)
         {
             try
             {
                 if (value is int)
                 {
                     int v = (int)value;
-                    if (0 == dims) p.SetValue(kind, v); else if (1 == dims) p.SetValue(kind, i, v);
-                    else if (2 == dims) p.SetValue(kind, i, j, v); else p.SetValue(kind, i, j, k, v);
+                    if (0 == dims) p.SetValue(kind, v); else if (1 == dims) p.SetValue(kind, i, v); else p.SetValue(kind, i, j, v);
                 }
                 else if (value is bool)
                 {
                     bool v = (bool)value;
-                    if (0 == dims) p.SetValue(kind, v); else if (1 == dims) p.SetValue(kind, i, v);
-                    else if (2 == dims) p.SetValue(kind, i, j, v); else p.SetValue(kind, i, j, k, v);
+                    if (0 == dims) p.SetValue(kind, v); else if (1 == dims) p.SetValue(kind, i, v); else p.SetValue(kind, i, j, v);
                 }
                 else if (value is string)
                 {
@@ -401,11 +359,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 {
                     DateAndTime v = (DateAndTime)value;
                     if (0 == dims) p.SetValue(kind, v); else p.SetValue(kind, i, v);
-                }
-                else if (value is Rectangle)
-                {
-                    Rectangle v = (Rectangle)value;
-                    if (0 == dims) p.SetValue(kind, v); else p.SetValue(kind, i, j, v);
                 }
                 else if (value is byte[])
                 {
@@ -482,12 +435,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             UShort(d.TimeYear); UShort(d.TimeMonth); UShort(d.TimeDay); UShort(d.TimeHour); UShort(d.TimeMinute);
                             break;
                         }
-                    case Nd4ValueKind.Rectangle:
-                        {
-                            Rectangle r = (Rectangle)v;
-                            Int(r.X); Int(r.Y); Int(r.Width); Int(r.Height);
-                            break;
-                        }
                     case Nd4ValueKind.Bytes: Bytes((byte[])v); break;
                 }
             }
@@ -551,7 +498,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                             d.TimeYear = UShort(); d.TimeMonth = UShort(); d.TimeDay = UShort(); d.TimeHour = UShort(); d.TimeMinute = UShort();
                             return d;
                         }
-                    case Nd4ValueKind.Rectangle: return new Rectangle(Int(), Int(), Int(), Int());
                     case Nd4ValueKind.Bytes: return Bytes();
                 }
                 throw new FormatException("unknown value type " + vk);

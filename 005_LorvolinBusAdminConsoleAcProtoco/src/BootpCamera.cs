@@ -10,8 +10,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
     /// カメラの BOOTP 検出・IP アドレス変更
     /// </summary>
     /// <remarks>
+    /// カメラ用のポート番号・操作コード・パケット配置は元のコードにないため、すべて仮のもの（実機とは通じない）。
+    /// コードブロックの形（コード 2、長さ 2、データ）だけは元の CodeBlock に合わせた。
     /// パケット：[0..1] 操作コード、[2..7] MAC アドレス、[8..9] コードブロック総長、以降コードブロック
-    /// （DetectedDeviceInfoCamera.BlockCode）。ポート 10667 で受信し、10668 へブロードキャストする。
+    /// （DetectedDeviceInfoCamera.BlockCode）。ポートはレコーダー（BootpRecorder_ の 10669/10670）の隣の
+    /// 10667 で受信し、10668 へブロードキャストする。
     /// </remarks>
     public class BootpCamera : ProtocolBootP, IWorkerThread
     {

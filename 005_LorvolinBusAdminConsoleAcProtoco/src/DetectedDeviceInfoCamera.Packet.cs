@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         internal const int PACKET_HEADER_SIZE = 10;
 
         /// <summary>
-        /// コードブロックのコード
+        /// コードブロックのコード（元のコードに値がないため仮の番号）
         /// </summary>
         internal enum BlockCode : ushort
         {

@@ -13,6 +13,10 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 	{
 		protected bool m_bPassive;
 		protected bool m_bBinary;
+		// 基底クラスの値をこの名前で読む（送受信のタイムアウトは同じ値で設定される）
+		protected int m_Timeout { get { return m_nSendTimeout; } }
+		protected string m_userName { get { return m_strUserName; } }
+		protected string m_password { get { return m_strPassword; } }
 
 		/// <summary>
 		/// コンストラクタ
@@ -49,11 +53,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				int ret = 0;
 				ProtocolFtpExt outFtp = new ProtocolFtpExt();
 
-				outFtp.TimeoutSend = this.m_nSendTimeout;
-				outFtp.TimeoutRecv = this.m_nRecvTimeout;
+				outFtp.TimeoutSend = this.m_Timeout;
+				outFtp.TimeoutRecv = this.m_Timeout;
 
-				string userName = m_strUserName;
-				string password = m_strPassword;
+				string userName = m_userName;
+				string password = m_password;
 
 				// The host part of the base URI is turned into a numeric address, so a host name
 				// that is not an IP literal depends on how ConvertIp.ToInt handles it.
@@ -150,11 +154,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				int ret = 0;
 				ProtocolFtpExt outFtp = new ProtocolFtpExt();
 
-				outFtp.TimeoutSend = this.m_nSendTimeout;
-				outFtp.TimeoutRecv = this.m_nRecvTimeout;
+				outFtp.TimeoutSend = this.m_Timeout;
+				outFtp.TimeoutRecv = this.m_Timeout;
 
-				string userName = m_strUserName;
-				string password = m_strPassword;
+				string userName = m_userName;
+				string password = m_password;
 
 				ret = outFtp.Connect(ConvertIp.ToInt(this.m_BaseUri.Host), userName, password);
 				if (!outFtp.IsSuccess(ret))
@@ -356,10 +360,10 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			try
 			{
 				//  送信期限を設定
-				ftp.ReadWriteTimeout = this.m_nRecvTimeout;
+				ftp.ReadWriteTimeout = this.m_Timeout;
 
 				//  認証設定
-				ftp.Credentials = new NetworkCredential(this.m_strUserName, this.m_strPassword);
+				ftp.Credentials = new NetworkCredential(this.m_userName, this.m_password);
 
 				//  パッシブモードの指定
 				ftp.UsePassive = this.m_bPassive;

@@ -10,6 +10,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         Camera,
         Decoder,
         RecCam,
+        /// <summary>本体（AcFileIO のバージョンアップ判定での名前）</summary>
+        SAC_DEV_KIND_SYSTEM = Recorder,
     }
 
     /// <summary>
