@@ -1,6 +1,7 @@
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using System.Security;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using PanTiltType = Lorvolin.Bus.Asx.FW.Common.ConstantManager.PanTiltType;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

@@ -1,6 +1,7 @@
 using System;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using PanTiltType = Lorvolin.Bus.Asx.FW.Common.ConstantManager.PanTiltType;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

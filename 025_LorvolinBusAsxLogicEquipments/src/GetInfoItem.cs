@@ -1,6 +1,5 @@
 using System;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.StringLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

@@ -3,7 +3,8 @@ using System.Security;
 
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
+using static Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
+using PanTiltType = Lorvolin.Bus.Asx.FW.Common.ConstantManager.PanTiltType;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

@@ -1,5 +1,4 @@
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.Exceptions;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.Exceptions;
-using Lorvolin.Bus.Asx.FW.Common.FTPLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {	

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.Exceptions;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 

@@ -1,6 +1,5 @@
 using System;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.Exceptions;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {	

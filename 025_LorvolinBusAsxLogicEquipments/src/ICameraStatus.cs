@@ -1,5 +1,4 @@
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.Exceptions;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Lorvolin.Bus.Asx.FW.Control.Controller;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

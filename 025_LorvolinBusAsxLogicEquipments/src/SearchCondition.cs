@@ -1,7 +1,5 @@
 using System;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Logic.EquipmentSetting;
-using Lorvolin.Bus.Asx.Logic.SystemParameter;
 using System.Collections.ObjectModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments

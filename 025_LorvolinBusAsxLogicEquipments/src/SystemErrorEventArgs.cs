@@ -1,8 +1,5 @@
 using System;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Logic.Web;
-using Lorvolin.Bus.Asx.Logic.Functions;
-using Lorvolin.Bus.Asx.Logic.AsmConstant;
 
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments

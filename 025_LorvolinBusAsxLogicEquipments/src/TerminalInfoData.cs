@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using Lorvolin.Bus.Asx.Logic.Web;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

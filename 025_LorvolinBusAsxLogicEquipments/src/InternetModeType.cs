@@ -1,0 +1,12 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// インターネットモード（値は機器の文字列コード 0～2）
+    /// </summary>
+    public enum InternetModeType : int
+    {
+        None = 0,
+        On = 1,
+        Off = 2,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 音声データの出力状態
+    /// </summary>
+    public enum OutStatus : int
+    {
+        Off = 0,
+    }
+}

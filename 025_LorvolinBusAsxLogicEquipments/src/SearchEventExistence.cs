@@ -1,0 +1,13 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 検索条件の記録種別ごとの指定
+    /// </summary>
+    public enum SearchEventExistence : int
+    {
+        /// <summary>指定しない（テキスト・ストリーム）</summary>
+        Nop = 0,
+        /// <summary>検索しない</summary>
+        Off = 1,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+    /// <summary>
+    /// 状況詳細取得結果
+    /// </summary>
+    public enum StatusResultInfo : int
+    {
+        /// <summary>未取得（状況応答による設定前）</summary>
+        NoOperation = 0,
+    }
+}
