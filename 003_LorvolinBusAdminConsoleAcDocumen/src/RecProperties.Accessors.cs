@@ -35,5 +35,18 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             indexCount = parameters.Length - 1;
             return parameters[indexCount].ParameterType.GetElementType();
         }
+
+        /// <summary>
+        /// first から last までの連番（選択肢の一覧）
+        /// </summary>
+        protected static int[] Range(int first, int last)
+        {
+            int[] values = new int[last - first + 1];
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = first + i;
+            }
+            return values;
+        }
     }
 }

@@ -134,14 +134,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         public RecPropertiesException(string funcName, int propKind, DateAndTime value)
+            : this(funcName, propKind, (byte[])null)
         {
-            m_lastFunctionName = funcName;
-            m_lastPropKind = propKind;
-            m_lastValueDateTime = null;
-            m_lastValueArrayByte = null;
-            m_lastValueInt = -1;
-            m_lastValueFloat = -1.0f;
-            m_lastValueString = null;
         }
 
         public RecPropertiesException(string funcName, int propKind, byte[] value)

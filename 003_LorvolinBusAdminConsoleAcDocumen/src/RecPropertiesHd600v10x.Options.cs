@@ -9,19 +9,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     public partial class RecPropertiesHd600v10x
     {
         /// <summary>
-        /// カメラ番号の選択肢（first から N_CAM_COUNT_HD600 まで）
-        /// </summary>
-        private static int[] CameraNumbers(int first)
-        {
-            int[] values = new int[N_CAM_COUNT_HD600 - first + 1];
-            for (int i = 0; i < values.Length; i++)
-            {
-                values[i] = first + i;
-            }
-            return values;
-        }
-
-        /// <summary>
         /// VMD エリアの無効時の矩形
         /// </summary>
         protected virtual int GetOptEveVmdAreaRectangle(ref Rectangle propOptions)
@@ -39,12 +26,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 return GetOptSchSpecialDay(ref propOptions);
             }
-            int days = DateTime.DaysInMonth(2000, condition);
-            propOptions = new int[days];
-            for (int i = 0; i < days; i++)
-            {
-                propOptions[i] = i + 1;
-            }
+            propOptions = Range(1, DateTime.DaysInMonth(2000, condition));
             return (int)RecPropResult.OK;
         }
 
@@ -53,8 +35,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptEmeCamRecQuality(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)SharedEnum.NET.QUALITY_LEVEL_1, (int)SharedEnum.NET.QUALITY_LEVEL_2, (int)SharedEnum.NET.QUALITY_LEVEL_3, (int)SharedEnum.NET.QUALITY_LEVEL_4, (int)SharedEnum.NET.QUALITY_LEVEL_5 };
-            return (int)RecPropResult.OK;
+            return GetOptNetTrnsLiveVideoQualityRecResolution(ref propOptions);
         }
 
         /// <summary>
@@ -71,7 +52,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptEveTermTrmRecCam(ref int[] propOptions)
         {
-            propOptions = CameraNumbers(0);
+            propOptions = Range(0, N_CAM_COUNT_HD600);
             return (int)RecPropResult.OK;
         }
 
@@ -89,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptEveSiteRecCam(ref int[] propOptions)
         {
-            propOptions = CameraNumbers(0);
+            propOptions = Range(0, N_CAM_COUNT_HD600);
             return (int)RecPropResult.OK;
         }
 
@@ -98,7 +79,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptEveVideoCamCh(ref int[] propOptions)
         {
-            propOptions = CameraNumbers(1);
+            propOptions = Range(1, N_CAM_COUNT_HD600);
             return (int)RecPropResult.OK;
         }
 
@@ -125,7 +106,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptEveVideoRecCam(ref int[] propOptions)
         {
-            propOptions = CameraNumbers(0);
+            propOptions = Range(0, N_CAM_COUNT_HD600);
             return (int)RecPropResult.OK;
         }
 
@@ -134,7 +115,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptEveVmdCamCh(ref int[] propOptions)
         {
-            propOptions = CameraNumbers(1);
+            propOptions = Range(1, N_CAM_COUNT_HD600);
             return (int)RecPropResult.OK;
         }
 
@@ -170,7 +151,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptEveVmdRecCam(ref int[] propOptions)
         {
-            propOptions = CameraNumbers(0);
+            propOptions = Range(0, N_CAM_COUNT_HD600);
             return (int)RecPropResult.OK;
         }
 
@@ -206,8 +187,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptSchCamResolution(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)SharedEnum.NET.RESOLUTION_VGA, (int)SharedEnum.NET.RESOLUTION_QVGA };
-            return (int)RecPropResult.OK;
+            return GetOptNetTrnsLiveVideoResolution(ref propOptions);
         }
 
         /// <summary>
@@ -215,8 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptSchCamManualQuality(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)SharedEnum.NET.QUALITY_LEVEL_1, (int)SharedEnum.NET.QUALITY_LEVEL_2, (int)SharedEnum.NET.QUALITY_LEVEL_3, (int)SharedEnum.NET.QUALITY_LEVEL_4, (int)SharedEnum.NET.QUALITY_LEVEL_5 };
-            return (int)RecPropResult.OK;
+            return GetOptNetTrnsLiveVideoQualityRecResolution(ref propOptions);
         }
 
         /// <summary>
@@ -284,7 +263,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptDispSetScreenCamDisp(ref int[] propOptions)
         {
-            propOptions = CameraNumbers(0);
+            propOptions = Range(0, N_CAM_COUNT_HD600);
             return (int)RecPropResult.OK;
         }
 

@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
@@ -23,12 +21,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptUSRAddAdminStartMoniNv3(ref int[] propOptions)
         {
-            List<int> values = new List<int>();
-            for (int i = 1; i <= m_bCamMaxNumber; i++)
-            {
-                values.Add(i);
-            }
-            propOptions = values.ToArray();
+            propOptions = Range(1, m_bCamMaxNumber);
             return 0;
         }
 
@@ -50,35 +43,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// GetOptDISPCommonAudioHoldNx4 と同じ選択肢
+        /// GetOptDISPCommonAudioHoldNx4 と同じ選択肢（0～カメラ数、最大 64）
         /// </summary>
         protected virtual int GetOptDISPCommonAudioHoldNv3(ref int[] propOptions)
         {
-            ArrayList optList = new ArrayList();
-
-            int end;
-            int start = 0;
-            // The loop below runs to end inclusive, so the list has end + 1 entries starting at 0.
-            // For example, 16 cameras give 0 to 16, 17 entries. Any count of 64 or more is capped
-            // at 0 to 64, 65 entries.
-            if (m_bCamMaxNumber > 63)
-            {
-                end = 64;
-                start = 0;
-            }
-            else
-            {
-                end = m_bCamMaxNumber;
-                start = 0;
-            }
-            for (int i = start; i <= end; i++)
-            {
-                optList.Add(i);
-            }
-
-            propOptions = (int[])optList.ToArray(typeof(int));
+            propOptions = Range(0, Math.Min((int)m_bCamMaxNumber, 64));
             return 0;
-
         }
 
         /// <summary>
@@ -91,32 +61,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// GetOptDISPLiveMoniModeNx4 と同じ選択肢
+        /// GetOptDISPLiveMoniModeNv3 と同じ選択肢
         /// </summary>
         protected virtual int GetOptDISPLiveMoniModeNv25(ref int[] propOptions)
         {
-            // The mode set depends on the camera count. Below 24 there are five modes. At exactly
-            // 24, mode 9 is added. From 25 to 32, mode 8 is also added. Above 32, mode 9 is
-            // dropped and mode 8 is kept.
-            if (m_bCamMaxNumber < 24)
-            {
-            	propOptions = new int[] { 0, 1, 5, 7, 2};
-            }
-            else if (m_bCamMaxNumber == 24)
-            {
-            	propOptions = new int[] { 0, 1, 5, 7, 2, 9 };
-            }
-            else if (m_bCamMaxNumber <= 32)
-            {
-            	propOptions = new int[] { 0, 1, 5, 7, 2, 9, 8 };
-            }
-            else
-            {
-                         // Order matters here: mode 8 follows mode 2 directly because mode 9 is absent.
-                         propOptions = new int[] { 0, 1, 5, 7, 2, 8 };
-                     }
-            return 0;
-
+            return GetOptDISPLiveMoniModeNv3(ref propOptions);
         }
 
         /// <summary>
@@ -124,28 +73,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptDISPLiveMoniModeNv3(ref int[] propOptions)
         {
-            // The mode set depends on the camera count. Below 24 there are five modes. At exactly
-            // 24, mode 9 is added. From 25 to 32, mode 8 is also added. Above 32, mode 9 is
-            // dropped and mode 8 is kept.
-            if (m_bCamMaxNumber < 24)
-            {
-            	propOptions = new int[] { 0, 1, 5, 7, 2};
-            }
-            else if (m_bCamMaxNumber == 24)
-            {
-            	propOptions = new int[] { 0, 1, 5, 7, 2, 9 };
-            }
-            else if (m_bCamMaxNumber <= 32)
-            {
-            	propOptions = new int[] { 0, 1, 5, 7, 2, 9, 8 };
-            }
-            else
-            {
-                         // Order matters here: mode 8 follows mode 2 directly because mode 9 is absent.
-                         propOptions = new int[] { 0, 1, 5, 7, 2, 8 };
-                     }
+            propOptions = (m_bCamMaxNumber < 24) ? new int[] { 0, 1, 5, 7, 2 }
+                : (m_bCamMaxNumber == 24) ? new int[] { 0, 1, 5, 7, 2, 9 }
+                : (m_bCamMaxNumber <= 32) ? new int[] { 0, 1, 5, 7, 2, 9, 8 }
+                : new int[] { 0, 1, 5, 7, 2, 8 };
             return 0;
-
         }
 
         /// <summary>
@@ -207,12 +139,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptMAINTHDDAutoDelNv3(ref int[] propOptions)
         {
-            // Twenty values, 0 to 19 inclusive.
-            propOptions = new int[] { 0, 1, 2, 3, 4, 5, 6, 7,
-            						  8, 9, 10, 11, 12, 13, 14, 15,
-            						  16, 17, 18, 19 };
+            propOptions = Range(0, 19);
             return 0;
-
         }
 
         /// <summary>
@@ -265,10 +193,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptNWNwDdnsModeNv3(ref int[] propOptions)
         {
-            // The value 1 is not offered.
             propOptions = new int[] { 0, 2, 3 };
             return 0;
-
         }
 
         /// <summary>
@@ -294,8 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptNWNwDdnsUpdateAccessIntervalNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)RecDdnsAccessMin.Setup10min, (int)RecDdnsAccessMin.Setup30min, (int)RecDdnsAccessMin.Setup1h, (int)RecDdnsAccessMin.Setup6h, (int)RecDdnsAccessMin.Setup24h };
-            return 0;
+            return GetOptNWNwDdnsTr069AccessIntervalNv3(ref propOptions);
         }
 
         /// <summary>
@@ -312,8 +237,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptNWNwDdnsViewNetAccessIntervalNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)RecDdnsAccessMin.Setup10min, (int)RecDdnsAccessMin.Setup30min, (int)RecDdnsAccessMin.Setup1h, (int)RecDdnsAccessMin.Setup6h, (int)RecDdnsAccessMin.Setup24h };
-            return 0;
+            return GetOptNWNwDdnsTr069AccessIntervalNv3(ref propOptions);
         }
 
         /// <summary>
@@ -341,7 +265,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             propOptions = new int[] { 0, 1, 2 };
             return 0;
-
         }
 
         /// <summary>
@@ -385,47 +308,31 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptRECEvtCmdAlmAlmModeNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)RecAlmModeNv2.SETUP_ALARM_OFF, (int)RecAlmModeNv2.SETUP_REC_MODE, (int)RecAlmModeNv2.SETUP_ALARMREC_MODE, (int)RecAlmModeNv2.SETUP_ALARM_MODE, (int)RecAlmModeNv2.SETUP_ALARMBEST_MODE };
-            return 0;
+            return GetOptRECEvtTrmAlmAlmModeNv3(ref propOptions);
         }
 
         /// <summary>
-        /// GetOptRECEvtCmdAlmAlmNoAlmOutNx4 と同じ選択肢
+        /// GetOptRECEvtTrmAlmAlmNoAlmOutNv3 と同じ選択肢
         /// </summary>
         protected virtual int GetOptRECEvtCmdAlmAlmNoAlmOutNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 0, 1, 2, 3, 4 };
-            return (0);
-
+            return GetOptRECEvtTrmAlmAlmNoAlmOutNv3(ref propOptions);
         }
 
         /// <summary>
-        /// GetOptRECEvtCmdAlmAlmNoCamRecNx4 と同じ選択肢
+        /// GetOptRECEvtSiteAlmAlmNoCamRecNv3 と同じ選択肢
         /// </summary>
         protected virtual int GetOptRECEvtCmdAlmAlmNoCamRecNv3(ref int[] propOptions)
         {
-            int i;
-            List<Int32> list = new List<Int32>();
-            // This is the same inclusive range as the site-alarm list, with no trailing extra
-            // value. The list is rebuilt on every call, so a change to m_bCamMaxNumber shows up
-            // the next time options are requested.
-            for (i = 0; i <= m_bCamMaxNumber; i++)
-            {
-                list.Add(i);
-            }
-            propOptions = list.ToArray();
-            return (0);
-
+            return GetOptRECEvtSiteAlmAlmNoCamRecNv3(ref propOptions);
         }
 
         /// <summary>
-        /// GetOptRECEvtCmdAlmLogWriteNx4 と同じ選択肢
+        /// GetOptRECEvtTrmAlmLogWriteNv3 と同じ選択肢
         /// </summary>
         protected virtual int GetOptRECEvtCmdAlmLogWriteNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 1, 0 };
-            return (0);
-
+            return GetOptRECEvtTrmAlmLogWriteNv3(ref propOptions);
         }
 
         /// <summary>
@@ -509,13 +416,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// GetOptRECEvtFaceAlmLogWriteNx4 と同じ選択肢
+        /// GetOptRECEvtTrmAlmLogWriteNv3 と同じ選択肢
         /// </summary>
         protected virtual int GetOptRECEvtFaceAlmLogWriteNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 1, 0 };
-            return (0);
-
+            return GetOptRECEvtTrmAlmLogWriteNv3(ref propOptions);
         }
 
         /// <summary>
@@ -524,8 +429,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetOptRECEvtSchAdvRecCamAudioNv3(ref int[] propOptions)
         {
             propOptions = new int[] { 0, 1, 2 };
-            return (0);
-
+            return 0;
         }
 
         /// <summary>
@@ -533,46 +437,32 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptRECEvtSiteAlmAlmModeNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)RecAlmModeNv2.SETUP_ALARM_OFF, (int)RecAlmModeNv2.SETUP_REC_MODE, (int)RecAlmModeNv2.SETUP_ALARMREC_MODE, (int)RecAlmModeNv2.SETUP_ALARM_MODE, (int)RecAlmModeNv2.SETUP_ALARMBEST_MODE };
+            return GetOptRECEvtTrmAlmAlmModeNv3(ref propOptions);
+        }
+
+        /// <summary>
+        /// GetOptRECEvtTrmAlmAlmNoAlmOutNv3 と同じ選択肢
+        /// </summary>
+        protected virtual int GetOptRECEvtSiteAlmAlmNoAlmOutNv3(ref int[] propOptions)
+        {
+            return GetOptRECEvtTrmAlmAlmNoAlmOutNv3(ref propOptions);
+        }
+
+        /// <summary>
+        /// GetOptRECEvtSiteAlmAlmNoCamRecNx4 と同じ選択肢（0～カメラ数）
+        /// </summary>
+        protected virtual int GetOptRECEvtSiteAlmAlmNoCamRecNv3(ref int[] propOptions)
+        {
+            propOptions = Range(0, m_bCamMaxNumber);
             return 0;
         }
 
         /// <summary>
-        /// GetOptRECEvtSiteAlmAlmNoAlmOutNx4 と同じ選択肢
-        /// </summary>
-        protected virtual int GetOptRECEvtSiteAlmAlmNoAlmOutNv3(ref int[] propOptions)
-        {
-            propOptions = new int[] { 0, 1, 2, 3, 4 };
-            return (0);
-
-        }
-
-        /// <summary>
-        /// GetOptRECEvtSiteAlmAlmNoCamRecNx4 と同じ選択肢
-        /// </summary>
-        protected virtual int GetOptRECEvtSiteAlmAlmNoCamRecNv3(ref int[] propOptions)
-        {
-            int i;
-            List<Int32> list = new List<Int32>();
-            // This builds the same inclusive 0 to m_bCamMaxNumber range as the terminal-alarm list
-            // but does not append 255. Keep the two lists apart when changing either one.
-            for (i = 0; i <= m_bCamMaxNumber; i++)
-            {
-                list.Add(i);
-            }
-            propOptions = list.ToArray();
-            return (0);
-
-        }
-
-        /// <summary>
-        /// GetOptRECEvtSiteAlmLogWriteNx4 と同じ選択肢
+        /// GetOptRECEvtTrmAlmLogWriteNv3 と同じ選択肢
         /// </summary>
         protected virtual int GetOptRECEvtSiteAlmLogWriteNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 1, 0 };
-            return (0);
-
+            return GetOptRECEvtTrmAlmLogWriteNv3(ref propOptions);
         }
 
         /// <summary>
@@ -589,8 +479,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptRECEvtTrmAlmAlmNoAlmInNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 0, 1, 2, 3, 4 };
-            return 0;
+            return GetOptRECEvtTrmAlmAlmNoAlmOutNv3(ref propOptions);
         }
 
         /// <summary>
@@ -598,35 +487,18 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptRECEvtTrmAlmAlmNoAlmOutNv3(ref int[] propOptions)
         {
-            // The terminal, site and command alarm output lists are the same literal {0, 1, 2, 3,
-            // 4}. Each is a separate array, so editing one does not change the others.
-            propOptions = new int[] { 0, 1, 2, 3, 4 };
-            return (0);
-
+            propOptions = Range(0, 4);
+            return 0;
         }
 
         /// <summary>
-        /// GetOptRECEvtTrmAlmAlmNoCamRecNx4 と同じ選択肢
+        /// GetOptRECEvtTrmAlmAlmNoCamRecNx4 と同じ選択肢（0～カメラ数、末尾に 255）
         /// </summary>
         protected virtual int GetOptRECEvtTrmAlmAlmNoCamRecNv3(ref int[] propOptions)
         {
-            int i;
-            List<Int32> list = new List<Int32>();
-            // The bound is inclusive (<=), so the list always holds m_bCamMaxNumber + 1
-            // consecutive values starting at 0. If m_bCamMaxNumber is 0 it still holds the single
-            // value 0. Changing this to < would drop the highest camera number from the selectable
-            // options.
-            for (i = 0; i <= m_bCamMaxNumber; i++)
-            {
-                list.Add(i);
-            }
-            // Only the terminal-alarm list ends with the extra value 255. The site and command
-            // alarm lists below stop at m_bCamMaxNumber. So with m_bCamMaxNumber = 16 this list
-            // has 18 entries (0 to 16, then 255), while the other two have 17.
-            list.Add(255);
-            propOptions = list.ToArray();
-            return (0);
-
+            propOptions = Range(0, m_bCamMaxNumber + 1);
+            propOptions[propOptions.Length - 1] = 255;
+            return 0;
         }
 
         /// <summary>
@@ -634,12 +506,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int GetOptRECEvtTrmAlmLogWriteNv3(ref int[] propOptions)
         {
-            // The order here is {1, 0}, the reverse of most two-value lists in this class, so 1 is
-            // the first option. The site, command and face alarm log-write lists use the same
-            // order and should stay consistent with it.
             propOptions = new int[] { 1, 0 };
-            return (0);
-
+            return 0;
         }
 
         /// <summary>

@@ -181,16 +181,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             return items;
         }
 
-        private static int[] Range(int first, int last)
-        {
-            int[] values = new int[last - first + 1];
-            for (int i = 0; i < values.Length; i++)
-            {
-                values[i] = first + i;
-            }
-            return values;
-        }
-
         /// <summary>
         /// 時刻表示形式（12/24時間）の設定
         /// </summary>
