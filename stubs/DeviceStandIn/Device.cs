@@ -1,0 +1,307 @@
+// Stand-in for one network camera or recorder: its state (model, version, serial, MAC, settings,
+// log list, files in its FTP area, sessions, open ports, restart) as read from the data file, and
+// the pieces of content the fronts serve from it (setdata text, log text, .tgz, JPEG snapshot).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Text;
+
+namespace DeviceStandIn
+{
+    public class LogEntry
+    {
+        public string Kind;
+        public DateTime Time;
+        public string Text;
+    }
+
+    public class Device
+    {
+        public bool IsCamera;
+        public IPAddress Address;
+        public int HttpPort;
+        public string Model, Version, Serial, Mac, User, Password, Auth;
+        public string TelnetUser, TelnetPassword;
+        public readonly Dictionary<string, string> FtpUsers = new Dictionary<string, string>();
+        // setdata key -> value, in file order; setdata key -> CGI parameter name
+        public readonly List<KeyValuePair<string, string>> Props = new List<KeyValuePair<string, string>>();
+        public readonly Dictionary<string, string> CgiNames = new Dictionary<string, string>();
+        public readonly List<LogEntry> Logs = new List<LogEntry>();
+        public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+        public readonly List<string> LogFiles = new List<string>();
+        public string LoadFrom, LoadTo;
+        public int RebootSeconds = 2;
+        public DateTime DownUntil = DateTime.MinValue;
+        public bool FtpOpen, TelnetOpen;
+        public readonly HashSet<string> Sessions = new HashSet<string>();
+        public readonly HashSet<string> LoginKeys = new HashSet<string>();
+        public string UpdateKey;
+        public List<IDisposable> Listeners = new List<IDisposable>();
+        private static readonly Random s_random = new Random();
+
+        public bool IsDown { get { return DateTime.Now < DownUntil; } }
+
+        /// <summary>Reads the data file: one device line, then the lines that belong to it.</summary>
+        public static List<Device> Load(string path, int httpPort)
+        {
+            List<Device> devices = new List<Device>();
+            Device dev = null;
+            foreach (string raw in File.ReadAllLines(path))
+            {
+                string line = raw.Trim();
+                if (0 == line.Length || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                string[] f = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                string rest = (f.Length > 3) ? string.Join(" ", f.Skip(3)) : string.Empty;
+                switch (f[0])
+                {
+                    case "device":
+                        dev = new Device
+                        {
+                            IsCamera = "camera" == f[1], Address = IPAddress.Parse(f[2]), HttpPort = httpPort,
+                            Model = f[3], Version = f[4], Serial = f[5], Mac = f[6], User = f[7], Password = f[8], Auth = f[9],
+                        };
+                        if (!IsLoopback(dev.Address))
+                        {
+                            throw new InvalidDataException("only 127.0.0.x addresses are served: " + f[2]);
+                        }
+                        dev.FtpOpen = dev.IsCamera;
+                        dev.FtpUsers[dev.User] = dev.Password;
+                        devices.Add(dev);
+                        break;
+                    case "prop":
+                        dev.SetProp(f[1], rest);
+                        if ("-" != f[2])
+                        {
+                            dev.CgiNames[f[1]] = f[2];
+                        }
+                        break;
+                    case "log":
+                        dev.Logs.Add(new LogEntry { Kind = f[1], Time = DateTime.Parse(f[2], CultureInfo.InvariantCulture), Text = string.Join(" ", f.Skip(3)) });
+                        break;
+                    case "login":
+                        if ("telnet" == f[1]) { dev.TelnetUser = f[2]; dev.TelnetPassword = f[3]; }
+                        else { dev.FtpUsers[f[2]] = f[3]; }
+                        break;
+                    case "blank":
+                        byte[] data = new byte[int.Parse(f[2])];
+                        for (int i = 3; i < f.Length; i++)
+                        {
+                            string[] at = f[i].Split(':');
+                            int offset = int.Parse(at[0]);
+                            for (int b = 0; b < at[1].Length / 2; b++)
+                            {
+                                data[offset + b] = Convert.ToByte(at[1].Substring(b * 2, 2), 16);
+                            }
+                        }
+                        dev.Files[f[1]] = data;
+                        break;
+                    case "logfile": dev.LogFiles.Add(f[1]); break;
+                    case "saveload": dev.LoadFrom = f[1]; dev.LoadTo = f[2]; break;
+                    case "reboot": dev.RebootSeconds = int.Parse(f[1]); break;
+                }
+            }
+            return devices;
+        }
+
+        public static bool IsLoopback(IPAddress address)
+        {
+            byte[] b = address.GetAddressBytes();
+            return 4 == b.Length && 127 == b[0] && 0 == b[1] && 0 == b[2] && 0 < b[3] && 255 > b[3];
+        }
+
+        public static string RandomHex(int length)
+        {
+            StringBuilder sb = new StringBuilder();
+            lock (s_random)
+            {
+                for (int i = 0; i < length; i++)
+                {
+                    sb.Append("0123456789abcdef"[s_random.Next(16)]);
+                }
+            }
+            return sb.ToString();
+        }
+
+        public void SetProp(string key, string value)
+        {
+            int i = Props.FindIndex(p => p.Key == key);
+            if (0 <= i) { Props[i] = new KeyValuePair<string, string>(key, value); }
+            else { Props.Add(new KeyValuePair<string, string>(key, value)); }
+        }
+
+        /// <summary>Applies CGI parameters to the settings whose CGI name they carry; returns how many.</summary>
+        public int ApplyCgi(IDictionary<string, string> parms)
+        {
+            int n = 0;
+            foreach (KeyValuePair<string, string> cgi in CgiNames.ToList())
+            {
+                string value;
+                if (parms.TryGetValue(cgi.Value, out value))
+                {
+                    SetProp(cgi.Key, value);
+                    n++;
+                }
+            }
+            return n;
+        }
+
+        public void AddLog(string kind, string text)
+        {
+            Logs.Add(new LogEntry { Kind = kind, Time = DateTime.Now, Text = text });
+        }
+
+        /// <summary>Restarts: the device does not answer for RebootSeconds.</summary>
+        public void Restart(string reason)
+        {
+            AddLog("EVENT", "Restart (" + reason + ")");
+            Sessions.Clear();
+            DownUntil = DateTime.Now.AddSeconds(RebootSeconds);
+        }
+
+        /// <summary>Settings in the camera setdata form: one <c>KEY,"value"</c> line each.</summary>
+        public string SetdataText()
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (KeyValuePair<string, string> p in Props)
+            {
+                sb.Append(p.Key).Append(",\"").Append(p.Value).Append("\"\r\n");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>Reads settings back from setdata form; other lines are ignored. Returns how many.</summary>
+        public int LoadSetdata(string text)
+        {
+            int n = 0;
+            foreach (string line in text.Split('\n'))
+            {
+                string l = line.TrimEnd('\r');
+                int comma = l.IndexOf(",\"");
+                if (0 < comma && l.EndsWith("\"") && l.Length >= comma + 3)
+                {
+                    SetProp(l.Substring(0, comma), l.Substring(comma + 2, l.Length - comma - 3));
+                    n++;
+                }
+            }
+            return n;
+        }
+
+        public string LogText(string kind)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (LogEntry e in Logs.Where(e => null == kind || e.Kind == kind))
+            {
+                sb.AppendFormat(CultureInfo.InvariantCulture, "{0:yyyy/MM/dd HH:mm:ss} {1} {2}\r\n", e.Time, e.Kind, e.Text);
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>The log list as a gzip'd tar holding one file, system.log.</summary>
+        public byte[] LogTgz()
+        {
+            byte[] body = Encoding.UTF8.GetBytes(LogText(null));
+            byte[] header = new byte[512];
+            Action<int, string> put = (offset, s) => Encoding.ASCII.GetBytes(s, 0, s.Length, header, offset);
+            put(0, "system.log");
+            put(100, "0000644\0");
+            put(108, "0000000\0");
+            put(116, "0000000\0");
+            put(124, Convert.ToString(body.Length, 8).PadLeft(11, '0') + "\0");
+            put(136, Convert.ToString((long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds, 8).PadLeft(11, '0') + "\0");
+            put(148, "        ");
+            header[156] = (byte)'0';
+            put(257, "ustar\000");
+            put(148, Convert.ToString(header.Sum(b => (int)b), 8).PadLeft(6, '0') + "\0 ");
+            using (MemoryStream ms = new MemoryStream())
+            {
+                using (GZipStream gz = new GZipStream(ms, CompressionMode.Compress))
+                {
+                    gz.Write(header, 0, header.Length);
+                    gz.Write(body, 0, body.Length);
+                    gz.Write(new byte[(512 - body.Length % 512) % 512 + 1024], 0, (512 - body.Length % 512) % 512 + 1024);
+                }
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>A JPEG of the given width (4:3) showing the device, channel and time.</summary>
+        public byte[] Snapshot(int width, int channel)
+        {
+            int height = width * 3 / 4;
+            using (Bitmap bmp = new Bitmap(width, height))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.FromArgb(40, 60, 90));
+                    for (int i = 0; i < 8; i++)
+                    {
+                        int shade = (Serial.GetHashCode() >> i & 0x7F) + 64;
+                        g.FillRectangle(new SolidBrush(Color.FromArgb(shade, 255 - shade, (i * 32) & 0xFF)), i * width / 8, height * 2 / 3, width / 8, height / 3);
+                    }
+                    try
+                    {
+                        using (Font font = new Font(FontFamily.GenericSansSerif, Math.Max(8, width / 40)))
+                        {
+                            string text = string.Format(CultureInfo.InvariantCulture, "{0} {1}\nch {2}  {3:yyyy/MM/dd HH:mm:ss}", Model, Serial, channel, DateTime.Now);
+                            g.DrawString(text, font, Brushes.White, 8, 8);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // no font on this machine: the picture stays without text
+                    }
+                }
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    bmp.Save(ms, ImageFormat.Jpeg);
+                    return ms.ToArray();
+                }
+            }
+        }
+
+        /// <summary>Body of the device information request: one Key=value line each.</summary>
+        public string InfoText()
+        {
+            return string.Format("Model={0}\r\nVersion={1}\r\nMacAddress={2}\r\nSerialNumber={3}\r\n", Model, Version, Mac, Serial);
+        }
+
+        /// <summary>New version from a firmware file name "model_v1.30.img": the second '_' block, from its
+        /// first digit; the first digit is the major part. Empty when the name carries none.</summary>
+        public static string VersionFromFileName(string fileName)
+        {
+            string[] parts = Path.GetFileNameWithoutExtension(fileName ?? string.Empty).Split('_');
+            if (2 > parts.Length)
+            {
+                return string.Empty;
+            }
+            string v = new string(parts[1].Split('(')[0].SkipWhile(c => !char.IsDigit(c)).ToArray());
+            return (3 > v.Length) ? string.Empty : v[0] + "." + v.Substring(1).TrimStart('.');
+        }
+
+        /// <summary>The FTP file's content: the log list for log files, else what is stored.</summary>
+        public byte[] ReadFile(string path)
+        {
+            if (LogFiles.Contains(path))
+            {
+                return Encoding.UTF8.GetBytes(LogText(null));
+            }
+            byte[] data;
+            return Files.TryGetValue(path, out data) ? data : null;
+        }
+
+        public bool IsDirectory(string path)
+        {
+            string prefix = path.TrimEnd('/') + "/";
+            return "/" == prefix || Files.Keys.Concat(LogFiles).Any(f => f.StartsWith(prefix));
+        }
+    }
+}
