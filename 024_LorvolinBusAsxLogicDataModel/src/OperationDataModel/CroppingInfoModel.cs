@@ -2,7 +2,6 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 {
     using System;
 
-    using Lorvolin.Bus.Asx.Logic.DataModel.BusinessDataModel;
 
     /// <summary>
     /// クロップ/ROI情報モデルクラス

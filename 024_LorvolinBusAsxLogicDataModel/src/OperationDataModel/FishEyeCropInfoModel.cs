@@ -3,7 +3,6 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
     using System;
     using System.Runtime.Serialization;
     using System.Security.Permissions;
-    using Lorvolin.Bus.Asx.Logic.DataModel.BusinessDataModel;
 
     /// <summary>
     /// FishEyeクロップ情報制御クラス

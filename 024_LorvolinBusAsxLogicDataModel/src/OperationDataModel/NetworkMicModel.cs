@@ -1,7 +1,6 @@
 namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 {
     using System;
-    using Lorvolin.Bus.Asx.Logic.DataModel.BusinessDataModel;
 
     /// <summary>
     /// ネットワークマイク情報制御クラス

@@ -2,7 +2,6 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 {
     using System;
     using System.Collections.Generic;
-    using Lorvolin.Bus.Asx.Logic.DataModel.BusinessDataModel;
 
     [Serializable]
     public class POSSearchConditionModel

@@ -3,7 +3,6 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
     using System;
     using System.Collections.Generic;
 
-    using Lorvolin.Bus.Asx.Logic.DataModel.BusinessDataModel;
 
     /// <summary>
     /// タイムライン情報取得パラメータクラス

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.Sys.Db;
 using System;
 using System.Data.SqlTypes;
 using System.Windows;

@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.Remoting.Lifetime;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 

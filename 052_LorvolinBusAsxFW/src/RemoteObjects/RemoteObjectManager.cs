@@ -248,8 +248,9 @@ namespace Lorvolin.Bus.Asx.FW.RemoteObjects
         // The server channel refuses requests from other machines, matching clients that only use
         // localhost.
         channelProperties["rejectRemoteRequests"] = true;
-        // Each object gets its own channel on its own port, so two objects sharing a port fail
-        // here.
+        // Each object gets its own channel, named after it, on its own port, so two objects
+        // sharing a port fail here.
+        channelProperties["name"] = remoteObjectName;
         ChannelServices.RegisterChannel(new TcpChannel(channelProperties, null, null), false);
 
         RemotingConfiguration.RegisterWellKnownServiceType(objType, remoteObjectName, WellKnownObjectMode.Singleton);
