@@ -33,6 +33,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         public int State { get; set; }
         public string RegKey { get; set; } = string.Empty;
         public string MprId { get; set; } = string.Empty;
+        /// <summary>HTTPS で接続する</summary>
+        public bool Https { get; set; }
 
         /// <summary>
         /// 機種名。設定されていなければ機器種別と機種番号からモデル名テーブルを引く。

@@ -14,6 +14,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 
         private string _modelName;
         #endregion
+        /// <summary>フェイルオーバー状態（0:未対応）</summary>
+        public int FailOverState { get; set; }
 
         #region "プロパティ"		
         /// <summary>デバイス進捗状態</summary>
@@ -104,6 +106,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             this.State          = devInf.State;
             this.RegKey         = devInf.RegKey;
             this.MprId          = devInf.MprId;
+            this.Https          = devInf.Https;
+            this.FailOverState  = devInf.FailOverState;
         }
 
         public TargetDeviceInfo(DeviceInfoBasic devInf)
@@ -134,6 +138,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             this.State          = devInf.State;
             this.RegKey         = devInf.RegKey;
             this.MprId          = devInf.MprId;
+            this.Https          = devInf.Https;
         }
 
          /// <summary>コンストラクタ</summary>

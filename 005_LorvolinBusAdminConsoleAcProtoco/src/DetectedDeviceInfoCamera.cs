@@ -187,6 +187,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         public ArrayList CodeBlocks { get => m_pCodeBlocks; set => m_pCodeBlocks = value; }
 
         public eCondition Condition { get => m_Condition; set => m_Condition = value; }
+        /// <summary>HTTPS 接続の状態</summary>
+        public bool HttpsState { get; set; }
         private eCondition m_Condition;
         public eErrorInformation ErrorInformation { get => m_ErrorInformation; set => m_ErrorInformation = value; }
         private eErrorInformation m_ErrorInformation;

@@ -384,14 +384,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             if (this.txtIPv4From.Visible)
             {
                 retVal = CheckParam.IpFormat(this.txtIPv4From.Text);
-                if ((int)CheckParam.Format.IpFormatOK != retVal)
+                if ((int)CheckParam.ChkRet.RetFormatV4 != retVal)
                 {
                     ShowErrMsg((int)ErrorMessageWordId.msgErrInputInvalidValue, (int)ErrorMessageWordId.lblInputError);
                     this.txtIPv4From.Focus();
                     return;
                 }
 
-                if ((int)CheckParam.RESULT_CODE_OK != CheckParam.IpValid(IPv4AddrFrom, (int)CheckParam.IpValidAddr.HostAddr, (int)CheckParam.IpMulti.NoMulti, (int)CheckParam.IpBroad.NoBroadcast))
+                if ((int)CheckParam.ChkRet.RetOk != CheckParam.IpValid(IPv4AddrFrom, 0, 0, (int)CheckParam.ChkIpFlags.Ip))
                 {
                     ShowErrMsg((int)ErrorMessageWordId.msgErrInputInvalidValue, (int)ErrorMessageWordId.lblInputError);
                     this.txtIPv4From.Focus();
@@ -402,14 +402,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             if (this.txtIPv4To.Visible && !String.IsNullOrEmpty(this.txtIPv4To.Text))
             {
                 retVal = CheckParam.IpFormat(this.txtIPv4To.Text);
-                if ((int)CheckParam.Format.IpFormatOK != retVal)
+                if ((int)CheckParam.ChkRet.RetFormatV4 != retVal)
                 {
                     ShowErrMsg((int)ErrorMessageWordId.msgErrInputInvalidValue, (int)ErrorMessageWordId.lblInputError);
                     this.txtIPv4To.Focus();
                     return;
                 }
 
-                if ((int)CheckParam.RESULT_CODE_OK != CheckParam.IpValid(IPv4AddrTo, (int)CheckParam.IpValidAddr.HostAddr, (int)CheckParam.IpMulti.NoMulti, (int)CheckParam.IpBroad.NoBroadcast))
+                if ((int)CheckParam.ChkRet.RetOk != CheckParam.IpValid(IPv4AddrTo, 0, 0, (int)CheckParam.ChkIpFlags.Ip))
                 {
                     ShowErrMsg((int)ErrorMessageWordId.msgErrInputInvalidValue, (int)ErrorMessageWordId.lblInputError);
                     this.txtIPv4To.Focus();
@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
                 int portNo = Convert.ToInt32(textbox.Text);
                 //指定ポートが予約ポートに含まれている場合はメッセージを表示する
-                if ((int)CheckParam.RESULT_CODE_OK != CheckParam.ProtocolPortNum(portNo, reservedPorts.ToArray()))
+                if ((int)CheckParam.ChkRet.RetOk != CheckParam.ProtocolPortNum(portNo, reservedPorts.ToArray()))
                 {
                     ShowErrMsg((int)ErrorMessageWordId.msgErrInputInvalidValue, messageID);
                     textbox.Focus();

@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
             // The whole XML document is encrypted with this key, while each UserPass field has its
             // own inner encryption with a different key.
-            cryptoMng = new AESCryptographyManager(AESCryptographyManager.AES_DEFAULT_KEY_RSA_32BYTE_1);
+            cryptoMng = new AESCryptographyManager((int)AESCryptographyManager.KeyID.BootAdmin);
         }
 
         /// <summary>

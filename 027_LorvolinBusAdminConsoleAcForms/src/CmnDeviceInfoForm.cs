@@ -544,7 +544,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             this.m_eSupportDeviceType = supportDevType; //サポートデバイス
 
             // unknown device
-            this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.SAUNDEF, -1));
+            this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.Unknown, -1));
             // The checks test single bits, so combined values select several lists. RecCam (0x11)
             // adds recorders and cameras, and All (0x31) adds recorders, cameras and decoders. All
             // does not include the 0x02 bit, so it gets the full recorder list. The reduced list
@@ -563,7 +563,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     && 9 != i
                     && 4 != i)
                     {
-                        this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.SAUREC, i));
+                        this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.Recorder, i));
                     }
                 }
             }
@@ -571,7 +571,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             {
                 for (int i = 0; i < 18; i++)
                 {
-                    this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.SAUREC, i));
+                    this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.Recorder, i));
                 }
             }
 
@@ -590,7 +590,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     && 19 != i
                     && 20 != i)
                     {
-                        this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.SAUCAM, i));
+                        this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.Camera, i));
                     }
                 }
             }
@@ -599,7 +599,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             {
                 for (int i = 0; i < 1; i++)
                 {
-                    this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.SAUDEC, i));
+                    this.cmbModel.Items.Add(new ComboDeviceModel(eSaDeviceKinds.Decoder, i));
                 }
             }
 

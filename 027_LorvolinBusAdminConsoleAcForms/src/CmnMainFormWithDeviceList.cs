@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 
 using AcForms.Properties;
@@ -79,6 +80,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             DeviceState = 0,        // デバイス状態
             ColumnText = 1,         // カラムのテキスト
+            ColumnIcon = DeviceState,
         }
 
         /// <summary>
@@ -1118,7 +1120,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 {
                     // 機種名に＊や(n)が付いている場合は、そのままセットしない。
                     string modelName = string.Empty;
-                    DeviceInfoBasic.ChangeModelNoToModelName(eSaDeviceKinds.Dig, deviceInfo[nCnt].ModelNo, ref modelName);
+                    DeviceInfoBasic.ChangeModelNoToModelName(eSaDeviceKinds.Recorder, deviceInfo[nCnt].ModelNo, ref modelName);
                     deviceInfo[nCnt].ModelName = modelName;
                 }
                 else
@@ -1126,7 +1128,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     deviceInfo[nCnt].ModelName = info.ModelName;
                 }
 
-                if ((13 == deviceInfo[nCnt].ModelNo) || (DeviceInfoBasic.IsModelRecorderNx((ModelRecorder)Enum.ToObject(typeof(ModelRecorder), deviceInfo[nCnt].ModelNo))))
+                if ((13 == deviceInfo[nCnt].ModelNo) || (AcDocument.SADeviceProperty.IsNwdrModel((ModelRecorder)Enum.ToObject(typeof(ModelRecorder), deviceInfo[nCnt].ModelNo))))
                 {
                     // Only the last octet is incremented, with no carry into byte 4: the byte is
                     // widened to an int, 1 is added and the low byte is taken back, so 0x1F
@@ -1355,7 +1357,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             {
                 // The cell is reset to "-" so that a Telnet port left from an earlier entry is not
                 // shown for detected devices.
-                lstVwDevices.Items[i].SubItems[(int)eDeviceListItemNo.TelnetPort].Text = "-";
+                lstVwDevices.Items[i].SubItems[(int)DeviceListColumn.TelnetPortNo].Text = "-";
             }
         }
 
@@ -1552,11 +1554,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             int imageIndex = 0;
             if (SortOrder.Ascending == this._sortOrderDeviceList)  // 昇順の時
             {
-                imageIndex = (int)eSortOrderIndicator.SortImageIndexUp;
+                imageIndex = (int)CommonImageIndex.SortAscending;
             }
             else  // 降順の時
             {
-                imageIndex = (int)eSortOrderIndicator.SortImageIndexDown;
+                imageIndex = (int)CommonImageIndex.SortDescending;
             }
 
             this._sortColumnDeviceList = e.Column;

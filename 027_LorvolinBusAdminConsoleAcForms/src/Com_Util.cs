@@ -143,6 +143,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             /// <summary>標準</summary>
             Standard = 0,
+            Normal = Standard,
+            Default = Standard,
 
             /// <summary>１行スタイル</summary>
             Extra1 = 1,
@@ -262,6 +264,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
 #pragma warning disable 1591
             CloseBtn = 0,
+            btnClose = CloseBtn,
             DateTimeStart = 1,
             DateTimeFinish = 2,
             DeviceList = 3,

@@ -1,5 +1,6 @@
 using System;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

@@ -2,16 +2,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Media;
 
-using Icf3.Obj;
-
-using Lorvolin.Bus.AdminConsole.AcQryMap;
-using Lorvolin.Bus.AdminConsole.AcDevMap;
-using Lorvolin.Bus.AdminConsole.AcUnitMap;
-using Lorvolin.Bus.AdminConsole.AcMkpMap;
-using Lorvolin.Bus.AdminConsole.AcJobMap;
-using Lorvolin.Bus.AdminConsole.AcModeMap;
-using Lorvolin.Bus.AdminConsole.AcFunc;
-
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {
 	/// <summary>

@@ -7,8 +7,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
-using Lorvolin.Bus.AdminConsole.AcCommon.WordingCtrl;
+using static Lorvolin.Bus.AdminConsole.AcCommon.WordingCtrl;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using InputMode = Lorvolin.Bus.AdminConsole.AcForms.TextBoxExt.InputMode;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                         // ping error
                         if (defInfos[idx].UserSetupProperty != null)
                         {
-                            defInfos[idx].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.NETWORK_ERROR;	// ネットワークエラー
+                            defInfos[idx].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.ErrorPing;	// ネットワークエラー
                         }
                     }
                     else
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                         // ping error
                         if (defInfos[idx].UserSetupProperty != null)
                         {
-                            defInfos[idx].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.NETWORK_ERROR;	// ネットワークエラー
+                            defInfos[idx].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.ErrorPing;	// ネットワークエラー
                         }
                     }
                     defInfos[idx].Result = MakeDllRetCode((Int32)eErrClasses.ErrorPing, (Int32)eErrDetails.ErrorBadParameter);
@@ -200,18 +200,18 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 				if (hash.ContainsKey(defInfo.IpAddrInfo.IpAddr) == false)
 				{
 					defInfo.Result = MakeDllRetCode((Int32)eErrClasses.ErrorPing, (Int32)eErrDetails.ErrorTimeout);
-					state = AcDocument.SADeviceProperty.DeviceStates.NETWORK_ERROR;
+					state = AcDocument.SADeviceProperty.DeviceStates.ErrorPing;
 				}
 				else
 				{
 					defInfo.Result = (Int32)hash[defInfo.IpAddrInfo.IpAddr];
 					if (IsSuccess(defInfo.Result))
 					{
-						state = SADeviceProperty.DeviceStates.PC;
+						state = SADeviceProperty.DeviceStates.Ok;
 					}
 					else
 					{
-						state = SADeviceProperty.DeviceStates.NETWORK_ERROR;
+						state = SADeviceProperty.DeviceStates.ErrorPing;
 					}
 				}
 				// Devices without a property object keep only their Result code.

@@ -30,6 +30,26 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             Any         = 0x0000000f    // All character
         }
 
+        /// <summary>
+        /// Names the callers pass to SetInputMode: Number and Limited take digits, Alphabet and
+        /// UnInputable letters and digits (the valid characters are added on top).
+        /// </summary>
+        public enum InputMode
+        {
+            Number      = InputModes.Numeric,
+            Alphabet    = InputModes.Alphanumeric,
+            Limited     = InputModes.Numeric,
+            UnInputable = InputModes.Alphanumeric
+        }
+
+        /// <summary>
+        /// Invalid: the characters given to SetInputMode are the ones that cannot be typed.
+        /// </summary>
+        public enum CharacterKind
+        {
+            Invalid
+        }
+
         #endregion
 
         # region Variable
@@ -140,6 +160,22 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             SetInputMode(mode);
             m_validChars = validChars;
+        }
+
+        public void SetInputMode(InputMode mode)
+        {
+            SetInputMode((int)mode);
+        }
+
+        public void SetInputMode(InputMode mode, string validChars)
+        {
+            SetInputMode((int)mode, validChars);
+        }
+
+        public void SetInputMode(CharacterKind kind, string invalidChars)
+        {
+            m_limitedMode = false;
+            SetInputMode((int)InputModes.None, invalidChars);
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         public UserPass()
         {
             //新暗号化
-            cryptoMng = new AESCryptographyManager(AESCryptographyManager.AES_DEFAULT_KEY_RSA_32BYTE_2);
+            cryptoMng = new AESCryptographyManager((int)AESCryptographyManager.KeyID.Authentication);
             // Goes through the setters, so even an empty string is stored encrypted.
             User = string.Empty;
             Password = string.Empty;
@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         public UserPass(string cryptoUser, string cryptPassword)
         {
             //新暗号化
-            cryptoMng = new AESCryptographyManager(AESCryptographyManager.AES_DEFAULT_KEY_RSA_32BYTE_2);
+            cryptoMng = new AESCryptographyManager((int)AESCryptographyManager.KeyID.Authentication);
             // The arguments are stored as they are, so callers must pass values already encrypted
             // with the same key.
             _user = cryptoUser;

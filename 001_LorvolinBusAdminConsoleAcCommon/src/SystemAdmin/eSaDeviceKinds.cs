@@ -10,6 +10,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         Camera,
         Decoder,
         RecCam,
+        /// <summary>レコーダー・プレーヤー</summary>
+        RecorderPlayer,
+        /// <summary>リモートディスプレイコントローラー（既定アカウント manager）</summary>
+        RemoteDisplayController,
+        /// <summary>HDR-AT2（機種名を結果で置き換えない）</summary>
+        Hdr_At2,
         /// <summary>本体（AcFileIO のバージョンアップ判定での名前）</summary>
         SAC_DEV_KIND_SYSTEM = Recorder,
     }
