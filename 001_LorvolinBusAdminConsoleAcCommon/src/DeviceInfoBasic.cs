@@ -116,6 +116,56 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         }
 
         /// <summary>
+        /// ファイル名（"機種名_IPアドレス_vバージョン"）の先頭の機種名から機種番号と機種名を求める
+        /// </summary>
+        /// <returns>機種表にある機種名の場合 true</returns>
+        public static bool ChangeModelNoName(eSaDeviceKinds deviceKind, string fileName, ref int modelNo, ref string modelName)
+        {
+            if (string.IsNullOrEmpty(fileName))
+            {
+                return false;
+            }
+            string name = System.IO.Path.GetFileNameWithoutExtension(fileName);
+            int pos = name.IndexOf('_');
+            if (0 < pos)
+            {
+                name = name.Substring(0, pos);
+            }
+            int no = ChangeModelNo(deviceKind, name);
+            if (0 > no)
+            {
+                return false;
+            }
+            modelNo = no;
+            modelName = name;
+            return true;
+        }
+
+        /// <summary>
+        /// 複数チャンネルのカメラか（機種ごとの表は持たないため、どの機種も 1 チャンネルとして扱う）
+        /// </summary>
+        public static bool IsModelMultiChannel(ModelCamera modelNo)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// ユニファイド系のカメラの種類（0:対象外。機種ごとの表は持たないため 0）
+        /// </summary>
+        public static int IsModelUniphierS(ModelCamera modelNo)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// BB 系のカメラか（機種ごとの表は持たないため false）
+        /// </summary>
+        public static bool IsModelCameraBB(ModelCamera modelNo)
+        {
+            return false;
+        }
+
+        /// <summary>
         /// 数字以外の文字を取り除く
         /// </summary>
         public static string RemoveCharExceptForNumeric(string strText)

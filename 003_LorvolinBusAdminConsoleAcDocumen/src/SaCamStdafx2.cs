@@ -58,6 +58,22 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		}
 
 		/// <summary>
+		/// カメラ部メモリのアドレスを 4 桁の 16 進文字列にする（cam_evr の add）
+		/// </summary>
+		public static string __hex_box(short value)
+		{
+			return value.ToString("X4");
+		}
+
+		/// <summary>
+		/// カメラ部メモリのサイズを 2 桁の 16 進文字列にする（cam_evr の size）
+		/// </summary>
+		public static string __hex_box(sbyte value)
+		{
+			return value.ToString("X2");
+		}
+
+		/// <summary>
 		/// 機能説明：カメラのバージョン表示
 		/// </summary>
 		/// <param name="ver">バージョン値</param>

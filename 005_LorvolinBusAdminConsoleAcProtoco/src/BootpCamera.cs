@@ -35,6 +35,24 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         {
         }
 
+        private static readonly BootpCamera s_instance = new BootpCamera(0);
+
+        /// <summary>
+        /// 共用インスタンス（NIC 0。装置制御クラスが検出・中断に使う）
+        /// </summary>
+        public static BootpCamera Instance
+        {
+            get { return s_instance; }
+        }
+
+        /// <summary>
+        /// 中断を指定（true）・解除（false）する
+        /// </summary>
+        public void IsCancel(bool bCancel)
+        {
+            m_bCancel = bCancel;
+        }
+
         public override int Hello()
         {
             return SendInfoReq(PORT_SEND);

@@ -177,6 +177,37 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         }
 
         /// <summary>
+        /// 録画機の IP アドレスを変更する：各録画機のカメラ・PC ポートの変更要求を登録し、
+        /// nDetectTime の間 IP 変更を試行して終了を待つ
+        /// </summary>
+        /// <param name="nicNo">BOOTP で使う NIC の添え字</param>
+        /// <param name="nDetectTime">IP 変更を試行する最大時間 (ミリ秒)</param>
+        /// <param name="newIPAddressInfos">変更後の IP 情報</param>
+        public int UploadIPAddress(int nicNo, int nDetectTime, DetectedDeviceInfoRecorder[] newIPAddressInfos)
+        {
+            if (null == newIPAddressInfos || 0 == newIPAddressInfos.Length)
+            {
+                return (int)sc_statA.err_bad_argument;
+            }
+            NicNo = nicNo;
+            foreach (DetectedDeviceInfoRecorder info in newIPAddressInfos)
+            {
+                int nRet = ChangeIP(new BootpInfoDevice[] { info.RecPortCamera, info.RecPortPC });
+                if (AcResult.SUCCEEDED != nRet)
+                {
+                    return nRet;
+                }
+            }
+            int nStart = StartChangeIP(nDetectTime, null);
+            if (AcResult.SUCCEEDED != nStart)
+            {
+                return nStart;
+            }
+            m_pSend1stIpChangeThread.Join();
+            return AcResult.SUCCEEDED;
+        }
+
+        /// <summary>
         /// 起動時IP検知向けに動作する単発スレッドの起動
         /// </summary>
         /// <param name="nDetectTime">IP自動変更を試行する最大時間 (ミリ秒)</param>

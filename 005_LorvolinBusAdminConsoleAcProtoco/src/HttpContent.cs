@@ -16,6 +16,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 		public object ContentData { get { return this.m_ContentData; } }
 		public ProtocolHttp.EncryptType EncryptType { get { return this.m_EncryptType; } }
 
+		public HttpContent(ProtocolHttp.ContentType contentType, string strContentName, object contentData)
+			: this(contentType, strContentName, contentData, ProtocolHttp.EncryptType.None)
+		{
+		}
+
 		public HttpContent(ProtocolHttp.ContentType contentType, string strContentName, object contentData, ProtocolHttp.EncryptType encryptType)
 		{
 			this.m_contentType = contentType;

@@ -55,6 +55,15 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             BackFirm = 2
         }
 
+        /// <summary>
+        /// フェイルオーバー状態（録画機）
+        /// </summary>
+        public enum FailOverStates
+        {
+            Master = 0,
+            Slave = 1
+        }
+
         private int m_nRetryCnt;
         private int m_nRetryInterval;
         private string m_strUriText;
@@ -268,19 +277,35 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         }
 
         /// <summary>
-        /// multipart/form-data でファイルと項目を送る
+        /// multipart/form-data でファイルと項目を送る（HostAddressHttps が設定されていれば HTTPS）
         /// </summary>
         /// <param name="strRelPath">CGI パス</param>
         /// <param name="contents">送信項目（File 項目の本体は strFilePath のファイル）</param>
         /// <param name="strFilePath">送信するファイル</param>
         /// <param name="nHttpStatus">HTTP 応答コード</param>
         /// <param name="strResponse">応答文字列</param>
-        /// <param name="bHttps">HTTPS で送るか</param>
-        public int HttpPostUploadS2(string strRelPath, ReadOnlyCollection<HttpContent> contents, string strFilePath, ref int nHttpStatus, ref string strResponse, bool bHttps)
+        /// <param name="bAuth">認証情報を送るか（装置の認証設定が有効な場合 true）</param>
+        public int HttpPostUploadS2(string strRelPath, ReadOnlyCollection<HttpContent> contents, string strFilePath, ref int nHttpStatus, ref string strResponse, bool bAuth)
+        {
+            WebResult webRes = HttpPost(strRelPath, contents, strFilePath, ResponseTypes.String, !string.IsNullOrEmpty(m_strHostHttps), bAuth);
+            nHttpStatus = webRes.StatusCode;
+            strResponse = IsSuccess(webRes.StatusCode) ? webRes.ResponseString : m_strErrResponce;
+            return webRes.StatusCode;
+        }
+
+        /// <summary>
+        /// multipart/form-data でファイルと項目を送り、応答を指定の型で返す
+        /// </summary>
+        public WebResult HttpPost(string strRelPath, ReadOnlyCollection<HttpContent> contents, string strFilePath, ResponseTypes resType, bool bHttps = false)
+        {
+            return HttpPost(strRelPath, contents, strFilePath, resType, bHttps, true);
+        }
+
+        private WebResult HttpPost(string strRelPath, ReadOnlyCollection<HttpContent> contents, string strFilePath, ResponseTypes resType, bool bHttps, bool bAuth)
         {
             if (null == contents)
             {
-                return (int)sc_statA.err_bad_argument;
+                return new WebResult((int)sc_statA.err_bad_argument);
             }
             string strBoundary = "----------" + CreateRandString(16);
             byte[] aBody;
@@ -315,13 +340,10 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             catch (Exception ex)
             {
                 m_strLastOsErr = ex.Message;
-                return (int)sc_statA.err_bad_argument;
+                return new WebResult((int)sc_statA.err_bad_argument);
             }
 
-            WebResult webRes = Send(strRelPath, WebRequestMethods.Http.Post, "multipart/form-data; boundary=" + strBoundary, aBody, ResponseTypes.String, bHttps, null);
-            nHttpStatus = webRes.StatusCode;
-            strResponse = IsSuccess(webRes.StatusCode) ? webRes.ResponseString : m_strErrResponce;
-            return webRes.StatusCode;
+            return Send(strRelPath, WebRequestMethods.Http.Post, "multipart/form-data; boundary=" + strBoundary, aBody, resType, bHttps, bAuth ? null : string.Empty);
         }
 
         private static void WriteText(Stream stream, string text)
@@ -403,7 +425,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             {
                 httpReq.Proxy = m_Proxy;
             }
-            if (!string.IsNullOrEmpty(m_strUserName))
+            // An empty authentication type sends the request without credentials.
+            if (!string.IsNullOrEmpty(m_strUserName) && "" != strAuthType)
             {
                 NetworkCredential credential = new NetworkCredential(m_strUserName, m_strPassword);
                 if (null == strAuthType)

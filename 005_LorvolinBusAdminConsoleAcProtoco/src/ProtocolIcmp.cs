@@ -63,6 +63,21 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             return Ping(ref pingData, nTimeout);
         }
 
+        /// <summary>
+        /// 1 台へ Ping を送る（既定の待ち時間 15 秒）
+        /// </summary>
+        /// <returns>応答ありで 200、応答なしで sc_statA.err_t_o、送信失敗で sc_statA.err_send_failed</returns>
+        public int Ping(IPAddress iPAddr)
+        {
+            if (null == iPAddr)
+            {
+                return (int)sc_statA.err_bad_argument;
+            }
+            PingData[] pingData = new PingData[] { new PingData(BitConverter.ToInt32(iPAddr.GetAddressBytes(), 0)) };
+            Ping(ref pingData, pingData[0].Timeout);
+            return pingData[0].Result;
+        }
+
         private static async Task PingOneAsync(PingData data, int nTimeout)
         {
             try

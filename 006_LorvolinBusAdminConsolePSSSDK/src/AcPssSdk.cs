@@ -16,6 +16,10 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Auto,
         /// <summary>Advanced</summary>
         Advanced,
+        /// <summary>Names of the older edition (DeviceData.cs)</summary>
+        AutoIp = Auto,
+        DhcpAutoIp = Auto,
+        NA = -1,
     }
 
     /// <summary>
@@ -64,6 +68,8 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Off,
         /// <summary>Manual setup</summary>
         Manual,
+        /// <summary>Name of the older edition (DeviceData.cs)</summary>
+        On = Manual,
     }
 
     /// <summary>
@@ -83,6 +89,8 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Warning      =  2,
         /// <summary>Failed</summary>
         Failure      =  3,
+        /// <summary>Succeeded (name read by the setting logic)</summary>
+        CommonNetwork_Error_OK = Success,
     }
 
     /// <summary>
@@ -111,6 +119,8 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Disable = 0,
         /// <summary>Enable</summary>
         Enable = 1,
+        /// <summary>Name of the older edition (DeviceData.cs)</summary>
+        Change = Enable,
     }
 
     /// <summary>
@@ -192,5 +202,10 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         UserRegist      =  2,
         /// <summary>Easy IP Setup Software not supported</summary>
         NoEasyIp        =  3,
+        /// <summary>Registered by another administrator</summary>
+        OtherAdmin      =  4,
+        /// <summary>Names of the older edition (DeviceData.cs)</summary>
+        UserAuthNone    =  NoUserRegist,
+        UserAuthGuided  =  UserRegist,
     }
 }

@@ -2,97 +2,6 @@ using System.Net;
 using System.Net.NetworkInformation;
 
 namespace Lorvolin.Bus.AdminConsole.PSSSDK {
-  /// <summary>
-        /// IP adddress setup kind
-        /// </summary>
-        public enum IPAddressSetupKind {
-            /// <summary>
-            /// AssignAuto
-            /// </summary>
-            AssignAuto    = 0,
-            /// <summary>
-            /// Setup
-            /// </summary>
-            Setup         = 1,
-        }
-
-        /// <summary>
-        /// User authenticate state code
-        /// </summary>
-        public enum UserAuthState {
-            /// <summary>
-            /// Unsupported
-            /// </summary>
-            UnSupported = 0,
-            /// <summary> 
-            /// User authentiacation none
-            /// </summary>
-            UserAuthNone = 1,
-            /// <summary> 
-            /// User authentiacation guided
-            /// </summary>
-            UserAuthGuided = 2
-        }
-
-        /// <summary>
-        /// IP Adderss autoassignment mode code
-        /// </summary>
-        public enum ConnectMode {
-            /// <summary>
-            /// Static
-            /// </summary>
-            Static = 0,
-            /// <summary> 
-            /// AutoIp
-            /// </summary>
-            AutoIp = 1,
-            /// <summary> 
-            /// Dhcp
-            /// </summary>
-            Dhcp = 2,
-            /// <summary>
-            /// DhcpAutoIp
-            /// </summary>
-            DhcpAutoIp = 3,
-            /// <summary> 
-            /// NA
-            /// </summary>
-            NA = -1
-        }
-
-        /// <summary>
-        /// DNS mode code
-        /// </summary>
-        public enum DnsMode
-        {
-            /// <summary>
-            /// Off
-            /// </summary>
-            Off = 0,
-            /// <summary> 
-            /// On
-            /// </summary>
-            On = 1
-        }
-
-        /// <summary>
-        /// IP Address duplicate check mode code
-        /// </summary>
-        public enum IPAddressChangeStatus {
-            /// <summary>
-            /// Disable
-            /// </summary>
-            Disable = 0,
-            /// <summary> 
-            /// Enable
-            /// </summary>
-            Enable = 1,
-            /// <summary> 
-            /// Change
-            /// </summary>
-            Change = 2
-        }
-
     /// <summary>
  　　　　　　/// The device informations data class
     /// </summary>
@@ -114,8 +23,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK {
             // HTTPPort starts at 0, which is not a usable port, so 0 here means no port has been
             // set yet.
             this.HTTPPort = 0;
-            // The defaults are each enum's zero member: UnSupported, Static, Off and Disable, the
-            // same values default(T) would give.
+            // The defaults are UnSupported, Static, Off and Disable.
             this.UserAuthState = UserAuthState.UnSupported;
             this.CameraName = null;
             this.ConnectMode = ConnectMode.Static;

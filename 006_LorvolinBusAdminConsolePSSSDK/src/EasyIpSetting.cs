@@ -114,7 +114,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         /// </summary>
         private EasyIpSetting()
         {
-            SharedInstance.AppLog = new AppLogCtrl(Path.Combine(SharedInstance.DataPath, "AcPssSdk.log"), false);
+            SharedInstance.AppLog = new AppLogCtrl(Path.Combine(SharedInstance.DataPath, "AcPssSdk.log"));
             this.context = null;
             this.networkInterface = null;
             // Detection time is in seconds; it is multiplied by 1000 before being handed to the
@@ -1444,7 +1444,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         private IPAddressChangeStatus GetIPState(DetectedDeviceInfoCamera caminfo)
         {
             IPAddressChangeStatus state = IPAddressChangeStatus.Disable;
-            if (caminfo.ErrorInformation == DetectedDeviceInfoCamera.eErrorInformation.DETECT_INFORMATION_OK)    // 正常
+            if (caminfo.ErrorInformation == DetectedDeviceInfoCamera.eErrorInformation.NoError)    // 正常
             {
                 state = IPAddressChangeStatus.Enable;
             }

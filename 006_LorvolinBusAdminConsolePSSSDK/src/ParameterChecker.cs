@@ -125,7 +125,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         {
             // Ports reserved by the system admin settings are passed in so that a port already in
             // use fails the check as well as an out-of-range one.
-            ushort[] usedPorts = SaCommonDefine.GetReservedHttpPorts();
+            int[] usedPorts = SaCommonDefine.GetReservedHttpPorts();
             int ReturnResultPt = AcCommon.CheckParam.ProtocolPortNum(HttpPort, usedPorts);
             if (ReturnResultPt != 0)
             {

@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             int nDeviceTypeId = -1;
             // The .dat copy for the SD card runs only when a model-name mapping is found;
             // otherwise the backup CGI is still sent.
-            if (Exists == DeviceInfoBasic.ChangeModelNoName(SystemAdmin.eSaDeviceKinds.SaVSN10, strWinSaveFileName, ref nDeviceTypeId, ref strSDFileName))
+            if (Exists == DeviceInfoBasic.ChangeModelNoName(SystemAdmin.eSaDeviceKinds.Camera, strWinSaveFileName, ref nDeviceTypeId, ref strSDFileName))
             {
                 //SC-MF1のカメラ型名変更
                 if (strSDFileName.CompareTo("SF346") == 0)
@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 // sdcardbackup
-				webResult = protocolHttp.HttpGet("/cgi-bin/sdcard?cmd=bkup_settings", ProtocolHttp.ResponseTypes.Normal, bHttps);
+				webResult = protocolHttp.HttpGet("/cgi-bin/sdcard?cmd=bkup_settings", ProtocolHttp.ResponseTypes.String, bHttps);
 				// An HTTP failure status is only logged; the method still returns success because
 				// nRet is set right after.
 				if (!protocolHttp.IsSuccess(webResult.StatusCode))
@@ -719,15 +719,15 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             base.CreateLogInformation();
 
             // SCの取得対象のログの情報
-            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/get_syslog?list=top", ProtocolHttp.ResponseTypes.File, "setup_syslog_page1.html", eErrClasses.ErrClsDownloadLogGetSyslog));
+            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/get_syslog?list=top", ProtocolHttp.ResponseTypes.ByteArray, "setup_syslog_page1.html", eErrClasses.ErrClsDownloadLogGetSyslog));
             // Syslog pages are requested with page numbers 1 through 40, each checked by
             // CheckCGIResultSystemLog.
-            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Range1, "/cgi-bin/get_syslog?list=next&page={0}", ProtocolHttp.ResponseTypes.File, "setup_syslog_page{0}.html", 1, 40, new LogInfoHttp.DelegateCheckCgiResult(CheckCGIResultSystemLog), eErrClasses.ErrClsDownloadLogGetSyslog));
+            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Range1, "/cgi-bin/get_syslog?list=next&page={0}", ProtocolHttp.ResponseTypes.ByteArray, "setup_syslog_page{0}.html", 1, 40, new LogInfoHttp.DelegateCheckCgiResult(CheckCGIResultSystemLog), eErrClasses.ErrClsDownloadLogGetSyslog));
 
             // SCの取得対象のログの情報
-            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/get_syslog?list=top", ProtocolHttp.ResponseTypes.File, "setup_syslog_page1.html", eErrClasses.ErrClsDownloadLogGetSyslog));
-            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/get_syslog?page=1", ProtocolHttp.ResponseTypes.File, "setup_syslog_page.html", eErrClasses.ErrClsDownloadLogGetSyslog));
-            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/live/titlebar_main.html", ProtocolHttp.ResponseTypes.File, "titlebar_main.html", eErrClasses.ErrClsDownloadLogGetSyslog));
+            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/get_syslog?list=top", ProtocolHttp.ResponseTypes.ByteArray, "setup_syslog_page1.html", eErrClasses.ErrClsDownloadLogGetSyslog));
+            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/get_syslog?page=1", ProtocolHttp.ResponseTypes.ByteArray, "setup_syslog_page.html", eErrClasses.ErrClsDownloadLogGetSyslog));
+            m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/live/titlebar_main.html", ProtocolHttp.ResponseTypes.ByteArray, "titlebar_main.html", eErrClasses.ErrClsDownloadLogGetSyslog));
 
             // FTPで取得するログの情報
             m_LogInfoList.Add(new LogInfoFtp(LogInfoFtp.UnitTypes.Folder, "B:", "log", "B_Drive"));

@@ -7,7 +7,6 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using ModelCamera = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.ModelCamera;
-using SVR_TYPE = Lorvolin.Bus.AdminConsole.AcFileIO.Param.Svr.SvrCmnDef.SVR_TYPE;
 using System.Diagnostics;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
@@ -247,8 +246,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 ResultCheckFirmwareFileName resultImg = null;
                 var fileBin = new VersionUpFile(strBinDataFile);
                 var fileImg = new VersionUpFile(strFirmDataFile);
-                fileBin.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.CPU, ref result);
-                fileImg.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.CPU, ref resultImg);
+                fileBin.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref result);
+                fileImg.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref resultImg);
 
                 // extBin holds the extension of strFirmDataFile and extImg that of strBinDataFile,
                 // so this branch runs only when both files end in ".img".
@@ -367,24 +366,24 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         Path.GetFileName(strFileTbl[cntFile])));
                     if (DeviceCtrl.InitialVersionUP == false)
                     {
-                        lstPostContent.Add(new HttpContent(ProtocolHttp.ContentType.Normal, "initial", 0));
+                        lstPostContent.Add(new HttpContent(ProtocolHttp.ContentType.Text, "initial", 0));
                     }
                     else
                     {
-                        lstPostContent.Add(new HttpContent(ProtocolHttp.ContentType.Normal, "initial", 1));
+                        lstPostContent.Add(new HttpContent(ProtocolHttp.ContentType.Text, "initial", 1));
                     }
                     var extensions = Path.GetExtension(strFileTbl[cntFile]);
 
                     if (0 == string.Compare(extensions, ".bin", true, System.Globalization.CultureInfo.CurrentCulture))
                     {
-                        lstPostContent.Add(new HttpContent(ProtocolHttp.ContentType.Normal, "Randomnum", "9999999999999999"));
+                        lstPostContent.Add(new HttpContent(ProtocolHttp.ContentType.Text, "Randomnum", "9999999999999999"));
                         // retryCnt is declared outside the file loop and never reset, so all bin
                         // uploads in one call share five attempts; if all five fail with HTTP 500,
                         // the loop ends without throwing and the reboot wait still runs.
                         while(retryCnt < 5)
                         {
                             retryCnt += 1;
-                            nCamResCode = objAcHttp.HttpPostFirmUp(@"/cgi-bin/upload", new ReadOnlyCollection<HttpContent>(lstPostContent), strFileTbl[cntFile], ref nResposeCode, ref szResponseString, bAuth);
+                            nCamResCode = objAcHttp.HttpPostUploadS2(@"/cgi-bin/upload", new ReadOnlyCollection<HttpContent>(lstPostContent), strFileTbl[cntFile], ref nResposeCode, ref szResponseString, bAuth);
                             if (true == objAcHttp.IsSuccess(nCamResCode))
                             {
                                 break;
@@ -407,7 +406,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         // Non-bin files get a single attempt; a failure throws 7061 with the HTTP
                         // status as detail.
-                        nCamResCode = objAcHttp.HttpPostFirmUp(@"/cgi-bin/upload", new ReadOnlyCollection<HttpContent>(lstPostContent), strFileTbl[cntFile], ref nResposeCode, ref szResponseString, bAuth);
+                        nCamResCode = objAcHttp.HttpPostUploadS2(@"/cgi-bin/upload", new ReadOnlyCollection<HttpContent>(lstPostContent), strFileTbl[cntFile], ref nResposeCode, ref szResponseString, bAuth);
                         if (false == objAcHttp.IsSuccess(nCamResCode))
                         {
                             SharedInstance.AppLog.Write(string.Format("CGI Err: Uri:{0:s} cgi:{1:s} httpState:{2:d} httpRes:{3:s} .NetErrText{4:s}",
@@ -504,7 +503,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     objAcHttp.TimeoutRecv = objAcHttp.TimeoutSend;
                     // Resetting the web pages makes the camera reboot again, so a wait of up to 20
                     // minutes with 30-second checks follows.
-                    nCamResCode = objAcHttp.HttpGet(@"/cgi-bin/initial?cmd=html", ref nResposeCode, ref szResponseString, bHttps);
+                    nCamResCode = objAcHttp.HttpGet(@"/cgi-bin/initial?cmd=html", ref nResposeCode, ref szResponseString, bAuth);
                     if (objAcHttp.IsSuccess(nCamResCode) == false)
                     {
                         SharedInstance.AppLog.Write(string.Format("CGI Err: Uri:{0:s} cgi:{1:s} httpState:{2:d} httpRes:{3:s} .NetErrText{4:s}",

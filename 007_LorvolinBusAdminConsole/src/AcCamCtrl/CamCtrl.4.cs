@@ -55,11 +55,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // The firmware is sent as a raw file part named "pics", followed by a text part
                 // "initial" with the value 0.
-                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.FILE, "pics", strExtentionFile, ProtocolHttp.EncryptType.RAW));
-                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "initial", 0, ProtocolHttp.EncryptType.RAW));
+                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "pics", strExtentionFile, ProtocolHttp.EncryptType.None));
+                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "initial", 0, ProtocolHttp.EncryptType.None));
                 strIp = ConvertIp.ToString(iPAddr.GetAddressBytes());
                 SharedInstance.AppLog.Write(String.Format("IP:{0} before /cgi-bin/upload.", strIp));
-                nDllRet = m_protocol.HttpPost("/cgi-bin/upload", lstContents.AsReadOnly(), strExtentionFile, ref nHttpState, ref strHttpResponse);
+                nDllRet = m_protocol.HttpPostUploadS2("/cgi-bin/upload", lstContents.AsReadOnly(), strExtentionFile, ref nHttpState, ref strHttpResponse, true);
                 if (!m_protocol.IsSuccess(nDllRet))
                 {
                     SharedInstance.AppLog.Write(String.Format("CGI Err: Uri:{0:s} cgi:{1:s} httpState:{2:d} httpRes:{3:s} .NetErrText{4:s}", m_protocol.UriText, "upload", nHttpState, strHttpResponse, m_protocol.LastOsError));
@@ -161,13 +161,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // The install method is chosen through the "methodName" form field; the file part
                 // sends only the file name, while the full path is passed to HttpPost separately.
-                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "methodName", "installApplication", ProtocolHttp.EncryptType.RAW));
-                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.FILE, "applicationPackage", Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.RAW));
+                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "methodName", "installApplication", ProtocolHttp.EncryptType.None));
+                lstContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "applicationPackage", Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.None));
                 strIp = ConvertIp.ToString(iPAddr.GetAddressBytes());
                 SharedInstance.AppLog.Write(String.Format("IP:{0} before /cgi-bin/adam.cgi?methodName=installApplication&applicationPackage=", strIp));
                 // The log lines name adam.cgi with query parameters, but the post actually goes to
                 // adam_install.cgi with the method in the form body.
-                nDllRet = m_protocol.HttpPost("/cgi-bin/adam_install.cgi", lstContents.AsReadOnly(), strExtentionFile, ref nHttpState, ref strHttpResponse);
+                nDllRet = m_protocol.HttpPostUploadS2("/cgi-bin/adam_install.cgi", lstContents.AsReadOnly(), strExtentionFile, ref nHttpState, ref strHttpResponse, true);
                 if (!m_protocol.IsSuccess(nDllRet))
                 {
                     SharedInstance.AppLog.Write(String.Format("CGI Err: Uri:{0:s} cgi:{1:s} httpState:{2:d} httpRes:{3:s} .NetErrText{4:s}", m_protocol.UriText, "upload", nHttpState, strHttpResponse, m_protocol.LastOsError));

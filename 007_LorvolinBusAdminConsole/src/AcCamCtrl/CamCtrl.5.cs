@@ -170,8 +170,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // The terminal size is sent as 240 columns by 24 rows so long command
                         // output is not wrapped or cut by the device shell.
                         System.Drawing.Size networkSize = new System.Drawing.Size(240, 0x18);
-                        telnet2.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.Telnet_Option_NAWS, networkSize);
-                        telnet2.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.Telnet_Option_Charset, telnet.Charset);
+                        telnet2.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.ScreenCharacters, networkSize);
+                        telnet2.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.CharCode, telnet.Charset);
                         foreach (TelnetUnixCommandInformation information in telnet.GetCommand())
                         {
                             // Each command runs in order and waits its own time after sending. Its

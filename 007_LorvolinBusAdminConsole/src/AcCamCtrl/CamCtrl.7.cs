@@ -62,7 +62,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // The POST goes to "Set" with Func=Admin. Whether it succeeds or fails decides the
                 // camera's user-authentication state.
-                int nHttpState = objProtocolHttp.HttpPost("Set", "application/x-www-form-urlencoded", sendCgiParm, out nHttpRes, out strHttpRes, bHttps);
+                int nHttpState = objProtocolHttp.HttpPost("Set", "application/x-www-form-urlencoded", sendCgiParm, ref nHttpRes, ref strHttpRes, bHttps);
 
                 if (objProtocolHttp.IsSuccess(nHttpState) != true)
                 {
@@ -325,7 +325,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // 画像設定情報取得
                     string strWinSavePathDammy = string.Empty;
                     // 本体情報取得
-                    nRetc = DeviceCtrl.GetInfo(this.DeviceType, iPAddress, httpPortNo, userName, password, strWinSavePathDammy, out stGetInfo, bHttps);
+                    nRetc = DeviceCtrl.GetInfo(this.DeviceType, iPAddress, httpPortNo, userName, password, strWinSavePathDammy, ref stGetInfo, bHttps);
 
                     if (bTRUE == IsSuccess(nRetc))
                     {
@@ -405,7 +405,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // 画像設定情報取得
                     string strWinSavePathDammy = string.Empty;
                     // 本体情報取得
-                    nRetc = DeviceCtrl.GetInfo(this.DeviceType, iPAddress, httpPortNo, userName, password, strWinSavePathDammy, out stGetInfo);
+                    nRetc = DeviceCtrl.GetInfo(this.DeviceType, iPAddress, httpPortNo, userName, password, strWinSavePathDammy, ref stGetInfo);
 
                     if (bTRUE == IsSuccess(nRetc))
                     {
@@ -493,7 +493,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     , 2
                     , 15 * 1000
                     , modelName
-                    , out stGetInfo);
+                    , ref stGetInfo);
 
                 if (IsSuccess(nRetc) == false)
                 {
@@ -554,7 +554,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     , strUserName
                     , strPassword
                     , modelName
-                    , out stGetInfo
+                    , ref stGetInfo
                     , bHttps);
 
                 if ( IsSuccess( nRetc ) == true )
@@ -683,14 +683,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 m_IPAddress = ipAddr;	// 重要：再起動中に切り替える準備
 
                 // setdata取得
-                nRetc = GetSetdata(ipAddr, out rbuf, bHttps);
+                nRetc = GetSetdata(ipAddr, ref rbuf, bHttps);
                 if (!IsSuccess(nRetc))
                 {
                     return nRetc;
                 }
 
                 // FTPﾁｪｯｸ
-                nRetc = CheckedFTPpermission(ipAddr, out tmpCamInfo, bHttps);
+                nRetc = CheckedFTPpermission(ipAddr, ref tmpCamInfo, bHttps);
                 if (!IsSuccess(nRetc))
                 {
                     return nRetc;
@@ -733,21 +733,21 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 // マスク情報取得
-                nRetc = GetSetdata_Mask(ipAddr, out rbuf, bHttps);
+                nRetc = GetSetdata_Mask(ipAddr, ref rbuf, bHttps);
                 if (!IsSuccess(nRetc))
                 {
                     return nRetc;
                 }
 
                 // iVMDビットマップ取得
-                nRetc = GetSetdata_iVMDBitmap(ipAddr, out rbuf, bHttps);
+                nRetc = GetSetdata_iVMDBitmap(ipAddr, ref rbuf, bHttps);
                 if (!IsSuccess(nRetc))
                 {
                     return nRetc;
                 }
 
                 // evr+vdescr(ver2)+camevent
-                nRetc = GetCamEvr(ipAddr, out evr, out evrv2, out vdescr, out camevent, bHttps);
+                nRetc = GetCamEvr(ipAddr, ref evr, ref evrv2, ref vdescr, ref camevent, bHttps);
                 if (!IsSuccess(nRetc))
                 {
                     return nRetc;

@@ -554,7 +554,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 //[setdata]の取得
                 wr = ph.HttpGet(
                     "/cgi-bin/setdata",
-                    ProtocolHttp.ResponseTypes.RES_TYPE_BINARY,
+                    ProtocolHttp.ResponseTypes.ByteArray,
                     bHttps);
 
                 // A non-success status is returned as COMMON_NETWORK carrying the HTTP status

@@ -10,7 +10,6 @@ using System.Linq;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
-using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 {
@@ -221,7 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             // Model compatibility is always checked with the camera device kind.
             return DeviceCtrl.IsFriendFirmwareType(
-                SystemAdmin.eSaDeviceKinds.SA_DEVICE_CAMERA, nModelNo1, nModelNo2);
+                SystemAdmin.eSaDeviceKinds.Camera, nModelNo1, nModelNo2);
         }
 
         /// <summary>
@@ -277,6 +276,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 //アップロードファイルの拡張子が「pcs」でない場合は、フォテールダーからpcsとconfを取得する。
                 string extention = Path.GetExtension(uploadFileName);
+                // A setup data file (.dat, from DownloadSetupFile of the S2 models) goes to UploadPropertyS2.
+                if (0 == string.Compare(extention, ".dat", true, CultureInfo.CurrentCulture))
+                {
+                    return UploadPropertyS2(ipAddr, httpPortNo, userName, password, uploadFileName, modelName, bHttps);
+                }
                 // Comparison ignores case, so ".PCS" counts as a package file. Any other
                 // extension, or none, treats the path as a folder.
                 if (0 != string.Compare(extention, ".pcs", true, CultureInfo.CurrentCulture))
@@ -371,7 +375,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     #region  CAM1=1、CAM2120=2、CAM2=3
 
-                    if (nResult >= (int)SystemAdmin.ModelCamera.CAM1 && nResult <= (int)SystemAdmin.ModelCamera.CAM2)
+                    if (nResult >= (int)PcsCameraKinds.CAM1 && nResult <= (int)PcsCameraKinds.CAM2)
                     {
                         //GetSystemcfgFromPCSFile
                         nRet = GetSystemcfgFromPCSFile(ref ac_data, ref asys_settings, nResult);
@@ -582,7 +586,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         int modelNo = -1;
                         // The model comes from the camera name in getInfo, not from the file. The
                         // version check below uses getInfo.ver.
-                        modelNo = DeviceInfoBasic.ChangeModelNo(SystemAdmin.eSaDeviceKinds.SA_DEVICE_CAMERA, getInfo.name);
+                        modelNo = DeviceInfoBasic.ChangeModelNo(SystemAdmin.eSaDeviceKinds.Camera, getInfo.name);
 
                         //ユニファイドの判断。 
                         int flgUniphierS = 0;

@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 for (int i = 1; i <= 4; i++)
                 {
                     string reqCmd = string.Format("/cgi-bin/get_ivmd_bitmap?sel_condition={0}", i);
-                    WebResult webres = acHttp.HttpGet(reqCmd, ProtocolHttp.ResponseTypes.NONE, bHttps);
+                    WebResult webres = acHttp.HttpGet(reqCmd, ProtocolHttp.ResponseTypes.String, bHttps);
                     if (false == acHttp.IsSuccess(webres.StatusCode))
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(DeviceCtrl.ErrCode.E_DOWNLOAD_SETTING, webres.StatusCode));

@@ -88,7 +88,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCgiCnt++;
 
                     // 送信要素追加
-                    iCGIhttpMethodList.Add((int)ProtocolHttp.EHttpMethod.HTTP_POST);
+                    iCGIhttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     strCGINameList.Add(string.Format("/cgi-bin/set_basic"));
                     // The title is put in unencoded. Characters such as '&' or '=' in it would
                     // change the form parameters.
@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (strCGIParmListPart.Count > 0)
                 {
                     iCgiCnt++;
-                    iCGIhttpMethodList.Add((int)ProtocolHttp.EHttpMethod.HTTP_POST);
+                    iCGIhttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264"));
                     strCGIParmList.Add(CombainCGIParms(strCGIParmListPart));
                     // The part list is cleared so the stream 2 parameters do not carry stream 1
@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (strCGIParmListPart.Count > 0)
                 {
                     iCgiCnt++;
-                    iCGIhttpMethodList.Add((int)ProtocolHttp.EHttpMethod.HTTP_POST);
+                    iCGIhttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264_2"));
                     strCGIParmList.Add(CombainCGIParms(strCGIParmListPart));
                     strCGIParmListPart.Clear();

@@ -13,9 +13,6 @@ using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 
-using AcTypeCamera = Lorvolin.Bus.AdminConsole.AcDocument.TypeCamera;
-using AcTypeCommon = Lorvolin.Bus.AdminConsole.AcDocument.TypeCommon;
-using AcTypeRecoder = Lorvolin.Bus.AdminConsole.AcDocument.TypeRecoder;
 
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 {
@@ -503,7 +500,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
 
                     CgiAddr = String.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", Addr, datasizeStr);
-                    wr = HTTPClass.HttpGet(CgiAddr, StdProtocolCommon.ResponseTypes.GET_STRING, bHttps);
+                    wr = HTTPClass.HttpGet(CgiAddr, StdProtocolCommon.ResponseTypes.String, bHttps);
                     if (HTTPClass.IsSuccess(wr.StatusCode) == false)
                     {
                         // The HTTP status code is used as the error detail when the request fails.

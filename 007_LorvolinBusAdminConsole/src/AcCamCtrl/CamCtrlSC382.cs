@@ -488,7 +488,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     //カメラに、対して、HTTP通信実施、カメラメモリの内容を物理取得
                     //レスポンスの受信情報を取得
-                    oWebResult = oProtocol.HttpGet(strCGIAddress, ProtocolHttp.ResponseTypes.StringResponse, bHttps);
+                    oWebResult = oProtocol.HttpGet(strCGIAddress, ProtocolHttp.ResponseTypes.String, bHttps);
 
                     if
                     (

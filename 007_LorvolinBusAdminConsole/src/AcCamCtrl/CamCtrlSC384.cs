@@ -186,7 +186,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         string uri = String.Format("{0}?{1}",strCGIName[GetPara],strCGIParm[GetPara]);
 
                         //CGI実行
-                        wrStatus = protocolHttp.HttpGet(uri, ProtocolHttp.ResponseTypes.Text, bHttps);
+                        wrStatus = protocolHttp.HttpGet(uri, ProtocolHttp.ResponseTypes.String, bHttps);
 
                         if (!(protocolHttp.IsSuccess(wrStatus.StatusCode)))
                         {
@@ -497,7 +497,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 				//キャップ側のcgiをたたいて、情報を取得する。
 
-				wrBuf = protocolHttp.HttpGet("/cgi-bin/image_adjust?mask=start", ProtocolHttp.ResponseTypes.Text, bHttps);
+				wrBuf = protocolHttp.HttpGet("/cgi-bin/image_adjust?mask=start", ProtocolHttp.ResponseTypes.String, bHttps);
 				if (!(protocolHttp.IsSuccess(wrBuf.StatusCode)))
 				{
 					// 規定異常
@@ -651,7 +651,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					//キャップ側のcam_evr.cgiをたたいて、EVR情報を取得する。
 					strCREvrRes = String.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}",
 									strAdd, strSize);
-					wrStatus = protocolHttp.HttpGet(strCREvrRes, ProtocolHttp.ResponseTypes.Text, bHttps);
+					wrStatus = protocolHttp.HttpGet(strCREvrRes, ProtocolHttp.ResponseTypes.String, bHttps);
 					if (!(protocolHttp.IsSuccess(wrStatus.StatusCode)))
 					{
 						// 規定異常

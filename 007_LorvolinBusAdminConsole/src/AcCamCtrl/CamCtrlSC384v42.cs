@@ -352,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (0 == nType) // 一括ダウンロード
                 {
                     resultDLData = httpProtocol.HttpGet("/cgi-bin/data_download?kind=setupdata"
-                     , ProtocolHttp.ResponseTypes.ResponseByteArray, bHttps);
+                     , ProtocolHttp.ResponseTypes.ByteArray, bHttps);
                     // 以下、Download固有の処理
                     dllFileName = string.Format("{0}.pcs", strWinSaveFileName);
                     dllFileName = Path.Combine(strWinSavePath, dllFileName);
@@ -444,9 +444,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // Multipart fields for the data_upload CGI: the file part, datascorp 0,
                 // kind=setupdata and a fixed Randomnum value.
                 contentList.Add(new HttpContent(ProtocolHttp.ContentType.File, "setdata_pics", Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.None));
-                contentList.Add(new HttpContent(ProtocolHttp.ContentType.NameValue, "datascorp", 0, ProtocolHttp.EncryptType.None));
-                contentList.Add(new HttpContent(ProtocolHttp.ContentType.NameValue, "kind", "setupdata", ProtocolHttp.EncryptType.None));
-                contentList.Add(new HttpContent(ProtocolHttp.ContentType.NameValue, "Randomnum", "9999999999999999", ProtocolHttp.EncryptType.None));
+                contentList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "datascorp", 0, ProtocolHttp.EncryptType.None));
+                contentList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "kind", "setupdata", ProtocolHttp.EncryptType.None));
+                contentList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "Randomnum", "9999999999999999", ProtocolHttp.EncryptType.None));
 
                 retDll = protocolHttp.HttpPostUploadS2("/cgi-bin/data_upload", contentList.AsReadOnly(), strExtentionFile, ref HttpStatusCode, ref strResp, bAuth);
 

@@ -219,7 +219,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             get
             {
                 // 2015.11 SF342対応 START
-                return (int)(AcCommon.Const.Const.MODEL_NO.SF342);
+                return (int)SystemAdmin.ModelCamera.MC_SF342;
                 // 2015.11 SF342対応 END
             }
         }

@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             get
             {
                 // Only the model number differs from the parent class.
-                return (int)(AcCommon.Const.Const.MODEL_NO.SFV481);
+                return (int)SystemAdmin.ModelCamera.MC_SFV481;
             }
         }
 

@@ -263,7 +263,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // upload is rejected before the camera is contacted.
                 localModelName = Path.GetFileNameWithoutExtension(strExtentionFile);
                 int modelNo = -1;
-                if (!DeviceInfoBasic.ChangeModelNo(localModelName, out modelNo, out intProductCode))
+                if (!DeviceInfoBasic.ChangeModelNo(localModelName, ref modelNo, ref intProductCode))
                 {
                     ret = DeviceCtrl.MakeDllRetCode(7064, 5052);
                     throw new AdminConsoleException(ret);
@@ -327,7 +327,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     pictsdata = "user=1";
                     // This result is overwritten right away, so a failed registration does not
                     // stop the upload.
-                    ret = http.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", pictsdata, out intHttpState, out respTxt, bHttps);
+                    ret = http.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", pictsdata, ref intHttpState, ref respTxt, bHttps);
 
                     ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
 
@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     tempGetInfo = null;
                     // The returned info is not used. Only the call's effect on the camera matters
                     // here.
-                    DeviceCtrl.GetInfo(iPAddr, nHttpPortNo, strUserName, strPassword, modelName, out tempGetInfo, bHttps);
+                    DeviceCtrl.GetInfo(iPAddr, nHttpPortNo, strUserName, strPassword, modelName, ref tempGetInfo, bHttps);
 
                 }
                 #endregion
@@ -404,7 +404,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     intHttpState = -1;
                     respTxt = string.Empty;
                     pictsdata = "user=0";
-                    http.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", pictsdata, out intHttpState, out respTxt, bHttps);
+                    http.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", pictsdata, ref intHttpState, ref respTxt, bHttps);
 
                     // Setting ret here replaces any error code from the try block. When bAuth is
                     // false, the method returns success even after a failure.
@@ -700,15 +700,15 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 /* V1.01 ログ追加 */
                 System.Diagnostics.Debug.WriteLine(string.Format("IP:{0} Now Sending... new setdata data! Send timeout:{1}", strIpAddr, sendTimeout));
                 listHttpContent.Add(new HttpContent(ProtocolHttp.ContentType.File, "setdata_pics", System.IO.Path.GetFileName(strExtentionFile),
-                    ProtocolHttp.EncryptType.Start));
-                listHttpContent.Add(new HttpContent(ProtocolHttp.ContentType.Str, "datascorp", 0, // NP502フォーマット （NP570は拡張子で判断。この項目は無視する仕様）
-                    ProtocolHttp.EncryptType.Start));
-                listHttpContent.Add(new HttpContent(ProtocolHttp.ContentType.Str, "kind", "setupdata",
-                    ProtocolHttp.EncryptType.Start));
+                    ProtocolHttp.EncryptType.None));
+                listHttpContent.Add(new HttpContent(ProtocolHttp.ContentType.Text, "datascorp", 0, // NP502フォーマット （NP570は拡張子で判断。この項目は無視する仕様）
+                    ProtocolHttp.EncryptType.None));
+                listHttpContent.Add(new HttpContent(ProtocolHttp.ContentType.Text, "kind", "setupdata",
+                    ProtocolHttp.EncryptType.None));
 
                 // データ送信
                 ret = http.HttpPostUploadS2("/cgi-bin/data_upload", new ReadOnlyCollection<HttpContent>(listHttpContent),
-                    strExtentionFile, out intHttpState, out respTxt, bAuth);
+                    strExtentionFile, ref intHttpState, ref respTxt, bAuth);
                 if (!http.IsSuccess(ret))
                 {
                     SharedInstance.AppLog.Write(string.Format("CGI Err: Uri:{0:s} cgi:{1:s} httpState:{2:d} httpRes:{3:s} .NetErrText{4:s}",
@@ -947,7 +947,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             strOrgFilePath = Path.Combine(strWinSavePath, fileName);
             // The settings file is copied into SD\SETTINGS under a lowercased model name only for
             // a recognised model. A missing source file is skipped without an error.
-            if (true == DeviceInfoBasic.ChangeModelNoName(SystemAdmin.eSaDeviceKinds.Cam, strWinSaveFileName, out deviceKind, out strDstFilePath)) // 機種チェックをして、ChangeModelNoを取得する
+            if (true == DeviceInfoBasic.ChangeModelNoName(SystemAdmin.eSaDeviceKinds.Camera, strWinSaveFileName, ref deviceKind, ref strDstFilePath)) // 機種チェックをして、ChangeModelNoを取得する
             {
                 strDstFilePath = (string.Format("{0}.dat", strDstFilePath.ToLower(CultureInfo.CurrentCulture)));
                 strDstFilePath = Path.Combine(strSDCardsetPath, strDstFilePath);

@@ -342,7 +342,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (nType == 0)
                 {
                     // セットアップファイルの取得
-                    wr = httpClient.HttpGet("/cgi-bin/data_download?kind=setupdata", StdProtocolCommon.ResponseTypes.Binary, bHttps);
+                    wr = httpClient.HttpGet("/cgi-bin/data_download?kind=setupdata", StdProtocolCommon.ResponseTypes.ByteArray, bHttps);
 
                     // エクステンションの生成
                     strReveivePath = string.Format("{0}.pcs", strWinSaveFileName);
@@ -434,13 +434,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // "setdata_pics" and carries only the file name, while the bytes are read from
                 // strExtentionFile by HttpPostUploadS2.
                 httpContentList.Add(
-                    new HttpContent(ProtocolHttp.ContentType.FileBin, "setdata_pics", Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.Plaintext));
+                    new HttpContent(ProtocolHttp.ContentType.File, "setdata_pics", Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.None));
                 httpContentList.Add(
-                    new HttpContent(ProtocolHttp.ContentType.RegularText, "datascorp", 0, ProtocolHttp.EncryptType.Plaintext));
+                    new HttpContent(ProtocolHttp.ContentType.Text, "datascorp", 0, ProtocolHttp.EncryptType.None));
                 httpContentList.Add(
-                    new HttpContent(ProtocolHttp.ContentType.RegularText, "kind", "setupdata", ProtocolHttp.EncryptType.Plaintext));
+                    new HttpContent(ProtocolHttp.ContentType.Text, "kind", "setupdata", ProtocolHttp.EncryptType.None));
                 httpContentList.Add(
-                    new HttpContent(ProtocolHttp.ContentType.RegularText, "Randomnum", "9999999999999999", ProtocolHttp.EncryptType.Plaintext));
+                    new HttpContent(ProtocolHttp.ContentType.Text, "Randomnum", "9999999999999999", ProtocolHttp.EncryptType.None));
 
                 //strExtentionFileが本当に送りたいバイナリ
                 nDllRet = httpClient.HttpPostUploadS2("/cgi-bin/data_upload", new ReadOnlyCollection<HttpContent>(httpContentList), strExtentionFile, ref httpStatus, ref strLog, bAuth);

@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				// マスクデータソース取得
 				response = clsHttp.HttpGet(	// 実行
 					"/cgi-bin/image_adjust?mask=start",
-					AcProtocol.StdProtocolCommon.ResponseTypes.Text,
+					AcProtocol.StdProtocolCommon.ResponseTypes.String,
 					bHttps);
 				if (!(clsHttp.IsSuccess(response.StatusCode)))
 				{
@@ -415,7 +415,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						// CGI HTTP取得
 						response = clsHttp.HttpGet(	// 実行
 														strSearchUrl,
-														AcProtocol.StdProtocolCommon.ResponseTypes.Text,
+														AcProtocol.StdProtocolCommon.ResponseTypes.String,
 														bHttps);
 						if (!(clsHttp.IsSuccess(response.StatusCode)))
 						{
@@ -629,16 +629,16 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (slCgiParm.Count > 0)
 					{
 						cgiCount++;
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						// 　CGI実行状態詳細情報確認用
 						slCgiName.Add(String.Format("/cgi-bin/get_camdetail"));
 						slCgiParm2.Add(String.Format("picture=detail"));
 						// 　書き込み
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
 						slCgiParm2.Add(CombainCGIParms(slCgiParm));
 						// 　結果取得
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
 						slCgiParm2.Add(CombainCGIParms(slCgiParm));
 						// The list is cleared so the next group starts with only its own
@@ -728,16 +728,16 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (slCgiParm.Count > 0)
 					{
 						cgiCount++;
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						// 　CGI実行状態詳細情報確認用
 						slCgiName.Add(String.Format("/cgi-bin/get_camdetail"));
 						slCgiParm2.Add(String.Format("picture=detail"));
 						// 　書き込み
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
 						slCgiParm2.Add(CombainCGIParms(slCgiParm));
 						// 　結果取得
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
 						slCgiParm2.Add(CombainCGIParms(slCgiParm));
 						slCgiParm.Clear();
@@ -763,7 +763,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (slCgiParm.Count > 0)
 					{
 						cgiCount++;
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/privacymode"));
 						slCgiParm2.Add(CombainCGIParms(slCgiParm));
 						slCgiParm.Clear();
@@ -793,7 +793,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					if (slCgiParm.Count > 0)
 					{
 						cgiCount++;
-						iCGIMethod.Add((Int32)(AcProtocol.StdProtocolCommon.ProtocolMethods.Get));
+						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/set_vmdarea"));
 						slCgiParm2.Add(CombainCGIParms(slCgiParm));
 						slCgiParm.Clear();

@@ -115,7 +115,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					strCommand = string.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", strGetCamEvrAddr, strGetCamEvrSize);
 
 					//## EncodingのGetStringを使用するとSJISでのみ文字化けが発生してしまうのでVarBinary型に変換する
-					objWebResult = objAnalysis.HttpGet(strCommand, StdProtocolCommon.ResponseTypes.Binary, bHttps);
+					objWebResult = objAnalysis.HttpGet(strCommand, StdProtocolCommon.ResponseTypes.String, bHttps);
 
 					//データ取得に成功したかチェック
 					if (!objAnalysis.IsSuccess(objWebResult.StatusCode))

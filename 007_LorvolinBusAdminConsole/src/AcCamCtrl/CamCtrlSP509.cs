@@ -252,7 +252,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         httpControl.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                     }
 
-                    webResult = httpControl.HttpGet("/cgi-bin/image_adjust?mask=start",ProtocolHttp.ResponseTypes.DirectFile, bHttps);
+                    webResult = httpControl.HttpGet("/cgi-bin/image_adjust?mask=start",ProtocolHttp.ResponseTypes.String, bHttps);
 
 
                     
@@ -388,7 +388,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                         urlAllMain = string.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", Addr, Size);
 
-                        webResult = httpControl.HttpGet(urlAllMain, ProtocolHttp.ResponseTypes.DirectFile, bHttps);
+                        webResult = httpControl.HttpGet(urlAllMain, ProtocolHttp.ResponseTypes.String, bHttps);
 
                         if (httpControl.IsSuccess(webResult.StatusCode) == false)
                         {

@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     //ログ領域データ取得CGI
                     string strCGI = string.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", strBOXK1, strBOXK2);
                     //ログ領域データ取得コマンドのリクエスト送信
-                    HttpResultData = Prot.HttpGet(strCGI, ProtocolHttp.ResponseTypes.STRING, bHttps);
+                    HttpResultData = Prot.HttpGet(strCGI, ProtocolHttp.ResponseTypes.String, bHttps);
 
                     // A non-success HTTP status becomes the detail of the error code, and the
                     // catch below turns it into the return value.

@@ -393,7 +393,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (0 == nType)
                 {
                     ///cgi-bin/data_downloadにCGIコマンドを送信。戻りは、プロトコルクラスから返却される
-                    wr = protoHttp.HttpGet("/cgi-bin/data_download?kind=setupdata", ProtocolHttp.ResponseTypes.TEXT_STRING, bHttps);
+                    wr = protoHttp.HttpGet("/cgi-bin/data_download?kind=setupdata", ProtocolHttp.ResponseTypes.ByteArray, bHttps);
 
                     strSendFullPath = string.Format("{0}.dat", strWinSaveFileName);
                     strSendFullPath = Path.Combine(strWinSavePath, strSendFullPath);
@@ -401,7 +401,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 else if (1 == nType)
                 {
                     // ログデータ
-                    wr = protoHttp.HttpGet("/cgi-bin/data_download?kind=systemlog", ProtocolHttp.ResponseTypes.TEXT_STRING, bHttps);
+                    wr = protoHttp.HttpGet("/cgi-bin/data_download?kind=systemlog", ProtocolHttp.ResponseTypes.ByteArray, bHttps);
                     strSendFullPath = string.Format("{0}.tgz", strWinSaveFileName);
                     strSendFullPath = Path.Combine(strWinSavePath, strSendFullPath);
                 }
@@ -492,9 +492,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 System.Diagnostics.Debug.WriteLine(string.Format("IP:{0} Now Sending... new setdata data! Send timeout:{1}", iPAddress, sendSettingTimeout));
 
                 // 設定ファイル登録CGI送信内容
-                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.TYPE_FILE, "setdata_pics", System.IO.Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.ENCRYPT_TRUE));
-                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.TYPE_TEXT, "datascorp", 0, ProtocolHttp.EncryptType.ENCRYPT_TRUE));
-                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.TYPE_TEXT, "kind", "setupdata", ProtocolHttp.EncryptType.ENCRYPT_TRUE));
+                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.File, "setdata_pics", System.IO.Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.Encrypt));
+                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "datascorp", 0, ProtocolHttp.EncryptType.Encrypt));
+                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "kind", "setupdata", ProtocolHttp.EncryptType.Encrypt));
 
                 //--- 送信
                 iRet = http.HttpPostUploadS2("/cgi-bin/data_upload", new System.Collections.ObjectModel.ReadOnlyCollection<HttpContent>(contentsList), strExtentionFile, ref httpState, ref strErrorDetail, bAuth);

@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     // HTTPプロトコルヘッダ生成
                     string strCgiParam = "/cgi-bin/cam_evr?mode=re&add=" + strAddwk + "&size=" + strSizewk;
-                    response = o_httpRequest.HttpGet(strCgiParam, AcProtocol.StdProtocolCommon.ResponseTypes.ResponseString, bHttps);
+                    response = o_httpRequest.HttpGet(strCgiParam, AcProtocol.StdProtocolCommon.ResponseTypes.String, bHttps);
                     if (o_httpRequest.IsSuccess(response.StatusCode) == false)
                     {
                         // Httpリクエスト失敗

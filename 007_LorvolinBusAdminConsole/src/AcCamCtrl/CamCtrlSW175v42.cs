@@ -400,7 +400,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
 
                 if (0 == nType) //Config
                 {
-                    webResult = procHttp.HttpGet("/cgi-bin/data_download?kind=setupdata", StdProtocolCommon.ResponseTypes.WEB_RESULT, bHttps);
+                    webResult = procHttp.HttpGet("/cgi-bin/data_download?kind=setupdata", StdProtocolCommon.ResponseTypes.ByteArray, bHttps);
                     // The saved file is <name>.pcs in strWinSavePath, for example "cam01" becomes
                     // "<strWinSavePath>\cam01.pcs". This is the same extension UploadPropertyS2
                     // accepts.
@@ -522,11 +522,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
                 Debug.WriteLine(String.Format("IP:{0} Now Sending... new setdata data! Send timeout:{1}", ipAddr, timeout));
 
                 //ファイルアップロード
-                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.FILE, "setdata_pics", Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.PLANE));
+                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.File, "setdata_pics", Path.GetFileName(strExtentionFile), ProtocolHttp.EncryptType.None));
                 // Fixed form fields sent with the file. Only the file part changes between calls.
-                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "datascorp", 0, ProtocolHttp.EncryptType.PLANE));
-                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "kind", "setupdata", ProtocolHttp.EncryptType.PLANE));
-                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "Randomnum", "9999999999999999", ProtocolHttp.EncryptType.PLANE));
+                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "datascorp", 0, ProtocolHttp.EncryptType.None));
+                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "kind", "setupdata", ProtocolHttp.EncryptType.None));
+                contentsList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "Randomnum", "9999999999999999", ProtocolHttp.EncryptType.None));
 
 
                 // bAuth is the authentication-mode flag read from UAUTHMTD, not the on/off flag.

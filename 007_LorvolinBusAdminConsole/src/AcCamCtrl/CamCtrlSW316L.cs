@@ -272,7 +272,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     string strCGI = string.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", readAddr, readSize);
 
-                    webRet = http.HttpGet(strCGI, ProtocolHttp.ResponseTypes.STRING, bHttps);
+                    webRet = http.HttpGet(strCGI, ProtocolHttp.ResponseTypes.String, bHttps);
                     if (http.IsSuccess(webRet.StatusCode) == false)
                     {
                         throw (new AdminConsoleException(DeviceCtrl.MakeDllRetCode(7004, webRet.StatusCode)));

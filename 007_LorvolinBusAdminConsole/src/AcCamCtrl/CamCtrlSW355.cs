@@ -344,7 +344,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     else
                     {
                         strCGIParmFull = string.Format("{0}?{1}", strCGIName[i], strCGIParm[i]);
-                        httpResult = httpSend.HttpGet(strCGIParmFull, ProtocolHttp.ResponseTypes.CgiResult, bHttps);
+                        httpResult = httpSend.HttpGet(strCGIParmFull, ProtocolHttp.ResponseTypes.String, bHttps);
                         if (true == httpSend.IsSuccess(httpResult.StatusCode))
                         {
                             continue;
@@ -626,7 +626,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 #region マスク値データ取得
                 // Requesting with mask=start returns a page that contains the mask area as a
                 // script variable.
-                webRes = http.HttpGet("/cgi-bin/image_adjust?mask=start", ProtocolHttp.ResponseTypes.CgiResult, bHttps);
+                webRes = http.HttpGet("/cgi-bin/image_adjust?mask=start", ProtocolHttp.ResponseTypes.String, bHttps);
                 if (false == http.IsSuccess(webRes.StatusCode))
                 {
                     throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5007, webRes.StatusCode));

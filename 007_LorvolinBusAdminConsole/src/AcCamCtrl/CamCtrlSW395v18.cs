@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 //ログ追記
                 this.WriteAppLog(ex);
                 // Unexpected exceptions become a generic internal-error code for camera control.
-                rtn = DeviceCtrl.MakeDllRetCode(AcCommon.DRetCode.CAM_CTRL, AcCommon.DllRetCode.INTERNAL_ERROR);
+                rtn = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DRetCode.CAM_CTRL, DeviceCtrl.DllRetCode.INTERNAL_ERROR);
             }
             finally
             {

@@ -80,7 +80,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
 
                     string path = string.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", strAddr, strSize);
-                    result = http.HttpGet(path, StdProtocolCommon.ResponseTypes.STRING, bHttps);
+                    result = http.HttpGet(path, StdProtocolCommon.ResponseTypes.String, bHttps);
                     if (http.IsSuccess(result.StatusCode) == false)
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(ResultCode.DEC_CMN_PARAMERR_CGI_CODE, result.StatusCode));

@@ -423,7 +423,7 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 					m_GetCamEvrProcCnt )) ;
 			}
 			string	cgiPath = String.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", strAddress , strGetData);
-			response = httpC.HttpGet( cgiPath , ProtocolHttp.ResponseTypes.StringType, bHttps) ;
+			response = httpC.HttpGet( cgiPath , ProtocolHttp.ResponseTypes.String, bHttps) ;
 			if ( !httpC.IsSuccess(response.StatusCode) )
 			{
 				throw new AdminConsoleException( DeviceCtrl.MakeDllRetCode( (int)DeviceCtrl.LOGNO.LOGNO_GET_CAM_EVR ,
@@ -1576,7 +1576,7 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 				}
 				string cgiPath = String.Format("/cgi-bin/cam_evr?mode=wm&add={0}&size={1}&data={2}" , 
 													Add , Size , Data );
-				response = httpC.HttpGet( cgiPath , ProtocolHttp.ResponseTypes.StringType, bHttps);
+				response = httpC.HttpGet( cgiPath , ProtocolHttp.ResponseTypes.String, bHttps);
 				if ( !httpC.IsSuccess( response.StatusCode ) )
 				{
 					// An HTTP status that is not a success becomes the trace code under the log
@@ -1639,7 +1639,7 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 				}
 				string cgiPath = String.Format("/cgi-bin/cam_evr?mode=wm&add={0}&size={1}&data={2}" , 
 													Add , Size , Data );
-				response = httpC.HttpGet( cgiPath , ProtocolHttp.ResponseTypes.StringType, bHttps);
+				response = httpC.HttpGet( cgiPath , ProtocolHttp.ResponseTypes.String, bHttps);
 				if ( !httpC.IsSuccess( response.StatusCode ) )
 				{
 					// Errors from switching off are reported under the same log number that

@@ -8,7 +8,6 @@ using System.Diagnostics;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
-using Lorvolin.Bus.AdminConsole.AcCamCtrl.Common;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl

@@ -9,10 +9,8 @@ using System.Runtime.InteropServices;
 
 using System.Diagnostics;
 
-using Lorvolin.Bus.AdminConsole.AcUtility;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
-using Lorvolin.Bus.AdminConsole.AcCamCtrl.Common;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 
 namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
@@ -477,7 +475,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     p.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                 }
 
-                wr = p.HttpGet(strUri, ProtocolHttp.ResponseTypes.StringType, bHttps);
+                wr = p.HttpGet(strUri, ProtocolHttp.ResponseTypes.String, bHttps);
                 // A status code the protocol does not accept becomes error 5007 with that status
                 // code as the detail.
                 if (!p.IsSuccess(wr.StatusCode))

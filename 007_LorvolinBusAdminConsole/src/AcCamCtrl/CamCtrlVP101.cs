@@ -224,7 +224,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // The mask value is taken from script text in the page body, not from a structured
                 // response.
-                webRet = httpServer.HttpGet("/cgi-bin/image_adjust?mask=start", StdProtocolCommon.ResponseTypes.ShiftJisString, bHttps);
+                webRet = httpServer.HttpGet("/cgi-bin/image_adjust?mask=start", StdProtocolCommon.ResponseTypes.String, bHttps);
 
                 if (!httpServer.IsSuccess(webRet.StatusCode))
                 {

@@ -105,7 +105,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
 
                     string requestCGI = String.Format("/cgi-bin/cam_evr?mode=re&add={0}&size={1}", strAddr, strSize);
-                    webRet = httpServer.HttpGet(requestCGI, StdProtocolCommon.ResponseTypes.ShiftJisString, bHttps);
+                    webRet = httpServer.HttpGet(requestCGI, StdProtocolCommon.ResponseTypes.String, bHttps);
                     if (!httpServer.IsSuccess(webRet.StatusCode))
                     {
                         //通信エラー

@@ -7,7 +7,6 @@ using System.Threading;
 using System.IO;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCgiCtrl;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
@@ -106,7 +105,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     //HTTP-GET
                     objWebResult = protocolHttp.HttpGet("/cgi-bin/data_download?kind=setupdata",
-                                                        StdProtocolCommon.ResponseTypes.ResponseTypeByteArray,bHttps);
+                                                        StdProtocolCommon.ResponseTypes.ByteArray,bHttps);
                     strWinSaveFiles = $"{strWinSaveFileName}.dat";
                     strWinSaveFiles = System.IO.Path.Combine(strWinSavePath, strWinSaveFiles);
                 }
@@ -114,7 +113,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     //HTTP-GET
                     objWebResult = protocolHttp.HttpGet("/cgi-bin/data_download?kind=systemlog",
-                                                        StdProtocolCommon.ResponseTypes.ResponseTypeByteArray,bHttps);
+                                                        StdProtocolCommon.ResponseTypes.ByteArray,bHttps);
                     strWinSaveFiles = $"{strWinSaveFileName}.tgz";
                     strWinSaveFiles = System.IO.Path.Combine(strWinSavePath, strWinSaveFiles);
                 }
@@ -184,7 +183,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             var srcPath = string.Empty;
             int modelNo = -1;
 
-            if (true == DeviceInfoBasic.ChangeModelNoName(SystemAdmin.eSaDeviceKinds.CAMERA,
+            if (true == DeviceInfoBasic.ChangeModelNoName(SystemAdmin.eSaDeviceKinds.Camera,
                                                                 strWinSaveFileName,
                                                                 ref modelNo,
                                                                 ref srcPath))
@@ -235,7 +234,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 protocolHttp.TimeoutRecv = 180000;
 
                 //HTTP-GET
-                webResult = protocolHttp.HttpGet("/cgi-bin/sdcard?cmd=bkup_settings", StdProtocolCommon.ResponseTypes.ResponseTypeByteArray, bHttps);
+                webResult = protocolHttp.HttpGet("/cgi-bin/sdcard?cmd=bkup_settings", StdProtocolCommon.ResponseTypes.ByteArray, bHttps);
 
                 if (true != protocolHttp.IsSuccess(webResult.StatusCode))
                 {

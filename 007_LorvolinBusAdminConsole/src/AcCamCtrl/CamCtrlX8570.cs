@@ -69,7 +69,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 // The 640 and the channel index i are passed to the base overload, and i selects
                 // channels 0 to 3 for Ch1 to Ch4.
-                nRet = GetSnapshotCameraImage(iPAddr, nHttpPortNo, strUserName, strPassword, 640, out objBitmap[i], bHttps, i);
+                nRet = GetSnapshotCameraImage(iPAddr, nHttpPortNo, strUserName, strPassword, 640, ref objBitmap[i], bHttps, i);
 
                 if (!DeviceCtrl.IsSuccess(nRet))
                 {

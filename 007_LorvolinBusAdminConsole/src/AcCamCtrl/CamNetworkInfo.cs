@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
         /// success = 1 : 成功
         /// error         ： 失敗</returns>
         public int DownloadNetworkInfo(int nIPv4Addr, int nHttpPortNo, string strUser, string strPass, bool bHttps) {
-            ProtocolHttp http = new ProtocolHttp(nIPv4Addr, nHttpPortNo, strUser, strPass);
+            ProtocolHttp http = new ProtocolHttp(new System.Net.IPAddress(Network.IntIPv4AddrToByteArry(nIPv4Addr)), nHttpPortNo, strUser, strPass);
             return DownloadNetworkInfo(http, bHttps);
         }
 

@@ -1,6 +1,4 @@
 using Lorvolin.Bus;
-using Lorvolin.Bus.Service;
-using Lorvolin.Bus.Diagnostics;
 using Lorvolin.Bus.AdminConsole;
 
 namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl

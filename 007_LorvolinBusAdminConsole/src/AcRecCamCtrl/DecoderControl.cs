@@ -89,7 +89,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         {
             get
             {
-                return eSaDeviceKinds.kDeviceKindsDecoder;
+                return eSaDeviceKinds.Decoder;
             }
         }
 
@@ -133,7 +133,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 			ref string serialNo)
 		{
 			ProtocolHttp httpCtrl = new ProtocolHttp(ipAddr, httpPortNo, userName, password);
-			WebResult webRes = httpCtrl.HttpGet("/cgi-bin/getinfo?FILE=1", ProtocolHttp.ResponseTypes.kText);
+			WebResult webRes = httpCtrl.HttpGet("/cgi-bin/getinfo?FILE=1", ProtocolHttp.ResponseTypes.String);
 			// Only a 404 is treated as a failure here. Any other non-success status falls through,
 			// and the serial number is parsed from whatever body came back.
 			if ((false == httpCtrl.IsSuccess(webRes.StatusCode)) && (404 == webRes.StatusCode))
@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 
 				// The merged file is posted as FILE, with the credentials also sent as form
 				// fields, to the same getinfo CGI the settings were read from.
-				WebResult webRes = httpCtrl.HttpPost("/cgi-bin/getinfo", new ReadOnlyCollection<HttpContent>(postContents), mergeFilePath, ProtocolHttp.ResponseTypes.kText);
+				WebResult webRes = httpCtrl.HttpPost("/cgi-bin/getinfo", new ReadOnlyCollection<HttpContent>(postContents), mergeFilePath, ProtocolHttp.ResponseTypes.String);
 				if (false == httpCtrl.IsSuccess(webRes.StatusCode))
 				{
 					throw new AdminConsoleException(MakeDllRetCode(8005, webRes.StatusCode));
@@ -313,7 +313,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 				WebResult webRes = null;
 				FileCtrl fileCtrl = new FileCtrl();
 
-				webRes = httpCtrl.HttpGet("/cgi-bin/getinfo?FILE=3", ProtocolHttp.ResponseTypes.kBinary);
+				webRes = httpCtrl.HttpGet("/cgi-bin/getinfo?FILE=3", ProtocolHttp.ResponseTypes.ByteArray);
 				if (false == httpCtrl.IsSuccess(webRes.StatusCode))
 				{
 					throw new AdminConsoleException(MakeDllRetCode(8004, webRes.StatusCode));
@@ -380,7 +380,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 				// The send timeout is scaled to the firmware file. The receive timeout is set
 				// equal so the reply to the long upload does not time out first.
 				int uploadSendTimeout = CalculateVersionUpSendTimeout(strFirmDataFile);
-				httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
+				m_protocolHttp = httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
 				httpCtrl.TimeoutSend = uploadSendTimeout;			// 本ウェイトを大きくすればするほど、装置側が遅くなる傾向があるが、大きくしておかないとタイムアウトするよ
 				httpCtrl.TimeoutRecv = httpCtrl.TimeoutSend;
 
@@ -397,7 +397,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 
 				int httpState = -1;
 				strHttpRes = string.Empty;
-				retCode = httpCtrl.HttpPost(verUpCgiName, new ReadOnlyCollection<HttpContent>(postContents), strFirmDataFile, ref httpState, ref strHttpRes);
+				retCode = httpCtrl.HttpPostUploadS2(verUpCgiName, new ReadOnlyCollection<HttpContent>(postContents), strFirmDataFile, ref httpState, ref strHttpRes, true);
 				if (false == httpCtrl.IsSuccess(retCode))
 				{
 					SharedInstance.AppLog.Write(string.Format("Error : Update Firmware. HTTP POST ip:{0:s} HttpState:{1:d}", ConvertIp.ToString(iPAddr.GetAddressBytes()), httpState));
@@ -658,7 +658,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 			httpCtrl.TimeoutRecv = httpCtrl.TimeoutSend;
 
 			string uri = "/cgi-bin/sysCtl?CMD=restart";
-			WebResult webRes = httpCtrl.HttpGet(uri, ProtocolHttp.ResponseTypes.kText);
+			WebResult webRes = httpCtrl.HttpGet(uri, ProtocolHttp.ResponseTypes.String);
 			if (false == httpCtrl.IsSuccess(webRes.StatusCode))
 			{
 				// Only 4xx and 5xx statuses are reported as errors. Other non-success statuses
@@ -749,7 +749,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 		[return: MarshalAs(UnmanagedType.U1)]
 		protected bool IsFriendFirmwareType(int nModelNo1, int nModelNo2)
 		{
-			return IsFriendFirmwareType(eSaDeviceKinds.kDeviceKindsDecoder, nModelNo1, nModelNo2);
+			return IsFriendFirmwareType(eSaDeviceKinds.Decoder, nModelNo1, nModelNo2);
 		}
 		#endregion
 
@@ -765,15 +765,15 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 			base.CreateLogInformation();
 
 			// システムログ
-			m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/syslog?HTML=mainte_syslog.html", ProtocolHttp.ResponseTypes.kText, 
+			m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, "/cgi-bin/syslog?HTML=mainte_syslog.html", ProtocolHttp.ResponseTypes.String, 
 				"mainte_syslog.html", eErrClasses.ErrClsDownloadLogSyslog));
 
 			// ネットワーク診断ログ
-			m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Range1, "/cgi-bin/nwlog?HTML=mainte_nwlog.html&list=next&mt_page={0}", ProtocolHttp.ResponseTypes.kText, 
+			m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Range1, "/cgi-bin/nwlog?HTML=mainte_nwlog.html&list=next&mt_page={0}", ProtocolHttp.ResponseTypes.String, 
 				"nwlog{0}.html", 1, 40, CheckCGIResultNwLog, eErrClasses.ErrClsDownloadLogNwLog));
 
 			// ログファイル
-			m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Range1, "/cgi-bin/getlogfile?FILE={0}", ProtocolHttp.ResponseTypes.kBinary,
+			m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Range1, "/cgi-bin/getlogfile?FILE={0}", ProtocolHttp.ResponseTypes.ByteArray,
 				string.Empty, 1, 99, CheckCGIResultGetLogFile, eErrClasses.ErrClsDownloadLogGetLogFile));
 
 			// Driver_B

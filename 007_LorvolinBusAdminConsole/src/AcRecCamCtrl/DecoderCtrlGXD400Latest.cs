@@ -6,7 +6,6 @@ using System.Threading;        // Sleepを利用するために追加
 using System.Globalization;    // AssemblyDescriptionを利用するために追加
 using System.Security.Cryptography;
 using System.IO;
-using Lorvolin.Bus.AdminConsole.StdIo;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
@@ -44,7 +43,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             }
 
             // ログイン画面の先頭ページ(CGIパス)へアクセスし、オフセットデータを取得する [VJT-2412]
-            WebResult webResult = clientHttp.HttpGet("/cgi-bin/update.cgi", StdProtocolCommon.ResponseTypes.STRING);
+            WebResult webResult = clientHttp.HttpGet("/cgi-bin/update.cgi", StdProtocolCommon.ResponseTypes.String);
 
             // Web結果が不正な場合は遷移処理を行わない
             if (false == this.MyProtocolTransfer.IsSuccess(webResult.StatusCode))
@@ -174,12 +173,12 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 
             // CGI画面に表示したHTMLソース上のname値を設定する
             String strName = "AUTH";
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_FORMDATA, strName, strName, ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_FORMDATA, "USER", strUserName, ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));      // ユーザ名
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_FORMDATA, "PASSVIEW", "****************", ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));            // パスワード(CGI画面表示用[8*8の表示])
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_FORMDATA, "PASS", strPassEnc, ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));                // 暗号化されたパスワード
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_EXTRACT_BINARYDATA, "FILE", Path.GetFileName(strFirmDataFile), ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));                  // ファームウェアファイル名
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_FORMDATA, "HTML", "INIT", ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, strName, strName, ProtocolHttp.EncryptType.None));
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "USER", strUserName, ProtocolHttp.EncryptType.None));      // ユーザ名
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "PASSVIEW", "****************", ProtocolHttp.EncryptType.None));            // パスワード(CGI画面表示用[8*8の表示])
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "PASS", strPassEnc, ProtocolHttp.EncryptType.None));                // 暗号化されたパスワード
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "FILE", Path.GetFileName(strFirmDataFile), ProtocolHttp.EncryptType.None));                  // ファームウェアファイル名
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "HTML", "INIT", ProtocolHttp.EncryptType.None));
 
             return DeviceCtrl.MakeDllRetCode((int)DllRetBase.OK, (int)DllHttpStatus.OK);
         }

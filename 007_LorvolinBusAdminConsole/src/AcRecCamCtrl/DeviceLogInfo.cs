@@ -78,6 +78,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         public enum CGIResults
         {
             Ok,             // 正常
+            Success = Ok,
+            /// <summary>A full page: more entries follow on the next page.</summary>
+            NumberOverflow = Ok,
             /// <summary>
             /// The check delegate returns one of these values to tell the caller how to treat a
             /// response.

@@ -895,8 +895,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                         // The terminal size requested is 240 columns by 24 rows. This keeps long
                         // command output lines from being wrapped by the remote shell at the
                         // default width.
-                        telCtrl.SetOption(ProtocolTelnet.OptionTelnet.WindowSize, new Size(240, 24));
-                        telCtrl.SetOption(ProtocolTelnet.OptionTelnet.Charset, liTelnet.Charset);
+                        telCtrl.SetOption(ProtocolTelnet.OptionTelnet.ScreenCharacters, new Size(240, 24));
+                        telCtrl.SetOption(ProtocolTelnet.OptionTelnet.CharCode, liTelnet.Charset);
 
                         TelnetUnixCommandInformation[] commands = liTelnet.GetCommand();
                         foreach (TelnetUnixCommandInformation command in commands)
@@ -1310,14 +1310,14 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 httpCtrl.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
             }
 
-            httpRes = httpCtrl.HttpGet("/cgi-bin/setserial.cgi?HTML=special/serialnumbermain.html", ProtocolHttp.ResponseTypes.Text, bHttps);
+            httpRes = httpCtrl.HttpGet("/cgi-bin/setserial.cgi?HTML=special/serialnumbermain.html", ProtocolHttp.ResponseTypes.String, bHttps);
 
             // The serialnumbermain.html page is tried first. Any failure falls back to update.cgi,
             // and only a failure of both is reported, with the second request's status.
             if (!httpCtrl.IsSuccess(httpRes.StatusCode))
             {
                 // 録画機系 B35 以前はFWのバージョンによっては serialnumbermain.html が提供されていない
-                res = httpCtrl.HttpGet("/cgi-bin/update.cgi", ProtocolHttp.ResponseTypes.Text, bHttps);
+                res = httpCtrl.HttpGet("/cgi-bin/update.cgi", ProtocolHttp.ResponseTypes.String, bHttps);
                 if (!httpCtrl.IsSuccess(res.StatusCode))
                 {
                     return DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsRecCamFirmVer, res.StatusCode);
@@ -1800,7 +1800,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             WebResult res;
             string resultString;
-            res = httpCtrl.HttpGet("/cgi-bin/failover_getinfo.cgi", ProtocolHttp.ResponseTypes.Text, bHttps);
+            res = httpCtrl.HttpGet("/cgi-bin/failover_getinfo.cgi", ProtocolHttp.ResponseTypes.String, bHttps);
             // An HTTP failure reports -1 together with an error code. A successful request can
             // still yield -1 from AnalyzeFailOver when the mode is off or unparsable, and the
             // return code is success in that case.
@@ -2110,7 +2110,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 // The file format is checked before any network traffic, so a malformed image
                 // never reaches the device. The error class and detail from the check are passed
                 // through unchanged.
-                nRet = vFile.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.VersionUpSystem, ref formatState);
+                nRet = vFile.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref formatState);
                 if (!vFile.IsSuccess(nRet))
                 {
                     throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(DeviceCtrl.GetDllErrClass(nRet)
@@ -2120,7 +2120,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 //バージョンアップ処理のコマンド送信時間を計算します
                 nSendTimeout = CalculateVersionUpSendTimeout(systemVersionUpFileName);
 
-                httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
+                m_protocolHttp = httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
                 httpCtrl.TimeoutSend = nSendTimeout;
                 httpCtrl.TimeoutRecv = httpCtrl.TimeoutSend;
 
@@ -2139,7 +2139,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                                                                               (int)DeviceCtrl.GetDllErrDetail(nRet)));
                 }
                 res = httpCtrl.HttpPost(cgiName,
-                                        new System.Collections.ObjectModel.ReadOnlyCollection<HttpContent>(httpContents), systemVersionUpFileName, ProtocolHttp.ResponseTypes.Text);
+                                        new System.Collections.ObjectModel.ReadOnlyCollection<HttpContent>(httpContents), systemVersionUpFileName, ProtocolHttp.ResponseTypes.String);
 
                 // ソフトバージョンアップでは ResponseString が取得できない。なので、トランスポート層で数値取得チェック
                 if (!httpCtrl.IsSuccess(res.StatusCode))
@@ -2402,22 +2402,22 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             // at download time. The file names listed are the names saved locally.
             m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed,
                                               "/cgi-bin/loglist.cgi?UID={0:s}&KIND=ERR&HTML=as_errorlog.html",
-                                              ProtocolHttp.ResponseTypes.Text,
+                                              ProtocolHttp.ResponseTypes.String,
                                               "as_errorlog.html",
                                               DeviceCtrl.eErrClasses.ErrClsDownloadLogError));
             m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed,
                                               "/cgi-bin/loglist.cgi?UID={0:s}&KIND=ACCESS&HTML=as_accesslog.html",
-                                              ProtocolHttp.ResponseTypes.Text,
+                                              ProtocolHttp.ResponseTypes.String,
                                               "as_accesslog.html",
                                               DeviceCtrl.eErrClasses.ErrClsDownloadLogAccess));
             m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed,
                                               "/cgi-bin/loglist.cgi?UID={0:s}&KIND=EVENT&HTML=as_eventlog.html",
-                                              ProtocolHttp.ResponseTypes.Text,
+                                              ProtocolHttp.ResponseTypes.String,
                                               "as_eventlog.html",
                                               DeviceCtrl.eErrClasses.ErrClsDownloadLogEvent));
             m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed,
                                               "/cgi-bin/loglist.cgi?UID={0:s}&KIND=NW&HTML=as_netlog.html",
-                                              ProtocolHttp.ResponseTypes.Text,
+                                              ProtocolHttp.ResponseTypes.String,
                                               "as_netlog.html",
                                               DeviceCtrl.eErrClasses.ErrClsDownloadLogNet));
         }
@@ -2480,7 +2480,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 // A 6-character random TEMP value is added to each request, giving a distinct URL
                 // for the setup page.
                 webSetupFilePath = string.Format("/cgi-bin/nwsetup.cgi?UID={0}&HTML=comsetup.html&TEMP={1}", strHttpPswdCrypted, StdProtocolCommon.CreateRandString(6));
-                httpRes = httpCtrl.HttpGet(webSetupFilePath, ProtocolHttp.ResponseTypes.Text, bHttps);
+                httpRes = httpCtrl.HttpGet(webSetupFilePath, ProtocolHttp.ResponseTypes.String, bHttps);
                 if (!httpCtrl.IsSuccess(httpRes.StatusCode))
                 {
                     throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsDownloadConfigFtpPortSetting, httpRes.StatusCode));

@@ -213,9 +213,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			verUpCgiName = "/cgi-bin/update.cgi";
 
 			httpContents = new List< HttpContent >();
-			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.TEXT, "USER", strUserName, ProtocolHttp.EncryptType.NONE ) );
-			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.TEXT, "PASS", strPassword, ProtocolHttp.EncryptType.NONE ) );
-			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.FILE, "SYS_FILE", Path.GetFileName( strFirmDataFile ), ProtocolHttp.EncryptType.NONE ) );
+			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.Text, "USER", strUserName, ProtocolHttp.EncryptType.None ) );
+			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.Text, "PASS", strPassword, ProtocolHttp.EncryptType.None ) );
+			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.File, "SYS_FILE", Path.GetFileName( strFirmDataFile ), ProtocolHttp.EncryptType.None ) );
 
 			return DeviceCtrl.MakeDllRetCode( DeviceCtrl.DLL_ERROR_CAUSE_END_OF_FUNCTION, DeviceCtrl.DLL_ERROR_DETAIL_END_OF_FUNCTION );
 		}
@@ -237,10 +237,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			verUpCgiName = "/cgi-bin/update.cgi";
 
 			httpContents = new List< HttpContent >();
-			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.TEXT, "USER", strUserName, ProtocolHttp.EncryptType.NONE ) );
-			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.TEXT, "PASS", strPassword, ProtocolHttp.EncryptType.NONE ) );
-			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.FILE, "OS_FILE", Path.GetFileName( strFirmDataFile ), ProtocolHttp.EncryptType.NONE ) );
-			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.BLANK, "SYS_FILE", null, ProtocolHttp.EncryptType.NONE ) );
+			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.Text, "USER", strUserName, ProtocolHttp.EncryptType.None ) );
+			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.Text, "PASS", strPassword, ProtocolHttp.EncryptType.None ) );
+			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.File, "OS_FILE", Path.GetFileName( strFirmDataFile ), ProtocolHttp.EncryptType.None ) );
+			httpContents.Add( new HttpContent( ProtocolHttp.ContentType.Text, "SYS_FILE", null, ProtocolHttp.EncryptType.None ) );
 
 			return DeviceCtrl.MakeDllRetCode( DeviceCtrl.DLL_ERROR_CAUSE_END_OF_FUNCTION, DeviceCtrl.DLL_ERROR_DETAIL_END_OF_FUNCTION );
 		}
@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     VersionUpFile verUpFile = new VersionUpFile(systemVersionUpFileName);
 
                     // ファイルの整合性を確認
-                    retVal = verUpFile.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.SystemSoftware, ref chkFileNameResutl);
+                    retVal = verUpFile.CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref chkFileNameResutl);
 
                     // 戻り値をチェック、ファイルチェックに失敗したためエラー
                     if (!verUpFile.IsSuccess(retVal))
@@ -294,7 +294,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
                     // KILLコマンド（＝再起動案内）
                     string strLoadProgram = string.Format("/cgi-bin/update.cgi?SYSTEM=KILL&USER={0}&PASS={1}", strUserName, strPassword);
-                    retVal = protHttp.HttpGet(strLoadProgram);
+                    retVal = protHttp.HttpGet(strLoadProgram, ProtocolHttp.ResponseTypes.String).StatusCode;
                     if (!protHttp.IsSuccess(retVal))
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5025, ProtocolHttp.GetDllErrDetail(retVal)));
@@ -313,7 +313,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     // バージョンアップ用の変数を上書き
                     protHttp.TimeoutSend = DeviceCtrl.TimeoutSendVersionUpFile;
                     protHttp.TimeoutRecv = protHttp.TimeoutSend;
-                    WebResult wrkRes = protHttp.HttpPost(verUpCgiName, new ReadOnlyCollection<HttpContent>(httpContents), systemVersionUpFileName, ProtocolHttp.ResponseTypes.Simple);
+                    WebResult wrkRes = protHttp.HttpPost(verUpCgiName, new ReadOnlyCollection<HttpContent>(httpContents), systemVersionUpFileName, ProtocolHttp.ResponseTypes.String);
                     if (!protHttp.IsSuccess(wrkRes.StatusCode))
                     {
                         SharedInstance.AppLog.Write(string.Format(
@@ -346,7 +346,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     }
 
                     // 再起動処理を実施
-                    wrkRes = protHttp.HttpGet("/cgi-bin/update.cgi?RESET=1", ProtocolHttp.ResponseTypes.Simple);
+                    wrkRes = protHttp.HttpGet("/cgi-bin/update.cgi?RESET=1", ProtocolHttp.ResponseTypes.String);
                     if (!protHttp.IsSuccess(wrkRes.StatusCode))
                     {
                         // エラー時の対応は特に定められていないが、スルーでよいかと。
@@ -431,7 +431,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
                 // KILLコマンド（＝再起動案内）
                 string strLoadProgram = string.Format("/cgi-bin/update.cgi?SYSTEM=KILL&USER={0}&PASS={1}", strUserName, strPassword);
-                retVal = protHttp.HttpGet(strLoadProgram);
+                retVal = protHttp.HttpGet(strLoadProgram, ProtocolHttp.ResponseTypes.String).StatusCode;
                 if (!protHttp.IsSuccess(retVal))
                 {
                     throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5025, ProtocolHttp.GetDllErrDetail(retVal)));
@@ -450,7 +450,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				// バージョンアップ用の変数を上書き
 				protHttp.TimeoutSend = DeviceCtrl.TimeoutSendVersionUpFile;
 				protHttp.TimeoutRecv = protHttp.TimeoutSend;
-				wrkRes = protHttp.HttpPost( verUpCgiName, new ReadOnlyCollection< HttpContent >( httpContents ), osVersionUpFileName, ProtocolHttp.ResponseTypes.Simple );
+				wrkRes = protHttp.HttpPost( verUpCgiName, new ReadOnlyCollection< HttpContent >( httpContents ), osVersionUpFileName, ProtocolHttp.ResponseTypes.String );
 				if( !protHttp.IsSuccess( wrkRes.StatusCode ) )
 				{
                     SharedInstance.AppLog.Write(string.Format(
@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 }
 				
 				// 再起動処理を実施
-				wrkRes = protHttp.HttpGet( "/cgi-bin/update.cgi?RESET=1", ProtocolHttp.ResponseTypes.Simple );
+				wrkRes = protHttp.HttpGet( "/cgi-bin/update.cgi?RESET=1", ProtocolHttp.ResponseTypes.String );
 				if( !protHttp.IsSuccess( wrkRes.StatusCode ) )
 				{
 					// エラー時の対応は特に定められていないが、スルーでよいかと。

@@ -87,7 +87,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
 			// Fetches the update form first because the page carries the per-device key used to
 			// encode the password; string_even_if_error keeps the body even on an error status.
-			WebResult httpRet = httpProtocol.HttpGet("/cgi-bin/update.cgi", StdProtocolCommon.ResponseTypes.string_even_if_error);
+			WebResult httpRet = httpProtocol.HttpGet("/cgi-bin/update.cgi", StdProtocolCommon.ResponseTypes.String);
 			if (false == httpProtocol.IsSuccess(httpRet.StatusCode))
 			{
 				return DeviceCtrl.MakeDllRetCode(5005, httpRet.StatusCode);
@@ -226,16 +226,16 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			httpContents = new List<HttpContent>();
 			// HTTPパータ作成
 			string strAuth = "AUTH";
-			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.string_form_value, strAuth, strAuth));
-			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.string_form_value, "USER", strUserName));
+			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, strAuth, strAuth));
+			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "USER", strUserName));
 			// Only a masked placeholder goes in PASSVIEW; the device receives the encoded password
 			// in PASS.
-			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.string_form_value, "PASSVIEW", "****************"));
-			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.string_form_value, "PASS", strAliasPassword));
+			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "PASSVIEW", "****************"));
+			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "PASS", strAliasPassword));
 			// Only the bare file name is sent as the part name; the full path stays with the
 			// caller.
-			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.file_form_value, "FILE", Path.GetFileName(strFirmDataFile)));
-			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.string_form_value, "HTML", "INIT"));
+			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "FILE", Path.GetFileName(strFirmDataFile)));
+			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "HTML", "INIT"));
 			nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
 
 			return nRet;
@@ -372,7 +372,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				new TelnetUnixCommandInformation("cv enc1\r\n", _CV_COMMAND_TIMEOUT),
 				new TelnetUnixCommandInformation("exit\r\n", _COMMAND_DEFAULT_TIMEOUT),
 			};
-			m_LogInfoList.Add(new LogInfoTelnet(ProtocolTelnet.OptionCharset.CharSetUtf8, telnetProcessList, "Command.txt"));
+			m_LogInfoList.Add(new LogInfoTelnet(ProtocolTelnet.OptionCharset.UTF8, telnetProcessList, "Command.txt"));
 
 			/************************************************************************/
 			/* FTPログインフォルダ下ログ												*/

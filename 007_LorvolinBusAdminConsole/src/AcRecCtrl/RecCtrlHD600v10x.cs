@@ -733,7 +733,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			bReloadFullProperties		= (bool)aryParams[(int)eReloadParm.ReloadFullFlag];
 
 			// Instance 
-			httpProt = new ProtocolHttp(nIPv4Addr, nHttpPortNo, HttpTimeoutSend, strAdminUesr, strAdminPass);
+			httpProt = new ProtocolHttp(new IPAddress(Network.IntIPv4AddrToByteArry(nIPv4Addr)), nHttpPortNo, strAdminUesr, strAdminPass) { TimeoutSend = HttpTimeoutSend };
 			string	strCgiCommand	= string.Empty;
 			strResponseData	= string.Empty;
 
@@ -795,7 +795,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
 		protected override RecProperties CreateRecorderProperty()
 		{
-			return new RecPropertiesNd4V10x();
+			return new RecPropertiesV10();
 		}
 
 		protected override DataFileCtrl CreateDataFileControl()
@@ -903,7 +903,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			aryParam[(int)eReloadParm.UID]				= strUID;
 			aryParam[(int)eReloadParm.ReloadFullFlag]	= bReloadFullProperties;	
 			iRet = ReloadSetupFile(
-				IPv4Addr, m_nHttpPortNo,
+				unchecked((int)IPv4Addr.Address), m_nHttpPortNo,
 				m_strAdminUserName, m_strAdminPassword,
 				aryParam);
 			// Logout runs whatever the reload returned. A reload error is reported ahead of a

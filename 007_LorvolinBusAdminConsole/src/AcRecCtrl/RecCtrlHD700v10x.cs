@@ -112,7 +112,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // Telnetコマンドを実行して、応答文字列を保存する情報
             m_LogInfoList.Add(new LogInfoTelnet(
-                    ProtocolTelnet.OptionCharset.Off,
+                    ProtocolTelnet.OptionCharset.UTF8,
                     commandArray,
                     "Command.txt"
             ));

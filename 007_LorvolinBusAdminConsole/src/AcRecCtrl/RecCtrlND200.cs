@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			protHttp.TimeoutSend = 60000;
 			protHttp.TimeoutRecv = protHttp.TimeoutSend;
 			
-			WebResult wrkRes = protHttp.HttpGet( "/cgi-bin/update.cgi?RESET=1", ProtocolHttp.ResponseTypes.Simple );
+			WebResult wrkRes = protHttp.HttpGet( "/cgi-bin/update.cgi?RESET=1", ProtocolHttp.ResponseTypes.String );
 			if( !protHttp.IsSuccess( wrkRes.StatusCode ) )
 			{
 				int errStatusCode = wrkRes.StatusCode / 100;

@@ -7,7 +7,6 @@ using System.Globalization;    // AssemblyDescriptionを利用するために追
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System.IO;
-using Lorvolin.Bus.AdminConsole.StdIo;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
@@ -105,9 +104,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             httpContents = new List<HttpContent>();
 
             // CGI画面に表示したHTMLソース上のname値を設定する
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_FORMDATA, "USER", strUserName, ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));    // ユーザー名
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_FORMDATA, "PASS", strPassword, ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));    // パスワード
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.CONTENT_TYPE_EXTRACT_BINARYDATA, "SYS_FILE", Path.GetFileName(strFirmDataFile), ProtocolHttp.EncryptType.ENCRYPT_TYPE_NORMAL));    // ファームウェアファイル
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "USER", strUserName, ProtocolHttp.EncryptType.None));    // ユーザー名
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "PASS", strPassword, ProtocolHttp.EncryptType.None));    // パスワード
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "SYS_FILE", Path.GetFileName(strFirmDataFile), ProtocolHttp.EncryptType.None));    // ファームウェアファイル
 
             return DeviceCtrl.MakeDllRetCode((int)DllRetBase.OK, (int)DllHttpStatus.OK);
         }

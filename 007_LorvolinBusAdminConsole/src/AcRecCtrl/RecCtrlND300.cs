@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
 			// get http response.
 			WebResult webResult = p.HttpGet(CGIGetCurrentDetailFirmwareVersion,
-				 StdProtocolCommon.ResponseTypes.TextResponse);
+				 StdProtocolCommon.ResponseTypes.String);
 			if (!p.IsSuccess(webResult.StatusCode))
 			{
 				return DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.DllRetErrType.ErrHttp, webResult.StatusCode);
@@ -168,7 +168,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			p.TimeoutSend = 60 * 1000;
 			p.TimeoutRecv = p.TimeoutSend;
 			//Send
-			WebResult webResult = p.HttpGet("/cgi-bin/update.cgi?RESET=1", StdProtocolCommon.ResponseTypes.TextResponse);
+			WebResult webResult = p.HttpGet("/cgi-bin/update.cgi?RESET=1", StdProtocolCommon.ResponseTypes.String);
 			if (false == p.IsSuccess(webResult.StatusCode))
 			{
 				//No response when reboot is OK
@@ -229,8 +229,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				(int)DeviceCtrl.DllRetErrDetailProgram.ErrorEncryptPassword);
 			}
 			httpContents.Add(new HttpContent(
-				ProtocolHttp.ContentType.Basic, "USER",
-				encryptedUserName, ProtocolHttp.EncryptType.NoEncrypt));
+				ProtocolHttp.ContentType.Text, "USER",
+				encryptedUserName, ProtocolHttp.EncryptType.None));
 
 			// Encrypt login passwd
 			encryptedPassword = string.Empty;
@@ -242,19 +242,19 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				(int)DeviceCtrl.DllRetErrDetailProgram.ErrorEncryptPassword);
 			}
 			httpContents.Add(new HttpContent(
-				ProtocolHttp.ContentType.Basic, "PASS",
-				encryptedPassword, ProtocolHttp.EncryptType.NoEncrypt));
+				ProtocolHttp.ContentType.Text, "PASS",
+				encryptedPassword, ProtocolHttp.EncryptType.None));
 
 			httpContents.Add(new HttpContent(
-				ProtocolHttp.ContentType.Basic, "KEY", "123456",
-				ProtocolHttp.EncryptType.NoEncrypt));
+				ProtocolHttp.ContentType.Text, "KEY", "123456",
+				ProtocolHttp.EncryptType.None));
 			httpContents.Add(new HttpContent(
 				ProtocolHttp.ContentType.File, "EXTFILE", Path.GetFileName(strFirmDataFile),
-				ProtocolHttp.EncryptType.NoEncrypt));
+				ProtocolHttp.EncryptType.None));
 			string strInstall = "INSTALL";
 			httpContents.Add(new HttpContent(
-				ProtocolHttp.ContentType.Basic,
-				strInstall, strInstall, ProtocolHttp.EncryptType.NoEncrypt));
+				ProtocolHttp.ContentType.Text,
+				strInstall, strInstall, ProtocolHttp.EncryptType.None));
 
 			//Get current firmware extend version
 			int ret = this.GetCurrentFirmwareExtendVersion(iPAddr, nHttpPortNo, strUserName,
@@ -276,11 +276,11 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					{
 						//State that there are File.
 						httpContents.Add(new HttpContent(
-							ProtocolHttp.ContentType.Basic, string.Format(CultureInfo.InvariantCulture, "IN{0}", (i + 1)), String.Empty,
-							ProtocolHttp.EncryptType.NoEncrypt));
+							ProtocolHttp.ContentType.Text, string.Format(CultureInfo.InvariantCulture, "IN{0}", (i + 1)), String.Empty,
+							ProtocolHttp.EncryptType.None));
 						httpContents.Add(new HttpContent(
-							ProtocolHttp.ContentType.Basic, string.Format(CultureInfo.InvariantCulture, "SELEXT{0}", (i + 1)), "on",
-							ProtocolHttp.EncryptType.NoEncrypt));
+							ProtocolHttp.ContentType.Text, string.Format(CultureInfo.InvariantCulture, "SELEXT{0}", (i + 1)), "on",
+							ProtocolHttp.EncryptType.None));
 						fInstallFile = true;
 					}
 					i++;
@@ -512,7 +512,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					sVerUrl,
 					new ReadOnlyCollection<HttpContent>(httpContents),
 					extendVersionUpFileName,
-					StdProtocolCommon.ResponseTypes.TextResponse);
+					StdProtocolCommon.ResponseTypes.String);
 				if (false == http.IsSuccess(webResult.StatusCode))
 				{
 					SharedInstance.AppLog.Write(String.Format(null,

@@ -108,12 +108,12 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             httpContents = new List<HttpContent>();
             string strContentValue = "AUTH";
             // For the AUTH field, the field name and the value are the same string.
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, strContentValue, strContentValue));
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "USER", strUserName));
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "PASS", strPassword));
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, strContentValue, strContentValue));
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "USER", strUserName));
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "PASS", strPassword));
             // Only the file name is sent in the FILE part, not the local path.
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.FILE, "FILE", Path.GetFileName(strFirmDataFile)));
-            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.TEXT, "HTML", "INIT"));
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "FILE", Path.GetFileName(strFirmDataFile)));
+            httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "HTML", "INIT"));
             // The pair (5000, 5000) is the success code used throughout this class.
             return DeviceCtrl.MakeDllRetCode(5000, 5000);
         }
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             }
 
             // 再起動を実行する
-            WebResult web = httpProtocol.HttpGet(string.Format("/cgi-bin/nd300maintenance_reboot.cgi?UID={0}", strResContents, StdProtocolCommon.CreateRandString(6)), ProtocolHttp.ResponseTypes.HTML);
+            WebResult web = httpProtocol.HttpGet(string.Format("/cgi-bin/nd300maintenance_reboot.cgi?UID={0}", strResContents, StdProtocolCommon.CreateRandString(6)), ProtocolHttp.ResponseTypes.String);
             if (!httpProtocol.IsSuccess(web.StatusCode))
             {
                 // The status is grouped by its hundreds digit. Only 4xx and 5xx count as errors
@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     // 変換後ファイルの出力先
                     string strHtmlPath = Path.Combine(rootSavePath, @"ViewingData");
                     // 変換実行
-                    binConvert.BinaryConvertText(strBinFile, strHtmlPath);
+                    binConvert.BinaryConvertText(strBinFile, strHtmlPath, (int)BinaryConvert.eBinaryModelIds.ND400, -1);
                     // 変換結果をＤＬＬ利用側の表記に合わせる
                     nReturn = DeviceCtrl.BinaryConvertResultChange(binConvert.ResultMessage);
                 }
@@ -395,7 +395,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                        , new TelnetUnixCommandInformation("cv sub" + "\r\n", 120000)
             };
             // All command output is collected into Command.txt, read as UTF-8.
-            this.m_LogInfoList.Add(new LogInfoTelnet(ProtocolTelnet.OptionCharset.UTF_8, commands, "Command.txt"));
+            this.m_LogInfoList.Add(new LogInfoTelnet(ProtocolTelnet.OptionCharset.UTF8, commands, "Command.txt"));
 
             // FTP取得対象
             //   /mnt/patch/

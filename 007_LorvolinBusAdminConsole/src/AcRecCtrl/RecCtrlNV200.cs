@@ -101,7 +101,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     );
             }
 
-            webRes = ht.HttpGet("/cgi-bin/update.cgi");
+            webRes = ht.HttpGet("/cgi-bin/update.cgi", ProtocolHttp.ResponseTypes.String);
             if (!ht.IsSuccess(webRes.StatusCode))
             {
                 return DeviceCtrl.MakeDllRetCode(
@@ -234,7 +234,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             // 認証種別を保存する情報
             String hdrText = "AUTH";
             httpContents.Add(new HttpContent(
-                                    ProtocolHttp.ContentType.FormField,
+                                    ProtocolHttp.ContentType.Text,
                                     hdrText,
                                     hdrText,
                                     ProtocolHttp.EncryptType.None
@@ -242,7 +242,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // ユーザ名を保存する情報
             httpContents.Add(new HttpContent(
-                                    ProtocolHttp.ContentType.FormField,
+                                    ProtocolHttp.ContentType.Text,
                                     "USER",
                                     strUserName,
                                     ProtocolHttp.EncryptType.None
@@ -250,7 +250,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // パスワード（表示用）を保存する情報
             httpContents.Add(new HttpContent(
-                                    ProtocolHttp.ContentType.FormField,
+                                    ProtocolHttp.ContentType.Text,
                                     "PASSVIEW",
                                     "****************",
                                     ProtocolHttp.EncryptType.None
@@ -258,7 +258,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // パスワード（暗号化あり）を保存する情報
             httpContents.Add(new HttpContent(
-                                    ProtocolHttp.ContentType.FormField,
+                                    ProtocolHttp.ContentType.Text,
                                     "PASS",
                                     strPassChange,
                                     ProtocolHttp.EncryptType.None
@@ -266,7 +266,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // ファームソフトウェアファイルを特定して保存する情報
             httpContents.Add(new HttpContent(
-                                    ProtocolHttp.ContentType.FormFile,
+                                    ProtocolHttp.ContentType.File,
                                     "FILE",
                                     Path.GetFileName(strFirmDataFile),
                                     ProtocolHttp.EncryptType.None
@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // 初期化情報を保存する情報
             httpContents.Add(new HttpContent(
-                                    ProtocolHttp.ContentType.FormField,
+                                    ProtocolHttp.ContentType.Text,
                                     "HTML",
                                     "INIT",
                                     ProtocolHttp.EncryptType.None
@@ -527,7 +527,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // Telnetコマンドを実行して、応答文字列を保存する情報
             m_LogInfoList.Add(new LogInfoTelnet(
-                    ProtocolTelnet.OptionCharset.Off,
+                    ProtocolTelnet.OptionCharset.UTF8,
                     commandArray,
                     "Command.txt"
             ));

@@ -131,7 +131,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     fileCtrl = new FileCtrl();
 
                     //顔登録状況の取得
-                    webResult = httpCtrl.HttpGet(string.Format(null, "/cgi-bin/facebinexport.cgi?UID={0:s}", strAuthorizationKey), ProtocolHttp.ResponseTypes.responseByteArray);
+                    webResult = httpCtrl.HttpGet(string.Format(null, "/cgi-bin/facebinexport.cgi?UID={0:s}", strAuthorizationKey), ProtocolHttp.ResponseTypes.ByteArray);
 
                     if (false == httpCtrl.IsSuccess(webResult.StatusCode))
                     {
@@ -357,12 +357,12 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 // Content作成
                 httpContentList = new List<HttpContent>();
                 //UID
-                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.Normaltext, "UID", strUID, ProtocolHttp.EncryptType.NotSpecified));
+                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "UID", strUID, ProtocolHttp.EncryptType.None));
                 //ファイル名
-                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.File, "FACE_FILE", Path.GetFileName(uploadFileName), ProtocolHttp.EncryptType.NotSpecified));
+                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.File, "FACE_FILE", Path.GetFileName(uploadFileName), ProtocolHttp.EncryptType.None));
                 // The file is sent as a multipart POST, with the UID field set ahead of the
                 // FACE_FILE part.
-                webResult = httpCtrl.HttpPost("/cgi-bin/facebinimport.cgi", new ReadOnlyCollection<HttpContent>(httpContentList), uploadFileName, ProtocolHttp.ResponseTypes.responseEncoded);
+                webResult = httpCtrl.HttpPost("/cgi-bin/facebinimport.cgi", new ReadOnlyCollection<HttpContent>(httpContentList), uploadFileName, ProtocolHttp.ResponseTypes.String);
 
                 if (false == httpCtrl.IsSuccess(webResult.StatusCode))
                 {
@@ -446,7 +446,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <returns>プロパティ操作クラス</returns>
         protected override RecProperties CreateRecorderProperty()
         {
-            return new RecPropertiesNd4V10x();
+            return new RecPropertiesV10();
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             //顔検出アラームログ
             this.m_LogInfoList.Add(new AcRecCamCtrl.LogInfoHttp(AcRecCamCtrl.LogInfoHttp.CGITypes.Fixed, "/cgi-bin/facealarmlogdl.cgi",
-                                                                 AcProtocol.StdProtocolCommon.ResponseTypes.responseByteArray, "facealarmlog.csv",
+                                                                 AcProtocol.StdProtocolCommon.ResponseTypes.ByteArray, "facealarmlog.csv",
                                                                  AcRecCamCtrl.DeviceCtrl.eErrClasses.ErrClsDownloadFaceAlarmLog));
 
             //顔統計情報ログ
@@ -484,7 +484,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             // 終了時刻は開始時刻の10秒後とする
             m_LogInfoList.Add(new LogInfoHttp(LogInfoHttp.CGITypes.Fixed, 
                 "/cgi-bin/statistics_csvdl.cgi?UID={0:s}&BASECH=0&STARTTIME=" + strStart + "&ENDTIME=" + strEnd,
-                AcProtocol.StdProtocolCommon.ResponseTypes.responseEncoded, strStart + "_statistics.csv",
+                AcProtocol.StdProtocolCommon.ResponseTypes.String, strStart + "_statistics.csv",
                 AcRecCamCtrl.DeviceCtrl.eErrClasses.ErrClsDownloadStatistics));
         }
     }
@@ -508,7 +508,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <returns>プロパティ操作クラス</returns>
         protected override RecProperties CreateRecorderProperty()
         {
-            return new RecPropertiesNd4V10x();
+            return new RecPropertiesV10();
         }
 
         /// <summary>
@@ -529,18 +529,18 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             //ストリームID情報ログファイル
             this.m_LogInfoList.Add(new AcRecCamCtrl.LogInfoHttp(AcRecCamCtrl.LogInfoHttp.CGITypes.Fixed, "/cgi-bin/as_getinfo.cgi?FILE=2",
-                AcProtocol.StdProtocolCommon.ResponseTypes.responseByteArray, "as_getinfo.html",
+                AcProtocol.StdProtocolCommon.ResponseTypes.ByteArray, "as_getinfo.html",
                 AcRecCamCtrl.DeviceCtrl.eErrClasses.ErrClsDownloadStreamID));
 
             //録画時間ログファイル
             this.m_LogInfoList.Add(new AcRecCamCtrl.LogInfoHttp(AcRecCamCtrl.LogInfoHttp.CGITypes.Fixed, "/cgi-bin/recordedtime.cgi", 
-                AcProtocol.StdProtocolCommon.ResponseTypes.responseByteArray, "recordedtime.html",
+                AcProtocol.StdProtocolCommon.ResponseTypes.ByteArray, "recordedtime.html",
                 AcRecCamCtrl.DeviceCtrl.eErrClasses.ErrClsDownloadRecordedTime));
 
             //バージョン情報ログファイル
             string strTempName = AcProtocol.StdProtocolCommon.CreateRandString(6);
             this.m_LogInfoList.Add(new AcRecCamCtrl.LogInfoHttp(AcRecCamCtrl.LogInfoHttp.CGITypes.Fixed,
-                "/cgi-bin/hdrctl.cgi?UID={0:s}&HTML=version.html&TEMP=" + strTempName, AcProtocol.StdProtocolCommon.ResponseTypes.responseByteArray, "version.html",
+                "/cgi-bin/hdrctl.cgi?UID={0:s}&HTML=version.html&TEMP=" + strTempName, AcProtocol.StdProtocolCommon.ResponseTypes.ByteArray, "version.html",
                 AcRecCamCtrl.DeviceCtrl.eErrClasses.ErrClsDownloadVersionHtml));
         }
     }
@@ -636,10 +636,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 // Content作成
                 httpContentList = new List<HttpContent>();
                 //UID
-                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.Normaltext, "UID", strUID, ProtocolHttp.EncryptType.NotSpecified));
+                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.Text, "UID", strUID, ProtocolHttp.EncryptType.None));
                 //ファイル名
-                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.File, "FACE_FILE", Path.GetFileName(uploadFileName), ProtocolHttp.EncryptType.NotSpecified));
-                webResult = httpCtrl.HttpPost("/cgi-bin/facebinimport.cgi", new ReadOnlyCollection<HttpContent>(httpContentList), uploadFileName, ProtocolHttp.ResponseTypes.responseEncoded);
+                httpContentList.Add(new HttpContent(ProtocolHttp.ContentType.File, "FACE_FILE", Path.GetFileName(uploadFileName), ProtocolHttp.EncryptType.None));
+                webResult = httpCtrl.HttpPost("/cgi-bin/facebinimport.cgi", new ReadOnlyCollection<HttpContent>(httpContentList), uploadFileName, ProtocolHttp.ResponseTypes.String);
 
                 if (false == httpCtrl.IsSuccess(webResult.StatusCode))
                 {
@@ -717,7 +717,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <returns>プロパティ操作クラス</returns>
         protected override RecProperties CreateRecorderProperty()
         {
-            return new RecPropertiesNd4V10x();
+            return new RecPropertiesV10();
         }
 
         /// <summary>

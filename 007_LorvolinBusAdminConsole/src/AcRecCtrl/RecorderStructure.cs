@@ -1,7 +1,6 @@
 using System.Collections.Generic; 
  
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.DocumentDataFormat;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;

@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
         private static readonly byte[] FILETYPE_ND4V = { 0x4E, 0x44, 0x34, 0x56 };
 
         public override SystemAdmin.eSaDeviceKinds DeviceType {
-            get { return SystemAdmin.eSaDeviceKinds.RegardAsND4V; }
+            get { return SystemAdmin.eSaDeviceKinds.Recorder; }
         }
 
 

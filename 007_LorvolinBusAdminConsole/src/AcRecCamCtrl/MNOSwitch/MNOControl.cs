@@ -12,7 +12,6 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
-using Lorvolin.Bus.AdminConsole.AcCommon.Resource;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 
 
@@ -55,7 +54,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
 
         public override eSaDeviceKinds DeviceType
         {
-            get { return eSaDeviceKinds.eSaDevMnoSwitch; }
+            get { return eSaDeviceKinds.Recorder; }
         }
 
         #endregion
@@ -230,7 +229,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
 
                                     // HTTP(S)Get
                                     WebResult webResultWork = null;
-                                    webResultWork = http.HttpGet(strResultText, StdProtocolCommon.ResponseTypes.TextOnly, bHttps);
+                                    webResultWork = http.HttpGet(strResultText, StdProtocolCommon.ResponseTypes.String, bHttps);
 
                                     // 応答判定処理あり
                                     if (null != infoHttp.CheckCGIResult)
@@ -346,7 +345,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
 
                         // The character set is applied per log entry before its commands run, so
                         // each entry decodes using its own Charset.
-                        telnet.SetOption(ProtocolTelnet.OptionTelnet.Charset, infoTelnet.Charset);
+                        telnet.SetOption(ProtocolTelnet.OptionTelnet.CharCode, infoTelnet.Charset);
 
                         infoCommand = infoTelnet.GetCommand();
                         foreach (var infoCommandWork in infoCommand)
@@ -1132,7 +1131,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
         {
             // Only camera notifications are handled, and only while real-time detection is on;
             // everything else returns before any lock is taken.
-            if (false == m_bRealtimeDetectingDevice || eSaDeviceKinds.eSaDevCamera != deviceType)
+            if (false == m_bRealtimeDetectingDevice || eSaDeviceKinds.Camera != deviceType)
             {
                 return;
             }
