@@ -57,6 +57,44 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 {
                     return ret;
                 }
+            }
+            return LoadBinNd4(data, propRec);
+        }
+
+        /// <summary>
+        /// 設定ファイルを CSV 変換用に読む（既知サイズとそのバージョン・チェックサムを確認し、読んだ値を
+        /// 1 値 1 件で recProp に加える）。戻り値は DataFile.eRetFileAccess。
+        /// </summary>
+        public unsafe int LoadBinNd4(string fileName, ref List<RecStructData> recProp)
+        {
+            byte[] data = null;
+            int ret = ReadBinFile(fileName, ref data);
+            if (AppErr.ERR_SETUP_FILE_NORMAL != ret)
+            {
+                return DataFile.ToFileAccess(ret);
+            }
+            ushort ver = (ushort)CheckSizeBinNd4(data.Length);
+            if (AppConst.UNKNOWN_HEADER_VER == ver)
+            {
+                return (int)DataFile.eRetFileAccess.ErrStructSize;
+            }
+            fixed (byte* p = data)
+            {
+                if (ver != Endian(*(ushort*)(p + 4)))
+                {
+                    return (int)DataFile.eRetFileAccess.ErrFileReadContents;
+                }
+            }
+            return DataFile.ToFileAccess(LoadBinNd4(data, DataFile.RecordingProperties<RecPropertiesNd4V34x>(recProp)));
+        }
+
+        /// <summary>
+        /// チェックサムを確かめて設定値を読む
+        /// </summary>
+        private unsafe int LoadBinNd4(byte[] data, RecProperties propRec)
+        {
+            fixed (byte* p = data)
+            {
                 ushort calcSum = SETUP_SumValue(p, (uint)(data.Length - 5));
                 ushort fileSum = Endian(*(ushort*)(p + data.Length - 4));
                 if (calcSum != fileSum)

@@ -84,6 +84,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
 
         /// <summary>
+        /// 設定ファイルの CSV 変換。NV200 の値の配置（オフセットとプロパティの対応）はこのコードのどこにもなく
+        /// （DataFileNv2V*x の LoadBin は何も読まない）、変換できないことを返す。
+        /// </summary>
+        public int LoadBinNv2(string fileName, ref List<RecStructData> recProp)
+        {
+            return (int)DataFile.eRetFileAccess.ErrConvert;
+        }
+
+        /// <summary>
         /// Checksums a buffer in blocks of at most 0x8000 bytes and returns the complement of the
         /// folded sum. For 70000 bytes the blocks are 32768, 32768 and 4464. An empty buffer gives
         /// ~0, which is 0xFFFF.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 
@@ -43,6 +44,43 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
                 }
             }
+        }
+
+        /// <summary>
+        /// 設定ファイルを CSV 変換用に読む（model の既知サイズ・そのバージョン・チェックサムを確認し、LoadBinNv が
+        /// 読んだ値を 1 値 1 件で recProp に加える）。戻り値は DataFile.eRetFileAccess。
+        /// </summary>
+        public unsafe int LoadBinNv3(string fileName, ref List<RecStructData> recProp, string model)
+        {
+            byte[] data = null;
+            int ret = ReadSetupFileNv(fileName, ref data);
+            if (AppErr.ERR_SETUP_FILE_NORMAL != ret)
+            {
+                return DataFile.ToFileAccess(ret);
+            }
+            string fileModel = null;
+            ushort ver = (ushort)CheckSizeBinNv3(data.Length, ref fileModel);
+            if (AppConst.UNKNOWN_HEADER_VER == ver || model != fileModel)
+            {
+                return (int)DataFile.eRetFileAccess.ErrStructSize;
+            }
+            fixed (byte* p = data)
+            {
+                if (ver != Endian(*(ushort*)(p + 4)))
+                {
+                    return (int)DataFile.eRetFileAccess.ErrFileReadContents;
+                }
+                try
+                {
+                    ret = LoadBinNv(p, data.Length, DataFile.RecordingProperties<RecPropertiesNv3V10x>(recProp));
+                }
+                catch (Exception ex)
+                {
+                    AppLog.Write(ex.ToString());
+                    ret = AppErr.ERR_SETUP_FILE_INVALID_SETTING;
+                }
+            }
+            return DataFile.ToFileAccess(ret);
         }
 
         /// <summary>

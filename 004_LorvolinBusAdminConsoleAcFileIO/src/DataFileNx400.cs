@@ -38,6 +38,28 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             return _status;
         }
 
+        /// <summary>
+        /// 設定ファイル（全バイト反転で格納）を CSV 変換用に読む。確認と値の取り出しは機種の LoadBinCsvNx が行う。
+        /// 戻り値は DataFile.eRetFileAccess。
+        /// </summary>
+        public int LoadBinNx4(string fileName, ref List<RecStructData> recProp, string model)
+        {
+            byte[] data = null;
+            int ret = ReadBinFile(fileName, ref data);
+            if (3000 == ret)
+            {
+                for (int i = 0; i < data.Length; i++)
+                {
+                    data[i] = (byte)~data[i];
+                }
+                fixed (byte* p = data)
+                {
+                    ret = LoadBinCsvNx(p, data.Length, ref recProp, model);
+                }
+            }
+            return DataFile.ToFileAccess(ret);
+        }
+
         protected virtual int LoadBinNx(void* pDat, int nFileSize, RecProperties propRec)
         {
             return 3000;
