@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         /// <returns></returns>
         public static bool IsSuccess(int nRetCode)
         {
-            if (SystemAdmin.ErrorClass.RESULT_OK == GetDllErrClass(nRetCode))
+            if ((int)CmnDefine.eErrClasses.Ok == GetDllErrClass(nRetCode))
             {
                 return true;
             }
@@ -653,23 +653,23 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             List<PingData> tmpPingData = new List<PingData>();
             for (int i = 0; i < deviceNum; i++)
             {
-                // An address that fails validation is marked BUSY and is not pinged. Its
-                // INVALID_PARAM result is then overwritten in the loop below, because it has no
+                // An address that fails validation is marked ErrorPing and is not pinged. Its
+                // ErrorBadParameter result is then overwritten in the loop below, because it has no
                 // ping result.
                 if (0 != CheckParam.IpValid(defInfos[i].IpAddrInfo.IpAddr, 0, 0, 1))
                 {                                   // 正当な IP アドレス として認められなかった。
                     if (defInfos[i].DeviceType == 0)
                     {
                         if (defInfos[i].UserSetupProperty != null)
-                            defInfos[i].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.BUSY;
+                            defInfos[i].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.ErrorPing;
                     }
                     else
                     {
                         if (defInfos[i].UserSetupProperty != null)
-                            defInfos[i].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.BUSY;
+                            defInfos[i].UserSetupProperty.DeviceStatus = SADeviceProperty.DeviceStates.ErrorPing;
                     }
 
-                    defInfos[i].Result = MakeDllRetCode(SystemAdmin.ErrorClass.ADM_OPTION_FAILURE, SystemAdmin.ErrorDetail.ADM_INVALID_PARAM);
+                    defInfos[i].Result = MakeDllRetCode((int)CmnDefine.eErrClasses.ErrorPing, (int)CmnDefine.eErrDetails.ErrorBadParameter);
                 }
                 else if (!targetTable.ContainsKey(defInfos[i].IpAddrInfo.IpAddr))
                 {   // 正当な IP アドレスＯＫ、まだ登録されていない IP アドレスの場合
@@ -689,13 +689,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             Hashtable dicTmp = new Hashtable();
             foreach (PingData pingData in tmpPingDataArry)
             {
-                if ((int)PingData.IcmpResult.Success == pingData.Result)
+                if (AcResult.SUCCEEDED == pingData.Result)
                 {
-                    nRet = MakeDllRetCode(SystemAdmin.ErrorClass.RESULT_OK, SystemAdmin.ErrorDetail.RESULT_OK);
+                    nRet = MakeDllRetCode((int)CmnDefine.eErrClasses.Ok, (int)CmnDefine.eErrDetails.Ok);
                 }
                 else
                 {
-                    nRet = MakeDllRetCode(SystemAdmin.ErrorClass.ADM_OPTION_FAILURE, SystemAdmin.ErrorDetail.ADM_ICMP_ERROR);
+                    nRet = MakeDllRetCode((int)CmnDefine.eErrClasses.ErrorPing, (int)CmnDefine.eErrDetails.ErrorTimeout);
                 }
                 // Keys are unique here because duplicates were filtered above, so Add cannot
                 // throw.
@@ -709,24 +709,24 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 SADeviceProperty.DeviceStates tmp;
 
                 // No ping result exists for addresses that failed validation, so they end up with
-                // an ICMP error and BUSY.
+                // an ICMP error and ErrorPing.
                 if (false == dicTmp.ContainsKey(devInfo.IpAddrInfo.IpAddr))
                 {
-                    devInfo.Result = MakeDllRetCode(SystemAdmin.ErrorClass.ADM_OPTION_FAILURE, SystemAdmin.ErrorDetail.ADM_ICMP_ERROR);
-                    tmp = SADeviceProperty.DeviceStates.BUSY;
+                    devInfo.Result = MakeDllRetCode((int)CmnDefine.eErrClasses.ErrorPing, (int)CmnDefine.eErrDetails.ErrorTimeout);
+                    tmp = SADeviceProperty.DeviceStates.ErrorPing;
                 }
                 else
                 {
                     devInfo.Result = (int)dicTmp[devInfo.IpAddrInfo.IpAddr];
                     if (IsSuccess(devInfo.Result))
                     {
-                        // A reply counts as NEW, meaning usable; any other outcome, including no
-                        // reply, is BUSY.
-                        tmp = SADeviceProperty.DeviceStates.NEW;
+                        // A reply counts as New; any other outcome, including no
+                        // reply, is ErrorPing.
+                        tmp = SADeviceProperty.DeviceStates.New;
                     }
                     else
                     {//失敗
-                        tmp = SADeviceProperty.DeviceStates.BUSY;
+                        tmp = SADeviceProperty.DeviceStates.ErrorPing;
                     }
                 }
                 if (null != devInfo.UserSetupProperty)
@@ -784,9 +784,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             }
 
             // Fields are joined with no separator, so the parts must be read as one key and not
-            // split apart. The first field always comes from DEV_TYPE_RECORDER, whatever
+            // split apart. The first field always comes from eSaDeviceKinds.Recorder, whatever
             // nDeviceType is.
-            return string.Format(CultureInfo.InvariantCulture, "{0:d}{1:s}{2:s}{3:s}", Convert.ToInt32(DeviceTypes.DEV_TYPE_RECORDER, CultureInfo.InvariantCulture), ConvertMAC.ToString(IpAddr.MacAddr, "-"), Convert.ToString(IpAddr.IpAddr, CultureInfo.InvariantCulture), Convert.ToString(nModelNo, CultureInfo.InvariantCulture));
+            return string.Format(CultureInfo.InvariantCulture, "{0:d}{1:s}{2:s}{3:s}", Convert.ToInt32(SystemAdmin.eSaDeviceKinds.Recorder, CultureInfo.InvariantCulture), ConvertMAC.ToString(IpAddr.MacAddr, "-"), Convert.ToString(IpAddr.IpAddr, CultureInfo.InvariantCulture), Convert.ToString(nModelNo, CultureInfo.InvariantCulture));
         }
         /// <summary>
         /// オーバーロード用の関数キーを作成する
@@ -799,7 +799,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         {
             // Same layout as the other overload but without the MAC, so keys from the two
             // overloads never have the same shape.
-            return string.Format(CultureInfo.InvariantCulture, "{0:d}{1:s}{2:s}", Convert.ToInt32(DeviceTypes.DEV_TYPE_RECORDER, CultureInfo.InvariantCulture), Convert.ToString(nIPAddr, CultureInfo.InvariantCulture), Convert.ToString(nModelNo, CultureInfo.InvariantCulture));
+            return string.Format(CultureInfo.InvariantCulture, "{0:d}{1:s}{2:s}", Convert.ToInt32(SystemAdmin.eSaDeviceKinds.Recorder, CultureInfo.InvariantCulture), Convert.ToString(nIPAddr, CultureInfo.InvariantCulture), Convert.ToString(nModelNo, CultureInfo.InvariantCulture));
         }
         /// <summary>
         /// 全要求が処理が完了したか確認する
@@ -907,14 +907,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 {
                     // The IP-change entries are stored as bare AsynchronousState values, so only
                     // those are counted for CHANGE_IP. DeviceInfo entries are counted only for
-                    // DOWNLOAD and NONE.
+                    // DOWNLOAD and IDLE.
                     if (typeof(AsynchronousState) == ((object)entry.Value).GetType() && AsynchronousState.Ok == (AsynchronousState)entry.Value)
                     {
                         completCount++;
                     }
                 }
 
-                else if (CmnDefine.eTaskTypes.DOWNLOAD == eTaskType || CmnDefine.eTaskTypes.NONE == eTaskType)
+                else if (CmnDefine.eTaskTypes.DOWNLOAD == eTaskType || CmnDefine.eTaskTypes.IDLE == eTaskType)
                 {
                     if (typeof(DeviceInfo) == ((object)entry.Value).GetType())
                     {
@@ -966,7 +966,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             int nRetNic = Network.GetNetworkCardInfo(ref niiTbl);
 
             // With no NIC information or no IPv4 NIC, the warm-up request below is skipped.
-            if (0 != SystemAdmin.ConvertErrClass(nRetNic))
+            if (AcResult.SUCCEEDED != nRetNic)
             {
                 return;
             }
@@ -1017,11 +1017,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             // BOOTP requests are cleared only when both checks pass.
             m_RequestAsyncStateTable.Clear();
 
-            if (false == RecBootP.ChackChangeIpRequest())
+            if (false == RecBootP.CheckChangeIpRequest())
             {
                 return false;
             }
-            if (false == CamBootP.ChackChangeIpRequest())
+            if (false == CamBootP.CheckChangeIpRequest())
             {
                 return false;
             }
@@ -1147,7 +1147,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 // below reports every result.
                 if (null != ThisPtr.m_CallbackChangeIpResult)
                 {
-                    ThisPtr.m_CallbackChangeIpResult(nRet, (int)DeviceTypes.DEV_TYPE_RECORDER, pMacAddr);
+                    ThisPtr.m_CallbackChangeIpResult(nRet, (int)SystemAdmin.eSaDeviceKinds.Recorder, pMacAddr);
                 }
             }
             // With no MAC there is no table key to update; m_bFinished lets WaitForAsyncRequest
@@ -1192,7 +1192,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             }
             if (null != ThisPtr.m_CallbackChangeIpResult)
             {
-                ThisPtr.m_CallbackChangeIpResult(nRet, (int)DeviceTypes.DEV_TYPE_CAMERA, pMacAddr);
+                ThisPtr.m_CallbackChangeIpResult(nRet, (int)SystemAdmin.eSaDeviceKinds.Camera, pMacAddr);
             }
 
             // 成功以外の結果の場合
@@ -1216,7 +1216,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
 
         public void Ping(ref PingData[] pingDataArry, int nTimeout)
         {
-            m_Icmp.Ping(ref pingDataArry, ProtocolIcmp.PING_TIMEOUT_MILISEC);
+            m_Icmp.Ping(ref pingDataArry, (int)CmnDefine.eTimeout.PING);
         }
         /// <summary>
         /// PINGを使用して使用可能なIPアドレスを抽出
@@ -1226,7 +1226,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
         /// <param name="nStartHostAddr">開始ホストアドレスから検索を行う</param>
         /// <param name="nWantIpAddrCnt">希望IPアドレス数</param>
         /// <param name="nIpNgAddrs">対象になるIPアドレスのポインタ</param>   
-        /// <returns>処理結果(RESULT_OK/ADM_ERR_INVALID_PARAM/ADM_ERR_CANCEL)</returns>
+        /// <returns>処理結果(CmnDefine.eRET: OK/ERR_BAD_PARM/CANCELED/ERR_PING)</returns>
         public int GetPossibleForUseIpAddresses(int nPcIpAddr, int nSubnetMask, int nStartHostAddr, int nWantIpAddrCnt, ref int[] nIpNgAddrs)
         {
             return GetPossibleForUseIpAddresses(0, nPcIpAddr, nSubnetMask, nStartHostAddr, nWantIpAddrCnt, ref nIpNgAddrs);
@@ -1252,7 +1252,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             // step, so it is rejected first.
             if (0 >= nWantIpAddrCnt)
             {   // 希望IPアドレス数が正しくない場合
-                return SystemAdmin.ErrorDetail.ADM_ERR_INVALID_PARAM;
+                return (int)CmnDefine.eRET.ERR_BAD_PARM;
             }
 
             int nHostMax = (int)((~nSubnetMask & 0xff000000) >> 24)
@@ -1287,7 +1287,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     // On cancel, the addresses found so far are returned, trimmed to their real
                     // count.
                     Array.Resize<int>(ref nIpNgAddrs, nIpNgCnt);
-                    return SystemAdmin.ErrorDetail.ADM_CANCEL;
+                    return (int)CmnDefine.eRET.CANCELED;
                 }
                 if (null != CallBackProgressPercent)
                 {
@@ -1298,14 +1298,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 }
 
                 // Any ping failure ends the whole search, and nothing collected so far is kept.
-                if (SystemAdmin.ErrorClass.RESULT_OK != pp.Ping(nPcIpAddr, nSubnetMask, nLoopStart, nLoopEnd, ProtocolIcmp.PING_TIMEOUT_MILISEC, ref pingDataArry))
+                if (AcResult.SUCCEEDED != pp.Ping(nPcIpAddr, nSubnetMask, nLoopStart, nLoopEnd, (int)CmnDefine.eTimeout.PING, ref pingDataArry))
                 {   // とりあえずエラーコードは使わずに、戻り値で判断する
-                    return SystemAdmin.ErrorDetail.ADM_ERR_ALL_IP_ADD_DISABLE;
+                    return (int)CmnDefine.eRET.ERR_PING;
                 }
                 for (int i = 0; i < pingDataArry.Length && nIpNgCnt < nWantIpAddrCnt; i++)
                 {
                     //ゲートウェイのIP情報以外、ICMPが返ってこなかった場合、使われていないアドレス情報を取き出す
-                    if (MyIPAddr.GatewayIpAddr != pingDataArry[i].IpAddr && (int)PingData.IcmpResult.TimeOut == pingDataArry[i].Result)
+                    if (MyIPAddr.GatewayIpAddr != pingDataArry[i].IpAddr && (int)sc_statA.err_t_o == pingDataArry[i].Result)
                     {
                         nIpNgAddrs[nIpNgCnt++] = pingDataArry[i].IpAddr;
                     }
@@ -1325,16 +1325,16 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             Array.Resize<int>(ref nIpNgAddrs, nIpNgCnt);
 
             // The first pass ran from nStartHostAddr to the top of the subnet. If it came up
-            // short, the lower part is searched again from ADM_MIN_IP_ADD for only the missing
+            // short, the lower part is searched again from START_HOST_ADDR for only the missing
             // count.
-            if (nIpNgCnt < nWantIpAddrCnt && SystemAdmin.ADM_MIN_IP_ADD != nStartHostAddr)
+            if (nIpNgCnt < nWantIpAddrCnt && START_HOST_ADDR != nStartHostAddr)
             {
                 int[] nIpNgAddrs2 = null;
-                // The recursive call starts at ADM_MIN_IP_ADD, so this branch cannot recurse a
+                // The recursive call starts at START_HOST_ADDR, so this branch cannot recurse a
                 // second time.
-                int nRet = GetPossibleForUseIpAddresses(nCurrentPercent, nPcIpAddr, nSubnetMask, SystemAdmin.ADM_MIN_IP_ADD, nWantIpAddrCnt - nIpNgCnt, ref nIpNgAddrs2);
+                int nRet = GetPossibleForUseIpAddresses(nCurrentPercent, nPcIpAddr, nSubnetMask, START_HOST_ADDR, nWantIpAddrCnt - nIpNgCnt, ref nIpNgAddrs2);
 
-                if (SystemAdmin.ErrorClass.RESULT_OK != nRet)
+                if ((int)CmnDefine.eRET.OK != nRet)
                 {
                     return nRet;
                 }
@@ -1361,7 +1361,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 }
                 Array.Resize<int>(ref nIpNgAddrs, cnt);
             }
-            return SystemAdmin.ErrorClass.RESULT_OK;
+            return (int)CmnDefine.eRET.OK;
         }
 
         /// <summary>
@@ -1414,7 +1414,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             int nRet = Network.GetNetworkCardInfo(ref niiTbl);
 
             // Any failure from the NIC query gives an empty string, not an exception.
-            if (SystemAdmin.ADM_RESULT_OK != nRet)
+            if (AcResult.SUCCEEDED != nRet)
             {
                 return string.Empty;
             }
