@@ -40,15 +40,6 @@ namespace Lorvolin.Bus.Tests.AdminConsole
                 "reboot 3",
             });
 
-            // The viewing copy of downloaded camera settings needs the item table of AcForms.DiffControl;
-            // an empty one (header only) saves the items untranslated.
-            string table = Path.Combine(SharedInstance.DataPath, "SetdataConvertInfo.csv");
-            if (!File.Exists(table))
-            {
-                Directory.CreateDirectory(SharedInstance.DataPath);
-                File.WriteAllText(table, "SetdataKey\tCategory\tOutput\tWordID\r\n");
-            }
-
             // The model table the jobs look model names up in.
             Hashtable cameras = new Hashtable { { (int)ModelCamera.MC_SFV631L, CameraModel } };
             SharedInstance.ModelNameHash = new Hashtable { { eSaDeviceKinds.Camera, cameras } };
