@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.Sockets;
-using System.Runtime.Remoting;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 
 namespace Lorvolin.Bus.Asx.Logic.RegistryRemoteObject
@@ -37,9 +35,7 @@ namespace Lorvolin.Bus.Asx.Logic.RegistryRemoteObject
     }
 
     /// <summary>
-    /// レジストリリモートオブジェクトの呼び出し。ASDB サービスに繋がらない場合は、同じ処理を
-    /// このプロセス内で行う。
-    /// Errors the host itself raises (an unknown key, ...) are passed on unchanged.
+    /// レジストリリモートオブジェクト（ASDB サービス）の呼び出し
     /// </summary>
     public static class RegistryRemoteObjectWrapper
     {
@@ -73,14 +69,7 @@ namespace Lorvolin.Bus.Asx.Logic.RegistryRemoteObject
 
         private static T Call<T>(Func<RegistryRemoteObject, T> function)
         {
-            try
-            {
-                return function(RegistryRemoteObjectManager.Instance.ASDB);
-            }
-            catch (Exception ex) when (ex is RemotingException || ex is SocketException)
-            {
-                return function(new RegistryRemoteObject());
-            }
+            return function(RegistryRemoteObjectManager.Instance.ASDB);
         }
     }
 }
