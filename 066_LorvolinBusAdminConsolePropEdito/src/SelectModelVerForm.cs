@@ -9,7 +9,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// <summary>
     /// モデル・バージョン選択画面クラス
     /// </summary>
-    public class SelectModelVerForm : Lorvolin.Bus.AdminConsole.AcForms.CommonForm
+    public class SelectModelVerForm : CommonForm
     {
         //メッセージパラメータ定義
         private const string XML_PATH_DEVICE = "Device/Model";

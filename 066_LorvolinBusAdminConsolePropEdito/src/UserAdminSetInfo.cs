@@ -3,7 +3,6 @@ using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.MenuEditor;
 using Lorvolin.Bus.AdminConsole.PropEditor;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.PropEditorNV.Model.Module;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 {

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.dbAccess;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using System;

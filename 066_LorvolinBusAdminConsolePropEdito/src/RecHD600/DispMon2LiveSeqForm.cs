@@ -1,8 +1,6 @@
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcControl;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditor;
-using Lorvolin.Duf;
 using System;
 using System.Windows.Forms;
 

@@ -280,7 +280,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelLiveSequence
             // 
-            this.panelLiveSequence.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelLiveSequence.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelLiveSequence.Controls.Add(this.panelStepList);
             this.panelLiveSequence.Controls.Add(this.panelTitle);
             this.panelLiveSequence.Location = new System.Drawing.Point(18, 20);
@@ -290,7 +290,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelStepList
             // 
-            this.panelStepList.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelStepList.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelStepList.Controls.Add(this.panelPreset);
             this.panelStepList.Controls.Add(this.panelDwellTime);
             this.panelStepList.Controls.Add(this.panelScreen);
@@ -302,7 +302,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelPreset
             // 
-            this.panelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelPreset.Controls.Add(this.txtPreset);
             this.panelPreset.Location = new System.Drawing.Point(271, 1);
             this.panelPreset.Name = "panelPreset";
@@ -321,7 +321,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelDwellTime
             // 
-            this.panelDwellTime.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelDwellTime.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelDwellTime.Controls.Add(this.comboDwellTime);
             this.panelDwellTime.Location = new System.Drawing.Point(411, 1);
             this.panelDwellTime.Name = "panelDwellTime";
@@ -339,7 +339,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelScreen
             // 
-            this.panelScreen.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelScreen.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelScreen.Controls.Add(this.comboScreen);
             this.panelScreen.Location = new System.Drawing.Point(131, 1);
             this.panelScreen.Name = "panelScreen";
@@ -357,7 +357,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelStepNo
             // 
-            this.labelStepNo.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelStepNo.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelStepNo.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelStepNo.ForeColor = System.Drawing.Color.White;
             this.labelStepNo.Location = new System.Drawing.Point(0, 0);
@@ -370,7 +370,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelTitle
             // 
-            this.panelTitle.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelTitle.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelTitle.Controls.Add(this.labelPreset);
             this.panelTitle.Controls.Add(this.labelDwellTime);
             this.panelTitle.Controls.Add(this.labelScreen);
@@ -382,7 +382,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelPreset
             // 
-            this.labelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelPreset.ForeColor = System.Drawing.Color.White;
             this.labelPreset.Location = new System.Drawing.Point(271, 0);
             this.labelPreset.Margin = new System.Windows.Forms.Padding(0);
@@ -394,7 +394,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelDwellTime
             // 
-            this.labelDwellTime.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelDwellTime.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelDwellTime.ForeColor = System.Drawing.Color.White;
             this.labelDwellTime.Location = new System.Drawing.Point(411, 0);
             this.labelDwellTime.Name = "labelDwellTime";
@@ -405,7 +405,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelScreen
             // 
-            this.labelScreen.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelScreen.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelScreen.ForeColor = System.Drawing.Color.White;
             this.labelScreen.Location = new System.Drawing.Point(132, 0);
             this.labelScreen.Name = "labelScreen";
@@ -417,7 +417,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // labelStep
             // 
             this.labelStep.AutoEllipsis = true;
-            this.labelStep.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelStep.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelStep.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelStep.ForeColor = System.Drawing.Color.White;
             this.labelStep.Location = new System.Drawing.Point(0, 0);
@@ -454,7 +454,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.AutoScroll = true;
-            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.BaseColor;
+            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.BaseColor;
             this.ClientSize = new System.Drawing.Size(587, 589);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSave);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.AcSettingControl;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

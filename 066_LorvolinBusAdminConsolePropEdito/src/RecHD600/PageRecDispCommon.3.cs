@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.AcDialog.CommonStep;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Windows.Forms;
 

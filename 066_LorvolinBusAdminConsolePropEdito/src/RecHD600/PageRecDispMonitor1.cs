@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.AcDialog.CommonStep;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System;
 using System.ComponentModel;
@@ -79,14 +78,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			this.InitializeComponent();
 			// This runs after InitializeComponent, so the looked-up words replace the designer's
 			// texts.
-			this.labelTimeDateDisplay.Text = base.MainApp.WordCtrl.GetWord(2254200);
-			this.labelCameraTitleDisplay.Text = base.MainApp.WordCtrl.GetWord(2254201);
-			this.labelAlarmDisplay.Text = base.MainApp.WordCtrl.GetWord(2254202);
-			this.labelLoginScreen.Text = base.MainApp.WordCtrl.GetWord(2254230);
-			this.labelSecretView.Text = base.MainApp.WordCtrl.GetWord(2254300);
-			this.labelLiveSequence.Text = base.MainApp.WordCtrl.GetWord(2254330);
-			this.labelSequenceTiming.Text = base.MainApp.WordCtrl.GetWord(2254400);
-			this.btnLiveSequence.Text = base.MainApp.WordCtrl.GetWord(3000009);
+			this.labelTimeDateDisplay.Text = MainApp.WordCtrl.GetWord(2254200);
+			this.labelCameraTitleDisplay.Text = MainApp.WordCtrl.GetWord(2254201);
+			this.labelAlarmDisplay.Text = MainApp.WordCtrl.GetWord(2254202);
+			this.labelLoginScreen.Text = MainApp.WordCtrl.GetWord(2254230);
+			this.labelSecretView.Text = MainApp.WordCtrl.GetWord(2254300);
+			this.labelLiveSequence.Text = MainApp.WordCtrl.GetWord(2254330);
+			this.labelSequenceTiming.Text = MainApp.WordCtrl.GetWord(2254400);
+			this.btnLiveSequence.Text = MainApp.WordCtrl.GetWord(3000009);
 		}
 
 		private void PageRecDispMonitor1_Load(object sender, EventArgs e)
@@ -111,12 +110,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		{
 			// This always reports success. Each value is written under the key its combo was
 			// filled from in Load.
-			base.MainApp.PropRec.SetValue(160, this.comboTimeDateDisplay.GetInternalVal());
-			base.MainApp.PropRec.SetValue(161, this.comboCameraTitleDisplay.GetInternalVal());
-			base.MainApp.PropRec.SetValue(162, this.comboAlarmDisplay.GetInternalVal());
-			base.MainApp.PropRec.SetValue(163, this.comboLoginScreen.GetInternalVal());
-			base.MainApp.PropRec.SetValue(164, this.comboSecretView.GetInternalVal());
-			base.MainApp.PropRec.SetValue(169, this.comboSequenceTiming.GetInternalVal());
+			MainApp.PropRec.SetValue(160, this.comboTimeDateDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue(161, this.comboCameraTitleDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue(162, this.comboAlarmDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue(163, this.comboLoginScreen.GetInternalVal());
+			MainApp.PropRec.SetValue(164, this.comboSecretView.GetInternalVal());
+			MainApp.PropRec.SetValue(169, this.comboSequenceTiming.GetInternalVal());
 			return true;
 		}
 

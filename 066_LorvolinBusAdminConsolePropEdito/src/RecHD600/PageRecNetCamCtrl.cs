@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelTypeCameraControl
             // 
-            this.labelTypeCameraControl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelTypeCameraControl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelTypeCameraControl.ForeColor = System.Drawing.Color.White;
             this.labelTypeCameraControl.Location = new System.Drawing.Point(18, 20);
             this.labelTypeCameraControl.Name = "labelTypeCameraControl";
@@ -289,7 +289,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelCameraList
             // 
-            this.panelCameraList.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelCameraList.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelCameraList.Controls.Add(this.panelCamera);
             this.panelCameraList.Controls.Add(this.panelRowLabel);
             this.panelCameraList.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
@@ -300,7 +300,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelCamera
             // 
-            this.panelCamera.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelCamera.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelCamera.Controls.Add(this.panelType);
             this.panelCamera.Controls.Add(this.labelCh);
             this.panelCamera.Controls.Add(this.panelComp);
@@ -311,7 +311,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelType
             // 
-            this.panelType.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelType.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelType.Controls.Add(this.comboType);
             this.panelType.Location = new System.Drawing.Point(182, 0);
             this.panelType.Name = "panelType";
@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelCh
             // 
-            this.labelCh.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelCh.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelCh.ForeColor = System.Drawing.Color.White;
             this.labelCh.Location = new System.Drawing.Point(0, 1);
             this.labelCh.Name = "labelCh";
@@ -341,7 +341,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelComp
             // 
-            this.panelComp.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelComp.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelComp.Controls.Add(this.comboComp);
             this.panelComp.Location = new System.Drawing.Point(64, 0);
             this.panelComp.Name = "panelComp";
@@ -359,7 +359,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelRowLabel
             // 
-            this.panelRowLabel.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.SettingColor;
+            this.panelRowLabel.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelRowLabel.Controls.Add(this.labelType);
             this.panelRowLabel.Controls.Add(this.labelComp);
             this.panelRowLabel.Controls.Add(this.labelCamera);
@@ -370,7 +370,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelType
             // 
-            this.labelType.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelType.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelType.ForeColor = System.Drawing.Color.White;
             this.labelType.Location = new System.Drawing.Point(182, 0);
             this.labelType.Name = "labelType";
@@ -382,7 +382,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelComp
             // 
-            this.labelComp.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelComp.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelComp.ForeColor = System.Drawing.Color.White;
             this.labelComp.Location = new System.Drawing.Point(64, 0);
             this.labelComp.Name = "labelComp";
@@ -395,7 +395,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // labelCamera
             // 
             this.labelCamera.AutoEllipsis = true;
-            this.labelCamera.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.TitleColor;
+            this.labelCamera.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelCamera.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCamera.ForeColor = System.Drawing.Color.White;
             this.labelCamera.Location = new System.Drawing.Point(0, 0);
@@ -409,7 +409,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // PageRecNetCamCtrl
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.MainApp.BaseColor;
+            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.BaseColor;
             this.Controls.Add(this.labelTypeCameraControl);
             this.Controls.Add(this.panelCameraList);
             this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.PropEditor.RecNV;
-using garsavik_PropApi;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

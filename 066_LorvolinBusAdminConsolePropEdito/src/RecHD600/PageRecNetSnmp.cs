@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using garsavik_PropApi;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

@@ -300,25 +300,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			// settings are left untouched in the store.
 			for (int period = 0; period < schTblInfo.Length; period++) {
 				if ( schTblInfo[period].StartHour != schTblInfoBase[period].StartHour ) 
-					this.MainApp.PropRec.SetValue( PropDefRec.time_start_h,    clickedIndex, period, schTblInfo[period].StartHour   );
+					MainApp.PropRec.SetValue( PropDefRec.time_start_h,    clickedIndex, period, schTblInfo[period].StartHour   );
 				if ( schTblInfo[period].StartMinute != schTblInfoBase[period].StartMinute )
-					this.MainApp.PropRec.SetValue( PropDefRec.time_start_m,    clickedIndex, period, schTblInfo[period].StartMinute );
+					MainApp.PropRec.SetValue( PropDefRec.time_start_m,    clickedIndex, period, schTblInfo[period].StartMinute );
 				if ( schTblInfo[period].EndHour != schTblInfoBase[period].EndHour )
-					this.MainApp.PropRec.SetValue( PropDefRec.time_end_h,      clickedIndex, period, schTblInfo[period].EndHour     );
+					MainApp.PropRec.SetValue( PropDefRec.time_end_h,      clickedIndex, period, schTblInfo[period].EndHour     );
 				if ( schTblInfo[period].EndMinute != schTblInfoBase[period].EndMinute )
-					this.MainApp.PropRec.SetValue( PropDefRec.time_end_m,      clickedIndex, period, schTblInfo[period].EndMinute   );
+					MainApp.PropRec.SetValue( PropDefRec.time_end_m,      clickedIndex, period, schTblInfo[period].EndMinute   );
 				if ( schTblInfo[period].Program != schTblInfoBase[period].Program )
-					this.MainApp.PropRec.SetValue( PropDefRec.program,         clickedIndex, period, schTblInfo[period].Program     );
+					MainApp.PropRec.SetValue( PropDefRec.program,         clickedIndex, period, schTblInfo[period].Program     );
 				if ( schTblInfo[period].Event != schTblInfoBase[period].Event )
-					this.MainApp.PropRec.SetValue( PropDefRec.pre_time,        clickedIndex, period, schTblInfo[period].Event       );
+					MainApp.PropRec.SetValue( PropDefRec.pre_time,        clickedIndex, period, schTblInfo[period].Event       );
 				if ( schTblInfo[period].FtpAlarm != schTblInfoBase[period].FtpAlarm )
-					this.MainApp.PropRec.SetValue( PropDefRec.ftp_enable,      clickedIndex, period, schTblInfo[period].FtpAlarm    );
+					MainApp.PropRec.SetValue( PropDefRec.ftp_enable,      clickedIndex, period, schTblInfo[period].FtpAlarm    );
 				if ( schTblInfo[period].AlarmMsg != schTblInfoBase[period].AlarmMsg )
-					this.MainApp.PropRec.SetValue( PropDefRec.alarm_msg,       clickedIndex, period, schTblInfo[period].AlarmMsg    );
+					MainApp.PropRec.SetValue( PropDefRec.alarm_msg,       clickedIndex, period, schTblInfo[period].AlarmMsg    );
 				if ( schTblInfo[period].PanaAlarm != schTblInfoBase[period].PanaAlarm )
-					this.MainApp.PropRec.SetValue( PropDefRec.panaalarm_msg,   clickedIndex, period, schTblInfo[period].PanaAlarm   );
+					MainApp.PropRec.SetValue( PropDefRec.panaalarm_msg,   clickedIndex, period, schTblInfo[period].PanaAlarm   );
 				if ( schTblInfo[period].AlarmMail != schTblInfoBase[period].AlarmMail )
-					this.MainApp.PropRec.SetValue( PropDefRec.maie_enable_msg, clickedIndex, period, schTblInfo[period].AlarmMail   );
+					MainApp.PropRec.SetValue( PropDefRec.maie_enable_msg, clickedIndex, period, schTblInfo[period].AlarmMail   );
 			}
 			// 有効な時間帯をシフト
 			MainApp.PropRec.AdjustSpDaySetting(clickedIndex);

@@ -81,7 +81,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelUsrAuth
             // 
-            this.panelUsrAuth.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panelUsrAuth.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelUsrAuth.Controls.Add(this.radioUsrAuthOff);
             this.panelUsrAuth.Controls.Add(this.radioUsrAuthOn);
             this.panelUsrAuth.Controls.Add(this.labelUsrAuth);
@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioUsrAuthOff
             // 
             this.radioUsrAuthOff.AutoSize = true;
-            this.radioUsrAuthOff.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioUsrAuthOff.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioUsrAuthOff.Location = new System.Drawing.Point(491, 8);
             this.radioUsrAuthOff.Name = "radioUsrAuthOff";
             this.radioUsrAuthOff.Size = new System.Drawing.Size(42, 17);
@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioUsrAuthOn
             // 
             this.radioUsrAuthOn.AutoSize = true;
-            this.radioUsrAuthOn.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioUsrAuthOn.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioUsrAuthOn.Checked = true;
             this.radioUsrAuthOn.Location = new System.Drawing.Point(295, 8);
             this.radioUsrAuthOn.Name = "radioUsrAuthOn";
@@ -116,7 +116,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelUsrAuth
             // 
-            this.labelUsrAuth.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelUsrAuth.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelUsrAuth.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelUsrAuth.ForeColor = System.Drawing.Color.White;
             this.labelUsrAuth.Location = new System.Drawing.Point(0, 0);
@@ -129,7 +129,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelHostAuth
             // 
-            this.labelHostAuth.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelHostAuth.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelHostAuth.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelHostAuth.ForeColor = System.Drawing.Color.White;
             this.labelHostAuth.Location = new System.Drawing.Point(0, 0);
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioHostAuthOn
             // 
             this.radioHostAuthOn.AutoSize = true;
-            this.radioHostAuthOn.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioHostAuthOn.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioHostAuthOn.Checked = true;
             this.radioHostAuthOn.Location = new System.Drawing.Point(295, 8);
             this.radioHostAuthOn.Name = "radioHostAuthOn";
@@ -156,7 +156,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioHostAuthOff
             // 
             this.radioHostAuthOff.AutoSize = true;
-            this.radioHostAuthOff.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioHostAuthOff.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioHostAuthOff.Location = new System.Drawing.Point(491, 8);
             this.radioHostAuthOff.Name = "radioHostAuthOff";
             this.radioHostAuthOff.Size = new System.Drawing.Size(42, 17);
@@ -166,7 +166,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelHostAuth
             // 
-            this.panelHostAuth.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panelHostAuth.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelHostAuth.Controls.Add(this.radioHostAuthOff);
             this.panelHostAuth.Controls.Add(this.radioHostAuthOn);
             this.panelHostAuth.Controls.Add(this.labelHostAuth);
@@ -177,7 +177,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelFrontPanel
             // 
-            this.labelFrontPanel.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelFrontPanel.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelFrontPanel.ForeColor = System.Drawing.Color.White;
             this.labelFrontPanel.Location = new System.Drawing.Point(18, 122);
             this.labelFrontPanel.Name = "labelFrontPanel";
@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelNetwork
             // 
-            this.labelNetwork.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelNetwork.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelNetwork.ForeColor = System.Drawing.Color.White;
             this.labelNetwork.Location = new System.Drawing.Point(18, 20);
             this.labelNetwork.Name = "labelNetwork";
@@ -201,7 +201,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panelDdnsInterval
             // 
-            this.panelDdnsInterval.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panelDdnsInterval.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelDdnsInterval.Controls.Add(this.comboAutoLoginUser);
             this.panelDdnsInterval.Controls.Add(this.labelAutoLoginUser);
             this.panelDdnsInterval.Location = new System.Drawing.Point(18, 156);
@@ -220,7 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelAutoLoginUser
             // 
-            this.labelAutoLoginUser.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelAutoLoginUser.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelAutoLoginUser.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelAutoLoginUser.ForeColor = System.Drawing.Color.White;
             this.labelAutoLoginUser.Location = new System.Drawing.Point(0, 0);
@@ -233,7 +233,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panel1
             // 
-            this.panel1.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panel1.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panel1.Controls.Add(this.radioAutoLoginOff);
             this.panel1.Controls.Add(this.labelAutoLogin);
             this.panel1.Controls.Add(this.radioAutoLoginOn);
@@ -245,7 +245,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioAutoLoginOff
             // 
             this.radioAutoLoginOff.AutoSize = true;
-            this.radioAutoLoginOff.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioAutoLoginOff.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioAutoLoginOff.Location = new System.Drawing.Point(491, 8);
             this.radioAutoLoginOff.Name = "radioAutoLoginOff";
             this.radioAutoLoginOff.Size = new System.Drawing.Size(42, 17);
@@ -255,7 +255,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelAutoLogin
             // 
-            this.labelAutoLogin.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelAutoLogin.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelAutoLogin.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelAutoLogin.ForeColor = System.Drawing.Color.White;
             this.labelAutoLogin.Location = new System.Drawing.Point(0, 0);
@@ -269,7 +269,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioAutoLoginOn
             // 
             this.radioAutoLoginOn.AutoSize = true;
-            this.radioAutoLoginOn.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioAutoLoginOn.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioAutoLoginOn.Checked = true;
             this.radioAutoLoginOn.Location = new System.Drawing.Point(295, 8);
             this.radioAutoLoginOn.Name = "radioAutoLoginOn";
@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panel2
             // 
-            this.panel2.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panel2.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panel2.Controls.Add(this.comboAutoLogout);
             this.panel2.Controls.Add(this.labelAutoLogout);
             this.panel2.Location = new System.Drawing.Point(18, 224);
@@ -300,7 +300,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelAutoLogout
             // 
-            this.labelAutoLogout.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelAutoLogout.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelAutoLogout.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelAutoLogout.ForeColor = System.Drawing.Color.White;
             this.labelAutoLogout.Location = new System.Drawing.Point(0, 0);
@@ -313,7 +313,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panel3
             // 
-            this.panel3.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panel3.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panel3.Controls.Add(this.radioQuickLoginOff);
             this.panel3.Controls.Add(this.labelQuickLogin);
             this.panel3.Controls.Add(this.radioQuickLoginOn);
@@ -325,7 +325,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioQuickLoginOff
             // 
             this.radioQuickLoginOff.AutoSize = true;
-            this.radioQuickLoginOff.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioQuickLoginOff.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioQuickLoginOff.Location = new System.Drawing.Point(491, 8);
             this.radioQuickLoginOff.Name = "radioQuickLoginOff";
             this.radioQuickLoginOff.Size = new System.Drawing.Size(42, 17);
@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelQuickLogin
             // 
-            this.labelQuickLogin.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelQuickLogin.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelQuickLogin.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelQuickLogin.ForeColor = System.Drawing.Color.White;
             this.labelQuickLogin.Location = new System.Drawing.Point(0, 0);
@@ -349,7 +349,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // radioQuickLoginOn
             // 
             this.radioQuickLoginOn.AutoSize = true;
-            this.radioQuickLoginOn.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.radioQuickLoginOn.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.radioQuickLoginOn.Checked = true;
             this.radioQuickLoginOn.Location = new System.Drawing.Point(295, 8);
             this.radioQuickLoginOn.Name = "radioQuickLoginOn";
@@ -361,7 +361,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelPSData
             // 
-            this.labelPSData.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelPSData.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelPSData.ForeColor = System.Drawing.Color.White;
             this.labelPSData.Location = new System.Drawing.Point(18, 292);
             this.labelPSData.Name = "labelPSData";
@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // panel4
             // 
-            this.panel4.BackColor = Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panel4.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panel4.Controls.Add(this.comboPSDuser);
             this.panel4.Controls.Add(this.labelPSDuser);
             this.panel4.Location = new System.Drawing.Point(18, 326);
@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 
             // labelPSDuser
             // 
-            this.labelPSDuser.BackColor = Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelPSDuser.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelPSDuser.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelPSDuser.ForeColor = System.Drawing.Color.White;
             this.labelPSDuser.Location = new System.Drawing.Point(0, 0);
@@ -406,7 +406,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // PageRecUsrBasic
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = Lorvolin.Bus.AdminConsole.MainApp.BaseColor;
+            this.BackColor = Lorvolin.Bus.AdminConsole.PropEditor.MainApp.BaseColor;
             this.Controls.Add(this.panel4);
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.panel2);

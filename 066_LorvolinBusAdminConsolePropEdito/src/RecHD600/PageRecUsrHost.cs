@@ -1,4 +1,3 @@
-using Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.Prop.Rec;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.AcSettingCtrl.PropRec;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

@@ -1,4 +1,3 @@
-using com.lorvolin.obletor.acs.common;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

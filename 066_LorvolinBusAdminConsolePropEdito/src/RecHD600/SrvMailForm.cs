@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using com.lorvolin.obletor.acs.common;
 using Lorvolin.Bus.AdminConsole.AcForms;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600

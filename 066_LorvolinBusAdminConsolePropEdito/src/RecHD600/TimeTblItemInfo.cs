@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
 
-using com.lorvolin.obletor.acs.common;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

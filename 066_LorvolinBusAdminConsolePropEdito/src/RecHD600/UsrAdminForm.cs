@@ -2,14 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.CommandProc;
-using Lorvolin.Bus.AdminConsole.PropRec;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.UseCtrl;
-using Lorvolin.Bus.AdminConsole.UsrUtil;
-using Lorvolin.Bus.AdminConsole.WordRec;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.CommandProc.CommonCommands;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

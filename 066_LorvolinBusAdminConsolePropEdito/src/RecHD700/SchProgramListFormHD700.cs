@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using System.Drawing;
-using Lorvolin.Bus.AdminConsole.CusCtrl;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditor.RecHD600;
-using PropEditorNV;
-using Lorvolin.Bus.AdminConsole.Setting;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
 {

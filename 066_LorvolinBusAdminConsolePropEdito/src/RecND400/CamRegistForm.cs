@@ -5,8 +5,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Lorvolin.Bus.AdminConsole.AcDocument.RecProperties;
-using Lorvolin.Bus.AdminConsole.AcControl;
+using static Lorvolin.Bus.AdminConsole.AcDocument.RecProperties;
 using System.Collections;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 

@@ -8,7 +8,7 @@ using Lorvolin.Bus.AdminConsole.PropEditorNV;
 using Lorvolin.Bus.AdminConsole.PropEditorNX;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcDocument.RecProperties;
+using static Lorvolin.Bus.AdminConsole.AcDocument.RecProperties;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

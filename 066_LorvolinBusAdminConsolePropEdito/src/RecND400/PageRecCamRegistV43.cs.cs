@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.PropEditorData;
 using System.Text;
 using System.Drawing;
 

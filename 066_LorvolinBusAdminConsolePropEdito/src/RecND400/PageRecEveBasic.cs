@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.PropEditor.RecNX;
 
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400

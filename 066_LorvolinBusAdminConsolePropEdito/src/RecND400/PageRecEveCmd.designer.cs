@@ -51,7 +51,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelCmdAlarmTbl
             // 
-            this.panelCmdAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.panelCmdAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelCmdAlarmTbl.Controls.Add(this.panelPageLink);
             this.panelCmdAlarmTbl.Controls.Add(this.panelCmdAlarmLst);
             this.panelCmdAlarmTbl.Controls.Add(this.panelTitle);
@@ -95,7 +95,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelCmdAlarmLst
             // 
-            this.panelCmdAlarmLst.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.panelCmdAlarmLst.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelCmdAlarmLst.Controls.Add(this.comboOutputTrm);
             this.panelCmdAlarmLst.Controls.Add(this.txtPreset);
             this.panelCmdAlarmLst.Controls.Add(this.labelCmdNo);
@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelCmdNo
             // 
-            this.labelCmdNo.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelCmdNo.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelCmdNo.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelCmdNo.Location = new System.Drawing.Point(0, 0);
             this.labelCmdNo.Name = "labelCmdNo";
@@ -147,7 +147,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelTitle
             // 
-            this.panelTitle.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.panelTitle.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelTitle.Controls.Add(this.labelPreset);
             this.panelTitle.Controls.Add(this.labelOutputTrm);
             this.panelTitle.Controls.Add(this.labelRecCam);
@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelPreset
             // 
-            this.labelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelPreset.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelPreset.Location = new System.Drawing.Point(158, 0);
             this.labelPreset.Margin = new System.Windows.Forms.Padding(0);
@@ -171,7 +171,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelOutputTrm
             // 
-            this.labelOutputTrm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelOutputTrm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelOutputTrm.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelOutputTrm.Location = new System.Drawing.Point(247, 0);
             this.labelOutputTrm.Name = "labelOutputTrm";
@@ -182,7 +182,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelRecCam
             // 
-            this.labelRecCam.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelRecCam.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelRecCam.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelRecCam.Location = new System.Drawing.Point(50, 0);
             this.labelRecCam.Name = "labelRecCam";
@@ -194,7 +194,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // labelCmd
             // 
             this.labelCmd.AutoEllipsis = true;
-            this.labelCmd.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelCmd.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelCmd.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCmd.FixedDraw = false;
             this.labelCmd.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -207,7 +207,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelCmdAlarmTbl
             // 
-            this.labelCmdAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.TitleColor;
+            this.labelCmdAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelCmdAlarmTbl.Dock = System.Windows.Forms.DockStyle.Top;
             this.labelCmdAlarmTbl.ForeColor = System.Drawing.Color.White;
             this.labelCmdAlarmTbl.Location = new System.Drawing.Point(0, 0);
@@ -222,7 +222,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.AutoScroll = true;
-            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.BaseColor;
+            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.BaseColor;
             this.Controls.Add(this.panelCmdAlarmTbl);
             this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
             this.ForeColor = System.Drawing.Color.White;

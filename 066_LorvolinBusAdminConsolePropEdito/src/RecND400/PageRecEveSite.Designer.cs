@@ -62,7 +62,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelSiteAlarm
             // 
-            this.panelSiteAlarm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.panelSiteAlarm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelSiteAlarm.Controls.Add(this.radioSiteAlarmOff);
             this.panelSiteAlarm.Controls.Add(this.radioSiteAlarmOn);
             this.panelSiteAlarm.Controls.Add(this.labelSiteAlarm);
@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelSiteAlarm
             // 
-            this.labelSiteAlarm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.TitleColor;
+            this.labelSiteAlarm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelSiteAlarm.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelSiteAlarm.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
             this.labelSiteAlarm.ForeColor = System.Drawing.Color.White;
@@ -112,7 +112,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelSiteAlarmTbl
             // 
-            this.labelSiteAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.TitleColor;
+            this.labelSiteAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelSiteAlarmTbl.Dock = System.Windows.Forms.DockStyle.Top;
             this.labelSiteAlarmTbl.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
             this.labelSiteAlarmTbl.ForeColor = System.Drawing.Color.White;
@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelPortNum
             // 
-            this.panelPortNum.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.panelPortNum.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelPortNum.Controls.Add(this.txtPortNum);
             this.panelPortNum.Controls.Add(this.labelPortNum);
             this.panelPortNum.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
@@ -147,7 +147,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelPortNum
             // 
-            this.labelPortNum.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.TitleColor;
+            this.labelPortNum.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelPortNum.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelPortNum.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9.75F);
             this.labelPortNum.ForeColor = System.Drawing.Color.White;
@@ -161,7 +161,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelSiteAlarmTbl
             // 
-            this.panelSiteAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.panelSiteAlarmTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelSiteAlarmTbl.Controls.Add(this.panelPageLink);
             this.panelSiteAlarmTbl.Controls.Add(this.panelSiteAlarmLst);
             this.panelSiteAlarmTbl.Controls.Add(this.panelTitle);
@@ -259,7 +259,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelCamNo
             // 
-            this.labelCamNo.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelCamNo.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelCamNo.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelCamNo.Location = new System.Drawing.Point(0, 0);
             this.labelCamNo.Name = "labelCamNo";
@@ -291,7 +291,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelOutputTrm
             // 
-            this.labelOutputTrm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelOutputTrm.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelOutputTrm.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelOutputTrm.Location = new System.Drawing.Point(247, 0);
             this.labelOutputTrm.Name = "labelOutputTrm";
@@ -302,7 +302,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelPreset
             // 
-            this.labelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelPreset.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelPreset.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelPreset.Location = new System.Drawing.Point(158, 0);
             this.labelPreset.Margin = new System.Windows.Forms.Padding(0);
@@ -314,7 +314,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelRecCam
             // 
-            this.labelRecCam.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelRecCam.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelRecCam.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelRecCam.Location = new System.Drawing.Point(50, 0);
             this.labelRecCam.Name = "labelRecCam";
@@ -326,7 +326,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // labelCam
             // 
             this.labelCam.AutoEllipsis = true;
-            this.labelCam.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.SettingColor;
+            this.labelCam.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.labelCam.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCam.FixedDraw = false;
             this.labelCam.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -340,7 +340,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // PageRecEveSite
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.RecND400.MainApp.BaseColor;
+            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.BaseColor;
             this.Controls.Add(this.panelSiteAlarmTbl);
             this.Controls.Add(this.panelPortNum);
             this.Controls.Add(this.panelSiteAlarm);

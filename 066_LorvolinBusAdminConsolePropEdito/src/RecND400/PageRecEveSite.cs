@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.PropEditNV.CC;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400

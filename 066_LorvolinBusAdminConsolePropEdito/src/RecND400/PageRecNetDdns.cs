@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Lorvolin.Bus.AdminConsole.PropLib;
 using Lorvolin.Bus.AdminConsole.AcForms;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400

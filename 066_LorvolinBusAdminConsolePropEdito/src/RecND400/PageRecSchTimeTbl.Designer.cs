@@ -173,7 +173,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelSchTimeTbl
             // 
-            this.labelSchTimeTbl.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelSchTimeTbl.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelSchTimeTbl.ForeColor = System.Drawing.Color.White;
             this.labelSchTimeTbl.Location = new System.Drawing.Point(18, 20);
             this.labelSchTimeTbl.Name = "labelSchTimeTbl";
@@ -1004,7 +1004,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.label19.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.label19.ForeColor = System.Drawing.Color.White;
             this.label19.Location = new System.Drawing.Point(120, 38);
             this.label19.Name = "label19";
@@ -1015,7 +1015,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.label20.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.label20.ForeColor = System.Drawing.Color.White;
             this.label20.Location = new System.Drawing.Point(247, 38);
             this.label20.Name = "label20";
@@ -1026,7 +1026,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.label21.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.label21.ForeColor = System.Drawing.Color.White;
             this.label21.Location = new System.Drawing.Point(383, 38);
             this.label21.Name = "label21";
@@ -1037,7 +1037,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.label22.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.label22.ForeColor = System.Drawing.Color.White;
             this.label22.Location = new System.Drawing.Point(526, 38);
             this.label22.Name = "label22";
@@ -1048,7 +1048,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.label23.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.label23.ForeColor = System.Drawing.Color.White;
             this.label23.Location = new System.Drawing.Point(655, 38);
             this.label23.Name = "label23";
@@ -1235,7 +1235,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // PageRecSchTimeTbl
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.BaseColor;
+            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.BaseColor;
             this.Controls.Add(this.linkLabelPg8);
             this.Controls.Add(this.linkLabelPg4);
             this.Controls.Add(this.labelPg8);

@@ -7,7 +7,7 @@ using Lorvolin.Bus.AdminConsole;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
-    public class PageRecSchTimeTbl : CommonPageSetup
+    public partial class PageRecSchTimeTbl : CommonPageSetup
     {
         /// <summary>
         /// Word ids for the row button captions, looked up through MainApp.WordCtrl.

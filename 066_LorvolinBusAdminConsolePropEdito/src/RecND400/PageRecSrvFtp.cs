@@ -7,10 +7,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.AcControl;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
-using Lorvolin.Bus.AdminConsole.PropNV;
-using Lorvolin.Bus.AdminConsole.PropNX;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

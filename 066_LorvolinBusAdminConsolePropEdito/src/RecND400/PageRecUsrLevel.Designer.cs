@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.PropEditor;
-using Lorvolin.Bus.AdminConsole.PropEditor.Rec;
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
     public partial class PageRecUsrLevel : CommonPageSetup

@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelNo
             // 
-            this.labelNo.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelNo.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelNo.ForeColor = System.Drawing.Color.White;
             this.labelNo.Location = new System.Drawing.Point(0, 0);
             this.labelNo.Name = "labelNo";
@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelGateway
             // 
-            this.panelGateway.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panelGateway.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelGateway.Controls.Add(this.txtGatewayIpAdr2);
             this.panelGateway.Controls.Add(this.labelGateway);
             this.panelGateway.Controls.Add(this.txtGatewayIpAdr1);
@@ -131,7 +131,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelGateway
             // 
-            this.labelGateway.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelGateway.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelGateway.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelGateway.ForeColor = System.Drawing.Color.White;
             this.labelGateway.Location = new System.Drawing.Point(0, 0);
@@ -213,7 +213,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelSubnetMask
             // 
-            this.panelSubnetMask.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panelSubnetMask.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelSubnetMask.Controls.Add(this.txtSubnetIpAdr2);
             this.panelSubnetMask.Controls.Add(this.labelSubnetMask);
             this.panelSubnetMask.Controls.Add(this.txtSubnetIpAdr1);
@@ -241,7 +241,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelSubnetMask
             // 
-            this.labelSubnetMask.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelSubnetMask.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelSubnetMask.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelSubnetMask.ForeColor = System.Drawing.Color.White;
             this.labelSubnetMask.Location = new System.Drawing.Point(0, 0);
@@ -320,7 +320,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelNetAddress
             // 
-            this.panelNetAddress.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panelNetAddress.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelNetAddress.Controls.Add(this.txtNetIpAdr2);
             this.panelNetAddress.Controls.Add(this.labelNetworkAddress);
             this.panelNetAddress.Controls.Add(this.txtNetIpAdr1);
@@ -348,7 +348,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelNetworkAddress
             // 
-            this.labelNetworkAddress.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelNetworkAddress.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelNetworkAddress.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelNetworkAddress.ForeColor = System.Drawing.Color.White;
             this.labelNetworkAddress.Location = new System.Drawing.Point(0, 0);
@@ -430,7 +430,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // panelStaticRootOnOff
             // 
-            this.panelStaticRootOnOff.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.SettingColor;
+            this.panelStaticRootOnOff.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.SettingColor;
             this.panelStaticRootOnOff.Controls.Add(this.comboStaticRootOnOff);
             this.panelStaticRootOnOff.Controls.Add(this.labelStaticRoot);
             this.panelStaticRootOnOff.Location = new System.Drawing.Point(64, 3);
@@ -450,7 +450,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelStaticRoot
             // 
-            this.labelStaticRoot.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelStaticRoot.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelStaticRoot.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelStaticRoot.ForeColor = System.Drawing.Color.White;
             this.labelStaticRoot.Location = new System.Drawing.Point(0, 0);
@@ -474,7 +474,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelExt1
             // 
-            this.labelExt1.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelExt1.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelExt1.ForeColor = System.Drawing.Color.White;
             this.labelExt1.Location = new System.Drawing.Point(12, 9);
             this.labelExt1.Name = "labelExt1";
@@ -485,7 +485,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 
             // labelNetworkSetup
             // 
-            this.labelNetworkSetup.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.TitleColor;
+            this.labelNetworkSetup.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.TitleColor;
             this.labelNetworkSetup.ForeColor = System.Drawing.Color.White;
             this.labelNetworkSetup.Location = new System.Drawing.Point(74, 9);
             this.labelNetworkSetup.Name = "labelNetworkSetup";
@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // StaticRootForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.BackColor = global::Lorvolin.Bus.AdminConsole.MainApp.BaseColor;
+            this.BackColor = global::Lorvolin.Bus.AdminConsole.PropEditor.MainApp.BaseColor;
             this.ClientSize = new System.Drawing.Size(524, 229);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.labelNetworkSetup);

@@ -6,7 +6,6 @@ using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.PropEditor.DialogBox;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
