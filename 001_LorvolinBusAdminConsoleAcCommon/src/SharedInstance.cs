@@ -138,6 +138,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             get { return s_CheckParam; }
         }
 
+        /// <summary>Version of the running program (PropEditor sets it at start)</summary>
+        public static string AppVersion { get; set; }
+
         public static string StdFontFaceName
         {
             set { s_StdFontFaceName = value; }

@@ -261,6 +261,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 
         #region method: GetWord
 
+        /// <summary>GetWord for word ids held as uint (066's user level page)</summary>
+        public string GetWord(uint nWordId)
+        {
+            return GetWord((int)nWordId);
+        }
+
         /// <summary>
         /// 単語取得（オーバーロード）
         /// </summary>
@@ -594,7 +600,27 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             CHN,  /* 中国語 */
             THA,  /* タイ語 */
             PRT,  /* ポルトガル語 */
-            LANG_MAX
+            LANG_MAX,
+
+            // Other spellings the PropEditor pages (066/067) use for the languages above.
+            // The wording files carry one Chinese column, so every Chinese spelling is CHN.
+            Japanese = JPN, Ja = JPN,
+            English = ENG, ENGLISH = ENG, En = ENG,
+            French = FRA, FRENCH = FRA,
+            Italian = ITA, ITALIAN = ITA,
+            GERMAN = DEU,
+            Spanish = ESP, SPANISH = ESP,
+            Thai = THA, THAI = THA,
+            PORTUGUESE = PRT,
+            Chinese = CHN, CHINESE = CHN, China = CHN, China2 = CHN, Ch = CHN, CH = CHN, Ch1 = CHN, Ch2 = CHN,
+            ChineseSimplified = CHN, Chinese_Simplified = CHN, ChineseSmall = CHN,
+            ChineseTraditional = CHN, Chinese_Traditional = CHN, TRADITIONALCHINESE = CHN, ChineseBig = CHN,
+
+            // Languages the pages test for that have no wording column: never set, so those tests stay false.
+            Vietnamese = LANG_MAX + 1, VNM = Vietnamese,
+            Indonesian, Poland, Burmese, Khmer, KOR,
+            Ar, ARAB = Ar,
+            Travel,
         }
 
         /// -------------------------------------------------------------------------

@@ -66,6 +66,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             set { m_bPSICTMode = value; }
         }
 
+        /// <summary>PropEditor (066) sets the mode flag under this name</summary>
+        public bool TORSAVOMode
+        {
+            get { return PSICTMode; }
+            set { PSICTMode = value; }
+        }
+
         //--------------------------------------------------------------
         // ENUM定義
         //--------------------------------------------------------------

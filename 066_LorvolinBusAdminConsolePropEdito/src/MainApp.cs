@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// <summary>
     /// プロパティエディタ全体で共有する状態（開いている設定、文言、機種情報、配色）
     /// </summary>
-    public static class MainApp
+    public static partial class MainApp
     {
         /// <summary>起動方法</summary>
         public enum ApplicationModes

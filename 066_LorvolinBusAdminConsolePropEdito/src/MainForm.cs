@@ -9,6 +9,11 @@ using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+// The ND400 v1.0/v1.2/v5.5/v5.6 property classes as 003 names them
+using RecPropertiesNd4V10x = Lorvolin.Bus.AdminConsole.AcDocument.RecPropertiesV10;
+using RecPropertiesNd4V12x = Lorvolin.Bus.AdminConsole.AcDocument.RecordPropertiesV12;
+using RecPropertiesNd4V55x = Lorvolin.Bus.AdminConsole.AcDocument.RecordingPropertiesV55;
+using RecPropertiesNd4V56x = Lorvolin.Bus.AdminConsole.AcDocument.RecordingPropertiesV56;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor
 {
@@ -368,7 +373,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             string[] strFileInfo = null;
             // When the name is accepted, strFileInfo holds its parts. Index 0 holds the model and
             // index 2 holds the version.
-            if ( (int)FileNameIds.Reject == CheckParam.IsSetupNameFormat( strFilePath, out strFileInfo ) )
+            if ( (int)FileNameIds.Reject == CheckParam.IsSetupNameFormat( strFilePath, ref strFileInfo ) )
             {
                 // フォーマットが規定の名前と異なる
                 CommonControl.ShowErrMsgBox( this, (int)WordIds.ErrTitle, ( int )WordIds.ErrFileText );
@@ -1125,17 +1130,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             if ( ( int )applicationMode == ( int )MainApp.ApplicationModes.NewSetupFile )
             {
                 int iArrLen = 0;
-                propObj.GetArrayLength( (int)SetupProperties.WordingStopTime, out iArrLen );
+                propObj.GetArrayLength( (int)SetupProperties.WordingStopTime, ref iArrLen);
                 int iSetVal = 0;
                 // The loop runs from the last index down, so erasing an entry does not move any
                 // index that has not been visited yet. An empty entry is skipped.
                 for ( int ix = ( iArrLen - 1 ); 0 <= ix; ix-- )
                 {
                     bool blTmpRet = true;
-                    propObj.IsEmpty( (int)SetupProperties.WordingStopTime, ix, out blTmpRet );
+                    propObj.IsEmpty( (int)SetupProperties.WordingStopTime, ix, ref blTmpRet);
                     if ( !blTmpRet )
                     {
-                        propObj.GetValue( (int)SetupProperties.WordingStopYear, ix, out iSetVal );
+                        propObj.GetValue( (int)SetupProperties.WordingStopYear, ix, ref iSetVal);
                         // The comparison is strict, so an entry whose stop year equals the current
                         // year is kept. An entry is also erased when its function stop year has
                         // passed.
@@ -1146,7 +1151,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                         }
                         else
                         {
-                            propObj.GetValue( (int)SetupProperties.WordingFuncStopYear, ix, out iSetVal );
+                            propObj.GetValue( (int)SetupProperties.WordingFuncStopYear, ix, ref iSetVal);
                             if ( MainApp.CurrentYear > iSetVal )
                             {
                                 //多言語情報の機能の有効期限が切れている場合、多言語情報も消去しておく
@@ -1186,9 +1191,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 
             // 管理者機能(管理者ユーザ初回利用者登録)を起動するかどうかのチェックを行う
             string strRegUserType = null;
-            MainApp.PropRec.GetValue( ( int )SetupProperties.OperatorDropDown, out strRegUserType );
+            MainApp.PropRec.GetValue( ( int )SetupProperties.OperatorDropDown, ref strRegUserType);
             string strPrmSet = null;
-            MainApp.PropRec.GetValue( ( int )SetupProperties.OperatorParameter, out strPrmSet );
+            MainApp.PropRec.GetValue( ( int )SetupProperties.OperatorParameter, ref strPrmSet);
             // The first-time admin registration form is shown only when all of these hold: the
             // file is new, the operator fields hold these exact values, the id is at or above
             // ND40V55_0_302 in enum order, and the model string contains "ND400". Cancelling it

@@ -8,7 +8,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// </summary>
     internal class PropEditorException : Exception
     {
-        private int m_errorCode = 2;
+        /// <summary>The code an exception carries when none is given</summary>
+        public const int DefaultCode = 2;
+
+        // Code names the pages throw with; none has a code of its own, so each is the default.
+        public static class ErrKind { public const int Const = DefaultCode; }
+        public static class FatalCode { public const int e4_PropIDNG = DefaultCode; }
+        public static class eErrorIdSelectModelVerForm { public const int NullModelCombo = DefaultCode, NullThisProperties = DefaultCode; }
+
+        private int m_errorCode = DefaultCode;
         private string m_errorText = string.Empty;
 
         public PropEditorException(int errCode)

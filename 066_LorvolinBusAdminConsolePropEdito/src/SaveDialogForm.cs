@@ -62,7 +62,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             txtFileName.LimitedMode = false;
             // Blocks the characters Windows does not allow in file names, plus control characters,
             // at typing time.
-            txtFileName.SetInputMode((int)TextBoxExt.WMStyles.WM_CHAR_NOT_AVAILABLE, "\r\n\t\"*/:<>?\\|");
+            txtFileName.SetInputMode(TextBoxExt.CharacterKind.Invalid, "\r\n\t\"*/:<>?\\|");
             txtFileName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         }
 

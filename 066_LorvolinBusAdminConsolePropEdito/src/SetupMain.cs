@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.PropEditor.RecND400;
+// ND400's mail page is the one server mail page (HD600's)
+using PageRecSrvMail = Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.PageRecSrvMail;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor
 {

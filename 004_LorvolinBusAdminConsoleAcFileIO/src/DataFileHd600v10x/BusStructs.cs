@@ -21,6 +21,12 @@
         SETUP_SCREEN_12WDA = 0x000C,
         SETUP_SCREEN_12WDB = 0x000D,
         SETUP_SCREEN_MAX = 0x000E,
+
+        // 066's display page (PageRecDispCommon) names the layouts so
+        eScreen4A = SETUP_SCREEN_4A, eScreen4B = SETUP_SCREEN_4B, eScreen4C = SETUP_SCREEN_4C, eScreen4D = SETUP_SCREEN_4D,
+        eScreen6 = SETUP_SCREEN_6, eScreen8 = SETUP_SCREEN_8, eScreen9A = SETUP_SCREEN_9A, eScreen9B = SETUP_SCREEN_9B,
+        eScreen16 = SETUP_SCREEN_16, eScreen4Wd = SETUP_SCREEN_4WD, eScreen7Wd = SETUP_SCREEN_7WD, eScreen9Wd = SETUP_SCREEN_9WD,
+        eScreen12WdA = SETUP_SCREEN_12WDA, eScreen12WdB = SETUP_SCREEN_12WDB,
     };
     
     /// <summary>

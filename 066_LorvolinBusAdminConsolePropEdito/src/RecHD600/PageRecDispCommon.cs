@@ -4,6 +4,7 @@ using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO.DataFileHd600v10x;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
+using DispScreen_HD6V10 = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileHd600v10x.DispScreen;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 	/// <summary>表示設定画面</summary>

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditorNV;
-using Lorvolin.Bus.AdminConsole.PropEditorNX.Kind;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.PropEditorNV;
-using Lorvolin.Bus.AdminConsole.PropEditorNX;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using static Lorvolin.Bus.AdminConsole.AcDocument.RecProperties;

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.PropEditorNV;
-using Lorvolin.Bus.AdminConsole.PropEditorNX.PropertyInfo;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

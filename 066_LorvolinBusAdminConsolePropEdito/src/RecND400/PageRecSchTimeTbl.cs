@@ -214,17 +214,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             result = MainApp.PropRec.GetArrayLength(TIM_TBL_DAY_ID, ref m_maxDayOfWeek);
             if (result != 0)
             {
-                throw new PropEditorException(PERR_ILLEGALSYSDATA);
+                throw new PropEditorException(ErrorTypeIds.PERR_ILLEGALSYSDATA);
             }
             result = MainApp.PropRec.GetArrayLength(PG_LIST_ID, ref m_maxProgram);
             if (result != 0)
             {
-                throw new PropEditorException(PERR_ILLEGALSYSDATA);
+                throw new PropEditorException(ErrorTypeIds.PERR_ILLEGALSYSDATA);
             }
             result = MainApp.PropRec.GetArrayLength(PropRecNDData.TIM_TBL_PERIOD, ref m_maxPeriod);
             if (result != 0)
             {
-                throw new PropEditorException(PERR_ILLEGALSYSDATA);
+                throw new PropEditorException(ErrorTypeIds.PERR_ILLEGALSYSDATA);
             }
 
             // m_maxDayOfWeek must not exceed the nine rows of m_panelDayTbl.

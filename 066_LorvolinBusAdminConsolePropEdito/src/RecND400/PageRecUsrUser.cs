@@ -2,7 +2,8 @@ using System;
 using Lorvolin.Bus.AdminConsole;
 using System.Windows.Forms;
 
-using PropEditorRecCtrl = Lorvolin.Bus.AdminConsole.PropEditor.PropEditorNV;
+using PropEditorRecCtrl = Lorvolin.Bus.AdminConsole.PropEditor;
+using UsrUserForm = Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.UsrUserForm;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {

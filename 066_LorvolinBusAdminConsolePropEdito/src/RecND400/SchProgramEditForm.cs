@@ -178,8 +178,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // SDバックアップ
             //前提条件が整っている場合、H.264用のアイテムIDにする
-            if (12 <= RecND400.MainApp.DevInfo.IdxModelVer
-                && RecND400.MainApp.DevInfo.ModelString.Contains("ND400"))
+            if (12 <= MainApp.DevInfo.IdxModelVer
+                && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
                 if (m_program.CamCompress == (int)RecSetCodecType.H264
                     || m_program.CamCompress == (int)RecSetCodecType.H264_1 )
@@ -231,8 +231,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // The working copy is seeded from the program so the enable checks below see the
             // loaded values before any control has raised a change event; only the SD field that
             // matches the device and codec condition is filled.
-            if (12 <= RecND400.MainApp.DevInfo.IdxModelVer
-            && RecND400.MainApp.DevInfo.ModelString.Contains("ND400"))
+            if (12 <= MainApp.DevInfo.IdxModelVer
+            && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
                 if (m_program.CamCompress == (int)RecSetCodecType.H264
                     || m_program.CamCompress == (int)RecSetCodecType.H264_1)
@@ -425,8 +425,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int codecType = m_program.CamCompress;
             //前提条件が整っていて、RecNDがH.264に設定されている場合、
             //H.264用のアイテムIDをチェック項目とする
-            if (12 <= RecND400.MainApp.DevInfo.IdxModelVer
-                && RecND400.MainApp.DevInfo.ModelString.Contains("ND400")
+            if (12 <= MainApp.DevInfo.IdxModelVer
+                && MainApp.DevInfo.ModelString.Contains("ND400")
                 && (codecType == (int)RecSetCodecType.H264
                     || codecType == (int)RecSetCodecType.H264_1))
             {
@@ -457,8 +457,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //
             m_program.AudioRec = m_valSchRec.Audio;
             //
-            if (12 <= RecND400.MainApp.DevInfo.IdxModelVer
-            && RecND400.MainApp.DevInfo.ModelString.Contains("ND400"))
+            if (12 <= MainApp.DevInfo.IdxModelVer
+            && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
                 if (m_program.CamCompress == (int)RecSetCodecType.H264
                     || m_program.CamCompress == (int)RecSetCodecType.H264_1)
@@ -581,8 +581,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //
             m_valSchRec.Audio = this.radioRecAudioOn.Checked;
             //
-            if (12 <= RecND400.MainApp.DevInfo.IdxModelVer
-                && RecND400.MainApp.DevInfo.ModelString.Contains("ND400"))
+            if (12 <= MainApp.DevInfo.IdxModelVer
+                && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
                 if (this.ProgramInfo.CamCompress == (int)RecSetCodecType.H264
                     || this.ProgramInfo.CamCompress == (int)RecSetCodecType.H264_1)

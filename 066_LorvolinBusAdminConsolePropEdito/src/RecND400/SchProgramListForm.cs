@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using NV = Lorvolin.Bus.AdminConsole.PropEditorNV;
-using NX = Lorvolin.Bus.AdminConsole.PropEditorNX;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -245,7 +244,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             idx = 129;
             // GetOption keys the list by the current program. The combo is then filled with each
             // option ID and its string from the same property.
-            MainApp.PropRec.GetOption(idx, m_pgIndex, out arrOp);
+            MainApp.PropRec.GetOption(idx, m_pgIndex, ref arrOp);
             for (int iIdx = 0; iIdx < arrOp.Length; iIdx++)
             {
                 comboCopyOtherPg.Add(arrOp[iIdx], MainApp.PropRec.GetString(idx, arrOp[iIdx]));
@@ -255,7 +254,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboCopyOtherPg.SetInternalVal(arrOp[0]);
 
             // 最大録画プロパティ部位数を取得
-            int iRet = MainApp.PropRec.GetArrayLength((int)NV.PropParam.Prop_RecPg, out m_nMaxDeviceCnt);
+            int iRet = MainApp.PropRec.GetArrayLength((int)NV.PropParam.Prop_RecPg, ref m_nMaxDeviceCnt);
             // m_nMaxDeviceCnt sizes every settings array. With no valid count the form cannot
             // build the list, so the error aborts loading.
             if (iRet != 0)
@@ -370,11 +369,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 values[camIdx] = new ProgramSetInfo();
                 bool bEmpty = true;
                 const int recPgID = (int)NV.PropParam.Prop_RecPg;
-                MainApp.PropRec.IsEmpty(recPgID, pgIndex, camIdx, out bEmpty);
+                MainApp.PropRec.IsEmpty(recPgID, pgIndex, camIdx, ref bEmpty);
                 if (bEmpty == false)
                 {
                     values[camIdx].IsDisplay = true;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_CamModel, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_CamModel, camIdx, ref iValue);
                     values[camIdx].CamModel = iValue;
                     bool bUnknownModel = false;
                     // 999999 marks an unknown camera model. During a copy, such a slot keeps its
@@ -391,25 +390,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             continue;
                         }
                     }
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_CamComp, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_CamComp, camIdx, ref iValue);
                     values[camIdx].CamCompress = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateLive, pgIndex, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateLive, pgIndex, camIdx, ref iValue);
                     values[camIdx].LiveRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubLiveAudio, pgIndex, camIdx, out bValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubLiveAudio, pgIndex, camIdx, ref bValue);
                     values[camIdx].LiveAudio = bValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateMan, pgIndex, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateMan, pgIndex, camIdx, ref iValue);
                     values[camIdx].ManualRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateSchedule, pgIndex, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateSchedule, pgIndex, camIdx, ref iValue);
                     values[camIdx].ScheduleRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRatePreEvt, pgIndex, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRatePreEvt, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPreRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecEvtPreTime, pgIndex, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecEvtPreTime, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPreTime = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRatePostEvt, pgIndex, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRatePostEvt, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPostRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecEvtPostTime, pgIndex, camIdx, out iValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecEvtPostTime, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPostTime = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchAudio, pgIndex, camIdx, out bValue);
+                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchAudio, pgIndex, camIdx, ref bValue);
                     values[camIdx].AudioRec = bValue;
                     // On ND400 devices with model version 12 or higher, the SD rate for
                     // compression codes 6 and 7 is read from property 440 instead of the usual
@@ -418,18 +417,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     {
                         if (values[camIdx].CamCompress == 6 || values[camIdx].CamCompress == 7)
                         {
-                            MainApp.PropRec.GetValue(440, pgIndex, camIdx, out iValue);
+                            MainApp.PropRec.GetValue(440, pgIndex, camIdx, ref iValue);
                         }
                         else
                         {
-                            MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, out iValue);
+                            MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, ref iValue);
                             // For an unknown model, property 440 holding 1 means the SD rate is
                             // taken from 440. CamCompressUnknownModel is set to 6 so
                             // WriteRecordingRate formats it with 440 as well.
                             if (bUnknownModel)
                             {
                                 int initialRate = 0;
-                                MainApp.PropRec.GetValue(440, pgIndex, camIdx, out initialRate);
+                                MainApp.PropRec.GetValue(440, pgIndex, camIdx, ref initialRate);
                                 if (1 == initialRate)
                                 {
                                     iValue = initialRate;
@@ -440,7 +439,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     }
                     else
                     {
-                        MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, out iValue);
+                        MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, ref iValue);
                     }
                     values[camIdx].SdRate = iValue;
                 }

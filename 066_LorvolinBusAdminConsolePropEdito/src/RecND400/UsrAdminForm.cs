@@ -41,7 +41,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int camPartCnt = 0;
             // The array length of property 361 sizes m_camPart, so a length of zero gives an empty
             // array.
-            MainApp.PropRec.GetArrayLength(361, out camPartCnt);
+            MainApp.PropRec.GetArrayLength(361, ref camPartCnt);
             this.m_camPart = new int[camPartCnt];
 
             // 各管理者の設定ページジャンプボタン
@@ -84,7 +84,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // ユーザーレベル
             id = 341;
-            MainApp.PropRec.GetOption(id, out val);
+            MainApp.PropRec.GetOption(id, ref val);
             // The loop assumes GetOption returns a non-null array.
             for (int i = 0; i < val.Length; ++i)
             {
@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 表示優先
             id = 342;
-            MainApp.PropRec.GetOption(id, out val);
+            MainApp.PropRec.GetOption(id, ref val);
             for (int i = 0; i < val.Length; ++i)
             {
                 this.comboPriority.Add(val[i], MainApp.PropRec.GetString(id, val[i]));
@@ -101,7 +101,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 表示モニタ
             id = 343;
-            MainApp.PropRec.GetOption(id, out val);
+            MainApp.PropRec.GetOption(id, ref val);
             for (int i = 0; i < val.Length; ++i)
             {
                 this.comboStartMonitor.Add(val[i], MainApp.PropRec.GetString(id, val[i]));
@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // カメラ分割範囲
             id = 344;
-            MainApp.PropRec.GetOption(id, out val);
+            MainApp.PropRec.GetOption(id, ref val);
             for (int i = 0; i < val.Length; ++i)
             {
                 this.comboCamPartition.Add(val[i], MainApp.PropRec.GetString(id, val[i]));
@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 各管理者の設定ページジャンプボタン
             //---------------------------
             int maxMasterNum = 0;
-            MainApp.PropRec.GetArrayLength(348, out maxMasterNum);
+            MainApp.PropRec.GetArrayLength(348, ref maxMasterNum);
             // This is integer division, so 64 entries give 4 pages and 40 give 2; any remainder
             // has no page. Below 16, every link is hidden.
             int PageCount = maxMasterNum / 16;
@@ -262,7 +262,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // Property 344 is indexed by page * 16 + slot. For example, page 2, slot 5 reads
                 // index 37.
                 MainApp.PropRec.GetValue(
-                     344, this.m_AdmineNo * m_userSetting.Length + j, out index);
+                     344, this.m_AdmineNo * m_userSetting.Length + j, ref index);
                 this.m_userSetting[j].ComboCamCtrl.SetInternalVal(index);
             }
         }
@@ -353,13 +353,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             string userName = null;
             int maxNum = 0;
             bool isEmpty = false;
-            MainApp.PropRec.GetArrayLength(360, out maxNum);
+            MainApp.PropRec.GetArrayLength(360, ref maxNum);
             for (int i = 0; i < maxNum; ++i)
             {
-                MainApp.PropRec.IsEmpty(360, i, out isEmpty);
+                MainApp.PropRec.IsEmpty(360, i, ref isEmpty);
                 if (!isEmpty)
                 {
-                    MainApp.PropRec.GetValue(349, i, out userName);
+                    MainApp.PropRec.GetValue(349, i, ref userName);
                     if (this.txtAdminName.Text == userName)
                     {
                         return false;

@@ -114,13 +114,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             string userName = null;
             int maxNum = 0;
             bool isEmpty = false;
-            MainApp.PropRec.GetArrayLength(360, out maxNum);
+            MainApp.PropRec.GetArrayLength(360, ref maxNum);
             for (int i = 0; i < maxNum; ++i)
             {
-                MainApp.PropRec.IsEmpty(360, i, out isEmpty);
+                MainApp.PropRec.IsEmpty(360, i, ref isEmpty);
                 if (!isEmpty)
                 {
-                    MainApp.PropRec.GetValue(349, i, out userName);
+                    MainApp.PropRec.GetValue(349, i, ref userName);
                     if (this.txtAdminName.Text == userName)
                     {
                         return false;
