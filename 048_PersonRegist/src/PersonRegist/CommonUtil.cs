@@ -461,7 +461,7 @@ namespace PersonRegist
         }
         public static void Log(string title, Level level, string msg)
         {
-            APLog.Print(title, level, msg);
+            APLog.Print(title, (APLog.LogLevel)level, msg);
         }
 
         /// <summary>
@@ -470,7 +470,9 @@ namespace PersonRegist
         /// <param name="msg"></param>
         public static void OpLog(string msg, string screenName, string prm = "")
         {
+#if OPERATION_LOG_WRITER   // 056's OperationLogWriter waits for the ASDB remote object
             OperationLogWriter.Write(msg, 0, 0, screenName);
+#endif
         }
 
         //20180926 ope log constant
@@ -839,6 +841,11 @@ namespace PersonRegist
             // returns 0, so callers must treat a result of 0 or less as "no version".
             if (FaceMatchingConst.RES_OK != header.XStatus[0])
             {
+                // An unreachable server answers no error code: it counts as "no version" (0).
+                if (header.XErrorCode == null)
+                {
+                    return 0;
+                }
                 if (header.XErrorCode[0] == FaceMatchingConst.REG_FACE_CERTIFICATION_ERRORS)
                 {
                     return -1;

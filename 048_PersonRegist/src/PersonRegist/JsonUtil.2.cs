@@ -4,7 +4,6 @@ using System.Collections;
 using System.Linq;
 using System.IO;
 
-using A9EKM_SME_XT02.AK_SME;
 
 namespace PersonRegist
 {
@@ -39,7 +38,7 @@ namespace PersonRegist
                 // The key is spelled seach_kind and is sent as written.
                 jsonObj.seach_kind = searchKind;
 
-                jsonObj.check_key = this.GetCheckKey();
+                jsonObj.check_key = GetCheckKey();
                 // 登録番号
                 if (data_number >= 0)
                 {
@@ -71,7 +70,7 @@ namespace PersonRegist
                         // not read.
                         if (!string.IsNullOrEmpty (imgUri))
                         {
-                            jsonObj.registered_img_binary = this.ConvUriToBase64_2(imgUri);
+                            jsonObj.registered_img_binary = this.ConvUriToBase64(imgUri);
                         }
                         else
                         {

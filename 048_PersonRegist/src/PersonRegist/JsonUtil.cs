@@ -1,10 +1,7 @@
 using Codeplex.Data;
-using GuiLib.Define;
-using IPROPSAPI2;
 using System;
 using System.Collections;
 using System.Linq;
-using WindowsCommonLib;
 namespace PersonRegist
 {
     public partial class JsonUtil

@@ -7,10 +7,8 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using GuiLib;
 using System.Runtime.CompilerServices;
 using System.Windows.Threading;
-using A9EKM_SME_XT02;
 
 namespace PersonRegist
 {

@@ -6,8 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using Microsoft.Win32;
-using Velrotro.Common;
-using CaltetixCommData;
 
 namespace PersonRegist
 {

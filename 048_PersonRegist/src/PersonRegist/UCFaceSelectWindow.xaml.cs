@@ -5,9 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
-using GuiLib;
-using A9EKM_SME_XT02;
-using FaceDetect_XT02;
 using System.ComponentModel;
 
 namespace PersonRegist {

@@ -177,7 +177,7 @@ namespace PersonRegist
 						// All three payloads are built once from the same change list; each server
 						// below gets the one that matches its own reported version.
 						string postData_4_6 = jsonUtil.CreateJsonForRegistAttr("0", chgList);
-						string postData_5_0 = jsonUtil.CreateJsonForRegistAttr_5_0("0", chgList);
+						string postData_5_0 = jsonUtil.CreateJsonForRegistAttr("0", chgList);
 						string postData_6_0 = jsonUtil.CreateJsonForRegistAttr_6_0("0", chgList);	// for Ver6.1
 						// FMUnitVersion is switched to each server's version inside the loop so
 						// version-dependent helpers see that server, and it is restored after the

@@ -425,15 +425,15 @@ namespace PersonRegist
                                 // constants is shown blank.
                                 if (regImageInfo.sex == FaceMatchingConst.MAN)  // 男
                                 {
-                                    regSex = Resources.STR_03_013;
+                                    regSex = Properties.Resources.STR_03_013;
                                 }
                                 else if (regImageInfo.sex == FaceMatchingConst.WOMAN)  // 女
                                 {
-                                    regSex = Resources.STR_03_014;
+                                    regSex = Properties.Resources.STR_03_014;
                                 }
                                 else if (regImageInfo.sex == FaceMatchingConst.UNKNOWN)  // 不明
                                 {
-                                    regSex = Resources.STR_03_015;
+                                    regSex = Properties.Resources.STR_03_015;
                                 }
                                 else
                                 {

@@ -1,4 +1,3 @@
-using DynamicJson;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;

@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-using LIBFacePlugin.DataEntry;
 
 using System.Windows;
 
@@ -116,7 +115,7 @@ namespace PersonRegist
                 // 登録ボタンから新規画像の入力の場合
                 if (screenClass == REGIST_CLASS.FILE_NEW)
                 {
-                    previewImage.Source     = new BitmapImage(new Uri("/CALRIVEX.control.GUI.FMPanel.FaceMatching;Component/Resources/gender_unknown_2.png", UriKind.Relative));
+                    previewImage.Source     = new BitmapImage(new Uri("/PersonRegist;component/Resources/gender_unknown_2.png", UriKind.Relative));
                     previewBorder.BorderBrush = null;
                     registListImages[0].Source = null;
 

@@ -1,8 +1,6 @@
 namespace PersonRegist
 {
-    using Fw;
     using Lib_CFaceDetect;
-    using Lib_ipropsapi2;
     using System;
     using System.Collections.Generic;
     using System.IO;
@@ -18,7 +16,7 @@ namespace PersonRegist
     /// <summary>
     /// 画像登録用ユーザーコントロール
     /// </summary>
-    public partial class UCRegistFaceImage : ucDateTimeContainWindow, IComponentConnector
+    public partial class UCRegistFaceImage : ucDateTimeContainWindow
     {
         /// <summary>
         /// 検出顔一覧リストボックスの選択変更イベント

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Microsoft.Win32;
-using SIT.JSTedNETLIB;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace PersonRegist
@@ -373,7 +372,7 @@ namespace PersonRegist
         {
             // This resource URI is returned whenever no temp folder is configured or the save
             // fails.
-            string tempURI = "/CALRIVEX.control.GUI.FMPanel.FaceMatching;Component/Resources/gender_unknown_2.png";
+            string tempURI = "/PersonRegist;component/Resources/gender_unknown_2.png";
             try
             {
                 string tempDir = CommonUtil.GetTempJpegFolder();

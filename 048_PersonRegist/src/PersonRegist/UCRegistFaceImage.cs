@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Collections;
 using System.Reflection;
 using System.Windows.Interop;
-using LibPerson_00.FaceRecognition;
 
 namespace PersonRegist
 {

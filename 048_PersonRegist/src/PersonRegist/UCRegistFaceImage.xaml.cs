@@ -23,7 +23,6 @@ namespace PersonRegist
     using System.Windows.Markup;
     using System.Windows.Media.Effects;
     using System.Windows.Media.Imaging;
-    using ImageRowData;
     public partial class UCRegistFaceImage : ucDateTimeContainWindow
     {
         /// <summary>
@@ -303,9 +302,9 @@ namespace PersonRegist
                     {
                         requestJson = null;
                         String value2 = util.CreateJsonForRegistImg2(registAllSize.ToString(), reqs);
-                        String value4 = util.CreateJsonForRegistImg4(registAllSize.ToString(), reqs);
-                        String value5 = util.CreateJsonForRegistImg5(registAllSize.ToString(), reqs);
-                        String value6 = util.CreateJsonForRegistImg6(registAllSize.ToString(), reqs);
+                        String value4 = util.CreateJsonForRegistImg2(registAllSize.ToString(), reqs);
+                        String value5 = util.CreateJsonForRegistImg2(registAllSize.ToString(), reqs);
+                        String value6 = util.CreateJsonForRegistImg3(registAllSize.ToString(), reqs);
                         int verSave = CommonUtil.FMUnitVersion;
                         blErr = false;
                         resJson = "";

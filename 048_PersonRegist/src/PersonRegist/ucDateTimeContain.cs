@@ -255,7 +255,7 @@ namespace PersonRegist
             return retStr;
         }
 
-        public void SetDayFormat(int dayType, int timeType)
+        public virtual void SetDayFormat(int dayType, int timeType)
         {
             this.m_intDayType = dayType;
             this.m_intTimeType = timeType;

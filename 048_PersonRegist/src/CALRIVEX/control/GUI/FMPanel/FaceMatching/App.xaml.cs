@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.IO;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Properties;
+using PersonRegist.Properties;
 using System.Reflection;
 using System.Diagnostics;
 using System.Security.Cryptography;
@@ -12,7 +12,7 @@ using System.Text;
 using System.Threading;
 using System.Globalization;
 
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
     /// <summary>
     /// App.xaml の相互作用ロジック
@@ -191,10 +191,18 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
 
             CommonUtil.SetAsInt(category_txtName);
 
+            // Server version and areas, as UCFaceSelectList decides them (interface 2 or later with
+            // unregistered-person detection).
+            XmlConfig.ServerInfo broker = XmlConfig.GetBrokerNode();
+            CommonUtil.FMUnitVersion = CommonUtil.GetServerVersion(broker.IpAddr, broker.Port);
+            bool areaenable = CommonUtil.GetServerInfo(broker.IpAddr, broker.Port) >= 2f
+                && CommonUtil.GetServerUnRegist(broker.IpAddr, broker.Port, CommonUtil.FMUnitVersion);
+            List<SaveArea> allarea = areaenable ? CommonUtil.GetAreaInfo(broker.IpAddr, broker.Port) : null;
+
             if (isListFaceFlag)
             {
                 // 登録対象一覧画面
-                UCListRegisterdFaceWindow window = new UCListRegisterdFaceWindow();
+                UCListRegisterdFaceWindow window = new UCListRegisterdFaceWindow(areaenable, allarea);
                 window.SetCulture(myPath);
                 window.SetDayFormat(baseMonth, baseDay);
                 window.Topmost = true;
@@ -212,7 +220,9 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             else if (isSelectFaceFlag)
             {
                 // 顔画像選択画面
-                UCFaceSelectWindow window = new UCFaceSelectWindow(false);
+                UCFaceSelectWindow window = new UCFaceSelectWindow(false, areaenable, allarea,
+                    CommonUtil.GetAsInt("FaceMatchingSimilarityVisible") != 0,
+                    faceFileName != null || ciphFaceFileName != null || newUri != null);
                 window.Topmost = true;
                 window.SetCulture(myPath);
                 window.SetDayFormat(baseMonth, baseDay);
@@ -288,9 +298,9 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                 {
                     UCDialog dialog = new UCDialog();
                     dialog.Topmost = true;
-                    dialog.AddMessage(CALRIVEX.control.GUI.FMPanel.FaceMatching.Properties.Resources.STR_03_035, false);
-                    dialog.AddMessage(CALRIVEX.control.GUI.FMPanel.FaceMatching.Properties.Resources.STR_03_036, false);
-                    dialog.SetBtnName(CALRIVEX.control.GUI.FMPanel.FaceMatching.Properties.Resources.STR_03_037);
+                    dialog.AddMessage(PersonRegist.Properties.Resources.STR_03_035, false);
+                    dialog.AddMessage(PersonRegist.Properties.Resources.STR_03_036, false);
+                    dialog.SetBtnName(PersonRegist.Properties.Resources.STR_03_037);
                     dialog.ShowDialog();
                     //処理断念して終了
                     App.Current.Shutdown(-1);

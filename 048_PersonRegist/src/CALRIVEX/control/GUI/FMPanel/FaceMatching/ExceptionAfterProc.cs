@@ -3,9 +3,9 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Properties;
+using PersonRegist.Properties;
 
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
     /// <summary>
     /// 例外共通処理実装クラス
@@ -21,7 +21,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
         /// 例外別の共通処理を行う
         /// </summary>
         /// <param name="ex">発生した例外</param>
-        public static void AfterProc(Exception ex)
+        public static void AfterProc(this Exception ex)
         {
             try
             {

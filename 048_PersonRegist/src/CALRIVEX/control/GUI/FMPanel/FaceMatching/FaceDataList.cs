@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
     /// <summary>
     /// 顔検出結果リスト

@@ -1,4 +1,4 @@
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
     /// <summary>
     /// 顔照合アプリ共通定数クラス
@@ -24,6 +24,11 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
         public static readonly string REG_MAX_CHK_INRANGE = "0";
         public static readonly string REG_MAX_CHK_OVER = "-1";
         public static readonly string REG_MAX_CHK_ERROR = "-2";
+        // X-Error-code that PostJson gives a request refused by the server certificate check
+        // (CertValidation's SslPolicyErrorsJsonCustom value).
+        public static readonly string REG_FACE_CERTIFICATION_ERRORS = ((int)CertValidation.SslPolicyErrorsJsonCustom.CertificateErrors).ToString();
+        public static readonly string REG_FACE_EXPIRED_DATE = ((int)CertValidation.SslPolicyErrorsJsonCustom.ExpiredDate).ToString();
+        public static readonly string REG_FACE_NAME_MISMATCH = ((int)CertValidation.SslPolicyErrorsJsonCustom.NameMismatch).ToString();
         
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
     /// <summary>
     /// FaceMatchingシステム例外クラス

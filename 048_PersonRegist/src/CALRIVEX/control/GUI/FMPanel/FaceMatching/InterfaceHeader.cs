@@ -1,7 +1,7 @@
 using System;
 
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+using PersonRegist;
+namespace PersonRegist
 {
     /// <summary>
     /// インターフェース ヘッダクラス
@@ -19,6 +19,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
         public static string KEY_X_MDDB_SESSION_ID = "X-Mddb-Session-Id";
         public static string KEY_X_STATUS = "X-Status";
         public static string KEY_X_ERROR_CODE = "X-Error-code";
+        public static string KEY_X_IFVERSION = "X-IFVersion";
         #endregion //定数定義
 
         #region 変数の定義
@@ -146,6 +147,11 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             }
         }
         #endregion //XErrorCode
+
+        /// <summary>
+        /// HTTPヘッダのX-IFVersion要素（サーバのIFバージョン）
+        /// </summary>
+        public string[] XIFVersion { get; set; }
 
         #endregion //プロパティ
 

@@ -14,12 +14,12 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using Codeplex.Data;
 
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
     /// <summary>
     /// JSON操作クラス
     /// </summary>
-    public class JsonUtil
+    public partial class JsonUtil
     {
         static Random rnd = new Random();
         private static string check_key = null;
@@ -126,6 +126,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                 jsonDynamic.rec_start_date = recStartDate;
                 jsonDynamic.play_time = playTime;
                 
+#if EARLIER_EDITION // repeated by src/PersonRegist/JsonUtil*.cs (newer JSON keys): built from there
                 string retureString = jsonDynamic.ToString();
                 return retureString;
             }
@@ -170,6 +171,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                     jsonDynamic.sect_camera = sectorArrayList.ToArray();
                 }
              
+#endif
                 string retureString = jsonDynamic.ToString();
                 return retureString;
             }
@@ -401,6 +403,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             }
         }
 
+#if EARLIER_EDITION // repeated by src/PersonRegist/JsonUtil*.cs (newer JSON keys): built from there
         public string CreateJsonForWaitTime(
             string startDate, 
             string range,
@@ -497,6 +500,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             }
         }
 
+#endif
         /// <summary>
         ///（顔検索用コネクション）で JSON を Post、 その戻り値を文字型で返す 
         /// </summary>
@@ -574,6 +578,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                     header.XErrorCode = headerCollection.GetValues(InterfaceHeader.KEY_X_ERROR_CODE);
                     header.XMddbSessionId = headerCollection.GetValues(InterfaceHeader.KEY_X_MDDB_SESSION_ID);
                     header.XStatus = headerCollection.GetValues(InterfaceHeader.KEY_X_STATUS);
+                    header.XIFVersion = headerCollection.GetValues(InterfaceHeader.KEY_X_IFVERSION);
 
                     // 応答ボディのJSON文字列を取得、返却用の文字列に格納
                     reader = new StreamReader(resStream, Encoding.UTF8);
@@ -587,9 +592,14 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                     webClient.Abort();
                     webClient = null;
                 }
-                catch (WebException)
+                catch (WebException wex)
                 {
                     header.XStatus = new string[]{FaceMatchingConst.RES_NG};
+                    // A connection refused by CertValidation reports which check failed.
+                    if (wex.Status == WebExceptionStatus.TrustFailure || wex.Status == WebExceptionStatus.SecureChannelFailure)
+                    {
+                        header.XErrorCode = new string[] { CertValidation.Instanse.customSslPolicyError.ToString() };
+                    }
 
                     if (reqStream != null) reqStream.Close();
                     if (reader != null) reader.Close();
@@ -1146,6 +1156,11 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             try
             {
                 HttpWebRequest webClient = (HttpWebRequest)HttpWebRequest.Create(url);
+                if (webClient.RequestUri.Scheme == Uri.UriSchemeHttps)
+                {
+                    // The server certificate is checked by CertValidation; its result is kept per request.
+                    CertValidation.Instanse.customSslPolicyError = (int)CertValidation.SslPolicyErrorsJsonCustom.None;
+                }
                 webClient.Proxy = null;
                 webClient.ServicePoint.Expect100Continue = false;
                 webClient.Method = "POST";

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.Resources;
 
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
     #region フェース検索類似度スライダー
     /// <summary>

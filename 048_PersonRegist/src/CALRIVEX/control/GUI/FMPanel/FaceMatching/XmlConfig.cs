@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Markup;
 using System.Xml;
 
-namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
+namespace PersonRegist
 {
 
     public static class XmlConfig
@@ -36,6 +36,10 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             public string IpAddr;
             public string Port;
             public string ServerId;
+            /// <summary>Key the server encrypts personal fields with (none: they come in plain text).</summary>
+            public string EncryptionKey;
+            /// <summary>Addresses of the server's FM nodes that serve its images.</summary>
+            public List<string> FMNodeList;
             public ServerInfo(string ip, string port, int svId)
             {
                 IpAddr = ip;
