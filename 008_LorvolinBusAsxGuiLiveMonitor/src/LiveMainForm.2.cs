@@ -34,6 +34,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         {
             /// <summary>通常状態</summary>
             NothingState = 0,
+            /// <summary>通常状態 (the alarm switching names it so)</summary>
+            NormalState = NothingState,
 
             /// <summary>グループ</summary>
             GroupState = 1,

@@ -47,6 +47,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             NormalDownload,
             /// <summary>クイックダウンロード</summary>
             QuickDownload,
+            // Names the viewer (016) reads the same kinds under.
+            Normal = NormalDownload, Quick = QuickDownload,
         }
     }
 }

@@ -44,6 +44,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
 
             /// <summary>フル</summary>
             FULL,
+            // Names the viewer (016) reads the same kinds under.
+            ICON = NORMAL, TEXT = FULL,
         }
     }
 }

@@ -34,7 +34,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// <summary>
             /// mic mute
             /// </summary>
-            MUTE = 3
+            MUTE = 3,
+            // Names the viewer (016) reads the same kinds under.
+            Nothing = NO, Camera = STATE, HeadSet = GRAY, Dual = MUTE,
         }
     }
 }

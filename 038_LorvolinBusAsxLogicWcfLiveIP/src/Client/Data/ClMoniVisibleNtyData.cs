@@ -37,6 +37,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
 
             /// <summary> 屋内待機払い出しボタン表示/非表示クリア </summary>
             EVMODE = 0x05,
+            // Names the viewer (016) reads the same kinds under.
+            Group = GROUP, Camera = CAMERA, AVMDTraceLine = AVMDTRACE, MenuPanel = MENUPANEL, FaceFrameValid = FACEFLAME, EvModeValid = EVMODE,
         }
     }
 }

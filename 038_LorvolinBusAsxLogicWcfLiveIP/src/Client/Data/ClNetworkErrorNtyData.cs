@@ -30,7 +30,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// <summary>
             /// full time
             /// </summary>
-            FULL = 1
+            FULL = 1,
+            // Names the viewer (016) reads the same kinds under.
+            ICON = NORMAL, TEXT = FULL,
         }
         /// <summary>
         /// network error information

@@ -27,7 +27,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// <summary>
             /// full time
             /// </summary>
-            FULL = 1
+            FULL = 1,
+            // Names the viewer (016) reads the same kinds under.
+            Main = NORMAL, Full = FULL, SD_STREAM_ERR_TYPE_STOP = NORMAL, SD_STREAM_ERR_TYPE_PAUSE = FULL,
         }
         /// <summary>
         /// SD stream error information

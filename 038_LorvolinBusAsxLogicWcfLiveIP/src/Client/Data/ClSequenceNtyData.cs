@@ -27,6 +27,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
 
             /// <summary>一時停止</summary>
             PAUSE = 1,
+            // Names the viewer (016) reads the same kinds under.
+            None = CHANGE, STArt_STop = PAUSE,
         }
     }
 }

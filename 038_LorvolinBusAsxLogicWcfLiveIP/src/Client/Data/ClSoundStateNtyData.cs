@@ -34,7 +34,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// <summary>
             /// sound mute
             /// </summary>
-            MUTE = 3
+            MUTE = 3,
+            // Names the viewer (016) reads the same kinds under.
+            On = STATE, SPEAKER_ON = STATE, Mute = MUTE, SPEAKER_OFF = MUTE, UnCheckSound = GRAY,
         }
     }
 }

@@ -43,7 +43,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// <summary>
             /// SD date
             /// </summary>
-            SD_DATA
+            SD_DATA,
+            // Names the viewer (016) reads the same kinds under.
+            StateSdBuckup = SD_BACKUP, StateSdBuckupDisplay = SD_DATA, StateRecText = REC, StateCopyText = DOWNLOAD, StateStepText = 6,
         }
         /// <summary>
         /// parameter

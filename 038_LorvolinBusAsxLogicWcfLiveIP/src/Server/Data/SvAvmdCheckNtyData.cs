@@ -19,7 +19,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// トレース
             /// </summary>
-            TRACE = 0x01
+            TRACE = 0x01,
+            // Names the viewer (016) reads the same kinds under.
+            AVMD = FLAME, TRACELINE = TRACE,
         }
 
         /// <summary>

@@ -23,7 +23,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// クローズ
             /// </summary>
-            CLOSE = 0x01
+            CLOSE = 0x01,
+            // Names the viewer (016) reads the same kinds under.
+            AuxOn = OPEN, AuxOff = CLOSE,
         }
 
         /// <summary>

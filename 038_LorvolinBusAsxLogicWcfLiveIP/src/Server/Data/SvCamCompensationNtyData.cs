@@ -25,7 +25,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// SET is 2; the value to set is in compensationValue.
             /// </summary>
-            SET = 0x02
+            SET = 0x02,
+            // Names the viewer (016) reads the same kinds under.
+            On = ON, Off = OFF, SetValue = SET,
         }
 
         /// <summary>

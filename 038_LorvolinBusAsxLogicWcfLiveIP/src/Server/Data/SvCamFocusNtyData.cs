@@ -29,7 +29,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// END is 3.
             /// </summary>
-            END = 3
+            END = 3,
+            // Names the viewer (016) reads the same kinds under.
+            auto = AUTO, near = NEAR, far = FAR, end = END,
         }
 
         // DelegateSvCamFocusNtyEventデリゲートの実装

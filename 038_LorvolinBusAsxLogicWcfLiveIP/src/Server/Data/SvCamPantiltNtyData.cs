@@ -57,7 +57,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// END is 10.
             /// </summary>
-            END = 10
+            END = 10,
+            // Names the viewer (016) reads the same kinds under.
+            up = UP, rightUp = RUP, right = RIGHT, rightDown = RDOWN, down = DOWN, leftDown = LDOWN, left = LEFT, leftUp = LUP, PanTiltPad = XY, PanTiltPadEnd = PAD_END, end = END,
         }
 
         /// <summary>

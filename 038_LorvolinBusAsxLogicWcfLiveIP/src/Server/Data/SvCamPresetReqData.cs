@@ -27,7 +27,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// 削除
             /// </summary>
-            DELETE = 0x02
+            DELETE = 0x02,
+            // Names the viewer (016) reads the same kinds under.
+            preMove = RUN, preEntry = SAVE, preDel = DELETE,
         }
         /// <summary>
         /// returnFlag defaults to false.

@@ -22,6 +22,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// OFF is 1.
             /// </summary>
             OFF = 0x01,
+            // Names the viewer (016) reads the same kinds under.
+            On = ON, Off = OFF,
         }
         /// <summary>
         /// The type is passed beside the data.

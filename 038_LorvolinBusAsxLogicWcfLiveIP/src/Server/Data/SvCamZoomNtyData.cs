@@ -31,7 +31,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// 光学ズーム初期動作
             /// </summary>
-            RESET = 0x03
+            RESET = 0x03,
+            // Names the viewer (016) reads the same kinds under.
+            minus = MINUS, plus = PLUS, end = END, reset = RESET,
         }
 
         // SvCamZoomNtyEventデリゲートの実装

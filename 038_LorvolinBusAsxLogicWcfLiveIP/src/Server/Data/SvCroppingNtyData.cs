@@ -29,7 +29,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// GROUP_ID is 3.
             /// </summary>
-            GROUP_ID = 3
+            GROUP_ID = 3,
+            // Names the viewer (016) reads the same kinds under.
+            Create = AREA, DispMode = RECT_DISPLAY_MODE, Group = GROUP_ID, Destroy = 4,
         }
 
         /// <summary>

@@ -21,7 +21,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// 停止
             /// </summary>
-            END = 0x01
+            END = 0x01,
+            // Names the viewer (016) reads the same kinds under.
+            Start = START, End = END,
         }
 
         /// <summary>

@@ -21,7 +21,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// モニター
             /// </summary>
-            MONITOR = 0x01
+            MONITOR = 0x01,
+            // Names the viewer (016) reads the same kinds under.
+            MNU = MONITOR,
         }
 
         /// <summary>
@@ -29,6 +31,14 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         /// </summary>
         [DataMember]
         public int val = -1;
+
+        /// <summary>
+        /// val の値: EV モード (the viewer reads val under this name; 0 is off)
+        /// </summary>
+        public enum EvMode
+        {
+            EVMODE = 1,
+        }
 
         /// <summary>
         /// 解像度変更通知コールバック関数のデリゲートを定義します。

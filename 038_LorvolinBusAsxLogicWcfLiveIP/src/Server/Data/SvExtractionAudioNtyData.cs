@@ -59,6 +59,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// MIC_VOLUME is 11.
             /// </summary>
             MIC_VOLUME=11,
+            // Names the viewer (016) reads the same kinds under.
+            AudioControl = MODE, ExAudioStart = POSITION1, AmbientSoundStart = POSITION2, VoiceNoiseReductionStart = VOICE_CLEAR, SetAreaInfo = RELOAD, RegArea = REGIST, AreaChange = CHECK, EnaAreaAmbientSoundStart = CHECK_START, NrMode = REDUCTION, WindowChange = STATUS_INITIALIZE, GroupID = GROUP_ID, ChgMicVolume = MIC_VOLUME,
         }
 
         /// <summary>

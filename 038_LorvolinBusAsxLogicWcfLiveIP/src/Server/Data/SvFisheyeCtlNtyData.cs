@@ -37,7 +37,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// Value 4; the other four values have their own comments.
             /// </summary>
-            DELETE_PLAYCROPLIST = 0x04
+            DELETE_PLAYCROPLIST = 0x04,
+            // Names the viewer (016) reads the same kinds under.
+            Display = CONTROL_DISPLAY, Position = RECEIVE_CHANGE, ClearFootPrints = DELETE_PLAYCROPLIST, Close = 0x05, Check = 0x06,
         }
 
         /// <summary>

@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// NG
             /// </summary>
-            NG = 0x01
+            NG = 0x01,
+            // Names the viewer (016) reads the same kinds under.
+            Normal = OK, Abnormal = NG,
         }
 
         /// <summary>

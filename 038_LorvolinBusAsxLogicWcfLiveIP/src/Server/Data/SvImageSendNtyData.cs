@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// 送信停止
             /// </summary>
-            STOP = 0x01
+            STOP = 0x01,
+            // Names the viewer (016) reads the same kinds under.
+            Start = START, Stop = STOP,
         }
 
         /// <summary>

@@ -38,12 +38,23 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// FACEFLAME
             /// </summary>
             FACEFLAME,
+            // Names the viewer (016) reads the same kinds under.
+            MNUGROUP = GROUP, MNUCAMERA = CAMERA, MNUAVMDFRAME = AVMDFLAME, MNUAVMDTRACELINE = AVMDTRACE, MNUFACEFRAME = FACEFLAME,
 
         } ;
 
         /// <summary>チェック状態</summary>
         [DataMember]
         public Int32 val = -1;
+
+        /// <summary>
+        /// val の値: チェックあり (the viewer reads val under these names; 0 is unchecked, 2 the second AVMD frame)
+        /// </summary>
+        public enum MoniCheckPermission
+        {
+            APPROVAL = 1,
+            APPROVAL2 = 2,
+        }
 
         /// <summary>
         /// イベントのデリゲート

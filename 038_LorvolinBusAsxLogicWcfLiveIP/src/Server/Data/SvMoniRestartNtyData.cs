@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// 通知異常モニタリング再開
             /// </summary>
-            NOGOOD
+            NOGOOD,
+            // Names the viewer (016) reads the same kinds under.
+            REQUEST = DEL, FROM_NO_GOOD = NOGOOD,
         } ;
 
 

@@ -37,7 +37,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// 初期化
             /// </summary>
-            INITIALIZATION
+            INITIALIZATION,
+            // Names the viewer (016) reads the same kinds under.
+            PCMORStart = FLAG, PCMORInitialize = INITIALIZATION, PCMORTextDisplay = TITLE, PCMORStop = 5, PCMORLearn = 6,
 
         }
 

@@ -33,6 +33,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// MUTE
             /// </summary>
             MUTE,
+            // Names the viewer (016) reads the same kinds under.
+            AlarmReset = ALARM, ErrorReset = ERROR, ManualAlarmReset = MANUAL, MuteReset = MUTE,
 
         };
 

@@ -22,6 +22,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// STOP
             /// </summary>
             STOP,
+            // Names the viewer (016) reads the same kinds under.
+            RecStart = START, RecEnd = STOP,
 
         };
 

@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// 簡易
             /// </summary>
-            EASY
+            EASY,
+            // Names the viewer (016) reads the same kinds under.
+            Searchplay = SEARCH, LivePlay = EASY,
         } ;
 
 

@@ -23,6 +23,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// PAUSE
             /// </summary>
             PAUSE,
+            // Names the viewer (016) reads the same kinds under.
+            START = CHANGE, SEQUENCECONTINUE = PAUSE,
 
         } ;
 
@@ -31,6 +33,15 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         /// </summary>
         [DataMember]
         public Int32 SequenceSeq = -1;
+
+        /// <summary>
+        /// PAUSE の時の SequenceSeq: 停止 (the viewer reads it under this name; 0 resumes; the
+        /// console sends 1 to stop a running sequence)
+        /// </summary>
+        public enum SequenceStop
+        {
+            STOP = 1,
+        }
 
         /// <summary>
         /// イベントのデリゲート

@@ -25,7 +25,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// ライブ
             /// </summary>
-            LIVE = 0x02
+            LIVE = 0x02,
+            // Names the viewer (016) reads the same kinds under.
+            LiveMainForm = MAIN, DialogImageArea = FULL, LiveImageArea = LIVE,
         }
 
         // DelegateSvSetContextMenuNtyEventデリゲートの実装

@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// VOL_INIT
             /// </summary>
-            VOL_INIT
+            VOL_INIT,
+            // Names the viewer (016) reads the same kinds under.
+            Increment = VOLUME, Set = VOL_INIT,
 
         }
 
@@ -57,7 +59,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// SEND
             /// </summary>
-            SEND
+            SEND,
+            // Names the viewer (016) reads the same kinds under.
+            Receive = RECEIVE, Send = SEND,
 
         }
 

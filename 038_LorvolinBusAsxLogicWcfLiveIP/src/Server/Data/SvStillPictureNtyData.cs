@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// PRINT
             /// </summary>
-            PRINT
+            PRINT,
+            // Names the viewer (016) reads the same kinds under.
+            ImageSave = Still, PrintPreview = PRINT,
 
         }
 

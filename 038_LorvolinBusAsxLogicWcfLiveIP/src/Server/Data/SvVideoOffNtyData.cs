@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// OFF2
             /// </summary>
-            OFF2
+            OFF2,
+            // Names the viewer (016) reads the same kinds under.
+            ALLVIDEOOFF = OFF1, ARADELETE = OFF2,
         } ;
 
 

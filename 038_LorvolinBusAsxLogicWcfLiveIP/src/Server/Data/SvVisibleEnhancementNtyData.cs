@@ -42,7 +42,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// <summary>
             /// テキスト(+ASM30)
             /// </summary>
-            TEXT_ASM30
+            TEXT_ASM30,
+            // Names the viewer (016) reads the same kinds under.
+            Enhancement = ON, EnhancementStop = CLEAR, MaskArea = SET_AREA, MaskAreaClear = CLEAR_AREA, VisibilityText = TEXT, CameraText = TEXT_ASM30,
 
         } ;
 

@@ -24,6 +24,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// ワイパーOFF
             /// </summary>
             OFF,
+            // Names the viewer (016) reads the same kinds under.
+            On = ON,
         } ;
 
         /// <summary>ワイパー種別</summary>
