@@ -20,6 +20,8 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         AutoIp = Auto,
         DhcpAutoIp = Auto,
         NA = -1,
+        // Other spelling used by the callers (051 IPSetting).
+        Normal = Static,
     }
 
     /// <summary>
@@ -70,6 +72,8 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Manual,
         /// <summary>Name of the older edition (DeviceData.cs)</summary>
         On = Manual,
+        // Other spelling used by the callers (051 IPSetting).
+        None = Off,
     }
 
     /// <summary>
@@ -91,6 +95,9 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Failure      =  3,
         /// <summary>Succeeded (name read by the setting logic)</summary>
         CommonNetwork_Error_OK = Success,
+        CommonNetwork_Error_SendError = Failure,
+        NOERR = Success,
+        SUCCESS = Success,
     }
 
     /// <summary>

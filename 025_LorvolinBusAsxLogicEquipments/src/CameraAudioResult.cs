@@ -12,5 +12,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Ng = 1,
         TimeOut = 2,
         AnalysisNg = 3,
+
+        // Other spellings used by the device plug-ins.
+        OK = Ok,
+        NormalFinish = Ok,
+        NG = Ng,
+        Timeout = TimeOut,
     }
 }

@@ -24,5 +24,30 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Forbidden = 12,
         UrlNotFound = 13,
         AuthenticationErr = 14,
+
+        // Other spelling used by the callers (051 SqlEquipmentSetting).
+        Success = Ok,
+
+        // Other spellings used by the device plug-ins.
+        HdrSecError = 15,
+        OK = Ok,
+        CallCgiOk = Ok,
+        Completed = Ok,
+        ConnectionError = CannotConnect,
+        ConnectFailed = CannotConnect,
+        ConnectionFailed = CannotConnect,
+        CommunicationError = CannotConnect,
+        Error = FailedToCallCgi,
+        Failed = FailedToCallCgi,
+        NG = FailedToCallCgi,
+        CallQueryError = FailedToCallCgi,
+        CameraInfoCgiFailed = FailedToCallCgi,
+        CameraInfoCallFailed = FailedToCallCgi,
+        IllegalErr = FailedToCallCgi,
+        AnalyzeError = FailedToAnalyze,
+        WrongFormat = FailedToAnalyze,
+        AllDataSet = FailedToAnalyze,
+        CameraInfoInvalidCgi = FailedToAnalyze,
+        LogonError = Unauthorized,
     }
 }

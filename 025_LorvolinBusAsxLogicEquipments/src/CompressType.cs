@@ -14,5 +14,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         H264 = 3,
         AUDIO1 = 4,
         H265 = 5,
+
+        // Other spellings used by the device plug-ins.
+        JPEG = Jpeg,
+        MJPEG = Jpeg,
+        MPEG4 = Mpeg4,
     }
 }

@@ -11,5 +11,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Complete = 0,
         Cancel = 1,
         Abort = 2,
+
+        // Other spellings used by the search components: Abort is the end by an error (an exception in a state).
+        Normal = Complete,
+        Success = Complete,
+        Cancelled = Cancel,
+        Error = Abort,
+        Failure = Abort,
+        Failed = Abort,
     }
 }

@@ -33,6 +33,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// HTTP結果を取得する
         /// </summary>
+        /// <summary>
+        /// 録画装置がカメラのパスワードを返す形式（カメラ情報の項目の並びが違う）だったか
+        /// </summary>
+        public HdrInfoData(CatalogInfoCallCgiResult result, System.Collections.ObjectModel.Collection<HdrInfoItem> hdrInfoItems, bool isCameraPassProperty)
+            : this(result, hdrInfoItems)
+        {
+            this.IsCameraPassProperty = isCameraPassProperty;
+        }
+
+        public bool IsCameraPassProperty { get; private set; }
+
         public CatalogInfoCallCgiResult Result
         {
             get

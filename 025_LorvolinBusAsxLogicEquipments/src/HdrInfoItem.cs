@@ -158,6 +158,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                 _authentication = AuthenticationType.Basic;
             }
         }
+        /// <summary>
+        /// 録画装置のカメラ情報CGIの文字列から作る（認証方式のあとにカメラの暗号化キー、SSL、暗号化が
+        /// 続く形式）。SSL は 1 で有効。暗号化の設定は項目に残さない。
+        /// </summary>
+        public HdrInfoItem(
+            short channel, string liveRate, string liveComp, string camType, string camTitle,
+            string camModel, string camAddress, string camPort, string camUserId, string camPassword,
+            string camAudioBitrate, string camAudioInterval, string authentication,
+            string cipherKey, short ssl, short cipher)
+            : this(channel, liveRate, liveComp, camType, camTitle, camModel, camAddress, camPort, camUserId, camPassword,
+                   camAudioBitrate, camAudioInterval, authentication)
+        {
+            _ssl = (ssl == 1);
+        }
+
 
         /// <summary>機器名だけで機器情報を初期化する</summary>
         /// <param name="dispCatalogName">表示用カタログ名</param>

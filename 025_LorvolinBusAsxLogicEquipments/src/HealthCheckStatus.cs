@@ -12,5 +12,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Ok = 1,
         NG = 2,
         DBUpdateErr = 3,
+
+        // Other spellings used by the device plug-ins: Ok is a device that answers, NG one that
+        // cannot be reached (communication unknown, fault, offline).
+        OK = Ok,
+        Success = Ok,
+        On = Ok,
+        Ng = NG,
+        ERROR = NG,
+        Error = NG,
+        Nest = NG,
+        CommunicateUnknown = NG,
+        Fault = NG,
+        Faild = NG,
+        Maintenance = NG,
+        SUPERVISING_INDEPENDOFFLINE = NG,
     }
 }

@@ -19,7 +19,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		/// <param name="conn">接続先情報</param>
 		/// <param name="ch">チャンネルNo</param>
 		/// <returns>静止画像</returns>
-		Bitmap GetCameraImage(HttpConnection conn, Int32 ch);
+		/// <param name="privacyGuard">プライバシーガードを掛けるか</param>
+		/// <param name="recCh">録画チャンネル</param>
+		Bitmap GetCameraImage(HttpConnection conn, Int32 ch, bool privacyGuard = false, int recCh = 0);
 		#endregion
 	}
 }

@@ -15,8 +15,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		/// </summary>
 		/// <param name="connection">接続クラス</param>
 		/// <param name="dispCatalogName">カタログ名</param>
+		/// <param name="baseCatalogName">基本カタログ名</param>
 		/// <param name="catalogName">（内部処理用）カタログ名</param>
-        HdrInfoData GetHdrInfo(HttpConnection connection, String dispCatalogName, String catalogName, GetSecureInfoData getSecureInfoData, String camName);
+		/// <param name="isSec">暗号化して問い合わせるか</param>
+		/// <param name="mac">機器のMACアドレス（暗号化の鍵に使う）</param>
+        HdrInfoData GetHdrInfo(HttpConnection connection, String dispCatalogName, String baseCatalogName, String catalogName, GetSecureInfoData getSecureInfoData, String camName, bool isSec, String mac);
 
         /// <summary>
         /// Gets summer information over the given connection.
@@ -39,7 +42,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// ネットワークマイク情報を取得します。
         /// </summary>
         /// <param name="connection">接続クラス</param>
-        NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData);
+        NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, String mac);
 
         /// <summary>
         /// フェイルオーバー情報を取得します。

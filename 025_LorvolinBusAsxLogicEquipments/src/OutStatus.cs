@@ -6,5 +6,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     public enum OutStatus : int
     {
         Off = 0,
+
+        // Audio output states the camera plug-ins set.
+        On,
+        NotLogon,
+        Invalid,
     }
 }

@@ -9,5 +9,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Nop = 0,
         /// <summary>検索しない</summary>
         Off = 1,
+
+        // Search records of this kind (other spellings of the same).
+        On,
+        True = On,
+        Yes = On,
     }
 }

@@ -35,7 +35,38 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             _particularPersonName = particularPersonName;
             _particularPersonServerInfo = particularPersonServerInfo;
 		}
+
+		/// <summary>
+		/// 暗号化対応・暗号化キー・運用モード・サーバーバージョンも持つサーバノード情報
+		/// </summary>
+		/// <summary>ノード情報のない機器の結果</summary>
+		public ServerNodeInfoData(CatalogInfoCallCgiResult result)
+			: this(result, new Collection<ServerNodeInfoItem>(), string.Empty, 0)
+		{
+		}
+
+		public ServerNodeInfoData(CatalogInfoCallCgiResult result, Collection<ServerNodeInfoItem> svrInfoItems, String particularPersonName, Int32 particularPersonServerInfo,
+			Int32 encryptionSupport, String encryptionKey, Int32 operationMode, String serverVersion)
+			: this(result, svrInfoItems, particularPersonName, particularPersonServerInfo)
+		{
+			EncryptionSupport = encryptionSupport;
+			EncryptionKey = encryptionKey;
+			OperationMode = operationMode;
+			ServerVersion = serverVersion;
+		}
 		#endregion // コンストラクタ
+
+		/// <summary>暗号化対応</summary>
+		public Int32 EncryptionSupport { get; set; }
+
+		/// <summary>暗号化キー</summary>
+		public String EncryptionKey { get; set; }
+
+		/// <summary>運用モード</summary>
+		public Int32 OperationMode { get; set; }
+
+		/// <summary>サーバーバージョン</summary>
+		public String ServerVersion { get; set; }
 
 		/// <summary>
 		/// GetInfoで発生したエラーの種類を取得します。

@@ -13,5 +13,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Next = 2,
         /// <summary>JumpStateName の状態へジャンプ</summary>
         Jump = 3,
+
+        // Other spellings used by the search components (the same cycle in each of them).
+        NextState = Next,
+        SameState = Next,
+        ChangeNextState = Next,
+        Schedule = Next,
+        Normal = Next,
+        CurrentState = Current,
+        BackState = Current,
+        ChangeNextStateImmediate = Current,
+        Loop = Current,
+        Repetition = Current,
+        JumpState = Jump,
+        ReturnState = Jump,
+        ChangeJumpState = Jump,
+        Satisfaction = Jump,
     }
 }

@@ -7,5 +7,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     {
         /// <summary>未取得（状況応答による設定前）</summary>
         NoOperation = 0,
+
+        // Results of the recorder status request.
+        OK,
+        AuthenticationErr,
+        TimeoutErr,
+        Normal = OK,
+        Successful = OK,
     }
 }

@@ -14,7 +14,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// ベネズエラ
         /// </summary>
-        Venezuela
+        Venezuela,
+        // Other spelling used by the NV200 answer analyser (033): the usual zone.
+        Summer = Normal,
     }
 
     /// <summary>

@@ -6,7 +6,6 @@ using System.Security;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
-using AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 
@@ -69,7 +68,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             adminUserInfo = null;
 
             // Db Connection Manager while called UI Usecase
-            SQLiteDBConnection.ExecTransCommand(new SQLiteDBConnection.ExecTransCommandCallback(_sqlAdminUserSetting.GetAdminUserExecTrans));
+            SQLiteDBConnection.ExecTransCommand(new SQLiteDBConnection.ExecTransCommandCallback(_sqlAdminUserSetting.GetAdminUserExecTrans), 0, 1000, true);
 
             // The model is read only after the transaction returns, so it is whatever the callback
             // left in DataAdminUserSettingModel.
@@ -93,7 +92,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlAdminUserSetting.DataAdminUserSettingModel = adminUserInfo;
 
             // Db Connection Manager while called UI Usecase
-            SQLiteDBConnection.ExecTransCommand(new SQLiteDBConnection.ExecTransCommandCallback(_sqlAdminUserSetting.UpdateAdminUserInfoExecTrans));
+            SQLiteDBConnection.ExecTransCommand(new SQLiteDBConnection.ExecTransCommandCallback(_sqlAdminUserSetting.UpdateAdminUserInfoExecTrans), 0, 1000, true);
 
             // Result is set by the callback. Exceptions from the transaction reach the caller and
             // are not turned into a code.

@@ -4,6 +4,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using ErrorCode = Lorvolin.Bus.AdminConsole.PSSSDK.ErrorCode;
 
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

@@ -3,7 +3,6 @@ using System;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.EquipmentsLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -1,11 +1,9 @@
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.CgiLib.EntityClass;
 using System;
 using System.Threading;
 using System.Net;
 
-using Lorvolin.Bus.Asx.FW.NWAdapterSettingLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -3,7 +3,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Asx.Logic.SqlData.Setting;
 using System.Collections.ObjectModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

@@ -6,7 +6,6 @@ using System.ServiceProcess;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Logic.DataFile;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.Logic.SMRemoteObject;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

@@ -4,8 +4,6 @@ using System.Linq;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.GUILib.AlarmConsole;
-using Lorvolin.Bus.Asx.FW.I18NLog;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;

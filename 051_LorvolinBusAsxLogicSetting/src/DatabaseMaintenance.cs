@@ -13,17 +13,11 @@ using System.Threading;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 using System.ComponentModel;
 
-using Lorvolin.Bus.Asx.Logic.DataAdapter;
-using Lorvolin.Bus.Asx.Logic.DataAdapter.SqlSchema;
-using Lorvolin.Bus.Asx.Logic.DataModel.MasterDataModel;
-using Lorvolin.Bus.Asx.RemoteObject.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.RemoteObject.SMRemoteObject;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
 
 
-using Lorvolin.Bus.Asx.Equipment.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.Logic.DataModel.POCommon;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using System.Data;
-using Lorvolin.Bus.Asx.FW.AP_UI;
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
     /// <summary>

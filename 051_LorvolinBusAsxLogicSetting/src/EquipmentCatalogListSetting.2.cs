@@ -5,21 +5,10 @@ using System.Net;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.Logic.Common;
-using Lorvolin.Bus.Asx.FW.SoftIfXml;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.CameraNetBox;
-using Lorvolin.Bus.Asx.Logic.Equipments.KerberosDevice;
-using Lorvolin.Bus.Asx.Logic.Equipments.SpecifiedValueFirmVersionUpdate.DisplayBoard;
-using Lorvolin.Bus.Asx.FW.LayoutLib;
-using Lorvolin.Bus.Asx.FW.ExceptionLib;
-using Lorvolin.Bus.Asx.FW.Language;
-using Lorvolin.Bus.Asx.Logic.Common.AsuneServer;
 using CALRIVEX.Lib.VIApi;
-using Lorvolin.Bus.Asx.Logic.Common.Registry;
-using Lorvolin.Bus.Asx.Logic.Common.Log;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
@@ -31,16 +20,6 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>
         /// 通信エラー時のリトライ待ち時間
         /// </summary>
-        private int _retryWaitTime;
-
-        /// <summary>
-        /// 処理結果
-        /// </summary>
-        public EquipmentCatalogSetting.ResultType Result
-        {
-            get;
-            private set;
-        }
 
         /// <summary>
         /// ネットワークレコーダーとの接続状態を確認します

@@ -1,20 +1,17 @@
-using LorvolinAvs.Smt.ServiceProcess;
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.GuiLib.Controls.ProgressDialog;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using CALRIVEX.Lib.VIApi;
-using Lorvolin.Bus.Asx.FW.Component.RemoteObject;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.CopyRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

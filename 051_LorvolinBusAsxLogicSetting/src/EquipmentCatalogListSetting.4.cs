@@ -1,5 +1,4 @@
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
-using Lorvolin.Bus.Asx.Logic.Model;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 
@@ -20,10 +19,8 @@ using Lorvolin.Bus.Asx.FW.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
-	public class EquipmentCatalogListSetting
+	public partial class EquipmentCatalogListSetting
 	{
-		private BackgroundWorker _bw;
-		public EquipmentCatalogSetting.ResultType Result {get ; }
 
 		#region Camera
 

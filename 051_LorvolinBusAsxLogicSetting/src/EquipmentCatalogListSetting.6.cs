@@ -4,7 +4,6 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.Logic.DataModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
-    using Lorvolin.Bus.Asx.Logic.Equipment;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -12,7 +12,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Security;
 using System.Threading;
-using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -8,32 +8,14 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Security;
 
-using Lorvolin.Bus.Asx.FW.Authentication;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.ConfigureFiles;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.CgiLib.Info;
-using Lorvolin.Bus.Asx.FW.CgiLib.Servers;
-using Lorvolin.Bus.Asx.FW.DataAccessLib;
-using Lorvolin.Bus.Asx.FW.DataManagerLib;
-using Lorvolin.Bus.Asx.FW.DataContolManage;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ManagerDataModel;
-using Lorvolin.Bus.Asx.FW.CgiLib.Common;
-using Lorvolin.Bus.Asx.FW.CgiLib.Users;
-using Lorvolin.Bus.Asx.FW.CgiLib.Users.Administrator;
-using Lorvolin.Bus.Asx.FW.CgiLib.Users.Client;
-using Lorvolin.Bus.Asx.FW.CgiLib.AsNet;
-using Lorvolin.Bus.Asx.FW.CgiLib.NetworkConfiguration;
-using Lorvolin.Bus.Asx.FW.CgiLib.DdnsSetting;
-using Lorvolin.Bus.Asx.FW.CgiLib.AsId;
-using Lorvolin.Bus.Asx.Logic.DataModel.LocalSettingFilesDataModel;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Version;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

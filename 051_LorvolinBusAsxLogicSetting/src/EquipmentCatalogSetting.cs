@@ -215,7 +215,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <param name="useProxy">プロキシ越しかどうか</param>
         /// <param name="equipmentInfo">追加更新対象の機器情報</param>
         /// <param name="editType">編集の区分</param>
-        public void BeginGetEquipmentCatalogSetting(EquipmentHardwareType type, WorkProgressDialog workProgressDialog, string hostName, int port, bool useProxy, EquipmentModel equipmentInfo, GetTarget defaultGetTarget, EditType edit, string userName, string password, bool ssl = false, HttpConnection.AuthenticationType authenticationType = HttpConnection.AuthenticationType.AuthException)
+        public void BeginGetEquipmentCatalogSetting(EquipmentHardwareType type, WorkProgressDialog workProgressDialog, string hostName, int port, bool useProxy, EquipmentModel equipmentInfo, GetTarget defaultGetTarget, EditType edit, string userName, string password, bool ssl = false, HttpConnection.AuthenticationType authenticationType = HttpConnection.AuthenticationType.Digest)
         {
 
             // Only stores the request and subscribes to DoWork; the device is contacted only when

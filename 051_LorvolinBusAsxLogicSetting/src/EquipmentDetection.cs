@@ -1,21 +1,16 @@
 using System.Net.NetworkInformation;
 using System.Windows;
 using Lorvolin.Bus.AdminConsole.PSSSDK;
-using MsgTag = Lorvolin.Bus.Asx.Logic.Setting.Language.Text;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Equipment = Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.GuiLib.PageLib.MessageDialog;
-using Lorvolin.Bus.Asx.FW.MessageLib;
 using EquipmentsCommon = Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using FuncCommon = Lorvolin.Bus.Asx.Logic.Function.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.FW.Settings;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.OperationData;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
-using Lorvolin.Bus.Asx.FW.AssemblyLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.CommonDefineLib;
 
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;

@@ -1,16 +1,10 @@
 using System;
 
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using DBAS = Lorvolin.Bus.Asx.Logic.AsDB.DBAS;
-using Lorvolin.Bus.Asx.Logic.Common;
 using DBCommon = Lorvolin.Bus.Asx.Logic.AsDB.DBCommon;
-using Lorvolin.Bus.Asx.Logic.DataModel.AccessDataModel;
+using AuthenticationType = Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection.AuthenticationType;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Logic;
-using Lorvolin.Bus.Asx.Logic.R_SMExternal;
-using Lorvolin.Bus.Asx.SimpleCgiHttp.Communication.AsCompact;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting {
     /// <summary>

@@ -1,22 +1,6 @@
- using AcCommon;
-using GuiLib.AxisCustomControl;
-using Lorvolin.Bus.Asx.AcTypeLib;
-using Lorvolin.Bus.Asx.FW.Encryption;
-using Lorvolin.Bus.Asx.FW.ExceptionManagement;
-using Lorvolin.Bus.Asx.FW.FileIO.Xml;
-using Lorvolin.Bus.Asx.FW.CommonMessage;
-using Lorvolin.Bus.Asx.FW.SMClient;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.Base;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SysteamDataModel;
-using Lorvolin.Bus.Asx.SM.Message.Common;
-using Lorvolin.Bus.Asx.SpecifyManagement;
-using Lorvolin.Bus.Asx.SpecifyManagement.Detail;
 using System;
-using Lorvolin.Bus.Asx.FW.CommonModule;
-using Lorvolin.Bus.Asx.FW.CommonMessage.Handling;
-using AcDocument;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -1,14 +1,8 @@
 using System;
-using Lorvolin.Bus.Asx.Logic.Common;
 using System.Data.SQLite;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.OperationEvent;
-using Lorvolin.Bus.Asx.Logic.Operation;
-using Lorvolin.Bus.Asx.Logic.Library;
-using Lorvolin.Bus.Asx.Logic.HttpAccess;
-using Lorvolin.Bus.Asx.Logic.ADUS;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -700,7 +700,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 // Any exception from decryption is swallowed, and the stored text is used as the
                 // password. A value that was never encrypted still loads, but a corrupt ciphertext
                 // also loads, unchanged, without any signal.
-                DBCommon.TDesToString(cmRow.CAMERA_LOG_PASS, ref descDecryption);
+                DBCommon.TDesToString(cmRow.CAMERA_LOG_PASS, out descDecryption);
             }
             catch
             {
@@ -714,7 +714,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             {
                 // The cipher key is handled like the password: if decryption fails, the raw column
                 // text is used instead.
-                DBCommon.TDesToString(cmRow.CIPHER_KEY, ref descCipherKey);
+                DBCommon.TDesToString(cmRow.CIPHER_KEY, out descCipherKey);
             }
             catch
             {
@@ -778,7 +778,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             string descDecryption = null;
             try
             {
-                DBCommon.TDesToString(cmRow.CAMERA_LOG_PASS, ref descDecryption);
+                DBCommon.TDesToString(cmRow.CAMERA_LOG_PASS, out descDecryption);
             }
             catch
             {
@@ -788,7 +788,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             string descCipherKey = null;
             try
             {
-                DBCommon.TDesToString(cmRow.CIPHER_KEY, ref descCipherKey);
+                DBCommon.TDesToString(cmRow.CIPHER_KEY, out descCipherKey);
             }
             catch
             {

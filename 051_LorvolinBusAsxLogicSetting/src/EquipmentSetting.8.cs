@@ -7,7 +7,7 @@ using System.Web.SessionState;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.FW.CommonLib;
+using EquipmentType = Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;

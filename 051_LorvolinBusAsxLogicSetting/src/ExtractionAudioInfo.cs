@@ -216,5 +216,17 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             return ret;
         }
+
+        //----------------------------------------
+        // 抽出映像音声情報登録
+        //----------------------------------------
+        public int SetExtractionAudioInfo(Dictionary<int, Dictionary<int, ExtractionAudioModel>> exAudioInfo)
+        {
+            APLog.Print("AsDB", APLog.LogLevel.Debug, "ExtractionAudioInfo.SetExtractionAudioInfo()");
+
+            this._sqlSqlExAudioInfo.ExAudioInfo = exAudioInfo;
+            SQLiteDBConnection.ExecTransCommand(this._sqlSqlExAudioInfo.SetExtractionAudioInfo, 0, 1000, false);
+            return 0;
+        }
     }
 }

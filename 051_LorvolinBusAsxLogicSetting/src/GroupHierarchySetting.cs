@@ -6,7 +6,6 @@ using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Logic.Caption;
 
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

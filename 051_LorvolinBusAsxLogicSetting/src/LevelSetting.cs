@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.CommonLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

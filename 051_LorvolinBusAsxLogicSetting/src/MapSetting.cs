@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.IF2210;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using System;
 using System.Collections.Generic;
@@ -36,7 +35,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             APLog.Print("TRACE", APLog.LogLevel.Detail, "MapSetting.GetMapSetting()");
 
             //DB情報取得
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.GetMapSettingExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.GetMapSettingExecTrans);
 
             //マップ情報を取得
             mapData = _sqlMapSetting.MapSettingCollection;
@@ -74,7 +73,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlMapSetting.MapSettingCollection.Add(mapData);
 
             //DB情報追加
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.AddMapSettingInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.AddMapSettingInfo);
 
             // The helper sets this confirmation value while the transaction runs.
             return _sqlMapSetting.DataConfirmation;
@@ -102,7 +101,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlMapSetting.MapSeqCollection.Add(mapSeq);
 
             //DB情報取得
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.GetMapImageInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.GetMapImageInfo);
 
             // A null image means no row was found, which is reported as 1.
             image = _sqlMapSetting.GetImageArray();
@@ -137,7 +136,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlMapSetting.MapSeqCollection.Add(arrangeSeq);
 
             //DB情報取得
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.GetIconImageInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.GetIconImageInfo);
 
             image = _sqlMapSetting.GetImageArray();
 
@@ -179,7 +178,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             //DB情報更新
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.UpdateMapSettingInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.UpdateMapSettingInfo);
 
             return _sqlMapSetting.DataConfirmation;
         }
@@ -211,7 +210,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlMapSetting.MapSeqCollection = mapSeq;
 
             //DB情報マップ設定確認
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.ConfirmMapArangeInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.ConfirmMapArangeInfo);
 
             return _sqlMapSetting.DataConfirmation;
         }
@@ -240,7 +239,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlMapSetting.MapSeqCollection = mapSeq;
 
             //DB情報削除
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.DeleteMapSettingInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.DeleteMapSettingInfo);
         }
 
         /// <summary>
@@ -271,7 +270,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             //DB情報更新
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.UpdateMapOrderInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlMapSetting.UpdateMapOrderInfo);
         }
 
         #region IDisposableメンバ

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.IF2210;
 using System;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
@@ -30,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             APLog.Print("TRACE", APLog.LogLevel.Detail, "MaxMonitorSetting.GetMaxMonitorSetting()");
 
             //DB情報取得
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMaxMonitorSetting.GetMaxMonitor);
+            SQLiteDBConnection.ExecTransCommand(_sqlMaxMonitorSetting.GetMaxMonitor);
 
             maxMonitorSettingModel = _sqlMaxMonitorSetting.MaxMonitorSettingModel;
         }
@@ -46,7 +45,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlMaxMonitorSetting.MaxMonitorSettingModel = maxMonitorSettingModel;
 
             //DB更新
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMaxMonitorSetting.UpdateMaxMonitor);
+            SQLiteDBConnection.ExecTransCommand(_sqlMaxMonitorSetting.UpdateMaxMonitor);
         }
 
         /// <summary>
@@ -56,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             APLog.Print("TRACE", APLog.LogLevel.Detail, "MaxMonitorSetting.UpdateMonitorUseFlg()");
 
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlMaxMonitorSetting.UpdateMonitorUseFlg);
+            SQLiteDBConnection.ExecTransCommand(_sqlMaxMonitorSetting.UpdateMonitorUseFlg);
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.IF2210;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using System;
 using System.Collections.Generic;
@@ -33,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // it still takes effect.
             var callbacks = new SQLiteDBConnection.ExecTransCommandCallback(_sqlPCMORSetting.GetPCMORConnectExecTrans);
             this._sqlPCMORSetting.CameraID = cameraID;
-            var returnResult = SQLiteDBConnection.ExecTransCommand(callbacks);
+            SQLiteDBConnection.ExecTransCommand(callbacks);
 
             // SQLiteに登録されているカメラ情報を取得します。
             pcMORsetting = _sqlPCMORSetting.PCMORSetting;
@@ -52,7 +51,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // The caller's list reference is handed to the helper, not copied.
             this._sqlPCMORSetting.PCMORSetting = pcMORsetting;
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlPCMORSetting.SetPCMORSettingInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlPCMORSetting.SetPCMORSettingInfo);
             // This always returns 0.
             return 0;
         }
@@ -68,7 +67,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             this._sqlPCMORSetting.CameraID = cameraId;
             // Deletion uses only the camera ID set just above. This always returns 0.
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlPCMORSetting.DeletePCMORLinkageCameraInfo);
+            SQLiteDBConnection.ExecTransCommand(_sqlPCMORSetting.DeletePCMORLinkageCameraInfo);
             return 0;
         }
 

@@ -1,6 +1,5 @@
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.CoreLib.UtilLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using System;
 using System.Collections.ObjectModel;
@@ -8,7 +7,6 @@ using System.Linq;
 using System.Security;
 using System.Web;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
-using Lorvolin.Bus.Asx.Logic.Equipments.Camera.Base;
 using System.Collections.Generic;
 using System.Text;
 using System.Net;

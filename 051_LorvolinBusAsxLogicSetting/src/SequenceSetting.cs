@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.IF2210;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
@@ -72,7 +71,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             APLog.Print("TRACE", APLog.LogLevel.Detail, "SequenceSetting.GetSequenceList()");
 
             //DB情報取得
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.SequenceListExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.SequenceListExecTrans);
 
             //要素確認
             sequenceList = _sqlSequenceSetting.CollectionSequenceSettingModels;
@@ -114,7 +113,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             returnValue = 0;
 
             //シーケンス情報追加
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.AddSequenceDataExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.AddSequenceDataExecTrans);
 
             return returnValue;
         }
@@ -147,7 +146,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             returnValue = 0;
             //シーケンス情報更新
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.UpdateSequenceDataExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.UpdateSequenceDataExecTrans);
             return returnValue;
         }
 
@@ -168,7 +167,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlSequenceSetting.CollectionSequenceSettingModels = sequenceData;
 
             //シーケンス情報削除
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.DeleteSequenceDataExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.DeleteSequenceDataExecTrans);
         }
 
         /// <summary>
@@ -188,7 +187,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlSequenceSetting.ScreenCount = (int)screenCount;
 
             //DB情報取得
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.GroupListExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.GroupListExecTrans);
             // 0 means groups were found and 1 means none; groupList is assigned either way.
             groupList = _sqlSequenceSetting.CollectionGroupSettingModels;
             //要素確認
@@ -215,7 +214,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             _sqlSequenceSetting.CollectionSequenceSettingModels = sequenceData;
             //DB情報シーケンス設定確認
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.ConfirmSequenceDataExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.ConfirmSequenceDataExecTrans);
 
             // 0 means no system setting uses these sequences and 1 means at least one does.
             if (_sqlSequenceSetting.ConfirmSequenceCount == 0)
@@ -241,7 +240,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             _sqlSequenceSetting.CollectionSequenceSettingModels = sequenceData;
             //DB情報シーケンス設定確認
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.ConfirmSequenceASE201DataExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.ConfirmSequenceASE201DataExecTrans);
 
             // Same codes, checked against the ASE201 usage query.
             if (_sqlSequenceSetting.ConfirmSequenceCount == 0)
@@ -267,7 +266,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             _sqlSequenceSetting.CollectionSequenceSettingModels = sequenceData;
             //DB情報シーケンス設定確認
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.ConfirmSequenceASE202DataExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.ConfirmSequenceASE202DataExecTrans);
 
             // Same codes, checked against the ASE202 usage query.
             if (_sqlSequenceSetting.ConfirmSequenceCount == 0)
@@ -296,7 +295,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlSequenceSetting.SequenceSettingModels = sequenceData;
 
             //DB情報シーケンス名重複確認
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.RepetitionSequenceNameCheckExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSequenceSetting.RepetitionSequenceNameCheckExecTrans);
         }
     }
 }

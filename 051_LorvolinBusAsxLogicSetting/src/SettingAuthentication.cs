@@ -1,5 +1,4 @@
 using System;
-using Lorvolin.Bus.Asx.IF2210;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 
@@ -71,7 +70,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _sqlSettingAuthentication.Password = password;
 
             //DB情報取得
-            var returnResult = SQLiteDBConnection.ExecTransCommand(_sqlSettingAuthentication.SettingAuthenticationExecTrans);
+            SQLiteDBConnection.ExecTransCommand(_sqlSettingAuthentication.SettingAuthenticationExecTrans, 0, 1000, true);
 
             // Both values are copied whatever the result code. The result code comes from the
             // helper.

@@ -338,15 +338,15 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // Every name assigned below must be a column that InitializationSystemTable created.
             // An unknown name throws ArgumentException, and then nothing is written.
-            datarow["MANAGEMENT_SEQ"] = systemInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = systemInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             // bool.ToString() gives "True" or "False", which a bool column parses back, so true is
             // stored as "True".
             datarow["AUTO_LOGIN_FLG"] = systemInfo.AutoLogOnFlag.ToString();
             datarow["AUTHENTICATION_FLG"] = systemInfo.AuthenticationFlag.ToString();
             datarow["LIMIT_DAYS_FLG"] = systemInfo.LimitDaysFlag.ToString();
-            datarow["AUTO_LOGIN_USER_SEQ"] = systemInfo.AutoLogOnUserSeq.ToString(null);
-            datarow["LIMIT_DAYS"] = systemInfo.LimitDays.ToString(null);
+            datarow["AUTO_LOGIN_USER_SEQ"] = systemInfo.AutoLogOnUserSeq.ToString((IFormatProvider)null);
+            datarow["LIMIT_DAYS"] = systemInfo.LimitDays.ToString((IFormatProvider)null);
             datarow["LOGIN_LIMIT_ENABLE_FLG"] = systemInfo.LogOnAuthenticationFlag.ToString();
             datarow["LOGIN_LIMIT_COUNT"] = systemInfo.LogOnAuthenticationCount.ToString();
             datarow["PASSWORD_POLICY"] = systemInfo.PasswordPolicy.ToString();
@@ -381,15 +381,15 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = alarmInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = alarmInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             datarow["ALARM_DISP_FLG"] = alarmInfo.AlarmDispFlag.ToString();
             datarow["ALARM_BUZZER_COUNT"] = alarmInfo.AlarmSoundOutStatus.ToString();
             datarow["AUTO_LIVE_SWITCH_FLG"] = alarmInfo.AutoLiveSwitchFlag.ToString();
             datarow["AUTO_LIVE_SWITCH_TYPE"] = alarmInfo.AutoLiveSwitchType.ToString();
-            datarow["ALARM_LINK_MASKING_PERIOD"] = alarmInfo.AlarmLinkMaskingPeriod.ToString(null);
-            datarow["AUTO_LIVE_SCREEN_COUNT"] = alarmInfo.AutoLiveScreenCount.ToString(null);
-            datarow["AUTO_RET_TIME"] = alarmInfo.AutoRetTime.ToString(null);
+            datarow["ALARM_LINK_MASKING_PERIOD"] = alarmInfo.AlarmLinkMaskingPeriod.ToString((IFormatProvider)null);
+            datarow["AUTO_LIVE_SCREEN_COUNT"] = alarmInfo.AutoLiveScreenCount.ToString((IFormatProvider)null);
+            datarow["AUTO_RET_TIME"] = alarmInfo.AutoRetTime.ToString((IFormatProvider)null);
             datarow["AUTO_MAP_SWITCH_FLG"] = alarmInfo.AutoMapSwitchFlag.ToString();
             datarow["ALARM_STATE_CLEAR"] = alarmInfo.AlarmStateClear.ToString();
             datatable.Rows.Add(datarow);
@@ -419,7 +419,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = errorInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = errorInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             datarow["TROUBLE_DISP_FLG"] = errorInfo.TroubleDispFlag.ToString();
             datarow["TROUBLE_BUZZER_COUNT"] = errorInfo.TroubleSoundOutStatus.ToString();
@@ -450,12 +450,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = networkInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = networkInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             datarow["HTTP_PROXY_ADDRESS"] = networkInfo.HttpProxyAddress.ToString();
-            datarow["HTTP_PROXY_PORT_NO"] = networkInfo.HttpProxyPortNo.ToString(null);
+            datarow["HTTP_PROXY_PORT_NO"] = networkInfo.HttpProxyPortNo.ToString((IFormatProvider)null);
             datarow["FTP_PROXY_ADDRESS"] = networkInfo.FtpProxyAddress.ToString();
-            datarow["FTP_PROXY_PORT_NO"] = networkInfo.FtpProxyPortNo.ToString(null);
+            datarow["FTP_PROXY_PORT_NO"] = networkInfo.FtpProxyPortNo.ToString((IFormatProvider)null);
             datarow["FTP_MODE"] = networkInfo.FtpMode.ToString();
             datatable.Rows.Add(datarow);
 
@@ -484,10 +484,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = originalAlarmInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = originalAlarmInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             datarow["ORIGINAL_ALARM_RECEPT_FLG"] = originalAlarmInfo.OriginalAlarmReceptionFlag.ToString();
-            datarow["ORIGINAL_PORT_NO"] = originalAlarmInfo.OriginalPortNo.ToString(null);
+            datarow["ORIGINAL_PORT_NO"] = originalAlarmInfo.OriginalPortNo.ToString((IFormatProvider)null);
             datatable.Rows.Add(datarow);
 
             // データ設定
@@ -519,12 +519,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = secureInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = secureInfo.ManagementSeq.ToString((IFormatProvider)null);
 
-            datarow["SECURE_CERTIFICATE_CONFIRMATION"] = secureInfo.CertificateConfirmation.ToString(null);
-            datarow["SECURE_EXPIRATION_DATE_CONFIRMATION"] = secureInfo.ExpirationDateConfirmation.ToString(null);
-            datarow["SECURE_FQDN_CONFIRMATION"] = secureInfo.FqdnConfirmation.ToString(null);
-            datarow["SECURE_IP_EXCLUSION_CONFIRMATION"] = secureInfo.IpExclusionConfirmation.ToString(null);
+            datarow["SECURE_CERTIFICATE_CONFIRMATION"] = secureInfo.CertificateConfirmation.ToString((IFormatProvider)null);
+            datarow["SECURE_EXPIRATION_DATE_CONFIRMATION"] = secureInfo.ExpirationDateConfirmation.ToString((IFormatProvider)null);
+            datarow["SECURE_FQDN_CONFIRMATION"] = secureInfo.FqdnConfirmation.ToString((IFormatProvider)null);
+            datarow["SECURE_IP_EXCLUSION_CONFIRMATION"] = secureInfo.IpExclusionConfirmation.ToString((IFormatProvider)null);
             datatable.Rows.Add(datarow);
 
             // データ設定
@@ -552,19 +552,19 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = liveMonitorInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = liveMonitorInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             datarow["MONITOR_USE_FLG"] = liveMonitorInfo.MonitorUseFlag.ToString();
-            datarow["START_MONITOR_STATUS"] = liveMonitorInfo.StartMonitorStatus.ToString(null);
-            datarow["START_GROUP_SEQ"] = liveMonitorInfo.StartGroupSeq.ToString(null);
-            datarow["START_GROUP_SEQ1"] = liveMonitorInfo.StartGroupSeq1.ToString(null);
-            datarow["START_GROUP_SEQ2"] = liveMonitorInfo.StartGroupSeq2.ToString(null);
-            datarow["START_GROUP_SEQ3"] = liveMonitorInfo.StartGroupSeq3.ToString(null);
-            datarow["START_SEQUENCE_SEQ"] = liveMonitorInfo.StartSequenceSeq.ToString(null);
-            datarow["START_SEQUENCE_SEQ1"] = liveMonitorInfo.StartSequenceSeq1.ToString(null);
-            datarow["START_SEQUENCE_SEQ2"] = liveMonitorInfo.StartSequenceSeq2.ToString(null);
-            datarow["START_SEQUENCE_SEQ3"] = liveMonitorInfo.StartSequenceSeq3.ToString(null);
-            datarow["SEQUENCE_INTERVAL"] = liveMonitorInfo.SequenceInterval.ToString(null);
+            datarow["START_MONITOR_STATUS"] = liveMonitorInfo.StartMonitorStatus.ToString((IFormatProvider)null);
+            datarow["START_GROUP_SEQ"] = liveMonitorInfo.StartGroupSeq.ToString((IFormatProvider)null);
+            datarow["START_GROUP_SEQ1"] = liveMonitorInfo.StartGroupSeq1.ToString((IFormatProvider)null);
+            datarow["START_GROUP_SEQ2"] = liveMonitorInfo.StartGroupSeq2.ToString((IFormatProvider)null);
+            datarow["START_GROUP_SEQ3"] = liveMonitorInfo.StartGroupSeq3.ToString((IFormatProvider)null);
+            datarow["START_SEQUENCE_SEQ"] = liveMonitorInfo.StartSequenceSeq.ToString((IFormatProvider)null);
+            datarow["START_SEQUENCE_SEQ1"] = liveMonitorInfo.StartSequenceSeq1.ToString((IFormatProvider)null);
+            datarow["START_SEQUENCE_SEQ2"] = liveMonitorInfo.StartSequenceSeq2.ToString((IFormatProvider)null);
+            datarow["START_SEQUENCE_SEQ3"] = liveMonitorInfo.StartSequenceSeq3.ToString((IFormatProvider)null);
+            datarow["SEQUENCE_INTERVAL"] = liveMonitorInfo.SequenceInterval.ToString((IFormatProvider)null);
             datatable.Rows.Add(datarow);
 
             // データ設定
@@ -592,9 +592,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = perInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = perInfo.ManagementSeq.ToString((IFormatProvider)null);
 
-            datarow["RECEPT_FRAME_RATE"] = perInfo.ReceptionFrameRate.ToString(null);
+            datarow["RECEPT_FRAME_RATE"] = perInfo.ReceptionFrameRate.ToString((IFormatProvider)null);
             datatable.Rows.Add(datarow);
 
             // データ設定
@@ -622,7 +622,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = contInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = contInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             datarow["CONTROL_USE_FLG"] = contInfo.ControlUseFlag.ToString();
             datarow["COM_PORT_NO"] = contInfo.ComportNo.ToString();
@@ -653,10 +653,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // データ作成
             DataRow datarow = datatable.NewRow();
-            datarow["MANAGEMENT_SEQ"] = autoDeleInfo.ManagementSeq.ToString(null);
+            datarow["MANAGEMENT_SEQ"] = autoDeleInfo.ManagementSeq.ToString((IFormatProvider)null);
 
             datarow["LOG_AUTO_DEL_FLG"] = autoDeleInfo.LogAutoDelFlag.ToString();
-            datarow["LOG_SAVE_DAYS"] = autoDeleInfo.LogSaveDays.ToString(null);
+            datarow["LOG_SAVE_DAYS"] = autoDeleInfo.LogSaveDays.ToString((IFormatProvider)null);
             datatable.Rows.Add(datarow);
 
             // データ設定
@@ -784,7 +784,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             // All four DB calls pass the same arguments to ExecTransCommand. They differ only in
             // which transaction method of _sqlSystemSetting they run.
-            SQLiteDBConnection.ExecTransCommand(_sqlSystemSetting.GetSystemExecTrans, 0, 1000, false);
+            SQLiteDBConnection.ExecTransCommand(_sqlSystemSetting.GetSystemSettingExecTrans, 0, 1000, false);
         }
 
         /// <summary>

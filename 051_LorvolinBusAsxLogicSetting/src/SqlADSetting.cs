@@ -107,7 +107,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         // The column holds the password in encrypted form. It is converted back
                         // before it reaches the model.
                         string desString = null;
-                        DBCommon.TDesToString(Convert.ToString(dr["LDAP_PASSWORD"]), ref desString);
+                        DBCommon.TDesToString(Convert.ToString(dr["LDAP_PASSWORD"]), out desString);
                         _adConnectSetting.LogonPassword = desString;
 
                         break;

@@ -7,6 +7,7 @@ using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.DataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
@@ -127,7 +128,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             this.DataAdminUserSettingModel.UserSeq = Convert.ToInt32(dr["USER_SEQ"]);				
                             this.DataAdminUserSettingModel.UserId = dr["USER_ID"].ToString();
                             this.DataAdminUserSettingModel.IncPassword = dr["PASSWORD"].ToString();
-                            DBCommon.TDesToString(dr["PASSWORD"].ToString(), ref tempStr);
+                            DBCommon.TDesToString(dr["PASSWORD"].ToString(), out tempStr);
                             this.DataAdminUserSettingModel.Password = tempStr;
                 
                             this.DataAdminUserSettingModel.AccessLevel = Convert.ToInt32(dr["ACCESS_LEVEL"]);

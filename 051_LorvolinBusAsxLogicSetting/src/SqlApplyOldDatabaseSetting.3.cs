@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Linq;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DBAccessLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 

@@ -5,14 +5,11 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Xml;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Message;
-using Lorvolin.Bus.Asx.Logic.Messages;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

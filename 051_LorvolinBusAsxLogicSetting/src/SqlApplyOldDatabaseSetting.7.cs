@@ -1,12 +1,5 @@
 using System.ComponentModel;
 using System.Data.SQLite;
-using Lorvolin.Bus.Asx.FW.Common.Constant;
-using Lorvolin.Bus.Asx.FW.Common.Enum;
-using Lorvolin.Bus.Asx.FW.Common.Log;
-using Lorvolin.Bus.Asx.FW.Common.Resources;
-using Lorvolin.Bus.Asx.FW.Control;
-using Lorvolin.Bus.Asx.Logic.Sql;
-using Lorvolin.Bus.Asx.FW.Common.Format;
 using Lorvolin.Bus.Asx.FW.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

@@ -2,14 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
-using Lorvolin.Bus.Asx.FW.Common.Constant;
-using Lorvolin.Bus.Asx.FW.Common.Enum;
-using Lorvolin.Bus.Asx.FW.Common.Log;
-using Lorvolin.Bus.Asx.FW.Common.Resources;
-using Lorvolin.Bus.Asx.FW.Control;
-using Lorvolin.Bus.Asx.Logic.Sql;
 using System.Collections.Generic;
-using Lorvolin.Bus.Asx.FW.Common.Format;
 using System.Text;
 using Lorvolin.Bus.Asx.FW.Common;
 

@@ -10,7 +10,6 @@ using System.Data.SQLite;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.DBLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

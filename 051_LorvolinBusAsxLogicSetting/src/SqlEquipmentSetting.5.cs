@@ -2,16 +2,8 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Data.SQLite;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.ExBaseLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.DllFunctionLib;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.GUI.SM.Equipment;
-using Lorvolin.Bus.Asx.Logic.Interface;
-using Lorvolin.Bus.Asx.ASPacketLib;
-using Lorvolin.Bus.Asx.VideoSysLib;
-using Lorvolin.Bus.FileManager;
-using Lorvolin.Bus.Asx.ASPlayerBusConst;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 
 using System.Data.SQLite;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.EncryptLib;
-using Lorvolin.Bus.Asx.FW.FileSystemLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.Logic;

@@ -227,5 +227,47 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
         }
         #endregion
+
+        #region 抽出音声情報の登録
+        /// <summary>
+        /// ExAudioInfo の各カメラ・グループの行を置き換えます（同じキーの行を削除してから登録）。
+        /// </summary>
+        /// <param name="dbConnect">SQLite参照クラス</param>
+        public void SetExtractionAudioInfo(SQLiteDBConnection dbConnect)
+        {
+            APLog.Print("TRACE", APLog.LogLevel.Trace, "SqlExtractionAudioInfo.SetExtractionAudioInfo()");
+            if (null == dbConnect)
+            {
+                throw new ArgumentNullException("dbConnect");
+            }
+            if (_exAudioInfo == null)
+            {
+                return;
+            }
+            foreach (Dictionary<int, ExtractionAudioModel> groups in _exAudioInfo.Values)
+            {
+                foreach (ExtractionAudioModel exA in groups.Values)
+                {
+                    DeleteExtractionAudioInfo(dbConnect, exA);
+                    SQLiteCommand cmd = new SQLiteCommand(
+                        "INSERT INTO T_MEXTRACTION_AUDIO_INFO (CAMERA_ID, GROUP_SEQ_ID, EXTRACTION_AUDIO_ENABLE_01, EXTRACTION_AUDIO_HORIZONTAL_01, EXTRACTION_AUDIO_VERTICAL_01, " +
+                        "EXTRACTION_AUDIO_ENABLE_02, EXTRACTION_AUDIO_HORIZONTAL_02, EXTRACTION_AUDIO_VERTICAL_02, VOICE_CLEAR, NOISE_REDUCTION, MIC_VOLUME) " +
+                        "VALUES (@cameraID, @grpSeqID, @enable01, @horizontal01, @vertical01, @enable02, @horizontal02, @vertical02, @voiceClear, @noiseReduction, @micVolume)");
+                    cmd.Parameters.Add("@cameraID", DbType.Int32).Value = exA.CameraID;
+                    cmd.Parameters.Add("@grpSeqID", DbType.Int32).Value = exA.GroupSeqID;
+                    cmd.Parameters.Add("@enable01", DbType.Int32).Value = exA.ExtractionAudioEnable01 ? 1 : 0;
+                    cmd.Parameters.Add("@horizontal01", DbType.Int32).Value = exA.ExtractionAudioHorizontal01;
+                    cmd.Parameters.Add("@vertical01", DbType.Int32).Value = exA.ExtractionAudioVertical01;
+                    cmd.Parameters.Add("@enable02", DbType.Int32).Value = exA.ExtractionAudioEnable02 ? 1 : 0;
+                    cmd.Parameters.Add("@horizontal02", DbType.Int32).Value = exA.ExtractionAudioHorizontal02;
+                    cmd.Parameters.Add("@vertical02", DbType.Int32).Value = exA.ExtractionAudioVertical02;
+                    cmd.Parameters.Add("@voiceClear", DbType.Int32).Value = exA.VoiceClear;
+                    cmd.Parameters.Add("@noiseReduction", DbType.Int32).Value = exA.NoiseReduction;
+                    cmd.Parameters.Add("@micVolume", DbType.Int32).Value = exA.MicVolume;
+                    dbConnect.ExecCommand(cmd, 0, 1000);
+                }
+            }
+        }
+        #endregion
     }
 }

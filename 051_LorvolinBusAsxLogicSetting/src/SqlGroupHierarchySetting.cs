@@ -6,9 +6,9 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.ErrorLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.DataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

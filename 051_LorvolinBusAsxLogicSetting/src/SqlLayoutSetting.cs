@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.ErrorLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 
 
@@ -65,7 +64,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         //---------------------------------------
         // レイアウト設定の取得
         //---------------------------------------
-        iReader = connection.ExecQuery(command, CommandBehavior.Default, 1000);
+        iReader = connection.ExecQuery(command, 0, 1000);
         // 取得できた場合には保存する
         if (iReader.HasRows)
         {
@@ -138,7 +137,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
           command.Parameters["@screenCount"].Value = writeLayout.ScreenCount;
 
           // SQL文を実行する
-          iReader = connection.ExecQuery(command, CommandBehavior.Default, 1000);
+          iReader = connection.ExecQuery(command, 0, 1000);
           // クローズ処理
           iReader.Close();
         }

@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         String loginPass = "";
                         // MAILSERVER_PASSWORD holds the encrypted form; DBCommon.TDesToString
                         // turns it back into the login password the model carries.
-                        DBCommon.TDesToString(Convert.ToString(reader["MAILSERVER_PASSWORD"]), ref loginPass);
+                        DBCommon.TDesToString(Convert.ToString(reader["MAILSERVER_PASSWORD"]), out loginPass);
                         _mailServerSettingModel.LoginPass = loginPass;
                     }
                 }

@@ -76,7 +76,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>
         /// ユーザ情報の読み込み（メイン処理）
         /// </summary>
-        protected internal void GetSystemExecTrans(SQLiteDBConnection dbConnect)
+        protected internal void GetSystemSettingExecTrans(SQLiteDBConnection dbConnect)
         {
             APLog.Print("TRACE", APLog.LogLevel.ERROR, "SqlSystemSetting.GetSystemSettingExecTrans()");
 

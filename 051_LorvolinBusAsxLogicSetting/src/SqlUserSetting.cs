@@ -211,7 +211,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     _userDataModel.UserSeq = Convert.ToInt32(sqlDataReader["USER_SEQ"]);
                     _userDataModel.UserId = (string)sqlDataReader["USER_ID"];
                     String decodePassword = "";
-                    AsDB.DBCommon.TDesToString((String)sqlDataReader["PASSWORD"], ref decodePassword);
+                    AsDB.DBCommon.TDesToString((String)sqlDataReader["PASSWORD"], out decodePassword);
                     _userDataModel.NewPassword = decodePassword;
                     _userDataModel.OldPassword = decodePassword;
                     _userDataModel.AccessLevel = (int)sqlDataReader["ACCESS_LEVEL"];
@@ -439,7 +439,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     _allUserDataModel.UserSeq = Convert.ToInt32(sqlDataReader["USER_SEQ"]);
                     _allUserDataModel.UserId = (string)sqlDataReader["USER_ID"];
                     String decodePassword = "";
-                    AsDB.DBCommon.TDesToString((String)sqlDataReader["PASSWORD"], ref decodePassword);
+                    AsDB.DBCommon.TDesToString((String)sqlDataReader["PASSWORD"], out decodePassword);
                     _allUserDataModel.NewPassword = decodePassword;
                     _allUserDataModel.OldPassword = decodePassword;
                     _allUserDataModel.AccessLevel = (int)sqlDataReader["ACCESS_LEVEL"];
@@ -497,7 +497,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     _userDataModel.UserSeq = Convert.ToInt32(sqlDataReader["USER_SEQ"]);
                     _userDataModel.UserId = (string)sqlDataReader["USER_ID"];
                     String decodePassword = "";
-                    AsDB.DBCommon.TDesToString((String)sqlDataReader["PASSWORD"], ref decodePassword);
+                    AsDB.DBCommon.TDesToString((String)sqlDataReader["PASSWORD"], out decodePassword);
                     _userDataModel.NewPassword = decodePassword;
                     _userDataModel.OldPassword = decodePassword;
                     _userDataModel.OperateLevel = (int)sqlDataReader["OPERATE_LEVEL"];

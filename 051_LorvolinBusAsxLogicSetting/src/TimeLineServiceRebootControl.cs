@@ -1,7 +1,6 @@
 using System;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.Logic.SMRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {

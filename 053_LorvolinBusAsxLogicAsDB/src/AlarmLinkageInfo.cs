@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "Camera.GetCameraList(CameraModel)");
 			alInfoData = null;
-			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetAlarmLinkageInfoExecTrans, 0, 1000, isTransaction: false);
+			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetAlarmLinkageInfoExecTrans, 0, 1000);
 			// Wraps the helper's list without copying. The helper creates a new list on each
 			// query. Returns 1 when no rows are read.
 			alInfoData = new Collection<AlarmLinkageModel>(_sqlSqlFMServerCameraInfo.DataAlarmLinkageInfo);

@@ -247,7 +247,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     // then the attached ones, so T_MUSER2 can come from db2. Running the user fill
                     // before this ATTACH, or on another connection, would leave the join with
                     // nothing to resolve against.
-                    cmd.CommandText = "ATTACH [" + Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass(@"\Lorvolin\ASM300\db\asuserdb.db", @"\i-PRO\ASM300\db\asuserdb.db") + "] AS db2 KEY '" + asek.getAsEK() + "';";
+                    cmd.CommandText = "ATTACH [" + (Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass(@"\Lorvolin\ASM300\db\asuserdb.db", @"\i-PRO\ASM300\db\asuserdb.db")).Replace('\\', System.IO.Path.DirectorySeparatorChar) + "] AS db2 KEY '" + asek.getAsEK() + "';";
                     cmd.ExecuteNonQuery();                    
                     SQLiteDataAdapter adpt8 = new SQLiteDataAdapter(_query_t_mUser, cnn);
                     adpt8.Fill(_t_mUser);                    
@@ -661,7 +661,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     // the join needs the attached db2 to resolve T_MUSER2. An attachment only
                     // lasts for the connection it was made on, so it must be repeated each time
                     // the table is reloaded.
-                    cmd.CommandText = "ATTACH [" + Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass(@"\Lorvolin\ASM300\db\asuserdb.db", @"\i-PRO\ASM300\db\asuserdb.db") + "] AS db2 KEY '" + asek.getAsEK() + "';";
+                    cmd.CommandText = "ATTACH [" + (Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass(@"\Lorvolin\ASM300\db\asuserdb.db", @"\i-PRO\ASM300\db\asuserdb.db")).Replace('\\', System.IO.Path.DirectorySeparatorChar) + "] AS db2 KEY '" + asek.getAsEK() + "';";
                     cmd.ExecuteNonQuery();
 
                     SQLiteDataAdapter adpt = new SQLiteDataAdapter(_query_t_mUser, cnn);

@@ -61,7 +61,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		public int GetCategoryInfoList(out SortedList<int, string> categoryList, out SortedList<int, int[]> colorList)
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "Camera.GetCamera()");
-			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetCategoryInfo, 0, 1000, isTransaction: false);
+			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetCategoryInfo, 0, 1000);
 			// Both SortedLists are copies keyed by category id. colorList values are {R, G, B}.
 			categoryList = new SortedList<int, string>(_sqlSqlFMServerCameraInfo.CategoryList);
 			colorList = new SortedList<int, int[]>(_sqlSqlFMServerCameraInfo.ColorList);
@@ -76,7 +76,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "Camera.GetCamera()");
 			_sqlSqlFMServerCameraInfo.EquipmentID = equipmentId;
-			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetCameraInfoExecTrans, 0, 1000, isTransaction: false);
+			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetCameraInfoExecTrans, 0, 1000);
 			// The Collection wraps the helper's list instead of copying it. The helper builds a
 			// new list on every query, so earlier results stay unchanged.
 			cameraInfo = new Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO>(_sqlSqlFMServerCameraInfo.DataFMSCamInfo);

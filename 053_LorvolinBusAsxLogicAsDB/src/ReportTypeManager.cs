@@ -11,7 +11,7 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.FMServerCameraInfoModel;
+using static Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.FMServerCameraInfoModel;
 
 
 namespace Lorvolin.Bus.Asx.Logic.AsDB

@@ -64,5 +64,33 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// 同一時間調整なし
         /// </summary>
         NoAdjustmentErr = 4,
+
+        /// <summary>
+        /// 処理失敗
+        /// </summary>
+        NG = -3,
+
+        /// <summary>
+        /// 同じデータが既に登録されている
+        /// </summary>
+        NG_DUPLICATE = 10,
+
+        /// <summary>
+        /// POS ID が上限を超えた
+        /// </summary>
+        POSIDOVEROR = 11,
+
+        /// <summary>
+        /// DB の連番が上限を超えた
+        /// </summary>
+        NG_DBSEQOVER = 12,
+
+        // Other spellings used by the callers across the suite.
+        OK = DBRetOk, Ok = DBRetOk, NORMAL = DBRetOk, ASX_OK = DBRetOk, NOERR = DBRetOk, NoError = DBRetOk,
+        SUCCESS = DBRetOk, SettingNormal = DBRetOk,
+        ERR = NG, SettingError = NG, NG_UNEXPECTED = ExceptionErr,
+        SettingErrorDBOp = DBSqlErr, ErrSqlUpdateDBFail = DBSqlErr,
+        NODATA = DBWithNoData,
+        DUPLICATION = NG_DUPLICATE, DATA_DUPLICATION = NG_DUPLICATE, ERROR_DUPLICATION = NG_DUPLICATE,
     }
 }

@@ -155,5 +155,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// エラー
         /// </summary>
         ScreenError = 0,
+
+        /// <summary>Other spelling used by the callers (051 SequenceSetting).</summary>
+        TypeError = ScreenError,
     }
 }

@@ -5,7 +5,6 @@ using System.Data.SQLite;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.FW.ExceptionLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
 

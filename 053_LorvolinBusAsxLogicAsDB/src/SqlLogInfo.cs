@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     {
                         strCondDispCamaraNameFull += " OR ";
                     }
-                    strCondDispCamaraNameFull += "( CAMERA_ID = " + DataLogInfoModel.CondCameraIds[index].ToString(null) + " )";
+                    strCondDispCamaraNameFull += "( CAMERA_ID = " + DataLogInfoModel.CondCameraIds[index].ToString((IFormatProvider)null) + " )";
                 }
                 if (strCondDispCamaraNameFull != null)
                 {

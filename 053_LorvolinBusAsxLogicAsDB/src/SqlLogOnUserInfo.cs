@@ -159,13 +159,14 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             }
             // カメラ操作パートが全機器操作可能の場合、
             // 全機器・全カメラを操作可能機器情報とする
-            if( _accountData.T_MCAMERA_PART[ 0 ].ALL_ENABLED_FLG )
+            // An unknown user ID loads no part row: nothing more is read, and the caller sees the
+            // empty T_MUSER table.
+            if( _accountData.T_MCAMERA_PART.Rows.Count > 0 && _accountData.T_MCAMERA_PART[ 0 ].ALL_ENABLED_FLG )
             {
                 // Existing per-group rows are discarded and replaced by every equipment row
                 // (HW_TYPE 0) followed by every camera row (HW_TYPE 1).
                 _accountData.T_MENABLE_HW_INFO.Clear();
-                // This assumes T_MUSER has at least one row. The flag check above likewise needs a
-                // T_MCAMERA_PART row; with no rows, indexing [0] throws.
+                // A part row is found only through a T_MUSER row, so T_MUSER has one here.
                 AccountDataSet.T_MUSERRow accountRowData = _accountData.T_MUSER[ 0 ];
 
                 // 全機器取得

@@ -5,9 +5,7 @@ using System.Data.SQLite;
 using System.Data.SqlTypes;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.CommonConstLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.ASDBRemoteObject.AsDBManager.ManagementInfo;
 
 namespace Lorvolin.Bus.Asx.Logic.AsDB
 {

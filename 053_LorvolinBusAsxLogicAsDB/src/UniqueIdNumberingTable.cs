@@ -31,5 +31,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// O_OFFLINE_CAMERAテーブル
         /// </summary>
         OffLineCamera = 4,
+
+        // Other spellings used by the callers (051 SqlEquipmentSetting).
+        T_MEQUIPMENT = MEquipment,
+        T_MCAMERA = MCamera,
+        T_MOFFLINE_EQUIPMENT = OffLineEquipment,
+        T_MOFFLINE_CAMERA = OffLineCamera,
     }   
 }

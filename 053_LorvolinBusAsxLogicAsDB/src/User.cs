@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			}
 			_sqlUser.DataUserDataModel.UserId = userId;
 			_sqlUser.DataUserDataModel.Password = password;
-			SQLiteDBConnection.ExecTransCommand(_sqlUser.UserAuthenticationExecTrans, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlUser.UserAuthenticationExecTrans, 0, 1000, true);
 			if ((num = _sqlUser.Result) == 0)
 			{
 				startMonitorStatus = _sqlUser.DataUserDataModel.StartMonitorStatus;
@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			_sqlUser.DataUserDataModel.UserId = userId;
 			_sqlUser.DataUserDataModel.OldPassword = oldPassword;
 			_sqlUser.DataUserDataModel.NewPassword = newPassword;
-			SQLiteDBConnection.ExecTransCommand(_sqlUser.UpdatePasswordExecTrans, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlUser.UpdatePasswordExecTrans, 0, 1000, true);
 			return _sqlUser.Result;
 		}
 
@@ -111,7 +111,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			startSequenceSeq = 0;
 			adminFlag = 0;
 			_sqlUser.DataUserDataModel.UserId = "";
-			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetAutoLogOnUserInfo, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetAutoLogOnUserInfo, 0, 1000, true);
 			int result;
 			if ((result = _sqlUser.Result) == 0)
 			{
@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			_sqlUser.DataUserDataModel.UserId = userId;
 			SQLiteDBConnection.ExecTransCommandCallback execTransCommandCallback = null;
 			execTransCommandCallback = (lineup ? ((SQLiteDBConnection.ExecTransCommandCallback)_sqlUser.CheckEnablePassExecTransForAsm30) : ((SQLiteDBConnection.ExecTransCommandCallback)_sqlUser.CheckEnablePassExecTrans));
-			SQLiteDBConnection.ExecTransCommand(execTransCommandCallback, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(execTransCommandCallback, 0, 1000, true);
 			if (_sqlUser.Result == 0)
 			{
 				result = true;
@@ -153,7 +153,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		public int GetAllUserInfo(out List<Logic.DataModel.OperationDataModel.UserDataModel> userList)
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "User.GetAllUserInfo()");
-			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetAllUserInfo, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetAllUserInfo, 0, 1000, true);
 			userList = _sqlUser.UserList;
 			int result = 1;
 			if (userList.Count > 0)
@@ -171,7 +171,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "User.GetUserInfo()");
 			_sqlUser.UserSeq = userSeq;
-			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetUserInfo, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetUserInfo, 0, 1000, true);
 			user = _sqlUser.User;
 			return 0;
 		}
@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			APLog.Print("AsDB", APLog.LogLevel.Info, "User.GetUserCheckInfo()");
 			int result = 0;
 			_sqlUser.DataUserDataModel.UserId = userId;
-			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetUserCheckInfo, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlUser.GetUserCheckInfo, 0, 1000, true);
 			if (_sqlUser.Result == 0)
 			{
 				result = _sqlUser.DataUserDataModel.UserSeq;

@@ -662,5 +662,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
 			get{ return _micSensitivity; }
             set{ _micSensitivity = value; }
         }
+
+        /// <summary>OSD名称2</summary>
+        public string OsdName2 { get; set; }
     }
 }

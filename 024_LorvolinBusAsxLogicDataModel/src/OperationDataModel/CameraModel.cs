@@ -67,6 +67,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 		/// This field is public like _allocID, so it can be changed without going through the
 		/// Authentication property.
 		/// </summary>
+		private string _baseCatalogName;		/// < 基本機種カタログ名称
+		private int _aiPrivacyGuard;		/// < AIプライバシーガード
+		private int _aiPrivacyGuardCh;		/// < AIプライバシーガードのチャンネル
 		public HttpConnection.AuthenticationType _authentication;	// 認証方法醸るなど例外情報の使い分け判定用
 
 		/// <summary>
@@ -130,6 +133,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 				this._allocID			= source.AllocID;
 				this._isSavedDB			= source.IsSavedDB;
 				this._authentication	= source.Authentication;
+				this._baseCatalogName	= source.BaseCatalogName;
+				this._aiPrivacyGuard	= source.AIPrivacyGuard;
+				this._aiPrivacyGuardCh	= source.AIPrivacyGuardCh;
 			}
 			else
 			{
@@ -192,6 +198,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			// The enum is requested as int and cast back. This works because the formatter
 			// converts the stored enum value to its underlying integer type.
 			this._authentication	= (HttpConnection.AuthenticationType)info.GetValue("authentication", typeof(int));
+			this._baseCatalogName	= (string)info.GetValue("baseCatalogName", typeof(string));
+			this._aiPrivacyGuard	= (int)info.GetValue("aiPrivacyGuard", typeof(int));
+			this._aiPrivacyGuardCh	= (int)info.GetValue("aiPrivacyGuardCh", typeof(int));
 		}
 
 		/// <summary>
@@ -248,6 +257,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			info.AddValue("pcMorNormalLearn", this._pcMorNormalLearn);
 			info.AddValue("allocID", this._allocID);
 			info.AddValue("authentication", this._authentication);
+			info.AddValue("baseCatalogName", this._baseCatalogName);
+			info.AddValue("aiPrivacyGuard", this._aiPrivacyGuard);
+			info.AddValue("aiPrivacyGuardCh", this._aiPrivacyGuardCh);
 		}
 		#endregion
 
@@ -575,6 +587,27 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 		{
 			get { return _authentication; }
 			set { _authentication = value; }
+		}
+
+		/// <summary>基本機種カタログ名称</summary>
+		public string BaseCatalogName
+		{
+			get { return _baseCatalogName; }
+			set { _baseCatalogName = value; }
+		}
+
+		/// <summary>AIプライバシーガード</summary>
+		public int AIPrivacyGuard
+		{
+			get { return _aiPrivacyGuard; }
+			set { _aiPrivacyGuard = value; }
+		}
+
+		/// <summary>AIプライバシーガードのチャンネル</summary>
+		public int AIPrivacyGuardCh
+		{
+			get { return _aiPrivacyGuardCh; }
+			set { _aiPrivacyGuardCh = value; }
 		}
 
 		/// <summary>

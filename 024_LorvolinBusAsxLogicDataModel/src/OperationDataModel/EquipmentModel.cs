@@ -27,6 +27,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel {
 
         /// カタログ名(表示用)
         private string _dispCatalogName;
+        private string _baseCatalogName;
 
         /// <summary>
         /// バージョン番号
@@ -416,6 +417,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel {
             this._equipmentId = source.EquipmentId;
             this._catalogName = source.CatalogName;
             this._dispCatalogName = source.DispCatalogName;
+            this._baseCatalogName = source.BaseCatalogName;
             this._versionNo = source.VersionNo;
             this._equipmentName = source.EquipmentName;
             this._equipmentType = source.EquipmentType;
@@ -554,6 +556,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel {
             _equipmentId = (int)info.GetValue("equipmentId", typeof(int));
             _catalogName = (string)info.GetValue("catalogName", typeof(string));
             _dispCatalogName = (string)info.GetValue("dispCatalogName", typeof(string));
+            _baseCatalogName = (string)info.GetValue("baseCatalogName", typeof(string));
             _versionNo = (string)info.GetValue("versionNo", typeof(string));
             _equipmentName = (string)info.GetValue("equipmentName", typeof(string));
             _equipmentType = (int)info.GetValue("equipmentType", typeof(int));
@@ -691,6 +694,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel {
             info.AddValue("equipmentId", _equipmentId);
             info.AddValue("catalogName", _catalogName);
             info.AddValue("dispCatalogName", _dispCatalogName);
+            info.AddValue("baseCatalogName", _baseCatalogName);
             info.AddValue("versionNo", _versionNo);
             info.AddValue("equipmentName", _equipmentName);
             info.AddValue("equipmentType", _equipmentType);
@@ -849,6 +853,21 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel {
             set
             {
                 this._dispCatalogName = value;
+            }
+        }
+
+        ///<summary>
+        ///基本カタログ名
+        /// </summary>
+        public string BaseCatalogName
+        {
+            get
+            {
+                return this._baseCatalogName;
+            }
+            set
+            {
+                this._baseCatalogName = value;
             }
         }
 
@@ -1960,6 +1979,12 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel {
         }
 
         //案件112079
+        /// <summary>
+        ///  セキュア転送の録画装置か（録画の取得を HTTPS とログオンUIDで行う）。
+        ///  The database keeps no such column, so it stays false unless a caller sets it.
+        /// </summary>
+        public bool Security { get; set; }
+
         /// <summary>
         ///  フェールオーバーモード
         /// </summary>

@@ -55,6 +55,17 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         Ctr = 15,
 
         /// <summary>unknown</summary>
-        Unk = -1
+        Unk = -1,
+
+        /// <summary>
+        /// 端子入力（SW1-S16）
+        /// </summary>
+        GPIO = 16,
+
+        // Other spellings used by the callers (053 SqlTimeLineInfo).
+        MANUAL = Man, SCHEDULED = Sch, CAMERA = Cam, COMMAND = Com, TRANSMISSION = Trm,
+        EMERGENCY = Emr, EMRPRE = Pre, CAMLOSS = Los, SDMANAGE = Sd, VMD = Vmd, EVENTLOG = Evl,
+        CALLING = Cmt, CALLRESPONSE = Crm, CALLSTART = Cst, CALLEND = Cdr, CALLTRANSMISSION = Ctr,
+        NONE = Unk,
     }
 }

@@ -536,5 +536,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
             get { return _logSequences; }
             set { _logSequences = value; }
         }
+
+        /// <summary>表示用機器名（指定時は機器名の代わりに使う）</summary>
+        public string ForceEquipmentName { get; set; }
     }
 }

@@ -54,5 +54,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			set { _map_y_position = value; }
 			get { return _map_y_position; }
 		}
+
+        /// <summary>地図の表示順</summary>
+        public int MapDisplayOrder { get; set; }
 	}
 }

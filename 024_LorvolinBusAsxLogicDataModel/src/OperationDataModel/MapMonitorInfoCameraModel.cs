@@ -59,5 +59,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			get { return _camera_arrange_seq; }
 		}
 		
+
+        /// <summary>カメラの表示順</summary>
+        public int CameraDisplayOrder { get; set; }
 	}
 }

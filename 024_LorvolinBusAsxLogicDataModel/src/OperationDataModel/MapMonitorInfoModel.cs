@@ -108,5 +108,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			get { return _mapIconData; }
 		}
 
+
+        /// <summary>地図の並び順</summary>
+        public int MapOrder { get; set; }
 	}
 }

@@ -515,5 +515,29 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			set { _TLServerPort = value; }
 		}
 
+
+        /// <summary>アラーム連動マスク時間</summary>
+        public int AlarmLinkMaskingPeriod { get; set; }
+
+        /// <summary>継続中タイムライン表示</summary>
+        public bool OngoingTimelineFlag { get; set; }
+
+        /// <summary>HDD情報取得頻度</summary>
+        public int HDDGetInfo { get; set; }
+
+        /// <summary>HDD情報保存期間</summary>
+        public int HDDRetentionPeriod { get; set; }
+
+        /// <summary>セキュア通信：証明書確認</summary>
+        public int SecureCertificateConfirmation { get; set; }
+
+        /// <summary>セキュア通信：有効期限確認</summary>
+        public int SecureExpirationDateConfirmation { get; set; }
+
+        /// <summary>セキュア通信：FQDN確認</summary>
+        public int SecureFqdnConfirmation { get; set; }
+
+        /// <summary>セキュア通信：IP除外確認</summary>
+        public int SecureIpExclusionConfirmation { get; set; }
 	}
 }

@@ -199,5 +199,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			set { _userClassification = value; }
 			get { return _userClassification; }
 		}
+
+        /// <summary>個別グループ設定</summary>
+        public int IndividualGroupSetting { get; set; }
 	}
 }

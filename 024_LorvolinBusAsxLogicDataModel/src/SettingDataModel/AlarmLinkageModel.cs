@@ -71,6 +71,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             set { _groupSeq = value; }
         }
         #endregion 
+
+        /// <summary>iVMDユーザー定義ID</summary>
+        public int IvmdUserDefinedId { get; set; }
     }
     #endregion
 }

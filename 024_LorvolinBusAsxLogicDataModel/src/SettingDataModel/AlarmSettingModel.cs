@@ -103,5 +103,11 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             set { this._autoMapSwitchFlag = value; }
         }
         #endregion
+
+        /// <summary>アラーム連動マスク時間</summary>
+        public int AlarmLinkMaskingPeriod { get; set; }
+
+        /// <summary>アラーム状態クリア</summary>
+        public bool AlarmStateClear { get; set; }
     }
 }

@@ -109,5 +109,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
         /// カメラ配置順
         /// </summary>
         private Int32 _cameraArrangeSeq;
+
+        /// <summary>カメラの表示順</summary>
+        public int CameraDisplayOrder { get; set; }
     }
 }

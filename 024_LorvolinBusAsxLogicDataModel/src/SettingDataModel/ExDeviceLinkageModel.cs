@@ -74,6 +74,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             ExDevice,
             /// <summary>PTZプリセット動作</summary>
             PTZPreset,
+            /// <summary>Other spelling used by the callers (051 SqlExDeviceSetting).</summary>
+            PTZ = PTZPreset,
             /// <summary>ブザー動作</summary>
             Buzzer,
             /// <summary>メール通報動作</summary>
@@ -396,5 +398,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             set { _mailSettingList = value; }
         }
         #endregion
+
+        /// <summary>iVMDユーザー定義ID</summary>
+        public int IvmdUserDefinedId { get; set; }
     }
 }

@@ -59,5 +59,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             get { return _mapYCoordinates; }
         }
         #endregion
+
+        /// <summary>地図の表示順</summary>
+        public int MapDisplayOrder { get; set; }
     }
 }

@@ -93,5 +93,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             set;
         } = 1.0;
         #endregion
+
+        /// <summary>地図の並び順</summary>
+        public int MapOrder { get; set; }
     }
 }

@@ -112,6 +112,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             set { _mapInfo = value; }
         }
         #endregion
+
+        /// <summary>PC情報</summary>
+        public string PcInfo { get; set; }
     }
     #endregion
 

@@ -19,6 +19,9 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
     /// </summary>
     public sealed class APLog
     {
+        /// <summary>ログの出力元（Print の id）を名前で書くときの定数（機器コンポーネント 033 が使う）。</summary>
+        public static class LogModule { public const string Nd400 = "Nd400"; }
+
         /// <summary>
         /// ログ出力レベル
         /// </summary>
@@ -78,6 +81,29 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
         public static class LogType
         {
             public const string TRACE = "TRACE";
+        }
+
+        // Other names of the log IDs and levels used by the callers across the suite.
+        public const string TRACE = LogType.TRACE, TraceLevel = LogType.TRACE, LOGTRACE = LogType.TRACE;
+        public const string SQLTRACE = "SQLTRACE", STRACE = "STRACE";
+        public const LogLevel NOTIFY = LogLevel.Information;
+
+        public static class Level
+        {
+            public const string TRACE = LogType.TRACE;
+        }
+
+        public static class LogFilter
+        {
+            public const string TRACE = LogType.TRACE;
+        }
+
+        /// <summary>
+        /// トレースログ出力（ID "TRACE"、Debug レベル）
+        /// </summary>
+        public static void Trace(string log)
+        {
+            Print(LogType.TRACE, LogLevel.Debug, log);
         }
 
         /// <summary>
@@ -369,7 +395,7 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
             }
             catch (Exception exp)
             {
-                Trace.Write(exp.ToString());
+                System.Diagnostics.Trace.Write(exp.ToString());
             }
         }
 

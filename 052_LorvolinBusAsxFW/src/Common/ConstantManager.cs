@@ -77,10 +77,22 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /// ASM300
             /// </summary>
             ASM300 = 300,
+
+            // Names the setup application (011) uses: its full lineup (ASM200, ASR) is ASM300 and
+            // its reduced one (ASM190, ASR2) is ASM30. Lineups no licence of this edition gives
+            // are never set: RTK300, ST_MAMO, PHASE1, PHASE1P, STANDARD, Standard, Minimum, V300,
+            // Encoder.
+            ASM200 = ASM300, ASR = ASM300, ASM190 = ASM30, ASR2 = ASM30,
+            RTK300 = -1, ST_MAMO = -2, PHASE1 = -3, PHASE1P = -4, STANDARD = -5, Standard = -6, Minimum = -7,
+            V300 = -8, Encoder = -9,
         }
         #endregion
 
         #region 定数
+        /// <summary>ツリーのアイコン分類：機器（設定アプリケーションの名称）</summary>
+        public const int iTYPE_EQUIPMENT = 0;
+        /// <summary>ツリーのアイコン分類：カメラ（設定アプリケーションの名称）</summary>
+        public const int iTYPE_CAMERA = 1;
         /// <summary>クイックダウンロードパスの定数名</summary>
         public const string QUICKDOWNLOAD_PATH_CONSTANT_NAME = "QuickDownloadPath";
         /// <summary>クイックダウンロードパスの初期値</summary>
@@ -120,6 +132,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             ProductLite = 7,
             ProductCAL = 8,
             ProductReference = 9,
+
+            // Names the setup application (011) uses: demo main licence (Lite, AS_RX90), permanent
+            // with demo options (Pro, O_RX90) or without (ProLimited), and the ASR500-only licence
+            // with demo options (ProSpecial, ASR_RX90) or without (ProLimitedSpecial, AS2).
+            // Editions no licence of this edition gives are never set: Mini, MiniCore.
+            Lite = Demo, AS_RX90 = Demo, Pro = ProductDemo, O_RX90 = ProductDemo, ProLimited = Product,
+            ProSpecial = ProductASR500Demo, ASR_RX90 = ProductASR500Demo, ProLimitedSpecial = ProductASR500, AS2 = ProductASR500,
+            Mini = -1, MiniCore = -2,
         }
 
         /// <summary>
@@ -283,7 +303,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
         { 
             None = 0,
             Japan = 1,
-            Foreign = 2
+            Foreign = 2,
+
+            // Names the setup application (011) uses.
+            JP = Japan, Euro = Foreign, NotSet = None,
         }
 
         /// <summary>
@@ -1393,6 +1416,43 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             // ファイルパスを返す
             return iconPath;
+        }
+
+        /// <summary>
+        /// シーケンスの最大件数を切り替える
+        /// 
+        /// 最大件数が未設定の場合に適用する
+        /// レポート機能が有効な場合は 20、それ以外の場合は 10
+        /// </summary>
+        public void ChangeMaxSequence()
+        {
+            if (this._constants.ContainsKey(MaxSequenceKey) == false)
+            {
+                if ((_optionList.Contains(LicenceKeyManage.OptionFunction.Reporting))
+                    || (_optionList.Contains(LicenceKeyManage.OptionFunction.Reporting2)))
+                {
+                    this._constants.Add(MaxSequenceKey, maxSequenceReportingString);
+                }
+                else
+                {
+                    this._constants.Add(MaxSequenceKey, maxSequenceNormalString);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 設定画面のタイトル画像のファイル名を取得
+        /// </summary>
+        /// <param name="edition">採用品番（EditionType）</param>
+        /// <returns>ファイルパス＋ファイル名（定数 SetupFormTitle&lt;edition&gt; が無い場合は空文字）</returns>
+        public string GetFileNameOfSetupFormTitle(int edition)
+        {
+            string key = "SetupFormTitle" + edition.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (!this.CheckKey(key))
+            {
+                return "";
+            }
+            return GetAssemblyPath() + this.GetAsString("IconBmpDir") + this.GetAsString(key);
         }
 
         /// <summary>

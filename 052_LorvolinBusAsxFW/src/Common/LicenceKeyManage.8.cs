@@ -20,6 +20,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             LITE = 4,
             CAL = 5,            //キャリブレーション用製品
             Reference = 6,
+
+            // Names the setup application (011) uses.
+            Permanent = Retail, SpecialOffer = OnlyForASR500,
         }
 
         public enum DemoModelCodeCommon
@@ -38,7 +41,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             ASE251 = 16465,                     //ASE251    &H4051
             MIKAMI = 36865,                     //MIKAMI    &H9001
             ASE333W = 0x461,                    //ASE333W   &H461
-            ASE231 = 36873                      //ASE231
+            ASE231 = 36873,                     //ASE231
+
+            // Name the setup application (011) uses.
+            HeatMap = HEATMAP,
         }
         public enum RetailModelCodeJapan
         {
@@ -47,7 +53,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             DG_ASE202 = 785,  //DG-ASE202   &H311
             DG_ASE203 = 801,  //DG-ASE203   &H321
             DG_ASE204 = 817,  //DG-ASE204   &H331
-            DG_ASE250 = 1042  //DG-ASE250   &H412
+            DG_ASE250 = 1042, //DG-ASE250   &H412
+
+            // Name the setup application (011) uses; no fisheye option code is known here.
+            FishEye = -1,
         }
         public enum RetailModelCodeAmerica
         {
@@ -84,7 +93,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             WV_ASE205CH = 834,    //WV-ASE205CH &H342
             WV_HEATMAPCH = 1030,  //WV-HEATMAPCH&H406
             // Code not known here: negative, so no installed model code (4 hex digits) matches it.
-            WV_ASM300UGCH = -1
+            WV_ASM300UGCH = -1,
+
+            // Names the setup application (011) uses; no fisheye option code is known here.
+            HeatMap = WV_HEATMAPCH, Asm201 = WV_ASM201CH, FishEye = -2,
         }
         public enum RetailModelCodeGlobal
         {
@@ -124,7 +136,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             WV_ASE251W = 1043,    //WV-ASE251W  &H413
             WV_ASE231 = 1057,      //WV-ASE231   &H421
             WV_ASE231W = 1058,   //WV-ASE231W   &H422
-            WV_ASE232W = 1059
+            WV_ASE232W = 1059,
+
+            // Names the setup application (011) uses; no video server option code is known here.
+            HeatMap = WV_HEATMAP, Asm201 = WV_ASM201, ViServer = -1,
         }
         /// <summary>
         /// 本体製品の機種コード（GetMainInfoFromModelCode が判定する）。Members that stand in the
@@ -198,7 +213,11 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Asm20 = 2,
             Asm300 = 3,
             Asm30 = 4,
-            Asm300CH = 5
+            Asm300CH = 5,
+
+            // Names the setup application (011) uses for the installed software (model codes
+            // 0x211/0x212: the reduced product).
+            PC = Asm300, MAC = Asm30,
         }
         public enum Destinations
         {
@@ -213,6 +232,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // Names the model-code tables use for the same destinations.
             DG = Japan,
             US = America,
+            Us = America,
             Germany = Europe,
             CH = China,
 
@@ -220,7 +240,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public enum RegistrationExistence
         {
             None = 0,
-            Registed = 1
+            Registed = 1,
+
+            // Names the setup application (011) uses.
+            Exist = Registed, Invalid = None,
         }
         public enum RegistSetting
         {
@@ -263,7 +286,23 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Reporting2 = 14,
             GXD300Control = 15,
             ExternalConnection = 16,
-            Plugin = 17
+            Plugin = 17,
+
+            // Other spelling used by the callers (053 ReportTypeManager): the face matching server option.
+            OP_FM300EXT = FaceSearch,
+            // Other spellings the camera plug-ins (022, 057) use for the swivel (Mikami) option.
+            MikamiNetworkProduct = Mikami, IntegralSwivel = Mikami, Swivel = Mikami, PELCO = Mikami, PTZ = Mikami, MIKAMI_CTRL = Mikami,
+
+            // Names the setup application (011) uses for the same options.
+            FACEMATCHING = FaceSearch, POS = Pos, PCMOR = PcMor, PCMonitorOwatch = PcMor, PCCONTROLLER = PcMor,
+            Panorama = FishEye, Multi = MultiPicture, MONITORING = MapMultiMonitor, SEQUENCE = MapMultiMonitor,
+            VideoInsightIP = ViServer, VideoInsightLinkage = ViServer, ZentelixSetEquipment = Mikami,
+            // Options the setup application names that no licence key of this edition carries, so
+            // they are never in OptionList.
+            CameraControl = -1, AudioOut = -2, HighSpeed = -3, FUNC_SINGLE = -4, SERVER = -5,
+            ALARM_INFO_SERVER_SERVICE = -6, Option64 = -7, VipAlarmOption = -8, System = -9,
+            AccountDefine = -10, EnhancesTheSecurityOfArCs = -11, HIGHEND_HIGHSPERTPIX_OPTION = -12,
+            SoftWareController = -13,
         }
         public enum LicenseStatus
         {

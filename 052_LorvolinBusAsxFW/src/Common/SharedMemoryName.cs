@@ -14,6 +14,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// </summary>
         Undefined = 0,
         None = Undefined,
+        SharedMemoryNameNone = Undefined,
 
         /// <summary>
         /// ライブ画面（メイン）　共有メモリブロック

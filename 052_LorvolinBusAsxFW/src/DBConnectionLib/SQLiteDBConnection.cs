@@ -136,9 +136,10 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
 
                         // The user database is attached under the alias db2 and opened with the
                         // key from AsEKManager. SQL run on this connection can refer to its tables
-                        // as db2.<table>.
+                        // as db2.<table>. SQLite opens attached files itself, so the paths take this
+                        // system's separator (on Linux a backslash path would make a new file).
                         command.CommandText = "ATTACH @userDbPath AS db2 KEY @key;";
-                        command.Parameters.AddWithValue("@userDbPath", Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass("\\Lorvolin\\ASM300\\db\\asuserdb.db", "\\garsaVik\\ASM300\\db\\asuserdb.db"));
+                        command.Parameters.AddWithValue("@userDbPath", (Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass("\\Lorvolin\\ASM300\\db\\asuserdb.db", "\\garsaVik\\ASM300\\db\\asuserdb.db")).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                         command.Parameters.AddWithValue("@key", asek.getAsEK());
 
                         #region ユーザー削除用の一時TRIGGERを作成
@@ -165,8 +166,8 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                     {
                         command.CommandText = "ATTACH @logInfoDbPath AS db3;" +
                                                "ATTACH @alarmLogDbPath AS db4;";
-                        command.Parameters.AddWithValue("@logInfoDbPath", Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass("\\Lorvolin\\ASM300\\db\\asloginfo.db", "\\garsaVik\\ASM300\\db\\asloginfo.db"));
-                        command.Parameters.AddWithValue("@alarmLogDbPath", Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass("\\Lorvolin\\ASM300\\db\\asalarmlog.db", "\\garsaVik\\ASM300\\db\\asalarmlog.db"));
+                        command.Parameters.AddWithValue("@logInfoDbPath", (Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass("\\Lorvolin\\ASM300\\db\\asloginfo.db", "\\garsaVik\\ASM300\\db\\asloginfo.db")).Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                        command.Parameters.AddWithValue("@alarmLogDbPath", (Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + RegistryMove.FileMoveInstallPass("\\Lorvolin\\ASM300\\db\\asalarmlog.db", "\\garsaVik\\ASM300\\db\\asalarmlog.db")).Replace('\\', System.IO.Path.DirectorySeparatorChar));
                         command.ExecuteNonQuery();
                     }
                 }

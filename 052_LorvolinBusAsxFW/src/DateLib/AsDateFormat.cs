@@ -10,5 +10,8 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         Mmmddyyyy,
         Ddmmyyyy,
         Ddmmmyyyy,
+
+        // Names the setup application (011) uses.
+        YMD = Yyyymmdd, MDY = Mmddyyyy, DMY = Ddmmyyyy, MDYText = Mmmddyyyy, DMYText = Ddmmmyyyy,
     }
 }

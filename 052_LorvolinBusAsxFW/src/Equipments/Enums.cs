@@ -13,7 +13,15 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// 拡大レイアウト
         /// </summary>
         Large = 1,
+        /// <summary>
+        /// 下寄せレイアウト（３＋４の下段）
+        /// </summary>
+        Left = 2,
 
+        // Spellings the camera plug-ins (022) read: the "s" layouts (upper row of 3+4) are
+        // Normal, the "l" layouts (lower row) are Left.
+        Tile = Normal, THREE1 = Normal, FIVE1 = Normal, SIX1 = Normal, SEVEN1 = Normal, TEN1 = Normal, THIRTEEN1 = Normal,
+        YokoTile = Left, THREE2 = Left, FIVE2 = Left, SIX2 = Left, SEVEN2 = Left, TEN2 = Left, THIRTEEN2 = Left,
     }
 
     /// <summary>
@@ -32,6 +40,16 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <summary>
         /// 垂直分割
         /// </summary>
-        Vertical = 2
+        Vertical = 2,
+
+        // Spellings the recorder plug-ins (033) read.
+        WhiteWash = Normal,
+        HorizonalQuoridor = Horizontal,
+        VerticalQuoridor = Vertical,
+
+        // Spellings the camera plug-ins (022) read.
+        None = Normal,
+        Yoko = Horizontal, HORIZONTAL3b1 = Horizontal, HORIZONTAL6 = Horizontal,
+        Tate = Vertical, VERTICAL2 = Vertical, VERTICAL3b1 = Vertical, VERTICAL4 = Vertical, VERTICAL5 = Vertical, VERTICAL6 = Vertical
     }
 }

@@ -175,8 +175,13 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <summary>
         /// Play画面表示
         /// </summary>
-        Play = 2
+        Play = 2,
 
+        // Other spellings used by the device plug-ins: a stopped (or stopping) view is None, a
+        // started live view Live, a playing view Play.
+        Stop = None, Stopped = None, Stopping = None, Normal = None, ACTIVEX_STATUS_0 = None,
+        Starting = Live, Ready = Live,
+        Playing = Play,
     }
 
     /// <summary>
@@ -221,6 +226,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// 8倍を表わす定数。
         /// </summary>
         X8 = 3,
+        // Other spelling used by the network-mic plug-in (063).
+        One = X1,
     }
 
     /// <summary>
@@ -235,7 +242,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         Type1, 
         Type2,
         Type3,
-        Type4
+        Type4,
+
+        // Spellings the camera plug-ins (022) read, largest display size first.
+        Large = Type1, SIZE640 = Type1,
+        Medium = Type2, SIZE320 = Type2,
+        Small = Type3, SIZE160 = Type3
     }
 
     /// <summary>

@@ -19,5 +19,9 @@ namespace Lorvolin.Bus.Asx.FW.Exceptions
         /// 不正
         /// </summary>
         Illegal = 2,
+
+        // Names the setup application (011) uses: the restart is already under way (Critical),
+        // the database data is not valid (Illegal). BadInstalled is never returned here.
+        AndRestart = Critical, DBMalfunction = Illegal, BadInstalled = 3,
     }
 }

@@ -74,5 +74,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
         }
         #endregion
+
+        /// <summary>n3rダウンロード方式（NX）</summary>
+        public int N3rDlMethodNx { get; set; }
     }
 }

@@ -7,24 +7,16 @@ using System.Globalization;
 using System.IO;
 using System.ServiceProcess;
 using System.Threading;
-using Lorvolin.Bus.Brisanex.FW.APLogLib;
-using Lorvolin.Bus.Brisanex.FW.Common;
-using Lorvolin.Bus.Brisanex.FW.Common.Command;
-using Lorvolin.Bus.Brisanex.FW.Equipments;
-using Lorvolin.Bus.Brisanex.FW.RegistryLib;
-using Lorvolin.Bus.Brisanex.FW.RegistryLib.FileLib;
-using Lorvolin.Bus.Brisanex.Gui.GuiLib;
-using Lorvolin.Bus.Brisanex.Logic.DataModel.ChangeHistoryLogDataModel;
-using Lorvolin.Bus.Brisanex.Logic.DataModel.ResultManagementDataModel;
-using Lorvolin.Bus.Brisanex.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Brisanex.Logic.DataModel.TimeLineDataModel;
-using Lorvolin.Bus.Brisanex.Logic.DataModel.WatchPointDataModel;
-using Lorvolin.Bus.Brisanex.Logic.DataModel.WatchPointManagementDataModel;
-using Lorvolin.Bus.Brisanex.Logic.SerializedDataModel.ResultManagementSerializedDataModel;
-using DM = Lorvolin.Bus.Brisanex.Logic.DataModel;
+using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.RegistryLib;
+using Lorvolin.Bus.Asx.Gui.GuiLib;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DM = Lorvolin.Bus.Asx.Logic.DataModel;
 
 
-namespace Lorvolin.Bus.Brisanex.Logic.Setting
+namespace Lorvolin.Bus.Asx.Logic.Setting
 {
     /// <summary>
     /// DatabaseMaintenanace

@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
+{
+    /// <summary>
+    /// 機種ごとの機能の有無（CapabilityInfoManager が読む機種の能力情報 capabilityinfo.xml の
+    /// "名前=値" の行）。機能は値が 1 の行があるときだけ有り、能力情報のない機種は機能なしとして扱う。
+    /// </summary>
+    public static class CapabilityInfoCommon
+    {
+        /// <summary>RS-485 の旋回台制御</summary>
+        public static bool CheckRS485Function(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "RS485");
+        }
+
+        /// <summary>カメラ制御</summary>
+        public static bool CheckCamCtrlFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "CamCtrl");
+        }
+
+        /// <summary>オートモード（オートパン等の自動動作）</summary>
+        public static bool CheckAutoModeFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "AutoMode");
+        }
+
+        /// <summary>ワイパー</summary>
+        public static bool CheckWiperFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Wiper");
+        }
+
+        /// <summary>アイリス</summary>
+        public static bool CheckIrisFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Iris");
+        }
+
+        /// <summary>ズーム</summary>
+        public static bool CheckZoomFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Zoom");
+        }
+
+        /// <summary>16段階のダイレクト制御</summary>
+        public static bool CheckDirectCtrl16Function(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "DirectCtrl16");
+        }
+
+        /// <summary>256段階のダイレクト制御</summary>
+        public static bool CheckDirectCtrl256dFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "DirectCtrl256d");
+        }
+
+        /// <summary>ダイレクト制御</summary>
+        public static bool CheckDirectCtrlFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "DirectCtrl");
+        }
+
+        /// <summary>ドラッグズーム</summary>
+        public static bool CheckDragZoomFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "DragZoom");
+        }
+
+        /// <summary>AUX</summary>
+        public static bool CheckAuxFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Aux");
+        }
+
+        /// <summary>フォーカス</summary>
+        public static bool CheckFocusFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Focus");
+        }
+
+        /// <summary>オートフォーカス</summary>
+        public static bool CheckAutoFocusFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "AutoFocus");
+        }
+
+        /// <summary>プリセット</summary>
+        public static bool CheckPresetFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Preset");
+        }
+
+        /// <summary>プリセットシーケンス</summary>
+        public static bool CheckPresetSequenceFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "PresetSequence");
+        }
+
+        /// <summary>パトロール</summary>
+        public static bool CheckPatrolFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Patrol");
+        }
+
+        /// <summary>拡張パトロール</summary>
+        public static bool CheckPatrolExtendFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "PatrolExtend");
+        }
+
+        /// <summary>オートパン</summary>
+        public static bool CheckAutoPanFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "AutoPan");
+        }
+
+        /// <summary>オートソート</summary>
+        public static bool CheckAutoSortFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "AutoSort");
+        }
+
+        /// <summary>オートトラッキング</summary>
+        public static bool CheckAutoTrackFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "AutoTrack");
+        }
+
+        /// <summary>オートトラッキング2</summary>
+        public static bool CheckAutoTrack2Function(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "AutoTrack2");
+        }
+
+        /// <summary>クリックセンタリング</summary>
+        public static bool CheckClickCenteringFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "ClickCentering");
+        }
+
+        /// <summary>ズームリセット</summary>
+        public static bool CheckZoomResetFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "ZoomReset");
+        }
+
+        /// <summary>逆光補正</summary>
+        public static bool CheckCompensation(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Compensation");
+        }
+
+        /// <summary>スーパーダイナミック</summary>
+        public static bool CheckSuperDynamic(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "SuperDynamic");
+        }
+
+        /// <summary>オートバックフォーカス</summary>
+        public static bool CheckAutoBackFocus(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "AutoBackFocus");
+        }
+
+        /// <summary>SDメモリーの再生</summary>
+        public static bool CheckSDPlay(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "SDPlay");
+        }
+
+        /// <summary>4ストリーム</summary>
+        public static bool Check4StreamFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "4Stream");
+        }
+
+        /// <summary>プリセット番号がその機種のプリセット数（"PresetNumber"）の範囲にあるか</summary>
+        public static bool CheckPresetNumberFunction(string dispCatalogName, string version, int presetNo)
+        {
+            int max = Value(dispCatalogName, version, "PresetNumber");
+            return 0 < presetNo && presetNo <= max;
+        }
+
+        /// <summary>音声の対応（"Audio" の値、なければ 0: 音声なし）</summary>
+        public static int CheckAudioFunction(string dispCatalogName, string version)
+        {
+            return Value(dispCatalogName, version, "Audio");
+        }
+
+        /// <summary>選べる解像度（"Resolution" の値: 解像度名の並び）</summary>
+        public static List<ResolutionType> GetResolutionTypes(string dispCatalogName, string version)
+        {
+            List<ResolutionType> list = new List<ResolutionType>();
+            string[] values;
+            if (Search(dispCatalogName, version, "Resolution", out values))
+            {
+                foreach (string value in values)
+                {
+                    ResolutionType type;
+                    if (Enum.TryParse(value, true, out type))
+                    {
+                        list.Add(type);
+                    }
+                }
+            }
+            return list;
+        }
+
+        private static bool Check(string dispCatalogName, string version, string subKey)
+        {
+            return Value(dispCatalogName, version, subKey) == 1;
+        }
+
+        private static int Value(string dispCatalogName, string version, string subKey)
+        {
+            string[] values;
+            int value;
+            if (Search(dispCatalogName, version, subKey, out values) && 0 < values.Length && int.TryParse(values[0], out value))
+            {
+                return value;
+            }
+            return 0;
+        }
+
+        private static bool Search(string dispCatalogName, string version, string subKey, out string[] values)
+        {
+            values = null;
+            return !string.IsNullOrEmpty(dispCatalogName)
+                && CapabilityInfoManager.Instance.Search(dispCatalogName, version, subKey, out values) && values != null;
+        }
+    }
+}

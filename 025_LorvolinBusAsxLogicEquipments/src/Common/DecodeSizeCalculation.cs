@@ -1,0 +1,74 @@
+using System;
+using Lorvolin.Bus.Asx.FW.Equipments;
+
+namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
+{
+    /// <summary>
+    /// 映像コントロールのデコードの設定: 画面分割数とレイアウトに応じたデコードサイズ、デコーダ、
+    /// 受信バッファ。
+    /// </summary>
+    public static class DecodeSizeCalculation
+    {
+        /// <summary>等倍表示</summary>
+        public enum DotByDot : int
+        {
+            Off = 0,
+            On = 1,
+            Disable = Off,
+            Enable = On,
+        }
+
+        /// <summary>デコードの幅（等倍表示では 0: 受信した大きさのまま）</summary>
+        public static int GetDecWidth(int screenNumber, DotByDot dotByDot, AreaLayoutType layoutType, AreaQuoridorType quoridorType)
+        {
+            if (dotByDot == DotByDot.On || screenNumber <= 1 || layoutType == AreaLayoutType.Large)
+            {
+                return 0;
+            }
+            int columns = (int)Math.Ceiling(Math.Sqrt(screenNumber));
+            return 1920 / columns;
+        }
+
+        /// <summary>デコードの高さ（幅の 9/16）</summary>
+        public static int GetDecHeight(int screenNumber, DotByDot dotByDot, AreaLayoutType layoutType, AreaQuoridorType quoridorType)
+        {
+            return GetDecWidth(screenNumber, dotByDot, layoutType, quoridorType) * 9 / 16;
+        }
+
+        /// <summary>H.264 のデコーダ（コントロールの cH264DecoderType_SSD）</summary>
+        public static int GetH264DecoderType(string dispCatalogName, int screenNumber, AreaLayoutType layoutType)
+        {
+            return 0;
+        }
+
+        /// <summary>H.264 のデコーダ（型番つき）</summary>
+        public static int GetH264DecoderType(string dispCatalogName, int screenNumber, AreaLayoutType layoutType, string catalogName)
+        {
+            return GetH264DecoderType(dispCatalogName, screenNumber, layoutType);
+        }
+
+        /// <summary>H.265 のデコーダ</summary>
+        public static int GetH265DecoderType(string dispCatalogName)
+        {
+            return 0;
+        }
+
+        /// <summary>H.265 のデコーダ</summary>
+        public static int GetH265DecoderType(string dispCatalogName, string catalogName)
+        {
+            return GetH265DecoderType(dispCatalogName);
+        }
+
+        /// <summary>デコード前に溜めるフレーム数（インターネット接続では揺らぎに備えて多く）</summary>
+        public static int GetDecodeBufferCount(int screenNumber, int fluctionCtrl, int decoderType, bool internetMode)
+        {
+            return (internetMode || fluctionCtrl != 0) ? 6 : 3;
+        }
+
+        /// <summary>受信を待つ時間（ミリ秒）</summary>
+        public static int GetReceiveWaitTime(int screenNumber, int fluctionCtrl, int decoderType, bool internetMode)
+        {
+            return internetMode ? 1000 : 500;
+        }
+    }
+}

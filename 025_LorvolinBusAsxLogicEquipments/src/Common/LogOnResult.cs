@@ -1,0 +1,123 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
+{
+    /// <summary>
+    /// 録画装置へのログオン結果（ExistingRecorder.RecorderLogOn）と、録画装置コンポーネントが
+    /// ネットワーク障害イベントに添える結果。The recorder plug-ins name the same results
+    /// differently (the log-on answer analysers one way, the message tables another); the other
+    /// spellings are aliases of the same values.
+    /// </summary>
+    public enum LogOnResult : int
+    {
+        /// <summary>ログオン成功（UIDを取得した）</summary>
+        OK = 0,
+        Success = OK,
+        SUCCESS = OK,
+        Succeed = OK,
+        Succeeded = OK,
+        Successed = OK,
+        LoginSucsess = OK,
+        LogonOk = OK,
+        Normal = OK,
+        OnSuccess = OK,
+        SendSucceedOnly = OK,
+        ProxyAccept = OK,
+
+        /// <summary>まだ結果がない（初期値）</summary>
+        None = 1,
+        NotAvailable = None,
+        Empty = None,
+        Uninitialized = None,
+        Unknown = None,
+
+        /// <summary>この機器が既にUIDを持っている（ログオンCGIは送らない、そのUIDで続けられる）</summary>
+        ALREADY_UID_ERR = 2,
+        AlreadyLogOn = ALREADY_UID_ERR,
+        OldLogOn = ALREADY_UID_ERR,
+        SelfPreLogOn = ALREADY_UID_ERR,
+        Logon = ALREADY_UID_ERR,
+        Undefinedned = ALREADY_UID_ERR,
+        RETRYOVER = ALREADY_UID_ERR,
+
+        /// <summary>他のプロセスが開いたセッション（UID）を共用した（ログオンCGIは送っていない）</summary>
+        NotSendSucceedOnly = 3,
+        SuccessNotLogout = NotSendSucceedOnly,
+        LogOnDefencePattern = NotSendSucceedOnly,
+
+        /// <summary>ログイン人数超過（AS60_ERR "01"）</summary>
+        EXCESS_ERR = 10,
+        CapacityOver = EXCESS_ERR,
+        /// <summary>ユーザー名・パスワード不正（"02"）</summary>
+        USER_ERR = 11,
+        UserError = USER_ERR,
+        /// <summary>ネットワーク接続不可のアドレス（"03"）</summary>
+        NWIMPOSSIBLE_ERR = 12,
+        IpAddressUnmatch = NWIMPOSSIBLE_ERR,
+        /// <summary>同じホストからログオン中（"04"）</summary>
+        HOST_ERR = 13,
+        LoggedOn = HOST_ERR,
+        /// <summary>設定中（"06"）</summary>
+        CONFIG_ERR = 14,
+        ConfigError = CONFIG_ERR,
+        /// <summary>帯域測定中（"07"）</summary>
+        MEASUREMENT_ERR = 15,
+        BandTestError = MEASUREMENT_ERR,
+        /// <summary>設定権限のないユーザー（"09"）</summary>
+        CONFIGUSER_ERR = 16,
+        ConfigNotUser = CONFIGUSER_ERR,
+        /// <summary>再起動中（"10"）</summary>
+        REBOOTING_ERR = 17,
+        RebootError = REBOOTING_ERR,
+        /// <summary>スリープ中（"11"）</summary>
+        SLEEP_ERR = 18,
+        SleepError = SLEEP_ERR,
+        /// <summary>再生専用（"12"）</summary>
+        PLAYONLY_ERR = 19,
+        PlayOnlyError = PLAYONLY_ERR,
+        /// <summary>ディスクなし（"13"）</summary>
+        NODISK_ERR = 20,
+        NoDiskError = NODISK_ERR,
+        /// <summary>IP簡単設定中（"14"）</summary>
+        IPEASYSETTING_ERR = 21,
+        IpEzSettingNow = IPEASYSETTING_ERR,
+        /// <summary>設定変更中（"15"）</summary>
+        CHANGESETTING_ERR = 22,
+        ChangeSettingNow = CHANGESETTING_ERR,
+        /// <summary>停電処理中（"16"）</summary>
+        BLACKOUT_ERR = 23,
+        BlackOutError = BLACKOUT_ERR,
+        /// <summary>システムエラー（"99"）</summary>
+        OtherError = 24,
+        /// <summary>UIDを取得できなかった（答えにキーもUIDもエラー番号もない）</summary>
+        UID_NG_ERR = 25,
+        InformationRetrievalError = UID_NG_ERR,
+        /// <summary>HTTPステータスがOK以外</summary>
+        HttpError = 26,
+        /// <summary>録画装置から応答がない（通信エラー）</summary>
+        NORESPONSE_ERR = 27,
+        ContactError = NORESPONSE_ERR,
+        /// <summary>ログオンしなかった（ヘルスチェック異常、ホスト名変換失敗、ステータス応答なし）</summary>
+        RESPONSE_ERR = 28,
+        NotGetStatusResponse = RESPONSE_ERR,
+
+        /// <summary>映像コントロールの状態エラー</summary>
+        ACTIVEX_STATE_ERR = 40,
+        /// <summary>映像コントロールのビデオロス</summary>
+        ACTIVEX_VIDEO_LOSS_ERR = 41,
+        /// <summary>魚眼ストリームのエラー</summary>
+        FISHEYE_STREAM_ERROR = 42,
+        /// <summary>解像度の切り替わり</summary>
+        RESOLUTION_CHANGE = 43,
+        /// <summary>描画の間引き（性能制限）</summary>
+        REDUCE_DRAWING = 44,
+        /// <summary>間引き再生の開始</summary>
+        THINNING_START = 45,
+        /// <summary>間引き再生の終了</summary>
+        THINNING_END = 46,
+        /// <summary>スムーズ早送りの抑止</summary>
+        SMOOTH_FAST_PLAY_SUPPRESSION = 47,
+        /// <summary>ネットワークマイクの音声ミュート</summary>
+        NW_MIC_AUD_MUTING = 48,
+        /// <summary>CGIの応答エラー（早送りの上限など）</summary>
+        CgiResponseError = 49,
+    }
+}

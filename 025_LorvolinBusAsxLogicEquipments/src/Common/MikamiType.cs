@@ -1,0 +1,22 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
+{
+    /// <summary>
+    /// カメラの旋回台の種別（CameraModel.Mikami の値）。0: 通常の旋回台、1: MIKAMI 旋回台。
+    /// </summary>
+    public enum MikamiType : int
+    {
+        /// <summary>通常（MIKAMI 旋回台なし）</summary>
+        Normal = 0,
+        None = Normal,
+        NULL_1 = Normal,
+        Lower = Normal,
+
+        /// <summary>MIKAMI 旋回台</summary>
+        Mikami = 1,
+
+        On = Mikami,
+        ON = Mikami,
+        Yes = Mikami,
+        Enable = Mikami,
+    }
+}

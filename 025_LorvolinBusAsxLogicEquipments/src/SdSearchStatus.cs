@@ -1,0 +1,15 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments
+{
+	/// <summary>
+	///  SDメモリーに記録された映像の検索状態（IVideoActiveX.SDStatus の値、IPlay の日時移動の指定）。
+	/// </summary>
+	public enum SdSearchStatus : int
+	{
+		/// <summary>SDメモリーを検索していない</summary>
+		Stop = 0,
+		/// <summary>SDメモリーに映像が見つかった</summary>
+		Found = 1,
+		/// <summary>指定日時以降の映像を探す</summary>
+		After = 2,
+	}
+}
