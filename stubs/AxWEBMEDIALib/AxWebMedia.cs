@@ -1,7 +1,8 @@
 // Stand-in for the ActiveX wrapper AxWEBMEDIALib.AxWebMedia (the live-video renderer control of
 // the network cameras and recorders). The real control decodes and draws the device streams; this
-// plain WinForms control only keeps the settings the device plug-ins write, answers the calls they
-// make and draws nothing, so their code can run without it.
+// control only keeps the settings the device plug-ins write, answers the calls they
+// make and draws nothing, so their code can run without it. Like the real wrapper it is an AxHost
+// (the plug-ins reach it through IVideoActiveX.AxHost); no COM control is ever created.
 using System;
 using System.Windows.Forms;
 
@@ -19,8 +20,13 @@ namespace AxWEBMEDIALib
         }
     }
 
-    public class AxWebMedia : UserControl
+    public class AxWebMedia : AxHost
     {
+        public AxWebMedia()
+            : base("12f3ad0a-b928-4cdd-8b65-a6fe71fcbfac")
+        {
+        }
+
         public event _DWebMediaEvents_ErrEventHandler Err;
 
         /// <summary>Raises Err with the given code, as the control does on a stream error.</summary>
@@ -131,6 +137,7 @@ namespace AxWEBMEDIALib
         public virtual int RTSPPort { get; set; }
         public virtual int RTSPScheme { get; set; }
         public virtual int RTSPSchemeAudio { get; set; }
+        public virtual int PCMORLinestep { get; set; }
         public virtual int RateEstimateMode { get; set; }
         public virtual int ReceiveWaitTime { get; set; }
         public virtual int RecordGapTime { get; set; }
