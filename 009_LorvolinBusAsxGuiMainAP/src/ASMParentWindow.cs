@@ -1,8 +1,6 @@
 using System.Windows;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.FW.DataBaseLib.Connection;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Logic.Asr;
 using Lorvolin.Bus.Asx.FW.DateLib;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

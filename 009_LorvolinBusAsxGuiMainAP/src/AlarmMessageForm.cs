@@ -8,12 +8,10 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.LangLib;
 using System.Resources;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Adapter;
-using Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
 
+using static Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     /// <summary>

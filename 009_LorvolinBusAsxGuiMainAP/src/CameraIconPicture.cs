@@ -127,7 +127,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         //カメラアイコンがクリックされたら//Add 20110520
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            APLog.Print("TRACE", APLog.MSG_START, "CameraIconPicture.OnMouseDown()");
+            APLog.Print("TRACE", APLog.LogLevel.Start, "CameraIconPicture.OnMouseDown()");
 
             // Drag only starts on a left press while IconAdjusting is on. The press offset is kept
             // so OnMouseMove can move the icon by the change in pointer position.
@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         //ドラッグされたら//Add 20110520
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            APLog.Print("TRACE", APLog.MSG_START, "CameraIconPicture.OnMouseUp()");
+            APLog.Print("TRACE", APLog.LogLevel.Start, "CameraIconPicture.OnMouseUp()");
 
             if (_IconAdjusting)
             {
@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         //マウスが移動された時//Add 20110520
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            APLog.Print("TRACE", APLog.MSG_START, "CameraIconPicture.OnMouseMove()");
+            APLog.Print("TRACE", APLog.LogLevel.Start, "CameraIconPicture.OnMouseMove()");
 
             //ドラッグ中でなければ終了
             if (!_Draggable)
@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
                 catch
                 {
-                    APLog.Print("TRACE", APLog.MSG_START, "CommonClass.CameraIconPicture() BaseSize　エラー");
+                    APLog.Print("TRACE", APLog.LogLevel.Start, "CommonClass.CameraIconPicture() BaseSize　エラー");
                 }
             }
         }

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
-using Lorvolin.Bus.Asx.Logic.Main.LiveMonitor;
-using Lorvolin.Bus.Asx.Logic.Main.Maintenance;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // Cameras with controller number 0 or below, such as -1, stay in the table but are
                 // left out of the stepping list.
                 if (PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(
-                    (int)Partition.DeviceType.CAMERA, conModel.CameraId))
+                    1, conModel.CameraId))
                 {
                     //add ControllerItem
                     this.Add(new ControllerItem(conModel.CameraId, conModel.ControllerCameraId));

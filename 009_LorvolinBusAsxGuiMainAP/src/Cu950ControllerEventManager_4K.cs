@@ -6,14 +6,12 @@ using System.Xml;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.LogicLib.Pos;
-using Lorvolin.Bus.Asx.FW.ErrMsgLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
 	/// @file   Cu950ControllerEventManager.cs

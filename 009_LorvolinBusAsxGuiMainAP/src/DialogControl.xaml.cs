@@ -12,7 +12,6 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.WPFLib;
 
 using Timer = System.Windows.Forms.Timer;
 using FolderBrowserDialog = System.Windows.Forms.FolderBrowserDialog;

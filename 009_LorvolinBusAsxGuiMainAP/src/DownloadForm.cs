@@ -1,11 +1,7 @@
-using Lorvolin.Bus.Asx.Gui.MainAP.CWIN;
-using Lorvolin.Bus.Asx.Gui.MainAP.UserControls;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.EventControl;
-using Lorvolin.Bus.Asx.Logic.libimapi2;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -23,9 +19,6 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
 using System.Windows.Forms;
 using CALRIVEX.Lib.EvApi;
-using Lorvolin.Bus.Asx.FW.Asmwpflib;
-using Lorvolin.Bus.Asx.FW.Etc;
-using Lorvolin.Bus.Asx.FW.ASMTrainingModeLib;
 using DownloadStatus = Lorvolin.Bus.Asx.Logic.Equipments.DownloadStatus;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -20,7 +20,6 @@ using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.libimapi2;
 #endregion
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -1,4 +1,4 @@
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
 	/// <summary>

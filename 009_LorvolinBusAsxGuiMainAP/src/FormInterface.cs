@@ -1,15 +1,7 @@
 using System;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.FW.DataBaseLib.Connection;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Logic.Asr;
-using Lorvolin.Bus.Asx.NetworkMic.CIFS.Mic.Lib;
-using Lorvolin.Bus.Asx.Logic.IncidentReport.Data;
-using Lorvolin.Bus.Asx.Logic.MonitorLogger;
-using Lorvolin.Bus.Asx.Logic.MonitorLoggerFilter;
-using Lorvolin.Bus.Asx.Logic.UploadFileManager.FtpUpload;
-using Lorvolin.Bus.Asx.FW.WindowLib;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

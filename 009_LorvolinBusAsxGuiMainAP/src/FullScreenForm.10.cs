@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 
 //HeadControl
-using GuiCommon;
-using GuiCommon.ImageAreaUC;
 //Lib
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;

@@ -11,7 +11,6 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.SystemManagementLib;
-using Lorvolin.Bus.Asx.FW.ExceptionHandling;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.HttpCommandLib;
 

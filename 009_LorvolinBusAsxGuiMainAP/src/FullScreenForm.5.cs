@@ -6,27 +6,12 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.DataModel;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Configure;
-using Lorvolin.Bus.Asx.GUI;
-using Lorvolin.Bus.Asx.Asm.NormalCommon;
-using Lorvolin.Bus.Asx.Asm.UserRemoteObject.Controller;
-using Lorvolin.Bus.Asx.Logic.Desi.Data;
-using Lorvolin.Bus.Asx.Gui.ControlsWithInterface;
-using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.Ex202;
-using Lorvolin.Bus.Asx.Logic.Equipments.Fmps;
-using Lorvolin.Bus.Asx.Gui.Common;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.FW.Configure.BusManagement;
-using Lorvolin.Bus.Asx.Logic.Equipments.Cu950Peripheral;
 using Lorvolin.Bus.Asx.Gui.MainAP;
-using Lorvolin.Bus.Asx.Logic.Equipments.Fmps;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Common.Utilities;
 
 
 #endregion

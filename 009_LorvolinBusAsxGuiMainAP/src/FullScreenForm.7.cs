@@ -9,8 +9,8 @@ using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
 
+using static Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     public partial class FullScreenForm : Form

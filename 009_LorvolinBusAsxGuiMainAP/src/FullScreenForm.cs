@@ -5,26 +5,10 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.MainAP;
-using Lorvolin.Bus.Asx.FW.SettingLib;
-using Lorvolin.Bus.Asx.Equipments.Camera;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using P_CONST = Lorvolin.Bus.Asx.Constants;
-using Lorvolin.Bus.Asx.FW.SettingLib.Security;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.ASRCommand.CameraOperation;
-using Lorvolin.Bus.Asx.AsTrace;
 using System.Windows.Forms.Integration;
-using Lorvolin.Bus.Asx.Logic.Account;
-using Lorvolin.Bus.Asx.Logic.Common.MessageConvert;
-using Lorvolin.Bus.Asx.NetworkMic;
-using Lorvolin.Bus.Asx.AsDB.Data;
-using Lorvolin.Bus.Asx.Equipments.PC_MOR;
-using LorvolinFaceMatch = Lorvolin.Bus.Asx.Logic.Equipments.FaceMatch;
-using Lorvolin.Bus.Asx.Equipments.Genetec;
-using LorvolinGenetec = Lorvolin.Bus.Asx.Logic.Equipments.Genetec;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.AlarmLogic.Genetec;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -7,24 +7,17 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Gui;
 
 using Lorvolin.Bus.Asx.Gui.MainAP;
 
-using Lorvolin.Bus.Asx.Logic.Asm;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.POS;
 using Lorvolin.Bus.Asx.Logic.Setting;
 
-using Lorvolin.Bus.Asx.Logic.Equipments.Monitor;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 
-using Lorvolin.Bus.Asx.Logic.AsmBase;
-using AsmBaseFramework = Lorvolin.Bus.Asx.Logic.AsmBase.Framework;
 
-using Lorvolin.Bus.Asx.Logic.Asm.Monitor;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.ThreadLib;
-using Lorvolin.Bus.Asx.Gui.USR;
-using Lorvolin.Bus.Asx.Gui.Setting.TimeSeriesCtrl;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.MainAp.ImcReceive;
-using Lorvolin.Bus.Asx.Logic.AsDB.AsRuleManager;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;

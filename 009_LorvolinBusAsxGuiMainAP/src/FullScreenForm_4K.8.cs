@@ -2,26 +2,15 @@ using System;
 using System.Windows;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Fw.APiLib;
-using Lorvolin.Bus.Asx.Fw.EventListLib;
-using Lorvolin.Bus.Asx.FW.ADDataLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.EVUtilLib;
-using Lorvolin.Bus.Asx.Gui.AsxGuiLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.MainAP.View;
-using Lorvolin.Bus.Asx.Gui.MainAP.ViewModel;
-using Lorvolin.Bus.Asx.Gui.POSLink;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ScalingData;
-using Lorvolin.Bus.Asx.Logic.DC.ConfigurationDataCollection;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.ServiceLog;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -1,5 +1,5 @@
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckListViewControl;
 
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckListViewControl;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
 	/// <summary>

@@ -1,8 +1,8 @@
 using System.Collections.ObjectModel;
 using System.Windows.Media.Imaging;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
 	/// <summary>

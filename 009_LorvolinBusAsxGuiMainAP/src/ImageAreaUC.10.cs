@@ -6,16 +6,10 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Logic.MainAPCtrl;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Licensing.Exceptions;
-using Setting.SetMisc;
-using Lorvolin.Bus.Asx.Logic.MultiMonitorCtrl;
-using Lorvolin.Bus.Asx.Logic.MultiLiveStreamCtrl;
 using CALRIVEX.Lib.EvApi;
 using CALRIVEX.Lib.VIApi;
-using Lorvolin.Bus.Asx.Gui.AreaScaling;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -6,32 +6,19 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using System.Timers;
     using Lorvolin.Bus.Asx.Logic;
     using Lorvolin.Bus.Asx.Logic.Equipments;
-    using Lorvolin.Bus.Asx.Logic.Equipments.AsrMic;
-    using Lorvolin.Bus.Asx.Logic.Equipments.AsrSpeaker;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
     using Lorvolin.Bus.Asx.Logic.AsDB;
-    using Lorvolin.Bus.Asx.Logic.AsDB.Exception;
-    using Lorvolin.Bus.Asx.Logic.Equipments.LiveMonitorRemoteObject;
-    using Lorvolin.Bus.Asx.Logic.GetPictureOption;
-    using Lorvolin.Bus.Asx.Logic.Equipments.CameraFaceTrack;
-    using Lorvolin.Bus.Asx.FW.Time;
     using Lorvolin.Bus.Asx.FW;
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.FW.Common;
-    using Lorvolin.Bus.Asx.FW.Common.Millep;
     using IVideoActiveX = Lorvolin.Bus.Asx.FW.Equipments.IVideoActiveX;
     using Lorvolin.Bus.Asx.FW.Equipments;
     using Lorvolin.Bus.Asx.FW.RemoteObjects;
     using Lorvolin.Bus.Asx.FW.Account;
-    using Lorvolin.Bus.Asx.FW.Common.DecoderStatus;
-    using Lorvolin.Bus.Asx.FW.Common.Search;
-    using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-    using Lorvolin.Bus.Asx.FW.Setting;
-    using Lorvolin.Bus.Asx.FW.Common.ArtificialIntelligence;
+    using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
     using IAccessAdapter = Lorvolin.Bus.Asx.Logic.Equipments.IAccessAdapter;
-    using Common;
 
     /// <summary>
     /// イメージエリア部 User Control 

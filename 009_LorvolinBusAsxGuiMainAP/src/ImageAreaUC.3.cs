@@ -6,22 +6,12 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Maps;
-using Lorvolin.Bus.Asx.Logic.Searchs;
-
-using Lorvolin.Bus.Asx.GuiLib;
-
-using Lorvolin.Bus.Asx.PlayBackControlForm;
 
 
-using Lorvolin.Bus.Asx.Gui.MainAP.MapAreaGui;
 
-using Lorvolin.Bus.Asx.Gui.MainAP.MausWheel;
-using Lorvolin.Bus.Asx.FW.POS;		// POS監視
-using Lorvolin.Bus.Asx.AsDB.POS;	// POS監視
-using Lorvolin.Bus.Asx.FW.VI;
 
-using Lorvolin.Bus.Asx.Gui.MainAP.ReceiveSignal;
+
+
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -2,19 +2,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.APLogLib.Exception;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using WFCtrlLib;
-using Lorvolin.Bus.Asx.FW.DataModel;
-using Lorvolin.Bus.Asx.FW.DataModel.Common;
-using Lorvolin.Bus.Asx.Gui.GuiLib.Utility;
-using Lorvolin.Bus.Asx.ASMWpfLibrary;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Logic.ServiceRemoteObject;
-using Lorvolin.Bus.Asx.FW.Setting;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -7,7 +7,6 @@ using APLog = Lorvolin.Bus.Asx.FW.APLogLib.APLog;
 using Commands = Lorvolin.Bus.Asx.FW.Commands;
 using Log = Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using LogicEquipments = Lorvolin.Bus.Asx.Logic.Equipments;
 using FW = Lorvolin.Bus.Asx.FW;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {

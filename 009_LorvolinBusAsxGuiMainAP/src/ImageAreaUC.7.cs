@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using WpfControlLibrary = System.Windows.Controls;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.GUICommonLib;
-using Lorvolin.Bus.Asx.FW.GUICommonModel;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Stream;
-using Lorvolin.Bus.Asx.POS;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -4,16 +4,7 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
 
-using ImageControl;
-using Lorvolin.Bus.Asx.Setting;
-using Lorvolin.Bus.Asx.Util;
-using Lorvolin.Bus.Asx.ImageSearchControl;
-using Lorvolin.Bus.Asx.CommonAreaSetting;
-using Lorvolin.Bus.Asx.CommonReplayUC;
-using Lorvolin.Bus.Asx.FW.Scaling;
-using Lorvolin.Bus.Asx.iA;
 // ASM400 CSS
-using Lorvolin.Bus.Asx.CSS.Gui.Css;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -5,23 +5,13 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.CstLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.ExceptionLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.SettingLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.LogicLib.ImageLogic;
-using Lorvolin.Bus.Asx.Logic.LogicLib.ScalingLogic;
-using Lorvolin.Bus.Asx.Logic.POS;
-using Lorvolin.Bus.Asx.Logic.SpecialLogic;
-using Lorvolin.Bus.Asx.Logic.SpecialLogic.DisplayImageLogic;
-using Lorvolin.Bus.Asx.Logic.SpecialLogic.ImageLogic;
-using Lorvolin.Bus.Asx.Tool.APLog;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -2,7 +2,7 @@ using System;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -166,11 +166,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // Also fills the admin flag and the start-up numbers through out parameters. Result 0
             // is a local success, and 1 goes on to the directory check. Any other result leaves
             // the dialog open with no message.
-            int result = user.UserAuthentication(this.txtUserID.Text, this.txtPasword.Text, out _adminFlag, out _startMonitorStatus, out _startGroupSeq, out _startSequenceSeq);
+            int adminFlag;
+            int result = user.UserAuthentication(this.txtUserID.Text, this.txtPasword.Text, out adminFlag, out _startMonitorStatus, out _startGroupSeq, out _startSequenceSeq);
+            _adminFlag = (AdminType)adminFlag;
 
             // Runs before result is checked, so an account flagged ユーザ is refused whenever LV0User
             // is 0, even with correct credentials. The failed-attempt count does not advance here.
-            if (_adminFlag == AdminType.ユーザ && (ConstantManager.Instance.GetAsInt("LV0User") == 0))
+            if (_adminFlag == AdminType.SecondAdmin && (ConstantManager.Instance.GetAsInt("LV0User") == 0))
             {
                 // システムログにログイン失敗情報を追加
                 _logInfo.AddSystemErrorLog("SYS_LOG_OPERATIVESOFT_LOGIN_ERRER", 0, 0, 0);
@@ -267,7 +269,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // count is reached. The count starts at 1 and rises once per attempt on this
                     // path. With LogOnAuthenticationCount 3, the third failed attempt gets the
                     // limit message.
-                    if (ConstantManager.OptionList.Contains(OptionFunction.ユーザ認証強化) && basicModel.LogOnAuthenticationFlag && _loginFailedCount >= basicModel.LogOnAuthenticationCount)
+                    if (ConstantManager.OptionList.Contains(OptionFunction.EnhancesTheSecurityOfArCs) && basicModel.LogOnAuthenticationFlag && _loginFailedCount >= basicModel.LogOnAuthenticationCount)
                     {
                         string uId = this.txtUserID.Text; 
                         int id = user.GetUserCheckInfo(uId);  
@@ -367,7 +369,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // All three must match. Whether the user accepts or declines the prompt, the method
             // returns true.
-            if (adminFlg == AdminType.管理者
+            if (adminFlg == AdminType.Admin
             && adminuserId == DEFAULT_ADMIN_USERID
             && adminpassword == DEFAULT_ADMIN_PASWORD)
             {
@@ -434,7 +436,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             IUser user = new User();
 
             // False triggers the password change prompt.
-            bool flg = user.CheckLimitDateTime(userid);
+            bool flg = user.CheckLimitDateTime(userid, ConstantManager.Lineup == ConstantManager.LineupValue.ASM190);
 
             if (flg == false)
             {
@@ -505,7 +507,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // Re-authenticates and overwrites the admin flag and start-up numbers. The change form
             // opens only for result 0, and its own result is not used.
-            int result = user.UserAuthentication(this.txtUserID.Text, this.txtPasword.Text, out _adminFlag, out _startMonitorStatus, out _startGroupSeq, out _startSequenceSeq);
+            int adminFlag;
+            int result = user.UserAuthentication(this.txtUserID.Text, this.txtPasword.Text, out adminFlag, out _startMonitorStatus, out _startGroupSeq, out _startSequenceSeq);
+            _adminFlag = (AdminType)adminFlag;
 
             if (result == 0)
             {

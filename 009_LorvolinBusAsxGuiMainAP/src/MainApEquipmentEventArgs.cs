@@ -1,5 +1,4 @@
 using System;
-using Equip=Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

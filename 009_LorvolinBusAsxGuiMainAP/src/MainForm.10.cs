@@ -9,36 +9,18 @@ using System.Collections.ObjectModel;
 using System.Threading;
 
 //添付ファイル機能からの遷移、アクションバインダーからの遷移
-using CALRIVEX.control.GUI.FMPanel.Genetec;
-using CALRIVEX.control.GUI.FMPanel.Genetec.Property;
-using CALRIVEX.control.GUI.FMPanel.Genetec.Common;
-using CALRIVEX.control.GUI.FMPanel.Genetec.Genetec.AVO;
-using CALRIVEX.control.GUI.FMPanel.Genetec.AVO.UI;
 
-using Lorvolin.CALRIVEX.SECURITY.GUI.FMPanel.FaceMatching;
 
-using Lorvolin.Bus.Asx.Gui.Login;
-using Lorvolin.Bus.Asx.Logic.IEDevices;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.LogicInterface;
-using Lorvolin.Bus.Asx.Gui.SearchCondition.SearchConditionInterface;
 //Add 20140424 FivefoldLayoutChange Start
-using Lorvolin.Bus.Asx.Logic.IEDevices.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ErrorMessageDataModel;
-using Lorvolin.Bus.Asx.ScalingLibrary;
 
-using Lorvolin.Bus.Asx.Gui.ImageWindow.ImageWindowInterface;
 //Add 20140424 FivefoldLayoutChange End
 
 //Add 20150121 FirstLoginFlag Filter Start
-using Lorvolin.Bus.Asx.Gui.FirstLogin.FirstLoginInterface;
 //Add 20150121 FirstLoginFlag Filter End
 
-using Lorvolin.Bus.Asx.ASMWpfLibrary;
-using Lorvolin.Bus.Asx.ASMWpfLibrary.UIControl;
 // ex_NW_Camera
-using Lorvolin.Bus.Asx.Logic.IIDevices;
 // ex_NW_Camera End
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;

@@ -8,20 +8,11 @@ using System.Windows.Threading;
 using System.ComponentModel;
 using System.Drawing;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.Asmr;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.ImageIo;
-using Lorvolin.Bus.Asx.Logic.DataModel.PlaybackDataModel;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.UI;
-using Lorvolin.Bus.Asx.FW.I18N;
-using Lorvolin.Bus.Asx.FW.Log;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.ExceptionLib;
-using Lorvolin.Bus.Asx.Gui.MainAP.Common;
-using Lorvolin.Bus.Asx.Gui.MainAP.Setting;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

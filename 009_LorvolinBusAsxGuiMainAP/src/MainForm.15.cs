@@ -4,27 +4,9 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.AsmRemoteObject;
-using Lorvolin.Bus.Asx.Data;
-using Lorvolin.Bus.Asx.FM.FaceMatching;
-using Lorvolin.Bus.Asx.FM.Genetec;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Gui.EventListControl;
-using Lorvolin.Bus.Asx.Gui.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.Gui.FMPanel.Genetec;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.SearchConditionControl;
-using Lorvolin.Bus.Asx.Gui.SearchMonitor;
-using Lorvolin.Bus.Asx.Gui.Setting;
-using Lorvolin.Bus.Asx.Gui.TimeLine;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.CU950;
-using Lorvolin.Bus.Asx.LogicMain;
-using Lorvolin.Bus.Asx.POS;
-using Lorvolin.Bus.Asx.POS.POSDeviceProtocol;
-using Lorvolin.Bus.Asx.Setting;
-using Lorvolin.Bus.Asx.Gui.ServiceRemoteObject;
-using Lorvolin.Bus.Asx.Logic.DLInputPatternSetting;
 
 
 

@@ -4,29 +4,14 @@ using System.Drawing;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.LogicLib;
-using Lorvolin.Bus.Asx.FW.SettingLib;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.SubEquipments;
-using Lorvolin.Bus.Asx.Logic.Operation;
-using Lorvolin.Bus.Asx.Logic.FwAbstractLayer.Account;
-using Lorvolin.Bus.Asx.Logic.Log;
-using Lorvolin.Bus.Asx.Logic.EquipmentsOperationErrorManager;
-using Lorvolin.Bus.Asx.Logic.SdPlayOutManager;
-using Lorvolin.Bus.Asx.OperationLog;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Logic.FwAbstractLayer.Equipments;
-using Lorvolin.Bus.Asx.FW.KeyWordSearch.Common;
-using Lorvolin.Bus.Asx.Gui.PopupTimeLineDisplayManager;
-using Lorvolin.Bus.Asx.Logic.ClusterSettings;
-using Lorvolin.Bus.Asx.Gui.KeywordLinkageSettingUC;
-using Lorvolin.Bus.Asx.FW.ExchangeImage.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

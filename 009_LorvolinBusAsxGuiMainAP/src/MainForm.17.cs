@@ -8,44 +8,18 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using DataModel;
-using DataAccess;
-using Lorvolin.Bus.Asx.Setting;
-using Lorvolin.Bus.Asx.Equipments;
-using Lorvolin.Bus.Asx.AsDB;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Common.Exception;
-using Lorvolin.Bus.Asx.Gui.FacePanel;
-using Lorvolin.Bus.Asx.Gui.FacePanel.ViewModel;
-using Lorvolin.Bus.Asx.SearchConditionControl;
-using Lorvolin.Bus.Asx.EventListControl;
-using Lorvolin.Bus.Asx.Gui.Map;
 
 using LicenceManager = Lorvolin.Bus.Asx.FW.LicenceManager;
-using ASILib;
-using Lorvolin.Bus.Asx.POS;
 using ScalingLibrary;
 using System.Security.Policy;
-using ServiceRemoteObject;
-using Lorvolin.Bus.Asx.Equipments.Common;
-using Lorvolin.Bus.Asx.HttpMaintenanceAPClient;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Common;
-using ASMWpfLibrary.Item;
-using ASMWpfLibrary.Item.IF;
-using ASMWpfLibrary.Item.SearchResult;
-using Lorvolin.Bus.Asx.Gui.Common;
 
 using VideoManageApi = Equipments.Api.VideoManageApi;
 using RemoteApi = Equipments.Api.RemoteApi;
-using DataModel.DataDictionary;
-using Lorvolin.GUI.ASX.AccessUserControl;
-using ASMWpfLibrary.Manager;
-using Lorvolin.GUI.ASX.TimelineViewUserControl;
-using ASMWpfLibrary;
-using ASMWpfLibrary.Const;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

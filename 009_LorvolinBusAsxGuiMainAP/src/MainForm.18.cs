@@ -3,9 +3,6 @@ using System.Resources;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.Gui;
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.ExportOption;
-using Lorvolin.Bus.Asx.Gui.SDLog;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -16,12 +13,8 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.inifile;
-using Lorvolin.Bus.Asx.FW.PosLib;
 using ImageArea = Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC;
 
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using CALRIVEX.control.GUI.DateTimeUCLib;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.ObjectModel;
-using System.Deployment.Application;
 using Microsoft.Win32;
 using WF = System.Windows.Forms;
 using System.Windows.Interop;
@@ -13,40 +12,16 @@ using System.IO;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.ControllerLib;
-using Lorvolin.Bus.Asx.FW.NotifyLib;
-using Lorvolin.Bus.Asx.FW.DeviceManagementLib;
-using Lorvolin.Bus.Asx.FW.UpdateLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.Gui.Shared;
-using Lorvolin.Bus.Asx.Gui.Shared.ImageWindowControl;
-using Lorvolin.Bus.Asx.Logic.Account.UserComponent;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.VideoComponent;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.CameraComponent;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.IPSpeaker;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Recorder;
-using Lorvolin.Bus.Asx.Logic.Equipments.Communication;
-using Lorvolin.Bus.Asx.Logic.Equipments.Decorder;
-using Lorvolin.Bus.Asx.Logic.Equipments.IPSpeaker;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.OperationLogic;
-using Lorvolin.Bus.Asx.Logic.SearchData;
-using Lorvolin.Bus.Asx.Logic.ExternalData;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 
-using Security.Entities;
-using Lorvolin.Bus.Asx.Gui.Setting.SettingTabPages;
-using Lorvolin.Bus.Asx.Gui.Operation.PositionSearchTabPages;
 
-using Lorvolin.Bus.Asx.Gui.Setting;
-using Lorvolin.Bus.Asx.Gui.Shared.DateTimeSearchControl;
-using Lorvolin.Bus.Asx.Gui.Shared.Utility;
 using Microsoft.VisualBasic;
 
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -9,54 +9,21 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Gui.Asx200Search.Search;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.AuthorityManagement;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.EventListControl;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.JogForCropping;
-using Lorvolin.Bus.Asx.Gui.MaintenanceSetting;
-using Lorvolin.Bus.Asx.Gui.SearchControl;
-using Lorvolin.Bus.Asx.Gui.ServerMachineSetting;
-using Lorvolin.Bus.Asx.Gui.SystemSetting;
-using Lorvolin.Bus.Asx.Gui.TapSwitcher;
-using Lorvolin.Bus.Asx.Gui.UserSetting;
-using Lorvolin.Bus.Asx.ImageWindowControl;
-using Lorvolin.Bus.Asx.Logic.APLogLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.Common;
-using Lorvolin.Bus.Asx.Logic.DataModel.ModelForDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.CameraClipping;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.CroppingComponent;
-using Lorvolin.Bus.Asx.Logic.LogicMain;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.RemoteObject.MainAPRemoteObject;
-using Lorvolin.Bus.Asx.RemoteObject.ServiceRemoteObject;
-using Lorvolin.Bus.Asx.RemoteObject.AsmRemoteObject;
-using Lorvolin.Bus.Asx.RemoteObject.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Term.Core;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.FaceDetection;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.CameraSetting;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.AiSearch;
-using Lorvolin.Bus.Asx.AiSearch.Misc;
-using Lorvolin.Bus.Asx.Logic.Common.BlacklistBrowser;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
-using Lorvolin.Bus.Asx.FW.Lib_VIAPI;
 
-using Lorvolin.Bus.Asx.Gui.ASX200.POS;
-using Lorvolin.Bus.Asx.Gui.ASX200.Equipments;
 
-using Lorvolin.Bus.Asx.FW.Win32Api;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.CameraDot;
 
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.SerchInterlockSetSearch;
 
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     public partial class MainForm : Form

@@ -3,19 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using St = System.Threading;
 using Rt = System.Runtime.Remoting;
-using Lorvolin.Bus.AccountLogic;
 
-using Lorvolin.Bus.Asx.Equipments;
-using Lorvolin.Bus.Asx.Fw;
-using Lorvolin.Bus.Asx.Logic.Account;
-using Lorvolin.Bus.Asx.Logic.DataModel.AccountDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SearchDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.POS;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.LogicMain.Agents;
-using Lorvolin.Bus.Asx.Service.Remote;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -16,15 +16,9 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using System.Diagnostics;
 using System.Media;
-using CALRIVEX.control.GUI.FMPanel.Genetec;
-using CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys;
 using System.Globalization;
-using Lorvolin.Bus.Asx.FW.Utility.Data;
 using System.Xml.Serialization;
 using System.Windows.Interop;
-using LiveMonitorRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

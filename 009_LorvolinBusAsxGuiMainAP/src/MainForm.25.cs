@@ -9,23 +9,11 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.CopyRightLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.GUIHandle;
-using Lorvolin.Bus.Asx.FW.ConfigXMLLib;
-using Lorvolin.Bus.Asx.FW.PSTNLink;
-using Lorvolin.Bus.Asx.FW.Common.FormUtility;
-using Lorvolin.Bus.Asx.FW.PSTNLink.PSTN;
-using Lorvolin.Bus.Asx.FW.PSTNLink.POS;
-using Lorvolin.Bus.Asx.FW.PSTNLink.Modem;
 
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ServiceDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Asx.Logic.MainAP;
-using Lorvolin.Bus.Asx.Logic.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.Service;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
@@ -38,115 +26,30 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// </summary>
     public partial class MainForm : System.Windows.Forms.Form
     {
-        private const string CATEGORY_TYPE_EXTRACTIONAUDIO = "extractionAudio";
 
         #region プロパティ
-        /// <summary>
-        /// 拡張デバイス接続
-        /// </summary>
-        private Lorvolin.Bus.Asx.Logic.Equipments.Common.ExDeviceControl m_ExDeviceControl;
 
-        public const int WMP_GET_STATUS = 68;
 
-        /// <summary>
-        /// ファイル上書きクローズ通知キー
-        /// </summary>
-        public const int WMP_MAIN_P_EDGE_RECORDING_STOP = 93;
 
-        public const int WMP_MAIN_P_VISIBILITY_ENHANCEMENT_TEXT = 106;
 
-        /// <summary>
-        /// プレセットによるランプ＆ブザー通信キー
-        /// </summary>
-        public const int WMP_MAIN_P_PRESET_LINKAGE = 110;
 
-        /// <summary>
-        /// 拡声音声アイコン表示モード
-        /// </summary>
-        public const int WMP_MAIN_P_EXTRACTION_AUDIO_MODE = 120;
 
-        /// <summary>
-        /// 拡声音声アイコン再生方向設定（１）
-        /// </summary>
-        public const int WMP_MAIN_P_EXTRACTION_AUDIO_POSITION1 = 121;
 
-        /// <summary>
-        /// 拡声音声アイコン再生方向設定（２）
-        /// </summary>
-        public const int WMP_MAIN_P_EXTRACTION_AUDIO_POSITION2 = 122;
 
-        /// <summary>
-        /// ボイスクリア
-        /// </summary>
-        public const int WMP_MAIN_P_VOICE_CLEAR = 123;
 
-        /// <summary>
-        /// 拡声音声アイコン常時表示チェック設定
-        /// </summary>
-        public const int WMP_MAIN_P_EXTRACTION_AUDIO_CHECK = 128;
 
-        /// <summary>
-        /// ノイズ抑制
-        /// </summary>
-        public const int WMP_MAIN_P_NOISE_REDUCTION = 129;
 
-        public const int WMP_MAIN_P_CHANGE_SELECT_AREA = 130;
 
-        /// <summary>
-        /// 拡声音声アイコン音量設定
-        /// </summary>
-        public const int WMP_MAIN_P_MIC_VOLUME = 131;
 
-        /// <summary>
-        /// クリックされた位置
-        /// </summary>
-        private System.Drawing.Point _clickPoint;
 
-        /// <summary>
-        /// FullScreenFormのインスタンスを作成したかどうかフラグ
-        /// </summary>
-        private bool _flgFullScreenForm = false;
 
-        /// <summary>
-        /// ﾌﾙｽｸﾘｰﾝ表示フォーム
-        /// </summary>
-        private FullScreenForm _fullScreenForm;
 
-        /// <summary>
-        /// Cu950ControllerEventManager
-        /// </summary>
-        private Cu950ControllerEventManager _cu950ControllerEventManager;
 
-        /// <summary>
-        /// エリア情報配列
-        /// </summary>
-        private DistriLib.ImageAreaUC.AreaInfo[] _areaInfo;
 
-        /// <summary>
-        /// 選択エリア保持変数
-        /// </summary>
-        private int _selectArea = 0;
 
-        /// <summary>
-        /// 1画面/4画面
-        /// </summary>
-        private DistriLib.ImageAreaUC.AreaModeType _areaMode;
 
-        /// <summary>
-        /// テレメモボタン表示の切り替えページ  0 : 通常
-        ///                                   1 : テレメモ
-        /// </summary>
-        private int cameraControlPanelPage;
 
-        /// <summary>
-        /// 拡声音声アイコン常時表示モード
-        /// </summary>
-        private bool _exAudioIconAlwaysDispleayMode = false;
 
-        /// <summary>
-        /// 現在のMORステータス実行中フラグ
-        /// </summary>
-        private bool _morStateExec = false;
 
         /// <summary>
         /// 現在選択カメラの状態(拡声音声アイコン表示のため、必要と思われる箇所に追記)
@@ -181,7 +84,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private System.Windows.Forms.Label lblMicSetup;
         private System.Windows.Forms.Panel pnlMicSetup;
         private System.Windows.Forms.Panel pnlHddOperation;
-        private ASMWpfLibrary.TimeLineControl.TimeLineControl TLControl;
         private System.Windows.Forms.Panel pnlMicSetupHDD;
         private System.Windows.Forms.PictureBox picMicSetupHDD;
         private System.Windows.Forms.Label lblMicSetupHDD;

@@ -7,61 +7,27 @@ using System.Runtime.Remoting;  //V4  add
 using System.Windows.Threading;  //V4  add
 
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Protocol.AsxAsmProtocol;
-using Lorvolin.Bus.Asx.Protocol.AsxPosProtocol;
-using Lorvolin.Bus.Asx.Protocol.AsxCu950Protocol;  // 1.2.5.5 add
-using Lorvolin.Bus.Asx.ASMWPFLib;
-using Lorvolin.Bus.Asx.Gui.Main.EventList;  // 1.2.4.1 add
-using Lorvolin.Bus.Asx.Protocol.SaInfoProtocol;     //H09 add
 
 //ASM200対応 ↓1.1.5.0
 using System.Windows;
 using System.Windows.Forms.Integration;
-using Lorvolin.Bus.Asx.Gui.GuiLib.Framework;
-using Lorvolin.Bus.Asx.Gui.Main.Util;
-using Lorvolin.Bus.Asx.ProtocolUtility;
 //ASM200対応 ↑1.1.5.0
 
-using Lorvolin.Bus.Asx.Gui.Main.DateTimeControl;  //ASM200 add
 
-using Lorvolin.Bus.Asx.ServiceLog;       //1.1.5.9 add
 
-using Lorvolin.Bus.Asx.KeyEventHook;   //ASM130対応 1.2.4.14 add
 
-using Lorvolin.Bus.Asx.WinServiceProtocol;   //NVR対応 緊急対応 add 1.2.4.20
 
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.FaceMatching;    //ASM970対応  add 1.2.4.26
-using Lorvolin.Bus.Asx.AsdbWrapper.IF;   // 顔認証機能追加対応 add 1.2.4.30
-using Lorvolin.Bus.Asx.VideoDecord;               //H15 add Start
-using Lorvolin.Bus.Asx.VideoDecord.IF.Define;     //H15 add End
-using Lorvolin.Bus.Asx.FaceAuthenticationMatching;  // 1.2.4.36 add
 
-using OnWebServices = Lorvolin.Bus.Asx.Gui.MainAP.OnWebService;   // 1.2.4.38 add
 using System.Text;  //1.2.4.45 add
 using System.Management;//ASM227対応 add
-using Lorvolin.Bus.Asx.Gui.MainAP.TimeAuth;  //PF対応 add 1.2.4.48
-using Lorvolin.Bus.Asx.Common;            // 1.2.4.57 add
-using Lorvolin.Bus.Asx.AsmRemoteObject;   // 1.2.4.57 add
 
 //Start 1.2.5.0 add
-using Lorvolin.Bus.Asx.Gui.MainAP.SensorOutputControl;    // 1.2.5.0 add 遠隔センサ
-using OSCSBoard = OptionCSBoard.OptionCSBoard;  //  1.2.5.0 add 遠隔センサ
 //End 1.2.5.0 add
 
-using Lorvolin.Bus.Asx.Gui.MainAP.AdditionalForm.AddtionalAM30GeneralForm.Setting;    // 1.2.5.4 add - OSD表示対応
-using Lorvolin.Bus.Asx.Gui.MainAP.Capture;    // 1.2.5.4 add - OSD表示対応
-using Lorvolin.Bus.Asx.Gui.GuiLib.Common;     // 1.2.5.4 add - OSD表示対応
-using Lorvolin.Bus.Asx.Setting;    // add DevelopTask 2.00.00
 using System.Drawing.Imaging;
-using Lorvolin.Bus.Asx.Gui.MainAP.ID_AUTH;    // 2.01 add 定刻検知
 
 // ASM700対応 add start
-using Lorvolin.Bus.Asx.Gui.MainAP.Event;
-using Lorvolin.Bus.Asx.Gui.MainAP.Event.IF;
-using Lorvolin.Bus.Asx.Protocol;
 // ASM700対応 add end
-using Teldavex.Asx.WinCustomException;
-using Lorvolin.Bus.Asx.Gui.UpdateAppMessenger;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -4,7 +4,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 
     public partial class MainForm : Form
     {

@@ -10,25 +10,10 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.GuiLib;
-using Lorvolin.Bus.Asx.FW.LogicFw;
-using Lorvolin.Bus.Asx.FW.LogicFw.Equipments.DisplayUnit;
-using Lorvolin.Bus.Asx.FW.LogicFw.Equipments.Logger;
-using Lorvolin.Bus.Asx.FW.LogicFw.Equipments.Setting;
-using Lorvolin.Bus.Asx.FW.POS;
-using Lorvolin.Bus.Asx.FW.WebApi;
-using Lorvolin.Bus.Asx.Gui.MainAP.Tui;
-using Lorvolin.Bus.Asx.Log.Lib.DataModel;
-using Lorvolin.Bus.Asx.Log.Lib.SettingLog;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.TUI;
-using WPFCompMF.Component;
-using WPFCompMF.ImageArea.Ctrl;
-using WPFCompMF.ImageArea.UCs;
-using TimeLine = Lorvolin.Bus.Asx.FW.EventListControl.TimeLineControl;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

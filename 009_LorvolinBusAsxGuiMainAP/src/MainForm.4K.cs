@@ -7,30 +7,18 @@ using System.Diagnostics;
 
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Bus;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.ErrorLib;
-using Lorvolin.Bus.Asx.FW.ImageLib;
-using Lorvolin.Bus.Asx.FW.NetworkLib;
 
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.ImageWindowControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
-using Lorvolin.Bus.Asx.Gui.EventListControl;
-using Lorvolin.Bus.Asx.Gui.SearchConditionControl;
-using Lorvolin.Bus.Asx.Gui.DateTimeControl;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
 
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SystemDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Asx.Logic.POS;
-using Lorvolin.Bus.Asx.Logic.TimelineSyncManager;
-using Lorvolin.Bus.Asx.Logic.Equipments.Genetec;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

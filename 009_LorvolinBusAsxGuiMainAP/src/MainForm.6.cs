@@ -5,13 +5,12 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject;
 using APLog = Lorvolin.Bus.Asx.FW.APLogLib.APLog;
 using AsDB = Lorvolin.Bus.Asx.Logic.AsDB;
 using Permission = Lorvolin.Bus.Asx.FW.Account.PermissionController;

@@ -10,27 +10,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using Lorvolin.Bus.Asx.FW.APLogLib;                            //Aplog
     using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.FW.Equipments;
-    using Lorvolin.Bus.Asx.FW.ExceptionHandling;                   //ExceptionProcessorGeneral
-    using Lorvolin.Bus.Asx.FW.OperationLog;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
-    using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.ImageAreaUC;
-    using Lorvolin.Bus.Asx.Logic.Authority;
     using Lorvolin.Bus.Asx.Logic.Equipments;                       //Equipment
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-    using Lorvolin.Bus.Asx.Logic.Equipments.Common.CommandStruct;
-    using Lorvolin.Bus.Asx.Logic.Equipments.Cu950.Client;          //Cu950ControllerEventManager
-    using Lorvolin.Bus.Asx.Logic.ManageObject;                     //ManageObjectManager
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;     //AsmOptionInfo
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib.LiveBar;
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib.SdContolBar;
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib.LiveStatusDisp;
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib;
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib.CameraControlBar;
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib.ErrorDialog;
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib.ShortCutKey;
-    using Lorvolin.Bus.Asx.Gui.GuiCommonLib.ImmediateAlarmExecution;
     using Lorvolin.Bus.Asx.Logic.AsDB;                             //DB lib.
-    using Lorvolin.Bus.Asx.Logic.MainAp;
     using System.Windows.Forms;
     using System.Windows.Threading;
 

@@ -9,42 +9,13 @@ using System.Windows.Controls;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Lang;
-using Lorvolin.Bus.Asx.Gui.AccessControl;
-using Lorvolin.Bus.Asx.Gui.DataModel.Common;
-using Lorvolin.Bus.Asx.Logic.DataModel.CameraObject;
-using Lorvolin.Bus.Asx.Logic.DataModel.DirObject;
-using Lorvolin.Bus.Asx.Logic.DataModel.SummaryInfoObject;
-using Lorvolin.Bus.Asx.Logic.DataModel.TreeObject;
-using Lorvolin.Bus.Asx.Gui.GuiCommon;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.CuFront;
-using Lorvolin.Bus.Asx.Logic.Equipments.ThumbnailSearch;
-using Lorvolin.Bus.Asx.Logic.Equipments.Engines;
-using Lorvolin.Bus.Asx.Logic.Equipments.Live;
-using Lorvolin.Bus.Asx.Logic.Equipments.SiteSearch;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.TimeSearch;
 
-using Lorvolin.Bus.Asx.Gui.MainAP.FullScreen;
-using Lorvolin.Bus.Asx.Gui.MainAP.Control.MainCommon;
-using Lorvolin.Bus.Asx.Gui.MainAP.UI.MultiImage;
-using Asx.Gui.MainAP.LiveMonitor;
-using Asx.Gui.Control.FaceMatching;
-using Asx.FaceMatchingControl;
 
-using LiveStatusManager = Lorvolin.Bus.Asx.Gui.DataModel.Common.ActionStatusManager<Lorvolin.Bus.Asx.Gui.MainAP.ActionLiveMenuObserver>;
-using ReplayStatusManager = Lorvolin.Bus.Asx.Gui.DataModel.Common.ActionStatusManager<Lorvolin.Bus.Asx.Gui.MainAP.ActionReplayMenuObserver>;
-using UIModeManager = Lorvolin.Bus.Asx.Gui.DataModel.Common.PublicModeManager<Lorvolin.Bus.Asx.Gui.DataModel.Common.UserMode>;
-using Lorvolin.Bus.Asx.POS;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using WindowsForms.Controls;
-using Asx.Common;
 
 
-using AsExternalLib;
-using Lorvolin.Bus.Asx.Gui.MainAP.LiveMonitor;
-using Lorvolin.Bus.Asx.FW.Logger;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

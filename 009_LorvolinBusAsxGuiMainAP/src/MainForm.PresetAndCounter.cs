@@ -8,12 +8,10 @@ using APLog = Lorvolin.Bus.Asx.FW.APLogLib.APLog;
 using APLogLevel = Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel;
 using System.Drawing;
 using CALRIVEX.Lib;
-using Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC;
+using static Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.Setting;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Gui.GUIControl;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
   namespace Lorvolin.Bus.Asx.Gui.MainAP {

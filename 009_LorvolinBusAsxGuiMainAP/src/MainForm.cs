@@ -2,35 +2,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     using CALRIVEX.Lib.EvApi;
     using Lorvolin.Bus.Asx.FW.Account;
-    using Lorvolin.Bus.Asx.FW.CommandControl;
-    using Lorvolin.Bus.Asx.FW.CrossProcessMutexes;
-    using Lorvolin.Bus.Asx.FW.CrossProcessWindow;
     using Lorvolin.Bus.Asx.FW.DateLib;
     using Lorvolin.Bus.Asx.FW.Equipments;
-    using Lorvolin.Bus.Asx.FW.IPC;
-    using Lorvolin.Bus.Asx.FW.NetworkClickInformationLib;
-    using Lorvolin.Bus.Asx.FW.StringConverter;
-    using Lorvolin.Bus.Asx.FW.StringFormating;
-    using Lorvolin.Bus.Asx.FW.SystemInfoLib;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
-    using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.MaxImagePositionControl;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
-    using Lorvolin.Bus.Asx.Logic.Account;
     using Lorvolin.Bus.Asx.Logic.AsDB;
-    using Lorvolin.Bus.Asx.Logic.AsmRemoteObjectAccess;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
     using Lorvolin.Bus.Asx.Logic.Equipments;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-    using Lorvolin.Bus.Asx.Logic.GuiData;
-    using Lorvolin.Bus.Asx.Logic.GuiData.MapData;
-    using Lorvolin.Bus.Asx.Logic.GuiData.MonitorData;
-    using Lorvolin.Bus.Asx.Logic.GuiData.TreeData;
-    using Lorvolin.Bus.Asx.Logic.LayBalanceTrans;
-    using Lorvolin.Bus.Asx.Logic.LiveMonitor;
-    using Lorvolin.Bus.Asx.Logic.LiveMonitorRemoteObjectAccess;
-    using Lorvolin.Bus.Asx.Logic.NwUp;
-    using Lorvolin.Bus.Asx.Logic.PlaybackMonitor;
-    using Lorvolin.Bus.Asx.Logic.ResourceIcon;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
@@ -834,10 +813,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         private bool _displayGoToDateFlg;
 
-        /// <summary>
-        /// Manages the events coming from the external controller.
-        /// </summary>
-        private Cu950ControllerEventManager _cu950ControllerEventManager;
 
         #endregion MainAP Swith Operation Main Form MEMBER VARIABLES
 
@@ -849,14 +824,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         private bool _firstAvmdTraceLine;
 
-        /// <summary>
-        /// Pan and tilt by mouse: one flag marks a drag in progress and one marks its start.
-        /// _panTiltHitCheck maps the click position to a direction.
-        /// </summary>
-        private bool _mousPanTiltCoordinatesMovwFlg;
 
-        private bool _mousPanTiltStartFlg;
-        private PanTiltHitCheck _panTiltHitCheck;
 
         #region Form Member Variables
 
@@ -913,33 +881,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         public const int WMP_MAIN_P_CAM_AUTO_PATROL2 = 19;
         public const int WMP_MAIN_P_CAM_AUTO_PATROL3 = 20;
         public const int WMP_MAIN_P_CAM_AUTO_PATROL4 = 21;
-        public const int WMP_MAIN_P_CAM_AUTO_END = 22;
-        public const int WMP_MAIN_P_CAM_LUMI_DOWN = 23;
-        public const int WMP_MAIN_P_CAM_LUMI_NORMAL = 24;
         public const int WMP_MAIN_P_CAM_LUMI_UP = 25;
-        public const int WMP_MAIN_P_CAM_LUMI_END = 26;
-        public const int WMP_MAIN_P_CAM_PRESET = 27;
-        public const int WMP_MAIN_P_CAM_PRESET_SAVE = 28;
-        public const int WMP_MAIN_P_CAM_AUX_OPEN = 29;
         public const int WMP_MAIN_P_CAM_AUX_CLOSE = 30;
-        public const int WMP_MAIN_P_CAM_PANTILT_UP = 31;
-        public const int WMP_MAIN_P_CAM_PANTILT_RUP = 32;
-        public const int WMP_MAIN_P_CAM_PANTILT_RIGHT = 33;
-        public const int WMP_MAIN_P_CAM_PANTILT_RDOWN = 34;
-        public const int WMP_MAIN_P_CAM_PANTILT_DOWN = 35;
         public const int WMP_MAIN_P_CAM_PANTILT_LDOWN = 36;
-        public const int WMP_MAIN_P_CAM_PANTILT_LEFT = 37;
-        public const int WMP_MAIN_P_CAM_PANTILT_LUP = 38;
-        public const int WMP_MAIN_P_CAM_PANTILT_XY = 39;
-        public const int WMP_MAIN_P_CAM_PANTILT_PAD_END = 40;
-        public const int WMP_MAIN_P_CAM_PANTILT_END = 41;
         /// <summary>
         /// Sub-code numbers are not in declaration order. A new code must be checked against all
         /// existing ones, not only its neighbours.
         /// </summary>
         public const int WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS = 56;
         public const int WMP_PLAY_SEARCH_DATA = 42;
-        public const int WMP_MAIN_P_JUDGE_IMAEG = 43;
         public const int WMP_MAIN_C_GET_CAMERA_TEXT = 44;
         public const int WMP_MAIN_P_SET_CAMERA_TEXT = 45;
         public const int WMP_MAIN_P_SEARCH_PLAY = 46;
@@ -1418,11 +1368,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         // 2010/08/29 障害対応(No.1)<--
 
-        /// <summary>
-        /// ＨＤＤカメラ制御コマンド
-        /// メイン→ライブ
-        /// </summary>
-        public const int WM_MAIN_P_HDD_COMMAND = WM_USER + 0x400 + 51;
 
         /// <summary>
         /// ＨＤＤカメラ制御コマンド：PLAY_LAST
@@ -1776,20 +1721,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         #region 停止操作
 
-        /// <summary>
-        /// 音声のステータスを表すEnum
-        /// </summary>
-        private enum SoundState
-        {
-            /// <summary>
-            /// None is the default value of the enum, so a new SoundState means no volume has been
-            /// chosen yet.
-            /// </summary>
-            None,
-            Up,
-            Down,
-            Normal
-        }
 
         /// <summary>
         /// スピーカーの音声ステータス
@@ -1832,25 +1763,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         #region control
 
-        /// <summary>
-        /// ライブ画面のエリア情報
-        /// </summary>
-        private ImageAreaUC.AreaInfo[] _areaInfo;
 
         /// <summary>
         /// 再生画面のエリア情報
         /// </summary>
         private ImageAreaUC.AreaInfo[] _playAreaInfo;
 
-        /// <summary>
-        /// 選択エリア
-        /// </summary>
-        private int _selectArea = 0;
 
-        /// <summary>
-        /// ライブ・再画面のクリア状態を表すEnum
-        /// </summary>
-        private ImageAreaUC.PlayStateType _playState;
 
         #endregion control
 
@@ -1895,12 +1814,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         #region Draw Members
 
-        /// <summary>
-        /// Liveの設定情報.<syncPlayeBackWindow>の撤廃.
-        /// _areaMode syncPlayeBackWindow の代わりに配置する.
-        /// エリアモードを格納
-        /// </summary>
-        private ImageAreaUC.AreaModeType _areaMode;
 
         #endregion Draw Members
 
@@ -1917,10 +1830,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private TextRet _cameraTextRet = TextRet.ASM_TETXRET_OTHERS;
 
-        /// <summary>
-        /// 画像済みフラグ
-        /// </summary>
-        private bool _JudgeImage;
 
         /// <summary>
         /// 再生画面の日時
@@ -2072,15 +1981,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private int ImageEnhanecementPrevLevel;
 
-        /// <summary>
-        /// 見え味機能撤去（見え味機能のオン・オフ）
-        /// </summary>
-        private int _currentState;
 
-        /// <summary>
-        /// 見え味機能撤去（見え味機能のレベル値）
-        /// </summary>
-        private int _currentSpeed;
 
         /// <summary>
         /// External device control; null until it is created.
@@ -2129,10 +2030,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         #endregion
 
         //<-- EasyPlayback(POSSearch)の追加.
-        /// <summary>
-        /// POSサーチのEasyPlaybackを表示するかどうか.
-        /// </summary>
-        private bool _isPOSSearchMonitorDisplay = false;
         //-->
 
         #region POS from Map
@@ -2144,10 +2041,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// Child must be set to the control before it shows anything.
         /// </summary>
         private ElementHost _aeSearchHostForPos;
-        /// <summary>
-        /// The POS list control hosted by _aeSearchHostForPos.
-        /// </summary>
-        private PosListControl _aeSearchForPos;
         //-->ダイレクトモニタ at version 6.01 2012/01/17
         #endregion
 
@@ -2235,17 +2128,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         #region MainAP Swith Operation Main Form DELEGATE DECLARES
 
-        /// <summary>
-        /// These delegate types let map icon updates be passed as typed callbacks, for example to
-        /// Control.Invoke.
-        /// </summary>
-        private delegate void SetAlarmMapCameraIconDelegate(List<string> forceusList, string cameraKey);
 
-        private delegate void ResetAlarmMapCameraIconDelegate(List<string> forceusList);
 
-        private delegate void ResetMapCameraIconDelegate(bool isAlarm, bool isError);
 
-        private delegate void DelegateSetMapMonitorPOSMode(string emqKey, string cameraKey, string time, int state);
 
         /// <summary>
         /// Delegate instances. Each stays null until assigned, so it must be checked before it is
@@ -2278,10 +2163,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private bool _toolTipDisplay;
         #endregion
 
-        /// <summary>
-        /// プリセット削除表示
-        /// </summary>
-        private bool _presetDeleteVisible;
 
         #region Controls
 
@@ -2424,12 +2305,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private ToolStripMenuItem mnuFaceMatching;
         private ToolStripSeparator tssVisibilityEnhancement;
         private ToolStripButton tbrVisibilityEnhancement;
-        private Timer SDRecButtonMovementTimer;
         private ToolStripMenuItem cmnMicStartBrowser;
         private ToolStripMenuItem mnuEvMode;
         private ToolStripButton tbrStrokesSwitch6;
         private ToolStripMenuItem mnuStrokesSwitch6;
-        private ToolStripMenuItem mnuExtractionAudioMode;
         private ToolStripButton tbrHeatmap;
         private Panel pnlPosSearch;
         private ToolStripSeparator separatorPosSearch;
@@ -2638,15 +2517,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private PictureBox picSuperDynamicOff;
         private PictureBox picSuperDynamicOn;
         private Label lblSuperDynamic;
-        private Panel pnlCamOperation;
         private Panel pnlCameraSetup;
-        private PictureBox picMicSetup;
-        private Label lblMicSetup;
         private PictureBox picCameraSetup;
         private Label lblCameraSetup;
         private Label lblCameraSetup2;
         private Panel pnlAux;
-        private ComboBox cboAux;
         private Label lblOpenAux;
         private Label lblCloseAux;
         private Label lblAux;
@@ -2662,7 +2537,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private PictureBox picDownLuminosity;
         private Panel pnlPreset;
         private Label lblRegistrationPreset;
-        private ComboBox cboPreset;
         private PictureBox picRegistrationPreset;
         private Label lblSetPreset;
         private PictureBox picSetPreset;
@@ -2689,7 +2563,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private Label lblZoom;
         private PictureBox picPlusZoom;
         private PictureBox picMinusZoom;
-        private Panel pnlMicSetup;
         private Panel panel1;
         private PictureBox picMicIcon;
         private Label lblAddMicVolume;
@@ -2728,16 +2601,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private PictureBox picExtractionAudio2OFF;
         private PictureBox picExtractionAudio2ON;
         private Label lblExtractionAudio2;
-        private Panel pnlHddOperation;
         /// <summary>
         /// Hosts the WPF timeline control in the Windows Forms layout. TLControl is the element it
         /// shows.
         /// </summary>
         private ElementHost EHTLControl;
         private Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl.TimeLineControl TLControl;
-        private Panel pnlMicSetupHDD;
-        private PictureBox picMicSetupHDD;
-        private Label lblMicSetupHDD;
         private Panel pnlManualAlarm;
         private Label lblManualAlarm;
         private PictureBox picManualAlarm;
@@ -2750,7 +2619,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private PictureBox picRecordingStop;
         private PictureBox picRecordingStart;
         private Label lblRecording;
-        private PictureBox picRecording;
         private Panel pnlCameraOperationDetails;
         private ComboBox cboJumpInterval;
         private PictureBox picHighSpeedPlay;
@@ -2783,7 +2651,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private PictureBox picInputText;
         private Panel pnlSDOperation;
         private Panel pnlSDRecording;
-        private Panel pnlSD;
         private PictureBox picSDRecordingStop;
         private PictureBox picSDRecordingStart;
         private Label lblSDRecording;

@@ -8,22 +8,16 @@ using System.Resources;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
 using System.Linq;
-using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Resources;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.GUI;
-using Lorvolin.Bus.Asx.DB.Asx;
-using Lorvolin.Bus.Asx.DB;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.APLogLib.OperationLogLibrary;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

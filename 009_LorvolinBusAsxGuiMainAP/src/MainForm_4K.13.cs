@@ -12,41 +12,18 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Recognizers;
 
-using AxCu950ControllerLib;
-using Lorvolin.Bus.Asx.FW.AxCu950Controller;
 
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
-using Lorvolin.Bus.Asx.Gui.ImageWindowControl.ImageAreaUC;
-using Lorvolin.Bus.Asx.Gui.CALRIVEX.Control.GUI.FMPanel.FaceMatching;
 
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.Aemf;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.Equipments.VM;
-using Lorvolin.Bus.Asx.Logic.MainAP.DataModel;
-using Lorvolin.Bus.Asx.Logic.MainAP.Management;
-using Lorvolin.Bus.Asx.Logic.MainAP.WCFServiceInterface;
-using Lorvolin.Bus.Asx.Logic.MainAP.WCFServiceImplement;
-using Lorvolin.Bus.Asx.Logic.POS.Communication;
-using Lorvolin.Bus.Asx.Logic.POS.DataModel;
-using Lorvolin.Bus.Asx.Logic.POS.Management;
-using Lorvolin.Bus.Asx.Logic.Stub.Interface;
-using Lorvolin.Bus.Asx.Logic.VideoInputAlarm.DataModel;
-using Lorvolin.Bus.Asx.FW.UtilityLib;
 
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Gui.DateTimeControl;
-using Lorvolin.Bus.Asx.Gui.SearchConditionControl.Common;
 using System.Runtime.Remoting.Lifetime;
-using Lorvolin.Bus.Asx.Gui.EventListControl;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.StateWindow;
-using Lorvolin.Bus.Asx.Logic.MainAP.DataModel.MPSearchCondition;
-using Lorvolin.Bus.Asx.Logic.MainAP.DataModel.ExportedMedia;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -11,20 +11,12 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.FILELib;
-using Lorvolin.Bus.Asx.FW.FILELib.FileIOLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.DataModel.DataBaseModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.SettingLogic;
-using Lorvolin.Bus.Asx.FW.SearchCondition;
 
-using Lorvolin.Bus.Asx.Gui.SearchConditionControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.AX2000Logic;
-using Lorvolin.Bus.Asx.Logic.LogicMainManager;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
 	public partial class MainForm_4K : Form {

@@ -6,18 +6,7 @@ using System.Media;
 using System.Threading;
 using Microsoft.Win32;
 
-using HDD = Lorvolin.Bus.Asx.Logic.DataCache.HardDisk;
 using OPE = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Gui.AlarmMonitor;
-using Lorvolin.Bus.Asx.Gui.CameraControlPanel;
-using Lorvolin.Bus.Asx.Gui.DebugPanel;
-using Lorvolin.Bus.Asx.Gui.ImageWindowControl;
-using Lorvolin.Bus.Asx.Gui.MapWindow;
-using Lorvolin.Bus.Asx.Gui.Search;
-using Lorvolin.Bus.Asx.Gui.Setup;
-using Lorvolin.Bus.Asx.Gui.Setup.System;
-using Lorvolin.Bus.Asx.Gui.Status;
-using Lorvolin.Bus.Asx.Gui.Timeline;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.IF;
 using Lorvolin.Bus.Asx.FW.DateLib;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

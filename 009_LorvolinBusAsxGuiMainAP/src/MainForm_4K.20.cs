@@ -5,37 +5,13 @@ using System.Runtime.Remoting;
 using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
-using Lorvolin.Asx.MAE.Common.CoprocessorEvent.ServiceRemoteObject;
-using Lorvolin.Bus.Asx.AsmAccess;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.FW.Control.User;
-using Lorvolin.Bus.Asx.FW.Utility;
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.Common.MainAP.RemoteObject;
-using Lorvolin.Bus.Asx.Gui.Common.MultipleViewer;
-using Lorvolin.Bus.Asx.Gui.Common.MultipleViewer.Functions;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.AssistFishEye;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.CropCoordinatesObtainment;
-using Lorvolin.Bus.Asx.MAE.Common.Alarm.Remoteobject;
-using Lorvolin.Bus.Asx.MAE.Common.DataNavigation.Remoteobject;
-using Lorvolin.Bus.Asx.MAE.Common.LiveViewing.Remoteobject;
-using Lorvolin.Bus.Asx.MAE.Control.DataNavigation;
-using Lorvolin.Bus.Asx.MAE.Control.LiveViewing;
-using Lorvolin.Bus.Asx.MAE.Control.MainAP.RemoteObject;
-using Lorvolin.Bus.Asx.MAE.Control.Service.RemoteObject;
-using Lorvolin.Bus.Asx.Gui.Common.MOSBlend.GL;
-using Lorvolin.Cu950.Gui;
-using Lorvolin.Cu950.Gui.WindowControl.Live;
-using Lorvolin.MAE.Control.IF.Remoteobject;
-using Lorvolin.MM.AS32.AsScalingLib;
-using Lorvolin.ISharp.Utility.Visibility.Messages;
-using Lorvolin.ISharp.Utility.Visibility;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

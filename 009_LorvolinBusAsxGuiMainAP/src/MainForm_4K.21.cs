@@ -4,36 +4,13 @@ using System.Resources;
 using System.Windows.Forms;
 using CALRIVEX.Lib.VIApi;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.AsException;
-using Lorvolin.Bus.Asx.FW.CommLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.EventList;
-using Lorvolin.Bus.Asx.FW.LiveMonitorLib;
-using Lorvolin.Bus.Asx.FW.PopupMsgLib;
-using Lorvolin.Bus.Asx.FW.ASXSN9K;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.DecoderControl;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.DefinitionFile;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.EquipmentRemotingObject;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.ErrorReceipt;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.EventListControl;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.ImageWindowControl;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.LiveMonitorControl;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.SchedulePane;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.SearchConditionControl;
-using Lorvolin.Bus.Asx.Gui.LIBRARY.SystemProperty;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.ListBoxControl;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.ListBoxControl.Element;
-using Lorvolin.Bus.Asx.Gui.SystemProperty.ServerSettings;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Types;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorManage;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorManage.WrapperObject;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorManage.WrapperObject.Cu950;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -44,71 +21,27 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 	{
 		#region Constant
 
-        public const int WMP_MAIN_P_CAM_PRESET = 27;                // 映像監視アプリケーションへのプリセット動作通知番号
-        public const int WMP_MAIN_P_CAM_PRESET_SAVE = 28;           // 映像監視アプリケーションへのプリセット登録/暗視動作通知番号
-        public const int WMP_MAIN_P_CAM_AUX_OPEN = 29;              // 映像監視アプリケーションへのAUXオープン動作通知番号
-        public const int WMP_MAIN_P_JUDGE_IMAEG = 43;               //判定カメラ以外へのプリセット登録禁止通知番号。
-        public const int WMP_MAIN_P_CONTROLLER_PT_START = 53;       // 通信開始
-        public const int WMP_MAIN_P_CONTROLLER_PT_END = 54;         // 通信終了
-        public const int WMP_MAIN_P_DIRECT_FIRST_PLAY = 55;         //D-FFプレイバック
-        public const int WMP_MAIN_P_EDGE_RECORDING_CONTROL = 91;    //エッジ記録プレイバック
 
-        public const int WM_MAIN_P_AREA_REFLESH = 0x856;            //エリア更新
 
 		#endregion
 
-        private DownloadForm_4K _frmDownload;
-		private SDLogListDispForm_4K _frmSdLogList;
-        private SDLogListDispPortalCGIForm_4K _frmSdLogListPortalCGI;
 
-		private bool _flgMapForm;
-		private bool _flgFullScreenForm;
-		private bool _flgDownloadForm;
-		private bool _flgDecoderControlForm;
 
-        private FullScreenForm_4K _fullScreenForm;
-        private Cu950ControllerEventManager_4K _cu950ControllerEventManager;
-        private ReportEntryForm _reportEntryForm;
        
-        private ImageAreaUC.AreaInfo[] _areaInfo;
         private int _selectArea;                            // 通信先区切り
         private ImageAreaUC.PlayStateType _playState;       // D-FF GUIへの再生状態
         private int _procNumber;                            // ImageAreaのprocNumber
-        private ImageAreaUC.AreaModeType _areaMode;
-        private bool _JudgeImage;
         
-        private bool _isPOSSearchMonitorDisplay;            // POS検索モニター表示フラグ
-        private PosListControl _aeSearchForPos;
 
-        private PcMorRectEditControl _pcMorRectEditControl;
 
         private bool _presetDeleteVisible;                  // プリセット削除ボタン可視制御フラグ
 
         #region カメラアイコン制御関連デリゲート
-        private SetAlarmMapCameraIconDelegate SetAlarmMapCameraIcon;
-        private ResetAlarmMapCameraIconDelegate ResetAlarmMapCameraIcon;
-        private ResetMapCameraIconDelegate ResetMapCameraIcon;
-        private DelegateSetMapMonitorPOSMode SetMapMonitorPOSMode;
         #endregion
 
 		#region ﾀﾞｳﾝﾛｰﾄﾞ条件設定関連
-		private System.Windows.Forms.ComboBox cboDownloadToMinute;
-		private System.Windows.Forms.ComboBox cboDownloadToHour;
-		private System.Windows.Forms.ComboBox cboDownloadFromMinute;
-		private System.Windows.Forms.ComboBox cboDownloadFromHour;
-		private EventTreeControl tvwDownload;
-        private Label lblRecorderAndCamName;
-        private System.Windows.Forms.ComboBox cboDownloadToSec;
-        private System.Windows.Forms.ComboBox cboDownloadFromSec;
-        private Panel pnlPosSearch;
 		#endregion
 		#region ﾀﾞｳﾝﾛｰﾄﾞ条件設定関連（4K）
-		private DatePickerControl.DatePickerControl dtpDownloadToDate;
-		private DatePickerControl.DatePickerControl dtpDownloadFromDate;
-		private CheckBoxControl.CheckBoxControl chkReservedSD;
-		private CheckBoxControl.CheckBoxControl chkViewer;
-		private CheckBoxControl.CheckBoxControl chkAudio;
-		private CheckBoxControl.CheckBoxControl chkDvdBurn;
 		#endregion
 
         private ResourceManager _mainRM;

@@ -8,33 +8,14 @@ using System.Windows;
 using System.Windows.Media.Imaging;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.CommonObject;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.Common.Controls.DateTimeControl;
-using Lorvolin.Bus.Asx.Gui.Common.Controls.EventListControl;
-using Lorvolin.Bus.Asx.Gui.Common.Controls.SearchConditionControl;
-using Lorvolin.Bus.Asx.Gui.Common.Controls.ImageWindowControl;
-using Lorvolin.Bus.Asx.Gui.Common.ExportCommon;
-using Lorvolin.Bus.Asx.Gui.Setting;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.Common;
-using Lorvolin.Bus.Asx.Logic.DataModel.ConfigurationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ControllerInfoModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.MainDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SearchResultModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.FaceMatching;
-using Lorvolin.Bus.Asx.Logic.Equipments.FaceMatching.AsmsXmlParser;
-using Lorvolin.Bus.Asx.Logic.Equipments.FaceMatching.TaskLib;
-using Lorvolin.Bus.Asx.Logic.Equipments.PsimSystem;
 using Microsoft.Win32;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
 using System.Windows.Input;
-using Lorvolin.Bus.Asx.Gui.Common.Controls.ImageEnhancementController;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -1,20 +1,3 @@
-using CALRIVEX.control.core;
-using CALRIVEX.control.GUI.ExportPanel;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls;
-using CALRIVEX.control.GUI.FMPanel.foot.fe100.control.core;
-using CALRIVEX.control.GUI.SearchConditionControl;
-using CALRIVEX.control.IF;
-using CALRIVEX.control.IF.VI;
-using CALRIVEX.control.FW.APGoMoji;
-using ASX.control.FW.RegArea;
-using ASX.control.GUI.Messenger;
-using ASX.GUI.ASX970Lib.WPF.ImageWindowControl;
-using ASX.LOGIC.Log;
-using Lorvolin.Bus.Asx.Account;
-using Lorvolin.Bus.Asx.Gui.Menu;
-using Lorvolin.Bus.Asx.Gui.Menu.Context.Controller;
-using Lorvolin.Bus.Asx.Gui.Menu.Context.Model;
-using Lorvolin.Bus.Asx.Gui.Menu.Context.View;
 using Lorvolin.Bus.Asx.Logic;
 using System.Windows;
 using System.Windows.Forms;
@@ -24,25 +7,10 @@ using Control = System.Windows.Forms.Control;
 using Keys = System.Windows.Forms.Keys;
 using TabControl = System.Windows.Forms.TabControl;
 
-using ASX.control.GUI.Login.ASM112;
-using ASX.control.GUI.Login;
-using ASX.GUI.SMFace;
 
-using Lorvolin.Bus.Asx.GUI.ASXLib.ScalingLibrary;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;//ログ出力
-using Lorvolin.Bus.Asx.Gui.MainAP.Context;
 
-using FaceDetection = ASX.control.FW.Fd;
-using Lorvolin.Bus.Asx.Gui.MainAP.FW;
-using ASX.control.FW.APGoMoji.Conv;
-using Lorvolin.Bus.Asx.Logic.Network;
-using ASX.control.GUI.FMPanel.Management;
-using ASX.control.GUI.Multi;
-using Lorvolin.Bus.Asx.Gui.MainAP.Const;
-using Lorvolin.Bus.Asx.Gui.MainAP.Controller;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using CALRIVEX.control.GUI.FMPanel;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

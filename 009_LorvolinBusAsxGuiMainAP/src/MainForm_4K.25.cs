@@ -6,37 +6,12 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Gui.Common.BaseForm;
-using Lorvolin.Bus.Asx.Gui.Common.Form;
-using Lorvolin.Bus.Asx.Gui.LiveMonitor;
-using Lorvolin.Bus.Asx.Gui.Menu;
-using Lorvolin.Bus.Asx.Gui.Notice;
-using Lorvolin.Bus.Asx.Gui.Current;
-using Lorvolin.Bus.Asx.Gui.ImageDisplay;
-using Lorvolin.Bus.Asx.Gui.EventList;
-using Lorvolin.Bus.Asx.Gui.WorkController;
-using Lorvolin.Bus.Asx.Gui.LogWindow;
-using Lorvolin.Bus.Asx.Logic.Logic.Common.Display;
-using Lorvolin.Bus.Asx.Logic.RequestCommand;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.CommonModels;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.Logic.Equipments.SurveillanceMon;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.Task;
-using Interop.WMPLib;
 using System.Xml.XPath;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.ServerMon;
-using Lorvolin.Bus.Asx.Logic.Equipments.Serializer;
-using Lorvolin.Bus.Asx.Logic.Logic;
-using Lorvolin.Bus.Asx.Logic.Logic.Common;
-using Lorvolin.Bus.Asx.Logic.Logic.Common.Display.Control.ImageArea;
-using Lorvolin.Bus.Asx.Logic.Equipments.HtmlViewer;
-using Lorvolin.Bus.Asx.Gui.DialogBox;
-using Lorvolin.Bus.Asx.Gui.ImageDisplay.NisUC;
 
 using Timer = System.Windows.Forms.Timer;
 
@@ -235,10 +210,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         #region popupMsgSendToBackメソッド
 
-        /// <summary>
-        /// ポップアップを最背面に表示するデリゲートを宣言します
-        /// </summary>
-        private delegate void DelegatePopupMsgSendToBack();
 
         /// <summary>
         /// ポップアップを背面に追加
@@ -277,10 +248,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         #region popupMsgBringToFrontメソッド
 
-        /// <summary>
-        /// ポップアップのメイン画面を表示するデリゲートを宣言する
-        /// </summary>
-        private delegate void DelegatePopupMsgSendToFront();
 
         /// <summary>
         /// ポップアップを表示

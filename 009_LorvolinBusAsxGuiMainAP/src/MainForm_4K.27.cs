@@ -8,14 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Threading;
 
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using CALRIVEX.control.GUI.MainWindow;
 
-using CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities;
 
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;

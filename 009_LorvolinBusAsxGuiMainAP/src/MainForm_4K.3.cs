@@ -3,26 +3,15 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Equipments;
-using Lorvolin.Bus.Asx.Export;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.MainAP.Editing;
-using Lorvolin.Bus.Asx.Gui.MainAP.Generic;
 using Lorvolin.Bus.Asx.Gui.MainAP;
-using Lorvolin.Bus.Asx.Gui.MainAP.Impot;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Lap;
-using Lorvolin.Bus.Asx.Logic.Equipments.RemoteAccess;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.RemoteObject;
-using Lorvolin.Bus.Asx.Wpf.UserControl;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -1119,37 +1119,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         #endregion
 
         #region --
-        private ContextMenuStrip cmnVolume;
-        private ToolStripMenuItem cmnVolumeUp;
-        private ToolStripMenuItem cmnVolumeNormal;
-        private ToolStripMenuItem cmnVolumeDown;
-        private Panel pnlAlarmNoticeTitle;
-        private Label lblAlarmNotice;
-        private PictureBox picAlarmNotice;
-        private Panel pnlAlarmNoticeDetails;
-        private ColumnHeader columnHeader11;
-        private ColumnHeader columnHeader12;
-        private Label lblAlarmLogBuzzerStop;
-        private PictureBox picAlarmLogBuzzerStop;
-        private Panel pnlNwAlarmNotice;
-        private Panel pnlNwTroubleNoticeDetails;
-        private PictureBox picNwAlarmNoticeBuzzerStop;
-        private Label lblNwAlarmNoticeBuzzerStop;
-        private Panel pnlNwAlarmNoticeTitle;
-        private Label lblNWTroubleNotice;
-        private PictureBox picNWTroubleNotice;
-        private ColumnHeader columnHeader13;
-        private ColumnHeader columnHeader14;
-        private ColumnHeader columnHeader15;
-        private ColumnHeader columnHeader16;
-        private PictureBox picAlarm;
-        private PictureBox picSdBackup;
-        private PictureBox picDelete;
-        private PictureBox picCopy;
-        private ToolStripMenuItem mnuStrokesSwitch3A;
-        private ToolStripMenuItem mnuStrokesSwitch3B;
-        private ToolStripMenuItem mnuStrokesSwitch49;
-        private ToolStripMenuItem mnuStrokesSwitch64;
         #endregion
 
     }

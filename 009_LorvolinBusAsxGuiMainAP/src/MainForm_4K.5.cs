@@ -4,21 +4,9 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Setting.DisplaySetting;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.GuiLib.CustomerControl;
-using Lorvolin.Bus.Asx.GuiLib.ExceptionControl;
-using Lorvolin.Bus.Asx.GuiLib.TimelineChart;
-using Lorvolin.Bus.Asx.GuiLib.CustomerControl.Common;
-using Lorvolin.Bus.Asx.ASMWpfLibrary.GUI;
-using Lorvolin.Bus.Asx.Gui.AsWPFLibrary;
-using Lorvolin.Bus.Asx.GuiLib.WebShare;
-using Lorvolin.Bus.Asx.GuiLib.EventListControl;
-using Lorvolin.Bus.Asx.GuiLib.FMPanel;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using CALRIVEX.control.GUI.FMPanel.Genetec;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

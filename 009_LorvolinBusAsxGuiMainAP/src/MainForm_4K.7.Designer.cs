@@ -1,6 +1,3 @@
-using Lorvolin.BpPro.POS;
-using Lorvolin.Bus.Asx.Gui.Setting;
-using Pelritix.Bus.Asx.Com.Base;
 using System;
 using System.ComponentModel;
 using System.Data;

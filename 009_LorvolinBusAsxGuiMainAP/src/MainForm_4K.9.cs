@@ -1,19 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Services;
-using Lorvolin.Bus.Asx.Logic.Utilitys;
-using Lorvolin.Bus.Asx.Gui.CommonControl;
-using Lorvolin.Bus.Asx.Gui.CommonControl.Resources.Source.Language;
-using Lorvolin.Bus.Asx.Gui.CommonControl.ImageArea;
-using Lorvolin.Bus.Asx.Gui.MainAP.LiveMonitor;
-using Lorvolin.Bus.Asx.Gui.MainAP.AddAsmDialog;
-using Lorvolin.Bus.Asx.Data.Common.Object;
-using Lorvolin.Bus.Asx.Gui.MainAP.MainForm;
-using Lorvolin.Bus.Asx.Gui.MainAP.MultiAsmDialog;
-using Lorvolin.Bus.Asx.Gui.MainAP.FormatSettingDialog;
+using static Lorvolin.Bus.Asx.Gui.MainAP.MainForm;
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
     /// <summary>
     /// メイン画面

@@ -3,29 +3,12 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.MaintenanceTask;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DatabaseModel.AsDBTables;
-using Lorvolin.Bus.Asx.Logic.MaintenanceEvents;
-using Lorvolin.Bus.Asx.Logic.MaintenanceEvents.MaintenanceEventArgs;
-using Lorvolin.Bus.Asx.Logic.Methods;
-using Lorvolin.Bus.Asx.Ftl.ASFacade;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Event;
-using Lorvolin.Bus.Asx.FW.SettingLibrary;
-using Lorvolin.Bus.Asx.FW.AsxRemotingClient;
-using Lorvolin.Bus.Asx.GUI.CommonString;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
-using Lorvolin.Bus.Asx.Gui.MainAPPack.MessageBox;
-using Lorvolin.Bus.Asx.Gui.MainAPPack.Dialogs;
-using Lorvolin.Bus.Asx.Gui.MainAPPack.FMKeyWord;
-using Lorvolin.Bus.Asx.Gui.Setting;
-using Lorvolin.Bus.Asx.Gui.Setting.CameraImageSetting;
-using Lorvolin.Bus.Asx.Gui.Setting.Param.WindowSetting;
-using Lorvolin.Bus.Asx.Gui.Setting.Param.KeyOperation;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -531,9 +514,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         //画面の状態
         private ImageAreaUC.AreaInfo[] _areaInfo;
-        private int _selectArea;
-        private ImageAreaUC.PlayStateType _playState;
-        private int _procNumber;
         private ImageAreaUC.AreaModeType _areaMode;
         private bool _singleAreaMode;
         private string _lastSearchRecorderKey;
@@ -541,16 +521,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         //Application IDはない。Mutex
         private static System.Threading.Mutex m_MutexMessage = null;
 
-        private int cameraControlPanelPage;
         private int _lastGroupID;
 
-        private ScalingLibrary.EventTreeControl tvwEquipments;
-        private Label lblRecorderAndCamName;
-        private Timer tmrStatus;
-        private ToolStripMenuItem mnuOneDisplayMode;
-        private ScalingLibrary.EventTreeControl tvwSearchRecorder;
-        private TextBox txtSearchRecorder;
-        private TextBox txtSearchGroup;
         private TimeLineControl TLControl;
     }
 }

@@ -7,67 +7,17 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Interop;
 
-using Lorvolin.Bus.Asx.Common;
-using Lorvolin.Bus.Asx.Frda.Window;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.TransferLib;
-using Lorvolin.Bus.Asx.FW.WindowRegistrator;
-using Lorvolin.Bus.Asx.FW.VarLogFileLib;
-using Lorvolin.Bus.Asx.FW.AxIMAPI2;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.TimeLineControl;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.TrayNotification;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.DataModel.AnalysisDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.MenuCommandDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.EventControlMainLogicInf;
-using Lorvolin.Bus.Asx.Logic.EventControlMainLogic;
-using Lorvolin.Bus.Asx.Logic.FTP;
-using Lorvolin.Bus.Asx.Logic.IMAPIController.DiscAccess;
-using Lorvolin.Bus.Asx.Logic.IMAPIController.DiscManager;
-using Lorvolin.Bus.Asx.Logic.Parser;
-using Lorvolin.Bus.Asx.Logic.Player;
-using Lorvolin.Bus.Asx.Logic.Recorder;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject.Transfer;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorRemoteObject.Transfer;
-using Lorvolin.Bus.Asx.Logic.Management;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.EquipmentSDLibrary;
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.FacialDb;
-using Lorvolin.Bus.Asx.GuiLib;
-using Lorvolin.Bus.Asx.ImageWindowControl;
-using Lorvolin.Bus.Asx.PopupLibrary.Equipments;
-using Lorvolin.Bus.Asx.PopupLibrary.Setting;
-using Lorvolin.Bus.Asx.PopupLibrary.Setting.Common;
-using Lorvolin.Bus.Asx.PopupLibrary.Setting.Analyze;
-using Lorvolin.Bus.Asx.PopupLibrary.Setting.AudioSpecificationsLib;
-using Lorvolin.Bus.Asx.PopupLibrary.Setting.CommonClass;
-using Lorvolin.Bus.Asx.PopupLibrary.Setting.SetLabelMixTimeLib;
-using Lorvolin.Bus.Asx.SearchConditionControl.Common;
-using Lorvolin.Bus.Asx.PopupLibrary.Setting.AudioControlLib;
-using Lorvolin.Bus.Asx.PopupLibrary.AboutLibrary;
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.EventProc;
-using Lorvolin.Bus.Asx.Logic.DataModel.EvAPIDataModel;
-using Lorvolin.Bus.Asx.Equipments.DataAccess.SearchModel;
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.FaceMatching;
 
-using rvModel = Lorvolin.Bus.Asx.FW.APLogLib.ResearchValueControlModel;
-using rvController = Lorvolin.Bus.Asx.FW.APLogLib.ResearchValueControlController;
-using Lorvolin.Bus.Asx.SearchConditionControl;
-using Lorvolin.Bus.Asx.SDPlayDispLib;
 
-using Lorvolin.Bus.Asx.LogicMain;
-using Lorvolin.Bus.Asx.Setting;
-using Lorvolin.Bus.Asx.Setting.Common;
-using GUIDataAccess = Lorvolin.Bus.Asx.CALRIVEX.control.GUI.DataAccess;
 
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.AIASX.Gui.Control;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

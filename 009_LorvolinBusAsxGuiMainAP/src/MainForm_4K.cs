@@ -5,43 +5,21 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using System.Drawing;
     using System.Text;
     using System.Windows.Forms;
-    using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
     using Lorvolin.Bus.Asx.FW.DateLib;
-    using Lorvolin.Bus.Asx.FW.DateLib.Formatters;
-    using Lorvolin.Bus.Asx.FW.Logs;
-    using Lorvolin.Bus.Asx.FW.TransactionLib;
-    using Lorvolin.Bus.Asx.FW.ListLib;
     using Lorvolin.Bus.Asx.FW.Equipments;
-    using Lorvolin.Bus.Asx.FW.Packets;
-    using Lorvolin.Bus.Asx.FW.ErrorHandle;
-    using Lorvolin.Bus.Asx.FW.SettingLib.Pages;
-    using Lorvolin.Bus.Asx.FW.Network;
     using Lorvolin.Bus.Asx.Logic.DataModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
     using Lorvolin.Bus.Asx.Logic.Equipments;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-    using Lorvolin.Bus.Asx.Logic.Main;
     using Lorvolin.Bus.Asx.Logic.AsDB;
-    using Lorvolin.Bus.Asx.Logic.Network;
-    using Lorvolin.Bus.Asx.Gui.EventListControl;
-    using Lorvolin.Bus.Asx.Gui.ImageWindowControl;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
-    using Lorvolin.Bus.Asx.Gui.MainApRemoteObject;
-    using Lorvolin.Bus.Asx.Gui.MainApRemoteObject.Common;
-    using CALRIVEX.control.GUI.MainWindow;
-    using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
-    using CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls;
     using CALRIVEX.Lib.EvApi;
-    using CALRIVEX.asDB;
 
     using System.Runtime.InteropServices;
     using System.Threading;
     using Lorvolin.Bus.Asx.FW.Account;
     using System.Collections.ObjectModel;
     using Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl;
-    using Lorvolin.Bus.Asx.Logic.Network.PortalCGI;
-    using Lorvolin.Bus.Asx.Logic.Network.HTTPGet;
-    using Lorvolin.Bus.Asx.FW.SettingLib;
     using Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl;
     using Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl;
 
@@ -478,10 +456,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         //-------------------------------- ディスパッチ begin -------------------------------
 
-        /// <summary>
-        /// ネットワーク及びポータルから送信される命令
-        /// </summary>
-        private const string COMMAND_TYPE_LIVE = "NW";
 
         /// <summary>
         /// 機器ツリー更新通知
@@ -1264,10 +1238,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WMP_GET_STATUS = 68;
 
-        /// <summary>
-        /// (1094→69)
-        /// </summary>
-        public const int WMP_AREA_CLEAR = 69;
 
         /// <summary>
         /// 1画面時の退避領域の描画に用いる。
@@ -1414,11 +1384,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WMP_MAIN_P_EXTRACTION_AUDIO_CHECK_AND_START = 124;
 
-        /// <summary>
-        /// 音声抽出グループ設定
-        /// AsLiveChildへグループのID送信
-        /// </summary>
-        public const int WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID = 125;
 
         /// <summary>
         /// 音声抽出設定更新
@@ -1489,10 +1454,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WMP_MAIN_P_JUDGE_CROPPING_MODE = 141;
 
-        /// <summary>
-        /// クロッピングGroupのID送信
-        /// </summary>
-        public const int WMP_MAIN_P_SET_CROPPING_GROUP_ID = 142;
         #endregion
 
         /// <summary>
@@ -1951,20 +1912,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WM_MAIN_P_SEQUENCE_CHANGE = 2094;
 
-        /// <summary>
-        /// OR リフレッシュ(2134)
-        /// </summary>
-        public const int WM_MAIN_P_AREA_REFLESH = 2134;
 
-        /// <summary>
-        /// OR IMAGE OFF(2135)
-        /// </summary>
-        public const int WM_MAIN_P_AREA_IMAGEOFF = 2135;
 
-        /// <summary>
-        /// OR IMAGE ON(2137)
-        /// </summary>
-        public const int WM_MAIN_P_AREA_IMAGEON = 2137;
 
         /// <summary>
         /// 画像情報(2096)
@@ -1976,10 +1925,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WM_MAIN_P_START_LIVE = 2097;
 
-        /// <summary>
-        /// POS選択(2098)
-        /// </summary>
-        public const int WM_MAIN_P_SELECT_POS = 2098;
 
         /// <summary>
         /// HDD操作(2099)
@@ -2118,10 +2063,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WM_MAIN_P_SET_MUTE = 2119;
 
-        /// <summary>
-        /// 表示のセット(2120)
-        /// </summary>
-        public const int WM_MAIN_P_GET_PLAYTIME = 2120;
 
         /// <summary>
         /// アラームリセットトーグル(2121)
@@ -2158,10 +2099,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WM_MAIN_P_RESTART_NOGOOD = 2127;
 
-        /// <summary>
-        /// ストップ(2128)
-        /// </summary>
-        public const int WM_MAIN_P_STOP_ALL_AREA = 2128;
 
         /// <summary>
         /// カメラ状態(2129)
@@ -2248,10 +2185,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public const int WM_MAIN_P_FISHEYE_DELETE_PLAYCROPLIST = 2153;
 
-        /// <summary>
-        /// 再生情報チェック(2154)
-        /// </summary>
-        public const int WM_MAIN_P_PLAY_STATUS = 2154;
 
         /// <summary>
         /// 画像取得状態判定(1899)
@@ -2571,10 +2504,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private bool _flgDownloadForm = false;
 
-        /// <summary>
-        /// デコーダ制御フォーム
-        /// </summary>
-        private bool _flgDecoderControlForm = false;
 
         /// <summary>
         /// 検索フォーム
@@ -2611,10 +2540,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private bool _displayGoToDateFlg = false;
 
-        /// <summary>
-        /// CU950コントローラーイベント管理
-        /// </summary>
-        private Cu950ControllerEventManager_4K _cu950ControllerEventManager;
 
         /// <summary>
         /// メインAPが緊急録開始中かを判断するフラグ
@@ -2690,30 +2615,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private nint[] appWin = null;
 
-        /// <summary>
-        /// 監視パネル領域情報配列
-        /// </summary>
-        private ImageAreaUC.AreaInfo[] _areaInfo;
 
         /// <summary>
         /// 再生時削除対象監視パネル情報配列
         /// </summary>
         private ImageAreaUC.AreaInfo[] _playAreaInfo = null;
 
-        /// <summary>
-        /// 選択中の領域
-        /// </summary>
-        private int _selectArea;
 
-        /// <summary>
-        /// 再生状態表示
-        /// </summary>
-        private ImageAreaUC.PlayStateType _playState;
 
-        /// <summary>
-        /// プロセス番号
-        /// </summary>
-        private int _procNumber;
 
         /// <summary>
         /// 監視パネルプロセス情報配列
@@ -2735,17 +2644,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private bool[] _SendMsgTimeout = null;
 
-        /// <summary>
-        /// 0：領域なし
-        /// 1：全画面モード
-        /// 2：カメラモード
-        /// 3：対会話モード
-        /// 4：パン・チルト
-        /// 5：XY
-        /// 6：クロッピング
-        /// 7：PCMOR
-        /// </summary>
-        private ImageAreaUC.AreaModeType _areaMode;
 
         /// <summary>
         /// カメラのテキスト
@@ -2788,12 +2686,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private int _evModeValid;
         //---------------------- 監視パネル情報 end
 
-        /// <summary>
-        /// 排他ロック解除用
-        /// 選択サーチ画面のCLOSE時はAllRelease,その他は個別exclusionSet
-        /// true:Selectサーチ終了中、false：それ以外
-        /// </summary>
-        private bool _singleAreaMode;
 
         /// <summary>
         /// 管理者かの判定
@@ -2805,21 +2697,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private bool _hsStopFlag;
 
-        /// <summary>
-        /// This is the recorder key used by the last recorder search. It stays null until a search
-        /// has set it.
-        /// </summary>
-        private string _lastSearchRecorderKey;
 
         /// <summary>
         /// ミューテックス定義
         /// </summary>
         private static Mutex m_Mutex;
 
-        /// <summary>
-        /// メッセージ合成ミューテックス定義
-        /// </summary>
-        private static Mutex m_MutexMessage;
 
         /// <summary>
         /// NoticeEventMutex定義
@@ -2948,10 +2831,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private bool _exAudioIconAlwaysDispleayMode;
 
-        /// <summary>
-        /// The last group ID starts at 0 until a group has been handled.
-        /// </summary>
-        private int _lastGroupID;
         /// <summary>
         /// This starts false and marks that process shutdown has begun. Code that runs during
         /// closing can check it so it does not repeat the end-of-process steps.
@@ -3093,10 +2972,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// ツールチップの表示設定
         /// </summary>
         private bool _toolTipDisplay;
-        /// <summary>
-        /// This flag controls whether the preset delete button and label are shown.
-        /// </summary>
-        private bool _presetDeleteVisible;
 
         /// <summary>
         /// アラーム発生時のマップカメラアイコン点滅用デリゲート
@@ -3578,7 +3453,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// host.
         /// </summary>
         private System.Windows.Forms.Integration.ElementHost EHTLControl;
-        private TimeLineControl TLControl;
         private System.Windows.Forms.Panel pnlMicSetupHDD;
         private System.Windows.Forms.PictureBox picMicSetupHDD;
         private System.Windows.Forms.Label lblMicSetupHDD;

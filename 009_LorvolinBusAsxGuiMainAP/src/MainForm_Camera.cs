@@ -1,18 +1,8 @@
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using Lorvolin.Bus.Asx.Logic.asxserver.Obj;
-using Lorvolin.Bus.Asx.Logic.asxserver.Srv;
-using Lorvolin.Bus.Asx.Logic.asxserver.SubProcess;
-using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.ControlPanel;
-using Lorvolin.Bus.Asx.Gui.MiniMoniTianWindow;
-using Lorvolin.Bus.Asx.Gui.MiniMoniDaoGenWindow;
-using POS.Base;
 
-using Lorvolin.Bus.Asx.Gui.GuiCommon;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
@@ -21,53 +11,31 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     {
 
 
-        private const int THREE_A_SCREEN = 301;
-        private const int THREE_B_SCREEN = 302;
-
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL = 18;
-
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL2 = 19;
-
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL3 = 20;
-
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL4 = 21;
-
-        public const int WMP_MAIN_P_CAM_AUTO_END = 22;
-
-        public const int WMP_MAIN_P_CAM_LUMI_NORMAL = 24;
-
-        public const int WMP_MAIN_P_CAM_LUMI_END = 26;
-
-        public const int WMP_MAIN_P_CAM_PRESET = 27;
-
-        public const int WMP_MAIN_P_CAM_PRESET_SAVE = 28;
-
-        public const int WMP_MAIN_P_CAM_AUX_OPEN = 29;
-
-        public const int WMP_MAIN_P_CAM_PANTILT_RUP = 32;
-
-        public const int WMP_MAIN_P_CAM_PANTILT_LEFT = 37;
-
-        public const int WMP_MAIN_P_CAM_PANTILT_LUP = 38;
-
-        public const int WMP_MAIN_P_CAM_PANTILT_PAD_END = 40;
-
-        public const int WMP_MAIN_P_SET_CAMERA_TEXT = 45;
-
-        public const int WMP_MAIN_P_SEARCH_PLAY = 46;
-
-        public const int WMP_MAIN_C_GET_CAM_DATE_TIME = 48;
-
-        public const int WMP_MAIN_P_CONTROLLER_PT_END = 54;
-
-        public const int WMP_MONI_C_FULL_NETWORK_ERR_EVENT = 63;
 
 
 
 
 
 
-        private Lorvolin.Bus.Asx.Logic.Equipments.Common.ScreenComponent _screenComponent;
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
 
 

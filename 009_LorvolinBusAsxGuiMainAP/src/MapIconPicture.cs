@@ -71,7 +71,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         //マップアイコンがクリックされたら//Add 20110520
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            APLog.Print("TRACE", APLog.MSG_START, "MapIconPicture.OnMouseDown()");
+            APLog.Print("TRACE", APLog.LogLevel.Start, "MapIconPicture.OnMouseDown()");
 
             // Drag only starts on a left press while IconAdjusting is on.
             if (e.Button == MouseButtons.Left && _IconAdjusting)
@@ -91,7 +91,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         //ドラッグされたら//Add 20110520
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            APLog.Print("TRACE", APLog.MSG_START, "MapIconPicture.OnMouseUp()");
+            APLog.Print("TRACE", APLog.LogLevel.Start, "MapIconPicture.OnMouseUp()");
 
             // Clamps to the parent, then stores the top-left as a fraction of the base. Example:
             // Left 331 with width 662 gives 5000. A zero BaseSize throws here.
@@ -123,7 +123,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         //マウスが移動された時//Add 20110520
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            APLog.Print("TRACE", APLog.MSG_START, "MapIconPicture.OnMouseMove()");
+            APLog.Print("TRACE", APLog.LogLevel.Start, "MapIconPicture.OnMouseMove()");
 
             //ドラッグ中でなければ終了
             if (!_Draggable)
@@ -154,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
                 catch
                 {
-                    APLog.Print("TRACE", APLog.MSG_START, "CommonClass.MapIconPicture() BaseSize　エラー");
+                    APLog.Print("TRACE", APLog.LogLevel.Start, "CommonClass.MapIconPicture() BaseSize　エラー");
                 }
             }
         }

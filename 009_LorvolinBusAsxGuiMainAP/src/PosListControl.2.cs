@@ -9,24 +9,15 @@ using System.Threading;
 using ScalingLibrary;
 
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.MainAp;
-using Lorvolin.Bus.Asx.Logic.DataModel.CameraDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.EquipmentDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SystemDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.OperationControllers;
-using Lorvolin.Bus.Asx.Logic.Basefunctions;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Setting.XmlConfigControl;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Equipments.Common;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using EventList = Lorvolin.Bus.Asx.Gui.EventListControl.EventListVirtual;
-using IW = Lorvolin.Bus.Asx.Gui.ImageWindowControl.ImageWindow;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -8,16 +8,12 @@ using System.Data;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl;
 using System.Windows.Input;
-using Lorvolin.Bus.Asx.Logic.Equipments.TAsxVideoDecoderLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.LiveMonitorRemoteObject;
 using System.Globalization;
 using System.Resources;
-using ListBoxPropertyLib;
 using System.Windows.Forms;
 using System.Windows.Interop;
 using System.Windows.Documents;
-using Lorvolin.Bus.Asx.Lib.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic;
 using System.Runtime.InteropServices;
 

@@ -10,9 +10,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.FW.DateLib;
     using Lorvolin.Bus.Asx.FW.Equipments;
-    using Lorvolin.Bus.Asx.FW.FileOperation;
-    using Lorvolin.Bus.Asx.FW.UIParts.ImageWindow;
-    using Lorvolin.Bus.Asx.FW.Util;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl;
     using Lorvolin.Bus.Asx.Logic.DataModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -26,7 +23,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using System.Windows.Ink;
     using System.Windows.Media;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl;
-    using Lorvolin.Bus.Asx.Logic.DataModel.MainAPModel;
     using Lorvolin.Bus.Asx.Logic.Equipments.POS;
     using System.Diagnostics.CodeAnalysis;
     using System.Windows.Forms;

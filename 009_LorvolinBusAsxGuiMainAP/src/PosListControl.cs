@@ -16,12 +16,9 @@ using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
-using Lorvolin.Bus.Asx.Logic.LiveMonitor.SequenceManager;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl;
 using MultiLinguismClient = Lorvolin.Bus.Asx.Logic.Common.MultiLinguismClient;
-using Lorvolin.Bus.Asx.Logic.DataModel.OrganizationDataModel;
-using Lorvolin.Bus.Asx.Logic.Common.TreeModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -893,18 +893,18 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         private void ChageDesigner()
         {
-            switch (GuiLib.SettingData.Instance.Design)
+            switch (SettingData.Instance.Design)
             {
-                case global::Setting.SettingData.DesignType.Blue:
+                case SettingData.DesignType.Blue:
 
                     break;
 
-                case global::Setting.SettingData.DesignType.Silver:
+                case SettingData.DesignType.Silver:
 
 
                     break;
 
-                case global::Setting.SettingData.DesignType.Black:
+                case SettingData.DesignType.Black:
 
                     break;
             }

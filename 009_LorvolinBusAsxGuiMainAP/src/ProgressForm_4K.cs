@@ -164,15 +164,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         private void ChageDesigner()
         {
-            switch (Setting.SettingData.Instance.Design)
+            switch (SettingData.Instance.Design)
             {
-                case Setting.SettingData.DesignType.Blue:
+                case SettingData.DesignType.Blue:
 
                     break;
-                case Setting.SettingData.DesignType.Silver:
+                case SettingData.DesignType.Silver:
 
                     break;
-                case Setting.SettingData.DesignType.Black:
+                case SettingData.DesignType.Black:
 
                     break;
             }

@@ -1,30 +1,8 @@
 using System.Windows.Forms;
 using System.Runtime;
 
-using Lorvolin.Bus.Asx.Gui.DataModel;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
-using Lorvolin.Bus.Asx.Gui.AsDB;
-using Lorvolin.Bus.Asx.Gui.Account;
-using Lorvolin.Bus.Asx.Gui.Setting;
-using Lorvolin.Bus.Asx.AsmRemoteObject;
-using Lorvolin.Bus.Asx.ServiceRemoteObject;
-using Lorvolin.Bus.Asx.LiveMonitorRemoteObject;
-using Lorvolin.Bus.Asx.POS;
-using Lorvolin.Bus.NisappEquipment.NetworkMic;
-using Lorvolin.Bus.Asx.LogicMain;
-using Lorvolin.Bus.Asx.Gui.EventListControl;
-using Lorvolin.Bus.Asx.Gui.NetLogBrowser;
-using Lorvolin.Bus.Asx.Gui.Equipments;
-using Lorvolin.Bus.Asx.Gui.Equipments.Common;
-using Lorvolin.Bus.Asx.Gui.Cu;
-using Lorvolin.Bus.Asx.Gui.Cu950;
-using Lorvolin.Bus.Asx.Gui.MessageReceivingMonitorForm;
-using Lorvolin.Bus.Asx.Gui.Xp;
-using com.pelvitia.fssc.nisapp.equipment.displayController;
-using Lorvolin.Bus.Asx.Start;
-using Lorvolin.Bus.Asx.Gui.Fw;
-using Lorvolin.Bus.Asx.Gui.SearchConditionControl;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

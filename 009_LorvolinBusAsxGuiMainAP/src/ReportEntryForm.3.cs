@@ -3,21 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Fw.ComLib;
-using Lorvolin.Bus.Asx.Fw.DateLib;
-using Lorvolin.Bus.Asx.Fw.DbcLib;
-using Lorvolin.Bus.Asx.Fw.FormLib;
-using Lorvolin.Bus.Asx.Fw.SettingLib;
-using Lorvolin.Bus.Asx.Fw.SystemLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.GuiLib2;
-using Lorvolin.Bus.Asx.Gui.GuiLib.Report;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using System.ComponentModel;
 using System.Timers;
-using Lorvolin.Bus.Asx.Fw.ReportLib;
-using Lorvolin.Bus.Asx.MainAP.Report;
-using Lorvolin.Bus.Asx.Fw.EncryptLib;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

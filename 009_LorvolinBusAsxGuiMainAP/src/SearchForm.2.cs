@@ -6,14 +6,10 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.EvMsg;
-using Lorvolin.Bus.Asx.FW.Setting;
-using Lorvolin.Bus.Asx.Logic.AccountingLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.DateTimeControl;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -9,27 +9,10 @@ using System.Xml.Linq;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.CommonClass;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.POS.Common;
-using Lorvolin.Bus.Asx.Setting;
-using Lorvolin.Bus.Asx.Gui.Equipments.SearchConditionControl;
-using Lorvolin.Bus.Asx.Gui.ImageWindowControl;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.RunTime.Account;
-using Lorvolin.Bus.Asx.FW.Logger;
-using Lorvolin.Bus.Asx.Logic.Equipments.PlaybackStatusManage;
-using Lorvolin.Bus.Asx.Gui.Equipments.OneStrokePlayImageInfo;
-using Lorvolin.Bus.Asx.Gui.Equipments.VmdSearchInfo;
-using Lorvolin.Bus.Asx.Gui.Equipments.RemoteWindow;
-using Lorvolin.Bus.Asx.Gui.Equipments.EventRecordSearchInfo;
-using Lorvolin.Bus.Asx.FW.System.LotusRedirector;
-using Lorvolin.Bus.Asx.FW.COMMON.SubMonitorManage;
-using Lorvolin.Bus.Asx.Logic.POS;
-using Lorvolin.Bus.Asx.Logic.DataModel.FW;
-using Lorvolin.Bus.Asx.Logic.Equipments.InfomationCollectionManage;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

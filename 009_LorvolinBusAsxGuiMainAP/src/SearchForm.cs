@@ -2,29 +2,16 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.FW.Tools;
-using Lorvolin.Bus.Asx.FW.Logger;
-using Lorvolin.Bus.Asx.FW.Setting;
-using Lorvolin.Bus.Asx.FW.EventListControl;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.SearchConditionControl;
-using Lorvolin.Bus.Asx.Gui.MainAP.ResourceStrings;
 using System.Globalization;
 using System.Windows.Forms.Integration;
-using Lorvolin.Bus.Asx.FW.WindowResizer;
-using Lorvolin.Bus.Asx.Logic.DB;
 using System.Threading;
-using Lorvolin.Bus.Asx.Logic.Equipments.Communication;
-using Lorvolin.Bus.Asx.Logic.MainAP.SC;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using System.Reflection;
-using Lorvolin.Bus.Asx.Gui.GuiLib.HierarchyTool;
-using Lorvolin.Bus.Asx.ImageManager;
 using CALRIVEX.Lib.EvApi;
 
 #endregion

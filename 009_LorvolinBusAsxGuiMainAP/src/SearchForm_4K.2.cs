@@ -1,13 +1,8 @@
-using CALRIVEX.Control.GUI.FMPanel.FaceMatching;
-using CALRIVEX.Control.UI.EvAPI.vo;
-using ListViewSort;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.ImageWindowControl;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.POS;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
 using System;
 using System.Collections.Generic;

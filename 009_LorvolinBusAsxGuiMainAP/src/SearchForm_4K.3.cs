@@ -9,7 +9,6 @@ using System.Threading;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.TextfieldControl;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using EquipmentManager = Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager;

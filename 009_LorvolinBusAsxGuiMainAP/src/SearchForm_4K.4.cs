@@ -7,23 +7,11 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Event2;
-using Lorvolin.Bus.Asx.FW.Image;
-using Lorvolin.Bus.Asx.FW.License;
-using Lorvolin.Bus.Asx.FW.Log;
-using Lorvolin.Bus.Asx.FW.VMD;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.MainAP;
-using Lorvolin.Bus.Asx.Gui.MainAP.Event2;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.DateTimeControl;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.ImageWindowControl.Genetec;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.SearchConditionControl;
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using asExecuteCore = Lorvolin.Bus.Asx.FW.V4FourkExecute;
-using asmRomEntity = Lorvolin.Bus.Asx.FW.V4FourkExecute.V4FourkExecuteRomEntity;
-using Lorvolin.Bus.Asx.FW.V4FourkExecute;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -8,28 +8,17 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Data.AsDB;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Log;
-using Lorvolin.Bus.Asx.FW.RemotingManager;
-using Lorvolin.Bus.Asx.FW.SignalHandlingManager;
-using Lorvolin.Bus.Asx.Gui.ASMExControl;
-using Lorvolin.Bus.Asx.Gui.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
-using Lorvolin.Bus.Asx.Gui.WpfLibrary.DateTimeSelect;
-using Lorvolin.Bus.Asx.Gui.WpfLibrary.ImageWindow;
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.Logic.Setting.OpeLogData;
-using Lorvolin.Bus.Asx.Logic.ServiceRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
     partial class SearchForm_4K {

@@ -2,21 +2,10 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.DecodeInfo;
-using Lorvolin.Bus.Asx.FW.Log;
-using Lorvolin.Bus.Asx.Gui.EventList;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.ImageWindowControl;
 using Lorvolin.Bus.Asx.Gui.MainAP;
-using Lorvolin.Bus.Asx.Gui.MainAP.Vmd;
-using Lorvolin.Bus.Asx.Gui.ServerEnvironment;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.SearchService;
-using Lorvolin.Bus.Asx.Logic.Equipments.StateVariables;
-using Lorvolin.Bus.Asx.Logic.ErrorLog;
-using Lorvolin.Bus.Asx.Logic.POS;
-using Lorvolin.Bus.Asx.Server.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

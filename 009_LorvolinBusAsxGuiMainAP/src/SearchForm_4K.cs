@@ -6,16 +6,10 @@ using System.Windows.Controls;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.MainAp;
-using Lorvolin.Bus.Asx.Logic.MainAp.SettingData.AddressBook;
 using CALRIVEX.Lib.EvApi;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.POS;
 using Lorvolin.Bus.Asx.Gui;
-using Lorvolin.Bus.Asx.Logic.MainAp.SettingData;
-using Lorvolin.Bus.Asx.Version;
-using Lorvolin.Bus.Asx.FW.MultiStreams;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -157,24 +151,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 		#endregion 定数
 
 		#region カスタムイベントハンドラ
-		/// <summary>
-		/// Public delegate fields stay null until the owner assigns them. Invoking one while it is
-		/// null throws NullReferenceException, so each call needs a null check.
-		/// </summary>
-		public delegate void OneStrokePlay(string camera, ImageInformationList imageInformation);
         public OneStrokePlay StartPlay;
         //---ADD 2014/05/26 ASTREPH-260 IE操作数増加に伴うリソース枯渇に関する対応 Start---
-        public delegate void StopPlayAllArea();
         public StopPlayAllArea StopPlay;
         //--ADD 2014/05/26 ASTREPH-260 IE操作数増加に伴うリソース枯渇に関する対応 End---
         //---ADD 2014/07/17 ASTREPH-265 PC処理能力向上に伴うオーバースペック対応 検証No.30 Start---
-        public delegate void SetDisplaySdPlayMode();
         public SetDisplaySdPlayMode ReleasesSdPlayMode;
         //---ADD 2014/07/17 ASTREPH-265 PC処理能力向上に伴うオーバースペック対応 検証No.30 End---
         //---ADD 2019/07/12 ASTREPH-4116 パスワードが変わる場合の処理修正_迁移 Start---
-        public delegate void ClearImageArea();
         public ClearImageArea ClearOperationMonitorImageArea;
-        public delegate void StopReportEntry();
         public StopReportEntry StopElseImageArea;
         //---ADD 2019/07/12 ASTREPH-4116 パスワードが変わる場合の処理修正_迁移 End---
         #endregion 
@@ -294,129 +279,26 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 		#region コントロール
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.TabControl tabSearch;
-		private System.Windows.Forms.TabPage tabEventSearch;
-		private System.Windows.Forms.Panel pnlEventSearch;
-		private System.Windows.Forms.GroupBox grpEventSearchTarget;
-		private System.Windows.Forms.Integration.ElementHost lvwEventSearchGroupUnitHost;
-		private CheckListViewControl lvwEventSearchGroupUnit;
-		private System.Windows.Forms.Integration.ElementHost lvwEventSearchMapUnitHost;
-		private CheckListViewControl lvwEventSearchMapUnit;
-		private System.Windows.Forms.Label lblEventSearchToTime;
-		private System.Windows.Forms.Label lblEventSearchFromTime;
-		private System.Windows.Forms.GroupBox grpEvent;
-		private System.Windows.Forms.ListView lvwEventSearchResult;
-		private System.Windows.Forms.GroupBox grbEventSearchSeparator;
-		private System.Windows.Forms.Button btnEventSearchStart;
-		private System.Windows.Forms.ComboBox cboEventSearchToMinute;
-		private System.Windows.Forms.ComboBox cboEventSearchToHour;
-		private System.Windows.Forms.ComboBox cboEventSearchFromMinute;
-		private System.Windows.Forms.ComboBox cboEventSearchFromHour;
-		private System.Windows.Forms.ColumnHeader columnHeader1;
-		private System.Windows.Forms.ColumnHeader columnHeader2;
-		private System.Windows.Forms.ColumnHeader columnHeader3;
-		private System.Windows.Forms.ColumnHeader columnHeader4;
-		private System.Windows.Forms.Label lblEventSearchResultCount;
-		private System.Windows.Forms.Button btnEventSearchCancel;
-		private System.Windows.Forms.ColumnHeader columnHeader5;
-		private System.Windows.Forms.Label lblText;
-		private System.Windows.Forms.ComboBox cboText;
-		private System.Windows.Forms.Label lblColon2;
-		private System.Windows.Forms.Label lblColon1;
-		private System.Windows.Forms.ColumnHeader columnHeader6;
-		private System.Windows.Forms.ColumnHeader columnHeader7;
-		private WorkProgressDialog workProgressEventDialog;
-		private SearchManager searchManager;
-		private System.Windows.Forms.TabPage tabVmdSearch;
-		private System.Windows.Forms.Panel pnlVmdSearch;
-		private System.Windows.Forms.Label lblColon4;
-		private System.Windows.Forms.Label lblColon3;
-		private System.Windows.Forms.ComboBox cboVmdSearchToMinute;
-		private System.Windows.Forms.ComboBox cboVmdSearchToHour;
-		private System.Windows.Forms.ComboBox cboVmdSearchFromMinute;
-		private System.Windows.Forms.ComboBox cboVmdSearchFromHour;
-		private System.Windows.Forms.Label lblVmdSearchToTime;
-		private System.Windows.Forms.Label lblVmdSearchFromTime;
-		private System.Windows.Forms.GroupBox grbVmdSearchEquipment;
-		private System.Windows.Forms.GroupBox grbVmdSearchSeparator;
-		private System.Windows.Forms.Button btnVmdSearchCancel;
-		private System.Windows.Forms.Button btnVmdSearchOk;
-		private System.Windows.Forms.Button btnAllArea;
-		private System.Windows.Forms.GroupBox grbArea;
-		private System.Windows.Forms.Label lblRed;
-		private System.Windows.Forms.Label lblBlue;
-		private System.Windows.Forms.Label lblGreen;
-		private System.Windows.Forms.Label lblWhite;
-		private System.Windows.Forms.Button btnDeleteRed;
-		private System.Windows.Forms.Button btnDeleteGreen;
-		private System.Windows.Forms.Button btnDeleteBlue;
-		private System.Windows.Forms.Button btnDeleteWhite;
-		private System.Windows.Forms.Label lblImageInfomation;
-		private System.Windows.Forms.Button btnImageDisplay;
-		private System.Windows.Forms.Label lblVmdSearchResultCount;
-		private System.Windows.Forms.ListView lvwVmdSearchResult;
-		private System.Windows.Forms.ColumnHeader columnHeader8;
-		private System.Windows.Forms.ColumnHeader columnHeader9;
-		private System.Windows.Forms.ColumnHeader columnHeader10;
-		private System.Windows.Forms.ColumnHeader columnHeader11;
-		private System.Windows.Forms.ColumnHeader columnHeader12;
-		private System.Windows.Forms.Panel pnlImage;
-		private System.Windows.Forms.ComboBox cboMaskInterval;
-		private System.Windows.Forms.Label lblMaskInterval;
-		private WorkProgressDialog workProgressVmdDialog;
-		private System.Windows.Forms.GroupBox grpiVMD;
-		private System.Windows.Forms.Label lblSensitive;
-		private System.Windows.Forms.ComboBox cboSensitive4;
-		private System.Windows.Forms.ComboBox cboSensitive3;
-		private System.Windows.Forms.ComboBox cboSensitive2;
-		private System.Windows.Forms.ComboBox cboSensitive1;
-		private System.Windows.Forms.Integration.ElementHost tvwEventSearchEquipmentUnitHost;
-		private EventTreeControl tvwEventSearchEquipmentUnit;
-		private System.Windows.Forms.Integration.ElementHost EHEventSearchToDate;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl.DatePickerControl dtpEventSearchToDate;
-		private System.Windows.Forms.Integration.ElementHost EHEventSearchFromDate;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl.DatePickerControl dtpEventSearchFromDate;
-		private System.Windows.Forms.Integration.ElementHost EHVmdSearchToDate;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl.DatePickerControl dtpVmdSearchToDate;
-		private System.Windows.Forms.Integration.ElementHost EHVmdSearchFromDate;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl.DatePickerControl dtpVmdSearchFromDate;
-		private System.Windows.Forms.Integration.ElementHost EHSchedule;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkSchedule;
-		private System.Windows.Forms.Integration.ElementHost EHManual;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkManual;
-		private System.Windows.Forms.Integration.ElementHost EHEmergency;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkEmergency;
-		private System.Windows.Forms.Integration.ElementHost EHCommandAlarm;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkCommandAlarm;
-		private System.Windows.Forms.Integration.ElementHost EHTerminalAlarm;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkTerminalAlarm;
-		private System.Windows.Forms.Integration.ElementHost EHSiteAlarm;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkSiteAlarm;
-		private System.Windows.Forms.Integration.ElementHost EHSdMemory;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkSdMemory;
-		private System.Windows.Forms.Integration.ElementHost EHVmd;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkVmd;
-		private System.Windows.Forms.Integration.ElementHost EHLoss;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkLoss;
-		private System.Windows.Forms.Integration.ElementHost EHDirectionDetect;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkDirectionDetect;
-		private System.Windows.Forms.Integration.ElementHost EHLeftDetect;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkLeftDetect;
-		private System.Windows.Forms.Integration.ElementHost EHiVMDTerminalAlarm;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkiVMDTerminalAlarm;
-		private System.Windows.Forms.Integration.ElementHost EHRetentionDetect;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkRetentionDetect;
-		private System.Windows.Forms.Integration.ElementHost EHMotionDetect;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkMotionDetect;
-		private System.Windows.Forms.Integration.ElementHost EHInterferenceDetect;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkInterferenceDetect;
-		private System.Windows.Forms.Integration.ElementHost EHEVL;
 		private Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl.CheckBoxControl chkEVL;
-		private System.Windows.Forms.Integration.ElementHost tvwVmdSearchEquipmentHost;
-		private EventTreeControl tvwVmdSearchEquipment;
-		private sRadioButton rboEventSearchMapUnit;
-		private sRadioButton rboEventSearchGroupUnit;
-		private sRadioButton rboEventSearchRecorderUnit;
 		#endregion コントロール
     }
 }

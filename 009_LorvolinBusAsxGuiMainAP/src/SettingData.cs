@@ -146,7 +146,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             SystemSettingModel model = null;
             // When the database read fails, _systemSettingModel keeps its old value, which is null
             // on the first call, and the monitor counts below then throw NullReferenceException.
-            if (systemSetting.GetSystemSetting(out model) == APResult.OK)
+            if (systemSetting.GetSystemSetting(out model) == 0)
             {
                 _systemSettingModel = model;
             }

@@ -26,11 +26,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             {
                 // True while the alarm-receiving executor has not ended.
                 bool healthDeigestAlarm = 
-                                !(ServiceManager.Instance.GetServiceExecutor(ASMServiceType.DIGEST_ALARM.ServiceName()).IsEnd());
+                                !(ServiceManager.Instance.GetServiceExecutor(ASMServiceType.LorvolinAlarmReceiver.ServiceName()).IsEnd());
                 APLog.Print("ServiceRemoteObject.HealthCheck()", APLog.LogLevel.DEBUG, "アラーム受信サービス起動:"+(healthDeigestAlarm?"OK":"NG"));
 
                 bool healthAutoDelete = 
-                                !(ServiceManager.Instance.GetServiceExecutor(ASMServiceType.AUTO_DELETE.ServiceName()).IsEnd());
+                                !(ServiceManager.Instance.GetServiceExecutor(ASMServiceType.AutoDeleter.ServiceName()).IsEnd());
                 APLog.Print("ServiceRemoteObject.HealthCheck()", APLog.LogLevel.DEBUG, "自動削除サービス起動:"+(healthAutoDelete?"OK":"NG"));
 
                 // Healthy only when both services are still running.
@@ -56,7 +56,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             {
                 // The executor is cast through object to LorvolinAlarmReceiver; an executor of
                 // another type throws here and is swallowed below.
-                LorvolinAlarmReceiver executor = (LorvolinAlarmReceiver)(object)ServiceManager.Instance.GetServiceExecutor(ASMServiceType.DIGEST_ALARM.ServiceName());
+                LorvolinAlarmReceiver executor = (LorvolinAlarmReceiver)(object)ServiceManager.Instance.GetServiceExecutor(ASMServiceType.LorvolinAlarmReceiver.ServiceName());
                 executor.InitializeWhileStarting();
             }
             catch (Exception ex)

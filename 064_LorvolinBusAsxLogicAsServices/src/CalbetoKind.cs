@@ -23,6 +23,9 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
 		/// <summary>Delete。</summary>
 		Delete,
 
+		/// <summary>出力装置異常 (CalbetoAlarmData names the error kind so)。</summary>
+		Invalid = Error,
+
 		/// <summary>不正なPanapKind。</summary>
 		BadCategory,
 

@@ -37,7 +37,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             using (LogInfo logInfo = new LogInfo())
             {
                 // DB接続を行う間、同期をとる
-                lock (SyteTix.SyncObjectForAddLog)
+                lock (LorvolinAlarmReceiver.SyncObjectForAddLog)
                 {
                     // A database failure is not caught here, so the main application is not
                     // notified of this error.

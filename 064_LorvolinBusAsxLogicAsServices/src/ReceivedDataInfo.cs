@@ -4,7 +4,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
 	using System.Collections.ObjectModel;
 	using System.Text;
 	using Lorvolin.Bus.Asx.Logic.Equipments;
-	using Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
+	using static Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
 
 	/// <summary>
 	/// 受信データ情報。
