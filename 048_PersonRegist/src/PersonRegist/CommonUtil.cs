@@ -470,9 +470,7 @@ namespace PersonRegist
         /// <param name="msg"></param>
         public static void OpLog(string msg, string screenName, string prm = "")
         {
-#if OPERATION_LOG_WRITER   // 056's OperationLogWriter waits for the ASDB remote object
             OperationLogWriter.Write(msg, 0, 0, screenName);
-#endif
         }
 
         //20180926 ope log constant
