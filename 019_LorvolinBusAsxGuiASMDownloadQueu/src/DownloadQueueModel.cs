@@ -686,7 +686,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
             _cameraDownloadComponent = null;
 
             // 機器タイプ取得
-            string eqType = EquipmentManager.Instance.GetInfo(equipmentID, "Type");
+            string eqType = EquipmentManager.Instance.GetInfo(equipmentID, "Type", null);
             if (eqType.CompareTo(EQUIPMENT_TYPE_NAME_RECORDER) == 0)
             {                
                 string commandType = COMMAND_TYPE_DOWNLOAD;
@@ -742,7 +742,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
             //機器のダウンロード開始
             if (_downloadComponent != null)
             {
-                string catalog = EquipmentManager.Instance.GetInfo(equipmentID, "DispCatalogName1");
+                string catalog = EquipmentManager.Instance.GetInfo(equipmentID, "DispCatalogName1", null);
                 // ASR-500は暫定削除
                 if (catalog.CompareTo("WV-ASR500") == 0)
                 {
@@ -778,7 +778,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
 
             Collection<CameraModel> cameraModelCollection = null;
 
-            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, out cameraModelCollection) == ComCodeResult.Success)
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, ref cameraModelCollection) == 0)
             {
                 foreach (var item in cameraModelCollection)
                 {

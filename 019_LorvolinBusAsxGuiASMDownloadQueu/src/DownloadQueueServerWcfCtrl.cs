@@ -4,7 +4,6 @@ using System.ServiceModel.Channels;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Gui.ASM300AP;
 using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Client;
-using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Common;
 using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Server;
 
 namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue

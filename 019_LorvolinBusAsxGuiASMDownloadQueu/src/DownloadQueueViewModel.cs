@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
 {

@@ -1,6 +1,5 @@
 namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
 {
-    using Lorvolin.Bus.Asx.Equipments;
     using Lorvolin.Bus.Asx.FW.APLogLib;
 
     using System;

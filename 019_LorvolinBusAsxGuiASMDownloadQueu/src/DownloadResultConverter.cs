@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Data;
 using Lorvolin.Bus.Asx.Gui.ASM300AP;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
-using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
 {

@@ -95,7 +95,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                         arg1.dirPath,
                         arg1.saveFileName,
                         arg1.downloadFileName,
-                        arg1.fileType == 1 ? DownloadInformationModel.FileTypes.CPRM : DownloadInformationModel.FileTypes.DV,
+                        arg1.fileType == 1 ? DownloadInformationModel.FileTypes.MP4 : DownloadInformationModel.FileTypes.N3R,
                         arg1.viewerFlg,
                         arg1.audioFlg,
                         arg1.reservedSDFlg,

@@ -238,7 +238,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
         /// </summary>
         /// <param name="sender">EvVideoコンポーネント</param>
         /// <param name="e">マルチライプエラー情報</param>
-        private void EvVideo_Err(object sender, CALRIVEX.Lib.EvApi.ErrorArgs e)
+        private void EvVideo_Err(object sender, CALRIVEX.Lib.VIApi.ErrorArgs e)
         {
             APLog.Print("Asr500", APLog.LogLevel.NotImportant, "Asr500Component.EvVideo_Err() Start ip=" + _hostName + ", err=" + e.ErrorCode.ToString());
             EvVideo video = (EvVideo)sender;

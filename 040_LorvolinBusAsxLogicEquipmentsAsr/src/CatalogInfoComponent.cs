@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Net;
 using CALRIVEX.Lib.EvApi;
+using CALRIVEX.Lib.VIApi;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;

@@ -102,7 +102,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 			_equipment = (Asr500Component)equipment;
 			_eventCtrl = new EventControl();
 			_evAPI = new UserEvAPI();
-			_evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(this.EvApiControl_DownloadStatusEvent);
+			_evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(this.EvApiControl_DownloadStatusEvent);
 			// Status callbacks must be enabled, or DownloadThread would wait forever for
 			// _downloading to clear.
 			_evAPI.DownloadStatusEnable = 1;// enable back ground thread.
@@ -135,6 +135,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 				DownloadFinalEvent(this, downloadFinalEventArgs);
 			}
 		}
+
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        Collection<string> IFtpDownload.GetDownloadInfoFileNames(int[] chNo, AsDateTime startTime, AsDateTime endTime, int dir, EXTENSION extension)
+        {
+            int certificateError;
+            return GetDownloadInfoFileNames(chNo, startTime, endTime, dir, extension, out certificateError);
+        }
 
 		/// <summary>
 		/// FTPイベントです。
@@ -379,6 +386,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 return -1;
             }
             return 0;
+        }
+
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        int IFtpDownload.SvStartDownloadFiles(Collection<string> downloadFileNameList, string path, bool viewerCheck, bool sdCheck, bool audioCheck)
+        {
+            int certificateError;
+            return SvStartDownloadFiles(downloadFileNameList, path, viewerCheck, sdCheck, audioCheck, out certificateError);
         }
 
 		/// <summary>
@@ -750,7 +764,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 		#endregion
 
         #region EvApiControlイベントハンドラ
-        public void EvApiControl_DownloadStatusEvent(Object sender, CALRIVEX.Lib.EvApi.DownloadStatus e)
+        public void EvApiControl_DownloadStatusEvent(Object sender, CALRIVEX.Lib.VIApi.DownloadStatus e)
         {
 			if (e.Status == 0)
 			{

@@ -20,14 +20,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             _status = new StatusComponent(_equipment);
         }
 
-        public Lorvolin.Bus.Asx.FW.Equipments.StatusInfoData AcquisitionRecorderInfo()
+        public StatusInfoData AcquisitionRecorderInfo()
         {
             Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print
-                (Equipments.Asr500.RecorderCommon.LogTypeName,
+                (LogDef.THIS_NAME,
                     Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.Debug,
                     ("GetStatusInfo.AcquisitionRecorderInfo()"));
             
-            FW.Equipments.StatusInfoData status = null;
+            StatusInfoData status = null;
             // A null status object means no status has been read yet, so the caller gets null
             // instead of an empty record.
             if (_equipment.Status.Data == null)
@@ -41,9 +41,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             {
                 // Any result other than Success also returns null, so callers cannot tell "not
                 // read yet" from "last read failed".
-                if (_equipment.Status.Data.StatusResultInfo == FW.Equipments.StatusResultInfo.Success)
+                if (_equipment.Status.Data.StatusResultInfo == StatusResultInfo.Success)
                 {
-                    status = new FW.Equipments.StatusInfoData();
+                    status = new StatusInfoData();
 
                     status.Alarm = _status.Data.Alarm;
                     status.AlarmMsg = _status.Data.AlarmMsg;
@@ -74,10 +74,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
         /// Writes the caller's values back into the shared status, taking the same lock and Success
         /// check as the read; otherwise the update is dropped without a signal.
         /// </summary>
-        public void NoticeRecorderInfo(FW.Equipments.StatusInfoData statusInfo)
+        public void NoticeRecorderInfo(StatusInfoData statusInfo)
         {
             Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print
-                (Equipments.Asr500.RecorderCommon.LogTypeName,
+                (LogDef.THIS_NAME,
                     Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.Debug,
                     ("GetStatusInfo.NoticeRecorderInfo()"));
             
@@ -88,7 +88,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
             lock (_equipment.Status.Data)
             {
-                if (_equipment.Status.Data.StatusResultInfo == FW.Equipments.StatusResultInfo.Success)
+                if (_equipment.Status.Data.StatusResultInfo == StatusResultInfo.Success)
                 {
                     // statusInfo is not checked, so a null argument throws here while the lock is
                     // held.

@@ -223,12 +223,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             }
             catch (Exception ex)
             {
-                FW.APLogLib.APLog.Print(Common.CommonCommands.LogTypeName, APLog.LogLevel.Debug, 
+                FW.APLogLib.APLog.Print(LogDef.THIS_NAME, APLog.LogLevel.Debug, 
                     "GetBrowserExePath() ex=" + ex.ToString());
                 retVal = null;
             }
             
-            FW.APLogLib.APLog.Print(Common.CommonCommands.LogTypeName, APLog.LogLevel.Debug, 
+            FW.APLogLib.APLog.Print(LogDef.THIS_NAME, APLog.LogLevel.Debug, 
                 "GetBrowserExePath() path=" + retVal);
             return retVal;
         }

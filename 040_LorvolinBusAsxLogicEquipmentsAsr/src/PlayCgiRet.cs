@@ -33,7 +33,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
     {
         public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
-            APLog.Print(Asr500.RecorderCommon.LogTypeName,
+            APLog.Print(LogDef.THIS_NAME,
                 APLog.LogLevel.Debug,
                 ("Asr500PlayCgiRet.Analyze()"));
 
@@ -61,7 +61,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 }
                 catch (Exception e)
                 {
-                    APLog.Print(Asr500.RecorderCommon.LogTypeName,
+                    APLog.Print(LogDef.THIS_NAME,
                         APLog.LogLevel.Info,
                         ("Asr500PlayCgiRet.Analyze() ★Exception ex=" + e.Message));
 

@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
     /// <summary>
     /// PlayComponentクラス。
     /// </summary>
-    public class PlayComponent : Lorvolin.Bus.Asx.Logic.Equipments.Common.IPlay, Lorvolin.Bus.Asx.FW.Common.ICommand
+    public class PlayComponent : Lorvolin.Bus.Asx.Logic.Equipments.IPlay, Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         //
         // フィールド
@@ -911,6 +911,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             PlayInfo playInfo = new PlayInfo(PLAY_CMD_BJUMP, interval);
             // 決定動作処理
             return this.DecideOperation(playInfo);
+        }
+
+        // IPlay is called without the ST2 flag.
+        bool IPlay.GoToLast(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
+        {
+            return GoToLast(activeX, screenNumber, shareMemName, areaNo, memMutex, false);
         }
 
         /// <summary>

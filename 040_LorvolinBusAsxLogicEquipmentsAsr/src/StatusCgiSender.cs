@@ -1,8 +1,6 @@
 using System;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.CommonDef;
-using Lorvolin.Bus.Asx.Logic.Equipments.EquipmentCtrl;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 {

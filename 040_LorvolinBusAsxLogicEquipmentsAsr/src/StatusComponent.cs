@@ -2,11 +2,11 @@ using System;
 using System.Threading;
 
 using Lorvolin.Bus.Asx.FW.Equipments;
+using CALRIVEX.Lib.EvApi;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Log;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                 int result_evApi;
 
                                 #region 情報取得
-                                using (CheckEvAPI vCheckEvAPI = new CheckEvAPI())
+                                using (UserEvAPI vCheckEvAPI = new UserEvAPI())
                                 {
                                     vCheckEvAPI.IPAddr = _equipment.HostName;
                                     vCheckEvAPI.Port = (ushort)_equipment.HttpPort;
@@ -671,7 +671,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                     int result_evApi;
 
                                     #region ログイン
-                                    using (CheckEvAPI vCheckEvAPI = new CheckEvAPI())
+                                    using (UserEvAPI vCheckEvAPI = new UserEvAPI())
                                     {
                                         vCheckEvAPI.IPAddr = _equipment.HostName;
                                         vCheckEvAPI.Port = (ushort)_equipment.HttpPort;

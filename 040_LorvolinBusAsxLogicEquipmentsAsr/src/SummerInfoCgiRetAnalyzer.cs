@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 
-using Lorvolin.Bus.Asx.FW.Log;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 

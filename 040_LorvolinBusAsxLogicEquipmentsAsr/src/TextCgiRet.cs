@@ -1,7 +1,6 @@
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.Log;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500

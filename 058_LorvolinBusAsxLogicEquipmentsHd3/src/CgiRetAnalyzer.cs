@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       /// <summary>
       /// 分析メソッド
       /// </summary>
-      public object Analyze(string cgi, HttpStatusCode statusCode)
+      public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
       {
          CatalogInfoCallCgiResult result = CatalogInfoCallCgiResult.UNEXPECTEDERROR;
          SummerInfoItem item = null;

@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="cgi">CGI response text</param>
         /// <param name="statusCode">HTTP status code of the CGI call</param>
         /// <returns>HdrInfoData holding the result code and the camera titles</returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             // Any status other than OK keeps CgiError and passes a null list.
             CatalogInfoCallCgiResult resultCode = CatalogInfoCallCgiResult.CgiError;

@@ -15,7 +15,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="cgi">CGI返却文字列</param>
         /// <param name="statusCode">HTTP通信結果コード</param>
         /// <returns>解析結果</returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             // The body is ignored; only an HTTP 200 counts as success.
             if (statusCode == HttpStatusCode.OK)

@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="cgi">CGI返却文字列</param>
         /// <param name="statusCode">HTTP通信結果コード</param>
         /// <returns>解析結果</returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             APLog.Print("Hd300", APLog.LogLevel.DEBUG, "RecorderLogOnCgiRetAnalyzer.Analyze()");
 

@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
         // このメソッドの戻り値は、ISearchResultループ展開処理によって個々の検索結果ごとに分割され
         // ISearchAnalyzerデリゲートを経由してSearchRecoergContainerItemクラスのインスタンス生成に使用される
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             APLog.Print("Hd300", APLog.LogLevel.A_ERR, "SearchCgiRetAnalyzerHd300.Analyze()");
             SearchCgiRet scRet = new SearchCgiRet();

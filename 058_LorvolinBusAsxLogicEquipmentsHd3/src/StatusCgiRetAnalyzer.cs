@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="cgi">CGI結果文字列 </param>
         /// <param name="statusCode">HttpStatusCode </param>
         /// <returns>ステータスCGI結果情報クラスのインスタンス</returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             APLog.Print("Hd300", APLog.LogLevel.Debug, "StatusCgiRetAnalyzer.Analyze()");
 

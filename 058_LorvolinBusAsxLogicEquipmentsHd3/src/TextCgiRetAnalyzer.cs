@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="cgi">CGIからの戻り値</param>
         /// <param name="statusCode">status code</param>
         /// <remarks>再生モード、または字幕テキストを返す</remarks>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             // Returns a TextCgiRet carrying either PlayMode or Text, never both, or null when the
             // response is not OK, is empty, or has neither key.

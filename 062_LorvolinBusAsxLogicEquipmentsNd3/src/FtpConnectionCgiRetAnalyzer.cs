@@ -10,7 +10,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 	/// </summary>
 	public class FtpConnectionCgiRetAnalyzer : ICgiRetAnalyzer
 	{
-		public object Analyze(string cgi, HttpStatusCode statusCode)
+		public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
 		{
 			string strRet = "NG";
 

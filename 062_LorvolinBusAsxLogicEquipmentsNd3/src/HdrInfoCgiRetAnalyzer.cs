@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 	/// </summary>
 	public class HdrInfoCgiRetAnalyzer : ICgiRetAnalyzer
 	{
-		public object Analyze(string cgi, HttpStatusCode statusCode)
+		public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
 		{
 			// Non-200 stays CommunicationError; from here on, failures are analysis errors.
 			CatalogInfoCallCgiResult callResult = CatalogInfoCallCgiResult.CommunicationError;

@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// cgi から生成した、この CGI 独自の CGI 返答オブジェクト。
         /// NetworkMicInfoDataオブジェクトを返却します。
         /// </returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             // A non-OK status returns OtherError with an empty list, not null.
             CatalogInfoCallCgiResult ret = CatalogInfoCallCgiResult.OtherError;

@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 		/// <param name="cgi">Http通信で取得したCgi Script戻り値</param>
 		/// <param name="statusCode">CGI通信のステータスレスポンスコード</param>
 		/// <returns>Lorvolin.Bus.Asx.Logic.Equipments.Nd300.PlayCgiRet</returns>
-		public object Analyze( string cgi, HttpStatusCode statusCode )
+		public object Analyze( string cgi, HttpStatusCode statusCode, bool authenticationErr )
 		{
 			APLog.Print
 				( "Nd300"

@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// </summary>
         /// <param name="cgi"></param>
         /// <returns></returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             APLog.Print("Nd300", APLog.LogLevel.TRACE, "Analyze[RecorderLogOn]");
 

@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="cgi">返信CGI全文</param>
         /// <param name="statusCode">HTTPレスポンスステータス</param>
         /// <returns>SearchResultデータ</returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             APLog.Print(LogSection, APLog.LogLevel.Trace, "SearchCgiRetAnalyzer.Analyze()");
             // CGI解析結果オブジェクト(SearchCgiから見た結果)           

@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="cgi">端子情報CGI戻り値</param>
         ///  <param name="statusCode">ステータスコード</param>
         /// <returns>解析した結果を格納している TerminalInfoData クラスのインスタンス。</returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             // 端子情報CGIのステータスコードが200 OK以外の場合は解析結果を返す。
             CatalogInfoCallCgiResult catalogInfoCallCgiResult = CatalogInfoCallCgiResult.OtherError;

@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// TextCgiRet オブジェクトを返却します。
         /// 解析に失敗した場合は null を返却します。
         /// </returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             APLog.Print("Nd300", APLog.LogLevel.Debug, "TextCgiRetAnalyzer.Analyze()");
 

@@ -7,11 +7,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DataLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.Networks.Ftp;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using CALRIVEX.Lib.VIApi;
 

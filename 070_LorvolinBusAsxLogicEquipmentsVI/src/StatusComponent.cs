@@ -5,7 +5,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.Messages;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -333,7 +332,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             try
             {
                 // 機器が共有メモリに登録されているかチェック
-                uid = SharedMemoryComponent.EquipmentIDSearch(_shareMemName, ((IndependEquipment)_equipment).EquipmentId);
+                uid = (int)SharedMemoryComponent.EquipmentIDSearch(_shareMemName, ((IndependEquipment)_equipment).EquipmentId);
                 // A UID of 0 or below means the device is not registered in shared memory.
                 if (uid > 0)
                 {

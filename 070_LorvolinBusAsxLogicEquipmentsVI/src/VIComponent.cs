@@ -8,10 +8,7 @@ using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.DialogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Streaming.Common;
-using Lorvolin.Bus.Asx.FW.Streaming.DetailDB;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -589,7 +586,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                             // CGI sender, and the proxy settings are passed along.
                             result = RecorderLogOnCgiSender.AcquireRecorderUId(HostName, HttpPort, UserName,
                                                                                 Password, ProxySetting, 
-                                                                                ProxyName, ProxyPort, MaxCameraCount, out uid);
+                                                                                ProxyName, ProxyPort, MaxCameraCount, ref uid);
                         }
                         else
                         {
@@ -642,7 +639,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             EquipmentModel equipmentInfo = null;
 
             //機器情報の取得
-            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(EquipmentId, out equipmentInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(EquipmentId, ref equipmentInfo);
 
             // The converted host name starts as the stored address. ConvertHostNameToIpAddress may
             // replace it later.
@@ -657,7 +654,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
                             
             SystemSettingModel systemSetting = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(out systemSetting);
+            ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSetting);
             #region ADD(ProxySetting)
             // プロトコル情報を設定
             _ftpActionMode = systemSetting.FtpMode;
@@ -703,7 +700,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             #region ADD(PictureDisplayManager)
             Collection<CameraModel> cameraList = null;
             //カメラ情報の取得
-            int result = ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, out cameraList);
+            int result = ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, ref cameraList);
             // A result of 1 is treated as failure and leaves all three camera collections empty.
             // Dictionary.Add throws on a repeated CameraId, so calling this twice on the same
             // instance fails.
@@ -980,7 +977,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         #endregion
         {
             // プリセットにより、設定する
-            PresetInfo info = activeX.GetFishEyePresetInfo(cropNumber);
+            Lorvolin.Bus.Asx.FW.Common.PresetInfo info = activeX.GetFishEyePresetInfo(cropNumber);
 
             // Roll, pitch and yaw all at zero counts as "no preset". Zoom alone is not checked.
             if (info == null || (info.Roll == 0.0d && info.Pitch == 0.0d && info.Yaw == 0.0d))

@@ -1,9 +1,6 @@
-using Lorvolin.Bus.Asx.FW.Log;
+using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ResponseDataModel;
-using Lorvolin.OPC.AcpSdk.AppCommand;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.DataModel;
 using System.Data;
 using System.Windows;
 using System.Windows.Controls;

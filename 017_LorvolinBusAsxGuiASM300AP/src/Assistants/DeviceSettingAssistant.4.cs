@@ -9,12 +9,10 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModel;
-using Lorvolin.Bus.Asx.Gui.FMPanel.Genetec.IPanelAPMsgCommon;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using AcPssSdk.PTZ;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 {
@@ -159,8 +157,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                     viewModel.SSLItem.Columns.Add("Value", typeof(int));
                     // Disable and Enabled reuse the same off/on captions as the other two-choice
                     // lists.
-                    viewModel.SSLItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)SSLType.Disable);
-                    viewModel.SSLItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)SSLType.Enabled);
+                    viewModel.SSLItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)SSLType.Disable);
+                    viewModel.SSLItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)SSLType.Enabled);
                     // SSL is set only when the list is built. Otherwise it keeps whatever the view
                     // model defaults to.
                     viewModel.SSL = viewModel.DeviceInfo.Ssl;
@@ -170,8 +168,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                     viewModel.CipherItem = new DataTable();
                     viewModel.CipherItem.Columns.Add("Text", typeof(string));
                     viewModel.CipherItem.Columns.Add("Value", typeof(int));
-                    viewModel.CipherItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)CipherType.WeakCipher);
-                    viewModel.CipherItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)CipherType.StrongCipher);
+                    viewModel.CipherItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)CipherType.WeakCipher);
+                    viewModel.CipherItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)CipherType.StrongCipher);
                     viewModel.Cipher = viewModel.DeviceInfo.Cipher;
                 }
 
@@ -192,8 +190,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                     viewModel.AudioRecordingItem = new DataTable();
                     viewModel.AudioRecordingItem.Columns.Add("Text", typeof(string));
                     viewModel.AudioRecordingItem.Columns.Add("Value", typeof(int));
-                    viewModel.AudioRecordingItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)AdvancedSettingViewModel.AudioRecordingType.OFF);
-                    viewModel.AudioRecordingItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)AdvancedSettingViewModel.AudioRecordingType.ON);
+                    viewModel.AudioRecordingItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)AdvancedSettingViewModel.AudioRecordingType.OFF);
+                    viewModel.AudioRecordingItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)AdvancedSettingViewModel.AudioRecordingType.ON);
                     viewModel.AudioRecording = audioRecording;
                 }
 
@@ -215,8 +213,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                             viewModel.MORItem = new DataTable();
                             viewModel.MORItem.Columns.Add("Text", typeof(string));
                             viewModel.MORItem.Columns.Add("Value", typeof(int));
-                            viewModel.MORItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)AdvancedSettingViewModel.PCMOROnOff.OnlyAuto);
-                            viewModel.MORItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)AdvancedSettingViewModel.PCMOROnOff.BothManualAuto);
+                            viewModel.MORItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)AdvancedSettingViewModel.PCMOROnOff.OnlyAuto);
+                            viewModel.MORItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)AdvancedSettingViewModel.PCMOROnOff.BothManualAuto);
                             turboOn = true;
                         }
                         // BothManualAuto is used only when the H.264/H.265 list was built.
@@ -320,8 +318,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                 viewModel.AVTimingCorrectionItem = new DataTable();
                 viewModel.AVTimingCorrectionItem.Columns.Add("Text", typeof(string));
                 viewModel.AVTimingCorrectionItem.Columns.Add("Value", typeof(int));
-                viewModel.AVTimingCorrectionItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)AdvancedSettingViewModel.AvTimingCorrectionType.Off);
-                viewModel.AVTimingCorrectionItem.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)AdvancedSettingViewModel.AvTimingCorrectionType.On);
+                viewModel.AVTimingCorrectionItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, (int)AdvancedSettingViewModel.AvTimingCorrectionType.Off);
+                viewModel.AVTimingCorrectionItem.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, (int)AdvancedSettingViewModel.AvTimingCorrectionType.On);
                 viewModel.AVTimingCorrection = selectedAvTimingCorrectionval;
             }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;

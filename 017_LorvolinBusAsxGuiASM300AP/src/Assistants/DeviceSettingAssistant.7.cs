@@ -3,6 +3,7 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using System.Data;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 {
@@ -256,8 +257,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             result.Columns.Add("Text", typeof(string));
             result.Columns.Add("Value", typeof(int));
 
-            result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
-            result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
+            result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
+            result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
 
             return result;
         }
@@ -268,7 +269,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             result.Columns.Add("Text", typeof(string));
             result.Columns.Add("Value", typeof(int));
 
-            result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
+            result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
             // The clock formats are literal labels, not resources, so they show the same text in
             // every language.
             result.Rows.Add("12h", 1);
@@ -304,35 +305,35 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             // two columns.
             if (modelName.Contains("SFN480") || modelName.Contains("SFV481"))
             {
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0001, 1);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0002, 2);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0003, 3);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0004, 4);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0005, 5);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0006, 6);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0007, 7);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0008, 8);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0009, 9);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0001, 1);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0002, 2);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0003, 3);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0004, 4);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0005, 5);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0006, 6);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0007, 7);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0008, 8);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0009, 9);
             }
             else if (modelName.Contains("SF438") || modelName.Contains("SF448") || modelName.Contains("SW458"))
             {
                 // Values 3 and 4 are left out for these models, so their ids jump from 2 to 5.
                 // They are not renumbered.
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0001, 1);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0002, 2);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0005, 5);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0006, 6);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0007, 7);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0008, 8);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0009, 9);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0001, 1);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0002, 2);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0005, 5);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0006, 6);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0007, 7);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0008, 8);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0009, 9);
             }
             else if (modelName.Contains("SFV781") || modelName.Contains("SPV781"))
             {
                 // Rows appear in the order added, so this model shows value 9 before value 1. The
                 // values are ids, not positions. Both values also occur in the other branches, so
                 // the shared default of 1 is present in every non-empty list.
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0010, 9);
-                result.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0011, 1);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0010, 9);
+                result.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_FISHEYE_CAMERA_0011, 1);
             }
 
             return result;

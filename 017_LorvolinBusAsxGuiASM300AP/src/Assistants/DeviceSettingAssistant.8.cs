@@ -52,8 +52,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             // This two-row pair of REGISTER_0013 → 0 and REGISTER_0014 → 1 is repeated word for
             // word in the dark correction, backlight correction and VMD detection lists, so a
             // change to one pair is not carried to the others.
-            flipEnableItems.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
-            flipEnableItems.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
+            flipEnableItems.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
+            flipEnableItems.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
             return flipEnableItems;
         }
         #endregion
@@ -75,8 +75,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             DataTable darkCorrectionItems = new DataTable();
             darkCorrectionItems.Columns.Add("Text", typeof(string));
             darkCorrectionItems.Columns.Add("Value", typeof(int));
-            darkCorrectionItems.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
-            darkCorrectionItems.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
+            darkCorrectionItems.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
+            darkCorrectionItems.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
             return darkCorrectionItems;
         }
         #endregion
@@ -100,8 +100,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             DataTable backLightCorrectionItems = new DataTable();
             backLightCorrectionItems.Columns.Add("Text", typeof(string));
             backLightCorrectionItems.Columns.Add("Value", typeof(int));
-            backLightCorrectionItems.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
-            backLightCorrectionItems.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
+            backLightCorrectionItems.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
+            backLightCorrectionItems.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
             return backLightCorrectionItems;
         }
         #endregion
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             discardCalorModeItems.Columns.Add("Value", typeof(int));
             // Value 0 is the only localized choice in this list; values 1 to 3 keep the fixed text
             // below.
-            discardCalorModeItems.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
+            discardCalorModeItems.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
             // Unlike the other rows, these three labels are literal text, so they show the same in
             // every language; only the value 0 row is localized.
             discardCalorModeItems.Rows.Add("Auto1(Normal)", 1);
@@ -157,8 +157,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             DataTable items = new DataTable();
             items.Columns.Add("Text", typeof(string));
             items.Columns.Add("Value", typeof(int));
-            items.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
-            items.Rows.Add(SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
+            items.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0013, 0);
+            items.Rows.Add(SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0014, 1);
             return items;
         }
         #endregion

@@ -3,34 +3,11 @@ using System.Collections.Generic;
 using System.Windows;
 
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
-using Lorvolin.Bus.Asx.GuiLib.Forms;
 using Lorvolin.Bus.Asx.FW;
-using Lorvolin.Bus.Asx.FW.GUI;
-using Lorvolin.Bus.Asx.FW.GUI.Command;
-using Lorvolin.Bus.Asx.FW.GUI.ViewComponent;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Logic.AsTree;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.GuiLib.Dialog;
-using Lorvolin.Bus.Asx.NetworkMIC;
-using Lorvolin.Bus.Asx.Logic.DataModel.SequenceDataModel;
-using Lorvolin.Bus.Asx.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.ASMWpfLibrary.ViewModel;
-using Lorvolin.Bus.Asx.GuiLib.SearchView.DataModel;
-using Lorvolin.Bus.Asx.NetworkMIC.Enum;
-using Lorvolin.Bus.Asx.Logic.Constants;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.GuiLib.SearchImage.Layout.MultiView;
-using Lorvolin.Bus.Asx.GuiLib.SearchImage.MetaDataLogic;
-using Lorvolin.Bus.Asx.ASMWpfLibrary;
-using Lorvolin.Bus.Asx.ASMWpfLibrary.ViewModel.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.EquipmentTreeDataModel;
-using Lorvolin.Bus.Asx.Equipments.Common;
-using Lorvolin.Bus.Asx.WcfLiveIP.Manager;
-using Lorvolin.Bus.Asx.GuiLib.RecInfoForm;
-using Lorvolin.Bus.Asx.ASM.AREMObject.DataModel;
-using Lorvolin.Bus.Asx.FW.PanorOrama;
 using Lorvolin.Bus.Asx.FW.Common;
 
 

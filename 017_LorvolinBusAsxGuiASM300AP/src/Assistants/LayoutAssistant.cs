@@ -1,7 +1,7 @@
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 {
     using Lorvolin.Bus.Asx.FW.Common;
-    using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+    using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
     using System;
     /// <summary>
     /// A static class for layout assist

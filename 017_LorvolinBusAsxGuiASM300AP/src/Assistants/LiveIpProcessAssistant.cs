@@ -1,6 +1,5 @@
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Controls;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Sysconfig.SystemProperties;
 using System.Windows.Controls;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
@@ -7,8 +6,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
     using System.Windows;
     using System.Windows.Media;
     using Lorvolin.Bus.Asx.FW.Equipments;
-    using Lorvolin.Bus.Asx.FW.UserAccounts;
-    using Lorvolin.Bus.Asx.Settings;
 
 
     /// <summary>

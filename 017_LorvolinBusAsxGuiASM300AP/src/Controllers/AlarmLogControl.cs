@@ -13,7 +13,6 @@ using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.RemoteMainApRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 {

@@ -6,17 +6,13 @@ using System.Collections.ObjectModel;
 
 
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.AsmRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.LiveIp;
 
-using Lorvolin.Bus.Asx.Logic.AsDB.Asr.Data;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.LiveIp.LiveIPServer;
 
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts;
@@ -24,7 +20,6 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.ShareMemoryWriting;
 
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;

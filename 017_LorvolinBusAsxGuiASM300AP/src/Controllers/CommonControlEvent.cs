@@ -16,7 +16,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
@@ -31,18 +31,7 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Views;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Views.ImageArea;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Views.Authenticate;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
-using CALRIVEX.control.GUI.FMPanel.Genetec;
-using CALRIVEX.control.GUI.FMPanel.Genetec.Sdk;
-using CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities;
 using CALRIVEX.control.GUI.ASM300Ap.FromMain;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers

@@ -21,7 +21,6 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Common;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;

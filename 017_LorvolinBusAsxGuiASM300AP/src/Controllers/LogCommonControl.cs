@@ -9,11 +9,8 @@ using System.Windows.Threading;
 using System.Windows.Interop;
 using System.Collections.Generic;
 //----- ADD 2016/03/30 UI改善 START -----
-using Lorvolin.Bus.Asx.Gui.ASM300AP.FMPanel.FaceMatching;
 //----- ADD 2016/03/30 UI改善 END -----
 
-using Lorvolin.Bus.Asx.UC.ASM300AP;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.CustomControl;
 using MahApps.Metro.Controls.Dialogs;
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 {

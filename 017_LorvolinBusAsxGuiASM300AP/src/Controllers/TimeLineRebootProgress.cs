@@ -4,11 +4,9 @@ using System.Windows;
 using System.Windows.Threading;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SharedParts.Dialog;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.Logic.SMRemoteObject;
 using CommInnerBasic = Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts.CommInnerBasic;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 

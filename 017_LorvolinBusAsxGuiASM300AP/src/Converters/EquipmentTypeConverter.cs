@@ -19,19 +19,19 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Converters
 			switch ((EquipmentSettingType)value)
 			{
 				case EquipmentSettingType.CAMERA:
-					return SettingResource.EQUIPMENT_DIV_CAMERA;
+					return SettingMessageResource.EQUIPMENT_DIV_CAMERA;
 
 				case EquipmentSettingType.DECODER:
-					return SettingResource.EQUIPMENT_DIV_DECODER;
+					return SettingMessageResource.EQUIPMENT_DIV_DECODER;
 
 				case EquipmentSettingType.ENCODER:
-					return SettingResource.EQUIPMENT_DIV_ENCODER;
+					return SettingMessageResource.EQUIPMENT_DIV_ENCODER;
 
 				case EquipmentSettingType.MIC:
-					return SettingResource.EQUIPMENT_DIV_MIC;
+					return SettingMessageResource.EQUIPMENT_DIV_MIC;
 
 				case EquipmentSettingType.RECORDER:
-					return SettingResource.EQUIPMENT_DIV_RECORDER;
+					return SettingMessageResource.EQUIPMENT_DIV_RECORDER;
 			}
 			return string.Empty;
 		}

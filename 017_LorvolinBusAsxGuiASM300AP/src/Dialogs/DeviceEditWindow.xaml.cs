@@ -65,11 +65,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         private List<EquipmentSettingDataModel> _eqModelList = new List<EquipmentSettingDataModel>();
         // 機器設定データのコピー
         private List<EquipmentSettingDataModel> _eqModelListCopy = new List<EquipmentSettingDataModel>();
-        readonly string EQUIPMENT_TYPE_RECORDER = SettingResource.EQUIPMENT_DIV_RECORDER;
-        readonly string EQUIPMENT_TYPE_CAMERA = SettingResource.EQUIPMENT_DIV_CAMERA;
-        readonly string EQUIPMENT_TYPE_MIC = SettingResource.EQUIPMENT_DIV_MIC;
-        readonly string EQUIPMENT_TYPE_ENCODER = SettingResource.EQUIPMENT_DIV_ENCODER;
-        readonly string EQUIPMENT_TYPE_DECODER = SettingResource.EQUIPMENT_DIV_DECODER;
+        readonly string EQUIPMENT_TYPE_RECORDER = SettingMessageResource.EQUIPMENT_DIV_RECORDER;
+        readonly string EQUIPMENT_TYPE_CAMERA = SettingMessageResource.EQUIPMENT_DIV_CAMERA;
+        readonly string EQUIPMENT_TYPE_MIC = SettingMessageResource.EQUIPMENT_DIV_MIC;
+        readonly string EQUIPMENT_TYPE_ENCODER = SettingMessageResource.EQUIPMENT_DIV_ENCODER;
+        readonly string EQUIPMENT_TYPE_DECODER = SettingMessageResource.EQUIPMENT_DIV_DECODER;
         /// <summary>
         /// コンストラクタ
         /// </summary>

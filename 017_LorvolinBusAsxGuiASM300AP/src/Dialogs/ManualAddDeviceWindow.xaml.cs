@@ -22,11 +22,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
     {
         #region Constant
 
-        private readonly string CBO_RECORDER_SECTION_ITEM = SettingResource.EQUIPMENT_DIV_RECORDER;
-        private readonly string CBO_CAMERA_SECTION_ITEM = SettingResource.EQUIPMENT_DIV_CAMERA;
-        private readonly string CBO_MIC_SECTION_ITEM = SettingResource.EQUIPMENT_DIV_MIC;
-        private readonly string CBO_ENCODER_SECTION_ITEM = SettingResource.EQUIPMENT_DIV_ENCODER;
-        private readonly string CBO_DECODER_SECTION_ITEM = SettingResource.EQUIPMENT_DIV_DECODER;
+        private readonly string CBO_RECORDER_SECTION_ITEM = SettingMessageResource.EQUIPMENT_DIV_RECORDER;
+        private readonly string CBO_CAMERA_SECTION_ITEM = SettingMessageResource.EQUIPMENT_DIV_CAMERA;
+        private readonly string CBO_MIC_SECTION_ITEM = SettingMessageResource.EQUIPMENT_DIV_MIC;
+        private readonly string CBO_ENCODER_SECTION_ITEM = SettingMessageResource.EQUIPMENT_DIV_ENCODER;
+        private readonly string CBO_DECODER_SECTION_ITEM = SettingMessageResource.EQUIPMENT_DIV_DECODER;
 
         private readonly List<EquipmentSettingDataModel> _eqList = new List<EquipmentSettingDataModel>();
         private const int MIN_INPUT_IPADDRESS = 0;

@@ -11,10 +11,7 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using System.Windows.Interop;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Utility;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModels.FaceMatching;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Views.FaceMatching;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 {

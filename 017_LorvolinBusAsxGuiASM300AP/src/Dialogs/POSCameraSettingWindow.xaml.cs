@@ -4,7 +4,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
     using FW.APLogLib;
     using FW.Common;
     using FW.Account;
-    using FW.Common.LicenceKeyManage;
+    using static FW.Common.LicenceKeyManage;
     using FW.Equipments;
     using System;
     using System.Collections.Generic;

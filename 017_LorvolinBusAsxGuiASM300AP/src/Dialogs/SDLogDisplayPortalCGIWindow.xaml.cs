@@ -14,7 +14,6 @@ using System.Net;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 using System.ComponentModel;
@@ -22,19 +21,15 @@ using System.Windows;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using System.Data;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Commons;
 using System.Threading;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using System.Windows.Input;
 using System.Windows.Interop;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Miscellaneous;
 using System.Windows.Forms.Integration;
 using System.Windows.Media;
 using System.Windows.Forms;
 using System.Globalization;
 using MahApps.Metro.Controls;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Tools;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.ClassendNotifications;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 {

@@ -1,5 +1,4 @@
 using MahApps.Metro.Controls;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Objects;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         /// This is a Windows Forms timer, so Tick is raised through the UI thread's message loop
         /// and the handler may call Close directly.
         /// </summary>
-        private Timer _closeTimer;
+        private System.Windows.Forms.Timer _closeTimer;
 
         /// <summary>
         /// ユーザID
@@ -102,7 +102,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             // The splash stays for 3000 ms (3 s). The database checks start only after that and
             // run while the window is still shown.
-            _closeTimer = new Timer();
+            _closeTimer = new System.Windows.Forms.Timer();
             _closeTimer.Interval = 3000;
             _closeTimer.Tick += new EventHandler(CloseTimer_Tick);
             _closeTimer.Start();

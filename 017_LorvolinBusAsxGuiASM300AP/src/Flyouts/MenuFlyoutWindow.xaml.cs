@@ -1,7 +1,6 @@
+using Lorvolin.Bus.Asx.Gui.ASM300AP.Animations;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Util;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Animations;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain;
@@ -55,7 +54,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Flyouts
 
         #endregion ** 各SubのFlyoutWindow
 
-        private AlarmReportForm _alarmReportForm = null;
 
         /// <summary>
         /// コンストラクタ
@@ -407,32 +405,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Flyouts
             _mapViewSettingFlyout.Show();
         }
 
-        /// <summary>
-        /// 障害報告書・警察提出用動画画面ボタンクリック
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void AlarmReportButton_Click(object sender, RoutedEventArgs e)
-        {
-            // The menu starts its slide-out before the modal report opens. ShowDialog then blocks
-            // until the report closes.
-            this.Close();
-
-            var alarmReportForm = new AlarmReportForm();
-            if (alarmReportForm != null)
-            {
-                // Any report form still held is disposed before the field is replaced.
-                if (_alarmReportForm != null)
-                {
-                    _alarmReportForm.Dispose();
-                    _alarmReportForm = null;
-                }
-                _alarmReportForm = alarmReportForm;
-                _alarmReportForm.ShowDialog();
-                _alarmReportForm.Dispose();
-                alarmReportForm = null;
-            }
-        }
         /// <summary>
         /// バージョンボタンクリック
         /// </summary>

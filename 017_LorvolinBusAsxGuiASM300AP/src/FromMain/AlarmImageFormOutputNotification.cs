@@ -1,6 +1,3 @@
-using Lorvolin.Bus.Asx.Logic.MainApAPI.EventList;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.EventListControl;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.EventListControl.SenseReport;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

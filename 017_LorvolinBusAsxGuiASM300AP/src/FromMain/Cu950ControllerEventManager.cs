@@ -5,11 +5,8 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using System.Collections.Generic;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Main;
-using Lorvolin.Bus.Asx.FW.CommonWpfLib.Basis;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 
 using CwlMessageReceiver = Lorvolin.Bus.Asx.FW.CommonLib.Service.Cwl.MessageReceiver;
@@ -17,15 +14,12 @@ using CwlMessageSender = Lorvolin.Bus.Asx.FW.CommonLib.Service.Cwl.MessageSender
 using CwlRegionId = Lorvolin.Bus.Asx.FW.CommonLib.Service.Cwl.RegionId;
 
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.THR;
 using System.Windows.Interop;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using System.Windows.Forms;
 using System.Windows.Threading;
-using Lorvolin.Bus.Asx.Gui.Util;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Logic.PosMonitord;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 

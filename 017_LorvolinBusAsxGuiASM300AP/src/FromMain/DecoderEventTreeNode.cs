@@ -1,9 +1,8 @@
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Gui.ASMLib;
 using Control = System.Windows.Forms.Control;
 
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Windows;
 
-using Lorvolin.Bus.Asx.Gui.ASMLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

@@ -1,11 +1,10 @@
 using System.Windows.Forms;
 using System.Windows.Media.Imaging;
 
-using Lorvolin.Bus.Asx.Gui.ASMLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Control = System.Windows.Forms.Control;
 
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 using System.Collections.ObjectModel;
 
 

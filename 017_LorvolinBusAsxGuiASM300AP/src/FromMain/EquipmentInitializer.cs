@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Forms;
 using Lorvolin.Bus.Asx.FW.DateLib;
 
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;

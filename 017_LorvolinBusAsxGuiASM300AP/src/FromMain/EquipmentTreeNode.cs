@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Gui.ASMLib;
 using Control = System.Windows.Forms.Control;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

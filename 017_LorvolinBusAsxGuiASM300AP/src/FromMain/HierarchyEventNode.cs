@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 using System.Windows.Media.Imaging;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

@@ -1,9 +1,4 @@
-using Lorvolin.Bus.Asx.Logic.MainApAPI.Equipment;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.EquipmentAux;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.EquipmentStatus;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.Alarm;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Server;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

@@ -1,7 +1,3 @@
-using Lorvolin.Bus.Asx.Logic.MainApAPI.Equipment;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.EquipmentAux;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.EquipmentStatus;
-using Lorvolin.Bus.Asx.Logic.MainApAPI.Alarm;
 
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckListViewControl;
+using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckListViewControl;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

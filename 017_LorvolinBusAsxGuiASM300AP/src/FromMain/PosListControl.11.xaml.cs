@@ -9,17 +9,13 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Packet;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.GUIView.Common;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.NotificationController;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
-using Lorvolin.Bus.Asx.Logic.GlobalCommon;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

@@ -8,24 +8,9 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using LiveIP;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.SystemSettingFm;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.Helper;
-using Lorvolin.Bus.Asx.Gui.DataModel.MainAp;
-using Lorvolin.Bus.Asx.Gui.DataModel.MainAp.PosList;
-using Lorvolin.Bus.Asx.Gui.DataModel.MainAp.Search;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.LogicMain;
-using Lorvolin.Bus.Asx.Gui.LogicMain.Equipments;
-using Lorvolin.Bus.Asx.Gui.LogicMain.PosList;
-using Lorvolin.Bus.Asx.Gui.LogicMain.Search;
-using Lorvolin.Bus.Asx.Gui.POS;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
-using Lorvolin.Bus.Asx.AsDB.Common;
-using Lorvolin.Bus.Asx.Gui.MainApRemoteObject;
-using ASM300_OPR.Properties;
-using Lorvolin.Bus.Asx.DAT.DATCommon;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

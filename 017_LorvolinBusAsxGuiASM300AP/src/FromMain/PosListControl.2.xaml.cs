@@ -11,15 +11,9 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Commons;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Controls;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Downloader;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Processor;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModels;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.DateTimeControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.ImageWindowControl;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.Player.Spi;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
@@ -29,7 +23,6 @@ using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Forms = System.Windows.Forms;
 using MediaColor = System.Windows.Media.Color;
 using MediaImage = System.Windows.Media.Imaging.BitmapImage;
-using Lorvolin.Bus.Asx.Tellus.Equipments.POS.EquipmentExternalLibrary;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Linq;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.CommonControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.DateTimeControl;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -18,14 +17,9 @@ using FrameWorkSvc = Lorvolin.Bus.Asx.ASMServicesManagerService.Services.Framewo
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using System.Data.SqlClient;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
-using Lorvolin.Bus.Asx.Logic.Log;
-using Lorvolin.Bus.Asx.FW.Framework.Common.Security;
 using System.Security.Cryptography;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Common.Operation;
 using System.Diagnostics;
-using Lorvolin.Bus.Asx.FW.Framework.Common.Operation.SessionRemoting;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Logic.Logic.Microscope;
 using MessageBox = System.Windows.MessageBox;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

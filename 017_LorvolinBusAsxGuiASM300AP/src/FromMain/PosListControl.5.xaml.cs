@@ -8,17 +8,9 @@ using System.Globalization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
-using Lorvolin.Bus.Asx.Logic.Manager.OperationManager;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.POS;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Settings;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Allocator;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
-using Lorvolin.Bus.Asx.Logic.Base;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.Custom.Behavior;
-using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.Dialog;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Common;
 using System.Windows.Threading;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

@@ -9,13 +9,10 @@ using System.Windows.Controls;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.ToMain;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.LogLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl;
-using Lorvolin.Bus.Asx.Logic.Environment;
 #endregion using
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain

@@ -17,7 +17,6 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.FormLib;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

@@ -3,41 +3,24 @@ using System.Data;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.ApplicationLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Timer;
-using Lorvolin.Bus.Asx.FW.Drawing.KitchenSink;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Setting;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.ASMServicesManagerService;
-using Lorvolin.Bus.Asx.Logic.MainAPRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.LogicEventArgs;
-using Lorvolin.Bus.Asx.Logic.DataModel.EquipmentsManagerDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
-using Lorvolin.Bus.Asx.ASX300Z.LiveMonitor.RemoteObject;
 
-using Lorvolin.Bus.Asx.Gui.Common;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
-using Lorvolin.Bus.Asx.Gui.CommonAP.Archive;
-using Lorvolin.Bus.Asx.Gui.CommonAP.ImageSearch;
-using Lorvolin.Bus.Asx.Gui.CommonAP.Menu;
 
-using Lorvolin.Bus.Asx.Gui.EventAP.EventList;
 
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 
 
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.FromOpenPanel.Search;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.OperationList;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Report;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

@@ -4,22 +4,16 @@ using System.Collections.ObjectModel;
 using System.Collections;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.CameraLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.Varieties;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Resources;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.DialogBox.ControlDialogBox.MonitorIpAddressSpeficication;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.AcDownloadQueue;
-using Lorvolin.Bus.Asx.FW.Language;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

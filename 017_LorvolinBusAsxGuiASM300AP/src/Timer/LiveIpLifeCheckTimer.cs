@@ -10,7 +10,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.SystemManagementLib;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
-using AsmMutex = Lorvolin.Bus.Asx.FW.Common.AsmMutex;
+using AsmMutex = Lorvolin.Bus.Asx.Gui.ASM300AP.AsmMutex;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Timer;
 

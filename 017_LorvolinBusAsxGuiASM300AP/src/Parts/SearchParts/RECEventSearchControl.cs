@@ -11,7 +11,6 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using System.ComponentModel.Design;
 using System.Threading;
 
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Utilitys;
 
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -19,9 +18,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Setting;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.PgmLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts

@@ -11,10 +11,6 @@ using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Common;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModel.SearchPage;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModel.OperationPage;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Controls;
 
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Lorvolin.Bus.Asx.FW.Common.Model;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
 {

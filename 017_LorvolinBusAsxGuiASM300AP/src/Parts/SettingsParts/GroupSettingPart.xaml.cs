@@ -441,7 +441,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             TextBlock noCameraText = new TextBlock();
             noCameraText.VerticalAlignment = VerticalAlignment.Center;
             noCameraText.HorizontalAlignment = HorizontalAlignment.Center;
-            noCameraText.Text = SettingResource.GROUP_SETTING_PART_0019;
+            noCameraText.Text = SettingMessageResource.GROUP_SETTING_PART_0019;
             thickness.Left = 5.0;
             thickness.Right = 5.0;
             noCameraText.Margin = thickness;
@@ -2919,17 +2919,17 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                 // types show the channel name only in four-stream mode.
                 if (eqm.EquipmentType == 0 || eqm.EquipmentType == 2)
                 {
-                    textCameraName.Text = SettingResource.GROUP_SETTING_PART_0010 + " : " + eqm.EquipmentName + "－" + cam.CameraName;
+                    textCameraName.Text = SettingMessageResource.GROUP_SETTING_PART_0010 + " : " + eqm.EquipmentName + "－" + cam.CameraName;
                 }
                 else
                 {
                     if (cam.FourStreamMode == 1)
                     {
-                        textCameraName.Text = SettingResource.GROUP_SETTING_PART_0010 + " : " + cam.FourStreamChName + "－" + cam.CameraName;
+                        textCameraName.Text = SettingMessageResource.GROUP_SETTING_PART_0010 + " : " + cam.FourStreamChName + "－" + cam.CameraName;
                     }
                     else
                     {
-                        textCameraName.Text = SettingResource.GROUP_SETTING_PART_0010 + " : " + cam.CameraName;
+                        textCameraName.Text = SettingMessageResource.GROUP_SETTING_PART_0010 + " : " + cam.CameraName;
                     }
                 }
 
@@ -3013,17 +3013,17 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                         ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(cam.EquipmentId, ref eqm);
                         if (eqm.EquipmentType == 0 || eqm.EquipmentType == 2)
                         {
-                            textCameraName.Text = SettingResource.GROUP_SETTING_PART_0010 + " : " + eqm.EquipmentName + "－" + cam.CameraName;
+                            textCameraName.Text = SettingMessageResource.GROUP_SETTING_PART_0010 + " : " + eqm.EquipmentName + "－" + cam.CameraName;
                         }
                         else
                         {
                             if (cam.FourStreamMode == 1)
                             {
-                                textCameraName.Text = SettingResource.GROUP_SETTING_PART_0010 + " : " + cam.FourStreamChName + "－" + cam.CameraName;
+                                textCameraName.Text = SettingMessageResource.GROUP_SETTING_PART_0010 + " : " + cam.FourStreamChName + "－" + cam.CameraName;
                             }
                             else
                             {
-                                textCameraName.Text = SettingResource.GROUP_SETTING_PART_0010 + " : " + cam.CameraName;
+                                textCameraName.Text = SettingMessageResource.GROUP_SETTING_PART_0010 + " : " + cam.CameraName;
                             }
                         }
                     }

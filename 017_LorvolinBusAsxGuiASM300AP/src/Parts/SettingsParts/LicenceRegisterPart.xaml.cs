@@ -17,8 +17,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
     using Lorvolin.Bus.Asx.FW.RemoteObjects;
     using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
-    using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs.Shared;
-    using Lorvolin.Bus.Asx.Gui.ASM300AP.Forms;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
     using Lorvolin.Bus.Asx.Logic.AsServices;
     using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;

@@ -42,7 +42,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
 
         #region メンバ変数
 
-        private readonly string DEFAULT_MAP_NAME = SettingResource.MAP_SETTING_PART_0018;
+        private readonly string DEFAULT_MAP_NAME = SettingMessageResource.MAP_SETTING_PART_0018;
         private readonly Collection<int> _delMapList = new Collection<int>();
         private List<TreeViewItemViewModel> _regedMaps;
         private List<TreeViewItemViewModel> _cams;

@@ -21,7 +21,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
@@ -1101,8 +1101,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                                 camGridImage.Tag = deviceItem;
 
                                 if (camInfo.CameraId != 0) {
-                                    this.PreItemNameTitle.Text = SettingResource.SEQUENCE_SETTING_PART_0020;
-                                    this.PreItemDetailTitle.Text = SettingResource.SEQUENCE_SETTING_PART_0021;
+                                    this.PreItemNameTitle.Text = SettingMessageResource.SEQUENCE_SETTING_PART_0020;
+                                    this.PreItemDetailTitle.Text = SettingMessageResource.SEQUENCE_SETTING_PART_0021;
                                     this.PreItemNameTxt.Text = treeNode.Title;
                                     this.PreItemDetail.Text = treeNode.TitleDetail;
                                     // Camera ID 0 marks an empty pane. Such panes get no snapshot
@@ -1326,8 +1326,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                                 camGridImage.Tag = deviceItem;
 
                                 if (camInfo.CameraId != 0) {
-                                    this.PreItemNameTitle.Text = SettingResource.SEQUENCE_SETTING_PART_0020;
-                                    this.PreItemDetailTitle.Text = SettingResource.SEQUENCE_SETTING_PART_0021;
+                                    this.PreItemNameTitle.Text = SettingMessageResource.SEQUENCE_SETTING_PART_0020;
+                                    this.PreItemDetailTitle.Text = SettingMessageResource.SEQUENCE_SETTING_PART_0021;
                                     // The detail text is taken from the group list loaded at
                                     // start-up, matched by GroupSeq.
                                     this.PreItemNameTxt.Text = item.Content.ToString();
@@ -2683,7 +2683,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             TextBlock errTextBlock = new TextBlock();
             errTextBlock.VerticalAlignment = VerticalAlignment.Center;
             errTextBlock.HorizontalAlignment = HorizontalAlignment.Center;
-            errTextBlock.Text = SettingResource.GROUP_SETTING_PART_0019;
+            errTextBlock.Text = SettingMessageResource.GROUP_SETTING_PART_0019;
             errTextBlock.Margin = textThickness;
             //Grid細小窓で真ん中に配置させる
             errViewbox.VerticalAlignment = VerticalAlignment.Center;

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 
-using CL3Login;
 using Lorvolin.Bus.Asx.FW.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-using CL3Login;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.PopUpParts;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 using Lorvolin.Bus.Asx.FW.Common;
 

@@ -10,44 +10,23 @@ using System.Windows.Media.Animation;
 
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.LocalSearch;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.ASM300AP;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.LinkWord;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.SubWindow;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Timer;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.LinkUIParts;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
-using Lorvolin.Bus.Asx.FW.SampleAreaImage;
-using Lorvolin.Bus.Asx.FW.SampleCuLive;
-using Lorvolin.Bus.Asx.FW.CuLive;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using System.Windows.Threading;
 using System.Drawing.Printing;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue;
-using IMAPI2;
-using Lorvolin.Bus.Asx.FW.DatabaseWrapper;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Equipments.ExportImage;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Search;
-using Lorvolin.Bus.Asx.Logic.Equipments.SyncSearch;
-using Lorvolin.Bus.Asx.Logic.EventManager;
-using Lorvolin.Bus.Asx.Logic.MainAp;
-using Lorvolin.Bus.Asx.Logic.ServiceRemoteObjectLogic;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModel;
-using Lorvolin.Bus.Asx.Logic.Ai;
-using Lorvolin.Bus.Asx.FW.Equipments.ViewerMode;
-using Lorvolin.Bus.Asx.Logic.Manager.ViewerMode;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.Logic.Equipments.WcfClient;
-using Lorvolin.Bus.Asx.Logic.LogicMain.Manager;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

@@ -4,18 +4,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
     using Lorvolin.Bus.Asx.FW.DateLib;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
-    using Lorvolin.Bus.Asx.Gui.Communication.LiveIPAssist;
-    using Lorvolin.Bus.Asx.Gui.Equipment.Camera;
-    using Lorvolin.Bus.Asx.Gui.Equipment.NetworkDevice;
-    using Lorvolin.Bus.Asx.Gui.Framework;
-    using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.Controllers;
-    using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
-    using Lorvolin.Bus.Asx.Gui.PublicLibrary;
-    using Lorvolin.Bus.Asx.Gui.PublicLibrary.DSAD.PublicLibrary;
-    using Lorvolin.Bus.Asx.Gui.PublicLibrary.MFD.JSW;
-    using Lorvolin.Bus.Asx.Gui.PublicLibrary.TimeIn;
     using Lorvolin.Bus.Asx.Logic.Equipments;
-    using Lorvolin.Bus.Asx.Logic.PeopleFlow;
     using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
     using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
     using System;

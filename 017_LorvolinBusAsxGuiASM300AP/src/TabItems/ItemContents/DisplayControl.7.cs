@@ -1,14 +1,9 @@
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.MessageapvIP;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Model;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.UserDefined;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.DevControleIP;
 using System.Windows;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.ScalingLibrary;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

@@ -1,19 +1,6 @@
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemControls;
 
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
-using Lorvolin.Bus.Asx.Communication;
-using Lorvolin.Bus.Asx.Communication.Service;
-using Lorvolin.Bus.Asx.Info.CommunicationInfo;
-using Lorvolin.Bus.Asx.Info.AreaInfo;
-using Lorvolin.Bus.Asx.Info.ServiceInfo;
-using Lorvolin.Bus.Asx.CommonInfo;
-using Lorvolin.Bus.Asx.CommonInfo.CommonOperation;
-using Lorvolin.Bus.Asx.Info.EquipmentInfo;
-using Lorvolin.Bus.Asx.Info.IPSettingInfo;
-using Lorvolin.Bus.Asx.CommonInfo.TabTag;
-using Lorvolin.Bus.Asx.Info.IPSettingInfo.DeviceControl;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

@@ -4,32 +4,16 @@ using System.Windows.Controls;
 using System.Threading;
 using System.Windows.Interop;
 
-using Lorvolin.Bus.Asx.GUI.LiveMonitorIP.Common;
 using MahApps.Metro.Controls;
-using Lorvolin.Bus.Asx.Fw.Equipment.Data;
-using Lorvolin.Bus.Asx.Gui.ASM300Ap.Locals;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.CallServerData;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Local;
-using Lorvolin.Bus.Asx.Setting.SyncDictionary;
-using Lorvolin.Bus.Asx.Setting.UserInfo;
-using Lorvolin.Bus.Asx.DataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Source.Moving;
-using Lorvolin.Bus.Asx.Source.Common;
-using Lorvolin.Bus.Asx.Gui.ASM300Ap.Assistants;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents.EventList;
-using CALRIVEX.control.GUI.LiveMonitorIP;
 using System.Windows.Threading;
 using System.Windows.Input;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Timer;
 using static CALRIVEX.control.GUI.LiveMonitorIP.ASM970AsmDataSetEx;
-using Lorvolin.Bus.Asx.Gui.Plugin.Common;
-using asm300ope.TabItems.ItemContents;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 
-using Lorvolin.Bus.Asx.Gui.Calrivex.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.Gui.Calrivex.GUITagPanel.Genetec;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
@@ -23,15 +21,9 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 
-using Fw930030;
 
-using AsDB930030;
 
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
-using Lorvolin.Bus.Asx.Gui.MasterWindow930030;
 
-using EventListControl;
-using Lorvolin.Bus.Asx.Lib.Configuration;
 
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents

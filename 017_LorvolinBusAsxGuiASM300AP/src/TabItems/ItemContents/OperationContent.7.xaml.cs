@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Data;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP;
@@ -13,20 +12,13 @@ using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Gui.ASM300AP;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.EquipmentData;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.PopUpWindow;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using System.Windows.Threading;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Show;
-using CALRIVEX.control.GUI.FMPanel.Genetec;
 
-using CommonDatabase;
-using Lorvolin.Bus.Asx.FW.DefineLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Server.Data;
 

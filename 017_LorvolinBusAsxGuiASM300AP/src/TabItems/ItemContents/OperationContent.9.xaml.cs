@@ -5,7 +5,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
     using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
     using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-    using Lorvolin.Bus.Asx.Logic.CameraLog;
     using Lorvolin.Bus.Asx.Logic.DataModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
     using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
@@ -15,8 +14,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Windows;
-    using Lorvolin.Bus.Asx.Gui.ASM300AP.Control;
-    using Lorvolin.Bus.Asx.Logic.DataModel.SearchModel.OperationModel;
     using Forms = System.Windows.Forms;
     using System.Windows.Threading;
 

@@ -18,10 +18,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
     using Lorvolin.Bus.Asx.Gui.GuiLib;
-    using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
     using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-    using Lorvolin.Bus.Asx.Logic.DataModel.RecordExportModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
     using MessageBox = System.Windows.MessageBox;

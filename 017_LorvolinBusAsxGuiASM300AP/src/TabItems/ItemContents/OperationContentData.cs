@@ -12,15 +12,11 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using CALRIVEX.Lib.EvApi;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls;
-using CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.FW.AsmDefine;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using System.Windows;
@@ -56,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         /// <summary>
         /// Every settings change reinitialises all three search parts, whatever the settings type.
         /// </summary>
-        public void ItemSettingsChanged(ASMDefine.SettingsType type)
+        public void ItemSettingsChanged(SettingsType type)
         {
             this.RECEventSearch.InitializeSetting();
             this.VMDSearch.InitializeSetting();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Lorvolin.Bus.Asx.FW.AsmDefine;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -155,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             ASDBRemoteObjectManager.Instance.ASDB.AddSystemErrorLog("SYS_LOG_SETUPSOFT_END", 0, 0, 0);
         }
 
-        public void ItemSettingsChanged(ASMDefine.SettingsType type) { }
+        public void ItemSettingsChanged(SettingsType type) { }
 
         public void ItemTabSelectedChange(object sender, System.Windows.RoutedEventArgs e)
         {
@@ -360,7 +359,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         private void FinishedEquipmentSetting()
         {
             // 機器設定変更を通知
-            NotifySettingsAssistant.OnNotifySettingsChanged(ASMDefine.SettingsType.Device);
+            NotifySettingsAssistant.OnNotifySettingsChanged(SettingsType.Device);
         }
     }
 }

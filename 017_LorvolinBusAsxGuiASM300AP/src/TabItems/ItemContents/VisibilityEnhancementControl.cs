@@ -14,36 +14,22 @@ using System.Drawing;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.Util;
-using Lorvolin.Bus.Asx.FW.Common.Exceptions;
-using Lorvolin.Bus.Asx.FW.Common.Exceptions.FileIO;
-using Lorvolin.Bus.Asx.FW.Common.ConstantManager;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.ConstantManager;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using System.Threading;
 
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Consts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Datas;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
 
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Capsules;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Response;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIPLib.Client;
 
-using Lorvolin.Bus.Asx.Logic.WcfCallManagerLib.Common;
-using Lorvolin.Bus.Asx.Logic.WcfCallManagerLib.Request;
-using Lorvolin.Bus.Asx.Logic.WcfCallManagerLib.Response;
-using Lorvolin.Bus.Asx.Logic.Common.RectifyController;
 
-using Lorvolin.Bus.Asx.Logic.Interfaces;
-using Lorvolin.Bus.Asx.Logic.Interfaces.Common.MessageProc;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

@@ -16,7 +16,6 @@ using System.Windows.Media;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.MessageParts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
@@ -2004,7 +2003,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // ここの配下に登録処理済みのカメラをすべて表示するように実装
             AdvancedSettingTreeNodeViewModel rooteNode = new AdvancedSettingTreeNodeViewModel()
             {
-                Text = SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0010,
+                Text = SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0010,
                 Parent = null,
                 NodeID = -1,
                 Icon = ResourceAssistant.GetAllDevicesIcon(),
@@ -2014,7 +2013,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             };
             AdvancedSettingTreeNodeViewModel registeredEquipmentNode = new AdvancedSettingTreeNodeViewModel()
             {
-                Text = SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0011,
+                Text = SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0011,
                 Parent = rooteNode,
                 NodeID = -2,
                 Icon = ResourceAssistant.GetAllRecoredersIcon(),
@@ -2024,7 +2023,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             };
             AdvancedSettingTreeNodeViewModel registeredCameraNode = new AdvancedSettingTreeNodeViewModel()
             {
-                Text = SettingResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0012,
+                Text = SettingMessageResource.ADVANCED_SETTING_INNER_CAMERA_REGISTER_0012,
                 Parent = rooteNode,
                 NodeID = -3,
                 Icon = ResourceAssistant.GetAllCamerasIcon(),

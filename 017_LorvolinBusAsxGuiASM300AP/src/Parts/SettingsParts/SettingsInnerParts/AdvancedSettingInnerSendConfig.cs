@@ -17,8 +17,7 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents.SettingContent;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Utility;
+using static Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents.SettingContent;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModel;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
@@ -87,7 +86,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
     /// <summary>
     /// SendMessage
     /// </summary>
-    private readonly string SEND_MESSAGE = SettingResource.EQUIPMENT_PROGRESS_VIEW_0002;
+    private readonly string SEND_MESSAGE = SettingMessageResource.EQUIPMENT_PROGRESS_VIEW_0002;
 
     /// <summary>
     /// Dataレコードコレクション

@@ -1,17 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.OperationParts;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.OperationParts.ExportOptionSettingParts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.PagesOpe;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 
 using LogicDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
-using Lorvolin.Bus.Asx.Gui.ASM300AP.PagesOpe.GUIOpe;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Windows.Abstracts;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Windows.Controls.Dialogs;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.FW.Common;

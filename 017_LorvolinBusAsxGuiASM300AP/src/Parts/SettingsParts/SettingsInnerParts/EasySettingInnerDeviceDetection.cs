@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
     using Lorvolin.Bus.AdminConsole.PSSSDK;
     using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
-    using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents.SettingContent;
+    using static Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents.SettingContent;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
     using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
     using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;

@@ -4,9 +4,7 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 
-using CL3Login;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.PopUpParts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.FW.APLogLib;

@@ -573,7 +573,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             TextBlock message = new TextBlock();
             message.VerticalAlignment = VerticalAlignment.Center;
             message.HorizontalAlignment = HorizontalAlignment.Center;
-            message.Text = SettingResource.GROUP_SETTING_PART_0019;
+            message.Text = SettingMessageResource.GROUP_SETTING_PART_0019;
             message.Margin = new Thickness(5.0d, 0, 5.0d, 0);
             vbox.VerticalAlignment = VerticalAlignment.Center;
             vbox.HorizontalAlignment = HorizontalAlignment.Center;

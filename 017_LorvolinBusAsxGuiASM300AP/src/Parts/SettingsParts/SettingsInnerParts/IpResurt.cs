@@ -8,6 +8,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// <summary>
         /// Read once at type initialization, so later UI culture changes aren't reflected.
         /// </summary>
-        public static string failed = SettingResource.EASY_SETTING_DEVICE_0018;
+        public static string failed = SettingMessageResource.EASY_SETTING_DEVICE_0018;
     }
 }

@@ -12,7 +12,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
     using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-    using Lorvolin.Bus.Asx.Logic.ObjectProvider;
 
     /// <summary>
     /// メール設定パーツ

@@ -16,7 +16,6 @@ using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using System.Threading.Tasks;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.CommonParts;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using System.Windows.Media;
 

@@ -8,7 +8,6 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.ModelCommon.ModelStaticInfo;
 using CALRIVEX.Lib.VIApi;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
@@ -125,7 +124,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                 // hit. An empty camera list means every request goes through the server.
                 foreach (CameraModel data in _cameraModels)
                 {
-                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetType.DirectControl)
+                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetTypeList.DIRECT)
                     {
                         // インスタンス取得
                         CommandInfo retCommand = EquipmentManager.Instance.QueryCommand(data.CameraId, CameraPresetEntryComponent.COMMAND_NAME, null);
@@ -246,7 +245,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
                 foreach (CameraModel data in _cameraModels)
                 {
-                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetType.DirectControl)
+                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetTypeList.DIRECT)
                     {
                         // インスタンス取得
                         CommandInfo retCommand = EquipmentManager.Instance.QueryCommand(data.CameraId, CameraPresetSetComponent.COMMAND_NAME, null);
@@ -336,7 +335,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
                 foreach (CameraModel data in _cameraModels)
                 {
-                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetType.DirectControl)
+                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetTypeList.DIRECT)
                     {
                         // インスタンス取得
                         CommandInfo retCommand = EquipmentManager.Instance.QueryCommand(data.CameraId, CameraSuperDynamicComponent.COMMAND_NAME, null);
@@ -582,7 +581,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
                 foreach (CameraModel data in _cameraModels)
                 {
-                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetType.DirectControl)
+                    if (data.ChannelId == chNo && data.GetTarget == (int)CameraGetTypeList.DIRECT)
                     {
                         // インスタンス取得
                         CommandInfo retCommand = EquipmentManager.Instance.QueryCommand(data.CameraId, CameraZoomComponent.COMMAND_NAME, null);
@@ -605,6 +604,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         public class CatalogInfoComponent : ICatalogInfo, ICommand
         {
             #region public メソッド
+
+            // ICatalogInfo is called with the base catalogue name, the security flag and the MAC
+            // address, which a video server does not use.
+            HdrInfoData ICatalogInfo.GetHdrInfo(HttpConnection connection, string dispCatalogName, string baseCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName, bool isSec, string mac)
+            {
+                return GetHdrInfo(connection, dispCatalogName, catalogName, getSecureInfoData, camName);
+            }
+
+            NetworkMicInfoData ICatalogInfo.GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, string mac)
+            {
+                return GetNetworkMicInfo(connection, getSecureInfoData);
+            }
 
             /// <summary>HDR情報取得</summary>
             /// <param name="connection">HTTPコネクション</param>
