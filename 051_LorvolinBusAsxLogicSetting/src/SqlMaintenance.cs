@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// <summary>
     /// DBメンテナンス処理を行います。
     /// </summary>
-    public class SqlMaintenance : Component
+    public partial class SqlMaintenance : Component
     {
         #region プロパティ
 
@@ -972,9 +972,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             GetBackUpName(out _backupExeDistinction, out _backupDbVersion);
 
             //ICMM_PR_07_001_112 tellezo
-            if (!(_backupExeDistinction.Equals(Convert.ToInt32(Lorvolin.Bus.Asx.FW.Common.ExeDistinction.ASM300).ToString())))
+            if (!(_backupExeDistinction.Equals(ConstantManager.LINEUP_ASM300_VALUE)))
             {
-                if (!(_backupExeDistinction.Equals(Convert.ToInt32(Lorvolin.Bus.Asx.FW.Common.ExeDistinction.ASM300LITE).ToString())))
+                if (!(_backupExeDistinction.Equals(ConstantManager.LINEUP_ASM300LITE_VALUE)))
                 {
                     Result = Setting.SqlMaintenance.CommonResultCode.EXE_DISTINCTION_DIFFERENT;
                     return;
