@@ -1,7 +1,6 @@
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
-using Lorvolin.Bus.Asx.FW.Results;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.CgiLib.StringAnalyzer;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 

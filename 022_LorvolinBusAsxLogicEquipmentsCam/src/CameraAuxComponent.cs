@@ -1,11 +1,8 @@
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Utilities;
-using Lorvolin.Bus.Asx.FW.Common.Utility.DataAccess;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.CameraCommon;
 using System;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265

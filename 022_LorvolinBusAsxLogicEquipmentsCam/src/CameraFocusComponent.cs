@@ -8,7 +8,6 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 {

@@ -5,13 +5,9 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.IPAddressLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.AxisCgiLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.DataModel.AccountModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.VideoModel;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265 {
@@ -784,14 +780,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265 {
             // DBより、選択された設備の情報を取得
             // ============================（例：ログインID、パスワード、IPアドレス）
             EquipmentModel equipment = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, out equipment);
+            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, ref equipment);
             // GetEquipmentInfo's return code is not checked; a null equipment would throw here.
             _proxySetting = equipment.UseHttpFlag;
             // ============================
             // DBより、システムの情報を取得
             // ============================（例：プロクシサーバーのアドレス、ポート）
             SystemSettingModel systemSetting = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(out systemSetting);
+            ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSetting);
 
             // Proxy fields are filled only when the HTTP flag is set; otherwise they keep whatever
             // values they already had.
@@ -822,7 +818,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265 {
             // DBより、選択された設備の子である、カメラの情報を全取得
             // ============================（例：IPアドレス、監視ポート番号）
             Collection<CameraModel> cameraCollection = new Collection<CameraModel>();
-            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, out cameraCollection) == 0) {
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, ref cameraCollection) == 0) {
                 // ※カメラが複数存在する可能性がある為、foreachで取得
                 foreach (CameraModel camera in cameraCollection) {
                     _hostName = camera.IPAddress;
@@ -861,7 +857,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265 {
         private void ReadDbInfoForUnderRecorder(int cameraId) {
             CameraModel camera = null;
             // On a nonzero return code every field is left unchanged, including _cameraId.
-            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(cameraId, out camera) == 0) {
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(cameraId, ref camera) == 0) {
                 _cameraId = cameraId;
                 _hostName = camera.IPAddress;
                 _convertedHostName = camera.IPAddress;

@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         /// <param name="getSecureInfoData">カメラ情報</param>
         /// <param name="camName">カメラ名</param>
         /// <returns>Hdr情報</returns>
-        public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName)
+        public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string baseCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName, bool isSec, string mac)
         {
             // Returns a fixed model description built from the caller's arguments; nothing is
             // fetched over the connection.
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         /// <param name="connection">HTTP通信</param>
         /// <param name="getSecureInfoData">カメラ情報</param>
         /// <returns>Network Microphone情報</returns>
-        public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData)
+        public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, string mac)
         {
             APLog.Print("CameraH265", APLog.LogLevel.Debug, "CatalogInfoComponent.GetNetworkMicInfo()");
 

@@ -1866,12 +1866,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 if (screenNumber == 1 &&
                     PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_CONTROL) &&
                     (CapabilityInfoCommon.CheckDragZoomFunction(_equipment.DispCatalogName, _equipment.Version)
-                    || (activeX[0].FixedEleZoomEnable && (int)ConstantManager.Lineup == ConstantManager.LINEUP_300)))
+                    || (activeX[0].FixedEleZoomEnable && (int)ConstantManager.Lineup == (int)ConstantManager.LineupValue.ASM300)))
                 {
                     if ((activeX[0].Monitor == 0 || ConstantManager.Instance.GetAsInt("LiveMonitorPTZEnable") != 0) &&
                         activeX[0].Sequence == false &&
-                        ((int)(ConstantManager.Lineup) == ConstantManager.LINEUP_300 ||
-                         ((int)(ConstantManager.Lineup) == ConstantManager.LINEUP_290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)))
+                        ((int)(ConstantManager.Lineup) == (int)ConstantManager.LineupValue.ASM300 ||
+                         ((int)(ConstantManager.Lineup) == (int)ConstantManager.LineupValue.ASM30 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)))
                     {
                         APLog.Print("CameraH265", APLog.LogLevel.API, "LiveComponent.StartLive() カメラ操作可能");
 

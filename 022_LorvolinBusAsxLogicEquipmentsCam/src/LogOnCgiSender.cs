@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using CamEquipments = Lorvolin.Bus.Asx.Logic.Equipments.CameraCommon;
 using CamComon = Lorvolin.Bus.Asx.Logic.Equipments.CameraH265;
 using System.Security;
 

@@ -1,6 +1,4 @@
 using System;
-using CamCommon = Lorvolin.Bus.Asx.Logic.Equipments.CameraCommon;
-using CamEquipments = Lorvolin.Bus.Asx.Logic.Equipments.CameraCommon;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 {

@@ -1175,14 +1175,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                         {
                             switch (_equipment.LogOnInfo.Delivery)
                             {
-                                case FW.Equipments.Delivery.Multicast:
+                                case Delivery.Multicast:
                                     _equipment.AudioStatus.AudioInfo.OutStatus = OutStatus.Off;
                                     _equipment.AudioStatus.AudioInfo.AudioMode = _equipment.LogOnInfo.AudioMode;
                                     _equipment.AudioStatus.AudioInfo.Result = CameraAudioResult.NormalFinish;
                                     break;
-                                case FW.Equipments.Delivery.AutoUnicast:
-                                case FW.Equipments.Delivery.ManualUnicast:
-                                case FW.Equipments.Delivery.DualJpeg:
+                                case Delivery.AutoUnicast:
+                                case Delivery.ManualUnicast:
+                                case Delivery.DualJpeg:
                                     if (_equipment.LogOnInfo.AudioMode == AudioMode.None)
                                     {
                                         _equipment.AudioStatus.AudioInfo.OutStatus = OutStatus.Off;
@@ -1236,7 +1236,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                     webVideoCtrl.AudioMode = (int)AudioMode.None;
                 }
 
-                if (_equipment.LogOnInfo.Delivery == FW.Equipments.Delivery.ManualUnicast)
+                if (_equipment.LogOnInfo.Delivery == Delivery.ManualUnicast)
                 {
                     this.SetWebVideoManualUnicast(webVideoCtrl, activeX[0].MuteLevel, activeX[0].VolumeLevel, sdStream);
                 }
@@ -1555,7 +1555,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                             }
                             else
                             {
-                                if (_equipment.LogOnInfo.Ratio == CmosRatio.R4_3)
+                                if (_equipment.LogOnInfo.Ratio == RatioType.four_three)
                                 {
                                     webVideoCtrl.MPEG4DecWidth = 1280;
                                     webVideoCtrl.MPEG4DecHeight = 960;
@@ -1568,7 +1568,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                             }
                             break;
                         case 640:
-                            if (_equipment.LogOnInfo.Ratio == CmosRatio.R4_3)
+                            if (_equipment.LogOnInfo.Ratio == RatioType.four_three)
                             {
                                 webVideoCtrl.MPEG4DecWidth = 640;
                                 webVideoCtrl.MPEG4DecHeight = 480;
@@ -1580,7 +1580,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                             }
                             break;
                         case 320:
-                            if (_equipment.LogOnInfo.Ratio == CmosRatio.R4_3)
+                            if (_equipment.LogOnInfo.Ratio == RatioType.four_three)
                             {
                                 webVideoCtrl.MPEG4DecWidth = 320;
                                 webVideoCtrl.MPEG4DecHeight = 240;
@@ -1620,7 +1620,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                     }
                     else if (screenNumber >= 25)
                     {
-                        if (_equipment.LogOnInfo.Ratio == CmosRatio.R4_3)
+                        if (_equipment.LogOnInfo.Ratio == RatioType.four_three)
                         {
                             webVideoCtrl.MPEG4DecWidth = 320;
                             webVideoCtrl.MPEG4DecHeight = 240;

@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 var result = CgiSender.Instance.CallCgi(connection, "ND400HdrInfo_Cgi", new[] { CgiSender.GetRandomValue });
                 // The cast assumes CallCgi returns an HdrInfoData for this command name; any other
                 // type throws InvalidCastException, which the catch below does not handle.
-                return (Lorvolin.Bus.Asx.Logic.Equipments.Nd400.HdrInfoData)result;
+                return (HdrInfoData)result;
             }
             catch (System.Net.WebException ex)
             {
@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 {
                     //サマー情報の取得に失敗したら、通常のインターネット機能のサマー情報を要求する(AS-Standardへの対応)
                     var asgetResult = CgiSender.Instance.CallCgi(connection, "ND400AsGetInfo_Cgi", new[] { CgiSender.GetRandomValue });
-                    return (Lorvolin.Bus.Asx.Logic.Equipments.Nd400.SummerInfoData)asgetResult;
+                    return (SummerInfoData)asgetResult;
                 }
 
                 return summerInfoData;
@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 {
                     //録画装置のターミナル情報CGIを送信
                     var data = CgiSender.Instance.CallCgi(connection, "ND400TerminalInfo_Cgi", new[] { recorderUid, CgiSender.GetRandomValue });
-                    terminalInfoData = (Lorvolin.Bus.Asx.Logic.Equipments.Nd400.TerminalInfoData)data;
+                    terminalInfoData = (TerminalInfoData)data;
 
                     //ログオフ
                     RecorderLogOnCgiSender.ReleaseRecorderUId(
@@ -167,7 +167,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             try
             {
                 var result = CgiSender.Instance.CallCgi(connection, "Nd400_GetMicInfo_Cgi", new[] { CgiSender.GetRandomValue });
-                return (Lorvolin.Bus.Asx.Logic.Equipments.Nd400.NetworkMicInfoData)result;
+                return (NetworkMicInfoData)result;
             }
             catch (System.Net.WebException ex)
             {

@@ -78,7 +78,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
         string recorderUId = string.Empty;
         // The recorder UID is acquired before the terminal CGI call and released after it. If
         // CallCgi throws a WebException, the release is skipped.
-        if (RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, false, out recorderUId) == LogOnResult.Succeeded) {
+        if (RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, false, ref recorderUId) == LogOnResult.Succeeded) {
           // カメラ情報を取得する
           data = (TerminalInfoData) CgiSender.Instance.CallCgi(connection, "HD600TerminalInfo_Cgi", recorderUId, CgiSender.GetRandomValue);
           // UIDを解放する

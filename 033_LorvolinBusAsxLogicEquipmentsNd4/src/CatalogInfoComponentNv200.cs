@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             {
                 //サマー情報の取得に通常のインターネット機能のサマー情報を要求する(AS-Standardへの対応)
                 var asgetResult = CgiSender.Instance.CallCgi(connection, "NV200AsGetInfo_Cgi", new[] { CgiSender.GetRandomValue });
-                return (Lorvolin.Bus.Asx.Logic.Equipments.Nd400.SummerInfoData)asgetResult;
+                return (SummerInfoData)asgetResult;
             }
             catch (System.Net.WebException ex)
             {
@@ -121,7 +121,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 {
                     //録画装置のターミナル情報CGIを送信
                     var data = CgiSender.Instance.CallCgi(connection, "NV200TerminalInfo_Cgi", new[] { recorderUid, CgiSender.GetRandomValue });
-                    terminalInfoData = (Lorvolin.Bus.Asx.Logic.Equipments.Nd400.TerminalInfoData)data;
+                    terminalInfoData = (TerminalInfoData)data;
 
                     //ログオフ
                     RecorderLogOnCgiSender.ReleaseRecorderUId(connection.HostName, connection.Port,

@@ -18,7 +18,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
     using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-    using Lorvolin.Bus.Asx.FW.NetworkLib;
 
     /// <summary>
     /// 動画ファイルをダウンロードするクラスです。
@@ -256,6 +255,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             //ダウンロード完了通知
             _eventCtrl.BeginInvoke(new AsyncDownloadFinalEvent(AsyncFtpDownloadFinalEvent), downloadFinalEventArgs);
+        }
+
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        Collection<string> IFtpDownload.GetDownloadInfoFileNames(int[] chNo, AsDateTime startTime, AsDateTime endTime, int dir, EXTENSION extension)
+        {
+            int certificateError;
+            return GetDownloadInfoFileNames(chNo, startTime, endTime, dir, extension, out certificateError);
         }
 
         /// <summary>
@@ -680,6 +686,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
             // Start a new thread to connect the FTP server
             _asynResult = FTPConnectionThread.BeginInvoke(saveFileName, subFolder, downloadFileName, _equipment, path, viewerCheck, null, null);
+        }
+
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        int IFtpDownload.SvStartDownloadFiles(Collection<string> downloadFileNameList, string path, bool viewerCheck, bool sdCheck, bool audioCheck)
+        {
+            int certificateError;
+            return SvStartDownloadFiles(downloadFileNameList, path, viewerCheck, sdCheck, audioCheck, out certificateError);
         }
 
         /// <summary>

@@ -101,6 +101,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
         #region 本体機器情報ダウンロードファイル名称取得
 
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        Collection<string> IFtpDownload.GetDownloadInfoFileNames(int[] chNo, AsDateTime startTime, AsDateTime endTime, int dir, EXTENSION extension)
+        {
+            int certificateError;
+            return GetDownloadInfoFileNames(chNo, startTime, endTime, dir, extension, out certificateError);
+        }
+
         /// <summary>
         /// 本体機器情報ダウンロードファイル名称取得
         /// </summary>
@@ -456,6 +463,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
 
 		#region ダウンロードスレッド動作開始(サブ用) 
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        int IFtpDownload.SvStartDownloadFiles(Collection<string> downloadFileNameList, string path, bool viewerCheck, bool sdCheck, bool audioCheck)
+        {
+            int certificateError;
+            return SvStartDownloadFiles(downloadFileNameList, path, viewerCheck, sdCheck, audioCheck, out certificateError);
+        }
+
         /// <summary>
         /// ダウンロードスレッド動作開始(同期動作)
         /// </summary>
@@ -493,7 +507,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             if (this._equipment.Security)
             {
                 if (RecorderLogOnCgiSender.AcquireRecorderUIdOnly(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting,
-                this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.SslFlag, out CHANNEL) != LogOnResult.Succeed)
+                this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.SslFlag, ref CHANNEL) != LogOnResult.Succeed)
                 {
                     return 1;
                 }

@@ -125,6 +125,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
                 new object[] {downloadFinalEventArgs});
         }
 
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        Collection<string> IFtpDownload.GetDownloadInfoFileNames(int[] chNo, AsDateTime startTime, AsDateTime endTime, int dir, EXTENSION extension)
+        {
+            int certificateError;
+            return GetDownloadInfoFileNames(chNo, startTime, endTime, dir, extension, out certificateError);
+        }
+
         /// <summary>
         /// Builds one .n3n name per channel per slice of FTPInfoDownloadTime minutes. A setting
         /// outside 1..30 becomes 30. Any exception after the argument checks is logged and the
@@ -417,6 +424,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
             _asynResult = ftpDelegate.BeginInvoke(saveFileName, subfolder, downloadFileName, _equipment, path, viewerCheck, null, null);
         }
 
+
+        // IFtpDownload is called without the certificate error (timeline service 018).
+        int IFtpDownload.SvStartDownloadFiles(Collection<string> downloadFileNameList, string path, bool viewerCheck, bool sdCheck, bool audioCheck)
+        {
+            int certificateError;
+            return SvStartDownloadFiles(downloadFileNameList, path, viewerCheck, sdCheck, audioCheck, out certificateError);
+        }
 
         /// <summary>
         ///   ファイルのダウンロードを開始する

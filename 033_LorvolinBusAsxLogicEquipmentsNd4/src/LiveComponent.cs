@@ -1,16 +1,15 @@
 using System;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Camera;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.Utilites;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using System.Threading;
 using Lorvolin.Bus.Asx.Logic.Equipments.Nd400;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
+using LogOnResult = Lorvolin.Bus.Asx.Logic.Equipments.Common.LogOnResult;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 {
@@ -107,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // whether any such channel exists in the list.
                 for (int i = 0; i < activeXList.Length; i++)
                 {
-                    APLog.Print("Nd400", APLogLib.APLog.LogLevel.Warn, "LiveComponent.StartLive() " + "Ch=" + activeXList[i].ChannelNo + ", LiveImageSorce=" + (_equipment.DisplayImage[activeXList[i].CameraId] == (int)Camera.ConnectionType.Camera ? "Camera" : "Recorder"));
+                    APLog.Print("Nd400", APLog.LogLevel.Warn, "LiveComponent.StartLive() " + "Ch=" + activeXList[i].ChannelNo + ", LiveImageSorce=" + (_equipment.DisplayImage[activeXList[i].CameraId] == (int)Camera.ConnectionType.Camera ? "Camera" : "Recorder"));
                     if (_equipment.DisplayImage[activeXList[i].CameraId] == (int)Camera.ConnectionType.Recorder)
                     {
                         mainCamExist = true;
@@ -253,7 +252,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
             catch (AbandonedMutexException ex)
             {
-                APLog.Print("Program.WaitMutex", APLogLib.APLog.LogLevel.Warn, ex.ToString());
+                APLog.Print("Program.WaitMutex", APLog.LogLevel.Warn, ex.ToString());
             }
 
             return false;
@@ -275,7 +274,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
             catch (AbandonedMutexException ex)
             {
-                APLog.Print("Program.ReleaseMutex", APLogLib.APLog.LogLevel.Warn, ex.ToString());
+                APLog.Print("Program.ReleaseMutex", APLog.LogLevel.Warn, ex.ToString());
             }
         }
 
@@ -592,12 +591,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                                     // Sequence channels never get camera control. On PSTATION_290
                                     // camera control also needs ASM20PTZEnable.
                                     if (!activeX[i].Sequence &&
-                                        ((ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_300) ||
-                                         ((ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_290) && (ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0))))
+                                        ((ConstantManager.Lineup == ConstantManager.LineupValue.ASM300) ||
+                                         ((ConstantManager.Lineup == ConstantManager.LineupValue.ASM30) && (ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0))))
                                     {
                                         APLog.Print("Nd400", APLog.LogLevel.Warn, "LiveComponent.StartLive() カメラ操作可能");
                                         if ((activeX[i].FixedEleZoomEnable) &&
-                                            (ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_300))
+                                            (ConstantManager.Lineup == ConstantManager.LineupValue.ASM300))
                                         {
                                             // マウスクリックでVMDエリアを変更する機能は PステーションNEXTではASM20/300共に無効
                                             // マウスクリック⇒ズームイン の機能は Pステーションでは有効
@@ -605,7 +604,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                                             webVideoCtrl.VmdEnable = 1;
                                             // NVRの場合、マウスクリックで指定したポイントのエリアをアクティブにして、そのエリアの電子ズーム設定を取得します
                                             // VMDエリア最大数を 2 に設定 (0 or 1 で取得する)
-                                            if (ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_290)
+                                            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM30)
                                             {
                                                 // This branch is reached only on PSTATION_300, so
                                                 // the PSTATION_290 case here is never taken.
@@ -855,12 +854,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                             // Sequence channels never get camera control. On PSTATION_290 camera
                             // control also needs ASM20PTZEnable.
                             if (!activeX[i].Sequence &&
-                                ((ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_300) ||
-                                 ((ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_290) && (ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0))))
+                                ((ConstantManager.Lineup == ConstantManager.LineupValue.ASM300) ||
+                                 ((ConstantManager.Lineup == ConstantManager.LineupValue.ASM30) && (ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0))))
                             {
                                 APLog.Print("Nd400", APLog.LogLevel.Warn, "LiveComponent.StartLive() カメラ操作可能");
                                 if ((activeX[i].FixedEleZoomEnable) &&
-                                    (ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_300))
+                                    (ConstantManager.Lineup == ConstantManager.LineupValue.ASM300))
                                 {
                                     // マウスクリックでVMDエリアを変更する機能は PステーションNEXTではASM20/300共に無効
                                     // マウスクリック⇒ズームイン の機能は Pステーションでは有効
@@ -868,7 +867,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                                     webVideoCtrl.VmdEnable = 1;
                                     // NVRの場合、マウスクリックで指定したポイントのエリアをアクティブにして、そのエリアの電子ズーム設定を取得します
                                     // VMDエリア最大数を 2 に設定 (0 or 1 で取得する)
-                                    if(ConstantManager.Lineup == ConstantManager.EnumLineup.PSTATION_290)
+                                    if(ConstantManager.Lineup == ConstantManager.LineupValue.ASM30)
                                     {
                                         // This branch is reached only on PSTATION_300, so the
                                         // PSTATION_290 case here is never taken.

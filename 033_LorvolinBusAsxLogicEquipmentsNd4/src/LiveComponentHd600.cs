@@ -903,17 +903,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                                 // 300 lineup, or the 290 lineup with ASM20PTZEnable set.
                                 if ((activeX[i].Monitor == 0 || ConstantManager.Instance.GetAsInt("LiveMonitorPTZEnable") != 0) &&
                                     activeX[i].Sequence == false &&
-                                    (ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_300 ||
-                                    (ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)))
+                                    (ConstantManager.Lineup == ConstantManager.LineupValue.ASM300 ||
+                                    (ConstantManager.Lineup == ConstantManager.LineupValue.ASM30 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)))
                                 {
                                     APLog.Print("Nd400",
                                                 APLog.LogLevel.ERROR,
                                                 "LiveComponent.StartLive() カメラ操作可能");
-                                    if (activeX[i].FixedEleZoomEnable && ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_300)
+                                    if (activeX[i].FixedEleZoomEnable && ConstantManager.Lineup == ConstantManager.LineupValue.ASM300)
                                     {
                                         activeX[i].DragZoomEnable = true;
                                         axWebMedia.VmdEnable = 1;
-                                        if (ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_290)
+                                        if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM30)
                                         {
                                             axWebMedia.VMDAreaMax = 2;
                                         }
@@ -1185,17 +1185,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         {
                             if ((activeX[i].Monitor == 0 || ConstantManager.Instance.GetAsInt("LiveMonitorPTZEnable") != 0) &&
                                 activeX[i].Sequence == false &&
-                                (ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_300 ||
-                                (ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)))
+                                (ConstantManager.Lineup == ConstantManager.LineupValue.ASM300 ||
+                                (ConstantManager.Lineup == ConstantManager.LineupValue.ASM30 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)))
                             {
                                 APLog.Print("Nd400",
                                             APLog.LogLevel.ERROR,
                                             "LiveComponent.StartLive() カメラ操作可能");
-                                if (activeX[i].FixedEleZoomEnable && ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_300)
+                                if (activeX[i].FixedEleZoomEnable && ConstantManager.Lineup == ConstantManager.LineupValue.ASM300)
                                 {
                                     activeX[i].DragZoomEnable = true;
                                     axWebMedia.VmdEnable = 1;
-                                    if (ConstantManager.Lineup == ConstantManager.LINEUP_SET.LINEUP_SET_290)
+                                    if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM30)
                                     {
                                         axWebMedia.VMDAreaMax = 2;
                                     }

@@ -15,7 +15,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             // 成功時のデフォルトをエラーとしておき、応答によって
             // 正常完了側に判定を変えることとする
-            CgiLib.CatalogInfoCallCgiResult result = CgiLib.CatalogInfoCallCgiResult.Error;
+            CatalogInfoCallCgiResult result = CatalogInfoCallCgiResult.Error;
             System.Collections.ObjectModel.Collection<N3DlItem> catalogInfoCollection = null;
 
             if (statusCode == HttpStatusCode.OK)
@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 catalogInfoCollection = new System.Collections.ObjectModel.Collection<N3DlItem>();
                 N3DlItem info = new N3DlItem(httpBody);
                 catalogInfoCollection.Add(info);
-                result = CgiLib.CatalogInfoCallCgiResult.Success;
+                result = CatalogInfoCallCgiResult.Success;
             }
 
             // NoContent keeps the body as an item but leaves the result at Error, so callers see

@@ -14,6 +14,7 @@ using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
+using LogOnResult = Lorvolin.Bus.Asx.Logic.Equipments.Common.LogOnResult;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
@@ -908,7 +909,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				LogOnResult result;
 				if (ConvertHostNameToIpAddress() == true)
 				{
-					result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, errCheck: false, out empty);
+					result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, false, ref empty);
 				}
 				else
 				{
@@ -934,7 +935,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 						LogOnResult result;
 						if (ConvertHostNameToIpAddress() == true)
 						{
-							result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, errCheck: false, out empty);
+							result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, false, ref empty);
 						}
 						else
 						{
@@ -1016,7 +1017,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		{
 			APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetRecorderInfo()");
 			EquipmentModel equipmentInfo = null;
-			ASDBRemoteObjectWrapper.GetEquipmentInfo(EquipmentId, out equipmentInfo);
+			ASDBRemoteObjectWrapper.GetEquipmentInfo(EquipmentId, ref equipmentInfo);
 			_hostName = equipmentInfo.IPAddress;
 			_convertedHostName = equipmentInfo.IPAddress;
 			_httpPort = equipmentInfo.HttpPortNo;
@@ -1024,7 +1025,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			_userName = equipmentInfo.EquipmentLoginId;
 			_password = SecureStringConverter.Encode(equipmentInfo.EquipmentLoginPass);
 			SystemSettingModel systemSetting = null;
-			ASDBRemoteObjectWrapper.GetSystemSetting(out systemSetting);
+			ASDBRemoteObjectWrapper.GetSystemSetting(ref systemSetting);
 			_ftpActionMode = systemSetting.FtpMode;
 			_proxySetting = equipmentInfo.UseHttpFlag;
 			if (base.ProxySetting)
@@ -1051,7 +1052,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			// A return value of 1 from the camera list call leaves every per-camera dictionary
 			// empty. Later lookups by camera id in NewVideoActiveX and the handlers then throw
 			// KeyNotFoundException.
-			if (ASDBRemoteObjectWrapper.GetCameraList(EquipmentId, out collection) == 1)
+			if (ASDBRemoteObjectWrapper.GetCameraList(EquipmentId, ref collection) == 1)
 			{
 				return;
 			}

@@ -12,6 +12,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
+using LogOnResult = Lorvolin.Bus.Asx.Logic.Equipments.Common.LogOnResult;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 {
@@ -967,6 +968,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         #endregion
 
         #region GoToLast(IVideoActiveX ActiveX配列型)
+
+        // IPlay is called without st2 (the live monitor 016 calls it so).
+        bool IPlay.GoToLast(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
+        {
+            return GoToLast(activeX, screenNumber, shareMemName, areaNo, memMutex, false);
+        }
 
         /// <summary>
         /// 最新フレーム表示要求
@@ -2297,8 +2304,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 							if (activeX[0].DotByDotMode != WebMediaActiveX.DotByDotModeOn) {
 								if ((activeX[i].Monitor == 0 ||  ConstantManager.Instance.GetAsInt("LiveMonitorPTZEnable") != 0) &&
 									activeX[i].Sequence == false
-									&& (ConstantManager.Lineup == ConstantManager.LineupAsm200 ||
-									    (ConstantManager.Lineup == ConstantManager.LineupAsm190 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0))
+									&& (ConstantManager.Lineup == ConstantManager.LineupValue.ASM200 ||
+									    (ConstantManager.Lineup == ConstantManager.LineupValue.ASM190 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0))
 									&& (activeX[i].FishEyeReceiveMode < 0)) {
 
 									APLog.Print("Nd400", APLog.LogLevel.Info, "LiveComponent.StartLive() カメラ操作可能");
@@ -2306,7 +2313,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 									activeX[i].DragZoomEnable = true;
 									((AxWebMedia)activeX[i].AxHost).VmdEnable =
 									(int)MediaAddSettingControlMode.VmdFunctionExecution;
-									if (ConstantManager.Lineup == ConstantManager.LineupAsm190) {
+									if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM190) {
 										((AxWebMedia)activeX[i].AxHost).VMDAreaMax = 2; // エリア2箇所固定
 									} else
 									{

@@ -6,7 +6,6 @@ using System.Text;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DataBaseIF;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
@@ -555,7 +554,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             if (string.IsNullOrEmpty(this._equipment.Uid))
             {
                 // オフライン設備の場合はここでオンラインリトライになる
-                if ((this._equipment as IndependEquipment).RetryContinueRecorderLogOn() ==
+                if (this._equipment.RetryContinueRecorderLogOn() ==
                     LogOnResult.Success)
                 {
                     // Remembered so the closing cycle logs off only a session opened here.
@@ -936,7 +935,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // search. A session replaced in the meantime is left alone.
                 if (this._equipment.Uid == this.recorderUid)
                 {
-                    (this._equipment as IndependEquipment).RecorderLogOff(NetworkErrorStatus.Normal);
+                    this._equipment.RecorderLogOff(NetworkErrorStatus.Normal);
                 }
                 // Cleared so the next search decides about logon afresh.
                 recorderUid = string.Empty;

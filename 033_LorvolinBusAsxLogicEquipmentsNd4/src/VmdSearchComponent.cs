@@ -1157,7 +1157,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"> e.CycleResultで以下の判断ができます。
-        /// CycleResult.Abort:途中中止した
+        /// CycleResult.Cancel:途中中止した
         /// CycleResult.Error:何らかのエラーの発生
         /// CycleResult.Normal:正常終了</param>
 		private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
@@ -1173,7 +1173,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 						this.outerStatus = SearchProcessStatus.Searching;
 						this.cscListing.Start();
 						break;
-					case CycleResult.Abort:
+					case CycleResult.Cancel:
 						this.outerStatus = SearchProcessStatus.Canceling;
 						this.cscClosing.Start();
 						break;
@@ -1301,14 +1301,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e">e.CycleResultで以下の判断ができます。
-		/// <br/>CycleResult.Abort:途中中止した
+		/// <br/>CycleResult.Cancel:途中中止した
 		/// <br/>CycleResult.Error:何らかのエラーの発生
 		/// <br/>CycleResult.Normal:正常終了</param>
 		private void cscListing_CycleEnd(object sender, CycleEndEventArgs e)
 		{
 			switch (e.CycleResult)
 			{
-				case CycleResult.Abort:
+				case CycleResult.Cancel:
 					this.outerStatus = SearchProcessStatus.Canceling;
 					break;
 				case CycleResult.Error:
@@ -1390,7 +1390,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e">e.CycleResultで以下の判断ができます。
-		/// <br/>CycleResult.Abort:途中中止した
+		/// <br/>CycleResult.Cancel:途中中止した
 		/// <br/>CycleResult.Error:何らかのエラーの発生
 		/// <br/>CycleResult.Normal:正常終了</param>
 		private void cscClosing_CycleEnd(object sender, CycleEndEventArgs e)

@@ -11,17 +11,8 @@ using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Servers;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.CommonSetting;
-using Lorvolin.Bus.Asx.FW.DataAccess.ASMLib;
-using Lorvolin.Bus.Asx.FW.DataAccess.ASMInterface;
-using Lorvolin.Bus.Asx.FW.DataAccess.ASMData;
-using Lorvolin.Bus.Asx.FW.Servers.SocketCommunicate;
-using Lorvolin.Bus.Asx.FW.Utility;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.ControlBus;
-using Lorvolin.Bus.Asx.Logic.Equipments.Least;
 using Lorvolin.Bus.Asx.Logic.Equipments.Nd400;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400

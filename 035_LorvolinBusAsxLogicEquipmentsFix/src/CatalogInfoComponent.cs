@@ -6,7 +6,6 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.ServerUtil;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 {

@@ -1,11 +1,9 @@
 using System;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.Common.ForPluginDev;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FMServer
 {
@@ -145,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FMServer
 			// Auto tracking and the MikamiType are always forced to off and NONE for this device,
 			// whatever the database holds.
 			this._autoTracking = 0;
-            this._mikami = MikamiType.NONE;
+            this._mikami = MikamiType.None;
 
             //Live解像度（１画面）
             this._liveResolutionScreen1 = equipmentModel.LiveResolutionScreen1;

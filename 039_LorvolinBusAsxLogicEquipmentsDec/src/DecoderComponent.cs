@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Add;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
@@ -141,11 +140,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             // 認証方法
             this._authentication = equipmentModel.Authentication;
             // 三上設定
-            this._mikami = MikamiType.No;
+            this._mikami = MikamiType.None;
 
             // HostName, HttpPort, UserName, Password, CameraIDを取得
             Collection<CameraModel> cameraModelCollection = new Collection<CameraModel>();
-            if (ASDBRemoteObjectWrapper.GetCameraList(equipmentId, ref cameraModelCollection) == (int)ResultCode.SUCCESS)
+            if (ASDBRemoteObjectWrapper.GetCameraList(equipmentId, ref cameraModelCollection) == Lorvolin.Bus.Asx.Logic.AsDB.ResultCode.NormalEnd)
             {
                 // When several cameras are registered, the values from the last one in the list
                 // are kept.

@@ -22,7 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
 
             // 戻り値データ生成
             DecoderControlData retData = new DecoderControlData();
-            retData.Result = DecoderControlResult.NG;
+            retData.Result = DecoderControlResult.Ng;
 
             if (HttpStatusCode.OK == statusCode)
             {
@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                     // wrong, so the command is treated as accepted.
                     if (paramList.Count == 0)
                     {
-                        retData.Result = DecoderControlResult.OK;
+                        retData.Result = DecoderControlResult.Ok;
                     }
                     else
                     {
@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 }
                 else
                 {
-                    retData.Result = DecoderControlResult.OK;
+                    retData.Result = DecoderControlResult.Ok;
                 }
             }
 

@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 out this._error);                       // エラーコード
 
             // 戻り値データ判定
-            if (data != null && data.Result == DecoderControlResult.OK)
+            if (data != null && data.Result == DecoderControlResult.Ok)
             {
                 return true;
             }
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 out this._error);                       // エラーコード
 
             // 戻り値データ判定
-            if (data != null && data.Result == DecoderControlResult.OK)
+            if (data != null && data.Result == DecoderControlResult.Ok)
             {
                 return true;
             }
@@ -215,7 +215,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 out this._error);                       // エラーコード
 
             // 戻り値データ判定
-            if (data != null && data.Result == DecoderControlResult.OK)
+            if (data != null && data.Result == DecoderControlResult.Ok)
             {
                 return true;
             }
@@ -346,7 +346,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 out this._error);                       // エラーコード
 
             // 戻り値データ判定
-            if (data != null && data.Result == DecoderControlResult.OK)
+            if (data != null && data.Result == DecoderControlResult.Ok)
             {
                 // cgiパラメータの用意
                 string[] cgiParamMode = new string[1];
@@ -369,7 +369,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                     out this._error);                       // エラーコード
 
                 // 戻り値データ判定
-                if (dataMode != null && dataMode.Result == DecoderControlResult.OK)
+                if (dataMode != null && dataMode.Result == DecoderControlResult.Ok)
                 {
                     return true;
                 }
@@ -429,7 +429,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 out this._error);                       // エラーコード
 
             // 戻り値データ判定
-            if (data != null && data.Result == DecoderControlResult.OK)
+            if (data != null && data.Result == DecoderControlResult.Ok)
             {
                 return true;
             }
@@ -488,7 +488,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             if (data == null)
             {
                 data = new DecoderControlData();
-                data.Result = DecoderControlResult.Command_NG;
+                data.Result = DecoderControlResult.TimeOut;
             }
 
             return data;
@@ -521,7 +521,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             if (data == null)
             {
                 data = new DecoderControlData();
-                data.Result = DecoderControlResult.Command_NG;
+                data.Result = DecoderControlResult.TimeOut;
             }
 
             return data;

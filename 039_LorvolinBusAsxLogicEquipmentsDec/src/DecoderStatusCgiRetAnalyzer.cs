@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
 
             // 戻り値データ生成
             DecoderControlData retData = new DecoderControlData();
-            retData.Result = DecoderControlResult.NG;
+            retData.Result = DecoderControlResult.Ng;
 
             // Both a 200 status and a non-empty body are required; otherwise Result stays NG.
             if ((HttpStatusCode.OK == statusCode) && (!String.IsNullOrEmpty(cgi)))
@@ -114,7 +114,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                             }
 
                             // 戻り値データの機器制御応答データのResultを正常に設定
-                            retData.Result = DecoderControlResult.OK;
+                            retData.Result = DecoderControlResult.Ok;
                         }
                     }
                 }

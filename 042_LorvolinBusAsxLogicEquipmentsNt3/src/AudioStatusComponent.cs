@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using Lorvolin.Bus.Asx.Logic.ActiveX;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;

@@ -4,7 +4,6 @@ using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.EquipmentControl.OptionErrorLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304

@@ -2,11 +2,8 @@ using System;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using DataCommon = Lorvolin.Bus.Asx.FW.DataModel.Equipments;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.DataModel.Equipments;
-using Lorvolin.Bus.Asx.FW.Common.Util;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304

@@ -4,9 +4,7 @@ using System.Threading;
 using AxWEBMEDIALib;
 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Logic.ActiveX;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Command;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 {

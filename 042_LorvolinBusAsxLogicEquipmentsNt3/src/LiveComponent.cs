@@ -5,8 +5,6 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using AxWEBMEDIALib;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Nt300;
-using Lorvolin.Bus.Asx.Logic.Equipments.Nt300.Common;
 using Lorvolin.Bus.Asx.FW.Account;
 using System.Globalization;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Text;
 using AxWEBMEDIALib;
-using Lorvolin.Bus.Asx.FW.DataInterface;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;

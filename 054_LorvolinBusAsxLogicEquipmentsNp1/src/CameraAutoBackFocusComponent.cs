@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
             // The Ret form is used without the SSL flag, unlike the PostEquipmentCgi calls in
             // other components.
-            ControlCgiSender.Instance.PostEquipmentCgiRet(
+            ControlCgiSender.PostEquipmentCgiRet(
                _equipment.HostName,
                _equipment.HttpPort,
                _equipment.UserName,

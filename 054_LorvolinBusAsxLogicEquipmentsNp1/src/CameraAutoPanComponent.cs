@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
             // The error number comes back through _error, which is shared by every command in this
             // instance and overwritten by the next call.
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,
@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             string[] args = new string[1];
             args[0] = "attrack";
 
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,
@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             string[] args = new string[1];
             args[0] = "seq";
 
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,
@@ -181,7 +181,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             // "off" with the end CGI stops whichever of auto pan, tracking or sequence is running.
             args[0] = "off";
 
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,

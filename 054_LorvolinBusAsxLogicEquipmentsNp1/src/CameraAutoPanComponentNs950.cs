@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			String[] _args = new String[1];
 
 			_args[0] = "atpan";
-			ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+			ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
 				_equipment.ProxyPort, _equipment.HealthCheckResult, "AutoPan_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 		}
 
@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             String[] _args = new String[1];
 
             _args[0] = "attrack";
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
 				_equipment.ProxyPort, _equipment.HealthCheckResult, "AutoTrack_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 		}
 
@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             String[] _args = new String[1];
 
             _args[0] = "seq";
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                _equipment.ProxyPort, _equipment.HealthCheckResult, "PresetSeq_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 		}
 
@@ -68,7 +68,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             String[] _args = new String[1];
 
             _args[0] = "patrol";
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                _equipment.ProxyPort, _equipment.HealthCheckResult, "Patrol_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 		}
 
@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 default:
                     break;
             }
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                _equipment.ProxyPort, _equipment.HealthCheckResult, "Patrol_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 		}
 
@@ -115,7 +115,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             _args[0] = "off";
 
 			
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                _equipment.ProxyPort, _equipment.HealthCheckResult, "AutoPan_End_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 
 		}

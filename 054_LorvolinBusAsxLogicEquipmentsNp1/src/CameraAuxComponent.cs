@@ -50,7 +50,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             // so every call drives the same output.
             args[0] = "no";
 
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,
@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             string[] args = new string[1];
             args[0] = "nc";
 
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,

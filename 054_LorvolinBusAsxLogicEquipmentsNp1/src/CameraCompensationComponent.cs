@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             if (action != -1)
             {
                 args[0] = action.ToString();
-                ControlCgiSender.Instance.PostEquipmentCgiRet(
+                ControlCgiSender.PostEquipmentCgiRet(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,
@@ -72,7 +72,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 // compensationValue goes out unchecked, so an empty or null value is passed on to
                 // the CGI as it is.
                 args[0] = compensationValue;
-                ControlCgiSender.Instance.PostEquipmentCgiRet(
+                ControlCgiSender.PostEquipmentCgiRet(
                     _equipment.HostName,
                     _equipment.HttpPort,
                     _equipment.UserName,

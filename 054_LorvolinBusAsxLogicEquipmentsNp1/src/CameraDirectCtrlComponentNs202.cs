@@ -110,14 +110,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			_args[1] = Convert.ToString(0);
 			_args[2] = Convert.ToString(0);
 
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 		}
 
 		private void TimerStart()
 		{
             APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraDirectCtrlComponentNs202.TimerStart()");
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 
             // Unlike the other components, the new timer is created here outside the lock.
@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 if( _timer != null )
                 {
                     APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraDirectCtrlComponentNs202.DirectCtrlClock() cgi=" + _cgiName);
-                    ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, 
+                    ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, 
                         _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
                     _timer.Enabled = true;
                 }

@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             _args = new string[1];
             _args[0] = "on";
 
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,
@@ -152,7 +152,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             APLog.Print("Np1000", APLog.LogLevel.Debug, "CameraFocusComponent.TimerStart()");
             // The first step is sent at once, so a quick press and release still moves the focus
             // once.
-            ControlCgiSender.Instance.PostEquipmentCgi(
+            ControlCgiSender.PostEquipmentCgi(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,
@@ -193,7 +193,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 if (_timer != null)
                 {
                     APLog.Print("Np1000", APLog.LogLevel.Debug, "CameraFocusComponent.FocusClock() cgi=" + _cgiName);
-                    ControlCgiSender.Instance.PostEquipmentCgi(
+                    ControlCgiSender.PostEquipmentCgi(
                         _equipment.HostName,
                         _equipment.HttpPort,
                         _equipment.UserName,

@@ -114,7 +114,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			StopTimer();
 			_args = new string[]{ "1" };
 			// カメラコントロールCGIを送信
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName,
 				_equipment.HttpPort,
 				_equipment.UserName,
@@ -154,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		{
 			APLog.Print(Np1000Component.LOGGER_NAME, APLog.LogLevel.Info, "CameraIrisComponent.TimerStart()");
 			// カメラコントロールCGIを送信
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName,
 				_equipment.HttpPort,
 				_equipment.UserName,
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				{
 					APLog.Print(Np1000Component.LOGGER_NAME, APLog.LogLevel.Info, "CameraIrisComponent.IrisClock() cgi=" + _cgiName);
 					// カメラコントロールCGIを送信
-					ControlCgiSender.Instance.PostEquipmentCgi(
+					ControlCgiSender.PostEquipmentCgi(
 						_equipment.HostName,
 						_equipment.HttpPort,
 						_equipment.UserName,

@@ -266,7 +266,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			// パン／チルトパラメータ
 			_args[1] = Convert.ToString(0);
 			// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName,
 				_equipment.HttpPort,
 				_equipment.UserName,
@@ -304,7 +304,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			// once per _interval milliseconds, until StopTimer runs.
 			APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraPanTiltComponent.TimerStart()");
 			// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName,
 				_equipment.HttpPort,
 				_equipment.UserName,
@@ -350,7 +350,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				if (null != _timer) {
 					APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraPanTiltComponent.PanTiltClock() cgi=" + _cgiName);
 					// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-					ControlCgiSender.Instance.PostEquipmentCgi(
+					ControlCgiSender.PostEquipmentCgi(
 						_equipment.HostName,
 						_equipment.HttpPort,
 						_equipment.UserName,
@@ -441,7 +441,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			_args[1] = Convert.ToString(ChangeCamctrlParamTilt(ChangeCoordinatesTilt(coordinatesY)));
 
 			// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName,
 				_equipment.HttpPort,
 				_equipment.UserName,

@@ -182,7 +182,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
               _args[0] = Convert.ToString(0);
               _args[1] = Convert.ToString(0);
 
-              ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+              ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                   _equipment.ProxyPort, _equipment.HealthCheckResult, "Pt_Pad_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
           }
 
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
               // frame.
               _args[4] = Convert.ToString(640);//640固定のためプロパティ追加不要
 
-              ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+              ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                   _equipment.ProxyPort, _equipment.HealthCheckResult, "Drag_Zoom_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
           }
 
@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraPanTiltComponentNs202a.TimerStart()");
             // The first command is posted at once, before the timer exists, so the camera starts
             // moving without waiting for the first tick.
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, 
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, 
                 _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 
             lock (this)
@@ -232,7 +232,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		        if (_timer != null)
 		        {
                     APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraPanTiltComponentNs202a.PanTiltClock() cgi=" + _cgiName);
-                    ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
+                    ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
                         _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
                     _timer.Enabled = true;
                 }
@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
               _args[1] = Convert.ToString(coordinatesY_org);
               _args[2] = Convert.ToString(640);//640固定のためプロパティ追加不要
 
-              ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
+              ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
                   _equipment.ProxyPort, _equipment.HealthCheckResult, "Click_Centering_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
           }
 

@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			// is not reported to the caller.
 			int error = 0;
 			// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName, _equipment.HttpPort,
 				_equipment.UserName, _equipment.Password,
 				_equipment.ProxySetting, _equipment.ProxyName,

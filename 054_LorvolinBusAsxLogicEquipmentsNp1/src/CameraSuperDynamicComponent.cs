@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             // 2, and chNo is not sent.
             args[0] = action.ToString();
 
-            ControlCgiSender.Instance.PostEquipmentCgiRet(
+            ControlCgiSender.PostEquipmentCgiRet(
                 _equipment.HostName,
                 _equipment.HttpPort,
                 _equipment.UserName,

@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
 			// ズーム開始
 			// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName,
 				_equipment.HttpPort,
 				_equipment.UserName,
@@ -137,7 +137,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		{
 			APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraZoomComponent.TimerStart() cgi=" + _cgiName);
 			// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-			ControlCgiSender.Instance.PostEquipmentCgi(
+			ControlCgiSender.PostEquipmentCgi(
 				_equipment.HostName,
 				_equipment.HttpPort,
 				_equipment.UserName,
@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				if (null != _timer) {
 					APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraZoomComponent.ZoomClock() cgi=" + _cgiName);
 					// CGIを送信する（アナログカメラ側はコンポーネントが非同期のため、ここは同期で送る）
-					ControlCgiSender.Instance.PostEquipmentCgi(
+					ControlCgiSender.PostEquipmentCgi(
 						_equipment.HostName,
 						_equipment.HttpPort,
 						_equipment.UserName,

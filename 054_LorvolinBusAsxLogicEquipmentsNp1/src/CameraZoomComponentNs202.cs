@@ -60,7 +60,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
             // Reset does not use the equipment's proxy and health-check settings; it always posts
             // without a proxy and with an OK health status.
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, false, null, 0, HealthCheckStatus.OK, 
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, false, null, 0, HealthCheckStatus.OK, 
                 _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 		}
 
@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         private void TimerStart()
 		{
             APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraZoomComponentNs202.TimerStart() cgi=" + _cgiName);
-            ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
+            ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
                 _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
 
             lock (this)
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		        if (_timer != null)
 		        {
                     APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraZoomComponentNs202.ZoomClock() cgi=" + _cgiName);
-                    ControlCgiSender.Instance.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
+                    ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
                         _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
                     _timer.Enabled = true;
                 }

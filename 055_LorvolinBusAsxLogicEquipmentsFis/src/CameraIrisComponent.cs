@@ -5,9 +5,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.BLC;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.OptionInfo;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {

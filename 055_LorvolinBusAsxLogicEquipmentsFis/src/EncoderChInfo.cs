@@ -2,12 +2,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {
   using System;
 
-  using Lorvolin.Bus.Asx.Logic.DataModel.Config;
-  using Lorvolin.Bus.Asx.Logic.Logs;
-  using Lorvolin.Bus.Asx.Logic.Utility;
   using Lorvolin.Bus.Asx.FW.Equipments;
-  using Lorvolin.Bus.Asx.FW.Logs;
-  using Lorvolin.Bus.Asx.FW.Network;
 
   /// <summary>Defines information for each fish-eye camera module encoder channel.</summary>
   public class EncoderChInfo

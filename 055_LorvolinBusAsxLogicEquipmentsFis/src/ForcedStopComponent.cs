@@ -1,5 +1,4 @@
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.Technologies.NetworkCamera;
 using System;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.APLogLib;

@@ -1,6 +1,5 @@
 using AxWEBMEDIALib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.JpegComponent;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

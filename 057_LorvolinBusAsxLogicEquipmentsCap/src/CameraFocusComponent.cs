@@ -7,7 +7,6 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.ICamera;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 {

@@ -11,7 +11,6 @@ using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.ClientSocket;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using AxWEBMEDIALib;
 

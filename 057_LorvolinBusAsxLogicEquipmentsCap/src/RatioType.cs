@@ -1,4 +1,3 @@
-using Lorvolin.Bus.Asx.FW.Config;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {

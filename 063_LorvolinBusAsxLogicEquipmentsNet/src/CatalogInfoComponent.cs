@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic

@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
         /// <param name="cgi">CGIの返答</param>
         /// <param name="statusCode">HTTPステータスコード</param>
         /// <returns>解析結果を返す</returns>
-        public object Analyze(string cgi, HttpStatusCode statusCode)
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             // Every path below starts from Result NG and only replaces it when a check passes, so
             // any missing key or unexpected value falls through to NG.

@@ -383,7 +383,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
 
 			try
 			{
-                HttpConnection connection = new HttpConnection(hostName, port, _proxyName, _proxyPort, _proxySetting, userName, password, _sslFlag);
+                HttpConnection connection = new HttpConnection(hostName, port, _proxyName, _proxyPort, _proxySetting, userName, password, _sslFlag, _authentication);
 
                 // Replaces _logOnInfo completely, so the Delivery, ports and Bitrate from an
                 // earlier logon are lost.

@@ -1,7 +1,6 @@
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic.Common;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -23,7 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
       /// <param name="cgi">HTTP要求の送信結果</param>
       /// <param name="statusCode">HTTP要求の送信結果のステータスコード</param>
       /// <returns>解析結果データオブジェクト</returns>
-      public object Analyze(string cgi, HttpStatusCode statusCode)
+      public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
       {
          APLog.Print("NetworkMic", APLog.LogLevel.Normal, "NetworkMicCgiRetAnalyzer.Analyze()");
          CatalogInfoCallCgiResult recvCgiRslt = CatalogInfoCallCgiResult.Failed;

@@ -1,6 +1,7 @@
 // Stand-in for one network camera or recorder: its state (model, version, serial, MAC, settings,
-// log list, files in its FTP area, sessions, open ports, restart) as read from the data file, and
-// the pieces of content the fronts serve from it (setdata text, log text, .tgz, JPEG snapshot).
+// log list, files in its FTP area, sessions, open ports, restart, recorded clips, camera positions)
+// as read from the data file, and the pieces of content the fronts serve from it (setdata text, log
+// text, .tgz, JPEG snapshot, recorded clip files).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,6 +12,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace DeviceStandIn
 {
@@ -19,6 +21,29 @@ namespace DeviceStandIn
         public string Kind;
         public DateTime Time;
         public string Text;
+    }
+
+    /// <summary>A recorded clip of one channel (data file line "recording").</summary>
+    public class Recording
+    {
+        public int No, Channel, Seconds;
+        public DateTime Start;
+        public string Trigger;
+        public DateTime End { get { return Start.AddSeconds(Seconds); } }
+    }
+
+    /// <summary>The pan/tilt/zoom head of one channel and its presets.</summary>
+    public class PtzState
+    {
+        public int Pan, Tilt, Zoom = 1, Focus, Iris;
+        public bool AutoFocus = true, Aux;
+        public string Mode = "off", Wiper = "off";
+        public readonly Dictionary<int, int[]> Presets = new Dictionary<int, int[]>();
+        public override string ToString()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "pan={0} tilt={1} zoom={2} focus={3} iris={4} mode={5} aux={6} wiper={7}",
+                Pan, Tilt, Zoom, AutoFocus ? "auto" : Focus.ToString(CultureInfo.InvariantCulture), Iris, Mode, Aux ? "on" : "off", Wiper);
+        }
     }
 
     public class Device
@@ -42,6 +67,15 @@ namespace DeviceStandIn
         public readonly HashSet<string> Sessions = new HashSet<string>();
         public readonly HashSet<string> LoginKeys = new HashSet<string>();
         public string UpdateKey;
+        public int Channels = 16;
+        public readonly List<Recording> Recordings = new List<Recording>();
+        public readonly Dictionary<int, PtzState> Ptz = new Dictionary<int, PtzState>();
+        // the recorder's search of each session (UID) and the page it shows; playback state
+        public readonly Dictionary<string, List<Recording>> Searches = new Dictionary<string, List<Recording>>();
+        public readonly Dictionary<string, int> SearchPages = new Dictionary<string, int>();
+        public int PlayMode, PlayStep = 1;
+        public DateTime PlayTime;
+        public int CameraUid;
         public List<IDisposable> Listeners = new List<IDisposable>();
         private static readonly Random s_random = new Random();
 
@@ -107,6 +141,15 @@ namespace DeviceStandIn
                     case "logfile": dev.LogFiles.Add(f[1]); break;
                     case "saveload": dev.LoadFrom = f[1]; dev.LoadTo = f[2]; break;
                     case "reboot": dev.RebootSeconds = int.Parse(f[1]); break;
+                    case "channels": dev.Channels = int.Parse(f[1]); break;
+                    case "recording":
+                        dev.Recordings.Add(new Recording
+                        {
+                            No = dev.Recordings.Count + 1, Channel = int.Parse(f[1]),
+                            Start = DateTime.Parse(f[2], CultureInfo.InvariantCulture), Seconds = int.Parse(f[3]),
+                            Trigger = (4 < f.Length) ? f[4] : "SCH",
+                        });
+                        break;
                 }
             }
             return devices;
@@ -290,6 +333,10 @@ namespace DeviceStandIn
         /// <summary>The FTP file's content: the log list for log files, else what is stored.</summary>
         public byte[] ReadFile(string path)
         {
+            if (null != path && path.StartsWith(ClipFolder))
+            {
+                return Clip(path.Substring(ClipFolder.Length));
+            }
             if (LogFiles.Contains(path))
             {
                 return Encoding.UTF8.GetBytes(LogText(null));
@@ -301,7 +348,60 @@ namespace DeviceStandIn
         public bool IsDirectory(string path)
         {
             string prefix = path.TrimEnd('/') + "/";
-            return "/" == prefix || Files.Keys.Concat(LogFiles).Any(f => f.StartsWith(prefix));
+            return "/" == prefix || (!IsCamera && ClipFolder == prefix) || Files.Keys.Concat(LogFiles).Any(f => f.StartsWith(prefix));
+        }
+
+        /// <summary>The recorder's folder of recorded clips (FTP); HTTP download names the file alone.</summary>
+        public const string ClipFolder = "/MASTER_DATA/";
+
+        public PtzState PtzOf(int channel)
+        {
+            PtzState p;
+            if (!Ptz.TryGetValue(channel, out p))
+            {
+                Ptz[channel] = p = new PtzState();
+            }
+            return p;
+        }
+
+        /// <summary>
+        /// A clip file named "CC_yyMMddHHmmss_MMSS_xx_xx_xx.ext" (channel, local start, length in
+        /// minutes and seconds; ext n3r picture, n3a sound, n3n information): the recorded seconds of
+        /// that channel inside the span, one block each, after a header line. Null when nothing of
+        /// the channel was recorded then.
+        /// </summary>
+        public byte[] Clip(string name)
+        {
+            Match m = Regex.Match(name ?? string.Empty, @"^(\d{2})_(\d{12})_(\d{3,})_\d{2}_\d{2}_\d{2}\.(n3r|n3a|n3n)$");
+            if (IsCamera || !m.Success)
+            {
+                return null;
+            }
+            int channel = int.Parse(m.Groups[1].Value);
+            DateTime start = DateTime.ParseExact(m.Groups[2].Value, "yyMMddHHmmss", CultureInfo.InvariantCulture);
+            string span = m.Groups[3].Value;
+            DateTime end = start.AddMinutes(int.Parse(span.Substring(0, span.Length - 2))).AddSeconds(int.Parse(span.Substring(span.Length - 2)));
+            List<Recording> hits = Recordings.Where(r => r.Channel == channel && r.Start < end && r.End > start).ToList();
+            if (0 == hits.Count)
+            {
+                return null;
+            }
+            using (MemoryStream ms = new MemoryStream())
+            {
+                byte[] head = Encoding.ASCII.GetBytes(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} ch{3} {4:yyyy/MM/dd HH:mm:ss} {5}\r\n",
+                    m.Groups[4].Value.ToUpperInvariant(), Model, Serial, channel, start, span));
+                ms.Write(head, 0, head.Length);
+                foreach (Recording r in hits)
+                {
+                    for (DateTime t = (r.Start > start) ? r.Start : start; t < r.End && t < end; t = t.AddSeconds(1))
+                    {
+                        byte[] block = new byte[256];
+                        Encoding.ASCII.GetBytes(string.Format(CultureInfo.InvariantCulture, "#{0:000000} {1:yyMMddHHmmss} {2}", r.No, t, r.Trigger)).CopyTo(block, 0);
+                        ms.Write(block, 0, block.Length);
+                    }
+                }
+                return ms.ToArray();
+            }
         }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the FTP server inside a camera or recorder, on the device's own 127.0.0.x address.
 // It logs on the device's admin account and its extra FTP accounts, and only while the device's FTP
 // port is open (ftpservercontrol.cgi / set_server). Files live in the device's memory (Device.Files);
-// passive mode only. vsftpd cannot be used here: it logs on only anonymous or system accounts, and
+// passive mode, or active mode (PORT) to a client on 127.0.0.x. vsftpd cannot be used here: it logs on only anonymous or system accounts, and
 // the AdminConsole signs on to the device FTP with the device's own admin or maintenance account.
 using System;
 using System.Collections.Generic;
@@ -62,6 +62,7 @@ namespace DeviceStandIn
                 bool loggedIn = false;
                 long rest = 0;
                 TcpListener pasv = null;
+                IPEndPoint active = null;
                 try
                 {
                     string line;
@@ -110,6 +111,19 @@ namespace DeviceStandIn
                                     reply(string.Format("227 Entering Passive Mode ({0},{1},{2})",
                                         string.Join(",", m_dev.Address.GetAddressBytes()), port >> 8, port & 0xFF));
                                     break;
+                                case "PORT":
+                                    string[] h = arg.Split(',');
+                                    IPAddress to;
+                                    if (6 == h.Length && IPAddress.TryParse(string.Join(".", h.Take(4)), out to) && Device.IsLoopback(to))
+                                    {
+                                        active = new IPEndPoint(to, int.Parse(h[4]) * 256 + int.Parse(h[5]));
+                                        reply("200 PORT command successful");
+                                    }
+                                    else
+                                    {
+                                        reply("501 Only 127.0.0.x data ports");
+                                    }
+                                    break;
                                 case "QUIT": reply("221 Bye"); return;
                                 case "LIST":
                                 case "NLST":
@@ -121,7 +135,7 @@ namespace DeviceStandIn
                         }
                         if ("LIST" == cmd || "NLST" == cmd || "RETR" == cmd || "STOR" == cmd)
                         {
-                            Transfer(cmd, path, ref pasv, ref rest, reply);
+                            Transfer(cmd, path, ref pasv, ref active, ref rest, reply);
                         }
                     }
                 }
@@ -136,12 +150,12 @@ namespace DeviceStandIn
             }
         }
 
-        /// <summary>One data-connection command on the passive port opened before it.</summary>
-        private void Transfer(string cmd, string path, ref TcpListener pasv, ref long rest, Action<string> reply)
+        /// <summary>One data-connection command on the passive port opened before it, or to the client's PORT.</summary>
+        private void Transfer(string cmd, string path, ref TcpListener pasv, ref IPEndPoint active, ref long rest, Action<string> reply)
         {
-            if (null == pasv)
+            if (null == pasv && null == active)
             {
-                reply("425 Use PASV first");
+                reply("425 Use PASV or PORT first");
                 return;
             }
             byte[] send = null;
@@ -164,7 +178,7 @@ namespace DeviceStandIn
             else
             {
                 reply("150 Opening data connection");
-                using (TcpClient data = pasv.AcceptTcpClient())
+                using (TcpClient data = (null != pasv) ? pasv.AcceptTcpClient() : Connect(active))
                 {
                     NetworkStream ds = data.GetStream();
                     if ("STOR" == cmd)
@@ -185,9 +199,18 @@ namespace DeviceStandIn
                 Thread.Sleep(100);  // the 150 and 226 replies stay apart, as the client reads them one by one
                 reply("226 Transfer complete");
             }
-            pasv.Stop();
+            if (null != pasv) { pasv.Stop(); }
             pasv = null;
+            active = null;
             rest = 0;
+        }
+
+        /// <summary>Active mode: the data connection comes from the device's own address, as clients check.</summary>
+        private TcpClient Connect(IPEndPoint client)
+        {
+            TcpClient data = new TcpClient(new IPEndPoint(m_dev.Address, 0));
+            data.Connect(client);
+            return data;
         }
 
         /// <summary>"ls -l" lines for the files and folders directly inside the folder.</summary>

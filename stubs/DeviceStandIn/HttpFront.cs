@@ -1,7 +1,9 @@
 // Stand-in for the web (CGI) side of a network camera or recorder, on the device's own
 // 127.0.0.x address. Cameras ask for HTTP basic or digest authentication; recorders use the
 // key / encrypted log-on (start.cgi, ulogin.cgi) and a session UID instead. Every answer is built
-// from the device's state (Device.cs); the paths served are listed at the top of Program.cs.
+// from the device's state (Device.cs); the paths served are listed at the top of Program.cs. The
+// monitoring pages the device plug-ins use (search, playback, download, head control) are in
+// HttpFront.Recording.cs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,7 +19,7 @@ using System.Web;
 
 namespace DeviceStandIn
 {
-    public class HttpFront : IDisposable
+    public partial class HttpFront : IDisposable
     {
         private class Request
         {
@@ -182,6 +184,11 @@ namespace DeviceStandIn
             {
                 return new Response(404, "Not Found");
             }
+            Response monitoring = CameraMonitoring(req);
+            if (null != monitoring)
+            {
+                return monitoring;
+            }
             if (0 == req.Args.Count)
             {
                 // a settings page read without parameters: the current values under their CGI names
@@ -216,7 +223,7 @@ namespace DeviceStandIn
                     d.AddLog("ACCESS", ok ? "Login " + d.User : "Login failed");
                     if (!ok)
                     {
-                        return new Response("<html><body>LOGIN ERROR</body></html>");
+                        return new Response("<html><script>\r\nvar AS60_ERR=\"02\";\r\n</script><body>LOGIN ERROR</body></html>");
                     }
                     uid = Device.RandomHex(8);
                     d.Sessions.Add(uid);
@@ -255,10 +262,22 @@ namespace DeviceStandIn
                     }
                     return Firmware(req, "FILE", "<html><body>Write success.</body></html>", "<html><body>Write error.</body></html>");
             }
+            if ("/cgi-bin/camera" == req.Path)
+            {
+                int width = 640, ch = 1;
+                if (req.Args.TryGetValue("resolution", out arg)) { int.TryParse(arg, out width); }
+                if (req.Args.TryGetValue("ch", out arg)) { int.TryParse(arg, out ch); }
+                return new Response(string.Empty) { Type = "image/jpeg", Body = d.Snapshot((320 == width || 1280 == width) ? width : 640, ch) };
+            }
             // the pages below belong to a logged-on session
             if (!session)
             {
                 return new Response(403, "<html><body>Session error</body></html>");
+            }
+            Response monitoring = RecorderSession(req, uid);
+            if (null != monitoring)
+            {
+                return monitoring;
             }
             switch (req.Path)
             {

@@ -30,6 +30,18 @@
 //        ?STATE=CHECK -> PROGRAM Ver. cell; ?RESET=1 -> restart
 //   POST /update.cgi (multipart USER, PASS = key-XOR hex, FILE "model_v2.10.bin") -> "Write success." + restart
 //   GET  /cgi-bin/getinfo.cgi -> as for cameras
+// Monitoring pages of the device plug-ins (HttpFront.Recording.cs; ids and parameters in aplxml\CgiLib.xml):
+//   recorder (session UID): status.cgi; search.cgi / search_hd600.cgi / vmdsearch*.cgi (START, END
+//        yyMMddHHmmss, CH channel mask) then search_polling, list_request (PAGE=CURRENT|PREV),
+//        list_polling (16 ITEM_DATAn per page), search_clear; playcmd*, gotodate, vmdgotodate, sendmask,
+//        setrate, sdclear -> PLAY_MODE=@STEP=; n3dl.cgi?FILE=CC_yyMMddHHmmss_MMSS_00_00_00.n3r -> the clip;
+//        pt_*, zoom_*, focus_*, iris_*, preset_set/preset_entry, aux_*, wiper_*, autopan... .cgi?CH= -> head;
+//        GET /cgi-bin/camera?resolution=640&ch=n (no session) -> JPEG; FTP /MASTER_DATA/<clip name> once
+//        ftpservercontrol.cgi SERVER=ON; ulogin.cgi refusal carries AS60_ERR="02"
+//   camera (HTTP authentication): getuid_h264|h265|jpeg?stream= -> UID=, ImageFormat=, sDelivery=, ratio=;
+//        camera_status -> aEnable=; pt_*, zoom_*, focus_*, iris_*, preset_*, click_centering, drag_zoom,
+//        direct_ctrl_*, autopan..., aux_*, wiper_on -> head of channel 1
+// Data file lines for them: "channels <n>", "recording <ch> <yyyy-MM-ddTHH:mm:ss> <seconds> <trigger>".
 // A restarting device drops connections unanswered for its "reboot" seconds.
 using System;
 using System.Collections.Generic;

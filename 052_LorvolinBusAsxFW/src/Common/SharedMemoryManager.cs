@@ -191,7 +191,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             stream.Position = 0;
             BinaryFormatter formatter = new BinaryFormatter();
-            Hashtable hashTable = Hashtable.Synchronized(new Hashtable());
+            // A plain Hashtable: Mono can't serialize the synchronized wrapper (PlatformNotSupportedException),
+            // and the readers cast what they read back to Hashtable.
+            Hashtable hashTable = new Hashtable();
             formatter.Serialize(stream, hashTable);
         }
 

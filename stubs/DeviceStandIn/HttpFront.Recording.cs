@@ -1,0 +1,319 @@
+// Stand-in for the monitoring side of the recorder and camera web interface, as the device
+// plug-ins (033 recorder, 022 H.265 camera) use it through CgiLib.xml: recorder status, recording
+// search (request, polling, page request, page read, clear: STATUS= / MAX_ITEM_NO= / ITEM_DATAn=
+// lines), playback control (PLAY_MODE=..@STEP=..), clip download over HTTP (n3dl.cgi; FTP serves the
+// same clips under /MASTER_DATA/), camera log-on (UID and stream lines), camera audio status, and
+// the camera head (pan/tilt, zoom, focus, iris, presets, auto modes, AUX, wiper). Every answer comes
+// from the device's recordings and state (Device.cs).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+
+namespace DeviceStandIn
+{
+    public partial class HttpFront
+    {
+        private const int PageItems = 16;
+
+        /// <summary>Recorder pages of a log-on session; null when the path is not one of them.</summary>
+        private Response RecorderSession(Request req, string uid)
+        {
+            Device d = m_dev;
+            string path = req.Path;
+            string stem = path.Substring(path.LastIndexOf('/') + 1).Replace(".cgi", string.Empty);
+            if (stem.EndsWith("_hd600"))
+            {
+                stem = stem.Substring(0, stem.Length - 6);
+            }
+            if ("screen" == stem)
+            {
+                return new Response("<html><body>screen</body></html>");
+            }
+            if ("status" == stem)
+            {
+                return new Response(StatusText()) { Type = "text/plain" };
+            }
+            if ("search" == stem || stem.StartsWith("vmdsearch"))
+            {
+                d.Searches[uid] = Search(req);
+                d.SearchPages[uid] = 0;
+                d.AddLog("EVENT", string.Format("Search: {0} hit(s)", d.Searches[uid].Count));
+                return SearchAnswer(uid, false);
+            }
+            switch (stem)
+            {
+                case "search_polling":
+                    return SearchAnswer(uid, false);
+                case "list_request":
+                    string page;
+                    int current;
+                    d.SearchPages.TryGetValue(uid, out current);
+                    d.SearchPages[uid] = (req.Args.TryGetValue("PAGE", out page) && "PREV" == page) ? current + 1 : 0;
+                    return SearchAnswer(uid, false);
+                case "list_polling":
+                    return SearchAnswer(uid, true);
+                case "search_clear":
+                    d.Searches.Remove(uid);
+                    d.SearchPages.Remove(uid);
+                    return SearchAnswer(uid, false);
+                case "playcmd":
+                case "playcmd_fast":
+                case "playcmd_directstep":
+                case "gotodate":
+                case "vmdgotodate":
+                case "sendmask":
+                case "vmdsendmask":
+                case "setrate":
+                case "sdclear":
+                    return Play(stem, req);
+                case "n3dl":
+                    string file;
+                    byte[] clip = req.Args.TryGetValue("FILE", out file) ? d.Clip(file) : null;
+                    if (null == clip)
+                    {
+                        return new Response("ErrorNo=1");
+                    }
+                    d.AddLog("EVENT", "HTTP download " + file);
+                    return new Response(string.Empty) { Type = "application/octet-stream", Body = clip };
+            }
+            return Control(stem, req.Args, true);
+        }
+
+        /// <summary>Camera pages the plug-ins use; null when the path is not one of them.</summary>
+        private Response CameraMonitoring(Request req)
+        {
+            Device d = m_dev;
+            string stem = req.Path.Substring("/cgi-bin/".Length);
+            string arg;
+            if (stem.StartsWith("getuid_"))
+            {
+                string stream = req.Args.TryGetValue("stream", out arg) ? arg : stem.Substring(7);
+                d.CameraUid++;
+                d.AddLog("ACCESS", "UID " + d.CameraUid + " " + stream);
+                string codec = stream.Split('_')[0].Replace("mpeg-4", "mpeg4");
+                return new Response(string.Format(CultureInfo.InvariantCulture,
+                    "UID={0}\r\nImageFormat={1}\r\nsDelivery=uni\r\nratio=16_9\r\niResolution=1920\r\nsRtspMode_{2}=1\r\n", d.CameraUid, stream, codec))
+                { Type = "text/plain" };
+            }
+            if ("camera_status" == stem)
+            {
+                string audio = d.Props.Where(p => "AUDIO" == p.Key).Select(p => p.Value).FirstOrDefault() ?? "0";
+                return new Response("aEnable=" + audio + "\r\n") { Type = "text/plain" };
+            }
+            return Control(stem, req.Args, false);
+        }
+
+        /// <summary>
+        /// Moves the camera head of the channel (recorder: CH; camera: channel 1) as the control page
+        /// names it; null when the page is no control page. Directions step the position, pad and
+        /// direct control carry the speeds / position, presets store and recall positions.
+        /// </summary>
+        private Response Control(string stem, Dictionary<string, string> args, bool recorder)
+        {
+            Func<string, string, int> num = (upper, lower) =>
+            {
+                string v;
+                int n;
+                return ((args.TryGetValue(upper, out v) || args.TryGetValue(lower, out v)) && int.TryParse(v, out n)) ? n : 0;
+            };
+            int ch = recorder ? num("CH", "ch") : 1;
+            PtzState p = m_dev.PtzOf(ch);
+            int step = recorder ? 4 : 1;
+            switch (stem)
+            {
+                case "pt_pad":
+                case "direct_ctrl":
+                case "direct_ctrl_16":
+                case "direct_ctrl_256":
+                    bool absolute = stem.StartsWith("direct");
+                    p.Pan = (absolute ? 0 : p.Pan) + num("PAN", "pan");
+                    p.Tilt = (absolute ? 0 : p.Tilt) + num("TILT", "tilt");
+                    if (absolute) { p.Zoom = Math.Max(1, num("ZOOM", "zoom")); }
+                    p.Mode = "off";
+                    break;
+                case "pt_up": p.Tilt += recorder ? step : num("TILT", "tilt"); break;
+                case "pt_down": p.Tilt -= recorder ? step : -num("TILT", "tilt"); break;
+                case "pt_left": p.Pan -= recorder ? step : -num("PAN", "pan"); break;
+                case "pt_right": p.Pan += recorder ? step : num("PAN", "pan"); break;
+                case "pt_lu": p.Pan -= step; p.Tilt += step; break;
+                case "pt_ld": p.Pan -= step; p.Tilt -= step; break;
+                case "pt_ru": p.Pan += step; p.Tilt += step; break;
+                case "pt_rd": p.Pan += step; p.Tilt -= step; break;
+                case "pt_start":
+                case "click_centering":
+                    p.Pan += (num("X", "x") - 320) / 32;
+                    p.Tilt -= (num("Y", "y") - 240) / 32;
+                    break;
+                case "drag_zoom":
+                    p.Zoom = Math.Min(30, p.Zoom + 1);
+                    break;
+                case "pt_end": case "zoom_end": case "focus_end": case "iris_end": break;
+                case "zoom_tele": p.Zoom = Math.Min(30, p.Zoom + 1); break;
+                case "zoom_wide": p.Zoom = Math.Max(1, p.Zoom - 1); break;
+                case "zoom_reset": p.Zoom = 1; break;
+                case "focus_near": p.AutoFocus = false; p.Focus--; break;
+                case "focus_far": p.AutoFocus = false; p.Focus++; break;
+                case "focus_auto": p.AutoFocus = true; break;
+                case "iris_open": p.Iris++; break;
+                case "iris_close": p.Iris--; break;
+                case "iris_reset": p.Iris = 0; break;
+                case "preset_entry":
+                    p.Presets[num("PRESET", "preset")] = new[] { p.Pan, p.Tilt, p.Zoom };
+                    break;
+                case "preset_set":
+                    int[] at;
+                    if (!p.Presets.TryGetValue(num("PRESET", "preset"), out at))
+                    {
+                        return new Response(400, "NG no such preset");
+                    }
+                    p.Pan = at[0]; p.Tilt = at[1]; p.Zoom = at[2];
+                    p.Mode = "off";
+                    break;
+                case "autopan": case "autosort": case "autotrack": case "patrol": case "patrolextend": case "presetseq": case "manuallockon":
+                    string mode;
+                    p.Mode = (args.TryGetValue("MODE", out mode) || args.TryGetValue("mode", out mode)) ? mode : stem;
+                    break;
+                case "autopan_end": p.Mode = "off"; break;
+                case "aux_on": p.Aux = true; break;
+                case "aux_off": p.Aux = false; break;
+                case "wiper_on":
+                case "wiper_off":
+                    string wiper;
+                    p.Wiper = ("wiper_off" == stem) ? "off" : (args.TryGetValue("MODE", out wiper) || args.TryGetValue("wiper", out wiper)) ? wiper : "on";
+                    break;
+                default:
+                    return null;
+            }
+            string text = "ch" + ch + " " + p;
+            Console.WriteLine("{0} ptz {1}", m_dev.Address, text);
+            m_dev.AddLog("EVENT", "Camera control " + stem + ": " + text);
+            return new Response("OK\r\n" + text + "\r\n") { Type = "text/plain" };
+        }
+
+        /// <summary>Recordings of the enabled channels (CH: '1' per channel) that overlap START..END, newest first.</summary>
+        private List<Recording> Search(Request req)
+        {
+            string start, end, mask;
+            req.Args.TryGetValue("START", out start);
+            req.Args.TryGetValue("END", out end);
+            req.Args.TryGetValue("CH", out mask);
+            DateTime from = ParseTime(start, DateTime.MinValue), to = ParseTime(end, DateTime.MaxValue);
+            mask = mask ?? string.Empty;
+            return m_dev.Recordings
+                .Where(r => r.Channel <= mask.Length && '1' == mask[r.Channel - 1] && r.Start <= to && r.End >= from)
+                .OrderByDescending(r => r.Start).ThenBy(r => r.Channel).ToList();
+        }
+
+        private static DateTime ParseTime(string text, DateTime otherwise)
+        {
+            // yyMMddHHmmss, or with hundredths of a second after it (play times)
+            DateTime t;
+            text = text ?? string.Empty;
+            return DateTime.TryParseExact((text.Length > 12) ? text.Substring(0, 12) : text, "yyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t) ? t : otherwise;
+        }
+
+        /// <summary>The search is done at once (STATUS=0); the page read lists the session's current page.</summary>
+        private Response SearchAnswer(string uid, bool items)
+        {
+            List<Recording> hits;
+            m_dev.Searches.TryGetValue(uid, out hits);
+            hits = hits ?? new List<Recording>();
+            StringBuilder sb = new StringBuilder();
+            sb.Append("STATUS=0\r\nMAX_ITEM_NO=").Append(hits.Count).Append("\r\n");
+            if (items)
+            {
+                int page;
+                m_dev.SearchPages.TryGetValue(uid, out page);
+                int k = 1;
+                foreach (Recording r in hits.Skip(page * PageItems).Take(PageItems))
+                {
+                    // the play time is listed in GMT with the standard zone offset and the summer-time flag
+                    TimeSpan offset = TimeZoneInfo.Local.BaseUtcOffset;
+                    string time = r.Start.ToString("yyMMddHHmmss", CultureInfo.InvariantCulture);
+                    sb.AppendFormat(CultureInfo.InvariantCulture, "ITEM_DATA{0}={1},0,0,{2},{3},0,{4:000000},{5},{6:00}_{1}_{7},{8}{9:hh\\:mm},{10:yyMMddHHmmss}\r\n",
+                        k++, time, r.Channel, r.Trigger, r.No, TimeZoneInfo.Local.IsDaylightSavingTime(r.Start) ? 1 : 0,
+                        r.Channel, r.Seconds / 60 + (r.Seconds % 60).ToString("00", CultureInfo.InvariantCulture),
+                        (offset < TimeSpan.Zero) ? "-" : "+", offset.Duration(), r.Start.ToUniversalTime());
+                }
+            }
+            return new Response(sb.ToString()) { Type = "text/plain" };
+        }
+
+        /// <summary>Playback: the command moves the play mode and position; the answer carries both.</summary>
+        private Response Play(string stem, Request req)
+        {
+            Device d = m_dev;
+            string arg;
+            string time = req.Args.TryGetValue("TIMEF", out arg) ? arg : null;
+            if (!string.IsNullOrEmpty(time))
+            {
+                d.PlayTime = ParseTime(time.Replace("/", string.Empty).Replace(":", string.Empty).Replace(" ", string.Empty), d.PlayTime);
+            }
+            string cmd = req.Args.TryGetValue("CMD", out arg) ? arg : string.Empty;
+            switch (stem)
+            {
+                case "gotodate":
+                case "vmdgotodate":
+                    d.PlayMode = 1;
+                    d.PlayStep = 1;
+                    break;
+                case "sdclear":
+                    d.PlayMode = 0;
+                    break;
+                case "setrate":
+                case "sendmask":
+                case "vmdsendmask":
+                    break;
+                default:
+                    switch (cmd)
+                    {
+                        case "STOP": d.PlayMode = 0; break;
+                        case "PLAY": d.PlayMode = 1; d.PlayStep = 1; break;
+                        case "PAUSE": d.PlayMode = 2; break;
+                        case "FF": case "DIRECT_FF": d.PlayStep = (3 == d.PlayMode) ? Math.Min(9, d.PlayStep + 1) : 1; d.PlayMode = 3; break;
+                        case "REW": case "DIRECT_REW": d.PlayStep = (4 == d.PlayMode) ? Math.Min(9, d.PlayStep + 1) : 1; d.PlayMode = 4; break;
+                        case "BPLAY": d.PlayMode = 5; d.PlayStep = 1; break;
+                        case "NEXTFRAME": d.PlayMode = 2; d.PlayTime = d.PlayTime.AddSeconds(1); break;
+                        case "PREVFRAME": d.PlayMode = 2; d.PlayTime = d.PlayTime.AddSeconds(-1); break;
+                        case "NEXTSKIP": case "PREVSKIP":
+                            Recording next = ("NEXTSKIP" == cmd)
+                                ? d.Recordings.Where(r => r.Start > d.PlayTime).OrderBy(r => r.Start).FirstOrDefault()
+                                : d.Recordings.Where(r => r.Start < d.PlayTime).OrderByDescending(r => r.Start).FirstOrDefault();
+                            if (null != next) { d.PlayTime = next.Start; }
+                            break;
+                        case "GOTOLAST":
+                            Recording last = d.Recordings.OrderByDescending(r => r.End).FirstOrDefault();
+                            if (null != last) { d.PlayTime = last.End.AddSeconds(-1); }
+                            d.PlayMode = 1;
+                            break;
+                    }
+                    break;
+            }
+            d.AddLog("EVENT", string.Format(CultureInfo.InvariantCulture, "Play {0} {1} mode {2} step {3} at {4:yyyy/MM/dd HH:mm:ss}", stem, cmd, d.PlayMode, d.PlayStep, d.PlayTime));
+            return new Response(string.Format(CultureInfo.InvariantCulture, "PLAY_MODE={0}@STEP={1}@TIMEF={2:yyMMddHHmmss}\r\n", d.PlayMode, d.PlayStep, d.PlayTime)) { Type = "text/plain" };
+        }
+
+        /// <summary>Recorder status lines in the order the status page gives them.</summary>
+        private string StatusText()
+        {
+            Device d = m_dev;
+            DateTime now = DateTime.Now;
+            StringBuilder sb = new StringBuilder();
+            sb.Append("LIVE_PLAY=").Append(0 == d.PlayMode ? 0 : 1).Append("\r\n");
+            bool[] recording = Enumerable.Range(1, d.Channels).Select(ch => d.Recordings.Any(r => r.Channel == ch && r.Start <= now && r.End > now)).ToArray();
+            sb.Append("REC=").Append(recording.Any(r => r) ? 1 : 0).Append("\r\n");
+            for (int ch = 1; ch <= d.Channels; ch++)
+            {
+                sb.AppendFormat(CultureInfo.InvariantCulture, "REC_{0:00}CH={1}\r\nAUDIO_{0:00}CH=0\r\nLIVE_AUDIO_{0:00}CH=0\r\n", ch, recording[ch - 1] ? 1 : 0);
+            }
+            sb.Append("COPY=0\r\nBUSY=0\r\nDELETE=0\r\nALARM=0\r\n");
+            sb.Append("ERR=").Append(d.Logs.Count(l => "ERR" == l.Kind)).Append("\r\n");
+            sb.Append("ALARM_MSGNO=0\r\n");
+            sb.Append("PLAY_MODE=").Append(d.PlayMode).Append("\r\nPLAY_SPEED=").Append(d.PlayStep).Append("\r\n");
+            sb.Append("SD_DATA=0\r\nSD_BTN=0\r\nEM_REC=0\r\nALM_SUS=0\r\nPLAY_SDMODE=0\r\n");
+            return sb.ToString();
+        }
+    }
+}
