@@ -11,7 +11,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// <summary>
     /// カメラ情報（T_MCAMERA）にアクセスするクラスです。SqlCamera の処理をトランザクション付きで実行します。
     /// </summary>
-    public class Camera : IDisposable
+    public class Camera : ICameraInfo, IDisposable
     {
         private SqlCamera _sqlCamera;
 

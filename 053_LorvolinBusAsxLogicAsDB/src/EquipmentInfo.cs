@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// <summary>
     /// 機器情報（T_MEQUIPMENT）にアクセスするクラスです。SqlEquipmentInfo の処理をトランザクション付きで実行します。
     /// </summary>
-    public class EquipmentInfo : IDisposable
+    public class EquipmentInfo : IEquipmentInfo, IDisposable
     {
         private SqlEquipmentInfo _sqlEquipmentInfo;
 

@@ -121,6 +121,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             SqlTimeLineInfo sql = new SqlTimeLineInfo();
             sql.DataTimeLineInfoParam = new TimeLineInfoParam { IpAddress = ipAddress ?? string.Empty, Port = port, ChList = chList ?? new List<int>(), Start = start, Fin = fin };
             int ret = 0;
+            // The recorders' addresses (T_MEQUIPMENT, asdb.db) that GetTimeLineInfoExecTrans matches.
+            SQLiteDBConnection.ExecTransCommand("Default", sql.GetEquipmentInfoExecTrans, 0, 1000);
             if (string.IsNullOrEmpty(server))
             {
                 SQLiteDBConnection.ExecTransCommand(CONNECTION, sql.GetTimeLineInfoExecTrans, 0, 1000);
@@ -163,19 +165,29 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return 0;
         }
 
-        /// <summary>機器の最新の収集範囲を取得する</summary>
+        /// <summary>機器の最新の収集範囲を取得する（0:取得 1:該当なし、ranges は null）</summary>
         public int SelectNewestTimeLineColRangeInfo(int equipmentId, out Collection<TimeLineColRangeModel> ranges)
         {
             SqlTimeLineInfo sql = Exec(s => s.DataTimeLineColRangeModel = Range(equipmentId, 0, DateTime.MinValue, DateTime.MinValue), s => s.SelectNewestTimeLineColRangeExecTrans);
-            ranges = sql.TimeLineColRangeModels ?? new Collection<TimeLineColRangeModel>();
-            return 0;
+            return RangesOrNull(sql, out ranges);
         }
 
-        /// <summary>機器の収集範囲を取得する（recNo が負なら全範囲）</summary>
+        /// <summary>機器の収集範囲を取得する（recNo が負なら全範囲。0:取得 1:該当なし、ranges は null）</summary>
         public int SelectTimeLineColRangeInfo(int equipmentId, int recNo, out Collection<TimeLineColRangeModel> ranges)
         {
             SqlTimeLineInfo sql = Exec(s => s.DataTimeLineColRangeModel = Range(equipmentId, recNo, DateTime.MinValue, DateTime.MinValue), s => s.SelectTimeLineColRangeExecTrans);
-            ranges = sql.TimeLineColRangeModels ?? new Collection<TimeLineColRangeModel>();
+            return RangesOrNull(sql, out ranges);
+        }
+
+        /// <summary>The timeline service takes a range row as absent when the collection is null.</summary>
+        private static int RangesOrNull(SqlTimeLineInfo sql, out Collection<TimeLineColRangeModel> ranges)
+        {
+            ranges = sql.TimeLineColRangeModels;
+            if ((ranges == null) || (ranges.Count == 0))
+            {
+                ranges = null;
+                return 1;
+            }
             return 0;
         }
 

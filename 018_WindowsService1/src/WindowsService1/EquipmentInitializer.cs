@@ -4,6 +4,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace WindowsService1
@@ -78,13 +79,13 @@ namespace WindowsService1
                         for (int j = 0; j < cameraInfoModels.Count; j++)
                         {
                             //4Streamで接続したユニットの場合は、MJPEG(Stream1)の設定でEquipment装置情報を作成する
-                            if (!((eqInfoModel.FourStreamMode == (int)ConstantManager.TimeLineOne || eqInfoModel.FourStreamMode == (int)ConstantManager.TimeLineTwo) && !(cameraInfoModels[j].EncChannelId == (int)ConstantManager.TimeLineEncClient.MJPEG)))
+                            if (!((eqInfoModel.FourStreamMode == (int)FourStreamModeType.On || eqInfoModel.FourStreamMode == (int)FourStreamModeType.Off) && !(cameraInfoModels[j].EncChannelId == 1)))
                             {
                                 int cameraId = cameraInfoModels[j].CameraId;
                                 short channelId = Convert.ToInt16(cameraInfoModels[j].ChannelId);
-                                // Only the EventOnly log status marks a camera as event-only;
-                                // every other value records it as continuous.
-                                bool isEvent = (cameraInfoModels[j].GetTarget == (int)ConstantManager.CameraLogStatus.EventOnly) ? true : false;
+                                // Only GetTarget 2 sets the camera key's flag (as the other
+                                // initializers do); every other value leaves it false.
+                                bool isEvent = (cameraInfoModels[j].GetTarget == 2) ? true : false;
                                 int timeZone = cameraInfoModels[j].TimeZone;
                                 cameras.Add(new CameraKey(cameraId, channelId, isEvent, timeZone));
                             }
@@ -110,14 +111,14 @@ namespace WindowsService1
 
             //装置情報生成後に装置オブジェクトにAfterLogOn(本体ログオン完了時)の追加イベント処理を行うように変更
             var equip = EquipmentManager.Instance.Equipments;
-            // AfterLogOn is called on each loaded equipment only after Load has finished, passing
-            // LogonRec as the equipment type.
+            // AfterLogOn is called on each loaded equipment only after Load has finished, with 1
+            // as the other initializers pass.
             var enum1 = equip.GetEnumerator();
             while (enum1.MoveNext())
             {
                 int eqId = enum1.Current.Key;
                 var eqInstance = (IEquipment)enum1.Current.Value;
-                eqInstance.AfterLogOn((int)ConstantManager.EquipmentType.LogonRec);
+                eqInstance.AfterLogOn(1);
             }
         }
     }

@@ -19,17 +19,17 @@ namespace WindowsService1
             for (int i = 0; i < listRegist.Count; i++)
             {
                 //永久OP
-                if (listRegist[i].Category == (int)ConstantManager.RegistType.Parm)
+                if (listRegist[i].Category == (int)LicenceKeyManage.Category.Permanent)
                 {
                     optionFunction.Add((LicenceKeyManage.OptionFunction)listRegist[i].Function);
                 }
                 //レンタルOP
-                else if (listRegist[i].Category == (int)ConstantManager.RegistType.Rental)
+                else if (listRegist[i].Category == (int)LicenceKeyManage.Category.Demo)
                 {
                     // A rental option counts only when its registration date is still within the
                     // term and the current time is past StartDate; days is not used here.
                     int days = 0;
-                    if (LicenceKeyManage.Instance.CheckRegistKeyPeriod(listRegist[i].RegistrationDate, out days))
+                    if (LicenceKeyManage.Instance.CheckRegistKeyPeriod(listRegist[i].RegistrationDate, ref days))
                     {
                         //契約期間内の場合、機能有効
                         if (System.DateTime.Now > LicenceKeyManage.Instance.StartDate)

@@ -533,7 +533,7 @@ namespace WindowsService1
                             // Virtual equipment types 4 and 5, and type 0 with an HD300 icon, are
                             // left out. VI devices are included only when the VideoInsight option
                             // is licensed.
-                            string iconType = EquipmentManager.Instance.GetInfo(equipmentModel.EquipmentId, "IconType");
+                            string iconType = EquipmentManager.Instance.GetInfo(equipmentModel.EquipmentId, "IconType", null);
                             // HD300のIconTypeは、0
                             if ((equipmentModel.EquipmentType == 4) ||
                                 (equipmentModel.EquipmentType == 5) ||
@@ -546,7 +546,7 @@ namespace WindowsService1
                             if (equipmentModel.CatalogName == "VI") 
                             {
                                 // VI連携機能　オプション無しの場合は対象からはずす
-                                if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.VideoInsightIPServer) == false)
+                                if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.VideoInsightIP) == false)
                                 {
                                     continue;
                                 }
@@ -735,7 +735,7 @@ namespace WindowsService1
             }
 
             //起動モジュール(ResourceDB)でデータベースファイルのリカバリをしているので、ここでは起動のみ行う。
-            DBDatafileRecovery dbrecovery = new DBDatafileRecovery(true);
+            DBDatafileRecovery dbrecovery = new DBDatafileRecovery(DBDatafileRecovery.DBFileType.ASTLDB);
             int state = dbrecovery.State;
 			#endregion
 
@@ -1981,7 +1981,7 @@ namespace WindowsService1
                         startDate,
                         endDate,
                         dir,
-                        EXTENSION.TEMPLATE1
+                        EXTENSION.N3R
                     );
 
                     asr500ResultList = new Collection<string>();
@@ -2753,7 +2753,7 @@ namespace WindowsService1
                         startDate,
                         endDate,
                         testDir,
-                        EXTENSION.TEMPLATE1
+                        EXTENSION.N3R
                     );
 
                     asr500ResultList = new Collection<string>();
