@@ -15,6 +15,8 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Gui.MainAP;
+// The main application hosts the MainAPRemote class (remoteobjects.xml); the proxy casts only to it.
+using MainAPRemoteObject = Lorvolin.Bus.Asx.Gui.MainAPRemote.MainAPRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
 {

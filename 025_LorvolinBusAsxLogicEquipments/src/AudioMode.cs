@@ -22,6 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         MULTICAST_LOW,
         MULTICAST_LOW_G722,
         MULTICAST_MIDDLE_G722,
+        AutoStart, DualMulticastAudio, D3MulticastAudio,
         None = Off,
         Disable = Off,
         OFF = Off,
@@ -34,5 +35,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Full = Inout,
         RxTx = Inout,
         RecvDuplex = Interactive,
+        Record = In, Play = Out, Intercom = Inout, Conference = Interactive, IN = In, OUT = Out, INOUT = Inout, INTERACTIVE = Interactive, MulticastAudio = MULTICAST, Notset = Off,
+        InOutFull = Interactive, NoAudio = Off, Auto = In, Monitor = Out, Handstanding_ptt = Inout, Handstanding_call = Interactive,
     }
 }

@@ -18,5 +18,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         NormalFinish = Ok,
         NG = Ng,
         Timeout = TimeOut,
+        CguError = Ng, CguNoExist = TimeOut, Success = Ok,
+        Error = Ng, Http_Error = TimeOut,
     }
 }

@@ -49,5 +49,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         AllDataSet = FailedToAnalyze,
         CameraInfoInvalidCgi = FailedToAnalyze,
         LogonError = Unauthorized,
+        AnalyzeSuccess = Ok,
+        ConnectError = CannotConnect,
+        IllegalResult = CannotConnect,
+        CgiError = FailedToCallCgi,
+        AnalyzeFailure_NG = FailedToCallCgi,
+        AnalyzeFailure = FailedToAnalyze,
+        NORMA = Ok, ERROR = CannotConnect,
     }
 }

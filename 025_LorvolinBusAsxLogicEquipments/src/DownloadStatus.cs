@@ -51,5 +51,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         SDError = DataWriteError,
         OverWriteFault = DataWriteError,
         DataWriteNG = DataWriteError,
+        DOWNLOAD_SUCCESSFUL = DownloadOk,
+        DOWNLOAD_ERROR = DownloadNg,
+        DOWNLOAD_STATE = Downloading,
+        NODATA_ERROR = NotData,
+        NonResponse = NotData,
     }
 }

@@ -27,5 +27,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Faild = NG,
         Maintenance = NG,
         SUPERVISING_INDEPENDOFFLINE = NG,
+        Complete = Ok,
+        Fail = NG,
+        NotDevice = NG,
+        Live = Ok,
     }
 }

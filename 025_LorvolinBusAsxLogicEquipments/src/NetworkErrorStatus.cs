@@ -112,6 +112,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         PC_MOR_FINISH_STUDY,
         PC_MOR_INITIALIZE_STUDY,
         SettingChangedDef_D,
+        // Statuses the live monitor (008) reacts to that no plug-in of this suite raises.
+        NETWORK_ISCSI_ERR, NETWORK_FISHEYE_RECOVERY, NETWORK_NW_HARD_ERR, NETWORK_HOST_ERR, NETWORK_DETECT_ERR,
+        /// <summary>監視接続エラー（状態取得は続ける）</summary>
+        MonitorConnectErr,
+        /// <summary>録画設定失敗（状態取得は続ける）</summary>
+        RecordSettingFailure,
+        /// <summary>映像オブジェクト破棄エラー（状態取得は続ける）</summary>
+        ObjectDisposeErr,
+        /// <summary>状態確認エラー（状態取得は続ける）</summary>
+        StateCheckErr,
+        /// <summary>継続ログイン開始</summary>
+        ContinueMLogin,
         ERROR = Error,
         None = NoError,
         Normal = NoError,
@@ -120,5 +132,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Login = LogOn,
         PcMorLearningEndNormal = PC_MOR_FINISH_STUDY,
         PcMorLearningEndInitalize = PC_MOR_INITIALIZE_STUDY,
+        // 008's name for the fisheye change failure (its handler resends the change, as 017's does).
+        NETWORK_FISHEYE_ERR = FisheyeChangeNg,
+        logonNetworkError = Error, NetworkRecovered = LogOnRetrySuccess,
+        ReestablishEthernet = RECONNECTING, FailedLogOn = NotLogOn, LogOnSuccessful = LogOnRetrySuccess, LogOnFailed = ChangedStatus, ResolutionChange = RESOLUTION_CHANGE, ResolutionChangeReduceDrawing = REDUCE_DRAWING, PCMORFinishStudy = PC_MOR_FINISH_STUDY, PCMORInitializeStudy = PC_MOR_INITIALIZE_STUDY, ActiveXStateMissmatchError = ACTIVEX_STATE_ERROR,
+        // Other spellings used by the ASR500 and VI plug-ins.
+        Default = NoError,
+        NetworkActive = NoError,
+        NormalLogOff = NoError,
+        LOG_FAIL = Error,
+        COMMUNICATE_ERROR = Error,
+        LOG_SUCCESS = Return,
+        RECOVERY = Return,
+        RecorderConnectErr = NetworkConnectingError,
+        LiveMonitorNetErr = NetworkConnectingError,
+        RecorderDisconnect = MainConnectLost,
+        PingServerErr = SvHealthTimeout,
+        LiveMonitorReLogin = LiveStop,
     }
 }

@@ -11,5 +11,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         On,
         NotLogon,
         Invalid,
+        OtherOn = NotLogon,
+        OtherOutput = NotLogon, Initial = Off,
     }
 }

@@ -14,5 +14,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         On,
         True = On,
         Yes = On,
+        Enable = On,
     }
 }

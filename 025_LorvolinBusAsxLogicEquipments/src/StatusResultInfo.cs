@@ -12,7 +12,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         OK,
         AuthenticationErr,
         TimeoutErr,
+        /// <summary>応答はあったが状況を読み取れなかった</summary>
+        Error,
         Normal = OK,
         Successful = OK,
+        Success = OK,
+        Completion = OK,
+        NG = Error,
+        Time_Out = TimeoutErr,
+        NO_INFO = NoOperation,
     }
 }

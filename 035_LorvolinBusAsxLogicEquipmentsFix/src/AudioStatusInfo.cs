@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
                 // For internet delivery, multicast audio modes are rewritten in the shared state
                 // itself, not only in the returned copy, so later readers also see the adjusted
                 // mode.
-                if ( this._equipment.LogOnInfo.Delivery == Common.Delivery.Internet )
+                if ( this._equipment.LogOnInfo.Delivery == Delivery.Internet )
                 {
                     // インターネット配信
                     switch ( this._equipment.AudioStatus.AudioInfo.AudioMode )

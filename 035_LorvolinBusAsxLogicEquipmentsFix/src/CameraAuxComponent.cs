@@ -50,7 +50,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 			APLog.Print("FixedCamera", APLog.LogLevel.INFO, "CameraAuxComponent.On() ip=" + this._equipment.HostName);
 
 			// Mikami対応
-			if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.USE_SWING)
+			if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.Mikami)
 				&& this._equipment.Mikami == MikamiType.Mikami)
 			{
 				// Only auxNo values 1 to 3 map to swivel actions. Any other value does nothing on
@@ -102,7 +102,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 			APLog.Print("FixedCamera", APLog.LogLevel.INFO, "CameraAuxComponent.Off() ip=" + this._equipment.HostName);
 
 			// Mikami対応
-			if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.USE_SWING)
+			if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.Mikami)
 				&& this._equipment.Mikami == MikamiType.Mikami)
 			{
 				// Must use the same auxNo mapping as On, so that Off undoes the same device.

@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
             if (dispCatalogName != null)
             {
                 // The item number is fixed at 1, since a fixed camera always gives one entry.
-                HdrInfoItem item = new HdrInfoItem(1, dispCatalogName, baseCatalogName, catalogName, camName);
+                HdrInfoItem item = new HdrInfoItem(1, dispCatalogName, catalogName, camName);
                 itemColl.Add(item);
             }
             return new HdrInfoData(CatalogInfoCallCgiResult.OK, itemColl, false);

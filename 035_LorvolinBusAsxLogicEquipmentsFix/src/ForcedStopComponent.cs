@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
             }
 
             // ビデオコンポーネントの処理出力を停止
-            activeX[0].Status = VideoActiveXStatus.NoSignal;
+            activeX[0].Status = VideoActiveXStatus.None;
             // The host must be an AxWebMedia control, or this cast throws before anything has been
             // stopped.
             AxWebMedia axWebMedia = (AxWebMedia)(activeX[0].AxHost);

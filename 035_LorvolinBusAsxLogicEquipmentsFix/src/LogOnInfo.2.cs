@@ -160,7 +160,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
         /// <summary>
         /// Dual JPEG
         /// </summary>
-        DualJpeg
+        DualJpeg,
+        /// <summary>
+        /// インターネット配信（ログオンの応答が示すことはなく、音声ステータスだけが読む）
+        /// </summary>
+        Internet
     }
 
     /// <summary>

@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 cameraAudioStatusInfo.Result = _equipment.AudioStatus.AudioInfo.Result;        
                 // For COM delivery the output side is removed: Out becomes Off, and InOut or
                 // InOutFull become In.
-                if (_equipment.LogOnInfo.Delivery == TransDestType.Com) //COM:切り替えの為 OutOnの場合はInに変換する
+                if (_equipment.LogOnInfo.Delivery == Delivery.Com) //COM:切り替えの為 OutOnの場合はInに変換する
                 {
                     switch (_equipment.AudioStatus.AudioInfo.AudioMode)
                     {

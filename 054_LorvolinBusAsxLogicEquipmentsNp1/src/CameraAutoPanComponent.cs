@@ -67,7 +67,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
         }
         #endregion
     }

@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
 			_args[0] = "atpan";
 			ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-				_equipment.ProxyPort, _equipment.HealthCheckResult, "AutoPan_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+				_equipment.ProxyPort, _equipment.HealthCheckResult, "AutoPan_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 		}
 
         public virtual void AutoTrack(int chNo)
@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
             _args[0] = "attrack";
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-				_equipment.ProxyPort, _equipment.HealthCheckResult, "AutoTrack_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+				_equipment.ProxyPort, _equipment.HealthCheckResult, "AutoTrack_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 		}
 
         public virtual void ManualLockOn(int chNo, int center_x, int center_y, int resolution)
@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
             _args[0] = "seq";
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-               _equipment.ProxyPort, _equipment.HealthCheckResult, "PresetSeq_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+               _equipment.ProxyPort, _equipment.HealthCheckResult, "PresetSeq_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 		}
 
 	    public virtual void AutoSort(int chNo)
@@ -69,7 +69,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
             _args[0] = "patrol";
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-               _equipment.ProxyPort, _equipment.HealthCheckResult, "Patrol_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+               _equipment.ProxyPort, _equipment.HealthCheckResult, "Patrol_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 		}
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                     break;
             }
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-               _equipment.ProxyPort, _equipment.HealthCheckResult, "Patrol_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+               _equipment.ProxyPort, _equipment.HealthCheckResult, "Patrol_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 		}
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
 			
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-               _equipment.ProxyPort, _equipment.HealthCheckResult, "AutoPan_End_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+               _equipment.ProxyPort, _equipment.HealthCheckResult, "AutoPan_End_Cgi_Np1000", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 
 		}
 	}

@@ -63,7 +63,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
         }
         /// <summary>
         /// カメラコネクタ出力ＯＦＦを行う。
@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
 
         }
         #endregion

@@ -111,14 +111,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			_args[2] = Convert.ToString(0);
 
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-               _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+               _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 		}
 
 		private void TimerStart()
 		{
             APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraDirectCtrlComponentNs202.TimerStart()");
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-               _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+               _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 
             // Unlike the other components, the new timer is created here outside the lock.
             _timer = new System.Timers.Timer();
@@ -136,7 +136,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 {
                     APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraDirectCtrlComponentNs202.DirectCtrlClock() cgi=" + _cgiName);
                     ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, 
-                        _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                        _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
                     _timer.Enabled = true;
                 }
             }

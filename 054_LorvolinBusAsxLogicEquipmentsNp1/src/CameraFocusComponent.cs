@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 _args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 _args,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                ref _error);
+                out _error);
 
             // _timer is static, so a second instance overwrites the timer of the first, and
             // lock(this) does not guard it across instances.
@@ -206,7 +206,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                         _args,
                         _equipment.SslFlag,
                         _equipment.Authentication,
-                        ref _error);
+                        out _error);
 
                     _timer.Enabled = true;
                 }

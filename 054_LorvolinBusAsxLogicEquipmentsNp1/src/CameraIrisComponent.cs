@@ -127,7 +127,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_args,
 				_equipment.SslFlag,	
 				_equipment.Authentication,
-				ref _error);
+				out _error);
 
 		}
 
@@ -167,7 +167,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_args,
 				_equipment.SslFlag,	
 				_equipment.Authentication,
-				ref _error);
+				out _error);
 
 			// The timer field is static, so every instance shares one timer; starting a timer in
 			// one instance replaces a timer started by another.
@@ -212,7 +212,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 						_args,
 						_equipment.SslFlag,	
 						_equipment.Authentication,
-						ref _error);
+						out _error);
 					_timer.Enabled = true;
 				}
 			}

@@ -279,7 +279,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_args,
 				_equipment.SslFlag,
 				_equipment.Authentication,
-				ref _error);
+				out _error);
 		}
 		/// <summary>
 		/// ・ドラッグ&ズームはサポート対象外のため、処理なし
@@ -317,7 +317,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_args,
 				_equipment.SslFlag,
 				_equipment.Authentication,
-				ref _error);
+				out _error);
 
 			// AutoReset is false and the handler turns the timer back on after each send, so a
 			// slow request never overlaps the next tick.
@@ -363,7 +363,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 						_args,
 						_equipment.SslFlag,
 						_equipment.Authentication,
-						ref _error);
+						out _error);
 
 					// パン／チルト継続リクエスト有効化
 					_timer.Enabled = true;
@@ -454,7 +454,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_args,
 				_equipment.SslFlag,
 				_equipment.Authentication,
-				ref _error);
+				out _error);
 		}
 		/// <summary>
 		/// カメラ制御用パラメータ取得

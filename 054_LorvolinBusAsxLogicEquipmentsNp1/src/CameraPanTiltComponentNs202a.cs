@@ -183,7 +183,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
               _args[1] = Convert.ToString(0);
 
               ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-                  _equipment.ProxyPort, _equipment.HealthCheckResult, "Pt_Pad_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                  _equipment.ProxyPort, _equipment.HealthCheckResult, "Pt_Pad_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
           }
 
         public void DragAndZoom(int chNo, int sx, int sy, int ex, int ey)
@@ -200,7 +200,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
               _args[4] = Convert.ToString(640);//640固定のためプロパティ追加不要
 
               ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-                  _equipment.ProxyPort, _equipment.HealthCheckResult, "Drag_Zoom_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                  _equipment.ProxyPort, _equipment.HealthCheckResult, "Drag_Zoom_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
           }
 
 	    private void TimerStart()
@@ -209,7 +209,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             // The first command is posted at once, before the timer exists, so the camera starts
             // moving without waiting for the first tick.
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, 
-                _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 
             lock (this)
             {
@@ -233,7 +233,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		        {
                     APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraPanTiltComponentNs202a.PanTiltClock() cgi=" + _cgiName);
                     ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
-                        _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                        _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
                     _timer.Enabled = true;
                 }
 		    }
@@ -286,7 +286,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
               _args[2] = Convert.ToString(640);//640固定のためプロパティ追加不要
 
               ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName,
-                  _equipment.ProxyPort, _equipment.HealthCheckResult, "Click_Centering_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                  _equipment.ProxyPort, _equipment.HealthCheckResult, "Click_Centering_Cgi_Ns202a", _args, _equipment.SslFlag, _equipment.Authentication, out _error);
           }
 
 	    /// <summary>

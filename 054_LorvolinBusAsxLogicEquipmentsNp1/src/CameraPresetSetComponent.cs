@@ -50,7 +50,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_equipment.ProxySetting, _equipment.ProxyName,
 				_equipment.ProxyPort, _equipment.HealthCheckResult,
 				"Preset_Set_Cgi_Np1000", paramList,
-				_equipment.SslFlag, _equipment.Authentication, ref error);
+				_equipment.SslFlag, _equipment.Authentication, out error);
 		}
 		#endregion
 	}

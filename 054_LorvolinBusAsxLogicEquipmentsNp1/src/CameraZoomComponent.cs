@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_args,
 				_equipment.SslFlag,
 				_equipment.Authentication,
-				ref _error);
+				out _error);
 		}
 		/// <summary>
 		///  接続機器へZoom_EndのCGIを送信します。
@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_args,
 				_equipment.SslFlag,
 				_equipment.Authentication,
-				ref _error);
+				out _error);
 
 			lock(this){
 				#region タイマー設定
@@ -193,7 +193,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 						_args,
 						_equipment.SslFlag,
 						_equipment.Authentication,
-						ref _error);
+						out _error);
 
 					// ズーム継続リクエスト有効化
 					_timer.Enabled = true;

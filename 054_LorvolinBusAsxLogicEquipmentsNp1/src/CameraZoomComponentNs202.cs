@@ -61,7 +61,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
             // Reset does not use the equipment's proxy and health-check settings; it always posts
             // without a proxy and with an OK health status.
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, false, null, 0, HealthCheckStatus.OK, 
-                _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 		}
 
 	    public virtual void End(int chNo)
@@ -80,7 +80,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		{
             APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraZoomComponentNs202.TimerStart() cgi=" + _cgiName);
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
-                _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
 
             lock (this)
             {
@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		        {
                     APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraZoomComponentNs202.ZoomClock() cgi=" + _cgiName);
                     ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, 
-                        _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, ref _error);
+                        _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
                     _timer.Enabled = true;
                 }
 		    }

@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 			// A null display name gives an empty list, not an error; a present one gives a single
 			// entry with number 1.
 			if(null != dispCatalogName) {
-				HdrInfoItem hdrInfoItem = new HdrInfoItem(1, dispCatalogName, baseCatalogName, catalogName, camName);
+				HdrInfoItem hdrInfoItem = new HdrInfoItem(1, dispCatalogName, catalogName, camName);
 				colHdrInfoItem.Add(hdrInfoItem);
 			}
 			return new HdrInfoData(CatalogInfoCallCgiResult.NORMA, colHdrInfoItem, false);

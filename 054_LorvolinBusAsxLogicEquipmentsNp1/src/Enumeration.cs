@@ -10,7 +10,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>マニュアルユニキャスト</summary>
         ManualUnicast = 2,
         /// <summary>DualJpeg</summary>
-        DualJpeg = 3
+        DualJpeg = 3,
+        // Delivery kinds the audio and live components test for; the log-on reply never gives them.
+        AutoUnicast2 = 4,
+        Com = 5
     }
 
     /// <summary>
@@ -46,4 +49,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         ActiveXStateMissmatchError = 12
     }
 
+    /// <summary>
+    /// constants.xml WebVideoDebugMode: 2 = the video control shows its stream status
+    /// </summary>
+    public enum WebVideoDebugMode
+    {
+        DebugModeStatus = 2
+    }
 }

@@ -18,6 +18,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		#region フィールド
 
 		/// <summary>
+		/// ログ出力名（部品が APLog に書く名前）
+		/// </summary>
+		public const string LOGGER_NAME = "Np1000";
+
+		/// <summary>
 		/// ログオン情報
 		/// </summary>
 		private LogOnInfo _logOnInfo = new LogOnInfo();
@@ -1248,14 +1253,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		private void ReadDbInfo(int equipmentId)
 		{
 			EquipmentModel equipmentModel = null;
-			ASDBRemoteObjectWrapper.GetEquipmentInfo(equipmentId, out equipmentModel);
+			ASDBRemoteObjectWrapper.GetEquipmentInfo(equipmentId, ref equipmentModel);
 
 			//独自に持つDB項目をメンバ変数に格納する
 			//HTTP(FTP)プロクシ設定
 			_proxySetting = equipmentModel.UseHttpFlag;
 
 			SystemSettingModel systemSetting = null;
-			ASDBRemoteObjectWrapper.GetSystemSetting(out systemSetting);
+			ASDBRemoteObjectWrapper.GetSystemSetting(ref systemSetting);
 
 			//HTTPプロクシを使用する場合、HTTPプロクシ設定を取得する
 			if (_proxySetting == true)
@@ -1287,7 +1292,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
 			// A non-zero return from the camera list leaves the host, port, credentials and camera
 			// ID unchanged from their previous values.
-			if (ASDBRemoteObjectWrapper.GetCameraList(equipmentId, out cameraList) == 0)
+			if (ASDBRemoteObjectWrapper.GetCameraList(equipmentId, ref cameraList) == 0)
 			{
 				// Each camera overwrites the same fields, so when the list holds more than one
 				// camera, the last one determines the settings.
@@ -1319,7 +1324,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
 			// On failure, none of the fields are assigned, so the lower-connection camera keeps
 			// its defaults.
-			if (ASDBRemoteObjectWrapper.GetCameraInfo(cameraId, out camera) == 0)
+			if (ASDBRemoteObjectWrapper.GetCameraInfo(cameraId, ref camera) == 0)
 			{
 				// The camera ID here is the ID passed to Load itself, while the base class was
 				// loaded with the parent recorder's ID.

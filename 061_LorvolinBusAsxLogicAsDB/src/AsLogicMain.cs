@@ -68,6 +68,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             /// その他用
             /// </summary>
             Other,
+
+            // Names the live monitors (008, 016) use for the same process types. Mono's ToString
+            // gives the first-declared name (Uninitialize builds a key from it).
+            Live = LiveMonitor, Live1 = LiveMonitor1, Live2 = LiveMonitor2, Live3 = LiveMonitor3, InitialValue = Other,
         }
         #endregion
         #region プロパティ

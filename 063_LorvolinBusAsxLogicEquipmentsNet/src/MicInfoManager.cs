@@ -106,8 +106,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
          if (cmd.CommandStatus == CommandStatus.Permitted)
          {
             Collection<CameraModel> cameraModels = new Collection<CameraModel>();
-            ReturnCode ret = ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(ref cameraModels);
-            if (ret == ReturnCode.Success)
+            int ret = ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(ref cameraModels);
+            if (ret == 0)
             {
                foreach (CameraModel camInfo in cameraModels)
                {

@@ -275,6 +275,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 
         #region プロパティ
 
+        /// <summary>VIサーバーのカメラごとの有効状態（カメラID → 有効）。ヘルスチェックのたびに比べて置き換える</summary>
+        public Dictionary<uint, bool> VIIsCameraEnable { get; set; } = new Dictionary<uint, bool>();
+
         /// <summary>機器ID</summary>
         public int EquipmentId
         {

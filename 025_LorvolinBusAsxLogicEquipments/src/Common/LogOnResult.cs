@@ -119,5 +119,32 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         NW_MIC_AUD_MUTING = 48,
         /// <summary>CGIの応答エラー（早送りの上限など）</summary>
         CgiResponseError = 49,
+        /// <summary>ログオン成功（ライブ音声なし）</summary>
+        Webpic_NoLiveAudio = 50,
+
+        // Other spellings used by the ASR500 and VI plug-ins.
+        Ok = OK,
+        ALREADEY_LOGON = ALREADY_UID_ERR,
+        ALREADY_LOGGED_ON = ALREADY_UID_ERR,
+        Initialized = ALREADY_UID_ERR,
+        HIJYO_ALREADY = EXCESS_ERR,
+        MaxUserLogin = EXCESS_ERR,
+        UserPasswordErr = USER_ERR,
+        IllegalUser = USER_ERR,
+        PROTOCOL_ERR = NWIMPOSSIBLE_ERR,
+        Disable = NWIMPOSSIBLE_ERR,
+        OTHER_FAILURES = OtherError,
+        UID_ERR = UID_NG_ERR,
+        UIDNG = UID_NG_ERR,
+        FailureStatic = UID_NG_ERR,
+        DEVICE_CONNECT_ERROR = UID_NG_ERR,
+        AccessError = HttpError,
+        RecorderConnectError = NORESPONSE_ERR,
+        ConnectTimeOut = NORESPONSE_ERR,
+        TimeOut = NORESPONSE_ERR,
+        COMMUNICATE_ERROR = NORESPONSE_ERR,
+        EXCEPTION = RESPONSE_ERR,
+        HostNameConvertErr = RESPONSE_ERR,
+        RetryStatusError = RESPONSE_ERR,
     }
 }

@@ -8,6 +8,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>通常（MIKAMI 旋回台なし）</summary>
         Normal = 0,
         None = Normal,
+        NONE = Normal,
         NULL_1 = Normal,
         Lower = Normal,
 

@@ -466,6 +466,23 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         MSEC_SCALE_500MS_TYPE = 0,
     }
 
+    /// <summary>
+    /// The same WebMedia control values under the names the NP1000 plug-in (054) reads them by.
+    /// </summary>
+    public static class CSConstants
+    {
+        public enum AccessType : int { UDP = WebVideoActiveXAccess.RTP, TCPTunneling = WebVideoActiveXAccess.Http }
+        public enum TransMethod : int { RTP = VideoTransMethod.UDP_UNICAST, LineType = VideoTransMethod.RTSP_TCP }
+        public enum ShowMode : int { DoNotNothing = ShowModeType.IMAGE_FRAME_DRAW_ENABLE }
+        public enum MultiCastMode : int { UniCast = Common.MultiCastMode.UnicastFixedDest, MultiCast = Common.MultiCastMode.MulticastMultiDest }
+        public enum FixUDPPort : int { Change = Common.FixUDPPort.NoUse, NotChange = Common.FixUDPPort.Use }
+        public enum VoiceFormat : int { PCM = Common.VoiceFormat.Pcm }
+        public enum AudioTransMethod : int { HTTP = Common.AudioTransMethod.HttpPushInHtml, RTPANDRTSP = Common.AudioTransMethod.Rtsp }
+        public enum AudioErrorConcealment : int { Mute = ErrorConcealmentStatus.Enable }
+        /// <summary>constants.xml CameraInternetmode: 1 = the camera's internet mode is used</summary>
+        public enum CameraInternetMode : int { INTERNET_OFF = 0, INTERNET_ON = 1 }
+    }
+
     /// <summary>VMD 検出（VmdEnable）</summary>
     public enum VmdEnableType : int
     {
@@ -580,6 +597,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     {
         Success = 0,
         Fail = 1,
+        /// <summary>登録は録画装置側（リモートオブジェクト）が行う。呼び出し元の処理は要らない</summary>
+        NoNeedCalling = 2,
         Ok = Success,
 
         OK = Success,

@@ -297,12 +297,19 @@ namespace Lorvolin.Bus.Asx.FW.Common
             FACEMATCHING = FaceSearch, POS = Pos, PCMOR = PcMor, PCMonitorOwatch = PcMor, PCCONTROLLER = PcMor,
             Panorama = FishEye, Multi = MultiPicture, MONITORING = MapMultiMonitor, SEQUENCE = MapMultiMonitor,
             VideoInsightIP = ViServer, VideoInsightLinkage = ViServer, ZentelixSetEquipment = Mikami,
+            // The VI server option as the VI plug-in (070) names it.
+            VI2307 = ViServer,
             // Options the setup application names that no licence key of this edition carries, so
             // they are never in OptionList.
             CameraControl = -1, AudioOut = -2, HighSpeed = -3, FUNC_SINGLE = -4, SERVER = -5,
             ALARM_INFO_SERVER_SERVICE = -6, Option64 = -7, VipAlarmOption = -8, System = -9,
             AccountDefine = -10, EnhancesTheSecurityOfArCs = -11, HIGHEND_HIGHSPERTPIX_OPTION = -12,
             SoftWareController = -13,
+            // The face matching option as the live monitors (008, 016) and 017, 036 name it.
+            FaceMatching = FaceSearch,
+            // Options the live monitor (008) requires (DIGITAL: any live monitor; MOREWINDOW:
+            // displays 1-3; USER_GROUPING: per-user monitor limits) that no key of this edition carries.
+            DIGITAL = -14, MOREWINDOW = -15, USER_GROUPING = -16,
         }
         public enum LicenseStatus
         {

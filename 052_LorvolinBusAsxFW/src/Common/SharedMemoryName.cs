@@ -15,6 +15,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         Undefined = 0,
         None = Undefined,
         SharedMemoryNameNone = Undefined,
+        NONE = Undefined,
+        SHARED_MEMORY_ASSIGNMENT_NEW = Undefined,
 
         /// <summary>
         /// ライブ画面（メイン）　共有メモリブロック

@@ -23,5 +23,7 @@ namespace Lorvolin.Bus.Asx.FW.Exceptions
         // Names the setup application (011) uses: the restart is already under way (Critical),
         // the database data is not valid (Illegal). BadInstalled is never returned here.
         AndRestart = Critical, DBMalfunction = Illegal, BadInstalled = 3,
+        // Names the live monitor (008) uses: restart started (Critical), go on (Normal), not restarted (Illegal).
+        Reboot = Critical, NotChange = Normal, Ignore = Illegal,
     }
 }
