@@ -1,9 +1,10 @@
+extern alias LiveMonitor;
 using System;
 using System.Runtime.Remoting;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.Gui.LiveMonitor;
+using LiveMonitor::Lorvolin.Bus.Asx.Gui.LiveMonitor;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Xunit;
