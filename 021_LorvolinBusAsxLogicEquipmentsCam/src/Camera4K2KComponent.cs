@@ -38,6 +38,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
     private const int ERR_RTSP_3008 = 3008;
     public const int HealthCheckTime = 30;
     public const int HttpTimeout = 15;
+    /// <summary>The log name of this plug-in (the name its log lines carry).</summary>
+    public const string COMPONENT_NAME = "Camera4K2K";
 
     public const int DECODE_ERR_5001 = 5001;
     public const int DECODE_ERR_5002 = 5002;

@@ -86,6 +86,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 			return new NetworkMicInfoData(CatalogInfoCallCgiResult.Success, networkMicInfoItemList);
 		}
 
+		// The interface's forms: the base catalogue name, the security flag and the MAC address play no
+		// part for this camera.
+		HdrInfoData ICatalogInfo.GetHdrInfo(HttpConnection connection, string dispCatalogName, string baseCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName, bool isSec, string mac)
+		{
+			return GetHdrInfo(connection, dispCatalogName, catalogName, getSecureInfoData, camName);
+		}
+
+		NetworkMicInfoData ICatalogInfo.GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, string mac)
+		{
+			return GetNetworkMicInfo(connection, getSecureInfoData);
+		}
+
 		public FailOverInfoData GetFailOverInfo(HttpConnection connection)
 		{
 			APLog.Print("Camera4K2K", APLog.LogLevel.Info, "CatalogInfoComponent.GetFailOverInfo()");

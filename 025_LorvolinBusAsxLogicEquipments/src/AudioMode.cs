@@ -37,5 +37,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         RecvDuplex = Interactive,
         Record = In, Play = Out, Intercom = Inout, Conference = Interactive, IN = In, OUT = Out, INOUT = Inout, INTERACTIVE = Interactive, MulticastAudio = MULTICAST, Notset = Off,
         InOutFull = Interactive, NoAudio = Off, Auto = In, Monitor = Out, Handstanding_ptt = Inout, Handstanding_call = Interactive,
+        // Spellings 057 uses: the camera's aEnable values, and its modes by the same numbers as above.
+        InAudioOnly = In, OutAudioOnly = Out, InOutAudio = Inout, InOutAudioFull = Interactive,
+        Tcp = Out, AutoTrans = In, ResampleTrans = Inout, NoUplink = Interactive, Speaker = Out, Microphone = In, RecvOnly = Interactive,
+        // Spellings the 4K2K camera plug-in (021) uses (Simplex: its log-on info before a reply, as the others' None).
+        off = Off, input = In, output = Out, input_output = Inout, interactive = Interactive, NoUse = Off, Simplex = Off,
+        SendOnly = Out, Trx = Inout, TrxClient = Interactive, InOut_Half = Inout, InOut_Full = Interactive,
+        // The channel layouts of an audio stream (021 rewrites them to Stereo or Mono for a streamed delivery).
+        In2Stereo = 100, In8Stereo = 101, In16 = 102, Stereo = 103, Mono = 104,
     }
 }

@@ -12,6 +12,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Ng = 1,
         TimeOut = 2,
         AnalysisNg = 3,
+        // The HTTPS failures 057 tells apart (each writes its own fault log).
+        CertificateErr = 4, CertificateErrExpiredDate = 5, CertificateErrNameMismatch = 6, HttpsConnectionRefused = 7,
+        // 021: a reply that cannot be read, and a camera that cannot be reached.
+        InternalError = AnalysisNg, ServerAccessFailure = TimeOut,
 
         // Other spellings used by the device plug-ins.
         OK = Ok,

@@ -56,5 +56,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         AnalyzeFailure_NG = FailedToCallCgi,
         AnalyzeFailure = FailedToAnalyze,
         NORMA = Ok, ERROR = CannotConnect,
+        HttpError = FailedToCallCgi, OtherError = FailedToCallCgi, NotAcquisition = FailedToAnalyze,
+        UNEXPECTEDERROR = FailedToCallCgi, NOT_PROPER_RECV_DATA = FailedToAnalyze, Successed = Ok,
     }
 }

@@ -19,5 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         JPEG = Jpeg,
         MJPEG = Jpeg,
         MPEG4 = Mpeg4,
+        // The automatic image format 057 asks for; no camera setting of this suite stores it.
+        Auto = 6,
     }
 }

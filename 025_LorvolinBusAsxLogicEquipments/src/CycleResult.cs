@@ -19,5 +19,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Error = Abort,
         Failure = Abort,
         Failed = Abort,
+        Skip = Abort,
     }
 }

@@ -56,5 +56,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         DOWNLOAD_STATE = Downloading,
         NODATA_ERROR = NotData,
         NonResponse = NotData,
+        // Other spellings used by the ND300 plug-in (062).
+        DOWNLOAD_SUCCESS = DownloadOk, DOWNLOAD_SUCCESS_OVERWRITE = FileExistence, DOWNLOAD_ERROR_DELETE = NotData, DOWNLOAD_STATUS_OK = Downloading, DOWNLOAD_ERROR_INPUTIO = DataWriteError, DOWNLOAD_DEVICE_INIT = DataError,
+        // Other spellings used by the HD300 plug-in (058).
+        NullFile = NotData, FileOverWrite = FileExistence, FileDataErr = DataError,
     }
 }

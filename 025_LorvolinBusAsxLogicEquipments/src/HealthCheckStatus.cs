@@ -31,5 +31,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Fail = NG,
         NotDevice = NG,
         Live = Ok,
+        Abnormal = NG, NotOk = NG,
+        Inactive = NG,
+        HealthCheckNG = NG, HealthNG = NG, Enable = Ok, CheckOn = Ok,
+        // 021: ON is Ok; a camera of another firmware version is a state nothing of this suite sets.
+        ON = Ok, UnMatchVersion = 4,
     }
 }

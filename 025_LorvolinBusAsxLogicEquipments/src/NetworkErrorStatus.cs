@@ -124,6 +124,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         StateCheckErr,
         /// <summary>継続ログイン開始</summary>
         ContinueMLogin,
+        // Log-off reasons of the ND300 plug-in (062).
+        Sync, Audio, Tally, Particle,
+        // Statuses the 4K2K camera plug-in (021) tests for that nothing of this suite raises.
+        GetDeviceUnitError, Full, CONNECT,
+        // Log-off reasons of the HD300 plug-in (058).
+        FtpError, CgiError, NetworkAlive, StreamStop, CgiResultTimeOut, CabinetErease, CabinetCreate, StreamRelived, FtpRelived,
+        CabinetMemoryError, ReceiveNotReturn, CabinetLockError, CgiLogOffError, StreamRelivedError, NonDisplay, DisplayErrorMessageDialog,
         ERROR = Error,
         None = NoError,
         Normal = NoError,
@@ -149,5 +156,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         RecorderDisconnect = MainConnectLost,
         PingServerErr = SvHealthTimeout,
         LiveMonitorReLogin = LiveStop,
+        // Other spellings used by the ND300 plug-in (062).
+        Logoff = NoError, CannotControl = NotLogOn, RetrySuccess = LogOnRetrySuccess, ActiveX = ActiveXError, ActiveXVideoLossErr = VIDEO_LOSS,
+        // Other spellings used by the HD300 plug-in (058).
+        StreamError = DECODEERROR, LOST = NotLogOn, ErrorNone = NoError, StatusNormal = NoError,
+        // Other spellings used by the capability camera plug-in (057).
+        NetworkErrorNG = Error, HttpNgResponse = Error, LogOnError = NotLogOn, Success = NoError, SoftwareError = DECODEERROR,
+        PCMOR_INITIAL_STUDY = PC_MOR_INITIALIZE_STUDY, PCMOR_FINISH_STUDY = PC_MOR_FINISH_STUDY,
+        // Other spellings used by the 4K2K camera plug-in (021): a failed log-on at the live start, the
+        // log-on retry's recovery (or a new failure), the camera check, the PC-MOR learning states.
+        ActivexError = ActiveXError, DecodeError = DECODEERROR, DisplayStartFailed = NotLogOn, CAMERACHECK = HealthCheck,
+        Recovered = LogOnRetrySuccess, NotRecovered = ChangedStatus, ExecutingPcMor = PC_MOR_FINISH_STUDY, InitializingPcMor = PC_MOR_INITIALIZE_STUDY,
     }
 }

@@ -13,5 +13,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Invalid,
         OtherOn = NotLogon,
         OtherOutput = NotLogon, Initial = Off,
+        // 057: "on"/"off" of the camera's audio output, stopped, and refused (another UID outputs).
+        Active = On, Inactive = Off, OutStop = Off, Refuse = OtherOn,
+        Normal = Initial, Receiving = OtherOn,
     }
 }

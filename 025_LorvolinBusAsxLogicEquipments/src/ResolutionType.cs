@@ -49,6 +49,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Size_644,
         Size_645,
         UXGA,
+        // Sizes 057 names that the list above lacks (its plug-in gives each its own width).
+        QuadraVGA_5, QuadraXGA_5, FullHD_4, FullHD_10, FullHD_2H, PixelplusC, PixelplusCH, PixelplusCWide, PixelplusCWide2,
+        WVGA2W, WVGA2H, WVGA2S, QQVGA_3W, QQVGA_3H, QQVGA_3S, DualAuto, UXGA_3M_FHD_2M, Custom, SDTV, VGA_1000, VGA_1000_4_3,
+        VGA_1000_16_9, VGA_S, QVGA_1000, QVGA_100,
+        // Other spellings 057 uses for sizes above.
+        HD_720 = FourVgaw, FHD_1080 = Fhd,
+        // The 4K2K camera plug-in (021) names the camera's resolution settings r<n>: those of a size above are
+        // aliases, the others its own settings (appended).
+        r320 = Qvga, r640 = Vga, r800 = Svga, r1024 = XGA, r1280 = FourVga, r1600 = UXGA, r1920 = Fhd, r2048 = Qxga,
+        r4 = 100, r163, r200, r240, r298, r361, r402, r452, r528, r604, r1023, r1138, r1139, r1140, r1279, r1612,
+        r2010, r2049, r2050, r2560, r2561, r2562, r3183, r3184, r3185, r3186, r3187, r3188, r3189, r3616, r3840, r4000,
         AUTO = Auto,
         QVGA = Qvga,
         VGA = Vga,

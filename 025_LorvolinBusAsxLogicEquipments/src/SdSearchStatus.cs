@@ -11,5 +11,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		Found = 1,
 		/// <summary>指定日時以降の映像を探す</summary>
 		After = 2,
+		// 057's name for the search 022 does with After.
+		Tolerance = After,
+		IntoSd = After,
 	}
 }

@@ -15,5 +15,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         True = On,
         Yes = On,
         Enable = On,
+        SearchRequest = On,
     }
 }

@@ -29,5 +29,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         ReturnState = Jump,
         ChangeJumpState = Jump,
         Satisfaction = Jump,
+        JumpNext = Jump,
     }
 }

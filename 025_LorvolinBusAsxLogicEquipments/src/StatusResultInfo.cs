@@ -21,5 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         NG = Error,
         Time_Out = TimeoutErr,
         NO_INFO = NoOperation,
+        StatusGetSuccess = OK, Retry = Error,
+        StatusNotObtained = TimeoutErr, CommunicationError = Error, AnalyzeSucceed = OK,
     }
 }

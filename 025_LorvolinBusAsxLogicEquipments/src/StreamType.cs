@@ -32,5 +32,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         STREAM_JPEG = None,
 
         MPEG4_CIF_1 = 6,
+        // Spellings 057 reads: S2-S5 are streams 1-4 (the numbers the control gives them, Auto being 1);
+        // Stream1To2 is a stream of its own that the log-on requests as stream 1.
+        DEFAULT = None, Auto1 = Auto, StreamAuto = Auto, S2 = Mpeg4_H264_1, S3 = Mpeg4_H264_2, S4 = Mpeg4_H264_3, S5 = Mpeg4_H264_4,
+        Stream1To2 = 7,
+        // Spellings the 4K2K camera plug-in (021) uses: the codec streams _1 to _4 are streams 1 to 4, and its
+        // RTSP paths /stream_1 to /stream_4 go with After, MobilePhone, Second, Third.
+        NOTSET = None, H264_1 = Mpeg4_H264_1, H264_2 = Mpeg4_H264_2, H264_3 = Mpeg4_H264_3, H264_4 = Mpeg4_H264_4,
+        H265_1 = Mpeg4_H264_1, H265_2 = Mpeg4_H264_2, H265_3 = Mpeg4_H264_3, H265_4 = Mpeg4_H264_4,
+        After = Mpeg4_H264_1, MobilePhone = Mpeg4_H264_2, Second = Mpeg4_H264_3, Third = Mpeg4_H264_4,
     }
 }

@@ -5,7 +5,6 @@ using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
-using HealthCheckStatus = Lorvolin.Bus.Asx.FW.Equipments.HealthCheckResultEnum;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {

@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {
     /// <summary>カメラパン・チルトコンポーネントクラス</summary>
     public class CameraPanTiltComponent : Lorvolin.Bus.Asx.FW.Common.ICommand,
-                                          Lorvolin.Bus.Asx.Logic.Common.Interfaces.ICameraPanTilt
+                                          ICameraPanTilt
     {
         /// <summary>
         /// Remembered so that PtPadEnd can address the same sub-view with its stop request after

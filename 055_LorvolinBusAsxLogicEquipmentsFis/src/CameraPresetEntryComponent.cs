@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {
     /// <summary>カメラプリセット登録コンポーネントクラス</summary>
     public class CameraPresetEntryComponent : Lorvolin.Bus.Asx.FW.Common.ICommand,
-                                              Lorvolin.Bus.Asx.Logic.Common.Interfaces.ICameraPresetEntry
+                                              ICameraPresetEntry
     {
         /// <summary>
         /// Cast in the constructor; this class sends no request of its own.

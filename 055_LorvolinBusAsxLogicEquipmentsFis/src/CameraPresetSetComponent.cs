@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {
     /// <summary>カメラプリセットセットコンポーネントクラス</summary>
     public class CameraPresetSetComponent : Lorvolin.Bus.Asx.FW.Common.ICommand,
-                                            Lorvolin.Bus.Asx.Logic.Common.Interfaces.ICameraPresetSet
+                                            ICameraPresetSet
     {
         private FishEyeCameraComponent _equipment;
 

@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {
     /// <summary>カメラSuperDynamicコンポーネントクラス</summary>
     public class CameraSuperDynamicComponent : Lorvolin.Bus.Asx.FW.Common.ICommand,
-                                               Lorvolin.Bus.Asx.Logic.Common.Interfaces.ICameraSuperDynamic
+                                               ICameraSuperDynamic
     {
         private FishEyeCameraComponent _equipment;
 

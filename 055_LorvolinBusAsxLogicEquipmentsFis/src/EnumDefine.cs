@@ -1,7 +1,5 @@
 using Lorvolin.Bus.Asx.FW;
 
-using MBR = Lorvolin.Bus.Asx.BusinessLogic;
-using MDM = Lorvolin.Bus.Asx.DataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {

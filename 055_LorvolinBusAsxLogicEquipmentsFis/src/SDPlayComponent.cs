@@ -1098,6 +1098,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
     public bool GoToLast(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemName, int areaNo, System.Threading.Mutex memMutex, bool st2 = false)
     { return false; }
 
+    // The interface's form (without the second-stream flag).
+    bool IPlay.GoToLast(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemName, int areaNo, System.Threading.Mutex memMutex)
+    {
+      return GoToLast(activeX, screenNumber, shareMemName, areaNo, memMutex, false);
+    }
+
     /// <summary>
     /// Liveへ復帰
     /// </summary>

@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 			if (dispCatalogName != null)
 			{
 				// The single entry uses index 1.
-				HdrInfoItem item = new HdrInfoItem(1, dispCatalogName, baseCatalogName, catalogName, camName);
+				HdrInfoItem item = new HdrInfoItem(1, dispCatalogName, catalogName, camName);
 				items.Add(item);
 			}
 			return new HdrInfoData(CatalogInfoCallCgiResult.OK, items, false);

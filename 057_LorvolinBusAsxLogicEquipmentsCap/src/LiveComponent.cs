@@ -1,4 +1,7 @@
 using System;
+// The names this component gives the aspect ratio and the system lineup.
+using Ratio = Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera.RatioType;
+using SystemLineup = Lorvolin.Bus.Asx.FW.Common.ConstantManager.LineupValue;
 using System.Collections.Generic;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;

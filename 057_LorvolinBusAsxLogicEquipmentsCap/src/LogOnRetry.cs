@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         /// <summary>スレッド停止フラグ（true:停止中）</summary>
         private bool _threadStopFlag = false;
         /// <summary>前回のログイン結果</summary>
-        private FW.Asx.LogOn.LogOnResult _logonResult;
+        private LogOnResult _logonResult;
         /// <summary>最終ログイン時刻</summary>
         private DateTime _lastSendTime = DateTime.MinValue;
 
@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         /// リトライログイン処理の開始
         /// </summary>
         /// <param name="result"></param>
-        public void StartLogOnRetry(FW.Asx.LogOn.LogOnResult result)
+        public void StartLogOnRetry(LogOnResult result)
         {
             // Logs the host and the starting result so each retry session can be traced.
             APLog.Print("CapabilityCamera", APLog.LogLevel.RunLevel, "LogOnRetry.StartLogOnRetry() Start ip=" + _equipment.HostName + ", LogOnResult=" + result.ToString());
@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             _threadStopFlag = false;
             // With NoOperation as the starting result, the first real failure after a reset always
             // differs from it and is reported.
-            _logonResult = FW.Asx.LogOn.LogOnResult.NoOperation;
+            _logonResult = LogOnResult.NoOperation;
             // Drops the reference so the next start creates a new thread.
             _retryThread = null;
             // MinValue makes the first interval check pass, so a login is tried at once.
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                             APLog.Print("CapabilityCamera", APLog.LogLevel.RunLevel, "LogOnRetry.SendStatusThread() ★ホスト名変換失敗");
                             // Setting Timeout lets the change-detection code below handle this
                             // case.
-                            result.Result = FW.Asx.LogOn.LogOnResult.Timeout;
+                            result.Result = LogOnResult.Timeout;
                         }
                                                 
 
@@ -241,7 +241,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                         {
                             // On success the new login information is stored and a recovery event
                             // is raised.
-                            case FW.Asx.LogOn.LogOnResult.Ok:
+                            case LogOnResult.Ok:
                                 //UID等をセット
                                 _equipment.LogOnInfo = result;
                                 //ログイン回復通知
@@ -275,7 +275,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                         _logonResult = result.Result;
 
                         //終了処理
-                        if (_logonResult == FW.Asx.LogOn.LogOnResult.Ok)
+                        if (_logonResult == LogOnResult.Ok)
                         {
                             // Success ends the worker; StartLogOnRetry must be called again to
                             // resume retrying.

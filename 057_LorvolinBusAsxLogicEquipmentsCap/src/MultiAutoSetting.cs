@@ -9,6 +9,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera {
         On,
         On_image,
         Off_image,
-        None
+        None,
+        // The state before the camera reports a setting (LogOnInfo starts with it), as 022 reads None.
+        Default = None
     }
 }

@@ -1,4 +1,6 @@
 using System;
+// The name this component gives the aspect ratio.
+using AspectRatio = Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera.RatioType;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
@@ -866,7 +868,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                     {
 
                         int status;
-                        Dictionary<string, string> responseDict = ControlCgiSender.PostEquipmentCgiRet(
+                        Dictionary<string, string> responseDict = (Dictionary<string, string>)ControlCgiSender.PostEquipmentCgiRet(
                                                               _equipment.HostName,
                                                               _equipment.HttpPort,
                                                               _equipment.UserName,
@@ -1660,6 +1662,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         {
 
             return false;
+        }
+
+        // The interface's form (without the second-stream flag).
+        bool IPlay.GoToLast(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
+        {
+            return GoToLast(activeX, screenNumber, shareMemName, areaNo, memMutex, false);
         }
 
         /// <summary>

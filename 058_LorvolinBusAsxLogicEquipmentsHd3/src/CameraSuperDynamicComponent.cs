@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this._equipment = (Hd300Component)equipment;
 
             //CameraModel取り込み
-            Camera camera = new Camera();
+            AsDB.Camera camera = new AsDB.Camera();
             // The camera list is read once, here. Cameras added or changed after this point are
             // not seen by CheckDirectCamera.
             camera.GetCameraList(_equipment.EquipmentId, out _cameraModels);

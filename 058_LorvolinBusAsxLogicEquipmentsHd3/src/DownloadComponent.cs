@@ -13,11 +13,9 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.LocalizeLib;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.IVideoExportManagement;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
@@ -218,6 +216,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         private void FtpDownloadFinalEvent(DownloadFinalEventArgs downloadFinalEventArgs)
         {
             _eventCtrl.BeginInvoke(new AsyncDownloadFinalEvent(AsyncFtpDownloadFinalEvent), downloadFinalEventArgs);
+        }
+
+        // IFtpDownload now also names the file kind; the HD300 lists its n3r/n3n names by itself.
+        Collection<string> IFtpDownload.GetDownloadInfoFileNames(int[] chNo, AsDateTime startTime, AsDateTime endTime, int dir, EXTENSION extension)
+        {
+            return GetDownloadInfoFileNames(chNo, startTime, endTime, dir);
+        }
+
+        Collection<string> IFtpDownload.GetDownloadFileNames(int[] chNo, AsDateTime startTime, AsDateTime endTime, bool audioCheck, EXTENSION extension)
+        {
+            return GetDownloadFileNames(chNo, startTime, endTime, audioCheck);
         }
 
         /// <summary>

@@ -7,13 +7,8 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.ErrMsgLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.FileLib;
-using Lorvolin.Bus.Asx.FW.PingLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using Lorvolin.Bus.Asx.FW.SyncTimer;
-using Lorvolin.Bus.Asx.FW.Threading;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 

@@ -124,11 +124,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     {
                         connection = new HttpConnection(_equipment.HostName, _equipment.HttpPort,
                                                         _equipment.ProxyName, _equipment.ProxyPort,
-                                                        _equipment.ProxySetting);
+                                                        _equipment.ProxySetting, false);
                     }
                     else
                     {
-                        connection = new HttpConnection(_equipment.HostName, _equipment.HttpPort);
+                        connection = new HttpConnection(_equipment.HostName, _equipment.HttpPort, false, HttpConnection.AuthenticationType.None);
                     }
 
                     // For the log CGIs the analyzer returns either the response body or the

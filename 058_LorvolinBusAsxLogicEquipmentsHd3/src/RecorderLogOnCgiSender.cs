@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             try
             {
                 // HTTPコネクション作成
-                HttpConnection conn = new HttpConnection(hostName, httpPort, proxyName, proxyPort, proxySetting);
+                HttpConnection conn = new HttpConnection(hostName, httpPort, proxyName, proxyPort, proxySetting, false);
 
                 lo = (RecorderLogOnInfoData)CgiSender.Instance.CallCgi(conn, "HD300_Start_Cgi", CgiSender.GetRandomValue);
 
@@ -105,7 +105,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             try
             {
                 // HTTPコネクション作成
-                HttpConnection conn = new HttpConnection(hostName, httpPort, proxyName, proxyPort, proxySetting);
+                HttpConnection conn = new HttpConnection(hostName, httpPort, proxyName, proxyPort, proxySetting, false);
                 CgiSender.Instance.CallCgi(conn, "HD300_Logout_Cgi", recorderUId, CgiSender.GetRandomValue);
             }
             catch (WebException wex)

@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                                            _equipment.HttpPort,
                                            _equipment.ProxyName,
                                            _equipment.ProxyPort,
-                                           _equipment.ProxySetting);
+                                           _equipment.ProxySetting, false);
             _resultItemRecordNoList = new Collection<string>();
             // The three cycle state machines are built once here; IsBusy and Cancel dereference
             // them, so this must run before either can be called.
@@ -423,7 +423,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // 検索経過イベント通知
             if (this.SearchProgress != null)
             {
-                SearchProgressEventArgs args = new SearchProgressEventArgs(_targetEquipment, _outerStatus, resultDataList);
+                SearchProgressEventArgs args = new SearchProgressEventArgs(_targetEquipment, _outerStatus, resultDataList, _searchMatchCount);
                 this.SearchProgress(this, args);
             }
         }

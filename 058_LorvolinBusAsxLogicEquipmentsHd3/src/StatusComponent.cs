@@ -662,7 +662,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         // Proxy設定
                         _equipment.ProxyName, 
                         _equipment.ProxyPort, 
-                        _equipment.ProxySetting);
+                        _equipment.ProxySetting, false);
                      
                      // ステータス取得CGI呼び出し
                      StatusInfoData status = StatusCgiSender.SendStatusCgi(_equipment.Uid, httpCon);
@@ -813,7 +813,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         _equipment.ProxyName,
                         _equipment.ProxyPort,
                         _equipment.MaxCameraCount,
-                        out uid);
+                        ref uid);
                   }
                   else
                   {

@@ -1,13 +1,7 @@
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.AceBroker;
-using Lorvolin.Bus.Asx.FW.AceBroker.Actions;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Protocol;
-using Lorvolin.Bus.Asx.FW.Configuration;
-using Lorvolin.Bus.Asx.FW.Resources;
-using Lorvolin.Bus.Asx.Logic.Equipment;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300

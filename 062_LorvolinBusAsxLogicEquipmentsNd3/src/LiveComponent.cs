@@ -1177,7 +1177,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// </summary>
         /// <param name="activeX">ライブ映像を止めるコントロールを指定します。</param>
         /// <returns></returns>
-        public bool StopLive(FW.Equipments.IVideoActiveX[] activeX, FW.Equipments.NetworkErrorStatus networkErrorStatus, SharedMemoryName shareMemName, int procNo, Mutex memMutex, bool statusReset)
+        public bool StopLive(FW.Equipments.IVideoActiveX[] activeX, NetworkErrorStatus networkErrorStatus, SharedMemoryName shareMemName, int procNo, Mutex memMutex, bool statusReset)
         {
             int diffTickCount = Environment.TickCount;
             int iSaredMemoryAreaNo = 0;
@@ -1300,7 +1300,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// Variant without shared memory: stops every control and then always performs a full
         /// logoff, releasing the UID regardless of other users.
         /// </summary>
-        public bool StopLive(FW.Equipments.IVideoActiveX[] activeX, FW.Equipments.NetworkErrorStatus networkErrorStatus)
+        public bool StopLive(FW.Equipments.IVideoActiveX[] activeX, NetworkErrorStatus networkErrorStatus)
         {
             int diffTickCount = Environment.TickCount;
             APLog.Print("Nd300", APLog.LogLevel.DEBUG, "LiveComponent.StopLive() Start ip=" + _equipment.HostName + ", NetworkErrorStatus=" + networkErrorStatus.ToString());

@@ -24,6 +24,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 	public class Nd300Component : ExistingRecorder, IDisposable
 
 	{
+		// Log categories of this plug-in (APLog.Print).
+		public const string CONDITION = "Nd300", APLOG_SYSTEM_NAME = "Nd300", EQUIPMENT_NAME = "Nd300";
 		public const int RecorderDelivery = 1;		
 		public const int CameraDelivery = 2;		
 		public const int ActiveXRetryTime = 10;		
@@ -176,7 +178,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 				if (base.EquipmentId != cameraId)//NSR300、NS302クラスとIDが違う場合
 				{
 					//画像デリバリーモードは個体ポート(9000ポート)を使用する
-					activeX = (WebMediaActiveX)EquipmentManager.Instance.NewVideoActiveX(cameraId, cameraId, type);
+					activeX = (WebMediaActiveX)EquipmentManager.Instance.NewVideoActiveX(cameraId, cameraId, type, false);
 					return activeX;
 				}
 				else//NSR300、NS302クラスとIDが一致する場合；通常動作
@@ -399,7 +401,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 				LogOnResult result;
 				if (this.ConvertHostNameToIpAddress() == true)
 				{
-					result = RecorderLogOnCgiSender.AcquireRecorderUId(HostName, HttpPort, UserName, Password, ProxySetting, ProxyName, ProxyPort, out uid);
+					result = RecorderLogOnCgiSender.AcquireRecorderUId(HostName, HttpPort, UserName, Password, ProxySetting, ProxyName, ProxyPort, ref uid);
 				}
 				else // ホスト名の解決失敗
 				{
@@ -434,7 +436,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 					LogOnResult result;
 					if (this.ConvertHostNameToIpAddress() == true)
 					{
-						result = RecorderLogOnCgiSender.AcquireRecorderUId(HostName, HttpPort, UserName, Password, ProxySetting, ProxyName, ProxyPort, out uid);
+						result = RecorderLogOnCgiSender.AcquireRecorderUId(HostName, HttpPort, UserName, Password, ProxySetting, ProxyName, ProxyPort, ref uid);
 					}
 					else // ホスト名の解決失敗
 					{
@@ -582,7 +584,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
 			// Assumes GetEquipmentInfo always supplies a model. A null model throws at the next
 			// line.
-			ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(EquipmentId, out model);
+			ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(EquipmentId, ref model);
 
 			_hostName = model.IPAddress;
 			_convertedHostName = model.IPAddress;
@@ -593,7 +595,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
 			SystemSettingModel systemModel = null;
 
-			ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(out systemModel);
+			ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemModel);
 			_ftpActionMode = systemModel.FtpMode;
 			_proxySetting = model.UseHttpFlag;
 
@@ -624,7 +626,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 						
 			// Dictionary.Add throws on a duplicate camera id. Load must therefore run only once
 			// per instance, or the dictionaries must be cleared first.
-			if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, out cameraModelList) != (int)OpeDBReturn.NothingData)
+			if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, ref cameraModelList) != (int)AsDB.RetValue.DBWithNoData)
 			{			
 				for (int cameraCnt = 0; cameraCnt < cameraModelList.Count; cameraCnt++)
 				{

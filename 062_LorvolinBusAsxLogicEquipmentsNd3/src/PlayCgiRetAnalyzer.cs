@@ -3,7 +3,6 @@ using System.Net;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.XmlLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 {

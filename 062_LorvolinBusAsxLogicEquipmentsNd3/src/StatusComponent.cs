@@ -6,6 +6,7 @@ using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.Logic.Equipments.Nd400;
 
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
@@ -367,7 +368,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             {
                 // Any positive value stored for this equipment is treated as a session id left by
                 // this or another process.
-                iIPAdddress = SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
+                iIPAdddress = (int)SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
 
                 if (iIPAdddress > 0)
                 {

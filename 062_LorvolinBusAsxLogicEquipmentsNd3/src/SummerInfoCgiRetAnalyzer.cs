@@ -10,6 +10,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
     /// </summary>
     public class SummerInfoCgiRetAnalyzer : ICgiRetAnalyzer
     {
+        object ICgiRetAnalyzer.Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
+        {
+            return Analyze(cgi, statusCode);
+        }
+
         /// <summary>
         /// 夏時間情報CGIの戻り値を解析します。
         /// </summary>

@@ -94,7 +94,7 @@ namespace AxWEBMEDIALib
         public virtual string HTTPSpkrUrl { get; set; }
         public virtual string HTTPStartSendUrl { get; set; }
         public virtual string HTTPStopSendUrl { get; set; }
-        public virtual int HealthCheckTime { get; set; }
+        public virtual float HealthCheckTime { get; set; }
         public virtual string HealthCheckUrl { get; set; }
         public virtual int HttpPort { get; set; }
         public virtual int HttpTimeout { get; set; }

@@ -142,6 +142,8 @@ namespace DeviceStandIn
                     case "saveload": dev.LoadFrom = f[1]; dev.LoadTo = f[2]; break;
                     case "reboot": dev.RebootSeconds = int.Parse(f[1]); break;
                     case "channels": dev.Channels = int.Parse(f[1]); break;
+                    // a recorder whose FTP server is always on (the ND300 needs no ftpservercontrol.cgi before a download)
+                    case "ftp": dev.FtpOpen = "on" == f[1]; break;
                     case "recording":
                         dev.Recordings.Add(new Recording
                         {

@@ -56,6 +56,7 @@ typedef struct {
     rec_t rec[4 * MAXN]; int nrec;
     event_t *queue; int nqueue, cqueue;
     unsigned search_ids[MAXN]; int nsearch; int search_start, search_end;
+    int export_done; /* 1 + result of a finished export, reported by the next EVAPI_Select */
 } evapi_t;
 
 static void push(evapi_t *h, int type, unsigned value, const search_payload *p)
@@ -226,10 +227,15 @@ int EVAPI_Select(evapi_t *h, unsigned timeout)
 {
     if (!h || !h->open) return -1;
     deliver(h);
+    if (h->export_done) {
+        unsigned result = (unsigned)(h->export_done - 1);
+        h->export_done = 0;
+        report(h, CB_EXPORT_COMPLETE, result, NULL);
+    }
     return 0;
 }
 
-int EVAPI_Close(evapi_t *h) { if (!h) return -1; h->open = 0; h->nqueue = 0; return 0; }
+int EVAPI_Close(evapi_t *h) { if (!h) return -1; h->open = 0; h->nqueue = 0; h->export_done = 0; return 0; }
 void EVAPI_Cleanup(evapi_t *h) { if (h) { free(h->queue); free(h); } }
 
 /* ---------------- server ---------------- */
@@ -407,8 +413,12 @@ int EVAPI_Export(evapi_t *h, const char *fn, int type)
         int e = rec->end < h->search_end ? rec->end : h->search_end;
         frames += (e - s) / 60 + 1;
     }
-    FILE *f = fopen(fn, "wb");
-    if (!f) { report(h, CB_EXPORT_COMPLETE, 1, NULL); return 0; }
+    /* the callers pass Windows paths: '\\' separates folders as on Windows */
+    char path[4096];
+    snprintf(path, sizeof path, "%s", fn);
+    for (char *c = path; *c; c++) if (*c == '\\') *c = '/';
+    FILE *f = fopen(path, "wb");
+    if (!f) { h->export_done = 2; return 0; }
     long riff = begin(f, "RIFF", "AVI ");
     long hdrl = begin(f, "LIST", "hdrl");
     fcc(f, "avih"); put32(f, 56);
@@ -449,7 +459,9 @@ int EVAPI_Export(evapi_t *h, const char *fn, int type)
     end_chunk(f, riff);
     int failed = ferror(f);
     fclose(f);
-    report(h, CB_EXPORT_COMPLETE, failed ? 1 : 0, NULL);
+    /* As on a recorder, the export ends after the call has returned: the completion is
+       reported by the next EVAPI_Select, also in blocking mode. */
+    h->export_done = failed ? 2 : 1;
     return 0;
 }
 

@@ -66,6 +66,7 @@ namespace Lorvolin.Bus.Tests.CALRIVEXLibEvApi
                 api.evDownloadStatus += (s, e) => statuses.Add(e.Status);
                 string file = Path.Combine(_dir, "clip.avi");
                 Assert.Equal(0, api.Download(0, "2024/05/01 U01:20:00", "2024/05/01 U01:35:00", 0x104, file));
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => statuses.Count == 2, 10000));
                 Assert.Equal(new[] { 1, 0 }, statuses);
                 Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file), 0, 4));
                 api.Close();

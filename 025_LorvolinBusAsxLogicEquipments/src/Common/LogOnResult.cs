@@ -146,5 +146,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         EXCEPTION = RESPONSE_ERR,
         HostNameConvertErr = RESPONSE_ERR,
         RetryStatusError = RESPONSE_ERR,
+        // Other spellings used by the ND300 plug-in (062); NotExecute (log-on not tried: health
+        // check abnormal or host name not resolved) and LogoningOnCommand are its own results.
+        NotExecute = 51, LogoningOnCommand = 52, LogoningOn = ALREADY_UID_ERR, Abort = None,
+        Successful = OK, LogInSuccess = OK, LogInSuccessButHDD = OK,
+        ExceedRecordingCount = EXCESS_ERR, OverCapacity = EXCESS_ERR, IDPasswordError = USER_ERR, UnregisteredUser = USER_ERR,
+        UnknownHostOrNotResponct = HOST_ERR, NotConnectedFromRemotehost = HOST_ERR, NetworkNotExist = NWIMPOSSIBLE_ERR, NotAllowedNetworkMaximumCommunication = NWIMPOSSIBLE_ERR,
+        UpdatingOrInspectNetwork = CONFIG_ERR, NotPermissionCONFIGDuringOperation = CONFIG_ERR, DuringHealthCheck = MEASUREMENT_ERR, ConnectedMeasuringInstrument = MEASUREMENT_ERR,
+        UpdatingOrInspectNetworkSetting = CONFIGUSER_ERR, NotPermissionCONFIG = CONFIGUSER_ERR, Rebooting = REBOOTING_ERR, DuringCameraRestart = REBOOTING_ERR,
+        RecorderSleeping = SLEEP_ERR, InSleepState = SLEEP_ERR, PlaybackOnly = PLAYONLY_ERR, InPlaybackModeOnry = PLAYONLY_ERR, NoDisk = NODISK_ERR, NoRecordingDisk = NODISK_ERR,
+        IpEasySetting = IPEASYSETTING_ERR, DuringIpEasySetup = IPEASYSETTING_ERR, ChangeSettingExecute = CHANGESETTING_ERR, DuringConfigurationChange = CHANGESETTING_ERR,
+        BlackOutExecute = BLACKOUT_ERR, InCash = BLACKOUT_ERR, SystemError = OtherError, Failure = OtherError, UidFailure = UID_NG_ERR,
+        NoResponse = NORESPONSE_ERR, CommunicationError = NORESPONSE_ERR, NetworkError = HttpError, CGIError = CgiResponseError, CannotControl = RESPONSE_ERR,
+        ActiveXVideoLossErr = ACTIVEX_VIDEO_LOSS_ERR, ActiveXFailureDelivery = ACTIVEX_STATE_ERR,
+        // Other spellings used by the HD300 plug-in (058).
+        ExcessError = EXCESS_ERR, Excess = EXCESS_ERR, Full = USER_ERR, HostError = HOST_ERR, Host = HOST_ERR, Impossible = NWIMPOSSIBLE_ERR, NwImpossible = NWIMPOSSIBLE_ERR,
+        UidNg = UID_NG_ERR, CgiError = CgiResponseError, SystemErr = OtherError, OtherErr = OtherError, Timeout = NORESPONSE_ERR, RecorderConnectionError = NORESPONSE_ERR,
+        ERROR = RESPONSE_ERR, ALREADY_LOGON = ALREADY_UID_ERR, MaintenanceRequesting = ALREADY_UID_ERR,
     }
 }

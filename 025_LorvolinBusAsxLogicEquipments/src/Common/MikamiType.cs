@@ -19,5 +19,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         ON = Mikami,
         Yes = Mikami,
         Enable = Mikami,
+        TYPE_1 = Mikami, POSITON_CONTROL = Mikami, MIKAMI = Mikami,
     }
 }

@@ -602,6 +602,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         Ok = Success,
 
         OK = Success,
+        NG = Fail,
     }
 }
 

@@ -85,6 +85,19 @@ namespace Lorvolin.Bus.Asx.FW.Common
             ASM200 = ASM300, ASR = ASM300, ASM190 = ASM30, ASR2 = ASM30,
             RTK300 = -1, ST_MAMO = -2, PHASE1 = -3, PHASE1P = -4, STANDARD = -5, Standard = -6, Minimum = -7,
             V300 = -8, Encoder = -9,
+            // Names the capability camera plug-in (057) reads: the 300 series is ASM300, the 290 series ASM30.
+            SYSTEM300 = ASM300, SYSTEM290 = ASM30,
+            Lineup300 = ASM300, Lineup290 = ASM30,
+        }
+
+        /// <summary>
+        /// The lineup names the device plug-ins (054) and monitors (016, 017) compare Lineup with:
+        /// the NS lineup is the full one (ASM300), the ASM lineup (ASM20) the reduced one (ASM30).
+        /// No licence of this edition gives an all-in-one (AIO) or ASSURE_MINI lineup: never set.
+        /// </summary>
+        public static class LineupType
+        {
+            public const LineupValue NS = LineupValue.ASM300, ASM = LineupValue.ASM30, AIO = (LineupValue)(-10), ASSURE_MINI = (LineupValue)(-11);
         }
         #endregion
 

@@ -310,6 +310,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // Options the live monitor (008) requires (DIGITAL: any live monitor; MOREWINDOW:
             // displays 1-3; USER_GROUPING: per-user monitor limits) that no key of this edition carries.
             DIGITAL = -14, MOREWINDOW = -15, USER_GROUPING = -16,
+            // 057: the swivel connection is the swivel (Mikami) option; the FBW SG unit, the power
+            // AD PTZ controller and the RS485 link are options no key of this edition carries.
+            OP_SWIVEL_CONNECT = Mikami, FBW_SG = -17, POWER_AD_PTZ_CONTROLLER = -18, RS485 = -19,
         }
         public enum LicenseStatus
         {

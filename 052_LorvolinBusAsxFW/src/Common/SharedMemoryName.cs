@@ -17,6 +17,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         SharedMemoryNameNone = Undefined,
         NONE = Undefined,
         SHARED_MEMORY_ASSIGNMENT_NEW = Undefined,
+        MAX = Undefined,
 
         /// <summary>
         /// ライブ画面（メイン）　共有メモリブロック

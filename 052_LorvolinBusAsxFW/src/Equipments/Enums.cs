@@ -22,6 +22,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // Normal, the "l" layouts (lower row) are Left.
         Tile = Normal, THREE1 = Normal, FIVE1 = Normal, SIX1 = Normal, SEVEN1 = Normal, TEN1 = Normal, THIRTEEN1 = Normal,
         YokoTile = Left, THREE2 = Left, FIVE2 = Left, SIX2 = Left, SEVEN2 = Left, TEN2 = Left, THIRTEEN2 = Left,
+        // Spellings 054 and 057 read, by the same settings ("s" = Normal, "l" = Left).
+        Vertical = Normal, Auto = Normal, Large1 = Left, Horizontal = Left, Half = Left,
+        Mosaic = Normal,
     }
 
     /// <summary>
@@ -49,6 +52,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
 
         // Spellings the camera plug-ins (022) read.
         None = Normal,
+        // Spellings 054 and 057 read.
+        Free = Normal, Landscape = Horizontal, Portrait = Vertical,
+        // 021: three areas with one large on the right (as VERTICAL3b1); a split nothing of this suite sets.
+        PipRight1Big_2_quoridor = Vertical, Quoridor = 3,
         Yoko = Horizontal, HORIZONTAL3b1 = Horizontal, HORIZONTAL6 = Horizontal,
         Tate = Vertical, VERTICAL2 = Vertical, VERTICAL3b1 = Vertical, VERTICAL4 = Vertical, VERTICAL5 = Vertical, VERTICAL6 = Vertical
     }

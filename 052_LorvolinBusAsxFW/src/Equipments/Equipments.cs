@@ -181,6 +181,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // started live view Live, a playing view Play.
         Stop = None, Stopped = None, Stopping = None, Normal = None, ACTIVEX_STATUS_0 = None,
         Starting = Live, Ready = Live,
+        Updating = Live,
+        // 021: a view being started, stopped, or failed to start.
+        Moving = Live, NoDisplay = None, Error = None,
         Playing = Play,
     }
 
@@ -243,6 +246,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         Type2,
         Type3,
         Type4,
+        // Spellings 057 reads by the same order (XGA/4VGA largest), then three rate types of the SD
+        // play that nothing of this suite sets.
+        XGA_4VGA = Type1, VGAorHFullorQ720 = Type2, QVGA = Type3, HD = Type4,
+        Notsupport = 4, Legacy = 5, Ratefixed = 6,
 
         // Spellings the camera plug-ins (022) read, largest display size first.
         Large = Type1, SIZE640 = Type1,

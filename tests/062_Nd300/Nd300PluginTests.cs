@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DateLib;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.RemoteObjects;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Logic.Equipments.Nd300;
+using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
+using Lorvolin.Bus.Tests.Equipments;
+using Xunit;
+
+namespace Lorvolin.Bus.Tests.Nd300
+{
+    /// <summary>
+    /// An ND300 recorder of the device stand-in on 127.0.0.8 (FTP server on, one recorded clip),
+    /// registered twice in the database (right and wrong password) and loaded as the service does
+    /// it: AsLogicMain reads the devices into EquipmentManager, which makes the ND300 plug-in.
+    /// </summary>
+    public sealed class Nd300Fixture : IDisposable
+    {
+        public const string RecorderIp = "127.0.0.8", Password = "rec300pass";
+        public static readonly DateTime Day = DateTime.Today.AddDays(-1);
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "eq062_" + Guid.NewGuid().ToString("N"));
+        public int RecorderId { get; private set; }
+        public int RefusedId { get; private set; }
+        private readonly Process m_standIn;
+
+        public Nd300Fixture()
+        {
+            Directory.CreateDirectory(Dir);
+            string data = Path.Combine(Dir, "devices.txt");
+            File.WriteAllLines(data, new[]
+            {
+                "device recorder " + RecorderIp + " ND300 1.00 REC0300001 02-00-00-00-30-01 admin " + Password + " none",
+                "channels 16",
+                "ftp on",
+                "recording 1 " + Day.AddHours(10).ToString("s") + " 600 SCH",
+            });
+            int httpPort = DevicePluginFixture.FreePort(), ftpPort = DevicePluginFixture.FreePort();
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Nd300Fixture).Assembly.Location), "DeviceStandIn.exe");
+            string args = string.Format("{0} \"{1}\" {2} {3}", httpPort, data, ftpPort, DevicePluginFixture.FreePort());
+            m_standIn = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string line;
+            while (null != (line = m_standIn.StandardOutput.ReadLine()) && "ready" != line)
+            {
+            }
+            new Thread(() => { while (null != m_standIn.StandardOutput.ReadLine()) { } }) { IsBackground = true }.Start();
+
+            string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
+            Directory.CreateDirectory(db);
+            foreach (string name in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ASDBRemoteObject).Assembly.Location), "backup"), "*.db"))
+            {
+                File.Copy(name, Path.Combine(db, Path.GetFileName(name)), true);
+            }
+            RemoteObjectManager.Instance.RegisterRemoteObject(ASDBRemoteObjectManager.REMOTE_OBJECT_NAME);
+            RemoteObjectManager.Instance.RegisterRemoteObject(RegistryRemoteObjectManager.REMOTE_OBJECT_NAME);
+            EquipmentModel recorder = Recorder("ND300 store", Password, httpPort, ftpPort);
+            EquipmentModel refused = Recorder("ND300 store (old password)", "not-" + Password, httpPort, ftpPort);
+            Assert.Equal(0, ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref recorder));
+            Assert.Equal(0, ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref refused));
+            RecorderId = recorder.EquipmentId;
+            RefusedId = refused.EquipmentId;
+            new AsLogicMain(AsLogicMain.AppType.Service).Initialize();
+        }
+
+        private static EquipmentModel Recorder(string name, string password, int httpPort, int ftpPort)
+        {
+            EquipmentModel eq = new EquipmentModel();
+            eq.CatalogName = eq.DispCatalogName = eq.BaseCatalogName = "ND300";
+            eq.VersionNo = "1.00";
+            eq.EquipmentName = name;
+            eq.EquipmentType = (int)DBEquipmentType.Recorder;
+            eq.IPAddress = RecorderIp;
+            eq.HttpPortNo = httpPort;
+            eq.FtpPortNo = ftpPort;
+            eq.MacAddress = eq.TimeZoneArea = "";
+            eq.EquipmentLoginId = "admin";
+            eq.EquipmentLoginPass = password;
+            eq.CameraList = new SortedList<int, CameraModel>();
+            CameraModel cam = new CameraModel();
+            cam.CameraName = name + " cam1";
+            cam.ChannelId = 1;
+            cam.CatalogName = cam.DispCatalogName = cam.BaseCatalogName = "H265_CAMERA";
+            cam.VersionNo = "1.00";
+            cam.GetTarget = 1;
+            cam.CompressType = (int)CompressType.H264;
+            cam.StreamType = (int)StreamType.Mpeg4_H264_1;
+            cam.CameraLogId = cam.CameraLogPass = cam.CipherKey = cam.FourStreamChName = "";
+            cam.IPAddress = RecorderIp;
+            eq.CameraList.Add(1, cam);
+            return eq;
+        }
+
+        public void Dispose()
+        {
+            if (!m_standIn.HasExited)
+            {
+                m_standIn.Kill();
+                m_standIn.WaitForExit(5000);
+            }
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    [Collection("AsDB databases")]
+    public class Nd300PluginTests : IClassFixture<Nd300Fixture>
+    {
+        private readonly Nd300Fixture m_fx;
+
+        public Nd300PluginTests(Nd300Fixture fx)
+        {
+            m_fx = fx;
+        }
+
+        /// <summary>
+        /// The ND300 plug-in made by EquipmentManager logs on with the key and the encrypted account,
+        /// polls the recorder status with its session, and downloads a clip of channel 1 over FTP.
+        /// </summary>
+        [Fact]
+        public void Nd300LogsOnPollsStatusAndDownloadsAClipOverFtp()
+        {
+            Nd300Component recorder = (Nd300Component)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
+            LogOnResult result = recorder.RecorderLogOn(LogOnCondition.Normal);
+            Assert.Equal(LogOnResult.OK, result);
+            Assert.False(string.IsNullOrEmpty(recorder.Uid));
+            recorder.AfterLogOn(0);
+
+            // status: the polling thread takes the session from the live monitor's shared memory (made here
+            // as 008 makes it), asks status.cgi with it, and the Status command reads the result
+            SharedMemoryManager memory = new SharedMemoryManager(SharedMemoryName.LiveSharedMem, 65536);
+            recorder.StartStatus(result, SharedMemoryName.LiveSharedMem, 1, new Mutex());
+            IStatus status = (IStatus)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Status").Command;
+            StatusInfoData info = null;
+            Stopwatch wait = Stopwatch.StartNew();
+            while (null == (info = status.AcquisitionRecorderInfo()) && wait.ElapsedMilliseconds < 20000)
+            {
+                Thread.Sleep(200);
+            }
+            Assert.NotNull(info);
+            GC.KeepAlive(memory);
+
+            // download: channel 1, 10:00 to 10:04 (the clip file name follows from the span)
+            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Download").Command;
+            Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
+                new AsDateTime(Nd300Fixture.Day.AddHours(10)), new AsDateTime(Nd300Fixture.Day.AddHours(10).AddMinutes(4)), false, EXTENSION.N3R);
+            List<DownloadEventArgs> progress = new List<DownloadEventArgs>();
+            ManualResetEvent downloaded = new ManualResetEvent(false);
+            download.DownloadEvent += (s, e) => { lock (progress) { progress.Add(e); } };
+            download.DownloadFinalEvent += (s, e) => downloaded.Set();
+            string folder = Path.Combine(m_fx.Dir, "download");
+            Directory.CreateDirectory(folder);
+            download.StartDownloadFiles(names, folder, false, false, false);
+            wait.Restart();
+            while (!downloaded.WaitOne(20) && wait.ElapsedMilliseconds < 60000)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+            Assert.True(downloaded.WaitOne(0), "download did not finish");
+            Assert.Equal(DownloadStatus.DownloadOk, progress.Last().ResultDownloadFilesStatus);
+            byte[] body = File.ReadAllBytes(Directory.GetFiles(folder, "*.n3r", SearchOption.AllDirectories).Single());
+            Assert.StartsWith("N3R ND300 REC0300001 ch1", Encoding.ASCII.GetString(body, 0, 30));
+            Assert.Equal(240 * 256, body.Length - Array.IndexOf(body, (byte)'\n') - 1);
+        }
+
+        /// <summary>A wrong password is refused with the user error (AS60_ERR "02") and leaves no session.</summary>
+        [Fact]
+        public void Nd300LogOnWithAWrongPasswordIsRefused()
+        {
+            Nd300Component refused = (Nd300Component)EquipmentManager.Instance.Equipments[m_fx.RefusedId];
+            Assert.Equal(LogOnResult.USER_ERR, refused.RecorderLogOn(LogOnCondition.Normal));
+            Assert.True(string.IsNullOrEmpty(refused.Uid));
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Lorvolin.Bus.Asx.FW.CgiLib;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DateLib;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.RemoteObjects;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Logic.Equipments.VI;
+using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
+using VideoServerStandIn;
+using Xunit;
+
+namespace Lorvolin.Bus.Tests.VI
+{
+    /// <summary>
+    /// A video server (the stand-in, server times UTC+9) with one camera and a recorded span,
+    /// registered twice in the database as a VI recorder (the right and a wrong password) and
+    /// loaded as the service does it.
+    /// </summary>
+    public sealed class VIFixture : IDisposable
+    {
+        public const string Ip = "127.0.0.1", Password = "vi070pass";
+        public const int ServerCamera = 12;
+        public static readonly DateTime Day = DateTime.Today.AddDays(-1);
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "vi070_" + Guid.NewGuid().ToString("N"));
+        public readonly VideoServer Server;
+        public int RecorderId { get; private set; }
+        public int RefusedId { get; private set; }
+
+        public VIFixture()
+        {
+            Directory.CreateDirectory(Dir);
+            string data = Path.Combine(Dir, "vi.txt");
+            DateTime serverStart = Day.AddHours(10).ToUniversalTime().AddHours(9);
+            File.WriteAllLines(data, new[]
+            {
+                "server 1 540 Tokyo 00-11-22-33-44-55 4.0.0 Store Server",
+                "user admin " + Password,
+                "camera " + ServerCamera + " 1 MJPEG 640 480 10 1 0 127.0.0.1 8080 admin " + Password + " TypeB Parking",
+                "rec " + ServerCamera + " " + serverStart.ToString("s") + " " + serverStart.AddMinutes(10).ToString("s") + " SCH",
+            });
+            // VISvr keeps the port in a short, so the server listens below 32768.
+            Server = new VideoServer(24070, data);
+            Server.Start();
+
+            string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
+            string backup = Path.Combine(Path.GetDirectoryName(typeof(ASDBRemoteObject).Assembly.Location), "backup");
+            Directory.CreateDirectory(db);
+            foreach (string name in Directory.GetFiles(backup, "*.db"))
+            {
+                File.Copy(name, Path.Combine(db, Path.GetFileName(name)), true);
+            }
+            RemoteObjectManager.Instance.RegisterRemoteObject(ASDBRemoteObjectManager.REMOTE_OBJECT_NAME);
+            RemoteObjectManager.Instance.RegisterRemoteObject(RegistryRemoteObjectManager.REMOTE_OBJECT_NAME);
+            EquipmentModel recorder = Recorder("VI store", Password);
+            EquipmentModel refused = Recorder("VI store (old password)", "not-" + Password);
+            Assert.Equal(0, ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref recorder));
+            Assert.Equal(0, ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref refused));
+            RecorderId = recorder.EquipmentId;
+            RefusedId = refused.EquipmentId;
+            new AsLogicMain(AsLogicMain.AppType.Service).Initialize();
+        }
+
+        private EquipmentModel Recorder(string name, string password)
+        {
+            EquipmentModel eq = new EquipmentModel();
+            eq.CatalogName = "VI";
+            eq.DispCatalogName = "VI";
+            eq.BaseCatalogName = "VI";
+            eq.VersionNo = "1.00";
+            eq.EquipmentName = name;
+            eq.EquipmentType = (int)DBEquipmentType.Recorder;
+            eq.IPAddress = Ip;
+            eq.HttpPortNo = Server.Port;
+            eq.FtpPortNo = 21;
+            eq.MacAddress = "";
+            eq.EquipmentLoginId = "admin";
+            eq.EquipmentLoginPass = password;
+            eq.TimeZoneArea = "";
+            eq.CameraList = new SortedList<int, CameraModel>();
+            CameraModel cam = new CameraModel();
+            cam.CameraName = name + " cam1";
+            cam.ChannelId = 1;
+            cam.AllocID = ServerCamera;
+            cam.CatalogName = "H265_CAMERA";
+            cam.DispCatalogName = "H265_CAMERA";
+            cam.BaseCatalogName = "H265_CAMERA";
+            cam.VersionNo = "1.00";
+            cam.GetTarget = 1;
+            cam.CameraLogId = "";
+            cam.CameraLogPass = "";
+            cam.IPAddress = Ip;
+            cam.CipherKey = "";
+            cam.FourStreamChName = "";
+            eq.CameraList.Add(1, cam);
+            return eq;
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    [Collection("AsDB databases")]
+    public class VITests : IClassFixture<VIFixture>
+    {
+        private readonly VIFixture m_fx;
+
+        public VITests(VIFixture fx)
+        {
+            m_fx = fx;
+        }
+
+        /// <summary>
+        /// The VI plug-in made by EquipmentManager logs on to the video server, lists its cameras
+        /// (CatalogInfo), finds the recorded span and downloads a clip of it.
+        /// </summary>
+        [Fact]
+        public void VILogsOnListsCamerasSearchesAndDownloads()
+        {
+            VIComponent recorder = (VIComponent)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
+            // the VI plug-in answers a log-on without a session error with None
+            Assert.Equal(LogOnResult.None, recorder.RecorderLogOn(LogOnCondition.Normal));
+            Assert.Equal("1", recorder.Uid);
+
+            ICatalogInfo catalog = (ICatalogInfo)EquipmentManager.Instance.GetEquipmentType("VI", "1.00").NewTypeCommand("CatalogInfo");
+            HttpConnection connection = new HttpConnection(VIFixture.Ip, m_fx.Server.Port, null, 0, false, "admin",
+                SecureStringConverter.Encode(VIFixture.Password), false, HttpConnection.AuthenticationType.None);
+            HdrInfoData cameras = catalog.GetHdrInfo(connection, "VI", "VI", "VI", null, "", false, "");
+            Assert.Equal(CatalogInfoCallCgiResult.Success, cameras.Result);
+            Assert.Single(cameras.Items);
+
+            ISearch search = (ISearch)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Search").Command;
+            List<SearchResultItem> found = new List<SearchResultItem>();
+            SearchCompleteEventArgs complete = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            search.SearchProgress += (s, e) => { lock (found) { found.AddRange(e.SearchResultDataList.Cast<SearchResultItem>()); } };
+            search.SearchComplete += (s, e) => { complete = e; done.Set(); };
+            SearchTargetEquipmentInfo target = new SearchTargetEquipmentInfo();
+            target.EquipmentId = m_fx.RecorderId;
+            foreach (CameraKey key in EquipmentManager.GetChildCameraKeyCollection(m_fx.RecorderId))
+            {
+                target.TargetCameraIdList.Add(key.CameraId);
+            }
+            SearchCondition condition = new SearchCondition();
+            condition.StartTime = new AsDateTime(VIFixture.Day);
+            condition.EndTime = new AsDateTime(VIFixture.Day.AddDays(1).AddSeconds(-1));
+            condition.ScheduleSearch = SearchEventExistence.On;
+            search.Execute(target, condition);
+            Assert.True(done.WaitOne(60000), "search did not complete");
+            Assert.Equal(VIFixture.Day.AddHours(10), found.Single().RecordDateTime.LocalTime);
+
+            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Download").Command;
+            Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
+                new AsDateTime(VIFixture.Day.AddHours(10)), new AsDateTime(VIFixture.Day.AddHours(10).AddMinutes(4)), false, EXTENSION.N3R);
+            List<DownloadEventArgs> progress = new List<DownloadEventArgs>();
+            ManualResetEvent downloaded = new ManualResetEvent(false);
+            download.DownloadEvent += (s, e) => { lock (progress) { progress.Add(e); } };
+            download.DownloadFinalEvent += (s, e) => downloaded.Set();
+            string folder = Path.Combine(m_fx.Dir, "download");
+            Directory.CreateDirectory(folder);
+            download.StartDownloadFiles(names, folder, false, false, false);
+            Stopwatch wait = Stopwatch.StartNew();
+            while (!downloaded.WaitOne(20) && wait.ElapsedMilliseconds < 60000)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+            Assert.True(downloaded.WaitOne(0), "download did not finish");
+            Assert.Equal(DownloadStatus.DOWNLOAD_SUCCESSFUL, progress.Last().ResultDownloadFilesStatus);
+            string clip = Directory.GetFiles(m_fx.Dir, "*.avi", SearchOption.AllDirectories).Single();
+            Assert.True(new FileInfo(clip).Length > 2048);
+        }
+
+        /// <summary>A wrong password is refused: the log-on fails without a UID.</summary>
+        [Fact]
+        public void VILogOnWithAWrongPasswordFails()
+        {
+            VIComponent refused = (VIComponent)EquipmentManager.Instance.Equipments[m_fx.RefusedId];
+
+            Assert.Equal(LogOnResult.UIDNG, refused.RecorderLogOn(LogOnCondition.Normal));
+            Assert.True(string.IsNullOrEmpty(refused.Uid));
+        }
+    }
+}
