@@ -701,7 +701,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
 			APLog.Print("MicComponent", APLog.LogLevel.DEBUG, "KeepSendSetting()");
 			// The live control values are copied into fields and reapplied by SetSendSetting.
 			// Calling these in the opposite order would write stale or default values.
-			_sendHealthCheckTime = webVideoCtrl.HealthCheckTime;
+			_sendHealthCheckTime = (int)webVideoCtrl.HealthCheckTime;
 			_sendHealthCheckUrl = webVideoCtrl.AudioHealthCheckUrl;
 			_sendHttpPort = webVideoCtrl.AudioHttpPort;
 			_sendRetryCount = webVideoCtrl.RetryCount;

@@ -18,6 +18,7 @@ namespace Lorvolin.Bus.Tests.MainAP
     /// here as the ASDB service hosts it. The form's message boxes are answered by closing them,
     /// as a user closing the box would.
     /// </summary>
+    [Collection("AsDB databases")]
     public class LogOnTests
     {
         private static void PlaceTemplateDatabases()
@@ -25,9 +26,10 @@ namespace Lorvolin.Bus.Tests.MainAP
             string backup = Path.Combine(Path.GetDirectoryName(typeof(LogOnForm).Assembly.Location), "backup");
             string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
             Directory.CreateDirectory(db);
-            foreach (string name in new[] { "asdb.db", "asuserdb.db" })
+            // All of them: the log-on writes its log rows to the attached log databases.
+            foreach (string name in Directory.GetFiles(backup, "*.db"))
             {
-                File.Copy(Path.Combine(backup, name), Path.Combine(db, name), true);
+                File.Copy(name, Path.Combine(db, Path.GetFileName(name)), true);
             }
             RemoteObjectManager.Instance.RegisterRemoteObject("ASDBRemoteObject");
         }
