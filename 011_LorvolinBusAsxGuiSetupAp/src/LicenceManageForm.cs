@@ -84,10 +84,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             RegistKeyInfoOption delOptionLicence = new RegistKeyInfoOption();
 
             //入力された登録キーをチェック、問題は登録キーを登録する
-            if (LicenceKeyManage.Instance.GetCheckRegistKeyInfo(strRegistKeyInput, out strType, out strMPRID, out strRegistKey,out strRegistrationID))
+            if (LicenceKeyManage.Instance.GetCheckRegistKeyInfo(strRegistKeyInput, ref strType, ref strMPRID, ref strRegistKey,ref strRegistrationID))
             {
                 //Registry破損チェック追加対応
-                if (LicenceKeyManage.Instance.CheckRegistKeyIntegrity(strMPRID, strRegistrationID, out isBackupRestoreFlag, out categoryFlag))
+                if (LicenceKeyManage.Instance.CheckRegistKeyIntegrity(strMPRID, strRegistrationID, ref isBackupRestoreFlag, ref categoryFlag))
                 {
                     //バックアップ・リストア用のキーの場合はライセンス情報のメイン・オプション削除を行うための確認表示
                     if (isBackupRestoreFlag == true)
@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 // message. Any other value falls through to the input-error message, which also
                 // removes the key. dtRegistrationDate is overwritten here, replacing the
                 // DateTime(0) placeholder used above.
-                delLicenceFlg = LicenceKeyManage.Instance.CheckRegistKeyCombinationMain(ref delMainLicenceList, ref delMainLicence, out dtRegistrationDate, out delOptionLicence, licenceServerMaxMessage, messageList);
+                delLicenceFlg = LicenceKeyManage.Instance.CheckRegistKeyCombinationMain(ref delMainLicenceList, ref delMainLicence, ref dtRegistrationDate, ref delOptionLicence, licenceServerMaxMessage, messageList);
                 if ((1 == delLicenceFlg) || (2 == delLicenceFlg))
                 {
                     blackoutFlg = true;

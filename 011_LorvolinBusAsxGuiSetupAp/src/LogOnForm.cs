@@ -135,12 +135,14 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             using (SettingAuthentication setAuthentication = new SettingAuthentication())
             {
                 //入力されたユーザ名、パスワード取得
+                int adminFlag;
                 int get_flag = setAuthentication.UserAuthentication(this.txtUserName.Text, this.txtUserPassword.Text,
-                    out this._adminFlag, out this._userSeq);
+                    out adminFlag, out this._userSeq);
+                this._adminFlag = (AdminType)adminFlag;
 
                 //Lv0ユーザの遠隔接続を禁止にした場合
                 //LV0ユーザでログインを行った場合、ログインエラーでメッセージ及びログを記録する
-                if (this._adminFlag == AdminType.Lv0 &&
+                if (this._adminFlag == AdminType.General &&
                     ConstantManager.Instance.GetAsInt("LV0User") == 0)
                 {
                     MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_USER_AUTHENTICATION_ERROR"),
@@ -310,7 +312,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private bool CheckAdminUser(string adminuserId, string adminpassword, AdminType adminFlg)
         {
-            if ((adminFlg == AdminType.Lv1) && (adminuserId == DEFAULT_ADMIN_USERID) && (adminpassword == DEFAULT_ADMIN_PASWORD))
+            if ((adminFlg == AdminType.Admin) && (adminuserId == DEFAULT_ADMIN_USERID) && (adminpassword == DEFAULT_ADMIN_PASWORD))
             {
                 if (MessageBox.Show(this._resourceManager.GetString("LOF_MSG_ADMINPASSWORD"),
                     this._resourceManager.GetString("LOF_MSG_PASSWORDCHANGE_TITLE"), 
@@ -375,7 +377,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         {
             //期限切れパスワードチェック
             IUser iuser = new User();
-            bool res = iuser.CheckLimitDateTime(userid);
+            bool res = iuser.CheckLimitDateTime(userid, ConstantManager.Lineup == ConstantManager.LineupValue.ASM190);
             if (res == false)
             {
                 if (MessageBox.Show(this._resourceManager.GetString("LOF_MSG_PASSWORDCHANGE"),

@@ -17,7 +17,6 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.ServiceIF;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -207,7 +206,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             // 権限なしの場合、メッセージ表示
-            if (SetupData.Instance.AdminFlag == AdminType.None)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
                                 _resourceManager.GetString("COM_MSG_CAPTION_SET"),
@@ -663,8 +662,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 {
                     // カメラサーバ識別単位を設定
                     TreeNode recorderNode;
-                    if (equipment.EquipmentType.Equals((int)EquipmentType.Camera)
-                            || (equipment.EquipmentType.Equals((int)EquipmentType.Encorder)))
+                    if (equipment.EquipmentType.Equals((int)SetupEquipmentType.Camera)
+                            || (equipment.EquipmentType.Equals((int)SetupEquipmentType.Encorder)))
                     {
                         // VideoInsight servers are listed only when the linkage option is
                         // licensed. Without it, neither the server nor its cameras appear.
@@ -680,17 +679,17 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                         }
                         recorderNode = new TreeNode(equipment.EquipmentName.ToString());
                         recorderNode.Tag = equipment.EquipmentId;
-                        SetTreeIcon((int)IconManager.IconType.Equipment, equipment.EquipmentId, ref recorderNode);//TreeNodeにアイコンを設定
+                        SetTreeIcon(ConstantManager.iTYPE_EQUIPMENT, equipment.EquipmentId, ref recorderNode);//TreeNodeにアイコンを設定
                     }
-                    else if (equipment.EquipmentType.Equals((int)EquipmentType.NVR))
+                    else if (equipment.EquipmentType.Equals((int)SetupEquipmentType.NVR))
                     {
                         continue;
                     }
-                    else if (equipment.EquipmentType.Equals((int)EquipmentType.ExternalInput))
+                    else if (equipment.EquipmentType.Equals((int)SetupEquipmentType.ExternalInput))
                     { // 外部入力対応
                         continue;
                     }
-                    else if (equipment.EquipmentType.Equals((int)EquipmentType.MicIpHub))
+                    else if (equipment.EquipmentType.Equals((int)SetupEquipmentType.MicIpHub))
                     { // MIC対応
                         continue;
                     }
@@ -707,7 +706,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                 // indexer throws.
                                 recorderNode = new TreeNode(equipment.CameraList[1].FourStreamChName);
                                 recorderNode.Tag = equipment.EquipmentId;
-                                SetTreeIcon((int)IconManager.IconType.Camera, equipment.CameraList[1].PanTiltType, ref recorderNode);//TreeNodeにアイコンを設定
+                                SetTreeIcon(ConstantManager.iTYPE_CAMERA, equipment.CameraList[1].PanTiltType, ref recorderNode);//TreeNodeにアイコンを設定
                                 break;
                             case (int)FourStreamMode.FourStreamMode_Original:
                                 recorderNode = new TreeNode("");
@@ -733,7 +732,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                             TreeNode cameraNode = new TreeNode(camPair.Value.CameraName);
                             GroupSettingInfoModel setMcd = SetCameraInfoModel(equipment.EquipmentId, equipment.EquipmentName.ToString(), camPair.Value.CameraId, camPair.Value.CameraName);
                             cameraNode.Tag = setMcd;
-                            SetTreeIcon((int)IconManager.IconType.Camera, camPair.Value.PanTiltType, ref cameraNode);//TreeNodeにアイコンを設定
+                            SetTreeIcon(ConstantManager.iTYPE_CAMERA, camPair.Value.PanTiltType, ref cameraNode);//TreeNodeにアイコンを設定
                             //フラグを格納する用の変数初期化
                             bCamIndexRegist = false;
                             switch (equipment.FourStreamMode)
@@ -764,7 +763,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                          || EquipmentManager.Instance.GetInfo(equipment.EquipmentId, "IconType", null) == "FishEyeCamera")
                                     {
                                         //対象カメラが魚眼カメラであればアイコンと機器名を変更する
-                                        SetTreeIcon((int)IconManager.IconType.Equipment, equipment.EquipmentId, ref cameraNode);//TreeNodeにアイコンを設定
+                                        SetTreeIcon(ConstantManager.iTYPE_EQUIPMENT, equipment.EquipmentId, ref cameraNode);//TreeNodeにアイコンを設定
                                         cameraNode.Text = camPair.Value.CameraName;
                                         setMcd.EquipmentName = camPair.Value.FourStreamChName;
                                         recorderNode.Nodes.Add(cameraNode);
@@ -858,9 +857,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void SetTreeIcon(int iconType, int iconNum, ref TreeNode node)
         {
             int listNum;
-            if (iconType == (int)IconManager.IconType.Equipment)
+            if (iconType == ConstantManager.iTYPE_EQUIPMENT)
             {
-                listNum = IconManager.SerchEquipmentIconType(iconNum);
+                listNum = IconManager.SerchEquipmentIconType(iconNum, null);
             }
             else
             {

@@ -170,7 +170,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             // 管理者以外の場合
-            if (SetupData.Instance.AdminFlag == AdminType.NoPrivilege)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(
                     this._resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), 

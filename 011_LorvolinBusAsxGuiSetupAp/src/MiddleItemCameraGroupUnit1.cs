@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Dm;
-using Lorvolin.Bus.Asx.Gui.SetupAp.Property;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

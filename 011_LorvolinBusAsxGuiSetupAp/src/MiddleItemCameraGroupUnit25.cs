@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Setting;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

@@ -1,13 +1,5 @@
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.GuiLib;
-using Lorvolin.Bus.Asx.GuiLib.Data;
-using Lorvolin.Bus.Asx.Gui.Plugin;
-using Lorvolin.Bus.Asx.GuiLib.Util;
-using Lorvolin.Bus.Asx.GuiLib.Form;
-using Lorvolin.Bus.Asx.GuiLib.Event;
-using Lorvolin.Bus.Asx.GuiLib.Setting;
-using Lorvolin.Bus.Asx.GuiLib.NaviMap;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

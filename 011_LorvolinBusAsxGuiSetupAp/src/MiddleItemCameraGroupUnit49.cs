@@ -1,13 +1,4 @@
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.AsDataModel;
-using Lorvolin.Bus.Asx.AutoSequence;
-using Lorvolin.Comp.n3system.AsDatabase;
-using Lorvolin.Comp.n3system.AsDataModel;
-using Lorvolin.Comp.n3system.asdatabase;
-using Lorvolin.Comp.n3system.FW;
-using Lorvolin.Comp.n3system.Setting;
-using Lorvolin.Comp.N3System.VisionOperator;
-using Lorvolin.Bus.Asx.Gui.OpeAp;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             Cursor currentCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             //管理者権限チェック
-            if (SetupData.Instance.AdminFlag == Logic.AsDB.AdminType.user)
+            if (SetupData.Instance.AdminFlag == Logic.AsDB.AdminType.General)
             {
                 //管理者権限がありません。
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),

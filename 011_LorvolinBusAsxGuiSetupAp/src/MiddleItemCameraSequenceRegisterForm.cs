@@ -7,7 +7,6 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.SetupAp.Properties;
 using Lorvolin.Bus.Asx.Logic.AsDB;
@@ -55,9 +54,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             // The wide layouts (25, 36, 49 and 64) stay visible only when Option64 is licensed,
             // the IsOverSixteenSequnece constant is 1, and the lineup is not V300. In every other
             // case they are hidden, and the layout is compacted below.
-            if (!(ConstantManager.OptionList.Contains(OptionFunction.Option64)
+            if (!(ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.Option64)
                   && ConstantManager.Instance.GetAsInt("IsOverSixteenSequnece") == 1
-                  && ConstantManager.Lineup != Lineup.V300))
+                  && ConstantManager.Lineup != ConstantManager.LineupValue.V300))
             {
                 // 25画面以上は表示しない
                 pbxScreenNumber25.Visible = false;
@@ -94,9 +93,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // This block must stay identical to the one in the add constructor, so that both modes
             // lay out the same way.
-            if (!(ConstantManager.OptionList.Contains(OptionFunction.Option64)
+            if (!(ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.Option64)
                   && ConstantManager.Instance.GetAsInt("IsOverSixteenSequnece") == 1
-                  && ConstantManager.Lineup != Lineup.V300))
+                  && ConstantManager.Lineup != ConstantManager.LineupValue.V300))
             {
                 // 25画面以上は表示しない
                 pbxScreenNumber25.Visible = false;
@@ -133,7 +132,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // Read-only users are stopped before validation, so they never see input errors or the
             // red name box.
-            if (SetupData.Instance.AdminFlag == AdminType.Obeserver)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 //管理者権限無しなら
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
@@ -462,7 +461,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // Switching the layout clears the group list and its selection, so Add is disabled
             // until a new pick is made.
-            DispSettingGroupList(SettingScreenCount.Dual);
+            DispSettingGroupList(SettingScreenCount.Screen1);
 
             btnAdd.Enabled = false;
         }
@@ -479,7 +478,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.Quad);
+            DispSettingGroupList(SettingScreenCount.Screen4);
 
             btnAdd.Enabled = false;
         }
@@ -496,7 +495,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.Six);
+            DispSettingGroupList(SettingScreenCount.Screen6);
 
             btnAdd.Enabled = false;
         }
@@ -512,7 +511,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             {
                 return;
             }
-            DispSettingGroupList(SettingScreenCount.Nine);
+            DispSettingGroupList(SettingScreenCount.Screen9);
 
             btnAdd.Enabled = false;
         }
@@ -529,7 +528,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.Sixteen);
+            DispSettingGroupList(SettingScreenCount.Screen16);
 
             btnAdd.Enabled = false;
         }
@@ -546,7 +545,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.SixtyFour);
+            DispSettingGroupList(SettingScreenCount.Screen64);
 
             btnAdd.Enabled = false;
         }
@@ -615,8 +614,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     int screenCount = settingGroup.ScreenCount;
                     // ThreeA and ThreeB are enum values, not screen counts, so both are mapped to
                     // 3 before the 16-screen check.
-                    if (settingGroup.ScreenCount == (int)SettingScreenCount.ThreeA
-                        || settingGroup.ScreenCount == (int)SettingScreenCount.ThreeB)
+                    if (settingGroup.ScreenCount == (int)SettingScreenCount.Screen3A
+                        || settingGroup.ScreenCount == (int)SettingScreenCount.Screen3B)
                     {
                         screenCount = 3;
                     }
@@ -625,7 +624,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // therefore dropped when the sequence is saved again. Skipped steps take no
                     // order number, so the numbers stay gap-free. For example, saved steps of 4,
                     // 25 and 9 screens show as 1 (4) and 2 (9).
-                    if (!(ConstantManager.OptionList.Contains(OptionFunction.Option64)))
+                    if (!(ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.Option64)))
                     {
                         // 64画面オプションが無い場合、16画面以下のみ追加される。
 
@@ -682,7 +681,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             // The group list is filled only on CommunicationOk. On any other result it stays
             // cleared, and nothing is reported to the user.
             if (_sequenceSetting.GetSequenceSettingGroupList(screenCount, out _settingGroupList) ==
-                (int)Errors.CommunicationOk)
+                (int)RetValue.OK)
             {
                 foreach (GroupSettingModel settingGroup in _settingGroupList)
                 {
@@ -716,7 +715,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             lvwSequenceList.Items.Clear();
 
             // 初期値は1画面グループから表示
-            DispSettingGroupList(SettingScreenCount.Dual);
+            DispSettingGroupList(SettingScreenCount.Screen1);
         }
 
         /// <summary>
@@ -736,7 +735,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // The Dual group list is loaded first, so the left list is never empty when an
             // existing sequence opens.
-            DispSettingGroupList(SettingScreenCount.Dual);
+            DispSettingGroupList(SettingScreenCount.Screen1);
             DispSettingStepList();
         }
 
@@ -907,7 +906,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.FortyNine);
+            DispSettingGroupList(SettingScreenCount.Screen49);
 
             btnAdd.Enabled = false;
         }
@@ -923,7 +922,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.ThirtySix);
+            DispSettingGroupList(SettingScreenCount.Screen36);
 
             btnAdd.Enabled = false;
         }
@@ -939,7 +938,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.TwentyFive);
+            DispSettingGroupList(SettingScreenCount.Screen25);
 
             btnAdd.Enabled = false;
         }
@@ -955,7 +954,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.ThreeA);
+            DispSettingGroupList(SettingScreenCount.Screen3A);
 
             btnAdd.Enabled = false;
         }
@@ -971,7 +970,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.ThreeB);
+            DispSettingGroupList(SettingScreenCount.Screen3B);
 
             btnAdd.Enabled = false;
         }
@@ -987,7 +986,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.Seven);
+            DispSettingGroupList(SettingScreenCount.Screen7);
 
             btnAdd.Enabled = false;
         }
@@ -1003,7 +1002,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.Ten);
+            DispSettingGroupList(SettingScreenCount.Screen10);
 
             btnAdd.Enabled = false;
         }
@@ -1020,7 +1019,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 return;
             }
 
-            DispSettingGroupList(SettingScreenCount.Thirteen);
+            DispSettingGroupList(SettingScreenCount.Screen13);
 
             btnAdd.Enabled = false;
         }

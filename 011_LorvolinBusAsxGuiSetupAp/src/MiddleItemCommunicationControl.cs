@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
+using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
@@ -64,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnSet_Click(object sender, EventArgs e)
         {
             // システム管理者権限
-            if (!SetupData.Instance.AdminFlag)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 // 権限チェックエラー
                 MessageBox.Show(this._resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),

@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //権限チェック
-            if (SetupData.Instance.AdminFlag == AdminType.ReadOnly)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 // Read-only users get only a message; nothing is validated or saved for them.
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         {
             // The model is filled by reference; its ManagementSeq identifies the record that is
             // updated on save.
-            _sysSetting.GetOriginalAlarmNotificationInfo(ref _originalInfo);
+            _sysSetting.GetOriginalAlarmNotificationInfo(out _originalInfo);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnSet_Click(object sender, EventArgs e)
         {
             //権限チェック
-            if (SetupData.Instance.AdminFlag == AdminType.ReadOnly)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 // Read-only users are stopped before validation, so they never see red fields or
                 // reach the save.
@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         {
             // The model is filled by reference, and its ManagementSeq is reused on save to address
             // the same stored record.
-            _sysSetting.GetNetworkInfo(ref _basicInfo);
+            _sysSetting.GetNetworkInfo(out _basicInfo);
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             // move up by its height. Row index 2 must stay the FTP row laid out in the designer.
             var constantManager = ConstantManager.Lineup;
             // 190の場合
-            if (constantManager == ConstantManager.LineupType.AsmGX)
+            if (constantManager == ConstantManager.LineupValue.ASM190)
             {
                 // 「FTPモード」行を消す
                 // 「FTPモード」行の高さを取得する

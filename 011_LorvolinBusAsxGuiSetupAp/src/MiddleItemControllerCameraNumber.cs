@@ -265,7 +265,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             // 管理者チェック
-            if (SetupData.Instance.AdminFlag == AdminType.UserAdmin)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"),
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 0);

@@ -62,6 +62,14 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private const int MINI_LENGTH = 1;
 
+        /// <summary>
+        /// 並び替え時の番号列の区分（登録済み &lt; 未登録 &lt; 重複・形式エラー）。未登録と重複は
+        /// どの登録番号（最大 MAX_NUMBER）よりも後ろに並ぶ。
+        /// </summary>
+        private const int REGISTERED = 0;
+        private const int NO_REGISTERED = MAX_NUMBER + 1;
+        private const int REPETITION = MAX_NUMBER + 2;
+
         /// <summary>管理クラスへの参照</summary>
         private ControllerNumberSetting _cuOperationNumberSetting    = new ControllerNumberSetting();
         /// <summary>管制操作番号種別コレクション</summary>
@@ -287,7 +295,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //　管理者権限の判定
-            if( SetupData.Instance.AdminFlag == AdminType.None ) // 権限判定結果が権限無
+            if( SetupData.Instance.AdminFlag == AdminType.General ) // 権限判定結果が権限無
             {
                 MessageBox.Show(
                         _resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),

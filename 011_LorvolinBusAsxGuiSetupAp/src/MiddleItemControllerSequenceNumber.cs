@@ -340,7 +340,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // Users without administrator rights are refused before any validation or database
             // write.
-            if (SetupData.Instance.AdminFlag == AdminType.NoAdmin)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(this._resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
                                 this._resourceManager.GetString("COM_MSG_CAPTION_SET"),

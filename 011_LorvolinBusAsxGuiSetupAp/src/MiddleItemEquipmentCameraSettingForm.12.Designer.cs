@@ -1,5 +1,3 @@
-using Lorvolin.Bus.Asx.Equipments;
-using Lorvolin.Bus.Asx.Gui.SetupAp.Support;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

@@ -8,16 +8,13 @@ using System.Text;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Logic.DataController;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DBLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.ExternalInputs;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp

@@ -6,32 +6,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Lorvolin.Bus.As.Equipments.Common;
-    using Lorvolin.Bus.As.Equipments.Common.Gigabit;
-    using Lorvolin.Bus.As.Equipments.Common.Gigabit.APP;
-    using Lorvolin.Bus.As.Equipments.Common.NA;
-    using Lorvolin.Bus.As.Equipments.Common.NA.APP;
-    using Lorvolin.Bus.As.Equipments.Common.PS;
-    using Lorvolin.Bus.As.Equipments.Common.PS.APP;
-    using Lorvolin.Bus.As.Equipments.Common.PS.APP.CloudRouting;
-    using Lorvolin.Bus.As.Equipments.Common.Server;
-    using Lorvolin.Bus.As.Equipments.Common.WV;
-    using Lorvolin.Bus.As.Equipments.Common.WV.APP;
-    using Lorvolin.Bus.As.Equipments.Common.Speedome;
-    using Lorvolin.Bus.As.Equipments.Common.Speedome.APP;
-    using Lorvolin.Bus.As.NetworkMakaer;
-    using Lorvolin.Bus.Bst.Printer;
-    using Lorvolin.Bus.Fw.Com;
-    using Lorvolin.Bus.Fw.Util;
 
-    using EquipmentCommon = Lorvolin.Bus.As.Equipments.Common;
-    using GB = Lorvolin.Bus.As.Equipments.Common.Gigabit;
-    using NA = Lorvolin.Bus.As.Equipments.Common.NA;
-    using PS = Lorvolin.Bus.As.Equipments.Common.PS;
-    using SP = Lorvolin.Bus.As.Equipments.Common.Speedome;
-    using WV = Lorvolin.Bus.As.Equipments.Common.WV;
     using System.Diagnostics.CodeAnalysis;
-    using Lorvolin.Bus.Fw.Data;
     using System.IO.Ports;
 
     #endregion Using Directives

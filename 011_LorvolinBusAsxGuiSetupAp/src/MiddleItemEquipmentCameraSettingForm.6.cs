@@ -1,22 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.Ap;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.Common;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.Config;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.Dao.EQUIPMENT;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.Define;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.DemoDetail;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.DemoMachine;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.TransferBit.CS;
-using Lorvolin.Bus.Asx.AsLibrary.Logic.Utility;
-using Lorvolin.Bus.Asx.AsLibrary.Matrix.Switcher;
-using Lorvolin.Bus.Asx.AsLibrary.Matrix.Switcher.AW_RP50;
-using Lorvolin.Bus.Asx.AsLibrary.Matrix.Switcher.PVS600;
-using Lorvolin.Bus.Asx.AsLibrary.Matrix.Switcher.PVS700_FCS;
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.Common.Ap;
-using Lorvolin.Bus.Asx.Gui.Disp;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 
-using GUILIB;
 
-using Lorvolin.ServiceRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {

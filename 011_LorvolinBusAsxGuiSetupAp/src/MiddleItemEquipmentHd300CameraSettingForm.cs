@@ -107,7 +107,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //権限をチェック
-            if (SetupData.Instance.AdminFlag == AdminType.NONE)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 //システム管理者でない場合はアラートを表示して終了
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"),

@@ -306,7 +306,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // For this admin type nothing is validated or saved and the dialog stays open. The
             // cursor is restored before returning.
-            if (SetupData.Instance.AdminFlag == AdminType.OrderMade)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
                              _resourceManager.GetString("COM_MSG_CAPTION_SET"),

@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnSet_Click(object sender, System.EventArgs e)
         {
             //権限判定処理
-            if ((SetupData.Instance.AdminFlag == AdminType.NoneUser))
+            if ((SetupData.Instance.AdminFlag == AdminType.General))
             {
                 //却下
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),

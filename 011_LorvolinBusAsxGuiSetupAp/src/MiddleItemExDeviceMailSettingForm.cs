@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.Gui.Lib;
-using Lorvolin.Bus.Asx.Logic.Fw;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
@@ -30,7 +28,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // Non-administrators get a message and nothing is saved; the dialog stays open without
             // a result.
-            if (SetupData.Instance.AdminFlag == AdminType.NotAdmin)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // Restore the cursor before the early return, otherwise the wait cursor remains.

@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private ResourceManager _resourceManager = new ResourceManager("Lorvolin.Bus.Asx.Gui.SetupAp.Resources.Strings", typeof(MiddleItemUserAdmin).Assembly);
 
         private ExDeviceSetting _ExDeviceSetting = new ExDeviceSetting();
-        private Lorvolin.Bus.Asx.Logic.Setting.SqlExDeviceSetting.ExDeviceSetting _ExDeviceInfo;
+        private Lorvolin.Bus.Asx.Logic.Setting.ExDeviceSettingModel.ExDeviceSetting _ExDeviceInfo;
         private Button btnSet;
         private TableLayoutPanel tblMain;
         private Panel pnlExDeviceType;
@@ -56,7 +56,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         {
             // Rights are checked before validation, so a user without edit rights never gets text
             // rewritten or fields marked red.
-            if (SetupData.Instance.AdminFlag == AdminType.NoneEdit)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(
                     _resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),

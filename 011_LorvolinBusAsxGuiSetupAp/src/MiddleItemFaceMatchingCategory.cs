@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             // 権限判定
-            if (SetupData.Instance.AdminFlag == AdminType.無し)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(this._resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
                                 this._resourceManager.GetString("COM_MSG_CAPTION_SET"),

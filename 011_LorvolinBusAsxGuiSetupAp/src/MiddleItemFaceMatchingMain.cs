@@ -11,14 +11,11 @@ using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.AsServices;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.EquipmentOperation;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.Logic.Setting.FactoryCommon;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Net.PlatformService.RemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {
@@ -242,7 +239,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             ServerNodeInfoData nodeInfoData;
             // Camera info is cleared first and then refilled by this call, so the dialog sees only
             // what storage currently holds.
-            _eqSetting.GetFMServerCameraInfo(SelectedEquipments[0], out nodeInfoData);
+            EquipmentModel selectedEquipment = SelectedEquipments[0];
+            _eqSetting.GetFMServerCameraInfo(ref selectedEquipment, out nodeInfoData);
 
             //dlg初期化
             bool isSaved = false;
@@ -301,7 +299,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //ビューアー権限のサブ管理者はこの操作ができないようにとかもしれないのでチェック
-            if (SetupData.Instance.AdminFlag == AdminType.Viewer)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -323,7 +321,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             foreach (var eq in SelectedEquipments)
             {
                 //並び順機器に登録されているか、シフト機器に登録されているか
-                if (_eqSetting.ConfirmEquipmentInfoUsage(eq) != EquipmentUsageStatus.Unused)
+                if (_eqSetting.ConfirmEquipmentInfoUsage(eq) != EquipmentUsageStatus.NotUse)
                 {
                     noInfluence = false;
                 }
@@ -610,7 +608,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 foreach (var equipment in equipments)
                 {
                     ServerNodeInfoData nodeInfoData;
-                    eqSetting.GetFMServerCameraInfo(equipment, out nodeInfoData);
+                    EquipmentModel equipmentModel = equipment;
+                    eqSetting.GetFMServerCameraInfo(ref equipmentModel, out nodeInfoData);
 
                     //顔特別照合サーバ構成設定されているか
                     if (nodeInfoData.ParticularPersonServerInfo != 0)

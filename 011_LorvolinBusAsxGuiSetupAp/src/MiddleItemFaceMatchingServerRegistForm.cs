@@ -11,7 +11,6 @@ using System.Resources;
 using System.Reflection;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.AuthenticationDataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
@@ -110,7 +109,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// <summary>
         /// サーバ情報データ
         /// </summary>
-        private ServerNodeInfoData _svrData = new ServerNodeInfoData(CatalogInfoCallCgiResult.Other, new Collection<ServerNodeInfoItem>(), "", 0);
+        private ServerNodeInfoData _svrData = new ServerNodeInfoData(CatalogInfoCallCgiResult.FailedToCallCgi, new Collection<ServerNodeInfoItem>(), "", 0);
         /// <summary>
         /// 特定人物サーバの参照情報（機器情報：設定情報を取得した
         /// ときに登録済みだった同一IPアドレスの機器情報を待避しておく）
@@ -284,7 +283,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //管理者権限チェック
-            if (SetupData.Instance.AdminFlag == AdminType.None)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 // Users without administrator rights cannot save.
                 MessageBox.Show(
@@ -461,7 +460,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 int.Parse(txtHttpPortNo.Text),
                 false,
                 _recorderInfo,
-                EquipmentCatalogSetting.GetTarget.OnlyParticularPersonServerInfo,
+                EquipmentCatalogSetting.GetTarget.Recorder,
                 editType,
                 null,
                 null);
@@ -847,7 +846,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 {
                     // Only MC310 recorders are searched here; other types are searched below only
                     // when nothing has matched.
-                    if (em.EquipmentType == (int)EquipmentModelList.Mc310)
+                    if (em.EquipmentType == (int)DBEquipmentType.Camera)
                     {
                         foreach (KeyValuePair<int, CameraModel> cam in em.CameraList)
                         {
@@ -899,7 +898,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // an MC310 camera matched; they add nothing to the matching list.
                     foreach (EquipmentModel em in _equipments)
                     {
-                        if (em.EquipmentType != (int)EquipmentModelList.Mc310)
+                        if (em.EquipmentType != (int)DBEquipmentType.Camera)
                         {
                             foreach (KeyValuePair<int, CameraModel> cam in em.CameraList)
                             {
@@ -1188,7 +1187,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             bool result;
 
             //機種情報取得の終了結果を取得して、OK / ERR処理として、実装する
-            if(_eqCatalogSetteing.Result == EquipmentCatalogSetting.ResultType.Success)
+            if(_eqCatalogSetteing.Result == EquipmentCatalogSetting.ResultType.Ok)
             {
                 //成功メッセージ
                 MessageBox.Show(
@@ -1202,22 +1201,22 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 switch(_eqCatalogSetteing.Result)
                 {
                     // The device version is not supported.
-                    case EquipmentCatalogSetting.ResultType.FailedForVersionOfFMServer:
+                    case EquipmentCatalogSetting.ResultType.BadVersion:
                             MessageBox.Show(
                         _resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_VERSION_OF_FMSERVER"),
                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // バージョン非対応ＮＧ
                     break;
-                // Converting the device's addresses failed.
-                case EquipmentCatalogSetting.ResultType.FailedForAddressOfFMServer:
+                // The device is not a face matching server this program takes (its addresses cannot be used).
+                case EquipmentCatalogSetting.ResultType.NotSupport:
                         MessageBox.Show(
                         _resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_ADDRESS_OF_FMSERVER"),
                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // アドレス変換失敗ＮＧ
                     break;
-                case EquipmentCatalogSetting.ResultType.Failed:
+                case EquipmentCatalogSetting.ResultType.NG:
                         MessageBox.Show(
                         _resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED"),
                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
@@ -1225,7 +1224,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // 上記以外のＮＧ
                     break;
                 // The terminal message is built from two resource strings on two lines.
-                case EquipmentCatalogSetting.ResultType.FailedForVaryTerminalInfoName:
+                case EquipmentCatalogSetting.ResultType.TerminalError:
                     // 端子情報取得失敗
                     MessageBox.Show(
                          _resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_TERMINAL_INFO1") + System.Environment.NewLine +
@@ -1234,7 +1233,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                          MessageBoxButtons.OK, MessageBoxIcon.Warning);
                          break;
                     
-                case EquipmentCatalogSetting.ResultType.FailedForServerAccount:
+                case EquipmentCatalogSetting.ResultType.ServerSettingError:
                     // サーバアカウント情報不足
                          MessageBox.Show(
                          _resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_SERVERSETTING"),
@@ -1545,7 +1544,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 // MCシリーズの設定情報をカメラIDで参照
                 foreach (EquipmentModel eqServer in _equipments)
                 {
-                    if (eqServer.EquipmentType == (int)EquipmentModelList.Mc310)
+                    if (eqServer.EquipmentType == (int)DBEquipmentType.Camera)
                     {
                         foreach (KeyValuePair<int, CameraModel> dicSvrCam in eqServer.CameraList)
                         {
@@ -1576,7 +1575,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 {
                     foreach (EquipmentModel eqServer in _equipments)
                     {
-                        if (eqServer.EquipmentType == (int)EquipmentModelList.Mc310)
+                        if (eqServer.EquipmentType == (int)DBEquipmentType.Camera)
                         {
                             foreach (KeyValuePair<int, CameraModel> dic in eqServer.CameraList)
                             {
@@ -1608,7 +1607,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // MCシリーズ以外の設定情報をカメラIDで参照
                     foreach (EquipmentModel eqServer in _equipments)
                     {
-                        if (eqServer.EquipmentType != (int)EquipmentModelList.Mc310)
+                        if (eqServer.EquipmentType != (int)DBEquipmentType.Camera)
                         {
                             foreach (KeyValuePair<int, CameraModel> dicSvrCam in eqServer.CameraList)
                             {
@@ -1636,7 +1635,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     {
                         foreach (EquipmentModel eqServer in _equipments)
                         {
-                            if (eqServer.EquipmentType != (int)EquipmentModelList.Mc310)
+                            if (eqServer.EquipmentType != (int)DBEquipmentType.Camera)
                             {
                                 foreach (KeyValuePair<int, CameraModel> dic in eqServer.CameraList)
                                 {
@@ -1710,7 +1709,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 // MCシリーズ
                 foreach (EquipmentModel eqServer in _equipments)
                 {
-                    if (eqServer.EquipmentType == (int)EquipmentModelList.Mc310)
+                    if (eqServer.EquipmentType == (int)DBEquipmentType.Camera)
                     {
                         foreach (KeyValuePair<int, CameraModel> dic in eqServer.CameraList)
                         {
@@ -1779,7 +1778,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void ParticularPersonPnlVisible()
         {
             //特定人物サーバ欄を表示しない場合
-            if (_svrData.ParticularPersonServerInfo == ServerNodeInfoData.ParticularPersonServerNodeInfo.Master)
+            if (_svrData.ParticularPersonServerInfo == 0)
             {
                 //特定人物サーバ欄が表示されている場合
                 if (txtParticularPerson.Enabled == true)

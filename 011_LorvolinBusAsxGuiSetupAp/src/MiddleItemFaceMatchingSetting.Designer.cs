@@ -3,7 +3,6 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
   using System;
   using System.Windows.Forms;
   using System.ComponentModel;
-  using Lorvolin.Bus.Asx.Gui.Controls;
 
   /// <summary>
   /// 顔照合設定画面クラス

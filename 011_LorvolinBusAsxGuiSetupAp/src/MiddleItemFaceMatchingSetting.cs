@@ -472,7 +472,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         ServerNodeInfoData fmServerNodeInfoData;
         foreach (EquipmentModel equipmentModel in comsEquipmentModelList)
         {
-          equipmentSetting.GetFMServerCameraInfo(equipmentModel, out fmServerNodeInfoData);
+          EquipmentModel fmServer = equipmentModel;
+          equipmentSetting.GetFMServerCameraInfo(ref fmServer, out fmServerNodeInfoData);
           // The first equipment with a nonzero ParticularPersonServerInfo settles the result, and
           // the rest are not checked.
           if (fmServerNodeInfoData.ParticularPersonServerInfo != 0)

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.Setting;
-using Lorvolin.Bus.Asx.Gui.AsUtility;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
@@ -893,16 +892,16 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
                     switch (LicenceKeyManage.Instance.InstallationInfo.DestinationsCode)
                     {
-                        case (int)LicenceKeyManage.Destination.Japan:
+                        case (int)LicenceKeyManage.Destinations.Japan:
                             dispError += this._resourceManager.GetString("COM_MSG_TEXT_REGISTKEY_DEST_JAPAN");
                             break;
-                        case (int)LicenceKeyManage.Destination.Us:
+                        case (int)LicenceKeyManage.Destinations.Us:
                             dispError += this._resourceManager.GetString("COM_MSG_TEXT_REGISTKEY_DEST_USA");
                             break;
-                        case (int)LicenceKeyManage.Destination.Europe:
+                        case (int)LicenceKeyManage.Destinations.Europe:
                             dispError += this._resourceManager.GetString("COM_MSG_TEXT_REGISTKEY_DEST_EU");
                             break;
-                        case (int)LicenceKeyManage.Destination.China:
+                        case (int)LicenceKeyManage.Destinations.China:
                             dispError += this._resourceManager.GetString("COM_MSG_TEXT_REGISTKEY_DEST_CHINA");
                             break;
                         default:

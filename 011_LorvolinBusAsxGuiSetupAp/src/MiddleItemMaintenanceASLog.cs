@@ -14,7 +14,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using Lorvolin.Bus.Asx.FW.Setting;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -162,7 +161,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             switch (ConstantManager.Lineup)
             {
             #region [AsMAster190]
-            case ConstantManager.LineupIndex.AsMaster_190:
+            case ConstantManager.LineupValue.ASM190:
                cboSelectingLog.Items.AddRange(new string[]{
                                                 _resourceManager.GetString("MNT_CTL_NETWORK_ERROR_LOG"),
                                                 _resourceManager.GetString("MNT_CTL_SYSTEM_ERROR_LOG"),
@@ -260,7 +259,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             #region [AsMAster190]
             // This lineup has no alarm or hardware error log, so its three combo entries map onto
             // status values 2 to 4 to keep the same meaning as the full list.
-            case ConstantManager.LineupIndex.AsMaster_190:
+            case ConstantManager.LineupValue.ASM190:
                 //アラームログはネットワークエラー扱い
                 switch (cboSelectingLog.SelectedIndex)
                 {
@@ -573,7 +572,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                0);
 
             // ログステータスにあったログ情報と件数を取得
-            _logInfo.GetDatPeriodLog(true, _logStatus, startDateTime, endDateTime, out _csvLogDataList, out _csvLogCount);
+            _logInfo.GetDatePeriodLog(true, _logStatus, startDateTime, endDateTime, out _csvLogDataList, out _csvLogCount);
 
             //保存ファイル名の初期値を設定する。
             saveDialog.FileName = GetSaveFileName(_logStatus);
@@ -700,7 +699,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             // ログステータスにあったログ情報と件数を取得
-            intRet = _logInfo.GetDatPeriodLog(false, _logStatus, startDate, endDate, out _logDataList, out _logCount);
+            intRet = _logInfo.GetDatePeriodLog(false, _logStatus, startDate, endDate, out _logDataList, out _logCount);
 
             if (intRet == 0)
             {

@@ -74,7 +74,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // Users without admin rights get only a notice, and nothing is written. The cursor is
             // restored on this path too, because it returns early.
-            if (SetupData.Instance.AdminFlag == AdminType.AdminTypeNone)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
                                 _resourceManager.GetString("COM_MSG_CAPTION_SET"),
@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary> 
         private void GetMaintenanceDeleteInfo()
         {
-            _sysSetting.GetAutoDeleteInfo(ref _autoDeleteInfo); // DBから自動削除設定を取得
+            _sysSetting.GetAutoDeleteInfo(out _autoDeleteInfo); // DBから自動削除設定を取得
         }
         /// <summary>
         /// ●操作ログの保存期間データソースのセット

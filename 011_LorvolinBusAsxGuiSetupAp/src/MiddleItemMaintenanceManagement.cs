@@ -152,10 +152,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnInit_Click(object sender, EventArgs e)
         {
             // Admin以外の場合、処理を抜ける
-            if(SetupData.Instance.AdminFlag == AdminType.NONE)
+            if(SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0);
-                // Users with AdminType.NONE get a notice and nothing runs. The same check guards
+                // Users with AdminType.General get a notice and nothing runs. The same check guards
                 // save, load and both timeline operations.
                 return;
             }
@@ -216,7 +216,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Admin以外の場合、処理を抜ける
-            if(SetupData.Instance.AdminFlag == AdminType.NONE)
+            if(SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0);
                 return;
@@ -261,7 +261,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 // save
                 this._wpd = new WorkProgressDialog();
                 this._wpd.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(_wpd_RunWorkerCompleted);
-                this._maintenance.SaveDBData(filePath, this._wpd);
+                this._maintenance.SaveDBRegistryData(filePath, this._wpd);
                 this._wpd.RunWork(progressBarForm);
 
                 progressBarForm.Dispose();
@@ -286,7 +286,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnLoad_Click(object sender, EventArgs e)
         {
             // Admin以外の場合、処理を抜ける
-            if(SetupData.Instance.AdminFlag == AdminType.NONE)
+            if(SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0);
                 return;
@@ -620,12 +620,12 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // Result 9 has one message per product lineup. Only ASM200 and ASM20 are
                     // handled; any other lineup reaches the throw below instead of showing a
                     // message.
-                    if (ConstantManager.Lineup == Lineup.ASM200)
+                    if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM200)
                     {
                         MessageBox.Show(this._resourceManager.GetString("MNT_CTL_RESULT_LINEUP_ASM200_NG"),
                             this._resourceManager.GetString("MNT_MSG_CAPTION_SETTING_DATA"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                     }
-                    else if (ConstantManager.Lineup == Lineup.ASM20)
+                    else if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM190)
                     {
                         MessageBox.Show(this._resourceManager.GetString("MNT_CTL_RESULT_LINEUP_ASM20_NG"),
                             this._resourceManager.GetString("MNT_MSG_CAPTION_SETTING_DATA"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
@@ -886,7 +886,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnTLSave_Click(object sender, EventArgs e)
         {
             // Admin以外の場合、処理を抜ける
-            if (SetupData.Instance.AdminFlag == AdminType.NONE)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0);
                 return;
@@ -955,7 +955,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnTLLoad_Click(object sender, EventArgs e)
         {
             // Admin以外の場合、処理を抜ける
-            if (SetupData.Instance.AdminFlag == AdminType.NONE)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0);
                 return;
@@ -1032,7 +1032,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void ChangeControl()
         {
             // 20/190ラインなら
-            if (ConstantManager.Lineup == Lineup.ASM20)
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM190)
             {
                 // ▼tblMainの高くするため、行スタイルを取得する
                 int height;

@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             Cursor.Current = Cursors.WaitCursor;
 
             //権限のチェックを行い、権限がない場合はメッセージを表示して処理を中止。
-            if (SetupData.Instance.AdminFlag == AdminType.NONE) {
+            if (SetupData.Instance.AdminFlag == AdminType.General) {
                 // Users with no admin rights are stopped here, before any input is checked or
                 // anything is written.
                 MessageBox.Show(this._resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), this._resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0);
@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             this._sysSetting.UpdateLiveMonitorInfo(wLiveCtlInfo);
 
             //設定用レジストリキーの保存
-            RegistryLib.RegistryFolder.Instance.GetKey("ASM200_Setting").Save();
+            FW.RegistryLib.RegistryFolder.Instance.GetKey("ASM200_Setting").Save();
 
             // The cursor is restored after the database update and the registry key save.
             Cursor.Current = tmpCur;

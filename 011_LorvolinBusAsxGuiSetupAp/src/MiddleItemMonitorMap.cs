@@ -166,7 +166,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             // 管理者モードチェック
-            if (SetupData.Instance.AdminFlag == AdminType.NoOrder)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 // 「指令室モードでは操作できません。」
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),

@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			Cursor current = Cursor.Current;
 			Cursor.Current = Cursors.WaitCursor;
 			// Users without administrator rights get a message and nothing is written.
-			if (SetupData.Instance.AdminFlag == AdminType.None)
+			if (SetupData.Instance.AdminFlag == AdminType.General)
 			{
 				MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				// Every early return restores the cursor saved before the wait cursor was shown.

@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //管理者以下の権限があれば下記内容を実行
-            if (SetupData.Instance.AdminFlag != AdminType.No)
+            if (SetupData.Instance.AdminFlag != AdminType.General)
             {
                 // Setting DialogResult to OK tells the caller to read CameraID.
                 DialogResult = DialogResult.OK;
@@ -251,7 +251,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             {
                 // For equipment, the equipment ID is the key used to look up the icon. For
                 // cameras, the pan-tilt type is used.
-                index = IconManager.SerchEquipmentIconType(iconNum);
+                index = IconManager.SerchEquipmentIconType(iconNum, null);
             }
             else
             {
@@ -294,7 +294,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                         foreach (KeyValuePair<int, CameraModel> pair in equipment.CameraList)
                         {
                             //ネットワークマイクはツリーに表示しない
-                            if (Logic.MicInfoManager.Instance.CheckNetworkMic(pair.Value.CatalogName, pair.Value.VersionNo))
+                            if (Logic.Equipments.NetworkMic.MicInfoManager.Instance.CheckNetworkMic(pair.Value.CatalogName, pair.Value.VersionNo))
                             {
                                 // Network microphones are left out of the tree, so they can never
                                 // be chosen here.

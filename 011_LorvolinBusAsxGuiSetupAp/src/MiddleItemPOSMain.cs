@@ -8,7 +8,6 @@ using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.ScreenController.Resources;
 
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.AsServices;
@@ -372,7 +371,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             // Users without admin rights are stopped before anything is selected or deleted, and
             // the cursor is restored on this early exit as well.
-            if (SetupData.Instance.AdminFlag == AdminType.None)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
                 this._resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -7,7 +7,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.NetworkMic;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Gui.SetupAp.Properties;
 using Lorvolin.Bus.Asx.Logic.AsDB;
@@ -203,7 +202,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             // Normal administrators are refused before any other check is made.
-            if (SetupData.Instance.AdminFlag == AdminType.Normal)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 // カスタマーIDが着いているのに追加できるのはおかしいので
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
@@ -394,7 +393,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                 0,
                                 false,
                                 _posInfo,
-                                EquipmentCatalogSetting.GetTarget.All,
+                                EquipmentCatalogSetting.GetTarget.Recorder,
                                 edType,
                                 txtUserName.Text,
                                 txtPassword.Text);
@@ -810,7 +809,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // Only Normal counts as success. Result values not listed in the switch below show no
             // message but still return false.
-            if (_eqCatalogSetteing.Result == EquipmentCatalogSetting.ResultType.Normal)
+            if (_eqCatalogSetteing.Result == EquipmentCatalogSetting.ResultType.Ok)
             {
                 // 情報を取得しました。
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_GETTING_COMPLETE"),
@@ -825,7 +824,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             {
                 switch (_eqCatalogSetteing.Result)
                 {
-                    case EquipmentCatalogSetting.ResultType.Version:
+                    case EquipmentCatalogSetting.ResultType.BadVersion:
                         // 情報取得に失敗しました（相手先機器バージョン不一致）
                         MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_VERSION_OF_APPARATUS"),
                                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
@@ -834,7 +833,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                         MessageBoxDefaultButton.Button1,
                                         (MessageBoxOptions)0);
                         break;
-                    case EquipmentCatalogSetting.ResultType.TargetIP:
+                    case EquipmentCatalogSetting.ResultType.ConnectionError:
                         // 情報取得に失敗しました（相手先機器IPアドレス不一致）
                         MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_ADDRESS_OF_APPARATUS"),
                                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
@@ -843,7 +842,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                         MessageBoxDefaultButton.Button1,
                                         (MessageBoxOptions)0);
                         break;
-                    case EquipmentCatalogSetting.ResultType.Unmatch:
+                    case EquipmentCatalogSetting.ResultType.NG:
                         // 情報取得に失敗しました
                         MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED"),
                                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
@@ -852,7 +851,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                         MessageBoxDefaultButton.Button1,
                                         (MessageBoxOptions)0);
                         break;
-                    case EquipmentCatalogSetting.ResultType.PosCanNotConnect:
+                    case EquipmentCatalogSetting.ResultType.POSTerminalMatchError:
                         // 情報取得に失敗しました(REST API通信不可)
                         MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_POS_TERMINAL_MATCH"),
                                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
@@ -861,7 +860,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                         MessageBoxDefaultButton.Button1,
                                         (MessageBoxOptions)0);
                         break;
-                    case EquipmentCatalogSetting.ResultType.PosunRegistered:
+                    case EquipmentCatalogSetting.ResultType.POSTerminalUnregisteredError:
                         // 情報取得に失敗しました(POS端末の登録が完了していない)
                         MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_POS_TERMINAL_UNREGISTERED"),
                                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),
@@ -870,7 +869,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                         MessageBoxDefaultButton.Button1,
                                         (MessageBoxOptions)0);
                         break;
-                    case EquipmentCatalogSetting.ResultType.PosInvalid:
+                    case EquipmentCatalogSetting.ResultType.POSTerminalInvalidError:
                         // 情報取得に失敗しました(端末の登録情報が異常)
                         MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_GETTING_FAILED_FOR_POS_TERMINAL_INVALID"),
                                         _resourceManager.GetString("COM_MSG_CAPTION_GETTING_ERROR"),

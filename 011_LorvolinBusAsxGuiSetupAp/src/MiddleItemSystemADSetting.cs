@@ -116,7 +116,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         {
             // Only non-Normal administrators may save. Normal users get a message and nothing is
             // validated or written.
-            if (SetupData.Instance.AdminFlag == Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Normal)
+            if (SetupData.Instance.AdminFlag == Lorvolin.Bus.Asx.Logic.AsDB.AdminType.General)
             {
                 MessageBox.Show(
                     _resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),

@@ -7,17 +7,13 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
-    using Lorvolin.Bus.Asx.Gui.LogonAp;
     using Lorvolin.Bus.Asx.Gui.SetupAp;
     using Lorvolin.Bus.Asx.Gui.SetupAp.SelectedItemClass;
     using Lorvolin.Bus.Asx.Logic.AsDB;
-    using Lorvolin.Bus.Asx.Logic.DatabaseConnection;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
     using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
     using Lorvolin.Bus.Asx.Logic.Setting;
-    using Lorvolin.Bus.Asx.Logic.Setting.DataModel;
     using Lorvolin.Bus.Asx.FW.Common;
-    using Lorvolin.Bus.Asx.FW.DataModel;
     using Lorvolin.Bus.Asx.FW.Equipments;
     using Lorvolin.Bus.Asx.FW.RegistryLib;
 
@@ -306,13 +302,13 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 Collection<UserSettingDataModel> userInfoList = new Collection<UserSettingDataModel>();
                 // Users are checked only when the list is read with result 0. On any other result,
                 // this check is skipped and saving continues.
-                if (userSetting.GetUserList(out userInfoList) == 0)
+                if (userSetting.GetUserList(out userInfoList, ConstantManager.Instance.GetAsInt("MaxUser")) == 0)
                 {
                     foreach (UserSettingDataModel user in userInfoList)
                     {
-                        if (user.AdminFlag != (int)AdminType.ADMIN)
+                        if (user.AdminFlag != (int)AdminType.Admin)
                         {
-                            MaxMonitorInfo maxMonitorInfo = user.MaxMonitorInfo;
+                            MaxMonitorSettingModel maxMonitorInfo = user.MaxMonitorInfo;
                             int operationScreenMax = maxMonitorInfo.OpeMonitorMax;
                             int liveScreenMax = maxMonitorInfo.LiveMonitorMax;
                             int live1ScreenMax = maxMonitorInfo.Live1MonitorMax;
@@ -403,7 +399,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
             // Non-admin users see a notice and nothing is stored. The wait cursor is still put
             // back at the end of the method.
-            if (SetupData.Instance.AdminFlag == AdminType.NON_ADMIN)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(this._resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), this._resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -209,9 +209,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             System.Windows.Forms.Cursor nowCur = System.Windows.Forms.Cursor.Current;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-            // Admin users only get a message. Nothing is written, and the cursor is put back
-            // before the early return.
-            if (SetupData.Instance.AdminFlag == AdminType.Admin)
+            // Users without administrator rights only get a message. Nothing is written, and the
+            // cursor is put back before the early return.
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
                          _resourceManager.GetString("COM_MSG_CAPTION_SET"),

@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //権限チェック
-            if (SetupData.Instance.AdminFlag == Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Normal)
+            if (SetupData.Instance.AdminFlag == Lorvolin.Bus.Asx.Logic.AsDB.AdminType.General)
             {
                 //権限無しメッセ
                 MessageBox.Show(

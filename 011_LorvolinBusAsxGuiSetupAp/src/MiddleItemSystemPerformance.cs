@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = Cursors.WaitCursor;
 
             //権限チェック
-            if (SetupData.Instance.AdminFlag == AdminType.Non)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 // Users without admin rights get only this message. Neither the settings store nor
                 // the registry is written.

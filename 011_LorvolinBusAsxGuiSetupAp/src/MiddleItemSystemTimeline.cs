@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             // Non-admin users get a notice and nothing is saved. The cursor has to be restored on
             // every early return because the wait cursor is already set.
-            if (SetupData.Instance.AdminFlag == AdminType.None)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 MessageBox.Show(
                                 _resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             // when none of the timeline values changed.
             if (isOk == false)
             {
-                tlServiceRebootingForm.ServiceAction = (int)SQLServiceAction.SQLServiceActionRestart;
+                tlServiceRebootingForm.ServiceAction = (int)TimeLineServiceRebootControl.ServiceActionType.Reboot;
                 tlServiceRebootingForm.ShowDialog();
             }
 

@@ -4,18 +4,13 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using System.Resources;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.DIO;
-using Lorvolin.Bus.Asx.Logic.Equipments.AlarmSensor;
-using Lorvolin.Bus.Asx.Logic.Equipments.VideoSource;
-using Lorvolin.Bus.Asx.Logic.Equipments.Decoder;
-using Lorvolin.Bus.Asx.Logic.Equipments.Camera;
-using Lorvolin.Bus.Asx.Logic.Equipments.Recorder;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp {
@@ -73,7 +68,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             Cursor.Current = Cursors.WaitCursor;
 
             // Without the required admin level nothing is saved and the dialog stays open.
-            if (SetupData.Instance.AdminFlag == AdminType.NO_ORDER) {
+            if (SetupData.Instance.AdminFlag == AdminType.General) {
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"), _resourceManager.GetString("COM_MSG_CAPTION_SET"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0);
                 Cursor.Current = currentCursor;
                 return;
@@ -178,7 +173,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
 
                 foreach (EquipmentModel equipment in _equipments) {
                     // VIP ServerOption重畳チェック(表示しない)
-                    if ((equipment.EquipmentType == (int)EquipmentType.VIDEO_SOURCE) || (equipment.EquipmentType == (int)EquipmentType.VS_DECODER)) {
+                    if ((equipment.EquipmentType == (int)SetupEquipmentType.VIDEO_SOURCE) || (equipment.EquipmentType == (int)SetupEquipmentType.VS_DECODER)) {
                         if (equipment.DispCatalogName == "VideoInsight IP Server") {
                             // This entry is shown only when the matching licence option is
                             // registered.
@@ -192,9 +187,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
                         // Video source nodes are given icon type 0 with the equipment id as the
                         // icon key.
                         this.SetTreeIcon(0, equipment.EquipmentId, ref rootNode);
-                    } else if ((equipment.EquipmentType == (int)EquipmentType.DIO_DIGITIZER) 
-                            || (equipment.EquipmentType == (int)EquipmentType.SENSOR_BOX)
-                            || (equipment.EquipmentType == (int)EquipmentType.AUDIO_SOURCE)) {
+                    } else if ((equipment.EquipmentType == (int)SetupEquipmentType.DIO_DIGITIZER) 
+                            || (equipment.EquipmentType == (int)SetupEquipmentType.SENSOR_BOX)
+                            || (equipment.EquipmentType == (int)SetupEquipmentType.AUDIO_SOURCE)) {
                         // DIO, sensor box and audio sources are never listed.
                         continue;
                     } else {
@@ -227,7 +222,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
                             // the camera name is replaced by the divide-mode channel name. This
                             // changes the shared CameraModel, not just the tree text.
                             if ( CapabilityInfoCommon.CheckCroppingModeFunction(entry.Value.DispCatalogName, entry.Value.VersionNo) //切り出しモード有りの機種
-                                && entry.Value.StreamType != (int)ConstantManager.VIDEOSTREAMType.StreamType_JPEG
+                                && entry.Value.StreamType != (int)StreamType.STREAM_JPEG
                                 && equipment.FourStreamMode == (int)FourStreamMode.DIVIDE) {  //かつ全画面のストリームがnot JPEG
                                 //ツリーのチャンネル名と、登録リストのみのリストの名称切替
                                 entry.Value.CameraName = entry.Value.FourStreamChName;
@@ -253,7 +248,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
                                     // channels are added as children under the current root with
                                     // the equipment icon.
                                     if (CapabilityInfoCommon.CheckCroppingModeFunction(entry.Value.DispCatalogName, entry.Value.VersionNo) 
-                                        && entry.Value.StreamType == (int)ConstantManager.VIDEOSTREAMType.StreamType_JPEG
+                                        && entry.Value.StreamType == (int)StreamType.STREAM_JPEG
                                         || EquipmentManager.Instance.GetInfo(equipment.EquipmentId, "IconType", null) == "FishEyeCamera") {
                                         /*
                                          * JPEG(切り出しモード時の、カメラモードチャンネル)と、魚眼は
@@ -316,7 +311,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             int imgIdx;
             if (iconType == ConstantManager.iTYPE_EQUIPMENT) {
                 // 機器
-                imgIdx = Gui.GuiLib.IconManager.SerchEquipmentIconType(iconNum);
+                imgIdx = Gui.GuiLib.IconManager.SerchEquipmentIconType(iconNum, null);
             } else {
                 // カメラ
                 imgIdx = Gui.GuiLib.IconManager.SerchCameraIconType(iconNum);
@@ -333,7 +328,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             bool resultFlg = false;
             // The return value of the decoder query is ignored. Only the main equipment query
             // decides whether the tree is rebuilt.
-            _eqSetting.GetEquipmentInfoList(ConstantManager.EquipmentType.M_DECODER, out _equipmentDecoders);
+            _eqSetting.GetEquipmentInfoList(EquipmentSetting.EquipmentTypeDecoder, out _equipmentDecoders);
 
             if (_eqSetting.GetEquipmentInfoList(out _equipments) == RetValue.OK) {
                 resultFlg = true;

@@ -222,7 +222,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnSet_Click(object sender, EventArgs e)
         {
             // 管理者権限チェック
-            if (SetupData.Instance.AdminFlag != AdminType.Allowed)
+            if (SetupData.Instance.AdminFlag != AdminType.Admin)
             {
                 // Only users with the Allowed admin flag may save. Others get a message and
                 // nothing is written.
@@ -381,7 +381,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         private void GetUserInfoList()
         {
-            this._userSetting.GetUserList(ref this._userInfoList);
+            this._userSetting.GetUserList(out this._userInfoList, ConstantManager.Instance.GetAsInt("MaxUser"));
         }
 
         /// <summary>
@@ -399,10 +399,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 if (user.UserClassification == 0)
                 {
                     // 管理者ID、一般ユーザーIDをコンボボックスに表示する
-                    if ((user.AdminFlag == (int)AdminType.Allowed)
-                        || (user.AdminFlag == (int)AdminType.Prohibit)
+                    if ((user.AdminFlag == (int)AdminType.Admin)
+                        || (user.AdminFlag == (int)AdminType.General)
                         // 「ユーザーLv.0のログインID」のチェックボックスON時はのみログインID「Service」を表示させる。
-                        || ((user.AdminFlag == (int)AdminType.SystemMaintenance) && ((int)OperationType.System == ConstantManager.Instance.GetAsInt("LV0User"))))
+                        || ((user.AdminFlag == (int)AdminType.SecondAdmin) && ((int)OperationType.System == ConstantManager.Instance.GetAsInt("LV0User"))))
                     {
                         // The display text is the user's ID and the value is UserSeq.
                         // CheckAutoLogInUser and SetUserBasicInfo rely on SelectedValue being the
@@ -677,7 +677,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             foreach (UserDataModel user in this._userInfoList)
             {
                 // 管理者
-                if (user.AdminFlag == (int)AdminType.Allowed)
+                if (user.AdminFlag == (int)AdminType.Admin)
                 {
                     administorUser = user;
                 }
@@ -690,9 +690,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // 管理者、一般ユーザー、またはLV0User設定時のシステム保守者の場合は
             // 読み込んだ自動ログインユーザーのUserSeqを返す
-            if ((autoLoginUser.AdminFlag == (int)AdminType.Allowed)
-                || (autoLoginUser.AdminFlag == (int)AdminType.Prohibit)
-                || ((autoLoginUser.AdminFlag == (int)AdminType.SystemMaintenance) && ((int)OperationType.System == ConstantManager.Instance.GetAsInt("LV0User"))))
+            if ((autoLoginUser.AdminFlag == (int)AdminType.Admin)
+                || (autoLoginUser.AdminFlag == (int)AdminType.General)
+                || ((autoLoginUser.AdminFlag == (int)AdminType.SecondAdmin) && ((int)OperationType.System == ConstantManager.Instance.GetAsInt("LV0User"))))
             {
                 return autoLoginUser.UserSeq;
             }

@@ -9,7 +9,6 @@ using System.Resources;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
@@ -95,6 +94,19 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             _EditType = SetupEditType.AddType;
         }
 
+        /// <summary>
+        /// ディレクトリ（LDAP）のユーザまたはグループを新規登録する場合の処理
+        /// </summary>
+        /// <param name="userName">ディレクトリのユーザ名またはグループ名</param>
+        /// <param name="userClassification">ユーザ種別（1: ディレクトリのユーザ、2: ディレクトリのグループ）</param>
+        public MiddleItemUserRegisterForm(string userName, int userClassification)
+        {
+            InitializeComponent();
+            _EditType = SetupEditType.AddType;
+            _userInfo.UserId = userName;
+            _userInfo.UserClassification = userClassification;
+        }
+
         /// <constructor>更新登録の場合の処理</constructor>
         /// <history>
         /// 履歴：２０１１．１１ 
@@ -137,7 +149,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         private void btnSet_Click(object sender, EventArgs e)
         {
             //システム管理者権限をチェック
-            if (SetupData.Instance.AdminFlag == false)
+            if (SetupData.Instance.AdminFlag == AdminType.General)
             {
                 //権限なしのとき
                 MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
@@ -278,7 +290,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 this.cboStartMonitor.SelectedIndex = DEFAULT_START_MONITOR_GROUP;
 
                 // すべてのアクセスレベルを許可する
+                // (the group, sequence and map ranges the database layer also reads: all, too)
                 _userInfo.AllEnabledFlag = true;
+                _userInfo.AllGroupEnabledFlag = true;
+                _userInfo.AllSequenceEnabledFlag = true;
+                _userInfo.AllMapEnabledFlag = true;
             }
 
             //アイテム編集
@@ -439,7 +455,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // Without the HIGHEND_HIGHSPERTPIX_OPTION option, groups whose adjusted screen
                     // count is above 16 are left out of the list. With the option, every group is
                     // listed.
-                    if (!ConstantManager.OptionList.Contains(OptionFunction.HIGHEND_HIGHSPERTPIX_OPTION)) // 次世代装置は制限をかけない
+                    if (!ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.HIGHEND_HIGHSPERTPIX_OPTION)) // 次世代装置は制限をかけない
                     {
                         if (screenCount <= 16) // A200Sは０～１６グループを取り出す
                         {

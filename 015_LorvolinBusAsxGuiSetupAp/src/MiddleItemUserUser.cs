@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.Logic.Setting;
+using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.FW.Common;
 
@@ -142,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			Cursor.Current = Cursors.WaitCursor;
 
 			//管理者権限がない場合は削除できない
-			if (!SetupData.Instance.AdminFlag)
+			if (SetupData.Instance.AdminFlag == AdminType.General)
 			{
 				MessageBox.Show(
 					_resourceManager.GetString("COM_MSG_TEXT_NO_ORDER"),
@@ -250,7 +251,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			// The list is cleared before the call, so when GetUserList returns nonzero the view
 			// stays empty and the count shows 0.
 			lvwUserList.Items.Clear();
-			if (_userSetting.GetUserList(out _userInfoList) == 0)
+			if (_userSetting.GetUserList(out _userInfoList, _maxUserCount) == 0)
 			{
 				foreach (UserSettingDataModel item in _userInfoList)
 				{

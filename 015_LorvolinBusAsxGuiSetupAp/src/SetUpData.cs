@@ -1,5 +1,6 @@
 using System;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
+using Lorvolin.Bus.Asx.Logic.AsDB;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {
@@ -18,9 +19,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 		/// </summary>
 		private string _userID;
 		/// <summary>
-		/// Defaults to false, so a user counts as non-administrator until it is set explicitly.
+		/// Defaults to General, so a user counts as non-administrator until it is set explicitly.
 		/// </summary>
-		private bool _adminFlag;
+		private AdminType _adminFlag;
+		private int _userSeq;
 		private int _destination;
 		private string _culture;
 		private string _mapOpenDialogDirectory;
@@ -51,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 		/// <summary>
 		/// Get administrator flag.
 		/// </summary>
-		public bool AdminFlag
+		public AdminType AdminFlag
 		{
 			get
 			{
@@ -60,6 +62,21 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			set
 			{
 				_adminFlag = value;
+			}
+		}
+
+		/// <summary>
+		/// ログオンしたユーザの連番
+		/// </summary>
+		public int UserSEQ
+		{
+			get
+			{
+				return _userSeq;
+			}
+			set
+			{
+				_userSeq = value;
 			}
 		}
 
