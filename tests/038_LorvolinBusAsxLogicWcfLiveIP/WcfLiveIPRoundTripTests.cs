@@ -77,6 +77,10 @@ namespace Lorvolin.Bus.Tests.WcfLiveIP
                 ServerImpl.Clients.Clear();
                 if (channel != null) channel.Abort();
                 host.Abort();
+                // Mono's net.tcp duplex client leaves an ambient transaction on the calling thread;
+                // SQLite connections opened later on this (reused) test thread would enlist in it
+                // and keep the databases locked.
+                System.Transactions.Transaction.Current = null;
             }
         }
     }
