@@ -33,6 +33,10 @@ namespace Lorvolin.Bus.Tests.N3rConverter
             // The program reads conf/ from the current folder and logs to N3RLOGDIR.
             Environment.CurrentDirectory = Path.GetDirectoryName(typeof(N3rConverterTests).Assembly.Location);
             Environment.SetEnvironmentVariable("N3RLOGDIR", logDir);
+            // As under Application.Run, the control's events come back through this thread's
+            // message loop (an earlier test may have left another thread's context here).
+            SynchronizationContext oldContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 using (var form = new n3rConverter.n3rconverter())
@@ -58,6 +62,7 @@ namespace Lorvolin.Bus.Tests.N3rConverter
             }
             finally
             {
+                SynchronizationContext.SetSynchronizationContext(oldContext);
                 Environment.CurrentDirectory = oldDir;
                 Environment.SetEnvironmentVariable("N3RLOGDIR", oldLog);
                 Directory.Delete(work, true);
