@@ -13,6 +13,9 @@ using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 {
+  using PictureTypes = Lorvolin.Bus.Asx.Logic.Equipments.CompressType;
+  using RtspModeType = Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K.RtspMode;
+
   /// <summary>
   /// Camera4K2Kコンポーネントクラス
   /// </summary>
@@ -335,7 +338,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 
           case RESOLUTION_OVER:
             // 21地区対応 20片方配信対応 20130128
-            if (encoderInfo.ImageFormat == Common.Common.PictureTypes.H265)
+            if ((byte)encoderInfo.ImageFormat == (byte)PictureTypes.H265)
             {
                 // H265解像度エラー
                 encoderInfo.LogOnInfo.Result = LogOnResult.ResolutionErrorOfH265;
@@ -599,7 +602,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 
           // マルチキャスト情報を作成する
           if (encoderChInfo.LogOnInfo.Result == LogOnResult.Ok &&
-               (int)encoderChInfo.LogOnInfo.Delivery == (int)DeliveryType.Multi)
+               encoderChInfo.LogOnInfo.Delivery == Delivery.Multicast)
           {
             // Only multicast deliveries whose auto setting for the current codec and stream is not
             // None are cached; a clone is stored so later changes to the channel do not alter the
@@ -785,13 +788,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
       // テーブルの存在をチェックし、情報設定を行う
       EquipmentModel equipmentInfo = null;
       // 機器情報を取得する
-      ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, out equipmentInfo);
+      ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, ref equipmentInfo);
       // HTTP－Proxy使用フラグ
       _proxySetting = equipmentInfo.UseHttpFlag;
 
       // システム設定情報を取得
       SystemSettingModel systemSetting = null;
-      ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(out systemSetting);
+      ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSetting);
 
       // HTTP－Proxy使用フラグがONの場合
       if (_proxySetting)
@@ -830,7 +833,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 
       // カメラ情報を取得する
       System.Collections.ObjectModel.Collection<CameraModel> cameraList = new System.Collections.ObjectModel.Collection<CameraModel>();
-      if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, out cameraList) == 0)
+      if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, ref cameraList) == 0)
       {
         foreach (CameraModel cameraInfo in cameraList)
         {
@@ -914,7 +917,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
       // テーブルの存在をチェックし、情報設定を行う
       CameraModel cameraInfo = null;
       // 機器情報を取得する
-      if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(cameraId, out cameraInfo) == 0)
+      if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(cameraId, ref cameraInfo) == 0)
       {
         // HTTPサーバアドレス
         _hostName = cameraInfo.IPAddress;
@@ -928,8 +931,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 
         // エンコーダーチャンネル
         short encChannelId = (short)cameraInfo.EncChannelId;
-        // FTPポート番号
-        int ftpPortNo = cameraInfo.FtpPortNo;
+        // 画像フォーマット種別（圧縮方式）
+        int ftpPortNo = cameraInfo.CompressType;
         // 周期
         float frameRate = cameraInfo.FrameRate;
 

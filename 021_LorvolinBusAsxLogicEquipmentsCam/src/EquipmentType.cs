@@ -22,7 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         Multicast = 0,
         AutoUnicast = 1,
         ManualUnicast = 2,
-        DualJpeg = 3
+        DualJpeg = 3,
+        /// <summary>the multicast stream (AudioStatusInfo's name for it)</summary>
+        STREAMING = Multicast
     }
 
     // モード
@@ -105,6 +107,27 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
     public enum RtspMode
     {
         Off = 0,
-        On = 1
+        On = 1,
+        /// <summary>LogOnCgiRetAnalyzer stores 2 when the camera reports sRtspMode 0: the stream is in internet mode</summary>
+        Internet = 2
+    }
+
+    /// <summary>自動ユニキャストの映像形式（EncoderChInfo.ImageFormat の CompressType の値）</summary>
+    public enum StreamQuality
+    {
+        H264_UNICAST = CompressType.H264,
+        H265Unicast = CompressType.H265
+    }
+
+    /// <summary>カメラのSSL設定（CameraModel.Ssl、1 = SSL）</summary>
+    public enum SslType
+    {
+        Use = 1
+    }
+
+    /// <summary>LeaveImageEnable の値（0 = 最後の画像を残さず、回復時に消す）</summary>
+    public enum BlackInfoType
+    {
+        ClearEnable = 0
     }
 }

@@ -109,11 +109,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                 axWebMedia.StopLive();
 
                 // H264デコーダタイプを切替デコーダから通常デコーダにする
-                if (axWebMedia.H264DecoderType == (int)Camera4K2KWebMediaH264DecoderType.HighSpeed)
+                if (axWebMedia.H264DecoderType == axWebMedia.cH264DecoderType_SSD)
                 {
                     // The high-speed decoder is switched back to normal so the next live start
                     // begins on the normal decoder.
-                    axWebMedia.H264DecoderType = (int)Camera4K2KWebMediaH264DecoderType.Normal;
+                    axWebMedia.H264DecoderType = axWebMedia.cH264DecoderType_SV;
                 }
 
                 // ビデオ画面クリア

@@ -12,6 +12,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 {
     public class LiveComponent : ILive, ICommand
     {
+        // This file compares the plain ints of EncoderChInfo and IVideoActiveX (stream 2-5, CompressType
+        // image format) with these names, so here they are int constants of the same values.
+        private static class StreamType
+        {
+            public const int None = (int)Equipments.StreamType.None, After = (int)Equipments.StreamType.After,
+                MobilePhone = (int)Equipments.StreamType.MobilePhone, Second = (int)Equipments.StreamType.Second,
+                Third = (int)Equipments.StreamType.Third;
+        }
+
+        private static class ImageFormat
+        {
+            public const int H264 = (int)CompressType.H264, H265 = (int)CompressType.H265;
+        }
 
         private const string PORT_CAMERA = "my_port";        // ポート番号の文字列
         public const int ActiveXRetryTime = 10;				// ActiveXのリトライ間隔(秒)

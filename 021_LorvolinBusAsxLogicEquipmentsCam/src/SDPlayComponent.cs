@@ -492,7 +492,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                         if (isUTC == false)
                         {
                             // サマータイム対応カメラチェック
-                            var infoDictionary = ControlCgiSender.PostEquipmentCgiRet(
+                            var infoDictionary = (System.Collections.Generic.Dictionary<string, string>)ControlCgiSender.PostEquipmentCgiRet(
                                 this.equipment.HostName,
                                 this.equipment.HttpPort,
                                 this.equipment.UserName,
@@ -812,18 +812,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                             break;
                     }
 
-                    if (activeX[index].DotByDotMode == (int)WebMediaActiveX.DotByDot.Use
+                    if (activeX[index].DotByDotMode == (int)DecodeSizeCalculation.DotByDot.Use
                         && ConstantManager.Instance.GetAsInt("DotByDot_PanelNumber") >= screenNumber)
                     {
                         webVideoCtrl.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.Use, activeX[index].LayoutType, activeX[index].QuoridorType);
                         webVideoCtrl.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.Use, activeX[index].LayoutType, activeX[index].QuoridorType);
-                        webVideoCtrl.DotByDotView((int)WebMediaActiveX.DotByDot.Use);
+                        webVideoCtrl.DotByDotView((int)DecodeSizeCalculation.DotByDot.Use);
                     }
                     else
                     {
                         webVideoCtrl.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.NotUse, activeX[index].LayoutType, activeX[index].QuoridorType);
                         webVideoCtrl.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.NotUse, activeX[index].LayoutType, activeX[index].QuoridorType);
-                        webVideoCtrl.DotByDotView((int)WebMediaActiveX.DotByDot.NotUse);
+                        webVideoCtrl.DotByDotView((int)DecodeSizeCalculation.DotByDot.NotUse);
                         webVideoCtrl.EleZoom = (int)WebMediaActiveX.ElectronicZoomSetting.Normal;
                     }
 
@@ -1245,7 +1245,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
             webVideoCtrl.DstUDPPort = manageEncoderUid.LogOnInfo.OutPort;
             webVideoCtrl.MyPortString = PORT_CAMERA;
 
-            webVideoCtrl.FixUDPPort = (int)WebMediaActiveX.FixUDPPort.Use;
+            webVideoCtrl.FixUDPPort = (int)FixUDPPort.Use;
             webVideoCtrl.MaxViewRate = (int)WebMediaActiveX.MaxViewRateMode.NoLimmit;
             webVideoCtrl.MPEG4ViewMode = (int)WebMediaActiveX.MPEG4ViewModeMode.StandardOneChannel; // 0
             webVideoCtrl.HttpTimeout = 15;
@@ -1383,7 +1383,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
             webVideoCtrl.DstUDPPort = manageEncoderUid.LogOnInfo.OutPort;
 
             webVideoCtrl.MyPortString = PORT_CAMERA;
-            webVideoCtrl.FixUDPPort = (int)WebMediaActiveX.FixUDPPort.UnUse; // 1:ポートを固定しない→バインドに失敗すると、バインドできるポートを自動で探す
+            webVideoCtrl.FixUDPPort = (int)FixUDPPort.UnUse; // 1:ポートを固定しない→バインドに失敗すると、バインドできるポートを自動で探す
             webVideoCtrl.MaxViewRate = (int)WebMediaActiveX.MaxViewRateMode.NoLimmit;
             webVideoCtrl.MPEG4ViewMode = (int)WebMediaActiveX.MPEG4ViewModeMode.StandardOneChannel; // 0
             webVideoCtrl.HttpTimeout = 15;

@@ -45,5 +45,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         SendOnly = Out, Trx = Inout, TrxClient = Interactive, InOut_Half = Inout, InOut_Full = Interactive,
         // The channel layouts of an audio stream (021 rewrites them to Stereo or Mono for a streamed delivery).
         In2Stereo = 100, In8Stereo = 101, In16 = 102, Stereo = 103, Mono = 104,
+        // Spellings the NT304 plug-in (042) uses; for a multicast delivery it turns a send-only mode into none
+        // (Possible -> Impossible) and a two-way mode into receive-only (Playing, PossibilityPlayingOnly -> Possibility).
+        NONE = Off, INOUT_FULL = Interactive, Possible = Out, Impossible = Off, Playing = Inout, PossibilityPlayingOnly = Interactive, Possibility = In,
+        // Spellings the fish-eye camera plug-in (055) uses: the camera's aEnable values, then its audio deliveries
+        // (multicast, HTTP or multicast, HTTP, HTTP only, mixed), each its own value.
+        check = In, use = Inout, ListenOnly = In, TalkOnly = Out, TalkAndListen = Inout, FullDuplex = Interactive,
+        Multicast = MULTICAST, HttpOrMulticast = 150, Http, HttpOnly, Mix,
     }
 }

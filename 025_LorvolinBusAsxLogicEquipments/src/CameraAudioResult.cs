@@ -24,5 +24,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Timeout = TimeOut,
         CguError = Ng, CguNoExist = TimeOut, Success = Ok,
         Error = Ng, Http_Error = TimeOut,
+        // 042: nothing could be read from the reply; the HTTPS certificate was refused.
+        OtherError = AnalysisNg, CertificateError = CertificateErr,
+        // 055: an unreadable reply; the HTTPS failures by their error codes 1, 2, 4, 16 (as 042), and their other spellings.
+        UnExpectedError = AnalysisNg, SharingRestrictionTimeout = CertificateErr,
+        TransmissionRightLossTimeout = CertificateErrExpiredDate,
+        OccupancyStateDetectionImpossible = CertificateErrNameMismatch, UIDNotExist = HttpsConnectionRefused,
+        CertificateErrorExpiredDate = CertificateErrExpiredDate, CertificateErrorNameMismatch = CertificateErrNameMismatch,
     }
 }

@@ -58,5 +58,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         NORMA = Ok, ERROR = CannotConnect,
         HttpError = FailedToCallCgi, OtherError = FailedToCallCgi, NotAcquisition = FailedToAnalyze,
         UNEXPECTEDERROR = FailedToCallCgi, NOT_PROPER_RECV_DATA = FailedToAnalyze, Successed = Ok,
+
+        // Results the equipment catalog reading (051 EquipmentCatalogSetting) tells apart: the HTTP
+        // log-on refused (Unauthorized) or of another authentication type, another device on the
+        // address, a device type or version the suite does not take, and the SSL certificate errors.
+        Unauthorized_Auth = Unauthorized, AuthenticationTypeError = AuthenticationErr,
+        DeviceChangeError = 101, BadVersion = 102, NotSupport = 103, EquipmentTypeError = 104,
+        CertificateError = 105, CertificateErrorExpiredDate = 106, CertificateErrorNameMismatch = 107,
+        CertificateErrorHttpsConnectionRefused = 108,
+        // 065 POS (terminal list read from the POS database): duplicate, unregistered and invalid
+        // terminal numbers, and a database that can't be read.
+        ErrorDuplicateTerminal = POSTerminalMatchError, ErrorNotregistered = POSTerminalUnregisteredError,
+        ErrorUndefinedTerminal = POSTerminalInvalidError, ErrorAccessDB = CannotConnect,
     }
 }

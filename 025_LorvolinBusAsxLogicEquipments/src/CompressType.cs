@@ -21,5 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         MPEG4 = Mpeg4,
         // The automatic image format 057 asks for; no camera setting of this suite stores it.
         Auto = 6,
+        // 042 (NT304)
+        Mpeg = Mpeg4,
     }
 }

@@ -8,6 +8,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// </summary>
     public class GetInfoItem
     {
+        /// <summary>派生機種の元になる機種名（機器が知らせるときだけ。機種の判別で表示用の機種名の次に使う）</summary>
+        public string BaseCatalogName { get; set; }
+
         private string _macAddress;
         private string _version;
         private string _catalogName;

@@ -11,6 +11,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// <summary>Hdr.cgiから取得したブロックの値を保持するデータ型です。</summary>
     public class HdrInfoItem
     {
+        /// <summary>派生機種の元になる機種名（機器が知らせるときだけ。機種の判別で表示用の機種名の次に使う）</summary>
+        public string BaseCatalogName { get; set; }
+
         // カメラ情報取得CGIから取得された値:
         private short _channel;
         /// <summary>
@@ -256,6 +259,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             _dispCatalogName = "ohter";
             _ipAddress = "0.0.0.0";
             _port = 0;
+        }
+
+        /// <summary>
+        /// 認証方式のない形式（065 POS の端末一覧: 端末番号を camPort に置く）。認証は Digest のまま、
+        /// 割り当て ID はなし (-1)。
+        /// </summary>
+        public HdrInfoItem(
+            short channel, string liveRate, string liveComp, string camType, string camTitle,
+            string camModel, string camAddress, string camPort, string camUserId, string camPassword,
+            string camAudioBitrate, string camAudioInterval)
+            : this(channel, liveRate, liveComp, camType, camTitle, camModel, camAddress, camPort, camUserId, camPassword,
+                   camAudioBitrate, camAudioInterval, -1)
+        {
         }
 
         /// <summary>IPAddressを持つ機器情報を初期化する予定</summary>

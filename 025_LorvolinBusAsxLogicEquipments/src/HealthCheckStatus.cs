@@ -36,5 +36,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         HealthCheckNG = NG, HealthNG = NG, Enable = Ok, CheckOn = Ok,
         // 021: ON is Ok; a camera of another firmware version is a state nothing of this suite sets.
         ON = Ok, UnMatchVersion = 4,
+        // 065 POS: the POS database could not be read (retried; Ng is a database that stopped updating).
+        OperationFailed = DBUpdateErr,
+        // 042: a camera dropped by the health check (no status is asked of it).
+        Drop = NG,
+        // 055: a device that is logged off (not reachable).
+        LogOff = NG,
+        // The LiveMonitorIP viewer (016): the health check result of an equipment that answers, or not.
+        NORMAL = Ok, ABNORMAL = NG,
     }
 }

@@ -131,6 +131,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // Log-off reasons of the HD300 plug-in (058).
         FtpError, CgiError, NetworkAlive, StreamStop, CgiResultTimeOut, CabinetErease, CabinetCreate, StreamRelived, FtpRelived,
         CabinetMemoryError, ReceiveNotReturn, CabinetLockError, CgiLogOffError, StreamRelivedError, NonDisplay, DisplayErrorMessageDialog,
+        // Statuses the LiveMonitorIP viewer (016) sets or tests that no plug-in of this suite raises.
+        SWITCHING, CommEnd, PlayContinue, UIDChanged, StorageErrorStream, ON, End, ALL, ConnectErrorForPTZCamera,
+        CONTROLLER_POOL_FOR_MAX, CONNECTING_1, NEGOTIATION_FAILURE,
         ERROR = Error,
         None = NoError,
         Normal = NoError,
@@ -167,5 +170,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // log-on retry's recovery (or a new failure), the camera check, the PC-MOR learning states.
         ActivexError = ActiveXError, DecodeError = DECODEERROR, DisplayStartFailed = NotLogOn, CAMERACHECK = HealthCheck,
         Recovered = LogOnRetrySuccess, NotRecovered = ChangedStatus, ExecutingPcMor = PC_MOR_FINISH_STUDY, InitializingPcMor = PC_MOR_INITIALIZE_STUDY,
+        // Other spellings used by the LiveMonitorIP viewer (016).
+        NotError = NoError, NULL = NoError, AUTH_FAILURE = AuthenticationError, ConnectError = NetworkConnectingError,
+        CONNECTION_FAILURE = NetworkConnectingError, RECONNECT = RECONNECTING,
+        // Other spellings used by the NT304 plug-in (042): the forced stop that keeps the audio status (as 022's
+        // RtspError), the log-on retry's recovery and a changed failure.
+        RetryError = RtspError, LogOnSucceed = LogOnRetrySuccess, LogOnRetryFail = ChangedStatus,
+        // Other spellings used by the fish-eye camera plug-in (055), by the cases 021 maps the same control errors to.
+        CameraPortComposite = ActiveXError, UnicastCameraPortComposite = ACTIVEX_STATE_ERROR,
+        CameraDecodeError = DECODEERROR, CameraDecodeChangeSize = RESOLUTION_CHANGE,
+        CameraDecodeChangeSizeReduceDrawingFromOverHorizon = REDUCE_DRAWING,
+        CameraAudioFormatChangeError = AUDIO_CODEC_CHANGE, UnicastCameraAudioFormatChangeError = AUDIO_CODEC_CHANGE,
+        ThinningStart = THINNING_START, ThinningEnd = THINNING_END, PcMor_StudyEnd = PC_MOR_FINISH_STUDY,
+        PcMor_StudyStart = PC_MOR_INITIALIZE_STUDY, NetworkMicBufferUnderFlow = NW_MIC_AUD_MUTING_WARNING,
+        EncoderRetryLogOnDone = LogOnRetrySuccess, EncoderRetryFailed = ChangedStatus, PairingError = RtspError,
+        // 055: the drawing-performance zoom limit set and released (fish-eye errors 7600, 7601), raised by nothing else.
+        CameraPerformanceLimitZoom = 1000, CameraPerformanceLimitZoomRelease = 1001,
     }
 }

@@ -16,5 +16,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // 057: "on"/"off" of the camera's audio output, stopped, and refused (another UID outputs).
         Active = On, Inactive = Off, OutStop = Off, Refuse = OtherOn,
         Normal = Initial, Receiving = OtherOn,
+        // 042: the camera's "on"/"off", and output by this or another client.
+        ON = On, OFF = Off, SoundingOutPut = On, SoundingByOther = OtherOn,
+        // 055: output by this UID ("on"), none ("off"), output by another UID.
+        MyUID = On, None = Off, OtherMyUID = OtherOn,
     }
 }

@@ -76,5 +76,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Size_XGA = XGA,
         Size_SXGA = SXGA,
         Size_WXGA = WXGA,
+        // Sizes the fish-eye camera plug-in (055) names (its cameras' JPEG sizes, each its own value below 256).
+        Lorvolin0_3M = 200, Lorvolin0_9M, Lorvolin0_9M_20, Lorvolin1M, Lorvolin2M_20, Lorvolin4M_5, Lorvolin4M_15, Lorvolin4M_20,
+        Lorvolin5M, Lorvolin5M_5, Lorvolin5M_5U, Lorvolin5M_10, Lorvolin5M_15, Lorvolin5M_20, Lorvolin5M_N, Lorvolin5M_N_5,
+        Lorvolin5M_R, Lorvolin5M_R_5, Lorvolin5M_S, Lorvolin5M_S_5, Lorvolin8M, Lorvolin9M, NoneImage, OtherEncoderJpeg,
+        QHD, QXGA_4, QXGA_5, SXGA_5, W128VGA, W128VGA_5, W256VGA5_5, WQHD, WQHD_1, WQHD_2,
     }
 }

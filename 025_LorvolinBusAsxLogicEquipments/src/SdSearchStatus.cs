@@ -14,5 +14,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		// 057's name for the search 022 does with After.
 		Tolerance = After,
 		IntoSd = After,
+		// The LiveMonitorIP viewer's (016) names: plain playback without an SD search, and the SD search.
+		None = Stop, SD_NOT_SEARCH = Stop, THROUGH = Stop, Disable = Stop, SdSearch = After, Search = After,
 	}
 }

@@ -41,5 +41,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         NOTSET = None, H264_1 = Mpeg4_H264_1, H264_2 = Mpeg4_H264_2, H264_3 = Mpeg4_H264_3, H264_4 = Mpeg4_H264_4,
         H265_1 = Mpeg4_H264_1, H265_2 = Mpeg4_H264_2, H265_3 = Mpeg4_H264_3, H265_4 = Mpeg4_H264_4,
         After = Mpeg4_H264_1, MobilePhone = Mpeg4_H264_2, Second = Mpeg4_H264_3, Third = Mpeg4_H264_4,
+        // 042 (NT304): its VGA and D1 streams are streams 1 and 2.
+        Vga = Mpeg4_H264_1, D1 = Mpeg4_H264_2,
+        // 055 (fish-eye camera): its primary and secondary streams are streams 1 and 2.
+        PrimaryStream = Mpeg4_H264_1, SecondaryStream = Mpeg4_H264_2,
     }
 }

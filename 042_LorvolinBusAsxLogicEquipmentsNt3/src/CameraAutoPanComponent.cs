@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
         public CameraAutoPanComponent(IEquipment equipment)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.CameraAutoPanComponent()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.CameraAutoPanComponent()");
 
             // The cast throws if the equipment passed in is not an Nt304Component.
             _equipment = (Nt304Component)equipment;
@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void AutoPan(int chNo, int fourPtzNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.AutoPan()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.AutoPan()");
             string[] args = {"atpan", "0"};
             // The client channel number is looked up in the dictionary, which throws
             // KeyNotFoundException for an unknown channel.
@@ -46,7 +46,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void AutoTrack(int chNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.AutoTrack()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.AutoTrack()");
             string[] args = {"attrack", "0"};
             EncoderChInfo encoderChInfo = _equipment.EncoderChDictionary[chNo];
             args[1] = encoderChInfo.ChNumber.ToString();
@@ -69,7 +69,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void PresetSequence(int chNo, int fourPtzNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.PresetSequence()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.PresetSequence()");
 
             string[] args = {"seq", "0"};
             EncoderChInfo encoderChInfo = _equipment.EncoderChDictionary[chNo];
@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void AutoSort(int chNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.AutoSort()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.AutoSort()");
             string[] args = {"sort", "0"};
             EncoderChInfo encoderChInfo = _equipment.EncoderChDictionary[chNo];
             args[1] = encoderChInfo.ChNumber.ToString();
@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void Patrol(int chNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.Patrol()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.Patrol()");
             string[] args = { "patrol", "0" };
             EncoderChInfo encoderChInfo = _equipment.EncoderChDictionary[chNo];
             args[1] = encoderChInfo.ChNumber.ToString();
@@ -116,7 +116,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         public virtual void PatrolExtend(int chNo, int patrolNo)
         {
             // No request is sent for this command, so callers get no error for it.
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.PatrolExtend()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.PatrolExtend()");
             //NT304は未対応
             //通信は発生しない
         }
@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void End(int chNo, int fourPtzNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.End()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAutoPanComponent.End()");
             // Ending uses the "off" mode for the same channel, whatever sequence or pan was
             // started.
             string[] args = {"off", "0"};

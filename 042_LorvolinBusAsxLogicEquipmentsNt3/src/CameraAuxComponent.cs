@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
         public CameraAuxComponent(IEquipment equipment)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAuxComponent.CameraAuxComponent()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAuxComponent.CameraAuxComponent()");
 
             _equipment = (Nt304Component)equipment;
         }
@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void On(int chNo, int auxNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAuxComponent.On()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAuxComponent.On()");
             // The arguments are the state, the aux number, then the encoder channel number, e.g.
             // aux 2 on channel 3 gives {"no","2","3"}.
             string[] args = {"no", "0", "0"};
@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public virtual void Off(int chNo, int auxNo)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "CameraAuxComponent.Off()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraAuxComponent.Off()");
             // Same layout as On with "nc" as the state; the CGI name also differs.
             string[] args = {"nc", "0", "0"};
             args[1] = auxNo.ToString();

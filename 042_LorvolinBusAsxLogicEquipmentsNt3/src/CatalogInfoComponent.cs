@@ -5,6 +5,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using DataCommon = Lorvolin.Bus.Asx.Logic.Equipments;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 {
@@ -117,7 +118,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             // Always Success with no request; the same applies to the node, mic and failover
             // methods below.
-            return new TerminalInfoData(DataCommon.CatalogInfoCallCgiResult.Success);
+            return new TerminalInfoData(DataCommon.CatalogInfoCallCgiResult.Success, null);
         }
 
         /// <summary>
@@ -155,7 +156,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 throw new ArgumentNullException("connection");
             }
 
-            return new NetworkMicInfoData(DataCommon.CatalogInfoCallCgiResult.Success);
+            return new NetworkMicInfoData(DataCommon.CatalogInfoCallCgiResult.Success, null);
         }
 
         /// <summary>
@@ -172,7 +173,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 throw new ArgumentNullException("connection");
             }
 
-            return new FailOverInfoData(DataCommon.CatalogInfoCallCgiResult.Success);
+            return new FailOverInfoData(DataCommon.CatalogInfoCallCgiResult.Success, null);
         }
         #endregion
     }

@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 }
 
                 //画像ストップ
-                activeX[i].Status = Lorvolin.Bus.Asx.FW.Equipments.VideoActiveXStatus.Unknown;
+                activeX[i].Status = Lorvolin.Bus.Asx.FW.Equipments.VideoActiveXStatus.None;
 
                 axWebMedia = (AxWebMedia)activeX[i].AxHost;
 

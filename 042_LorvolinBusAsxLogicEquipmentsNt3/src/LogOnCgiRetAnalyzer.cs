@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         public object Analyze(string cgi, System.Net.HttpStatusCode statusCode, bool authenticationErr)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.Analyze()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.Analyze()");
 
             LogOnInfo retItem = new LogOnInfo();
             retItem.Result = LogOnResult.NG;
@@ -273,7 +273,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <returns></returns>
         private static LogOnInfo SetMulticast(Dictionary<string, string> dic, string uid)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetMulticast()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetMulticast()");
 
             LogOnInfo logOnInfo1 = new LogOnInfo();
             logOnInfo1.Result = LogOnResult.NG;
@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
         private static LogOnInfo SetManualUnicast(Dictionary<string, string> dic, string uid)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetManualUnicast()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetManualUnicast()");
 
             LogOnInfo logOnInfo1 = new LogOnInfo();
             logOnInfo1.Result = LogOnResult.NG;
@@ -435,7 +435,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <returns></returns>
         private static LogOnInfo SetAutoUnicast(Dictionary<string, string> dic, string uid)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetAutoUnicast()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetAutoUnicast()");
 
             LogOnInfo logOnInfo1 = new LogOnInfo();
             logOnInfo1.Result = LogOnResult.NG;
@@ -493,7 +493,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <returns></returns>
         private static LogOnInfo SetJpeg(Dictionary<string, string> dic, string uid)
         {
-            APLog.Print(APLog.SystemId.Nt304, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetJpeg()");
+            APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "LogOnCgiRetAnalyzer.SetJpeg()");
 
             LogOnInfo logOnInfo1 = new LogOnInfo();
             logOnInfo1.Result = LogOnResult.NG;

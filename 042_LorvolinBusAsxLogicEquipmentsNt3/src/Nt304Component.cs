@@ -15,11 +15,41 @@ using Lorvolin.Bus.Asx.FW.DateLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 {
+    using CameraDelivery = Lorvolin.Bus.Asx.Logic.Equipments.Nt304.Delivery;
+    using CameraRtspMode = Lorvolin.Bus.Asx.Logic.Equipments.Nt304.RtspMode;
+
     /// <summary>
     /// Nt304器材クラス
     /// </summary>
     public class Nt304Component : IndependEquipment, IDisposable
     {
+        #region ログ出力元・CGI名称
+        /// <summary>ログ出力元（APLog.Print の id）</summary>
+        public const string COMPO_NAME = "Nt304";
+        // CgiLib.xml の CGI ID（カメラ制御: 各コンポーネントが名前で書いているものと同じ ID）
+        public const string CGI_NAME_PT_PAD = "Pt_Pad_Cgi_Nt304";
+        public const string CGI_NAME_PT_UP = "Pt_Up_Cgi_Nt304";
+        public const string CGI_NAME_PT_DOWN = "Pt_Down_Cgi_Nt304";
+        public const string CGI_NAME_PT_LEFT = "Pt_Left_Cgi_Nt304";
+        public const string CGI_NAME_PT_RIGHT = "Pt_Right_Cgi_Nt304";
+        public const string CGI_NAME_PT_LEFT_UP = "Pt_Lu_Cgi_Nt304";
+        public const string CGI_NAME_PT_LEFT_DOWN = "Pt_Ld_Cgi_Nt304";
+        public const string CGI_NAME_PT_RIGHT_UP = "Pt_Ru_Cgi_Nt304";
+        public const string CGI_NAME_PT_RIGHT_DOWN = "Pt_Rd_Cgi_Nt304";
+        public const string CGI_NAME_CLICK_CENTERING = "Click_Centering_Cgi_Nt304";
+        public const string CGI_NAME_AUTO_PAN = "AutoPan_Cgi_Nt304";
+        public const string CGI_NAME_AUTO_PAN_END = "AutoPan_End_Cgi_Nt304";
+        public const string CGI_NAME_PRESET_ATTRACK = "PresetAttrack_Cgi_Nt304";
+        public const string CGI_NAME_PRESET_SEQ = "PresetSeq_Cgi_Nt304";
+        public const string CGI_NAME_PATROL = "Patrol_Cgi_Nt304";
+        public const string CGI_NAME_AUTO_BACK_FOCUS = "Auto_Back_Focus_Cgi_Nt304";
+        public const string CGI_NAME_COMPENSATION = "Compensation_Cgi_Nt304";
+        public const string CGI_NAME_SET_COMPENSATION_VALUE = "SetCompensationValue_Cgi_Nt304";
+        public const string CGI_NAME_SUPER_DYNAMIC = "Super_Dynamic_Cgi_Nt304";
+        /// <summary>JPEG 画像取得（CameraImageComponent）</summary>
+        public const string CGI_NAME_GET_IMAGE = "Get_Image_Cgi_Nt304";
+        #endregion
+
         #region ActiveX_Notify_Err
         /// <summary>ポート複合エラー</summary>
         private const int MULTIPORT_SAME = 35;
@@ -316,7 +346,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             activeX.AutoTrackSetting = _autoTracking;
 
             //イベントハンドラ追加
-            activeX.Err += new __DWebMediaEvents_ErrEventHandler(activeX_Err);
+            activeX.Err += new _DWebMediaEvents_ErrEventHandler(activeX_Err);
 
             return activeX;
         }
@@ -329,7 +359,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         public override void DeleteActiveXEvent(IVideoActiveX activeX, int cameraId)
         {
             //イベントハンドラ削除
-            ((WebMediaActiveX)activeX).Err -= new __DWebMediaEvents_ErrEventHandler(activeX_Err);
+            ((WebMediaActiveX)activeX).Err -= new _DWebMediaEvents_ErrEventHandler(activeX_Err);
         }
 
         /// <summary>
@@ -340,7 +370,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         public override void AddActiveXEvent(IVideoActiveX activeX, int cameraId)
         {
             //イベントハンドラ追加
-            ((WebMediaActiveX)activeX).Err += new __DWebMediaEvents_ErrEventHandler(activeX_Err);
+            ((WebMediaActiveX)activeX).Err += new _DWebMediaEvents_ErrEventHandler(activeX_Err);
         }
 
         /// <summary>
@@ -362,21 +392,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                         // ポートコンポジット
                         encoderInfo.LogOnInfo.Result = LogOnResult.PortCompositeError;
                         // ネットワーク障害発生
-                        FireNetworkErrorEvent(NetworkErrorStatus.NetworkErrorLog, encoderInfo);
+                        FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, encoderInfo);
                         break;
 
                     case UNIPORT_SAME:
                         // ポートコンポジット
                         encoderInfo.LogOnInfo.Result = LogOnResult.PortCompositeError;
                         //// ネットワーク障害発生
-                        FireNetworkErrorEvent(NetworkErrorStatus.NetworkErrorLog, encoderInfo);
+                        FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, encoderInfo);
                         break;
 
                     case KEEPALIVE_LOST:
                         // キープアライブロスト
                         encoderInfo.LogOnInfo.Result = LogOnResult.NG;
                         //// ネットワーク障害発生
-                        FireNetworkErrorEvent(NetworkErrorStatus.NetworkErrorLog, encoderInfo);
+                        FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, encoderInfo);
                         break;
 
                     case CAMCONNECT_LOST:
@@ -399,7 +429,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                             {
                                 // カメラ回線切断
                                 encoderInfo.LogOnInfo.Result = LogOnResult.Timeout;
-                                FireNetworkErrorEvent(NetworkErrorStatus.NetworkErrorLog, encoderInfo);
+                                FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, encoderInfo);
                             }
 
                             _activexErrorTime[encoderInfo.CameraId] = nowDateTime;
@@ -417,7 +447,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                         // ERR_VIDEO_LOSS
                         bool checkResult = CheckFirstVideoLossError(encoderInfo.CameraId);
                         encoderInfo.LogOnInfo.Result = LogOnResult.ActivexVideoLossError;
-                        FireNetworkErrorEvent(NetworkErrorStatus.NetworkErrorLog, encoderInfo, checkResult);
+                        FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, encoderInfo, checkResult);
                         break;
 
                     case ERR_RTSP_3001:
@@ -430,7 +460,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     case ERR_RTSP_3008:
                         // RTSP
                         encoderInfo.LogOnInfo.Result = LogOnResult.ActivexRtspError;
-                        FireNetworkErrorEvent(NetworkErrorStatus.NetworkErrorLog, encoderInfo);
+                        FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, encoderInfo);
                         break;
 
                     case DECODE_ERR_5001:
@@ -464,7 +494,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
                             if (FrameRateCalculation.CheckResolutionChangeReduceDrawing(width, height, mpeg4Dec))
                             {
-                                resolutionChange = NetworkErrorStatus.ResolutionChange_ReduceDrawing;
+                                resolutionChange = NetworkErrorStatus.ResolutionChangeReduceDrawing;
                                 encoderInfo.LogOnInfo.Result = LogOnResult.ResolutionChangeReduceDrawing;
                             }
                         }
@@ -496,7 +526,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                         {
                             webMediaActiveX.PCMORLinestep = pcmorLine;
                         }
-                        FireNetworkErrorEvent(NetworkErrorStatus.PCMOR_Apply, encoderInfo, false);
+                        FireNetworkErrorEvent(NetworkErrorStatus.PCMORFinishStudy, encoderInfo, false);
                         break;
 
                     case PC_MOR_INITIALIZE_STUDY:
@@ -520,7 +550,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                             initActiveX.PCMORLinestep = initLine;
                         }
 
-                        FireNetworkErrorEvent(NetworkErrorStatus.PCMOR_Initialize, encoderInfo, false);
+                        FireNetworkErrorEvent(NetworkErrorStatus.PCMORInitializeStudy, encoderInfo, false);
                         break;
                     // To Here PC_MOR X-GA←→VGA切替時対応
 
@@ -1133,7 +1163,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             _proxySetting = equipment.UseHttpFlag; //自機器でHTTP_PROXY選択許可設定を取得
             //運用情報取得
-            OperationDataModel.SystemSettingModel systemSetting = null; //システム設定(HTTP_PROXYのSTRING記憶)
+            SystemSettingModel systemSetting = null; //システム設定(HTTP_PROXYのSTRING記憶)
             ASDBRemoteObjectWrapper.GetSystemSetting(ref systemSetting);
             if (_proxySetting == true) //もし、自機の利用許可フラグがtrueであれば、以下を設定を起動する。
             {
@@ -1217,7 +1247,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
                 //ポート単位の情報
                 short encoderChId = (short)camera.EncChannelId;
-                int imageFormat = camera.FtpPortNo;
+                int imageFormat = camera.CompressType;
                 //フレームレート
                 float frameRate = camera.FrameRate;
                 //解像度

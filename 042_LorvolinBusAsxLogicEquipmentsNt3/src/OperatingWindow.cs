@@ -212,7 +212,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         Multicast = 0,
         AutoUnicast,
         ManualUnicast,
-        DualJpeg
+        DualJpeg,
+        /// <summary>マルチキャスト配信（AudioStatusInfo の名前）</summary>
+        NetworkTV = Multicast
     }
 
     /**
@@ -231,7 +233,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
     public enum RtspMode : int
     {
         Off = 0,
-        On
+        On,
+        /// <summary>LogOnCgiRetAnalyzer が sRtspMode=0 で記録する値（2:internet）</summary>
+        Internet = 2
     }
 
     /// @brief This enum means the aspect ratio of screenshot.

@@ -11,5 +11,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         Admin           = 0x01,
         /// <summary>管理者（権限レベル：弱）、ユーザグループでユーザ作成する管理者に使用する</summary>
         SecondAdmin     = 0x02,
+
+        // Names the console (017) uses for a user who is no administrator.
+        NOT_ADMIN = General, USER = General,
     }
 }

@@ -24,5 +24,14 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
         // Other spellings used by the callers (051 EquipmentSetting, SqlApplyOldDatabaseSetting).
         IndCamera = Camera,
+        // Names the console (017) uses: recorders (RECORDER, NVR), encoders (EncoderNVR), decoders
+        // (CameraDecorder, DEC), cameras (CAMERA, IPCamera), the face server, microphones, POS.
+        RECORDER = Recorder, NVR = Recorder, EncoderNVR = Encoder, CameraDecorder = Decoder, DEC = Decoder,
+        CAMERA = Camera, IPCamera = Camera, FaceMatching = FMServer, Microphone = NetworkMic, POS_DEVICE = POS,
+        // The console's "no equipment/camera/group" id in its tree items (0, which its code tests).
+        NoneEquip = 0,
+        // Types the console (017) names that no row of this database has (never matched).
+        COMPOSIT_DEVICE = -1, System = -2, Multi = -3, AlarmDevice = -4, AlarmDevice8 = -5, AlarmDevice32 = -6,
+        ASM4300 = -7, ASM304 = -8, ASM4108 = -9, CASM504 = -10,
     }
 }

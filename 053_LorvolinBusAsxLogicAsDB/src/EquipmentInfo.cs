@@ -16,6 +16,21 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         private SqlEquipmentInfo _sqlEquipmentInfo;
 
+        /// <summary>接続先の名前（null: 既定の asdb.db）</summary>
+        private readonly string _connection;
+
+        public EquipmentInfo()
+        {
+        }
+
+        /// <summary>
+        /// 接続先（SQLiteDBConnection の接続名）を指定して機器情報を読む。
+        /// </summary>
+        public EquipmentInfo(string connection)
+        {
+            _connection = connection;
+        }
+
         /// <summary>
         /// SqlEquipmentInfo adds its parameters to its command on each query, so every query gets a new one.
         /// </summary>
@@ -66,7 +81,14 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 // 0 is no equipment (the query would return every equipment).
                 return 1;
             }
-            SQLiteDBConnection.ExecTransCommand(NewSql(equipmentId).GetEquipmentInfoExecTrans, 0, 1000);
+            if (_connection != null)
+            {
+                SQLiteDBConnection.ExecTransCommand(_connection, NewSql(equipmentId).GetEquipmentInfoExecTrans, 0, 1000);
+            }
+            else
+            {
+                SQLiteDBConnection.ExecTransCommand(NewSql(equipmentId).GetEquipmentInfoExecTrans, 0, 1000);
+            }
             DataTable table = _sqlEquipmentInfo.EquipmentInfoTable;
             if (table == null)
             {

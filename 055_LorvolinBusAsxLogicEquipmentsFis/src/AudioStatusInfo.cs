@@ -5,6 +5,8 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {
+    using DeliveryMode = Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera.Delivery;
+
     /// <summary>
     /// 本クラスは、カメラのオーディオ状態の取得を行います。
     /// </summary>
@@ -72,7 +74,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 
                 // This second adjustment changes only the returned value. Example: stored Mix with
                 // the microphone logged on is reported as HttpOnly while Mix stays stored.
-                if (_equipment.MicInfo[ch].LogOnInfo.Result == NetworkMic.LogOnResult.Success)
+                if (_equipment.MicInfo[ch].LogOnInfo.Result == NetworkMic.LogOnResult.Ok)
                 {
                     switch (camAudioInfo.AudioMode)
                     {

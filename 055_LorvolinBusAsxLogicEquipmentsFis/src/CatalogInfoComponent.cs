@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                 {
                     // The loop index is narrowed to short for the item number; with
                     // FishEyeCameraCount at 4 this never overflows.
-                    HdrInfoItem hdrInfoItem = new HdrInfoItem((short)i, dispCatalogName, baseCatalogName, catalogName, camName);
+                    HdrInfoItem hdrInfoItem = new HdrInfoItem((short)i, dispCatalogName, catalogName, camName);
                     hdrInfoItems.Add(hdrInfoItem);
                 }
             }

@@ -101,7 +101,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
         /// <summary>マニュアルユニキャスト</summary>
         ManualUnicast,
         /// <summary>DualJpeg</summary>
-        DualJpeg
+        DualJpeg,
+        /// <summary>仮想配信（AudioStatusInfo が音声モードを差し替える配信。この製品のどこも設定しない）</summary>
+        Virtual
     }
 
     /// <summary>

@@ -17,6 +17,8 @@ using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 {
+    using ImageCompressType = Lorvolin.Bus.Asx.Logic.Equipments.CompressType;
+
     public class FishEyeCameraComponent : IndependEquipment, IDisposable
     {
         #region 定数
@@ -292,7 +294,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
             // ネットワークマイク連動カメラでない場合
             if (RegistryRemoteObjectWrapper.GetIntRegistry("ASM300_Setting", "FishEyeDisplayMethodSetting") == 1    // 設定
                 && ConstantManager.Instance.CheckOSVersion(ConstantManager.Instance.GetAsString("3DControlEnableVersion")) >= 1    // OSバージョンチェック
-                && (FishEyeCameraManager.Instance.CheckDewarpEnableCamera(this.DispCatalogName) || FishEyeCameraManager.Instance.CheckDewarpEnableCamera(BaseCatalogName))
+                && (FishEyeCameraManager.Instance.CheckDewarpEnableCamera(this.DispCatalogName) || FishEyeCameraManager.Instance.CheckDewarpEnableCamera(_baseCatalogName))
                  && (MicInfo[activeX.ChannelNo].CheckNetworkMicLinkageCamera() == false) && dewarpCheckResult)
 
             {
@@ -907,7 +909,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                     }
 
                     // マルチキャストオートスタート情報を保存
-                    if (encoderChInfo.LogOnInfo.Result == LogOnResult.Ok && encoderChInfo.LogOnInfo.Delivery == CameraStatusInfo.DeliveryType.Multicast && MulticastAutoCheck(encoderChInfo))
+                    if (encoderChInfo.LogOnInfo.Result == LogOnResult.Ok && encoderChInfo.LogOnInfo.Delivery == Delivery.Multicast && MulticastAutoCheck(encoderChInfo))
                     {
                         MultiAutoLogOnInfoManager.Instance.Add(_equipmentId.ToString(), encoderChInfo.StreamType.ToString(), encoderChInfo.CameraId.ToString(), encoderChInfo.LogOnInfo.Clone());
                     }
@@ -1740,7 +1742,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
             if (activeX.SetFishEyeCropSizeAll(activeX.FishCropType))
             {
                 //クロップ移動モード
-                ((AxWebMedia)activeX).FisyEyeCropMoveMode = 0;
+                activeX.FisyEyeCropMoveMode = 0;
 
                 // カメラの魚眼情報から映像の切り出し座標を設定する。切り出し座標情報が存在しない場合は、デフォルト位置を設定する。
                 for (int indexNo = 1; indexNo <= 4; indexNo++)

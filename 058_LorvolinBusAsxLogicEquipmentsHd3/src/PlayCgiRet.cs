@@ -37,7 +37,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
     {
         #region ICgiRetAnalyzer Members
 
-        public object Analyze(String cgi, HttpStatusCode statusCode)
+        public object Analyze(String cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
             APLog.Print("Hd300", APLog.LogLevel.Information,
                 "HD300PlayCgiRet.Analyze()");

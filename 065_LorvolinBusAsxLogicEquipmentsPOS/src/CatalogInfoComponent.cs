@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DataObject;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 
@@ -25,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
 		/// <exception cref="ArgumentNullException">
 		/// 引数 connection が null の場合
 		/// </exception>
-		public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string catalogName)
+		public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string baseCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName, bool isSec, string mac)
 		{
 			APLog.Print("POS", APLog.LogLevel.Debug, "CatalogInfoComponent.GetHdrInfo()");
 			// 引数チェック
@@ -155,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
 		/// <param name="connection">HTTPコネクション情報</param>
 		/// <returns>NodeInfo要求のCGI結果を格納したNetworkMicInfoDataオブジェクト</returns>
 		/// <exception cref="ArgumentNullException">引数connectionが無い場合</exception>
-		public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection)
+		public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, string mac)
 		{
 			APLog.Print("POS", APLog.LogLevel.Debug, "CatalogInfoComponent.GetNetworkMicInfo()");
 			// 引数チェック
@@ -165,6 +164,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
 			}
 
 			return new NetworkMicInfoData(CatalogInfoCallCgiResult.OK, null);
+		}
+
+		/// <summary>
+		/// フェイルオーバー情報を取得します。
+		/// </summary>
+		/// <param name="connection">HTTPコネクション情報</param>
+		/// <returns>FailOverInfoDataオブジェクト</returns>
+		/// <exception cref="ArgumentNullException">引数connectionが無い場合</exception>
+		public FailOverInfoData GetFailOverInfo(HttpConnection connection)
+		{
+			APLog.Print("POS", APLog.LogLevel.Debug, "CatalogInfoComponent.GetFailOverInfo()");
+			// 引数チェック
+			if (connection == null)
+			{
+				throw new ArgumentNullException("connection");
+			}
+
+			return new FailOverInfoData(CatalogInfoCallCgiResult.OK, null);
 		}
 	}
 }

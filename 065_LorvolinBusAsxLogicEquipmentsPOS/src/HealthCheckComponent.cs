@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DataObject;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
@@ -109,7 +108,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
 				if (typeCollection[ii].CatalogName == ((POSComponent)_equipment).CatalogName)
 				{
 					_connectionTimeout = Convert.ToInt32(typeCollection[ii].GetInfo(TYPE_TIMEOUT));
-					_commandTimeout = Convert.ToInt32(typeCollection[ii].GetInfo(TYPE_TIMEOUT));
+					_commandTimeout = Convert.ToInt32(typeCollection[ii].GetInfo(TYPE_COMMAND_TIMEOUT));
 					// The span setting is in seconds. Readonly CHECK_SPAN can only be set here in
 					// the constructor.
 					CHECK_SPAN = new TimeSpan(0, 0, Convert.ToInt32(typeCollection[ii].GetInfo(TYPE_SPAN)));
@@ -221,6 +220,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
 			set
 			{
 				_equipment.HealthCheckResult = value;
+			}
+		}
+
+		/// <summary>
+		/// リトライ回数を取得します。
+		/// </summary>
+		public int HealthCheckReTry
+		{
+			get
+			{
+				return RETRY_NUM;
 			}
 		}
 

@@ -6,8 +6,6 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.History.POS;
-using Lorvolin.Bus.Asx.Logic.Resources;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
 {

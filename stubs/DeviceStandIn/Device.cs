@@ -368,13 +368,14 @@ namespace DeviceStandIn
 
         /// <summary>
         /// A clip file named "CC_yyMMddHHmmss_MMSS_xx_xx_xx.ext" (channel, local start, length in
-        /// minutes and seconds; ext n3r picture, n3a sound, n3n information): the recorded seconds of
+        /// minutes and seconds; ext n3r picture, n3a sound, n3n information; the HD300 names its files
+        /// "CC_yyMMddHHmmss_MMSS_xx_xx.h3r/h3a/h3n"): the recorded seconds of
         /// that channel inside the span, one block each, after a header line. Null when nothing of
         /// the channel was recorded then.
         /// </summary>
         public byte[] Clip(string name)
         {
-            Match m = Regex.Match(name ?? string.Empty, @"^(\d{2})_(\d{12})_(\d{3,})_\d{2}_\d{2}_\d{2}\.(n3r|n3a|n3n)$");
+            Match m = Regex.Match(name ?? string.Empty, @"^(\d{2})_(\d{12})_(\d{3,})(?:_\d{2}_\d{2}_\d{2}\.(n3r|n3a|n3n)|_\d{2}_\d{2}\.(h3r|h3a|h3n))$");
             if (IsCamera || !m.Success)
             {
                 return null;
@@ -391,7 +392,7 @@ namespace DeviceStandIn
             using (MemoryStream ms = new MemoryStream())
             {
                 byte[] head = Encoding.ASCII.GetBytes(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} ch{3} {4:yyyy/MM/dd HH:mm:ss} {5}\r\n",
-                    m.Groups[4].Value.ToUpperInvariant(), Model, Serial, channel, start, span));
+                    (m.Groups[4].Value + m.Groups[5].Value).ToUpperInvariant(), Model, Serial, channel, start, span));
                 ms.Write(head, 0, head.Length);
                 foreach (Recording r in hits)
                 {

@@ -304,9 +304,11 @@ namespace DeviceStandIn
             sb.Append("LIVE_PLAY=").Append(0 == d.PlayMode ? 0 : 1).Append("\r\n");
             bool[] recording = Enumerable.Range(1, d.Channels).Select(ch => d.Recordings.Any(r => r.Channel == ch && r.Start <= now && r.End > now)).ToArray();
             sb.Append("REC=").Append(recording.Any(r => r) ? 1 : 0).Append("\r\n");
-            for (int ch = 1; ch <= d.Channels; ch++)
+            // the HD300 status page always lists 32 channel lines (those beyond its channels do not record)
+            int listed = ("HD300" == d.Model) ? Math.Max(32, d.Channels) : d.Channels;
+            for (int ch = 1; ch <= listed; ch++)
             {
-                sb.AppendFormat(CultureInfo.InvariantCulture, "REC_{0:00}CH={1}\r\nAUDIO_{0:00}CH=0\r\nLIVE_AUDIO_{0:00}CH=0\r\n", ch, recording[ch - 1] ? 1 : 0);
+                sb.AppendFormat(CultureInfo.InvariantCulture, "REC_{0:00}CH={1}\r\nAUDIO_{0:00}CH=0\r\nLIVE_AUDIO_{0:00}CH=0\r\n", ch, (ch <= d.Channels && recording[ch - 1]) ? 1 : 0);
             }
             sb.Append("COPY=0\r\nBUSY=0\r\nDELETE=0\r\nALARM=0\r\n");
             sb.Append("ERR=").Append(d.Logs.Count(l => "ERR" == l.Kind)).Append("\r\n");

@@ -284,6 +284,18 @@ namespace DeviceStandIn
             {
                 case "/cgi-bin/loglist.cgi":
                     req.Args.TryGetValue("KIND", out arg);
+                    if ("HD300" == d.Model)
+                    {
+                        // the HD300 log page: one quoted "No,yyyy/MM/dd HH:mm:ss,summer-time,text" per entry, newest
+                        // first; its network log carries protocol and message codes instead of text (not kept here)
+                        if ("NW" == arg)
+                        {
+                            return new Response(404, "Not Found");
+                        }
+                        List<LogEntry> entries = d.Logs.Where(e => e.Kind == arg).OrderByDescending(e => e.Time).ToList();
+                        return new Response("LOG_DATA=" + string.Join(",", entries.Select((e, i) => string.Format(CultureInfo.InvariantCulture,
+                            "\"{0},{1:yyyy/MM/dd HH:mm:ss},{2},{3}\"", i + 1, e.Time, TimeZoneInfo.Local.IsDaylightSavingTime(e.Time) ? 1 : 0, e.Text.Replace(',', ' ')))) + "\r\n") { Type = "text/plain" };
+                    }
                     string rows = string.Concat(d.Logs.Where(e => e.Kind == arg).Select(e => string.Format(CultureInfo.InvariantCulture,
                         "<tr><td>{0:yyyy/MM/dd HH:mm:ss}</td><td>{1}</td></tr>\r\n", e.Time, HttpUtility.HtmlEncode(e.Text))));
                     return new Response(string.Format("<html><body><table>\r\n{0}</table></body></html>\r\n", rows));

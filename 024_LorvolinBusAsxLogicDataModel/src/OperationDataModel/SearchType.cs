@@ -30,5 +30,13 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 
         /// <summary>指定した時間と等しくない物を検索（指定時刻以外の全て）</summary>
         NotEqual = 0x06,
+
+        // POS search conditions (065 POSComponent/SqlPOSInfo, 009/017 PosListControl): the
+        // comparison of a condition item (POSSearchConditionItemModel.SubItem).
+        NONE = None, NON = None, EQUAL = Equal, NOT_EQUAL = NotEqual,
+        MORE_THAN = More, OVER_EQUAL = More, OVER = Over, LESS_THAN = Below, LESS = Below, LESS_EQUAL = Less,
+        CONTAIN = 0x07, RANGE = 0x08,
+        // Wildcard forms of a text value: "*x*", "*x", "x*", "x?y", "x".
+        BOTH = 0x09, BACKWARD = 0x0A, FORWARD = 0x0B, SIMPLE = 0x0C, COMPLETE = 0x0D,
     }
 }

@@ -97,6 +97,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
     }
 
+    /// <summary>カメラの JPEG 配信の画質段階を変える（CameraChangeJpegMode_Cgi: 画質、チャンネル）。</summary>
+    public static class CameraChangeJpegModeCgiSender
+    {
+        public static bool SendCgi(string hostName, int httpPort, string userName, SecureString password, string proxyName,
+            int proxyPort, bool proxySetting, int level, int channel, bool ssl, HttpConnection.AuthenticationType authentication)
+        {
+            return CameraStreamCgi.Send("CameraChangeJpegMode_Cgi", hostName, httpPort, userName, password, proxyName, proxyPort,
+                proxySetting, ssl, authentication, level.ToString(), channel.ToString());
+        }
+    }
+
     /// <summary>
     /// ライブの映像の取り方（カメラ・録画装置）を選べる V シリーズの機種か
     /// （機種の能力情報に "LiveImageSourceMode=1" がある）。

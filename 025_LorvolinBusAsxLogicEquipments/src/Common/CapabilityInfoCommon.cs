@@ -210,6 +210,94 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return list;
         }
 
+        /// <summary>全方位（魚眼）カメラ</summary>
+        public static bool CheckFishEyeFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "FishEye");
+        }
+
+        /// <summary>4K2K カメラ</summary>
+        public static bool Check4K2KCameraFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "4K2K");
+        }
+
+        /// <summary>H.265</summary>
+        public static bool CheckH265Function(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "H265");
+        }
+
+        /// <summary>切り出しモード</summary>
+        public static bool CheckCroppingModeFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "CroppingMode");
+        }
+
+        /// <summary>その機種（どの版でも）の能力情報があるか</summary>
+        public static bool ExistCapabilityInfo(string dispCatalogName)
+        {
+            return !string.IsNullOrEmpty(dispCatalogName) && CapabilityInfoManager.Instance.Search(dispCatalogName);
+        }
+
+        /// <summary>その機種・版の能力情報があるか</summary>
+        public static bool ExistCapabilityInfo(string dispCatalogName, string version)
+        {
+            return !string.IsNullOrEmpty(dispCatalogName) && CapabilityInfoManager.Instance.Search(dispCatalogName, version);
+        }
+
+        /// <summary>能力情報がカメラのものか（"Camera" が 1）</summary>
+        public static bool CheckCamera(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Camera");
+        }
+
+        /// <summary>機器から取得した能力情報がカメラのものか（"Camera" が 1）</summary>
+        public static bool CheckCamera(Dictionary<string, string> capabilityData)
+        {
+            return IntValue(capabilityData, "Camera") == 1;
+        }
+
+        /// <summary>能力情報に既定のパンチルト種別（"PanTiltType" の数値）があるか</summary>
+        public static bool CheckDefaultPanTiltType(string dispCatalogName, string version)
+        {
+            string[] values;
+            int value;
+            return Search(dispCatalogName, version, "PanTiltType", out values) && 0 < values.Length && int.TryParse(values[0], out value);
+        }
+
+        /// <summary>機器から取得した能力情報に既定のパンチルト種別（"PanTiltType" の数値）があるか</summary>
+        public static bool CheckDefaultPanTiltType(Dictionary<string, string> capabilityData)
+        {
+            return IntValue(capabilityData, "PanTiltType") != null;
+        }
+
+        /// <summary>能力情報に既定の圧縮方式（"CompressType" の数値）があるか</summary>
+        public static bool CheckDefaultCompressType(string dispCatalogName, string version)
+        {
+            string[] values;
+            int value;
+            return Search(dispCatalogName, version, "CompressType", out values) && 0 < values.Length && int.TryParse(values[0], out value);
+        }
+
+        /// <summary>機器から取得した能力情報に既定の圧縮方式（"CompressType" の数値）があるか</summary>
+        public static bool CheckDefaultCompressType(Dictionary<string, string> capabilityData)
+        {
+            return IntValue(capabilityData, "CompressType") != null;
+        }
+
+        private static int? IntValue(Dictionary<string, string> capabilityData, string subKey)
+        {
+            string[] values;
+            int value;
+            if (capabilityData != null && CapabilityInfoManager.Instance.Search(capabilityData, subKey, out values)
+                && 0 < values.Length && int.TryParse(values[0], out value))
+            {
+                return value;
+            }
+            return null;
+        }
+
         private static bool Check(string dispCatalogName, string version, string subKey)
         {
             return Value(dispCatalogName, version, subKey) == 1;

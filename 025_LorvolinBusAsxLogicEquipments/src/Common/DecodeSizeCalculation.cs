@@ -16,6 +16,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             On = 1,
             Disable = Off,
             Enable = On,
+            // Spellings the 4K2K camera plug-in (021) uses.
+            Use = On, NotUse = Off, Dot = On, Normal = Off,
         }
 
         /// <summary>デコードの幅（等倍表示では 0: 受信した大きさのまま）</summary>
@@ -69,6 +71,36 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public static int GetReceiveWaitTime(int screenNumber, int fluctionCtrl, int decoderType, bool internetMode)
         {
             return internetMode ? 1000 : 500;
+        }
+
+        /// <summary>表示アダプターのクラス（Windows のデバイスクラス: ディスプレイ）</summary>
+        private const string DISPLAY_CLASS_KEY = @"SYSTEM\CurrentControlSet\Control\Class\{4d36e968-e325-11ce-bfc1-08002be10318}";
+
+        /// <summary>
+        /// 映像コントロールがハードウェアデコード（Intel Quick Sync Video）を使えるか: インストールされた
+        /// 表示アダプターに Intel のものがあるか。
+        /// </summary>
+        public static bool CheckUseActiveXApiEnableQsv()
+        {
+            using (Microsoft.Win32.RegistryKey displayClass = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(DISPLAY_CLASS_KEY))
+            {
+                if (displayClass == null)
+                {
+                    return false;
+                }
+                foreach (string name in displayClass.GetSubKeyNames())
+                {
+                    using (Microsoft.Win32.RegistryKey adapter = displayClass.OpenSubKey(name))
+                    {
+                        object description = (adapter == null) ? null : adapter.GetValue("DriverDesc");
+                        if (description != null && description.ToString().IndexOf("Intel", StringComparison.OrdinalIgnoreCase) >= 0)
+                        {
+                            return true;
+                        }
+                    }
+                }
+                return false;
+            }
         }
     }
 }

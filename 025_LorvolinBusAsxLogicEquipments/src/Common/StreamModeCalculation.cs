@@ -19,5 +19,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                 frameRate = Math.Max(1, frameRate / 2);
             }
         }
+
+        /// <summary>
+        /// JPEG 配信を同じ規則で軽くする（NT304 042 の ChangeJpegModeSet）: 4分割以上では解像度を VGA から
+        /// QVGA に、9分割以上ではフレームレートを半分にする。画質の段階はそのまま。
+        /// </summary>
+        public static void GetJpegMode(int screenNumber, ref string resolution, ref int level, ref float frameRate)
+        {
+            if (screenNumber >= 4 && "VGA" == resolution)
+            {
+                resolution = "QVGA";
+            }
+            if (screenNumber >= 9)
+            {
+                frameRate = frameRate / 2;
+            }
+        }
     }
 }

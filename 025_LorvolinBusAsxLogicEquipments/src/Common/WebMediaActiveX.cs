@@ -828,5 +828,35 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public void Fish3DPTZReset() { }
 
         #endregion
+
+        #region 4K2Kカメラ（021）が使う名前の値
+
+        // The control values under the names the 4K2K camera plug-in (021) reads them by; each is a
+        // value named in WebMediaValues or the one its own live setting writes as a number.
+        public enum ImageFormatMode { MEPG4 = Common.ImageFormat.H264, Mpeg4H265Rtp = Common.ImageFormat.H265 }
+        public enum RateEstimateFlg { Use = Common.RateEstimateMode.Adaptive }
+        public enum TransMethodMode { RTP = TransMethodType.RTP_PROTOCOL }
+        public enum MultiCastModeFlg { NoMultiCast = Common.MultiCastMode.UnicastFixedDest }
+        public enum MaxViewRateMode { NoLimmit = Common.MaxViewRate.NoRestriction }
+        public enum MPEG4ViewModeMode { StandardOneChannel = MPEG4ViewModeType.MPEG_VIEW_NORMAL }
+        /// <summary>音声送信の方法（AudioTransSendMethod）: 自動ユニキャストは RTP/UDP で送る</summary>
+        public enum AudioTransSendMethodMode { NoSendImageMPEG4 = VideoTransSendMethod.RTP_UDP_SEND }
+        /// <summary>音声形式（G.726=0x00, G.711=0x10, μLaw=0x40, ALaw=0x80）</summary>
+        public enum VoiceFormatMode { G711 = 0x10 }
+        public enum VoiceSendFormatMode { G711 = VoiceFormatMode.G711 }
+        public enum ErrorConcealmentFlg { Use = ErrorConcealmentStatus.Enable }
+        public enum VoiceBufferMode { VoiceBuffer500ms = 500 }
+        /// <summary>マイク音量（10固定）</summary>
+        public enum MicrophoneVolumeMode { SendDirect = 10 }
+        /// <summary>記録装置タイプ（ASソフトではなにもしない: 0）</summary>
+        public enum RecorderTypeMode { ActiveX = 0 }
+        /// <summary>constants.xml ChangeResolution: 0 自動、1 クライアントの指示（HSMode）</summary>
+        public enum StreamChangeMode { AutoMatic = ChangeResolutionMode.Auto, ClientCmd = ChangeResolutionMode.On }
+        public enum VmdEnableMode { Invalid = VmdEnableType.DISABLE }
+        /// <summary>H264DecoderType: 切替デコーダ（AxWebMedia.cH264DecoderType_SSD）と通常デコーダ（cH264DecoderType_SV）</summary>
+        public enum H264DecoderMode { DD2KPIP = 0, DD2K = 1 }
+        public enum ElectronicZoomSetting { Normal = EleZoomAspectRatio.Auto }
+
+        #endregion
     }
 }

@@ -151,6 +151,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     {
         NoUse = 0,
         Use = 1,
+        UnUse = NoUse,
     }
 
     /// <summary>固定ポート（別名）</summary>

@@ -21,6 +21,8 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
     {
         /// <summary>ログの出力元（Print の id）を名前で書くときの定数（機器コンポーネント 033 が使う）。</summary>
         public static class LogModule { public const string Nd400 = "Nd400"; }
+        /// <summary>機器コンポーネントのログ出力元（Print の id、機器 058 が使う）。</summary>
+        public static class LogEquipment { public const string Hd300 = "Hd300"; }
 
         /// <summary>
         /// ログ出力レベル
@@ -37,6 +39,7 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
             A_ERR = Error, CRT = Error, Critical = Error, EMERGENCY = Error, ERR = Error,
             ERROR = Error, ERROR_ = Error, ERROR_3 = Error, Emergency = Error, ErrorLevel = Error,
             FATAL = Error, Fatal = Error, LOG_ERROR = Error, L_SYSTEMFAIL = Error, _ERR = Error,
+            障害 = Error, // the console (017)
             HIGH = Warning, High = Warning, Level1 = Warning, SIGNIFICANCE = Warning, W = Warning,
             WARN = Warning, WARNING = Warning, Warn = Warning,
             APPLICATION = Information, Always = Information, COMMON = Information,
@@ -87,6 +90,9 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
         public const string TRACE = LogType.TRACE, TraceLevel = LogType.TRACE, LOGTRACE = LogType.TRACE;
         public const string SQLTRACE = "SQLTRACE", STRACE = "STRACE";
         public const LogLevel NOTIFY = LogLevel.Information;
+        // Level names the LiveMonitorIP viewer (016) uses, and its log-ID class "Category".
+        public const LogLevel Option0 = LogLevel.Debug, Top = LogLevel.Debug, BASIC = LogLevel.Information, Fatal = LogLevel.Error, INTERNAL_FAILURE = LogLevel.Error;
+        public static class Category { public const string TRACE = LogType.TRACE; }
 
         public static class Level
         {

@@ -137,15 +137,17 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
             //初回のみレジストリを初期化する
             if (!IsRegInit)
             {
+                // Set first: SetRegString loads the remote-object settings, which log through
+                // APLog.Print and so come back here; the nested call must not start it again.
+                IsRegInit = true;
                 try
                 {
                     foreach (var regKey in RegStringKeys)
                     {
                         SetRegString(regKey, _apLogTable[regKey]);
                     }
-                    IsRegInit = true;
                 }
-                catch { return null; }
+                catch { IsRegInit = false; return null; }
             }
 
             regValue = null;

@@ -88,6 +88,13 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // Names the capability camera plug-in (057) reads: the 300 series is ASM300, the 290 series ASM30.
             SYSTEM300 = ASM300, SYSTEM290 = ASM30,
             Lineup300 = ASM300, Lineup290 = ASM30,
+            // Names the console (017) uses: ASM300 licences give PCF360 (ASM_300_AP), ASM30 ones
+            // CLine (the 290 series ASM290, AWS290). Lineups no licence of this edition gives are
+            // never set: ASM_300_AP_EX_Paid, RETAIL, SECURITY.
+            PCF360 = ASM300, ASM_300_AP = ASM300, CLine = ASM30, ASM290 = ASM30, AWS290 = ASM30,
+            ASM_300_AP_EX_Paid = -12, RETAIL = -13, SECURITY = -14,
+            // Lineups the database maintenance (051) names that no licence of this edition gives.
+            VM50SE = -101, BX970 = -102, Lite = -103, ASM500 = -104, ASISP = -105, RepairUSB = -106, Lineup1080p = -107,
         }
 
         /// <summary>
@@ -98,6 +105,25 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static class LineupType
         {
             public const LineupValue NS = LineupValue.ASM300, ASM = LineupValue.ASM30, AIO = (LineupValue)(-10), ASSURE_MINI = (LineupValue)(-11);
+            /// <summary>Names the console (017) uses: the 300 series (UCS300) and the 290 series (ST290, UL290); no licence gives the lite-bridge lineup.</summary>
+            public const LineupValue UCS300 = LineupValue.ASM300, ST290 = LineupValue.ASM30, UL290 = LineupValue.ASM30, LiteBridgeOrLite = (LineupValue)(-15);
+        }
+        /// <summary>Names the LiveMonitorIP viewer (016) uses: the 290 series is ASM30, the 300 series ASM300.</summary>
+        public static class LINEUPS { public const LineupValue CT290 = LineupValue.ASM30; }
+        public static class LinupType { public const LineupValue NW290 = LineupValue.ASM30; }
+        public static class enumLineup { public const LineupValue Asr290 = LineupValue.ASM30, Asr300 = LineupValue.ASM300; }
+
+        /// <summary>機器種別（ASDB の GetEquipmentInfoList の種別、053 DBEquipmentType と同じ値。コンソール 017 の名称）</summary>
+        public enum DeviceCategory
+        {
+            /// <summary>顔照合サーバ（DBEquipmentType.FMServer）</summary>
+            FaceMatchingModule = 4,
+        }
+
+        /// <summary>ASDB の処理結果（0：成功。コンソール 017 の名称）</summary>
+        public enum ProcTransaction
+        {
+            Successful = 0,
         }
         #endregion
 
@@ -153,6 +179,17 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Lite = Demo, AS_RX90 = Demo, Pro = ProductDemo, O_RX90 = ProductDemo, ProLimited = Product,
             ProSpecial = ProductASR500Demo, ASR_RX90 = ProductASR500Demo, ProLimitedSpecial = ProductASR500, AS2 = ProductASR500,
             Mini = -1, MiniCore = -2,
+            // Names the console (017) uses: permanent main licence with demo options (ASG) or without
+            // (ASG_ASX), the ASR500-only licence likewise (ASX, ASX_ASX), the demo main licence
+            // (Expiration, DEMO_RED), the product (NORMAL) and lite (LITE_AZ50, ASM300_LITE) editions.
+            // Editions no licence of this edition gives are never set (negative).
+            ASG = ProductDemo, ASG_ASX = Product, ASX = ProductASR500Demo, ASX_ASX = ProductASR500,
+            Expiration = Demo, NORMAL = Product, DEMO_RED = Demo, LITE_AZ50 = ProductLite, ASM300_LITE = ProductLite,
+            StartPackage = -3, DEMO_BLUE = -4, LITE_SP80 = -5, x100 = -6, LE = -7, SMB = -8, Detail_OPE = -9,
+            Watchman = -10, AM7 = -11, TemplateASPG726S = -12, TemplateSimpleONG726S = -13, Standard = -14,
+            ES = -15, FM = -16, OEM = -17,
+            // Editions the database maintenance (051) names that no licence of this edition gives.
+            StandardTabletTraining = -101, StandardTabletNoTraining = -102,
         }
 
         /// <summary>
@@ -320,6 +357,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             // Names the setup application (011) uses.
             JP = Japan, Euro = Foreign, NotSet = None,
+            // Names the console (017) uses: China and global destinations are foreign.
+            CN = Foreign, GL = Foreign,
         }
 
         /// <summary>
@@ -868,6 +907,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
         }
         
+        /// <summary>
+        /// マップ上のカメラアイコンのファイル名を取得する（AI プライバシー保護機能なし。コンソール 017 の呼び出し形）
+        /// </summary>
+        public string GetFileNameOfCameraIconOnMapNew(int pantilttype, int state)
+        {
+            return GetFileNameOfCameraIconOnMapNew(pantilttype, state, 0);
+        }
+
         /// <summary>
         /// グラフィックマップのカメラアイコンファイル名を取得
         /// カメラがアラーム状態かどうかで使用するアイコンを変更する

@@ -33,6 +33,19 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
         ASMServiceManager = 5,
         ASM300HDDSMARTInfoService = 6,
+
+        // Names the database maintenance (051) uses for the services above.
+        AutoDeleterService = AutoDeleter, LorvolinAlarmReceiverService = LorvolinAlarmReceiver,
+        TimeLineServer = ASM300TimeLineService, ASMNotificationReceiverService = ASM300HTTPReceiveService,
+        ASDBRemoteService = ASDB, HDDInfo = ASM300HDDSMARTInfoService,
+        // Services of other editions the database maintenance (051) stops and starts; this suite
+        // installs none of them (ServiceName gives the member's name, which no service has here).
+        ASMDataService = 7, Acceptance, Storage, OperationControl, Second, DataManager, AlarmControl,
+        AlarmReceiveControl, AnalogInputControl, MonitoringControl, RecEquipmentControl, AsmAS,
+        AsmCollector, AsmCore, AsmInit, AsmRegistry, AsmWatch, ASMProcess, MoveObjectAnalysisServer,
+        ResourceManager, SendDataService, SystemManager, ASM_Communication_Service,
+        ASM_Cooperation_Service, ASM_PanacastDataTransfer_Service, ASM_Setting_Service,
+        ASM_SystemAlarm_Service, ASM_VideoInfo_Service,
     }
 
     /// <summary>
@@ -121,6 +134,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
     {
         NORMAL = 0,
         CAN_NOT_CONNECT = 2,
+
+        // The alarm state (1) the map icon reads, and the console's (017) name for "cannot connect".
+        ALARM = 1, ERROR = CAN_NOT_CONNECT,
     }
 
     #endregion
@@ -156,6 +172,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
     public struct RegistKeyInfoMain
     {
+        /// <summary>本体ライセンスのカテゴリ（コンソール 017 の名称）：永久版、ASR500 専用版、デモ版。No licence of this edition is a start package.</summary>
+        public enum CategoryName
+        {
+            FullPackage = LicenceKeyManage.Category.Retail,
+            StandardPackage = LicenceKeyManage.Category.OnlyForASR500,
+            ExpirationType = LicenceKeyManage.Category.Demo,
+            StartPackage = -1,
+        }
         public string RegistKey;
         public string RegistrationNo;
 
@@ -187,6 +211,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
     }
     public struct RegistKeyInfoOption
     {
+        /// <summary>オプションライセンスのカテゴリ（コンソール 017 の名称）：永久、期限付き。</summary>
+        public enum CategoryName
+        {
+            LicenseType = LicenceKeyManage.Category.Retail,
+            ExpirationType = LicenceKeyManage.Category.Demo,
+        }
         public string RegistKey;
         public string RegistrationNo;
 

@@ -45,6 +45,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             // Name the setup application (011) uses.
             HeatMap = HEATMAP,
+            // Name the console's version window (017) shows as HEATMAP.
+            Demo = HEATMAP,
         }
         public enum RetailModelCodeJapan
         {
@@ -97,6 +99,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             // Names the setup application (011) uses; no fisheye option code is known here.
             HeatMap = WV_HEATMAPCH, Asm201 = WV_ASM201CH, FishEye = -2,
+            // Names the console's version window (017) shows as ASM201 and HEATMAP.
+            Retail = WV_ASM201CH, HealthCare = WV_HEATMAPCH,
         }
         public enum RetailModelCodeGlobal
         {
@@ -140,6 +144,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             // Names the setup application (011) uses; no video server option code is known here.
             HeatMap = WV_HEATMAP, Asm201 = WV_ASM201, ViServer = -1,
+            // Names the console's version window (017) shows as ASM201 and HEATMAP.
+            Retail = WV_ASM201, HealthCare = WV_HEATMAP,
         }
         /// <summary>
         /// 本体製品の機種コード（GetMainInfoFromModelCode が判定する）。Members that stand in the
@@ -218,6 +224,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // Names the setup application (011) uses for the installed software (model codes
             // 0x211/0x212: the reduced product).
             PC = Asm300, MAC = Asm30,
+            // Names the console (017) uses: 0x235/0x2002 (ASM30 models) are the reduced product.
+            ASM300 = Asm300, ASM300Ch = Asm300CH, NetPhoto = Asm30,
         }
         public enum Destinations
         {
@@ -235,6 +243,18 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Us = America,
             Germany = Europe,
             CH = China,
+        }
+        /// <summary>
+        /// 仕向先（インストール情報の DestinationsCode、コンソール 017 の名称）。Destinations no
+        /// installation of this edition has are negative.
+        /// </summary>
+        public enum SoftDestinationsCode
+        {
+            Japan = Destinations.Japan,
+            China = Destinations.China,
+            NorthAmerica = Destinations.America,
+            Taiwan = -2,
+            CiscoTaiwan = -3,
 
         }
         public enum RegistrationExistence
@@ -313,6 +333,39 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // 057: the swivel connection is the swivel (Mikami) option; the FBW SG unit, the power
             // AD PTZ controller and the RS485 link are options no key of this edition carries.
             OP_SWIVEL_CONNECT = Mikami, FBW_SG = -17, POWER_AD_PTZ_CONTROLLER = -18, RS485 = -19,
+            // Names the console (017) uses for the same options: the video server (VI, AsmVi), the
+            // fish-eye correction, the multi-monitor map, the split screen, POS (and its alarm
+            // linkage), face matching (recognition, its alert and the face server ASF900 "SF") and
+            // the external recorder/viewer connection.
+            VI = ViServer, AsmVi = ViServer, FishEyeCorrection = FishEye, MultiMonitor = MapMultiMonitor,
+            FUNC_MULTIMONITOR = MapMultiMonitor, MultiSplit = MultiPicture, POSFunction = Pos,
+            POSAlertLinkageFunction = Pos, FACE_REC = FaceSearch, OP_FaceMatchingAlert = FaceSearch,
+            SF = FaceSearch, EX_RECODER = ExternalConnection, EX_VIEWER = ExternalConnection,
+            // Options the console (017) names that no licence key of this edition carries.
+            Asm64 = -20, ASx_PLUS_E500_SEQUENCE = -21, ASM_E100_M = -22, ASM_RAPID = -23, AreaFunction = -24,
+            Base = -25, CIMConnection = -26, C_And_E_And_L = -27, E_And_L = -28, DECsSynchronization = -29,
+            FUNC_LIVE = -30, FunctionAIF = -31, FunctionASE = -32, G729Accelerator = -33, GLOBAL = -34,
+            LiveMonitoringRecord = -35, MORPOS = -36, Matrix = -37, MoreSixteen = -38,
+            MultiWidthSplitSwitch = -39, ProtectCentralMonitoring = -40, StarterAlarm = -41, SubScreen = -42,
+            UnlimitedLauncher = -43, VGAModel = -44, VISION_AI_ASM_FACEDETECTING = -45, Video25 = -46,
+            ViewerSoft = -47,
+            // The setting library (051) names the VI server option for its VI API log-on, and options
+            // no licence key of this edition carries.
+            USE_VIAPI = ViServer,
+            OEM_SONY = -201, Operation_Monitor = -202, F16Option = -203, PanacastService = -204,
+            VideoWall = -205, UserManage = -206, HardwareKeyFiverHand = -207, Event = -208,
+            EightyFiveOver = -209, AutomaticMonitoringCheck = -210, AlarmListPlay = -211,
+            AccessControl = -212, ASMD_WATSON = -213,
+            // Names the LiveMonitorIP viewer (016) uses: the sequence (as 011 names it), face matching,
+            // the PC-MOR option, the VI server for several IP connections, the split screens above 16
+            // (017 MoreSixteen) and face detection (017 VISION_AI_ASM_FACEDETECTING); and options no
+            // licence key of this edition carries.
+            FUNCTION_SEQUENCE = MapMultiMonitor, FACEMATCH = FaceSearch, FaceMatch = FaceSearch, FaceOperation = FaceSearch,
+            pcMOR = PcMor, MultiIpConnectVIOption = ViServer, AlphaOption = MoreSixteen,
+            FaceDetectServer = VISION_AI_ASM_FACEDETECTING, FaceDetection = VISION_AI_ASM_FACEDETECTING,
+            Face_Detect = VISION_AI_ASM_FACEDETECTING, FUNCTION_FACE_DETECT = VISION_AI_ASM_FACEDETECTING,
+            PTZ_ASR500 = -214, ELEVATOR_SEARCH = -215, GroupLive = -216, AnalyticsVidonDetection = -217,
+            ExpFacerecogOption = FaceSearch, faceMatching = FaceSearch,
         }
         public enum LicenseStatus
         {

@@ -358,7 +358,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 if (System.Runtime.Remoting.Channels.ChannelServices.GetChannel("ipc client") == null)
                 {
                     var chan = new System.Runtime.Remoting.Channels.Ipc.IpcClientChannel();
-                    System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(chan, true);
+                    System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(chan, Type.GetType("Mono.Runtime") == null);
                 }
                 // Activator.GetObject only builds a proxy and does not contact the licence
                 // service. Connection failures surface on the first call through msg.

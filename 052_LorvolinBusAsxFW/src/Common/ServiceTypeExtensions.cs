@@ -58,8 +58,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
         public static string ServiceName(this ASMServiceType service)
         { 
-            // An enum value at or beyond the list length throws ArgumentOutOfRangeException.
-            return _names[(byte)service]; 
+            // A service beyond the list (other editions' services) goes by its member name.
+            return (byte)service < _names.Count ? _names[(byte)service] : service.ToString();
         }
 
         /// <summary>

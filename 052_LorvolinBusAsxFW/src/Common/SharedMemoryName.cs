@@ -66,11 +66,21 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// </summary>
         DownloadQueueSharedMem = 9,
         ASMDownloadQueueSharedMem = DownloadQueueSharedMem,
+        // The console (017) reads the download queue's WCF port from this block, which the queue (019) writes.
+        EXC_DOWNLOADQUEUE_PORT = DownloadQueueSharedMem, ASMDownloadQueue = DownloadQueueSharedMem,
 
         /// <summary>
         /// シーケンス図用の共有メモリ
         /// </summary>
         SequenceLogDateTime = 10,
+        // Names the LiveMonitorIP viewer (016) uses, after its monitor kinds (the same mutex names).
+        Live = LiveSharedMem, Live1 = Live1SharedMem, Live2 = Live2SharedMem, Live3 = Live3SharedMem,
+        ParticularPerson = MainSharedMem, Play = FullSharedMem,
+
+        /// <summary>
+        /// 通知閲覧情報格納エリア（コンソール 017）
+        /// </summary>
+        EVENT_INFO = 11,
 
         #endregion
     }
@@ -96,7 +106,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 "ASM200D9A0C118099C4586B891F1359C3699C1",
                 "ASM_DragDrop",
                 "ASMDownloadQueueSharedMem",
-                "SequenceLogDateTime"
+                "SequenceLogDateTime",
+                "EVENT_INFO"
             })[(int)name];
         }
     }

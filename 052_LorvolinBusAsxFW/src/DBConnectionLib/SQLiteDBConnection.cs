@@ -384,6 +384,14 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
         }
 
         /// <summary>
+        /// ExecTransCommand の再試行回数の名前（051 DatabaseMaintenance）：None は再試行なし。
+        /// </summary>
+        public static class ExecTransCommandCancelEvent
+        {
+            public const int None = 0;
+        }
+
+        /// <summary>
         /// トランザクションを開始してトランザクション終了後自動削除(接続はトランザクション中のみ行う)
         /// </summary>
         /// <remarks>

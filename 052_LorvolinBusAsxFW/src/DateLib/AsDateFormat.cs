@@ -13,5 +13,7 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
 
         // Names the setup application (011) uses.
         YMD = Yyyymmdd, MDY = Mmddyyyy, DMY = Ddmmyyyy, MDYText = Mmmddyyyy, DMYText = Ddmmmyyyy,
+        // Names the console (017) uses.
+        MMDDYYYY = Mmddyyyy, DDMMYYYY = Ddmmyyyy, DDMMMYYYY = Ddmmmyyyy, MMMDDYYYY = Mmmddyyyy,
     }
 }

@@ -15,6 +15,13 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
     [Serializable]
     public sealed class AsDateTime:ISerializable
     {
+        /// <summary>時刻の表示形式（レジストリ TimeFormatSetting：0 は 12 時間、1 は 24 時間）</summary>
+        public enum HourMinuteDisplayTime
+        {
+            Hms12 = 0,
+            Hms24 = 1,
+        }
+
         private DateTime    _gmt;
         private int         _timeZone;
         private bool        _summerTime;

@@ -25,6 +25,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // Spellings 054 and 057 read, by the same settings ("s" = Normal, "l" = Left).
         Vertical = Normal, Auto = Normal, Large1 = Left, Horizontal = Left, Half = Left,
         Mosaic = Normal,
+        // Spellings the fish-eye camera plug-in (055) reads ("s" = Normal, "l" = Left, as above).
+        Standard = Normal, Side = Left,
+        // The LiveMonitorIP viewer (016): "S" cells are the normal ones, "M" the enlarged cells of a layout.
+        S = Normal, M = Large,
     }
 
     /// <summary>
@@ -57,6 +61,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // 021: three areas with one large on the right (as VERTICAL3b1); a split nothing of this suite sets.
         PipRight1Big_2_quoridor = Vertical, Quoridor = 3,
         Yoko = Horizontal, HORIZONTAL3b1 = Horizontal, HORIZONTAL6 = Horizontal,
-        Tate = Vertical, VERTICAL2 = Vertical, VERTICAL3b1 = Vertical, VERTICAL4 = Vertical, VERTICAL5 = Vertical, VERTICAL6 = Vertical
+        Tate = Vertical, VERTICAL2 = Vertical, VERTICAL3b1 = Vertical, VERTICAL4 = Vertical, VERTICAL5 = Vertical, VERTICAL6 = Vertical,
+        // 055: the 4:3 aspect is the undivided area, 16:9 the horizontal split.
+        Aspect4To3 = Normal, Aspect16To9 = Horizontal,
+        // The LiveMonitorIP viewer (016): none, 16:9 (landscape) and 3:4 (portrait) cells.
+        NONE = Normal, A16_9 = Horizontal, B3_4 = Vertical,
     }
 }

@@ -450,6 +450,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             return GetEquipment(id).GetInfo(name, additionalInfo);
         }
 
+        // The LiveMonitorIP viewer (016) asks without additional information.
+        public string GetInfo(int id, string name)
+        {
+            return GetInfo(id, name, null);
+        }
+
         /// <summary>
         /// 機器情報を取得する
         /// </summary>

@@ -40,6 +40,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// </summary>
         public const string INFO_VALUE_TYPE_MIC = "NetworkMic";
         /// <summary>
+        /// HD300型のログ出力元（APLog.Print の id、機器 058 が使う）
+        /// </summary>
+        public const string Hd300 = "Hd300";
+        /// <summary>
         /// 型情報の情報名称「自立型」
         /// </summary>
         public const string INFO_NAME_INDEPENDENCE_TYPE = "IndependenceType";

@@ -139,6 +139,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// パラメータ設定値不正エラー(ret=-2)
         /// </summary>
         FormatError = 3,
+
+        // Name the console (017) uses.
+        Success = Ok,
     }
 
     /// <summary>
@@ -231,6 +234,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         X8 = 3,
         // Other spelling used by the network-mic plug-in (063).
         One = X1,
+        // Spellings the LiveMonitorIP viewer (016) uses; NO is the unzoomed picture.
+        NO = X1, OneTimes = X1, ZoomTimes1 = X1, ElectronicZoom1x = X1, ZoomTimes2 = X2, ElectronicZoom2x = X2,
+        ZoomTimes4 = X4, ElectronicZoom4x = X4, ZoomTimes8 = X8, ElectronicZoom8x = X8,
     }
 
     /// <summary>

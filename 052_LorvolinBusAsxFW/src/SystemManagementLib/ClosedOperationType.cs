@@ -26,5 +26,8 @@ namespace Lorvolin.Bus.Asx.FW.SystemManagementLib
         /// システム再起動
         /// </summary>
         SystemRestart = 3,
+
+        // Names the console (017) uses.
+        None = Nothing, Reboot = SystemRestart,
     }
 }
