@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
                 //Lv0ユーザの遠隔接続を禁止にした場合
                 //LV0ユーザでログインを行った場合、ログインエラーでメッセージ及びログを記録する
-                if (this._adminFlag == AdminType.General &&
+                if (this._adminFlag == AdminType.SecondAdmin &&
                     ConstantManager.Instance.GetAsInt("LV0User") == 0)
                 {
                     MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_USER_AUTHENTICATION_ERROR"),

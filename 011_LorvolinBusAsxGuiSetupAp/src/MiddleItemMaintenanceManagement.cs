@@ -9,6 +9,7 @@ using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {
@@ -824,16 +825,16 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             // タイムライン情報の削除.
             this.Cursor = Cursors.WaitCursor;
-            int deleteCount = _timelineInfo.DeleteAllTimeLineColRangeInfo();
+            int deleteCount = ASDBRemoteObjectManager.Instance.ASDB.DeleteAllTimeLineColRangeInfo();
             // The three deletes run as a chain. Each later delete runs only when the one before it
             // returned 0. A nonzero count stops the chain, and the same value then decides the
             // failure message below. Success is shown only when all three returned 0.
             if (deleteCount == 0)
             {
-                deleteCount = _timelineInfo.DeleteAllTimeLineInfo();
+                deleteCount = ASDBRemoteObjectManager.Instance.ASDB.DeleteAllTimeLineInfo();
                 if (deleteCount == 0)
                 {
-                    deleteCount = _timelineInfo.DeleteAllTimeLineColError();
+                    deleteCount = ASDBRemoteObjectManager.Instance.ASDB.DeleteAllTimeLineColError();
                 }
             }
 

@@ -14,6 +14,7 @@ using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using LineupKind = Lorvolin.Bus.Asx.FW.Common.ConstantManager.LineupValue;
 
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
@@ -452,7 +453,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             foreach (var camera in model.CameraList)
                             {
                                 // サポートしているモデルかチェック
-                                if (!RecorderSettingManager.Instance.IsSupportModel(model.DispCatalogName, model.VersionNo, camera.Value.DispCatalogName.SplitCameraModelName()))
+                                if (!RecorderSettingManager.Instance.IsSupportModel(model.DispCatalogName, model.VersionNo, DeviceSettingCommon.SplitCameraModelName(camera.Value.DispCatalogName)))
                                 {
                                     APLog.PrintEx("Setting", APLog.LogLevel.Warn, model.DispCatalogName + " : " + model.VersionNo + " : " + camera.Value.DispCatalogName + " is not support.");
                                     // Each unsupported camera gets GetTarget set to 1. A recorder

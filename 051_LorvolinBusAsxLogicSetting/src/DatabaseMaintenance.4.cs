@@ -467,7 +467,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// 初期データ(.db)のパスを取得
         /// </summary>
-        private static string GetInitializeDbPath()
+        private string GetInitializeDbPath()
         {
             // The file name is fixed. The path points into the backup folder, whether or not the
             // file exists there.
@@ -477,7 +477,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// 初期データ(.db)のパスを取得
         /// </summary>
-        private static string GetInitializeDb2Path()
+        private string GetInitializeDb2Path()
         {
             return ConstantManager.GetBackupPath() + "\\asuserdb.db";
         }
@@ -485,7 +485,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// 初期データ(.db)のパスを取得
         /// </summary>
-        private static string GetInitializeDb3Path()
+        private string GetInitializeDb3Path()
         {
             return ConstantManager.GetBackupPath() + "\\asloginfo.db";
         }
@@ -493,7 +493,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// 初期データ(.db)のパスを取得
         /// </summary>
-        private static string GetInitializeDb4Path()
+        private string GetInitializeDb4Path()
         {
             return ConstantManager.GetBackupPath() + "\\asalarmlog.db";
         }
@@ -501,7 +501,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTempDbPath()
+        private string GetTempDbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             // Falls back to the backup folder when TEMP is unset or names a folder that does not
@@ -519,7 +519,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTemp2DbPath()
+        private string GetTemp2DbPath()
         {
             // This uses the same fallback as GetTempDbPath. Each of these helpers uses its own
             // file name, so their files never share a path.
@@ -535,7 +535,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTemp3DbPath()
+        private string GetTemp3DbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             if ((tempPath == null) || !Directory.Exists(tempPath))
@@ -549,7 +549,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTemp4DbPath()
+        private string GetTemp4DbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             if ((tempPath == null) || !Directory.Exists(tempPath))
@@ -563,7 +563,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// マスタデータ保存用テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTempMasterDbPath()
+        private string GetTempMasterDbPath()
         {
             // This uses the same fallback to the backup folder. The file name differs from the
             // temp*.bak names, so master data does not overwrite them.
@@ -579,7 +579,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// マスタデータ保存用テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTemp2MasterDbPath()
+        private string GetTemp2MasterDbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             if ((tempPath == null) || !Directory.Exists(tempPath))
@@ -593,7 +593,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// マスタデータ保存用テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTemp3MasterDbPath()
+        private string GetTemp3MasterDbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             if ((tempPath == null) || !Directory.Exists(tempPath))
@@ -607,7 +607,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// マスタデータ保存用テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTemp4MasterDbPath()
+        private string GetTemp4MasterDbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             if ((tempPath == null) || !Directory.Exists(tempPath))
@@ -636,7 +636,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// astldb(.db)テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTempTlDbPath()
+        private string GetTempTlDbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             if ((tempPath == null) || !Directory.Exists(tempPath))
@@ -649,7 +649,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// ashddinfodb(.db)テンポラリファイルのパスを取得する
         /// </summary>
-        private static string GetTempHDDInfoDbPath()
+        private string GetTempHDDInfoDbPath()
         {
             string tempPath = System.Environment.GetEnvironmentVariable("TEMP");
             if ((tempPath == null) || !Directory.Exists(tempPath))

@@ -21,6 +21,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public partial class DatabaseMaintenance : IDisposable
     {
+        private static readonly object SyncObjectForAddLog = new object();
+
         #region privateメソッド
         /// <summary>
         /// 最適化処理
@@ -423,7 +425,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         // システム設定を取得
                         SystemSetting sys = new SystemSetting();
                         SystemSettingModel sysModel = null;
-                        sys.GetSystemSetting(ref sysModel);
+                        sys.GetSystemSetting(out sysModel);
                         Boolean SysMonitorUseFlag = sysModel.MonitorUseFlag;
 
                         MaxMonitorSetting maxMon = new MaxMonitorSetting();
@@ -621,9 +623,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     // FishEye表示方法変更のシステムログを登録
                     using (LogInfo CameraFishEyeLog = new LogInfo())
                     {
-                        // Uses the same lock object as the alarm receiver, so this entry is added
-                        // under that lock.
-                        lock (LorvolinAlarmReceiver.SyncObjectForAddLog)
+                        // The alarm receiver's lock object is in asm300sv, which uses this library;
+                        // log entries of this class are added under a lock of its own.
+                        lock (SyncObjectForAddLog)
                         {
                             CameraFishEyeLog.AddSystemErrorLog("SYS_LOG_CHANGE_FISHEYE_DISPLAY_METHOD"
                                                                 , 0

@@ -514,7 +514,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 				APLog.Print("DataBaseMaintenace", APLog.LogLevel.DEBUG, "LineupValue:" + ConstantManager.Lineup);
 
 				// 補修メニュー以外の場合
-				if (ConstantManager.Lineup != Common.ASMPackageGroup.RepairUSB)
+				if (ConstantManager.Lineup != ConstantManager.LineupValue.RepairUSB)
 				{
 					// コンバート台帳サービス停止
 					Result = StopWindowsService(ASMServiceType.Storage.ServiceName());
@@ -643,7 +643,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 				{
 					RemoteStatus.Instance.NoticeStatusChange(90, 0, null, false);
 				}
-				if (ConstantManager.Lineup != Common.ASMPackageGroup.RepairUSB)
+				if (ConstantManager.Lineup != ConstantManager.LineupValue.RepairUSB)
 				{
 					// TLデータの更新
 					InitTLData();

@@ -235,7 +235,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         return ResultFlg;
                     }
                     // The ASISP lineup neither stops nor starts AsmCore and AsmCollector.
-                    if (ConstantManager.Lineup != LicenceKeyManage.LineUp.ASISP)
+                    if (ConstantManager.Lineup != ConstantManager.LineupValue.ASISP)
                     {
                         StopRET = StopWindowsService(ASMServiceType.AsmCore.ServiceName());
                         if (StopRET != 0)
@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                 if (StopRET == 0)
                                 {
                                     APLog.PrintEx("TRACE", APLog.LogLevel.DEBUG, "DataBaseMaintenance.AsdbCheck() サービス起動　完了　" + ASMServiceType.AsmInit.ServiceName());
-                                    if (ConstantManager.Lineup != LicenceKeyManage.LineUp.ASISP)
+                                    if (ConstantManager.Lineup != ConstantManager.LineupValue.ASISP)
                                     {
                                         StopRET = StartWindowsService(ASMServiceType.AsmCore.ServiceName());
                                         if (StopRET == 0)

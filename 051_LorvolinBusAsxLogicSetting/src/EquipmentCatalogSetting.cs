@@ -271,7 +271,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             {
 
                 SystemSettingModel systemSettingModel = null;
-                if (ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSettingModel) != ResponseStatus.Ok)
+                if (ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSettingModel) != 0)
                 {
                     APLog.Print("EquipmentCatalogSetting.GetEquipmentCatalogSetting()", APLog.LogLevel.LOG_INFORMATIONAL, "設定取得失敗");
                     throw new IllegalDBDataException("Cannot get data from system setting. at EquipmentCatalogSetting.BeginGetEquipmentCatalogSetting()");
@@ -295,7 +295,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // reading throws. An empty result disables the registry-gated identification paths in
             // DoWork.
             string result = "";
-            RegistryKey regKey = null;
+            Microsoft.Win32.RegistryKey regKey = null;
             try
             {
                 regKey = Registry.LocalMachine.OpenSubKey(RegistryMove.FileMoveInstallPass(@"SOFTWARE\Lorvolin\ASM300", @"SOFTWARE\garsaVik\ASM300"));
@@ -436,7 +436,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             userEvAPI.Password = SecureStringConverter.Decode(_equipmentLoginPass);
                             if (userEvAPI.Open() == 0)
                             {
-                                CALRIVEX.Lib.EvApi.ServerInfo serverInfo = userEvAPI.GetServerInfo();
+                                CALRIVEX.Lib.VIApi.ServerInfo serverInfo = userEvAPI.GetServerInfo();
                                 // Close runs only after a successful Open. The server info is read
                                 // before closing.
                                 userEvAPI.Close();
@@ -689,7 +689,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             #region VISのみを使って情報を取得する（VIAPIオプションが無いとき）
                             // Also reached with USE_VIAPI set when the VIAPI attempt did not end
                             // the loop in this pass.
-                            CALRIVEX.Lib.EvApi.ServerInfo serverInfo2;
+                            CALRIVEX.Lib.VIApi.ServerInfo serverInfo2;
                             //ASM-400
                             UserEvAPI userEvAPI = new UserEvAPI();
                             userEvAPI.IPAddr = _hostName;
@@ -1298,7 +1298,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                 if (_datEquipmentInfo.CameraList.ContainsKey(item.Channel) && _datEquipmentInfo.CameraList[item.Channel].IPAddress.Equals(item.IPAddress) && _datEquipmentInfo.CameraList[item.Channel].DispCatalogName.Equals(item.DispCatalogName))
                                 {
                                     //カメラがレコーダ下カメラの場合
-                                    if (_datEquipmentInfo.CameraList[item.Channel].GetTarget == (int)EquipmentCameraModel.CameraGetTarget.Target_Under_Recorder)
+                                    if (_datEquipmentInfo.CameraList[item.Channel].GetTarget == (int)GetTarget.Camera)
                                     {
                                         APLog.Print("EquipmentCatalogSetting", APLog.LogLevel.LOG_DEBUG, "workProgressDialog_DoWork レコーダー下カメラのCapability情報取得開始");
                                         HttpConnection connection = new HttpConnection(item.IPAddress, item.Port, null, 0, false, item.UserId, item.Password, item.Ssl, item.Authentication);

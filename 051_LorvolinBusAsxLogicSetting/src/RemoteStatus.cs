@@ -8,6 +8,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     //リモートステータスの管理用クラス
     public class RemoteStatus
     {
+        /// <summary>通知する処理（DatabaseMaintenance が percentage の位置で通知する）</summary>
+        public enum Process { ReadingDateBase = 1, SettingDateBase = 2 }
+        /// <summary>データベース読み書きの状態（result の位置で通知する）</summary>
+        public enum ReadingDateBase { Writing = 1 }
+
         /// <summary>
         /// The process-wide instance is created lazily with double-checked locking.
         /// </summary>

@@ -413,7 +413,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             #region カメラ名カタログ対応
             // Only the 1080p lineup rewrites the camera text to English and reads the camera text
             // settings. Other lineups skip both steps.
-            if (ConstantManager.Lineup == LicenseData.PACGetKey.ModelKey.Lineup1080p)
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.Lineup1080p)
             {
                 //--------------------------------------------------------------------
                 //1. T_EQUIPMENT_GROUP.CAM_TEXT_DISPデータの内容、T_MAP_CAMERA.CAM_TEXT_DISPデータを表示言語=英語に置き換える

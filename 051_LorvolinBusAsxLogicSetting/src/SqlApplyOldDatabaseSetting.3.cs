@@ -602,7 +602,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 						catch(SQLiteException ex)
 						{
 							APLog.Print("SqlApplyOldDatabaseSetting", APLog.LogLevel.Info, "WriteTableData() ★SqlException ex=" + ex.ToString());
-							this.WriteAPLogSqlException(ex);
+							WriteAPLogSqlException(ex);
 							// throw without an argument rethrows with the original stack trace.
 							throw;
 						}

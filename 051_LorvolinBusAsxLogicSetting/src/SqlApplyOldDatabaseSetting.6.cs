@@ -310,7 +310,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     if (Logic.Equipments.Common.CapabilityInfoCommon.CheckFishEyeFunction(curCatalog, versionNo) ||　// 魚眼対応
                         Logic.Equipments.Common.CapabilityInfoCommon.Check4K2KCameraFunction(curCatalog,versionNo)) // 4K2K対応
                     { 
-                        if (equipType == (int)EquipmentType.Recorder)
+                        if (equipType == (int)DBEquipmentType.Recorder)
                         {
                             // InternetModeTypeに関してのケアを追加
                             // KeyValueで記録媒体を送っていない場合はStreamTypeではダメと判断
@@ -366,7 +366,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             // Recorder cameras are only updated; no rows are added for them.
                             recCamList.Add(curCamModel);
                         }
-                        else if (equipType == (int)EquipmentType.IndCamera)
+                        else if (equipType == (int)DBEquipmentType.IndCamera)
                         {
                             // Chだけ旧アプリのままなのでとりあえず更新
                             CameraModel curCamModel = new CameraModel();
@@ -421,7 +421,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                 cameraModel.FourStreamChName = curCh.ToString();
                                 cameraModel.Mikami = Convert.ToInt32(dataReader["MIKAMI"]);
                                 cameraModel.AllocID = Convert.ToInt32(dataReader["ALLOC_ID"]);
-                                cameraModel.Authentication = (AuthenticationType)Convert.ToInt32(dataReader["AUTHENTICATION"]);
+                                cameraModel.Authentication = (Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection.AuthenticationType)Convert.ToInt32(dataReader["AUTHENTICATION"]);
                                 cameraModel.BaseCatalogName = dataReader["BASE_CATALOG_NAME"].ToString();
                                 cameraModel.AIPrivacyGuard = Convert.ToInt32(dataReader["AI_PRIVACY_GUARD"]);
                                 cameraModel.AIPrivacyGuardCh = Convert.ToInt32(dataReader["AI_PRIVACY_GUARD_CH"]);
@@ -481,7 +481,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             SQLiteCommand command = sqlEquipNextIdCommand;
             // 行ロック処理対象テーブルをセットする
-            command.Parameters["@TableNum"].Value = UniqueIdNumberingTable.EQUIPMENTID;
+            command.Parameters["@TableNum"].Value = UniqueIdNumberingTable.MEquipment;
             // 存在しないときの返却値のセット
             command.Parameters["@OutNextId"].Value = -1;
 

@@ -1423,7 +1423,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// ASM300 LiteのDBバージョンを取得します。
         /// </summary>
         /// <param name="connection">データベースに接続したDBへのコネクション</param>
-        private void GetASM300LiteVerInfo(SQLiteDBConnection connection, out string backupDbVersion)
+        internal void GetASM300LiteVerInfo(SQLiteDBConnection connection, out string backupDbVersion)
         {
             APLog.Print(APLog.TRACE, APLog.LogLevel.APPLICATION, "SqlMaintenance.GetASM300LiteVerInfo()");
 
@@ -1510,7 +1510,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// ASM300 LiteのDBバージョンを削除します。
         /// </summary>
         /// <param name="connection">データベースに接続したDBへのコネクション</param>
-        private void delASM300LiteVerInfo(SQLiteDBConnection connection)
+        internal void delASM300LiteVerInfo(SQLiteDBConnection connection)
         {
             APLog.Print(APLog.TRACE, APLog.LogLevel.APPLICATION, "SqlMaintenance.delASM300LiteVerInfo()");
 

@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     // Reboot and any int outside the enum both land here and restart the timeline
                     // server.
                     default:
-                        SMRemoteObjectManager.Instance.DBMaintenance.ReStartTimeLineServerService();
+                        SMRemoteObjectManager.Instance.DBMaintenance.RestartTimeLineServerService();
                         break;
                 }
 

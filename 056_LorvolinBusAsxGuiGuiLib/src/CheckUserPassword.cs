@@ -132,6 +132,14 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         }
 
         /// <summary>
+        /// コンストラクタ（ポリシー指定なし：policy1、4 種類中 3 種類以上。コンソール 017 の呼び出し形）
+        /// </summary>
+        public CheckASMUserPassword(string target, int min, int max)
+            : this(target, min, max, PolicyType.policy1)
+        {
+        }
+
+        /// <summary>
         /// 入力された文字列のの入力制限のチェックを行う
         /// </summary>
         protected override bool CheckRestriction()

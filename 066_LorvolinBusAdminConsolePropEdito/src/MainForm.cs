@@ -247,9 +247,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             // and version already held in DevInfo.
             if ( m_actionMode == ActionMode.Debug )
             {
+#if SELECT_MODEL_VER_FORM
                 SelectModelVerForm dlg = new SelectModelVerForm();
                 DialogResult dResult = dlg.ShowDialog();
                 dlg.Dispose();
+#else
+                // The model selection dialog is not in the build (PropEditor.csproj); Program never
+                // starts the editor in Debug mode.
+                DialogResult dResult = DialogResult.Cancel;
+#endif
                 if ( DialogResult.Cancel == dResult )
                 {
                     ////デバッグ時は、処理を戻す

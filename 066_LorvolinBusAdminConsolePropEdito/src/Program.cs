@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             // 言語・仕向け・起動元
             int lang = Array.IndexOf(LanguageArgs, args[1]);
             SharedInstance.Language = (0 <= lang) ? (WordingCtrl.LanguageType)lang : WordingCtrl.LanguageType.ENG;
-            SystemAdmin.CountryDestinationTypes dest;
+            AcCommon.SystemAdmin.CountryDestinationTypes dest;
             if (Enum.TryParse(args[2], out dest))
             {
                 SharedInstance.CountryDestinationType = dest;
@@ -73,27 +73,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 
             MainApp.DevInfo = new MngDeviceInfo();
 
-            // NV300 / NV250 : NV エディタ
+            // NV300 / NV250 : NV エディタ。その画面（PropEditorNVMainView, SetupMainView）と DBAccess が
+            // 無いため NV エディタはビルドに入っていない（PropEditor.csproj）：対応エディタなし
             if (modelType.StartsWith(Define.ModelKeyNV300) || modelType.StartsWith(Define.ModelKeyNV250))
             {
-                PropEditorNVMainController controller = PropEditorNVMainController.CreateController(modelType, (Define.ActionMode)Math.Min((int)MainApp.ActionCooperation, (int)Define.ActionMode.ASM));
-                if (null == controller)
-                {
-                    return 3;
-                }
-                controller.OutPutBinPath = fileName;
-                controller.Initialize();
-                if (run)
-                {
-                    controller.ShowDialog();
-                }
-                return 0;
+                return 3;
             }
 
-            // ND400 / HD600 / HD700 : 機種・バージョンの組を探してメインフォームで開く
+            // ND400 : 機種・バージョンの組を探してメインフォームで開く
+            // （HD600 / HD700 のページはビルドに入っていない（PropEditor.csproj）：対応エディタなし）
             int model = -1;
             int version = -1;
-            foreach (MngDeviceInfo.ModelCode code in new[] { MngDeviceInfo.ModelCode.ND400, MngDeviceInfo.ModelCode.HD600, MngDeviceInfo.ModelCode.HD700 })
+            foreach (MngDeviceInfo.ModelCode code in new[] { MngDeviceInfo.ModelCode.ND400 })
             {
                 for (int v = 0; v <= (int)MngDeviceInfo.VersionCode.VerNone; v++)
                 {
@@ -143,6 +134,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 Path.Combine(SharedInstance.DataPath, "words_Common.csv"),
                 Path.Combine(SharedInstance.DataPath, "words_prop_editor.csv"),
                 Path.Combine(SharedInstance.DataPath, "words_prop_editor_nx.csv"),
+                // 設定値の選択肢の文言（RecProperties の文字列テーブル）
+                Path.Combine(SharedInstance.DataPath, "words_setup_editor.csv"),
             };
             if (0 != wording.LoadFile(language, files))
             {

@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// <summary>ND400 camera registration / camera group pages</summary>
     public static class PropertyID
     {
-        public const int CamGroupMaxArray = (int)RecProperties.PropRecKind.CamGroupTitle;
+        public const int CamGroupMaxArray = (int)RecProperties.PropRecKind.CamGroupTbl;
         public const int CamGroupSettingId = (int)RecProperties.PropRecKind.CamGroupTitle;
         public const int NwCamManualNo = (int)RecProperties.PropRecKind.CamNetModelCompress;
         public const int NwCamIfNo = (int)RecProperties.PropRecKind.CamIfNo;
@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// <summary>ND400 schedule time table page</summary>
     public static class PropRecNDData
     {
-        public const int TIM_TBL_PERIOD = (int)RecProperties.PropRecKind.SchTimePeriodTbl;
+        public const int TIM_TBL_PERIOD = (int)RecProperties.PropRecKind.SchTimePeriodTblDisp;
         public const int TIM_TBL_START_MINUTE = (int)RecProperties.PropRecKind.SchTimeStartMin;
         public const int TIM_TBL_END_HOUR = (int)RecProperties.PropRecKind.SchTimeEndHour;
         public const int TIM_TBL_END_MINUTE = (int)RecProperties.PropRecKind.SchTimeEndMin;
@@ -224,8 +224,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     {
         public const int SiteAlarm = (int)RecProperties.PropRecKind.EveSiteAlmMode;
         public const int PortNum = (int)RecProperties.PropRecKind.EveSiteAlmPort;
-        public const int CamPriset = (int)RecProperties.PropRecKind.EveSiteCamPreset;
-        public const int RecCmr = (int)RecProperties.PropRecKind.EveSiteRecCam;
+        public const int CamPriset = (int)RecProperties.PropRecKind.EveSiteCamPresetDisp;
+        public const int RecCmr = (int)RecProperties.PropRecKind.EveSiteCamCh;
         public const int OutTrm = (int)RecProperties.PropRecKind.EveSiteCamOutput;
         public const int Camera = (int)RecProperties.PropRecKind.EveSiteCamTbl;
     }
@@ -311,6 +311,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
     {
         public const int H264 = (int)RecProperties.CameraCompress.H264Main;
         public const int H264_1 = (int)RecProperties.CameraCompress.H264MainFD;
+        // Codecs for which the program edit form turns live and recording audio off. 003's camera
+        // compression codes (RecProperties.CameraCompress, 1-9) hold no such codec for any ND400
+        // camera, so these match no camera's code (negative: never a compression code).
+        public const int AACencAPI = -1;
+        public const int AACencAPI_JPEG = -2;
+        public const int AACencAPI_jpeg_local = -3;
     }
 }
 namespace Lorvolin.Bus.AdminConsole.PropEditor
@@ -322,7 +328,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         {
             public const int PortForwording = (int)RecProperties.PropRecKind.NetPortForwarding;
             public const int PortForwarding = (int)RecProperties.PropRecKind.NetPortNumCam;
-            public const int PortForwardingArray = (int)RecProperties.PropRecKind.NetPortNumCam;
+            public const int PortForwardingArray = (int)RecProperties.PropRecKind.NetPortFwCamTbl;
         }
         /// <summary>option values of NetPortForwarding</summary>
         public static class PortForwordingType
@@ -380,5 +386,45 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         {
             public const int V22 = (int)ModelVersionIds.ND40V22_1_305;
         }
+    }
+}
+
+namespace Lorvolin.Bus.AdminConsole.PropEditor
+{
+    /// <summary>
+    /// MainForm: the setting file's language and operator (first administrator) entries.
+    /// WordingLanguageType is the recorder language (1 Japanese, 2 English, as MainForm sets it);
+    /// OperatorDropDown / OperatorParameter are the administrator's name and password
+    /// ("ADMIN" / "12345" while the administrator is not registered yet).
+    /// The multi-language information table (WordingStop*) is held by no recorder property class
+    /// in 003: those three kinds are in no table, so RecProperties refuses them
+    /// (RecPropertiesException) - only MainForm's new-file path reads them.
+    /// </summary>
+    public enum SetupProperties
+    {
+        WordingLanguageType = RecProperties.PropRecKind.SysBasLanguage,
+        OperatorDropDown = RecProperties.PropRecKind.UsrAdminName,
+        OperatorParameter = RecProperties.PropRecKind.UsrAdminPassword,
+        WordingStopTime = -1,
+        WordingStopYear = -2,
+        WordingFuncStopYear = -3,
+    }
+}
+namespace Lorvolin.Bus.AdminConsole.PropEditor
+{
+    /// <summary>server mail page (PageRecSrvMail) and its address table</summary>
+    public static class PropCommon
+    {
+        public const int IEMAILSMTPADDR = (int)RecProperties.PropRecKind.SrvMailSmtpSrvAdr;
+        public const int IEMAILSMTPPORT = (int)RecProperties.PropRecKind.SrvMailSmtpPortNum;
+        public const int IEMAILPOPADDR = (int)RecProperties.PropRecKind.SrvMailPopSrvAdr;
+        public const int IEMAILAUTH = (int)RecProperties.PropRecKind.SrvMailAuthMethod;
+        public const int IEMAILUSERNAME = (int)RecProperties.PropRecKind.SrvMailAuthUserName;
+        public const int IEMAILPASSWORD = (int)RecProperties.PropRecKind.SrvMailAuthPassword;
+        public const int IMAILSENDERADDR = (int)RecProperties.PropRecKind.SrvMailFromAddress;
+        public const int IADRSENDTBL = (int)RecProperties.PropRecKind.SrvMailToAdrTbl;
+        public const int ADRSENDTBLADDR = (int)RecProperties.PropRecKind.SrvMailToAddress;
+        public const int ADRSENDTBLWARNING = (int)RecProperties.PropRecKind.SrvMailErrMail;
+        public const int ADRSENDTBLALARM = (int)RecProperties.PropRecKind.SrvMailAlmMail;
     }
 }

@@ -77,12 +77,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             devicePagesTable[26] = new SetupMain.DevicePagesTable(RecNd400v51x);   // ND400 v5.1.x
             devicePagesTable[27] = new SetupMain.DevicePagesTable(RecNd400v51x);   // ND400 v5.1.x
             devicePagesTable[28] = new SetupMain.DevicePagesTable(RecNd400v51x);   // ND400 v5.1.x
+#if HD600_PAGES // the HD600 pages are not in the build (PropEditor.csproj)
             devicePagesTable[32] = new SetupMain.DevicePagesTable(RecHd600v10x);   // HD600 v1.0.x
             devicePagesTable[33] = new SetupMain.DevicePagesTable(RecHd600v22x);   // HD600 v2.2.x
             // Slots 34 and 35 reuse the v1.0.x and v2.2.x HD600 tables; the trailing comments name
             // the firmware each slot serves, not the table it uses.
             devicePagesTable[34] = new SetupMain.DevicePagesTable(RecHd600v10x);   // HD600 v7.1.x
             devicePagesTable[35] = new SetupMain.DevicePagesTable(RecHd600v22x);   // HD600 v9.1.x
+
+#endif
 
             /// 상기에서 생성한 테이블로부터 단말별 테이블 생성
             SetupMain.DevicePagesTable createFunc = devicePagesTable[MainApp.DevInfo.IdxModelVer];
@@ -160,6 +163,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         private void EraceCurPages()
         {
             ///탭페이지클리어
+            // Focus leaves the page first: Mono's TabControl, re-entered while its pages are being
+            // removed, reads a tab that is gone and throws.
+            this.tabCtrlSetup.Focus();
             this.tabCtrlSetup.TabPages.Clear();
 
             ///생성페이지폐기
@@ -556,7 +562,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
+#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV32),   /* カメラ 登録 */
+#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -624,7 +632,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
+#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV32),   /* カメラ 登録 */
+#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -692,7 +702,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
+#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV32),   /* カメラ 登録 */
+#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -760,7 +772,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
+#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV43),   /* カメラ 登録 */
+#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -828,7 +842,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
+#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV43),   /* カメラ 登録 */
+#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -863,6 +879,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         }
         #endregion
 
+#if HD600_PAGES
         ////////////////////////////////////////////////////////////////////////////////////
         /// HD600
         ////////////////////////////////////////////////////////////////////////////////////
@@ -1023,5 +1040,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             return setupPagesCreateFunc;
         }
         #endregion
+#endif
     }
 }

@@ -297,5 +297,25 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
             return (0 == CgiSendTable.Count) ? 6 : 0;
         }
         #endregion
+
+        #region パスワード文字種
+        /// <summary>英字（A-Z, a-z）か</summary>
+        public bool IsAlphaCheck(char ch)
+        {
+            return ('a' <= ch && 'z' >= ch) || ('A' <= ch && 'Z' >= ch);
+        }
+
+        /// <summary>数字（0-9）か</summary>
+        public bool IsNumericCheck(char ch)
+        {
+            return '0' <= ch && '9' >= ch;
+        }
+
+        /// <summary>validSigns に挙がった記号か</summary>
+        public bool IsSignCheck(char ch, string validSigns)
+        {
+            return !string.IsNullOrEmpty(validSigns) && 0 <= validSigns.IndexOf(ch);
+        }
+        #endregion
     }
 }

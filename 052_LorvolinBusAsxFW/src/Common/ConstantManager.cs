@@ -190,6 +190,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             ES = -15, FM = -16, OEM = -17,
             // Editions the database maintenance (051) names that no licence of this edition gives.
             StandardTabletTraining = -101, StandardTabletNoTraining = -102,
+            // Editions the LiveMonitorIP viewer (016) names that no licence of this edition gives.
+            CORP = -201, HOSPITAL = -202,
         }
 
         /// <summary>

@@ -20,6 +20,9 @@ namespace Lorvolin.Bus.Asx.Logic
         /// </summary>
         public class ApplyOldDatabaseSetting : IDisposable
         {
+            /// <summary>取り込みの結果（0:成功, 0以外:失敗）</summary>
+            private enum ErrorCode { GENERAL_1_ERROR = 1 }
+
             #region " private member "
             /// <summary>
             /// The helper is created with this object and shared by every method. Each call sets

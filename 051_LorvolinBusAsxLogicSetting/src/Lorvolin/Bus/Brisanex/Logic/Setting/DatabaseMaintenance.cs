@@ -175,7 +175,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
                         {
                             adapter.SelectCommand.Transaction = cmd.Transaction;
-                            adapter.SelectCommand.CommandType = CommandType.Text;
+                            adapter.SelectCommand.CommandType = System.Data.CommandType.Text;
                             dataSet.Locale = CultureInfo.InvariantCulture;
                             // FillSchema creates the "SyncDbDt" table in the DataSet. Without it,
                             // Tables[tableName] would be null at the Fill call.

@@ -6,9 +6,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 {
     /// <summary>
     /// 顔照合サーバー情報の管理
-    /// The face matching servers as the alarm handling of the live monitor (008) asks for them;
-    /// 009, 011, 017 and 036 call the same class in this namespace. Written here with the members
-    /// 008 calls: it stands nowhere else in the tree.
+    /// The face matching servers as the live monitor (008) and the setup application (011) ask for
+    /// them; 009, 017 and 036 call the same class in this namespace. Built in the setting library
+    /// (it reads the ASDB remote object), with the members 008 and 011 call: it stands nowhere else
+    /// in the tree.
     /// </summary>
     public class FMServerDataManager
     {
@@ -42,6 +43,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public bool CheckFMServerID(int equipmentId)
         {
             return EquipmentManager.Instance.GetInfo(equipmentId, "Type", null) == FMSERVER_TYPE;
+        }
+
+        /// <summary>
+        /// 顔照合サーバーのカメラの GUID を IP アドレスに変換する（変換できなければ null）。
+        /// The face matching server names its cameras by GUID; the table that maps a GUID to the
+        /// camera's address is kept by the server and is not in this suite, so only an entry that
+        /// already holds an address converts.
+        /// </summary>
+        public string ConvertGuidToIPAddress(string guid)
+        {
+            System.Net.IPAddress address;
+            return (guid != null && System.Net.IPAddress.TryParse(guid, out address)) ? guid : null;
+        }
+
+        /// <summary>
+        /// 顔照合サーバーのエラーIDをエラー内容に変換する（登録されたエラーIDでなければ null: 呼び出し元は
+        /// ログの内容をそのまま表示する）。No error ID table of the face matching server is in this
+        /// suite, so every log content is shown as it is.
+        /// </summary>
+        public string ConvertErrorIDToErrorInfo(string errorId)
+        {
+            return null;
         }
 
         /// <summary>

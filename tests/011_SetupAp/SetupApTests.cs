@@ -1,0 +1,204 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.Gui.SetupAp;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Xunit;
+
+namespace Lorvolin.Bus.Tests.SetupAp
+{
+    /// <summary>
+    /// The setup application (011 + 015) on the template databases the build makes in bin\backup,
+    /// placed where SQLiteDBConnection opens them (as the installer places them).
+    /// </summary>
+    [Collection("AsDB databases")]
+    public class SetupApTests
+    {
+        private static string DbFolder
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db"); }
+        }
+
+        private static void PlaceTemplateDatabases()
+        {
+            string backup = Path.Combine(Path.GetDirectoryName(typeof(LogOnUserInfoProvider).Assembly.Location), "backup");
+            Directory.CreateDirectory(DbFolder);
+            foreach (string file in Directory.GetFiles(backup, "*.db"))
+            {
+                File.Copy(file, Path.Combine(DbFolder, Path.GetFileName(file)), true);
+            }
+        }
+
+        /// <summary>The start reads the language and region first (Program.Main: SetupData.ReadSetupData).</summary>
+        private static void ReadSetupData()
+        {
+            Type setupData = typeof(LogOnForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
+            setupData.GetMethod("ReadSetupData").Invoke(setupData.GetProperty("Instance").GetValue(null, null), null);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private static void ExecuteOn(string db, string sql, params object[] values)
+        {
+            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(DbFolder, db)))
+            {
+                c.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand(sql, c))
+                {
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                    }
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// J3/J4: the log-on form lets the administrator account of the template database in (OK,
+        /// with its admin flag), and the main form then opens on the System category with its pages.
+        /// </summary>
+        [Fact]
+        public void AdministratorLogsOnAndTheMainFormOpensOnTheSystemCategory()
+        {
+            PlaceTemplateDatabases();
+            ReadSetupData();
+            // What SetLoginInfo takes from a PC licence; this machine has none registered.
+            ConstantManager.LineupValue lineup = ConstantManager.Lineup;
+            ConstantManager.Lineup = ConstantManager.LineupValue.ASM200;
+            try
+            {
+                using (LogOnForm logOn = new LogOnForm())
+                {
+                    Field<TextBox>(logOn, "txtUserName").Text = "ADMIN";
+                    Field<TextBox>(logOn, "txtUserPassword").Text = "12345";
+                    Call(logOn, "btnOk_Click", null, EventArgs.Empty);
+
+                    Assert.Equal(DialogResult.OK, logOn.DialogResult);
+                    Assert.Equal("ADMIN", logOn.UserId);
+                    Assert.Equal(AdminType.Admin, logOn.AdminFlag);
+                }
+
+                using (SetupMainForm main = new SetupMainForm())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    TabControl tabs = Field<TabControl>(main, "tabMain");
+                    Assert.Contains(tabs.TabPages.Cast<TabPage>(), p => p.Controls[0] is MiddleItemSystemMain);
+                    Assert.Contains(tabs.TabPages.Cast<TabPage>(), p => p.Controls[0] is MiddleItemSystemPerformance);
+                    main.Close();
+                }
+            }
+            finally
+            {
+                ConstantManager.Lineup = lineup;
+            }
+        }
+
+        /// <summary>
+        /// Log-on input rules: user ID 4 to 14 characters, password 4 to 8 while neither HS mode nor
+        /// password complexity is on.
+        /// </summary>
+        [Theory]
+        [InlineData("ADMIN", "12345", true)]
+        [InlineData("ADM", "12345", false)]
+        [InlineData("ADMIN", "123456789", false)]
+        public void LogOnInputIsCheckedForLength(string userId, string password, bool accepted)
+        {
+            ReadSetupData();
+            using (LogOnForm logOn = new LogOnForm())
+            {
+                Field<TextBox>(logOn, "txtUserName").Text = userId;
+                Field<TextBox>(logOn, "txtUserPassword").Text = password;
+                Assert.Equal(accepted, (bool)Call(logOn, "CheckAdminUserInfo"));
+            }
+        }
+
+        /// <summary>
+        /// Password expiry (the check the log-on runs through User.CheckLimitDateTime): with the
+        /// 31-day limit on, a password changed today is valid and one changed 31 days ago has expired.
+        /// </summary>
+        [Fact]
+        public void PasswordExpiresWhenTheLimitIsReached()
+        {
+            PlaceTemplateDatabases();
+            ExecuteOn("asdb.db", "UPDATE T_MSYSTEM_SETTING SET LIMIT_DAYS_FLG = 1, LIMIT_DAYS = 31");
+
+            ExecuteOn("asdb.db", "UPDATE T_MUSER SET UPD_PASS_DATETIME = @p0 WHERE USER_SEQ = 1", DateTime.Now);
+            Assert.True(new User().CheckLimitDateTime("ADMIN", false));
+
+            ExecuteOn("asdb.db", "UPDATE T_MUSER SET UPD_PASS_DATETIME = @p0 WHERE USER_SEQ = 1", DateTime.Now.AddDays(-31));
+            Assert.False(new User().CheckLimitDateTime("ADMIN", false));
+        }
+
+        /// <summary>
+        /// J14 backup: DatabaseMaintenance's local save exports the setting databases (SqlMaintenance,
+        /// with its licence lookup over the IPC channel) and copies them to the chosen file.
+        /// </summary>
+        [Fact]
+        public void DatabaseBackupIsWrittenToTheChosenFile()
+        {
+            PlaceTemplateDatabases();
+            string file = Path.Combine(Path.GetTempPath(), "setup-backup-" + Guid.NewGuid().ToString("N") + ".db");
+            try
+            {
+                using (Lorvolin.Bus.Asx.Logic.Setting.DatabaseMaintenance maintenance = new Lorvolin.Bus.Asx.Logic.Setting.DatabaseMaintenance())
+                {
+                    maintenance.SetSaveFilePath(file);
+                    maintenance.SaveDBDataLocal();
+                    for (int i = 0; i < 600 && maintenance.Progress != 100; i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+
+                    Assert.Equal(0, maintenance.Result);
+                }
+                using (SQLiteConnection c = new SQLiteConnection("Data Source=" + file))
+                {
+                    c.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM T_MUSER", c))
+                    {
+                        Assert.Equal(1L, (long)cmd.ExecuteScalar());
+                    }
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Controller numbering CSV (J13): one line per list row, its columns joined by commas in
+        /// list order, with no separator before the first column or after the last.
+        /// </summary>
+        [Fact]
+        public void ControllerGroupNumbersAreWrittenOneRowPerLineCommaSeparated()
+        {
+            using (MiddleItemControllerGroupNumber page = new MiddleItemControllerGroupNumber())
+            using (ListView list = new ListView())
+            {
+                list.Items.Add(new ListViewItem(new[] { "1", "Entrance", "4" }));
+                list.Items.Add(new ListViewItem(new[] { "2", "", "9" }));
+
+                Collection<StringBuilder> csv = (Collection<StringBuilder>)Call(page, "CreateCsvCollection", list);
+
+                Assert.Equal(new[] { "1,Entrance,4", "2,,9" }, csv.Select(sb => sb.ToString()).ToArray());
+            }
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.PropEditor;
+using Lorvolin.Bus.AdminConsole.PropEditor.RecND400;
+using Xunit;
+
+namespace Lorvolin.Bus.Tests.PropEditor
+{
+    /// <summary>
+    /// J43: PropEditor started as 017 starts it opens an ND400 v5.5 .bin, a page writes an edited
+    /// value into the open properties, and the file written from them reads back with the change;
+    /// a page refuses a value its check rejects.
+    /// </summary>
+    public class EditorStartTests : IDisposable
+    {
+        private const string Asm = "{BCE0956B-70FF-46FA-80D5-FCD602E7483A}";
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "propeditor_" + Guid.NewGuid().ToString("N"));
+        private readonly Form m_host = new Form();
+
+        public EditorStartTests()
+        {
+            Directory.CreateDirectory(m_dir);
+        }
+
+        public void Dispose()
+        {
+            m_host.Dispose();
+            if (null != MainApp.MainForm)
+            {
+                MainApp.MainForm.Dispose();
+                MainApp.MainForm = null;
+            }
+            Directory.Delete(m_dir, true);
+        }
+
+        private string WriteNd4V55x(string lockPass)
+        {
+            string file = Path.Combine(m_dir, "nd4.bin");
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.SysBasLockPass, lockPass));
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            return file;
+        }
+
+        private T ShowPage<T>() where T : CommonPageSetup, new()
+        {
+            T page = new T();
+            m_host.Controls.Add(page);
+            m_host.Show();
+            Application.DoEvents();
+            return page;
+        }
+
+        private static void SetText(Control page, string name, string text)
+        {
+            page.Controls.Find(name, true).Single().Text = text;
+        }
+
+        [Fact]
+        public void OpensEditsAndSavesAnNd400File()
+        {
+            string file = WriteNd4V55x("12345");
+            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, "Nd4V55x", file }, false));
+            string pass = null;
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasLockPass, ref pass);
+            Assert.Equal("12345", pass);
+
+            PageRecSrvNtp page = ShowPage<PageRecSrvNtp>();
+            SetText(page, "txtNtpSrvAdr", "ntp.example");
+            Assert.True(page.SaveProperties());
+            Assert.True(MainApp.PropRec.IsChanged);
+
+            // MainForm saves through the same writer once its save dialog has a name.
+            string saved = Path.Combine(m_dir, "saved.bin");
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, saved, MainApp.PropRec));
+            RecordingPropertiesV55 back = new RecordingPropertiesV55();
+            back.InitFuncs(false);
+            Assert.True(new DataFileNd4V51x().Load((int)DataFileCtrl.FileType.Bin, saved, back));
+            string ntp = null;
+            back.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref ntp);
+            Assert.Equal("ntp.example", ntp);
+        }
+
+        [Fact]
+        public void PageRefusesALockPasswordItsCheckRejectsAndUnknownModelsGetNoEditor()
+        {
+            string file = WriteNd4V55x("12345");
+            Assert.Equal(3, Program.Start(new[] { "0", "en", "0", Asm, "Nd9V99x", file }, false));
+            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, "Nd4V55x", file }, false));
+
+            PageRecBasBasic page = ShowPage<PageRecBasBasic>();
+            SetText(page, "txtLockPass", "4321");
+            // The refusal shows a message box; close it from its own modal loop.
+            Timer closer = new Timer { Interval = 300 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_host && f != MainApp.MainForm).ToList())
+                {
+                    f.Close();
+                }
+            };
+            closer.Start();
+            bool saved = page.SaveProperties();
+            closer.Stop();
+
+            Assert.False(saved);
+            string pass = null;
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasLockPass, ref pass);
+            Assert.Equal("12345", pass);
+        }
+    }
+}
