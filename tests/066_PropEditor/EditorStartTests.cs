@@ -87,6 +87,16 @@ namespace Lorvolin.Bus.Tests.PropEditor
         }
 
         [Fact]
+        public void NetworkPortsAreCheckedAgainstThePortsInUse()
+        {
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            Assert.Equal(0, props.CheckValue((int)RecProperties.PropRecKind.NetHttpProt, "8080"));
+            Assert.NotEqual(0, props.CheckValue((int)RecProperties.PropRecKind.NetHttpProt, "21"));
+            Assert.Equal(0, props.CheckValue((int)RecProperties.PropRecKind.NetFtpProt, "2121"));
+        }
+
+        [Fact]
         public void PageRefusesALockPasswordItsCheckRejectsAndUnknownModelsGetNoEditor()
         {
             string file = WriteNd4V55x("12345");
