@@ -70,5 +70,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // terminal numbers, and a database that can't be read.
         ErrorDuplicateTerminal = POSTerminalMatchError, ErrorNotregistered = POSTerminalUnregisteredError,
         ErrorUndefinedTerminal = POSTerminalInvalidError, ErrorAccessDB = CannotConnect,
+        // 036 face-matching server (camera and node info): the server answered an error, no answer,
+        // an answer that can't be read, the HTTPS connection refused by the certificate check, other.
+        CAMERA_INFO_GET_ERR = FailedToCallCgi, NW_ERR = CannotConnect, PARAM_ERR = FailedToAnalyze,
+        CONNECTION_REFUSED = CertificateErrorHttpsConnectionRefused, INNER_OTHER_ERR = FailedToCallCgi, CGI_TIMEOUT = CannotConnect,
     }
 }

@@ -44,5 +44,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         LogOff = NG,
         // The LiveMonitorIP viewer (016): the health check result of an equipment that answers, or not.
         NORMAL = Ok, ABNORMAL = NG,
+        // 036 face-matching server: answered (Normal), no answer (HealthCheckFailed), and the HTTPS
+        // failures it tells apart (certificate error, expired certificate, name mismatch, refused).
+        Normal = Ok, HealthCheckFailed = NG,
+        Certification_error = 5, Expired_certificate = 6, SSL_name_mismatch = 7, HTTPS_Connection_failed = 8,
+        // 016: the main application's health check result message (in a health check or not): values of their own.
+        IsNotInHealthCheckStatus = 20, IsInHealthCheckStatus = 21,
+    }
+
+    /// <summary>IHealthCheck.ExecuteHealthCheck の有効/無効判定（HealthCheckManager は有効 1 を渡す）</summary>
+    public enum HealthCheckFlg : int
+    {
+        Disable = 0,
+        Enable = 1,
     }
 }

@@ -68,6 +68,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		/// <summary>サーバーバージョン</summary>
 		public String ServerVersion { get; set; }
 
+		/// <summary>インタフェースバージョン（036: 顔照合サーバーの X-IFVersion、048 CommonUtil.GetServerVersion の値）</summary>
+		public Int32 IFVersion { get; set; }
+
 		/// <summary>
 		/// GetInfoで発生したエラーの種類を取得します。
 		/// CatalogInfoCallCgiResultを参照して下さい。

@@ -1,9 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys;
+using PersonRegist;
 using System.Net;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FMServer

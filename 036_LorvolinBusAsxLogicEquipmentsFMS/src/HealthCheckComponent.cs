@@ -5,7 +5,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys;
+using PersonRegist;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.FMServer
 {
@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FMServer
             this._equipment = (IndependEquipment)equipment;
             // The retry count must be set and be an integer, or int.Parse throws and the component
             // cannot be built.
-            _cgiRetry = int.Parse(equipment.GetInfo("HealthCheckCgiRetry"));
+            _cgiRetry = int.Parse(equipment.GetInfo("HealthCheckCgiRetry", null));
         }
 
         /// <summary>
@@ -150,6 +150,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FMServer
             APLog.Print("HealthCheck", APLog.LogLevel.DEBUG, "FMServer.HealthCheckComponent.ExecHealthCheck() END");
 
             return status;
+        }
+
+        /// <summary>
+        /// ヘルスチェックの実行（IHealthCheck: HealthCheckManager は有効/無効判定だけを渡す）
+        /// </summary>
+        public HealthCheckStatus ExecuteHealthCheck(int value)
+        {
+            return ExecuteHealthCheck(value, null);
         }
 
         /// <summary>

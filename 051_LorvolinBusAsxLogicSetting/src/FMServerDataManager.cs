@@ -79,5 +79,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             }
             return camera.EquipmentId;
         }
+
+        /// <summary>
+        /// 顔照合サーバーのインタフェースURLを取得する（未知のキーは null）。
+        /// The interfaces by the "ifurl-..." keys of the face-matching client (048 XmlConfig); the
+        /// health check (036) asks the server information interface. Port 443 is HTTPS, as 048's
+        /// CommonUtil.GetInterfaceUrl has it.
+        /// </summary>
+        public string GetFMServerCGIInfo(string hostName, int httpPort, string ifUrlKey)
+        {
+            string path;
+            if (ifUrlKey == null || !FMSERVER_IF_URLS.TryGetValue(ifUrlKey, out path))
+            {
+                return null;
+            }
+            return (httpPort == 443 ? "https" : "http") + "://" + hostName + ":" + httpPort + path;
+        }
+
+        private static readonly System.Collections.Generic.Dictionary<string, string> FMSERVER_IF_URLS = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "ifurl-helthcheck", "/ffss/brk/ctl_if0312/get_server_info" },
+        };
     }
 }

@@ -377,8 +377,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             string dumpfilename =  "\\DumpFile_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt";
             // Path.GetFileName keeps only the file name, so the TEMP folder is dropped and the
             // file is placed at the root of the system drive, e.g. C:\DumpFile_yyyyMMddHHmmss.txt.
-            // Two instances created within the same second get the same path.
-            this._dumpFilePath = Path.GetPathRoot(Environment.SystemDirectory) + Path.GetFileName(tempPath + dumpfilename);
+            // Two instances created within the same second get the same path. Mono has no system
+            // directory (empty), so there the root is the file system's, /.
+            this._dumpFilePath = Path.GetPathRoot(Environment.SystemDirectory.Length != 0 ? Environment.SystemDirectory : "/") + Path.GetFileName(tempPath + dumpfilename);
         }
 
         /// <summary>テンポラリDBの作成を実行します。</summary>

@@ -91,6 +91,33 @@ namespace Lorvolin.Bus.Tests.AsDB
         }
 
         [Fact]
+        public void RestoreRunsTheOldDatabaseImportAndBringsBackARow()
+        {
+            string folder = Folder();
+            string asdb = Path.Combine(DbFolder, "asdb.db");
+            Exec(asdb, "insert into T_MMAIL_SETTING (MAIL_ID, MAIL_NAME, MAIL_ADDRESS) values (7, 'kept by backup', 'a@b.c')");
+            SqlMaintenance sql = Maintenance(folder);
+            Backup(sql);
+            Exec(asdb, "delete from T_MMAIL_SETTING where MAIL_ID = 7");
+
+            // DatabaseMaintenance's load after the version check: the old-database import, then the
+            // plain import when it answers 8 (same version), then the fish-eye camera pass.
+            sql.CheckVersionAgreementExecTrans(null);
+            using (ApplyOldDatabaseSetting apply = new ApplyOldDatabaseSetting())
+            {
+                int result = apply.ApplyOldDatabase(sql.FilePath, sql.FilePath2, sql.FilePath3, sql.FilePath4, folder, sql.ExeDistinction, sql.BackupDBVersion);
+                if (result == 8)
+                {
+                    sql.ImportDBData();
+                    result = sql.Result;
+                }
+                Assert.Equal(0, result);
+                Assert.Equal(0, apply.UpdateCapabilityToFishEye());
+            }
+            Assert.Equal("kept by backup", Exec(asdb, "select MAIL_NAME from T_MMAIL_SETTING where MAIL_ID = 7"));
+        }
+
+        [Fact]
         public void BackupOfANewerDatabaseVersionIsRefused()
         {
             string folder = Folder();

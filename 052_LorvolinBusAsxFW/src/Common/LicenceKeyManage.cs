@@ -352,12 +352,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (!_local)
             {
-                // An IpcClientChannel registers under the name "ipc client". Checking for it first
-                // lets a second instance in the process reuse that channel, because
-                // RegisterChannel rejects a duplicate name.
-                if (System.Runtime.Remoting.Channels.ChannelServices.GetChannel("ipc client") == null)
+                // An IpcClientChannel registers under its ChannelName ("ipc client"; "unix" under
+                // Mono). Checking for it first lets a second instance in the process reuse that
+                // channel, because RegisterChannel rejects a duplicate name.
+                var chan = new System.Runtime.Remoting.Channels.Ipc.IpcClientChannel();
+                if (System.Runtime.Remoting.Channels.ChannelServices.GetChannel(chan.ChannelName) == null)
                 {
-                    var chan = new System.Runtime.Remoting.Channels.Ipc.IpcClientChannel();
                     System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(chan, Type.GetType("Mono.Runtime") == null);
                 }
                 // Activator.GetObject only builds a proxy and does not contact the licence

@@ -1,9 +1,10 @@
 // Stand-in for the face-search server (broker /ffss/brk/..., search node /ffss/srh/...) that 048
-// (PersonRegist) registers and searches faces with. It listens on 127.0.0.1 and answers the JSON
+// (PersonRegist) registers and searches faces with, and that the face-matching server plug-in (036)
+// checks and reads the cameras and nodes of. It listens on 127.0.0.1 and answers the JSON
 // requests 048 sends with the headers (X-Status, X-Error-code, X-IFVersion, X-Mddb-Session-Id) and
 // bodies its parsers read. Registered persons and their face images are kept in its own state while
-// it runs; interface version, server version text, unregistered-person detection and areas come from
-// its data file (face-standin.txt). With a PFX file it speaks HTTPS instead of HTTP.
+// it runs; interface version, server version text, unregistered-person detection, areas, nodes and
+// cameras come from its data file (face-standin.txt). With a PFX file it speaks HTTPS instead of HTTP.
 //
 //   FaceServerStandIn.exe [port [data-file [pfx-file [pfx-password]]]]   (defaults 80, face-standin.txt)
 using System;
@@ -37,6 +38,9 @@ namespace FaceServerStandIn
         private readonly object sync = new object();
         private readonly List<Person> persons = new List<Person>();
         private readonly List<Area> areas = new List<Area>();
+        /// <summary>Nodes (id -> address) and cameras (transcoder GUID -> node id) of the server.</summary>
+        private readonly SortedDictionary<int, string> nodes = new SortedDictionary<int, string>();
+        private readonly Dictionary<string, int> cameras = new Dictionary<string, int>();
         private readonly JavaScriptSerializer json = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
         private Thread thread;
         private volatile bool running;
@@ -83,6 +87,13 @@ namespace FaceServerStandIn
                         // area <id> <order> <detect_status> <name>
                         string[] a = rest.Split(new[] { ' ', '\t' }, 4, StringSplitOptions.RemoveEmptyEntries);
                         areas.Add(new Area { Id = int.Parse(a[0]), Order = int.Parse(a[1]), DetectStatus = int.Parse(a[2]), Name = a.Length > 3 ? a[3] : a[0] });
+                        break;
+                    case "node":
+                    case "camera":
+                        // node <id> <address> / camera <guid> <node id>
+                        string[] n = rest.Split(new[] { ' ', '\t' }, 2, StringSplitOptions.RemoveEmptyEntries);
+                        if (p[0] == "node") nodes[int.Parse(n[0])] = n[1];
+                        else cameras[new Guid(n[0]).ToString()] = int.Parse(n[1]);
                         break;
                 }
             }
@@ -159,14 +170,17 @@ namespace FaceServerStandIn
                 body = null;
             }
             if (body == null) return Response.Error(ERR_REQUEST, IfVersion);
-            if (string.IsNullOrEmpty(Str(body, "check_key"))) return Response.Error(ERR_AUTH, IfVersion);
-
             string name = path.Substring(path.LastIndexOf('/') + 1);
+            // The server information is also answered without a check key (the device plug-in's
+            // health check in the service holds none).
+            if (string.IsNullOrEmpty(Str(body, "check_key")) && name != "get_server_info") return Response.Error(ERR_AUTH, IfVersion);
+
             Response res;
             lock (sync)
             {
                 if (name.StartsWith("get_server_info_")) res = Json(new Dictionary<string, object> { { "svr_version", ServerVersion } });
-                else if (name == "get_server_info") res = Json(new Dictionary<string, object> { { "node_type", Str(body, "node_type") } });
+                else if (name == "get_server_info") res = ServerInfo(Str(body, "node_type"));
+                else if (name == "get_camera_info_cross_search") res = CameraInfo();
                 else if (name == "get_system_info") res = SystemInfo();
                 else if (name == "get_area_info") res = AreaInfo();
                 else if (name.StartsWith("get_registered_img_detail")) res = Detail(body, req.Host);
@@ -188,6 +202,26 @@ namespace FaceServerStandIn
         }
 
         // ---------------------------------------------------------------- interfaces
+
+        /// <summary>node_type "-1" (all nodes) also lists the nodes and names the broker's own (the first).</summary>
+        private Response ServerInfo(string nodeType)
+        {
+            Dictionary<string, object> info = new Dictionary<string, object> { { "node_type", nodeType } };
+            if (nodeType == "-1")
+            {
+                info["node_info"] = nodes.Select(n => (object)new Dictionary<string, object> {
+                    { "node_id", n.Key.ToString(CultureInfo.InvariantCulture) }, { "ip_address", n.Value } }).ToArray();
+                if (nodes.Count > 0) info["node_id"] = nodes.Keys.First().ToString(CultureInfo.InvariantCulture);
+            }
+            return Json(info);
+        }
+
+        private Response CameraInfo()
+        {
+            return Json(new Dictionary<string, object> {
+                { "camera_info", cameras.Select(c => (object)new Dictionary<string, object> {
+                    { "camera_id", c.Key }, { "node_id", c.Value.ToString(CultureInfo.InvariantCulture) } }).ToArray() } });
+        }
 
         private Response SystemInfo()
         {

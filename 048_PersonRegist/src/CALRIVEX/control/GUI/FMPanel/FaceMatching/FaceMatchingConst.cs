@@ -29,6 +29,10 @@ namespace PersonRegist
         public static readonly string REG_FACE_CERTIFICATION_ERRORS = ((int)CertValidation.SslPolicyErrorsJsonCustom.CertificateErrors).ToString();
         public static readonly string REG_FACE_EXPIRED_DATE = ((int)CertValidation.SslPolicyErrorsJsonCustom.ExpiredDate).ToString();
         public static readonly string REG_FACE_NAME_MISMATCH = ((int)CertValidation.SslPolicyErrorsJsonCustom.NameMismatch).ToString();
+        // Names the face-matching server's health check (036) reads: the certificate error, and the
+        // status of an HTTPS connection the server refused.
+        public static readonly string REG_FACE_CERTIFICATION_ERROS = REG_FACE_CERTIFICATION_ERRORS;
+        public static readonly string REG_FACE_HTTPS_CONNECTION_REFUSED = ((int)CertValidation.SslPolicyErrorsJsonCustom.HttpsConnectionRefused).ToString();
         
     }
 }
