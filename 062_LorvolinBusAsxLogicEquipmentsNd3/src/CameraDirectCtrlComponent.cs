@@ -224,7 +224,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             foreach (CameraModel model in _cameraModels)
             {
                 // Direct Control
-                if (model.ChannelId == chNo && model.GetTarget == OperationDataModelConst.TargetType.DIRECT)
+                if (model.ChannelId == chNo && model.GetTarget == 2)
                 {
                     // Looks up the handler by the camera's id and this component's command name,
                     // so it must implement the same interface as this class.

@@ -215,7 +215,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             foreach (CameraModel model in _cameraModels)
             {
                 // Direct Control
-                if (model.ChannelId == chNo && model.GetTarget == OperationDataModelConst.TargetType.DIRECT)
+                if (model.ChannelId == chNo && model.GetTarget == 2)
                 {
                     // The handler is looked up under this component's command name, so it must
                     // implement the focus interface.

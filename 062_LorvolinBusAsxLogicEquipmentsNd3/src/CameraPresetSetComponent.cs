@@ -81,12 +81,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             // レコーダに接続
             // Wait処理を省くためPayloadCountをなしでログインする
             var logOnResult = _equipment.RecorderLogOn(LogOnCondition.Normal);
-            // Any log-on result other than OK or OK_ALREADY_LOGON sends nothing and returns
+            // Any log-on result other than OK or LogoningOn (a session already held) sends nothing and returns
             // without an error.
             switch (logOnResult)
             {
                 case LogOnResult.OK:
-                case LogOnResult.OK_ALREADY_LOGON:
+                case LogOnResult.LogoningOn:
 
                     ControlCgiSender.PostEquipmentCgi(
                         _equipment.HostName, 
@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     if (logOnResult == LogOnResult.OK) {
                         // A session that already existed before this call is left open. Only a
                         // session this call opened is closed here.
-                        _equipment.RecorderLogOff(NetworkErrorStatus.OK);
+                        _equipment.RecorderLogOff(NetworkErrorStatus.Logoff);
                     }
                     break;
             }

@@ -46,12 +46,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             // The cast below throws InvalidCastException unless the equipment is an
             // Nd300Component. The camera list is loaded only once, here, so cameras added later
             // are not seen until a new instance is built.
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CameraZoomComponent.CameraZoomComponent()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CameraZoomComponent.CameraZoomComponent()");
 
             _equipment = (Nd300Component)equipment;
 
             //カメラリストの取得
-            ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(_equipment.EquipmentId, out _cameraModels);
+            ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(_equipment.EquipmentId, ref _cameraModels);
 
         }
 
@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="fourPtzNo">４画面PTZ用地番号</param>
         public virtual void Wide(int chNo, int fourPtzNo)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CameraZoomComponent.Wide()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CameraZoomComponent.Wide()");
 
             ICommand directCamera;
             // A true result means the channel belongs to a directly connected camera. The recorder
@@ -101,7 +101,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="fourPtzNo">４画面PTZ用地番号</param>
         public virtual void Tele(int chNo, int fourPtzNo)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CameraZoomComponent.Tele()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CameraZoomComponent.Tele()");
 
             // Same routing as Wide. A direct camera takes the call and the recorder receives
             // nothing.
@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="chNo">チャンネル番号</param>
         public virtual void End(int chNo)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CameraZoomComponent.End()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CameraZoomComponent.End()");
 
             // For a direct camera, End is passed on and the recorder timer is left untouched.
             ICommand directCamera;
@@ -160,7 +160,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="fourPtzNo">４画面PTZ用地番号</param>
         public virtual void Reset(int chNo, int fourPtzNo)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CameraZoomComponent.Reset()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CameraZoomComponent.Reset()");
 
             ICommand directCamera;
             if (this.CheckDirectCamera(chNo, out directCamera))
@@ -204,7 +204,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         {
             // The first post happens before the timer exists, so the first command goes out with
             // no delay.
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CameraZoomComponent.TimerStart() cgi=" + _cgiName);
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CameraZoomComponent.TimerStart() cgi=" + _cgiName);
 
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName,
                                                         _equipment.HttpPort,
@@ -243,7 +243,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 // disposed timer.
                 if (_timer != null)
                 {
-                    APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CameraZoomComponent.ZoomClock() cgi=" + _cgiName);
+                    APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CameraZoomComponent.ZoomClock() cgi=" + _cgiName);
 
                     ControlCgiSender.PostEquipmentCgi(_equipment.HostName,
                                                    _equipment.HttpPort,

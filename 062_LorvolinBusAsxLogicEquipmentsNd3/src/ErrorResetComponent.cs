@@ -49,7 +49,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             // The CGI is chosen by the converted firmware version. 4.7 or higher sends
             // ErrorReset_Cgi, and anything lower, for example 4.6, sends Alarm_Cgi. Neither call
             // takes arguments, so null is passed as args.
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "ErrorResetComponent.Reset()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "ErrorResetComponent.Reset()");
 
             // [AST] ND200との区別解析のため
             // ND300

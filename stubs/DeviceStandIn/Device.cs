@@ -76,6 +76,8 @@ namespace DeviceStandIn
         public int PlayMode, PlayStep = 1;
         public DateTime PlayTime;
         public int CameraUid;
+        // recorder: ERR log entries already acknowledged by an error reset (status ERR= counts only the newer ones)
+        public int ErrorsReset;
         public List<IDisposable> Listeners = new List<IDisposable>();
         private static readonly Random s_random = new Random();
 

@@ -68,6 +68,15 @@ namespace DeviceStandIn
                 case "setrate":
                 case "sdclear":
                     return Play(stem, req);
+                case "error_reset":
+                case "alarm_reset":
+                    // error reset (alarm_reset: the older form, alarm and error together): the errors logged so
+                    // far no longer show in the status
+                    int errors = d.Logs.Count(l => "ERR" == l.Kind) - d.ErrorsReset;
+                    d.ErrorsReset += errors;
+                    d.AddLog("EVENT", string.Format("{0}: {1} error(s) reset", stem, errors));
+                    Console.WriteLine("{0} {1} err={2}->0", d.Address, stem, errors);
+                    return new Response("OK");
                 case "n3dl":
                     string file;
                     byte[] clip = req.Args.TryGetValue("FILE", out file) ? d.Clip(file) : null;
@@ -311,7 +320,7 @@ namespace DeviceStandIn
                 sb.AppendFormat(CultureInfo.InvariantCulture, "REC_{0:00}CH={1}\r\nAUDIO_{0:00}CH=0\r\nLIVE_AUDIO_{0:00}CH=0\r\n", ch, (ch <= d.Channels && recording[ch - 1]) ? 1 : 0);
             }
             sb.Append("COPY=0\r\nBUSY=0\r\nDELETE=0\r\nALARM=0\r\n");
-            sb.Append("ERR=").Append(d.Logs.Count(l => "ERR" == l.Kind)).Append("\r\n");
+            sb.Append("ERR=").Append(d.Logs.Count(l => "ERR" == l.Kind) - d.ErrorsReset).Append("\r\n");
             sb.Append("ALARM_MSGNO=0\r\n");
             sb.Append("PLAY_MODE=").Append(d.PlayMode).Append("\r\nPLAY_SPEED=").Append(d.PlayStep).Append("\r\n");
             sb.Append("SD_DATA=0\r\nSD_BTN=0\r\nEM_REC=0\r\nALM_SUS=0\r\nPLAY_SDMODE=0\r\n");

@@ -36,6 +36,7 @@
 //        list_polling (16 ITEM_DATAn per page), search_clear; playcmd*, gotodate, vmdgotodate, sendmask,
 //        setrate, sdclear -> PLAY_MODE=@STEP=; n3dl.cgi?FILE=CC_yyMMddHHmmss_MMSS_00_00_00.n3r -> the clip;
 //        pt_*, zoom_*, focus_*, iris_*, preset_set/preset_entry, aux_*, wiper_*, autopan... .cgi?CH= -> head;
+//        error_reset.cgi, alarm_reset.cgi -> status ERR= back to 0 (the ERR log entries stay);
 //        GET /cgi-bin/camera?resolution=640&ch=n (no session) -> JPEG; FTP /MASTER_DATA/<clip name> once
 //        ftpservercontrol.cgi SERVER=ON; ulogin.cgi refusal carries AS60_ERR="02"
 //   camera (HTTP authentication): getuid_h264|h265|jpeg?stream= -> UID=, ImageFormat=, sDelivery=, ratio=;

@@ -35,6 +35,8 @@ namespace Lorvolin.Bus.Tests.Nd300
         public int RecorderId { get; private set; }
         public int RefusedId { get; private set; }
         private readonly Process m_standIn;
+        private readonly List<string> m_lines = new List<string>();
+        private int m_seen;
 
         public Nd300Fixture()
         {
@@ -46,6 +48,7 @@ namespace Lorvolin.Bus.Tests.Nd300
                 "channels 16",
                 "ftp on",
                 "recording 1 " + Day.AddHours(10).ToString("s") + " 600 SCH",
+                "log ERR " + Day.AddHours(11).ToString("s") + " HDD1 error",
             });
             int httpPort = DevicePluginFixture.FreePort(), ftpPort = DevicePluginFixture.FreePort();
             string exe = Path.Combine(Path.GetDirectoryName(typeof(Nd300Fixture).Assembly.Location), "DeviceStandIn.exe");
@@ -55,7 +58,7 @@ namespace Lorvolin.Bus.Tests.Nd300
             while (null != (line = m_standIn.StandardOutput.ReadLine()) && "ready" != line)
             {
             }
-            new Thread(() => { while (null != m_standIn.StandardOutput.ReadLine()) { } }) { IsBackground = true }.Start();
+            new Thread(() => { while (null != (line = m_standIn.StandardOutput.ReadLine())) { lock (m_lines) { m_lines.Add(line); } } }) { IsBackground = true }.Start();
 
             string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
             Directory.CreateDirectory(db);
@@ -100,6 +103,26 @@ namespace Lorvolin.Bus.Tests.Nd300
             cam.IPAddress = RecorderIp;
             eq.CameraList.Add(1, cam);
             return eq;
+        }
+
+        /// <summary>The next line the stand-in prints (after the last one found) that holds the text.</summary>
+        public string WaitFor(string text)
+        {
+            Stopwatch wait = Stopwatch.StartNew();
+            while (wait.ElapsedMilliseconds < 10000)
+            {
+                lock (m_lines)
+                {
+                    int i = m_lines.FindIndex(m_seen, l => l.Contains(text));
+                    if (0 <= i)
+                    {
+                        m_seen = i + 1;
+                        return m_lines[i];
+                    }
+                }
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("the stand-in printed no \"" + text + "\"");
         }
 
         public void Dispose()
@@ -171,6 +194,45 @@ namespace Lorvolin.Bus.Tests.Nd300
             byte[] body = File.ReadAllBytes(Directory.GetFiles(folder, "*.n3r", SearchOption.AllDirectories).Single());
             Assert.StartsWith("N3R ND300 REC0300001 ch1", Encoding.ASCII.GetString(body, 0, 30));
             Assert.Equal(240 * 256, body.Length - Array.IndexOf(body, (byte)'\n') - 1);
+        }
+
+        /// <summary>
+        /// The camera control commands of the recorder act on the head of its channel 1 in the stand-in: a direct
+        /// pan/tilt (speed steps 3 and -2 of the tables) held and released, a zoom step, a preset entered, left and
+        /// recalled (the preset set logs on itself). ErrorReset of a recorder older than 4.7 sends the older reset.
+        /// </summary>
+        [Fact]
+        public void Nd300CameraControlMovesTheChannelHeadAndErrorResetClearsTheErrors()
+        {
+            Nd300Component recorder = (Nd300Component)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
+            LogOnResult logOn = recorder.RecorderLogOn(LogOnCondition.Normal);
+            Assert.Contains(logOn, new[] { LogOnResult.OK, LogOnResult.LogoningOn });
+            Func<string, object> command = name => EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, name).Command;
+
+            ICameraDirectCtrl direct = (ICameraDirectCtrl)command("CameraDirectCtrl");
+            direct.Start(1, 3, -2, 0, "", 0);
+            m_fx.WaitFor("ptz ch1 pan=89 tilt=-87 ");
+            direct.End(1);
+            m_fx.WaitFor("ptz ch1 pan=0 tilt=0 zoom=1 ");
+
+            ICameraZoom zoom = (ICameraZoom)command("CameraZoom");
+            zoom.Tele(1, 0);
+            zoom.End(1);
+            string entered = m_fx.WaitFor("ptz ch1 pan=0 tilt=0 zoom=2 ");
+            ((ICameraPresetEntry)command("CameraEntry")).PresetEntry(1, 5, 0, "gate");
+            m_fx.WaitFor(entered.Substring(entered.IndexOf("ch1")));
+            zoom.Wide(1, 0);
+            zoom.End(1);
+            m_fx.WaitFor("ptz ch1 pan=0 tilt=0 zoom=1 ");
+            ((ICameraPresetSet)command("CameraSet")).PresetSet(1, 5, 0);
+            Assert.EndsWith(entered.Substring(entered.IndexOf("ch1")), m_fx.WaitFor("ptz ch1 "));
+
+            ((IReset)command("ErrorReset")).Reset();
+            Assert.EndsWith("alarm_reset err=1->0", m_fx.WaitFor("_reset err="));
+            if (LogOnResult.OK == logOn)
+            {
+                recorder.RecorderLogOff(NetworkErrorStatus.Logoff);
+            }
         }
 
         /// <summary>A wrong password is refused with the user error (AS60_ERR "02") and leaves no session.</summary>

@@ -568,7 +568,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// <summary>カメラ情報の取り方</summary>
     public enum CameraGetTypeList : int
     {
-        DIRECT = 0,
+        // T_MCAMERA.GET_TARGET of a camera reached directly (the plug-ins test GetTarget == 2).
+        DIRECT = 2,
     }
 
     /// <summary>4ストリーム対応のカメラか</summary>
@@ -604,6 +605,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 
         OK = Success,
         NG = Fail,
+        // 016: the image area answers FISH_EYE_MODE when a preset can't be saved on a locally cropped
+        // fisheye picture, and the viewer reads that result as FisheyeEntryFailed; the other
+        // failures it tells apart are values of their own.
+        FISH_EYE_MODE = 10, FisheyeEntryFailed = FISH_EYE_MODE, V5DomeCameraErr, ServerFailure, NoCameraId,
     }
 }
 
