@@ -11,7 +11,6 @@ using System.ServiceModel;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using SvImageInfoNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvImageInfoNtyData;
 using SvStartLiveNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvLiveStartNtyData;
-using SvFinishLiveNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvFinishLiveNtyData;
 using SvSetFrameNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvAlarmFrameNtyData;
 using SvClearFrameNTyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvClearFrameNtyData;
 using SvSetSeqModeNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvSetSeqModeNtyData;
@@ -19,13 +18,10 @@ using SvSetDisplayScaleNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.Sv
 using SvSetStartGroupNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvSetStartGroupNtyData;
 using SvSetStartSequenceNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvSetStartSequenceNtyData;
 using SvAudioStopNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvAudioStopNtyData;
-using SvStopAllAreaNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvStopAllAreaNtyData;
 using SvSetCipherKeyNtyData = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvSetCipherKeyNtyData;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Contract;
 using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using System.Collections.Concurrent;
 using System.Windows;
-using Lib_VIAPI;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

@@ -179,8 +179,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     // ASM300POCは、カメラ操作を表示しない場合操作できない
                     if (
-                        ConstantManager.Lineup == 300 || 
-                        (ConstantManager.Lineup == 290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)
+                        (int)ConstantManager.Lineup == 300 || 
+                        ((int)ConstantManager.Lineup == 290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)
                         )
                     {
                         uiaImageArea.DragAndZoom(uiaImageArea.SelectPositon, info.sx, info.sy, info.ex, info.ey);
@@ -215,7 +215,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             APLog.Print("LiveMainFormIP", APLog.LogLevel.DEBUG, "★★★uiaImageArea_FixedDragAndZoom()");
 
             // 可動カメラ または　電動式場合は動作させる
-            if (PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_CONTROL) && !uiaImageArea.Sequence && ConstantManager.Lineup == 300)
+            if (PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_CONTROL) && !uiaImageArea.Sequence && (int)ConstantManager.Lineup == 300)
             {
                 uiaImageArea.FixedDragAndZoom(uiaImageArea.SelectPositon, info.sx, info.sy, info.ex, info.ey);
                 OperationLogWriterLap("OPE_LOG_CAM_DRAG_ZOOM", true, true, false);
@@ -276,8 +276,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     // ASM300POCは、カメラ操作を表示しない場合操作できない
                     if (
-                        ConstantManager.Lineup == 300 || 
-                        (ConstantManager.Lineup == 290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)
+                        (int)ConstantManager.Lineup == 300 || 
+                        ((int)ConstantManager.Lineup == 290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)
                         )
                     {
                         // videoActiveX comes from the out parameter of the cropping check, and it
@@ -315,7 +315,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     if (PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_CONTROL) && !uiaImageArea.Sequence)
                     {
                         //固定式電子ズーム
-                        if (ConstantManager.Lineup == 300)
+                        if ((int)ConstantManager.Lineup == 300)
                         {
                             uiaImageArea.EleZoomMouseWheel(uiaImageArea.SelectPositon, e.X, e.Y, e.Delta);
                             if (e.Delta > 0)
@@ -357,8 +357,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     // ASM300POCは、カメラ操作を表示しない場合操作できない
                     if (
-                        ConstantManager.Lineup == 300 || 
-                        (ConstantManager.Lineup == 290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)
+                        (int)ConstantManager.Lineup == 300 || 
+                        ((int)ConstantManager.Lineup == 290 && ConstantManager.Instance.GetAsInt("ASM20PTZEnable") != 0)
                         )
                     {
                         if (videoActiveX != null)

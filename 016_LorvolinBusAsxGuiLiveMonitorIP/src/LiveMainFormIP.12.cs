@@ -14,30 +14,16 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject;
 using System.IO;
-using Lorvolin.Bus.Asx.Logic.ASDB.ASDBData;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Bind;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using System.Diagnostics;
-using Lorvolin.Bus.Asx.Logic.ASDB;
-using Lorvolin.Bus.Asx.Gui.CALRIVEX.control.GUI.FMPanel.FaceOperation;
-using Lorvolin.Bus.Asx.Logic.Equipments.Structures;
-using Lib_EvAPI;
-using Lib_EvAPI.StructureForC.Decoder;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data.VideolDecode;
 using System.Collections.Concurrent;
-using Lorvolin.Bus.Asx.Gui.CALRIVEX.control.GUI.FMPanel;
-using Lorvolin.Bus.Asx.Logic.FaceDetection.EventArgs;
-using Lorvolin.Bus.Asx.Logic.FaceDetection;
-using Lorvolin.Bus.Asx.Logic.Equipments.Tracking;
-using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject.AsDB.AsdbEventArgs;
-using Lorvolin.Bus.Asx.Logic.Equipments.SEMOperatePicture;
+using ImageFormat = System.Drawing.Imaging.ImageFormat;
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
     public partial class LiveMainFormIP : Form

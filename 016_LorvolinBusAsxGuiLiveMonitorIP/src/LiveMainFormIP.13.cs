@@ -10,13 +10,10 @@ using System.Timers;
 using System.Drawing.Printing;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.ExceptionLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.Utilities.Utility;
-using Lorvolin.Bus.Asx.FW.Mutexs;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
@@ -24,10 +21,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject.Data;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.ASDBRemoteObjectManager;
-using Lorvolin.Bus.Asx.Gui.ImageAnalysis.FaceMatching;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

@@ -5,17 +5,10 @@ using System.Linq;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Equipments.CommonControl;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.GuiLib;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Gui.ASDBCommonControlIP;
-using Lorvolin.Bus.Asx.Gui.ASDBCommonControlIP.Resources.Properties;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Resources.Properties;
-using Lorvolin.Bus.Asx.Gui.NetworkMonitorIP;
-using Lorvolin.Bus.Asx.Gui.PreferencesMngMainIP;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
@@ -24,8 +17,6 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Equipments.AV;
-using Lorvolin.Bus.Asx.LogicMain;
 using System.Text;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
@@ -232,7 +223,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // 広角展開画面のズーム枠座標を更新する
             this.UpdateFishEyeControl(true);
             // The operation log entry is written whether or not the crop position was sent.
-            this.OperationLogWriterLap("OPE_LOG_FISHEYE_CROPPOS", ash1: true, ash2: true);
+            this.OperationLogWriterLap("OPE_LOG_FISHEYE_CROPPOS", true, true, false);
         }
 
         /// <summary>

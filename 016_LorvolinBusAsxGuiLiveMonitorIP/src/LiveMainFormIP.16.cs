@@ -3,17 +3,14 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.Gui.MainAp.LiveMonitor.MenuParams;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.GUI.Equipments.FMPanel.FaceMatching;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using OptionFunction = Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage.OptionFunction;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -351,10 +348,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// </summary>
         /// <param name="equipmentId"></param>
         /// <returns></returns>
-        private static int GetEquipmentType(int equipmentId)
+        private int GetEquipmentType(int equipmentId)
         {
             CommandInfo commandInfo;
-            int ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_EQUIPMENTINFO, null, out commandInfo);
+            bool ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_EQUIPMENTINFO, null, out commandInfo);
 
             // 機器情報取得権限有り
             if (commandInfo != null && commandInfo.CommandStatus == CommandStatus.Valid)
@@ -377,7 +374,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.GetEquipmentName()");
 
             CommandInfo commandInfo;
-            int ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_EQUIPMENTINFO, null, out commandInfo);
+            bool ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_EQUIPMENTINFO, null, out commandInfo);
 
             // 機器情報取得権限有り
             if (commandInfo != null && commandInfo.CommandStatus == CommandStatus.Valid)
@@ -400,7 +397,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.GetCameraName()");
 
             CommandInfo commandInfo;
-            int ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out commandInfo);
+            bool ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out commandInfo);
 
             // カメラ情報取得権限有り
             if (commandInfo != null && commandInfo.CommandStatus == CommandStatus.Valid)
@@ -423,7 +420,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.GetCameraCh()");
 
             CommandInfo commandInfo;
-            int ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out commandInfo);
+            bool ret = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out commandInfo);
 
             // カメラ情報取得権限有り
             if (commandInfo != null && commandInfo.CommandStatus == CommandStatus.Valid)

@@ -1,31 +1,13 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Utility;
-using Lorvolin.Bus.Asx.FW.Application;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.Lib;
-using Lorvolin.Bus.Asx.FW.Lib.Criterion;
-using Lorvolin.Bus.Asx.FW.Lib.Configuration;
-using Lorvolin.Bus.Asx.FW.Http;
-using Lorvolin.Bus.Asx.FW.NetworkMic;
-using Lorvolin.Bus.Asx.FW.Console;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.ASDBRemoteObjectManager;
-using Lorvolin.Bus.Asx.Gui.RegistryRemoteObjectManager;
-using Lorvolin.Bus.Asx.AP.Kernel;
-using Lorvolin.Bus.Asx.Logic.Server;
-using Lorvolin.Bus.Asx.Logic.SearchLocking;
-using Lorvolin.Bus.Asx.Logic.Login;
-using Lorvolin.Bus.Asx.Logic.Controller;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Control;
-using Lorvolin.Bus.Asx.FW.Evidence.VIAPI;
-using Lorvolin.Bus.Asx.FW.Evidence;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

@@ -15,7 +15,8 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
+using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -431,7 +432,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // In Search state the SD recording status is used. In any other state the
                     // camera's play mode and speed are mapped with the same tables as SD play mode
                     // on, but without speed code 6 or 7.
-                    if (uiaImageArea.PlayState == ImageArea.eImageAreaStatus.Search)
+                    if (uiaImageArea.PlayState == ImageAreaUC.PlayStateType.Search)
                     {
                         if (uiaImageArea.CheckSDStatusCommand(uiaImageArea.SelectAreaInfo.equipmentID) == true)
                         {

@@ -16,7 +16,6 @@ using FW = Lorvolin.Bus.Asx.FW;
 
 using LOGIC = Lorvolin.Bus.Asx.Logic;
 
-using FACE = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.FaceSearchOnLive;
 
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

@@ -8,38 +8,17 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DataInterface.MapData;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.Resources;
-using Lorvolin.Bus.Asx.FW.Operators;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.AlarmLog;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.AlarmTone;
-using Lorvolin.Bus.Asx.FW.SoundEmitter;
-using Lorvolin.Bus.Asx.FW.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.DataModel.ParameterModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
-using Lorvolin.Bus.Asx.Gui.OperateSetting;
-using Lorvolin.Bus.Asx.Gui.OperateSetting.OperateSettingHubUC;
-using Lorvolin.Bus.Asx.Gui.RemoteManager;
-using Lorvolin.Bus.Asx.Gui.AlarmManager;
-using Lorvolin.Bus.Asx.Gui.SearchIP;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.MainFormIP;
-using Lorvolin.Bus.Asx.Gui.SequenceMonitorIP;
-using Lorvolin.Bus.Asx.Gui.SequenceMonitorIP.SequenceMonitorIPMainUC;
-using Lorvolin.Bus.Asx.Gui.GroupMonitorIP.GroupMonitorIPMainUC;
+using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.CommonParts;
-using Lorvolin.CALRIVEX.Control.GUI.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.Gui.AlarmLog;
-using Lib_EvAPI;
 using System.Collections.Concurrent;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

@@ -2,19 +2,11 @@ using System;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.LiveStartSetting.WmpLiveDataViewer;
 
-using Lorvolin.Bus.Asx.AsDbRemoteObjectManager.DelegateDefine;
-using Lorvolin.Bus.Asx.DataModel;
-using Lorvolin.Bus.Asx.Equipments.Functions;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.StatusInfo;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Registry;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.LiveStartSetting.DailySchedule;
 
 //*********************
 //追加
@@ -22,8 +14,6 @@ using System.Timers;
 
 using System.Xml.Serialization;
 
-using Lorvolin.Bus.Asx.Common.COMMON;
-using Lorvolin.Bus.Asx.Equipments.Common.Functions;
 
 //*********************
 

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
-using WcfLiveConstants = Lorvolin.Bus.Asx.WcfLive.Contract.Constants;
 
 using System.Drawing.Imaging;
 using System.Resources;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.UserControlPublic;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.ClassPublic;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -18,20 +15,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// area-number mappings too, not just the message meaning.
         /// </summary>
         public const int WMP_MAIN_P_CAM_AUTO_PATROL = (18);      //cam window orbit start
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL2 = (19);      //cam window orbit start
-        public const int WMP_MAIN_P_CAM_LUMI_NORMAL = (24);
-        public const int WMP_MAIN_P_CAM_LUMI_END = (26);
-        public const int WMP_MAIN_P_CAM_PRESET = (27);      //cam window preset start
-        public const int WMP_MAIN_P_CAM_PANTILT_RUP = (32);      //cam window pan tilt ru
-        public const int WMP_MAIN_P_CAM_PANTILT_LDOWN = (36);
-
         #endregion
-
-        /// <summary>
-        /// Selects the branch of childLayoutNoToFullAreaNo. Only 0 to 3 map anything; any other
-        /// value makes that method return -1 for every area.
-        /// </summary>
-        private int _LiveMonitorIPIdx = 0;
 
         /// <summary>
         /// This starts as null and has to be set before childLayoutNoToFullAreaNo runs, because

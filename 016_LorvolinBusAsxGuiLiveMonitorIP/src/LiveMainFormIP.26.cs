@@ -8,27 +8,13 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
 using System.Windows.Forms;
-using System.Windows.Controls;
 
-using CustomUpdown;                     // カスタムアップダウンorDataGridView
-using PcaTheme;
 
-using GuiLib;                        // CommandKeyForm
-using Fw;
-using EvClient;
-using AsDbClient;
 
-using Lib_AsAudio;
-using SyncPlayClient;
 
-using Lorvolin.ASM300.Liveip.Ax.FaceMatchingIF;
 
-using RegistDialog = Lorvolin.ASM300.Liveip.Registration.RegistDialog;
-using AsLibVIAPI = Lorvolin.ASM300.Liveip.Gui.Lib.AsLibVIAPI;
-using CameraControl = Lorvolin.ASM300.Liveip.Gui.Live.CameraControl;
 using Regex = System.Text.RegularExpressions.Regex;
 using Match = System.Text.RegularExpressions.Match;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 
 
@@ -38,36 +24,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
     public partial class LiveMainFormIP : System.Windows.Forms.Form
     {
-
-
         #region メッセージ定義
-        // ***********************************************************************************
-        // メインからサーバに対するメッセージ
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL                     = 18;  // 自動巡視
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL2                    = 19;  // 自動巡視2
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL3                    = 20;  // 自動巡視3
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL4                    = 21;  // 自動巡視4
-        public const int WMP_MAIN_P_CAM_AUTO_END                        = 22;  // 自動巡視END
-
-        public const int WMP_MAIN_P_CAM_LUMI_DOWN                       = 23;  // 輝度下げ
-        public const int WMP_MAIN_P_CAM_LUMI_NORMAL                     = 24;  // 輝度通常
-        public const int WMP_MAIN_P_CAM_LUMI_UP                         = 25;  // 輝度上げ
-        public const int WMP_MAIN_P_CAM_LUMI_END                        = 26;  // 輝度ＥＮＤ
-
-        public const int WMP_MAIN_P_CAM_PRESET                          = 27;  // ﾌﾟﾘｾｯﾄ
-        public const int WMP_MAIN_P_CAM_PRESET_SAVE                     = 28;  // ﾌﾟﾘｾｯﾄSAVE
-
-        public const int WMP_MAIN_P_CAM_AUX_OPEN                        = 29;  // 補助灯ＯＮ
-        public const int WMP_MAIN_P_CAM_AUX_CLOSE                       = 30;  // 補助灯ＦＦ
-        public const int WMP_MAIN_P_CAM_PANTILT_UP                      = 31;  //PTZ
-        public const int WMP_MAIN_P_CAM_PANTILT_RUP                     = 32;
-        public const int WMP_MAIN_P_CAM_PANTILT_RDOWN                   = 34;
-        public const int WMP_MAIN_P_CAM_PANTILT_DOWN                    = 35;
-        public const int WMP_MAIN_P_CAM_PANTILT_LDOWN                   = 36;
-        public const int WMP_MAIN_P_CAM_PANTILT_LEFT                    = 37;
-        public const int WMP_MAIN_P_CAM_PANTILT_LUP                     = 38;
-        public const int WMP_MAIN_P_CAM_PANTILT_XY                      = 39;
-        public const int WMP_MAIN_P_CAM_PANTILT_PAD_END                 = 40;  //PTZ
 
         /// <summary>
         /// Worth 56. FullAreaNoToChildLayoutNo uses it as the lower bound of the 56..59 range for
@@ -92,7 +49,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// child in the 36-, 49- and 64-splits.
         /// </summary>
         public const int WMP_MAIN_C_GET_CAMERA_TEXT = 44;              // カメラ制御情報取得要求
-        public const int WMP_MAIN_P_SET_CAMERA_TEXT = 45;              // カメラ情報更新要求
 
         // ========================================================================
         // 検索
@@ -103,37 +59,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// and 64-splits.
         /// </summary>
         public const int WMP_MAIN_P_EASY_SEARCH_PLAY = 47;
-
-        // マルチ表示
-        public const int WMP_MAIN_P_PLAY_MULTI = 51;
-        // 完全ネットワーク障害対応 start
-        public const int WMP_MAIN_P_STOP_AREA = 52;
-        // 完全ネットワーク障害対応 end
-		public const int WMP_MAIN_P_CONTROLLER_PT_END = 54;
-
-        /// <summary>
-        /// Worth 55. It ends the 52..55 range for the third child in the 64-split.
-        /// </summary>
-        public const int WMP_MAIN_P_DIRECT_FIRST_PLAY = 55;
-
-		// 完全ネットワーク障害対応 start
-        public const int WMP_MONI_C_FULL_NETWORK_ERR_EVENT = 63;
-		// 完全ネットワーク障害対応 end
-
         #endregion メッセージ定義
-
-
         #region メンバ変数
-
-        private int _LiveMonitorIPIdx = 0;
-
 		#endregion メンバ変数
-
-        /// <summary>
-        /// FullAreaNoToChildLayoutNo reads the area-number table of the current split through this.
-        /// It must be set before that method runs.
-        /// </summary>
-        ImageAreaUC uiaImageArea;
 
         /// <summary>
         /// フルエリア番号に対するエリア番号変換

@@ -6,19 +6,13 @@ using System.Text;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW;
-using Lorvolin.Bus.Asx.FW.FwTools.KeyStroke;
-using Lorvolin.Bus.Asx.FW.FwTools.MouseClick;
 using Lorvolin.Bus.Asx.FW.Services;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.RegistryAgent;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Information;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.InformationX;
-using Lorvolin.Bus.Asx.Logic.Guard.Model;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using System.Diagnostics;
 using System.Runtime.InteropServices;

@@ -4,41 +4,21 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.ASM500.control.GUI.FMSettingPanel.FaceMatching;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Library;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.DialogData;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.VideoDecoder;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Play;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Export;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.AutoTracking;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Recording;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Recording.Recorder;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Config;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Accounts;
-using Lorvolin.Bus.Asx.FW.AccessControl;
-using Lorvolin.Bus.Asx.FW.DataModel;
-using Lorvolin.Bus.RemoteObject.AsRegistry;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.AsDB.Common;
-using Lorvolin.Bus.RemoteObject.AsDB;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.EquipmentProtocol;
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.ASM500.OptionFM;
-using Lorvolin.Bus.RemoteObject.LogicMain;
 
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.Dialog.FaceMatching;
+using AreaPlayMode = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
 
 #endregion
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
@@ -459,7 +439,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // Stream 2 (audio) is checked only when the area is not Live and PlayStreamMode is 1;
             // otherwise stream 1 is checked. Exactly one of the two items is always checked.
             if (this.uiaImageArea.AreaMode != AreaPlayMode.Live && 
-                Lorvolin.Bus.Asx.Gui.LiveMonitorIP.DialogData.SettingData.Instance.PlayStreamMode == 1) //Preview && Audio ON
+                Lorvolin.Bus.Asx.Gui.LiveMonitorIP.SettingData.Instance.PlayStreamMode == 1) //Preview && Audio ON
             {
                 isAudioOn = true;
             }

@@ -3,42 +3,19 @@ using System.Drawing;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.Account.Component;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.OperationLogLib;
-using Lorvolin.Bus.Asx.FW.LogManageLib;
-using Lorvolin.Bus.Asx.FW.AsStringLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.ManageObject;
-using Lorvolin.Bus.Asx.FW.Fw;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Logic.SystemManage;
-using Lorvolin.Bus.Asx.Logic.ExportMainIP;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 
-using Lorvolin.Bus.Asx.FW.Common.InputOperation;
-using Lorvolin.Bus.Asx.FW.Common.OneBoxViewer;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromSubForm;
-using Lorvolin.Bus.Asx.Logic.LiveMain;
-using Lorvolin.Bus.Asx.FW.Common.ExclusionEquipmentManage;
 using System.Diagnostics.Eventing;
-using MainFormLive;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Sharpen;
-using NetworkMic;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.FW.Common.FaceDetectInfoManager;
-using Lorvolin.Bus.Asx.FW.Account.Facade.Business;
-using Lorvolin.Bus.Asx.FW.Account.Facade;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.FW.Common.AreaImageHoldManager;
-using Lorvolin.Bus.Asx.FW.Common.VIAAddrManager;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -48,8 +25,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
     public partial class LiveMainFormIP : Form
     {
         #region SetWindowPos
-        private const int SWP_NOMOVE = 0x0002;
-        private const int SWP_NOSIZE = 0x0001;
         #endregion
 
         #region < ワイパー非同期 停止/開始処理 >

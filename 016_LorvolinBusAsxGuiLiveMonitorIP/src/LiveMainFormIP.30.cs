@@ -9,46 +9,17 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.Fw;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using Lorvolin.Bus.Asx.Gui.GuiLib.MessageBox;
-using Lorvolin.Bus.Asx.Logic.Account.KeyManagement;
-using Lorvolin.Bus.Asx.Logic.Account.KeyManagement.Data;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.AsDB.Data;
-using Lorvolin.Bus.Asx.Logic.AsDB.Parameter;
-using Lorvolin.Bus.Asx.Logic.AsDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.AsDBRemoteObjectManager;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Constants;
-using Lorvolin.Bus.Asx.Logic.LogicMain.Camera;
-using Lorvolin.Bus.Asx.Logic.LogicMain.GUI;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject.Data;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Logic.RegistryRemoteObjectManager;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.GuiLib.Camera;
-using Lorvolin.Bus.Asx.Gui.GuiLib.LiveGrid;
-using Lorvolin.Bus.Asx.Gui.GuiLib.LiveIP;
-using Lorvolin.Bus.Asx.Gui.GuiLib.LogonOff;
-using Lorvolin.Bus.Asx.Gui.GuiLib.WARN;
-using Lorvolin.Bus.Asx.Gui.WcfFishEyeControlClientWrapper;
 using ImageFormat = System.Drawing.Imaging.ImageFormat;
-using Lorvolin.Bus.Asx.Gui.GuiLib.Imaging;
-using ConstCartChangeType = Lorvolin.Bus.Asx.Logic.Account.KeyManagement.ConstCartChangeType;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.tmp;
-using Lorvolin.Bus.Asx.FW.Fw.COMMON;
-using Lib_EvAPI;
-using Lorvolin.Bus.Asx.Logic.LogicMain.CartControlBase;
-using Lorvolin.Bus.Asx.Logic.Account;
-using Lib_FaceDetection;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -119,6 +90,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             SequenceState = 2,
             /// <summary>警報モニタ状態</summary>
             AlarmState = 3,
+            // Other names the callers use for the state of none of these.
+            NONE = NothingState, Normal = NothingState, NormalState = NothingState,
         }
 
         /// <summary>

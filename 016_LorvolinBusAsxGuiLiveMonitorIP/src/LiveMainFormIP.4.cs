@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.GuiLib.AxisLib;
-using Lorvolin.Bus.Asx.Logic.Main;
-using Lorvolin.Bus.Asx.Logic.MainController;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.DB.AsDB;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

@@ -2,9 +2,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromHistory;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Logic.RegistryService;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
@@ -60,7 +58,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     Thread thForSendToClients = new Thread(() => {
                         // Clients is enumerated on the worker thread after this method returns, so
                         // it can change while the loop runs.
-                        foreach (WcfLiveIP.Client.IClient client in WcfLiveIP.Server.ServerImpl.Clients)
+                        foreach (Logic.WcfLiveIP.Client.IClient client in Logic.WcfLiveIP.Server.ServerImpl.Clients)
                         {
                             client.ClSvCamDateTimeNty(response);
                         }

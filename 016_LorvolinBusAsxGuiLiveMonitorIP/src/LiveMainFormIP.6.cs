@@ -7,11 +7,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.FW.EVAPI;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.GUI.Lib.GUI_Lib;
-using Lorvolin.Bus.Asx.Logic.GUI.LogicMain.LayoutLogic.LiveLayout;
 
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
@@ -19,12 +15,9 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
+using OptionFunction = Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage.OptionFunction;
 
-using Lorvolin.FaceDetection;
-using Lorvolin.VideoImageAnalysis.VIAPI;
-using Lorvolin.Bus.Asx.Lib.Network.NetworkFunction;
 
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

@@ -6,24 +6,11 @@ using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.Config;
-using Lorvolin.Bus.Asx.FW.Thum;
-using Lorvolin.Bus.Asx.FW.ListLib;
-using Lorvolin.Bus.Asx.FW.MetaDataAccess;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.TextInfo;
-using Lorvolin.Bus.Asx.FW.VMSFilterLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.DataModel.CommonDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Account;
-using Lorvolin.Bus.Asx.Logic.ErrorMsgHelper;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Detail;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Dialog;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromOption;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromOption.Condition;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
@@ -376,9 +363,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                         // When the surrounding frame cannot be set up (-1), the frame is cleared
                         // instead.
-                        if (this.AroundFrameInfoSet(areaMode, selectArea, 0, true) == -1)
+                        if (this.AroundFrameInfoSet(areaMode, selectArea, 0, true, 0) == -1)
                         {
-                            this.uiaImageArea.SetAroundFrame(-1, -1, 0, false);
+                            this.uiaImageArea.SetAroundFrame(-1, -1, 0, false, 0);
                         }
                     }
                     else
@@ -386,7 +373,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // This process holds the selection, so only its surrounding frame is
                         // cleared.
                         this.m_focusProc = true;
-                        this.uiaImageArea.SetAroundFrame(-1, -1, 0, false);
+                        this.uiaImageArea.SetAroundFrame(-1, -1, 0, false, 0);
                     }
 
                     // ASR500のPanTilt操作

@@ -4,29 +4,21 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.EventService;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
-using Lorvolin.Bus.Asx.FW.StringLib;
-using Lorvolin.Bus.Asx.FW.SecurityLib;
-using Lorvolin.Bus.Asx.FW.NotifyAttentionService;
-using Lorvolin.Bus.Asx.FW.DecodeCheckLib;
 
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Operations;
 
-using Lorvolin.Bus.Asx.Logic.MainApLib;
-using Lorvolin.Bus.Asx.Logic.LogMain;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using OptionFunction = Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage.OptionFunction;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

@@ -10,13 +10,9 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.Logic.MainApRemoteObject;
 using Microsoft.Win32;
-using Lorvolin.Bus.Asx.Framework.DataModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using nw = Lorvolin.Bus.Asx.Logic.NetworkMic;
 
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

@@ -6,35 +6,13 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.AsDB;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.EvAPI;
-using Lorvolin.Bus.Asx.FW.Log;
-using Lorvolin.Bus.Asx.FW.Process;
-using Lorvolin.Bus.Asx.FW.Registry;
-using Lorvolin.Bus.Asx.FW.VIAPI;
-using Lorvolin.Bus.Asx.FW.RemoteObject;
-using Lorvolin.Bus.Asx.Gui.AsmCommonForm.Message;
 using Microsoft.Win32;
-using Lorvolin.Bus.Asx.FW.GuiLib;
 using Lorvolin.Bus.Asx.Logic;
-using Lorvolin.Bus.Asx.Logic.ChangeSetting;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorLogic;
-using Lorvolin.Bus.Asx.Logic.LiveMonitorLogic.Alarm;
-using Lorvolin.Bus.Asx.Logic.LorvolinIPCLib;
-using Lorvolin.Bus.Asx.Logic.PlaySearch;
-using Lorvolin.Bus.Asx.Logic.ToolBox;
-using Lorvolin.Bus.Asx.Logic.Update;
-using Lorvolin.Bus.Asx.Logic.FisheyeMultiAxial;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.ToMain;
-using Lorvolin.Bus.Asx.Logic.Equipments.FaceRecognition;
-using Lorvolin.Bus.Asx.FW.GuiLib.Form;
 using System.Reflection;
-using Lorvolin.Bus.Asx.Logic.ChangeSetting.Equipment;
-using Lorvolin.Bus.Asx.Logic.FaceOperation;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -657,6 +635,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// ウィンドウ間でのデータコピー
         /// </summary>
         public const int WM_COPYDATA = 0x004A;
+        // WndProc names the sender's WM_COPYDATA so.
+        public const int WM_MAIN_P_COPYDATA = WM_COPYDATA;
         #endregion
 
         #region ウィンドウメッセージケース
@@ -758,11 +738,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// スキャン巡回 WMP_MAIN_P_CAM_AUTO_SORT(0x0011)
         /// </summary>
         public const int WMP_MAIN_P_CAM_AUTO_SORT = (0x0011);
-
-        /// <summary>
-        /// パターン巡回 WMP_MAIN_P_CAM_AUTO_PATROL(0x0012)
-        /// </summary>
-        public const int WMP_MAIN_P_CAM_AUTO_PATROL = (0x0012);
 
         /// <summary>
         /// パターン巡回2 WMP_MAIN_P_CAM_AUTO_PATROL2(0x0013)
@@ -878,40 +853,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// </summary>
         public const int WMP_MAIN_P_CAM_PANTILT_END = (0x0029);
 
-        /// <summary>
-        ///  自動追尾コマンド(0x0038)
-        /// </summary>
-        public const int WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS = (0x0038);
-
-        /// <summary>
-        /// Play画像表示.
-        /// </summary>
-        public const int WMP_PLAY_SEARCH_DATA = (0x002A);
-
-        /// <summary>
-        /// 再生画像を判定する.
-        /// </summary>
-        public const int WMP_MAIN_P_JUDGE_IMAEG = (0x002B);
-
-        /// <summary>
-        /// カメラテキストデータ取得.
-        /// </summary>
-        public const int WMP_MAIN_C_GET_CAMERA_TEXT = (0x002C);
+        // Names WndProcCopyData reads for the same camera commands: the eight pan/tilt directions,
+        // the auxiliary light and the auto focus.
+        public const int WMP_MAIN_P_CAM_UP = WMP_MAIN_P_CAM_PANTILT_UP, WMP_MAIN_P_CAM_RIGHT_UP = WMP_MAIN_P_CAM_PANTILT_RUP,
+            WMP_MAIN_P_CAM_RIGHT = WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_RIGHT_DOWN = WMP_MAIN_P_CAM_PANTILT_RDOWN,
+            WMP_MAIN_P_CAM_DOWN = WMP_MAIN_P_CAM_PANTILT_DOWN, WMP_MAIN_P_CAM_LEFT_DOWN = WMP_MAIN_P_CAM_PANTILT_LDOWN,
+            WMP_MAIN_P_CAM_LEFT = WMP_MAIN_P_CAM_PANTILT_LEFT, WMP_MAIN_P_CAM_LEFT_UP = WMP_MAIN_P_CAM_PANTILT_LUP,
+            WMP_MAIN_P_AUX_OPEN = WMP_MAIN_P_CAM_AUX_OPEN, WMP_MAIN_P_AUX_CLOSE = WMP_MAIN_P_CAM_AUX_CLOSE,
+            WMP_CAM_FOCUS_AUTO = WMP_MAIN_P_CAM_FOCUS_AUTO;
 
         /// <summary>
         /// カメラテキストデータ設定.
         /// </summary>
         public const int WMP_MAIN_P_SET_CAMERA_TEXT = (0x002D);
-
-        /// <summary>
-        /// Play検索開始時刻を設定.
-        /// </summary>
-        public const int WMP_MAIN_P_SEARCH_PLAY = (0x002E);
-
-        /// <summary>
-        /// Play簡易検索開始時刻を設定.
-        /// </summary>
-        public const int WMP_MAIN_P_EASY_SEARCH_PLAY = (0x002F);
 
         /// <summary>
         /// 再生経過時間 WMP_MAIN_P_SET_PLAYTIME(0x0032)
@@ -1841,10 +1795,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// controls and menus.
         /// </summary>
         private IContainer components;
-        /// <summary>
-        /// The image area control that holds the screen areas for camera images.
-        /// </summary>
-        private FromMain.ImageAreaUC uiaImageArea;
         /// <summary>
         /// The form uses several context menus for different targets: the main pop-up, the image
         /// area, volume, equipment and search results.

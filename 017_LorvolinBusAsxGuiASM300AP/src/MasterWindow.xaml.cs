@@ -62,6 +62,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         /// </summary>
         public bool FrmClosingFlg { get; set; }
 
+        /// <summary>タブを切り離したウィンドウに振る番号（AsmInterTabClient が Tag に付けて進める）</summary>
+        public int TagCount { get; set; }
+
         /// <summary>メニューフライアウト</summary>
         public MenuFlyoutWindow menuFlyout { get; private set; }
 
@@ -113,19 +116,17 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         /// <summary>カメラアイコン操作(マップ)のイベントハンドラ</summary>
         public delegate void MainApEquipmentAuxEventHandler(object sender, MainApEquipmentAuxEventArgs e);
 
-        /// <summary>カメラアイコン操作(マップ)のイベント引数</summary>
-        public class MainApEquipmentAuxEventArgs : EventArgs
+        /// <summary>
+        /// カメラアイコン操作(マップ)のイベント引数: FromMain の MainApEquipmentAuxEventArgs (機器と Aux 番号・操作区分)
+        /// を、マップ (MapContent) が MasterWindow の名前で作る
+        /// </summary>
+        public class MainApEquipmentAuxEventArgs : FromMain.MainApEquipmentAuxEventArgs
         {
-            public MainApEquipmentAuxEventArgs(string cameraName, int cameraId, int cameraCh)
+            public MainApEquipmentAuxEventArgs(string cameraName, int cameraId, int cameraCh, string equipmentName, int equipmentId, int equipmentType,
+                                               int auxNo, bool auxOperationType)
+                : base(cameraName, cameraId, cameraCh, equipmentName, equipmentId, equipmentType, auxNo, auxOperationType)
             {
-                this.CameraName = cameraName;
-                this.CameraId = cameraId;
-                this.CameraCh = cameraCh;
             }
-
-            public string CameraName { get; private set; }
-            public int CameraId { get; private set; }
-            public int CameraCh { get; private set; }
         }
 
         #endregion Events

@@ -52,5 +52,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // (multicast, HTTP or multicast, HTTP, HTTP only, mixed), each its own value.
         check = In, use = Inout, ListenOnly = In, TalkOnly = Out, TalkAndListen = Inout, FullDuplex = Interactive,
         Multicast = MULTICAST, HttpOrMulticast = 150, Http, HttpOnly, Mix,
+        // The LiveMonitorIP viewer's (016) speaker modes: live sound, headset, both; values of their own.
+        LiveSound = 200, HeadSet, Dual, Linked,
     }
 }

@@ -32,5 +32,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
 		/// <summary>ASR500 のライブを表示するモニタを設定します。</summary>
 		int setASR500CurrentMonitor(IntPtr WindowHandle);
+
+		/// <summary>映像コントロールに暗号鍵を設定します。</summary>
+		void setCipherKey(IVideoActiveX[] activeX, int cameraId, string cipherKey);
 	}
 }

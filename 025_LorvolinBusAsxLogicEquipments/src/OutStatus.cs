@@ -20,5 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         ON = On, OFF = Off, SoundingOutPut = On, SoundingByOther = OtherOn,
         // 055: output by this UID ("on"), none ("off"), output by another UID.
         MyUID = On, None = Off, OtherMyUID = OtherOn,
+        // 016: output linked to another area, and muted: values of their own.
+        Linked = 10, Mute = 11,
     }
 }

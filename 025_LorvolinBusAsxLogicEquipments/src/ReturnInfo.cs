@@ -141,6 +141,25 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             get { return _eq; }
         }
         #endregion // プロパティ
+
+        /// <summary>
+        /// The kinds of result the LiveMonitorIP viewer (016) reports (Type): the audio levels of a
+        /// microphone, the PC-MOR learning state; values of their own, above the numbers the main
+        /// application's image area writes (7, 8) and the viewer's PC-MOR check result (11).
+        /// </summary>
+        public enum InfoType
+        {
+            VoiceLevel = 100,
+            NoiseLevel,
+            MicVolume,
+            PCMOR,
+        }
+
+        /// <summary>The viewer's report that pan/tilt of an ASR500 area may be operated (Type): a value of its own.</summary>
+        public static class ReturnCode
+        {
+            public const int ASR_PTZ_ENABLE_EXIST = 110;
+        }
 	}
     #endregion // ReturnInfoクラス
 }

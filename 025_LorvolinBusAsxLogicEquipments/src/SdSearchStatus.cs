@@ -16,5 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		IntoSd = After,
 		// The LiveMonitorIP viewer's (016) names: plain playback without an SD search, and the SD search.
 		None = Stop, SD_NOT_SEARCH = Stop, THROUGH = Stop, Disable = Stop, SdSearch = After, Search = After,
+		// 016: playback from an SD marking: a value of its own.
+		SD_MARKING = 10,
 	}
 }

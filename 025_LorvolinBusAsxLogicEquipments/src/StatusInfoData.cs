@@ -196,6 +196,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             get { return _sleep; }
             set { _sleep = value; }
         }
+        /// <summary>
+        /// スリープ中のチャンネル（016 LiveMonitorIP が画像エリアごとに見る）。レコーダー全体のスリープは Sleep。
+        /// </summary>
+        public List<int> SleepChannel
+        {
+            get { return _sleepChannel; }
+            set { _sleepChannel = value; }
+        }
+        private List<int> _sleepChannel = new List<int>();
         #endregion
 
         #region コンストラクタ

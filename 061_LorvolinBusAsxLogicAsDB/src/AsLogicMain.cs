@@ -72,6 +72,17 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // Names the live monitors (008, 016) use for the same process types. Mono's ToString
             // gives the first-declared name (Uninitialize builds a key from it).
             Live = LiveMonitor, Live1 = LiveMonitor1, Live2 = LiveMonitor2, Live3 = LiveMonitor3, InitialValue = Other,
+            // Names LiveMonitorIP (016) uses: its process type, and the main/numbered live monitors
+            // (the LiveMonitor1..3 halftone keys are read under LIVE1..3).
+            ASM200SeriesLiveIP = LiveMonitorIP, LIVEMAIN = LiveMonitor, LiveMain = LiveMonitor,
+            LIVE1 = LiveMonitor1, LIVE2 = LiveMonitor2, LIVE3 = LiveMonitor3,
+            Live_1 = LiveMonitor1, Live_2 = LiveMonitor2, Live_3 = LiveMonitor3,
+            // Kinds of monitor 016 names that have no counterpart here: each a value of its own.
+            LIVE4 = Other + 1, KANSI, NVR, PC, LiveMMI, AssistantMMI, AP3121, LEGACY_IO, LEGACY_NET, PB, SEARCH,
+            AppTypeMobileIntegratedViewing, AppTypeMobileLiveMonitor, ParticularPerson, Play, Front,
+            RecordEntryReference, DialogLiveMonitor, Main, Unknown,
+            ASM300SeriesLiveNW, ASM300SeriesCamViewNW, ASM300SeriesBackUp, ASM200SeriesSetupNW,
+            AllSeatMonitor, SeatingMonitor,
         }
         #endregion
         #region プロパティ

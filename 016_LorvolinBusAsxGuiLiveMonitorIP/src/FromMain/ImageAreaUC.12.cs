@@ -4,14 +4,10 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Instrumentations;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 
 // 車番認証GUI対応
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.FW.Fw.IF;
-using Lorvolin.Bus.Asx.FW.CommonInstance;
 using System.Drawing;
 using LogLevel = Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel;
 

@@ -3,48 +3,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using Lorvolin.Bus.Asx.Account;
-using Lorvolin.Bus.Asx.AsDB;
 using Lorvolin.Bus.Asx.FW;
-using Lorvolin.Bus.Asx.FW.Account.Common;
-using Lorvolin.Bus.Asx.FW.APLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.APLogLib.Common;
-using Lorvolin.Bus.Asx.FW.AudioControl;
-using Lorvolin.Bus.Asx.FW.Caption;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.CTSIO;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.Equipments.LoginManage;
-using Lorvolin.Bus.Asx.FW.FaceChecking;
-using Lorvolin.Bus.Asx.FW.FileFormats.Common;
-using Lorvolin.Bus.Asx.FW.GUI;
-using Lorvolin.Bus.Asx.FW.GUI.Common;
-using Lorvolin.Bus.Asx.FW.GUI.Controls;
-using Lorvolin.Bus.Asx.FW.GUI.Controls.Buttons;
-using Lorvolin.Bus.Asx.FW.GUI.Controls.Buttons.LiveMonitorGUI;
-using Lorvolin.Bus.Asx.FW.GUI.Controls.Windows;
-using Lorvolin.Bus.Asx.FW.GUI.LiveMonitorIP;
-using Lorvolin.Bus.Asx.FW.GUI.Parts.LiveMonitorIP;
 // 20180605 映像認識検査機能 for 3.3G(LiveIP) Start
-using Lorvolin.Bus.Asx.FW.GUI.Controls.Inspection;
 // 20180605 映像認識検査機能 for 3.3G(LiveIP) End
-using Lorvolin.Bus.Asx.FW.IP.Common;
-using Lorvolin.Bus.Asx.FW.Language;
-using Lorvolin.Bus.Asx.FW.Language.Common;
-using Lorvolin.Bus.Asx.FW.LiveMonitor;
 
-using Lorvolin.Bus.Asx.FW.LiveMonitorIP;
-using Lorvolin.Bus.Asx.FW.MediaTranslationF.Forms;
-using Lorvolin.Bus.Asx.FW.OpMenu;
-using Lorvolin.Bus.Asx.FW.OpMenu.Common;
-using Lorvolin.Bus.Asx.FW.Operability;
-using Lorvolin.Bus.Asx.FW.SL;
-using Lorvolin.Bus.Asx.FW.SL.Common;
-using Lorvolin.Bus.Asx.FW.Metrics;
 // 20210914 ASA 関連IPアドレス除外管理機能 for Ver3.4G SR2 Start
-using Lorvolin.Bus.Asx.DataModel;
 // 20210914 ASA 関連IPアドレス除外管理機能 for Ver3.4G SR2 End
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
@@ -1000,7 +966,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 				}
 				// This is called even when no frame should be shown, with false, so any existing
 				// frame is cleared.
-				axObj.Draw4PtzFrame(_fishEyeCropNumber, drawFrameFlg);
+				axObj.Draw4PtzFrame(_fishEyeCropNumber, drawFrameFlg, false);
 			}
 		}
 

@@ -16,7 +16,7 @@ using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using static Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             // Every condition must hold: main area, one-times zoom, a frame limit above zero, an
             // icon type other than the four listed, and a recorder reported as paused; the status
             // query runs last and only when all the others pass.
-            if ((AreaMode == AreaMode.MAIN) && (SelectAreaElectronicZoom == ElectronicZoomType.OneTimes) &&
+            if ((AreaMode == AreaModeType.MAIN) && (SelectAreaElectronicZoom == ElectronicZoomType.OneTimes) &&
                 (SelectAreaInfo.iconType != "HD300") &&
                 (SelectAreaInfo.iconType != "HD600") &&
                 (SelectAreaInfo.iconType != "ASR500") &&
@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     APLog.Print("ImageAreaUC", APLog.LogLevel.TRACE, "FaceDetect() In");
                     // Unlike CheckFaceDetectCondition, this checks the local play state instead of
                     // querying the recorder.
-                    if ((AreaMode == AreaMode.MAIN) && (SelectAreaElectronicZoom == ElectronicZoomType.OneTimes) && (_playState != PlayState.Playing) &&
+                    if ((AreaMode == AreaModeType.MAIN) && (SelectAreaElectronicZoom == ElectronicZoomType.OneTimes) && (_playState != PlayStateType.Playing) &&
                         (SelectAreaInfo.iconType != "HD300") &&
                          (SelectAreaInfo.iconType != "HD600") &&
                         (SelectAreaInfo.iconType != "ASR500") &&

@@ -2,17 +2,12 @@ using System;
 using System.Linq;
 using System.Drawing;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.GuiLib.MessageBox.Common;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.Logic.ASM._970;
-using Lorvolin.Bus.Asx.Logic.ASM._970.control;
-using Lorvolin.Bus.Asx.Logic.ASM._970.control.Face;
-using Lorvolin.Bus.Asx.Gui.ASM._970.control.GUI.FMPanel.FaceMatching;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -584,17 +579,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // 再生モード
                     PlayControlForEdge(ctrlType, areaNo, null, SdSearchStatus.THROUGH, TimeSpan.Zero, -1);//ライブ
 
-                    if (ctrlType == (int)PlayMode.Status.StatusLiveMode)
+                    if (ctrlType == (int)PlayModes.Status.StatusLiveMode)
                     {
-                        _camPlayStatus = (int)PlayMode.Status.StatusLiveMode;
-                        _camPlaySpeed = (int)PlayMode.Slow.SlowLivePlay;
+                        _camPlayStatus = (int)PlayModes.Status.StatusLiveMode;
+                        _camPlaySpeed = (int)PlayModes.Slow.SlowLivePlay;
                         _playState = PlayStateType.Live;
                         RestartAllArea(false);
                     }
                     else
                     {
-                        _camPlayStatus = (int)PlayMode.ExStatus.ExStatusPause;
-                        _camPlaySpeed = (int)PlayMode.Slow.SlowLivePlay;
+                        _camPlayStatus = (int)PlayModes.ExStatus.ExStatusPause;
+                        _camPlaySpeed = (int)PlayModes.Slow.SlowLivePlay;
                     }
 
                     break;
@@ -603,20 +598,20 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                     PlayControlForEdge(ctrlType, areaNo, null, SdSearchStatus.THROUGH, TimeSpan.Zero, directStep);//ステップ
 
-                    _camPlayStatus = (int)PlayMode.Status.StatusPlayRecordingData;
-                    _camPlaySpeed = (int)PlayMode.Slow.SlowPlaySpeed1;
+                    _camPlayStatus = (int)PlayModes.Status.StatusPlayRecordingData;
+                    _camPlaySpeed = (int)PlayModes.Slow.SlowPlaySpeed1;
                     break;
                 case 3:
                     // 記録再生 Slow
-                    _camPlayStatus = (int)PlayMode.Status.StatusSlowPlay;
+                    _camPlayStatus = (int)PlayModes.Status.StatusSlowPlay;
 
                     // A step value of -1 means one step slower: live speed jumps to
                     // SlowPlaySpeed2, otherwise the speed goes up by one.
                     if (directStep == -1)
                     {
-                        if (_camPlaySpeed == (int)PlayMode.Slow.SlowLivePlay)
+                        if (_camPlaySpeed == (int)PlayModes.Slow.SlowLivePlay)
                         {
-                            _camPlaySpeed = (int)PlayMode.Slow.SlowPlaySpeed2;
+                            _camPlaySpeed = (int)PlayModes.Slow.SlowPlaySpeed2;
                         }
                         else
                         {
@@ -625,9 +620,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                         // The speed is capped at SlowPlayEnd and nothing is sent when the cap is
                         // passed.
-                        if (_camPlaySpeed > (int)PlayMode.Slow.SlowPlayEnd)
+                        if (_camPlaySpeed > (int)PlayModes.Slow.SlowPlayEnd)
                         {
-                            _camPlaySpeed = (int)PlayMode.Slow.SlowPlayEnd;
+                            _camPlaySpeed = (int)PlayModes.Slow.SlowPlayEnd;
                             // 遅送り以上の場合リトライしない。
                             return;
                         }
@@ -640,30 +635,30 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         // normal recorded playback.
                         _camPlaySpeed = directStep;
 
-                        if (_camPlaySpeed == (int)PlayMode.Slow.SlowPlaySpeed1)
+                        if (_camPlaySpeed == (int)PlayModes.Slow.SlowPlaySpeed1)
                         {
-                            _camPlayStatus = (int)PlayMode.Status.StatusPlayRecordingData;
+                            _camPlayStatus = (int)PlayModes.Status.StatusPlayRecordingData;
                         }
 
                         //ステップ
                         PlayControlForEdge(ctrlType, areaNo, null, SdSearchStatus.THROUGH, TimeSpan.Zero, directStep);
                     }
                     break;
-                case (int)PlayMode.Status.StatusPlayBackLogPlay:	//	6
-                case (int)PlayMode.Status.StatusPlayBackFrameByFrame:	//	7
+                case (int)PlayModes.Status.StatusPlayBackLogPlay:	//	6
+                case (int)PlayModes.Status.StatusPlayBackFrameByFrame:	//	7
                     // 再生モード
                     PlayControlForEdge(ctrlType, areaNo, playTime, SdSearchStatus.THROUGH, TimeSpan.Zero, directStep);
 
-                    _camPlayStatus = (int)PlayMode.Status.StatusPlayRecordingData;
-                    _camPlaySpeed = (int)PlayMode.Slow.SlowPlaySpeed1;
+                    _camPlayStatus = (int)PlayModes.Status.StatusPlayRecordingData;
+                    _camPlaySpeed = (int)PlayModes.Slow.SlowPlaySpeed1;
                     break;
                 case 4:
                 case 5:
                     // ジャンプ再生
                     PlayControlForEdge(ctrlType, areaNo, null, SdSearchStatus.THROUGH, new TimeSpan(0, 0, addSeconds), -1);
 
-                    _camPlayStatus = (int)PlayMode.Status.StatusPlayRecordingData;
-                    _camPlaySpeed = (int)PlayMode.Slow.SlowPlaySpeed1;
+                    _camPlayStatus = (int)PlayModes.Status.StatusPlayRecordingData;
+                    _camPlaySpeed = (int)PlayModes.Slow.SlowPlaySpeed1;
                     break;
                 default:
                     break;

@@ -15,6 +15,7 @@ using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -602,11 +603,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         target.MouseWheel -= new System.Windows.Forms.MouseEventHandler(Area_MouseWheel);
                         target.MouseClick -= new System.Windows.Forms.MouseEventHandler(Area_PanTiltClick);
                         // -- ADD 2013/08/09 EvAPI 課題No.801 start --
-                        target.EvError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(Area_EvVideo_Error);
-                        target.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.EvApi.PlayStatusArgs>(Area_EvVideo_PlayStatus);
-                        target.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.EvApi.RecordStatus>(Area_EvVideo_RecordStatus);
-                        target.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(Area_EvVideo_SearchStatus);
-                        target.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(Area_EvVideo_DownloadStatus);
+                        target.EvError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(Area_EvVideo_Error);
+                        target.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.VIApi.PlayStatusArgs>(Area_EvVideo_PlayStatus);
+                        target.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.VIApi.RecordStatus>(Area_EvVideo_RecordStatus);
+                        target.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(Area_EvVideo_SearchStatus);
+                        target.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(Area_EvVideo_DownloadStatus);
                         // -- ADD 2013/08/09 EvAPI 課題No.801 end --
 
                         //  Nobody禁止　Dispose対象外
@@ -696,11 +697,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             target.MouseWheel -= new System.Windows.Forms.MouseEventHandler(Area_MouseWheel);
                             target.MouseClick -= new System.Windows.Forms.MouseEventHandler(Area_PanTiltClick);
                             // -- ADD 2013/08/09 EvAPI 課題No.801 start --
-                            target.EvError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(Area_EvVideo_Error);
-                            target.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.EvApi.PlayStatusArgs>(Area_EvVideo_PlayStatus);
-                            target.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.EvApi.RecordStatus>(Area_EvVideo_RecordStatus);
-                            target.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(Area_EvVideo_SearchStatus);
-                            target.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(Area_EvVideo_DownloadStatus);
+                            target.EvError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(Area_EvVideo_Error);
+                            target.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.VIApi.PlayStatusArgs>(Area_EvVideo_PlayStatus);
+                            target.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.VIApi.RecordStatus>(Area_EvVideo_RecordStatus);
+                            target.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(Area_EvVideo_SearchStatus);
+                            target.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(Area_EvVideo_DownloadStatus);
                             // -- ADD 2013/08/09 EvAPI 課題No.801 end --
                             if (target.AxHost != null)
                             {
@@ -809,11 +810,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 target.MouseWheel -= new System.Windows.Forms.MouseEventHandler(Area_MouseWheel);
                 target.MouseClick -= new System.Windows.Forms.MouseEventHandler(Area_PanTiltClick);
                 // -- ADD 2013/08/09 EvAPI 課題No.801 start --
-                target.EvError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(Area_EvVideo_Error);
-                target.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.EvApi.PlayStatusArgs>(Area_EvVideo_PlayStatus);
-                target.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.EvApi.RecordStatus>(Area_EvVideo_RecordStatus);
-                target.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(Area_EvVideo_SearchStatus);
-                target.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(Area_EvVideo_DownloadStatus);
+                target.EvError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(Area_EvVideo_Error);
+                target.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.VIApi.PlayStatusArgs>(Area_EvVideo_PlayStatus);
+                target.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.VIApi.RecordStatus>(Area_EvVideo_RecordStatus);
+                target.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(Area_EvVideo_SearchStatus);
+                target.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(Area_EvVideo_DownloadStatus);
                 // -- ADD 2013/08/09 EvAPI 課題No.801 end --
                 if (target.AxHost != null)
                 {

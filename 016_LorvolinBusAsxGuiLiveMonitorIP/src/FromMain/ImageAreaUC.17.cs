@@ -12,20 +12,9 @@ using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.UserInfo;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Resouce;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Services;
-using Lorvolin.Bus.Asx.Puppy.UtilityLib;
 
-using WCF=CALRIVEX.control.LiveMonitorIP.Service;
-using Lorvolin.Bus.Asx.DataModel;
-using Lorvolin.Bus.Asx.Logic.Authority;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Puppy.Account;
-using Lorvolin.Bus.Asx.Puppy.WcfLiveIP;
-using Lorvolin.Bus.Calrivex.Logic.MainApFillInfoRemoteObject;
-using System.Windows.Controls.Primitives;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -42,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             // Stopping first ends all streams while the tiles still exist. Disposing a tile that
             // is still playing would skip the stop command sent to its equipment.
-            this.StopAllImage();
+            this.StopAllImage(NetworkErrorStatus.OFF);
 
             // Only the container whose name matches CTRNAME_PANEL holds tiles and info bars. Any
             // other child control is left alone.
@@ -73,11 +62,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                             // The player status events are detached as well, because the player
                             // can raise them on its own after a stop.
-                            iVideoActiveX.EvError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(this.Area_EvVideo_Error);
-                            iVideoActiveX.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.EvApi.PlayStatusArgs>(this.Area_EvVideo_PlayStatus);
-                            iVideoActiveX.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.EvApi.RecordStatus>(this.Area_EvVideo_RecordStatus);
-                            iVideoActiveX.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(this.Area_EvVideo_SearchStatus);
-                            iVideoActiveX.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(this.Area_EvVideo_DownloadStatus);
+                            iVideoActiveX.EvError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(this.Area_EvVideo_Error);
+                            iVideoActiveX.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.VIApi.PlayStatusArgs>(this.Area_EvVideo_PlayStatus);
+                            iVideoActiveX.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.VIApi.RecordStatus>(this.Area_EvVideo_RecordStatus);
+                            iVideoActiveX.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(this.Area_EvVideo_SearchStatus);
+                            iVideoActiveX.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(this.Area_EvVideo_DownloadStatus);
 
                             // The shared context menu is detached first so that disposing the tile
                             // does not dispose the menu the other tiles still use.
@@ -460,7 +449,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             int imageInfoCount = imageInfo.Length;
             int screenPositionCount = imageInfoCount;
-            screenPositionCount = this.GetScreenCount(screenPositionCount, this._areaMode);
+            screenPositionCount = GetScreenCount(screenPositionCount, this._areaMode);
 
             // GetAreaNo gives the tile index for each camera slot. The loops below read imageInfo
             // by those slots, so imageInfo must have at least positions.Length entries.
@@ -667,7 +656,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             // Tile indexes come from a grid eight tiles wide. The hand-written cases below follow
             // it, for example SixAMode fills 0, 1, 8, 9, 16 and 17, which are two tiles in each of
             // three rows.
-            screenPositionCount = this.GetScreenCount(screenPositionCount, areaModeIP);
+            screenPositionCount = GetScreenCount(screenPositionCount, areaModeIP);
 
             int[] positions = this._screenComponent.GetAreaNo(screenPositionCount);
 

@@ -1,35 +1,17 @@
 using System;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Config.EquipmentGUIConfig;
 
 
 using Lorvolin.Bus.Asx.FW;
-using Lorvolin.Bus.Asx.FW.ProcessLib;
 
-using Lorvolin.Bus.Asx.FW.CommonComp;
-using Lorvolin.Bus.Asx.FW.ProcessLib.SeqProcess;
-using Lorvolin.Bus.Asx.FW.WindowLib;
-using Lorvolin.Bus.Asx.FW.Comp.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.ExclusionException;
-using Lorvolin.Bus.Asx.FW.Info;
-using Lorvolin.Bus.Asx.FW.LoginInfoLib;
-using Lorvolin.Bus.Asx.FW.SPDLib;
-using Lorvolin.Bus.Asx.Logic.DataMessages;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.Live;
-using Lorvolin.Bus.Asx.View.Common.Enum;
-using Lorvolin.Bus.Asx.View.Control;
-using Lorvolin.Bus.Asx.WcfLiveIP;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Logic.Common;
 
 // ----- Matching -----
-using Lorvolin.Bus.Asx.FW.ImageDataAnalysisLib.FaceDetection;
-using Lorvolin.Bus.Asx.FW.ImageDataAnalysisLib.FaceMatching;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -2,44 +2,28 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Lorvolin.Bus.Asx.FW.Configuration;
-using Lorvolin.Bus.Asx.FW.ErrorHandling;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.Presentations;
-using Lorvolin.Bus.Asx.FW.QueryDispatcher;
 using Lorvolin.Bus.Asx.FW.DateLib;
 
-using Lorvolin.Bus.Asx.Logic.Commands;
-using Lorvolin.Bus.Asx.Logic.ASDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Account;
 
-using Lorvolin.Bus.Asx.Gui.CALRIVEX.GuiLib;
-using Lorvolin.Bus.Asx.Gui.CALRIVEX.GUI.Control.FMPanel;
 
 using CALRIVEX.Lib.EvApi;
+using CameraInfo = CALRIVEX.Lib.VIApi.CameraInfo;
+using DeviceInfo = CALRIVEX.Lib.VIApi.DeviceInfo;
+using AudioInfo = CALRIVEX.Lib.VIApi.AudioInfo;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
     public partial class ImageAreaUC : System.Windows.Forms.UserControl
     {
-        //--- 定数宣言
-        private const string CTRNAME_PANEL = "Panel";
-        private const string CTRNAME_INFO = "ImageInformationBar";
-        private const string CTRNAME_VIDEO = "video";
-        private const string CTRNAME_EVVIDEO = "EvVideo";
-
-        private const string COMMANDNAME_LIVE = "Live";
         private const string COMMANDNAME_STATUS = "Status";
         private const string COMMANDNAME_SDSTATUS = "SDStatus";
-
-        // SD録画状態:ON
-        private const int SD_REC_ON_STATE_FLAG = 0x0E;
         // SD録画状態:録画不可(ヘッダ異常)
         private const int SD_REC_HEADER_INFO_ERROR = 0xFFFF;
         // SD録画状態:録画不可(その他異常)
@@ -47,17 +31,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
         //--- メンバー変数宣言
         private bool _imageInformation = false;
-        private PlayStateType _playState = PlayStateType.PLAY_STATE_LIVE;
         private bool _alarmMode = false;
-        private AsDateFormat _dateFormat;
-        private bool _timeNotation = true;
 
         private Dictionary<int, int> lastAudioCameraChannelState = null;
-
-
-        // メンバ変数として保持
-        AreaInfo[] _area;
-        private DateTime _lastAudioCheckTime = DateTime.Now;
         /// <summary>
         /// The value -1 differs from both 0 and 1. The first audio check therefore always sends
         /// either the enable or the disable to the distribution controller. Later checks send only
@@ -65,19 +41,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// </summary>
         private int _pastAudioRcvEnable = -1;
 
-        public ImageInfo SelectAreaInfo
-        {
-            // _selectAreaNumber must be a valid index into _area.
-            get { return _area[_selectAreaNumber].imageInfo; }
-        }
-
         //--- 音声出力
         private int _mute = (int)MuteLevel.MUTE_OFF;
-        public int Mute
-        {
-            set { _mute = value; }
-            get { return _mute; }
-        }
 
         private void UpdatesInfoBar()
         {
@@ -429,7 +394,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                                 // CameraCh is 1-based, hence the -1. The same
                                                                 // CameraCh, without the -1, is the dictionary key
                                                                 // below.
-                                                                CameraInfo camData = ((EvVideo)FullVideoUC).GetCameraInfo(((EvVideo)FullVideoUC).CameraCh - 1);
+                                                                CameraInfo camData = ((EvVideo)FullVideoUC).GetCameraInfo((uint)(((EvVideo)FullVideoUC).CameraCh - 1));
                                                                 int dw = ((EvVideo)FullVideoUC).GetNumDevice();
                                                                 // Searches the devices for the one that owns the
                                                                 // displayed camera. The first match ends the loop

@@ -926,7 +926,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <summary>
         /// Enhancement情報
         /// </summary>
-        public Lorvolin.Bus.Asx.FW.Equipments.EnhancementInfo EnhancementInfo
+        public Lorvolin.Bus.Asx.FW.Common.EnhancementInfo EnhancementInfo
         {
             get
             {

@@ -4,34 +4,22 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.GuiLib.ASDBResult;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Gui.AsRegistry.Manager;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.ASDBResult;
-using Lorvolin.Bus.AccountLibComponent.account;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.PanTitLibrary;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Logic.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.MainSocket;
 using System.Net;
 using CALRIVEX.Lib.EvApi;
 using CALRIVEX.Lib.VIApi;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.Equipments.CropScreen;
-using Lorvolin.Bus.Asx.FW.Equipments.CropScreen.LogicData;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.CropScreen;
-using Lorvolin.Bus.Asx.FW.Controls.Equipments.EnhancementProcess;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Impl.EnhancementProcess.AdaptiveTrackingProcess;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Impl.EnhancementProcess.FaceMorphing;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Impl.EnhancementProcess.FishEyePreset;
+using RecordStatus = CALRIVEX.Lib.VIApi.RecordStatus;
+using DownloadStatus = CALRIVEX.Lib.VIApi.DownloadStatus;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
     /// <summary>
@@ -292,7 +280,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
             APLog.Print("ImageAreaUC", APLog.LogLevel.INFOMATION, "CreateAddVideoControl() area=" + cellNo.ToString());
             
 
-            IVideoActiveX video = EquipmentManager.Instance.NewVideoActiveX(_area[cellNo].imageInfo.equipmentID, _area[cellNo].imageInfo.cameraID, _area[cellNo].imageInfo.type);
+            IVideoActiveX video = EquipmentManager.Instance.NewVideoActiveX(_area[cellNo].imageInfo.equipmentID, _area[cellNo].imageInfo.cameraID, _area[cellNo].imageInfo.type, false);
             // 映像エリアのアスペクト比タイプを設定する
             video.QuoridorType = GetAreaAspectRatioType(_areaMode, cellNo);
             // 映像エリアの表速サイズを設定する

@@ -6,6 +6,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -218,11 +219,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             ax.MouseUp -= new MouseEventHandler(this.Area_DragAndZoom);
                             ax.MouseWheel -= new MouseEventHandler(this.Area_MouseWheel);
                             ax.MouseClick -= new MouseEventHandler(this.Area_PanTiltClick);
-                            ax.EvError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(this.Area_EvVideo_Error);
-                            ax.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.EvApi.PlayStatusArgs>(this.Area_EvVideo_PlayStatus);
-                            ax.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.EvApi.RecordStatus>(this.Area_EvVideo_RecordStatus);
-                            ax.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(this.Area_EvVideo_SearchStatus);
-                            ax.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(this.Area_EvVideo_DownloadStatus);
+                            ax.EvError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(this.Area_EvVideo_Error);
+                            ax.EvPlayStatus -= new EventHandler<CALRIVEX.Lib.VIApi.PlayStatusArgs>(this.Area_EvVideo_PlayStatus);
+                            ax.EvRecordStatus -= new EventHandler<CALRIVEX.Lib.VIApi.RecordStatus>(this.Area_EvVideo_RecordStatus);
+                            ax.EvSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(this.Area_EvVideo_SearchStatus);
+                            ax.EvDownloadStatus -= new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(this.Area_EvVideo_DownloadStatus);
 
                             // コントロール破棄
                             if (ax.AxHost != null)

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.ASM300.Control.GUI.FMPanel.FaceMatching;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain

@@ -2,31 +2,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Logic.Main;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.FileSystem;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Account;
-using Lorvolin.Bus.Asx.Logic.Equipments.Asr500.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Asr500.UI;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.ActiveX;
-using Lorvolin.Bus.Asx.Logic.Main.Common.DB;
 
 using APLog = Lorvolin.Bus.Asx.FW.APLogLib.APLog;
-using EventLogInfo = Lorvolin.Bus.Asx.FW.APLogLib.EventLogInfo;
-using EventLogDB = Lorvolin.Bus.Asx.FW.APLogLib.EventLogDB;
-using IApUICommon = Lorvolin.Bus.Asx.FW.APComponent.IApUICommon;
-using ApMessageBox = Lorvolin.Bus.Asx.FW.APComponent.ApMessageBox;
-using Login = Lorvolin.Bus.Asx.Logic.Account.Login;
-using Asr500Panel = Lorvolin.Bus.Asx.Logic.Equipments.Asr500.UI.Asr500Panel;
 using ConstantManager = Lorvolin.Bus.Asx.FW.Common.ConstantManager;
-using PrePlayButton = Lorvolin.Bus.Asx.FW.Equipments.Financial.UI.PrePlayButton;
-using PlayMode = Lorvolin.Bus.Asx.FW.Equipments.Financial.UI.PlayMode;
 using AsDateTime = Lorvolin.Bus.Asx.FW.DateLib.AsDateTime;
 using IVideoActiveX = Lorvolin.Bus.Asx.FW.Equipments.IVideoActiveX;
 using EquipmentModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.EquipmentModel;
 
-using LayoutConfig = Lorvolin.Bus.Asx.Lib.UI.LayoutConfig;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

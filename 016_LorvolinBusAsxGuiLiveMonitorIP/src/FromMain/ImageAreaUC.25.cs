@@ -5,41 +5,24 @@ using System.Threading;
 using System.Linq;
 using System.Drawing;
 using Lorvolin.Bus.Asx.FW;
-using Lorvolin.Bus.Asx.FW.Utilitis;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.Logic.Equipments._Equipment;
-using Lorvolin.Bus.Asx.FW.ForView;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.Window;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.Process;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.Network.WebSocket;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.RGLogic;
-using Lorvolin.Bus.Asx.Gui.RemoteObjects;
-using Lorvolin.Bus.Asx.Gui.VIEW.GUI.Subplay;
-using Lorvolin.Bus.Asx.Gui.VIEW.GUI.UCtrl;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.VIEW.GUI.UCtrl.MainParts;
-using Lorvolin.Bus.Asx.Gui.VIEW.GUI.UCtrl.SubParts;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
   /// <summary>
   /// 画像エリア操作用のUserControl
   /// </summary>
   public partial class ImageAreaUC : UserControl {
-
-    /// <summary>
-    /// ControlのName Panel
-    /// </summary>
-    private const string CTRNAME_PANEL      = "Panel";
     /// <summary>
     /// ControlのName Video
     /// </summary>
@@ -53,26 +36,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
     /// </summary>
     private const string CTRNAME_VIVIDEO    = "VIVideo";
     /// <summary>
-    /// Commandの Play
-    /// </summary>
-    private const string COMMANDNAME_PLAY   = "Play";
-    /// <summary>
     /// 連続再生の最小タイマーインターバル
     /// </summary>
     private const int MIN_TIMER_INTERVAL    = 10;
-    /// <summary>
-    /// REC ON状況確認用のSavePointStatus 
-    /// </summary>
-    private const int SD_REC_ON_STATE_FLAG  = 14;
-
-    /// <summary>
-    /// 画像エリアレイアウトタイプ
-    /// </summary>
-    private AreaModeType _areaMode;
-    /// <summary>
-    /// 選択領域
-    /// </summary>
-    private int _selectPositon;
     /// <summary>
     /// モード
     /// </summary>
@@ -91,23 +57,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
     /// </summary>
     private SharedMemoryName _shareMemName;
     /// <summary>
-    /// 共有メモリMutex
-    /// </summary>
-    private Mutex _shareMemMutex;
-    /// <summary>
     /// 「EvMA_ProcCheck_MorShowWindow」使用フラグ(true:使用)
     /// </summary>
     private bool _pcMorCheckFlag = false;
-    /// <summary>
-    /// 画面コンポーネント
-    /// </summary>
-    private ScreenComponent _screenComponent;
-    /// <summary>
-    /// 各エリアの情報を格納する構造体
-    /// </summary>
-    private AreaInfo[] _area;
-    public timeZoneInfoItem   [] timeZoneInfos ;
-    public int ImageCount { get;}
 
             /// <summary>
         /// 最も遅い時刻を取得する

@@ -6,7 +6,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.GUI.GUIObjects.FormGUI;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;

@@ -4,25 +4,16 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.Gui.Component.Common;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.MainApRemoteObject;
-using Lorvolin.Bus.Asx.Logic.Account.BusinessLogicEvent.SecondEventArgs;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject.CommandParameter;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Win32;
-using Lorvolin.Bus.Asx.Logic.Face.Thumbnails;
-using LorvolinSystemNetworks.Elsalix.KiSystemComponents;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.IPLibrary;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Logic.Face;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -7,34 +7,19 @@ using System.Threading;
 using CALRIVEX.Lib.VIApi;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.Org;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.CommonDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Logon;
-using Lorvolin.Bus.Asx.Logic.MainAPRemoteObject;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Logic.Main;
 using Lorvolin.Bus.Asx.Gui;
-using Lorvolin.Bus.Asx.Gui.Item;
-using Lorvolin.Bus.Asx.Gui.Item.Multi;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.FromMain;
 using CALRIVEX.Lib.EvApi;
-using Lorvolin.Bus.Asx.Logic.DataModel.RegistryDataModel;
-using Lorvolin.Bus.Asx.Wcf.LiveIP;
-using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject.Common;
-using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject.Common;
-using Lorvolin.Bus.Asx.Wmp.NetworkMic;
-using FacemosaicCs;
 using System.Linq;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using System.Windows.Media;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -226,7 +211,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			/// <summary>
 			/// INI comes last and sits after every real layout.
 			/// </summary>
-			INI
+			INI,
+			// Other names the callers use for the one-picture mode.
+			One = OneMode, OneArea = OneMode,
+			// Layouts the callers name that no layout above shows: each a value of its own.
+			Normal = INI + 1, Standard, MAIN, PTZ1SCREEN, Live
 		}
 		/// <summary>
 		/// CameraTextPositionType
@@ -242,7 +231,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			TopRight,
 			BottomLeft,
 			BottomCenter,
-			BottomRight
+			BottomRight,
+			// A position set freely: a value of its own.
+			Free = 100
 		}
 
 		/// <summary>
@@ -346,7 +337,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			OneTimes = 1,
 			TwoTimes = 2,
 			FourTimes = 4,
-			EightTimes = 8
+			EightTimes = 8,
+			// The callers' name for no electronic zoom.
+			OFF = None
 		}
 
 		/// <summary>
@@ -436,7 +429,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			/// <summary>　SD再生をコントロール </summary>
     		PlaySD,
 			/// <summary>　ライブ（統一） </summary>
-			SequenceLive
+			SequenceLive,
+			// Other names the callers use: live (camera commands are sent only outside playback,
+			// "再生以外のみコマンド実行") and play; Stop, Pause and NONE are states of their own.
+			PLAY_STATE_LIVE = Live, LiveMode = Live, PlayEnable = Live, PlayAnother = Live, Playing = Play,
+			Stop = SequenceLive + 1, Pause, NONE,
+			// The SD search state the status code tells apart: a state of its own.
+			Search
 		};
 
 		/// <summary>
@@ -453,7 +452,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			FishEyeCrop4 = 2,
 			Panorama = 3,
 			PanoramaW = 4,
-			Other = 5
+			Other = 5,
+			// Other names the callers use for the whole fisheye picture received and cropped here.
+			Normal = FishEye, FishEyeDisusing = FishEye,
+			// Receive modes the callers name that none above is shown to be: each a value of its own.
+			NONE = 100, Live, Both, CameraFishEye, FishEye360AndPtz, FishEyeEmModeMulit, ReceivePos, TwoPlane360
 		};
 
 		/// <summary>
@@ -464,7 +467,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			FishEye = 0,
 			FishEyeCrop1 = 1,
 			FishEyeCrop4 = 2,
-			Other = 3
+			Other = 3,
+			// The callers' PTZ decode mode: a value of its own.
+			PTZ = 100
 		};
 
         //Fisheye Panorama では、CropSize のインデックスが示す大きさが変わる
@@ -854,7 +859,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                             // CameraCh is 1-based, like the dictionary keys,
                                                             // while GetCameraInfo takes a 0-based index. Channel
                                                             // 3 is therefore queried as index 2.
-                                                            CameraInfo camInfo = ((UserEvAPI)ctrl).GetCameraInfo(((EvVideo)ctrl).CameraCh - 1);
+                                                            CameraInfo camInfo = ((UserEvAPI)ctrl).GetCameraInfo((uint)(((EvVideo)ctrl).CameraCh - 1));
                                                             AudioInfo audioInfo;
 
                                                             int numDevice = ((UserEvAPI)ctrl).GetNumDevice();

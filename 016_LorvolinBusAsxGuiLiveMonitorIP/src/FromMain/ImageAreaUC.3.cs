@@ -4,32 +4,13 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.GUI;
-using Lorvolin.Bus.Asx.FW.IO;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.WCF;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.AsDB.MainAp.Remo;
-using Lorvolin.Bus.Asx.Logic.AsDB.QueryData;
-using Lorvolin.Bus.Asx.Logic.AsDB.RegistryData;
-using Lorvolin.Bus.Asx.Logic.AsDB.RegistryData.Query;
-using Lorvolin.Bus.Asx.Logic.Data.ACF_RemoteOperation;
-using Lorvolin.Bus.Asx.Logic.DataModel.ConfigurationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModelManager;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.Equipments.NetworkSpeaker;
-using Lorvolin.Bus.Asx.Logic.LogicMain;
-using Lorvolin.Bus.Asx.Logic.MainAPServerLogic.Remo;
-using Lorvolin.Bus.Asx.Logic.RegistryRemObj;
-using Lorvolin.Bus.Asx.Gui.AsWatchMonitor.BackgroundImageProvider;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.WCFClient.AsDBRemoteObjectManager;
-using Lorvolin.Bus.Asx.Gui.WCFClient.AsDBRemoteObject;
-using Lorvolin.Bus.Asx.Gui.WCFClient.RegistryRemoteObjectManager;
-using Lorvolin.Bus.Asx.Gui.WCFClient.RegistryRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -117,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private int _aroundSelFrameNo = -1;
 
         /// <summary>言語リソース</summary>
-        private System.Resources.ResourceManager _mainRM = new System.Resources.ResourceManager("Lorvolin.Bus.Asx.Gui.LiveMonitorIP.StringResources.LiveMonitorString", typeof(Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.LiveMainFormIP).Assembly);
+        private System.Resources.ResourceManager _mainRM = new System.Resources.ResourceManager("Lorvolin.Bus.Asx.Gui.LiveMonitorIP.StringResources.LiveMonitorString", typeof(Lorvolin.Bus.Asx.Gui.LiveMonitorIP.LiveMainFormIP).Assembly);
 
         /// <summary>視認性向上タイマーの停止フラグ</summary>
         private bool _timerVisibilityEnhancementStopFlg = true;
@@ -127,11 +108,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
         /// <summary>音声チェック最終時刻</summary>
         private DateTime _lastAudioCheckTime = DateTime.MinValue;
-
-        /// <summary>
-        /// 音声再生可否状態(1：再生可状態、-1：再生不可状態、-2：音声デバイス排他エラー(自プロセス)、-3：排他エラー(他プロセス))
-        /// </summary>
-        private int _pastAudioRcvEnable = -1;
 
         /// <summary>
         /// Both indexes start at -1. The load and double-click paths compare _liveIndex, and
@@ -282,7 +258,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             // The screen component is created before InitializeComponent, since the designer code
             // and AreaMode below may already use it.
-            this._screenComponent = new Lorvolin.Bus.Asx.Logic.Equipments.Common.ScreenComponent(this._maxScreenNumber);
+            this._screenComponent = new Lorvolin.Bus.Asx.Logic.Equipments.Common.ScreenComponent(_maxScreenNumber);
 
             InitializeComponent();
 

@@ -14,34 +14,16 @@ using System.ServiceModel;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Processes;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.AuthLib;
-using Lorvolin.Bus.Asx.FW.AsLogUpLib;
-using Lorvolin.Bus.Asx.FW.VIAPIRecordLib;
-using Lorvolin.Bus.Asx.FW.PeopleAnalysisLib;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 
-using ASMfl = CALRIVEX.control.GUI.FMPanel.FaceMatching;
 
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Update;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.NetworkPlug;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.NetworkMicrophone;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.SensorPanel;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.VidRec;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Vera;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.VidRecDvr;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.NetFeed;
-using Lorvolin.Bus.Asx.Logic.Equipments.DetailParameters;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.Utils;
-using Lorvolin.Bus.Asx.Logic.Audio;
-using Lorvolin.Bus.Asx.Logic.AsLog;
-using Lorvolin.Bus.Asx.Logic.Legacy;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 #endregion
 
@@ -49,11 +31,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
     public partial class ImageAreaUC : UserControl
     {
-
-        /// <summary>
-        /// 選択枠の色
-        /// </summary>
-        private const uint COLOR_SELECTLINE = 0xFFFE9B00;
         /// <summary>
         /// 小画面を表示しているときセンサーの枠色
         /// </summary>
@@ -74,10 +51,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// </summary>
         private const string COMMANDNAME_PLAY = "Play";
 
-        private const int MIN_TIMER_INTERVAL = 10;
-
-        private const int SD_REC_ON_STATE_FLAG = 14;
-
         /// <summary>
         /// 小画面方法
         /// </summary>
@@ -89,29 +62,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private int _selectPositon;
 
         /// <summary>
-        /// 画面情報バーの表示/非表示
-        /// </summary>
-        private bool _imageInformation;
-
-        /// <summary>
         /// 画像切替方法
         /// </summary>
         private bool _panTiltClick;
-     
-        /// <summary>
-        /// レンズモデル
-        /// </summary>
-        private AsLogicMain.AppType _monitor = AsLogicMain.AppType.WV_ASE201;
 
         /// <summary>
         /// シーケンス中かどうか
         /// </summary>
         private bool _sequence;
-
-        /// <summary>
-        /// 映像表示方式
-        /// </summary>
-        private int _imageDisplayMethod;
 
         /// <summary>
         /// 魚眼PTZ切り出し ４分割表示 枠表示タイマー
@@ -122,16 +80,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// ダブルクリックかどうか判定用タイマー
         /// </summary>
         private System.Windows.Forms.Timer _clickTimer;
-
-        /// <summary>
-        /// ダブルクリック判定用マウスイベント
-        /// </summary>
-        MouseEventArgs _mouseClickE;
-
-        /// <summary>
-        /// 画面情報
-        /// </summary>
-        private ScreenComponent _screenComponent;
 
         /// <summary>
         /// 魚眼映像（ 360映像、180映像、ＰＴＺ切り出し ４分割）を選択したら、魚眼枠を切り出したエリアに対する
@@ -150,51 +98,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// デリゲート：映像クリア用デリゲート
         /// </summary>
         private BlackImageDelegate threadBlackImageDelegate;
-
-        /// <summary>
-        /// 選択枠使用中
-        /// </summary>
-        private bool _selectFrame;
-
-        /// <summary>
-        /// 選択枠表示
-        /// </summary>
-        private int _selectFrameDisp;
-
-        /// <summary>
-        /// センサー枠の表示
-        /// </summary>
-        private bool _outFrame;
-
-        /// <summary>
-        /// 画面情報
-        /// </summary>
-        private AreaInfo[] _area;
-
-        /// <summary>
-        /// 色付き枠情報
-        /// </summary>
-        private AlarmFrameInfo[] _alarmFrame;
-
-        /// <summary>
-        /// LiveIPの物理位置
-        /// </summary>
-        private int _liveIPIndex;
-
-        /// <summary>
-        /// ドラッグ開始判定
-        /// </summary>
-        private Point _areaDownPoint = Point.Empty;
-
-        /// <summary>
-        /// ドラッグ前判定：最終ドラッグ状態確認時刻
-        /// </summary>
-        private DateTime _prevDragStateCheckTime;
-
-        /// <summary>
-        /// ドラッグ前判定状態確認インターバル
-        /// </summary>
-        private TimeSpan _dragStateCheckInterval;
 
         #region Area
 
@@ -700,7 +603,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
         // 以下のイベントハンドラはEv版専用。VDC版は移行機能は作ったがテストしていないので、EvVideo_Error イベント以外はVDCテスト時に
         // イベントハンドラ内部を作成する
-        public void Area_EvVideo_Error(object sender, CALRIVEX.Lib.EvApi.ErrorArgs e)
+        public void Area_EvVideo_Error(object sender, CALRIVEX.Lib.VIApi.ErrorArgs e)
         {
             APLog.Print("TRACE", APLog.LogLevel.LOG_INFO,
                         "EvVideo.EvVideo_Errorイベント" +
@@ -708,30 +611,30 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         "・エラーの説明=" + e.Description);
         }
 
-        public void Area_EvVideo_PlayStatus(object sender, CALRIVEX.Lib.EvApi.PlayStatusArgs e)
+        public void Area_EvVideo_PlayStatus(object sender, CALRIVEX.Lib.VIApi.PlayStatusArgs e)
         {
             APLog.Print("TRACE", APLog.LogLevel.LOG_INFO,
                 "EvVideo.EvVideo_PlayStatusイベント" +
                 " ステータスコード=" + e.Status);
         }
 
-        public void Area_EvVideo_RecordStatus(object sender, CALRIVEX.Lib.EvApi.RecordStatus e)
+        public void Area_EvVideo_RecordStatus(object sender, CALRIVEX.Lib.VIApi.RecordStatus e)
         {
             APLog.Print("TRACE", APLog.LogLevel.LOG_INFO, "EvVideo.EvVideo_RecordStatusイベント");
         }
 
-        public void Area_EvVideo_DownloadStatus(object sender, CALRIVEX.Lib.EvApi.DownloadStatus e)
+        public void Area_EvVideo_DownloadStatus(object sender, CALRIVEX.Lib.VIApi.DownloadStatus e)
         {
             APLog.Print("TRACE", APLog.LogLevel.LOG_INFO, "EvVideo.EvVideo_DownloadStatusイベント");
         }
 
-        public void Area_EvVideo_Alarm(object sender, CALRIVEX.Lib.EvApi.AlarmType e)
+        public void Area_EvVideo_Alarm(object sender, CALRIVEX.Lib.VIApi.AlarmType e)
         {
             APLog.Print("TRACE", APLog.LogLevel.LOG_INFO, "EvVideo.EvVideo_Alarmイベント" +
                 " アラーム値=" + e.Value);
         }
 
-        public void Area_EvVideo_SearchStatus(object sender, CALRIVEX.Lib.EvApi.SearchStatus e)
+        public void Area_EvVideo_SearchStatus(object sender, CALRIVEX.Lib.VIApi.SearchStatus e)
         {
             APLog.Print("TRACE", APLog.LogLevel.LOG_INFO, "EvVideo.EvVideo_SearchStatusイベント" +
                 " ステータスコード=" + e.Status);
@@ -1010,7 +913,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                 // The old sensing frame is removed before a new one is drawn, so
                                 // colours do not pile up across paints.
                                 webview.DeleteAvmdSensingFrame();
-                                webview.DisplayAvmdSensingFrame((int)backGroundColor);
+                                webview.DisplayAvmdSensingFrame((int)backGroundColor, false);
                             }
                         }
                     }

@@ -10,11 +10,8 @@ using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Lib.PublicInterface;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
-using Lib_FaceTracking;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 

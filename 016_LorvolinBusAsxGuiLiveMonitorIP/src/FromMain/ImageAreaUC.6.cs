@@ -3,23 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using AsxContinuousBack;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.FW.DBAccess;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Account;
-using Lorvolin.Bus.Asx.Logic.Fw;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.AsException;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.DataModel.SetupDataModel;
-using Ev4vapi;
 using System.Windows;
-using Lorvolin.Bus.Asx.Logic.Equipments.NetworkCam;
-using System.Windows.Interop;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

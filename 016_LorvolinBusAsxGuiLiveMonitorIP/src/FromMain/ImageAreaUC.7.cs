@@ -3,29 +3,17 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Timers;
 
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Control;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.FW.Configurations;
-using Lorvolin.Bus.Asx.FW.ControlRenderers;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Account;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.ShareMem;
-using Lorvolin.Bus.Asx.FW.Configurations.CommonConfig;
-using Lorvolin.Bus.Asx.FW.Control;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 
-using Lib_VIAPI;
-using Lorvolin.Bus.Asx.FW.LayoutManager;
-using Lorvolin.Bus.Asx.FW.PluginAssembly;
-using Lorvolin.Bus.Asx.FW.Plugins;
-using globalLost;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

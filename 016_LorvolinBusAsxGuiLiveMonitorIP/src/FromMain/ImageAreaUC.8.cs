@@ -6,13 +6,8 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Logic.Manager.Live;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.EvAPIWrapper;
-using Lorvolin.Bus.Asx.Logic.Manager.Sch;
-using CALRIVEX.control.GUI.FMPanel.Viewer;
-using LiveIPDataModel.Live;
 using LogLevel = Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel;
 
 //***********************************20150401 Add - start
@@ -272,7 +267,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     {
                         // The result and the text come straight from IText. Every other path,
                         // including a state that is not Play or PlaySD, returns ArgumentError.
-                        return ((IText)cmdInfo.Command).GetText(iVideoAcriveX, ref inputText);
+                        return ((IText)cmdInfo.Command).GetText(iVideoAcriveX, out inputText);
                     }
                 }
             }

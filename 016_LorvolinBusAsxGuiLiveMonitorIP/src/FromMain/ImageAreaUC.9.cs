@@ -2,22 +2,13 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Logic.Account;
-using Lorvolin.Bus.Asx.FW.CFLaunchManager;
-using Lorvolin.Bus.Asx.Logic.Equipments.WcfLiveIP;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Common.EventHandler;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Runtime.CompilerServices;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.DataModel.AsDBDataModel;
-using Lorvolin.Bus.Asx.REMOTE_INFO.APconstants;
-using Lorvolin.Bus.Asx.FW.Constants.LiveMonitor;
-using Lorvolin.Bus.Asx.FW.LogicConstants;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.DataModel.LogicDataModel;
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
     /// <summary>

@@ -6,33 +6,22 @@ using System.Drawing;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.BaseEvent;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.RemoteObjects.StartUp;
 
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.MainAPRemote.UIMessage;
-using Lorvolin.Bus.Asx.Gui.SelectVideo.PresetSelect;
-using Lorvolin.Bus.Asx.Gui.Seating;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.TimeLineIP.FromCom;
-using Lorvolin.Bus.Asx.Event.Comm;
-using AsWcfCommon;
 using System.ServiceModel;
 using System.Threading;
-using Lorvolin.Bus.Asx.Gui.Equipments;
-using Lorvolin.Bus.Asx.Logic.Database;
-using Lib_VIAPI;
 using System.Windows;
-using Lorvolin.Bus.Asx.FW.EqFileSys;
-using Lorvolin.Bus.Asx.GUI.EqImageAdjust;
-using Lorvolin.Bus.Asx.GUI.FMPanel;
-using Lorvolin.Bus.Asx.FW.Environment;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using LineupKindType = Lorvolin.Bus.Asx.FW.Common.ConstantManager.LineupValue;
+using Common = Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using AppType = Lorvolin.Bus.Asx.Logic.AsDB.AsLogicMain.AppType;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

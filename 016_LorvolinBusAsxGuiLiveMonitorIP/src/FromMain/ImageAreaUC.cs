@@ -60,7 +60,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
         //描画色設定
         private const uint COLOR_SELECTLINE = 0xFFFE9600;
-        private const uint COLOR_OUTLINE = 0xFF5F5F5F;
 
         private const uint COLOR_PANEL_BACK = 0xFF000000;
 
@@ -75,18 +74,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private const uint COLOR_ALARMLINE = 0xFFFF0000;
         private const int COLOR_ALARMLINE_ACTIVEX = 3;
 
-        //隠しテーブルの名前
-        private const string CTRNAME_PANEL = "Panel";
-        private const string CTRNAME_INFO = "ImageInformationBar";
-        private const string CTRNAME_VIDEO = "video";
-        private const string CTRNAME_EVVIDEO = "EvVideo";
-        private const string CTRNAME_VIVIDEO = "VIVideo";
-
         //コマンド名
         private const string COMMANDNAME_LIVE = "Live";
-        private const string COMMANDNAME_PLAY = "Play";
-        private const string COMMANDNAME_STATUS = "Status";
-        private const string COMMANDNAME_SDSTATUS = "SDStatus";
         private const string COMMANDNAME_CAMERAFOCUS = "CameraFocus";
         private const string COMMANDNAME_CAMERAZOOM = "CameraZoom";
         private const string COMMANDNAME_CAMERAAUTOPAN = "CameraAutoPan";
@@ -147,7 +136,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private const float MIN_FACE_IMAGE_THRESHOLD = 0.0f; // 同一判定フィルタリング閾値　下限
         private const float MAX_FACE_IMAGE_THRESHOLD = 3.0f; // 同一判定フィルタリング閾値　上限
         private const float DEFAULT_FACE_IMAGE_THRESHOLD = 0.0f; // 同一判定フィルタリング閾値　初期値
-        private const int MIN_TIMER_INTERVAL = 10;//Timerの最小インターバル
         private const int MCT_MAX_DETECT_NUM = 256;//超解像処理対象の最大矩形数
 
         // 音声
@@ -157,25 +145,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// Value 14 (0x000E) as written.
         /// </summary>
         private const int SD_REC_ON_STATE_FLAG = 0x000E;  //(14)
-        private const int SD_REC_HEADER_INFO_ERROR = 0xFFFF; //(65535)
-        private const int SD_REC_OTHER_ERROR = 0xFFFD;     //(65533)
 
         // クリックタイマー用ミューテックス名
         public const string ON_CLICK_TIMER_MUTEX_NAME = "OnClickTimerMutex";
         #endregion
-
         #region メンバ
-        //エリアモード
-        private AreaModeType _areaMode;
-
-        //選択位置
-        private int _selectPositon;
-
-        //映像の情報バーの表示状態
-        private bool _imageInformation;
-
-        //再生状態(再生中か　その他か)
-        private PlayStateType _playState;
 
         //エリアの表示位置(PinP表示の親子・親・子)
         private AreaPositionType _areaPosition;
@@ -183,23 +157,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         //再生経過時間
         private AsDateTime _playBackTime;
 
-        //AlarmMode
-        private bool _alarmMode;
-
         //DateFormat
         private AsDateFormat _dateFormat = AsDateFormat.DateTime;
 
         //TimeNotation
         private bool _timeNotation = false;
 
-        //PanTiltControl
-        private bool _panTiltClick;
-
         //監視室種別
         private AsLogicMain.AppType _monitor = AsLogicMain.AppType.AP3121;
-
-        //映像の送り
-        private bool _sequence;
 
         // ATOM Lib 拡張対応
         private bool _cameraTextVisible;
@@ -220,7 +185,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
         private int _faceFrameValid;  // 顔検出機能の顔枠表示状態  有効 = 1, 無効 = 0
         private int _volume;  // 音の値
-        private int _mute;    // 音有り 0   音無し 1
         private int _audioAreaStop = 65;
 
         private int _imageDisplayMethod = 1; // 表示モード(手段)
@@ -228,12 +192,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private int _dotBydot;
         private int _smoothView;
         private int _halfTone;
-        private int _fishEyeDecodeModeReg;
         private int _fishEyeDecodeBlackEnable;
-        private int _fishEyeCropNumber;
         private double _zoom;
-        private int _ProcNo;  // プロセスNO
-        private SharedMemoryName _shareMemName;
         private System.Threading.Mutex _shareMemMutex;
 
         // 形態管理を元に判定したマーカ表示有無
@@ -267,7 +227,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
         private int _hWnd;
         Timer _timerVisibilityEnhancement;
-        Timer _draw4PtzFrameTimer;
         private EnhancementInfo _enhancementInfo;
         private bool _enhancementMode;
         private System.Drawing.Point _startPos;
@@ -280,19 +239,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private int _camPlayStatus;
         private int _camPlaySpeed;
 
-        private Dictionary<int, int> lastAudioCameraChannelState;
-
         private int _fullrange;
         private int _drawmode;
         private int _particularPersonMenuSelect = 0; // １．特定人物画面をクリアの為のフラグ
         private int _grpID; // カメラグループID
         private int _fishEyeDecodeEnable = 1;
         private int _useDisplaySize;
-
-        private bool _pcMorCheckFlag; //PCモニタ接続チェックフラグ
-
-        // ダブルクリック判定タイマー
-        private Timer _clickTimer;
         private object _clickSender;
         private System.EventArgs _clickE;
         private System.Windows.Forms.MouseEventArgs _mouseClickE;
@@ -311,8 +263,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private bool _cameraTitleLine2Active = false;
         private bool _cameraTitleFontSize1Active = false;
         private bool _cameraTitleFontSize2Active = false;
-
-        private BlackImageDelegate threadBlackImageDelegate;
 
         private IContainer components;
         private Timer tmrInfoBarRenew;

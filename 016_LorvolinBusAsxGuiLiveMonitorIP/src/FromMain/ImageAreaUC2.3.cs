@@ -6,29 +6,10 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Fw.Config;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.STDCamCtrlLib.EventArgs;
-using Lorvolin.Bus.Asx.AppDb;
-using Lorvolin.Bus.DSM.Drivers;
-using Lorvolin.Bus.DSM.Drivers.Video;
 using System.Linq;
-using Lorvolin.Bus.Asx.FW.Configs;
-using Lorvolin.Bus.Asx.FW.Fw;
-using Lorvolin.Bus.Asx.FW.Confs;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.FW;
-using Graph = Lorvolin.Bus.DSM.Drivers.Video.Graph;
-using Lorvolin.Bus.Asx.FW.AsDb;
-using Lorvolin.Bus.Asx.FW.Activation;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Fromwcfliveip;
-using Lorvolin.Bus.Asx.FW.Gui.dto;
-using Lorvolin.Bus.Asx.FW.Gui;
-using Lorvolin.Bus.Asx.FW.Gui.Functions;
-using Lorvolin.Bus.Asx.FW.Models.Equipments;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Fromwcfliveip.Properties;
-using Lorvolin.Bus.Asx.FW.Gui.Models;
-using Lorvolin.Bus.Asx.CALRIVEX.control.GUI.FMPanel.FaceMatching;
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
     public partial class ImageAreaUC2 : UserControl

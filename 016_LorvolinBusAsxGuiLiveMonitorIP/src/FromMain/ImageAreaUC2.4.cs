@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using WcfLiveIP;
 using APLogLib = Lorvolin.Bus.Asx.FW.APLogLib;
 
 

@@ -4,19 +4,14 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.SystemLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.EquipmentsCommon;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.Account.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromPlugIn;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
     /// <summary>

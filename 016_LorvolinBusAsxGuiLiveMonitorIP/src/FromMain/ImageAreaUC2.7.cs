@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Logic.DataModel.RegistryDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.AsDB.AsLogicMain;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Equipments;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

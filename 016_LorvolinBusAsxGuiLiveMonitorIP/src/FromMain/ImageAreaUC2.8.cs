@@ -4,26 +4,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.OtherApplication;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Accesser;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.RemoteObjectManager.Common;
-using Lorvolin.Bus.Asx.RemoteObjectManager.Factory;
-using Lorvolin.Bus.Asx.FW.Common.Constant;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.ErrorExplanationLib;
 
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Properties;
-using Lorvolin.Bus.Asx.FW.Encoder;
 
-using Lorvolin.Bus.Asx.LogicMain;
-using Lorvolin.Bus.Asx.WcfLiveIP.GUIControlIF;
 
 using ASX = Lorvolin.Bus.Asx.FW.Common.DataModel;
-using Lorvolin.Bus.Asx.FW.LanguageResourceFile;
 using System.Windows.Forms.VisualStyles;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain

@@ -4,15 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Equipments.Common.Interface;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.DB;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Misc;
-using EquipmentsCommon = Lorvolin.Bus.Asx.FW.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Properties;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -1,9 +1,6 @@
 using System.Runtime.InteropServices.ComTypes;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.RemoteObjectManager.Common;
-using Lorvolin.Bus.Asx.WcfLiveIP.GUIControlIF;
 using System.ServiceModel;
-using Lorvolin.Bus.Asx.FW.Exceptions.RemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

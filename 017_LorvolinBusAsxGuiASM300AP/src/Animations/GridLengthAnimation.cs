@@ -29,6 +29,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Animations
             set { SetValue(ToProperty, value); }
         }
 
+        public static readonly DependencyProperty EasingFunctionProperty =
+            DependencyProperty.Register("EasingFunction", typeof(IEasingFunction), typeof(GridLengthAnimation));
+
+        /// <summary>The easing applied to the progress (none: linear), as the map panels set it.</summary>
+        public IEasingFunction EasingFunction
+        {
+            get { return (IEasingFunction)GetValue(EasingFunctionProperty); }
+            set { SetValue(EasingFunctionProperty, value); }
+        }
+
         public override Type TargetPropertyType
         {
             get { return typeof(GridLength); }
@@ -44,6 +54,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Animations
             double from = From.Value;
             double to = To.Value;
             double progress = animationClock.CurrentProgress ?? 0.0;
+            if (EasingFunction != null)
+            {
+                progress = EasingFunction.Ease(progress);
+            }
             return new GridLength(from + (to - from) * progress, GridUnitType.Pixel);
         }
     }

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using Lorvolin.Bus.Asx.FW.Common;
-using swm = CALRIVEX.control.GUI.SetupWindow.Models;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 {

@@ -47,8 +47,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                         string fileName = null;
                         // The capability data is written to ASDB only when Update reports a
                         // change; fileName and capabilityInfoDic are filled by Update through the
-                        // ref arguments.
-                        if (CapabilityInfoManager.Instance.Update(ref fileName, ref capabilityInfoDic))
+                        // out arguments.
+                        if (CapabilityInfoManager.Instance.Update(out fileName, out capabilityInfoDic))
                         {
                             bool isSuccess = ASDBRemoteObjectManager.Instance.ASDB.WriteCapabilityInfo(fileName, capabilityInfoDic);
                             APLog.PrintEx("ASM300", APLog.LogLevel.Info, "CapabilityInfo.xmlの書き込み結果:" + isSuccess);
@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                 case SettingsType.Controller:
                     // Controller settings are reread only for the UL290 lineup; other lineups
                     // still reach the tab notification below.
-                    if (ConstantManager.Lineup == ConstantManager.LINEUP.UL290)
+                    if (ConstantManager.Lineup == ConstantManager.LineupType.UL290)
                     {
                         RegistryAssistant.Instance.ReadSettingData();
                     }

@@ -438,7 +438,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             SystemSettingModel systemsettingmodel = null;
             // The model is replaced only when the call returns ERROR_TYPE_OK. On failure the model
             // from an earlier load is kept.
-            if (ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemsettingmodel) == ErrorType.ERROR_TYPE_OK)
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemsettingmodel) == (int)Lorvolin.Bus.Asx.Logic.AsDB.RetValue.OK)
             {
                 _systemSettingModel = systemsettingmodel;
             }

@@ -502,12 +502,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants {
             // adminユーザ情報
             Collection<UserSettingDataModel> users = new Collection<UserSettingDataModel>();
             count = 0;
-            if (ConstantManager.Lineup == ProductLineups.ASX300
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM300
                 && ASDBRemoteObjectManager.Instance.ASDB.GetUserList(ref users) == 0) {
                 foreach (UserSettingDataModel user in users) {
                     // Admin users are always shown; HiUser accounts are shown only when LV0User is
                     // 1, and any other user adds to the hidden count.
-                    if (user.AdminFlag == (int)UserAdminFlags.AdminUser || (user.AdminFlag == (int)UserAdminFlags.HiUser && 1 == ConstantManager.Instance.GetAsInt("LV0User"))) {
+                    if (user.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Admin || (user.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.SecondAdmin && 1 == ConstantManager.Instance.GetAsInt("LV0User"))) {
                         // 新しい項目を作る.
                         UserTreeViewItem adminUserItem = new UserTreeViewItem();
                         adminUserItem.Title = user.UserId;
@@ -1545,9 +1545,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants {
                     data.CameraId = 0;
                     data.CameraName = string.Empty;
                     data.CatalogName = string.Empty;
-                    data.CompressType = (int)CompressTypes.Jpeg;
+                    data.CompressType = (int)Lorvolin.Bus.Asx.Logic.Equipments.CompressType.Jpeg;
                     data.GetTarget = (int)GetTargets.Main;
-                    data.PanTiltType = (int)PanTiltTypes.None;
+                    data.PanTiltType = (int)ConstantManager.PanTiltType.None;
                     data.VersionNo = string.Empty;
                 }
                 else {

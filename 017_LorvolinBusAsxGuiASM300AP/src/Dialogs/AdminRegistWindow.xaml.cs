@@ -192,7 +192,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         private CheckInputResult CheckUserInfo(UserSettingDataModel user)
         {
             // ユーザー名のチェック
-            CheckUserId username = new CheckUserId(user.UserId);
+            CheckUserId username = new CheckUserId(user.UserId, 4, 32);
 
             // The user name is checked first, so a bad name is reported even when the password is
             // also invalid.
@@ -203,7 +203,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             #region アカウント強化
             // パスワードのチェック
-            CheckASMUserPassword checkPassword = new CheckASMUserPassword(user.NewPassword);
+            CheckASMUserPassword checkPassword = new CheckASMUserPassword(user.NewPassword, 8, 32);
             if (checkPassword.CheckInputData() == false)
             {
                 // The cast relies on the checker's CheckResult values lining up with this enum's

@@ -421,9 +421,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
 
             // 閲覧時設定不可
-            if (user.AdminFlag == (int)User.AdminLevel.Viewer)
+            if (user.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.General)
             {
-                MessageBox.Show(Resources.COMMON_0008, Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 return;
             }
             if ((ExDeviceLinkageModel.ActionType)cboActionType.SelectedValue == ExDeviceLinkageModel.ActionType.Group)
@@ -467,7 +467,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 // DUPLICATE means a linkage for the same key already exists. The user confirms,
                 // and that existing row is updated with these values. Cancel leaves the dialog
                 // open and saves nothing.
-                if (returnValue == (int)ASDBDataSet.UPD_RET_CODE.DUPLICATE)
+                if (returnValue == (int)Lorvolin.Bus.Asx.Logic.AsDB.RetValue.NG_DUPLICATE)
                 {
                     MessageBoxResult result = ShowDuplication();
                     if (result == MessageBoxResult.Cancel)
@@ -483,7 +483,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 // as it is.
                 if (!GetSelectData(out exDevMod))
                 {
-                    if (user.AdminFlag == (int)User.AdminLevel.Admin)
+                    if (user.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Admin)
                     {
                         MessageBox.Show(SettingMessageResource.COM_MSG_GROUP_LINKAGE_REG_DATA_ERR, MainAPResource.COM_MSG_CAPTION_INPUTERR, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                         return;
@@ -506,7 +506,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 int returnValue = 0;
                 // The return code from the call, not the ref value, decides whether the duplicate
                 // path runs. On confirm the save is repeated in edit mode to overwrite.
-                if (ASDBRemoteObjectManager.Instance.ASDB.SetExDeviceLinkage(exDevMod, isEdit, ref returnValue) == (int)ASDBDataSet.UPD_RET_CODE.DUPLICATE)
+                if (ASDBRemoteObjectManager.Instance.ASDB.SetExDeviceLinkage(exDevMod, isEdit, ref returnValue) == (int)Lorvolin.Bus.Asx.Logic.AsDB.RetValue.NG_DUPLICATE)
                 {
                     MessageBoxResult result = ShowDuplication();
                     if (result == MessageBoxResult.Cancel)
@@ -1051,7 +1051,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
 
             // Disables the button directly, in addition to returning false.
-            if (user.AdminFlag != (int)User.AdminLevel.Admin)
+            if (user.AdminFlag != (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Admin)
             {
                 btnSet.IsEnabled = false;
                 return retValue;
@@ -1287,7 +1287,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         /// <returns></returns>
         private MessageBoxResult ShowDuplication()
         {
-            return MessageBox.Show(SettingMessageResource.COM_MSG_GROUP_LINKAGE_UPD_DIALOG, Resources.COMMON_0005,
+            return MessageBox.Show(SettingMessageResource.COM_MSG_GROUP_LINKAGE_UPD_DIALOG, Properties.Resources.COMMON_0005,
                 MessageBoxButton.OKCancel, MessageBoxImage.Question);
         }
 

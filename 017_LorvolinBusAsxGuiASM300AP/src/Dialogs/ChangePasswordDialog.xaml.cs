@@ -179,7 +179,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // broken, and that value is passed straight through.
             if (!chkPass.CheckInputData())
             {
-                return chkPass.CheckResult;
+                return (CheckInputResult)chkPass.CheckResult;
             }
 
             // パスワード不一致チェック

@@ -279,8 +279,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             if (this.txtCameraName.IsEnabled == true)
             {
                 // Camera user names must be 1 to 32 characters long, checked by
-                // CheckNetworkMicInput.
-                CheckInputString checkUserId = new CheckNetworkMicInput(this.txtCameraName.Text, 1, 32);
+                // CheckEquipmentsInput.
+                CheckInputString checkUserId = new CheckEquipmentsInput(this.txtCameraName.Text, 1, 32);
                 if (!checkUserId.CheckInputData())
                 {
                     this.txtCameraName.Background = errorColor;
@@ -299,7 +299,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             {
                 // Camera passwords must be 8 to 32 characters long. The retyped copy gets the same
                 // range check, so each box can be marked on its own.
-                CheckInputString checkUserPass = new CheckNetworkMicPassword(this.txtCameraPass.Password, 8, 32);
+                CheckInputString checkUserPass = new CheckEquipmentsPassword(this.txtCameraPass.Password, 8, 32);
                 if (!checkUserPass.CheckInputData())
                 {
                     this.txtCameraPass.Background = errorColor;
@@ -316,7 +316,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             }
             if (this.txtRetypeCameraPass.IsEnabled == true)
             {
-                CheckInputString checkUserPass = new CheckNetworkMicPassword(this.txtRetypeCameraPass.Password, 8, 32);
+                CheckInputString checkUserPass = new CheckEquipmentsPassword(this.txtRetypeCameraPass.Password, 8, 32);
                 if (!checkUserPass.CheckInputData())
                 {
                     this.txtRetypeCameraPass.Background = errorColor;

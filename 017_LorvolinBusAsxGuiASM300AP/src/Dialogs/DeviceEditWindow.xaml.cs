@@ -514,7 +514,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 else if (equipmentType == EQUIPMENT_TYPE_CAMERA || equipmentType == EQUIPMENT_TYPE_ENCODER || equipmentType == EQUIPMENT_TYPE_MIC)
                 {
                     //カメラ、エンコーダ、マイクのログインIDチェック
-                    var field = new CheckNetworkMicInput(txtUserName.Text, 1, 32);
+                    var field = new CheckEquipmentsInput(txtUserName.Text, 1, 32);
                     if (!field.CheckInputData())
                     {
                         chkUserName = false;
@@ -562,7 +562,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 else if (equipmentType == EQUIPMENT_TYPE_CAMERA || equipmentType == EQUIPMENT_TYPE_ENCODER || equipmentType == EQUIPMENT_TYPE_MIC)
                 {
                     //カメラ、エンコーダ、マイクのパスワードチェック
-                    var field = new CheckNetworkMicPassword(txtPassword.Password, 0, 32);
+                    var field = new CheckEquipmentsPassword(txtPassword.Password, 0, 32);
                     if (!field.CheckInputData())
                     {
                         chkPassword = false;

@@ -247,7 +247,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // USER入力欄が有効かどうか
             if (txtUserName.IsEnabled)
             {
-                CheckInputString checkUser = new CheckNetworkMicInput(txtUserName.Text,
+                CheckInputString checkUser = new CheckEquipmentsInput(txtUserName.Text,
                                                                       1,
                                                                       32);
                 if (!checkUser.CheckInputData())
@@ -270,7 +270,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             {
                 // Passwords must be 8 to 32 characters and user names 1 to 32, which matches the
                 // MaxLength of 32 on these inputs.
-                CheckInputString checkUser = new CheckNetworkMicPassword(txtPassword.Password,
+                CheckInputString checkUser = new CheckEquipmentsPassword(txtPassword.Password,
                                                                          8,
                                                                          32);
                 if (!checkUser.CheckInputData())
@@ -289,7 +289,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // PASSWORD確認用入力欄が有効かどうか
             if (txtRePassword.IsEnabled)
             {
-                CheckInputString checkUser = new CheckNetworkMicPassword(txtRePassword.Password,
+                CheckInputString checkUser = new CheckEquipmentsPassword(txtRePassword.Password,
                                                                          8,
                                                                          32);
                 if (!checkUser.CheckInputData())

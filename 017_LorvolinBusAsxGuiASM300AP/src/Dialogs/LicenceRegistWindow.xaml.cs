@@ -309,7 +309,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 string operationErrorMessage = "";
                 // A nonzero return skips the check and leaves the message empty, so the
                 // combination check runs without it.
-                if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfoAllList(out equipmentList) == 0)
+                if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfoAllList(ref equipmentList) == 0)
                 {
                     foreach (EquipmentModel equipment in equipmentList)
                     {
@@ -367,7 +367,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 }
 
                 LicenceKeyManage.SoftCategory SwCategory = 0;
-                LicenceKeyManage.Instance.CheckRegistKeyAsmType(asmType, out SwCategory);
+                LicenceKeyManage.Instance.CheckRegistKeyAsmType(asmType, ref SwCategory);
                 // Category 1 writes state 1 with flag 0 and registry mode 0; every other category
                 // uses 1 for both.
                 if (category == 1)
@@ -398,7 +398,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     UserDataModel user = null;
                     // A null user throws here; the outer catch then skips initialization but
                     // registration continues.
-                    ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out user);
+                    ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
                     EquipmentInitializer.Initialize(user.UserId);
 
                     try
@@ -425,7 +425,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 // Category is read from the registry just reloaded, not from the local variable.
                 if (LicenceKeyManage.Instance.RegistKeyInfoMainRegisted.Category == 3)
                 {
-                    if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfoAllList(out allEquipmentList) == 0)
+                    if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfoAllList(ref allEquipmentList) == 0)
                     {
                         foreach (EquipmentModel equipment in allEquipmentList)
                         {

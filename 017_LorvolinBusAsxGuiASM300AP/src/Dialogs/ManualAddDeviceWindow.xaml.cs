@@ -400,7 +400,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 case (int)EquipmentSettingType.kCamera:
                 case (int)EquipmentSettingType.kEncoder:
                 case (int)EquipmentSettingType.kMic:
-                    if (!new CheckNetworkMicInput(txtUserName.Text, 1, 32).CheckInputData())
+                    if (!new CheckEquipmentsInput(txtUserName.Text, 1, 32).CheckInputData())
                     {
                         bRes = false;
                     }
@@ -443,7 +443,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 case (int)EquipmentSettingType.kCamera:
                 case (int)EquipmentSettingType.kEncoder:
                 case (int)EquipmentSettingType.kMic:
-                    if (!new CheckNetworkMicPassword(txtPassword.Password, 0, 32).CheckInputData())
+                    if (!new CheckEquipmentsPassword(txtPassword.Password, 0, 32).CheckInputData())
                     {
                         pRes = false;
                     }
@@ -575,18 +575,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
                 addDevice.HttpPort = int.Parse(txtHttpPort.Text);
 
-                addDevice.ProxyFlag = ProxyFlag.IsChecked;
+                addDevice.ProxyFlag = ProxyFlag.IsChecked == true;
 
                 if (addDevice.EquipmentType == EquipmentSettingType.kRecorder)
                 {
                     addDevice.FtpPort = int.Parse(txtFtpPortText.Text);
                 }
 
-                addDevice.InterNetMode = internetModeFlag.IsChecked;
+                addDevice.InterNetMode = internetModeFlag.IsChecked == true;
 
                 addDevice.OffLineFlag = true;
 
-                addDevice.SslFlag = SSLFlag.IsChecked;
+                addDevice.SslFlag = SSLFlag.IsChecked == true;
 
                 EquipmentModel equipment = CameraComboBox.SelectedValue as EquipmentModel;
                 switch (addDevice.EquipmentType)

@@ -58,7 +58,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
             if (data.AdminFlag == 0)
             {
-                MessageBox.Show(Resources.COMMON_0008, Resources.COMMON_0006,
+                MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006,
                                  MessageBoxButton.OK,
                                  MessageBoxImage.Asterisk,
                                  MessageBoxResult.OK,

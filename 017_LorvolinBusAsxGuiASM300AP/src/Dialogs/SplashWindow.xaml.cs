@@ -207,7 +207,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             // _userId is passed by ref, so its current value goes in and is replaced by the stored
             // user.
-            ASDBOperationResult result = ASDBRemoteObjectManager.Instance.ASDB.GetAutoLogOnUserInfo(ref _userId,
+            RetValue result = (RetValue)ASDBRemoteObjectManager.Instance.ASDB.GetAutoLogOnUserInfo(ref _userId,
                                                                                                     out adminFlg,
                                                                                                     out _startMonitorStatus,
                                                                                                     out _startGroupSeq,
@@ -221,13 +221,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // off.
             switch (result)
             {
-                case ASDBOperationResult.OK:
+                case RetValue.OK:
 
                     _autoLogOn = true;
 
                     break;
 
-                case ASDBOperationResult.TBL_EMPT:
+                case RetValue.NonAutoLogOn:
 
                     _autoLogOn = false;
 

@@ -105,7 +105,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             this.BackColor = Color.Transparent;
 
             //点滅用タイマー
-            this._blinkTimer = new Timer();
+            this._blinkTimer = new System.Windows.Forms.Timer();
             this._blinkTimer.Tick += new System.EventHandler(this.blinkTimer_Tick);
         }
         #endregion

@@ -50,7 +50,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         /// <param name="mapSeqNo">マップシーケンスNo</param>
         public MapCheckListViewItem(int[] cameraId, int[] cameraCh, int[] equipmentId, string[] cameraName,
             string[] equipmentName, int[] equipmentType, int mapSeqNo)
-            : base("")
+            : base("", null, false)
         {
             this._cameraId = cameraId;
             this._cameraCh = cameraCh;

@@ -1026,44 +1026,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
             }
         }
 
-        /// <summary>
-        /// 方向
-        /// </summary>
-        public enum IconDerection
-        {
-            /// <summary>
-            /// 上
-            /// </summary>
-            ICON_CAMERA_UP = 0,
-            /// <summary>
-            /// 左上
-            /// </summary>
-            ICON_CAMERA_UPPER_LEFT,
-            /// <summary>
-            /// 右上
-            /// </summary>
-            ICON_CAMERA_UPPER_RIGHT,
-            /// <summary>
-            /// 右
-            /// </summary>
-            ICON_CAMERA_RIGHT,
-            /// <summary>
-            /// 右下
-            /// </summary>
-            ICON_CAMERA_LOWER_RIGHT,
-            /// <summary>
-            /// 下
-            /// </summary>
-            ICON_CAMERA_DOWN,
-            /// <summary>
-            /// 左下
-            /// </summary>
-            ICON_CAMERA_LOWER_LEFT,
-            /// <summary>
-            /// 左
-            /// </summary>
-            ICON_CAMERA_LEFT
-        }
+        // The direction is Parts.IconDerection, the values the map settings store (a second
+        // nested copy with another order stood here).
 
 
         #region イベント発生処理

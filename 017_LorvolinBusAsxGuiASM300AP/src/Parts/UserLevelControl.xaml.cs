@@ -559,12 +559,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
             }
 
 			// ASM290では音声取り出しはない
-            if (ConstantManager.Lineup == LineupType.ASM290)
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM290)
             {
                 ExtractionAudioSettingArea.Visibility = Visibility.Collapsed;
             }
 			// MORが表示できる条件に当てはまらない場合
-            if (!ConstantManager.OptionList.Contains(OptionFunction.PcMor) || ConstantManager.Lineup == LineupType.ASM290)
+            if (!ConstantManager.OptionList.Contains(OptionFunction.PcMor) || ConstantManager.Lineup == ConstantManager.LineupValue.ASM290)
             {
                 MORArea.Visibility = Visibility.Collapsed;
             }
@@ -608,7 +608,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
             ServerNodeInfoData serverData = null;
 
             // カメラ情報を取得
-            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfoList((short)Equipments.ASMConstantNum.EquipmentTypeCode.TypeCamera, ref cameras);
+            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfoList((short)Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType.Camera, ref cameras);
             // With no cameras, the result is false and the smart search rows are hidden.
             if (cameras.Count > 0)
             {

@@ -36,6 +36,22 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems
 		/// This is set by the subclass; LiveTabItem passes true.
 		/// </summary>
 		public bool IsWindowable { get; private set; }
+
+		/// <summary>
+		/// The tab's selection change (Selector.Selected / Unselected, raised on this item), which
+		/// the tabs subscribe to.
+		/// </summary>
+		public event System.Windows.RoutedEventHandler Selected
+		{
+			add { AddHandler(System.Windows.Controls.Primitives.Selector.SelectedEvent, value); }
+			remove { RemoveHandler(System.Windows.Controls.Primitives.Selector.SelectedEvent, value); }
+		}
+
+		public event System.Windows.RoutedEventHandler Unselected
+		{
+			add { AddHandler(System.Windows.Controls.Primitives.Selector.UnselectedEvent, value); }
+			remove { RemoveHandler(System.Windows.Controls.Primitives.Selector.UnselectedEvent, value); }
+		}
 		
 		public AsmTabItem(List<SettingsType> settingsTypeList, bool isWindowable)
 		{

@@ -298,6 +298,30 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return null;
         }
 
+        /// <summary>SD 録画のメタデータ種別（016 LiveMonitorIP）</summary>
+        public static bool CheckMetaTypeSdrec(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "MetaTypeSdrec");
+        }
+
+        /// <summary>SD 録画のストリーム2（016）</summary>
+        public static bool CheckSDStream2(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "SDStream2");
+        }
+
+        /// <summary>SD 録画情報の取得（016）</summary>
+        public static bool CheckSDInfomation(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "SDInfomation");
+        }
+
+        /// <summary>既定の旋回台種別（"DefaultPanTiltType" の値、なければ 0）（016）</summary>
+        public static int GetDefaultPanTiltType(string dispCatalogName, string version)
+        {
+            return Value(dispCatalogName, version, "DefaultPanTiltType");
+        }
+
         private static bool Check(string dispCatalogName, string version, string subKey)
         {
             return Value(dispCatalogName, version, subKey) == 1;

@@ -1,6 +1,7 @@
 using System;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
@@ -77,6 +78,104 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         {
             CameraModel camera = ReadCamera(cameraId);
             return (camera == null) ? 0 : camera.PCMORInitialLearn;
+        }
+
+        /// <summary>
+        /// 映像コントロールの PCMORLearnStat の値: 学習終了は -1（016 LiveMonitorIP が「-1 なら MOR 文字列を消す」
+        /// と同じ判定を両方の名前で書いている）。
+        /// </summary>
+        public enum PCMORLeanStat
+        {
+            PCMOR_End = -1,
+        }
+
+        /// <summary>PC-MOR の表示部品のタイトル ID: MOR 文字列は 4（016 が DeleteTitle(4) で消す）。</summary>
+        public enum PCMORDispParts
+        {
+            MOR = 4,
+        }
+
+        /// <summary>
+        /// PC-MOR で学習できる最大画面分割数: PC-MOR.xml の "PCMORMaxScreen"（011/017 の設定画面が同じキーで読む）。
+        /// ファイルにキーがなければ 4（ImageAreaUC が「最大 4 なら 9 分割は対象外」と書いている値）。
+        /// </summary>
+        public int PcMorMaxScreen
+        {
+            get
+            {
+                string value;
+                int max;
+                if (PcMorInfoManager.Instance.LineupList.TryGetValue("PCMORMaxScreen", out value) && int.TryParse(value, out max))
+                {
+                    return max;
+                }
+                return 4;
+            }
+        }
+
+        /// <summary>
+        /// PC-MOR に画像が渡るまでの待ち時間（ms）。値を書いたものがないので 1 秒（PC-MOR の入力の最低の
+        /// フレームレート 15fps でも数フレーム届く長さ）。
+        /// </summary>
+        public int PC_MOR_GET_IMAGE_WAIT_TIME
+        {
+            get { return 1000; }
+        }
+
+        /// <summary>
+        /// 映像コントロールで PC-MOR を動かす。learnStart が true なら初期学習を始める（false は画像の取り込みだけ）。
+        /// </summary>
+        /// <returns>0: 正常、それ以外: 映像コントロールの戻り値</returns>
+        public int StartPCMOR(IVideoActiveX activeX, int cameraId, bool learnStart, int imageCount)
+        {
+            APLog.Print("Equipments.Common", APLog.LogLevel.Debug, "PCMORComponent.StartPCMOR() camera=" + cameraId + " learn=" + learnStart + " screen=" + imageCount);
+            if (activeX == null)
+            {
+                return -1;
+            }
+            activeX.PcMorEnable = true;
+            // PcMorFrameRate 1: 30fps、それ以外: 15fps
+            activeX.PCMORInputFramerate = (PcMorFrameRate == 1) ? 30 : 15;
+            int ret = activeX.SetMORMode(Convert.ToInt32(learnStart));
+            if (ret != 0 || !learnStart)
+            {
+                return ret;
+            }
+            activeX.MORInitialLearnMode = PCMORInitialLearnModeEx.IN_PROGRESS;
+            ret = activeX.StartMORInitialLearn();
+            // 学習した解像度を覚えておく（入れ替えの検出用）
+            activeX.prevMorLearnImageWidth = activeX.RawImageWidth;
+            activeX.prevMorLearnImageHeight = activeX.RawImageHeight;
+            return ret;
+        }
+
+        /// <summary>
+        /// 受信画像のフォーマットが PC-MOR で扱えるか: 通常のカメラ画像（FishEyeReceiveMode &lt; 0）か
+        /// 魚眼の全体画像（0）。切り出し・パノラマ済みの魚眼画像（1 以上）は扱えない。
+        /// </summary>
+        public bool CheckPCMORConditionFromImageFormat(IVideoActiveX activeX)
+        {
+            return activeX != null && activeX.FishEyeReceiveMode <= 0;
+        }
+
+        /// <summary>
+        /// 解像度が PC-MOR で扱えるか: 縦横とも 100 画素を超える（ImageAreaUC の初期学習の条件と同じ）。
+        /// </summary>
+        public bool CheckPCMORConditionFromResolution(IVideoActiveX activeX)
+        {
+            return activeX != null && activeX.RawImageWidth > 100 && activeX.RawImageHeight > 100;
+        }
+
+        /// <summary>
+        /// 枠外テキスト: txtType 0 は空白、それ以外（1: カウントダウン）は学習中の表示。
+        /// </summary>
+        public string GetDispText(int txtType, string culture)
+        {
+            if (txtType == 0)
+            {
+                return string.Empty;
+            }
+            return (culture != null && culture.StartsWith("ja")) ? "MOR 学習中" : "MOR learning";
         }
 
         private static CameraModel ReadCamera(int cameraId)

@@ -13,14 +13,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         private const int DefaultEnd = 59998;
         private static readonly object _syncRoot = new object();
         private static int _curPort = -1;
+        private static int _durationStart = -1;
+        private static int _durationEnd = -1;
 
         /// <summary>次に使うポート番号</summary>
         public static int NextPortNumber()
         {
             lock (_syncRoot)
             {
-                int start = Setting("UdpPortStart", DefaultStart);
-                int end = Setting("UdpPortEnd", DefaultEnd);
+                int start = _durationStart >= 0 ? _durationStart : Setting("UdpPortStart", DefaultStart);
+                int end = _durationEnd >= 0 ? _durationEnd : Setting("UdpPortEnd", DefaultEnd);
                 if (_curPort < start || _curPort >= end)
                 {
                     _curPort = start + new Random().Next((end - start) / 2) * 2;
@@ -30,6 +32,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                     _curPort += 2;
                 }
                 return _curPort;
+            }
+        }
+
+        /// <summary>このプロセスの範囲（016 の LiveMonitorIP はモニタごとに範囲を分ける）。以後の割り当てはこの中で行う</summary>
+        public static void setPortDuration(int start, int end)
+        {
+            lock (_syncRoot)
+            {
+                _durationStart = start;
+                _durationEnd = end;
             }
         }
 

@@ -88,6 +88,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             Write(shareMemName, table);
         }
 
+        /// <summary>すべての機器の状態取得の待ちフラグを 0（待ちなし）にする（016 LiveMonitorIP の終了時）。</summary>
+        public static void EquipmentIDProcWaitFlgAllOff(SharedMemoryName shareMemName)
+        {
+            Dictionary<int, Entry> table = Read(shareMemName);
+            foreach (Entry entry in table.Values)
+            {
+                entry.WaitFlag = 0;
+            }
+            Write(shareMemName, table);
+        }
+
         /// <summary>機器の状態取得の待ちフラグ</summary>
         public static int EquipmentIDProcWaitFlgCheckInfoShare(SharedMemoryName shareMemName, int equipmentId)
         {

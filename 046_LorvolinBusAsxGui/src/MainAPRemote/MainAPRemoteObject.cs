@@ -233,5 +233,26 @@ namespace Lorvolin.Bus.Asx.Gui.MainAPRemote
 		}
 
 		#endregion
+
+		/// <summary>
+		/// The kind of a result a live monitor sends through NotifyMessageReturn (ReturnInfo.Type).
+		/// </summary>
+		public enum ErrorMessageType
+		{
+			VISIBILITY_ENHANCEMENT_ERROR,
+			VISIBILITY_ENHANCEMENT_MASK_ERROR,
+			EXTRACTIONAUDIO_ERROR,
+			CREATE_AREA_ERROR,
+		}
+
+		/// <summary>
+		/// The result of switching a live monitor's audio extraction (ReturnInfo.ReturnValue): the
+		/// main application takes 1 as the microphone recorder running and anything else as stopped.
+		/// </summary>
+		public enum ErrorCodeExImageArea
+		{
+			RET_EVAPI_IMAGEAREA_EXTRACTION_AUDIO_NG = 0,
+			RET_EVAPI_IMAGEAREA_EXTRACTION_AUDIO_OK = 1,
+		}
 	}
 }

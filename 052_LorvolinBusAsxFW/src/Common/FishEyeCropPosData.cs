@@ -57,6 +57,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// </summary>
         public double[] Z4 = new double[4];       
 
+        /// <summary>
+        /// The crop centres as the LiveMonitorIP viewer (016) reads and writes them, by crop number
+        /// 1-4 (index 0-3) whichever the crop mode: the 4-crop arrays, whose first entry serves one crop.
+        /// </summary>
+        public double[] X { get { return X4; } }
+        public double[] Y { get { return Y4; } }
+        public double[] Z { get { return Z4; } }
+
         public FishEyeCropPosData()
         {
         }

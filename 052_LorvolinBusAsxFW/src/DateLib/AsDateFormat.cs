@@ -15,5 +15,7 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         YMD = Yyyymmdd, MDY = Mmddyyyy, DMY = Ddmmyyyy, MDYText = Mmmddyyyy, DMYText = Ddmmmyyyy,
         // Names the console (017) uses.
         MMDDYYYY = Mmddyyyy, DDMMYYYY = Ddmmyyyy, DDMMMYYYY = Ddmmmyyyy, MMMDDYYYY = Mmmddyyyy,
+        // Names the LiveMonitorIP viewer (016) starts its image area with: values of their own.
+        None = 100, DateTime,
     }
 }

@@ -55,6 +55,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// 型情報の情報名称「自立型」の情報値「False(レコーダ配下)」
         /// </summary>
         public const string INFO_VALUE_INDEPENDENCE_TYPE_UNDER_RECORDER = "False";
+        // The equipment kinds the LiveMonitorIP viewer (016) compares an area's equipment type with:
+        // a camera is the database's type 1 (053 DBEquipmentType.Camera); a still picture is a value of its own.
+        public const int Camera = 1, StillImage = 100;
         /// <summary>
         /// カタログ名称
         /// </summary>

@@ -188,6 +188,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // 021: a view being started, stopped, or failed to start.
         Moving = Live, NoDisplay = None, Error = None,
         Playing = Play,
+        // 016: an idle (stopped) view; an opened view and a view waiting to start are values of their own.
+        Idle = None, Open = 100, WaitingState1,
     }
 
     /// <summary>
@@ -260,7 +262,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // Spellings the camera plug-ins (022) read, largest display size first.
         Large = Type1, SIZE640 = Type1,
         Medium = Type2, SIZE320 = Type2,
-        Small = Type3, SIZE160 = Type3
+        Small = Type3, SIZE160 = Type3,
+        // The 0.5 rates the LiveMonitorIP viewer (016) names: values of their own.
+        RATE1_05 = 100, RATE2_05, RATE4_05, RATE8_05
     }
 
     /// <summary>

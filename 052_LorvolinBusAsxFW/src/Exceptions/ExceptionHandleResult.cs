@@ -25,5 +25,8 @@ namespace Lorvolin.Bus.Asx.FW.Exceptions
         AndRestart = Critical, DBMalfunction = Illegal, BadInstalled = 3,
         // Names the live monitor (008) uses: restart started (Critical), go on (Normal), not restarted (Illegal).
         Reboot = Critical, NotChange = Normal, Ignore = Illegal,
+        // Names the LiveMonitorIP viewer (016) uses: nothing to do (Normal); a restart left to it,
+        // which it tells apart from Reboot, is a value of its own.
+        NoOp = Normal, AppRestart = 10,
     }
 }

@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
         {
             InitializeComponent();
             // 290Hxの場合
-            if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup == Lorvolin.Bus.Asx.FW.Common.Model.Lineup.ASM290H)
+            if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup == Lorvolin.Bus.Asx.FW.Common.ConstantManager.LineupValue.ASM290)
             {
                 // メール、比較アーム通信を非表示にする。
                 Tab.Items.Remove( AlarmSettingTabItem );

@@ -43,7 +43,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             InitializeComponent();
 
             //RC290の場合は、「接続されているデバイスをそのままで起動する」を非表示にする。
-            if (ConstantManager.Lineup == 290)
+            if ((int)ConstantManager.Lineup == 290)
             { 
                 // On this lineup the option to start with the connected devices as they are is
                 // hidden.

@@ -160,7 +160,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                 folderNameLenght = 64;
             }
             GroupTreeView.Items.Clear();
-            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S);
+            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S, null);
             
             foreach (TreeViewItem rootNode in GroupTreeView.Items)
             {
@@ -769,7 +769,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
 
             // ベーシックのオプションが無い場合非表示
             if ((ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.FunctionASE) == false)
-                || ADD_PRODUCT_MODEL_TYPE.ASM290 == ConstantManager.Lineup)
+                || ConstantManager.LineupValue.ASM290 == ConstantManager.Lineup)
             {
                 this.DisplaySplit_PANEL_25.IsEnabled = false;
                 this.DisplaySplit_PANEL_36.IsEnabled = false;
@@ -909,7 +909,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             //オプション機能の抑止
             //Deterrence of optional functions
             if ((ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.FunctionASE) == false)
-                || (ConstantManager.Lineup == ADD_PRODUCT_MODEL_TYPE.ASM290))
+                || (ConstantManager.Lineup == ConstantManager.LineupValue.ASM290))
             {
                 DisplaySplit_PANEL_25.Visibility = Visibility.Collapsed;
                 DisplaySplit_PANEL_36.Visibility = Visibility.Collapsed;
@@ -1870,7 +1870,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
 
             _bindingSouceGroupList = new List<TreeViewItemViewModel>();
             GroupTreeView.Items.Clear();
-            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S);
+            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S, null);
             SetPrevIsExpandedGroupList(prevGroupList, _bindingSouceGroupList);
             foreach (TreeViewItem rootNode in GroupTreeView.Items)
             {
@@ -2349,7 +2349,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             //Redisplay the tree state immediately after using the replacement
             _bindingSouceGroupList = new List<TreeViewItemViewModel>();
             GroupTreeView.Items.Clear();
-            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S);
+            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S, null);
             SetPrevIsExpandedGroupList(prevGroupList, _bindingSouceGroupList);
             foreach (TreeViewItem rootNode in GroupTreeView.Items)
             {
@@ -2410,7 +2410,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             // Cancel throws away unsaved nodes by rebuilding the tree from the database. Unlike
             // Apply and Delete, expansion state is not restored.
             GroupTreeView.Items.Clear();
-            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S);
+            TreeViewItemAssistant.SetGroupTreeViewItems(GroupTreeView.Items, out _bindingSouceGroupList, folderNameLenght, FONT_SIZE_S, null);
             foreach (TreeViewItem rootNode in GroupTreeView.Items)
             {
                 rootNode.FontSize = FONT_SIZE_M;

@@ -1494,7 +1494,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             else
             {
                 // 更新
-                ASDBRemoteObjectManager.Instance.ASDB.UpdateMapSetting(mapSettingModel);
+                ASDBRemoteObjectManager.Instance.ASDB.UpdateMapSetting(new List<MapSettingModel> { mapSettingModel });
             }
 
             this._newItemEditFlg = false;
@@ -1588,24 +1588,20 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                                     this.TargetEqTree.Items,
                                     out this._cams,
                                     equipmentType,
-                                    isFolder: false,
+                                    isHierarchy: false,
                                     fontSize: ResourceAssistant.GetSmallFontSize(),
-                                    deviceTreeMouseDown: this.TargetDeviceItem_MouseDown,
-                                    mapTreeMouseDown: null,
-                                    cameraFolderText: null,
-                                    cameraSnapshotHandler: null);
+                                    mouseLeftButtonDown: this.TargetDeviceItem_MouseDown,
+                                    mouseLeftButtonUp: null);
 
             //フォルダツリー作成
             TreeViewItemAssistant.SetDeviceTreeViewItems(
                                     this.TargetFolderTree.Items,
                                     out this._folders,
                                     equipmentType,
-                                    isFolder: true,
+                                    isHierarchy: true,
                                     fontSize: ResourceAssistant.GetSmallFontSize(),
-                                    deviceTreeMouseDown: this.TargetDeviceItem_MouseDown,
-                                    mapTreeMouseDown: null,
-                                    cameraFolderText: null,
-                                    cameraSnapshotHandler: null);
+                                    mouseLeftButtonDown: this.TargetDeviceItem_MouseDown,
+                                    mouseLeftButtonUp: null);
 
             //地図ツリー作成
             TreeViewItemAssistant.SetMapTreeViewItems(

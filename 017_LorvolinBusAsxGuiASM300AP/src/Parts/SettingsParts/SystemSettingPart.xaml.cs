@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
         {
             InitializeComponent();
             
-            if (ConstantManager.Lineup == LineupType.ASM300)
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM300)
             {
                 // On ASM300 the two text visibility tabs each depend on their own licence option,
                 // POS or MORPOS, and are removed when it is absent.

@@ -1020,10 +1020,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             byte[] imageBytes = null;
             // A stored icon image is used for normal and alarm states, but the error state always
             // uses the default file for the camera's pan-tilt type.
-            if(ASDBRemoteObjectManager.Instance.ASDB.GetIconImage( mapCameraID, ref imageBytes ) == (int)ASDBAccessorErrorCode.SUCCESS)
+            if(ASDBRemoteObjectManager.Instance.ASDB.GetIconImage( mapCameraID, ref imageBytes ) == (int)Lorvolin.Bus.Asx.Logic.AsDB.RetValue.OK)
             {
                 isOriginal = true;
-                if(state == (int)CameraState.ERROR)
+                if(state == (int)CAMERA_STATE.ERROR)
                 {
                     CameraModel modelData = null;
                     ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo( cameraID, ref modelData );
@@ -1099,11 +1099,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             // image and no alarm or error images.
             if(cameraID != -1)
             {
-                image = GetMapCameraImage( mapCamID, cameraID, (int)CameraState.NORMAL, out isOriginal );
-                iconAl = GetMapCameraImage( mapCamID, cameraID, (int)CameraState.ALARM, out isOriginal_2 );
+                image = GetMapCameraImage( mapCamID, cameraID, (int)CAMERA_STATE.NORMAL, out isOriginal );
+                iconAl = GetMapCameraImage( mapCamID, cameraID, (int)CAMERA_STATE.ALARM, out isOriginal_2 );
                 // isOriginal_2 is not used; only the normal image decides whether the icon is
                 // treated as an original image.
-                iconErr = GetMapCameraImage( mapCamID, cameraID, (int)CameraState.ERROR, out isOriginal_2 );
+                iconErr = GetMapCameraImage( mapCamID, cameraID, (int)CAMERA_STATE.ERROR, out isOriginal_2 );
             }
             else
             {

@@ -382,10 +382,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                 childvm.AdvancedViewModel.SSLItem.Columns.Add("Text", typeof(string));
                                 childvm.AdvancedViewModel.SSLItem.Columns.Add("Value", typeof(int));
                                 childvm.AdvancedViewModel.SSLItem.Rows.Add(
-                                    Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
+                                    Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
                                     AdvancedSettingViewModel.SslType.HTTP);
                                 childvm.AdvancedViewModel.SSLItem.Rows.Add(
-                                    Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
+                                    Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
                                     AdvancedSettingViewModel.SslType.SSL_Legacy);
                             }
                             if (searchModelId == 20011)
@@ -394,10 +394,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                 childvm.AdvancedViewModel.CipherItem.Columns.Add("Text", typeof(string));
                                 childvm.AdvancedViewModel.CipherItem.Columns.Add("Value", typeof(int));
                                 childvm.AdvancedViewModel.CipherItem.Rows.Add(
-                                    Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
+                                    Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
                                     AdvancedSettingViewModel.CipherType.HTTP);
                                 childvm.AdvancedViewModel.CipherItem.Rows.Add(
-                                    Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
+                                    Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
                                     AdvancedSettingViewModel.CipherType.SSL_Legacy);
                                 childvm.AdvancedViewModel.Cipher =
                                     (int)AdvancedSettingViewModel.CipherType.HTTP;
@@ -412,10 +412,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                 childvm.AdvancedViewModel.MORItem.Columns.Add("Text", typeof(string));
                                 childvm.AdvancedViewModel.MORItem.Columns.Add("Value", typeof(int));
                                 childvm.AdvancedViewModel.MORItem.Rows.Add(
-                                    Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
+                                    Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
                                     AdvancedSettingViewModel.MorType.Disabled);
                                 childvm.AdvancedViewModel.MORItem.Rows.Add(
-                                    Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
+                                    Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
                                     AdvancedSettingViewModel.MorType.Enabled);
                                 childvm.AdvancedViewModel.MOR =
                                     (int)AdvancedSettingViewModel.MorType.Enabled;
@@ -1049,7 +1049,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             SystemSettingModel systemSetting = null;
             // If reading the system settings fails, the failure is only logged. systemSetting
             // stays null, and the HttpConnection calls below read its proxy fields.
-            if (ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSetting) != FunctionResult.SUCCESS)
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSetting) != (int)Lorvolin.Bus.Asx.Logic.AsDB.RetValue.OK)
             {
                 APLog.Print("EquipmentCatalogSetting.GetEquipmentCatalogSetting()",
                             APLog.LogLevel.ERROR, "設定取得失敗");
@@ -2028,10 +2028,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     vm.SSLItem.Columns.Add("Text", typeof(string));
                     vm.SSLItem.Columns.Add("Value", typeof(int));
                     vm.SSLItem.Rows.Add(
-                        Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
+                        Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
                         AdvancedSettingViewModel.SslType.HTTP);
                     vm.SSLItem.Rows.Add(
-                        Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
+                        Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
                         AdvancedSettingViewModel.SslType.SSL_Legacy);
                     vm.SSL = sslMode;
                 }
@@ -2198,10 +2198,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                         masterRow.AudioRecordingItem.Columns.Add("Text", typeof(string));
                         masterRow.AudioRecordingItem.Columns.Add("Value", typeof(int));
                         masterRow.AudioRecordingItem.Rows.Add(
-                            Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
+                            Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
                             (int)AdvancedSettingViewModel.AudioRecordingType.Disabled);
                         masterRow.AudioRecordingItem.Rows.Add(
-                            Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
+                            Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
                             (int)AdvancedSettingViewModel.AudioRecordingType.Enabled);
                         masterRow.AudioRecording = (int)AdvancedSettingViewModel.AudioRecordingType.Disabled;
                     }
@@ -2305,10 +2305,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                         masterRow.MORItem.Columns.Add("Text", typeof(string));
                         masterRow.MORItem.Columns.Add("Value", typeof(int));
                         masterRow.MORItem.Rows.Add(
-                            Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
+                            Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
                             AdvancedSettingViewModel.MorType.Disabled);
                         masterRow.MORItem.Rows.Add(
-                            Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
+                            Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
                             AdvancedSettingViewModel.MorType.Enabled);
 
                         // The choice between Enabled and Disabled follows the device's stored

@@ -173,7 +173,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // eliminateZero may rewrite the address text before it is checked, so the value saved
             // is the normalised one.
             string eliminateZeroAdd = null;
-            if (cAddress.eliminateZero(out eliminateZeroAdd))
+            if (cAddress.eliminateZero(ref eliminateZeroAdd))
             {
                 this.txtHttpProxyAddress.Text = eliminateZeroAdd;
             }

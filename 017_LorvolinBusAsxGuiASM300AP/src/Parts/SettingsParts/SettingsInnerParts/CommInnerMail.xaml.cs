@@ -182,7 +182,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             string eliminateZeroAdd = null;
             // The address may be normalised by eliminateZero even when the check is skipped
             // because manual mode is selected.
-            if (cAddress.eliminateZero(out eliminateZeroAdd))
+            if (cAddress.eliminateZero(ref eliminateZeroAdd))
             {
                 this.txtMailServerAddress.Text = eliminateZeroAdd;
             }

@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 editItem.DispCameraNum = textBoxText;
                 if (!SetErrorColor(textBoxText, editItem))
                 {
-                    MessageBox.Show(SettingMessageResource.CON_CAM_MSG_NUMBER_ERROR, Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                    MessageBox.Show(SettingMessageResource.CON_CAM_MSG_NUMBER_ERROR, Properties.Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 }
                 else
                 {
@@ -176,7 +176,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // applies to saving to the database.
             if (!ErrorCheck())
             {
-                MessageBox.Show(SettingMessageResource.CON_CAM_MSG_NUMBER_ERROR, Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show(SettingMessageResource.CON_CAM_MSG_NUMBER_ERROR, Properties.Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
             }
             if (_csvCuOperationCameraData != null)
@@ -226,13 +226,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             if (userData.AdminFlag == 0)
             {
                 // 管理者権限がない場合は保存しない
-                MessageBox.Show(Resources.COMMON_0008, Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 return;
             }   
             
             if (!ErrorCheck())
             {
-                MessageBox.Show(SettingMessageResource.CON_CAM_MSG_NUMBER_ERROR, Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBox.Show(SettingMessageResource.CON_CAM_MSG_NUMBER_ERROR, Properties.Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
             }
 

@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             //ユーザ情報を取得
             Logic.DataModel.OperationDataModel.UserDataModel userInfo = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(FW.Account.PermissionController.Instance.LogOnUserInfo.UserSeq, out userInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(FW.Account.PermissionController.Instance.LogOnUserInfo.UserSeq, ref userInfo);
 
             //一般ユーザの場合は編集権限なし
             if (userInfo.AdminFlag != 1)
@@ -292,7 +292,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             //ユーザ情報を取得
             Logic.DataModel.OperationDataModel.UserDataModel userInfo = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(FW.Account.PermissionController.Instance.LogOnUserInfo.UserSeq, out userInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(FW.Account.PermissionController.Instance.LogOnUserInfo.UserSeq, ref userInfo);
 
             //一般ユーザの場合は編集権限なし
             if (userInfo.AdminFlag == 0)

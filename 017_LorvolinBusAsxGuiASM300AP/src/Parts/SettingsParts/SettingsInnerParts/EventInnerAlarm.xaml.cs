@@ -342,7 +342,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 // Any unknown split code is logged and shown as 4. A later save then writes 4, not
                 // the stored code.
                 default:
-                    APLog.Print(Tracer.MsgType.TRACE, APLog.LogLevel.WORK, "EventInnerAlarm.DispEventAlarmInfo()");
+                    APLog.Print("TRACE", APLog.LogLevel.WORK, "EventInnerAlarm.DispEventAlarmInfo()");
                     autoLiveScreenCount = (int)EnumWrapper.Contains.AutoLiveScreenCount.Split4;
                     break;
             }
@@ -362,7 +362,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             }
             else
             {
-                APLog.Print(Tracer.MsgType.TRACE, APLog.LogLevel.WORK, "EventInnerAlarm.DispEventAlarmInfo()");
+                APLog.Print("TRACE", APLog.LogLevel.WORK, "EventInnerAlarm.DispEventAlarmInfo()");
                 this.cboRebootInterval.SelectedValue = ITEM_AUTO_RETURN_TIME_2;
             }
 

@@ -495,7 +495,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                 // An FM server's camera list is fetched again from the database,
                                 // and the names and pan-tilt types are then copied over from the
                                 // ordinary equipment that has the same camera ID.
-                                if (equipment.EquipmentType.Equals(EquipmentType.FM_SERVER.GetHashCode()))
+                                if (equipment.EquipmentType.Equals(Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType.FMServer.GetHashCode()))
                                 {
                                     // FMサーバのカメラ一覧を取得し直す
                                     // カメラ情報を初期化
@@ -515,7 +515,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                         foreach (var equipItem in equipmentList)
                                         {
                                             // FaceMatch.NETは一覧に表示しない
-                                            if (!equipItem.EquipmentType.Equals(EquipmentType.FM_SERVER.GetHashCode())
+                                            if (!equipItem.EquipmentType.Equals(Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType.FMServer.GetHashCode())
                                                 && !equipItem.EquipmentType.Equals(EquipmentType.FM_SERVER_CAMERA.GetHashCode()))
                                             {
                                                 // カメラアイテム検索
@@ -614,7 +614,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                             foreach (var equipItem in equipmentList)
                                             {
                                                 // FaceMatch.NETは一覧に表示しない
-                                                if (!equipItem.EquipmentType.Equals(EquipmentType.FM_SERVER.GetHashCode())
+                                                if (!equipItem.EquipmentType.Equals(Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType.FMServer.GetHashCode())
                                                     && !equipItem.EquipmentType.Equals(EquipmentType.FM_SERVER_CAMERA.GetHashCode()))
                                                 {
                                                     // カメラアイテム検索

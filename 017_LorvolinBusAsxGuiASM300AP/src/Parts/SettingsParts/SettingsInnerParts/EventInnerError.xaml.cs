@@ -51,7 +51,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             UserDataModel user = null;
             // The user record is fetched from the remote store, not taken from the logged-on
             // session, so the admin flag reflects its current stored value.
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out user);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
             // Any value other than 1 disables the button, while the click handler below blocks
             // only 0; both checks are needed for the same user to be refused at both points.
             if (user.AdminFlag != 1)
@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         {
             //ユーザ情報の取得
             UserDataModel user = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out user);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
             // The permission is read again at click time, so a user whose admin flag was cleared
             // after the screen opened is refused here even if the button is still enabled.
             if (user.AdminFlag == 0)

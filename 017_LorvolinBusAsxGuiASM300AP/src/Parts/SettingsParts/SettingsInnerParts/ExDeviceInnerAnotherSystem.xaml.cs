@@ -445,7 +445,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             if(_equipmentType == 3)
             {
                 TimelineServerSettingModel timelineServerSetting = new TimelineServerSettingModel();
-                var tlRes = ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(ref timelineServerSetting);
+                ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(ref timelineServerSetting);
                     
                 // TLを表示するか && （TLを格納している）ローカルPCにTLサーバクライアントが入っているか &&　TLサーバサービスが停止しているか
                 if (timelineServerSetting.TimelinePannelDisp == true && 

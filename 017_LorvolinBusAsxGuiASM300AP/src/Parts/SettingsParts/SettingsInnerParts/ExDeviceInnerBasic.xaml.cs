@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             InitializeSetting();
 
             UserDataModel userInfo = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out userInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userInfo);
 
             // Any flag other than 1 disables Save when the page opens.
             if (userInfo.AdminFlag != 1)
@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // 保存前に、再度権限チェックを行う。
 
             UserDataModel userInfo = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out userInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userInfo);
             // The rights are read again from ASDB at click time, so a change made after the page
             // opened still applies. Only a flag of 0 is refused here.
             if (userInfo.AdminFlag == 0)
@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         private void InitializeSetting()
         {
             // 通信基本設定値初期化
-            ASDBRemoteObjectManager.Instance.ASDB.GetExDeviceSetting(out _ExDeviceInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetExDeviceSetting(ref _ExDeviceInfo);
             if (_ExDeviceInfo.ExDeviceUsed == true)
             {
                 ExDeviceControlTgl.IsChecked = true;
@@ -164,7 +164,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 string ret = null;
                 // When eliminateZero reports a change, the box text is replaced with the rewritten
                 // address before the check.
-                if (CheckIP.eliminateZero(out ret))
+                if (CheckIP.eliminateZero(ref ret))
                 {
                     ExDeviceAdrressTxt.Text = ret;
                 }

@@ -576,7 +576,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     ASDBRemoteObjectManager.Instance.ASDB.GetFMServerCameraInfo(ref equipment, ref pServerNodeInfo);
 
                     // 特別登録人物DB登録機器かどうか判断
-                    if (pServerNodeInfo.ParticularPersonServerInfo != FaceServerParticularPersonRegType.NoRegParticualPersonDB)
+                    if (pServerNodeInfo.ParticularPersonServerInfo != 0)
                     {
                         maxFlow = true;
                         break;

@@ -152,7 +152,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userData);
 
             // Users with this flag are refused before any selection or confirmation is checked.
-            if (userData.AdminFlag == (int)AdminFlag.EtAuthority)
+            if (userData.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.General)
             {
                 System.Windows.MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Information);
 

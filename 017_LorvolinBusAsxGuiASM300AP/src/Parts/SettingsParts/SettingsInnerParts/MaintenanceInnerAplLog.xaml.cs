@@ -580,7 +580,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             // This lineup offers three kinds only; GetLogStatus maps their indexes 0-2 to statuses
             // 2-4 so all other code uses the five-kind numbering.
-            if (ConstantManager.Lineup == APConstant.LineupFlag.ASM290)
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM290)
             {
                 this.cboSelectingLog.Items.Add(SettingMessageResource.MNT_CTL_NETWORK_ERROR_LOG);    //                ネットワークエラー0
                 this.cboSelectingLog.Items.Add(SettingMessageResource.MNT_CTL_SYSTEM_ERROR_LOG);     //                システムエラー1
@@ -682,7 +682,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // On the full lineup the combo index is the status itself.
             int logStatus = this.cboSelectingLog.SelectedIndex;
 
-            if (ConstantManager.Lineup == APConstant.LineupFlag.ASM290)
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM290)
             {
                 // Three-kind lineup: 0 to network error (2), 1 to system error (3), 2 to operation
                 // (4).

@@ -51,9 +51,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             // Checking permission
             var userModel = new UserDataModel();
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out userModel);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userModel);
             // Non-administrators can still see the current settings; only saving is disabled.
-            if (userModel.AdminFlag != ParameterConstants.INT_CONST_1)
+            if (userModel.AdminFlag != 1)
             {
                 btnSet.IsEnabled = false;
             }
@@ -72,9 +72,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             var userModel = new UserDataModel();
             // Permission is read again at click time rather than trusting the constructor check,
             // so a user whose admin flag was cleared after the panel opened is refused.
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out userModel);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userModel);
             // Access Error
-            if (userModel.AdminFlag == ParameterConstants.INT_CONST_0)
+            if (userModel.AdminFlag == 0)
             {
                 MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, 
                                   MessageBoxButton.OK, MessageBoxImage.Information);

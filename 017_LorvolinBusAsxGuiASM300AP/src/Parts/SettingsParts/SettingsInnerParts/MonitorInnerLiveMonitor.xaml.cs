@@ -83,10 +83,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             UserDataModel userData = null;
             // userData is used without a null check, so GetUserInfo must return a user for the
             // logged-on UserSeq.
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out userData);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userData);
             // Anyone who is not an administrator sees the set button disabled. The click handler
             // checks the rights again.
-            if (userData.AdminFlag != (int)UserDataModel.ADMIN_FLG.Administrator)
+            if (userData.AdminFlag != (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Admin)
             {
                 this.btnSet.IsEnabled = false;
             }
@@ -105,9 +105,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // The user is read again at click time, so rights that change after the page opened
             // still apply. This check blocks only General users.
             UserDataModel LoginUserData = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out LoginUserData);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref LoginUserData);
 
-            if (LoginUserData.AdminFlag == (int)UserDataModel.ADMIN_FLG.General) {
+            if (LoginUserData.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.General) {
                 MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 return;
             }
@@ -224,9 +224,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// </summary>
         private void CreateSelectItems() {
             //グループ生成
-            ASDBRemoteObjectManager.Instance.ASDB.GetGroupSetting(out _colGroupSettingModel);//グループ一覧の作成
+            ASDBRemoteObjectManager.Instance.ASDB.GetGroupSetting(ref _colGroupSettingModel);//グループ一覧の作成
             //カメラグループ生成
-            ASDBRemoteObjectManager.Instance.ASDB.GetSequenceList(out _colSeqSettingModel);//カメラグループ一覧の作成
+            ASDBRemoteObjectManager.Instance.ASDB.GetSequenceList(ref _colSeqSettingModel);//カメラグループ一覧の作成
 
             _sequenceIntervals = GetStartMonitorSequence();
 
@@ -267,7 +267,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         private void GetMonitorLiveInfo()
         {
 
-            ASDBRemoteObjectManager.Instance.ASDB.GetLiveMonitorInfo(out _liveMonitorInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetLiveMonitorInfo(ref _liveMonitorInfo);
 
         }
 

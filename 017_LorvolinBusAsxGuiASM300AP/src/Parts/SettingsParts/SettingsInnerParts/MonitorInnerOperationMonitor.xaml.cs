@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // GetUserInfo fills loginUser by ref; the AdminFlag read below assumes the call always
             // returns a record for the logged-on user.
             ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref loginUser);
-            if (loginUser.AdminFlag != (int)UserAdminFlag.ADMIN)
+            if (loginUser.AdminFlag != (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Admin)
             {
                 // Non-administrators can still browse the list, but the Set button stays disabled
                 // for them.
@@ -338,7 +338,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     AdminUserSettingModel adminUserInfo = (AdminUserSettingModel)_selectUserInfo;
 
                     //管理者権限チェック
-                    if (loginUser.AdminFlag != (int)UserAdminFlag.ADMIN)
+                    if (loginUser.AdminFlag != (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.Admin)
                     {
                         MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                         return;
@@ -352,7 +352,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     }
 
                     //登録処理
-                    if (UpdateAdminUserInfo(adminUserInfo) != (int)ErrorModel.OK)
+                    if (UpdateAdminUserInfo(adminUserInfo) != (int)Lorvolin.Bus.Asx.Logic.AsDB.RetValue.OK)
                     {
                         MessageBox.Show(Properties.Resources.COMMON_0010, Properties.Resources.TAB_SET_0005_0001, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                         return;
@@ -363,19 +363,19 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     UserSettingDataModel userInfo = (UserSettingDataModel)_selectUserInfo;
 
                     //ログインユーザー権限チェック
-                    if (loginUser.AdminFlag == (int)UserAdminFlag.NO_ADMIN)
+                    if (loginUser.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.General)
                     {
                         MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                         return;
                     }
-                    else if (loginUser.AdminFlag == (int)UserAdminFlag.SUBADMIN && userInfo.AdminFlag == (int)UserAdminFlag.SUBADMIN && userInfo.UserSeq != loginUser.UserSeq)
+                    else if (loginUser.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.SecondAdmin && userInfo.AdminFlag == (int)Lorvolin.Bus.Asx.Logic.AsDB.AdminType.SecondAdmin && userInfo.UserSeq != loginUser.UserSeq)
                     {
                         MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                         return;
                     }
 
                     //リモートチェック
-                    if (userInfo.UserClassification == (int)UserClassificationType.LocalUser)
+                    if (userInfo.UserClassification == (int)Lorvolin.Bus.Asx.Logic.AsDB.UserClassification.LOCAL_USER)
                     {
                         //ユーザー情報確認
                         if (!CheckUserInfoForSetting())
@@ -443,7 +443,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             //ユーザー情報リスト取得
             Collection<UserSettingDataModel> colUserInfo = null;
-            if (ASDBRemoteObjectManager.Instance.ASDB.GetUserList(ref colUserInfo) == (int)ErrorModel.OK)
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetUserList(ref colUserInfo) == (int)Lorvolin.Bus.Asx.Logic.AsDB.RetValue.OK)
             {
                 foreach (UserSettingDataModel userInfo in colUserInfo)
                 {

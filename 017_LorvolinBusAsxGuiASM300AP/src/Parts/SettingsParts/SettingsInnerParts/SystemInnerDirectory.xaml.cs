@@ -162,7 +162,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             string spArrdess = null;   // eliminateZeroで使用する
 
             // IPAddress
-            ASMGuiLib.CheckAddress checkAddress = new ASMGuiLib.CheckAddress(LDAPAddressTxt.Text, minLen: 1, maxLen: 255);
+            ASMGuiLib.CheckAddress checkAddress = new ASMGuiLib.CheckAddress(LDAPAddressTxt.Text, 1, 255);
 
             // This runs before validation and whether the switch is on or not. The address box is
             // rewritten with the corrected text, so the later check and the saved value both use
@@ -187,7 +187,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             }
 
             // Port
-            ASMGuiLib.CheckEquipmentHttpPortNo checkPort = new ASMGuiLib.CheckEquipmentHttpPortNo(LDAPPorttext.Text, minLen: 1, maxLen: 5);
+            ASMGuiLib.CheckEquipmentHttpPortNo checkPort = new ASMGuiLib.CheckEquipmentHttpPortNo(LDAPPorttext.Text, 1, 5);
 
             if (this.DirectoryServiceTgl.IsChecked && checkPort.CheckInputData() == false)
             {

@@ -13,6 +13,7 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
@@ -43,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             //信頼（権限）がないなら、「設定」ボタンを非表示にする
             OperationDataModel.UserDataModel userDataModel = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out userDataModel);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userDataModel);
 
             // Only AdminFlag 1 keeps the button enabled. Save checks again at click time against a
             // fresh user lookup.
@@ -62,7 +63,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         {
             //信頼（権限）がないなら、設定保存の処理は抜けて、メッセージボックス表示
             OperationDataModel.UserDataModel userDataModel = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out userDataModel);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userDataModel);
 
             // Only AdminFlag 0 is refused here.
             if (userDataModel.AdminFlag == 0)
@@ -101,7 +102,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             TimelineServerSettingModel td = new TimelineServerSettingModel();
             // The settings are read back from the database after the update, so the restart or
             // stop decision follows the stored values rather than the on-screen controls.
-            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(out td);
+            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(ref td);
 
             // SMによるTLサーバ稼働状態を取得
             _tlServerActive = SMRemoteObjectManager.Instance.DBMaintenance.StopCheckTimeLineServerService();
@@ -158,7 +159,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             //****************************************
             //　保存期間の設定値の取得
             //****************************************
-            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(out this._timelineServerSettingModel);
+            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(ref this._timelineServerSettingModel);
 
             //****************************************
             //　タイムラインパネルラジオボタンの設定値に反映
@@ -255,10 +256,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             if (TimeLineTgl.IsChecked && false == MasterRadioBtn.IsChecked)
             {
                 CheckAddress ipaddr = new CheckAddress(this.MastarAddress.Text, 1, 255);
-                string resultStr;//結果
+                string resultStr = null;//結果
                 // The address text may be rewritten before validation, so both the check and the
                 // saved value use the corrected form.
-                if (ipaddr.eliminateZero(out resultStr))
+                if (ipaddr.eliminateZero(ref resultStr))
                 {
                     //修正されていたら、設定しなおす。
                     this.MastarAddress.Text = resultStr;

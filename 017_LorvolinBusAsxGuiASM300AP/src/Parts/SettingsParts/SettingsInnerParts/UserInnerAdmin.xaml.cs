@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts {
             InitializeComponent();
             InitializeSetting();
             UserDataModel user = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out user);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
             if (user.AdminFlag != 1) {
                 SaveBtn.IsEnabled = false;
             }
@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts {
 
         private void SaveBtn_Click(object sender, RoutedEventArgs e) {
             UserDataModel user = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out user);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
             if (user.AdminFlag != 1) {
                 MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Information);
                 return;
@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts {
         }
 
         private void InitializeSetting() {
-            ASDBRemoteObjectManager.Instance.ASDB.GetAdminUserInfo(out _admin);
+            ASDBRemoteObjectManager.Instance.ASDB.GetAdminUserInfo(ref _admin);
             UserNameTextBlock.Text = _admin.UserId;
             PasswordTextBlock.Password = _admin.Password;
             PasswordTextBlock2.Password = _admin.Password;

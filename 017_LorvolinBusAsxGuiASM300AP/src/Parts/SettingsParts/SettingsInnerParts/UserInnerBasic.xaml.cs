@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             //権限チェック
             UserDataModel user = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out user);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
             // Non-admins can still view the values, but the save button is disabled.
             if (user.AdminFlag != 1)
             {
@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         {
             //権限チェック
             UserDataModel user = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out user);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref user);
             // Rights are read from the server again at click time, not taken from the state when
             // the screen opened.
             if (user.AdminFlag != 1)
@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         {
             BasicSettingModel setting = null;
             //設定値の取得
-            ASDBRemoteObjectManager.Instance.ASDB.GetSystemInfo(out setting);
+            ASDBRemoteObjectManager.Instance.ASDB.GetSystemInfo(ref setting);
             // This is kept for SaveBtn_Click, which builds a fresh model rather than reusing this
             // one.
             _managementSeq = setting.ManagementSeq;
@@ -232,8 +232,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// <param name="autoLoginUserSeq"></param>
         private void SetAutoLogin(int autoLoginUserSeq)
         {
-            Collection<UserDataModel> users = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserList(out users);
+            Collection<UserSettingDataModel> users = null;
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserList(ref users);
             DataTable dt = new DataTable();
             dt.Columns.Add("Text", typeof(string));
             dt.Columns.Add("Value", typeof(int));

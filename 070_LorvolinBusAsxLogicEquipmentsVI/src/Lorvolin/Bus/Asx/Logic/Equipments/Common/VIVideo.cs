@@ -223,5 +223,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public bool FisheyeSmoothMoving { get; set; }
         public bool Fish3DVisible { get; set; }
         public Lorvolin360UnWarpWpfControl.IMAGE_TYPES? DewarpImageType { get { return _DewarpImageType; } }  private Lorvolin360UnWarpWpfControl.IMAGE_TYPES? _DewarpImageType;
+
+        // What the LiveMonitorIP viewer (016) reads of the control: whether it is connected to the
+        // server, whether a download (copy) is under way, and the live kinds of play status it tells
+        // apart from the playback statuses (PlayStatusArgs.statusValue; stopped is its Stop): values of their own.
+        public enum ePlayStatus { PLAY_STOP = (int)PlayStatusArgs.statusValue.Stop, PLAY_LIVE = 100, PLAY_JUMPLIVE, PLAY_RECOVERYLIVE, PLAY_SDLIVE }
+
+        public bool ServerOpen { get { return IsOpened(); } }
+
+        private bool _bufferingState;
+        public bool BufferingState { get { return _bufferingState; } }
+
+        public VIVideo()
+        {
+            evDownloadStatus += (sender, e) => _bufferingState = e.Status == (int)CALRIVEX.Lib.VIApi.DownloadStatus.statusValue.Downloading;
+        }
     }
 }
