@@ -98,6 +98,8 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         CommonNetwork_Error_SendError = Failure,
         NOERR = Success,
         SUCCESS = Success,
+        /// <summary>Succeeded (name read by the console's device detection, 017)</summary>
+        DONE = Success,
     }
 
     /// <summary>
@@ -112,6 +114,9 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Ascending = 0,
         /// <summary>Descending order</summary>
         Descending,
+        /// <summary>Names of the console's IP setting dialog (017)</summary>
+        ASC = Ascending,
+        DESC = Descending,
     }
 
     /// <summary>
@@ -214,5 +219,12 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         /// <summary>Names of the older edition (DeviceData.cs)</summary>
         UserAuthNone    =  NoUserRegist,
         UserAuthGuided  =  UserRegist,
+        /// <summary>Names of the console's device detection (017): no authentication, no user
+        /// registered (it flags NoUserRegist), user registered</summary>
+        NotSupported    =  UnSupported,
+        Failed          =  NoUserRegist,
+        Authorized      =  UserRegist,
+        /// <summary>State not known (no device state stands for it)</summary>
+        Unknown         =  -1,
     }
 }

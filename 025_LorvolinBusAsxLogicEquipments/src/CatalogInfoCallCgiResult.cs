@@ -58,6 +58,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         NORMA = Ok, ERROR = CannotConnect,
         HttpError = FailedToCallCgi, OtherError = FailedToCallCgi, NotAcquisition = FailedToAnalyze,
         UNEXPECTEDERROR = FailedToCallCgi, NOT_PROPER_RECV_DATA = FailedToAnalyze, Successed = Ok,
+        // The console (017).
+        SUCCESS = Ok,
 
         // Results the equipment catalog reading (051 EquipmentCatalogSetting) tells apart: the HTTP
         // log-on refused (Unauthorized) or of another authentication type, another device on the

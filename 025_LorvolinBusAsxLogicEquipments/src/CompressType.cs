@@ -23,5 +23,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Auto = 6,
         // 042 (NT304)
         Mpeg = Mpeg4,
+        // The console (017) tests it beside H264 for the central monitoring recorders; no other
+        // type stands for it, so it is a value of its own.
+        H264_4 = 7,
     }
 }

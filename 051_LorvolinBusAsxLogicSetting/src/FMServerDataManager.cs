@@ -100,5 +100,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         {
             { "ifurl-helthcheck", "/ffss/brk/ctl_if0312/get_server_info" },
         };
+
+        /// <summary>
+        /// 顔照合サーバー情報を読み込む。
+        /// The console (017) calls it right after EquipmentManager.Load when the devices change.
+        /// This class keeps nothing of its own: every member reads EquipmentManager, which the
+        /// caller has just reloaded, so there is nothing more to read here.
+        /// </summary>
+        public void Load()
+        {
+        }
+
+        /// <summary>
+        /// 顔照合サーバーの機器情報（Equipments.xml の information）を取得する（なければ null）。
+        /// The console (017) reads "MaxCameraConnection" and keeps its default when it is absent.
+        /// </summary>
+        public string GetFMServerInfoFromEquipmets(string name)
+        {
+            Lorvolin.Bus.Asx.FW.Equipments.EquipmentType type = EquipmentManager.Instance.GetEquipmentType("FMSERVER");
+            string value;
+            return (type != null && type.TryGetInfo(name, out value)) ? value : null;
+        }
     }
 }

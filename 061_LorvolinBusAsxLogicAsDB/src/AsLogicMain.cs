@@ -83,6 +83,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             RecordEntryReference, DialogLiveMonitor, Main, Unknown,
             ASM300SeriesLiveNW, ASM300SeriesCamViewNW, ASM300SeriesBackUp, ASM200SeriesSetupNW,
             AllSeatMonitor, SeatingMonitor,
+            // The console (017) starts as the main operation application (009 passes Operation).
+            MainApp = Operation,
         }
         #endregion
         #region プロパティ

@@ -94,8 +94,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             row.InterNetModeItem = new DataTable();
             row.InterNetModeItem.Columns.Add("Text", typeof(string));
             row.InterNetModeItem.Columns.Add("Value", typeof(int));
-            row.InterNetModeItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
-            row.InterNetModeItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+            row.InterNetModeItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
+            row.InterNetModeItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
             // Values here are 2 then 1, so 2 is the Value of the first row; the default follows
             // the list order, not the smallest number.
@@ -107,16 +107,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             // SSL, cipher, audio and motion alarm share the same two captions with Values 0 and 1,
             // while the network mode, AV timing and MOR lists use the same captions with Values 2
             // and 1.
-            row.SSLItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
-            row.SSLItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+            row.SSLItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
+            row.SSLItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
             row.SSL = 0; // first row
 
             row.CipherItem = new DataTable();
             row.CipherItem.Columns.Add("Text", typeof(string));
             row.CipherItem.Columns.Add("Value", typeof(int));
-            row.CipherItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
-            row.CipherItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+            row.CipherItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
+            row.CipherItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
             row.Cipher = 0; // first row
 
@@ -146,24 +146,24 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             row.AudioRecordingItem = new DataTable();
             row.AudioRecordingItem.Columns.Add("Text", typeof(string));
             row.AudioRecordingItem.Columns.Add("Value", typeof(int));
-            row.AudioRecordingItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
-            row.AudioRecordingItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+            row.AudioRecordingItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
+            row.AudioRecordingItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
             row.AudioRecording = 0; // first row
 
             row.VmdAlarmItem = new DataTable();
             row.VmdAlarmItem.Columns.Add("Text", typeof(string));
             row.VmdAlarmItem.Columns.Add("Value", typeof(int));
-            row.VmdAlarmItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
-            row.VmdAlarmItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+            row.VmdAlarmItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
+            row.VmdAlarmItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
             row.VmdAlarm = 0; // first row
 
             row.AVTimingCorrectionItem = new DataTable();
             row.AVTimingCorrectionItem.Columns.Add("Text", typeof(string));
             row.AVTimingCorrectionItem.Columns.Add("Value", typeof(int));
-            row.AVTimingCorrectionItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
-            row.AVTimingCorrectionItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+            row.AVTimingCorrectionItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
+            row.AVTimingCorrectionItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
             // Unlike the on/off lists above, this default is 1, the Value of the second row, not
             // the first.
@@ -172,8 +172,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             row.MORItem = new DataTable();
             row.MORItem.Columns.Add("Text", typeof(string));
             row.MORItem.Columns.Add("Value", typeof(int));
-            row.MORItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
-            row.MORItem.Rows.Add(Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+            row.MORItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
+            row.MORItem.Rows.Add(Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
             // As with AV timing correction, 1 is the Value of the second row.
             row.MOR = 1;

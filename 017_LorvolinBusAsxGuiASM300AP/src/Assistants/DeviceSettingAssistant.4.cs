@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             }
             // camInfo may be null. The rate and quality lists at 116 and 165 then get null limits,
             // and no audio list is built at 168.
-            CameraSettingManager.CamInfo camInfo = CameraSettingManager.Instance.GetCamInfo(viewModel.SearchModelName, viewModel.DeviceInfo.CompressType, width, height);
+            CameraSettingManager.CamInfo camInfo = CameraSettingManager.Instance.GetCamInfo(viewModel.SearchModelName, viewModel.DeviceInfo.CompressType, width, height, 0);
 
             if (IsNetworkMic(dispCatalogName) == false)
             {

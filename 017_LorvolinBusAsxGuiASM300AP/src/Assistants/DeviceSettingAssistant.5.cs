@@ -552,8 +552,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 
                     // The row order puts value 2 first. Value 1 keeps its selection, and 0, 2 or
                     // any other value becomes 2.
-                    autoTracking.Rows.Add(Gui.ASM300AP.Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
-                    autoTracking.Rows.Add(Gui.ASM300AP.Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+                    autoTracking.Rows.Add(Gui.ASM300AP.Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
+                    autoTracking.Rows.Add(Gui.ASM300AP.Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
                     switch (selectedValue)
                     {
@@ -601,8 +601,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                     InterneMode.Columns.Add("Text", typeof(string));
                     InterneMode.Columns.Add("Value", typeof(int));
 
-                    InterneMode.Rows.Add(Gui.ASM300AP.Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
-                    InterneMode.Rows.Add(Gui.ASM300AP.Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+                    InterneMode.Rows.Add(Gui.ASM300AP.Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 2);
+                    InterneMode.Rows.Add(Gui.ASM300AP.Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
 
                     // Any value other than 1 or 2, including 0 or a negative reset value, becomes
                     // 2.
@@ -722,7 +722,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             }
 
             // カメラ情報取得
-            CameraSettingManager.CamInfo camInfo = Lorvolin.Bus.Asx.FW.Common.CameraSettingManager.Instance.GetCamInfo(vm.SearchModelName, vm.CompressionTechnology, width, height);
+            CameraSettingManager.CamInfo camInfo = Lorvolin.Bus.Asx.FW.Common.CameraSettingManager.Instance.GetCamInfo(vm.SearchModelName, vm.CompressionTechnology, width, height, 0);
 
             // 圧縮方式のリストを差し替え
             int compressType = vm.DeviceInfo.CompressType;
@@ -769,8 +769,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                 vm.AudioRecordingItem = new DataTable();
                 vm.AudioRecordingItem.Columns.Add("Text", typeof(String));
                 vm.AudioRecordingItem.Columns.Add("Value", typeof(int));
-                vm.AudioRecordingItem.Rows.Add(Gui.ASM300AP.Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
-                vm.AudioRecordingItem.Rows.Add(Gui.ASM300AP.Properties.SettingResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
+                vm.AudioRecordingItem.Rows.Add(Gui.ASM300AP.Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045, 0);
+                vm.AudioRecordingItem.Rows.Add(Gui.ASM300AP.Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046, 1);
                 vm.AudioRecording = 0;
             }
         }

@@ -71,7 +71,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 
             // The stream sections dereference selectCamInfo without a null check, so this lookup
             // must find the model and compression pair whenever a stream size key is present.
-            CameraSettingManager.CamInfo selectCamInfo = CameraSettingManager.Instance.GetCamInfo(viewModel.SearchModelName, viewModel.CompressionTechnology, 0, 0);
+            CameraSettingManager.CamInfo selectCamInfo = CameraSettingManager.Instance.GetCamInfo(viewModel.SearchModelName, viewModel.CompressionTechnology, 0, 0, 0);
 
             // for recorder setting
             resolutionlist selectedRecResolution = null;

@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         }
                         else
                         {
-                            SMRemoteObjectManager.Instance.DBMaintenance.ReStartTimeLineServerService();
+                            SMRemoteObjectManager.Instance.DBMaintenance.RestartTimeLineServerService();
                         }
                     }
                     else

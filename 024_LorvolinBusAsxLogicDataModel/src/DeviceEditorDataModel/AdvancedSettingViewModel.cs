@@ -294,6 +294,11 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             /// カメラ
             /// </summary>
             Camera = 2,
+            /// <summary>
+            /// Names the console (017) uses: its live list shows GETTARGET_1 as 1 (JPEG) and
+            /// GETTARGET_20 as 2 (streaming); Sub1 is the JPEG target its JPEG lists test.
+            /// </summary>
+            JPEG = Recorder, Streaming = Camera, Sub1 = Recorder,
         };
 
         /// <summary>
@@ -4158,7 +4163,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             Hour = 1,
             SixHours = 6,
             OneDay = 24,
-            OneWeek = 168
+            OneWeek = 168,
+            // Names of the console's period list (017, its rows "1h", "6h", "24h", "1week").
+            Period_1h = Hour, Period_6h = SixHours, Period_24h = OneDay, Period_1week = OneWeek
         }
 
         /// <summary>
@@ -4186,6 +4193,53 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             BitRate_12288 = 12288,
             BitRate_14336 = 14336,
             BitRate_16384 = 16384
+        }
+
+        /// <summary>
+        /// PC MOR (MOR 1 sets PCMOREnableFlag, see the conversion above)
+        /// </summary>
+        public enum MorType
+        {
+            Disabled = 0,
+            Enabled = 1
+        }
+
+        /// <summary>
+        /// HTTP/SSL (the stored SSL value; 1 is the SSL the camera plug-in tests)
+        /// </summary>
+        public enum SslType
+        {
+            HTTP = 0,
+            SSL_Legacy = 1
+        }
+
+        /// <summary>
+        /// 暗号 (the stored cipher value, 0 off / 1 on as Equipments.CipherType)
+        /// </summary>
+        public enum CipherType
+        {
+            HTTP = 0,
+            SSL_Legacy = 1
+        }
+
+        /// <summary>
+        /// 音声録音 (the first row, 0, is off)
+        /// </summary>
+        public enum AudioRecordingType
+        {
+            Disabled = 0,
+            Enabled = 1,
+            OFF = Disabled,
+            ON = Enabled
+        }
+
+        /// <summary>
+        /// カメラ種別 set on a camera linked to a central monitoring device; no pan/tilt type
+        /// stands for it, so it takes a value of its own outside ConstantManager.PanTiltType.
+        /// </summary>
+        public enum CameraTypeShort
+        {
+            CentralMonitoring = 255
         }
         #endregion
     }

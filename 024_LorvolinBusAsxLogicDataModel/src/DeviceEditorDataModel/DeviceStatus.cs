@@ -31,5 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         ErrorModelBadVersion,
         /// <summary>エラー：認証タイプが違う</summary>
         ErrorNetAuthorizationType,
+        /// <summary>The console (017) reads OK under this name.</summary>
+        Normal = OK,
     }
 }

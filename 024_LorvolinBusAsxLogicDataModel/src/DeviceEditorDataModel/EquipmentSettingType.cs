@@ -48,5 +48,17 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         /// 不明
         /// </summary>
         Unknown     = 0x07,
+
+        // Names the console (017) reads for the same kinds of equipment.
+        kRecorder = Recorder, RECORDER = Recorder, レコーダー = Recorder, NetRecorderDevice = Recorder,
+        kCamera = Camera, CAMERA = Camera, カメラ = Camera,
+        kEncoder = Encoder, ENCODER = Encoder, エンコーダー = Encoder,
+        kDecoder = Decoder, DECODER = Decoder, デコーダー = Decoder,
+        kMic = NetworkMic, MIC = NetworkMic, マイク = NetworkMic,
+
+        /// <summary>
+        /// 集中監視 (a parent device whose catalog holds the cameras; 017 has no other name for it)
+        /// </summary>
+        CentralMonitoring = 0x08,
     }
 }

@@ -81,7 +81,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             /// <summary>メール通報動作</summary>
             Mail,
             /// <summary>グループ動作</summary>
-            Group
+            Group,
+            /// <summary>Names the console (017) uses for the same actions.</summary>
+            Ptz = PTZPreset, Preset = PTZPreset, SendMail = Mail
         }
         /// <summary>
         /// 点灯パターン動作列挙
@@ -101,7 +103,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             /// <summary>白</summary>
             White,
             /// <summary>全色点灯</summary>
-            All
+            All,
+            /// <summary>Names the console (017) uses for the light off (its LIGHT_OFF row).</summary>
+            OFF = Off, LightingNone = Off
         }
         /// <summary>
         /// ブザー鳴動パターン列挙
@@ -119,7 +123,12 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             /// <summary>パターン4</summary>
             Pattern4,
             /// <summary>しきい値モード</summary>
-            ThresholdMode
+            ThresholdMode,
+            /// <summary>Names the console (017) uses for the same patterns (BUZZER_OFF, BUZZER_01..04 and THRESHOLD_MODE rows).</summary>
+            OFF = Off, Empty = Off,
+            One = Pattern1, Two = Pattern2, Three = Pattern3, Four = Pattern4,
+            Buzzer01 = Pattern1, Buzzer02 = Pattern2, Buzzer03 = Pattern3, Buzzer04 = Pattern4,
+            Threshold = ThresholdMode, BuzzerSensor = ThresholdMode
         }
 
         #endregion

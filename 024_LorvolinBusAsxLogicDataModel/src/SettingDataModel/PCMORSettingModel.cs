@@ -22,6 +22,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             Mask = 1,
             /// <summary>None 場所にマスクカテゴリ名、値 -1 を指定する必要があることを表します。</summary>
             None = -1,
+            /// <summary>The console (017) reads Unmasked under this name.</summary>
+            UnMask = Unmasked,
         }
         #endregion
 

@@ -322,6 +322,36 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return Value(dispCatalogName, version, "DefaultPanTiltType");
         }
 
+        /// <summary>機器から取得した能力情報に RS-485 の旋回台制御があるか（"RS485" が 1）（017）</summary>
+        public static bool CheckRS485Function(Dictionary<string, string> capabilityData)
+        {
+            return IntValue(capabilityData, "RS485") == 1;
+        }
+
+        /// <summary>ヒートマップ（017 HeatmapManager）</summary>
+        public static bool CheckHeatmapFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Heatmap");
+        }
+
+        /// <summary>ヒートマップのメタデータの時間単位の範囲指定（017）</summary>
+        public static bool CheckHeatmapMetaDataRangeModeHourFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "HeatmapMetaDataRangeModeHour");
+        }
+
+        /// <summary>人数カウント（017）</summary>
+        public static bool CheckPeopleCountFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "PeopleCount");
+        }
+
+        /// <summary>人数カウントのメタデータの時間単位の範囲指定（017）</summary>
+        public static bool CheckPeopleCountMetaDataRangeModeHourFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "PeopleCountMetaDataRangeModeHour");
+        }
+
         private static bool Check(string dispCatalogName, string version, string subKey)
         {
             return Value(dispCatalogName, version, subKey) == 1;

@@ -1688,7 +1688,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                                             width = reso.width;
                                                             height = reso.height;
                                                         }
-                                                        CameraSettingManager.CamInfo campinfo = CameraSettingManager.Instance.GetCamInfo(dropTarget.AdvancedViewModel.SearchModelName, dropTarget.AdvancedViewModel.CompressionTechnology, width, height);
+                                                        CameraSettingManager.CamInfo campinfo = CameraSettingManager.Instance.GetCamInfo(dropTarget.AdvancedViewModel.SearchModelName, dropTarget.AdvancedViewModel.CompressionTechnology, width, height, 0);
                                                         int compType = dropTarget.AdvancedViewModel.CompressionTechnology;
                                                         dropTarget.AdvancedViewModel.CompressionTechnologyItem = DeviceSettingAssistant.GetCompressType(dropTarget.AdvancedViewModel.SearchModelName, modelId, ref compType);
                                                         dropTarget.AdvancedViewModel.CompressionTechnology = compType;
@@ -1794,7 +1794,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                         width = reso.width;
                                         height = reso.height;
                                     }
-                                    CameraSettingManager.CamInfo campinfo = CameraSettingManager.Instance.GetCamInfo(dropTarget.AdvancedViewModel.SearchModelName, dropTarget.AdvancedViewModel.CompressionTechnology, width, height);
+                                    CameraSettingManager.CamInfo campinfo = CameraSettingManager.Instance.GetCamInfo(dropTarget.AdvancedViewModel.SearchModelName, dropTarget.AdvancedViewModel.CompressionTechnology, width, height, 0);
                                     int compType = dropTarget.AdvancedViewModel.CompressionTechnology;
                                     dropTarget.AdvancedViewModel.CompressionTechnologyItem = DeviceSettingAssistant.GetCompressType(dropTarget.AdvancedViewModel.SearchModelName, modelId, ref compType);
                                     dropTarget.AdvancedViewModel.CompressionTechnology = compType;
@@ -2780,7 +2780,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                             width = reso.width;
                                             height = reso.height;
                                         }
-                                        CameraSettingManager.CamInfo campinfo = CameraSettingManager.Instance.GetCamInfo(item.AdvancedViewModel.SearchModelName, item.AdvancedViewModel.CompressionTechnology, width, height);
+                                        CameraSettingManager.CamInfo campinfo = CameraSettingManager.Instance.GetCamInfo(item.AdvancedViewModel.SearchModelName, item.AdvancedViewModel.CompressionTechnology, width, height, 0);
                                         int compType = item.AdvancedViewModel.CompressionTechnology;
                                         item.AdvancedViewModel.CompressionTechnologyItem = DeviceSettingAssistant.GetCompressType(item.AdvancedViewModel.SearchModelName, modelId, ref compType);
                                         item.AdvancedViewModel.CompressionTechnology = compType;

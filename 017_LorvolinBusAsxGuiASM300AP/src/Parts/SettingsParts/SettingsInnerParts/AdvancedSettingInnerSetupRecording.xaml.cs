@@ -223,7 +223,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                         CameraSettingManager.CamInfo camInfo =
                             CameraSettingManager.Instance.GetCamInfo(childAddVM.AdvancedViewModel.SearchModelName,
                                                                      childAddVM.AdvancedViewModel.CompressionTechnology,
-                                                                     x,y);
+                                                                     x,y, 0);
                         //childも圧縮方式を補正しておく。アイテムの取得にも使うため
                         int rec_compress = childAddVM.AdvancedViewModel.CompressionTechnology;
                         childAddVM.AdvancedViewModel.CompressionTechnologyItem = DeviceSettingAssistant.GetCompressType(
@@ -904,7 +904,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 }
 
                 var bitRate = CameraSettingManager.Instance.GetBitRate(vm.SearchModelName, vm.CompressionTechnology, x, y,
-                                                   vm.ImageQuality, rateByVal.id);
+                                                   vm.ImageQuality, rateByVal.id, 0);
 
                 if (bitRate == null)
                 {
@@ -1041,7 +1041,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 pcMORInfoList_EachChannel = targetVM.ParentDeviceInfo.PcMORInfoList[targetVM.DeviceInfo.ChannelId];
             }
 
-            HttpConnection httpConnection = new HttpConnection("", 0, false);
+            HttpConnection httpConnection = new HttpConnection("", 0, false, HttpConnection.AuthenticationType.Digest);
             string equipmentType = "";
             int channelID = 0;
             string catalogName = "";
@@ -1075,7 +1075,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                             targetVM.ParentDeviceInfo.ProxyFlag,
                             targetVM.DeviceInfo.CameraLogId,
                             SecureStringConverter.Encode(targetVM.DeviceInfo.CameraLogPass),
-                            targetVM.ParentDeviceInfo.SslFlag);
+                            targetVM.ParentDeviceInfo.SslFlag, HttpConnection.AuthenticationType.Digest);
                     }
                     else
                     {
@@ -1089,7 +1089,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                             targetVM.ParentDeviceInfo.ProxyFlag,
                             targetVM.DeviceInfo.CameraLogId,
                             SecureStringConverter.Encode(targetVM.DeviceInfo.CameraLogPass),
-                            targetVM.ParentDeviceInfo.SslFlag);
+                            targetVM.ParentDeviceInfo.SslFlag, HttpConnection.AuthenticationType.Digest);
                     }
                     break;
                 case DeviceEditorDataModel.EquipmentSettingType.CentralMonitoring:
@@ -1110,7 +1110,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                             targetVM.ParentDeviceInfo.ProxyFlag,
                             targetVM.ParentDeviceInfo.RecorderInfo.EquipmentLoginId,
                             SecureStringConverter.Encode(targetVM.ParentDeviceInfo.RecorderInfo.EquipmentLoginPass),
-                            targetVM.ParentDeviceInfo.SslFlag);
+                            targetVM.ParentDeviceInfo.SslFlag, HttpConnection.AuthenticationType.Digest);
                     }
                     break;
                 case DeviceEditorDataModel.EquipmentSettingType.Camera:
@@ -1279,7 +1279,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                 CameraSettingManager.CamInfo camInfo =
                                     CameraSettingManager.Instance.GetCamInfo(node.AdvancedViewModel.SearchModelName,
                                                                              node.AdvancedViewModel.CompressionTechnology,
-                                                                             regionID, rateID);
+                                                                             regionID, rateID, 0);
 
                                 // BPの値をもとにGUIの値を変更する。これにあたり必要な情報はBP内から抽出する。（コンボボックスの情報自体はGUIが持っている）                                
                                 // 対象バージョン、型番（SearchModelName）、圧縮方法
@@ -2145,7 +2145,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 CameraSettingManager.CamInfo camInfo =
                                     CameraSettingManager.Instance.GetCamInfo(masterRow.SearchModelName,
                                                                              masterRow.CompressionTechnology,
-                                                                             regionID, rateID);
+                                                                             regionID, rateID, 0);
 
                 int searchModelId = 0;
                 // searchModelId stays 0 when the parent or its recorder info is missing. The
@@ -2355,7 +2355,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             CameraSettingManager.CamInfo camInfo =
                                     CameraSettingManager.Instance.GetCamInfo(vm.SearchModelName,
                                                                              vm.CompressionTechnology,
-                                                                             regionID, rateID);
+                                                                             regionID, rateID, 0);
 
             //レートリストの更新
             int rate = vm.Rate;
@@ -2429,7 +2429,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             {
                 sslMode = false;
             }
-            HttpConnection connection = new HttpConnection(cameraInfo.IPAddress, cameraInfo.DeviceInfo.HttpPortNo, null, 0, false, cameraInfo.DeviceInfo.CameraLogId, SecureStringConverter.Encode(cameraInfo.DeviceInfo.CameraLogPass), sslMode);
+            HttpConnection connection = new HttpConnection(cameraInfo.IPAddress, cameraInfo.DeviceInfo.HttpPortNo, null, 0, false, cameraInfo.DeviceInfo.CameraLogId, SecureStringConverter.Encode(cameraInfo.DeviceInfo.CameraLogPass), sslMode, HttpConnection.AuthenticationType.Digest);
 
             GetInfoData getInfoData = GetInfoCgiSender.SendGetInfoCgiForCapability(connection);
 
@@ -2474,7 +2474,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
                     if (checkRS485Camera(cameraInfo.DeviceInfo.DispCatalogName) == true)
                     {
-                        if (CapabilityInfoCommon.CheckRS485Function(capabilityInfoItem.Data) == true)
+                        if (CapabilityInfoCommon.CheckRS485Function(capabilityInfoItem.ConvertedData) == true)
                         {
                             // For RS485 cameras, the display name ends in "(RS485)" only when the
                             // camera reports the RS485 function. The suffix is added or removed

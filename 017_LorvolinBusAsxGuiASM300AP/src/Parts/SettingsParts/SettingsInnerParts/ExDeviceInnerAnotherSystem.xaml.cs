@@ -861,7 +861,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             try
             {
 
-                SMRemoteObjectManager.Instance.DBMaintenance.ReStartTimeLineServerService();
+                SMRemoteObjectManager.Instance.DBMaintenance.RestartTimeLineServerService();
 
                 // The service restart call has returned by the time progress is reported.
                 // bw_ProgressTlChanged then forwards this value to the dialog unchanged.

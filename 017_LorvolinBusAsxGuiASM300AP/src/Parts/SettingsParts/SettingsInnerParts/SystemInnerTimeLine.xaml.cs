@@ -474,7 +474,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     }
                     else
                     {
-                        SMRemoteObjectManager.Instance.DBMaintenance.ReStartTimeLineServerService();
+                        SMRemoteObjectManager.Instance.DBMaintenance.RestartTimeLineServerService();
                     }
                 }
                 else
