@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
@@ -18,7 +19,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         private AlarmLinkageDataManager()
         {
             GrpAlarmMsg = "";
-            AlarmTypeNames = new List<string>();
         }
 
         public static AlarmLinkageDataManager Instance
@@ -32,13 +32,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public string GrpAlarmMsg { get; set; }
 
         /// <summary>
-        /// The alarm names by alarm type (ALARM_TYPE is the index of the setup's alarm-type list,
-        /// see 011 MiddleItemCameraAlarmLinkageRegisterForm). The list itself (AlarmLinkageManager
-        /// of 011/017) stands nowhere in the tree; while it is empty no alarm type is matched.
-        /// </summary>
-        public List<string> AlarmTypeNames { get; private set; }
-
-        /// <summary>
         /// カメラとアラームメッセージに連動するグループのシーケンス番号を取得する（なければ0）
         /// </summary>
         public int GetGroupSeq(int cameraId, string message)
@@ -50,11 +43,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             }
             foreach (AlarmLinkageModel linkage in linkages)
             {
-                if (linkage.CameraID != cameraId || linkage.AlarmType < 0 || linkage.AlarmType >= AlarmTypeNames.Count)
+                // ALARM_TYPE is the id of an alarm kind of aplxml\AlarmLinkage.xml (AlarmLinkageManager).
+                string alarmName = AlarmLinkageManager.Instance.GetAsString(linkage.AlarmType);
+                if (linkage.CameraID != cameraId || alarmName.Length == 0)
                 {
                     continue;
                 }
-                if (message != null && message.Contains(AlarmTypeNames[linkage.AlarmType]))
+                if (message != null && message.Contains(alarmName))
                 {
                     return linkage.GroupSeq;
                 }
