@@ -46,17 +46,6 @@ namespace Lorvolin.Bus.Tests.AsDB
         // DatabaseMaintenance.DB_VERSION, the version the template database carries.
         private const string DatabaseMaintenance_DB_VERSION = "440";
 
-        // The four database files as SqlMaintenance.ExportDBData copies them out (its licence lookup
-        // after the copy needs a secured IPC channel, which Mono doesn't have).
-        private static void Backup(SqlMaintenance sql)
-        {
-            string[] to = { sql.FilePath, sql.FilePath2, sql.FilePath3, sql.FilePath4 };
-            for (int i = 0; i < Names.Length; i++)
-            {
-                File.Copy(Path.Combine(DbFolder, Names[i]), to[i], true);
-            }
-        }
-
         private static object Exec(string file, string sql)
         {
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + file + ";Version=3;Pooling=False"))
@@ -77,7 +66,7 @@ namespace Lorvolin.Bus.Tests.AsDB
             Exec(asdb, "insert into T_MOPERATE_LEVEL (OPERATE_LEVEL, OPERATE_LEVEL_NAME) values (99, 'kept by backup')");
 
             SqlMaintenance sql = Maintenance(folder);
-            Backup(sql);
+            sql.ExportDBData();
 
             Exec(asdb, "delete from T_MOPERATE_LEVEL where OPERATE_LEVEL = 99");
             Assert.Null(Exec(asdb, "select OPERATE_LEVEL_NAME from T_MOPERATE_LEVEL where OPERATE_LEVEL = 99"));
@@ -97,7 +86,7 @@ namespace Lorvolin.Bus.Tests.AsDB
             string asdb = Path.Combine(DbFolder, "asdb.db");
             Exec(asdb, "insert into T_MMAIL_SETTING (MAIL_ID, MAIL_NAME, MAIL_ADDRESS) values (7, 'kept by backup', 'a@b.c')");
             SqlMaintenance sql = Maintenance(folder);
-            Backup(sql);
+            sql.ExportDBData();
             Exec(asdb, "delete from T_MMAIL_SETTING where MAIL_ID = 7");
 
             // DatabaseMaintenance's load after the version check: the old-database import, then the
@@ -122,7 +111,7 @@ namespace Lorvolin.Bus.Tests.AsDB
         {
             string folder = Folder();
             SqlMaintenance sql = Maintenance(folder);
-            Backup(sql);
+            sql.ExportDBData();
             Exec(sql.FilePath, "update T_MVERSION set DB_VERSION = '441'");
 
             sql.CheckVersionAgreementExecTrans(null);
