@@ -10,5 +10,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// </summary>
         Off = 0,
         On = 1,
+        // The console's (017) names for the same two rows (off / on).
+        WeakCipher = Off,
+        StrongCipher = On,
+    }
+
+    /// <summary>
+    /// SSL 種別 (the stored CameraModel.Ssl value the console's SSL list shows: 0 off, 1 on)
+    /// </summary>
+    public enum SSLType : int
+    {
+        Disable = 0,
+        Enabled = 1,
     }
 }

@@ -45,5 +45,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Vga = Mpeg4_H264_1, D1 = Mpeg4_H264_2,
         // 055 (fish-eye camera): its primary and secondary streams are streams 1 and 2.
         PrimaryStream = Mpeg4_H264_1, SecondaryStream = Mpeg4_H264_2,
+        // The fifth stream the console (017) lists (EQP_CTL_STREAM_MODE_5); no plug-in names it,
+        // so it takes a value of its own.
+        Stream5 = 8,
     }
 }

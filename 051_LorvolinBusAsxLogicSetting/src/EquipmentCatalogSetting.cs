@@ -176,6 +176,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             CertificateErrorHttpsConnectionRefused,
             CertificateCheckExpiredDate,
             CertificateCheckExpiredDateError,
+            // The console's (017) names for the same results.
+            Success = Ok, ConnectFaild = ConnectionError, GetFaild_Auth = Unauthorized,
+            GetFaild_TerminalInfo = TerminalError, ConnectionSettingsAreDifferent = DeviceChangeError,
+            // Results the console names that nothing here reports: values of their own, after NG.
+            None = 100, CategoryExistSuccess, NothingCategory, AccessibleThroughTheTime, ConnectTimeout,
+            WithoutSecondCharacter,
         }
 
         /// <summary>

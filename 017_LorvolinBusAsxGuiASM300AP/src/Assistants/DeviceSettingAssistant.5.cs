@@ -251,8 +251,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                     // catalog name. The same rule applies in the other Jpeg and stream lookups.
                     if ("True" == EquipmentManager.Instance.GetEquipmentType(catalogName, version).GetInfo("CapabilityInfo"))
                     {
-                        info = Lorvolin.Bus.Asx.Logic.Equipments.Common.CapabilityInfoCommon.GetResolutionTypes(
-                            dispCatalogName, version);
+                        info = new Collection<Lorvolin.Bus.Asx.Logic.Equipments.ResolutionType>(Lorvolin.Bus.Asx.Logic.Equipments.Common.CapabilityInfoCommon.GetResolutionTypes(
+                            dispCatalogName, version));
                     }
                     else
                     {

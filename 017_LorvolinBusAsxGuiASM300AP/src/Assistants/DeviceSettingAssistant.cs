@@ -12,6 +12,8 @@ using System.Linq;
 using System.Text;
 using EquipmentCatalogSetting = Lorvolin.Bus.Asx.Logic.Setting.EquipmentCatalogSetting;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+using CodecType = Lorvolin.Bus.Asx.Logic.Equipments.CompressType;
+using PanTiltControlType = Lorvolin.Bus.Asx.FW.Common.ConstantManager.PanTiltType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 {

@@ -2924,7 +2924,13 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             Auto1,
             Auto2,
             Auto3,
-            On
+            On,
+            // The names the console shows for the camera's black-and-white CGI codes 0 to 3
+            // (their names are the shown text, so each has a value of its own).
+            Auto,
+            Mono,
+            Color,
+            CamStandard
         }
 
 
@@ -4127,7 +4133,15 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             PTZ4 = 6,
             DoublePanorama = 7,
             Panorama = 8,
-            FourStreamMode = 9
+            FourStreamMode = 9,
+            // The console's names for the same patterns: Auto is no fixed pattern, Pattern1 to 9
+            // follow the order above ((FE), (FE+4PTZ), (FE+DP), (FE+P), (1PTZ), (4PTZ), (DP), (P), -n).
+            Auto = None,
+            Pattern1 = Fisheye, Pattern2 = Fisheye_PTZ4, Pattern3 = Fisheye_DoublePanorama,
+            Pattern4 = Fisheye_Panorama, Pattern5 = PTZ1, Pattern6 = PTZ4, Pattern7 = DoublePanorama,
+            Pattern8 = Panorama, Pattern9 = FourStreamMode,
+            // The 4K camera's IMAGESELECT text for a cropped image (its name is the text sent).
+            Align_Out = 10
         }
 
         /// <summary>
@@ -4240,6 +4254,60 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         public enum CameraTypeShort
         {
             CentralMonitoring = 255
+        }
+
+        /// <summary>
+        /// PC MOR on/off as the MOR column stores it (the same rows as MorType)
+        /// </summary>
+        public enum PCMOROnOff
+        {
+            OnlyAuto = MorType.Disabled,
+            BothManualAuto = MorType.Enabled
+        }
+
+        /// <summary>
+        /// PC MOR initial learning: the stored learn count per shown time (the same rows the
+        /// setup-recording grid writes: NTSC at PcMorFrameRate 1, PAL at 5)
+        /// </summary>
+        public enum PCMORInitLearnType
+        {
+            NTSC_Init_30 = 4,
+            NTSC_Init_60 = 7,
+            NTSC_Init_100 = 13,
+            NTSC_Init_200 = 26,
+            NTSC_Init_300 = 38,
+            PAL_Init_30 = 20,
+            PAL_Init_60 = 38,
+            PAL_Init_100 = 65
+        }
+
+        /// <summary>
+        /// PC MOR normal learning: the stored learn count per shown row, in row order (NTSC at
+        /// PcMorFrameRate 1, PAL at 5), as the setup-recording grid writes them
+        /// </summary>
+        public enum PCMORNormalLearnType
+        {
+            NTSC_Init_30 = 4,
+            NTSC_Init_60 = 7,
+            NTSC_Init_100 = 10,
+            NTSC_Init_200 = 13,
+            NTSC_Init_300 = 26,
+            NTSC_Init_900 = 38,
+            NTSC_Init_1200 = 52,
+            NTSC_Init_1500 = 65,
+            PAL_Init_60 = 20,
+            PAL_Init_100 = 38,
+            PAL_Init_200 = 52,
+            PAL_Init_300 = 65
+        }
+
+        /// <summary>
+        /// AV timing correction as stored (1 when the microphone's revision flag is set, else 2)
+        /// </summary>
+        public enum AvTimingCorrectionType
+        {
+            On = 1,
+            Off = 2
         }
         #endregion
     }

@@ -60,5 +60,12 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         /// 集中監視 (a parent device whose catalog holds the cameras; 017 has no other name for it)
         /// </summary>
         CentralMonitoring = 0x08,
+
+        // The console's name for the IP camera (as DBEquipmentType.IPCamera = Camera).
+        IpCamera = Camera,
+        // Models the console (017) names as equipment kinds; nothing in the tree sets them,
+        // so they take values of their own that no device has (never matched).
+        SX800 = 0xF0,
+        NX500 = 0xF1,
     }
 }

@@ -318,6 +318,14 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			set { _dispCatalogName = value; }
 		}
 
+		/// <summary>
+		/// 機種名 (the console's name for the display catalog name, e.g. "WJ-ND300")
+		/// </summary>
+		public string modelNo
+		{
+			get { return _dispCatalogName; }
+		}
+
 
 		/// <summary>
 		/// BUS用チャンネルID（エンコード式）

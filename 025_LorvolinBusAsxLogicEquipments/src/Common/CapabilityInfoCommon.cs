@@ -374,5 +374,69 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return !string.IsNullOrEmpty(dispCatalogName)
                 && CapabilityInfoManager.Instance.Search(dispCatalogName, version, subKey, out values) && values != null;
         }
+        /// <summary>既定の圧縮方式（"CompressType" の数値）</summary>
+        public static CompressType GetDefaultCompressType(string dispCatalogName, string version)
+        {
+            return (CompressType)Value(dispCatalogName, version, "CompressType");
+        }
+
+        /// <summary>既定のストリーム（"StreamType" の数値）</summary>
+        public static StreamType GetDefaultStreamType(string dispCatalogName, string version)
+        {
+            return (StreamType)Value(dispCatalogName, version, "StreamType");
+        }
+
+        /// <summary>既定の解像度（"ResolutionType" の数値）</summary>
+        public static ResolutionType GetDefaultResolutionType(string dispCatalogName, string version)
+        {
+            return (ResolutionType)Value(dispCatalogName, version, "ResolutionType");
+        }
+
+        /// <summary>既定のフレームレート（"DefaultFrameRate" の数値、なければ 0）</summary>
+        public static float GetDefaultFrameRate(string dispCatalogName, string version)
+        {
+            string[] values;
+            float rate;
+            return Search(dispCatalogName, version, "DefaultFrameRate", out values) && 0 < values.Length
+                && float.TryParse(values[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out rate) ? rate : 0;
+        }
+
+        /// <summary>選べるストリーム（"Stream" の値: ストリーム名の並び）</summary>
+        public static System.Collections.ObjectModel.Collection<StreamType> GetStreamTypes(string dispCatalogName, string version)
+        {
+            System.Collections.ObjectModel.Collection<StreamType> list = new System.Collections.ObjectModel.Collection<StreamType>();
+            string[] values;
+            if (Search(dispCatalogName, version, "Stream", out values))
+            {
+                foreach (string value in values)
+                {
+                    StreamType type;
+                    if (Enum.TryParse(value, true, out type))
+                    {
+                        list.Add(type);
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>選べるフレームレート（"FrameRate" の値: 数値の並び、0 は AUTO）</summary>
+        public static System.Collections.ObjectModel.Collection<float> GetFrameRates(string dispCatalogName, string version)
+        {
+            System.Collections.ObjectModel.Collection<float> list = new System.Collections.ObjectModel.Collection<float>();
+            string[] values;
+            if (Search(dispCatalogName, version, "FrameRate", out values))
+            {
+                foreach (string value in values)
+                {
+                    float rate;
+                    if (float.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out rate))
+                    {
+                        list.Add(rate);
+                    }
+                }
+            }
+            return list;
+        }
     }
 }

@@ -2321,5 +2321,29 @@ namespace Lorvolin.Bus.Asx.FW.Common
             public List<int> complist { get; set; }
         }
         #endregion ◇カメラ情報◇
+
+        /// <summary>
+        /// The console (017) asks without a recorder version: a version above every configured
+        /// one, so the recorder's newest entry (and what it inherits) applies.
+        /// </summary>
+        private const string NewestRecorderVersion = "99999.99";
+
+        /// <summary>指定した録画IDの録画ﾊﾟﾗﾒｰﾀ（レコーダの最新版）</summary>
+        public recparameter GetRecParamRecId(int recorder, int recid)
+        {
+            return GetRecParamRecId(recorder, recid, NewestRecorderVersion);
+        }
+
+        /// <summary>レコーダの圧縮方式ﾘｽﾄ（レコーダの最新版）</summary>
+        public CameraSettingManager.CompListInfo GetRecorderCompressList(int recorderid, string model)
+        {
+            return GetRecorderCompressList(recorderid, model, NewestRecorderVersion);
+        }
+
+        /// <summary>レコーダの解像度ﾘｽﾄ（レコーダの最新版）</summary>
+        public CameraSettingManager.ResolutionInfo GetRecorderResolutionList(int recorderid, string model, int comp)
+        {
+            return GetRecorderResolutionList(recorderid, model, comp, NewestRecorderVersion);
+        }
     }
 }

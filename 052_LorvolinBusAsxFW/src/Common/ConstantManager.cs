@@ -232,6 +232,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Corner = 41,								// コーナーカメラ
             FishEye2 = 200,                           // 全方位カメラ型番追加 < 0200 >
             FishEye3 = 201,                           // 全方位カメラ型番追加 < 0201 > 
+            // The camera's own (internal) pan/tilt drive, as the console (017) names it for its self-driving cameras.
+            Internal = PanTiltOk,
         }
 
         /// <summary>

@@ -366,6 +366,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Face_Detect = VISION_AI_ASM_FACEDETECTING, FUNCTION_FACE_DETECT = VISION_AI_ASM_FACEDETECTING,
             PTZ_ASR500 = -214, ELEVATOR_SEARCH = -215, GroupLive = -216, AnalyticsVidonDetection = -217,
             ExpFacerecogOption = FaceSearch, faceMatching = FaceSearch,
+            // The option 017's device list offers the "VI" catalog under (as OptionFunction.VI elsewhere).
+            AP_In = ViServer,
         }
         public enum LicenseStatus
         {

@@ -17,5 +17,9 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         MMDDYYYY = Mmddyyyy, DDMMYYYY = Ddmmyyyy, DDMMMYYYY = Ddmmmyyyy, MMMDDYYYY = Mmmddyyyy,
         // Names the LiveMonitorIP viewer (016) starts its image area with: values of their own.
         None = 100, DateTime,
+        // Names the console (017) gives the stored formats when it sets a camera's date display.
+        YYYYMMDD = Yyyymmdd, MMDDYY = Mmddyyyy, DDMMYY = Ddmmyyyy,
+        // Camera date displays (year-month-day in kanji, Y/M/D) no stored setting carries: values of their own.
+        YYYYahMMgatDDnichi = 110, YYYYMgatDnichi, YYYYMD,
     }
 }
