@@ -41,14 +41,16 @@ namespace Lorvolin.Bus.Tests.AsReboot
             }
             finally
             {
-                foreach (int id in Running())
-                {
-                    Process.GetProcessById(id).Kill();
-                }
                 if (!reboot.HasExited)
                 {
                     // Under Mono the message loop is not ended by ExitThread from the worker thread.
+                    // Stopped first, so it can't start the target again after the kill below.
                     reboot.Kill();
+                    reboot.WaitForExit(5000);
+                }
+                foreach (int id in Running())
+                {
+                    Process.GetProcessById(id).Kill();
                 }
             }
         }
