@@ -48,9 +48,17 @@ namespace Lorvolin.Bus.Tests.FW
         {
             string id = "R" + Guid.NewGuid().ToString("N");
             string block = new string('x', 100000);
-            for (int i = 0; i < 11; i++)
+            string current = Path.Combine(LogDir, System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".log");
+            for (int i = 0; i < 12; i++)
             {
+                long before = File.Exists(current) ? new FileInfo(current).Length : 0;
                 APLog.Print(id, APLog.LogLevel.Error, block);
+                if (new FileInfo(current).Length < before)
+                {
+                    // The process's earlier lines filled the file: renamed names carry whole seconds,
+                    // so the next rename must fall in another second.
+                    System.Threading.Thread.Sleep(1000);
+                }
             }
             APLog.Print(id, APLog.LogLevel.Error, "last");
 
