@@ -14,13 +14,4 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         WeakCipher = Off,
         StrongCipher = On,
     }
-
-    /// <summary>
-    /// SSL 種別 (the stored CameraModel.Ssl value the console's SSL list shows: 0 off, 1 on)
-    /// </summary>
-    public enum SSLType : int
-    {
-        Disable = 0,
-        Enabled = 1,
-    }
 }

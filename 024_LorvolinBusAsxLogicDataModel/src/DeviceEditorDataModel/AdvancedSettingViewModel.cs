@@ -4109,7 +4109,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         public enum SSLType
         {
             Off = 0,
-            On = 1
+            On = 1,
+            // The console's (017) names for the same two rows.
+            Disable = Off, Enabled = On, HTTP = Off, SSL_Legacy = On,
         }
 
         /// <summary>
@@ -4216,15 +4218,6 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         {
             Disabled = 0,
             Enabled = 1
-        }
-
-        /// <summary>
-        /// HTTP/SSL (the stored SSL value; 1 is the SSL the camera plug-in tests)
-        /// </summary>
-        public enum SslType
-        {
-            HTTP = 0,
-            SSL_Legacy = 1
         }
 
         /// <summary>

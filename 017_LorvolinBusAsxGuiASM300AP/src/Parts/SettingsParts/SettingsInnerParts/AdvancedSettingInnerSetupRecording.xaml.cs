@@ -383,10 +383,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                 childvm.AdvancedViewModel.SSLItem.Columns.Add("Value", typeof(int));
                                 childvm.AdvancedViewModel.SSLItem.Rows.Add(
                                     Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
-                                    AdvancedSettingViewModel.SslType.HTTP);
+                                    AdvancedSettingViewModel.SSLType.HTTP);
                                 childvm.AdvancedViewModel.SSLItem.Rows.Add(
                                     Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
-                                    AdvancedSettingViewModel.SslType.SSL_Legacy);
+                                    AdvancedSettingViewModel.SSLType.SSL_Legacy);
                             }
                             if (searchModelId == 20011)
                             {
@@ -2029,10 +2029,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     vm.SSLItem.Columns.Add("Value", typeof(int));
                     vm.SSLItem.Rows.Add(
                         Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0045,
-                        AdvancedSettingViewModel.SslType.HTTP);
+                        AdvancedSettingViewModel.SSLType.HTTP);
                     vm.SSLItem.Rows.Add(
                         Properties.SettingMessageResource.ADVANCED_SETTING_INNER_SETUP_RECORDING_0046,
-                        AdvancedSettingViewModel.SslType.SSL_Legacy);
+                        AdvancedSettingViewModel.SSLType.SSL_Legacy);
                     vm.SSL = sslMode;
                 }
                 else
