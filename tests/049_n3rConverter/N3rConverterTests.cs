@@ -33,10 +33,12 @@ namespace Lorvolin.Bus.Tests.N3rConverter
             // The program reads conf/ from the current folder and logs to N3RLOGDIR.
             Environment.CurrentDirectory = Path.GetDirectoryName(typeof(N3rConverterTests).Assembly.Location);
             Environment.SetEnvironmentVariable("N3RLOGDIR", logDir);
-            // As under Application.Run, the control's events come back through this thread's
-            // message loop (an earlier test may have left another thread's context here).
+            // As under Application.Run, the control's events come back to this thread's loop below
+            // (Mono's WinForms context marshals to the thread of the first one made in the process,
+            // which may be an earlier test's thread).
             SynchronizationContext oldContext = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            LoopContext loop = new LoopContext();
+            SynchronizationContext.SetSynchronizationContext(loop);
             try
             {
                 using (var form = new n3rConverter.n3rconverter())
@@ -50,6 +52,7 @@ namespace Lorvolin.Bus.Tests.N3rConverter
                     DateTime until = DateTime.Now.AddSeconds(30);
                     while (!File.Exists(result) && DateTime.Now < until)
                     {
+                        loop.RunPending();
                         Application.DoEvents();
                         Thread.Sleep(10);
                     }
@@ -68,5 +71,34 @@ namespace Lorvolin.Bus.Tests.N3rConverter
                 Directory.Delete(work, true);
             }
         }
-    }
+    
+        /// <summary>Runs the calls sent from other threads on the thread that calls RunPending.</summary>
+        private sealed class LoopContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> m_pending = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                using (ManualResetEventSlim done = new ManualResetEventSlim())
+                {
+                    m_pending.Enqueue(() => { try { d(state); } finally { done.Set(); } });
+                    done.Wait();
+                }
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                m_pending.Enqueue(() => d(state));
+            }
+
+            public void RunPending()
+            {
+                Action call;
+                while (m_pending.TryDequeue(out call))
+                {
+                    call();
+                }
+            }
+        }
+}
 }
