@@ -33,12 +33,8 @@ namespace Lorvolin.Bus.Tests.N3rConverter
             // The program reads conf/ from the current folder and logs to N3RLOGDIR.
             Environment.CurrentDirectory = Path.GetDirectoryName(typeof(N3rConverterTests).Assembly.Location);
             Environment.SetEnvironmentVariable("N3RLOGDIR", logDir);
-            // As under Application.Run, the control's events come back to this thread's loop below
-            // (Mono's WinForms context marshals to the thread of the first one made in the process,
-            // which may be an earlier test's thread).
             SynchronizationContext oldContext = SynchronizationContext.Current;
             LoopContext loop = new LoopContext();
-            SynchronizationContext.SetSynchronizationContext(loop);
             try
             {
                 using (var form = new n3rConverter.n3rconverter())
@@ -46,6 +42,10 @@ namespace Lorvolin.Bus.Tests.N3rConverter
                     object listOp = typeof(n3rConverter.n3rconverter).GetField("listOp", Private).GetValue(form);
                     listOp.GetType().GetMethod("setFileList").Invoke(listOp, new object[] { inDir });
                     ((TextBox)typeof(n3rConverter.n3rconverter).GetField("txtOutput", Private).GetValue(form)).Text = outDir;
+                    // As under Application.Run, the control's events come back to this thread's loop below.
+                    // Set after the form is made, as making it installs Mono's WinForms context, which
+                    // marshals to the first WinForms thread of the process (maybe an earlier test's).
+                    SynchronizationContext.SetSynchronizationContext(loop);
                     typeof(n3rConverter.n3rconverter).GetMethod("lblStart_MouseClick", Private).Invoke(form, new object[] { null, null });
 
                     string result = Path.Combine(outDir, "cam01.mp4");
