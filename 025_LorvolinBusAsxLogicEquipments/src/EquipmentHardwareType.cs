@@ -15,5 +15,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         FMServer = 4,
         NetworkMic = 5,
         POS = 6,
+        // The console's (017) names: the decoder, and the face-matching server by its model ASF900.
+        DECODER = Decoder, ASF900 = FMServer,
     }
 }

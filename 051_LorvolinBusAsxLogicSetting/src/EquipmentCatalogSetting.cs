@@ -86,6 +86,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             /// 機器編集
             /// </summary>
             UpdateType,
+            // The console's (017) registration dialogs' names.
+            New = AddType, Add = AddType, Edit = UpdateType, Update = UpdateType,
         }
 
         /// <summary>
@@ -182,6 +184,13 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // Results the console names that nothing here reports: values of their own, after NG.
             None = 100, CategoryExistSuccess, NothingCategory, AccessibleThroughTheTime, ConnectTimeout,
             WithoutSecondCharacter,
+            // The console's (017) decoder, face-server and POS registration dialogs' names (as 011's
+            // forms read the same results); TimeOut is the console's ConnectTimeout, the POS results
+            // nothing here reports take values of their own, after NG.
+            VersionMismatch = BadVersion, AddressMismatch = NotSupport, Failure = NG, AuthenticError = Unauthorized,
+            FMServerVersionError = BadVersion, FMServerAddressError = NotSupport, Error = NG, TerminalInfoError = TerminalError,
+            ConnectEquipmentError = ConnectionError, IllegalAccess = Unauthorized, TimeOut = ConnectTimeout,
+            Recording = 200, IllegalPort, EasyPortCheckError,
         }
 
         /// <summary>

@@ -33,5 +33,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         // Types the console (017) names that no row of this database has (never matched).
         COMPOSIT_DEVICE = -1, System = -2, Multi = -3, AlarmDevice = -4, AlarmDevice8 = -5, AlarmDevice32 = -6,
         ASM4300 = -7, ASM304 = -8, ASM4108 = -9, CASM504 = -10,
+        // An FM server's camera (its cameras are rows of T_MFMSERVER_CAMERA, not equipment rows).
+        FM_SERVER_CAMERA = -11,
     }
 }

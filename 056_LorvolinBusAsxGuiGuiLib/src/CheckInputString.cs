@@ -119,5 +119,15 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 
         #endregion
 
+        /// <summary>
+        /// The length bounds the registration dialogs pass (as 011 does): at least one character,
+        /// a port number of at most five digits.
+        /// </summary>
+        public static class DefaultRange
+        {
+            public const int MIN = 1;
+            public const int EQ_HTTP_MAX = 5;
+        }
+
     }
 }

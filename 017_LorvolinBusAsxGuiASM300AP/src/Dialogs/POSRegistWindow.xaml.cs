@@ -179,13 +179,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
 			if (!CheckPOSInfoForEquipmentCatalogSetting())
 			{
-				MessageBox.Show(Resources.TAB_SET_0002_0005_001, Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+				MessageBox.Show(Properties.Resources.TAB_SET_0002_0005_001, Properties.Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 				this._bGetRecorderInfoFlg = false;
 				return;
 			}
 
 			// カメラ情報の反映確認メッセージを表示
-			var result = MessageBox.Show(Resources.TAB_SET_0003_0003_0001, Resources.COMMON_0005, MessageBoxButton.OKCancel, MessageBoxImage.Question);
+			var result = MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0001, Properties.Resources.COMMON_0005, MessageBoxButton.OKCancel, MessageBoxImage.Question);
 			if (result != MessageBoxResult.OK)
 			{
 				this._bGetRecorderInfoFlg = false;
@@ -302,19 +302,19 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 			if (user.AdminFlag == 0)
 			{
 				//ユーザが管理者権限でない場合は編集できないメッセージを表示する
-				MessageBox.Show(Resources.COMMON_0008, Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
+				MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
 			}
 			else if (!this._bGetRecorderInfoFlg ||
 				  (!this._posInfo.IPAddress.Equals(this.IpAddressTxt.Text) || this.IpAddressTxt.Text.Length <= 0) ||
 				  (!this._posInfo.EquipmentLoginId.Equals(this.UserNameTxt.Text) || this.UserNameTxt.Text.Length <= 0) ||
 				  (!this._posInfo.EquipmentLoginPass.Equals(this.PasswordTxt.Password) || this.PasswordTxt.Password.Length <= 0))
 			{
-				MessageBox.Show(Resources.TAB_SET_0003_0003_0014, Resources.COMMON_0011, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+				MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0014, Properties.Resources.COMMON_0011, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 			}
 			else if (!this.CheckPOSInfoForSetting())
 			{
 				//入力値が不正の場合はエラーを表示
-				MessageBox.Show(Resources.TAB_SET_0002_0005_001, Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+				MessageBox.Show(Properties.Resources.TAB_SET_0002_0005_001, Properties.Resources.COMMON_0007, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 
 			}
 			else
@@ -877,38 +877,38 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 			{
 				case EquipmentCatalogSetting.ResultType.Success:
 					// POS情報通信完了
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0006, Resources.TAB_SET_0003_0003_0007, MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0006, Properties.Resources.TAB_SET_0003_0003_0007, MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
 					bResult = true;
 					break;
 
 				case EquipmentCatalogSetting.ResultType.TimeOut:
 					// タイムアウト
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0017, Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0017, Properties.Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 					break;
 
 				case EquipmentCatalogSetting.ResultType.IllegalAccess:
 					// 不正アクセス
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0018, Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0018, Properties.Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 					break;
 
 				case EquipmentCatalogSetting.ResultType.ConnectEquipmentError:
 					// 接続機器エラー
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0011, Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0011, Properties.Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 					break;
 
 				case EquipmentCatalogSetting.ResultType.Recording:
 					// 録画中
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0019, Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0019, Properties.Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 					break;
 
 				case EquipmentCatalogSetting.ResultType.IllegalPort:
 					// 取得ポート不正
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0020, Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0020, Properties.Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 					break;
 
 				case EquipmentCatalogSetting.ResultType.EasyPortCheckError:
 					// EasyPortのチェックエラー
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0021, Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0021, Properties.Resources.TAB_SET_0003_0003_0009, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 					break;
 
 				default:
@@ -926,7 +926,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 		{
 			APLog.Print("ASM300Ap", APLog.LogLevel.TRACE, "POSRegistWindow.ShowDuplication()");
 
-			MessageBox.Show(Resources.TAB_SET_0005_0001, Resources.COMMON_0010, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
+			MessageBox.Show(Properties.Resources.TAB_SET_0005_0001, Properties.Resources.COMMON_0010, MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK, MessageBoxOptions.None);
 		}
 		#endregion
 
@@ -972,7 +972,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 				{
 					// NG時の処理
 					// 中止が行われたときは「中止」というメッセージを表示する
-					MessageBox.Show(Resources.TAB_SET_0003_0003_0002, Resources.TAB_SET_0003_0003_0003, MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
+					MessageBox.Show(Properties.Resources.TAB_SET_0003_0003_0002, Properties.Resources.TAB_SET_0003_0003_0003, MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK, MessageBoxOptions.None);
 
 					this._bGetRecorderInfoFlg = false;
 				}

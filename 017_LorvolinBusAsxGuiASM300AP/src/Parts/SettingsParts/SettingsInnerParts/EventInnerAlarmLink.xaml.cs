@@ -19,6 +19,7 @@ using System.Windows.Media;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
+using EquipmentType = Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 {
