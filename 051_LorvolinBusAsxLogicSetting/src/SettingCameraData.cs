@@ -11,6 +11,16 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     public class SettingCameraData
     {
         private const string CAMERA_DATA_SQL_FILE_FOLDER_PATH = @"\aplxml";
+		// バージョン指定なしの時: 機種の最新バージョン
+		private const string LATEST_VERSION = "9999.99";
+		// 検知カメラの番号帯 (PropEditor と同じ 10001～)
+		private const int DETECTION_CAMERA_INDEX = 10001;
+
+		/// <summary>バージョン指定なし: 機種の最新バージョンのカメラ一覧</summary>
+		public PropEditorCameraData GetCameraData(int recorderModelID)
+		{
+			return GetCameraData(recorderModelID, LATEST_VERSION);
+		}
 
 		/// <summary>
 		/// Builds the full camera list plus name-grouped lists; throws when no camera list exists
@@ -25,18 +35,18 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			// Index 0 is the "none" choice, so grouped indexes start at 1.
 			sData.Index = 0;
 			sData.ModelName = string.Empty;
-			sData.Compression = (int)DeviceEditorDefine.CompString.None;
+			sData.Compression = (int)DeviceEditorDefine.CompressMode.None;
 			data.SupportCamDataList.Add(sData);
 
 			int index = 1;
 			// 検知カメラのSupportCameraDataのIndex
-			int indexDetect = (int)DeviceEditorDefine.CommandID.DetectionCameraIndex;
+			int indexDetect = DETECTION_CAMERA_INDEX;
 			//圧縮なし設定
 			int comp = 0;
 			//カメラ情報の取得
-			List<RecorderSettingManager.CameraInformation> cameraInfoList;
+			List<RecorderSettingManager.CameraInformation> cameraInfoList = new List<RecorderSettingManager.CameraInformation>();
 			if (RecorderSettingManager.Instance.GetSupportCameraList(recorderModelID, version
-				, out cameraInfoList) == false)
+				, ref cameraInfoList) == false)
 			{
 				throw new Exception("Not found recorder list.");
 			}
@@ -61,11 +71,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 				// Any other value, including empty, counts as MPEG.
 				if (camData.Compression == DeviceEditorDefine.CompressString_MJPEG)
 				{
-					curSelComp = (int)DeviceEditorDefine.CompString.MJPEG;
+					curSelComp = (int)DeviceEditorDefine.CompressMode.MJPEG;
 				}
 				else
 				{
-					curSelComp = (int)DeviceEditorDefine.CompString.MPEG;
+					curSelComp = (int)DeviceEditorDefine.CompressMode.H264;
 				}
 
 				//検知用コンボボックスに存在しない機種か判断し、

@@ -550,7 +550,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                     RecorderBinFileComponent.GetCameraData(recModelID, recProperty, cameraList, out deviceId, out rtspPath, out dispName, out recCatalogName, out recHddQuota, out strResizeInfo, out recCamType, out trans_type_3G, out recCamConnection, out hddQuota, out rate, out physicStreamType, out trans, audioDic);
 
                     var cameraDat = new SettingCameraData().GetCameraData(recModelID);
-                    camType = cameraDat.GetCameraCatalogNameFromModelID(deviceId);
+                    camType = cameraDat.GetCameraCatalogNameFromModelID(deviceId)?.ModelName ?? string.Empty;
 
                     // The stream type reported by the recorder is used as-is here. Easy mode below
                     // still overrides it.
