@@ -50,6 +50,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Certification_error = 5, Expired_certificate = 6, SSL_name_mismatch = 7, HTTPS_Connection_failed = 8,
         // 016: the main application's health check result message (in a health check or not): values of their own.
         IsNotInHealthCheckStatus = 20, IsInHealthCheckStatus = 21,
+        // 051: the setting part's CGIs sent to a device under maintenance watch, outside the health check (sent like Ok).
+        WatchMainteStatus = 22,
     }
 
     /// <summary>IHealthCheck.ExecuteHealthCheck の有効/無効判定（HealthCheckManager は有効 1 を渡す）</summary>

@@ -18,5 +18,16 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 public const int MaxDefaultCmdTimeout = 600;
             }
         }
+
+        /// <summary>
+        /// CGI名（CgiSender.CallCgi に渡す aplxml\CgiLib.xml の id）
+        /// </summary>
+        public static class CgiName
+        {
+            /// <summary>同時アクセスライセンスCGI</summary>
+            public const string ConcurrentAccessLicense_Cgi = "ConcurrentAccessLicense_Cgi";
+            /// <summary>同時アクセスライセンスチェックCGI</summary>
+            public const string ConcurrentAccessLicenseCheck_Cgi = "ConcurrentAccessLicenseCheck_Cgi";
+        }
     }
 }

@@ -49,6 +49,18 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         }
 
         /// <summary>
+        /// 進捗画面なしで DoWork の処理を始める（すぐ戻る）。呼び出し側（コンソール 017）は
+        /// ProgressChanged と RunWorkerCompleted で自分の進捗画面を更新・終了する。
+        /// </summary>
+        public void RunWork()
+        {
+            if (!this.IsBusy)
+            {
+                this.RunWorkerAsync();
+            }
+        }
+
+        /// <summary>
         /// 処理の取消を要求する
         /// </summary>
         public void cancel()

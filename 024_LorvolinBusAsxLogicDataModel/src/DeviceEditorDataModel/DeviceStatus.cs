@@ -33,5 +33,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         ErrorNetAuthorizationType,
         /// <summary>The console (017) reads OK under this name.</summary>
         Normal = OK,
+        /// <summary>The administrator registration (051 SendCgiForEquipmentSetting): registered, or the user could not be set.</summary>
+        NoError = OK,
+        FailedRecord = ErrorNetRegistUser,
     }
 }

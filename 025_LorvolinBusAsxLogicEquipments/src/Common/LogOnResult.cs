@@ -163,5 +163,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         ExcessError = EXCESS_ERR, Excess = EXCESS_ERR, Full = USER_ERR, HostError = HOST_ERR, Host = HOST_ERR, Impossible = NWIMPOSSIBLE_ERR, NwImpossible = NWIMPOSSIBLE_ERR,
         UidNg = UID_NG_ERR, CgiError = CgiResponseError, SystemErr = OtherError, OtherErr = OtherError, Timeout = NORESPONSE_ERR, RecorderConnectionError = NORESPONSE_ERR,
         ERROR = RESPONSE_ERR, ALREADY_LOGON = ALREADY_UID_ERR, MaintenanceRequesting = ALREADY_UID_ERR,
+        // Other spellings used by the setting part's recorder log-on and authorization answer analysers (051).
+        LogonUserError = EXCESS_ERR, Error = USER_ERR, AuthError = USER_ERR, NetworkNotRegistered = NWIMPOSSIBLE_ERR, LogonFailed = HOST_ERR,
+        AccessRejectedAsConfiguring = CONFIG_ERR, AccessRejectedAsMeasuring = MEASUREMENT_ERR, ConfigUserNotRegistered = CONFIGUSER_ERR,
+        AccessRejectedAsRebooting = REBOOTING_ERR, AccessRejectedAsSleeping = SLEEP_ERR, AccessRejectedAsPlayOnlyShift = PLAYONLY_ERR,
+        AccessRejectedAsDiskNotInstalled = NODISK_ERR, AccessRejectedAsIPEasyConfiguring = IPEASYSETTING_ERR,
+        AccessRejectedAsChangeSetting = CHANGESETTING_ERR, BlackoutError = BLACKOUT_ERR, UnAuthorized = OtherError, CommonError = HttpError,
     }
 }

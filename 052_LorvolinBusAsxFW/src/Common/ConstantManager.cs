@@ -112,6 +112,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static class LINEUPS { public const LineupValue CT290 = LineupValue.ASM30; }
         public static class LinupType { public const LineupValue NW290 = LineupValue.ASM30; }
         public static class enumLineup { public const LineupValue Asr290 = LineupValue.ASM30, Asr300 = LineupValue.ASM300; }
+        /// <summary>The product the setting library (051) compares Lineup with before switching live audio on: no licence of this edition gives the ND410 lineup.</summary>
+        public static class ProductNo { public const LineupValue ND410 = (LineupValue)(-16); }
         /// <summary>The bounds of ExtractionAudioMaxScreen (the LiveMonitorIP viewer, 016): one to sixteen images.</summary>
         public enum ExtractionAudioMaxScreenType { Display_1image = 1, Display_16images = 16 }
 

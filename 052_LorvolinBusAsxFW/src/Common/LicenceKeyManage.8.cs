@@ -352,6 +352,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // The setting library (051) names the VI server option for its VI API log-on, and options
             // no licence key of this edition carries.
             USE_VIAPI = ViServer,
+            // The equipment registration (051 EquipmentSettingData) stores the PC-MOR settings of ND400/NX400 under the TA option.
+            TA = PcMor,
             OEM_SONY = -201, Operation_Monitor = -202, F16Option = -203, PanacastService = -204,
             VideoWall = -205, UserManage = -206, HardwareKeyFiverHand = -207, Event = -208,
             EightyFiveOver = -209, AutomaticMonitoringCheck = -210, AlarmListPlay = -211,

@@ -8,6 +8,8 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using AsmDef = Lorvolin.Bus.Asx.Gui.ASM300AP.asmDef;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using System;
 using System.Collections.Generic;
@@ -42,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         OpenFileDialog _openTLFileDialog = new OpenFileDialog();                                                        // TLオープン ダイアログ
         private WorkProgressDialog _wpd = null;                 //進捗ダイアログ
         private FileInfo _info;                                 // FileInfo情報
-        private StatusCheck _check;                             // チェッククラス
+        private DatabaseMaintenance _check;                           // チェッククラス
         private int task_mode;                                  // モード（１：DBデータセーブ、２：DBデータロード、３：DB初期化）
         private const string BACKUP_FILE_EXTENSION = ".bak";              // バックアップファイルの拡張子
         private const string DIALOG_FILTER_STRING = "bak files (*.bak)|*.bak";    // セーブ・ロード ファイル情報
@@ -56,7 +58,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         public MaintenanceInnerSaveLord()
         {
             InitializeComponent();
-            _check = new StatusCheck();
+            _check = new DatabaseMaintenance();
             InitializeSetting();
         }
 
@@ -70,7 +72,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             OperationDataModel.UserDataModel data = null;
             // If GetUserInfo leaves data null, AdminFlag throws. The same check is repeated in
             // each admin-only handler.
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out data);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
             if (data.AdminFlag == (int)AsmDef.EquipmentAdminFlag.IsUser)
             {
                 MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -117,7 +119,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 _maintenance.SetSaveFilePath(path);
                 // The path goes to both _maintenance (for the local copy made at 50%) and _check
                 // (for the worker), and the two must refer to the same file.
-                _check.SaveDBData(path, _wpd);
+                _check.SaveDBRegistryData(path, _wpd);
                 // 1 = DB save. The completion handler relies on this to skip the restart.
                 task_mode = 1;
                 _wpd.RunWork();
@@ -139,7 +141,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         {
             //ユーザー情報の取得
             OperationDataModel.UserDataModel data = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out data);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
             // Only users whose AdminFlag is IsUser are refused; every other flag value may load.
             // The opened dialog's FileName is kept so the completion handler can remember its
             // directory.
@@ -212,7 +214,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         {
             //ユーザー情報の取得
             OperationDataModel.UserDataModel data = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out data);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
             if (data.AdminFlag == (int)AsmDef.EquipmentAdminFlag.IsUser)
             {
                 MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -290,7 +292,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             //ユーザー情報の取得
             OperationDataModel.UserDataModel data = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out data);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
             if (data.AdminFlag == (int)AsmDef.EquipmentAdminFlag.IsUser)
             {
                 MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -355,7 +357,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         {
             //ユーザー情報の取得
             OperationDataModel.UserDataModel data = null;
-            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out data);
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
             if (data.AdminFlag == (int)AsmDef.EquipmentAdminFlag.IsUser)
             {
                 MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -448,7 +450,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             TimelineServerSettingModel setting = new TimelineServerSettingModel();
             // The TL server is restarted even when a delete failed above.
-            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(out setting);
+            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(ref setting);
 
             // The restart happens only when the timeline panel is shown and the local TL server is
             // enabled. _isTlDisp stays true for the life of this control afterwards.
@@ -489,7 +491,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             // 情報
             TimelineServerSettingModel timelineSetting = new TimelineServerSettingModel();
-            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(out timelineSetting);
+            ASDBRemoteObjectManager.Instance.ASDB.GetTimelineServerSetting(ref timelineSetting);
 
             // When the local TL server is disabled, the TL buttons are disabled, though they
             // remain visible.
