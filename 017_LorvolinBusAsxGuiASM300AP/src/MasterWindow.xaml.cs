@@ -22,7 +22,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
     /// the menu flyout and the window's scale. App shows it modally in a loop: a DialogResult of
     /// true (log-out) opens a new one, false ends the program.
     /// </summary>
-    public partial class MasterWindow : MetroWindow
+    public partial class MasterWindow : MetroWindow, System.Windows.Forms.IWin32Window
     {
         #region Variables
 
@@ -79,6 +79,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
         /// <summary>設定タブ (null until opened)</summary>
         public SettingTabItem SettingTabItem { get; private set; }
+
+        /// <summary>The window's handle, so WinForms dialogs (alarm image, messages) can be shown owned by it.</summary>
+        public IntPtr Handle
+        {
+            get { return new System.Windows.Interop.WindowInteropHelper(this).Handle; }
+        }
 
         /// <summary>全画面モードの状態</summary>
         public bool IsFullscreenMode
@@ -350,6 +356,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         public void SetLogo(ImageSource logo)
         {
             this.LogoImage.Source = logo;
+        }
+
+        /// <summary>Shows (1) or hides (0) the logo as the GUI setting "Logo" (ASM300_Setting) says.</summary>
+        public void SetLogo(int logo)
+        {
+            this.LogoImage.Visibility = logo == 1 ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>Restarts the equipment health check after a setting changed.</summary>

@@ -10,5 +10,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// </summary>
         N3R = 0,
         MP4 = 1,
+        // The console's (017) name for the default (native) format every model but NX400 downloads in.
+        HDC = N3R,
     }
 }

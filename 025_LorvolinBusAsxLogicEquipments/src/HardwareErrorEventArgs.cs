@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 			NotChanged,			// 状態遷移なし
 			Connected,			// 接続
 			Disconnected,		// カメラ不正切断
+			// The console's (017) names: no change, and the health check's good / bad.
+			None = NotChanged, Internal_Good = Connected, Internal_Bad = Disconnected,
 		}
 
         /// <summary>

@@ -18,5 +18,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		None = Stop, SD_NOT_SEARCH = Stop, THROUGH = Stop, Disable = Stop, SdSearch = After, Search = After,
 		// 016: playback from an SD marking: a value of its own.
 		SD_MARKING = 10,
+		// The console's (017) names: live or plain playback (no SD search), and the SD search.
+		Live = Stop, Normal = Stop, SD_STATUS_LIVE = Stop, SD_STATUS_SEARCH = After,
 	}
 }

@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 
             // Four viewer processes are started only with the MultiDisplay option and a grid of at
             // least 25 cells; otherwise one process serves the whole grid.
-            if (ConstantManager.OptionList.Contains(Common.LicenceKeyManage.OptionFunction.MultiDisplay) && maxScreenCount >= 25)
+            if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.MultiDisplay) && maxScreenCount >= 25)
             {
                 _ipCount = 4;
             }

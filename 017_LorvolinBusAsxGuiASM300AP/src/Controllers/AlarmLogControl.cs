@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                     // When the panel opens, the list is cleared first and then rebuilt with Add in
                     // the order the server returns, with no limit on count.
-                    if (ASDBRemoteObjectManager.Instance.ASDB.GetAlarmLog(false, ref alarmLogInfoModels) == 0)
+                    if (ASDBRemoteObjectManager.Instance.ASDB.GetAlarmLog2(false, ref alarmLogInfoModels) == 0)
                     {
                         // アラームログ情報をアラームログ画面に設定
                         SetAlarmLogInfo(alarmLogInfoModels, alarmUpdateFlg);

@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
     /// <summary>
     /// CU-950コントロール
     /// </summary>
-    public class CU950Control : Lorvolin.Bus.Asx.FW.WcfCommon.WcfCall
+    public class CU950Control : WcfCall
     {
         /// <summary>
         /// クラス参照子

@@ -33,6 +33,7 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using CALRIVEX.control.GUI.ASM300Ap.FromMain;
+using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 {
@@ -2778,7 +2779,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
         /// <param name="equipmentID">機器ID</param>
         /// <param name="cameraID">カメラID</param>
         /// <param name="flgFullScreenForm">フルスクリーン画面のフラグ</param>
-        public static void OperationLogWriterLap(string logMasseg, int equipmentID, int cameraID, bool flgFullScreenForm)
+        public static void OperationLogWriterLap(string logMasseg, int equipmentID = 0, int cameraID = 0, bool flgFullScreenForm = false)
         {
             string formName;
 

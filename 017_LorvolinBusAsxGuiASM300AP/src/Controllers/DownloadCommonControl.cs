@@ -1068,7 +1068,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					SDDownloadInfo item = new SDDownloadInfo();
 					item.type = info.SendCGIAlarmType;
 					item.sDate = info.RecStartDate;
-					item.sdslot = info.sdDevice;
+					item.sdslot = info.sdDevice.ToString();
 					downloadList.Add(item);
 				}
 			}

@@ -414,7 +414,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                     if (micComponent != null)
                     {
                         // Mic取得
-                        micComponent.GetMicID(ref equipmentId, ref camID);
+                        micComponent.GetMicID(out equipmentId, out camID);
                         CommandInfo command = EquipmentManager.Instance.QueryCommand(equipmentId, COMMAND_TYPE_OPERATINGWINDOW, null);
                         if (command != null && command.CommandStatus == CommandStatus.OK)
                         {

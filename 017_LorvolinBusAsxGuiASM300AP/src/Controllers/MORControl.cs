@@ -15,7 +15,8 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using static Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvCroppingNtyData;
 using static Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvHddCommandNtyData;
 using static Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvMorPcNtyData;
-using static Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvSettingNtyData;
+using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
+using CommandType = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvHddCommandNtyData.CommandType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 {

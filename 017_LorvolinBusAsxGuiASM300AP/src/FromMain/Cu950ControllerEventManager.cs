@@ -9,9 +9,6 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 
-using CwlMessageReceiver = Lorvolin.Bus.Asx.FW.CommonLib.Service.Cwl.MessageReceiver;
-using CwlMessageSender = Lorvolin.Bus.Asx.FW.CommonLib.Service.Cwl.MessageSender;
-using CwlRegionId = Lorvolin.Bus.Asx.FW.CommonLib.Service.Cwl.RegionId;
 
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using System.Windows.Interop;
@@ -22,6 +19,7 @@ using System.Windows.Threading;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 
 
 #endregion

@@ -93,6 +93,8 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
         // Level names the LiveMonitorIP viewer (016) uses, and its log-ID class "Category".
         public const LogLevel Option0 = LogLevel.Debug, Top = LogLevel.Debug, BASIC = LogLevel.Information, Fatal = LogLevel.Error, INTERNAL_FAILURE = LogLevel.Error;
         public static class Category { public const string TRACE = LogType.TRACE; }
+        // The level name the console's (017) live monitor alarm control uses.
+        public const LogLevel DEBUG = LogLevel.Debug;
 
         public static class Level
         {

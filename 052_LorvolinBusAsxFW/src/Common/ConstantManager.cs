@@ -114,6 +114,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static class enumLineup { public const LineupValue Asr290 = LineupValue.ASM30, Asr300 = LineupValue.ASM300; }
         /// <summary>The product the setting library (051) compares Lineup with before switching live audio on: no licence of this edition gives the ND410 lineup.</summary>
         public static class ProductNo { public const LineupValue ND410 = (LineupValue)(-16); }
+        /// <summary>The console's (017) user level resources: the 290 series.</summary>
+        public static class LineupKind { public const LineupValue AWV290 = LineupValue.ASM30; }
         /// <summary>The bounds of ExtractionAudioMaxScreen (the LiveMonitorIP viewer, 016): one to sixteen images.</summary>
         public enum ExtractionAudioMaxScreenType { Display_1image = 1, Display_16images = 16 }
 
@@ -196,6 +198,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             StandardTabletTraining = -101, StandardTabletNoTraining = -102,
             // Editions the LiveMonitorIP viewer (016) names that no licence of this edition gives.
             CORP = -201, HOSPITAL = -202,
+            // The console's (017) expiry timer: the demo main licence.
+            DEMO = Demo,
         }
 
         /// <summary>

@@ -370,7 +370,21 @@ namespace Lorvolin.Bus.Asx.FW.Common
             ExpFacerecogOption = FaceSearch, faceMatching = FaceSearch,
             // The option 017's device list offers the "VI" catalog under (as OptionFunction.VI elsewhere).
             AP_In = ViServer,
+            // The console's (017) operation controllers: the PC-MOR and the (HD) visibility enhancement options.
+            PcMOR = PcMor, HDVisibilityEnhancement = VisibilityEnhancement,
+            // The console's (017) expiry timer: the WCU option no licence key of this edition carries.
+            WCU = -218,
+            // The console's (017) live view: more than 16 screens (four viewer processes from 25 up).
+            MultiDisplay = MoreSixteen,
+            // The console's (017) user level resources: per-user monitor limits (as 008's USER_GROUPING) and the 25-64 screen layouts.
+            MULTIMONITOR1 = USER_GROUPING, MULTIMONITOR2 = MoreSixteen,
         }
+        /// <summary>Category of a registered option key: 2 = temporary (with a period that expires), as the main application checks it.</summary>
+        public enum OptionGategory
+        {
+            Temp = 2,
+        }
+
         public enum LicenseStatus
         {
             BackupAllowed = 0,

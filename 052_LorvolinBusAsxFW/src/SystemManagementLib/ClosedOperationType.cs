@@ -29,5 +29,7 @@ namespace Lorvolin.Bus.Asx.FW.SystemManagementLib
 
         // Names the console (017) uses.
         None = Nothing, Reboot = SystemRestart,
+        // The console's (017) live viewer life check when its PCReboot setting is on: the PC restarts.
+        ShutdownPC = SystemRestart,
     }
 }

@@ -105,6 +105,15 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
             }
         }
 
+        /// <summary>ハードウェアエラーログを取得する (logAll: 全件)</summary>
+        public int GetHardwareErrorLog(bool logAll, out Collection<LogInfoModel> logs)
+        {
+            using (LogInfo log = new LogInfo())
+            {
+                return log.GetHardwareErrorLog(logAll, out logs);
+            }
+        }
+
         public int GetNetworkErrorLog(bool logAll, ref Collection<LogInfoModel> logs)
         {
             using (LogInfo log = new LogInfo())

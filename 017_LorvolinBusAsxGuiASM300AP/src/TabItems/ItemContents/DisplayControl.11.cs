@@ -26,9 +26,10 @@ using System.Windows.Media.Animation;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
 using Microsoft.Win32;
-using static Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.SelectEquipmentTabItem;
 using EquipmentModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.EquipmentModel;
 using LogLevel = Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
+using PlayStateType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.PlayStateType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

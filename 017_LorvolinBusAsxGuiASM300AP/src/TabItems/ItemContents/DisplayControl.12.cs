@@ -11,7 +11,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Documents;
 using System.Windows.Media.Media3D;
-using System.Windows.Interactivity;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using MahApps.Metro.Controls;
@@ -26,10 +25,8 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using BasicModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.BasicModel;
 using CameraModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel;
-using OutputModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.OutputModel;
-using SensorModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.SensorModel;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {
@@ -44,7 +41,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         /// areas filled only in part. A message with speedUp true marks the switch as an area
         /// scroll during a running sequence.
         /// </summary>
-        public void SwitchImageInfoNty(GroupModel groupInfo, string message, bool speedUp)
+        public void SwitchImageInfoNty(CameraGroupModel groupInfo, string message, bool speedUp)
         {
             bool cameraExists = false;
             try
@@ -548,12 +545,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         private void tvwEquipmentsTree_MouseMove(object sender, MouseEventArgs e)
         {
             // A drag starts only from a selected device node while the left button is held down.
-            if (this._owner.TvEquipmentsTree.SelectedItem == null)
+            if (this._owner.DeviceTreeView.SelectedItem == null)
             {
                 return;
             }
 
-            DeviceTreeViewItem tvwCommon = this._owner.TvEquipmentsTree.SelectedItem as DeviceTreeViewItem;
+            DeviceTreeViewItem tvwCommon = this._owner.DeviceTreeView.SelectedItem as DeviceTreeViewItem;
             if (tvwCommon == null || e.LeftButton != MouseButtonState.Pressed)
             {
                 return;
@@ -565,7 +562,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 return;
             }
 
-            this._owner.TvEquipmentsTree.Focus();
+            this._owner.DeviceTreeView.Focus();
 
             var dropEqModel = EquipmentMgr.Instance.GetModel(tvwCommon.EquipmentId);
             if (dropEqModel == null)

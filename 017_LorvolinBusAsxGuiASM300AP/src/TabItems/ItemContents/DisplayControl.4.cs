@@ -11,6 +11,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
     using System.Collections.Generic;
     using System.Windows;
     using System.Windows.Controls;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
+using PlayStateType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.PlayStateType;
 
     public partial class DisplayControl : WcfCall
     {

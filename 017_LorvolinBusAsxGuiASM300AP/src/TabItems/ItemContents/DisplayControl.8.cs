@@ -17,6 +17,9 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using Dast = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
+using PlayStateType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.PlayStateType;
+using ImageInfo = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.ImageInfo;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

@@ -1,5 +1,6 @@
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
 
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents

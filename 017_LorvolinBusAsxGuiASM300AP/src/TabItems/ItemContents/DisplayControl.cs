@@ -13,7 +13,8 @@ using Lorvolin.Bus.Asx.Logic.AsDB;
 using System.Windows.Threading;
 using System.Windows.Input;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Timer;
-using static CALRIVEX.control.GUI.LiveMonitorIP.ASM970AsmDataSetEx;
+using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

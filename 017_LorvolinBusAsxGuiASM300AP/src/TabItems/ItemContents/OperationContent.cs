@@ -23,6 +23,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
     using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
     using MessageBox = System.Windows.MessageBox;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
 
     /// <summary>
     /// OperationContent

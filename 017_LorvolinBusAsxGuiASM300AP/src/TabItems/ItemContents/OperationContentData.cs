@@ -17,6 +17,9 @@ using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using CALRIVEX.Lib.EvApi;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
+using PlayStateType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.PlayStateType;
+using AreaInfo = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaInfo;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {
@@ -95,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         //ライセンス登録解除警告ポップアップにライセンス登録解除警告を発生日時
         public AsDateTime _licenceRegistGenerationDate = null;
         //アラームポップアップにアラームしたカメラ情報
-        public OperationDataModel.CameraModel _alarmCameraInfo = null;
+        public CameraModel _alarmCameraInfo = null;
         //アラームポップアップ画面　全画面状態
         public bool _fullScreenPopupMessageFlg = false;
         //クローズイベント無視フラグ

@@ -22,6 +22,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             TRACE = 0x01,
             // Names the viewer (016) reads the same kinds under.
             AVMD = FLAME, TRACELINE = TRACE,
+            // Names the console (017) uses.
+            FramePlay = FLAME, TraceLine = TRACE,
         }
 
         /// <summary>

@@ -32,6 +32,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             GROUP_ID = 3,
             // Names the viewer (016) reads the same kinds under.
             Create = AREA, DispMode = RECT_DISPLAY_MODE, Group = GROUP_ID, Destroy = 4,
+            // Names the console (017) uses: the first kind by number, and the screen's display mode (PC-MOR resets it).
+            VALUE_0 = AREA, Screen = RECT_DISPLAY_MODE,
         }
 
         /// <summary>

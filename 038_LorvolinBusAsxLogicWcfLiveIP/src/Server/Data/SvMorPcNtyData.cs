@@ -40,6 +40,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             INITIALIZATION,
             // Names the viewer (016) reads the same kinds under.
             PCMORStart = FLAG, PCMORInitialize = INITIALIZATION, PCMORTextDisplay = TITLE, PCMORStop = 5, PCMORLearn = 6,
+            // The console's (017) name for the PC-MOR flag.
+            PcMorFlag = FLAG,
 
         }
 

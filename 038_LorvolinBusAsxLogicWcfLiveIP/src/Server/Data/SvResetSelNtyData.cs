@@ -35,6 +35,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             MUTE,
             // Names the viewer (016) reads the same kinds under.
             AlarmReset = ALARM, ErrorReset = ERROR, ManualAlarmReset = MANUAL, MuteReset = MUTE,
+            // Names the console (017) uses.
+            Alarm = ALARM, Error = ERROR, Mute = MUTE,
 
         };
 

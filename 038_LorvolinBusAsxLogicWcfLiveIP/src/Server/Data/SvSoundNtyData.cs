@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             VOL_INIT,
             // Names the viewer (016) reads the same kinds under.
             Increment = VOLUME, Set = VOL_INIT,
+            // Names the console (017) sets a level under (line volume 8-10, the live play volume).
+            Line = VOL_INIT, LivePlay = VOL_INIT,
 
         }
 
@@ -62,6 +64,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             SEND,
             // Names the viewer (016) reads the same kinds under.
             Receive = RECEIVE, Send = SEND,
+            // Names the console (017) uses: line audio in (listen) and the microphone out.
+            Line = RECEIVE, Mic = SEND,
 
         }
 
