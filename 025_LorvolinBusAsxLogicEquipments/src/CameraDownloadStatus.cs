@@ -18,5 +18,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         AnotherDownloading = 6,
         FileNum = 7,
         DataWriteError = 8,
+        // Names the download queue (019) reads the results by.
+        OK = DownloadOk, NG = DownloadNg, NoData = NotData, Restreaming = ReStreaming, DownloadFileNum = FileNum, DataWriteNG = DataWriteError,
     }
 }

@@ -21,4 +21,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
 		void RecorderLogOff();
 	}
+
+	/// <summary>
+	///  The console's (017) search views ask for the frame without the no-retry answer.
+	/// </summary>
+	public static class VmdSearchImageData
+	{
+		public static bool GetImageData(this IVmdSearch search, IVideoActiveX activeX, AsDateTime asDateTime, double rate, bool logout, bool st2)
+		{
+			bool noRetry;
+			return search.GetImageData(activeX, asDateTime, out noRetry, rate, logout, st2);
+		}
+	}
 }

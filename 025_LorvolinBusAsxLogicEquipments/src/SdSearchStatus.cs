@@ -20,5 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		SD_MARKING = 10,
 		// The console's (017) names: live or plain playback (no SD search), and the SD search.
 		Live = Stop, Normal = Stop, SD_STATUS_LIVE = Stop, SD_STATUS_SEARCH = After,
+		// The console's (017) search views: play without an SD search, with one (an "SD" hit), and a thumbnail hit the SD search has found.
+		NotSdSearch = Stop, IsSdSearch = After, SucceedSdSearch = Found,
 	}
 }

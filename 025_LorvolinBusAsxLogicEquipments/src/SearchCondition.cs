@@ -610,7 +610,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             /// <summary>
             /// サムネイル検索
             /// </summary>
-            Thum = 3
+            Thum = 3,
+            // The console's (017) thumbnail search.
+            ThumbnailSearch = Thum,
         }
         #endregion
         #endregion

@@ -35,5 +35,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         ASM4300 = -7, ASM304 = -8, ASM4108 = -9, CASM504 = -10,
         // An FM server's camera (its cameras are rows of T_MFMSERVER_CAMERA, not equipment rows).
         FM_SERVER_CAMERA = -11,
+        // The console's (017) search views list the recorders (the equipment with a Search command).
+        Invalid = Recorder, AllEquipment = Recorder, CCTV = Recorder,
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using MahApps.Metro.Controls;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.Common;
 using System.Windows.Media;
 using System.Windows;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;

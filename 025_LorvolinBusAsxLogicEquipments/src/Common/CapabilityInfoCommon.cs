@@ -16,6 +16,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return Check(dispCatalogName, version, "RS485");
         }
 
+        /// <summary>S2 Amba 系の機種（ダウンロードの方式を分けるのに読む: 019, 009, 017）</summary>
+        public static bool CheckS2AmbaFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "S2Amba");
+        }
+
         /// <summary>カメラ制御</summary>
         public static bool CheckCamCtrlFunction(string dispCatalogName, string version)
         {

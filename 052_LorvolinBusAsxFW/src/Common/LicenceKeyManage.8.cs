@@ -378,6 +378,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             MultiDisplay = MoreSixteen,
             // The console's (017) user level resources: per-user monitor limits (as 008's USER_GROUPING) and the 25-64 screen layouts.
             MULTIMONITOR1 = USER_GROUPING, MULTIMONITOR2 = MoreSixteen,
+            // The console's (017) event search shows its map tree with the multi-monitor map option.
+            Map = MapMultiMonitor,
         }
         /// <summary>Category of a registered option key: 2 = temporary (with a period that expires), as the main application checks it.</summary>
         public enum OptionGategory

@@ -21,5 +21,7 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         YYYYMMDD = Yyyymmdd, MMDDYY = Mmddyyyy, DDMMYY = Ddmmyyyy,
         // Camera date displays (year-month-day in kanji, Y/M/D) no stored setting carries: values of their own.
         YYYYahMMgatDDnichi = 110, YYYYMgatDnichi, YYYYMD,
+        // Names the download queue (019) sets its date pattern by.
+        YYYY_MM_DD = Yyyymmdd, MM_DD_YYYY = Mmddyyyy, DD_MM_YYYY = Ddmmyyyy, DD_MMM_YYYY = Ddmmmyyyy, MMM_DD_YYYY = Mmmddyyyy,
     }
 }

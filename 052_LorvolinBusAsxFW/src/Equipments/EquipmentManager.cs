@@ -416,6 +416,14 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         }
 
         /// <summary>
+        /// 映像ActiveXを生成する（Dewarp の判定結果なし: 009, 016, 017 の呼び方）
+        /// </summary>
+        public IVideoActiveX NewVideoActiveX(int equipmentId, int cameraId, string type)
+        {
+            return NewVideoActiveX(equipmentId, cameraId, type, false);
+        }
+
+        /// <summary>
         /// ActiveXのイベントリスナを削除する。
         /// (機器A が　リストの取得を行っているときに別セッションで在る機器B がActiveのイベントリスナを削除対象の場合の対応)
         /// </summary>

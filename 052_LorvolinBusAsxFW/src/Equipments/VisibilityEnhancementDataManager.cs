@@ -130,7 +130,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             /// <summary>
             /// ノーマル
             /// </summary>
-            NoProcessing
+            NoProcessing,
+            // The console's (017) names: fog for the mist template, and the four user settings.
+            Fog = Mist, UserSetting1 = EnhancementUser1, UserSetting2 = EnhancementUser2, UserSetting3 = EnhancementUser3, UserSetting4 = EnhancementUser4,
         }
         #endregion
 

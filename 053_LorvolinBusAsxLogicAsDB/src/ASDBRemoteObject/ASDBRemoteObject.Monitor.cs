@@ -92,6 +92,12 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
             return 0;
         }
 
+        /// <summary>カメラ階層全体を置き換える</summary>
+        public int SetHierarchyInfo(List<HierarchySettingModel> hierarchies, List<HierarchyCameraModel> cameras)
+        {
+            return new HierarchyCameraInfo().SetHierarchyInfo(hierarchies, cameras);
+        }
+
         /// <summary>シーケンス階層の指定ノード直下のノードとシーケンスを取得する</summary>
         public int GetSequenceHierarchyInfo(int hierarchyId, ref List<HierarchySettingModel> hierarchies, ref List<HierarchySequenceModel> sequences)
         {

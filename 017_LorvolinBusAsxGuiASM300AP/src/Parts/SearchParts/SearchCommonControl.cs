@@ -8,6 +8,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Gui.ASM300AP;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using ImageInfo = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.ImageInfo;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using System.Windows.Controls;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;

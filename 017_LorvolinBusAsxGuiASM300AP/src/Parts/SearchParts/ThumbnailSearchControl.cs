@@ -14,6 +14,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Commands;
+using CommandManager = Lorvolin.Bus.Asx.FW.Commands.CommandManager;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
@@ -1049,7 +1050,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                 SetOneStrokePlayImageInfo(webActiveX.EquipmentId,
                                           webActiveX.CameraId,
                                           webActiveX.ChannelNo,
-                                          webActiveX.FrameDate,
+                                          ((IVideoActiveX)webActiveX).FrameDate,
                                           _owner.StartPlay,
                                           _owner.EquipmentNameDictionary, _owner.CameraNameDictionary);
 

@@ -233,7 +233,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
             this.NextCameraButton.IsEnabled = false;
 
             //直前の映像一覧画面がアーカイブサムネイル検索の場合、検索条件を引き継ぐ
-            if (researchInfo.searchType != SearchType.MainMenu)
+            if (researchInfo.searchType != SearchCommonControl.KindOfSearch.None)
             {
                 //検索実行時の実行条件を履歴から取得して、共通の検索条件欄を作成する
                 this._thumbnailSearchControl.SetDisplaySearchTime();

@@ -7,6 +7,7 @@ using System.Windows.Input;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Commands;
+using CommandManager = Lorvolin.Bus.Asx.FW.Commands.CommandManager;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
@@ -51,7 +52,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
         private const string RED_BTN = "btnDeleteRed";
         #endregion
 
-        SearchCommonControl.ResearchInfomation _researchInfo = null;
+        SearchCommonControl.ResearchInfomation _researchInfo;
         public SearchCommonControl.ResearchInfomation SearchInfo
         {
             set { this._researchInfo = value; }

@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
         {
             InitializeComponent();
 
-            if (ConstantManager.Lineup == LineupType.ASM290)
+            if (ConstantManager.Lineup == ConstantManager.LineupValue.ASM290)
             {
                 Tab.Items.Remove(BasicUserSettingTabItem);
                 Tab.Items.Remove(LevelSettingTabItem);
