@@ -136,6 +136,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             _audioBitrate = hdrInfoItem.AudioBitrate;
             _audioInterval = hdrInfoItem.AudioInterval;
             _authentication = hdrInfoItem.Authentication;
+            BaseCatalogName = hdrInfoItem.BaseCatalogName;
+            AIPrivacyGuard = hdrInfoItem.AIPrivacyGuard;
+            AIPrivacyGuardCh = hdrInfoItem.AIPrivacyGuardCh;
         }
 
         /// <summary>
@@ -338,5 +341,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             get { return _authentication; }
         }
+
+        /// <summary>派生機種の元になる機種名（HDR情報のもの）を取得します。</summary>
+        public string BaseCatalogName { get; private set; }
+
+        /// <summary>AIプライバシーガード（HDR情報のもの）を取得します。</summary>
+        public int AIPrivacyGuard { get; private set; }
+
+        /// <summary>AIプライバシーガードのチャンネル（HDR情報のもの）を取得します。</summary>
+        public int AIPrivacyGuardCh { get; private set; }
     }
 }

@@ -76,5 +76,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // an answer that can't be read, the HTTPS connection refused by the certificate check, other.
         CAMERA_INFO_GET_ERR = FailedToCallCgi, NW_ERR = CannotConnect, PARAM_ERR = FailedToAnalyze,
         CONNECTION_REFUSED = CertificateErrorHttpsConnectionRefused, INNER_OTHER_ERR = FailedToCallCgi, CGI_TIMEOUT = CannotConnect,
+        // The equipment catalog list check (051 EquipmentCatalogListSetting): the same results under its spellings
+        // (item-count and text-format errors stop its retries, so they are the not-retried analysis failure) ...
+        Ng = FailedToCallCgi, Fail = FailedToCallCgi, NA = FailedToAnalyze, ConnectionTimeout = CannotConnect,
+        UnauthorizedUser = Unauthorized, MissAuth = Unauthorized, AuthorizationError = Unauthorized,
+        NoPermit = Forbidden, NonAdministrator = Forbidden, AuthenticationError = AuthenticationErr,
+        UnknownModel = NotSupport, UnsupportedVersion = BadVersion, HttpsConnectFailed = CertificateErrorHttpsConnectionRefused,
+        TooFewItem = FailedToAnalyzeNotRetry, TooManyItem = FailedToAnalyzeNotRetry, MalformedText = FailedToAnalyzeNotRetry,
+        // ... and the results no existing member reports: stopped, cancelled, interrupted (model mismatch), the
+        // recorder and VI server refusals, licence category and temporary limits, and the secure-model kinds.
+        Stop = 109, Cancel = 110, Interrupt = 111, InvalidIdAndUpass = 112, PasswordLockout = 113,
+        ConnectionFrequencyError = 114, IdMasterAirRecorder = 115, EmergencyRecorder = 116, EmergencyCenter = 117,
+        IdMasterWaitingChild = 118, AuthClassLimit = 119, ParityCheckError = 120, ConectionWaitError = 121,
+        NotSupportISLARM = 122, PfWaitingResult = 123, PfWaitingUpgradeResult = 124, PfWaitingIssueResult = 125,
+        PfDecompWaitingResult = 126, NotSupportMobile = 127, GetInfoError = 128, CapabilityNotmatch = 129,
+        IncorrectIPAddress = 130, ServerCertificateNotRegistered = 131, InitialPassword = 132, CategoryError = 133,
+        SearviceListenerBusy = 134, TemporaryLimitCamera = 135, TemporaryRecLimitOver = 136, CIS2 = 137, UT3 = 138,
     }
 }

@@ -26,5 +26,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The console (017) tests it beside H264 for the central monitoring recorders; no other
         // type stands for it, so it is a value of its own.
         H264_4 = 7,
+        // The setting part's (051 EquipmentSettingDataConvert) names: the JPEG type, and the network
+        // microphone channel, whose compress type is the audio one (4, as EquipmentSettingData tests).
+        jpeg = Jpeg,
+        NetworkMic = AUDIO1,
     }
 }

@@ -95,6 +95,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             _failOverInfo = failOverInfo;
 
             _crop4stream = getInfoItem.Crop4stream;
+            BaseCatalogName = getInfoItem.BaseCatalogName;
 
             // Cameras past MaxChannels (128) are dropped without error.
             for (int i = 0; i < hdrInfoItemCollection.Count; i++)
@@ -284,5 +285,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             get { return _crop4stream; }
         }
+
+        /// <summary>
+        /// 派生機種の元になる機種名（Get_Info のもの）を取得します。
+        /// </summary>
+        public string BaseCatalogName { get; private set; }
+
+        /// <summary>
+        /// レコーダーがセキュアモード（BINファイルをHTTPSで取得する）か
+        /// </summary>
+        public bool IsRecorderSecMode { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         POS = 6,
         // The console's (017) names: the decoder, and the face-matching server by its model ASF900.
         DECODER = Decoder, ASF900 = FMServer,
+        // The equipment catalog list check's (051) name for POS.
+        Pos = POS,
     }
 }

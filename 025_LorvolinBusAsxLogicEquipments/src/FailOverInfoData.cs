@@ -98,5 +98,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             get { return _nvrList; }
         }
+
+        /// <summary>
+        /// 機器のフェイルオーバーモード（EquipmentModel.FailoverMode）: 機器がフェイルオーバー情報を
+        /// 返さないときは、状態を読む前の項目と同じ NoOperation を書く。
+        /// </summary>
+        public enum FailOverEnum
+        {
+            NoFailOver = FailOverStatus.NoOperation,
+        }
     }
 }

@@ -140,5 +140,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             get { return _crop4stream; }
         }
+
+        /// <summary>
+        /// 機器が持つ拡張機能の名前（カタログの版の判定に使う）
+        /// </summary>
+        public System.Collections.Generic.List<string> ExtFunctions { get; set; } = new System.Collections.Generic.List<string>();
     }
 }

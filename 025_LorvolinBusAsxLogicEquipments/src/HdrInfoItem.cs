@@ -14,6 +14,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>派生機種の元になる機種名（機器が知らせるときだけ。機種の判別で表示用の機種名の次に使う）</summary>
         public string BaseCatalogName { get; set; }
 
+        /// <summary>AIプライバシーガード（機器が知らせるときだけ。知らせない機器は 0: なし）</summary>
+        public int AIPrivacyGuard { get; set; }
+
+        /// <summary>AIプライバシーガードのチャンネル（同上）</summary>
+        public int AIPrivacyGuardCh { get; set; }
+
         // カメラ情報取得CGIから取得された値:
         private short _channel;
         /// <summary>

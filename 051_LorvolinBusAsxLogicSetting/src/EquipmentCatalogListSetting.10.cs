@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     return null;
                 }
 
-                getInfoData = Equipments.Common.GetInfoCgiSender.GetCalServerInfo(http);
+                getInfoData = GetInfoCgiSender.SendGetInfoCgiForCapability(http);
 
                 if (getInfoData.Result == CatalogInfoCallCgiResult.Ok)
                 {

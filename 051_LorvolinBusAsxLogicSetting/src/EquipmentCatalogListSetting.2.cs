@@ -62,8 +62,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
 
                 // 情報取得ＣＧＩ呼び出し
-                getInfoData = GetInfoCgiSender.SendGetInfoCgi
-                                        (httpConnection, EquipmentHardwareType.Unknown);
+                getInfoData = GetInfoCgiSender.SendGetInfoCgiForCapability
+                                        (httpConnection);
 
                 // 情報取得処理結果が「ＯＫ」の場合
                 if (getInfoData.Result == CatalogInfoCallCgiResult.Success)
@@ -155,8 +155,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
 
                 // 情報取得ＣＧＩ呼び出し
-                getInfoData = GetInfoCgiSender.SendGetInfoCgi
-                                         (httpConnection, EquipmentHardwareType.Unknown);
+                getInfoData = GetInfoCgiSender.SendGetInfoCgiForCapability
+                                         (httpConnection);
 
                 // 情報取得処理結果が「ＯＫ」の場合
                 if (getInfoData.Result == CatalogInfoCallCgiResult.Success)

@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             //　引数(機器設定データモデル)
             var address = param.IpAddress;
             var port = param.HttpPort;
-            var type = param.EquipmentType;
+            var type = (EquipmentHardwareType)param.EquipmentType;
             EquipmentModel dbInfo = dbEquipmentInfo;
             var userId = param.UserName;
             // The password stays encoded from here on. It is decoded only where the EvAPI and VI
@@ -146,7 +146,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // below stops with NG.
             RegistKeyInfoMain registKeyInfo = LicenceKeyManage.Instance.RegistKeyInfoMainRegisted;
             // 無償でXPオプションを保有していない場合はASR500として取得する
-            if (registKeyInfo.Category == 3 && !ConstantManager.OptionList.Contains(OptionFunction.XP))
+            if (registKeyInfo.Category == 3 && !ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.XP))
             {
                 getInfoData = new GetInfoData(CatalogInfoCallCgiResult.NG, null);
                 // Each retry loop runs 1 + _retryCount attempts. For example, _retryCount 2 gives
@@ -166,7 +166,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             APLog.Print("EquipmentCatalogSetting", APLog.LogLevel.Info, "workProgressDialog_DoWork[ASR500]");
                             if (type == EquipmentHardwareType.Recorder)
                             {
-                                CALRIVEX.Lib.EvApi.ServerInfo evinfo = null;
+                                CALRIVEX.Lib.VIApi.ServerInfo evinfo = null;
                                 CALRIVEX.Lib.EvApi.UserEvAPI evapi = new CALRIVEX.Lib.EvApi.UserEvAPI();
                                 evapi.IPAddr = address;
                                 // The port must fit in 0 to 65535 for this cast. Larger values
@@ -216,7 +216,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     if (getInfoData.Result == CatalogInfoCallCgiResult.OK)
                     {
                         // 無償ライセンスでXPオプションを保有していてASF900以外の場合はここで終了する
-                        if (registKeyInfo.Category == 3 && ConstantManager.OptionList.Contains(OptionFunction.XP) && getInfoData.Item.CatalogName != "ASF900")
+                        if (registKeyInfo.Category == 3 && ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.XP) && getInfoData.Item.CatalogName != "ASF900")
                         {
                             getInfoData.Result = CatalogInfoCallCgiResult.Interrupt;// 機種不一致で終了する
                             return null;
@@ -369,7 +369,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     {
                         // The VI server API is used only with the VISERVER option. Without it, the
                         // flow goes straight to the EvAPI attempt below.
-                        if(ConstantManager.OptionList.Contains(OptionFunction.VISERVER))
+                        if(ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.VISERVER))
                         {
                             CALRIVEX.Lib.VIApi.LibVIAPILight viLightApi = new CALRIVEX.Lib.VIApi.LibVIAPILight();
                             viLightApi.IPAddr = address;
@@ -484,7 +484,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                 // This runs in every pass that reaches it, including after a VI
                                 // attempt that gave no definite result. A reachable EvAPI server
                                 // fixes the model as WV-ASR500.
-                                CALRIVEX.Lib.EvApi.ServerInfo evinfo = null;
+                                CALRIVEX.Lib.VIApi.ServerInfo evinfo = null;
                                 CALRIVEX.Lib.EvApi.UserEvAPI evapi = new CALRIVEX.Lib.EvApi.UserEvAPI();
                                 evapi.IPAddr = address;
                                 evapi.Port = (ushort)port;
@@ -926,7 +926,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // HdrInfo items as they were returned.
             if (type == EquipmentHardwareType.Recorder)
             {
-                if (_editType == EditType.Add)
+                if (_editType == EquipmentCatalogSetting.EditType.Add)
                 {
                     // 登録
                     int count = 0;

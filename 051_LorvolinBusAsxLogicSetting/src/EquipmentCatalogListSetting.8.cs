@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             string ipAddress = param.IpAddress;
             int httpPort = param.HttpPort;
-            Lorvolin.Bus.Asx.Logic.Equipments.EquipmentHardwareType equipmentType = param.EquipmentType;
+            Lorvolin.Bus.Asx.Logic.Equipments.EquipmentHardwareType equipmentType = (Lorvolin.Bus.Asx.Logic.Equipments.EquipmentHardwareType)param.EquipmentType;
             Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.EquipmentModel setEquipmentInfo = dbEquipmentInfo;
             string userName = param.UserName;
             SecureString password = SecureStringConverter.Encode(param.Password);
@@ -214,7 +214,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         // GetInfoデータ代理生成
                         if (equipmentType == Logic.Equipments.EquipmentHardwareType.Recorder)
                         {
-                            CALRIVEX.Lib.EvApi.ServerInfo evInfo = null;
+                            CALRIVEX.Lib.VIApi.ServerInfo evInfo = null;
                             CALRIVEX.Lib.EvApi.UserEvAPI evApi = new CALRIVEX.Lib.EvApi.UserEvAPI();
                             evApi.IPAddr = ipAddress;
                             // The int port is cast to ushort without a range check. In the default
@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     // Without the category 3 restriction, GetInfo is requested over the HTTP
                     // connection on every attempt. Only the results that are not handled below
                     // lead to a retry.
-                    getInfoData = Logic.Equipments.Common.GetInfoCgiSender.SendGetInfoCgi(conn, equipmentType);
+                    getInfoData = GetInfoCgiSender.SendGetInfoCgi(conn, equipmentType);
                     if (getInfoData.Result == Logic.Equipments.CatalogInfoCallCgiResult.Ok)
                     {
                         // With licence category 3 and AS_973, only a device whose catalog name is
@@ -333,7 +333,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     // fallback is tried. It uses the same stop rules as the first request.
                     if (equipmentType == Logic.Equipments.EquipmentHardwareType.Recorder)
                     {
-                        getInfoData = Logic.Equipments.Common.GetInfoCgiSender.SendGetInfoCgi(conn, equipmentType);
+                        getInfoData = GetInfoCgiSender.SendGetInfoCgi(conn, equipmentType);
 
                         if (getInfoData.Result == Logic.Equipments.CatalogInfoCallCgiResult.Ok || getInfoData.Result == Logic.Equipments.CatalogInfoCallCgiResult.CIS2 || getInfoData.Result == Logic.Equipments.CatalogInfoCallCgiResult.UT3)
                         {
@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         }
                         {
                             // GetInfoデータ代理生成
-                            CALRIVEX.Lib.EvApi.ServerInfo evInfo = null;
+                            CALRIVEX.Lib.VIApi.ServerInfo evInfo = null;
                             CALRIVEX.Lib.EvApi.UserEvAPI evApi = new CALRIVEX.Lib.EvApi.UserEvAPI();
                             evApi.IPAddr = ipAddress;
                             evApi.Port = (ushort)httpPort;
@@ -640,7 +640,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 else
                 {
                     // This request uses the same connection and credentials as the account check.
-                    CapabilityInfoItem capa = Logic.Equipments.Common.CapabilityCgiSender.Send(conn);
+                    CapabilityInfoItem capa = CapabilityCgiSender.Send(conn);
 
                     if (capa.Result != CapabilityCgiResult.Ok)
                     {
@@ -1057,7 +1057,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                     }
                                     else
                                     {
-                                        CapabilityInfoItem capa = Logic.Equipments.Common.CapabilityCgiSender.Send(connCap);
+                                        CapabilityInfoItem capa = CapabilityCgiSender.Send(connCap);
                                         // A failed capability request leaves the channel as
                                         // CAPABILITY_CAMERA without stored capability data. It
                                         // does not end the recorder setup.
@@ -1157,7 +1157,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                         }
                                         else
                                         {
-                                            CapabilityInfoItem capa = Logic.Equipments.Common.CapabilityCgiSender.Send(connCap);
+                                            CapabilityInfoItem capa = CapabilityCgiSender.Send(connCap);
                                             if (capa.Result == CapabilityCgiResult.Ok)
                                             {
                                                 if (!CapabilityInfoCommon.CheckCamera(capa.ConvertedData))
@@ -1204,7 +1204,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                         }
                                         else
                                         {
-                                            CapabilityInfoItem capa = Logic.Equipments.Common.CapabilityCgiSender.Send(connCap);
+                                            CapabilityInfoItem capa = CapabilityCgiSender.Send(connCap);
                                             if (capa.Result == CapabilityCgiResult.Ok)
                                             {
                                                 if (!CapabilityInfoCommon.CheckCamera(capa.ConvertedData))

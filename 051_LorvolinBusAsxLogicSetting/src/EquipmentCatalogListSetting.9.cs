@@ -37,10 +37,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             APLog.Print("EquipmentCatalogListSetting", APLog.LogLevel.Trace, "GetSecureSetting");
             string host = param.IpAddress;
-            string port = param.HttpPort;
-            string model = param.EquipmentType;
+            int port = param.HttpPort;
+            var model = param.EquipmentType;
             string user = param.UserName;
-            string passwd = SecureStringConverter.Encode(param.Password);
+            System.Security.SecureString passwd = SecureStringConverter.Encode(param.Password);
             bool proxyFlag = param.ProxyFlag;
 
             string recFileIdStr = string.Empty;
@@ -49,7 +49,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // 仮想装置の設備種別取得処理を呼び出す
             ProductType.Instance.Load();
 
-            HttpConnection conn = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd);
+            HttpConnection conn = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd, true, (HttpConnection.AuthenticationType)param.Authentication);
             RecorderBinFileComponent recBinFileSvc = new RecorderBinFileComponent();
             if (recBinFileSvc.IsTargetRecorder(param.ModelName))
             {
@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 logonResult = recBinFileSvc.GetRecorderUid(conn, user, passwd, out recFileIdStr);
             }
 
-            if (logonResult == Common.LogOnResult.Normal)
+            if (logonResult == Equipments.Common.LogOnResult.Normal)
             {
                 secureInfoData = GetSecureInfoCgiSender.GetSecureInfo(conn, recFileIdStr);
                 recBinFileSvc.ReleaseRecorderUId(conn, recFileIdStr);
@@ -67,7 +67,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // ★仮想装置は無ければここは通らない
             if (secureInfoData == null || secureInfoData.Item == null)
             {
-                HttpConnection conn_NoSsl = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd, false);
+                HttpConnection conn_NoSsl = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd, false, (HttpConnection.AuthenticationType)param.Authentication);
                 RecorderBinFileComponent recBinFileSvc_NoSsl = new RecorderBinFileComponent();
                 if (recBinFileSvc_NoSsl.IsTargetRecorder(param.ModelName))
                 {
@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     logonResult = recBinFileSvc_NoSsl.GetRecorderUid(conn_NoSsl, user, passwd, out recFileIdStr);
                 }
 
-                if (logonResult == Common.LogOnResult.Normal)
+                if (logonResult == Equipments.Common.LogOnResult.Normal)
                 {
                     // 装置情報取得CGI実行結果が失敗の場合は、NGと判断
                     secureInfoData = GetSecureInfoCgiSender.GetSecureInfo(conn_NoSsl, recFileIdStr);
@@ -164,10 +164,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             APLog.Print("EquipmentCatalogListSetting", APLog.LogLevel.Trace, "GetSecureSetting");
             string host = param.IpAddress;
-            string port = param.HttpPort;
-            string model = param.EquipmentType;
+            int port = param.HttpPort;
+            var model = param.EquipmentType;
             string user = param.UserName;
-            string passwd = SecureStringConverter.Encode(param.Password); //パスワードの暗号化
+            System.Security.SecureString passwd = SecureStringConverter.Encode(param.Password); //パスワードの暗号化
             bool proxyFlag = param.ProxyFlag;
             string recFileIdStr = string.Empty;
             var logonResult = default(Lorvolin.Bus.Asx.Logic.Equipments.Common.LogOnResult);
@@ -176,7 +176,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             ProductType.Instance.Load();
 
             //SSL通信開始
-            HttpConnection conn = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd);
+            HttpConnection conn = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd, true, (HttpConnection.AuthenticationType)param.Authentication);
             //セキュア情報を取得
             RecorderBinFileComponent recBinFileSvc = new RecorderBinFileComponent();
             if (recBinFileSvc.IsTargetRecorder(param.SecureModelName))
@@ -184,7 +184,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 //実機記録装置
                 logonResult = recBinFileSvc.GetRecorderUid(conn, user, passwd, out recFileIdStr);
             }
-            if (logonResult == Common.LogOnResult.Normal)
+            if (logonResult == Equipments.Common.LogOnResult.Normal)
             {
                 // 装置情報取得CGI実行結果が失敗の場合は、NGと判断
                 secureInfoData = GetSecureInfoCgiSender.GetSecureInfo(conn, recFileIdStr);
@@ -194,14 +194,14 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             if (secureInfoData == null || secureInfoData.Item == null)
             {
                 // SSLに失敗した場合は非SSLで再接続する
-                HttpConnection conn_NoSsl = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd, false);
+                HttpConnection conn_NoSsl = new HttpConnection(host, port, _proxyHostName, _proxyPort, _useProxy, user, passwd, false, (HttpConnection.AuthenticationType)param.Authentication);
                 RecorderBinFileComponent recBinFileSvc_NoSsl = new RecorderBinFileComponent();
                 if (recBinFileSvc_NoSsl.IsTargetRecorder(param.SecureModelName))
                 {
                     //実機記録装置
                     logonResult = recBinFileSvc_NoSsl.GetRecorderUid(conn_NoSsl, user, passwd, out recFileIdStr);
                 }
-                if (logonResult == Common.LogOnResult.Normal)
+                if (logonResult == Equipments.Common.LogOnResult.Normal)
                 {
                     // 装置情報取得CGI実行に失敗した場合はNG
                     secureInfoData = GetSecureInfoCgiSender.GetSecureInfo(conn_NoSsl, recFileIdStr);
@@ -483,7 +483,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private string getInstallLanguage()
         {
             string installLanguage = "";
-            RegistryKey regKey = null;
+            Microsoft.Win32.RegistryKey regKey = null;
             try
             {
                 regKey = Registry.LocalMachine.OpenSubKey(@RegistryMove.FileMoveInstallPass("SOFTWARE\\Lorvolin\\ASM300", "SOFTWARE\\garsaVik\\ASM300"));

@@ -559,5 +559,37 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             dataModel.Version = getInfoData.Item.Version;
         }
 
+        /// <summary>
+        /// 機器情報をCgiで取得し(レコーダーはCheckNetworkRecorder、それ以外はCheckNetworkCamera)、
+        /// 取得したカタログ名から設定方式種類を求める。Normal以外は機器の状態としてデータモデルに残す。
+        /// </summary>
+        private DeviceStatus GetInfo( ThreadParameterCheckDeviceConnectionInformation checkDeviceInfo, ref GetInfoData getInfoData,
+            ref EquipmentSettingType equipmentType )
+        {
+            EquipmentSettingDataModel dataModel = checkDeviceInfo._dataModel;
+            HttpConnection http = new HttpConnection( dataModel.IpAddress, dataModel.HttpPort,
+                checkDeviceInfo._httpProxyHostName, checkDeviceInfo._httpProxyPort, dataModel.ProxyFlag,
+                dataModel.UserName, SecureStringConverter.Encode( dataModel.Password ), dataModel.SslFlag, (HttpConnection.AuthenticationType)dataModel.Authentication );
+
+            DeviceStatus status;
+            if ( dataModel.EquipmentType == EquipmentSettingType.Recorder )
+            {
+                status = CheckNetworkRecorder( http, checkDeviceInfo._httpRetryCount, checkDeviceInfo._httpRetryWaitTime, dataModel, ref getInfoData );
+            }
+            else
+            {
+                status = CheckNetworkCamera( http, checkDeviceInfo._httpRetryCount, checkDeviceInfo._httpRetryWaitTime, dataModel, ref getInfoData );
+            }
+
+            if ( status == DeviceStatus.Normal )
+            {
+                equipmentType = EquipmentSettingDataModel.AnalyzeEquipmentTypeFromCatalogName( getInfoData.Item.CatalogName );
+            }
+            else
+            {
+                dataModel.DeviceStatus = status;
+            }
+            return status;
+        }
     }
 }

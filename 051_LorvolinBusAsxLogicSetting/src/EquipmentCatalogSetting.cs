@@ -88,6 +88,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             UpdateType,
             // The console's (017) registration dialogs' names.
             New = AddType, Add = AddType, Edit = UpdateType, Update = UpdateType,
+            // The registration converter's (EquipmentSettingDataConvert) name for a new entry.
+            EntryType = AddType,
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.Controls;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -135,7 +136,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             // The type from the catalog is set last, overriding whatever the helper returned.
-            equipmentSettingDataInfo.EquipmentType = recorderCatalog.EquipmentType;
+            equipmentSettingDataInfo.EquipmentType = (EquipmentSettingType)recorderCatalog.EquipmentType;
 
             return equipmentSettingDataInfo;
         }

@@ -1,10 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Security;
+using System.Text;
 using System.Text.RegularExpressions;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.CgiLib;
+using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
@@ -12,8 +21,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// レコーダーの設定ファイル(.bin)を読み、カメラと録画スケジュールの値を取り出す。
     /// ファイルの読み書きは AdminConsole の RecProperties / DataFileCtrl が行う。
     /// Written from its callers in 017 (setting console); only the members they call.
-    /// NV3 family (NV300/NV250) values are read with 003's property kinds;
-    /// ND4 and NX4 files are loaded, but their camera/schedule values are not read here yet.
+    /// NV3 family (NV300/NV250) values are read and written with 003's property kinds; the NX4
+    /// properties are built on the NV3 tables (RecordingPropertiesNx4 : RecordingPropertiesNv3),
+    /// so the setting console writes them the same way. ND4 files are loaded, and only the
+    /// camera address entries and the NTP server are written through the base tables.
     /// </summary>
     public class RecorderBinFileComponent
     {
@@ -39,8 +50,34 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private const int KIND_NV3_CAM_RESOLVE = (int)RecProperties.PropRecKind.RECEvtSchAdvRecCamResolveNv3;
         private const int KIND_NV3_CAM_QUALITY = (int)RecProperties.PropRecKind.RECEvtSchAdvRecCamQualityNv3;
         private const int KIND_NV3_CAM_AUDIO = (int)RecProperties.PropRecKind.RECEvtSchAdvRecCamAudioNv3;
+        private const int KIND_NV3_CAM_CHKBOX = (int)RecProperties.PropRecKind.NWCamSetChkBoxNv3;
+        private const int KIND_NV3_CAM_PORT = (int)RecProperties.PropRecKind.NWCamSetCamPortNumNv3;
+        private const int KIND_NV3_CAM_USER = (int)RecProperties.PropRecKind.NWCamSetUserNameNv3;
+        private const int KIND_NV3_CAM_PASSWORD = (int)RecProperties.PropRecKind.NWCamSetPasswordNv3;
+        private const int KIND_NV3_MAX_CH = (int)RecProperties.PropRecKind.SetupVerMaxChNv3;
+        private const int KIND_NV3_ADMIN_USER = (int)RecProperties.PropRecKind.USRAddAdminUserNameNv3;
+        private const int KIND_NV3_ADMIN_PASSWORD = (int)RecProperties.PropRecKind.USRAddAdminPasswordNv3;
+        private const int KIND_NV3_ADMIN_REG = (int)RecProperties.PropRecKind.USRAddAdminRegNv3;
+        private const int KIND_NV3_NTP_MODE = (int)RecProperties.PropRecKind.NWNwNtpModeNv3;
+        private const int KIND_NV3_NTP_ADDRESS = (int)RecProperties.PropRecKind.NWNwNtpSvrAdrNv3;
+        private const int KIND_NV3_NTP_ADDRESS2 = (int)RecProperties.PropRecKind.NWNwNtpSvrAdr2Nv3;
+        private const int KIND_NV3_LANGUAGE = (int)RecProperties.PropRecKind.SysBasLanguageNv3;
+        // ND4 (RecPropertiesNd400 の基本テーブル)
+        private const int KIND_ND4_CAM_ADDRESS = (int)RecProperties.PropRecKind.CamNetAddress;
+        private const int KIND_ND4_CAM_PORT = (int)RecProperties.PropRecKind.CamNetPort;
+        private const int KIND_ND4_CAM_TITLE = (int)RecProperties.PropRecKind.CamNetTitle;
+        private const int KIND_ND4_CAM_USER = (int)RecProperties.PropRecKind.CamNetUser;
+        private const int KIND_ND4_CAM_PASSWORD = (int)RecProperties.PropRecKind.CamNetPassword;
+        private const int KIND_ND4_NTP = (int)RecProperties.PropRecKind.SrvNtp;
+        private const int KIND_ND4_NTP_ADDRESS = (int)RecProperties.PropRecKind.SrvNtpServerAddress;
         private const int BIN_FILE = (int)DataFileCtrl.FileType.Bin;
         private const int NV3_CAMERA_MAX = 32;
+        // ND4 の基本テーブルのカメラ数 (CamNet* の添字 0-63)
+        private const int ND4_CAMERA_MAX = 64;
+        private const string LOG_SECTION = "Setting";
+        // レコーダーログオンの暗号長 (録画装置プラグインと同じ)
+        private const int CRYPTSIZ = 32;
+        private const int CGI_TIMEOUT = 5000;
 
         /// <summary>
         /// .bin ファイルを機種・バージョンに合う RecProperties へ読み込む。
@@ -161,6 +198,505 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 recProperty.GetValue(KIND_NV3_CAM_AUDIO, i, ref value);
                 audioDic[i + 1] = (value != 0);
             }
+        }
+
+        #region レコーダー判定・UID
+        /// <summary>
+        /// この機能で .bin を扱うレコーダー(ND4/NV3/NV25/NX4)か。
+        /// </summary>
+        /// <param name="modelName">機種名</param>
+        public bool IsTargetRecorder(string modelName)
+        {
+            return GetModelId(modelName) != 0;
+        }
+
+        /// <summary>
+        /// レコーダーにログオンしてUIDを取得する (start.cgi のキーで USER/PASS を暗号化し ulogin.cgi)。
+        /// </summary>
+        /// <param name="conn">レコーダーへの接続</param>
+        /// <param name="userName">ユーザー名</param>
+        /// <param name="password">パスワード</param>
+        /// <param name="recorderUid">取得したUID (失敗時は空)</param>
+        public LogOnResult GetRecorderUid(HttpConnection conn, string userName, SecureString password, out string recorderUid)
+        {
+            recorderUid = string.Empty;
+            try
+            {
+                string reply = SendRecorderCgi(conn, "/cgi-bin/start.cgi?TEMP=" + CgiSender.GetRandomValue, "0");
+                string key;
+                if (FindValue("strKey = \"", "\"", reply, out key))
+                {
+                    reply = SendRecorderCgi(conn, "/cgi-bin/ulogin.cgi?USER=" + Crypt(key, userName ?? string.Empty)
+                        + "&PASS=" + Crypt(key, SecureStringConverter.Decode(password) ?? string.Empty)
+                        + "&KEY=" + key + "&TEMP=" + CgiSender.GetRandomValue, "1");
+                }
+                if (reply == null)
+                {
+                    return LogOnResult.HttpError;
+                }
+                string value;
+                if (FindValue("UID=", "&", reply, out value))
+                {
+                    recorderUid = value;
+                    return LogOnResult.OK;
+                }
+                if (FindValue("AS60_ERR=", ";", reply, out value))
+                {
+                    return GetLogOnError(value.Trim('"'));
+                }
+                return LogOnResult.UID_NG_ERR;
+            }
+            catch (WebException e)
+            {
+                APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, conn.HostName + ", Error = " + e);
+                return LogOnResult.ContactError;
+            }
+        }
+
+        /// <summary>
+        /// 取得したUIDを解放する (logout.cgi)。通信エラーはログのみ。
+        /// </summary>
+        public void ReleaseRecorderUId(HttpConnection conn, string recorderUid)
+        {
+            if (string.IsNullOrEmpty(recorderUid))
+            {
+                return;
+            }
+            try
+            {
+                SendRecorderCgi(conn, "/cgi-bin/logout.cgi?UID=" + recorderUid + "&TEMP=" + CgiSender.GetRandomValue, string.Empty);
+            }
+            catch (WebException e)
+            {
+                APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, conn.HostName + ", Error = " + e);
+            }
+        }
+        #endregion
+
+        #region .bin ファイルの取得・送信
+        /// <summary>
+        /// レコーダーの .bin を HTTP(S) で取得する。
+        /// The recorder's bin-file download CGI is named nowhere in the suite: nothing is fetched,
+        /// succeeded is false and the caller reports the failed read.
+        /// </summary>
+        public string GetRecBinFileHttp(string ipAddress, int httpPort, string userName, SecureString password, string modelName,
+            bool secure, bool useProxy, string proxyHostName, int proxyPort, out bool succeeded)
+        {
+            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + httpPort + " " + modelName + ": no bin-file download CGI is known.");
+            succeeded = false;
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// レコーダーの .bin を FTP で取得する (ログオン済みのUIDで)。
+        /// The file name on the recorder is named nowhere in the suite: nothing is fetched,
+        /// succeeded is false and the caller reports the failed read.
+        /// </summary>
+        public string GetRecBinFile(string ipAddress, string userName, SecureString password, string modelName,
+            LogOnResult logOnResult, HttpConnection conn, string recorderUid, out bool succeeded, int ftpPort)
+        {
+            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + ftpPort + " " + modelName + " (" + logOnResult + "): no bin-file name on the recorder is known.");
+            succeeded = false;
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// 編集した .bin をレコーダーへ送り、続く再起動(Recorder_SaveLoad_Cgi)で使うUIDを返す。
+        /// The upload path on the recorder is named nowhere in the suite: nothing is sent and an
+        /// empty id is returned, so the caller reports the failed send.
+        /// </summary>
+        public string UploadBinFile(string ipAddress, int httpPort, string userName, SecureString password, bool useProxy,
+            string proxyHostName, int proxyPort, string binFilePath, int recorderModelId, bool sslFlag)
+        {
+            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + httpPort + " " + binFilePath + ": no bin-file upload path on the recorder is known.");
+            return string.Empty;
+        }
+        #endregion
+
+        #region カメラ登録
+        /// <summary>ND4: チャンネル(0 始まり)のカメラ登録を消す。表のカメラ数を超えるチャンネルは無い。</summary>
+        public void DeleteCamera_ND4(int index, RecorderBinModel binModel)
+        {
+            if (index >= ND4_CAMERA_MAX)
+            {
+                return;
+            }
+            RecProperties prop = binModel.BinProperties;
+            prop.SetValue(KIND_ND4_CAM_ADDRESS, index, string.Empty);
+            prop.SetValue(KIND_ND4_CAM_TITLE, index, string.Empty);
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>NV3/NV25: チャンネル(0 始まり)のカメラ登録を消す。レコーダーのカメラ数を超えるチャンネルは無い。</summary>
+        public void DeleteCamera_NV3(int index, RecorderBinModel binModel)
+        {
+            DeleteCameraNv3Tables(index, binModel, NV3_CAMERA_MAX);
+        }
+
+        /// <summary>NX4: NV3 の表で消す (NX4 の設定は NV3 の表の上にある)。</summary>
+        public void DeleteCamera_NX4(int index, RecorderBinModel binModel)
+        {
+            DeleteCameraNv3Tables(index, binModel, (int)RecPropertiesCommonNx001.Nx4MaxValues.RegCamera);
+        }
+
+        private static void DeleteCameraNv3Tables(int index, RecorderBinModel binModel, int modelCameraMax)
+        {
+            RecProperties prop = binModel.BinProperties;
+            if (index >= GetCameraMax(prop, modelCameraMax))
+            {
+                return;
+            }
+            prop.SetValue(KIND_NV3_CAM_CHKBOX, index, 0);
+            prop.SetValue(KIND_NV3_MODEL_NAME, index, string.Empty);
+            prop.SetValue(KIND_NV3_CAM_ADDRESS, index, string.Empty);
+            prop.SetValue(KIND_NV3_CAM_TITLE, index, string.Empty);
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>
+        /// ND4: カメラを登録する (アドレス・ポート・表示名・ユーザー)。
+        /// The ND4 items for the link to another channel and the image pattern are not known: not written.
+        /// </summary>
+        public void EntryCamera_ND4(EquipmentSettingType equipmentType, string cameraTitle, CameraModel camModel, RecorderBinModel binModel,
+            ConstantManager.DestinationType destination, int linkedCamera, AdvancedSettingViewModel.ImagePatternType imagePattern)
+        {
+            RecProperties prop = binModel.BinProperties;
+            int index = GetChannelIndex(camModel);
+            prop.SetValue(KIND_ND4_CAM_ADDRESS, index, camModel.IPAddress ?? string.Empty);
+            prop.SetValue(KIND_ND4_CAM_PORT, index, camModel.HttpPortNo);
+            prop.SetValue(KIND_ND4_CAM_TITLE, index, cameraTitle ?? string.Empty);
+            prop.SetValue(KIND_ND4_CAM_USER, index, camModel.CameraLogId ?? string.Empty);
+            prop.SetValue(KIND_ND4_CAM_PASSWORD, index, camModel.CameraLogPass ?? string.Empty);
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>
+        /// NV3/NV25: カメラを登録する (接続・機種名・アドレス・ポート・ユーザー・表示名と記録の解像度・レート・画質・音声)。
+        /// The NV3 tables have no item for the link to another channel or the image pattern: not written.
+        /// </summary>
+        public void EntryCamera_NV3(EquipmentSettingType equipmentType, string cameraTitle, int recorderModelId, CameraModel camModel,
+            EquipmentSettingDataModel registInfo, RecorderBinModel binModel, ConstantManager.DestinationType destination,
+            int resolution, int rate, int quality, int audioRecording, int linkedCamera, AdvancedSettingViewModel.ImagePatternType imagePattern)
+        {
+            RecProperties prop = binModel.BinProperties;
+            int index = GetChannelIndex(camModel);
+            SetCameraEntryNv3(prop, index, cameraTitle, camModel);
+            prop.SetValue(KIND_NV3_CAM_RESOLVE, index, resolution);
+            prop.SetValue(KIND_NV3_CAM_RATE, index, rate);
+            prop.SetValue(KIND_NV3_CAM_QUALITY, index, quality);
+            prop.SetValue(KIND_NV3_CAM_AUDIO, index, audioRecording);
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>
+        /// NX4: NV3 の表でカメラを登録する (接続・機種名・アドレス・ポート・ユーザー・表示名)。
+        /// The NX4 record items (RECEvtSchAdvRecCam*Nx4) are not known for resolution/rate/quality/audio,
+        /// nor the link and image pattern: not written.
+        /// </summary>
+        public void EntryCamera_NX4(EquipmentSettingType equipmentType, string cameraTitle, int recorderModelId, CameraModel camModel,
+            EquipmentSettingDataModel registInfo, RecorderBinModel binModel, ConstantManager.DestinationType destination,
+            int resolution, int rate, int quality, int audioRecording, int linkedCamera, AdvancedSettingViewModel.ImagePatternType imagePattern)
+        {
+            SetCameraEntryNv3(binModel.BinProperties, GetChannelIndex(camModel), cameraTitle, camModel);
+            SaveBinFile(binModel);
+        }
+
+        private static void SetCameraEntryNv3(RecProperties prop, int index, string cameraTitle, CameraModel camModel)
+        {
+            prop.SetValue(KIND_NV3_CAM_CHKBOX, index, 1);
+            prop.SetValue(KIND_NV3_MODEL_NAME, index, camModel.CatalogName ?? string.Empty);
+            prop.SetValue(KIND_NV3_CAM_ADDRESS, index, camModel.IPAddress ?? string.Empty);
+            prop.SetValue(KIND_NV3_CAM_PORT, index, camModel.HttpPortNo);
+            prop.SetValue(KIND_NV3_CAM_USER, index, camModel.CameraLogId ?? string.Empty);
+            prop.SetValue(KIND_NV3_CAM_PASSWORD, index, camModel.CameraLogPass ?? string.Empty);
+            prop.SetValue(KIND_NV3_CAM_TITLE, index, cameraTitle ?? string.Empty);
+        }
+        #endregion
+
+        #region スケジュール・レコーダー設定
+        /// <summary>
+        /// 録画スケジュール(第 1 スケジュール)とカメラ毎の音声記録を .bin に書く (GetSchedule の逆)。
+        /// ND4 のスケジュール項目は見つからないので書かない。
+        /// </summary>
+        /// <param name="modelName">機種名</param>
+        /// <param name="schedule">スケジュール</param>
+        /// <param name="advancedSetting">チャンネル番号毎の詳細設定</param>
+        /// <param name="binModel">.bin</param>
+        public void WriteShedule(string modelName, ScheduleDataModel schedule, Dictionary<int, AdvancedSettingViewModel> advancedSetting, RecorderBinModel binModel)
+        {
+            RecProperties prop = binModel.BinProperties;
+            if (schedule == null || !UsesNv3Tables(GetModelId(modelName)))
+            {
+                return;
+            }
+
+            const int scheIndex = 0;
+            for (int day = 0; day < 7; day++)
+            {
+                bool recording;
+                if (schedule.RecordingDay.TryGetValue(day + 1, out recording))
+                {
+                    prop.SetValue(KIND_NV3_SA_DATE_LAYOUT, scheIndex, day, recording ? 1 : 0);
+                }
+            }
+            prop.SetValue(KIND_NV3_SA_POSTTIME, scheIndex, schedule.EventRecordingTime);
+            prop.SetValue(KIND_NV3_SA_PRETIME, scheIndex, schedule.PreRecordingTime);
+            WriteRanges(prop, KIND_NV3_SA_SCH_ST_HOUR, scheIndex, schedule.ScheduleRecordRange);
+            WriteRanges(prop, KIND_NV3_SA_EVT_ST_HOUR, scheIndex, schedule.EventRecordRange);
+            for (int i = 0; i < 6; i++)
+            {
+                int flag;
+                if (schedule.ScheduleRecordingFlag.TryGetValue(i, out flag))
+                {
+                    prop.SetValue(KIND_NV3_SA_SCH_DISKSAVE, scheIndex, i / 3, i % 3, flag);
+                }
+                if (schedule.EventRecordingFlag.TryGetValue(i, out flag))
+                {
+                    prop.SetValue(KIND_NV3_SA_EVT_DISKSAVE, scheIndex, i / 3, i % 3, flag);
+                }
+            }
+
+            if (advancedSetting != null)
+            {
+                // 記録の項目 (RECEvtSchAdvRecCam*Nv3) は NV3 の 32 チャンネル分 (NX4 も)
+                int cameraMax = GetCameraMax(prop, NV3_CAMERA_MAX);
+                foreach (KeyValuePair<int, AdvancedSettingViewModel> pair in advancedSetting)
+                {
+                    if (pair.Value != null && pair.Key >= 1 && pair.Key <= cameraMax)
+                    {
+                        prop.SetValue(KIND_NV3_CAM_AUDIO, pair.Key - 1, pair.Value.AudioRecording);
+                    }
+                }
+            }
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>
+        /// レコーダーの管理者(第 1 管理者)のユーザー名・パスワードを .bin に書く。
+        /// ND4 の管理者項目は見つからないので書かない。
+        /// </summary>
+        public void setRecorderAdminuser(string userName, string password, string modelName, ref RecorderBinModel binModel)
+        {
+            if (!UsesNv3Tables(GetModelId(modelName)))
+            {
+                return;
+            }
+            RecProperties prop = binModel.BinProperties;
+            prop.SetValue(KIND_NV3_ADMIN_USER, 0, userName ?? string.Empty);
+            prop.SetValue(KIND_NV3_ADMIN_PASSWORD, 0, password ?? string.Empty);
+            prop.SetValue(KIND_NV3_ADMIN_REG, 0, true);
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>
+        /// ND4: 時刻同期。別の NTP サーバーを使う時はその(マスター)アドレスを書く。
+        /// </summary>
+        /// <param name="timeSyncType">同期の種類。当たる ND4 の項目が見つからないので書かない</param>
+        /// <param name="useDiffSetting">NTP サーバーを使う</param>
+        /// <param name="master">NTP サーバー(マスター)</param>
+        /// <param name="slave">NTP サーバー(スレーブ)。ND4 の表には 1 つだけ</param>
+        public void setTimeSync_ND4(int timeSyncType, bool useDiffSetting, string master, string slave, ref RecorderBinModel binModel)
+        {
+            RecProperties prop = binModel.BinProperties;
+            prop.SetValue(KIND_ND4_NTP, useDiffSetting);
+            if (useDiffSetting)
+            {
+                prop.SetValue(KIND_ND4_NTP_ADDRESS, master ?? string.Empty);
+            }
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>
+        /// NV3/NV25/NX4: 時刻同期。別の NTP サーバーを使う時はマスター・スレーブのアドレスを書く。
+        /// </summary>
+        /// <param name="timeSyncType">同期の種類。当たる NV3 の項目が見つからないので書かない</param>
+        public void setTimeSync_NV(int timeSyncType, bool useDiffSetting, string master, string slave, ref RecorderBinModel binModel)
+        {
+            RecProperties prop = binModel.BinProperties;
+            prop.SetValue(KIND_NV3_NTP_MODE, useDiffSetting);
+            if (useDiffSetting)
+            {
+                prop.SetValue(KIND_NV3_NTP_ADDRESS, master ?? string.Empty);
+                prop.SetValue(KIND_NV3_NTP_ADDRESS2, slave ?? string.Empty);
+            }
+            SaveBinFile(binModel);
+        }
+
+        /// <summary>
+        /// レコーダーの表示言語をこのソフトの言語("ja","en",...)に合わせる。
+        /// レコーダーが選べない言語と ND4 (項目の値が見つからない) は書かない。
+        /// </summary>
+        public void SetLanguage(string language, string modelName, RecorderBinModel binModel)
+        {
+            if (!UsesNv3Tables(GetModelId(modelName)) || string.IsNullOrEmpty(language))
+            {
+                return;
+            }
+            RecProperties prop = binModel.BinProperties;
+            int value = GetRecorderLanguage(language);
+            int[] options = null;
+            prop.GetOption(KIND_NV3_LANGUAGE, ref options);
+            if (options != null && Array.IndexOf(options, value) >= 0)
+            {
+                prop.SetValue(KIND_NV3_LANGUAGE, value);
+                SaveBinFile(binModel);
+            }
+        }
+
+        /// <summary>
+        /// レコーダーの日付・時刻表示形式。
+        /// The NV3 tables register no date/time-format item, and the ND4 codes are not known: nothing is written.
+        /// </summary>
+        public void setDateFormat(AsDateFormat dateFormat, int timeFormat, string modelName, RecorderBinModel binModel)
+        {
+            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Trace, modelName + ": the recorder's date format item is not known, not written.");
+        }
+
+        /// <summary>
+        /// レコーダーのタイムゾーン(標準時の UTC 差 [時間])。
+        /// The recorders keep a zone code (0-32) whose table of offsets is named nowhere in the suite: nothing is written.
+        /// </summary>
+        public void setTimezoneInfo(double utcOffsetHours, string modelName, RecorderBinModel binModel)
+        {
+            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Trace, modelName + ": no time zone code is known for UTC" + utcOffsetHours.ToString("+0.##;-0.##") + ", not written.");
+        }
+        #endregion
+
+        /// <summary>編集した値を .bin へ書き戻す (UploadBinFile はファイルを送る)。</summary>
+        private static void SaveBinFile(RecorderBinModel binModel)
+        {
+            if (!binModel.BinFileReader.Save(BIN_FILE, binModel.BinFilePath, binModel.BinProperties))
+            {
+                throw new System.IO.IOException("The bin file could not be written: " + binModel.BinFilePath);
+            }
+        }
+
+        private static void WriteRanges(RecProperties prop, int startHourKind, int scheIndex, List<TimeRangeDataModel> ranges)
+        {
+            for (int i = 0; ranges != null && i < 3 && i < ranges.Count; i++)
+            {
+                prop.SetValue(startHourKind, scheIndex, 0, i, ranges[i].StTime.Hour);
+                prop.SetValue(startHourKind + 1, scheIndex, 0, i, ranges[i].StTime.Minute);
+                prop.SetValue(startHourKind + 2, scheIndex, 0, i, ranges[i].EdTime.Hour);
+                prop.SetValue(startHourKind + 3, scheIndex, 0, i, ranges[i].EdTime.Minute);
+            }
+        }
+
+        /// <summary>チャンネル番号(1 始まり)から項目の添字。</summary>
+        private static int GetChannelIndex(CameraModel camModel)
+        {
+            return Math.Max(camModel.ChannelId - 1, 0);
+        }
+
+        /// <summary>.bin のカメラ数 (読めなければ機種の最大)。</summary>
+        private static int GetCameraMax(RecProperties prop, int modelCameraMax)
+        {
+            int max = 0;
+            prop.GetValue(KIND_NV3_MAX_CH, ref max);
+            return (max > 0 && max < modelCameraMax) ? max : modelCameraMax;
+        }
+
+        private static bool UsesNv3Tables(int recorderModelId)
+        {
+            return IsNv3Family(recorderModelId) || recorderModelId == NX4;
+        }
+
+        /// <summary>"ja", "en-US" ... → RecLanguageNv3</summary>
+        private static int GetRecorderLanguage(string language)
+        {
+            switch (language.Split('-')[0].ToLower())
+            {
+                case "ja": return (int)RecProperties.RecLanguageNv3.SetupJapan;
+                case "en": return (int)RecProperties.RecLanguageNv3.SetupEnglish;
+                case "fr": return (int)RecProperties.RecLanguageNv3.SetupFrance;
+                case "es": return (int)RecProperties.RecLanguageNv3.SetupSpain;
+                case "de": return (int)RecProperties.RecLanguageNv3.SetupGerman;
+                case "it": return (int)RecProperties.RecLanguageNv3.SetupItaly;
+                case "ru": return (int)RecProperties.RecLanguageNv3.SetupRussian;
+                case "zh": return (int)RecProperties.RecLanguageNv3.SetupChina;
+                case "pt": return (int)RecProperties.RecLanguageNv3.SetupPortugal;
+                case "th": return (int)RecProperties.RecLanguageNv3.SetupThai;
+                default: return (int)RecProperties.RecLanguageNv3.None;
+            }
+        }
+
+        /// <summary>レコーダーへ CGI を送り応答文を返す (HTTP 200 以外は null)。cryptMode は CgiLib の crypt_mode。</summary>
+        private static string SendRecorderCgi(HttpConnection conn, string cgi, string cryptMode)
+        {
+            HttpStatusCode status;
+            string reply;
+            bool authErr;
+            conn.CryptMode = cryptMode;
+            conn.Send(cgi, CGI_TIMEOUT, 1, 1000, out status, out reply, out authErr);
+            return status == HttpStatusCode.OK ? (reply ?? string.Empty) : null;
+        }
+
+        /// <summary>keyWord と keyWordEnd の間 (空と "-1" は無し)。</summary>
+        private static bool FindValue(string keyWord, string keyWordEnd, string text, out string value)
+        {
+            value = string.Empty;
+            int pos = (text ?? string.Empty).IndexOf(keyWord, StringComparison.Ordinal);
+            if (pos < 0)
+            {
+                return false;
+            }
+            string rest = text.Substring(pos + keyWord.Length);
+            int end = rest.IndexOf(keyWordEnd, StringComparison.Ordinal);
+            if (end <= 0)
+            {
+                return false;
+            }
+            value = rest.Substring(0, end);
+            return value != "-1";
+        }
+
+        /// <summary>AS60_ERR の番号 → ログオン結果 (LogOnResult の注の番号)。</summary>
+        private static LogOnResult GetLogOnError(string code)
+        {
+            switch (code)
+            {
+                case "01": return LogOnResult.EXCESS_ERR;
+                case "02": return LogOnResult.USER_ERR;
+                case "03": return LogOnResult.NWIMPOSSIBLE_ERR;
+                case "04": return LogOnResult.HOST_ERR;
+                case "06": return LogOnResult.CONFIG_ERR;
+                case "07": return LogOnResult.MEASUREMENT_ERR;
+                case "09": return LogOnResult.CONFIGUSER_ERR;
+                case "10": return LogOnResult.REBOOTING_ERR;
+                case "11": return LogOnResult.SLEEP_ERR;
+                case "12": return LogOnResult.PLAYONLY_ERR;
+                case "13": return LogOnResult.NODISK_ERR;
+                case "14": return LogOnResult.IPEASYSETTING_ERR;
+                case "15": return LogOnResult.CHANGESETTING_ERR;
+                case "16": return LogOnResult.BLACKOUT_ERR;
+                default: return LogOnResult.OtherError;
+            }
+        }
+
+        /// <summary>ログオンの USER/PASS 暗号化 (録画装置プラグインの RecorderLogOnCgiSender と同じ方式)。</summary>
+        private static string Crypt(string codeKey, string codeWord)
+        {
+            byte[] strBin = new byte[CRYPTSIZ];
+            byte[] key = new byte[CRYPTSIZ];
+            byte[] word = Encoding.ASCII.GetBytes(codeWord);
+            Array.Copy(word, key, Math.Min(word.Length, CRYPTSIZ));
+            byte[] keyBytes = Encoding.ASCII.GetBytes(codeKey);
+            StringBuilder enStr = new StringBuilder();
+            for (int i = 0; i < CRYPTSIZ; i++)
+            {
+                byte tempByte = key[i];
+                if (i != 0)
+                {
+                    tempByte ^= strBin[i - 1];
+                }
+                foreach (byte tempKey in keyBytes)
+                {
+                    tempByte = (byte)((tempByte ^ tempKey) - tempKey);
+                }
+                strBin[i] = tempByte;
+                enStr.Append(string.Format("{0:x2}", strBin[i]));
+            }
+            return enStr.ToString();
         }
 
         private static List<TimeRangeDataModel> ReadRanges(RecProperties recProperty, int startHourKind, int scheIndex)

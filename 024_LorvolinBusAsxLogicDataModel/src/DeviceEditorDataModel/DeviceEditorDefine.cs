@@ -975,6 +975,12 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
       Nx3V200 = 200,
       Nx3V220 = 220,
       Nx3VLatest = Nx3V220,
+
+      // The equipment catalog list check (051): the NX400 fail-over info from version 2.00, and the
+      // concurrent-access licence recorders from the newest version this table knows (the tree names
+      // no other threshold).
+      Version2_00 = Nx4V200,
+      VERSION_NX100RW = Nx4V220, VERSION_NX200RW = Nx2V220, VERSION_NX400RW = Nx4V220,
     }
 
     public enum ErrCode

@@ -200,5 +200,15 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         /// 機器の更新チェック処理を行わないためのフラグ
         /// </summary>
         public bool IsChangeEquipment { get; set; }
+
+        /// <summary>
+        /// 撮影オプション等で使われているカメラが機種変更・削除されるかのフラグ
+        /// </summary>
+        public bool IsChangeImpactCamera { get; set; }
+
+        /// <summary>
+        /// レコーダーがセキュアモード（BINファイルをHTTPSで取得する）か
+        /// </summary>
+        public bool IsRecorderSecMode { get; set; }
     }
 }

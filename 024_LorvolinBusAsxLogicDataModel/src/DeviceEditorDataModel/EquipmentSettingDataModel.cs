@@ -311,6 +311,30 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             }
 	    }
 
+        private DateTime _expiredDateStart;
+        /// <summary>機器のサーバー証明書の有効期間の開始</summary>
+        public DateTime ExpiredDateStart
+        {
+            get { return _expiredDateStart; }
+            set
+            {
+                _expiredDateStart = value;
+                OnPropertyChanged("ExpiredDateStart");
+            }
+        }
+
+        private DateTime _expiredDateEnd;
+        /// <summary>機器のサーバー証明書の有効期間の終了</summary>
+        public DateTime ExpiredDateEnd
+        {
+            get { return _expiredDateEnd; }
+            set
+            {
+                _expiredDateEnd = value;
+                OnPropertyChanged("ExpiredDateEnd");
+            }
+        }
+
         private object _passBox;
         public object PassBox
         {

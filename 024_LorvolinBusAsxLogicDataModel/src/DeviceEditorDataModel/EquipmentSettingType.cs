@@ -67,5 +67,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         // so they take values of their own that no device has (never matched).
         SX800 = 0xF0,
         NX500 = 0xF1,
+        // The equipment catalog list check's (051) spelling of the recorder.
+        Recoder = Recorder,
     }
 }

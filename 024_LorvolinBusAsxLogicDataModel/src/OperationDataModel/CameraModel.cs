@@ -628,6 +628,12 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 			set { _isSavedDB = value; }
 		}
 
+		/// <summary>
+		/// 機器から取得したカメラ名（登録済みの名前を残すときに機器側の名前を控える。IsSavedDB と同じく
+		/// ISerializable では運ばない）
+		/// </summary>
+		public string CameraNameGetInfo { get; set; }
+
 		#endregion
 
 		#region publicメソッド

@@ -47,6 +47,11 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             get { return _binFileReader; }
             set { _binFileReader = value; }
         }
+
+        /// <summary>
+        /// BINファイルを取得したレコーダーがセキュアモードか
+        /// </summary>
+        public bool IsRecorderSecMode { get; set; }
         #endregion
     }
 }

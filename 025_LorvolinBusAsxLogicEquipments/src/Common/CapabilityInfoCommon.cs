@@ -426,6 +426,31 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return list;
         }
 
+        /// <summary>Mikami（3D 急速操作・全方位急速操作）（051 の機器登録、011）</summary>
+        public static bool CheckMikamiFunction(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "Mikami");
+        }
+
+        /// <summary>選べる圧縮方式（"Compress" の値: 圧縮方式名の並び）（051 の機器登録）</summary>
+        public static System.Collections.ObjectModel.Collection<CompressType> GetCompressTypes(string dispCatalogName, string version)
+        {
+            System.Collections.ObjectModel.Collection<CompressType> list = new System.Collections.ObjectModel.Collection<CompressType>();
+            string[] values;
+            if (Search(dispCatalogName, version, "Compress", out values))
+            {
+                foreach (string value in values)
+                {
+                    CompressType type;
+                    if (Enum.TryParse(value, true, out type))
+                    {
+                        list.Add(type);
+                    }
+                }
+            }
+            return list;
+        }
+
         /// <summary>選べるフレームレート（"FrameRate" の値: 数値の並び、0 は AUTO）</summary>
         public static System.Collections.ObjectModel.Collection<float> GetFrameRates(string dispCatalogName, string version)
         {

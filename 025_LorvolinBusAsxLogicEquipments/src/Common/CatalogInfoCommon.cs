@@ -24,6 +24,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return Parse<StreamType>(catalogName, version, "StreamType");
         }
 
+        /// <summary>選べる圧縮方式（"CompressType": 圧縮方式名の並び）（051 の機器登録）</summary>
+        public static Collection<CompressType> GetCompressTypes(string catalogName, string version)
+        {
+            return Parse<CompressType>(catalogName, version, "CompressType");
+        }
+
         /// <summary>選べるフレームレート（"FrameRate": 数値の並び、0 は AUTO）</summary>
         public static Collection<float> GetFrameRates(string catalogName, string version)
         {

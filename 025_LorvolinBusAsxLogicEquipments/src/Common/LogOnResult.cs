@@ -169,5 +169,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         AccessRejectedAsRebooting = REBOOTING_ERR, AccessRejectedAsSleeping = SLEEP_ERR, AccessRejectedAsPlayOnlyShift = PLAYONLY_ERR,
         AccessRejectedAsDiskNotInstalled = NODISK_ERR, AccessRejectedAsIPEasyConfiguring = IPEASYSETTING_ERR,
         AccessRejectedAsChangeSetting = CHANGESETTING_ERR, BlackoutError = BLACKOUT_ERR, UnAuthorized = OtherError, CommonError = HttpError,
+        // Other spellings used by the equipment catalog list check (051 EquipmentCatalogListSetting); the password equal
+        // to the default one, the password lockout, the ID-master and emergency refusals, device information not read,
+        // capability mismatch and a model not supported are its own results.
+        AuthorizationError = USER_ERR,
+        LOG_EQ_PASS = 53, LOG_ON_RETRY = 54, OTHER_CONNECTED_WHILE_IDMASTER_STANDBY = 55, OTHER_CONNECTED_RECORDER_EMERGENCY = 56,
+        OTHER_CONNECTED_CENTER_EMERGENCY = 57, OTHER_CONNECTED_WHILE_IDMASTER_WAITINGCHILD = 58, GetInfoError = 59,
+        CapabilityNotmatch = 60, UnsupportedModel = 61,
     }
 }

@@ -96,6 +96,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
 
         /// <summary>
+        /// PcMorFrameRate の値（設定アプリ 011 が学習時間の選択肢を 1、5、それ以外で分けるのと同じ番号）。
+        /// </summary>
+        public enum PCMORFrameRateMode
+        {
+            THIRTY = 1,
+            SIX = 5,
+        }
+
+        /// <summary>
         /// PC-MOR で学習できる最大画面分割数: PC-MOR.xml の "PCMORMaxScreen"（011/017 の設定画面が同じキーで読む）。
         /// ファイルにキーがなければ 4（ImageAreaUC が「最大 4 なら 9 分割は対象外」と書いている値）。
         /// </summary>

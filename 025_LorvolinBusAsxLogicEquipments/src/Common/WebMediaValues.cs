@@ -378,6 +378,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     public enum ResolutionMode : int
     {
         Invalid = 0,
+        // The setting part's (051) names for a camera with no resolution chosen (ResolutionType.None).
+        None = Invalid,
+        NoSelect = Invalid,
     }
 
     /// <summary>撮像素子の縦横比</summary>

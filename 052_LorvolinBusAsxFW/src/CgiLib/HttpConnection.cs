@@ -128,6 +128,18 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
             Digest,
             None
         };
+        /// <summary>
+        /// The "errcode" a failed request carries, as the equipment catalog list check (051) reads it:
+        /// an HTTPS connection refused (16, set by AsyncSend) is SSL not supported; the other codes it
+        /// names are set by nothing here, so they take values of their own.
+        /// </summary>
+        public enum CgiErrorCode
+        {
+            SslNotSupported = 16,
+            NeedAuthorization = 101,
+            PasswordNotSet = 102,
+            TargetCameraNotFound = 103,
+        }
 
         public void Send(
             string cgiSentence, int timeout,

@@ -371,6 +371,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             JP = Japan, Euro = Foreign, NotSet = None,
             // Names the console (017) uses: China and global destinations are foreign.
             CN = Foreign, GL = Foreign,
+            // The equipment catalog list check (051) picks its default target (recorder or camera) by
+            // destinations of these names; nothing sets them, so they take values of their own.
+            Recorder = 3, Camera = 4,
         }
 
         /// <summary>

@@ -380,6 +380,18 @@ namespace Lorvolin.Bus.Asx.FW.Common
             MULTIMONITOR1 = USER_GROUPING, MULTIMONITOR2 = MoreSixteen,
             // The console's (017) event search shows its map tree with the multi-monitor map option.
             Map = MapMultiMonitor,
+            // The equipment catalog list check (051): the VI server option for its VI API fallbacks; the option
+            // that lets a free (category 3) key register devices, only ASF900 ones (XP, AS_973, ASF900 in its
+            // editions of that check), and the mobile and encrypted-transmission options, which no licence
+            // key of this edition carries.
+            VISION = ViServer, VIP60_2_12_Interface = ViServer, VISERVER = ViServer,
+            ASF900 = -221, XP = ASF900, AS_973 = ASF900, Mobile = -219, EncryptedTransmission = -220,
+        }
+        /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
+        /// option-only key is the category-3 one its other editions test by number.</summary>
+        public static class LicenseCategory
+        {
+            public const int OPTION = (int)Category.OnlyForASR500;
         }
         /// <summary>Category of a registered option key: 2 = temporary (with a period that expires), as the main application checks it.</summary>
         public enum OptionGategory

@@ -234,5 +234,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
             return false;
         }
+
+        /// <summary>
+        /// AI マルチセンサーカメラ（機器登録 051 が切り出しモードを機器の設定に合わせる機種）: 上の
+        /// 次世代マルチセンサーカメラと同じ機種。
+        /// </summary>
+        public static bool IsAiMultiSensorCamera(string catalogName)
+        {
+            return IsNextMultiSensorCamera(catalogName);
+        }
     }
 }

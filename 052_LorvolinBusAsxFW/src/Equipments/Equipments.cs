@@ -142,6 +142,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
 
         // Name the console (017) uses.
         Success = Ok,
+        // Name the equipment catalog list check (051) uses.
+        OK = Ok,
     }
 
     /// <summary>
