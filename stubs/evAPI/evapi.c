@@ -17,6 +17,7 @@
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
+#include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -59,8 +60,13 @@ typedef struct {
     int export_done; /* 1 + result of a finished export, reported by the next EVAPI_Select */
 } evapi_t;
 
+/* The caller pumps EVAPI_Select from a timer thread while other calls run on its own thread:
+ * the queue is changed under this lock; callbacks run outside it. */
+static pthread_mutex_t queue_lock = PTHREAD_MUTEX_INITIALIZER;
+
 static void push(evapi_t *h, int type, unsigned value, const search_payload *p)
 {
+    pthread_mutex_lock(&queue_lock);
     if (h->nqueue == h->cqueue) {
         h->cqueue = h->cqueue ? h->cqueue * 2 : 64;
         h->queue = realloc(h->queue, h->cqueue * sizeof(event_t));
@@ -69,15 +75,22 @@ static void push(evapi_t *h, int type, unsigned value, const search_payload *p)
     e->type = type;
     e->value = value;
     if (p) e->payload = *p; else memset(&e->payload, 0, sizeof e->payload);
+    pthread_mutex_unlock(&queue_lock);
 }
 
 /* Delivers queued reports; a callback may start another call that queues more. */
 static void deliver(evapi_t *h)
 {
-    while (h->nqueue > 0) {
+    for (;;) {
+        pthread_mutex_lock(&queue_lock);
+        if (h->nqueue == 0) {
+            pthread_mutex_unlock(&queue_lock);
+            break;
+        }
         event_t e = h->queue[0];
         memmove(h->queue, h->queue + 1, (h->nqueue - 1) * sizeof(event_t));
         h->nqueue--;
+        pthread_mutex_unlock(&queue_lock);
         if (h->cb) h->cb(h, e.type, e.value, e.type == CB_SEARCH_RESULT ? &e.payload : NULL);
     }
 }
@@ -226,7 +239,8 @@ int EVAPI_Login(evapi_t *h, const char *user, const char *pass)
 int EVAPI_Select(evapi_t *h, unsigned timeout)
 {
     if (!h || !h->open) return -1;
-    deliver(h);
+    /* In blocking mode each call has delivered its own reports before returning. */
+    if (h->nonblocking) deliver(h);
     if (h->export_done) {
         unsigned result = (unsigned)(h->export_done - 1);
         h->export_done = 0;
@@ -364,7 +378,9 @@ int EVAPI_GetDibSizedEx(evapi_t *h, unsigned id, void *buf, unsigned size, void 
 int EVAPI_SearchMultiCamera(evapi_t *h, const unsigned *ids, unsigned count, int *start, int *end)
 {
     if (!h || !h->open || !start || !end) return -1;
+    pthread_mutex_lock(&queue_lock);
     h->nqueue = 0;
+    pthread_mutex_unlock(&queue_lock);
     h->nsearch = 0;
     for (unsigned i = 0; i < count && i < MAXN; i++) h->search_ids[h->nsearch++] = ids[i];
     h->search_start = *start;
