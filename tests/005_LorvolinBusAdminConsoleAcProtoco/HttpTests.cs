@@ -19,7 +19,6 @@ namespace Lorvolin.Bus.Tests.AcProtocol
         public HttpTests()
         {
             m_listener.Prefixes.Add("http://127.0.0.1:" + m_port + "/");
-            m_listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
             m_listener.Start();
             Thread thread = new Thread(Serve);
             thread.IsBackground = true;
@@ -38,11 +37,13 @@ namespace Lorvolin.Bus.Tests.AcProtocol
                 while (true)
                 {
                     HttpListenerContext ctx = m_listener.GetContext();
-                    HttpListenerBasicIdentity id = (HttpListenerBasicIdentity)ctx.User.Identity;
+                    // The basic challenge is answered here, as a recorder does, not by the listener.
+                    string auth = ctx.Request.Headers["Authorization"];
                     string body = string.Empty;
-                    if ("admin" != id.Name || "pass" != id.Password)
+                    if (auth != "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("admin:pass")))
                     {
                         ctx.Response.StatusCode = 401;
+                        ctx.Response.AddHeader("WWW-Authenticate", "Basic realm=\"rec\"");
                     }
                     else if ("/cgi-bin/get_info" == ctx.Request.Url.AbsolutePath)
                     {
