@@ -22,5 +22,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		Live = Stop, Normal = Stop, SD_STATUS_LIVE = Stop, SD_STATUS_SEARCH = After,
 		// The console's (017) search views: play without an SD search, with one (an "SD" hit), and a thumbnail hit the SD search has found.
 		NotSdSearch = Stop, IsSdSearch = After, SucceedSdSearch = Found,
+		// More of the console's names: not searching (live, recorder play) and the SD search (SD list,
+		// SD available, scene search); the skip search is told apart from the scene search: a value of its own.
+		NotSearchingSdCard = Stop, NONE = Stop, LIVE = Stop, NOT_AVAILABLE = Stop,
+		SearchingSdCard = After, AVAILABLE = After, LIST = After, SdSearchScene = After,
+		SdSearchSkip = 11,
 	}
 }

@@ -14,5 +14,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
         // Names the console (017) uses for a user who is no administrator.
         NOT_ADMIN = General, USER = General,
+        // The console's default where no administrator right is asked (DisplayControl).
+        Free = General,
     }
 }

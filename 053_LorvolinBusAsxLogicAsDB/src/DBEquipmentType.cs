@@ -37,5 +37,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         FM_SERVER_CAMERA = -11,
         // The console's (017) search views list the recorders (the equipment with a Search command).
         Invalid = Recorder, AllEquipment = Recorder, CCTV = Recorder,
+        // The console's (017) operation tab: speakers, management devices and IP access devices, which
+        // no row of this database has (never matched).
+        Speaker = -12, Other = -13, IpAccess = -14,
     }
 }

@@ -215,7 +215,53 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			// Other names the callers use for the one-picture mode.
 			One = OneMode, OneArea = OneMode,
 			// Layouts the callers name that no layout above shows: each a value of its own.
-			Normal = INI + 1, Standard, MAIN, PTZ1SCREEN, Live
+			Normal = INI + 1, Standard, MAIN, PTZ1SCREEN, Live,
+			// 017 (console) names, checked against its switches: each layout under the names
+			// its files give it (buttons, tags, log ids, the screen codes 1/201/4/401.. of ScreenCntToAreaMode and
+			// GetAreaNo, the counts of AreaModeToScreenCnt); MODE_n/VALUE_n are the value n.
+			Single = OneMode, S1PX1 = OneMode, AreaMode_1 = OneMode, AREA_MODE_1 = OneMode, OneDiv = OneMode, ONE = OneMode, Area_1 = OneMode, Area1 = OneMode, AreaFull = OneMode, 全画面 = OneMode, _1x1 = OneMode, OneAreaMode = OneMode, SINGLE_AREA_MODE = OneMode, ScreenDivision_OneScreen = OneMode, TYPE_1 = OneMode, SCREEN0 = OneMode,
+			Split2a = TwoAMode, S2PX1A = TwoAMode, AreaMode_2A = TwoAMode, Two_Left1_Right1 = TwoAMode, TwoDiv = TwoAMode, FOCUS_TOP = TwoAMode, H1x2 = TwoAMode,
+			Split2b = TwoBMode, S2PX1B = TwoBMode, AreaMode_2B = TwoBMode, AreaTwoB = TwoBMode, PlayBackMode_2B = TwoBMode, Two_Upper1_Lower1 = TwoBMode, TwoDivAspect = TwoBMode, FOCUS_BOTTOM = TwoBMode, V1x2 = TwoBMode,
+			Split3a = ThreeAMode, S3PX1A = ThreeAMode, AreaMode_3A = ThreeAMode, PlayBackMode_3A = ThreeAMode, Three_Left1_RightUpper1Lower1 = ThreeAMode, Panoramic = ThreeAMode, RABBIT = ThreeAMode, 田型3x3 = ThreeAMode,
+			Split3b = ThreeBMode, S3PX1B = ThreeBMode, AreaMode_3B = ThreeBMode, PlayBackMode_3B = ThreeBMode, Three_Upper1_LowerRight1Left1 = ThreeBMode, PanoramicPlus4Div = ThreeBMode, RABBIT_LEFT = ThreeBMode, 同心3x3 = ThreeBMode,
+			Split3c = ThreeCMode, S3PX1C = ThreeCMode, AreaMode_3C = ThreeCMode, AreaThreeC = ThreeCMode, PlayBackMode_3C = ThreeCMode, Three_Left1_RightUpper1Center1 = ThreeCMode, FullView4Div = ThreeCMode, RABBIT_RIGHT = ThreeCMode, Hリバ_3x3 = ThreeCMode,
+			Split4 = FourMode, S4PX1 = FourMode, AreaMode_4 = FourMode, AreaFour = FourMode, Four = FourMode, FOUR = FourMode, FourDiv = FourMode, AreaQuadruple = FourMode, Area2_2 = FourMode, PlayBackMode_4 = FourMode, SCREEN4 = FourMode, 田型2x2 = FourMode,
+			Quad1 = FourAMode, S4PX4_1 = FourAMode, AreaMode_4A = FourAMode, Four_Left3_Right1 = FourAMode, FourDivCrossI = FourAMode, SCREEN1 = FourAMode, 同心2x2 = FourAMode,
+			Quad2 = FourBMode, S4PX4_2 = FourBMode, AreaMode_4B = FourBMode, Four_Left1_Right3 = FourBMode, FourDivCrossII = FourBMode, SCREEN2 = FourBMode, Hリバ_2x2 = FourBMode,
+			Quad3 = FourCMode, S4PX4_3 = FourCMode, AreaMode_4C = FourCMode, Four_Upper3_Lower1 = FourCMode, FourDivCrossIII = FourCMode, SCREEN3 = FourCMode, Vリバ_2x2 = FourCMode,
+			Quad4 = FourDMode, S4PX4_4 = FourDMode, AreaMode_4D = FourDMode, Four_Upper1_Lower3 = FourDMode, FourDivCrossIV = FourDMode, SCREEN4_ONE_PIECE = FourDMode, H2x2 = FourDMode,
+			Quad4Center = FourEMode, S4PX4_5 = FourEMode, AreaMode_4E = FourEMode, AreaFourE = FourEMode, PlayBackMode_4E = FourEMode, Four_Left1_RightUpper1Center2 = FourEMode, FourDivAspect = FourEMode, SCREEN5 = FourEMode, V2x2 = FourEMode,
+			Quad5 = FiveMode, S5PX1 = FiveMode, AreaMode_5 = FiveMode, AreaFive = FiveMode, Five = FiveMode, FiveDiv = FiveMode, PlayBackMode_5 = FiveMode, H2x3 = FiveMode,
+			Quad6 = SixMode, S6PX1 = SixMode, AreaMode_6 = SixMode, Six = SixMode, SixDiv = SixMode, SCREEN6WIDE = SixMode, Hリバ_2x3 = SixMode,
+			S6PX_4_16 = SixAMode, AreaMode_6A = SixAMode, Six_Left3Upper1_Right1Lower3 = SixAMode, SpecificCrossIOne = SixAMode, SCREEN6 = SixAMode, Vリバ_2x3 = SixAMode,
+			AreaMode_6B = SixBMode, Six_Left1Upper3_Right3Lower1 = SixBMode, Vリバ_3x2 = SixBMode,
+			Quad6s = SixCMode, Six_Left1Center4_Right1 = SixCMode, SCREEN8 = SixCMode, Hリバ_3x2 = SixCMode,
+			Split7 = SevenMode, S7PX1 = SevenMode, AreaMode_7 = SevenMode, PENTAGON = SevenMode, Seven_First = SevenMode, Panoramic6Div = SevenMode, 田型4x4 = SevenMode,
+			Split7a = SevenAMode, S7PX1A = SevenAMode, AreaMode_7A = SevenAMode, Seven_Three = SevenAMode, Panoramic6DivAspect = SevenAMode, SCREEN14 = SevenAMode, Hリバ_4x4 = SevenAMode,
+			Split9 = NineMode, S9PX1 = NineMode, AreaMode_9 = NineMode, NineDiv = NineMode, Area3_3 = NineMode, AreaNineDivision = NineMode, NINE = NineMode, SCREEN9 = NineMode, Nine_First = NineMode, 拡大_2x2_a = NineMode,
+			Split10 = TenMode, S10PX1 = TenMode, AreaMode_10 = TenMode, SCREEN15 = TenMode, Ten_Left8_RightUpper1Lower1 = TenMode, Panoramic9Div = TenMode, Hリバ_5x5 = TenMode,
+			Split13 = ThirteenMode, S13PX1 = ThirteenMode, AreaMode_13 = ThirteenMode, SCREEN13 = ThirteenMode, Thirteen_Left9_RightUpper1Center3Lower1 = ThirteenMode, Panoramic12Div = ThirteenMode, Hリバ_6x6 = ThirteenMode,
+			Split16 = SixteenMode, S16PX_2_25 = SixteenMode, AreaMode_16 = SixteenMode, SixteenDiv = SixteenMode, Area4_4 = SixteenMode, Sixteen_First = SixteenMode, AUTOGROUP = SixteenMode, 拡大_3x3_対1 = SixteenMode,
+			Split25 = TwentyFiveMode, S25PX_1_2_5_3 = TwentyFiveMode, AreaMode_25 = TwentyFiveMode, TwentyFiveDiv = TwentyFiveMode, Twentyfive_First = TwentyFiveMode, 拡大_3x3_対2 = TwentyFiveMode,
+			Split36 = ThirtySixMode, S36PX_2_6_6 = ThirtySixMode, AreaMode_36 = ThirtySixMode, ThirtySixDiv = ThirtySixMode, Thirtysix_First = ThirtySixMode, 拡大_3x3_対3 = ThirtySixMode,
+			Split49 = FortyNineMode, S49PX_1_4_9_4 = FortyNineMode, AreaMode_49 = FortyNineMode, FortyNineDiv = FortyNineMode, Fortynine_First = FortyNineMode, 拡大_4x4 = FortyNineMode,
+			Split64 = SixtyFourMode, S64PX_2_8_8_2_8_8 = SixtyFourMode, AreaMode_64 = SixtyFourMode, SixtyFourDiv = SixtyFourMode, Area8_8 = SixtyFourMode, SIXTY_FOUR = SixtyFourMode, Sixtyfour_First = SixtyFourMode, 拡大_5x5 = SixtyFourMode,
+			H3x2 = FiveAMode,
+			Nine_Three = NineEtcMode, NineDivCenterPanoramic = NineEtcMode, 拡大_2x2_b = NineEtcMode,
+			MODE_0 = 0, MODE_1 = 1, MODE_2 = 2, MODE_3 = 3, MODE_4 = 4, MODE_6 = 6, MODE_7 = 7, MODE_8 = 8, MODE_12 = 12, MODE_13 = 13, MODE_18 = 18, MODE_19 = 19,
+			MODE_20 = 20, MODE_21 = 21, MODE_22 = 22, MODE_28 = 28, MODE_29 = 29, MODE_30 = 30, MODE_31 = 31, MODE_32 = 32, MODE_33 = 33, MODE_34 = 34, MODE_35 = 35, MODE_36 = 36,
+			MODE_37 = 37, MODE_38 = 38, MODE_39 = 39, MODE_40 = 40, VALUE_0 = 0, VALUE_1 = 1, VALUE_2 = 2, VALUE_3 = 3, VALUE_4 = 4, VALUE_7 = 7, VALUE_12 = 12, VALUE_13 = 13,
+			VALUE_18 = 18, VALUE_19 = 19, VALUE_20 = 20, VALUE_21 = 21, VALUE_22 = 22, VALUE_28 = 28, VALUE_29 = 29, VALUE_30 = 30, VALUE_31 = 31, VALUE_32 = 32,
+			// 017 layouts no layout above is shown to be: each a value of its own.
+			AreaDouble = Live + 1, Area4Plus1, Area9Plus1, Area16Plus1, Area25Plus1, Area36Plus1, Area49Plus1, Area64Plus1, Area4Plus4, Area2Plus4Lan2Plus5,
+			Area1Plus4Lan1Plus5, Area8Lan8Plus27, Area8Lan8Plus17, Area8Lan8Plus15, Area8Lan8Plus10, Area8Lan6Plus9, Area8LanAPlus4, Area8Lan7Plus1, Area8Lan6Plus1, Area8Lan5Plus1,
+			Area8Lan4Plus1, Area8Lan3Plus1, Area8Lan2Plus1, Area8Lan1Plus1, AreaLayout1, AreaLayout2, AreaLayout3, AreaLayout4, AreaLayout5, AreaLayout6,
+			Area3Plus4, AreaMode_Dewarping, Non, TWO, TWO_L, THREE_S, THREE_S_L, FIVE_C, SIX_D, SIX_DD,
+			FIVE_CC, FIVE_CC_L, SEVEN_FCC, SEVEN_FCC_L, SEVEN_FLC_L, SIX_TL, NINE_5_L, TWENTY, SIXTEEN_L, THIRTY_SIX_L,
+			FORTY_NINE_L, THREE_L_UM, THREE_L_DM, NINE_L, FOUR_L_TM, FOUR_L_BM, FIVE_L, SIX_L, AreaNone, S6PX_64,
+			S6PX_2_32, SuperDigital, Four_3A, Five_4, Four_3B, Four_4E, SixAreaMode_2B_4, FiveAreaMode_5A, NineAreaMode_Horizontal1, SevenAreaMode,
+			SevenAreaMode_Ex, EightAreaMode, NineAreaMode_Horizontal2, PlayBack_6B_Wide_Right1_Right4, PlayBack_6B_Wide_Left1_Right4, PlayBack_6B_Wide_Left1_Left4, FourAreaMode_Digital, NineAreaMode_Digital, FiveAreaMode_PlyaBack, AsmippanMode,
+			FourAreaMode_Horizontal1, FourAreaMode_Horizontal2, FourAreaMode, MainMuteAreaMode, IchikinMode, SixAreaMode_13_2B, SixAreaMode_13_4, Contents,
 		}
 		/// <summary>
 		/// CameraTextPositionType
@@ -435,7 +481,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			PLAY_STATE_LIVE = Live, LiveMode = Live, PlayEnable = Live, PlayAnother = Live, Playing = Play,
 			Stop = SequenceLive + 1, Pause, NONE,
 			// The SD search state the status code tells apart: a state of its own.
-			Search
+			Search,
+			// 017 (console) names: live (Normal/RealTime: "showing live video"), recorded play,
+			// SD play (Limited: the search on the SD card), stop, pause (TmpStop: 一時停止).
+			Normal = Live, RealTime = Live, LIVE = Live, LivePlay = Live,
+			PLAY = Play, play = Play, Playback = Play, NormalPlay = Play, PlayModePlaying = Play,
+			SdPlay = PlaySD, Limited = PlaySD,
+			STOP = Stop, Non = Stop, pause = Pause, TmpStop = Pause, none = NONE,
+			// 017 states a switch or check tells apart: each a state of its own.
+			TmpPlay = Search + 1, Reverse, REPLAYING, DOWNLOAD, CropProcessing
 		};
 
 		/// <summary>

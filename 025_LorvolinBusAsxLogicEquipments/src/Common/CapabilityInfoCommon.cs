@@ -197,6 +197,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return Value(dispCatalogName, version, "Audio");
         }
 
+        /// <summary>SDログの形式（"SDLogForm" の値、なければ 0: 標準のSDログ画面）</summary>
+        public static int CheckSDLogForm(string dispCatalogName, string version)
+        {
+            return Value(dispCatalogName, version, "SDLogForm");
+        }
+
         /// <summary>選べる解像度（"Resolution" の値: 解像度名の並び）</summary>
         public static List<ResolutionType> GetResolutionTypes(string dispCatalogName, string version)
         {

@@ -17,6 +17,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>切り出し枠がクリックされたときの通知</summary>
         public delegate void ClickEventDelegate();
 
+        /// <summary>
+        /// 017's cropping state of the selected area. The value travels to the live viewer and the
+        /// DB as an int: -1 none, 0 the 3x3 layout, 1 the 4x4 layout (the DB's stored type 0/1).
+        /// Five/One are the toolbar's five- and one-cropping buttons, which lead to 3x3 and 4x4.
+        /// </summary>
+        public enum CroppingType
+        {
+            NONE = -1,
+            AREA_3X3 = 0,
+            AREA_4X4 = 1,
+            /// <summary>The type was taken from the DB for the area (later clears skip the lookup).</summary>
+            Equipment = 2,
+            /// <summary>The display mode changed, so the cropping is reset.</summary>
+            ScreenModeChange = 3,
+            Five = AREA_3X3,
+            One = AREA_4X4,
+        }
+
         private static readonly CroppingComponent _instance = new CroppingComponent();
 
         /// <summary>ホイール 1 ノッチ（Delta 120）あたりの枠の拡大縮小率</summary>

@@ -116,6 +116,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static class ProductNo { public const LineupValue ND410 = (LineupValue)(-16); }
         /// <summary>The console's (017) user level resources: the 290 series.</summary>
         public static class LineupKind { public const LineupValue AWV290 = LineupValue.ASM30; }
+        /// <summary>The console's (017) operation tab: no licence of this edition gives the CP lineup.</summary>
+        public static class LineupModel { public const LineupValue CP = (LineupValue)(-17); }
         /// <summary>The bounds of ExtractionAudioMaxScreen (the LiveMonitorIP viewer, 016): one to sixteen images.</summary>
         public enum ExtractionAudioMaxScreenType { Display_1image = 1, Display_16images = 16 }
 

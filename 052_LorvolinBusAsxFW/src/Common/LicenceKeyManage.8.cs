@@ -386,6 +386,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // key of this edition carries.
             VISION = ViServer, VIP60_2_12_Interface = ViServer, VISERVER = ViServer,
             ASF900 = -221, XP = ASF900, AS_973 = ASF900, Mobile = -219, EncryptedTransmission = -220,
+            // The console's (017) operation tab: the visibility enhancement (image quality), face
+            // recognition, the heat map, the PC-MOR area edit and per-user monitor limits; and options no
+            // licence key of this edition carries (decoder, manual alarm, ONVIF microphone, RCD, speaker,
+            // colour enhancement).
+            Enhancement = VisibilityEnhancement, Visibilityenhancement = VisibilityEnhancement, Visibility_Enhancement = VisibilityEnhancement,
+            Image_enhancement = VisibilityEnhancement, ImageQuality = VisibilityEnhancement, ASM300ENH_L = VisibilityEnhancement,
+            FaceRecognition = FaceSearch, HeatMap = Heatmap, MORRECTEDIT = PcMor, UserMaxMonitor = USER_GROUPING,
+            Decoder = -231, ManualAlarm = -232, ONVIF_MIC = -233, RCD = -234, Speaker = -235, COLOR_ENHANCEMENT_FUNCTION_OPTION = -236,
         }
         /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
         /// option-only key is the category-3 one its other editions test by number.</summary>

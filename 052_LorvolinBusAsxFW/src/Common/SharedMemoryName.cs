@@ -81,6 +81,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// 通知閲覧情報格納エリア（コンソール 017）
         /// </summary>
         EVENT_INFO = 11,
+        // The console's (017) face-matching live monitor block: a block of its own.
+        FM = 12,
 
         #endregion
     }

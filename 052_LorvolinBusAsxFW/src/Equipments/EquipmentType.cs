@@ -58,6 +58,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // The equipment kinds the LiveMonitorIP viewer (016) compares an area's equipment type with:
         // a camera is the database's type 1 (053 DBEquipmentType.Camera); a still picture is a value of its own.
         public const int Camera = 1, StillImage = 100;
+        // The console (017) compares an area's equipment type with the database's recorder (0) and encoder (2).
+        public const int Recoder = 0, Encoder = 2;
         /// <summary>
         /// カタログ名称
         /// </summary>

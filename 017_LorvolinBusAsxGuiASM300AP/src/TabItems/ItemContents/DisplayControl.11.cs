@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     // The message mutex must be held around stopping all areas and sending the new
                     // layout. Area image notification is turned off in between and back on
                     // afterwards; the release is skipped if a call throws.
-                    AsmMutex.WaitMutex(AsmMutex.MutexMessage);
+                    AsmMutex.WaitMutex(AsmMutex.MutexMessage, -1);
                     LiveIP_Assist.WcfCtl.AreaImageNty(false);
 
 

@@ -375,7 +375,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     // The mutex is held while the image-info, stop-all and layout notifications
                     // are sent, so these calls go out together. It is not released if one of them
                     // throws.
-                    AsmMutex.WaitMutex(AsmMutex.MutexMessage);
+                    AsmMutex.WaitMutex(AsmMutex.MutexMessage, -1);
 
                     var info = new SvImageInfoNtyData();
                     info.areaMode = (int)this._G._areaMode;

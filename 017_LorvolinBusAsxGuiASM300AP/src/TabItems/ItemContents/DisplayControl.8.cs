@@ -305,7 +305,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                             // The stop and the image-info notification are sent while holding the
                             // shared message mutex so that no other sender can interleave a
                             // message between them; the release must stay paired with this wait.
-                            AsmMutex.WaitMutex(AsmMutex.MutexMessage); //メッセージ衝突防止
+                            AsmMutex.WaitMutex(AsmMutex.MutexMessage, -1); //メッセージ衝突防止
 
                             SvImageInfoNtyData nowImage = new SvImageInfoNtyData();
                             nowImage.areaMode = (int)_G._areaMode;
@@ -417,9 +417,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                         if (_owner.TabId == (int)FromMainWindow.TabKind.Monitor)
                         {
                             _owner.RecorderAndCamNameTextBlock.Text =
-                                        this.GetEquipmentName(_G._areaInfo[_G._selectArea].imageInfo.equipmentID)
+                                        GetEquipmentName(_G._areaInfo[_G._selectArea].imageInfo.equipmentID)
                                         + " "
-                                        + this.GetCameraName(_G._areaInfo[_G._selectArea].imageInfo.cameraID);
+                                        + GetCameraName(_G._areaInfo[_G._selectArea].imageInfo.cameraID);
                         }
                     }));
 

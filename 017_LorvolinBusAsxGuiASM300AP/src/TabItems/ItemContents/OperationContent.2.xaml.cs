@@ -548,7 +548,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 
             _faceMonitor.SetDayFormat(FaceDay, FaceTime);
             // The panel is fed the server and camera entities built by FaceMonitorDataSetup.
-            _faceMonitor.SetupDataFromASM200(m_lstEntities);
+            _faceMonitor.SetupDataFromASM200(_commonData.m_lstEntities);
         }
 
         #endregion
@@ -713,7 +713,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             APLog.Print("MainForm", APLog.LogLevel.DEBUG, "XMLServerSetup()");
 
             //顔認証サーバー設定を再取得
-            m_lstEntities.Clear();
+            _commonData.m_lstEntities.Clear();
             foreach (FMServerDataManager.FMSERVER_INFO_INTERFACE fmServerInfo in FMServerDataManager.Instance.GetFMServerInfo())
             {
                 // The shared XML settings are cleared and refilled for each server in turn.
@@ -736,7 +736,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 fsData.LogicalId = fmServerInfo.EquipmentID;
                 // サーバー名を取得する
                 fsData.KnowWhoServerName = fmServerInfo.KnowWhoServerName;
-                m_lstEntities.Add(fsData);
+                _commonData.m_lstEntities.Add(fsData);
 
                 // The check key is set per server from that server's IP address.
                 JsonUtil.SetCheckKey(fmServerInfo.IPAddress);
@@ -769,7 +769,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     fsCam.EquipmentType = cam.EquipmentType; // 機種判定するのに必要
                     // The camera GUID is linked under its server to form the panel's hierarchy.
                     fsData.HierarchicalChildren.Add(fsCam.Guid);
-                    m_lstEntities.Add(fsCam);
+                    _commonData.m_lstEntities.Add(fsCam);
                 }
             }
         }
@@ -809,8 +809,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 }
 
                 //再生中かつ、外部再生時もしくはストローク再生時または再生タブ再生時は、LiveIPにHDD再生コマンドを送信する
-                if (_commonData.PlayState != PlayStateType.Pause && (_playMode == (int)ViewMode.Archive ||
-                                (_playMode == (int)ViewMode.HotKey || _playMode == (int)ViewMode.PlayBack)))
+                if (_commonData.PlayState != PlayStateType.Pause && (_commonData._playMode == (int)ViewMode.Archive ||
+                                (_commonData._playMode == (int)ViewMode.HotKey || _commonData._playMode == (int)ViewMode.PlayBack)))
                 {
                     SvHddCommandNtyData send_hdd = new SvHddCommandNtyData();
                     send_hdd.IParam = IntPtr.Zero;

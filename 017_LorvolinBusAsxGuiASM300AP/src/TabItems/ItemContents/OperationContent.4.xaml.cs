@@ -87,8 +87,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     // current playback. Later code then does not keep treating the last mode and
                     // speed as active.
                     case 0: //失敗
-                        _playMode = -1;   //なし
-                        _playSpeed = -1;  //再生速度無し
+                        _commonData._playMode = -1;   //なし
+                        _commonData._playSpeed = -1;  //再生速度無し
 
                         break;
 

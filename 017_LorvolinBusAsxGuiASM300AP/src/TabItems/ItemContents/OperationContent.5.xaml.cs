@@ -616,7 +616,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     if( userInfo.AdminFlag == 1 )
                     {
                         Size windowSize = RegistryAssistant.Instance.OpeData.MainFormWindowSize;
-                        this._pcMorRectEditControl = new MORDisplayPart( this.ReturnMainFormFromPcMorRectEditForm, (int)windowSize.Width, (int)windowSize.Height, 317, 134, 640, 480, 104, false );
+                        this._pcMorRectEditControl = new MORDisplayPart( this._morControl.ReturnMainFormFromPcMorRectEditForm, (int)windowSize.Width, (int)windowSize.Height, 317, 134, 640, 480, 104, false );
                         if( this.MORGrid.Children.Count > 0 )
                         {
                             this.MORGrid.Children.Clear();

@@ -617,7 +617,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
         /// <param name="logMasseg">表示メッセージ</param>
         /// <param name="equipmentID">録画機ID</param>
         /// <param name="cameraID">カメラID</param>
-        private void OperationLogWriterLap(string logMasseg, int equipmentID, int cameraID) {
+        private void OperationLogWriterLap(string logMasseg, int equipmentID = 0, int cameraID = 0) {
 
             // フォーム名を操作画面のメイン画面にしておく
             OperationLogWriter.Write(logMasseg, equipmentID, cameraID, "OPE_LOG_FORMNAME_MAIN");

@@ -29,6 +29,38 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
     public class OperationContentData : IDisposable
     {
         /// <summary>
+        /// タブの種類（タブ番号 _tabGrpId: 0 運用タブ、1～4 ライブタブ）
+        /// </summary>
+        public enum ModuleType
+        {
+            Operation = 0,
+            Live = 1,
+            Live1 = 2,
+            Live2 = 3,
+            Live3 = 4,
+        }
+
+        /// <summary>
+        /// モニタ開始時の状態（_startMonitorStatus: 0 Group、1 Sequence）
+        /// </summary>
+        public enum PlayMethod
+        {
+            Group = 0,
+            Sequence = 1,
+        }
+
+        /// <summary>
+        /// リモート制御の再生状態（HsOpePlayState: 1 シーケンス再生、2 日時指定再生、3 日時指定再生（１時間前））
+        /// </summary>
+        public enum PlayStatus
+        {
+            Live = 0,
+            Play = 1,
+            Pause = 2,
+            Jump = 3,
+        }
+
+        /// <summary>
         /// The origin until the first click is recorded.
         /// </summary>
         public Point _clickPoint = new Point(0, 0);

@@ -37,6 +37,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             MUTE = 3,
             // Names the viewer (016) reads the same kinds under.
             Nothing = NO, Camera = STATE, HeadSet = GRAY, Dual = MUTE,
+            // Names the console (017) shows the button under: none, active, greyed while sound goes out, muted.
+            InactiveOrActiveNone = NO, MicActive = STATE, SoundOutActive = GRAY, MuteActive = MUTE,
         }
     }
 }

@@ -39,6 +39,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             EVMODE = 0x05,
             // Names the viewer (016) reads the same kinds under.
             Group = GROUP, Camera = CAMERA, AVMDTraceLine = AVMDTRACE, MenuPanel = MENUPANEL, FaceFrameValid = FACEFLAME, EvModeValid = EVMODE,
+            // Names the console (017) reads the same kinds under; its operation panel is a kind of its own.
+            LanguageTrace = AVMDTRACE, Menu = MENUPANEL, Evmode = EVMODE, Operation = 0x06,
         }
     }
 }

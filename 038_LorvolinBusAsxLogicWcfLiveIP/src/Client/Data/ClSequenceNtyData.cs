@@ -29,6 +29,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             PAUSE = 1,
             // Names the viewer (016) reads the same kinds under.
             None = CHANGE, STArt_STop = PAUSE,
+            // Names the console (017) reads the same kinds under.
+            ShowSequence = CHANGE, StartStopSequence = PAUSE,
         }
     }
 }

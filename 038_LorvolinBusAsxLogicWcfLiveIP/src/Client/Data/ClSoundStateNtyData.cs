@@ -37,6 +37,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             MUTE = 3,
             // Names the viewer (016) reads the same kinds under.
             On = STATE, SPEAKER_ON = STATE, Mute = MUTE, SPEAKER_OFF = MUTE, UnCheckSound = GRAY,
+            // Names the console (017) shows the button under: none, active, greyed while sound goes out, muted.
+            Invalid = NO, SpeakerActive = STATE, SoundOutActive = GRAY, SoundInMuteActive = MUTE,
         }
     }
 }

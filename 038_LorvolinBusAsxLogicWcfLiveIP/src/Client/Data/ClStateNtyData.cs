@@ -46,6 +46,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             SD_DATA,
             // Names the viewer (016) reads the same kinds under.
             StateSdBuckup = SD_BACKUP, StateSdBuckupDisplay = SD_DATA, StateRecText = REC, StateCopyText = DOWNLOAD, StateStepText = 6,
+            // Names the console (017) reads the same kinds under (the SD button, alarm, error, recording and SD data).
+            SD = SD_BACKUP, Alarm = ALARM, Error = ERROR, WaitRecording = REC, SDCardData = SD_DATA,
         }
         /// <summary>
         /// parameter

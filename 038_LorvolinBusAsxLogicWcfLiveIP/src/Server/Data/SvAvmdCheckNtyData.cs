@@ -24,6 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             AVMD = FLAME, TRACELINE = TRACE,
             // Names the console (017) uses.
             FramePlay = FLAME, TraceLine = TRACE,
+            AvmdFrameDisplay = FLAME, Frame = FLAME, AvmdTraceDisplay = TRACE,
         }
 
         /// <summary>

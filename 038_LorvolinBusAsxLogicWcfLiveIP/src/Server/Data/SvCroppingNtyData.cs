@@ -34,6 +34,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             Create = AREA, DispMode = RECT_DISPLAY_MODE, Group = GROUP_ID, Destroy = 4,
             // Names the console (017) uses: the first kind by number, and the screen's display mode (PC-MOR resets it).
             VALUE_0 = AREA, Screen = RECT_DISPLAY_MODE,
+            // More of the console's names: the cut-out frame display ("1" shown, "0" hidden), and ending the cut-out area.
+            Display = RECT_DISPLAY_MODE, CANCEL = Destroy, CROPPINGAREATYPE_OFF = Destroy, Clear = Destroy,
         }
 
         /// <summary>

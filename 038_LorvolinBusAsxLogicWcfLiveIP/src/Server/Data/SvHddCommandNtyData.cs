@@ -104,6 +104,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             WM_HDD_C_GOTO_LAST = PLAY_LAST, WM_HDD_C_BACK_FAST = BACK_FAST_PLAY, WM_HDD_C_BACK_SKIP = BACK_SKIP, WM_HDD_C_BACK = BACK_PLAY, WM_HDD_C_PLAY = START_PLAY, WM_HDD_C_SKIP = SKIP, WM_HDD_C_FAST = FAST_PLAY, WM_HDD_C_BACKJUMP = BACK_JUMP, WM_HDD_C_BACK_FRAME = BACK_FRAME_PLAY, WM_HDD_C_PAUSE = PAUSE, WM_HDD_C_STOP = STOP_PLAY, WM_HDD_C_FRAME = FRAME_PLAY, WM_HDD_C_SPEED = JUMP, WM_HDD_C_SPEEDUP_INTERVAL = SPEED_UP, WM_HDD_C_SPEEDDOWN_INTERVAL = SPEED_DOWN, WM_HDD_C_START_REC = RECORD_START, WM_HDD_C_STOP_REC = RECORD_STOP,
             // Names the console (017) uses when PC-MOR starts: back to the latest picture, and stop.
             HddHistoryToNow = PLAY_LAST, HddClose = STOP_PLAY,
+            // 017: the latest picture (TYPE_1), and recording start/stop by number.
+            TYPE_1 = PLAY_LAST, VALUE_16 = RECORD_START, VALUE_17 = RECORD_STOP,
         }
 
         /// <summary>

@@ -40,6 +40,13 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             FACEFLAME,
             // Names the viewer (016) reads the same kinds under.
             MNUGROUP = GROUP, MNUCAMERA = CAMERA, MNUAVMDFRAME = AVMDFLAME, MNUAVMDTRACELINE = AVMDTRACE, MNUFACEFRAME = FACEFLAME,
+            // Names the console (017) sends them under: group and camera information, the motion frame
+            // (val 1 frame, 2 judgement frame, 0 none) and the trace line.
+            Group = GROUP, SVGROUPMONITOR = GROUP, Camera = CAMERA, SVERRORMONITOR = CAMERA,
+            SVALLFLAME = AVMDFLAME, AvmdIcon = AVMDFLAME, SVOBJDISP = AVMDFLAME,
+            AvmdTraceLine = AVMDTRACE, AvmdTraceCheck = AVMDTRACE, SVBOXDISP = AVMDTRACE,
+            // The console's operation-panel display: a kind of its own (the viewer shows no such menu).
+            Operation = FACEFLAME + 1,
 
         } ;
 

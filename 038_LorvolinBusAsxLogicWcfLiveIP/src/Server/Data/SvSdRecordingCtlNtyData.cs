@@ -24,6 +24,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             STOP,
             // Names the viewer (016) reads the same kinds under.
             RecStart = START, RecEnd = STOP,
+            // Names the console (017) uses.
+            Start = START, Stop = STOP,
 
         };
 

@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             EASY,
             // Names the viewer (016) reads the same kinds under.
             Searchplay = SEARCH, LivePlay = EASY,
+            // Names the console (017) sends the search play under.
+            SearchPlay = SEARCH, VALUE_0 = SEARCH,
         } ;
 
 

@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             PAUSE,
             // Names the viewer (016) reads the same kinds under.
             START = CHANGE, SEQUENCECONTINUE = PAUSE,
+            // Names the console (017) starts a sequence under.
+            Start = CHANGE, SEQUENCE_ST = CHANGE,
 
         } ;
 

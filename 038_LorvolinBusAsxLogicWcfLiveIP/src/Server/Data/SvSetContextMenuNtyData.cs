@@ -28,6 +28,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             LIVE = 0x02,
             // Names the viewer (016) reads the same kinds under.
             LiveMainForm = MAIN, DialogImageArea = FULL, LiveImageArea = LIVE,
+            // The console (017) names the kind by its number.
+            TYPE_1 = FULL,
         }
 
         // DelegateSvSetContextMenuNtyEventデリゲートの実装

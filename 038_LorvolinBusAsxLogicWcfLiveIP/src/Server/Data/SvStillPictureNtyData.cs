@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             PRINT,
             // Names the viewer (016) reads the same kinds under.
             ImageSave = Still, PrintPreview = PRINT,
+            // Names the console (017) uses: the picture save (JPEG) and the print (BMP).
+            JPEG = Still, BMP = PRINT,
 
         }
 

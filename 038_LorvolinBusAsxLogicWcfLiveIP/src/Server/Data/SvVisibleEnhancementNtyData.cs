@@ -45,6 +45,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             TEXT_ASM30,
             // Names the viewer (016) reads the same kinds under.
             Enhancement = ON, EnhancementStop = CLEAR, MaskArea = SET_AREA, MaskAreaClear = CLEAR_AREA, VisibilityText = TEXT, CameraText = TEXT_ASM30,
+            // The console (017): the camera title display (shown, font size, position).
+            CameraInfo = TEXT_ASM30,
 
         } ;
 
