@@ -22,6 +22,8 @@ namespace Lorvolin.Bus.Asx.FW.Account {
         /// 未実装です
         /// </summary>
         public const ulong StatusNotImplemented = 4;
+        /// <summary>The map monitor command (commands.xml) the console (017) checks before listing the map cameras.</summary>
+        public const string COMMAND_MapMonitor_PATH = "MapMonitor";
 
         /// <summary>
         /// 細かいアカウント情報取得時、

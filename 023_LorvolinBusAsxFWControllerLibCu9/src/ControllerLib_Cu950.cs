@@ -134,6 +134,34 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
 
         NightModeOn, // 夜間モード開始
         NightModeOff, // 夜間モード終了
+
+        // Codes the console (asm300ope) keys its own handlers on that the device sends under no
+        // code of its own (alarm window close and reopen): values of their own.
+        MENUCLOSE, REOPEN,
+
+        // The console's names for the device's codes (its handlers show the meaning: SET calls and
+        // BACK registers a preset, CAMREG starts auto focus/tracking, the zoom keys are the +/- keys
+        // it remaps to camera switching or jumps, and its display-mode handler is registered under
+        // five key names and switches on the five display codes).
+        SET = PresetCall, BACK = PresetSetting, CAMREG = FocusAuto, WiperTimeStart = WiperOn, WiperWash = WiperOff,
+        ZOOMIN_CAMERA = Plus, ZOOMOUT_CAMERA = Minus, CameraSwitching = CameraSwitchingPlus, CameraSwitchingCancel = CameraSwitchingMinus,
+        CameraSelectUp = CameraSwitchingPlus, SEQUENCE_FORM_CLOSE = StopSequence,
+        Cu950Key_ScreenMode = DisplayMultiScreen, DisplayScreenChange = DisplayMultiScreen, DisplayScreenReset = Display1Screen,
+        PositionCorrect = Display4Screen, PositionCorrectTrackingSync = Display9Screen, TroubleReset = Display16Screen,
+
+        // The console's names for the device's other codes (one name per code, so its dictionaries keep distinct keys).
+        FOCUS_NEAR = FocusNear, FOCUS_FAR = FocusFar, LUMINOSITY_UP = IrisOpen, LUMINOSITY_DOWN = IrisClose,
+        AUTO_START = AutoOn, AUTO_STOP = AutoOff, SetAux1 = Aux1On, ResetAux1 = Aux1Off, SetAux2 = Aux2On, ResetAux2 = Aux2Off,
+        PLAY = Play, MENU_STOP = Stop, PAUSE = Pause, LIVE = GotoLast, CUE = Jump, REV = BackJump,
+        FEED_FRM = Skip, REV_FRM = BackSkip, FEED_SCN = NextImage, REV_SCN = PreviousImage,
+        REVERSE_CUE_HIGH = Forward1, REVERSE_CUE_MID1 = Forward2, REVERSE_CUE_MID2 = Forward3, REVERSE_CUE_MID3 = Forward4,
+        REVERSE_CUE_MID4 = Forward5, REVERSE_CUE_MID5 = Forward6, REVERSE_CUE_LOW = Forward7,
+        REVERSE_REW_HIGH = Rewind1, REVERSE_REW_MID1 = Rewind2, REVERSE_REW_MID2 = Rewind3, REVERSE_REW_MID3 = Rewind4,
+        REVERSE_REW_MID4 = Rewind5, REVERSE_REW_MID5 = Rewind6, REVERSE_REW_LOW = Rewind7,
+        REC_START = StartRecording, REC_STOP = StopRecording, ALARM_RESET = AlarmReset, MENU_ESC = Esc, MENU_ENTER = Enter,
+        CameraSelect = StartCamera, GroupSelect = StartGroup, SequenceSelect = StartSequence,
+        AreaMode_1 = Display1Screen, AreaMode_4 = Display4Screen, AreaMode_9 = Display9Screen, AreaMode_16 = Display16Screen,
+        Night = NightModeOn, NightCancel = NightModeOff,
     }
 
     /// <summary>
@@ -145,6 +173,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         Outside,
         /// <summary> クラス内スレッド</summary>
         Inside,
+        /// <summary> The console's name: raised on the library's read thread (not the UI thread)</summary>
+        SUB = Inside,
     }
 
     /// <summary>
@@ -156,5 +186,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         PortNumberError,
         PortRepeatError,
         ConnectTimeoutError,
+        // The console's names: the connection lost (it logs a CU connection error), the port number in use twice, and the port number the xml defines not valid.
+        Port = ConnectTimeoutError, Repeat = PortRepeatError, XML = PortNumberError,
     }
 }

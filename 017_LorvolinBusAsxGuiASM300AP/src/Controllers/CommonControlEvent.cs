@@ -2115,24 +2115,24 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
             //--------------------
             // 日付/時刻
-            if ( RegistryAssistant.Instance.DateFormat == RegistryAssistant.DateFormatType.MMDDYYYY )
+            if ( RegistryAssistant.Instance.DateFormat == AsDateFormat.MMDDYYYY )
             {
                 dayType = (int)FMPanelDateFormatType.MDY;
             }
-            else if ( RegistryAssistant.Instance.DateFormat == RegistryAssistant.DateFormatType.YYYYMMDD )
+            else if ( RegistryAssistant.Instance.DateFormat == AsDateFormat.YYYYMMDD )
             {
                 dayType = (int)FMPanelDateFormatType.YMD;
             }
-            else if ( RegistryAssistant.Instance.DateFormat == RegistryAssistant.DateFormatType.YYYYDDMM )
+            else if ( RegistryAssistant.Instance.DateFormat == AsDateFormat.YYYYDDMM )
             {
                 dayType = (int)FMPanelDateFormatType.YDM;
             }
-            else if ( RegistryAssistant.Instance.DateFormat == RegistryAssistant.DateFormatType.DDMMYYYY )
+            else if ( RegistryAssistant.Instance.DateFormat == AsDateFormat.DDMMYYYY )
 
             {
                 dayType = (int)FMPanelDateFormatType.DMY;
             }
-            else if ( RegistryAssistant.Instance.DateFormat == RegistryAssistant.DateFormatType.DDMMMYY )
+            else if ( RegistryAssistant.Instance.DateFormat == AsDateFormat.DDMMMYY )
             {
                 dayType = (int)FMPanelDateFormatType.DMonY;
             }
@@ -2718,7 +2718,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                     CommonControlEvent.OperationLogWriterLapForRec("OPE_LOG_REP_CLICK_REC_START", _owner._commonData);
 
-                    LiveIP_Assist.WcfCtl.HddCommandNty((int)SvHddCommandNtyData.CommandType.VALUE_16, IntPtr.Zero);
+                    LiveIP_Assist.WcfCtl.HddCommandNty(SvHddCommandNtyData.CommandType.VALUE_16, IntPtr.Zero);
                 }
                 else
                 {//Edge
@@ -2754,7 +2754,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                 if (_owner._commonData._areaInfo[_owner._commonData._selectArea].imageInfo.equipmentType != 1)
                 {
                     CommonControlEvent.OperationLogWriterLapForRec("OPE_LOG_REP_CLICK_REC_STOP", _owner._commonData);
-                    LiveIP_Assist.WcfCtl.HddCommandNty((int)SvHddCommandNtyData.CommandType.VALUE_17, IntPtr.Zero);
+                    LiveIP_Assist.WcfCtl.HddCommandNty(SvHddCommandNtyData.CommandType.VALUE_17, IntPtr.Zero);
                 }
                 else
                 {

@@ -810,8 +810,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
             if (PermissionController.Instance.QueryCommandCategory("preset"))
             {
-                Cu950ControllerOrgEventHandler evt1 = new Cu950ControllerOrgEventHandler(mainForm.cu950Control.picRegistrationPresetForController);
-                _orgEventSetEventDictionary.Add(Cu950Function.BACK, evt1);
+                Cu950ControllerOrgEventHandler evt16 = new Cu950ControllerOrgEventHandler(mainForm.cu950Control.picRegistrationPresetForController);
+                _orgEventSetEventDictionary.Add(Cu950Function.BACK, evt16);
             }
         }
 

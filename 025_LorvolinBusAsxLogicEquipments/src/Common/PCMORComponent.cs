@@ -187,6 +187,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return (culture != null && culture.StartsWith("ja")) ? "MOR 学習中" : "MOR learning";
         }
 
+        /// <summary>カメラの PC-MOR マスク設定の一覧（ASDB の GetPCMORSettingData、読めなければ空）</summary>
+        public System.Collections.Generic.List<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.PCMORSettingModel> GetPcMorSettingModelList(int cameraId)
+        {
+            var list = new System.Collections.Generic.List<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.PCMORSettingModel>();
+            try
+            {
+                dynamic asdb = RemoteObjectManager.Instance.GetRemoteObjectClient("ASDBRemoteObject");
+                asdb.GetPCMORSettingData(ref list, cameraId);
+            }
+            catch (Exception ex)
+            {
+                APLog.Print("Equipments.Common", APLog.LogLevel.Debug, "PCMORComponent ★マスク設定取得失敗 camera=" + cameraId + " ex=" + ex.Message);
+            }
+            return list ?? new System.Collections.Generic.List<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.PCMORSettingModel>();
+        }
+
         private static CameraModel ReadCamera(int cameraId)
         {
             try

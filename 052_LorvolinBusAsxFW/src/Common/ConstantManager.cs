@@ -202,6 +202,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             CORP = -201, HOSPITAL = -202,
             // The console's (017) expiry timer: the demo main licence.
             DEMO = Demo,
+            // The console's (017) operation tab: dummy face and dummy PC-MOR editions no licence of this edition gives.
+            DummyFace = -301, DummyPcmor = -302,
         }
 
         /// <summary>

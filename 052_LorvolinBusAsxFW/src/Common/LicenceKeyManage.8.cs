@@ -394,6 +394,11 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Image_enhancement = VisibilityEnhancement, ImageQuality = VisibilityEnhancement, ASM300ENH_L = VisibilityEnhancement,
             FaceRecognition = FaceSearch, HeatMap = Heatmap, MORRECTEDIT = PcMor, UserMaxMonitor = USER_GROUPING,
             Decoder = -231, ManualAlarm = -232, ONVIF_MIC = -233, RCD = -234, Speaker = -235, COLOR_ENHANCEMENT_FUNCTION_OPTION = -236,
+            // The console's (017) controllers: face matching.
+            FACE_MATCHING = FaceSearch,
+            // Options the console's (017) controllers name that no licence key of this edition carries: the PC
+            // multi-monitor, system limit, E1, CU-950 linked keystroke and PC-MOR metadata extraction.
+            PCMultiMonitor = -241, SystemLimitOperation = -242, E1 = -243, CU950_LINI_KEYSTROKE = -244, Metadata_Extraction_PC_MOR = -245,
         }
         /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
         /// option-only key is the category-3 one its other editions test by number.</summary>

@@ -23,5 +23,7 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         YYYYahMMgatDDnichi = 110, YYYYMgatDnichi, YYYYMD,
         // Names the download queue (019) sets its date pattern by.
         YYYY_MM_DD = Yyyymmdd, MM_DD_YYYY = Mmddyyyy, DD_MM_YYYY = Ddmmyyyy, DD_MMM_YYYY = Ddmmmyyyy, MMM_DD_YYYY = Mmmddyyyy,
+        // The console's (017) face panel: day-month name-year is the stored one; year-day-month no stored setting carries.
+        DDMMMYY = Ddmmmyyyy, YYYYDDMM = 120,
     }
 }

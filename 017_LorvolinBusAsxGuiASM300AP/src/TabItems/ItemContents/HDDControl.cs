@@ -22,6 +22,8 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
+using CommandType = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvHddCommandNtyData.CommandType;
+using SearchPlayType = Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data.SvSearchPlayNtyData.SearchPlayType;
 
 /// <summary>
 /// Playback, recording, text and manual-alarm commands for the recorded-video tab. Every command is

@@ -39,6 +39,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             Nothing = NO, Camera = STATE, HeadSet = GRAY, Dual = MUTE,
             // Names the console (017) shows the button under: none, active, greyed while sound goes out, muted.
             InactiveOrActiveNone = NO, MicActive = STATE, SoundOutActive = GRAY, MuteActive = MUTE,
+            // The console's (017) mic button: the shown state it switches from (mic on: Off turns it off; muted: Mute turns it on).
+            Off = STATE, Mute = MUTE,
         }
     }
 }

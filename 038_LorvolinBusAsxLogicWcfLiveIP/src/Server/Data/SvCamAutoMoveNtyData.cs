@@ -56,6 +56,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             END = 9,
             // Names the viewer (016) reads the same kinds under.
             auto = TRACK_OR_FOCUS, autoTrack = TRACK, autoStart = START, autoPrese = PRESET_SEQ, autoOrt = SORT, autoPatrol = PATROL_1, autoPatrol2 = PATROL_2, autoPatrol3 = PATROL_3, autoPatrol4 = PATROL_4, end = END,
+            // Names the console (017) uses for the same kinds.
+            start = START,
 
         }
         /// <summary>

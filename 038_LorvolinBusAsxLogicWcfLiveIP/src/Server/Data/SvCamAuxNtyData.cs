@@ -26,6 +26,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             CLOSE = 0x01,
             // Names the viewer (016) reads the same kinds under.
             AuxOn = OPEN, AuxOff = CLOSE,
+            // Names the console (017) uses for the same kinds.
+            open = OPEN, close = CLOSE,
         }
 
         /// <summary>

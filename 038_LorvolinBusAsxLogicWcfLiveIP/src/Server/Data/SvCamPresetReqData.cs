@@ -30,6 +30,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             DELETE = 0x02,
             // Names the viewer (016) reads the same kinds under.
             preMove = RUN, preEntry = SAVE, preDel = DELETE,
+            // Names the console (017) uses for the same kinds.
+            call = RUN, add = SAVE,
         }
         /// <summary>
         /// returnFlag defaults to false.

@@ -36,6 +36,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             VALUE_0 = AREA, Screen = RECT_DISPLAY_MODE,
             // More of the console's names: the cut-out frame display ("1" shown, "0" hidden), and ending the cut-out area.
             Display = RECT_DISPLAY_MODE, CANCEL = Destroy, CROPPINGAREATYPE_OFF = Destroy, Clear = Destroy,
+            // request = a cropping area request (mode first), release (RELEASE) = the group id sent as "0" or the new group.
+            VALUE_3 = GROUP_ID, request = AREA, release = GROUP_ID, RELEASE = GROUP_ID,
         }
 
         /// <summary>

@@ -24,6 +24,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             END = 0x01,
             // Names the viewer (016) reads the same kinds under.
             Start = START, End = END,
+            // Names the console (017) uses for the same kinds.
+            control = START, stop = END,
         }
 
         /// <summary>

@@ -24,6 +24,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             MONITOR = 0x01,
             // Names the viewer (016) reads the same kinds under.
             MNU = MONITOR,
+            // The console's (017) name for the notice that is not the menu's (it sends EV mode off).
+            MODE = MAIN,
         }
 
         /// <summary>

@@ -61,6 +61,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             MIC_VOLUME=11,
             // Names the viewer (016) reads the same kinds under.
             AudioControl = MODE, ExAudioStart = POSITION1, AmbientSoundStart = POSITION2, VoiceNoiseReductionStart = VOICE_CLEAR, SetAreaInfo = RELOAD, RegArea = REGIST, AreaChange = CHECK, EnaAreaAmbientSoundStart = CHECK_START, NrMode = REDUCTION, WindowChange = STATUS_INITIALIZE, GroupID = GROUP_ID, ChgMicVolume = MIC_VOLUME,
+            // Names the console (017) uses: kinds by number, and release (PLAYBACK_OFF) = the group id sent as "0" (no group).
+            VALUE = MODE, VALUE_7 = CHECK_START, VALUE_10 = GROUP_ID, release = GROUP_ID, PLAYBACK_OFF = GROUP_ID,
         }
 
         /// <summary>

@@ -40,6 +40,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             DELETE_PLAYCROPLIST = 0x04,
             // Names the viewer (016) reads the same kinds under.
             Display = CONTROL_DISPLAY, Position = RECEIVE_CHANGE, ClearFootPrints = DELETE_PLAYCROPLIST, Close = 0x05, Check = 0x06,
+            // The console's (017) names: by number, and the stop of the extraction when play stops (the control closes).
+            VALUE_4 = DELETE_PLAYCROPLIST, EXTRACT_NORMAL_STOP = Close,
         }
 
         /// <summary>

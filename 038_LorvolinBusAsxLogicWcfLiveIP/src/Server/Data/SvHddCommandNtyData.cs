@@ -106,6 +106,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             HddHistoryToNow = PLAY_LAST, HddClose = STOP_PLAY,
             // 017: the latest picture (TYPE_1), and recording start/stop by number.
             TYPE_1 = PLAY_LAST, VALUE_16 = RECORD_START, VALUE_17 = RECORD_STOP,
+            // The console's (017) HDD play panel names the same commands.
+            LATEST_PLAY = PLAY_LAST, REV_REPLAY_FAST = BACK_FAST_PLAY, REV_SKIP = BACK_SKIP, REV_PLAY = BACK_PLAY, PLAY = START_PLAY,
+            FAST = FAST_PLAY, REV_SEEK = BACK_JUMP, REV_FRAME = BACK_FRAME_PLAY, STOP = STOP_PLAY, FRAME_ADVANCE = FRAME_PLAY, SEEK = JUMP,
+            AddMoveSpeed = SPEED_UP, SubMoveSpeed = SPEED_DOWN, HDD_REC_START = RECORD_START, HDD_REC_STOP = RECORD_STOP,
         }
 
         /// <summary>

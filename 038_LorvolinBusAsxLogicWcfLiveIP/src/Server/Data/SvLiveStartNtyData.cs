@@ -32,6 +32,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             SINGLE_EQUIPMENT = ONE_SCREEN,
             BINARY_PATTERN = SELECT_SCREEN,
             AREA = DESIGNATE_SCREEN,
+            // The console's (017) name: a clicked area is the designated screen.
+            areaClick = DESIGNATE_SCREEN,
         };
 
         /// <summary>カメラ映像表示の機器ID</summary>

@@ -42,6 +42,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             PCMORStart = FLAG, PCMORInitialize = INITIALIZATION, PCMORTextDisplay = TITLE, PCMORStop = 5, PCMORLearn = 6,
             // The console's (017) name for the PC-MOR flag.
             PcMorFlag = FLAG,
+            // The console's (017) name for the flag kind.
+            VALUE = FLAG,
 
         }
 

@@ -22,6 +22,15 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         public Int32 summertime = -1;
 
         /// <summary>
+        /// Values of summertime: the live side reads any nonzero value as daylight saving.
+        /// </summary>
+        public enum SummertimeType
+        {
+            WinterTime = 0,
+            Summertime = 1,
+        }
+
+        /// <summary>
         /// イベントのデリゲート
         /// </summary>
         /// <param name="data">スケジュール再生通知データ</param>

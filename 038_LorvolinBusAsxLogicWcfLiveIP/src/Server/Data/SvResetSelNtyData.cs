@@ -37,6 +37,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             AlarmReset = ALARM, ErrorReset = ERROR, ManualAlarmReset = MANUAL, MuteReset = MUTE,
             // Names the console (017) uses.
             Alarm = ALARM, Error = ERROR, Mute = MUTE,
+            MANUAL_ALARM = MANUAL,
 
         };
 

@@ -27,6 +27,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             Searchplay = SEARCH, LivePlay = EASY,
             // Names the console (017) sends the search play under.
             SearchPlay = SEARCH, VALUE_0 = SEARCH,
+            // The console's (017) HDD panel name for the normal search play.
+            SEARCH_TYPE_PLAY = SEARCH,
         } ;
 
 

@@ -26,6 +26,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             OFF,
             // Names the viewer (016) reads the same kinds under.
             On = ON,
+            // Names the console (017) uses for the same kinds.
+            on = ON, off = OFF,
         } ;
 
         /// <summary>ワイパー種別</summary>
