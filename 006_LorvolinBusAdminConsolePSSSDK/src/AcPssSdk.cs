@@ -100,6 +100,12 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         SUCCESS = Success,
         /// <summary>Succeeded (name read by the console's device detection, 017)</summary>
         DONE = Success,
+        /// <summary>Names of the console's device views (017): succeeded, failed, the automatic IP
+        /// assignment failed; the SDK has no cancel result (never reported)</summary>
+        PSS_ERROR_NONE = Success,
+        PSS_ERROR_FAILED = Failure,
+        NetWorkIPAutoSetting = Failure,
+        Cancel = -1,
     }
 
     /// <summary>
@@ -133,6 +139,9 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Enable = 1,
         /// <summary>Name of the older edition (DeviceData.cs)</summary>
         Change = Enable,
+        /// <summary>Names of the console's device views (017)</summary>
+        Allow = Enable,
+        TRUE = Enable,
     }
 
     /// <summary>
@@ -171,6 +180,10 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         AssignAuto = 0,
         /// <summary>General settings</summary>
         Setup = 1,
+        /// <summary>Names of the console's easy setting (017): the ping phase of the continuous
+        /// assignment, and the sending of the settings</summary>
+        Ping = AssignAuto,
+        SendPacket = Setup,
     }
 
     /// <summary>
@@ -226,5 +239,10 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
         Authorized      =  UserRegist,
         /// <summary>State not known (no device state stands for it)</summary>
         Unknown         =  -1,
+        /// <summary>Names of the console's device addition (017)</summary>
+        UNKNOWN         =  Unknown,
+        NOT_REGISTERED  =  NoUserRegist,
+        REGISTERED      =  UserRegist,
+        NO_AUTH_PROTOCOL =  UnSupported,
     }
 }

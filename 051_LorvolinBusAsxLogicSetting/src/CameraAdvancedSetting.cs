@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <param name="httpProxyPortNo">プロキシポート番号(プロキシ設定が「使用しない」場合は無視)</param>
         /// <param name="ssl">SSL通信</param>
         /// <param name="authentication">認証方式(Basic認証or ダイジェスト認証)</param>
-        public void SendCgi(Dictionary<string, Dictionary<string, string>> cgis, string ipAddress, int httpPort, string userName, SecureString password, bool proxySetting, string httpProxyAddress, int httpProxyPortNo, bool ssl, HttpConnection.AuthenticationType authentication)
+        public void SendCgi(Dictionary<string, Dictionary<string, string>> cgis, string ipAddress, int httpPort, string userName, SecureString password, bool proxySetting, string httpProxyAddress, int httpProxyPortNo, bool ssl, HttpConnection.AuthenticationType authentication = HttpConnection.AuthenticationType.Digest)
         {
             // A null cgis sends nothing and raises no error.
             if (cgis != null)

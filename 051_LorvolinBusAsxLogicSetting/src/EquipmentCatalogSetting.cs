@@ -90,6 +90,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             New = AddType, Add = AddType, Edit = UpdateType, Update = UpdateType,
             // The registration converter's (EquipmentSettingDataConvert) name for a new entry.
             EntryType = AddType,
+            // The device management views' (017) names; the camera registration view's own kind
+            // (each device it loads then takes AddType or UpdateType).
+            NEW = AddType, EDIT = UpdateType, CAMERA_REGIST = 2,
         }
 
         /// <summary>

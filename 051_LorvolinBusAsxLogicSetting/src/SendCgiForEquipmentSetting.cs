@@ -167,7 +167,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <param name="recorderPass">接続時に使用するパスワード</param>
         /// <param name="uid">Recorder本体UIDのパス名</param>
         /// <param name="recModelID">Recorder モデルID</param>
-        public void SendCgiRestartRecorder(string ipAddress, int httpPort, string proxyHostName, int proxyPort, bool useProxy, string userName, SecureString recorderPass, string uid, int recModelID, bool sslFlag, HttpConnection.AuthenticationType authentication)
+        public void SendCgiRestartRecorder(string ipAddress, int httpPort, string proxyHostName, int proxyPort, bool useProxy, string userName, SecureString recorderPass, string uid, int recModelID, bool sslFlag, HttpConnection.AuthenticationType authentication = HttpConnection.AuthenticationType.Digest)
         {
             HttpConnection connection = new HttpConnection(ipAddress, httpPort, proxyHostName, proxyPort, useProxy, null, null, sslFlag, authentication);
             RecorderBinFileComponent recorderBinFileComponent = new RecorderBinFileComponent();
@@ -260,7 +260,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <param name="proxyPort">プロキシポート番号</param>
         /// <param name="useProxy">外部プロキシを使う</param>
         /// <param name="uid">Recorder本体UIDのパス名</param>
-        public void SendCgiSetHttpsRecorder(string ipAddress, int httpPort, string proxyHostName, int proxyPort, bool useProxy, string uid, bool sslFlag, string setSsl, HttpConnection.AuthenticationType authentication)
+        public void SendCgiSetHttpsRecorder(string ipAddress, int httpPort, string proxyHostName, int proxyPort, bool useProxy, string uid, bool sslFlag, string setSsl, HttpConnection.AuthenticationType authentication = HttpConnection.AuthenticationType.Digest)
         {
             HttpConnection connection = new HttpConnection(ipAddress, httpPort, proxyHostName, proxyPort, useProxy, null, null, sslFlag, authentication);
             RecorderBinFileComponent recorderBinFileComponent = new RecorderBinFileComponent();

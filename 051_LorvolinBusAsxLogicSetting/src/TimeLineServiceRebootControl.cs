@@ -120,7 +120,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             Start,
             Stop,
             StartWithAsdbRemote,
-            StopWithAsdbRemote
+            StopWithAsdbRemote,
+            // The device addition view's (017) name for the reboot.
+            RebootRemoteReceiveTL = Reboot,
         }
         #endregion
     }

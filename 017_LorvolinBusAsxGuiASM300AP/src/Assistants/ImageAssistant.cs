@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Windows.Media.Imaging;
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
@@ -121,6 +122,41 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                 credential = new NetworkCredential(equipment.EquipmentLoginId ?? string.Empty, equipment.EquipmentLoginPass ?? string.Empty);
             }
             return DownloadBitmap(url, credential);
+        }
+
+        /// <summary>
+        /// 装置登録画面の静止画を取得する（機器のアドレスから。レコーダーは ch 1）。取得できない場合は null。
+        /// </summary>
+        public static Bitmap GetSnapshotForEquipmentSetting(string ipAddress, int httpPort, EquipmentSettingType equipmentType,
+            string modelName, string userName, string password, bool ssl)
+        {
+            return GetSnapshot((int)equipmentType, modelName, ipAddress, httpPort, 1, 0,
+                equipmentType == EquipmentSettingType.Recorder ? 1 : 0, userName, password, ssl);
+        }
+
+        /// <summary>
+        /// 機器の静止画を取得する。取得先がレコーダー（getTarget 1）またはレコーダー機器の場合はその
+        /// チャンネル、エンコーダーのチャンネル（encChannelId 1 以上）の場合はそのチャンネルを指定する。
+        /// 取得できない場合は null。
+        /// </summary>
+        public static Bitmap GetSnapshot(int equipmentType, string catalogName, string ipAddress, int httpPort, int channelId,
+            int encChannelId, int getTarget, string userName, string password, bool ssl)
+        {
+            if (string.IsNullOrEmpty(ipAddress))
+            {
+                return null;
+            }
+            string url = string.Format(null, "{0}://{1}:{2}/cgi-bin/camera?resolution={3}",
+                ssl ? "https" : "http", ipAddress, httpPort, SNAPSHOT_RESOLUTION);
+            if (getTarget == 1 || equipmentType == (int)EquipmentSettingType.Recorder)
+            {
+                url += "&ch=" + channelId;
+            }
+            else if (encChannelId > 0)
+            {
+                url += "&ch=" + encChannelId;
+            }
+            return DownloadBitmap(url, new NetworkCredential(userName ?? string.Empty, password ?? string.Empty));
         }
 
         private static Bitmap DownloadBitmap(string url, NetworkCredential credential)

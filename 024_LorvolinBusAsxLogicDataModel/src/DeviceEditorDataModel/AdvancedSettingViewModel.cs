@@ -4143,7 +4143,10 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             Pattern4 = Fisheye_Panorama, Pattern5 = PTZ1, Pattern6 = PTZ4, Pattern7 = DoublePanorama,
             Pattern8 = Panorama, Pattern9 = FourStreamMode,
             // The 4K camera's IMAGESELECT text for a cropped image (its name is the text sent).
-            Align_Out = 10
+            Align_Out = 10,
+            // The stored codes the console's (017) registration reads after the Create methods fold
+            // the UI value: 2 for the fisheye image patterns (1 to 8), 1 for the four stream mode (9).
+            FisheyeImagePattern = 2, HomeCamera = 1,
         }
 
         /// <summary>

@@ -63,5 +63,10 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         CertificateValidationErrorExpiredDate = CERT_ERROR_EXPIRED_DATE, VSeriesCameraCertificateErrorExpiredDate = CERT_ERROR_EXPIRED_DATE,
         CertificateValidationErrorNameMismatch = CERT_ERROR_NAME_MISMATCH, VSeriesCameraCertificateErrorNameMismatch = CERT_ERROR_NAME_MISMATCH,
         CertificateValidationErrorRefusal = CERT_ERROR_HTTPS_CONNECTION_REFUSED, VSeriesCameraHttpsConnectionRefused = CERT_ERROR_HTTPS_CONNECTION_REFUSED,
+        /// <summary>The device management views (017): no error code is OK; the numbered recorder error codes of
+        /// the connection check and the unregistered device are states the checks here never report.</summary>
+        UDP_ERROR_CODE_0 = OK,
+        LOGIN_ID_ERROR_CODE_5 = 134, LOGIN_ID_ERROR_CODE_6 = 135, IFTP_COMMAND_ERROR_CODE_7 = 136, CHANGE_MODE_ERROR_CODE_9 = 137,
+        NOT_FOUND_ERROR_CODE_10 = 138, NOT_FOUND_ERROR_CODE_11 = 139, UnregisteredDevice = 140,
     }
 }

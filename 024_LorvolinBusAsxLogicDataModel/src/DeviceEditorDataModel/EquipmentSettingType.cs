@@ -69,5 +69,10 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         NX500 = 0xF1,
         // The equipment catalog list check's (051) spelling of the recorder.
         Recoder = Recorder,
+        // The device management views' (017) spellings: camera, encoder, network microphone (also
+        // the microphone with I/O), and the root node of the tree that holds all devices (no device
+        // has this kind, so it takes a value of its own).
+        CAMLA = Camera, ENCORDER = Encoder, NETWORKMIC = NetworkMic, MicIo = NetworkMic,
+        ALLREGIST = 0xF2,
     }
 }

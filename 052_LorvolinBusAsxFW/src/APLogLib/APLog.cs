@@ -188,6 +188,8 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
         /// </summary>
         public const string ASM300MAIN = "ASM300MAIN";
         public const string LIVEIPMAIN = "ASM300MAIN_LIVEIP{0}-{1}";
+        /// <summary>The console's (017) log name as its device management views give it ("ASM300", as its other files write it)</summary>
+        public const string LOG_NAME_KEY_ASM300 = "ASM300";
         /// <summary>VI（ビデオサーバー）機器のログID</summary>
         public const string LOG_CATEGORY_VI = "VI";
         private static readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();

@@ -107,6 +107,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             public const LineupValue NS = LineupValue.ASM300, ASM = LineupValue.ASM30, AIO = (LineupValue)(-10), ASSURE_MINI = (LineupValue)(-11);
             /// <summary>Names the console (017) uses: the 300 series (UCS300) and the 290 series (ST290, UL290); no licence gives the lite-bridge lineup.</summary>
             public const LineupValue UCS300 = LineupValue.ASM300, ST290 = LineupValue.ASM30, UL290 = LineupValue.ASM30, LiteBridgeOrLite = (LineupValue)(-15);
+            /// <summary>The console's (017) device registration: the 300 series.</summary>
+            public const LineupValue ASM300 = LineupValue.ASM300;
         }
         /// <summary>Names the LiveMonitorIP viewer (016) uses: the 290 series is ASM30, the 300 series ASM300.</summary>
         public static class LINEUPS { public const LineupValue CT290 = LineupValue.ASM30; }
@@ -132,6 +134,24 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public enum ProcTransaction
         {
             Successful = 0,
+        }
+
+        /// <summary>ASDB の処理結果（int の戻り値：0 が成功。コンソール 017 の装置管理の名称）</summary>
+        public static class ErrorCode
+        {
+            public const int NoError = 0;
+        }
+
+        /// <summary>
+        /// レコーダーのモデル ID（bin ファイルの機種。024 DeviceEditorDefine.ModelID と同じ値、コンソール 017 の名称）。
+        /// NV300_SX、GXR100 は GetRecorderModelIDForSetBin が返さない機種（値は独自）。
+        /// </summary>
+        public static class RecoderModelIdInfo
+        {
+            public static class ND400 { public const int ModelId = 20000; }
+            public static class NV300 { public const int ModelId = 20001; }
+            public static class NV300_SX { public const int ModelId = -1; }
+            public static class GXR100 { public const int ModelId = -2; }
         }
         #endregion
 
@@ -204,6 +224,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             DEMO = Demo,
             // The console's (017) operation tab: dummy face and dummy PC-MOR editions no licence of this edition gives.
             DummyFace = -301, DummyPcmor = -302,
+            // The console's (017) device registration: the record server edition, which no licence of this edition gives.
+            RECORD_SERVER = -203,
         }
 
         /// <summary>
@@ -244,6 +266,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             FishEye3 = 201,                           // 全方位カメラ型番追加 < 0201 > 
             // The camera's own (internal) pan/tilt drive, as the console (017) names it for its self-driving cameras.
             Internal = PanTiltOk,
+            // The console's (017) camera registration: the fisheye camera.
+            FISHEYECAMERA = FishEye1,
         }
 
         /// <summary>

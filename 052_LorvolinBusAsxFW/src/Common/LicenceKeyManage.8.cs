@@ -399,6 +399,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // Options the console's (017) controllers name that no licence key of this edition carries: the PC
             // multi-monitor, system limit, E1, CU-950 linked keystroke and PC-MOR metadata extraction.
             PCMultiMonitor = -241, SystemLimitOperation = -242, E1 = -243, CU950_LINI_KEYSTROKE = -244, Metadata_Extraction_PC_MOR = -245,
+            // The console's (017) device registration writes the PC-MOR conversion settings under this option.
+            AAC = PcMor,
         }
         /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
         /// option-only key is the category-3 one its other editions test by number.</summary>

@@ -398,6 +398,20 @@ namespace Lorvolin.Bus.Asx.FW.Common
         }
 
         /// <summary>
+        /// Without a recorder version (the console's, 017, camera registration tree): the check runs
+        /// against the recorder's highest configured version; false when none is configured.
+        /// </summary>
+        public bool IsSupportModel(string recorderModelName, string cameraModelName)
+        {
+            double lastVersion = GetRecorderLastVersion(recorderModelName);
+            if (lastVersion < 0)
+            {
+                return false;
+            }
+            return IsSupportModel(recorderModelName, lastVersion.ToString("0.00", CultureInfo.InvariantCulture), cameraModelName);
+        }
+
+        /// <summary>
         /// On success, camInfoList is replaced with one entry per modelidlist row of the matched
         /// camera. On failure it is left untouched.
         /// </summary>

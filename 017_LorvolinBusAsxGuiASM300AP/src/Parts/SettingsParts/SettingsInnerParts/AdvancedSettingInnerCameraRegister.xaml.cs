@@ -29,6 +29,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Point = System.Windows.Point;
+using PanTiltType = Lorvolin.Bus.Asx.FW.Common.ConstantManager.PanTiltType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 {
@@ -470,7 +471,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             node.IconSelected = ResourceAssistant.GetCameraSelectedIcon(camera.PanTiltType);
             node.IsRegisted = false;
             node.CamModel = camera;
-            node.EquipmentType = this._eqDataConvert.GetEquipmentHardwareType(camera.CatalogName, camera.VersionNo);
+            node.EquipmentType = (EquipmentSettingType)this._eqDataConvert.GetEquipmentHardwareType(camera.CatalogName, camera.VersionNo);
             if (eqListinfo.SetDataList.ContainsKey(camera.ChannelId))
             {
                 node.SetDataDic = eqListinfo.SetDataList[camera.ChannelId];
@@ -667,7 +668,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                         }
                                     }
                                 }
-                                eq.Cgis = DeviceSettingAssistant.GetCameraCgiList(eq.AdvancedViewModel, localIp);
+                                eq.Cgis = DeviceSettingAssistant.GetCameraCgiList(eq.AdvancedViewModel, localIp, -1);
                                 if (eq.Nodes.Count >= 1)
                                 {
                                     DeviceSettingAssistant.CreateCgiListForEachChannel(eq.EquipmentType, eq.Nodes, eq.Cgis);
@@ -2233,7 +2234,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
                                 }
                                 encoderChCameratemp.CamModel = camInfo;
-                                encoderChCameratemp.EquipmentType = this._eqDataConvert.GetEquipmentHardwareType(camInfo.CatalogName, camInfo.VersionNo);
+                                encoderChCameratemp.EquipmentType = (EquipmentSettingType)this._eqDataConvert.GetEquipmentHardwareType(camInfo.CatalogName, camInfo.VersionNo);
                                 if (eqListinfo.SetDataList.ContainsKey(camInfo.ChannelId))
                                 {
                                     encoderChCameratemp.SetDataDic = eqListinfo.SetDataList[camInfo.ChannelId];

@@ -288,7 +288,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                         childnode.IsRegisted = true;
                         childnode.Nodes = new ObservableCollection<EquipmentSettingTreeNodeViewModel>();
                         childnode.CamModel = camModel;
-                        childnode.EquipmentType = convert.GetEquipmentHardwareType(camModel.CatalogName, camModel.VersionNo);
+                        childnode.EquipmentType = (EquipmentSettingType)convert.GetEquipmentHardwareType(camModel.CatalogName, camModel.VersionNo);
                         childnode.SetDataDic = setInfo.SetDataList[camModel.ChannelId];
                         childnode.FtpPort = camModel.FtpPortNo;
                         childnode.HttpPort = camModel.HttpPortNo;
@@ -1107,7 +1107,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
           newEquData.SslFlag = registInfo.IsSecure;
         }
 
-        settingData.SaveRecoderInfo(newEquData, registType, registInfo.DicChMicModel, registInfo.DicMicChannelCh, registInfo.PcMORInfoList);
+        settingData.SaveRecoderInfo(ref newEquData, registType, registInfo.DicChMicModel, registInfo.DicMicChannelCh, registInfo.PcMORInfoList);
 
         this.DeteleOffLineEquipmentFromBD(registInfo);
       }
