@@ -11,5 +11,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         None = 0,
         On = 1,
         Off = 2,
+        // The console's (017) alarm control writes the off mode in lower case.
+        off = Off,
     }
 }

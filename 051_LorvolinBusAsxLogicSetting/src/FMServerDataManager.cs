@@ -16,6 +16,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>Equipments.xml "Type" of the face matching server (IND_FMSERVER).</summary>
         private const string FMSERVER_TYPE = "FMServer";
 
+        /// <summary>The user level command category that lets a user see face matching alarms (the console (017) opens its face monitor with it; the live monitors check the same "faceOperation").</summary>
+        public const string FM_COMMAND_CHECK = "faceOperation";
+
         private static readonly FMServerDataManager _instance = new FMServerDataManager();
 
         private FMServerDataManager()

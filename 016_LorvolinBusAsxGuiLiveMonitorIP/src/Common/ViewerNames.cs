@@ -124,9 +124,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         }
     }
 
+    // The result kinds of a drop the console (017 CommonControlEvent.Type DRAG_N_DROP, DROP_SWAP) handles;
+    // 1 and 2 are its MASK and EXTRACTION_AUDIO results.
     internal enum ActionIds
     {
-        DragDropCopy = 1,
+        DragDropCopy = 12,
         DragDropMove,
     }
 

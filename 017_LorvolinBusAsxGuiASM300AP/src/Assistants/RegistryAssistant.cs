@@ -2411,5 +2411,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             Normal,
             Double
         }
+
+        /// <summary>
+        /// The face frame setting (OpeFaceFrameDisplay): the live viewer shows face frames for 1 only.
+        /// </summary>
+        public enum FaceFrameDisplay
+        {
+            FALSE = 0,
+            TRUE = 1
+        }
     }
 }

@@ -33,7 +33,7 @@ using Drawing = System.Drawing;
 using NetworkMic = Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
-    public class AlarmEventControl {
+    public partial class AlarmEventControl {
         /// <summary>
         /// AlarmMapミニ通知窓コールバック処理デリゲート
         /// </summary>
@@ -257,7 +257,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
 
                     // Camera id 0 means no camera, so no lookup is made. The camera name and IP
                     // then stay empty, and _alarmCameraInfo keeps its previous value.
-                    if (e.CameraId != EQUIPMENT_ID_NO_PROC && ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo((int)e.CameraId, out cameraModelTmp) == 0) {
+                    if (e.CameraId != EQUIPMENT_ID_NO_PROC && ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo((int)e.CameraId, ref cameraModelTmp) == 0) {
                         this._contentData._alarmCameraInfo = cameraModelTmp;
                         //カメラ名指定
                         alarmCameraName = cameraModelTmp.CameraName;
@@ -1162,7 +1162,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
             this._masterWindow = masterWindow;
             this._contentData = operationContentData;
             // The alarm settings are read from the database once, when the control is built.
-            ASDBRemoteObjectManager.Instance.ASDB.GetAlarmInfoSetting(out this._alarmInfo);
+            ASDBRemoteObjectManager.Instance.ASDB.GetAlarmInfoSetting(ref this._alarmInfo);
         }
 
         /// <summary>
@@ -1377,7 +1377,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
 
                             //診断エンコードでの表示
                             if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(
-                                this._contentData._areaInfo[i].imageInfo.cameraID, out tmpCameraModel) == 0) {
+                                this._contentData._areaInfo[i].imageInfo.cameraID, ref tmpCameraModel) == 0) {
                                 this._contentData._areaInfo[i].imageInfo.getTarget = tmpCameraModel.GetTarget;
                             }
                         }
@@ -1689,7 +1689,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                                 int tabKind = 0;
                                 int displayMethod = 0;
                                 int tabNumber = 0;
-                                ASDBRemoteObjectManager.Instance.ASDB.GetAutoFSMonitor(out autoFsmControl, out tabKind, out displayMethod, out tabNumber);
+                                ASDBRemoteObjectManager.Instance.ASDB.GetAutoFSMonitor(ref autoFsmControl, ref tabKind, ref displayMethod, ref tabNumber);
 
                                 // A setting of 1 opens the face monitor on the configured tab, but
                                 // only if it is not already open. The alarm is then passed to the
@@ -1737,10 +1737,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                         // Once the cap is reached, a single message box is shown instead.
                         if (this._alarmImageFormCount < ConstantManager.Instance.GetAsInt("AlarmImageDisplayNumberLimit")) {
                             CameraModel alarmCameraModel = new CameraModel();
-                            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(cameraId, out alarmCameraModel) == 0) {
+                            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(cameraId, ref alarmCameraModel) == 0) {
 
                                 EquipmentModel alarmEquipmentModel = new EquipmentModel();
-                                if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(alarmCameraModel.EquipmentId, out alarmEquipmentModel) == 0) {
+                                if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(alarmCameraModel.EquipmentId, ref alarmEquipmentModel) == 0) {
 
                                     if (alarmEquipmentModel.EquipmentType == (int)EquipmentManager.EquipIDTypes.VIBOX) {
                                         _alarmImageForm = new AlarmImageForm(alarmGenerationDate, cameraIPAdd, equipmentName, cameraName);

@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
     /// <summary>
     /// イベント処理用クラス
     /// </summary>
-    public class CommonControlEvent : WcfCall 
+    public partial class CommonControlEvent : WcfCall 
     {
         #region "メンバ変数"
 
@@ -2191,7 +2191,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
             if (!(ConstantManager.OptionList.Contains(Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage.OptionFunction.FACE_MATCHING) && Lorvolin.Bus.Asx.FW.Account.PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_FACEOPERATION) == true))
             {
                 // 設定値がONであっても、オプションが無い場合、権限が無い場合はOFFにする。
-                WcfCtlCall(new Action<int>(LiveIP_Assist.WcfCtl.FaceflameCheckNty), (int)SvFaceframeCheckNtyData.FaceframeCheckType.OFF);
+                WcfCtlCall(new Action<int>(LiveIP_Assist.WcfCtl.FaceflameCheckNty), (int)SvFaceflameCheckNtyData.FaceframeCheckType.OFF);
                 return;
             }
 

@@ -95,6 +95,8 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
         public static class Category { public const string TRACE = LogType.TRACE; }
         // The level name the console's (017) live monitor alarm control uses.
         public const LogLevel DEBUG = LogLevel.Debug;
+        // The level name the console's (017) live monitor alarm control logs its failures under.
+        public const LogLevel ERROR = LogLevel.Error;
         // The console's (017) display control: the log ID by module name.
         public static class ApLogModuleName { public const string ImageAreaUC = "ImageAreaUC", ASM300 = "ASM300"; }
 

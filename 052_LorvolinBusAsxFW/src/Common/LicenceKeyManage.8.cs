@@ -401,6 +401,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             PCMultiMonitor = -241, SystemLimitOperation = -242, E1 = -243, CU950_LINI_KEYSTROKE = -244, Metadata_Extraction_PC_MOR = -245,
             // The console's (017) device registration writes the PC-MOR conversion settings under this option.
             AAC = PcMor,
+            // The console's (017) alarm controls: the PC-MOR of the live view, and options no licence key of this
+            // edition carries (monitoring support, super-low bit rate).
+            VmonitorPcMor = PcMor, MonitoringSupport = -251, SuperLowBitRate = -252,
         }
         /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
         /// option-only key is the category-3 one its other editions test by number.</summary>

@@ -83,6 +83,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         EVENT_INFO = 11,
         // The console's (017) face-matching live monitor block: a block of its own.
         FM = 12,
+        // The console's (017) alarm control writes the equipment wait flags into the main application's block (the plug-ins' status components read them there).
+        SM_MainServerStateShare = MainSharedMem,
 
         #endregion
     }

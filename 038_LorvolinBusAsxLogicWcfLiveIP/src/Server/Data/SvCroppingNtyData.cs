@@ -38,6 +38,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             Display = RECT_DISPLAY_MODE, CANCEL = Destroy, CROPPINGAREATYPE_OFF = Destroy, Clear = Destroy,
             // request = a cropping area request (mode first), release (RELEASE) = the group id sent as "0" or the new group.
             VALUE_3 = GROUP_ID, request = AREA, release = GROUP_ID, RELEASE = GROUP_ID,
+            // The console's (017) alarm control ends the cut-out when a live view restarts (the viewer then checks the selected area again).
+            OtherStop = Destroy, Live = Destroy,
         }
 
         /// <summary>

@@ -42,6 +42,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             Display = CONTROL_DISPLAY, Position = RECEIVE_CHANGE, ClearFootPrints = DELETE_PLAYCROPLIST, Close = 0x05, Check = 0x06,
             // The console's (017) names: by number, and the stop of the extraction when play stops (the control closes).
             VALUE_4 = DELETE_PLAYCROPLIST, EXTRACT_NORMAL_STOP = Close,
+            // The console's (017) alarm control: after a live restart the viewer checks again whether the focused area shows fish-eye video.
+            Restart = Check,
         }
 
         /// <summary>

@@ -34,6 +34,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             AREA = DESIGNATE_SCREEN,
             // The console's (017) name: a clicked area is the designated screen.
             areaClick = DESIGNATE_SCREEN,
+            // The console's (017) alarm control: the alarm camera's live view, started in the single screen it returns to.
+            NotSwitchMainUltra = ONE_SCREEN,
         };
 
         /// <summary>カメラ映像表示の機器ID</summary>

@@ -44,6 +44,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             PcMorFlag = FLAG,
             // The console's (017) name for the flag kind.
             VALUE = FLAG,
+            // The console's (017) alarm control: the PC-MOR text shown on the area.
+            TextMessage = TITLE,
+            // The console's (017) alarm control after a live restart: the camera's learning result is reset, then learnt again (both read only cameraId).
+            BeforeMorTime = INITIALIZATION, TimeRecalc = PCMORLearn,
 
         }
 

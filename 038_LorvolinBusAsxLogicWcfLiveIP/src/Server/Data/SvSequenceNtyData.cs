@@ -27,6 +27,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             START = CHANGE, SEQUENCECONTINUE = PAUSE,
             // Names the console (017) starts a sequence under.
             Start = CHANGE, SEQUENCE_ST = CHANGE,
+            // The console's (017) live monitor alarm control starts the sequence under this name.
+            FIRST = CHANGE,
 
         } ;
 

@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             OFF2,
             // Names the viewer (016) reads the same kinds under.
             ALLVIDEOOFF = OFF1, ARADELETE = OFF2,
+            // The console's (017) live monitor alarm control: all video off, and the area clear that keeps the group and sequence checks.
+            ALL = OFF1, NORMAL = OFF2,
         } ;
 
 
