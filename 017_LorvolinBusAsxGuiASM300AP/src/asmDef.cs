@@ -16,16 +16,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         public enum EquipmentAdminFlag
         {
             IsUser = 0,
-            IsAdmin = 1,
         }
 
         /// <summary>データベース保守の結果（DatabaseMaintenance.Result）</summary>
         public enum DBMaintenanceCheckResult
         {
-            Normal = 0,
-            DBDataNg = 1,
-            ServiceStopNg = 2,
-            ServiceStartNg = 3,
+            Normal = Lorvolin.Bus.Asx.Logic.Setting.Constants.NormalCode,
+            DBDataNg = (int)Lorvolin.Bus.Asx.Logic.Setting.DatabaseMaintenenceResult.DBMergeFailed,
+            ServiceStopNg = Lorvolin.Bus.Asx.Logic.Setting.Constants.ErrorCode,
+            ServiceStartNg = Lorvolin.Bus.Asx.Logic.Setting.Constants.DbAccessErrorCode,
             LogImportNg = 4,
             RegistryNg = 5,
             AppVersionIf = 6,

@@ -222,29 +222,16 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             recorderUid = string.Empty;
             try
             {
-                string reply = SendRecorderCgi(conn, "/cgi-bin/start.cgi?TEMP=" + CgiSender.GetRandomValue, "0");
-                string key;
-                if (FindValue("strKey = \"", "\"", reply, out key))
+                // Replies are read by this part's RecorderLogOnCgiRetAnalyzer (key, UID or AS60_ERR code).
+                RecorderLogOnInfoData info = AnalyzeLogOn(SendRecorderCgi(conn, "/cgi-bin/start.cgi?TEMP=" + CgiSender.GetRandomValue, "0"));
+                if (info.AttestationFlg)
                 {
-                    reply = SendRecorderCgi(conn, "/cgi-bin/ulogin.cgi?USER=" + Crypt(key, userName ?? string.Empty)
-                        + "&PASS=" + Crypt(key, SecureStringConverter.Decode(password) ?? string.Empty)
-                        + "&KEY=" + key + "&TEMP=" + CgiSender.GetRandomValue, "1");
+                    info = AnalyzeLogOn(SendRecorderCgi(conn, "/cgi-bin/ulogin.cgi?USER=" + Crypt(info.KeyCode, userName ?? string.Empty)
+                        + "&PASS=" + Crypt(info.KeyCode, SecureStringConverter.Decode(password) ?? string.Empty)
+                        + "&KEY=" + info.KeyCode + "&TEMP=" + CgiSender.GetRandomValue, "1"));
                 }
-                if (reply == null)
-                {
-                    return LogOnResult.HttpError;
-                }
-                string value;
-                if (FindValue("UID=", "&", reply, out value))
-                {
-                    recorderUid = value;
-                    return LogOnResult.OK;
-                }
-                if (FindValue("AS60_ERR=", ";", reply, out value))
-                {
-                    return GetLogOnError(value.Trim('"'));
-                }
-                return LogOnResult.UID_NG_ERR;
+                recorderUid = info.RecUID ?? string.Empty;
+                return info.LoginResult;
             }
             catch (WebException e)
             {
@@ -631,46 +618,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             return status == HttpStatusCode.OK ? (reply ?? string.Empty) : null;
         }
 
-        /// <summary>keyWord と keyWordEnd の間 (空と "-1" は無し)。</summary>
-        private static bool FindValue(string keyWord, string keyWordEnd, string text, out string value)
+        /// <summary>ログオン応答の解析 (null は HTTP 200 以外)。</summary>
+        private static RecorderLogOnInfoData AnalyzeLogOn(string reply)
         {
-            value = string.Empty;
-            int pos = (text ?? string.Empty).IndexOf(keyWord, StringComparison.Ordinal);
-            if (pos < 0)
-            {
-                return false;
-            }
-            string rest = text.Substring(pos + keyWord.Length);
-            int end = rest.IndexOf(keyWordEnd, StringComparison.Ordinal);
-            if (end <= 0)
-            {
-                return false;
-            }
-            value = rest.Substring(0, end);
-            return value != "-1";
-        }
-
-        /// <summary>AS60_ERR の番号 → ログオン結果 (LogOnResult の注の番号)。</summary>
-        private static LogOnResult GetLogOnError(string code)
-        {
-            switch (code)
-            {
-                case "01": return LogOnResult.EXCESS_ERR;
-                case "02": return LogOnResult.USER_ERR;
-                case "03": return LogOnResult.NWIMPOSSIBLE_ERR;
-                case "04": return LogOnResult.HOST_ERR;
-                case "06": return LogOnResult.CONFIG_ERR;
-                case "07": return LogOnResult.MEASUREMENT_ERR;
-                case "09": return LogOnResult.CONFIGUSER_ERR;
-                case "10": return LogOnResult.REBOOTING_ERR;
-                case "11": return LogOnResult.SLEEP_ERR;
-                case "12": return LogOnResult.PLAYONLY_ERR;
-                case "13": return LogOnResult.NODISK_ERR;
-                case "14": return LogOnResult.IPEASYSETTING_ERR;
-                case "15": return LogOnResult.CHANGESETTING_ERR;
-                case "16": return LogOnResult.BLACKOUT_ERR;
-                default: return LogOnResult.OtherError;
-            }
+            return (RecorderLogOnInfoData)new RecorderLogOnCgiRetAnalyzer().Analyze(reply, reply == null ? HttpStatusCode.NotFound : HttpStatusCode.OK, false);
         }
 
         /// <summary>ログオンの USER/PASS 暗号化 (録画装置プラグインの RecorderLogOnCgiSender と同じ方式)。</summary>

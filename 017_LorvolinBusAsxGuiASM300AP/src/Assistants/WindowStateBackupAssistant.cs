@@ -16,11 +16,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 
         private static string FilePath
         {
-            get
-            {
-                string dir = Path.Combine(Path.GetDirectoryName(typeof(WindowStateBackupAssistant).Assembly.Location), "conf");
-                return Path.Combine(dir, FILE_NAME);
-            }
+            get { return WindowStateAssistant.ConfFilePath(FILE_NAME); }
         }
 
         /// <summary>Records the window of the closing tab; a tab without a window records nothing.</summary>
