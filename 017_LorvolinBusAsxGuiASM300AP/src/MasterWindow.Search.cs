@@ -1,5 +1,8 @@
+using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
+using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
+using Lorvolin.Bus.Asx.Logic.Equipments;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 {
@@ -26,6 +29,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             {
                 this.ThumbnailResearchInfo = this.SearchTabItem.SearchContent.ThumbnailSearch.thumbnailSearchControl.SearchInfo;
             }
+        }
+    
+        /// <summary>
+        /// 検索結果の再生（Search_Play ⇒ OneStrokePlayForSearchEvent）：運用タブで指定の映像を指定日時から再生する
+        /// </summary>
+        /// <param name="imageInfo">映像情報</param>
+        /// <param name="playTime">再生開始日時</param>
+        /// <param name="sdSearchStatus">SD検索状態</param>
+        /// <param name="writeLog">操作ログを書くか</param>
+        public void Search_OneStrokePlayForSearchEvent(ImageAreaUC.ImageInfo imageInfo, AsDateTime playTime, SdSearchStatus sdSearchStatus, bool writeLog)
+        {
+            this.OpeItem.OperationTabItemContent.commonControl.OneStrokePlayForSearch(imageInfo, playTime, sdSearchStatus, writeLog);
         }
     }
 }

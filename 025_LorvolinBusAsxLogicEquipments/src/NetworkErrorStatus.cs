@@ -134,6 +134,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // Statuses the LiveMonitorIP viewer (016) sets or tests that no plug-in of this suite raises.
         SWITCHING, CommEnd, PlayContinue, UIDChanged, StorageErrorStream, ON, End, ALL, ConnectErrorForPTZCamera,
         CONTROLLER_POOL_FOR_MAX, CONNECTING_1, NEGOTIATION_FAILURE,
+        // ImageAreaUC2 (016): a camera's IP address the user set wrong, and the changed address it is stopped with.
+        UserErrorIPAddress, IPAddressChanged,
         ERROR = Error,
         None = NoError,
         Normal = NoError,
@@ -173,6 +175,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // Other spellings used by the LiveMonitorIP viewer (016).
         NotError = NoError, NULL = NoError, AUTH_FAILURE = AuthenticationError, ConnectError = NetworkConnectingError,
         CONNECTION_FAILURE = NetworkConnectingError, RECONNECT = RECONNECTING,
+        // Other spellings used by ImageAreaUC2 (016), by the statuses ImageAreaUC passes at the same places: switching an
+        // area whose equipment is shown elsewhere too (影あり, DEFAULT) or not (影なし, NO_ERROR), the play stop, the recorder's kept
+        // UID, the type-2 device's stop.
+        影あり = SWITCHING, 影なし = NoError, PlayStop = NoError, NullOrEmpty = OFF, DEFAULT = SWITCHING, NO_ERROR = NoError,
+        RecorderChanged = UIDChanged, ConnectionRefusedError = NetworkConnectingError,
         // Other spellings used by the NT304 plug-in (042): the forced stop that keeps the audio status (as 022's
         // RtspError), the log-on retry's recovery and a changed failure.
         RetryError = RtspError, LogOnSucceed = LogOnRetrySuccess, LogOnRetryFail = ChangedStatus,

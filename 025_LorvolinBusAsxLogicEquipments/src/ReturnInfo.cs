@@ -69,6 +69,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             // one fails.
             info.AddValue("eq", _eq);
 		}
+
+		/// <summary>
+		/// <para>結果なし（0）で初期化します（通知だけの処理種別）。</para>
+		/// </summary>
+		/// <param name="type">処理種別</param>
+		public ReturnInfo(Int32 type) : this(type, 0)
+		{
+		}
 		#endregion // publicメソッド
 
 		#region privateメソッド
@@ -154,6 +162,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             MicVolume,
             PCMOR,
         }
+
+        /// <summary>The console's (017) notice of a no-good replay reported with an alarm (Type): a value of its own.</summary>
+        public const int PROCESS_TYPE_NOGOOD_REPLAY_ALARMNOTIFY = 16;
 
         /// <summary>The viewer's report that pan/tilt of an ASR500 area may be operated (Type): a value of its own.</summary>
         public static class ReturnCode

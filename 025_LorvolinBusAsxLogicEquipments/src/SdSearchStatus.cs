@@ -18,6 +18,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		None = Stop, SD_NOT_SEARCH = Stop, THROUGH = Stop, Disable = Stop, SdSearch = After, Search = After,
 		// 016: playback from an SD marking: a value of its own.
 		SD_MARKING = 10,
+		// ImageAreaUC2's (016) names (and the console's POS play, Straight): play from the recorder (controller) without an SD search, and the SD play.
+		通常 = Stop, Controler = Stop, NoError = Stop, Straight = Stop, SD = After, SdCard = After, Error = After, UnTime = After,
 		// The console's (017) names: live or plain playback (no SD search), and the SD search.
 		Live = Stop, Normal = Stop, SD_STATUS_LIVE = Stop, SD_STATUS_SEARCH = After,
 		// The console's (017) search views: play without an SD search, with one (an "SD" hit), and a thumbnail hit the SD search has found.
@@ -27,5 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		NotSearchingSdCard = Stop, NONE = Stop, LIVE = Stop, NOT_AVAILABLE = Stop,
 		SearchingSdCard = After, AVAILABLE = After, LIST = After, SdSearchScene = After,
 		SdSearchSkip = 11,
+		// The console's (017) SD log windows play a chosen log time or alarm entry through the SD list search.
+		SD_STATUS_TIME_SLMODE_ASCENDING = After, Alarm = After,
 	}
 }

@@ -8,8 +8,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// 顔照合サーバー情報の管理
     /// The face matching servers as the live monitor (008) and the setup application (011) ask for
     /// them; 009, 017 and 036 call the same class in this namespace. Built in the setting library
-    /// (it reads the ASDB remote object), with the members 008 and 011 call: it stands nowhere else
-    /// in the tree.
+    /// (it reads the ASDB remote object), with the members 008, 011 and 017 call: it stands nowhere
+    /// else in the tree.
     /// </summary>
     public class FMServerDataManager
     {
@@ -102,7 +102,177 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         private static readonly System.Collections.Generic.Dictionary<string, string> FMSERVER_IF_URLS = new System.Collections.Generic.Dictionary<string, string>
         {
             { "ifurl-helthcheck", "/ffss/brk/ctl_if0312/get_server_info" },
+            { "ifurl-sessionid", "/ffss/srh/ctl_if0201/get_session_id" },
+            { "ifurl-paraminfo", "/ffss/srh/ctl_if0201/get_parameter" },
+            { "ifurl-camerainfo", "/ffss/brk/ctl_if0310/get_camera_info_cross_search" },
         };
+
+        /// <summary>User agent of the requests to a face matching server (048 XmlConfig "request-useragent").</summary>
+        private const string FMSERVER_USER_AGENT = "Lorvolin Facial Features Search System Client";
+
+        /// <summary>Request timeout in milliseconds (048 XmlConfig "request-timeout").</summary>
+        private const int FMSERVER_TIMEOUT = 30000;
+
+        /// <summary>
+        /// 顔照合サーバー情報
+        /// A face matching server as the face monitor (FMPanel) connects to it: address, name of the
+        /// particular person server and the interfaces it asks.
+        /// </summary>
+        public class FMSERVER_INFO_INTERFACE
+        {
+            public int EquipmentID { get; set; }
+            public string FMServerName { get; set; }
+            public string IPAddress { get; set; }
+            public int Port { get; set; }
+            /// <summary>Name of the particular person (know-who) server the face matching server uses.</summary>
+            public string KnowWhoServerName { get; set; }
+            /// <summary>"http", or "https" on port 443.</summary>
+            public string Protocol { get; set; }
+            public string GetSessionID { get; set; }
+            public string GetParam { get; set; }
+            public string GetCamera { get; set; }
+            public string Agent { get; set; }
+            /// <summary>Request timeout (ms).</summary>
+            public int Timeout { get; set; }
+        }
+
+        /// <summary>
+        /// 顔照合サーバーのカメラ情報
+        /// A camera the face matching server watches (T_MFMSERVER_CAMERA) with the recorder camera it is.
+        /// </summary>
+        public class FMSERVER_CAM_INFO_INTERFACE
+        {
+            /// <summary>GUID of the camera on the face matching server.</summary>
+            public string GUID { get; set; }
+            /// <summary>Channel of the camera on the face matching server.</summary>
+            public int ServerChannel { get; set; }
+            public int CameraID { get; set; }
+            public string CameraName { get; set; }
+            /// <summary>Channel of the camera on its recorder.</summary>
+            public int ChannelID { get; set; }
+            public int PanTiltType { get; set; }
+            /// <summary>The recorder (or camera device) the camera belongs to.</summary>
+            public int EquipmentID { get; set; }
+            public string EquipmentName { get; set; }
+            public int EquipmentType { get; set; }
+            public int EquipmentTimeZone { get; set; }
+        }
+
+        /// <summary>
+        /// 登録されている顔照合サーバーの一覧を取得する
+        /// </summary>
+        public System.Collections.ObjectModel.Collection<FMSERVER_INFO_INTERFACE> GetFMServerInfo()
+        {
+            System.Collections.ObjectModel.Collection<FMSERVER_INFO_INTERFACE> result = new System.Collections.ObjectModel.Collection<FMSERVER_INFO_INTERFACE>();
+            System.Collections.ObjectModel.Collection<EquipmentModel> equipments = new System.Collections.ObjectModel.Collection<EquipmentModel>();
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentList(ref equipments) != 0 || equipments == null)
+            {
+                return result;
+            }
+            foreach (EquipmentModel equipment in equipments)
+            {
+                if (!CheckFMServerID(equipment.EquipmentId))
+                {
+                    continue;
+                }
+                // The server node info (particular person server) is read with the server's cameras;
+                // a fresh model keeps the listed one's camera list untouched.
+                EquipmentModel server = new EquipmentModel();
+                server.EquipmentId = equipment.EquipmentId;
+                Lorvolin.Bus.Asx.Logic.Equipments.ServerNodeInfoData nodeInfo = null;
+                ASDBRemoteObjectManager.Instance.ASDB.GetFMServerCameraInfo(ref server, ref nodeInfo);
+
+                result.Add(new FMSERVER_INFO_INTERFACE
+                {
+                    EquipmentID = equipment.EquipmentId,
+                    FMServerName = equipment.EquipmentName,
+                    IPAddress = equipment.IPAddress,
+                    Port = equipment.HttpPortNo,
+                    KnowWhoServerName = nodeInfo != null ? nodeInfo.ParticularPersonName : null,
+                    Protocol = equipment.HttpPortNo == 443 ? "https" : "http",
+                    GetSessionID = FMSERVER_IF_URLS["ifurl-sessionid"],
+                    GetParam = FMSERVER_IF_URLS["ifurl-paraminfo"],
+                    GetCamera = FMSERVER_IF_URLS["ifurl-camerainfo"],
+                    Agent = FMSERVER_USER_AGENT,
+                    Timeout = FMSERVER_TIMEOUT,
+                });
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 顔照合サーバーのカメラ一覧を取得する（レコーダーのカメラとして登録されていないものは除く）
+        /// </summary>
+        public System.Collections.ObjectModel.Collection<FMSERVER_CAM_INFO_INTERFACE> GetFMServerCameraInfo(int equipmentId)
+        {
+            System.Collections.ObjectModel.Collection<FMSERVER_CAM_INFO_INTERFACE> result = new System.Collections.ObjectModel.Collection<FMSERVER_CAM_INFO_INTERFACE>();
+            System.Collections.ObjectModel.Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO> cameras = null;
+            if (equipmentId == 0
+                || ASDBRemoteObjectManager.Instance.ASDB.GetFMServerCameraList(equipmentId, ref cameras) != 0
+                || cameras == null)
+            {
+                return result;
+            }
+            foreach (FMServerCameraInfoModel.FMSERVER_CAMERA_INFO info in cameras)
+            {
+                CameraModel camera = null;
+                if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(info.CameraID, ref camera) != 0 || camera == null)
+                {
+                    continue;
+                }
+                EquipmentModel recorder = null;
+                if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(camera.EquipmentId, ref recorder) != 0 || recorder == null)
+                {
+                    continue;
+                }
+                result.Add(new FMSERVER_CAM_INFO_INTERFACE
+                {
+                    GUID = info.GUID,
+                    ServerChannel = info.ChannelID,
+                    CameraID = info.CameraID,
+                    CameraName = camera.CameraName,
+                    ChannelID = camera.ChannelId,
+                    PanTiltType = camera.PanTiltType,
+                    EquipmentID = camera.EquipmentId,
+                    EquipmentName = recorder.EquipmentName,
+                    EquipmentType = recorder.EquipmentType,
+                    EquipmentTimeZone = recorder.TimeZone,
+                });
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 顔照合サーバーの機器IDとカメラIDから、そのカメラのサーバー上の GUID を取得する（なければ空文字）
+        /// </summary>
+        public string GetGuidFromEqIdAndCamId(int equipmentId, int cameraId)
+        {
+            System.Collections.ObjectModel.Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO> cameras = null;
+            if (equipmentId == 0
+                || ASDBRemoteObjectManager.Instance.ASDB.GetFMServerCameraList(equipmentId, ref cameras) != 0
+                || cameras == null)
+            {
+                return string.Empty;
+            }
+            foreach (FMServerCameraInfoModel.FMSERVER_CAMERA_INFO info in cameras)
+            {
+                if (info.CameraID == cameraId)
+                {
+                    return info.GUID ?? string.Empty;
+                }
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// 顔照合のカテゴリ一覧（カテゴリ番号, 名前）を取得する
+        /// </summary>
+        public System.Collections.Generic.SortedList<int, string> GetCategoryList()
+        {
+            System.Collections.Generic.SortedList<int, string> categories = new System.Collections.Generic.SortedList<int, string>();
+            ASDBRemoteObjectManager.Instance.ASDB.GetCategorySetting(ref categories);
+            return categories ?? new System.Collections.Generic.SortedList<int, string>();
+        }
 
         /// <summary>
         /// 顔照合サーバー情報を読み込む。

@@ -40,5 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         // The console's (017) operation tab: speakers, management devices and IP access devices, which
         // no row of this database has (never matched).
         Speaker = -12, Other = -13, IpAccess = -14,
+        // The console's (017) wiper check: an area from a recorder (its cameras) and from an edge camera.
+        MONITORING_CAMERA = Recorder, MIC_OUTPUT = Camera,
     }
 }

@@ -83,6 +83,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             RecordEntryReference, DialogLiveMonitor, Main, Unknown,
             ASM300SeriesLiveNW, ASM300SeriesCamViewNW, ASM300SeriesBackUp, ASM200SeriesSetupNW,
             AllSeatMonitor, SeatingMonitor,
+            // ImageAreaUC2 (016): the quick monitor and the slave monitors, each a kind of its own; LIVE and MAIN name kinds above.
+            QUICK, MAIN_AND_SLAVE, SLAVE, LIVE = LiveMonitor, MAIN = Main,
             // The console (017) starts as the main operation application (009 passes Operation).
             MainApp = Operation,
         }

@@ -52,6 +52,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
 
         /// <summary>
+        /// 破棄: the layouts are static tables, so there is nothing of its own to release (the
+        /// console, 017, disposes it with its other members).
+        /// </summary>
+        public void Dispose()
+        {
+        }
+
+        /// <summary>
         /// 画面レイアウトのエリア番号一覧
         /// </summary>
         /// <param name="screenCount">画面数 (レイアウトコード)</param>

@@ -10,6 +10,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
     public partial class ImageAreaUC
     {
         /// <summary>
+        /// SD 再生のストリーム番号（EdgeRecording の sdStream: 1 ストリーム1、2 ストリーム2）
+        /// </summary>
+        public static class StreamIndexInfo
+        {
+            public const int Stream1 = 1;
+            public const int Stream2 = 2;
+        }
+
+        /// <summary>
         /// 選択エリアの音声の出どころ: 映像がない・音声を出せない画面は None、カメラの音声は Push、
         /// レコーダの音声は 1 画面表示では Pull、コンソールのマルチ表示（areaMode 1）では BusPlayback
         /// （選択中の枠だけが鳴らす）。

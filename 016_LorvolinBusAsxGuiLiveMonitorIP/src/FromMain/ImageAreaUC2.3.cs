@@ -287,7 +287,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     {
                         // The command's own result is returned as is, so this method can return
                         // values other than Fail.
-                        return ((IText)commandInfo.Command).GetText(iVideoActiveX, ref inputText);
+                        return ((IText)commandInfo.Command).GetText(iVideoActiveX, out inputText);
                     }
                 }
             }

@@ -1,3 +1,4 @@
+using System;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Windows.Forms;

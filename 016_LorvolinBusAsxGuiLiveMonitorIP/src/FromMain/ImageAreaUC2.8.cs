@@ -64,6 +64,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             ThirtySixMode,
             /// <summary>HIMAﾚｲｱｳﾄ</summary>
             HimaMode,
+            // The consoles' (017) one-picture forms (monitor, playback, POS play): one area.
+            Monitor = OneMode, Playback = OneMode, NORMAL = OneMode,
         }
 
         /// <summary>
@@ -134,6 +136,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             Center,
             /// <summary>右</summary>
             Right,
+            // The position the consoles' (017) report form sets: a value of its own (laid out as Left).
+            ElectricZoom,
         }
 
         /// <summary>
@@ -142,6 +146,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         public enum ElectronicZoomType
         {
             None = 0,
+            // The callers' name for releasing the electronic zoom.
+            Release = None,
+            // The consoles' (017) names of the factors.
+            X1 = OneTimes, X2 = TwoTimes, X4 = FourTimes, Zoom1 = OneTimes,
+            ElectronicZoomType1 = OneTimes, ElectronicZoomType2 = TwoTimes, ElectronicZoomType4 = FourTimes, ElectronicZoomType8 = EightTimes,
             OneTimes = 1,
             TwoTimes = 2,
             FourTimes = 4,
@@ -159,6 +168,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             Play,
             /// <summary>再生_SD</summary>
             PlaySD,
+            // Stopped, and no state yet: states of their own.
+            Stop, NONE, StepPlay,
+            // The consoles' (017) names.
+            STOP = Stop, None = NONE,
         }
 
         /// <summary>

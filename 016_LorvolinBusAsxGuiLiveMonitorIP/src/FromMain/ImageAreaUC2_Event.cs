@@ -681,7 +681,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             // The old sensing frame is removed before the new one is shown, so a
                             // repeat paint replaces it rather than adding another.
                             ctrl.DeleteAvmdSensingFrame();
-                            ctrl.DisplayAvmdSensingFrame((int)color);
+                            ctrl.DisplayAvmdSensingFrame((int)color, false);
                         }
                     }
                 }

@@ -1581,7 +1581,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 wpdSDSearch.ReportProgress(pro, new object[] { fFileList.Count });
 
             } while (num == SEARCH_NUM);
-            wpdSDSearch.CancellationPending = true;
+            wpdSDSearch.CancelAsync();
 
             if (!isError)
             {

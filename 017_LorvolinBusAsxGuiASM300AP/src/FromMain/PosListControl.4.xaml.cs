@@ -13,7 +13,6 @@ using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.DateTimeControl;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
-using FrameWorkSvc = Lorvolin.Bus.Asx.ASMServicesManagerService.Services.FrameworkServiceManager;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using System.Data.SqlClient;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;

@@ -14,6 +14,7 @@ using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Gui.MainAP;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {
@@ -239,7 +240,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         OperationContent _parent;
 
         private System.ComponentModel.IContainer components;
-        private Timer tmrPlayTime;
+        private System.Windows.Forms.Timer tmrPlayTime;
         private SplitContainer splitContainer1;
         private SplitContainer splitContainer2;
         private SplitContainer splitContainer3;

@@ -10,6 +10,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems
 	/// </summary>
 	public class AsmTabItem : TabItem
 	{
+		/// <summary>
+		/// Tab numbers of the operation content (OperationContent.TabId). Only the operation tab has
+		/// one fixed number; the live tabs take 1-4.
+		/// </summary>
+		public enum TopHeaTab
+		{
+			/// <summary>運用タブ（LIVE_IP のモニタ画面）</summary>
+			LIVEIP = ItemContents.OperationContent.TAB_GRPID_OPE,
+		}
+
 		protected delegate void DelegateDragStarted(bool isSelected);
 		protected delegate void DelegateDragCompleted(bool isSelected);
 		protected delegate void DelegateParentMoving();

@@ -857,6 +857,18 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel {
         }
 
         ///<summary>
+        ///アイコン種別: the "IconType" entry of this equipment's behaviour file (read from the
+        ///equipment manager, not stored or serialized with the model).
+        /// </summary>
+        public string IconType
+        {
+            get
+            {
+                return Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager.Instance.GetInfo(this.EquipmentId, Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager.ICON_TYPE);
+            }
+        }
+
+        ///<summary>
         ///基本カタログ名
         /// </summary>
         public string BaseCatalogName

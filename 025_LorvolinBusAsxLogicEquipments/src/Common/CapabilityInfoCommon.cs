@@ -178,6 +178,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return Check(dispCatalogName, version, "SDPlay");
         }
 
+        /// <summary>SDメモリーの2スロット（017 SDログ画面）</summary>
+        public static bool CheckSD2Slot(string dispCatalogName, string version)
+        {
+            return Check(dispCatalogName, version, "SD2Slot");
+        }
+
         /// <summary>4ストリーム</summary>
         public static bool Check4StreamFunction(string dispCatalogName, string version)
         {

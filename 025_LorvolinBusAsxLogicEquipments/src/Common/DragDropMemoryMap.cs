@@ -69,6 +69,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             }
         }
 
+        /// <summary>
+        /// 待避用モデル: the equipment model of the camera tree item being dragged, kept for the drop
+        /// (the console, 017).
+        /// </summary>
+        public static EquipmentModel DropEqModel { get; set; }
+
+        /// <summary>
+        /// 前回ドラッグしたカメラを空にする: the kept model, and the shared memory when it holds a
+        /// dragged model (a text such as a preset is left as it is).
+        /// </summary>
+        public static void ClearCameraMemoryMap()
+        {
+            DropEqModel = null;
+            byte[] data = SharedMemoryManager.ReadMemoryMap(SharedMemoryName.DragDropManager);
+            if (data != null && data.Length > 0 && data[0] == KIND_MODEL)
+            {
+                ClearMemoryMap();
+            }
+        }
+
         /// <summary>空にする</summary>
         public static void ClearMemoryMap()
         {

@@ -112,6 +112,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         }
         /// <summary>Names the LiveMonitorIP viewer (016) uses: the 290 series is ASM30, the 300 series ASM300.</summary>
         public static class LINEUPS { public const LineupValue CT290 = LineupValue.ASM30; }
+        /// <summary>The console's (017) operation tab: the monitoring lineup it runs as, the 300 series.</summary>
+        public static class LINEUP { public const LineupValue MONITORING = LineupValue.ASM300; }
         public static class LinupType { public const LineupValue NW290 = LineupValue.ASM30; }
         public static class enumLineup { public const LineupValue Asr290 = LineupValue.ASM30, Asr300 = LineupValue.ASM300; }
         /// <summary>The product the setting library (051) compares Lineup with before switching live audio on: no licence of this edition gives the ND410 lineup.</summary>
@@ -268,6 +270,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Internal = PanTiltOk,
             // The console's (017) camera registration: the fisheye camera.
             FISHEYECAMERA = FishEye1,
+            // The console's (017) wiper check: the small PTZ camera on its platform, the one recorder camera with a wiper.
+            CAMERA_PLATFORM = AeroPTZ,
         }
 
         /// <summary>

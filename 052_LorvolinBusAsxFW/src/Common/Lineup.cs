@@ -6,5 +6,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
     public static class Lineup
     {
         public const ConstantManager.LineupValue ASM300 = ConstantManager.LineupValue.ASM300;
+        // The operation tab's web-client and recorder-bundle lineups, which no licence of this edition gives (never set).
+        public const ConstantManager.LineupValue Web300 = (ConstantManager.LineupValue)(-18);
+        public const ConstantManager.LineupValue ASMBIZHDR200CJ = (ConstantManager.LineupValue)(-19);
     }
 }

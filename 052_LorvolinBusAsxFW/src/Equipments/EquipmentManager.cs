@@ -35,6 +35,18 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         public const string VI = "VI";
 
         /// <summary>
+        /// The equipment kinds the console (017) compares an equipment's or area's type with, in the
+        /// database's numbering (053 DBEquipmentType): a recorder with channels (0), an edge camera
+        /// that plays from its own SD memory (1), an encoder (2).
+        /// </summary>
+        public enum EquipIDTypes
+        {
+            VIP = 0,
+            VIBOX = 1,
+            ASX_ENC = 2,
+        }
+
+        /// <summary>
         /// 機器登録部のロックオブジェクト
         /// </summary>
         private Object _lockSetEqu = new Object();

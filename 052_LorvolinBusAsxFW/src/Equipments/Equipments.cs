@@ -190,6 +190,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // 021: a view being started, stopped, or failed to start.
         Moving = Live, NoDisplay = None, Error = None,
         Playing = Play,
+        // ImageAreaUC2 (016): a live view, a playing (displayed) view, a stopped or unconnected view.
+        LIVE = Live, OnLive = Live, PLAY = Play, OnReplay = Play, DISPLAY = Play, STOP = None, NoConnection = None, NoImage = None,
         // 016: an idle (stopped) view; an opened view and a view waiting to start are values of their own.
         Idle = None, Open = 100, WaitingState1,
     }
@@ -238,6 +240,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         X8 = 3,
         // Other spelling used by the network-mic plug-in (063).
         One = X1,
+        // ImageAreaUC2 (016): the release (1x) and the 2x, 4x, 8x factors.
+        ReleaseOfElectronicZoom = X1, Twice = X2, Quadruple = X4, Octuple = X8, TwoTimes = X2, FourTimes = X4, EightTimes = X8,
         // Spellings the LiveMonitorIP viewer (016) uses; NO is the unzoomed picture.
         NO = X1, OneTimes = X1, ZoomTimes1 = X1, ElectronicZoom1x = X1, ZoomTimes2 = X2, ElectronicZoom2x = X2,
         ZoomTimes4 = X4, ElectronicZoom4x = X4, ZoomTimes8 = X8, ElectronicZoom8x = X8,

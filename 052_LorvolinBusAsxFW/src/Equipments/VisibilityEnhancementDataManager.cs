@@ -133,6 +133,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             NoProcessing,
             // The console's (017) names: fog for the mist template, and the four user settings.
             Fog = Mist, UserSetting1 = EnhancementUser1, UserSetting2 = EnhancementUser2, UserSetting3 = EnhancementUser3, UserSetting4 = EnhancementUser4,
+            // The operation tab's (017) short names for the user settings and normal.
+            User1 = EnhancementUser1, User2 = EnhancementUser2, User3 = EnhancementUser3, User4 = EnhancementUser4, NoProcess = NoProcessing,
         }
         #endregion
 

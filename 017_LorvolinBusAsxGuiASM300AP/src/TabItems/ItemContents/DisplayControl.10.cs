@@ -12,6 +12,9 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
+using EquipmentType = Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType;
+using PanTiltType = Lorvolin.Bus.Asx.FW.Common.ConstantManager.PanTiltType;
+using FourStreamMode = Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants.FourStreamMode;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {
@@ -512,7 +515,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 {
                     // If the camera permission or camera list query fails in four-stream mode, the
                     // method falls through to "" rather than the equipment name.
-                    if (equipmentModel.FourStreamMode == FourStreamMode.FourStreamModeApply)
+                    if (equipmentModel.FourStreamMode == FourStreamMode.NormalFourStream)
                     {
                         CommandInfo cmdInfo2;
                         PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out cmdInfo2);

@@ -650,8 +650,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                                 foreach (var camera in list)
                                 {
                                     // 175363 ドラッグしたユーザーのカメラ権限を判定
-                                    if (PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(PermissionTarget.EquipmentId, camera.EquipmentId) &&
-                                        PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(PermissionTarget.CameraId, camera.CameraId))
+                                    if (PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(CameraInfoXmlIndex.EquipmentId, camera.EquipmentId) &&
+                                        PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(CameraInfoXmlIndex.CameraId, camera.CameraId))
                                     {
                                         dropEqModel.CameraList.Add(camera.ChannelId, camera);
                                         if (dropEqModel.CameraList.Count >= limit)

@@ -557,18 +557,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             }
 
             // 請求者権限の場合は、D&D操作させない。
-            if (this.UserModel.AuthorityModel.IsCamera(tvwCommon.CameraId) == false)
+            if (Lorvolin.Bus.Asx.FW.Account.PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)CameraPartition.SearchType.live, tvwCommon.CameraID) == false)
             {
                 return;
             }
 
             this._owner.DeviceTreeView.Focus();
 
-            var dropEqModel = EquipmentMgr.Instance.GetModel(tvwCommon.EquipmentId);
+            var dropEqModel = getEquipmentModelInfo(tvwCommon.EquipmentID);
             if (dropEqModel == null)
             {
                 APLog.Print("MainForm", APLog.LogLevel.Trace,
-                    "Warning : ドロップしようとしたモデルが存在しない。EquipmentId:" + tvwCommon.EquipmentId);
+                    "Warning : ドロップしようとしたモデルが存在しない。EquipmentId:" + tvwCommon.EquipmentID);
                 return;
             }
 

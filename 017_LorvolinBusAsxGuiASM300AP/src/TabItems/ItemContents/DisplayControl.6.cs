@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             //recorder＆カメラ名を表示
             this.Dispatcher.BeginInvoke(new System.Action( () => {
                 // The recorder and camera name label is only updated when this is the live IP tab.
-                if (_owner.TabId == (int)ASMTabItem.TopHeaTab.LIVEIP) {
+                if (_owner.TabId == (int)AsmTabItem.TopHeaTab.LIVEIP) {
                     _owner.RecorderAndCamNameTextBlock.Text = GetEquipmentName(_G._areaInfo[_G._selectArea].imageInfo.equipmentID) + " " +
                     GetCameraName(_G._areaInfo[_G._selectArea].imageInfo.cameraID);
                 }
@@ -132,7 +132,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             //recorder＆カメラ名を表示
             this.Dispatcher.BeginInvoke(new System.Action(() =>
             {
-                if (_owner.TabId == (int)ASMTabItem.TopHeaTab.LIVEIP)
+                if (_owner.TabId == (int)AsmTabItem.TopHeaTab.LIVEIP)
                 {
                     _owner.RecorderAndCamNameTextBlock.Text = GetEquipmentName(_G._areaInfo[_G._selectArea].imageInfo.equipmentID) + " " +
                     GetCameraName(_G._areaInfo[_G._selectArea].imageInfo.cameraID);

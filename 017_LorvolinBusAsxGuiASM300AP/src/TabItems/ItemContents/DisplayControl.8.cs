@@ -414,7 +414,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     // off the UI thread; it only changes while the Monitor tab is shown.
                     _owner.Dispatcher.BeginInvoke(new System.Action(() =>
                     {
-                        if (_owner.TabId == (int)FromMainWindow.TabKind.Monitor)
+                        if (_owner.TabId == (int)AsmTabItem.TopHeaTab.LIVEIP)
                         {
                             _owner.RecorderAndCamNameTextBlock.Text =
                                         GetEquipmentName(_G._areaInfo[_G._selectArea].imageInfo.equipmentID)

@@ -166,7 +166,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 this._reportEntryForm.Close();
             }
             // LiveMonitorのメニューからPOSボタンを押したのでログを記録
-            CommonControlEvent.OperationLogWriterLap("POS Server,OPE_LOG_POS_MONITOR_MOVE", commonData: _commonData);
+            CommonControlEvent.OperationLogWriterLap("POS Server,OPE_LOG_POS_MONITOR_MOVE", false, false, false, _commonData);
 
             // The flyout state is saved so Home_Click can reopen the menu on return.
             posLastFlyoutState = _isMenuOpen;
@@ -286,7 +286,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 {
                     // Playback of the remembered stroke resumes only when both the info and the
                     // time were returned.
-                    _commonControl.OneStrokePlay((ImageInfo)bkInfo, bkTime);
+                    _commonControl.OneStrokePlay((ImageInfo)bkInfo, bkTime, SdSearchStatus.Normal, 0);
                 }
 
                 imageArea_AreaClick();
@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("MainForm", Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.DEBUG, "FM_Show()");
 
                 // 操作履歴ログ格納
-                CommonControlEvent.OperationLogWriterLap("OPE_LOG_FORMNAME_FACEMATCHING", commonData: _commonData);
+                CommonControlEvent.OperationLogWriterLap("OPE_LOG_FORMNAME_FACEMATCHING", false, false, false, _commonData);
 
                 // Calls from other threads are re-posted to the UI thread. The log above is then
                 // written once per call path.
@@ -671,7 +671,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     StopImageAreaReportEntry();
 
                     // 再生する
-                    _commonControl.OneStrokePlay(entry, playTime);
+                    _commonControl.OneStrokePlay(entry, playTime, SdSearchStatus.Normal, 0);
                     // The display is forced to one area so that the requested stroke fills the
                     // screen.
                     imageArea_AreaModeChange(AreaModeType.Single);

@@ -624,7 +624,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 equId = data.equipmentID;
                 camID = data.cameraId;
                 messageId = data.messageID;
-                bool conStatus = data.CameraConState;
+                int conStatus = data.CameraConState;
 
                 //ハードウェアエラー発生時（1）
                 HardwareErrorEventArgs nee = new HardwareErrorEventArgs(occurTime, tzone, summertime, equId, camID, messageId, 0,0);

@@ -338,10 +338,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 // logged.
                 int equipmentId = data.equipmentID;
                 int cameraId = data.cameraId;
-                int messageId = data.messageID;
+                string messageId = data.messageID;
                 int networkErrorInfo = data.networkErrorInfo;
                 AsDateTime occurTime = new AsDateTime( data.occurTime, data.timeZone, data.summertime );
-                int appExeState = data.appExeState;
+                bool appExeState = data.appExeState;
 
                 APLog.Print( "WCF   　", APLog.LogLevel.TRACE, MethodBase.GetCurrentMethod().Name + " END" );
             }

@@ -407,7 +407,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
             ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userData);
 
             // 管理者は全部アクセス可能
-            if (userData.AdminFlag == (int)ConstEnum.UserType.Admin) {
+            if (userData.AdminFlag == (int)AdminType.Admin) {
                 ASDBRemoteObjectManager.Instance.ASDB.GetMaxMonitorSetting(ref maxMonitor);
             } // 管理者以外の場合、ユーザ情報にマックスモニターが設定されている場合
             else if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.UserMaxMonitor)) {
@@ -461,7 +461,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
 
             ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref userData);
             // 管理者は全部アクセス可能
-            if (userData.AdminFlag == (int)ConstEnum.UserType.Admin) {
+            if (userData.AdminFlag == (int)AdminType.Admin) {
                 ASDBRemoteObjectManager.Instance.ASDB.GetMaxMonitorSetting(ref maxMonitor);
             } // 管理者以外の場合、ユーザ情報にマックスモニターが設定されている場合
             else if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.UserMaxMonitor)) {

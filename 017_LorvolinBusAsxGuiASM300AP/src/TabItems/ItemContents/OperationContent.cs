@@ -351,10 +351,10 @@ using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.Are
             DataTable tableFormatType = new DataTable();
             tableFormatType.Columns.Add("Text", typeof(string));
             tableFormatType.Columns.Add("Value", typeof(int));
-            // The Value column stores the ExportType as an int, so SelectedValue has to be cast
-            // back to ExportType.
-            tableFormatType.Rows.Add("n3r", (int)ExportType.DecodedFormat);
-            tableFormatType.Rows.Add("mp4", (int)ExportType.VideoOnlyMp4);
+            // The Value column stores the EXTENSION as an int, so SelectedValue has to be cast
+            // back to EXTENSION.
+            tableFormatType.Rows.Add("n3r", (int)Lorvolin.Bus.Asx.Logic.Equipments.EXTENSION.N3R);
+            tableFormatType.Rows.Add("mp4", (int)Lorvolin.Bus.Asx.Logic.Equipments.EXTENSION.MP4);
             this.DLFormatTypeComboBox.DisplayMemberPath = "Text";
             this.DLFormatTypeComboBox.SelectedValuePath = "Value";
             this.DLFormatTypeComboBox.ItemsSource = ((IListSource)tableFormatType).GetList();

@@ -962,7 +962,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 				((BaseData)ntyData).areaMode = (int)_commonData._areaMode;
 				((BaseData)ntyData).selectArea = _commonData._selectArea;
 				ntyData.area = list;
-				LiveIP_Assist.WcfCtl.StopAllAreaNty(PlayStatus.Live);
+				LiveIP_Assist.WcfCtl.StopAllAreaNty((int)OperationContentData.PlayStatus.Live);
 				LiveIP_Assist.WcfCtl.ImageInfoNty(ntyData);
 				//エリア初期化ここまで
 

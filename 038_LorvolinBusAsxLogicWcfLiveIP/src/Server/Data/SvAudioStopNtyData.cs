@@ -23,6 +23,8 @@
              /// OFF
              /// </summary>
              OFF = 0x01,
+             // The console's (017) sequence audio stop: set when a sequence starts, cleared when it closes.
+             STATUS_START = OFF, Stop = ON,
          }
 
          /// <summary>

@@ -40,6 +40,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             VALUE_3 = GROUP_ID, request = AREA, release = GROUP_ID, RELEASE = GROUP_ID,
             // The console's (017) alarm control ends the cut-out when a live view restarts (the viewer then checks the selected area again).
             OtherStop = Destroy, Live = Destroy,
+            // The console's (017) "no cropping (whole)", group "0": area clear, group switch, single camera, operation reset, SD playback.
+            ALL = GROUP_ID, NONE = GROUP_ID, None = GROUP_ID, TYPE_FULL = GROUP_ID, CroppingArea = GROUP_ID, SDPlayback = GROUP_ID,
+            // Cropping start ("mode,digital,video,area"), and the cut-out ended when PC-MOR turns off.
+            START = AREA, DELETE = Destroy,
         }
 
         /// <summary>

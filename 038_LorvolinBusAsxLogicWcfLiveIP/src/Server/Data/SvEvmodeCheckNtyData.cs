@@ -26,6 +26,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             MNU = MONITOR,
             // The console's (017) name for the notice that is not the menu's (it sends EV mode off).
             MODE = MAIN,
+            // The console's (017) EV mode menu state (also when another window opens or closes it), and EV mode off where it can't be used.
+            EVMODE = MNU, EvmodeType = MNU, EVACTIONFLAG = MAIN,
         }
 
         /// <summary>

@@ -63,6 +63,17 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             AudioControl = MODE, ExAudioStart = POSITION1, AmbientSoundStart = POSITION2, VoiceNoiseReductionStart = VOICE_CLEAR, SetAreaInfo = RELOAD, RegArea = REGIST, AreaChange = CHECK, EnaAreaAmbientSoundStart = CHECK_START, NrMode = REDUCTION, WindowChange = STATUS_INITIALIZE, GroupID = GROUP_ID, ChgMicVolume = MIC_VOLUME,
             // Names the console (017) uses: kinds by number, and release (PLAYBACK_OFF) = the group id sent as "0" (no group).
             VALUE = MODE, VALUE_7 = CHECK_START, VALUE_10 = GROUP_ID, release = GROUP_ID, PLAYBACK_OFF = GROUP_ID,
+            // The console's (017) icon always-show setting: on = check the area again ("1"); off = mode "3" then "0".
+            ALWAYSDISPFLAG = CHECK, AlwaysDisplay = CHECK, TemporaryOff = MODE, EXTRACTIONAUDIO = MODE, ExtractionAudioMode = MODE,
+            // Audio acquisition stop (group id "0", as VALUE_10): layout change, area change, printing, SD playback, restart.
+            STOP = GROUP_ID, EXTRACTIONAUDIOTYPE_AREACHANGE = GROUP_ID, Printing = GROUP_ID, SDPlayback = GROUP_ID, RestartMute = GROUP_ID,
+            // The new group's sequence number selects the camera sound of that group.
+            CameraSound = GROUP_ID,
+            // Check again after a live restart ("1", as VALUE_7), and in the mic setup pages.
+            LiveMute = CHECK_START, StopMute = CHECK,
+            // Sent also with an empty setting: settings re-read after the operation reset; the play status reset (InitializeStatus, area clear);
+            // the edited settings stored when a sequence starts or camera monitoring begins.
+            SelectEquipmentID = RELOAD, Stop = STATUS_INITIALIZE, CLEAR = REGIST, Camera = REGIST,
         }
 
         /// <summary>

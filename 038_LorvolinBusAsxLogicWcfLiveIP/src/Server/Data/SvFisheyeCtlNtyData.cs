@@ -44,6 +44,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             VALUE_4 = DELETE_PLAYCROPLIST, EXTRACT_NORMAL_STOP = Close,
             // The console's (017) alarm control: after a live restart the viewer checks again whether the focused area shows fish-eye video.
             Restart = Check,
+            // The console's (017) names: virtual PTZ positions reset, receive mode change again, control closed/shown around a sequence.
+            All = DELETE_PLAYCROPLIST, ClearAllPtzPreset = DELETE_PLAYCROPLIST, Change = RECEIVE_CHANGE,
+            DISABLE = Close, ENABLE = Display, Mode_SingleToOmni = Close, Mode_Normal = Display,
         }
 
         /// <summary>

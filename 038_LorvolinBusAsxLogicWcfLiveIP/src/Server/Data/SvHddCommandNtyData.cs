@@ -110,6 +110,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             LATEST_PLAY = PLAY_LAST, REV_REPLAY_FAST = BACK_FAST_PLAY, REV_SKIP = BACK_SKIP, REV_PLAY = BACK_PLAY, PLAY = START_PLAY,
             FAST = FAST_PLAY, REV_SEEK = BACK_JUMP, REV_FRAME = BACK_FRAME_PLAY, STOP = STOP_PLAY, FRAME_ADVANCE = FRAME_PLAY, SEEK = JUMP,
             AddMoveSpeed = SPEED_UP, SubMoveSpeed = SPEED_DOWN, HDD_REC_START = RECORD_START, HDD_REC_STOP = RECORD_STOP,
+            // 017: play stopped for a display change, and the HDD play command sent again under PC-MOR.
+            DisplayChangeReq = STOP_PLAY, HDD_RESTART = START_PLAY, HDD_RESTART_TOP = START_PLAY,
         }
 
         /// <summary>

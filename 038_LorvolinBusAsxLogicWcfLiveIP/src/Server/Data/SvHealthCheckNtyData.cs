@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             NG = 0x01,
             // Names the viewer (016) reads the same kinds under.
             Normal = OK, Abnormal = NG,
+            // The console's (017) alarm control: a network failure sets the equipment abnormal (Replay), a network stop sets it normal again (Stop).
+            Replay = NG, Stop = OK,
         }
 
         /// <summary>

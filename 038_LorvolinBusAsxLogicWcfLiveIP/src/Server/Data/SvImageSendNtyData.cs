@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             STOP = 0x01,
             // Names the viewer (016) reads the same kinds under.
             Start = START, Stop = STOP,
+            // The console's (017) name for the start.
+            Normal = START,
         }
 
         /// <summary>

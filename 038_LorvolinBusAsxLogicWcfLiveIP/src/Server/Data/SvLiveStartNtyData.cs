@@ -36,6 +36,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             areaClick = DESIGNATE_SCREEN,
             // The console's (017) alarm control: the alarm camera's live view, started in the single screen it returns to.
             NotSwitchMainUltra = ONE_SCREEN,
+            // 017: live started in a given area, in the selected area, and in the single-camera display.
+            LIVETYPE_BUTTON_OPERATION = DESIGNATE_SCREEN, SET_IMAGE_LOCATION = SELECT_SCREEN, SET_IMAGE_MODE = ONE_SCREEN,
         };
 
         /// <summary>カメラ映像表示の機器ID</summary>

@@ -25,6 +25,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             NOGOOD,
             // Names the viewer (016) reads the same kinds under.
             REQUEST = DEL, FROM_NO_GOOD = NOGOOD,
+            // The console's (017) names: restart after a media receive timeout; monitor stop on event, health or power errors (the viewer takes no restart for it).
+            Play = DEL, Stop = 2,
         } ;
 
 

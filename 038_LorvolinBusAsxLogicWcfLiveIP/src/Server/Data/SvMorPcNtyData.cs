@@ -48,6 +48,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             TextMessage = TITLE,
             // The console's (017) alarm control after a live restart: the camera's learning result is reset, then learnt again (both read only cameraId).
             BeforeMorTime = INITIALIZATION, TimeRecalc = PCMORLearn,
+            // The console's (017) PC-MOR on/off (pcMorFlag) from the menu and the operation reset.
+            MORTYPE_LIVE = FLAG, MorPcState = FLAG,
 
         }
 

@@ -38,6 +38,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             // Names the console (017) uses.
             Alarm = ALARM, Error = ERROR, Mute = MUTE,
             MANUAL_ALARM = MANUAL,
+            // The operation reset (017) sends the mute value 0 after setting the volume.
+            Ichiban = MUTE,
 
         };
 

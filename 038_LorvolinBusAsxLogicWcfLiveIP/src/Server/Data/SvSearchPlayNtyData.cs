@@ -29,6 +29,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             SearchPlay = SEARCH, VALUE_0 = SEARCH,
             // The console's (017) HDD panel name for the normal search play.
             SEARCH_TYPE_PLAY = SEARCH,
+            // 017: the simple play (time only) and the SD card play of one camera.
+            FULL = EASY, PLAY = EASY, Start = SEARCH,
         } ;
 
 

@@ -29,6 +29,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             Start = CHANGE, SEQUENCE_ST = CHANGE,
             // The console's (017) live monitor alarm control starts the sequence under this name.
             FIRST = CHANGE,
+            // The console's (017) sequence stop/resume (SequenceSeq 1 = stopped).
+            Stop = PAUSE,
 
         } ;
 

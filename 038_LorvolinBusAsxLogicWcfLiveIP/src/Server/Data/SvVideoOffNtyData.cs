@@ -27,6 +27,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             ALLVIDEOOFF = OFF1, ARADELETE = OFF2,
             // The console's (017) live monitor alarm control: all video off, and the area clear that keeps the group and sequence checks.
             ALL = OFF1, NORMAL = OFF2,
+            Normal = OFF2,
         } ;
 
 

@@ -47,6 +47,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             Enhancement = ON, EnhancementStop = CLEAR, MaskArea = SET_AREA, MaskAreaClear = CLEAR_AREA, VisibilityText = TEXT, CameraText = TEXT_ASM30,
             // The console (017): the camera title display (shown, font size, position).
             CameraInfo = TEXT_ASM30,
+            // The console's (017) enhancement set/clear, mask range set/clear, and the enhancement text display.
+            EnhancementSetting = ON, EnhancementClear = CLEAR, MaskRange = SET_AREA, MaskClear = CLEAR_AREA, ViewTextDisp = TEXT,
 
         } ;
 
