@@ -20,5 +20,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         DataWriteError = 8,
         // Names the download queue (019) reads the results by.
         OK = DownloadOk, NG = DownloadNg, NoData = NotData, Restreaming = ReStreaming, DownloadFileNum = FileNum, DataWriteNG = DataWriteError,
+        // Names the console's (017) download form reads them by. It lists a whole-download completion,
+        // a skipped file (row without a result) and "the SD card is playing" as states of their own.
+        DOWNLOADSTART = Downloading, DOWNLOADERR = DownloadNg, DOWNLOADOK = DownloadOk, DLNOExistence = NotData, DLLOCKED = AnotherDownloading,
+        DOWNLOADCOMPLETE = 9,
+        DLNODATA = 10,
+        SdCardShouldNotWorking = 11,
     }
 }

@@ -12,5 +12,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Ng = 1,
         TimeOut = 2,
         AnalysisNg = 3,
+
+        // The decoder panels (009, 017) name the accepted result so.
+        Success = Ok,
+        Normal = Ok,
     }
 }

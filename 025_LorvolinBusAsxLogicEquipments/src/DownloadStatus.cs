@@ -60,5 +60,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         DOWNLOAD_SUCCESS = DownloadOk, DOWNLOAD_SUCCESS_OVERWRITE = FileExistence, DOWNLOAD_ERROR_DELETE = NotData, DOWNLOAD_STATUS_OK = Downloading, DOWNLOAD_ERROR_INPUTIO = DataWriteError, DOWNLOAD_DEVICE_INIT = DataError,
         // Other spellings used by the HD300 plug-in (058).
         NullFile = NotData, FileOverWrite = FileExistence, FileDataErr = DataError,
+        // Other spellings used by the console's (017) download form; it lists a whole-download
+        // completion and a cancel as states of their own.
+        DownloadStart = Downloading, DownloadErr = DownloadNg, DLNODATA = NotData, DownloadStartErr = DownloadStartNg,
+        DownloadComplete = 10,
+        DownloadCancel = 11,
     }
 }

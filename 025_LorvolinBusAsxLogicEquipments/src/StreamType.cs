@@ -48,5 +48,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The fifth stream the console (017) lists (EQP_CTL_STREAM_MODE_5); no plug-in names it,
         // so it takes a value of its own.
         Stream5 = 8,
+        // The decoder form (009, 017): a four-stream camera's cut-out stream is stored as 2 (the
+        // setup's FourStreamType.FishEye).
+        CroppingMode = Mpeg4_H264_1,
     }
 }

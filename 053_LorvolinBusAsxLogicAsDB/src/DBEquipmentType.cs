@@ -42,5 +42,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         Speaker = -12, Other = -13, IpAccess = -14,
         // The console's (017) wiper check: an area from a recorder (its cameras) and from an edge camera.
         MONITORING_CAMERA = Recorder, MIC_OUTPUT = Camera,
+        // The decoder form (009, 017): a camera row is a network camera; individual and multicast
+        // cameras, which it leaves out of its tree, no row of this database has (never matched).
+        NetworkCamera = Camera, IndividualCamera = -15, Multicast = -16,
     }
 }

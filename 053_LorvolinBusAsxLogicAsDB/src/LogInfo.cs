@@ -211,6 +211,21 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return GetLogOfEquipments(LogStatus.AlarmLog, equipmentIds, out logData);
         }
 
+        /// <summary>指定した LOG_SEQ のアラームログを取得する</summary>
+        public int GetAlarmLog(int logSeq, out Collection<LogInfoModel> logData)
+        {
+            APLog.Print("AsDB", APLog.LogLevel.Info, "LogInfo.GetAlarmLog(logSeq)");
+            using (SqlLogInfo sql = new SqlLogInfo())
+            {
+                LogInfoModel model = sql.DataLogInfoModel;
+                model.LogStatus = (int)LogStatus.AlarmLog;
+                model.LogSeq = logSeq;
+                SQLiteDBConnection.ExecTransCommand(CONNECTION, sql.SelectLogInfoExecTrans, 0, 1000);
+                logData = sql.LogInfoModels ?? new Collection<LogInfoModel>();
+                return logData.Count == 0 ? (int)RetValue.DBWithNoData : (int)RetValue.DBRetOk;
+            }
+        }
+
         /// <summary>ログ種別（LogStatus の値）を指定してログを取得する（期間指定なし）</summary>
         public int GetDatePeriodLog(bool logAll, int logStatus, out Collection<LogInfoModel> logData, out int logCount)
         {

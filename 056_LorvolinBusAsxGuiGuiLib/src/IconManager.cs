@@ -545,7 +545,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 		/// <param name="equipmentId">機器ID</param>
 		/// <param name="dispCatalogName">機種名称</param>
         /// <returns>機器イメージ型</returns>
-		public static int SerchEquipmentIconType( int equipmentId ,string dispCatalogName)
+		public static int SerchEquipmentIconType( int equipmentId ,string dispCatalogName = null)
 		{
 			// 戻り値
 			int imageIndex = -1;

@@ -87,6 +87,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             QUICK, MAIN_AND_SLAVE, SLAVE, LIVE = LiveMonitor, MAIN = Main,
             // The console (017) starts as the main operation application (009 passes Operation).
             MainApp = Operation,
+            // The operation application under the names its report form uses; the POS list's image area, a kind of its own.
+            Ope = Operation, AP = Operation, POS = SLAVE + 1,
         }
         #endregion
         #region プロパティ

@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
     /// POSのサーバー情報(設定された検索条件、端末IDの一覧、TransactionDBServerInformation、HealthState)
     /// を提供するクラス
     /// </summary>
-    public class SqlPOSInfo : Component
+    public partial class SqlPOSInfo : Component
     {
         /// <summary>
         /// 検索条件クラス
@@ -106,7 +106,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
             /// <summary>
             /// 領収書情報取得期間超過.
             /// </summary>
-            ReceiptOver3MonthReadErr
+            ReceiptOver3MonthReadErr,
+            // No record found: a result of its own (the console's POS list treats it as success).
+            NO_DATA_FOUND,
+            // Names the console's (017) POS list and its dialog use for the results above.
+            NONE = Non, Success = Ok, SUCCESS = Ok, SUCCESSFUL = Ok, SUCCEED = Ok, Successful = Ok,
+            ERROR_GETTING_FILTER_NAME = GetUserErr, ERROR_STORING_FILTER_NAME = SetUserErr, ERROR_GETTING_DATA = SearchErr,
+            ERROR_GETTING_SEARCH_CONDITION = GetSearchErr, ERROR_STORING_SEARCH_CONDITION = SetSearchErr,
+            ERROR_LOADING_NOTE = GetNotesErr, ERROR_STORING_NOTE = SetNotesErr, ERROR_STORING_NOTE_3MONTH_OVER = NotesOver3MonthErr,
+            ERROR_STORING_NOTE_3MONTH_OVER_READ = NotesOver3MonthReadErr, ERROR_LOADING_DEPARTMENT = DeptErr,
+            ERROR_LOADING_TENDER = TenderErr, ERROR_LOADING_TRANSACTION_TYPE = TransactionTypeErr,
+            ERROR_LOADING_STIPULATED_TIME = TimeoutErr, ERROR_LOADING_RECEIPT = GetReceiptErr,
+            ERROR_STORING_RECEIPT_3MONTH_OVER_READ = ReceiptOver3MonthReadErr,
         };
 
         /// <summary>SQLText取得用カーソルタイムアウト時間(ms)</summary>

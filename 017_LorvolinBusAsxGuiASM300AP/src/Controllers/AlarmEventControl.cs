@@ -19,6 +19,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
 using System;
 using System.Drawing;
 using System.IO;

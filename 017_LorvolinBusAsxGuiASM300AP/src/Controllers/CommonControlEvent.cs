@@ -33,6 +33,15 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using CALRIVEX.control.GUI.ASM300Ap.FromMain;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
+using UCKnowWhoSearch = CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls.UCKnowWhoSearch;
+using Camera = CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities.Camera;
+using CommonUtil = PersonRegist.CommonUtil;
+using JsonUtil = PersonRegist.JsonUtil;
+using UCRegistFaceImage = PersonRegist.UCRegistFaceImage;
+using XmlConfig = PersonRegist.XmlConfig;
 using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
@@ -2500,7 +2509,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
             else
             {
                 _owner._commonData.m_frmRfi = new UCRegistFaceImage();
-                _owner._commonData.m_frmRfi.screenClass = (int)EvaluationType.SCREEN_3;
+                _owner._commonData.m_frmRfi.screenClass = (UCRegistFaceImage.REGIST_CLASS)EvaluationType.SCREEN_3;
                 _owner._commonData.m_frmRfi.imgSrc = imageSource;
                 _owner._commonData.m_frmRfi.bFaceSelectList = true;
                 _owner._commonData.m_frmRfi.initializeWindow();

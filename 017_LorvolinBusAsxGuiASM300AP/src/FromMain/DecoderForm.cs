@@ -17,6 +17,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.Logic.Setting;
+using EquipmentType = Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {

@@ -12,6 +12,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.libimapi2;
 using System.Threading;
 using System.IO;
 using System.Globalization;
@@ -19,6 +20,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using CALRIVEX.Lib.EvApi;
 using DownloadStatus = Lorvolin.Bus.Asx.Logic.Equipments.DownloadStatus;
+using ErrorArgs = CALRIVEX.Lib.VIApi.ErrorArgs;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 {
@@ -252,7 +254,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             _evAPI = new UserEvAPI();
             _evAPI.DownloadStatusEnable = 1;
             _evAPI.ErrorEnable = 1;
-            _evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(EvApiControl_DownloadStatusEvent);
+            _evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(EvApiControl_DownloadStatusEvent);
             _evAPI.evError += new EventHandler<ErrorArgs>(EvApiControl_ErrorEvent);
         }
         #endregion
@@ -2153,7 +2155,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         /// </summary>
         /// <param name="sender">イベントの発生元</param>
         /// <param name="e">終了の成功、失敗</param>
-        public void EvApiControl_DownloadStatusEvent(object sender, CALRIVEX.Lib.EvApi.DownloadStatus e)
+        public void EvApiControl_DownloadStatusEvent(object sender, CALRIVEX.Lib.VIApi.DownloadStatus e)
         {
             // Only status 0 is handled here; any other status leaves the sequence waiting for an
             // error event.

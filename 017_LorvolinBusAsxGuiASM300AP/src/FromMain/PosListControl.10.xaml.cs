@@ -454,7 +454,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         /// <para>false　　　: 選択枠の機器への操作</para>
         /// </param>
         /// <param name="windowMode">画面の名前</param>
-        public void OperationLogWriterLap(string logMasseg, bool equipment, bool camera, bool allInfo, int windowMode = 0)
+        public void OperationLogWriterLap(string logMasseg, bool equipment = false, bool camera = false, bool allInfo = false, int windowMode = 0)
         {
             APLog.Print("MainAp", APLog.LogLevel.OutPut, "PosListControl.OperationLogWriterLap()");
 

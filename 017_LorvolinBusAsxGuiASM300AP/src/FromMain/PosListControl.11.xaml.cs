@@ -239,13 +239,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         private void SetSearchConditionList()
         {
             APLog.Print("MainAp", APLog.LogLevel.High, "PosListControl.SetSearchConditionList()");
-            DialogControl dialog = new DialogControl(CornerType.MESSAGE_TYPE_SEARCH_CONDITION);
+            DialogControl dialog = new DialogControl(DialogControl.DialogMode.POSDataGet);
             try
             {
                 // 検索条件リストリフレッシュ
                 SearchConditionList.ItemsSource = null;
 
-                dialog.MessageType = DialogMessageType.SEARCH_CONDITION_LIST;
+                dialog.MessageType = (int)DialogMessageType.GetSearchConditionList;
 
                 // POSサーバ情報をセット
                 dialog.SqlPOS = this._sqlPos;

@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             int iconId = 0;
             if (isEquipment)
             {
-                iconId = IconManager.SerchEquipmentIconType(id);
+                iconId = IconManager.SerchEquipmentIconType(id, null);
             }
             else
             {

@@ -175,14 +175,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             }
 
             // POSLinkageCameraModel情報を取得する
-            List<POSLinkageCameraModel> posCam = new List<POSLinkageCameraModel>();
+            Dictionary<int, POSLinkageCameraModel> posCam = new Dictionary<int, POSLinkageCameraModel>();
             ASDBRemoteObjectManager.Instance.ASDB.GetPOSInfo(_posInfo.EquipmentId, ref posCam);
 
             // This instance is never used in the shown code.
             POSLinkageCameraModel posInfoModel = new POSLinkageCameraModel();
             // The first model seen for each POS number is kept and later duplicates are skipped,
             // so the order returned by GetPOSInfo decides which camera link is used.
-            foreach (POSLinkageCameraModel model in posCam)
+            foreach (POSLinkageCameraModel model in posCam.Values)
             {
                 // POS番号でキーが被っていた場合
                 if (_posLinkCam.ContainsKey(model.POSNumber))

@@ -436,7 +436,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 {
                     // The department lookup fills two lists by reference, and for department names
                     // the first list is returned.
-                    _sqlPos.GetPOSDeptIDInfo(ref items, ref _deptList);
+                    _sqlPos.GetPOSDeptIDInfo(out items, out _deptList);
 
                     #region 操作ログの記録
                     OperationLogWriterLap("POS Server,OPE_LOG_POS_SEARCH_CONDITION_DEPARTMENT_NAME", false, false, false, 0);
@@ -448,7 +448,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     // For department IDs the second list is returned and the first is filled into
                     // a throwaway list.
                     List<string> dummy = new List<string>();
-                    _sqlPos.GetPOSDeptIDInfo(ref dummy, ref items);
+                    _sqlPos.GetPOSDeptIDInfo(out dummy, out items);
 
                     #region 操作ログの記録
                     OperationLogWriterLap("POS Server,OPE_LOG_POS_SEARCH_CONDITION_DEPARTMENT_ID", false, false, false, 0);

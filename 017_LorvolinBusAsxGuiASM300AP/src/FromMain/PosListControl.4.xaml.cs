@@ -63,7 +63,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 DateTimeOffset sEndDate = new DateTimeOffset();
 
                 //日時オブジェクト取得
-                dTime.GetDateTimeOffset(ref sStartDate, ref sEndDate);
+                dTime.GetDateTimeOffset(out sStartDate, out sEndDate);
 
                 //リストを一時保存
                 POSSearchConditionItemModel Item0 = new POSSearchConditionItemModel();

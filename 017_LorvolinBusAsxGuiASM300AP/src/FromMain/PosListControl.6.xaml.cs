@@ -127,8 +127,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     {
                         EquipmentTreeNode parentNode = node.Parent;
                         int parentIndex = this.EqTreeView.Items.IndexOf(parentNode);
-                        int itemIndex = parentNode.ChildrenNodes.IndexOf(node);
-                        int itemCount = parentNode.ChildrenNodes.Count;
+                        int itemIndex = ((System.Windows.Data.ListCollectionView)parentNode.ChildrenNodes).IndexOf(node);
+                        int itemCount = ((System.Windows.Data.ListCollectionView)parentNode.ChildrenNodes).Count;
 
                         if (e.Key == Key.Right || e.Key == Key.Down && ((this.EqTreeView.Items.Count - 1 <= parentIndex) && (itemCount - 1 <= itemIndex)))
                         {

@@ -9,6 +9,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.FW.Commands;
+using CommandManager = Lorvolin.Bus.Asx.FW.Commands.CommandManager;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Lorvolin.Bus.Asx.FW.DateLib;
@@ -883,7 +884,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
                     #region デフォルト検索条件設定
 
-                    Dictionary<byte, POSSearchConditionModel> _condDic = POSComponent.GetDefaultSearchCondition(RegistryAssistant.Instance.Culture);
+                    SortedList<byte, POSSearchConditionModel> _condDic = POSComponent.GetDefaultSearchCondition(RegistryAssistant.Instance.Culture);
 
                     foreach (KeyValuePair<byte, POSSearchConditionModel> _keyVal in _condDic)
                     {

@@ -119,10 +119,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
         // Forgetful countermeasures, serial record countermeasures.
         // Information required for serial recording is time last instruction.
-        private AsDateTime _lastCommandDateTime = new AsDateTime(); 
+        private AsDateTime _lastCommandDateTime = new AsDateTime(DateTime.Now); 
         // Information required for serial logging is 
         // Selected search items end date and time information.
-        private AsDateTime _endDateTime = new AsDateTime();         
+        private AsDateTime _endDateTime = new AsDateTime(DateTime.Now);         
 
         // POS list events emit information selected events from control
         private EventListControl.EventListData _selectSearchResultItem;

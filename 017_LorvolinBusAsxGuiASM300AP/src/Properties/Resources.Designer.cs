@@ -422,5 +422,82 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Properties {
         public static string TAB_SET_COMMON_0003 {
             get { return ResourceManager.GetString("TAB_SET_COMMON_0003", resourceCulture); }
         }
+
+        // The report entry form's button pictures (blank placeholders in Resources.resx).
+        public static System.Drawing.Bitmap bk_7_but_ff {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_ff", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_ff2 {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_ff2", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_pause {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_pause", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_play {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_play", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_play2 {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_play2", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_sp {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_sp", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_sp2 {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_sp2", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_stop {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_stop", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_skip {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_skip", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_7_but_skip2 {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_7_but_skip2", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap decoder_area1_off {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("decoder_area1_off", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap decoder_area1_on {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("decoder_area1_on", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap decoder_area3_off {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("decoder_area3_off", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap decoder_area3_on {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("decoder_area3_on", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap decoder_area6_off {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("decoder_area6_off", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap decoder_area6_on {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("decoder_area6_on", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_b_gray_s {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_b_gray_s", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap bk_b_set2 {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bk_b_set2", resourceCulture); }
+        }
+
+        public static System.Drawing.Bitmap postmark_arrow {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("postmark_arrow", resourceCulture); }
+        }
     }
 }

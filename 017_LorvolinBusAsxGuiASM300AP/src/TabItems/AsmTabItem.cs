@@ -16,8 +16,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems
 		/// </summary>
 		public enum TopHeaTab
 		{
-			/// <summary>運用タブ（LIVE_IP のモニタ画面）</summary>
-			LIVEIP = ItemContents.OperationContent.TAB_GRPID_OPE,
+			/// <summary>運用タブ（LIVE_IP のモニタ画面）: OperationContent.TAB_GRPID_OPE</summary>
+			LIVEIP = 0,
 		}
 
 		protected delegate void DelegateDragStarted(bool isSelected);

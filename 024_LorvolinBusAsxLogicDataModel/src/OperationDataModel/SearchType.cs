@@ -38,5 +38,8 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         CONTAIN = 0x07, RANGE = 0x08,
         // Wildcard forms of a text value: "*x*", "*x", "x*", "x?y", "x".
         BOTH = 0x09, BACKWARD = 0x0A, FORWARD = 0x0B, SIMPLE = 0x0C, COMPLETE = 0x0D,
+        // The console's (017) POS list names for the numeric comparisons (">" More, "≥" Over, "<" Below, "≤" Less).
+        GREATER = More, GREATER_EQUAL = Over, SearchTypeEqual = Equal, SearchTypeNotEqual = NotEqual,
+        SearchTypeGreater = More, SearchTypeGreaterEqual = Over, SearchTypeLess = Below, SearchTypeLessEqual = Less,
     }
 }

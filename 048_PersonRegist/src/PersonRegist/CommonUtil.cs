@@ -14,7 +14,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace PersonRegist
 {
-    public static class CommonUtil
+    public static partial class CommonUtil
     {
         //********************************************
         //*************定数*************************

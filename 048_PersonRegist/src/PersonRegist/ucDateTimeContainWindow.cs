@@ -209,6 +209,9 @@ namespace PersonRegist
                 case 4:
                     dayFormat = "yyyy/MM/dd";
                     break;
+                case 5: // FMPanelDateFormatType.YDM
+                    dayFormat = "yyyy/dd/MM";
+                    break;
             }
 
             return dayFormat;

@@ -194,6 +194,8 @@ namespace Lorvolin.Bus.Asx.FW.APLogLib
         public const string LOG_NAME_KEY_ASM300 = "ASM300";
         /// <summary>VI（ビデオサーバー）機器のログID</summary>
         public const string LOG_CATEGORY_VI = "VI";
+        /// <summary>The main operation application's log name ("MainAp", as the POS list's other lines write it)</summary>
+        public const string MODULE_MAINAP = "MainAp";
         private static readonly System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
 
         /// <summary>

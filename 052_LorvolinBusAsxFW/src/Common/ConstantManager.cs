@@ -132,6 +132,20 @@ namespace Lorvolin.Bus.Asx.FW.Common
             FaceMatchingModule = 4,
         }
 
+        /// <summary>4ストリームモード（T_MEQUIPMENT/T_MCAMERA の FOUR_STREAM_MODE、025 FourStreamModeType None/On/Off と同じ値。デコーダ画面 009/017 の名称）</summary>
+        public enum FourStreamModeStatus
+        {
+            Off = 0,
+            Primary = 1,
+            Secondary = 2,
+        }
+
+        /// <summary>エンコーダチャンネル（CameraModel.EncChannelId、1：第1チャンネル。デコーダ画面 009/017 の名称）</summary>
+        public enum CamChannel
+        {
+            Primary = 1,
+        }
+
         /// <summary>ASDB の処理結果（0：成功。コンソール 017 の名称）</summary>
         public enum ProcTransaction
         {
@@ -228,6 +242,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             DummyFace = -301, DummyPcmor = -302,
             // The console's (017) device registration: the record server edition, which no licence of this edition gives.
             RECORD_SERVER = -203,
+            // The console's (017) POS list logo: the OEM and demo editions, and the project edition no licence of this edition gives.
+            Pi = OEM, Std = Demo, Pe = -18,
         }
 
         /// <summary>

@@ -404,6 +404,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // The console's (017) alarm controls: the PC-MOR of the live view, and options no licence key of this
             // edition carries (monitoring support, super-low bit rate).
             VmonitorPcMor = PcMor, MonitoringSupport = -251, SuperLowBitRate = -252,
+            // The console's (017) report entry form: the motion-line analysis (AVMD frame, trace line) option,
+            // which no licence key of this edition carries.
+            AsDataControl = -261,
         }
         /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
         /// option-only key is the category-3 one its other editions test by number.</summary>

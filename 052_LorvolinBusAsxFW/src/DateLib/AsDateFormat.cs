@@ -25,5 +25,9 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         YYYY_MM_DD = Yyyymmdd, MM_DD_YYYY = Mmddyyyy, DD_MM_YYYY = Ddmmyyyy, DD_MMM_YYYY = Ddmmmyyyy, MMM_DD_YYYY = Mmmddyyyy,
         // The console's (017) face panel: day-month name-year is the stored one; year-day-month no stored setting carries.
         DDMMMYY = Ddmmmyyyy, YYYYDDMM = 120,
+        // The console's (017) report entry form names the date orders after the regions that use them.
+        Japan = Yyyymmdd, WesternHoliday = Mmddyyyy, Kr = Ddmmyyyy, EuropeanHoliday = Ddmmmyyyy, WesternHolidayAbb = Mmmddyyyy,
+        // The decoder form (009, 017) names the stored formats so.
+        YYYY_MM_DD_Type1 = Yyyymmdd, MM_DD_YYYY_Type1 = Mmddyyyy, DD_MM_YYYY_Type1 = Ddmmyyyy, DD_MMM_YYYY_Type1 = Ddmmmyyyy, MMM_DD_YYYY_Type1 = Mmmddyyyy,
     }
 }

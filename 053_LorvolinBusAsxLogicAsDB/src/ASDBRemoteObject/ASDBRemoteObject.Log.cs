@@ -77,6 +77,15 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
             }
         }
 
+        /// <summary>指定した LOG_SEQ のアラームログを取得する</summary>
+        public int GetAlarmLog(int logSeq, ref Collection<LogInfoModel> logs)
+        {
+            using (LogInfo log = new LogInfo())
+            {
+                return log.GetAlarmLog(logSeq, out logs);
+            }
+        }
+
         /// <summary>アラームログを取得する</summary>
         public int GetAlarmLog2(bool logAll, ref Collection<LogInfoModel> logs)
         {

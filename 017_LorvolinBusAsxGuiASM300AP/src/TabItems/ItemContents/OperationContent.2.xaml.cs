@@ -29,10 +29,14 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using CALRIVEX.control.GUI.FMPanel.FaceMatching;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
 using CALRIVEX.control.GUI.ASM300Ap.FromMain;
 using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.AreaModeType;
 using PlayStateType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.PlayStateType;
 using ImageInfo = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.ImageInfo;
+using Camera = CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities.Camera;
+using JsonUtil = PersonRegist.JsonUtil;
+using XmlConfig = PersonRegist.XmlConfig;
 
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 {

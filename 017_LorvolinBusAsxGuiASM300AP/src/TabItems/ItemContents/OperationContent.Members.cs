@@ -18,6 +18,7 @@ using Lorvolin.Bus.Asx.Gui.ASM300AP.Animations;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
+using Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Timer;
 
@@ -210,6 +211,27 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         public ReportEntryForm ReportEntryForm
         {
             get { return _reportEntryForm; }
+        }
+
+        /// <summary>静止画保存先のパス（保存ダイアログの初期フォルダ）</summary>
+        public string StillPicturePath
+        {
+            get { return _commonData._saveFileDialogSaveDirectory; }
+            set { _commonData._saveFileDialogSaveDirectory = value; }
+        }
+
+        /// <summary>ダウンロード先のパス</summary>
+        public string DownloadPath
+        {
+            get { return _commonData._downloadSelectedPath; }
+            set { _commonData._downloadSelectedPath = value; }
+        }
+
+        /// <summary>グラフ保存先のパス</summary>
+        public string GraphPath
+        {
+            get { return _commonData._graphSelectedPath; }
+            set { _commonData._graphSelectedPath = value; }
         }
 
         /// <summary>SDログ表示画面</summary>
@@ -733,5 +755,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// 再生モード（OperationContentData._playMode）: the play started from an outside request, by the
+    /// one-stroke play, and from the play tab; MORControl tests the same three values (2, 3, 4).
+    /// </summary>
+    public enum ViewMode
+    {
+        Archive = 2,
+        HotKey = 3,
+        PlayBack = 4,
     }
 }

@@ -9,7 +9,7 @@ using CALRIVEX.control.GUI.FMPanel.FaceMatching;
 using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
 using CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls;
 using CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls.UCKnowWhoSearch;
-using CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys;
+using PersonRegist;
 using CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
@@ -208,7 +208,7 @@ namespace CALRIVEX.control.GUI.ASM300Ap.FromMain
                 // Only MAIL linkages are loaded. For each one, every camera GUID from all groups
                 // is flattened into one list and paired with all of that linkage's recipient
                 // addresses.
-                if (mdl.Action == ExDeviceLinkageModel.ActionType.MAIL)
+                if (mdl.Action == ExDeviceLinkageModel.ActionType.Mail)
                 {
                     //リストの加工
                     List<string> guiList = new List<string>();

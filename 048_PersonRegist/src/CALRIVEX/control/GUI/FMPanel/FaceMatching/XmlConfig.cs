@@ -9,7 +9,7 @@ using System.Xml;
 namespace PersonRegist
 {
 
-    public static class XmlConfig
+    public static partial class XmlConfig
     {
         public static readonly string SRV_PROTCOL = "server-protocol";
         public static readonly string SRV_RepresentationHOST = "server-host";
