@@ -21,6 +21,11 @@ using System.Resources;
 using System.Reflection;
 using System.IO;
 using Lorvolin.Bus.Asx.FW.APLogLib;
+// The database's equipment kinds, four-stream modes, stream types and encoder channels under this form's names.
+using EquipmentType = Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType;
+using AmdsMultStreamMode = Lorvolin.Bus.Asx.FW.Common.ConstantManager.FourStreamModeStatus;
+using AmdsStreamType = Lorvolin.Bus.Asx.Logic.Equipments.StreamType;
+using DigitalMultiModuleEncChId = Lorvolin.Bus.Asx.FW.Common.ConstantManager.CamChannel;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
   /// <summary>

@@ -51,5 +51,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The decoder form (009, 017): a four-stream camera's cut-out stream is stored as 2 (the
         // setup's FourStreamType.FishEye).
         CroppingMode = Mpeg4_H264_1,
+        // The same cut-out stream under the alarm report form's (009, 017) name.
+        CroppedStream = CroppingMode,
     }
 }

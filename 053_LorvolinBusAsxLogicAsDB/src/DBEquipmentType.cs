@@ -45,5 +45,9 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         // The decoder form (009, 017): a camera row is a network camera; individual and multicast
         // cameras, which it leaves out of its tree, no row of this database has (never matched).
         NetworkCamera = Camera, IndividualCamera = -15, Multicast = -16,
+        // The alarm report form (009, 017), as the decoder form: recorders and encoders list their
+        // cameras under the equipment node, network cameras by four-stream mode; the three kinds it
+        // leaves out of its tree no row of this database has (never matched).
+        AVIO = Recorder, HAL100 = Encoder, AMDS = Camera, FC300 = -17, HD216 = -18, HD100 = -19,
     }
 }

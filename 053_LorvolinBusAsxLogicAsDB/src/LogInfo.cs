@@ -239,6 +239,30 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
 
         /// <summary>
+        /// アラームレポート画面の検索：指定カメラ・期間（終了を含む）・アラーム種別のアラームログを新しい順に取得する
+        /// </summary>
+        /// <param name="cameraIds">対象カメラID（空なら絞り込まない）</param>
+        /// <param name="alarmTypes">ログ内容に含まれる文字列（いずれか、空なら絞り込まない）</param>
+        /// <returns>0:取得 1:該当なし</returns>
+        public int GetAlarmReportLog(Collection<int> cameraIds, Collection<string> alarmTypes, DateTime startDate, DateTime endDate, out Collection<LogInfoModel> logData, out int logCount)
+        {
+            APLog.Print("AsDB", APLog.LogLevel.Info, "LogInfo.GetAlarmReportLog()");
+            using (SqlLogInfo sql = new SqlLogInfo())
+            {
+                LogInfoModel model = sql.DataLogInfoModel;
+                model.LogStatus = (int)LogStatus.AlarmLog;
+                model.StartDate = startDate;
+                model.EndDate = endDate;
+                model.SetCondTargets(cameraIds ?? new Collection<int>());
+                model.SetCondAlarmTypes(alarmTypes ?? new Collection<string>());
+                SQLiteDBConnection.ExecTransCommand(CONNECTION, sql.AlarmReportLogInfoExecTrans, 0, 1000);
+                logData = sql.LogInfoModels ?? new Collection<LogInfoModel>();
+                logCount = logData.Count;
+                return logData.Count == 0 ? (int)RetValue.DBWithNoData : (int)RetValue.DBRetOk;
+            }
+        }
+
+        /// <summary>
         /// アラームレポート用にアラームログを取得する（各条件は空なら絞り込まない）
         /// </summary>
         /// <param name="alarmTypes">ログ内容に含まれる文字列（いずれか）</param>

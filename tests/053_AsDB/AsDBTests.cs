@@ -3,6 +3,8 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Runtime.Remoting;
+using Lorvolin.Bus.Asx.FW.DateLib;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
@@ -149,6 +151,54 @@ namespace Lorvolin.Bus.Tests.AsDB
 
             // A period that ends before the entries were written finds neither.
             Assert.NotEqual(0, asdb.GetNetworkErrorLog(true, before.AddDays(-2), before.AddDays(-1), ref network));
+        }
+
+        private static void AddAlarmLog(string contents, int equipmentId, int cameraId)
+        {
+            AsDateTime now = AsDateTime.FromNow();
+            using (SqlLogInfo sql = new SqlLogInfo())
+            {
+                LogInfoModel model = sql.DataLogInfoModel;
+                model.LogStatus = (int)LogStatus.AlarmLog;
+                model.OutbreakTime = now.Gmt;
+                model.TimeZone = now.TimeZone;
+                model.SummerTimesFlag = now.Summertime;
+                model.LogContents = contents;
+                model.LogEquipmentSeq = equipmentId;
+                model.LogCameraSeq = cameraId;
+                model.ScreenId = string.Empty;
+                SQLiteDBConnection.ExecTransCommand("LogInfo", sql.RegisterLogInfoExecTrans, 0, 1000);
+            }
+        }
+
+        [Fact]
+        public void AlarmReportFindsAlarmLogsByCameraPeriodAndAlarmType()
+        {
+            Asdb();
+            DateTime before = DateTime.Now.AddMinutes(-1);
+            AddAlarmLog("CAMERA SITE report-test", 3, 7);
+            AddAlarmLog("VMD ALARM report-test", 3, 8);
+            DateTime after = DateTime.Now.AddMinutes(1);
+
+            using (LogInfo log = new LogInfo())
+            {
+                Collection<LogInfoModel> found;
+                int count;
+                Assert.Equal(0, log.GetAlarmReportLog(new Collection<int> { 7, 8 }, new Collection<string> { "CAMERA SITE", "VMD ALARM" }, before, after, out found, out count));
+                Assert.Contains(found, l => l.LogContents == "CAMERA SITE report-test" && l.CameraId == 7);
+                Assert.Contains(found, l => l.LogContents == "VMD ALARM report-test" && l.CameraId == 8);
+                Assert.Equal(found.Count, count);
+
+                // Only the checked camera, only the checked alarm type.
+                log.GetAlarmReportLog(new Collection<int> { 8 }, new Collection<string> { "CAMERA SITE", "VMD ALARM" }, before, after, out found, out count);
+                Assert.DoesNotContain(found, l => l.LogContents == "CAMERA SITE report-test");
+                log.GetAlarmReportLog(new Collection<int> { 7, 8 }, new Collection<string> { "VMD ALARM" }, before, after, out found, out count);
+                Assert.DoesNotContain(found, l => l.LogContents == "CAMERA SITE report-test");
+                Assert.Contains(found, l => l.LogContents == "VMD ALARM report-test");
+
+                // A period that ends before the entries were written finds neither.
+                Assert.NotEqual(0, log.GetAlarmReportLog(new Collection<int> { 7, 8 }, new Collection<string>(), before.AddDays(-2), before.AddDays(-1), out found, out count));
+            }
         }
 
         [Fact]

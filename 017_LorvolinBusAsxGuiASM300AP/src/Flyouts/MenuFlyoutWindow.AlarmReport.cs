@@ -3,6 +3,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain;
+using Lorvolin.Bus.Asx.Gui.MainAP;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,9 +17,7 @@ using MessageBox = System.Windows.Forms.MessageBox;
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Flyouts
 {
     // The menu's alarm report (moved here from MenuFlyoutWindow.xaml.cs as it stood): it opens
-    // AlarmReportForm, which 017 has no copy of (009 leaves its own out), so this piece waits for
-    // it. When it is built again, put Click="AlarmReportButton_Click" back on AlarmReportButton
-    // in MenuFlyoutWindow.xaml.
+    // AlarmReportForm, the main operation application's (009) source built into this program.
     public partial class MenuFlyoutWindow
     {
         private AlarmReportForm _alarmReportForm = null;

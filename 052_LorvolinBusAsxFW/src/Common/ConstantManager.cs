@@ -138,12 +138,16 @@ namespace Lorvolin.Bus.Asx.FW.Common
             Off = 0,
             Primary = 1,
             Secondary = 2,
+            // The alarm report form's (009, 017) names.
+            none = Off, specifiedChannelMode = Primary, oneChannelMode = Secondary,
         }
 
         /// <summary>エンコーダチャンネル（CameraModel.EncChannelId、1：第1チャンネル。デコーダ画面 009/017 の名称）</summary>
         public enum CamChannel
         {
             Primary = 1,
+            // The alarm report form's (009, 017) name.
+            AVMainCh = Primary,
         }
 
         /// <summary>ASDB の処理結果（0：成功。コンソール 017 の名称）</summary>
