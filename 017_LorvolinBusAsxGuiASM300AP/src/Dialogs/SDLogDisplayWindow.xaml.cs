@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
