@@ -28,15 +28,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             {
                 connection.ExecCommand(new SQLiteCommand(SQL_DELETE_SETTING), 0, 1000);
                 connection.ExecCommand(new SQLiteCommand(SQL_DELETE_CAMERA), 0, 1000);
-                foreach (HierarchySettingModel model in hierarchySetting ?? new List<HierarchySettingModel>())
-                {
-                    SQLiteCommand cmd = new SQLiteCommand(SQL_ADD_SETTING);
-                    cmd.Parameters.Add("@hierarchyID", DbType.Int32).Value = model.HierarchyID;
-                    cmd.Parameters.Add("@parentID", DbType.Int32).Value = model.ParentID;
-                    cmd.Parameters.Add("@listOfOrder", DbType.Int32).Value = model.ListOfOrder;
-                    cmd.Parameters.Add("@nodeName", DbType.String).Value = model.NodeName;
-                    connection.ExecCommand(cmd, 0, 1000);
-                }
+                SequenceHierarchyInfo.AddSettings(connection, SQL_ADD_SETTING, hierarchySetting);
                 foreach (HierarchyCameraModel model in hierarchyCamera ?? new List<HierarchyCameraModel>())
                 {
                     SQLiteCommand cmd = new SQLiteCommand(SQL_ADD_CAMERA);

@@ -100,15 +100,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             {
                 connection.ExecCommand(new SQLiteCommand(SQL_DELETE_SETTING), 0, 1000);
                 connection.ExecCommand(new SQLiteCommand(SQL_DELETE_SEQUENCE), 0, 1000);
-                foreach (HierarchySettingModel model in hierarchySetting ?? new List<HierarchySettingModel>())
-                {
-                    SQLiteCommand cmd = new SQLiteCommand(SQL_ADD_SETTING);
-                    cmd.Parameters.Add("@hierarchyID", DbType.Int32).Value = model.HierarchyID;
-                    cmd.Parameters.Add("@parentID", DbType.Int32).Value = model.ParentID;
-                    cmd.Parameters.Add("@listOfOrder", DbType.Int32).Value = model.ListOfOrder;
-                    cmd.Parameters.Add("@nodeName", DbType.String).Value = model.NodeName;
-                    connection.ExecCommand(cmd, 0, 1000);
-                }
+                AddSettings(connection, SQL_ADD_SETTING, hierarchySetting);
                 foreach (HierarchySequenceModel model in hierarchySequence ?? new List<HierarchySequenceModel>())
                 {
                     SQLiteCommand cmd = new SQLiteCommand(SQL_ADD_SEQUENCE);
@@ -119,6 +111,22 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 }
             }, 0, 1000);
             return 0;
+        }
+
+        /// <summary>
+        /// 階層フォルダを登録します（addSql: そのツリーの設定テーブルへの INSERT）。
+        /// </summary>
+        internal static void AddSettings(SQLiteDBConnection connection, string addSql, List<HierarchySettingModel> hierarchySetting)
+        {
+            foreach (HierarchySettingModel model in hierarchySetting ?? new List<HierarchySettingModel>())
+            {
+                SQLiteCommand cmd = new SQLiteCommand(addSql);
+                cmd.Parameters.Add("@hierarchyID", DbType.Int32).Value = model.HierarchyID;
+                cmd.Parameters.Add("@parentID", DbType.Int32).Value = model.ParentID;
+                cmd.Parameters.Add("@listOfOrder", DbType.Int32).Value = model.ListOfOrder;
+                cmd.Parameters.Add("@nodeName", DbType.String).Value = model.NodeName;
+                connection.ExecCommand(cmd, 0, 1000);
+            }
         }
 
         private static HierarchySequenceModel ReadSequence(SQLiteDataReader reader)

@@ -785,7 +785,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 		/// <param name="imageIndex">イメージリストのインデックス</param>
 		/// <param name="type">機器種類判定文字列</param>
 		/// <returns>機器イメージ型</returns>
-		public static string SearchEquipmentImageIndex( int imageIndex, string type )
+		public static string SearchEquipmentImageIndex( int imageIndex, string type = null )
 		{
 			// 戻り値
 			string iconType = null;

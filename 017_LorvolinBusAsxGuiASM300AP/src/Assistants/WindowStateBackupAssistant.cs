@@ -47,16 +47,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                 infos = new ASMWindowInfo[(int)BackupTabType.BackupTabTypeMax];
             }
 
-            AsmWindowViewModel vm = window.DataContext as AsmWindowViewModel;
-            infos[(int)tabType] = new ASMWindowInfo()
-            {
-                Left = window.Left,
-                Top = window.Top,
-                Width = window.ActualWidth,
-                Height = window.ActualHeight,
-                WindowState = window.WindowState,
-                Scale = vm != null ? vm.ScaleX : 1.0,
-            };
+            infos[(int)tabType] = WindowStateAssistant.GetInfo(window);
 
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
             using (FileStream fs = File.Create(FilePath))

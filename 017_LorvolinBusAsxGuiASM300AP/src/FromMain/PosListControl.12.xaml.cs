@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             int iconId = 0;
             if (isEquipment)
             {
-                iconId = IconManager.SerchEquipmentIconType(id, null);
+                iconId = IconManager.SerchEquipmentIconType(id);
             }
             else
             {

@@ -52,6 +52,7 @@ namespace PersonRegist
         }
 
         private static readonly NotifyItem _settingNotifyItem = new NotifyItem();
+        /// <summary>Category colours by category number: [R, G, B].</summary>
         private static readonly Dictionary<int, int[]> _categoryColors = new Dictionary<int, int[]>();
         private static readonly List<AlarmMail> _alarmMails = new List<AlarmMail>();
 
@@ -60,20 +61,9 @@ namespace PersonRegist
             get { return _settingNotifyItem; }
         }
 
-        /// <summary>Category colours by category number: [R, G, B].</summary>
-        public static IDictionary<int, int[]> CategoryColors
-        {
-            get { return _categoryColors; }
-        }
-
         public static void SetCategoryColor(int category, int r, int g, int b)
         {
             _categoryColors[category] = new[] { r, g, b };
-        }
-
-        public static IList<AlarmMail> AlarmMails
-        {
-            get { return _alarmMails; }
         }
 
         /// <summary>アラームメール追加: cameras (GUIDs) of one linkage and its recipients.</summary>
@@ -85,7 +75,7 @@ namespace PersonRegist
         /// <summary>true: alarm mail is sent automatically.</summary>
         public static bool IsAutoSendMail { get; set; }
 
-        public static MailSetting MailServer { get; private set; }
+        private static MailSetting MailServer { get; set; }
 
         public static void setMailSetting(string serverAddress, int serverPort, string senderName, string senderAddress,
             bool serverAuthentication, string loginName, string loginPass, bool startTls, bool attachImage)

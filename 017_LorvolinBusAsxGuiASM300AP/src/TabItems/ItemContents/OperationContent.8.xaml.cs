@@ -198,7 +198,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                         case DBEquipmentType.Recorder:   // 録画装置
                         case DBEquipmentType.Other:     // 管理系
                         case DBEquipmentType.IpAccess:   // IPアクセス装置
-                            wkImageIndex = IconManager.SerchEquipmentIconType(equipmentID, null);
+                            wkImageIndex = IconManager.SerchEquipmentIconType(equipmentID);
                             break;
                         case DBEquipmentType.Camera:   // カメラ
                             CameraModel camera = null;
@@ -227,7 +227,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 
                     // For a recorder node itself (cameraID 0), ASR500 and VI recorders cannot open
                     // the device browser.
-                    if ("SANYODVR" != IconManager.SearchEquipmentImageIndex(wkImageIndex, null) && wkEquipmentType == DBEquipmentType.Recorder && equipmentID != 0 && cameraID == 0)
+                    if ("SANYODVR" != IconManager.SearchEquipmentImageIndex(wkImageIndex) && wkEquipmentType == DBEquipmentType.Recorder && equipmentID != 0 && cameraID == 0)
                     {
                         string iconType = EquipmentManager.Instance.GetInfo(equipmentID, "IconType");
                         if (iconType == "ASR500" || iconType == "VI")
