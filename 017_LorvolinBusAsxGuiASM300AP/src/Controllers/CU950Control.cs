@@ -501,270 +501,280 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
             // 指定した番号を元にグループ情報を取得する
             if (ASDBRemoteObjectManager.Instance.ASDB.GetControllerGroupInfo(e.Number, ref _camerGroup) == 0)
             {
-                // The group's screen count is rounded to a layout that fits exactly, and then
-                // checked against the operator station's maximum. A group larger than the maximum
-                // is ignored, but the timer was already stopped above and the flag is still
-                // cleared at the end.
-                int screenCount = _camerGroup.ScreenCount;
-                // 表示列数をピッタリ合うように切り替え
-                screenCount = DisplayControl.GetScreenCount(screenCount);
-
-                // 画面登録数以下か？
-                if (screenCount <= RegistryAssistant.Instance.OperationMaxScreenNumber)
-                {
-                    _owner.displayControl.StopImageAreaReportEntry();   // 画像表示領域の定期連絡を止める
-
-                    LiveIP_Assist.WcfCtl.ExtractionAudioNty(SvExtractionAudioNtyData.AudioType.release, string.Empty);
-
-                    // クロップ停止
-                    LiveIP_Assist.WcfCtl.CroppingNty(SvCroppingNtyData.CroppingAreaType.release, _camerGroup.GroupSeq.ToString());
-
-                    // Recording the group number marks the screen as showing this group. The
-                    // camera select path and the layout change path reset it to 0.
-                    _G._lastGroupID = _camerGroup.GroupSeq;
-
-                    if (this._G.cameraControlPanelPage == 2 || this._G.cameraControlPanelPage == 3)
-                    {
-                        _owner.commonControl.picMicReturn_MouseClick(null, null);  // マイク終了
-                    }
-                    // 再生中だったら再生Ntyする。
-                    int _playEqID = 0;
-                    // The selected equipment is read here, before _areaInfo is overwritten by the
-                    // group loop. Reading it later would give the group's camera.
-                    if (this._G.PlayState != ImageAreaUC.PlayStateType.Normal && RegistryAssistant.Instance.PlayContiniue)
-                    {
-                        _playEqID = _G._areaInfo[_G._selectArea].imageInfo.equipmentID;
-                        LiveIP_Assist.WcfCtl.AreaImageNty(false);
-                        _owner.commonControl.SetDisplaySdPlayMode(Lorvolin.Bus.Asx.Logic.Equipments.SdSearchStatus.None);
-                    }
-                    else
-                    {
-                        LiveIP_Assist.WcfCtl.AreaImageNty(false);
-                        // SD検索モード解除
-                        _owner.commonControl.SetDisplaySdPlayMode(Lorvolin.Bus.Asx.Logic.Equipments.SdSearchStatus.None);
-
-                        // グループクリック 画面表示のみなら、再生中でも停止からの表示に戻す。
-                        if (this._G.PlayState != ImageAreaUC.PlayStateType.Normal)
-                        {
-                            _owner.displayControl.StopPlay();
-                        }
-                    }
-
-                    // 画面モード
-                    _G._areaMode = _owner.displayControl.ScreenCntToAreaMode(_camerGroup.ScreenCount);
-                    // The area count is raised first, and only then is the selected area validated
-                    // against the new mode.
-                    _owner.displayControl.ChangeRaiseNumberOfArea(_G._areaMode, _G._selectArea);
-
-                    int fullAreaNo = 0;
-                    List<ImageAreaInfoData> _imageAreaInfoData_List = new List<ImageAreaInfoData>();
-                    _owner.displayControl.selectAreaNoCheck(_G._areaMode, ref _G._selectArea);
-
-                    bool _flag = false;
-
-                    // The count is recomputed for the final area mode, so GetAreaNo returns the
-                    // slot map for the layout actually shown.
-                    screenCount = DisplayControl.GetScreenCount(screenCount, _G._areaMode);
-
-                    int[] _areaNo = _G._screenComponent.GetAreaNo(screenCount);
-
-                    // Every one of the 64 screen positions is visited, so the message always lists
-                    // 64 areas whatever the group size. Positions for which
-                    // fullAreaNoToGroupLayoutNo returns -1 are emptied, with zero size and
-                    // position.
-                    for (int fullScreenPositionNo = 0; fullScreenPositionNo < 64; fullScreenPositionNo++)
-                    {
-                        bool frameDisp = false;
-
-                        // グループ号機を算出
-                        fullAreaNo
-                            = _owner.displayControl.fullAreaNoToGroupLayoutNo(
-                                _camerGroup.ScreenCount,
-                                fullScreenPositionNo,
-                                _areaNo,
-                                out frameDisp);
-                        
-                        if (fullAreaNo != -1)
-                        {
-                            // 切り替え先の画面モードの領域数まで（全画面分）登録
-                            CameraModel _camera = null;
-
-                            // When frameDisp is set, the camera goes into
-                            // _areaInfo[_areaNo[fullAreaNo]] and not into the slot of the current
-                            // loop position. The entry added below reads from that same remapped
-                            // slot, so the two branches have to stay paired.
-                            if (frameDisp)
-                            {
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentID = _camerGroup.CameraGroupData[fullAreaNo].EquipmentId;
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentName = DisplayControl.GetEquipmentName(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentType = DisplayControl.GetEquipmentType(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraID = _camerGroup.CameraGroupData[fullAreaNo].CameraId;
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraCH = _camerGroup.CameraGroupData[fullAreaNo].ChannelId;
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraName = DisplayControl.GetCameraName(_camerGroup.CameraGroupData[fullAreaNo].CameraId);
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.type = "NW";
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.additionImageInfo.alarmMessage = "";
-                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.getTarget = 0;
-                                if (_camerGroup.CameraGroupData[fullAreaNo].EquipmentId == 0)
-                                {
-                                    _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.iconType = string.Empty;
-                                }
-                                else
-                                {
-                                    _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.iconType = EquipmentManager.Instance.GetInfo(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId, "IconType");
-                                    if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(_G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraID, ref _camera) == 0)
-                                    {
-                                        _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.getTarget = _camera.GetTarget;
-                                    }
-                                }
-                            }
-                            else
-                            {
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentID = _camerGroup.CameraGroupData[fullAreaNo].EquipmentId;
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentName = DisplayControl.GetEquipmentName(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentType = DisplayControl.GetEquipmentType(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.cameraID = _camerGroup.CameraGroupData[fullAreaNo].CameraId;
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.cameraCH = _camerGroup.CameraGroupData[fullAreaNo].ChannelId;
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.cameraName = DisplayControl.GetCameraName(_camerGroup.CameraGroupData[fullAreaNo].CameraId);
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.type = "NW";
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.additionImageInfo.alarmMessage = "";
-                                _G._areaInfo[fullScreenPositionNo].imageInfo.getTarget = 0;
-                                if (_camerGroup.CameraGroupData[fullAreaNo].EquipmentId == 0)
-                                {
-                                    _G._areaInfo[fullScreenPositionNo].imageInfo.iconType = string.Empty;
-                                }
-                                else
-                                {
-                                    _G._areaInfo[fullScreenPositionNo].imageInfo.iconType = EquipmentManager.Instance.GetInfo(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId, "IconType");
-                                    if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(_G._areaInfo[fullScreenPositionNo].imageInfo.cameraID, ref _camera) == 0)
-                                    {
-                                        _G._areaInfo[fullScreenPositionNo].imageInfo.getTarget = _camera.GetTarget;
-                                    }
-                                }
-                            }
-
-                            // 機器が選択されている場合、再生中ボタン状態を解除
-                            if (_camerGroup.CameraGroupData[fullAreaNo].EquipmentId != 0)
-                            {
-                                if (DisplayControl.GetEquipmentType(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId) == 0)
-                                {
-                                    _flag = true;
-                                }
-                            }
-                        }
-                        else
-                        {
-                            _G._areaInfo[fullScreenPositionNo].width = 0;
-                            _G._areaInfo[fullScreenPositionNo].height = 0;
-                            _G._areaInfo[fullScreenPositionNo].locationX = 0;
-                            _G._areaInfo[fullScreenPositionNo].locationY = 0;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentID = 0;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentName = string.Empty;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentType = 0;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.cameraID = 0;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.cameraCH = 0;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.cameraName = string.Empty;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.type = string.Empty;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.additionImageInfo.alarmMessage = "";
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.iconType = string.Empty;
-                            _G._areaInfo[fullScreenPositionNo].imageInfo.getTarget = 0;
-                        }
-
-                        ImageAreaInfoData _imageAreaInfoData = new ImageAreaInfoData();
-                        if (!frameDisp)
-                        {
-                            _imageAreaInfoData.width = this._G._areaInfo[fullScreenPositionNo].width;
-                            _imageAreaInfoData.height = this._G._areaInfo[fullScreenPositionNo].height;
-                            _imageAreaInfoData.locationX = this._G._areaInfo[fullScreenPositionNo].locationX;
-                            _imageAreaInfoData.locationY = this._G._areaInfo[fullScreenPositionNo].locationY;
-                            _imageAreaInfoData.equipmentID = this._G._areaInfo[fullScreenPositionNo].imageInfo.equipmentID;
-                            _imageAreaInfoData.cameraID = this._G._areaInfo[fullScreenPositionNo].imageInfo.cameraID;
-                            _imageAreaInfoData.cameraCH = this._G._areaInfo[fullScreenPositionNo].imageInfo.cameraCH;
-                            _imageAreaInfoData.getTarget = this._G._areaInfo[fullScreenPositionNo].imageInfo.getTarget;
-                            _imageAreaInfoData.type = this._G._areaInfo[fullScreenPositionNo].imageInfo.type;
-							_imageAreaInfoData.alarmMessage = this._G._areaInfo[fullScreenPositionNo].imageInfo.additionImageInfo.alarmMessage;
-
-                            _imageAreaInfoData_List.Add(_imageAreaInfoData);
-                        }
-                        else
-                        {
-                            _imageAreaInfoData.width = this._G._areaInfo[_areaNo[fullAreaNo]].width;
-                            _imageAreaInfoData.height = this._G._areaInfo[_areaNo[fullAreaNo]].height;
-                            _imageAreaInfoData.locationX = this._G._areaInfo[_areaNo[fullAreaNo]].locationX;
-                            _imageAreaInfoData.locationY = this._G._areaInfo[_areaNo[fullAreaNo]].locationY;
-                            _imageAreaInfoData.equipmentID = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentID;
-                            _imageAreaInfoData.cameraID = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraID;
-                            _imageAreaInfoData.cameraCH = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraCH;
-                            _imageAreaInfoData.getTarget = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.getTarget;
-                            _imageAreaInfoData.type = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.type;
-                            _imageAreaInfoData.alarmMessage = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.additionImageInfo.alarmMessage;
-
-                            _imageAreaInfoData_List.Add(_imageAreaInfoData);
-                        }
-                    }
-
-                    // With 25, 36, 49 or 64 areas, continued playback with such an entry in the
-                    // group drops the layout to 16 areas. The resize below runs again after this,
-                    // so the fallback size is the one applied.
-                    switch (_G._areaMode)
-                    {
-                        case ImageAreaUC.AreaModeType.AreaMode_25:      //25,36,49,64画面の場合は再生継続中なら16画面に切り替える
-                        case ImageAreaUC.AreaModeType.AreaMode_36:
-                        case ImageAreaUC.AreaModeType.AreaMode_49:
-                        case ImageAreaUC.AreaModeType.AreaMode_64:
-
-                            if (_G.PlayState != ImageAreaUC.PlayStateType.Normal && _flag && RegistryAssistant.Instance.PlayContiniue)
-                            {
-                                _G._areaMode = ImageAreaUC.AreaModeType.AreaMode_16;
-                                _owner.displayControl.liveMainFormIP_resize();                         // 表示エリアをリサイズ
-                            }
-                            break;
-                    }
-
-                    _owner.displayControl.liveMainFormIP_resize();                          // 表示エリアをリサイズ
-
-                    // SDライブへの切り替え中はここで一時的に排他制御をしている
-                    // その間に、Windows側へメッセージが到達するため、WM_CAPTUREデータが紊乱・不足し、Windowsがフリーズ（放置で復帰）
-                    AsmMutex.WaitMutex(AsmMutex.MutexMessage, -1);
-
-                    // 表示初期化色設定通知
-                    SvImageInfoNtyData data = new SvImageInfoNtyData();
-                    data.areaMode = (int)_G._areaMode;
-                    data.selectArea = _G._selectArea;
-                    data.area = _imageAreaInfoData_List;
-
-                    LiveIP_Assist.WcfCtl.StopAllAreaNty(0);
-                    LiveIP_Assist.WcfCtl.ImageInfoNty(data);
-
-                    AsmMutex.ReleaseMutex(AsmMutex.MutexMessage);
-
-                    // 操作ログ:グループアイコンクリック
-                    CommonControlEvent.OperationLogWriterLap("OPE_LOG_GRP_CLICK_ICON", false, false, false, this._G);
-
-                    _owner.displayControl.imageArea_AreaModeChange(_G._areaMode);
-
-                    // 再生中だったら再生Ntyする。
-                    if (_G.PlayState != ImageAreaUC.PlayStateType.Normal && _flag && RegistryAssistant.Instance.PlayContiniue)
-                    {
-                        _owner.displayControl.PlayContinue(_playEqID);
-                    }
-                    else
-                    {
-                        _G.PlayState = ImageAreaUC.PlayStateType.Normal;
-                    }
-
-                    _owner.displayControl.popupMsgSendToBack();
-                    LiveIP_Assist.WcfCtl.AreaRefleshNty(true);
-                    _owner.displayControl.popupMsgBringToFront();
-
-                    _G._singleAreaMode = false;
-                    _owner.displayControl.StartTimeLineDataGetThread(_owner.TimeLine.DisplayDate.AddDays(-1), _owner.TimeLine.DisplayDate.AddDays(2).AddSeconds(-1));
-                }
+                GroupSelect(_camerGroup, "");
             }
             if (_cu950ControllerEventManager != null)
             {
                 _cu950ControllerEventManager.DisposeDataMode = false;
             }
             this.Cursor = System.Windows.Input.Cursors.Arrow;
+        }
+
+        /// <summary>
+        /// グループのライブを開始する（CU-950のグループボタン、グループツリー、シーケンス、アラームのグループ表示）
+        /// </summary>
+        /// <param name="_camerGroup">グループ情報</param>
+        /// <param name="message">グループのカメラの領域に表示するアラームメッセージ</param>
+        public void GroupSelect(CameraGroupModel _camerGroup, string message)
+        {
+            // The group's screen count is rounded to a layout that fits exactly, and then
+            // checked against the operator station's maximum. A group larger than the maximum
+            // is ignored, but the timer was already stopped above and the flag is still
+            // cleared at the end.
+            int screenCount = _camerGroup.ScreenCount;
+            // 表示列数をピッタリ合うように切り替え
+            screenCount = DisplayControl.GetScreenCount(screenCount);
+
+            // 画面登録数以下か？
+            if (screenCount <= RegistryAssistant.Instance.OperationMaxScreenNumber)
+            {
+                _owner.displayControl.StopImageAreaReportEntry();   // 画像表示領域の定期連絡を止める
+
+                LiveIP_Assist.WcfCtl.ExtractionAudioNty(SvExtractionAudioNtyData.AudioType.release, string.Empty);
+
+                // クロップ停止
+                LiveIP_Assist.WcfCtl.CroppingNty(SvCroppingNtyData.CroppingAreaType.release, _camerGroup.GroupSeq.ToString());
+
+                // Recording the group number marks the screen as showing this group. The
+                // camera select path and the layout change path reset it to 0.
+                _G._lastGroupID = _camerGroup.GroupSeq;
+
+                if (this._G.cameraControlPanelPage == 2 || this._G.cameraControlPanelPage == 3)
+                {
+                    _owner.commonControl.picMicReturn_MouseClick(null, null);  // マイク終了
+                }
+                // 再生中だったら再生Ntyする。
+                int _playEqID = 0;
+                // The selected equipment is read here, before _areaInfo is overwritten by the
+                // group loop. Reading it later would give the group's camera.
+                if (this._G.PlayState != ImageAreaUC.PlayStateType.Normal && RegistryAssistant.Instance.PlayContiniue)
+                {
+                    _playEqID = _G._areaInfo[_G._selectArea].imageInfo.equipmentID;
+                    LiveIP_Assist.WcfCtl.AreaImageNty(false);
+                    _owner.commonControl.SetDisplaySdPlayMode(Lorvolin.Bus.Asx.Logic.Equipments.SdSearchStatus.None);
+                }
+                else
+                {
+                    LiveIP_Assist.WcfCtl.AreaImageNty(false);
+                    // SD検索モード解除
+                    _owner.commonControl.SetDisplaySdPlayMode(Lorvolin.Bus.Asx.Logic.Equipments.SdSearchStatus.None);
+
+                    // グループクリック 画面表示のみなら、再生中でも停止からの表示に戻す。
+                    if (this._G.PlayState != ImageAreaUC.PlayStateType.Normal)
+                    {
+                        _owner.displayControl.StopPlay();
+                    }
+                }
+
+                // 画面モード
+                _G._areaMode = _owner.displayControl.ScreenCntToAreaMode(_camerGroup.ScreenCount);
+                // The area count is raised first, and only then is the selected area validated
+                // against the new mode.
+                _owner.displayControl.ChangeRaiseNumberOfArea(_G._areaMode, _G._selectArea);
+
+                int fullAreaNo = 0;
+                List<ImageAreaInfoData> _imageAreaInfoData_List = new List<ImageAreaInfoData>();
+                _owner.displayControl.selectAreaNoCheck(_G._areaMode, ref _G._selectArea);
+
+                bool _flag = false;
+
+                // The count is recomputed for the final area mode, so GetAreaNo returns the
+                // slot map for the layout actually shown.
+                screenCount = DisplayControl.GetScreenCount(screenCount, _G._areaMode);
+
+                int[] _areaNo = _G._screenComponent.GetAreaNo(screenCount);
+
+                // Every one of the 64 screen positions is visited, so the message always lists
+                // 64 areas whatever the group size. Positions for which
+                // fullAreaNoToGroupLayoutNo returns -1 are emptied, with zero size and
+                // position.
+                for (int fullScreenPositionNo = 0; fullScreenPositionNo < 64; fullScreenPositionNo++)
+                {
+                    bool frameDisp = false;
+
+                    // グループ号機を算出
+                    fullAreaNo
+                        = _owner.displayControl.fullAreaNoToGroupLayoutNo(
+                            _camerGroup.ScreenCount,
+                            fullScreenPositionNo,
+                            _areaNo,
+                            out frameDisp);
+                    
+                    if (fullAreaNo != -1)
+                    {
+                        // 切り替え先の画面モードの領域数まで（全画面分）登録
+                        CameraModel _camera = null;
+
+                        // When frameDisp is set, the camera goes into
+                        // _areaInfo[_areaNo[fullAreaNo]] and not into the slot of the current
+                        // loop position. The entry added below reads from that same remapped
+                        // slot, so the two branches have to stay paired.
+                        if (frameDisp)
+                        {
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentID = _camerGroup.CameraGroupData[fullAreaNo].EquipmentId;
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentName = DisplayControl.GetEquipmentName(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentType = DisplayControl.GetEquipmentType(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraID = _camerGroup.CameraGroupData[fullAreaNo].CameraId;
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraCH = _camerGroup.CameraGroupData[fullAreaNo].ChannelId;
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraName = DisplayControl.GetCameraName(_camerGroup.CameraGroupData[fullAreaNo].CameraId);
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.type = "NW";
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.additionImageInfo.alarmMessage = message;
+                            _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.getTarget = 0;
+                            if (_camerGroup.CameraGroupData[fullAreaNo].EquipmentId == 0)
+                            {
+                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.iconType = string.Empty;
+                            }
+                            else
+                            {
+                                _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.iconType = EquipmentManager.Instance.GetInfo(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId, "IconType");
+                                if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(_G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraID, ref _camera) == 0)
+                                {
+                                    _G._areaInfo[_areaNo[fullAreaNo]].imageInfo.getTarget = _camera.GetTarget;
+                                }
+                            }
+                        }
+                        else
+                        {
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentID = _camerGroup.CameraGroupData[fullAreaNo].EquipmentId;
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentName = DisplayControl.GetEquipmentName(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentType = DisplayControl.GetEquipmentType(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId);
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.cameraID = _camerGroup.CameraGroupData[fullAreaNo].CameraId;
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.cameraCH = _camerGroup.CameraGroupData[fullAreaNo].ChannelId;
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.cameraName = DisplayControl.GetCameraName(_camerGroup.CameraGroupData[fullAreaNo].CameraId);
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.type = "NW";
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.additionImageInfo.alarmMessage = message;
+                            _G._areaInfo[fullScreenPositionNo].imageInfo.getTarget = 0;
+                            if (_camerGroup.CameraGroupData[fullAreaNo].EquipmentId == 0)
+                            {
+                                _G._areaInfo[fullScreenPositionNo].imageInfo.iconType = string.Empty;
+                            }
+                            else
+                            {
+                                _G._areaInfo[fullScreenPositionNo].imageInfo.iconType = EquipmentManager.Instance.GetInfo(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId, "IconType");
+                                if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(_G._areaInfo[fullScreenPositionNo].imageInfo.cameraID, ref _camera) == 0)
+                                {
+                                    _G._areaInfo[fullScreenPositionNo].imageInfo.getTarget = _camera.GetTarget;
+                                }
+                            }
+                        }
+
+                        // 機器が選択されている場合、再生中ボタン状態を解除
+                        if (_camerGroup.CameraGroupData[fullAreaNo].EquipmentId != 0)
+                        {
+                            if (DisplayControl.GetEquipmentType(_camerGroup.CameraGroupData[fullAreaNo].EquipmentId) == 0)
+                            {
+                                _flag = true;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        _G._areaInfo[fullScreenPositionNo].width = 0;
+                        _G._areaInfo[fullScreenPositionNo].height = 0;
+                        _G._areaInfo[fullScreenPositionNo].locationX = 0;
+                        _G._areaInfo[fullScreenPositionNo].locationY = 0;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentID = 0;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentName = string.Empty;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.equipmentType = 0;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.cameraID = 0;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.cameraCH = 0;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.cameraName = string.Empty;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.type = string.Empty;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.additionImageInfo.alarmMessage = "";
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.iconType = string.Empty;
+                        _G._areaInfo[fullScreenPositionNo].imageInfo.getTarget = 0;
+                    }
+
+                    ImageAreaInfoData _imageAreaInfoData = new ImageAreaInfoData();
+                    if (!frameDisp)
+                    {
+                        _imageAreaInfoData.width = this._G._areaInfo[fullScreenPositionNo].width;
+                        _imageAreaInfoData.height = this._G._areaInfo[fullScreenPositionNo].height;
+                        _imageAreaInfoData.locationX = this._G._areaInfo[fullScreenPositionNo].locationX;
+                        _imageAreaInfoData.locationY = this._G._areaInfo[fullScreenPositionNo].locationY;
+                        _imageAreaInfoData.equipmentID = this._G._areaInfo[fullScreenPositionNo].imageInfo.equipmentID;
+                        _imageAreaInfoData.cameraID = this._G._areaInfo[fullScreenPositionNo].imageInfo.cameraID;
+                        _imageAreaInfoData.cameraCH = this._G._areaInfo[fullScreenPositionNo].imageInfo.cameraCH;
+                        _imageAreaInfoData.getTarget = this._G._areaInfo[fullScreenPositionNo].imageInfo.getTarget;
+                        _imageAreaInfoData.type = this._G._areaInfo[fullScreenPositionNo].imageInfo.type;
+							_imageAreaInfoData.alarmMessage = this._G._areaInfo[fullScreenPositionNo].imageInfo.additionImageInfo.alarmMessage;
+
+                        _imageAreaInfoData_List.Add(_imageAreaInfoData);
+                    }
+                    else
+                    {
+                        _imageAreaInfoData.width = this._G._areaInfo[_areaNo[fullAreaNo]].width;
+                        _imageAreaInfoData.height = this._G._areaInfo[_areaNo[fullAreaNo]].height;
+                        _imageAreaInfoData.locationX = this._G._areaInfo[_areaNo[fullAreaNo]].locationX;
+                        _imageAreaInfoData.locationY = this._G._areaInfo[_areaNo[fullAreaNo]].locationY;
+                        _imageAreaInfoData.equipmentID = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.equipmentID;
+                        _imageAreaInfoData.cameraID = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraID;
+                        _imageAreaInfoData.cameraCH = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.cameraCH;
+                        _imageAreaInfoData.getTarget = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.getTarget;
+                        _imageAreaInfoData.type = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.type;
+                        _imageAreaInfoData.alarmMessage = this._G._areaInfo[_areaNo[fullAreaNo]].imageInfo.additionImageInfo.alarmMessage;
+
+                        _imageAreaInfoData_List.Add(_imageAreaInfoData);
+                    }
+                }
+
+                // With 25, 36, 49 or 64 areas, continued playback with such an entry in the
+                // group drops the layout to 16 areas. The resize below runs again after this,
+                // so the fallback size is the one applied.
+                switch (_G._areaMode)
+                {
+                    case ImageAreaUC.AreaModeType.AreaMode_25:      //25,36,49,64画面の場合は再生継続中なら16画面に切り替える
+                    case ImageAreaUC.AreaModeType.AreaMode_36:
+                    case ImageAreaUC.AreaModeType.AreaMode_49:
+                    case ImageAreaUC.AreaModeType.AreaMode_64:
+
+                        if (_G.PlayState != ImageAreaUC.PlayStateType.Normal && _flag && RegistryAssistant.Instance.PlayContiniue)
+                        {
+                            _G._areaMode = ImageAreaUC.AreaModeType.AreaMode_16;
+                            _owner.displayControl.liveMainFormIP_resize();                         // 表示エリアをリサイズ
+                        }
+                        break;
+                }
+
+                _owner.displayControl.liveMainFormIP_resize();                          // 表示エリアをリサイズ
+
+                // SDライブへの切り替え中はここで一時的に排他制御をしている
+                // その間に、Windows側へメッセージが到達するため、WM_CAPTUREデータが紊乱・不足し、Windowsがフリーズ（放置で復帰）
+                AsmMutex.WaitMutex(AsmMutex.MutexMessage, -1);
+
+                // 表示初期化色設定通知
+                SvImageInfoNtyData data = new SvImageInfoNtyData();
+                data.areaMode = (int)_G._areaMode;
+                data.selectArea = _G._selectArea;
+                data.area = _imageAreaInfoData_List;
+
+                LiveIP_Assist.WcfCtl.StopAllAreaNty(0);
+                LiveIP_Assist.WcfCtl.ImageInfoNty(data);
+
+                AsmMutex.ReleaseMutex(AsmMutex.MutexMessage);
+
+                // 操作ログ:グループアイコンクリック
+                CommonControlEvent.OperationLogWriterLap("OPE_LOG_GRP_CLICK_ICON", false, false, false, this._G);
+
+                _owner.displayControl.imageArea_AreaModeChange(_G._areaMode);
+
+                // 再生中だったら再生Ntyする。
+                if (_G.PlayState != ImageAreaUC.PlayStateType.Normal && _flag && RegistryAssistant.Instance.PlayContiniue)
+                {
+                    _owner.displayControl.PlayContinue(_playEqID);
+                }
+                else
+                {
+                    _G.PlayState = ImageAreaUC.PlayStateType.Normal;
+                }
+
+                _owner.displayControl.popupMsgSendToBack();
+                LiveIP_Assist.WcfCtl.AreaRefleshNty(true);
+                _owner.displayControl.popupMsgBringToFront();
+
+                _G._singleAreaMode = false;
+                _owner.displayControl.StartTimeLineDataGetThread(_owner.TimeLine.DisplayDate.AddDays(-1), _owner.TimeLine.DisplayDate.AddDays(2).AddSeconds(-1));
+            }
         }
 
         #endregion グループ選択ボタン操作

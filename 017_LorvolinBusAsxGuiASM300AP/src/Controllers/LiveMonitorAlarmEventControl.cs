@@ -466,11 +466,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         //ライブ表示処理(グループ)
                         if (e != null)
                         {
-                            _masterWindow.Live1TabItem.LiveTabItemContent.displayControl.StartGroupLive(groupTreeViewItem.GroupInfo, false, e.Message);
+                            _masterWindow.Live1TabItem.LiveTabItemContent.cu950Control.GroupSelect(groupTreeViewItem.GroupInfo, e.Message);
                         }
                         else
                         {
-                            _masterWindow.Live1TabItem.LiveTabItemContent.displayControl.StartGroupLive(groupTreeViewItem.GroupInfo, false, "");
+                            _masterWindow.Live1TabItem.LiveTabItemContent.cu950Control.GroupSelect(groupTreeViewItem.GroupInfo, "");
                         }
                     }
 

@@ -115,7 +115,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Timer
         /// </summary>
         public void ShowNextGroup(bool speedUp)
         {
-            this._operationContent.displayControl.StartGroupLive(this._seqCameraGroupData[this._groupIndex], speedUp, "");
+            this._operationContent.cu950Control.GroupSelect(this._seqCameraGroupData[this._groupIndex], "");
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Timer
             {
                 this._operationContent.displayControl.LiveIP_Assist.WcfCtl.CamLayoutNty(0);
             }
-            this._operationContent.displayControl.StartGroupLive(groupTreeViewItem.GroupInfo, true, "");
+            this._operationContent.cu950Control.GroupSelect(groupTreeViewItem.GroupInfo, "");
 
             // The index wraps after the last group, so 3 groups cycle 0, 1, 2, 0.
             if (this._groupIndex + 1 < this._seqCameraGroupData.Count)

@@ -300,7 +300,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 
                     // Starting the group live view comes last, after the layout notice, so the
                     // layout is in place first.
-                    _displayControl.StartGroupLive(groupInfo.GroupInfo, false, "");
+                    _cu950Control.GroupSelect(groupInfo.GroupInfo, "");
                 }
 
 

@@ -694,7 +694,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             _sequenceStatus = false;
             _sequenceSeq = -1;
             _groupSeq = item.GroupInfo.GroupSeq;
-            _displayControl.StartGroupLive(item.GroupInfo, false);
+            _cu950Control.GroupSelect(item.GroupInfo, string.Empty);
         }
 
         /// <summary>
