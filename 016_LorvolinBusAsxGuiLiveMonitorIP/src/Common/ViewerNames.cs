@@ -70,16 +70,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
     }
 
     /// <summary>Play control of a camera's SD recording (PlayControlForEdge's ctrlType).</summary>
+    // The values are the ctrlType the console sends (0 stop, 1 play, 2 pause, 3 fast, 4/5 jump
+    // by addSeconds, 6/7 go to playTime), which PlayControlForEdge hands on unchanged.
     internal enum SdPlayStateType
     {
-        StopPlay = 100,
-        Play,
-        Pause,
-        FastPlay,
-        GoToDate,
-        DateSearchSkip,
-        Skip,
-        Back,
+        StopPlay = 0,
+        Play = 1,
+        Pause = 2,
+        FastPlay = 3,
+        GoToDate = 6,
+        DateSearchSkip = 7,
+        Skip = 4,
+        Back = 5,
     }
 
     /// <summary>The video control's stream choice (IVideoActiveX.StreamType): 0 when no stream
@@ -195,8 +197,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             StatusLiveMode = 0,
             StatusPlayRecordingData = 100,
             StatusSlowPlay,
-            StatusPlayBackFrameByFrame,
-            StatusPlayBackLogPlay,
+            StatusPlayBackFrameByFrame = 7,
+            StatusPlayBackLogPlay = 6,
         }
 
         internal enum Slow
