@@ -172,10 +172,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
             System.Collections.ObjectModel.Collection<SDDownloadInfo> downloadList,
             string uid)
         {
-            // This format uses "hh", the 12-hour clock, unlike the "HH" in the default
-            // constructor, so an afternoon Id sorts among morning ones and can equal an Id from
-            // twelve hours earlier.
-            Id = System.DateTime.Now.ToString("yyyyMMddhhmmssfff");
+            // 24-hour clock as in the default constructor: the Id is the record list's sort key.
+            Id = System.DateTime.Now.ToString("yyyyMMddHHmmssfff");
             System.Threading.Thread.Sleep(1);
             DownloadResult = DownloadResults.NotYet;
             EquipmentId = equipmentId;
