@@ -14,7 +14,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
         partial void OpenSearchTab()
         {
-            this.SearchTabItem = this.OpenTab(() => new SearchTabItem());
+            this.SearchTabItem = this.OpenTab(() =>
+            {
+                SearchTabItem tab = new SearchTabItem();
+                // A search hit is played on the operation tab (the parts call StartPlay unchecked).
+                tab.SearchContent.RECEventSearch.StartPlay = this.Search_OneStrokePlayForSearchEvent;
+                tab.SearchContent.VMDSearch.StartPlay = this.Search_OneStrokePlayForSearchEvent;
+                tab.SearchContent.ThumbnailSearch.StartPlay = this.Search_OneStrokePlayForSearchEvent;
+                // Before fetching recorded images they clear the operation monitor's image areas (unchecked).
+                tab.SearchContent.VMDSearch.ClearOperationMonitorImageArea = () => this.OpeItem.OperationTabItemContent.displayControl.ClearImageArea();
+                tab.SearchContent.ThumbnailSearch.ClearOperationMonitorImageArea = () => this.OpeItem.OperationTabItemContent.displayControl.ClearImageArea();
+                return tab;
+            });
         }
 
         /// <summary>サムネイル検索の検索条件（最後に保持したもの）</summary>

@@ -206,6 +206,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             this.menuFlyout.LogoutButton.Click += this.LogoutButton_Click;
             this.menuFlyout.IsVisibleChanged += this.MenuFlyout_IsVisibleChanged;
             this.MapMenuControl = new Controllers.MapMenuControl(this, this.menuFlyout);
+            this.MapMenuControl.Init();
 
             this.PcAutoRebootTimer = new Timer.PcAutoRebootTimer(this);
 
@@ -266,6 +267,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         public void MapTabButton_Click(object sender, RoutedEventArgs e)
         {
             this.MapTabItem = this.OpenTab(() => new MapTabItem());
+            // The alarm control marks alarms on this map (it calls the map delegates unchecked).
+            if (this.AlarmEventControl != null)
+            {
+                this.AlarmEventControl.SetCameraIconDelegate(this.MapTabItem);
+            }
         }
 
         private void SearchButton_Click(object sender, RoutedEventArgs e)

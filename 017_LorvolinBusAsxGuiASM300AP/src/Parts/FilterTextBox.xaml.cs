@@ -87,7 +87,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
     }
 
     /// <summary>
-    /// Any left click in the box clears the current text, which restarts the pause timer.
+    /// A click on the clear mark (the template's second column) clears the text, which restarts
+    /// the pause timer.
     /// </summary>
     private void FilterTextBox_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
     {

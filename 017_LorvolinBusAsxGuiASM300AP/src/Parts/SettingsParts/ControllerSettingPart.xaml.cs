@@ -15,8 +15,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             // 機種が290Hx以外の場合
             if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup != Lorvolin.Bus.Asx.FW.Common.ConstantManager.LineupValue.ASM290)
             {
-                // Only the 290H lineup keeps this tab; on every other lineup the tab control ends
-                // up with no items.
+                // Only the 290H lineup keeps this tab; the other lineups keep the camera, group and
+                // sequence number tabs.
                 Tab.Items.Remove( ControllerInnerBasicSettingTabItem );
             }
         }

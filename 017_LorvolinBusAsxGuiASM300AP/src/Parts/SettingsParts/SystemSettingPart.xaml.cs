@@ -39,8 +39,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             }
             else
             {
-                // On any lineup other than ASM300 only the plain text visibility tab can remain,
-                // and it stays whatever the licence list holds.
+                // On any lineup other than ASM300 the text visibility, basic, drawing and
+                // performance tabs remain, whatever the licence list holds.
                 SystemSettingTab.Items.Remove(GuiSettingTabItem);
                 SystemSettingTab.Items.Remove(TimeLineTabItem);
                 SystemSettingTab.Items.Remove(DirectryServiceTabItem);

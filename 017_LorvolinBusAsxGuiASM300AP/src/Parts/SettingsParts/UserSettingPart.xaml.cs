@@ -16,8 +16,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
     public partial class UserSettingPart : Grid
     {
         /// <summary>
-        /// Builds the user settings tabs; on the ASM290 lineup all three tabs are taken out, so the
-        /// tab control is left empty.
+        /// Builds the user settings tabs; on the ASM290 lineup the three user tabs are taken out,
+        /// leaving the administrator tab.
         /// </summary>
         public UserSettingPart()
         {
