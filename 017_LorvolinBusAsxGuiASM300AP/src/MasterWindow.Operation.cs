@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Parts;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
 
@@ -45,12 +46,24 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
         partial void InitializeOperation()
         {
+            // The alarm control comes before the operation tab: building the tab binds its CU-950
+            // alarm reset key to the control (Cu950ControllerEventManager); the tab's data follows.
+            this.AlarmEventControl = new AlarmEventControl(this, null);
             this.OpeItem = this.OpenTab(() => new OperationTabItem());
             OperationContentData commonData = this.OpeItem.OperationTabItemContent._commonData;
+            this.AlarmEventControl.ContentData = commonData;
 
-            this.AlarmEventControl = new AlarmEventControl(this, commonData);
+            // Alarm, hardware and network notices of the remote object (MainAPRemoteObject) reach the alarm control
+            // on the window's thread (they come on a remoting thread; the control opens windows).
+            ErrorEventManager.Instance.ConnectAlarmEventHandler(this.AlarmEvent);
+            ErrorEventManager.Instance.ConnectHardwareErrorEventHandler(this.HardwareErrorEvent);
+            ErrorEventManager.Instance.ConnectNetworkErrorEventHandler(this.NetworkErrorEvent);
             this.LiveMonitorAlarmEventControl = new LiveMonitorAlarmEventControl(this, 0);
             this.systemMenuControl = new SystemMenuControl(this, this.menuFlyout);
+            // The flyout's operation view switches act on the operation tab's controls.
+            OperationContent content = this.OpeItem.OperationTabItemContent;
+            this.systemMenuControl.Init(content.LiveIPAssist, false, content, content.displayControl, content.cameraControl,
+                                        content.hddControl, content.sdControl, content.morControl);
             this.LiveMenuControl = new LiveMenuControl(this, this.menuFlyout);
             this.LiveMenuControl.Init();
 
@@ -69,10 +82,32 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
         partial void CloseOperation()
         {
+            // A log-out builds a new window: this window's alarm control stops receiving.
+            if (this.AlarmEventControl != null)
+            {
+                ErrorEventManager.Instance.DisconnectAlarmEventHandler(this.AlarmEvent);
+                ErrorEventManager.Instance.DisconnectHardwareErrorEventHandler(this.HardwareErrorEvent);
+                ErrorEventManager.Instance.DisconnectNetworkErrorEventHandler(this.NetworkErrorEvent);
+            }
             if (this.ExpirationTimer != null)
             {
                 this.ExpirationTimer.ExpirationStop();
             }
+        }
+
+        private void AlarmEvent(object sender, AlarmEventArgs e)
+        {
+            this.Dispatcher.BeginInvoke((Action)(() => this.AlarmEventControl.AlarmEventHandler(sender, e)));
+        }
+
+        private void HardwareErrorEvent(object sender, HardwareErrorEventArgs e)
+        {
+            this.Dispatcher.BeginInvoke((Action)(() => this.AlarmEventControl.HardwareErrorEvent2Handler(sender, e)));
+        }
+
+        private void NetworkErrorEvent(object sender, NetworkErrorEventArgs e)
+        {
+            this.Dispatcher.BeginInvoke((Action)(() => this.AlarmEventControl.NetworkErrorEventHandler(sender, e)));
         }
 
         /// <summary>Opens the first live tab (1-4) that is not open yet, else selects tab 1.</summary>

@@ -242,6 +242,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
                 Title = this.Title,
             };
             host.ShowDialog();
+            if (dialog.Result == AsmLoginDialog.LoginResult.PasswordChange
+                || dialog.Result == AsmLoginDialog.LoginResult.LimitPasswordChange)
+            {
+                // Change asked for (check box) or due (limit date): the change dialog, hosted the same way.
+                ChangePasswordDialog change = new ChangePasswordDialog(this.DataContext, dialog.UserNameTextBox.Text,
+                    dialog.PasswordTextBox.Password, dialog.PasswordChangeCheckBox.IsChecked == true);
+                new Window() { Owner = this, Content = change, SizeToContent = SizeToContent.WidthAndHeight,
+                    WindowStartupLocation = WindowStartupLocation.CenterOwner, ResizeMode = ResizeMode.NoResize, Title = this.Title }.ShowDialog();
+            }
             return dialog.Result == AsmLoginDialog.LoginResult.OK
                 || dialog.Result == AsmLoginDialog.LoginResult.PasswordChange
                 || dialog.Result == AsmLoginDialog.LoginResult.LimitPasswordChange;
@@ -267,11 +276,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         public void MapTabButton_Click(object sender, RoutedEventArgs e)
         {
             this.MapTabItem = this.OpenTab(() => new MapTabItem());
-            // The alarm control marks alarms on this map (it calls the map delegates unchecked).
-            if (this.AlarmEventControl != null)
-            {
-                this.AlarmEventControl.SetCameraIconDelegate(this.MapTabItem);
-            }
+            // Alarms mark their camera on this map (AlarmEventControl's map delegates).
+            this.AlarmEventControl.SetCameraIconDelegate(this.MapTabItem);
         }
 
         private void SearchButton_Click(object sender, RoutedEventArgs e)

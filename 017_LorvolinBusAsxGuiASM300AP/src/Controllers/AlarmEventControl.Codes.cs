@@ -1,4 +1,6 @@
 namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
+    using Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents;
+
     /// <summary>
     /// The codes the alarm control reads: the trouble buzzer setting and the equipment wait flag it writes.
     /// </summary>
@@ -16,6 +18,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
         /// </summary>
         public enum EquipmentIDProcWaitStates {
             R_NETWORK_ProcWait = EQUIPMENT_ID_NO_PROC,
+        }
+
+        /// <summary>
+        /// The operation tab's data, handed on once the tab is built: the tab's CU-950 keys bind to this
+        /// control while the tab is being built (MasterWindow.InitializeOperation).
+        /// </summary>
+        internal OperationContentData ContentData {
+            set { this._contentData = value; }
         }
     }
 }

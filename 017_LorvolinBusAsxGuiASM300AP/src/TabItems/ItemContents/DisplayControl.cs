@@ -299,6 +299,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 // Debounce delay between the last layout click and the relayout: 500 ms.
                 _onSplitDisplayTimer.Interval = new TimeSpan(0, 0, 0, 0, 500);
                 _onSplitDisplayTimer.Tick += OnSplitDisplay_Tick;
+                // A camera dragged from the device tree onto the video area (tvwEquipmentsTree_MouseMove).
+                _owner.DeviceTreeView.MouseMove += tvwEquipmentsTree_MouseMove;
             }
         }
 
