@@ -52,6 +52,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         IsNotInHealthCheckStatus = 20, IsInHealthCheckStatus = 21,
         // 051: the setting part's CGIs sent to a device under maintenance watch, outside the health check (sent like Ok).
         WatchMainteStatus = 22,
+        // The ND300 plug-in (062): a recorder that answers (on line, checked) or can't be reached (unconnected,
+        // the health check not run: communication unknown, as 033 reads it).
+        OnLine = Ok, CheckOK = Ok, Unconnect = NG, NotRunHealthCheck = CommunicateUnknown,
     }
 
     /// <summary>IHealthCheck.ExecuteHealthCheck の有効/無効判定（HealthCheckManager は有効 1 を渡す）</summary>

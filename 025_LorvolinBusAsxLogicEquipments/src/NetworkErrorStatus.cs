@@ -193,5 +193,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         EncoderRetryLogOnDone = LogOnRetrySuccess, EncoderRetryFailed = ChangedStatus, PairingError = RtspError,
         // 055: the drawing-performance zoom limit set and released (fish-eye errors 7600, 7601), raised by nothing else.
         CameraPerformanceLimitZoom = 1000, CameraPerformanceLimitZoomRelease = 1001,
+        // The ND300 plug-in's (062) live, play and forced stop log-off reasons: a hardware or connection
+        // failure, an authentication error, an unknown error and the user's failed log-on are the states
+        // above; the play's log-on lost (its retry notice after a failed log-on is the failed log-on) and
+        // the process-side ends, the "ping succeeded" of an ordinary command and the illegal stops that
+        // only clear the area's share are values of their own.
+        NetErrorHardware = NETWORK_NW_HARD_ERR, NetErrorConnect = NetworkConnectingError, AuthError = AuthenticationError,
+        ErrorUnknown = Unknown, LoginErrorAuth = DisconnectByUserUnauthentication, LogNotOnUIDinvalid = NotLogOn,
+        LoginErrorUIDExistence = 1002, ProcessError, IdleTimeout, ErrorPeer, LogNotOnServer, LogNotOnNetwork, LogNotOnUidTimeout,
+        PingSucceeded, IllegalLogOff, IllegalStop, IllegalRestart, IllegalReboot,
     }
 }

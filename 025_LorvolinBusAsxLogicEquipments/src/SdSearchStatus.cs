@@ -31,5 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		SdSearchSkip = 11,
 		// The console's (017) SD log windows play a chosen log time or alarm entry through the SD list search.
 		SD_STATUS_TIME_SLMODE_ASCENDING = After, Alarm = After,
+		// The ND300 play's (062) default: all recordings, no SD search.
+		ALL = Stop,
 	}
 }

@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                         WaitMutex(memMutex);
                         // The count is read under the mutex, but the logoff runs after release so
                         // the device call does not hold other processes waiting.
-                        int count = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                        long count = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
                         ReleaseMutex(memMutex);
                         // A count of zero or less means no other process uses this equipment, so
                         // the full logoff may release the UID.

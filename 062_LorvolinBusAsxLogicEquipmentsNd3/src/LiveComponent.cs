@@ -83,7 +83,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// </summary>
         private Lorvolin.Bus.Asx.Logic.Equipments.Common.LogOnResult RecorderLogOnWithInfoShare(SharedMemoryName shareMemName, int areaNo, Mutex memMutex, FW.Equipments.IVideoActiveX[] activeXList)
         {
-            int iUID = 0;
+            long iUID = 0;
             Logic.Equipments.Common.LogOnResult tempResult = Common.LogOnResult.ERROR_UNKNOWN;
 
             try
@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 }
                 else
                 {
-                    _equipment.UID = iUID;
+                    _equipment.UID = (int)iUID;
                     // ERROR_UID_EXISTENCE here means "reused a shared UID", and StartLive treats
                     // it as success.
                     tempResult = Common.LogOnResult.ERROR_UID_EXISTENCE;
@@ -176,7 +176,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                         WaitMutex(memMutex);
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, iUID);
 
-                        int iCheckUID = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                        long iCheckUID = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
 
                         ReleaseMutex(memMutex);
 

@@ -893,7 +893,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <returns>ND300・ND210のログオン結果 (LogOnResult)</returns>
         private LogOnResult RecorderLogOnWithInfoShare(SharedMemoryName shareMemName, int areaNo, Mutex memMutex, IVideoActiveX[] activeXList)
         {
-            int uId = 0;
+            long uId = 0;
             LogOnResult result = LogOnResult.Nothing;
             try
             {
@@ -926,7 +926,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 }
                 else
                 {
-                    this._equipment.UID = uId;
+                    this._equipment.UID = (int)uId;
                     result = LogOnResult.AlreadyLogOn;
                 }
 
@@ -988,7 +988,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                             //同じＩＤで他のプロセスを利用している場合は、ログオフしない
                             //機器ＩＤを検索して該当するＵＩＤが存在するか探し返却値を判定
-                            int ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, ((IndependEquipment)this._equipment).EquipmentId);
+                            long ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, ((IndependEquipment)this._equipment).EquipmentId);
 
                             ReleaseMutex(memMutex);
 
@@ -1115,7 +1115,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 //ログオンする共有メモリの情報を返却値LogOnResultに格納
                 LogOnResult ret = RecorderLogOnWithInfoShare(shareMemName, areaNo, memMutex, activeX);
 
-                if (ret == LogOnResult.LoggedOn || ret == (LogOnResult.AlreadyLogOn))
+                if (ret == LogOnResult.Success || ret == (LogOnResult.AlreadyLogOn))
                 {
                     this._equipment.StartStatus(ret, shareMemName, areaNo, memMutex);
 
@@ -1342,7 +1342,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 //レコーダーにログオンし、結果を返却値LogOnResultに格納
                 LogOnResult ret = this._equipment.RecorderLogOn(LogOnCondition.Normal);
 
-                if (ret == LogOnResult.LoggedOn || ret == (LogOnResult.AlreadyLogOn))
+                if (ret == LogOnResult.Success || ret == (LogOnResult.AlreadyLogOn))
                 {
                     this._equipment.StartStatus(ret);
 
@@ -1486,10 +1486,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             // selected by Jump or GoToDate.
                             if (playInfo.Mode == 0)
                             {
-                                if (activeX[0].SDStatus == (int)SdDataStatus.Sd)
+                                if (activeX[0].SDStatus == (int)SdSearchStatus.Found)
                                 {
                                     SendSdClearCgi();
-                                    activeX[0].SDStatus = (int)SdDataStatus.Nomal;
+                                    activeX[0].SDStatus = (int)SdSearchStatus.Stop;
                                 }
                             }
 
@@ -1567,10 +1567,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                             if (playInfo.Mode == 0)
                             {
-                                if (activeX[0].SDStatus == (int)SdDataStatus.Sd)
+                                if (activeX[0].SDStatus == (int)SdSearchStatus.Found)
                                 {
                                     SendSdClearCgi();
-                                    activeX[0].SDStatus = (int)SdDataStatus.Nomal;
+                                    activeX[0].SDStatus = (int)SdSearchStatus.Stop;
                                 }
                             }
 

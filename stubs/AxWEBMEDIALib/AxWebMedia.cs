@@ -1,7 +1,8 @@
 // Stand-in for the ActiveX wrapper AxWEBMEDIALib.AxWebMedia (the live-video renderer control of
 // the network cameras and recorders). The real control decodes and draws the device streams; this
 // control only keeps the settings the device plug-ins write, answers the calls they
-// make and draws nothing, so their code can run without it. Like the real wrapper it is an AxHost
+// make (what it was told to show; a blank still while it shows something) and draws nothing,
+// so their code can run without it. Like the real wrapper it is an AxHost
 // (the plug-ins reach it through IVideoActiveX.AxHost); no COM control is ever created.
 using System;
 using System.Windows.Forms;
@@ -140,6 +141,8 @@ namespace AxWEBMEDIALib
         public virtual int PCMORLinestep { get; set; }
         public virtual int RateEstimateMode { get; set; }
         public virtual int ReceiveWaitTime { get; set; }
+        /// <summary>再生中の映像の記録番号（録画装置が文字の読み書きで指す記録）</summary>
+        public virtual string RecordNo { get; set; }
         public virtual int RecordGapTime { get; set; }
         public virtual int RecorderType { get; set; }
         public virtual int RetryCount { get; set; }
@@ -171,10 +174,10 @@ namespace AxWEBMEDIALib
         public virtual int ClearImage() { return 0; }
         public virtual int DeleteVMDArea(int lAreaNo) { return 0; }
         public virtual int DotByDotView(int lSwitch) { return 0; }
-        public virtual System.Drawing.Image GetDecodeImageData(out string FrameDate, out int TimeMode) { FrameDate = this.FrameDate; TimeMode = default(int); return null; }
-        public virtual System.Drawing.Image GetDecodeImageData2(ref string FrameDate, ref int TimeMode) { return null; }
-        public virtual System.Drawing.Image GetFishEyeDecodeImageData(out string FrameDate, out int TimeMode, int lWidth, int lHeight) { FrameDate = this.FrameDate; TimeMode = default(int); return null; }
-        public virtual System.Drawing.Image GetImageData(out string FrameDate, out int TimeMode) { FrameDate = this.FrameDate; TimeMode = default(int); return null; }
+        public virtual System.Drawing.Image GetDecodeImageData(out string FrameDate, out int TimeMode) { FrameDate = this.FrameDate; TimeMode = default(int); return Picture(0, 0); }
+        public virtual System.Drawing.Image GetDecodeImageData2(ref string FrameDate, ref int TimeMode) { FrameDate = this.FrameDate; return Picture(0, 0); }
+        public virtual System.Drawing.Image GetFishEyeDecodeImageData(out string FrameDate, out int TimeMode, int lWidth, int lHeight) { FrameDate = this.FrameDate; TimeMode = default(int); return Picture(lWidth, lHeight); }
+        public virtual System.Drawing.Image GetImageData(out string FrameDate, out int TimeMode) { FrameDate = this.FrameDate; TimeMode = default(int); return Picture(0, 0); }
         public virtual int GetVMDArea(int lAreaNo, int lPoint) { return 0; }
         public virtual int NextImageSync() { return 0; }
         public virtual int Pause() { return 0; }
@@ -186,11 +189,29 @@ namespace AxWEBMEDIALib
         public virtual int SetVMDScaleMAX(int minX, int minY, int maxX, int maxY) { return 0; }
         public virtual int SetVMDScaleNum(int lXScaleNum, int lYScaleNum) { return 0; }
         public virtual int ShowImage() { return 0; }
-        public virtual int StartLive() { return 0; }
-        public virtual int StartPlay(string time) { return 0; }
-        public virtual int StopLive() { return 0; }
-        public virtual int StopLiveCompel() { return 0; }
-        public virtual int StopPlay() { return 0; }
+        public virtual int StartLive() { Shown = "live"; return 0; }
+        public virtual int StartPlay(string time) { Shown = "play"; FrameDate = time; return 0; }
+        public virtual int StopLive() { Shown = null; return 0; }
+        public virtual int StopLiveCompel() { Shown = null; return 0; }
+        public virtual int StopPlay() { Shown = null; return 0; }
+
+        /// <summary>What the control was last told to show: "live", "play" (from the time StartPlay was given) or null (stopped).</summary>
+        public string Shown { get; private set; }
+
+        /// <summary>
+        /// The picture a still is taken from: a blank frame of the decode size (or the size asked, else
+        /// 640x480) while the control shows live or played video, none while it is stopped.
+        /// </summary>
+        private System.Drawing.Image Picture(int width, int height)
+        {
+            if (null == Shown)
+            {
+                return null;
+            }
+            width = (0 < width) ? width : (0 < ImageDecodeWidth) ? ImageDecodeWidth : (0 < MPEG4DecWidth) ? MPEG4DecWidth : 640;
+            height = (0 < height) ? height : (0 < ImageDecodeHeight) ? ImageDecodeHeight : (0 < MPEG4DecHeight) ? MPEG4DecHeight : 480;
+            return new System.Drawing.Bitmap(width, height);
+        }
         public virtual int StopSend() { return 0; }
     }
 }

@@ -74,6 +74,8 @@ namespace DeviceStandIn
         public readonly Dictionary<string, List<Recording>> Searches = new Dictionary<string, List<Recording>>();
         public readonly Dictionary<string, int> SearchPages = new Dictionary<string, int>();
         public int PlayMode, PlayStep = 1;
+        /// <summary>Captions of recorded frames by record number and frame time (settext / gettext).</summary>
+        public readonly Dictionary<string, string> Texts = new Dictionary<string, string>();
         public DateTime PlayTime;
         public int CameraUid;
         // recorder: ERR log entries already acknowledged by an error reset (status ERR= counts only the newer ones)

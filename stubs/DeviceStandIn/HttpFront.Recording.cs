@@ -67,7 +67,11 @@ namespace DeviceStandIn
                 case "vmdsendmask":
                 case "setrate":
                 case "sdclear":
+                case "playinfo":
                     return Play(stem, req);
+                case "gettext":
+                case "settext":
+                    return Text(stem, req);
                 case "error_reset":
                 case "alarm_reset":
                     // error reset (alarm_reset: the older form, alarm and error together): the errors logged so
@@ -271,6 +275,7 @@ namespace DeviceStandIn
                 case "sdclear":
                     d.PlayMode = 0;
                     break;
+                case "playinfo":
                 case "setrate":
                 case "sendmask":
                 case "vmdsendmask":
@@ -280,12 +285,12 @@ namespace DeviceStandIn
                     {
                         case "STOP": d.PlayMode = 0; break;
                         case "PLAY": d.PlayMode = 1; d.PlayStep = 1; break;
-                        case "PAUSE": d.PlayMode = 2; break;
+                        case "PAUSE": d.PlayMode = 5; break;
                         case "FF": case "DIRECT_FF": d.PlayStep = (3 == d.PlayMode) ? Math.Min(9, d.PlayStep + 1) : 1; d.PlayMode = 3; break;
                         case "REW": case "DIRECT_REW": d.PlayStep = (4 == d.PlayMode) ? Math.Min(9, d.PlayStep + 1) : 1; d.PlayMode = 4; break;
-                        case "BPLAY": d.PlayMode = 5; d.PlayStep = 1; break;
-                        case "NEXTFRAME": d.PlayMode = 2; d.PlayTime = d.PlayTime.AddSeconds(1); break;
-                        case "PREVFRAME": d.PlayMode = 2; d.PlayTime = d.PlayTime.AddSeconds(-1); break;
+                        case "BPLAY": d.PlayMode = 2; d.PlayStep = 1; break;
+                        case "NEXTFRAME": d.PlayMode = 5; d.PlayTime = d.PlayTime.AddSeconds(1); break;
+                        case "PREVFRAME": d.PlayMode = 5; d.PlayTime = d.PlayTime.AddSeconds(-1); break;
                         case "NEXTSKIP": case "PREVSKIP":
                             Recording next = ("NEXTSKIP" == cmd)
                                 ? d.Recordings.Where(r => r.Start > d.PlayTime).OrderBy(r => r.Start).FirstOrDefault()
@@ -302,6 +307,26 @@ namespace DeviceStandIn
             }
             d.AddLog("EVENT", string.Format(CultureInfo.InvariantCulture, "Play {0} {1} mode {2} step {3} at {4:yyyy/MM/dd HH:mm:ss}", stem, cmd, d.PlayMode, d.PlayStep, d.PlayTime));
             return new Response(string.Format(CultureInfo.InvariantCulture, "PLAY_MODE={0}@STEP={1}@TIMEF={2:yyMMddHHmmss}\r\n", d.PlayMode, d.PlayStep, d.PlayTime)) { Type = "text/plain" };
+        }
+
+        /// <summary>
+        /// The caption (text) of a recorded frame: gettext answers TEXT=<text> for the record number
+        /// (RECNO, or the played frame's time when it is empty) and TIMEF, settext keeps TEXT for them.
+        /// </summary>
+        private Response Text(string stem, Request req)
+        {
+            Device d = m_dev;
+            string recNo, time, text;
+            req.Args.TryGetValue("RECNO", out recNo);
+            req.Args.TryGetValue("TIMEF", out time);
+            string key = (string.IsNullOrEmpty(recNo) ? d.PlayTime.ToString("yyMMddHHmmss", CultureInfo.InvariantCulture) : recNo) + "@" + time;
+            if ("settext" == stem)
+            {
+                d.Texts[key] = req.Args.TryGetValue("TEXT", out text) ? text : string.Empty;
+                d.AddLog("EVENT", "Text set " + key);
+                return new Response("OK") { Type = "text/plain" };
+            }
+            return new Response("TEXT=" + (d.Texts.TryGetValue(key, out text) ? text : string.Empty) + "\r\n") { Type = "text/plain" };
         }
 
         /// <summary>Recorder status lines in the order the status page gives them.</summary>

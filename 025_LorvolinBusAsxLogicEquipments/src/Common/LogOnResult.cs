@@ -176,5 +176,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         LOG_EQ_PASS = 53, LOG_ON_RETRY = 54, OTHER_CONNECTED_WHILE_IDMASTER_STANDBY = 55, OTHER_CONNECTED_RECORDER_EMERGENCY = 56,
         OTHER_CONNECTED_CENTER_EMERGENCY = 57, OTHER_CONNECTED_WHILE_IDMASTER_WAITINGCHILD = 58, GetInfoError = 59,
         CapabilityNotmatch = 60, UnsupportedModel = 61,
+        // Other spellings used by the ND300 live and play (062): no result yet, and a session UID another
+        // process holds, reused without a log-on (033's SuccessNotLogout).
+        ERROR_UNKNOWN = None, Nothing = None, ERROR_UID_EXISTENCE = NotSendSucceedOnly,
     }
 }

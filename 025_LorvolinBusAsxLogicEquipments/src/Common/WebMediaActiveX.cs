@@ -24,6 +24,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         RecordGap = 1,
         /// <summary>記録のない区間から復帰中</summary>
         Recovering = 2,
+        /// <summary>ND300（062）の名前: 記録のない区間からの復帰中（録画の画像のみ）</summary>
+        RecordingOnly = Recovering,
     }
 
     /// <summary>

@@ -109,6 +109,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             public const LineupValue UCS300 = LineupValue.ASM300, ST290 = LineupValue.ASM30, UL290 = LineupValue.ASM30, LiteBridgeOrLite = (LineupValue)(-15);
             /// <summary>The console's (017) device registration: the 300 series.</summary>
             public const LineupValue ASM300 = LineupValue.ASM300;
+            /// <summary>The ND300 plug-in's (062) names: the 300 series and the ASM20 (reduced) lineup.</summary>
+            public const LineupValue WV_ASR300 = LineupValue.ASM300, WVASM20 = LineupValue.ASM30;
         }
         /// <summary>Names the LiveMonitorIP viewer (016) uses: the 290 series is ASM30, the 300 series ASM300.</summary>
         public static class LINEUPS { public const LineupValue CT290 = LineupValue.ASM30; }

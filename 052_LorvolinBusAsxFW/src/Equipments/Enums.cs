@@ -29,6 +29,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         Standard = Normal, Side = Left,
         // The LiveMonitorIP viewer (016): "S" cells are the normal ones, "M" the enlarged cells of a layout.
         S = Normal, M = Large,
+        // The ND300 plug-in (062): pattern 1 ("s") and pattern 2 ("l", the large pane of 3 panes).
+        P1 = Normal, P2 = Left,
     }
 
     /// <summary>

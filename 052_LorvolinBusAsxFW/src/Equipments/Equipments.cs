@@ -163,6 +163,15 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
     }
 
     /// <summary>
+    /// PC-MOR の初期学習モード（IVideoActiveX.MORInitialLearnMode の値）: 2 は前回の学習を引き継ぐ
+    /// （025 PCMORInitialLearnModeEx.IN_PROGRESS と同じ）
+    /// </summary>
+    public static class MORInitialLearnMode
+    {
+        public const int Continuation = 2;
+    }
+
+    /// <summary>
     /// VideoActiveXの表示ステータス
     /// </summary>
     public enum VideoActiveXStatus
@@ -194,6 +203,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         LIVE = Live, OnLive = Live, PLAY = Play, OnReplay = Play, DISPLAY = Play, STOP = None, NoConnection = None, NoImage = None,
         // 016: an idle (stopped) view; an opened view and a view waiting to start are values of their own.
         Idle = None, Open = 100, WaitingState1,
+        // The ND300 plug-in (062): a live view being started, a stopped play, and the live and played views its
+        // print reads the capture time of.
+        LiveBusy = Live, NotPlay = None, VideoDisplayOff = Live, OperationDisplayOff = Play,
     }
 
     /// <summary>
