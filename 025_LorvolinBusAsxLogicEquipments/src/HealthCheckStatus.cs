@@ -55,6 +55,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The ND300 plug-in (062): a recorder that answers (on line, checked) or can't be reached (unconnected,
         // the health check not run: communication unknown, as 033 reads it).
         OnLine = Ok, CheckOK = Ok, Unconnect = NG, NotRunHealthCheck = CommunicateUnknown,
+        // The HD300 plug-in (058): a play that answered (complete), a recorder that can't be reached (critical).
+        COMPLETE = Ok, Critical = NG,
     }
 
     /// <summary>IHealthCheck.ExecuteHealthCheck の有効/無効判定（HealthCheckManager は有効 1 を渡す）</summary>

@@ -202,5 +202,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         ErrorUnknown = Unknown, LoginErrorAuth = DisconnectByUserUnauthentication, LogNotOnUIDinvalid = NotLogOn,
         LoginErrorUIDExistence = 1002, ProcessError, IdleTimeout, ErrorPeer, LogNotOnServer, LogNotOnNetwork, LogNotOnUidTimeout,
         PingSucceeded, IllegalLogOff, IllegalStop, IllegalRestart, IllegalReboot,
+        // The HD300 plug-in's (058) live and play log-off reasons: a connection timed out or lost, a stream
+        // receive error, a camera not connected, a failed log-on, the recorder over its log-on capacity,
+        // a failed log-on and another network error (the states above); a failed log-off, a camera over
+        // its capacity, a go-to-date retry error and the "don't log off" of ordinary play commands are
+        // values of their own. A play stop with NONE logs off.
+        ConnectionTimeOut = MediaReceiveTimeout, ConnectionLoss = MainConnectLost, CameraRecvError = StreamConnectError,
+        CameraNotConnection = NetworkConnectingError, LogonError = NotLogOn, RecorderLogonCapacityOver = LimitOver,
+        LOG_ON_FAIL = NotLogOn, OTHER_NETWORK_ERROR = Error, NONE = NoError,
+        CameraLogonCapacityOver = 1018, LOG_OFF_FAIL, GOTODATE_RETRY_ERROR, NOT_LOG_OFF,
     }
 }

@@ -35,14 +35,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="shareMemPtr">共有メモリのbyte型アドレス</param>
         /// <param name="areaNo">areaNo</param>
         /// <param name="memMutex">共有メモリ排他Mutex</param>
-        unsafe private void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus,
-            IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        private void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus,
+            SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             // ネットワーク障害 終結処理修正 2011-08-19 ------>>>>>>
-            int dataUseEqId = 0;
-            int dataAreaNo = 0;
-            int _rtn = 0;
-            int matchCount = 0;
             bool isLogOffError = false;
             // ネットワーク障害 終結処理修正 2011-08-19 <<<<<<------
 
@@ -78,60 +74,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     // 共有メモリの排他Mutex取得
                     WaitMutex(memMutex);
 
-                    // 冗長機器情報管理テーブルから「冗長機器ID」、「ログオフ許可、情報共有フラグ」を設定する。
-                    UnmanagedMemoryStream MemStream = new UnmanagedMemoryStream((byte*)shareMemPtr, 768, 768, FileAccess.ReadWrite);
-                    byte[] b = new byte[4];
-
-                    //　エリアNo.が解放機器が使ったエリアNo.を書き込む。
-                    b = BitConverter.GetBytes(this._equipment.EquipmentId);
-                    // Each slot in the shared table is 12 bytes: equipment ID at +0,
-                    // logoff-permission flag at +4, a further flag at +8. With areaNo 5, for
-                    // example, this writes at byte 60.
-                    MemStream.Position = (long)(areaNo * 12);
-                    MemStream.Write(b, 0, 4);
-
-                    //　エリアNo.が解放機器が使ったエリアNo.の「ログオフ許可、情報共有フラグ」より、ログオフ許可フラグ「0」を設定する。
-                    dataAreaNo = 0;
-                    b = BitConverter.GetBytes(dataAreaNo);
-                    // The permission flag of the slot being released is cleared before the scan
-                    // below. Because of that, the scan cannot count this slot, and it only finds
-                    // other slots holding the same equipment.
-                    MemStream.Position = (long)(areaNo * 12 + 4);
-                    MemStream.Write(b, 0, 4);
-
-                    // 64 slots of 12 bytes fill exactly the 768 bytes the stream was opened over.
-                    // Raising the slot count without widening the stream would throw on reads past
-                    // the end.
-                    for (int i = 0; i < 64; i++)
-                    {
-                        // 冗長機器情報管理エリアを参照し、ログオフ許可フラグを取得する。
-                        MemStream.Position = (long)(i * 12);
-                        MemStream.Read(b, 0, 4);
-                        _rtn = BitConverter.ToInt32(b, 0);
-                        // 同じ機器IDの場合
-                        if (this._equipment.EquipmentId == _rtn)
-                        {
-                            MemStream.Position = (long)(i * 12 + 4);
-                            MemStream.Read(b, 0, 4);
-                            dataAreaNo = BitConverter.ToInt32(b, 0);
-
-                            // ログオフ許可フラグが「1」の場合
-                            if (dataAreaNo > 0)
-                            {
-                                // The value saved here is only used as a "still in use elsewhere"
-                                // marker. Any positive flag in another slot of the same equipment
-                                // is enough.
-                                dataUseEqId = dataAreaNo;
-                                break;
-                            }
-                        }
-                    }
-
-                    // The stream is closed and the mutex released before calling either logoff.
-                    // This keeps the shared-memory lock from being held across network work. If an
-                    // exception is thrown above this point, the catch block does not release the
-                    // mutex.
-                    MemStream.Close();
+                    //　エリアNo.が解放機器が使ったエリアの「ログオフ許可」を「0」にしてから、同じ機器の他のエリアを探す。
+                    SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, this._equipment.EquipmentId, areaNo, 0);
+                    long dataUseEqId = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, this._equipment.EquipmentId);
 
                     // 共有メモリの排他Mutex解放
                     ReleaseMutex(memMutex);
@@ -153,64 +98,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     // 共有メモリの排他Mutex取得
                     WaitMutex(memMutex);
 
-                    // 冗長機器情報管理テーブルから「冗長機器ID」、「ログオフ許可、情報共有フラグ」を設定する。
-                    UnmanagedMemoryStream MemStream = new UnmanagedMemoryStream((byte*)shareMemPtr, 768, 768, FileAccess.ReadWrite);
-                    byte[] b = new byte[4];
-
-                    // 機器情報管理テーブルを参照し、機器の個数ループ（参照エリアのエリアＮｏ．が０と異なる機器の数が「２」になるまで）
-                    for (int i = 0; i < 64; i++)
+                    // 「該当機器の数」が「２」以上の場合、解放機器が使ったエリアの「ログオフ許可」を「0」にする。
+                    if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemPtr, this._equipment.EquipmentId) > 1)
                     {
-                        // 冗長機器情報管理エリアを参照し、ログオフ許可フラグを取得する。
-                        MemStream.Position = (long)(i * 12);
-                        MemStream.Read(b, 0, 4);
-                        _rtn = BitConverter.ToInt32(b, 0);
-                        // 同じ機器IDの場合
-                        if (this._equipment.EquipmentId == _rtn)
-                        {
-                            MemStream.Position = (long)(i * 12 + 4);
-                            MemStream.Read(b, 0, 4);
-                            dataAreaNo = BitConverter.ToInt32(b, 0);
-
-                            // ログオフ許可フラグが「1」の場合
-                            if (dataAreaNo > 0)
-                            {
-                                // 該当機器の数をカウント
-                                matchCount++;
-                                // 該当機器の数が「２」になった場合
-                                if (matchCount > 1)
-                                {
-                                    // The scan stops at the second match, because the count is
-                                    // only compared against 1.
-                                    break;
-                                }
-                            }
-                        }
+                        SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, this._equipment.EquipmentId, areaNo, 0);
                     }
-
-                    // 「該当機器の数」が「２」以上の場合
-                    if (matchCount > 1)
-                    {
-                        // ループ終了後
-                        //　エリアNo.が解放機器が使ったエリアNo.を書き込む。
-                        b = BitConverter.GetBytes(this._equipment.EquipmentId);
-                        MemStream.Position = (long)(areaNo * 12);
-                        MemStream.Write(b, 0, 4);
-
-                        //　エリアNo.が解放機器が使ったエリアNo.の「ログオフ許可、情報共有フラグ」より、ログオフ許可フラグ「0」を設定する。
-                        dataAreaNo = 0;
-                        b = BitConverter.GetBytes(dataAreaNo);
-                        MemStream.Position = (long)(areaNo * 12 + 4);
-                        MemStream.Write(b, 0, 4);
-
-                        //　先行IPaddress情報確認フラグ「０」を設定する。
-                        b = BitConverter.GetBytes(0);
-                        // Only this branch clears the third field at +8. The non-logoff branch
-                        // leaves it untouched.
-                        MemStream.Position = (long)(areaNo * 12 + 8);
-                        MemStream.Write(b, 0, 4);
-                    }
-
-                    MemStream.Close();
 
                     // 共有メモリの排他Mutex解放
                     ReleaseMutex(memMutex);
@@ -303,7 +195,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="procNo">プロセス番号</param>
         /// <param name="memMutex">共有メモリ排他Mutex</param>
         /// <param name="networkErrorStatus">強制停止理由</param>
-        unsafe public bool ForcedStop(IVideoActiveX[] activeX, IntPtr shareMemPtr, int procNo, Mutex memMutex, NetworkErrorStatus networkErrorStatus)
+        unsafe public bool ForcedStop(IVideoActiveX[] activeX, SharedMemoryName shareMemPtr, int procNo, Mutex memMutex, NetworkErrorStatus networkErrorStatus)
         {
             // ネットワーク障害 終結処理修正 2011-08-19 ------>>>>>>
             int shareMemAreaNo = 0;

@@ -465,7 +465,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="shareMemPtr">共有メモリのbyte型アドレス</param>
         /// <param name="areaNo">areaNo</param>
         /// <param name="memMutex">共有メモリ排他Mutex</param>
-        public void StartStatus(LogOnResult result, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public void StartStatus(LogOnResult result, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             APLog.Print(APLog.LogEquipment.Hd300, APLog.LogLevel.ERROR, "Hd300Component.StartStatus()");
 

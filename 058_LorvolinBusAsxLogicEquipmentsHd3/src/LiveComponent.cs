@@ -10,12 +10,8 @@ using System.Web;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.DataAccessLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.FW.Type;
-using Lorvolin.Bus.Asx.FW.UC.CommonUC;
-using Lorvolin.Bus.Asx.FW.UC.CommonUC.ResourceManager;
 
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
@@ -135,86 +131,43 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <summary>
         /// RecorderLogOn(情報共有)
         /// </summary>
-        /// <param name="shareMemPtr">情報共有メモリ用情報ポインタ</param>
+        /// <param name="shareMemName">情報共有メモリ名</param>
         /// <param name="areaNo">情報共有領域</param>
         /// <param name="memMutex">情報共有領域ロック用</param>
         /// <param name="activeXList">ライブ対象ActiveX</param>
         /// <returns>ログオン結果</returns>
-        private unsafe LogOnResult RecorderLogOnWithInfoShare(IntPtr shareMemPtr, int areaNo, Mutex memMutex, IVideoActiveX[] activeXList)
+        private LogOnResult RecorderLogOnWithInfoShare(SharedMemoryName shareMemName, int areaNo, Mutex memMutex, IVideoActiveX[] activeXList)
         {
-            int proxySetting = 0;
-            int procUid      = 0;
-            int equipmentId  = 0;
-
             LogOnResult logOnResult = new LogOnResult();
             try
             {
                 WaitMutex(memMutex);
 
-                //カメラログオン実処理かどうか取得
-                UnmanagedMemoryStream InfoShareMem = new UnmanagedMemoryStream((byte*)(void*)shareMemPtr, 768, 768, FileAccess.ReadWrite);
-                byte[] bsetUID = new byte[4];
-
-                int RowCnt;
-                // This scans all 64 rows for another row of the same equipment that already holds
-                // a UID above zero. The first match is taken and reused. Rows with UID 0 or less
-                // are treated as not logged on.
-                for (RowCnt = 0; RowCnt < 64; RowCnt++)
-                {
-                    InfoShareMem.Position = (RowCnt * 12);
-                    InfoShareMem.Read(bsetUID, 0, 4);
-                    equipmentId  = BitConverter.ToInt32(bsetUID, 0);
-                    if (_equipment.EquipmentId == equipmentId)
-                    {
-                        InfoShareMem.Position = (RowCnt * 12) + 4;
-                        InfoShareMem.Read(bsetUID, 0, 4);
-                        procUid = BitConverter.ToInt32(bsetUID, 0);
-                        if (procUid > 0)
-                        {
-                            proxySetting = procUid;
-                            break;
-                        }
-                    }
-                }
+                // Another area (of any process) of the same equipment that already holds a UID
+                // above zero lends it; a UID of 0 or less counts as not logged on.
+                long procUid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
 
                 //カメラログオン実処理
-                if (proxySetting <= 0)
+                if (procUid <= 0)
                 {
                     _equipment.UID = 0;
                     logOnResult = _equipment.RecorderLogOn(LogOnCondition.Normal);
                 }
                 else
                 {
-                    _equipment.UID = proxySetting;
+                    _equipment.UID = (int)procUid;
                     logOnResult = LogOnResult.SuccessSpare;
                 }
 
                 //情報共有メモリにUIDを保存
                 int MemAreaNo = this.infoShareLocalProcCheck(areaNo);
 
-                int MemPos;
-                // Each control gets its own row, stamped with this equipment id, the UID now in
-                // use and a zeroed handle. A later scan by any process finds the UID through these
-                // rows.
+                // Each control's area is stamped with the UID now in use, so a later search by any
+                // process finds it.
                 foreach (IVideoActiveX activeX in activeXList)
                 {
-                    MemPos = areaNoToShareMemAreaNo(MemAreaNo, (int)activeX.Tag);
-
-                    bsetUID = BitConverter.GetBytes(_equipment.EquipmentId);
-                    InfoShareMem.Position = MemPos * 12;
-                    InfoShareMem.Write(bsetUID, 0, 4);
-
-                    bsetUID = BitConverter.GetBytes(_equipment.UID);
-                    InfoShareMem.Position = (MemPos * 12 + 4);
-                    InfoShareMem.Write(bsetUID, 0, 4);
-
-                    bsetUID = BitConverter.GetBytes(0);
-                    InfoShareMem.Position = (MemPos * 12 + 8);
-                    InfoShareMem.Write(bsetUID, 0, 4);
+                    SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNoToShareMemAreaNo(MemAreaNo, (int)activeX.Tag), _equipment.UID);
                 }
-                // The stream is closed before the mutex is released, so no other process sees a
-                // half-written row.
-                InfoShareMem.Close();
 
                 ReleaseMutex(memMutex);
             }
@@ -236,16 +189,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// RecorderLogOff(情報共有)
         /// </summary>
         /// <param name="networkErrorStatus">インターネット接続エラー種別</param>
-        /// <param name="sharMemPtr">情報共有メモリ用情報ポインタ</param>
+        /// <param name="shareMemName">情報共有メモリ名</param>
         /// <param name="areaNo">情報共有領域</param>
         /// <param name="memMutex">情報共有領域ロック用</param>
-        private unsafe void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus, IntPtr sharMemPtr, int areaNo, Mutex memMutex)
+        private void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus, SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
         {
-            int proxySetting = 0;
-            int procUid      = 0;
-            int equipmentId  = 0;
-            int logCnt       = 0;
-
             try
             {
                 bool shareOffOnly = false;
@@ -266,61 +214,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         break;
                 }
 
-                UnmanagedMemoryStream InfoShareMem;
-                byte[] bsetUID;
-                int RowCnt;
-
-                // This is the full path. It clears this process's own row first and then scans the
-                // rest. When the scan finds no other holder, this process was the last user of the
-                // UID.
+                // This is the full path. It clears this process's own area first and then searches
+                // the rest. When no other holder is found, this process was the last user of the UID.
                 if (!shareOffOnly)
                 {
                     //-----------------
                     // UIDクリアのみの処理
                     //-----------------
-                    WaitMutex(memMutex);                
-
-                    //情報共有メモリ初期化
-                    InfoShareMem = new UnmanagedMemoryStream((byte*)(void*)sharMemPtr, 768, 768, FileAccess.ReadWrite);
-                    bsetUID = new byte[4];
-                    //カメラIDをクリア
-                    bsetUID = BitConverter.GetBytes(_equipment.EquipmentId);
-                    InfoShareMem.Position = (areaNo * 12);
-                    InfoShareMem.Write(bsetUID, 0, 4);
-                    //UIDクリア
-                    procUid = 0;
-                    bsetUID = BitConverter.GetBytes(procUid);
-                    InfoShareMem.Position = (areaNo * 12 + 4);
-                    InfoShareMem.Write(bsetUID, 0, 4);
-                    //ハンドルクリア
-                    bsetUID = BitConverter.GetBytes(0);
-                    InfoShareMem.Position = (areaNo * 12 + 8);
-                    InfoShareMem.Write(bsetUID, 0, 4);
-
-                    //GUID取得
-                    for (RowCnt = 0; RowCnt < 64; RowCnt++)
-                    {
-                        InfoShareMem.Position = (RowCnt * 12);
-                        InfoShareMem.Read(bsetUID, 0, 4);
-                        equipmentId  = BitConverter.ToInt32(bsetUID, 0);
-                        if (_equipment.EquipmentId == equipmentId)
-                        {
-                            InfoShareMem.Position = (RowCnt * 12) + 4;
-                            InfoShareMem.Read(bsetUID, 0, 4);
-                            procUid = BitConverter.ToInt32(bsetUID, 0);
-                            if (procUid > 0)
-                            {
-                                proxySetting = procUid;
-                                break;
-                            }
-                        }
-                    }
-                    
-                    InfoShareMem.Close();
+                    WaitMutex(memMutex);
+                    SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, 0);
+                    long procUid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
                     ReleaseMutex(memMutex);
 
                     //カメラログオフ実処理
-                    if (proxySetting <= 0)
+                    if (procUid <= 0)
                     {
                         _equipment.RecorderLogOff(networkErrorStatus);     //"RecorderLogOff()"を呼ばさせて頂きます。
                     }
@@ -336,51 +243,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     //-----------------
                     WaitMutex(memMutex);
 
-                    //GUID取得
-                    InfoShareMem = new UnmanagedMemoryStream((byte*)(void*)sharMemPtr, 768, 768, FileAccess.ReadWrite);
-                    bsetUID = new byte[4];
-
-                    // The scan counts rows of this equipment with a UID above zero and stops at
-                    // two, since only "more than one" matters below.
-                    for (RowCnt = 0; RowCnt < 64; RowCnt++)
+                    // The area is cleared only while at least one other area still holds a UID. With
+                    // one holder or none, it is left as it is on this path. No recorder logoff is
+                    // made on this path.
+                    if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
                     {
-                        InfoShareMem.Position = (RowCnt * 12);
-                        InfoShareMem.Read(bsetUID, 0, 4);
-                        equipmentId  = BitConverter.ToInt32(bsetUID, 0);
-                        if (_equipment.EquipmentId == equipmentId)
-                        {
-                            InfoShareMem.Position = (RowCnt * 12) + 4;
-                            InfoShareMem.Read(bsetUID, 0, 4);
-                            procUid = BitConverter.ToInt32(bsetUID, 0);
-                            if (procUid > 0)
-                            {
-                                logCnt++;
-                                if (logCnt > 1) break;
-                            }
-                        }
+                        SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, 0);
                     }
 
-                    // The row is cleared only while at least one other row still holds a UID. With
-                    // one holder or none, the row is left as it is on this path. No recorder
-                    // logoff is made on this path.
-                    if (logCnt > 1)
-                    {
-                        //カメラIDをクリア
-                        bsetUID = BitConverter.GetBytes(_equipment.EquipmentId);
-                        InfoShareMem.Position = (areaNo * 12);
-                        InfoShareMem.Write(bsetUID, 0, 4);
-                        //UIDクリア
-                        procUid = 0;
-                        bsetUID = BitConverter.GetBytes(procUid);
-                        InfoShareMem.Position = (areaNo * 12 + 4);
-                        InfoShareMem.Write(bsetUID, 0, 4);
-                        //ハンドルクリア
-                        bsetUID = BitConverter.GetBytes(0);
-                        InfoShareMem.Position = (areaNo * 12 + 8);
-                        InfoShareMem.Write(bsetUID, 0, 4);
-                    }
-
-                    InfoShareMem.Close();
                     ReleaseMutex(memMutex);
                 }
             }
@@ -440,7 +310,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="notStartSST"> 二重起動対策フラグ（マルチ化対応）</param>
         /// <returns>成功/失敗</returns>   
         /// <exception cref="IndependException">未登録例外</exception>
-        public bool StartLive(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex, bool notStartSST)
+        public bool StartLive(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, bool notStartSST)
         {
             int startTick = Environment.TickCount;
             Fw.Print("Hd300", APLog.LogLevel.DEBUG, "LiveComponent.StartLive() Start");
@@ -916,7 +786,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="statusReset">ステータスリセットフラグ（マルチ化対応）</param>
         /// <returns>成功/失敗</returns>
         /// <exception cref="IndependException">未登録例外</exception>
-        public bool StopLive(IVideoActiveX[] activeX, NetworkErrorStatus networkErrorStatus,IntPtr shareMemPtr, int procNo, Mutex memMutex, bool statusReset)
+        public bool StopLive(IVideoActiveX[] activeX, NetworkErrorStatus networkErrorStatus,SharedMemoryName shareMemPtr, int procNo, Mutex memMutex, bool statusReset)
         {
             int startTick = Environment.TickCount;
             int endTick;
@@ -1121,5 +991,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
         #endregion
 
+
+        /// <summary>暗号鍵の設定（HD300 の映像は暗号化されないので何もしない: 033 と同じ）</summary>
+        public void setCipherKey(IVideoActiveX[] activeX, int cameraId, string cipherKey)
+        {
+        }
     }
 }

@@ -434,7 +434,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.Runtime.InteropServices.COMException">ActiveXの呼出しで例外が発生した場合</exception>
         /// <exception cref="System.Net.WebException">通信エラーが発生した場合</exception>
         /// <exception cref="System.InvalidCastException">指定されたインデックスに関連付けられたオブジェクトが DateTime インスタンスでない</exception>
-        public bool StartPlay(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType)
+        public bool StartPlay(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType, bool st2 = false)
         {
             // Starts normal playback from the viewers' current position. The sdStream and
             // sdDstType arguments are accepted but not used here. The shared-memory login path is
@@ -518,7 +518,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         public bool StopPlay(
           IVideoActiveX[] activeX, 
           NetworkErrorStatus networkErrorStatus, 
-          IntPtr shareMemPtr, 
+          SharedMemoryName shareMemPtr, 
           int procNo, 
           Mutex memMutex,
           int screenNumber)
@@ -608,7 +608,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.Runtime.InteropServices.COMException">ActiveXの呼出しで例外が発生した場合</exception>
         /// <exception cref="System.Net.WebException">通信エラーが発生した場合</exception>
         /// <exception cref="System.InvalidCastException">指定されたインデックスに関連付けられたオブジェクトが DateTime インスタンスでない</exception>
-        public bool GoToDate(IVideoActiveX[] activeX, AsDateTime asDateTime, SdSearchStatus sdSearch, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType)
+        public bool GoToDate(IVideoActiveX[] activeX, AsDateTime asDateTime, SdSearchStatus sdSearch, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType, bool st2 = false)
         {
             // The date seek uses the absolute date held in PlayInfo. The current viewer position
             // is ignored, because InitializeDecideOperation does not overwrite FrameDate for
@@ -688,7 +688,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.Net.WebException">再生日時の映像データのチェック処理に失敗した場合</exception>
         /// <exception cref="System.Runtime.InteropServices.COMException">ActiveXの呼出しで例外が発生した場合</exception>
         /// <exception cref="System.InvalidCastException">指定されたインデックスに関連付けられたオブジェクトが DateTime インスタンスでない</exception>
-        public bool BackPlay(IVideoActiveX[] activeX, IntPtr shareMemPtr, int areaNo, Mutex memMutex,int screenNumber)
+        public bool BackPlay(IVideoActiveX[] activeX, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex,int screenNumber)
         {
             //再生するカメラをActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.BackPlay()");
@@ -769,7 +769,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool Pause(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public bool Pause(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.Pause()");
@@ -862,7 +862,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool FastPlay(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType)
+        public bool FastPlay(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.FastPlay()");
@@ -953,7 +953,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool BackFastPlay(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public bool BackFastPlay(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.BackFastPlay()");
@@ -1045,7 +1045,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool FramePlay(IVideoActiveX[] activeX, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int screenNumber)
+        public bool FramePlay(IVideoActiveX[] activeX, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int screenNumber)
         {
             // Frame stepping only has an effect when the recorder answers REC_MODE_PAUSE. In any
             // other mode, StatusDecide changes only the status flags.
@@ -1139,7 +1139,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool BackFramePlay(IVideoActiveX[] activeX, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int screenNumber)
+        public bool BackFramePlay(IVideoActiveX[] activeX, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int screenNumber)
         {
             // Backward frame step. The viewers are switched to reverse display on the first
             // PREVFRAME after any other command.
@@ -1229,7 +1229,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool Skip(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public bool Skip(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.Skip()");
@@ -1320,7 +1320,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool BackSkip(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public bool BackSkip(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.BackSkip()");
@@ -1414,7 +1414,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool Jump(IVideoActiveX[] activeX, TimeSpan interval, SdSearchStatus sdSearch, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int screenNumber, int sdStream, int sdDstType)
+        public bool Jump(IVideoActiveX[] activeX, TimeSpan interval, SdSearchStatus sdSearch, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int screenNumber, int sdStream, int sdDstType, bool st2 = false)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.Jump()");
@@ -1513,7 +1513,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool BackJump(IVideoActiveX[] activeX, TimeSpan interval, SdSearchStatus sdSearch, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int screenNumber, int sdStream, int sdDstType)
+        public bool BackJump(IVideoActiveX[] activeX, TimeSpan interval, SdSearchStatus sdSearch, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int screenNumber, int sdStream, int sdDstType, bool st2 = false)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.BackJump()");
@@ -1608,7 +1608,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool GoToLast(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public bool GoToLast(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.GoToLast()");
@@ -1709,7 +1709,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool DirectFastPlay(IVideoActiveX[] activeX, int directStep, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType)
+        public bool DirectFastPlay(IVideoActiveX[] activeX, int directStep, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, int sdStream, int sdDstType)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.DirectFastPlay()");
@@ -1807,7 +1807,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool DirectBackFastPlay(IVideoActiveX[] activeX, int directStep, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public bool DirectBackFastPlay(IVideoActiveX[] activeX, int directStep, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             //カメラ番号をActiveX内に貯める。
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.DirectBackFastPlay()");
@@ -1900,7 +1900,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.DllNotFoundException">Dll が存在しない時</exception>
         /// <exception cref="System.AccessViolationException">メモリ保護エラー</exception>
         /// <exception cref="System.OverflowException">12バイト分の空きが無い時</exception>
-        public bool StartRecoveryPlay(IVideoActiveX[] activeX, int screenNumber, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        public bool StartRecoveryPlay(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex, bool st2 = false)
         {
             // Recovery is a plain StartPlay with both SD arguments set to 0. It therefore follows
             // the same login and viewer setup as a fresh start.
@@ -1914,21 +1914,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="areaNo">共有メモリのエリア番号</param>
         /// <param name="memMutex">共有メモリへの排他を制御するミューテックス</param>
         /// <returns>True:成功　Flase:失敗</returns>
-        unsafe private LogOnResult RecorderLogOnWithInfoShare(IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        private LogOnResult RecorderLogOnWithInfoShare(SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
             // existReg keeps 0 until a slot with this equipment ID and a UID greater than 0 is
             // found.
             int existReg = 0;
 
-            int useUidExists = 0;
-
-            int id = 0;
             LogOnResult ret = LogOnResult.FAIL;
 
-            // Shared table layout: 64 slots of 12 bytes each, 768 bytes in total. Each slot holds
-            // the equipment ID at offset 0, the UID at offset 4 and a counter at offset 8. For
-            // example, slot 5 starts at byte 60 and its UID is at byte 64. An areaNo of 64 or more
-            // would address past the 768 bytes, and the stream rejects that write.
             try
             {
                 //デバイスのアプリ間で取り合いの場合、別のアクティブXが情報共有メモリに書いた
@@ -1937,43 +1930,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 //Mutexを排他することで、ログオン状況をチェックするのを排他にした。
                 WaitMutex(memMutex);
 
-                //768バイトの共有メモリストリーム取得
-                UnmanagedMemoryStream stream = new UnmanagedMemoryStream((byte*)shareMemPtr.ToPointer(), 768, 768, FileAccess.ReadWrite);
-
-                //メモリコピー用配列
-                byte[] buf = new byte[4];
-
-                //機器の設定数分（64エリア）ループする
-                for (int i = 0; i < 64; i++)
+                // Another area of the same recorder that holds a UID above zero lends it; a UID
+                // of 0 or less means the area holds no login.
+                long useUidExists = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId);
+                if (useUidExists > 0)
                 {
-                    //エリア番号にアクセス
-                    //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                    stream.Position = i * 12;
-
-                    //機器IDを取得
-                    stream.Read(buf, 0, 4);
-                    // Slot IDs are compared against the equipment ID. A slot that was never
-                    // written reads as 0, so it matches only an equipment whose ID is 0.
-                    id = BitConverter.ToInt32(buf, 0);
-
-                    //参照する機器ID = 再生を開始する機器ID
-                    if (((IndependEquipment)_equipment).EquipmentId == id)
-                    {
-                        //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                        stream.Position = i * 12 + 4;
-
-                        stream.Read(buf, 0, 4);
-                        useUidExists = BitConverter.ToInt32(buf, 0);
-
-                        // A UID of 0 or less means the slot holds no login. Only a positive UID is
-                        // reused.
-                        if (useUidExists > 0)
-                        {
-                            existReg = useUidExists;
-                            break;
-                        }
-
-                    }
+                    existReg = (int)useUidExists;
                 }
 
                 //UIDを取得できなかった場合
@@ -1998,28 +1960,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     ret = LogOnResult.EXISTS_PRE_IMG;
                 }
 
-                //機器IDを機器情報共有メモリにセット
-                buf = BitConverter.GetBytes(((IndependEquipment)_equipment).EquipmentId);
-                //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                stream.Position = areaNo * 12;
-                // This application's slot is always written, whether it logged in or borrowed the
-                // UID. This lets later logins and logoffs find it. The counter is reset to 0.
-                stream.Write(buf, 0, 4);
-
-                //UIDを機器情報共有メモリにセット
-                buf = BitConverter.GetBytes(_equipment.UID);
-                //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                stream.Position = areaNo * 12 + 4;
-                stream.Write(buf, 0, 4);
-
-                //カウンタをセット
-                buf = BitConverter.GetBytes(0);
-                //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                stream.Position = areaNo * 12 + 8;
-                stream.Write(buf, 0, 4);
-
-                //ストリーム解放
-                stream.Close();
+                // This application's area is always written, whether it logged in or borrowed the
+                // UID. This lets later logins and logoffs find it.
+                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId, areaNo, _equipment.UID);
 
                 // The mutex is released only after all three fields of the slot are written, so
                 // other applications never see a slot that is half updated.
@@ -2043,20 +1986,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="shareMemPtr">共有メモリのポインタ</param>
         /// <param name="areaNo">共有メモリのエリア番号</param>
         /// <param name="memMutex">共有メモリへの排他を制御するミューテックス</param>
-        unsafe private void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+        private void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
         {
-            // useUidExists must start at 0. The default branch writes it as the cleared UID before
-            // it is reused for the scan.
-            int existReg = 0;
-
-            int useUidExists = 0;
-
-            int id = 0;
-
-            UnmanagedMemoryStream stream;
-            byte[] buf;
-
-            int loopCount = 0;
             try
             {
                 // For error statuses the recorder is not logged off. The only action is to clear
@@ -2071,75 +2002,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
                         WaitMutex(memMutex);
 
-                        //768バイトの共有メモリストリーム取得
-                        stream = new UnmanagedMemoryStream((byte*)shareMemPtr.ToPointer(), 768, 768, FileAccess.ReadWrite);
-
-                        //メモリコピー用配列
-                        buf = new byte[4];
-
-                        //同じ機器のUIDが登録されているエリア数を数える
-                        for (int i = 0; i < 64; i++)
-                        {
-                            //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                            stream.Position = i * 12;
-                            //機器IDを取得
-                            stream.Read(buf, 0, 4);
-                            // The scan stops as soon as two slots with a positive UID for this
-                            // recorder have been counted. One of them may be this application's
-                            // own slot.
-                            id = BitConverter.ToInt32(buf, 0);
-
-                            //参照する機器ID = 再生を開始する機器ID
-                            if (((IndependEquipment)_equipment).EquipmentId == id)
-                            {
-
-                                //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                                stream.Position = i * 12 + 4;
-
-                                stream.Read(buf, 0, 4);
-                                useUidExists = BitConverter.ToInt32(buf, 0);
-
-                                // Only slots with a positive UID are counted. Slots whose UID was
-                                // already cleared are ignored.
-                                if (useUidExists > 0)
-                                {
-                                    loopCount++;
-                                    //ループ数が２以上
-                                    if (loopCount > 1)
-                                    {
-                                        break;
-                                    }
-                                }
-                            }
-                        }
-
                         //他のエリアでも同じ機器のUIDを使用している場合、自エリアのみ初期化する
-                        if (loopCount > 1)
+                        if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId) > 1)
                         {
-                            //機器IDの書き込み
-                            buf = BitConverter.GetBytes(((IndependEquipment)_equipment).EquipmentId);
-                            //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                            stream.Position = areaNo * 12;
-                            // The equipment ID is rewritten together with the UID 0, so the slot
-                            // still names the recorder but no longer holds a login.
-                            stream.Write(buf, 0, 4);
-
-                            //UID削除
-                            useUidExists = 0;
-                            buf = BitConverter.GetBytes(useUidExists);
-                            //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                            stream.Position = areaNo * 12 + 4;
-                            stream.Write(buf, 0, 4);
-
-                            //カウンタ初期化
-                            buf = BitConverter.GetBytes(0);
-                            //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                            stream.Position = areaNo * 12 + 8;
-                            stream.Write(buf, 0, 4);
+                            SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId, areaNo, 0);
                         }
-
-                        //ストリーム解放
-                        stream.Close();
 
                         // With a single matching slot (loopCount ≤ 1), nothing is written in the
                         // error branch, and the slot keeps its UID.
@@ -2153,60 +2020,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         // scan would always find this application's own UID and the login would
                         // never be released.
                         WaitMutex(memMutex);
-
-                        //768バイトの共有メモリストリーム取得
-                        stream = new UnmanagedMemoryStream((byte*)shareMemPtr.ToPointer(), 768, 768, FileAccess.ReadWrite);
-
-                        //メモリコピー用配列
-                        buf = new byte[4];
-
-                        //自エリアの機器IDとUID（0）、カウンタの書き込み
-                        buf = BitConverter.GetBytes(((IndependEquipment)_equipment).EquipmentId);
-                        //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                        stream.Position = areaNo * 12;
-                        stream.Write(buf, 0, 4);
-
-                        // useUidExists is still 0 at this point, so this writes UID 0.
-                        buf = BitConverter.GetBytes(useUidExists);
-                        //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                        stream.Position = areaNo * 12 + 4;
-                        stream.Write(buf, 0, 4);
-
-                        buf = BitConverter.GetBytes(0);
-                        //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                        stream.Position = areaNo * 12 + 8;
-                        stream.Write(buf, 0, 4);
-
-                        //機器の設定数分（64エリア）ループする
-                        for (int i = 0; i < 64; i++)
-                        {
-                            //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                            stream.Position = i * 12;
-
-                            //機器IDを取得
-                            stream.Read(buf, 0, 4);
-                            id = BitConverter.ToInt32(buf, 0);
-
-                            //参照する機器ID = 再生を開始する機器ID
-                            if (((IndependEquipment)_equipment).EquipmentId == id)
-                            {
-                                //12 = 機器ID:4byte + UID:4byte + 内部カウンタ:4byte
-                                stream.Position = i * 12 + 4;
-
-                                // Reading the UID of another slot that matches this recorder.
-                                stream.Read(buf, 0, 4);
-                                useUidExists = BitConverter.ToInt32(buf, 0);
-
-                                if (useUidExists > 0)
-                                {
-                                    existReg = useUidExists;
-                                    break;
-                                }
-                            }
-                        }
-
-                        //ストリーム解放
-                        stream.Close();
+                        SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId, areaNo, 0);
+                        long existReg = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId);
 
                         // The mutex is released before the network logoff, so other applications
                         // are not blocked while the recorder answers.
@@ -2302,7 +2117,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <exception cref="System.Net.WebException">通信エラーが発生した場合</exception>
         private bool InitializeDecideOperation(
             PlayInfo playInfo,
-            IntPtr shareMemPtr,
+            SharedMemoryName shareMemPtr,
             int areaNo,
             Mutex memMutex)
         {
@@ -2617,7 +2432,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         private bool DecideOperation(
             IVideoActiveX[] activeX,
             PlayInfo playInfo,
-            IntPtr shareMemPtr, int areaNo,
+            SharedMemoryName shareMemPtr, int areaNo,
             Mutex memMutex)
         {
             //再生系の操作ではログオフしない
@@ -2657,7 +2472,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             IVideoActiveX[] activeX,
             PlayInfo playInfo,
             NetworkErrorStatus networkErrorStatus,
-            IntPtr shareMemPtr, 
+            SharedMemoryName shareMemPtr, 
             int procNo,
             Mutex memMutex)
         {

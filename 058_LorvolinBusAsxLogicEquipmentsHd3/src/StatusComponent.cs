@@ -132,7 +132,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       private DateTime _lastSendTime = DateTime.MinValue;
 
       //--共有メモリアクセス必要SRC～ 2008.2.12 --//
-      private IntPtr _shareMemPtr; 
+      private SharedMemoryName _shareMemName; 
       private int _areaNo;
       private Mutex _memMutex;
       //--～共有メモリアクセス必要SRC 2008.2.12 --//
@@ -144,35 +144,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       /// <summary>
       /// 機器ID処理中待ちフラグセット(共有メモリ)暫定対応
       /// </summary>
-      unsafe private void EquipmentIDProcWaitFlgSetInfoShare(int state)
+      private void EquipmentIDProcWaitFlgSetInfoShare(int state)
       {
-         int currentEquipmentID = 0;
 
          try
          {
-            // The shared area holds 64 records of 12 bytes each (64 x 12 = 768): bytes 0-3 are the
-            // equipment ID, bytes 4-7 the UID and bytes 8-11 the processing-wait flag. Record i
-            // starts at offset i * 12.
-            UnmanagedMemoryStream myMemoryStream = new UnmanagedMemoryStream(
-                (byte*)_shareMemPtr, 768 /*64*12*/, 768 /*64*12*/, System.IO.FileAccess.ReadWrite);
-            byte[] selectdata = new byte[4];
-
-            // Every record whose ID matches gets the flag, so a duplicated ID has its flag set in
-            // each of its records.
-            for (int lineCount = 0; lineCount < 64; lineCount++)
-            {
-               myMemoryStream.Position = lineCount * 12;
-               myMemoryStream.Read(selectdata, 0, 4);
-               currentEquipmentID = BitConverter.ToInt32(selectdata, 0);
-
-               if (_equipment.EquipmentId == currentEquipmentID)
-               {
-                  selectdata = BitConverter.GetBytes(state);
-                  myMemoryStream.Position = lineCount * 12 + 8;
-                  myMemoryStream.Write(selectdata, 0, 4);
-               }
-            }
-            myMemoryStream.Close();
+            // Every area of the equipment gets the flag.
+            SharedMemoryComponent.EquipmentIDProcWaitFlgSetInfoShare(_shareMemName, _equipment.EquipmentId, state);
          }
          catch (Exception ex)
          {
@@ -190,34 +168,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       /// <summary>
       /// 機器ID処理中待ちフラグチェック(共有メモリ)暫定対応
       /// </summary>
-      unsafe private int EquipmentIDProcWaitFlgCheckInfoShare()
+      private int EquipmentIDProcWaitFlgCheckInfoShare()
       {
-         int currentEquipmentID = 0;
          int state = 0;
 
          try
          {
-            UnmanagedMemoryStream myMemoryStream = new UnmanagedMemoryStream(
-                (byte*)_shareMemPtr, 768 /*64*12*/, 768/*64*12*/, System.IO.FileAccess.ReadWrite);
-            byte[] selectdata = new byte[4];
-
-            for (int lineCount = 0; lineCount < 64; lineCount++)
-            {
-               myMemoryStream.Position = lineCount * 12;
-               myMemoryStream.Read(selectdata, 0, 4);
-               currentEquipmentID = BitConverter.ToInt32(selectdata, 0);
-
-               if (_equipment.EquipmentId == currentEquipmentID)
-               {
-                  myMemoryStream.Position = lineCount * 12 + 8;
-                  myMemoryStream.Read(selectdata, 0, 4);
-                  state = BitConverter.ToInt32(selectdata, 0);
-                  break;
-
-               }
-            }
-            myMemoryStream.Close();
-
+            state = SharedMemoryComponent.EquipmentIDProcWaitFlgCheckInfoShare(_shareMemName, _equipment.EquipmentId);
          }
          catch (Exception ex)
          {
@@ -233,31 +190,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       /// <summary>
       /// UIDクリア(共有メモリ)
       /// </summary>
-      unsafe private void UIDClearInfoShare()
+      private void UIDClearInfoShare()
       {
-         int currentEquipmentID = 0;
          int uid = 0;
 
          try
          {
-            UnmanagedMemoryStream myMemoryStream = new UnmanagedMemoryStream(
-                (byte*)_shareMemPtr, 768 /*64*12*/, 768 /*64*12*/, System.IO.FileAccess.ReadWrite);
-            byte[] selectdata = new byte[4];
-
-            for (int lineCount = 0; lineCount < 64; lineCount++)
-            {
-               myMemoryStream.Position = lineCount * 12;
-               myMemoryStream.Read(selectdata, 0, 4);
-               currentEquipmentID = BitConverter.ToInt32(selectdata, 0);
-
-               if (_equipment.EquipmentId == currentEquipmentID)
-               {
-                  selectdata = BitConverter.GetBytes(uid);
-                  myMemoryStream.Position = lineCount * 12 + 4;
-                  myMemoryStream.Write(selectdata, 0, 4);
-               }
-            }
-            myMemoryStream.Close();
+            SharedMemoryComponent.EquipmentIDProcPartSet(_shareMemName, _equipment.EquipmentId, uid);
          }
          catch (Exception ex)
          {
@@ -272,41 +211,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       /// <summary>
       /// 録画機ログオンチェック(共有メモリ使用)
       /// </summary>
-      unsafe private Boolean RecorderLogOnCheckWithInfoShare()
+      private Boolean RecorderLogOnCheckWithInfoShare()
       {
-         int readUID = 0;
          bool isCheck = false;
-         int currentEquipmentID = 0;
 
          try
          {
-            UnmanagedMemoryStream myMemoryStream = new UnmanagedMemoryStream(
-                (byte*)_shareMemPtr, 768 /*64*12*/, 768 /*64*12*/, System.IO.FileAccess.ReadWrite);
-            byte[] selectdata = new byte[4];
-
-            for (int lineCount = 0; lineCount < 64; lineCount++)
+            // A zero or negative UID counts as not logged on.
+            long readUID = SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
+            if (readUID > 0)
             {
-               myMemoryStream.Position = lineCount * 12;
-               myMemoryStream.Read(selectdata, 0, 4);
-               currentEquipmentID = BitConverter.ToInt32(selectdata, 0);
-
-               if (_equipment.EquipmentId == currentEquipmentID)
-               {
-                  myMemoryStream.Position = lineCount * 12 + 4;
-                  myMemoryStream.Read(selectdata, 0, 4);
-                  readUID = BitConverter.ToInt32(selectdata, 0);
-                  // A zero or negative UID counts as not logged on, so the scan goes on to any
-                  // later record with the same ID.
-                  if (readUID > 0)
-                  {
-                     _equipment.UID = readUID;
-                     isCheck = true;
-                     break;
-                  }
-               }
+               _equipment.UID = (int)readUID;
+               isCheck = true;
             }
-            myMemoryStream.Close();
-
          }
          catch (Exception ex)
          {
@@ -376,32 +293,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       /// <summary>
       /// UIDセット(共有メモリ使用)
       /// </summary>
-      unsafe private Boolean UIDSetToShareMem()
+      private Boolean UIDSetToShareMem()
       {
          Boolean isSet = false;
-         Byte[] data = new Byte[4];
-         int watchEquipmentId = 0;
          try
          {
-            UnmanagedMemoryStream pMemoryStream = new UnmanagedMemoryStream(
-                (byte*)_shareMemPtr, 768 /*64*12*/, 768 /*64*12*/, System.IO.FileAccess.ReadWrite);
-            if (pMemoryStream != null)
-            {
-               for (int i = 0; i < 64; i++)
-               {
-                  pMemoryStream.Position = i * 12;
-                  pMemoryStream.Read(data, 0, 4);
-                  watchEquipmentId = BitConverter.ToInt32(data, 0);
-                  if (_equipment.EquipmentId == watchEquipmentId)
-                  {
-                     data = BitConverter.GetBytes(_equipment.UID);
-                     pMemoryStream.Position = i * 12 + 4;
-                     pMemoryStream.Write(data, 0, 4);
-                     isSet = true;
-                  }
-               }
-               pMemoryStream.Close();
-            }
+            SharedMemoryComponent.EquipmentIDProcPartSet(_shareMemName, _equipment.EquipmentId, _equipment.UID);
+            isSet = true;
          }
          catch (Exception ex)
          {
@@ -449,7 +347,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       /// <summary>
       /// ステータス取得CGI送信開始(リトライログインを行うか)
       /// </summary>
-      public void StartStatusCgi(LogOnResult result, IntPtr shareMemPtr, int areaNo, Mutex memMutex)
+      public void StartStatusCgi(LogOnResult result, SharedMemoryName shareMemPtr, int areaNo, Mutex memMutex)
       {
          APLog.Print(
              "Hd300",
@@ -457,7 +355,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
              "StatusComponent.StartStatusCgi() Start");
 
          ///--共有メモリアクセス必要SRC～ 2008.2.12 --//
-         this._shareMemPtr = shareMemPtr;
+         this._shareMemName = shareMemPtr;
          this._areaNo = areaNo;
          this._memMutex = memMutex;
          _threadStopFlag = false;
@@ -549,7 +447,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
       private void Initialize()
       {
          ///--共有メモリアクセス必要SRC～ 2008.2.12 --//
-         this._shareMemPtr = IntPtr.Zero;
+         this._shareMemName = 0;
          this._areaNo = -1;
 
          _statusInfo = new StatusInfoData();

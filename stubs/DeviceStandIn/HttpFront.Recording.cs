@@ -68,6 +68,7 @@ namespace DeviceStandIn
                 case "setrate":
                 case "sdclear":
                 case "playinfo":
+                case "mask":
                     return Play(stem, req);
                 case "gettext":
                 case "settext":
@@ -277,6 +278,7 @@ namespace DeviceStandIn
                     break;
                 case "playinfo":
                 case "setrate":
+                case "mask":
                 case "sendmask":
                 case "vmdsendmask":
                     break;

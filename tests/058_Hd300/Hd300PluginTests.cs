@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
+using System.IO.MemoryMappedFiles;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
@@ -156,15 +157,12 @@ namespace Lorvolin.Bus.Tests.Hd300
             Assert.Equal(LogOnResult.OK, result);
             Assert.True(recorder.UID > 0);
             recorder.AfterLogOn(0);
-            IntPtr memory = Marshal.AllocHGlobal(768);
+            // the live monitor's shared table of sessions (the monitor makes it) holds this recorder's
+            MemoryMappedFile map = MemoryMappedFile.CreateOrOpen(SharedMemoryName.LiveSharedMem.DisplayName(), 4096);
             try
             {
-                // status: the live monitor's table of sessions (64 x {equipment id, UID, busy flag}) holds this recorder's
-                byte[] table = new byte[768];
-                BitConverter.GetBytes(m_fx.RecorderId).CopyTo(table, 0);
-                BitConverter.GetBytes(recorder.UID).CopyTo(table, 4);
-                Marshal.Copy(table, 0, memory, table.Length);
-                recorder.StartStatus(result, memory, 0, new Mutex());
+                SharedMemoryComponent.EquipmentIDProcPartSet(SharedMemoryName.LiveSharedMem, m_fx.RecorderId, 0, recorder.UID);
+                recorder.StartStatus(result, SharedMemoryName.LiveSharedMem, 0, new Mutex());
                 IStatus status = (IStatus)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Status").Command;
                 StatusInfoData info = null;
                 Stopwatch wait = Stopwatch.StartNew();
@@ -226,7 +224,7 @@ namespace Lorvolin.Bus.Tests.Hd300
             finally
             {
                 recorder.RecorderLogOff(NetworkErrorStatus.ErrorNone);
-                Marshal.FreeHGlobal(memory);
+                map.Dispose();
             }
             Assert.Equal(string.Empty, recorder.Uid);
         }

@@ -131,7 +131,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public void Fish3DPTZReset() { }
         public int EquipmentId { get; set; }
         public int CameraId { get; set; }
-        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime FrameDate { get { return _FrameDate; } }  private Lorvolin.Bus.Asx.FW.DateLib.AsDateTime _FrameDate;
+        /// <summary>The date of the frame the control shows (local time), null before it shows one.</summary>
+        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime FrameDate
+        {
+            get { return string.IsNullOrEmpty(ShowFrameDate) ? null : new Lorvolin.Bus.Asx.FW.DateLib.AsDateTime(Lorvolin.Bus.Asx.FW.DateLib.AsDateTime.GetDateTimeFromString(ShowFrameDate, true)); }
+        }
         public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime NowFrameDate { get { return _NowFrameDate; } }  private Lorvolin.Bus.Asx.FW.DateLib.AsDateTime _NowFrameDate;
         public Lorvolin.Bus.Asx.FW.Equipments.VideoActiveXStatus Status { get; set; }
         public Lorvolin.Bus.Asx.FW.Equipments.ElectronicZoomValue ElectronicZoom { get; set; }

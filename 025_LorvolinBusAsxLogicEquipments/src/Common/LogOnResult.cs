@@ -179,5 +179,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         // Other spellings used by the ND300 live and play (062): no result yet, and a session UID another
         // process holds, reused without a log-on (033's SuccessNotLogout).
         ERROR_UNKNOWN = None, Nothing = None, ERROR_UID_EXISTENCE = NotSendSucceedOnly,
+        // The HD300 live and play (058): no result yet, and a session that exists already (a UID another area
+        // holds, borrowed, or the recorder's own log-on: RecorderLogOn answers AlreadyLogOn), used as it is.
+        FAIL = None, SuccessSpare = ALREADY_UID_ERR, EXISTS_PRE_IMG = ALREADY_UID_ERR,
     }
 }

@@ -37,7 +37,7 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
 			this(hostName, port, proxyHostName, proxyPort, useProxy, userID, null, ssl, HttpConnection.AuthenticationType.Digest, preAuthenticate)
 		{
 		}
-		public HttpConnection(string hostName, int port, string proxyHostName, int proxyPort, bool useProxy, bool ssl, bool preAuthenticate = false ) :
+		public HttpConnection(string hostName, int port, string proxyHostName, int proxyPort, bool useProxy, bool ssl = false, bool preAuthenticate = false ) :
 			this(hostName, port, proxyHostName, proxyPort, useProxy, null, null, ssl, HttpConnection.AuthenticationType.Digest, preAuthenticate)
 		{
 		}

@@ -206,6 +206,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // The ND300 plug-in (062): a live view being started, a stopped play, and the live and played views its
         // print reads the capture time of.
         LiveBusy = Live, NotPlay = None, VideoDisplayOff = Live, OperationDisplayOff = Play,
+        // The HD300 plug-in (058): a live view being started, a playing (busy) view, a stopped (free, cleared) view.
+        StartingLive = Live, BUSYING = Play, FREE = None, Null = None, NonDisplay = None,
     }
 
     /// <summary>
