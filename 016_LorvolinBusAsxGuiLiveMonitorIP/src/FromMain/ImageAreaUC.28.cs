@@ -262,6 +262,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			S6PX_2_32, SuperDigital, Four_3A, Five_4, Four_3B, Four_4E, SixAreaMode_2B_4, FiveAreaMode_5A, NineAreaMode_Horizontal1, SevenAreaMode,
 			SevenAreaMode_Ex, EightAreaMode, NineAreaMode_Horizontal2, PlayBack_6B_Wide_Right1_Right4, PlayBack_6B_Wide_Left1_Right4, PlayBack_6B_Wide_Left1_Left4, FourAreaMode_Digital, NineAreaMode_Digital, FiveAreaMode_PlyaBack, AsmippanMode,
 			FourAreaMode_Horizontal1, FourAreaMode_Horizontal2, FourAreaMode, MainMuteAreaMode, IchikinMode, SixAreaMode_13_2B, SixAreaMode_13_4, Contents,
+			// 009 (main application) names of the one-picture mode, where its forms send area number 0
+			// (the same sends check OneMode in FullScreenForm and _areaMode == 0 in MainForm_4K).
+			ONE_SCREEN_MODE = OneMode, SINGLE = OneMode, SingleMode = OneMode, SingleAreaMode = OneMode, OneAMode = OneMode, AllAreaMode = OneMode, all = OneMode, AREA_ALL = OneMode,
+			TwinMode = OneMode, FullArea = OneMode, FullScreenMode = OneMode, PLAYBACK_1 = OneMode,
+			// 009 modes no layout above is shown to be (no area mode set; the layouts MainForm_4K sends
+			// with all 64 areas): each a value of its own.
+			nullMode = Contents + 1, DropPNLMode, MultiMode, GigantMode,
 		}
 		/// <summary>
 		/// CameraTextPositionType
@@ -489,7 +496,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			SdPlay = PlaySD, Limited = PlaySD,
 			STOP = Stop, Non = Stop, pause = Pause, TmpStop = Pause, none = NONE,
 			// 017 states a switch or check tells apart: each a state of its own.
-			TmpPlay = Search + 1, Reverse, REPLAYING, DOWNLOAD, CropProcessing
+			TmpPlay = Search + 1, Reverse, REPLAYING, DOWNLOAD, CropProcessing,
+			// 009 names of live (the main form's play state is Live, Play or PlaySD; its camera keys
+			// and EV mode act while not playing back).
+			UnPlay = Live, PlayLive = Live
 		};
 
 		/// <summary>

@@ -73,6 +73,23 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             BACK = 100,
         }
 
+        /// <summary>An area's equipment kind as the main application's forms (009 MainForm_4K) name it:
+        /// SD (edge) play is a camera's own, the database's type 1 (MainForm and FullScreenForm compare
+        /// equipmentType with 1 at the same checks).</summary>
+        public enum EquipmentType
+        {
+            Edge = Lorvolin.Bus.Asx.FW.Equipments.EquipmentType.Camera,
+        }
+
+        /// <summary>The face image numbers the face search hands the main application's face panel
+        /// (MainForm.UCSetFaceImageCall: 1, 2 and 3 go to the panel's images 3, 1 and 2).</summary>
+        public enum KnowWhoImageNum
+        {
+            image1 = 1,
+            image2 = 2,
+            image3 = 3,
+        }
+
         /// <summary>The picture source the viewer sets for a picture it shows as it is (a value of its own).</summary>
         public static class ImageGetTareget
         {
