@@ -57,6 +57,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         OnLine = Ok, CheckOK = Ok, Unconnect = NG, NotRunHealthCheck = CommunicateUnknown,
         // The HD300 plug-in (058): a play that answered (complete), a recorder that can't be reached (critical).
         COMPLETE = Ok, Critical = NG,
+        // The ASR500 plug-in (040): a recorder the play can't use (as 033's, 058's and 062's play checks: NG), a
+        // frame shown by the play (Ok), and a recorder whose live view runs but whose connection can't be
+        // checked (a value of its own; its mask command is not sent then). The VI plug-in (070): the health
+        // check's total service error (NG).
+        UN_INITIALIZE = NotRunHealthCheck, PLAY = Ok, UNABLE_TO_CHECK = 23, CHECK_IMPOSIBLE = UNABLE_TO_CHECK,
+        NetworkTotalServiceError = NG,
     }
 
     /// <summary>IHealthCheck.ExecuteHealthCheck の有効/無効判定（HealthCheckManager は有効 1 を渡す）</summary>

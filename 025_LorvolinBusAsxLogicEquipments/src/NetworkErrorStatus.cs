@@ -211,5 +211,27 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         CameraNotConnection = NetworkConnectingError, LogonError = NotLogOn, RecorderLogonCapacityOver = LimitOver,
         LOG_ON_FAIL = NotLogOn, OTHER_NETWORK_ERROR = Error, NONE = NoError,
         CameraLogonCapacityOver = 1018, LOG_OFF_FAIL, GOTODATE_RETRY_ERROR, NOT_LOG_OFF,
+        // The ASR500 plug-in's (040) live, play and forced stop reasons: the forced stop's log-off, an
+        // invalid user, a faulty server, a data receive error, a fatal exception, a device access or network
+        // error, the play's time-out, a recording broken off or complete, the plain play stop, the live start
+        // that failed (log-on, host, exception) and the multi-live view that could not start are the states
+        // above; events disabled, a version error, an exclusive error, a device change, a changed option
+        // licence, a control not created and a refused playback command are values of their own.
+        LogOutOri = NormalLogOff, InvalidUser = AuthenticationError, FaultyServer = PingServerErr, ReceiveDataError = CameraRecvError,
+        FatalException = OtherException, DeviceAccess = DisconnectByDeviceError, NetworkError = NetworkConnectingError,
+        Timeout = ConnectionTimeOut, RecordContinue = StreamRecordGap, RecordComplete = COMPLETED, StopRecord = NormalLogOff,
+        UnableToStartLiveError = DisplayStartFailed, InvalidDestinationError = NETWORK_HOST_ERR, Exception = OtherException,
+        MultiUnableToStartLiveError = ActiveXError,
+        DisableEvents = 1040, VersionError, ExclusiveError, DeviceChange, OptionalLicenseSettings, UnableToCretateInstanceError,
+        PlayingControlError,
+        // The VI plug-in's (070): a connection, log-on, link or recorder failure, the forced stop's log-off, the
+        // failed live start, a stream transfer failure, a control that could not draw, a refused play command,
+        // a status answer error, the ordinary stop and a switched area are the states above; a total service
+        // error, another process started and the automatic recovery's stops are values of their own.
+        ConnectionError = ConnectError, LoginFailed = FailedLogOn, Disconnected = RecorderDisconnect, RecorderError = DisconnectByDeviceError,
+        Successful = NormalLogOff, TotalServiceOnlyGUIError = UnableToStartLiveError, TransferOnlyFailure = StreamConnectError,
+        VideoDrawError = MultiUnableToStartLiveError, PlayCgi = PlayingControlError, StatusGetCgi = CgiError,
+        OrdinaryDisconnection = NormalLogOff, ProcSwitching = SWITCHING,
+        TotalServiceError = 1047, OtherProcStarted, AUTO_RECOVER_STOP, AUTO_RECOVER_STOP_GUI,
     }
 }

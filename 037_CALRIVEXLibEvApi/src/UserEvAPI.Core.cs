@@ -616,11 +616,16 @@ namespace CALRIVEX.Lib.EvApi
             }
         }
 
-        /// <summary>Draws the newest frame of each live camera into its window.</summary>
+        /// <summary>Draws the newest frame of each live camera into its window, and the frame played into the control.</summary>
         private void TimerEventSetFrame(object sender, System.Timers.ElapsedEventArgs e)
         {
             if (evHandle == IntPtr.Zero || !SetFrameTimerRunning)
                 return;
+            if (_playCameraId != 0 && _playStatus != (int)PlayStatusArgs.statusValue.Stop)
+            {
+                UpdatePlayFrame();
+                DrawFrame(_playCameraId, Handle, out int playWidth, out int playHeight);
+            }
             for (int i = 0; i < MonitorInfoList.Count; i++)
             {
                 MonitorInfoInternal mi = MonitorInfoList[i];

@@ -21,15 +21,21 @@ namespace CALRIVEX.Lib.EvApi
         private static extern IntPtr GetWindowLong32(IntPtr hWnd, int nIndex);
 
         /// <summary>
-        /// Registers a window and returns its index. A window already registered only has its
-        /// camera changed. In live a camera no other window shows is added to the stream.
+        /// Registers a window showing the camera (its index, as the other calls of this control take
+        /// cameras) and returns the window's index. A window already registered only has its camera
+        /// changed. In live a camera no other window shows is added to the stream.
         /// </summary>
-        public int AddMonitorInfo(IntPtr WindowHandle, uint CameraID)
+        public int AddMonitorInfo(IntPtr WindowHandle, uint CameraIndex)
         {
             if (this.InvokeRequired)
             {
-                return (int)this.Invoke(new Func<IntPtr, uint, int>(AddMonitorInfo), new object[] { WindowHandle, CameraID });
+                return (int)this.Invoke(new Func<IntPtr, uint, int>(AddMonitorInfo), new object[] { WindowHandle, CameraIndex });
             }
+            if (evHandle == IntPtr.Zero || CheckCameraIndexRange(CameraIndex) != 0)
+            {
+                return setEventError(ErrorType.ParameterError, "index is out of range. (index:" + CameraIndex + ")");
+            }
+            uint CameraID = Library.EVAPI_GetCameraId(evHandle, CameraIndex);
 
             for (int i = 0; i < this.MonitorInfoList.Count; i++)
             {

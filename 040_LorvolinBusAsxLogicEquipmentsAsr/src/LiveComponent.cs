@@ -5,6 +5,8 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using CALRIVEX.Lib.EvApi;
+using CameraInfo = CALRIVEX.Lib.VIApi.CameraInfo;
+using DeviceInfo = CALRIVEX.Lib.VIApi.DeviceInfo;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
@@ -196,21 +198,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
                         using (System.IO.MemoryStream ms = SharedMemoryComponent.EquipmentIDProcGetStream(shareMemName))
                         {
-                            // Scans all 64 shared-memory area records; each record is 16 bytes,
+                            // Scans all 64 shared-memory area records; each record is 12 bytes,
                             // with the equipment ID as an Int32 at offset 0 and the image flag as
-                            // an Int16 at offset 14. Example: area 5 starts at byte 80, and its
-                            // flag is at byte 94.
+                            // an Int16 at offset 10. Example: area 5 starts at byte 60, and its
+                            // flag is at byte 70.
                             for (int i = 0; i < 64; i++)
                             {
                                 if (infoShareLocalAreaCheck(imgNoProc, i))
                                 {
-                                    ms.Position = i * 16;
+                                    ms.Position = i * 12;
                                     ms.Read(imgNo, 0, 4);
                                     EquipmentId = BitConverter.ToInt32(imgNo, 0);
 
                                     if (_equipment.EquipmentId == EquipmentId)
                                     {
-                                        ms.Position = (i * 16) + 14;
+                                        ms.Position = (i * 12) + 10;
                                         ms.Read(waitFlg, 0, 2);
                                         imgCount = BitConverter.ToInt16(waitFlg, 0);
 
@@ -280,12 +282,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     waitFlg = BitConverter.GetBytes((Int16)1);
                 }
 
-                // The write offset here uses a 12-byte stride with +10, while the readers above
-                // use a 16-byte stride with +14. Any change to the record layout has to take both
-                // of them into account.
+                // The flag of this area's 12-byte record, at +10 (the offset the readers use).
                 int WaitPos = (areaNo * 12) + 10;
 
-                SharedMemoryManager.WriteMemoryMap(shareMemName, waitFlg, WaitPos, waitFlg.Length);
+                SharedMemoryComponent.WriteMemoryMap(shareMemName, waitFlg, WaitPos, waitFlg.Length);
 
                 // The mutex is released only on the normal path. When an exception is thrown
                 // above, it stays held, and the next caller's WaitMutex(-1) blocks.
@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                             // the other areas that still hold an image logon.
                             waitFlg = BitConverter.GetBytes((Int16)0);
                             //現在のエリアは0を設定
-                            int WaitPos = (areaNo * 16) + 14;
+                            int WaitPos = (areaNo * 12) + 10;
                             SharedMemoryComponent.WriteMemoryMap(shareMemName, waitFlg, WaitPos, waitFlg.Length);
 
                             using (System.IO.MemoryStream ms = SharedMemoryComponent.EquipmentIDProcGetStream(shareMemName))
@@ -350,13 +350,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                     {
                                         if (infoShareLocalAreaCheck(imgNoProc, i))
                                         {
-                                            ms.Position = i * 16;
+                                            ms.Position = i * 12;
                                             ms.Read(imgNo, 0, 4);
                                             EquipmentId = BitConverter.ToInt32(imgNo, 0);
 
                                             if (_equipment.EquipmentId == EquipmentId)
                                             {
-                                                ms.Position = (i * 16) + 14;
+                                                ms.Position = (i * 12) + 10;
                                                 ms.Read(waitFlg, 0, 2);
                                                 waitFlgCount = BitConverter.ToInt16(waitFlg, 0);
 
@@ -408,13 +408,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                             {
                                 if (infoShareLocalAreaCheck(imgNoProc, i))
                                 {
-                                    ms.Position = i * 16;
+                                    ms.Position = i * 12;
                                     ms.Read(imgNo, 0, 4);
                                     EquipmentId = BitConverter.ToInt32(imgNo, 0);
 
                                     if (_equipment.EquipmentId == EquipmentId)
                                     {
-                                        ms.Position = (i * 16) + 14;
+                                        ms.Position = (i * 12) + 10;
                                         ms.Read(waitFlg, 0, 2);
                                         waitFlgCount = BitConverter.ToInt16(waitFlg, 0);
 
@@ -797,7 +797,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
                     backOrgActiveX.HttpURL = "http://" + _equipment.ConvertedHostName + "/cgi-bin/camera.cgi?UID=" + _equipment.Uid + "&POS=" + activeX[i].ChannelNo.ToString();
                     backOrgActiveX.HttpPort = _equipment.HttpPort;
-                    backOrgActiveX.HttpTimeout = (UInt32)30 * 1000; // 30秒に変更 2013-06-11 改善・強化
+                    backOrgActiveX.HttpTimeout = (Int32)30 * 1000; // 30秒に変更 2013-06-11 改善・強化
                     backOrgActiveX.ShowMode = 0;
 
                     // activeX[0].Monitor is used for every area, so all areas are decoded as if
@@ -877,7 +877,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                 {
                                     break;
                                 }
-                                CALRIVEX.Lib.EvApi.AudioInfo audioInfo = backOrgActiveX.GetAudioInfo(k, 0);
+                                CALRIVEX.Lib.VIApi.AudioInfo audioInfo = backOrgActiveX.GetAudioInfo(k, 0);
                                 // 圧縮音声の場合のみ再生
                                 if (audioInfo == null || (audioInfo.Type & 1) == 0)
                                 {
@@ -999,7 +999,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
                     backOrgActiveX.HttpURL = "http://" + _equipment.ConvertedHostName + "/cgi-bin/camera.cgi?UID=" + _equipment.Uid + "&POS=" + activeX[i].ChannelNo.ToString();
                     backOrgActiveX.HttpPort = _equipment.HttpPort;
-                    backOrgActiveX.HttpTimeout = (UInt32)30 * 1000; // 30秒に変更 2013-06-11 改善・強化
+                    backOrgActiveX.HttpTimeout = (Int32)30 * 1000; // 30秒に変更 2013-06-11 改善・強化
                     backOrgActiveX.ShowMode = 0;
 
                     int decodeMemorySize;

@@ -10,6 +10,7 @@ using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using CALRIVEX.Lib.EvApi;
+using CameraInfo = CALRIVEX.Lib.VIApi.CameraInfo;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.FW.Account;
@@ -1090,7 +1091,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             {
                 // The search and the registration that follows run under one lock. Two viewer
                 // processes therefore cannot both find the equipment unregistered and both log on.
-                WaitMutex(memMutex, Mutex.InfiniteTimeout);
+                WaitMutex(memMutex, Timeout.Infinite);
                 findEquipIDProcess = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
                 // A result of zero or less means no other process or area has this equipment ID
                 // registered. A fresh logon is made with the UID reset to 0. Otherwise the UID
@@ -1148,7 +1149,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                         // 停止時もしくは、他の判定の場合は、
                         // 他の画面、他の機器のプロセスによって、ログアウト可否を判断するため、
                         // 他の機器に再接続されていないか、とりあえず共有メモリー検索して調べる。
-                        WaitMutex(memMutex, Mutex.InfiniteTimeout);
+                        WaitMutex(memMutex, Timeout.Infinite);
                         // findEquipIDProcess is still 0 here, so this clears this area's own entry
                         // first. The search on the next line then sees only other areas or
                         // processes that still use the equipment.
@@ -1172,7 +1173,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 }
                 // This is reached only for the four immediate-logoff statuses. This area's entry
                 // is cleared only when more than one entry holds the equipment ID.
-                WaitMutex(memMutex, Mutex.InfiniteTimeout);
+                WaitMutex(memMutex, Timeout.Infinite);
                 //共有メモリー[該当機器ID|該当プロセスIDクリア]下記においてこの情報をクリアすると、他の画面を表示している場合
                 //において影響が出る。
                 if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)

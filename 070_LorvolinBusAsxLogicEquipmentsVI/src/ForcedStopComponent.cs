@@ -58,7 +58,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                             WaitMutex( memMutex );
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, status);
                             //他画面にエラー通知の為、情報共有
-                            int count = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                            int count = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
                             ReleaseMutex( memMutex );
                             // Logoff runs outside the mutex, so another process may register
                             // between the count and the logoff.

@@ -192,7 +192,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 // table below depends on holding this mutex.
                 WaitMutex(memMutex, -1);
 
-                uid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                uid = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
 
                 byte[] bufServer = new byte[2];
 
@@ -291,7 +291,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 }
                 // Offset of this area's flag. Example: area 6 gives 6 * 12 + 10 = 82.
                 int shareStart = (areaNo * 12) + 10;
-                SharedMemoryManager.WriteMemoryMap(shareMemName, bufServer, shareStart, bufServer.Length);
+                SharedMemoryComponent.WriteMemoryMap(shareMemName, bufServer, shareStart, bufServer.Length);
                 // If an exception occurs before this line, the mutex is not released here.
                 ReleaseMutex(memMutex);
             }
@@ -334,9 +334,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                         int FlgOff = areaNo * 12 + 10;
                         // This area's flag is cleared before the scan so that its own slot is
                         // never counted as a peer.
-                        SharedMemoryManager.WriteMemoryMap(shareMemName, bufFlg, FlgOff, bufFlg.Length);
+                        SharedMemoryComponent.WriteMemoryMap(shareMemName, bufFlg, FlgOff, bufFlg.Length);
                         //状態が残っていて、1サーバーは切断していない場合をチェック
-                        uid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                        uid = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
 
                         procCheck = this.infoShareLocalProcCheck(areaNo);
 
@@ -381,7 +381,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                         bufServer = BitConverter.GetBytes((short)EQUIPMENT_ID_NO_PROC);
                         // Offset of this area's flag. Example: area 33 gives 33 * 12 + 10 = 406.
                         int shareStart = areaNo * 12 + 10;
-                        SharedMemoryManager.WriteMemoryMap(shareMemName, bufServer, shareStart, bufServer.Length);
+                        SharedMemoryComponent.WriteMemoryMap(shareMemName, bufServer, shareStart, bufServer.Length);
 
                         procCheck = this.infoShareLocalProcCheck(areaNo);
 
@@ -451,7 +451,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
                 byte[] bufFlg = BitConverter.GetBytes((short)EQUIPMENT_ID_NO_PROC);
                 int FlgOff = areaNo * 12 + 10;
-                SharedMemoryManager.WriteMemoryMap(shareMemName, bufFlg, FlgOff, bufFlg.Length);
+                SharedMemoryComponent.WriteMemoryMap(shareMemName, bufFlg, FlgOff, bufFlg.Length);
 
                 ReleaseMutex(memMutex);
             }
@@ -737,7 +737,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                     // The UID obtained at logon goes into the stream URL, so logon must come
                     // before this line. POS is the control's channel number.
                     evVideoCtrl.HttpURL = "http://" + this._equipment.ConvertedHostName + "/cgi-bin/camera.cgi?UID=" + _equipment.Uid + "&POS=" + activeX[xCnt].ChannelNo;
-                    evVideoCtrl.HttpPort = ((IEquipment)this._equipment).HttpPort;
+                    evVideoCtrl.HttpPort = ((IndependEquipment)this._equipment).HttpPort;
                     evVideoCtrl.HttpTimeout = 30000;
                     evVideoCtrl.ShowMode = 0;
 
@@ -910,7 +910,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                     }
 
                     evVideoCtrl.HttpURL = "http://" + this._equipment.ConvertedHostName + "/cgi-bin/camera.cgi?UID=" + _equipment.Uid + "&POS=" + activeX[xCnt].ChannelNo;
-                    evVideoCtrl.HttpPort = ((IEquipment)this._equipment).HttpPort;
+                    evVideoCtrl.HttpPort = ((IndependEquipment)this._equipment).HttpPort;
                     evVideoCtrl.HttpTimeout = 30000;
                     evVideoCtrl.ShowMode = 0;
 

@@ -13,6 +13,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.Account;
 using CALRIVEX.Lib.VIApi;
+using RecordStatus = Lorvolin.Bus.Asx.Logic.Equipments.Common.RecordStatus;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 {
@@ -1253,7 +1254,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 WaitMutex(memMutex, -1);
 
                 // UID確認
-                uid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                uid = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
 
                 if (uid <= 0)
                 {
@@ -1301,7 +1302,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
                             // UIDクリア
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, uid);
-                            int uidSearchCnt = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                            int uidSearchCnt = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
 
                             ReleaseMutex(memMutex);
 
@@ -2930,7 +2931,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             for (int i = 0; i < _activeX.Count; i++)
             {
                 VIVideo vivideo = _activeX[i];
-                string frameDateTempTmp = vivideo.NowFrameDate;
+                AsDateTime frameDateTempTmp = vivideo.NowFrameDate;
                 AsDateTime frameDateTemp = vivideo.FrameDate;
                 int frameNo = vivideo.FrameNo;
                 if (frameDateTemp != null)

@@ -5,7 +5,11 @@
  * export and the report callback. The recorder itself is simulated from a small data file
  * (EVAPI_STANDIN_DATA, else evapi-standin.txt beside this library): a section per recorder
  * with its cameras and recorded spans; searches and exports are computed from those spans.
- * Live frames and audio data are not served.
+ * Frames are pictures computed from the camera and the time (no video): the live frame of a
+ * streamed camera, and in playback the frame played. Frame n of a play is the second n after the
+ * last search's start (EVAPI_SetFrame); EVAPI_SetPlaySpeed runs it at so many recorded seconds a
+ * second (negative in reverse, 0 paused), stepping over the gaps between the camera's recordings
+ * and stopping at its first and last recorded frame. Audio data is not served.
  *
  * Data file lines (times in UTC, "YYYY-MM-DDTHH:MM:SS"):
  *   recorder <host> <port> <user> <password>
@@ -58,6 +62,9 @@ typedef struct {
     event_t *queue; int nqueue, cqueue;
     unsigned search_ids[MAXN]; int nsearch; int search_start, search_end;
     int export_done; /* 1 + result of a finished export, reported by the next EVAPI_Select */
+    unsigned live_ids[MAXN]; int nlive;        /* cameras streamed live */
+    int playing, play_frame, play_speed;       /* play of the searched camera: frame at play_since */
+    double play_since;
 } evapi_t;
 
 /* The caller pumps EVAPI_Select from a timer thread while other calls run on its own thread:
@@ -364,10 +371,45 @@ void *EVAPI_GetAudioData(evapi_t *h, int decomp, unsigned *pcb) { if (pcb) *pcb 
 int EVAPI_StreamMultiCamera(evapi_t *h, const unsigned *cams, unsigned count)
 {
     for (unsigned i = 0; i < count; i++) if (!find_camera(h, cams[i])) return -1;
+    h->nlive = 0;
+    for (unsigned i = 0; i < count && i < MAXN; i++) h->live_ids[h->nlive++] = cams[i];
     return 0;
 }
 
-int EVAPI_GetDibSizedEx(evapi_t *h, unsigned id, void *buf, unsigned size, void *hdr, int w, int ht) { return 0; }
+static int play_position(evapi_t *h);
+static int recorded(evapi_t *h, unsigned cam, int t);
+
+/* The frame of the camera played, or its live frame: a 24-bit picture shaded from the camera and
+   the minute (as the exported frames are); 0 bytes in a gap of the recordings or for a camera not
+   shown. */
+int EVAPI_GetDibSizedEx(evapi_t *h, unsigned id, void *buf, unsigned size, void *hdr, int w, int ht)
+{
+    if (!h || !h->open || !buf || w <= 0 || ht <= 0) return -1;
+    int t = -1;
+    if (h->playing && h->nsearch > 0 && id == h->search_ids[0]) {
+        t = h->search_start + play_position(h);
+        if (!recorded(h, id, t)) return 0;
+    } else {
+        for (int i = 0; i < h->nlive; i++) if (h->live_ids[i] == id) t = (int)time(NULL);
+    }
+    if (t < 0) return 0;
+    unsigned stride = ((unsigned)w * 3 + 3) & ~3u, need = stride * (unsigned)ht;
+    if (size < need) return -1;
+    unsigned char *px = buf;
+    for (int y = 0; y < ht; y++)
+        for (int x = 0; x < w; x++) {
+            px[y * stride + x * 3] = (unsigned char)((t / 60) % 200 + 40);
+            px[y * stride + x * 3 + 1] = (unsigned char)(id * 40);
+            px[y * stride + x * 3 + 2] = (unsigned char)(x % 256);
+        }
+    if (hdr) {
+        struct __attribute__((packed)) { uint32_t size; int32_t width, height; uint16_t planes, bits;
+            uint32_t compression, image_size; int32_t x_res, y_res; uint32_t n_colors, important; } *d = hdr;
+        memset(d, 0, sizeof *d);
+        d->size = sizeof *d; d->width = w; d->height = ht; d->planes = 1; d->bits = 24; d->image_size = need;
+    }
+    return (int)need;
+}
 
 /* ---------------- search and export ---------------- */
 
@@ -482,3 +524,80 @@ int EVAPI_Export(evapi_t *h, const char *fn, int type)
 }
 
 int EVAPI_EndExport(evapi_t *h) { return h ? 0 : -1; }
+
+/* ---------------- playback ---------------- */
+static double now_seconds(void)
+{
+    struct timespec ts;
+    clock_gettime(CLOCK_MONOTONIC, &ts);
+    return ts.tv_sec + ts.tv_nsec / 1e9;
+}
+
+/* The recording of the camera that covers t, or the nearest one after (dir > 0) or before it. */
+static rec_t *find_rec(evapi_t *h, unsigned cam, int t, int dir)
+{
+    rec_t *best = NULL;
+    for (int r = 0; r < h->nrec; r++) {
+        rec_t *rec = &h->rec[r];
+        if (rec->id != cam) continue;
+        if (rec->start <= t && t <= rec->end) return rec;
+        if (dir > 0 && rec->start > t && (!best || rec->start < best->start)) best = rec;
+        if (dir < 0 && rec->end < t && (!best || rec->end > best->end)) best = rec;
+    }
+    return best;
+}
+
+static int recorded(evapi_t *h, unsigned cam, int t)
+{
+    rec_t *rec = find_rec(h, cam, t, 0);
+    return rec && rec->start <= t && t <= rec->end;
+}
+
+/* The frame played now: from play_frame, so many recorded seconds on as the speed and the time
+   since play_since give, over the gaps, up to the first or last recorded second. */
+static int play_position(evapi_t *h)
+{
+    if (!h->playing || h->play_speed == 0 || h->nsearch == 0) return h->play_frame;
+    unsigned cam = h->search_ids[0];
+    int dir = h->play_speed > 0 ? 1 : -1;
+    long steps = (long)((now_seconds() - h->play_since) * abs(h->play_speed));
+    int t = h->search_start + h->play_frame;
+    while (steps > 0) {
+        rec_t *rec = find_rec(h, cam, t, dir);
+        if (!rec) break;
+        if (t < rec->start || t > rec->end) {   /* in a gap: on to the next recording */
+            t = dir > 0 ? rec->start : rec->end;
+            steps--;
+            continue;
+        }
+        long room = dir > 0 ? rec->end - t : t - rec->start;
+        if (steps <= room) { t += (int)(dir * steps); break; }
+        t += (int)(dir * room);
+        steps -= room;
+        rec_t *next = find_rec(h, cam, t + dir, dir);
+        if (!next) break;
+        t = dir > 0 ? next->start : next->end;
+        steps--;
+    }
+    return t - h->search_start;
+}
+
+int EVAPI_SetFrame(evapi_t *h, unsigned index)
+{
+    if (!h || !h->open || h->nsearch == 0) return -1;
+    h->playing = 1;
+    h->play_frame = (int)index;
+    h->play_since = now_seconds();
+    return 0;
+}
+
+unsigned EVAPI_GetFrame(evapi_t *h) { return h && h->playing ? (unsigned)play_position(h) : 0; }
+
+int EVAPI_SetPlaySpeed(evapi_t *h, int speed)
+{
+    if (!h || !h->open || !h->playing) return -1;
+    h->play_frame = play_position(h);
+    h->play_since = now_seconds();
+    h->play_speed = speed;
+    return 0;
+}

@@ -67,6 +67,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return (internetMode || fluctionCtrl != 0) ? 6 : 3;
         }
 
+        /// <summary>ビデオサーバー（VI）のコントロールの受信バッファ数（揺らぎ制御なし・LAN のときの数）</summary>
+        public static int GetDecodeBufferCountForVI(int screenNumber)
+        {
+            return GetDecodeBufferCount(screenNumber, 0, 0, false);
+        }
+
         /// <summary>受信を待つ時間（ミリ秒）</summary>
         public static int GetReceiveWaitTime(int screenNumber, int fluctionCtrl, int decoderType, bool internetMode)
         {
@@ -102,5 +108,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                 return false;
             }
         }
+    }
+
+    /// <summary>
+    /// H.264 のデコーダ（GetH264DecoderType の値）: CPU（033 が戻す 1）とハードウェア（VI のライブが 3 と比べる）。
+    /// </summary>
+    public enum H264DecoderType : int
+    {
+        Software = 1,
+        Hardware = 3,
     }
 }

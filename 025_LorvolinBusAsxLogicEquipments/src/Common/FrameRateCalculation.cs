@@ -51,6 +51,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return (rawImageWidth / divisor) * (rawImageHeight / divisor) > 1920 * 1080;
         }
 
+        /// <summary>ASR500 の映像のデコードの縮小（録画装置の映像と同じ）</summary>
+        public static int GetDecModeForASR500(int screenNumber, int monitor, AreaLayoutType layoutType, AreaQuoridorType quoridorType)
+        {
+            return GetMpeg4DecModeForRecorder(screenNumber, monitor, layoutType, quoridorType);
+        }
+
+        /// <summary>ビデオサーバー（VI）の映像のデコードの縮小（録画装置の映像と同じ）</summary>
+        public static int GetDecModeForVI(int screenNumber, int monitor, AreaLayoutType layoutType, AreaQuoridorType quoridorType)
+        {
+            return GetMpeg4DecModeForRecorder(screenNumber, monitor, layoutType, quoridorType);
+        }
+
+        /// <summary>
+        /// 再生・ライブの間引きデコード（FastPlayMode / FastLiveMode）: 縮小してもフルHDを超える映像は
+        /// 間引く（1: ×1）、それ以外は間引かない（0）。
+        /// </summary>
+        public static int GetFastPlayMode(int decodeMode, int widthResolution)
+        {
+            int divisor = (decodeMode == (int)Mpeg4DecodeMode.QUARTER) ? 4 : (decodeMode == (int)Mpeg4DecodeMode.HALF) ? 2 : 1;
+            return (widthResolution / divisor > 1920) ? (int)FastPlayMode.Fast : (int)FastPlayMode.Normal;
+        }
+
         private static int Share(int screenNumber, int allFrameRate)
         {
             if (allFrameRate <= 0)

@@ -182,5 +182,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         // The HD300 live and play (058): no result yet, and a session that exists already (a UID another area
         // holds, borrowed, or the recorder's own log-on: RecorderLogOn answers AlreadyLogOn), used as it is.
         FAIL = None, SuccessSpare = ALREADY_UID_ERR, EXISTS_PRE_IMG = ALREADY_UID_ERR,
+        // The ASR500 (040) and VI (070) live and play: a playback command the recorder refused, the local video
+        // session that could not be opened on the recorder, a session another area holds (used as it is), the
+        // UID that could not be had.
+        CtrlProtocolError = CGIError, CGIErr = CGIError, FAILURE_EQUIPMENT_SIDE = DEVICE_CONNECT_ERROR,
+        Already = ALREADY_LOGON, DoubleDisplayLogOn = ALREADY_LOGON, UIDGetFailure = UidFailure,
     }
 }

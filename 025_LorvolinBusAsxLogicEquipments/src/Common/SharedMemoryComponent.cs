@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -13,7 +14,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// 共用中の UID、表示エリア（プロセス区分）ごとの使用中 UID、状態取得の待ちフラグを置く。
     /// 呼び出し側が memMutex で排他してから使う。共有メモリがなければ（作られていない・破棄済み）
     /// 表は空として読み、書き込みは残らない。
-    /// 表の形式: 1行1機器 "機器ID;UID;待ちフラグ;エリア=UID,エリア=UID..."（UTF-8、0 で終わる）。
+    /// 表の形式: 1行1機器 "機器ID;UID;待ちフラグ;エリア=UID,エリア=UID...;エリア=画像フラグ,..."（UTF-8、0 で終わる）。
+    /// エリアの画像ログオンのフラグ（ASR500・VI のライブ）は、エリアごとの 12 バイトの行（機器ID、UID、待ちフラグ、
+    /// 画像フラグ）として読み書きする（EquipmentIDProcGetStream・WriteMemoryMap）。
     /// </summary>
     public static class SharedMemoryComponent
     {
@@ -25,6 +28,56 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             public long Uid;
             public int WaitFlag;
             public SortedDictionary<int, long> Parts = new SortedDictionary<int, long>();
+            public SortedDictionary<int, short> Flags = new SortedDictionary<int, short>();
+        }
+
+        /// <summary>エリアの行の大きさ（機器ID 4、UID 4、待ちフラグ 2、画像フラグ 2）と数</summary>
+        private const int RowSize = 12, RowCount = 64;
+
+        /// <summary>
+        /// エリアの行（64 行×12 バイト: 0 機器ID、4 エリアの UID、8 機器の待ちフラグ、10 エリアの画像フラグ）。
+        /// UID を使っていないエリアの行は 0。
+        /// </summary>
+        public static MemoryStream EquipmentIDProcGetStream(SharedMemoryName shareMemName)
+        {
+            return new MemoryStream(Rows(Read(shareMemName)));
+        }
+
+        /// <summary>
+        /// エリアの行に書く（EquipmentIDProcGetStream の位置）。書いた行の画像フラグを、その行の機器のエリアに置く。
+        /// </summary>
+        public static void WriteMemoryMap(SharedMemoryName shareMemName, byte[] data, int index, int count)
+        {
+            Dictionary<int, Entry> table = Read(shareMemName);
+            byte[] rows = Rows(table);
+            Array.Copy(data, 0, rows, index, count);
+            for (int area = index / RowSize; area <= (index + count - 1) / RowSize && area < RowCount; area++)
+            {
+                Entry entry;
+                if (table.TryGetValue(BitConverter.ToInt32(rows, area * RowSize), out entry) && entry.Parts.ContainsKey(area))
+                {
+                    entry.Flags[area] = BitConverter.ToInt16(rows, area * RowSize + 10);
+                }
+            }
+            Write(shareMemName, table);
+        }
+
+        private static byte[] Rows(Dictionary<int, Entry> table)
+        {
+            byte[] rows = new byte[RowSize * RowCount];
+            foreach (KeyValuePair<int, Entry> row in table)
+            {
+                foreach (KeyValuePair<int, long> part in row.Value.Parts.Where(p => p.Key >= 0 && p.Key < RowCount))
+                {
+                    short flag;
+                    row.Value.Flags.TryGetValue(part.Key, out flag);
+                    BitConverter.GetBytes(row.Key).CopyTo(rows, part.Key * RowSize);
+                    BitConverter.GetBytes((int)part.Value).CopyTo(rows, part.Key * RowSize + 4);
+                    BitConverter.GetBytes((short)row.Value.WaitFlag).CopyTo(rows, part.Key * RowSize + 8);
+                    BitConverter.GetBytes(flag).CopyTo(rows, part.Key * RowSize + 10);
+                }
+            }
+            return rows;
         }
 
         /// <summary>
@@ -76,6 +129,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             else
             {
                 entry.Parts.Remove(areaNo);
+                entry.Flags.Remove(areaNo);
             }
             Write(shareMemName, table);
         }
@@ -167,6 +221,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                     string[] kv = part.Split('=');
                     entry.Parts[int.Parse(kv[0], CultureInfo.InvariantCulture)] = long.Parse(kv[1], CultureInfo.InvariantCulture);
                 }
+                foreach (string part in (f.Length > 4 ? f[4] : "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] kv = part.Split('=');
+                    entry.Flags[int.Parse(kv[0], CultureInfo.InvariantCulture)] = short.Parse(kv[1], CultureInfo.InvariantCulture);
+                }
                 table[int.Parse(f[0], CultureInfo.InvariantCulture)] = entry;
             }
             return table;
@@ -177,8 +236,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             StringBuilder sb = new StringBuilder();
             foreach (KeyValuePair<int, Entry> row in table)
             {
-                sb.AppendFormat(CultureInfo.InvariantCulture, "{0};{1};{2};{3}\n", row.Key, row.Value.Uid, row.Value.WaitFlag,
-                    string.Join(",", row.Value.Parts.Select(p => p.Key.ToString(CultureInfo.InvariantCulture) + "=" + p.Value.ToString(CultureInfo.InvariantCulture))));
+                sb.AppendFormat(CultureInfo.InvariantCulture, "{0};{1};{2};{3};{4}\n", row.Key, row.Value.Uid, row.Value.WaitFlag,
+                    string.Join(",", row.Value.Parts.Select(p => p.Key.ToString(CultureInfo.InvariantCulture) + "=" + p.Value.ToString(CultureInfo.InvariantCulture))),
+                    string.Join(",", row.Value.Flags.Select(p => p.Key.ToString(CultureInfo.InvariantCulture) + "=" + p.Value.ToString(CultureInfo.InvariantCulture))));
             }
             byte[] text = Encoding.UTF8.GetBytes(sb.ToString());
             byte[] data = new byte[text.Length + 1];

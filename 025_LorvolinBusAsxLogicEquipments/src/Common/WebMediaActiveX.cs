@@ -26,6 +26,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         Recovering = 2,
         /// <summary>ND300（062）の名前: 記録のない区間からの復帰中（録画の画像のみ）</summary>
         RecordingOnly = Recovering,
+        /// <summary>ASR500（040）・VI（070）の名前: 記録あり、記録のない区間</summary>
+        NORMAL = None, Normal = None, NOT_RECORDED = RecordGap,
     }
 
     /// <summary>

@@ -208,6 +208,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         LiveBusy = Live, NotPlay = None, VideoDisplayOff = Live, OperationDisplayOff = Play,
         // The HD300 plug-in (058): a live view being started, a playing (busy) view, a stopped (free, cleared) view.
         StartingLive = Live, BUSYING = Play, FREE = None, Null = None, NonDisplay = None,
+        // The ASR500 (040) and VI (070) plug-ins: a live view being started, a stopped live view, a playing view,
+        // a stopped play, a view cut off by the forced stop.
+        LIVE_START = Live, LIVE_WAIT = None, PLAYING = Play, READY = None, NotLive = None, Unlinked = None,
     }
 
     /// <summary>

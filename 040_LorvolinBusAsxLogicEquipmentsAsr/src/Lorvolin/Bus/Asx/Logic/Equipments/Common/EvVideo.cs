@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using CALRIVEX.Lib.EvApi;
 using CALRIVEX.Lib.VIApi;
@@ -9,19 +11,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 {
     /// <summary>
     /// ASR500（evAPI）の映像コントロール: UserEvAPI に機器・カメラの ID と IVideoActiveX を持たせたもの。
-    /// 録画装置への接続（svOpen/svClose）、カメラ情報、検索・エクスポートは UserEvAPI が行う。
+    /// 録画装置への接続（svOpen/svClose）、カメラ情報、検索・エクスポート、ライブ・再生は UserEvAPI が行う。
     /// evAPI の映像には魚眼・VMD・AI 枠などの描画機能がないので、それらの設定は値を覚えるだけで、
-    /// 描画要求は -1（未対応）を返す。
+    /// 描画要求は -1（未対応）を返す。HTTP の接続先（HttpURL など）も evAPI は使わないので覚えるだけ。
     /// </summary>
     public class EvVideo : UserEvAPI, IVideoActiveX
     {
         /// <summary>
-        /// 録画装置へ接続する（ログオン込み）。
+        /// 録画装置へ接続する（ログオン込み）。接続済みならそのまま使う。
         /// </summary>
         /// <returns>接続できたか</returns>
         public bool svOpen()
         {
-            return Open() == 0;
+            return IsOpened() || Open() == 0;
         }
 
         /// <summary>
@@ -41,8 +43,120 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>表示中のカメラのチャンネル番号（1始まり、CameraCh と同じ）</summary>
         public short ChannelNo { get { return (short)CameraCh; } }
 
-        /// <summary>表示中のカメラのチャンネル番号（1始まり）</summary>
-        public int CameraCh { get; set; }
+        /// <summary>表示中のカメラのチャンネル番号（1始まり、機器のカメラの登録から。カメラがなければ 0）</summary>
+        public uint CameraCh
+        {
+            get
+            {
+                CameraKey key = EquipmentManager.GetCameraKeyFromId(EquipmentId, CameraId);
+                return (key == null || key.ChannelNo < 0) ? 0u : (uint)key.ChannelNo;
+            }
+        }
+
+        // 接続の設定（evAPI は IPAddr/Port で接続するので、録画装置の映像 URL などは覚えるだけ）
+        public string HttpURL { get; set; }
+        public int HttpPort { get; set; }
+        public string ProxyName { get; set; }
+        public int ProxyPort { get; set; }
+        /// <summary>接続方法（1: 直接、2: プロキシ経由）</summary>
+        public uint AccessType { get; set; }
+        /// <summary>電子ズーム（1: ズームなし）</summary>
+        public uint EleZoom { get; set; }
+        /// <summary>表示の向き（順再生・逆再生）</summary>
+        public int ShowMode { get; set; }
+        /// <summary>ライブ・再生の間引きデコード（0: 間引かない）</summary>
+        public int FastLiveMode { get; set; }
+        public int FastPlayMode { get; set; }
+        /// <summary>デコードメモリー（フレーム数）とその指定方法</summary>
+        public int DecodeMemory { get; private set; }
+        public int DecodeMemoryMode { get; private set; }
+
+        public void SetDecodeMemory(int size, int mode)
+        {
+            DecodeMemory = size;
+            DecodeMemoryMode = mode;
+        }
+
+        /// <summary>
+        /// このコントロールにカメラのライブを表示する（evAPI のモニタ登録とライブ開始）。表示間隔（ミリ秒）が
+        /// 0 ならコントロールの既定。
+        /// </summary>
+        /// <returns>0: 開始、以外: エラー</returns>
+        public int StartLive(int acquireInterval, int showInterval)
+        {
+            if (showInterval > 0)
+            {
+                SleepMilliseconds = showInterval;
+            }
+            int index = AddMonitorInfo(Handle, CameraCh - 1);
+            return index < 0 ? index : StartMultiLive();
+        }
+
+        /// <summary>ライブを止める（モニタ登録を外す）。</summary>
+        public int StopLive()
+        {
+            return DelAllMonitorInfo();
+        }
+
+        /// <summary>このコントロールのカメラの再生を開始する（空なら最新の記録から）。</summary>
+        public int Play(string start)
+        {
+            return Play(CameraCh - 1, start);
+        }
+
+        /// <summary>再生を止める。</summary>
+        public int StopPlay()
+        {
+            return PlayControl(0, 1);
+        }
+
+        // 取得したフレームの表示（録画装置の再生を、取得開始のフレームから表示するフレームへ進める）
+        /// <summary>次に表示するフレームの日時（ローカル時刻 "yyyy/MM/dd HH:mm:ss"）。なければ null。</summary>
+        public string NextFrameDate { get; set; }
+        /// <summary>次に表示するフレームの秒内の番号</summary>
+        public int NextFrameNo { get; set; }
+        /// <summary>NextFrameDate のタイムゾーン（分）</summary>
+        public int NextFrameTimeZone { get; private set; }
+        /// <summary>再生中の映像の記録状態</summary>
+        public RecordStatus IsRecordGap { get; set; }
+        /// <summary>表示中のフレームの秒内の番号（evAPI のフレームは 1 秒に 1 枚なので 0）</summary>
+        public int FrameNo { get { return 0; } }
+
+        /// <summary>
+        /// 取得の開始: 日時（"yyyy/MM/dd HH:mm:ss"、ローカル時刻）のフレームを次に表示するフレームにする。
+        /// null なら表示中のフレームから。
+        /// </summary>
+        public void StartGetFrame(string frameDate, int frameNo)
+        {
+            AsDateTime shown = FrameDate;
+            NextFrameDate = !string.IsNullOrEmpty(frameDate) ? frameDate.Substring(0, Math.Min(19, frameDate.Length))
+                          : shown == null ? null : shown.LocalTime.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
+            NextFrameNo = frameNo;
+            NextFrameTimeZone = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes;
+            IsRecordGap = RecordStatus.NORMAL;
+        }
+
+        /// <summary>日時（ローカル時刻）のフレームを表示する（録画装置の再生をそこへ移す）。</summary>
+        public void ShowImage(string frameDate, int frameNo)
+        {
+            if (!string.IsNullOrEmpty(frameDate) && PlayControlByTime(frameDate.Substring(0, Math.Min(19, frameDate.Length))) == 0)
+            {
+                NextFrameDate = null;
+            }
+        }
+
+        /// <summary>
+        /// 表示中の画像（ライブはカレントモニタの画像）とそのフレームの日時（GMT "yyyy/MM/dd HH:mm:ss"、
+        /// 時刻モード 0）。画像がなければ null。
+        /// </summary>
+        public Image GetImageData(out string frameDate, out int playType)
+        {
+            Image image = SnapShot();
+            string time = FrameTime;
+            frameDate = (image == null || string.IsNullOrEmpty(time) || time.Length < 19) ? string.Empty : time.Substring(0, 19);
+            playType = 0;
+            return image;
+        }
 
         public event EventHandler<ErrorArgs> EvError { add { evError += value; } remove { evError -= value; } }
         public event EventHandler<PlayStatusArgs> EvPlayStatus { add { evPlayStatus += value; } remove { evPlayStatus -= value; } }
@@ -128,8 +242,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public void Fish3DPTZReset() { }
         public int EquipmentId { get; set; }
         public int CameraId { get; set; }
-        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime FrameDate { get { return _FrameDate; } }  private Lorvolin.Bus.Asx.FW.DateLib.AsDateTime _FrameDate;
-        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime NowFrameDate { get { return _NowFrameDate; } }  private Lorvolin.Bus.Asx.FW.DateLib.AsDateTime _NowFrameDate;
+        /// <summary>表示中のフレームの日時（FrameTime の UTC をこの PC のタイムゾーンで）。なければ null。</summary>
+        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime FrameDate
+        {
+            get
+            {
+                DateTime utc;
+                return DateTime.TryParseExact(FrameTime, "yyyy/MM/dd HH:mm:ss:fff", CultureInfo.InvariantCulture,
+                    DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out utc) ? new AsDateTime(utc.ToLocalTime()) : null;
+            }
+        }
+        /// <summary>表示中のフレームの日時（Gmt が UTC、FrameDate と同じ）</summary>
+        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime NowFrameDate { get { return FrameDate; } }
         public Lorvolin.Bus.Asx.FW.Equipments.VideoActiveXStatus Status { get; set; }
         public Lorvolin.Bus.Asx.FW.Equipments.ElectronicZoomValue ElectronicZoom { get; set; }
         public int StreamType { get; set; }

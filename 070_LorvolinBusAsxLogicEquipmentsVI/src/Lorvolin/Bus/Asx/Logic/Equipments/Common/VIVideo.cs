@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using CALRIVEX.Lib.VIApi;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
@@ -10,7 +13,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// ビデオサーバー（VIApi）の映像コントロール: UserVIAPI に機器・カメラの ID と IVideoActiveX を持たせたもの。
     /// サーバーへの接続（svOpen/svClose）、カメラ情報、再生・検索・ダウンロードは UserVIAPI が行う。
     /// VIApi の映像には魚眼・VMD・AI 枠などの描画機能がないので、それらの設定は値を覚えるだけで、
-    /// 描画要求は -1（未対応）を返す。
+    /// 描画要求は -1（未対応）を返す。HTTP の接続先（HttpURL など）も VIApi は使わないので覚えるだけ。
+    /// ライブ・再生のカメラはサーバーのカメラ ID（DB の AllocID）。
     /// </summary>
     public class VIVideo : UserVIAPI, IVideoActiveX
     {
@@ -40,8 +44,113 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>表示中のカメラのチャンネル番号（1始まり、CameraCh と同じ）</summary>
         public short ChannelNo { get { return (short)CameraCh; } }
 
-        /// <summary>表示中のカメラのチャンネル番号（1始まり）</summary>
-        public int CameraCh { get; set; }
+        /// <summary>表示中のカメラのチャンネル番号（1始まり、機器のカメラの登録から。カメラがなければ 0）</summary>
+        public uint CameraCh
+        {
+            get
+            {
+                CameraKey key = EquipmentManager.GetCameraKeyFromId(EquipmentId, CameraId);
+                return (key == null || key.ChannelNo < 0) ? 0u : (uint)key.ChannelNo;
+            }
+        }
+
+        // 接続の設定（VIApi は IPAddr/Port で接続するので、録画装置の映像 URL などは覚えるだけ）
+        public string HttpURL { get; set; }
+        public int HttpPort { get; set; }
+        public string ProxyName { get; set; }
+        public int ProxyPort { get; set; }
+        /// <summary>接続方法（1: 直接、2: プロキシ経由）</summary>
+        public int AccessType { get; set; }
+        /// <summary>表示の向き（順再生・逆再生）</summary>
+        public int ShowMode { get; set; }
+        /// <summary>カメラの圧縮形式（VIComponent.ImageFormat の値）と MPEG4 のデコードの縮小</summary>
+        public int ImageFormat { get; set; }
+        public int MPEG4DecMode { get; set; }
+        /// <summary>デコードメモリー（フレーム数）とその指定方法</summary>
+        public int DecodeMemory { get; private set; }
+        public int DecodeMemoryMode { get; private set; }
+
+        public void SetDecodeMemory(int size, int mode)
+        {
+            DecodeMemory = size;
+            DecodeMemoryMode = mode;
+        }
+
+        /// <summary>
+        /// このコントロールにサーバーのカメラのライブを表示する。表示間隔（ミリ秒）が 0 ならコントロールの既定。
+        /// </summary>
+        /// <returns>0: 開始、以外: エラー</returns>
+        public int StartLive(int acquireInterval, int showInterval, int cameraId)
+        {
+            if (showInterval > 0)
+            {
+                SleepMilliseconds = showInterval;
+            }
+            return StartLive((uint)cameraId);
+        }
+
+        /// <summary>このコントロールのカメラ（DB のサーバーカメラ ID）の再生を開始する（空なら最新の記録から）。</summary>
+        public int Play(string start)
+        {
+            return Play((uint)ASDBRemoteObjectManager.Instance.ASDB.GetAllocID(CameraId), start);
+        }
+
+        /// <summary>再生を止める。</summary>
+        public int StopPlay()
+        {
+            return PlayControl((int)APIdefinesEx.eCommandb.STOP_PLAY, 1);
+        }
+
+        // 取得したフレームの表示（サーバーの再生を、取得開始のフレームから表示するフレームへ進める）
+        /// <summary>次に表示するフレームの日時（ローカル時刻 "yyyy/MM/dd HH:mm:ss"）。なければ null。</summary>
+        public string NextFrameDate { get; set; }
+        /// <summary>次に表示するフレームの秒内の番号</summary>
+        public int NextFrameNo { get; set; }
+        /// <summary>NextFrameDate のタイムゾーン（分）</summary>
+        public int NextFrameTimeZone { get; private set; }
+        /// <summary>再生中の映像の記録状態</summary>
+        public RecordStatus IsRecordGap { get; set; }
+        /// <summary>表示中のフレームの秒内の番号（FrameTime のミリ秒の位置は使わないので 0）</summary>
+        public int FrameNo { get { return 0; } }
+        /// <summary>再生の最初・最後のフレームの日時（ここでは表示中のフレームの日時のみ分かる）</summary>
+        public string StartFrameTime { get { return string.Empty; } }
+        public string LastFrameTime { get { return string.Empty; } }
+
+        /// <summary>
+        /// 取得の開始: 日時（"yyyy/MM/dd HH:mm:ss"、ローカル時刻）のフレームを次に表示するフレームにする。
+        /// null なら表示中のフレームから。
+        /// </summary>
+        public void StartGetFrame(string frameDate, int frameNo)
+        {
+            AsDateTime shown = FrameDate;
+            NextFrameDate = !string.IsNullOrEmpty(frameDate) ? frameDate.Substring(0, Math.Min(19, frameDate.Length))
+                          : shown == null ? null : shown.LocalTime.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
+            NextFrameNo = frameNo;
+            NextFrameTimeZone = (int)TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes;
+            IsRecordGap = RecordStatus.Normal;
+        }
+
+        /// <summary>日時（ローカル時刻）のフレームを表示する（サーバーの再生をそこへ移す）。</summary>
+        public void ShowImage(string frameDate, int frameNo)
+        {
+            if (!string.IsNullOrEmpty(frameDate) && PlayControlByTime(frameDate.Substring(0, Math.Min(19, frameDate.Length))) == 0)
+            {
+                NextFrameDate = null;
+            }
+        }
+
+        /// <summary>
+        /// 表示中の画像とそのフレームの日時（GMT "yyyy/MM/dd HH:mm:ss"、時刻モード 0）。画像がなければ null。
+        /// </summary>
+        public Image GetImageData(ref string frameDate, ref int timeMode)
+        {
+            Bitmap shown = SnapShot();
+            string time = FrameTime;
+            frameDate = (shown == null || string.IsNullOrEmpty(time) || time.Length < 19) ? string.Empty : time.Substring(0, 19);
+            timeMode = 0;
+            // SnapShot keeps its bitmap for the next call, so the caller gets a copy it may dispose.
+            return shown == null ? null : new Bitmap(shown);
+        }
 
         public event EventHandler<ErrorArgs> EvError { add { evError += value; } remove { evError -= value; } }
         public event EventHandler<PlayStatusArgs> EvPlayStatus { add { evPlayStatus += value; } remove { evPlayStatus -= value; } }
@@ -127,8 +236,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public void Fish3DPTZReset() { }
         public int EquipmentId { get; set; }
         public int CameraId { get; set; }
-        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime FrameDate { get { return _FrameDate; } }  private Lorvolin.Bus.Asx.FW.DateLib.AsDateTime _FrameDate;
-        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime NowFrameDate { get { return _NowFrameDate; } }  private Lorvolin.Bus.Asx.FW.DateLib.AsDateTime _NowFrameDate;
+        /// <summary>表示中のフレームの日時（FrameTime の UTC をこの PC のタイムゾーンで）。なければ null。</summary>
+        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime FrameDate
+        {
+            get
+            {
+                DateTime utc;
+                return DateTime.TryParseExact(FrameTime, "yyyy/MM/dd HH:mm:ss:fff", CultureInfo.InvariantCulture,
+                    DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out utc) ? new AsDateTime(utc.ToLocalTime()) : null;
+            }
+        }
+        /// <summary>表示中のフレームの日時（Gmt が UTC、FrameDate と同じ）</summary>
+        public Lorvolin.Bus.Asx.FW.DateLib.AsDateTime NowFrameDate { get { return FrameDate; } }
         public Lorvolin.Bus.Asx.FW.Equipments.VideoActiveXStatus Status { get; set; }
         public Lorvolin.Bus.Asx.FW.Equipments.ElectronicZoomValue ElectronicZoom { get; set; }
         public int StreamType { get; set; }
