@@ -162,6 +162,45 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         CameraSelect = StartCamera, GroupSelect = StartGroup, SequenceSelect = StartSequence,
         AreaMode_1 = Display1Screen, AreaMode_4 = Display4Screen, AreaMode_9 = Display9Screen, AreaMode_16 = Display16Screen,
         Night = NightModeOn, NightCancel = NightModeOff,
+
+        // The main operation application's (009) names for the device's codes, by the handlers its
+        // key mapping (Cu950ControllerEventManager, _4K) binds them to, as the console's above: the
+        // jog keys it remaps to camera stepping or jumps are the +/- keys; its direct fast-forward
+        // and rewind keys are the shuttle steps; the display-change keys of its forms' switches.
+        Escape = Esc, Decide = Enter, Key1 = StopSequence, DisplayScreenSwitching = StopSequence,
+        JogRight = Plus, JogLeft = Minus, PlayAmount01 = Plus, RewindPlayAmount01 = Minus,
+        CamUp = CameraSwitchingPlus, CamDown = CameraSwitchingMinus, CameraUp = CameraSwitchingPlus, CameraDown = CameraSwitchingMinus,
+        FastForward = Jump, Rewind = BackJump, PlayJump = Jump, PlayReverseJump = BackJump,
+        F = Forward1, Key1F = Forward2, Key2F = Forward3, Key3F = Forward4, Key4F = Forward5, Key5F = Forward6, Key6F = Forward7,
+        B = Rewind1, Key1B = Rewind2, Key2B = Rewind3, Key3B = Rewind4, Key4B = Rewind5, Key5B = Rewind6, Key6B = Rewind7,
+        FastPlayStep01 = Forward1, FastPlayStep02 = Forward2, FastPlayStep03 = Forward3, FastPlayStep04 = Forward4,
+        FastPlayStep05 = Forward5, FastPlayStep06 = Forward6, FastPlayStep07 = Forward7,
+        FastWindBackStep01 = Rewind1, FastWindBackStep02 = Rewind2, FastWindBackStep03 = Rewind3, FastWindBackStep04 = Rewind4,
+        FastWindBackStep05 = Rewind5, FastWindBackStep06 = Rewind6, FastWindBackStep07 = Rewind7,
+        PresetNumber = StartCamera, SequenceNumber = StartGroup, LINK = StartSequence,
+        CameraNumberSelect = StartCamera, GroupNumberSelect = StartGroup, SeqNumberSelect = StartSequence,
+        Screen1 = Display1Screen, Screen2 = DisplayMultiScreen, Screen3 = Display16Screen, Screen4 = Display4Screen, Screen9 = Display9Screen,
+        Screen16 = Display16Screen, ScreenQuartered = DisplayMultiScreen, VideoPause = Display9Screen,
+        DisplayScreenChange1 = Display1Screen, DisplayScreenChange2 = DisplayMultiScreen, DisplayScreenChange4 = Display4Screen,
+        DisplayScreenChange8 = Display16Screen, DisplayScreenChange9 = Display9Screen,
+        CTRL16 = Display1Screen, CTRL15 = Display4Screen, CTRL09 = Display9Screen, CTRL06 = Display16Screen, CTRL13 = DisplayMultiScreen,
+        CU950_1 = Display1Screen, CU950_2 = Display4Screen, CU950_3 = Display9Screen, CU950_4 = Display16Screen, CU950_5 = DisplayMultiScreen,
+        F4 = Display4Screen, F9 = Display9Screen, NUM = DisplayMultiScreen,
+        FocusOrLuminosityUp = IrisOpen, FocusOrLuminosityDown = IrisClose, BrightnessUp = IrisOpen, BrightnessDown = IrisClose,
+        AutoStart = AutoOn, AutoEnd = AutoOff, FullAdjustmentPlay = AutoOn, FullAdjustmentStop = AutoOff,
+        PlayOn = Play, PlayNormal = Play, PlayStop = Stop, PlayPause = Pause, LatestFrame = GotoLast, PlayLast = GotoLast,
+        FrameAdvance = Skip, FrameBack = BackSkip, PlaySkipPlay = Skip, PlayReverseSkipPlay = BackSkip,
+        SkipOn = NextImage, SkipBack = PreviousImage, PlaySceneSendingPlay = NextImage, PlayReverseSceneSendingPlay = PreviousImage,
+        RecOn = StartRecording, RecOff = StopRecording, RecordingStart = StartRecording, RecordingStop = StopRecording,
+        AlarmFilmReset = AlarmReset, G = AlarmLive, H = AlarmPlay, AlarmDisplay = AlarmPlay,
+        AUX1 = Aux1On, AUX1_OFF = Aux1Off, AUX2 = Aux2On, AUX2_OFF = Aux2Off,
+        PresetAux1On = Aux1On, PresetAux1Off = Aux1Off, PresetAux2On = Aux2On, PresetAux2Off = Aux2Off,
+        WiperMove = WiperOn, WiperStop = WiperOff, PresetWiperOn = WiperOn, PresetWiperOff = WiperOff,
+        IR = NightModeOn, NotIR = NightModeOff, PresetNightMode = NightModeOn, PresetNightModeOff = NightModeOff,
+        // Preset keys by their handlers: picSetPresetForController calls a preset (the console's SET),
+        // picRegistrationPresetForController registers one (BACK); auto focus / auto tracking is CAMREG.
+        PresetCallForOperation = PresetCall, PresetRegistration = PresetSetting, PresetSet1 = PresetCall, PresetCall1 = PresetSetting,
+        AutoFocusOrAutoTrack = FocusAuto, AutoTracking = FocusAuto,
     }
 
     /// <summary>
@@ -175,6 +214,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         Inside,
         /// <summary> The console's name: raised on the library's read thread (not the UI thread)</summary>
         SUB = Inside,
+        /// <summary> The main operation application's (009) names: raised off the form's UI thread, so the handler is posted to it</summary>
+        Contrary = Inside, UiThread = Inside,
     }
 
     /// <summary>
@@ -188,5 +229,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         ConnectTimeoutError,
         // The console's names: the connection lost (it logs a CU connection error), the port number in use twice, and the port number the xml defines not valid.
         Port = ConnectTimeoutError, Repeat = PortRepeatError, XML = PortNumberError,
+        // The main operation application's (009) names for the same three (it logs NW_LOG_CU_CONNECTION_ERR, NW_LOG_CU_REPEAT_ERR, and throws on the xml).
+        Other = ConnectTimeoutError, Adapter = PortRepeatError, Define = PortNumberError,
+        UdpPortInUse = ConnectTimeoutError, SequenceNumberDuplication = PortRepeatError, InvalidXml = PortNumberError,
     }
 }

@@ -26,5 +26,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         DOWNLOADCOMPLETE = 9,
         DLNODATA = 10,
         SdCardShouldNotWorking = 11,
+        // Names the main operation application's (009) download forms read them by, by the same rows: a file
+        // started, skipped, failed, done, the whole download done, no data, the SD card playing or shared.
+        start = Downloading, skip = DLNODATA, error = DownloadNg, partialComplete = DownloadOk, complete = DOWNLOADCOMPLETE,
+        nodata = NotData, camerasdbusy = SdCardShouldNotWorking, camerasdshare = AnotherDownloading,
+        UploadLogExist = DLNODATA, FileError = DownloadNg, Success = DownloadOk, Play = DOWNLOADCOMPLETE,
+        DeckPlaying = SdCardShouldNotWorking, OtherDownloading = AnotherDownloading,
     }
 }

@@ -65,5 +65,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         DownloadStart = Downloading, DownloadErr = DownloadNg, DLNODATA = NotData, DownloadStartErr = DownloadStartNg,
         DownloadComplete = 10,
         DownloadCancel = 11,
+        // Names the main operation application's (009) download forms read them by, by the same rows as the
+        // console's: a file started, failed, done, the whole download done, no data, the recorder's start
+        // failure (the count stays at 0), cancelled.
+        start = Downloading, error = DownloadNg, DownloadFileURLErr = DownloadNg, partialComplete = DownloadOk,
+        complete = DownloadComplete, Play = DownloadComplete, nodata = NotData, Ambaerror = DownloadStartNg,
+        DeviceServerErr = DownloadStartNg, cancel = DownloadCancel,
     }
 }

@@ -27,6 +27,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 			Disconnected,		// カメラ不正切断
 			// The console's (017) names: no change, and the health check's good / bad.
 			None = NotChanged, Internal_Good = Connected, Internal_Bad = Disconnected,
+			// The main operation application's (009) names for the same three.
+			NONE = NotChanged, NON = NotChanged, Normal = NotChanged,
+			Connection = Connected, ConnectionNormal = Connected, Connect = Connected,
+			Disconnection = Disconnected, ConnectionError = Disconnected, Error = Disconnected, DisConnected = Disconnected,
 		}
 
         /// <summary>

@@ -193,5 +193,31 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         EncoderRetryLogOnDone = LogOnRetrySuccess, EncoderRetryFailed = ChangedStatus, PairingError = RtspError,
         // 055: the drawing-performance zoom limit set and released (fish-eye errors 7600, 7601), raised by nothing else.
         CameraPerformanceLimitZoom = 1000, CameraPerformanceLimitZoomRelease = 1001,
+        // The main operation application (009): notices its four network-error handlers (MainForm, FullScreenForm and
+        // their 4K editions) react to that no plug-in of this suite raises: a camera's auto patrol running (no action),
+        // the audio check of the shown camera, the auto patrol log (returned to MainAPRemoteObject), the luminosity
+        // end (no action), and a camera at / saved to a preset position (shows / hides the PC-MOR title).
+        CAM_AUTO_PATROL = 1100, ExtractionAudioCheck, CAM_AUTO_PATROL2, CAM_LUMI_END, CAM_PRESET, CAM_PRESET_SAVE,
+        CameraChannelChange = CAM_AUTO_PATROL, CameraPtzEnd = CAM_AUTO_PATROL, CAMERA_AUTO_PATROL_RUNNING = CAM_AUTO_PATROL,
+        ImageQualitySet = ExtractionAudioCheck, CameraPtzStart = ExtractionAudioCheck, CAMERA_AUTO_PATROL_START = ExtractionAudioCheck,
+        AutoPatrolLogSend = CAM_AUTO_PATROL2, SICTransitionComplete = CAM_AUTO_PATROL2, CAMERA_AUTO_PATROL_END = CAM_AUTO_PATROL2,
+        CameraCtrl = CAM_LUMI_END,
+        PcMorDisplayStart = CAM_PRESET, CameraPresetPosChange = CAM_PRESET, CAMERA_PRESET_POS = CAM_PRESET,
+        PcMorCameraSave = CAM_PRESET_SAVE, CameraPresetSave = CAM_PRESET_SAVE, CAMERA_PRESET_POS_SAVE = CAM_PRESET_SAVE,
+        // 009's names for the statuses the live monitor (008) reacts to, case by case in the same order: the area's
+        // delete and restart, the fish-eye receive change and its recovery (no action), and the restart after a
+        // recovery (the first of them also sets the health check on; the health check off is the normal status).
+        AuthorityError = NETWORK_ISCSI_ERR, NetworkQualityNG = NETWORK_ISCSI_ERR, RestartNoGoodNetworkMic = NETWORK_ISCSI_ERR, SD_REC_STS_CAM_NG = NETWORK_ISCSI_ERR,
+        BufferOverflow = FisheyeChangeNg, FisheyePanicChange = FisheyeChangeNg, FisheyeReceiveChange = FisheyeChangeNg, SD_REC_STS_CONNECT_FAIL = FisheyeChangeNg,
+        ConnectionLost = NETWORK_FISHEYE_RECOVERY, ServerRequestRedmine = NETWORK_FISHEYE_RECOVERY, SearchCheckTimeover = NETWORK_FISHEYE_RECOVERY, SD_REC_STS_CAM_NG_RETRY = NETWORK_FISHEYE_RECOVERY,
+        NollErrCameraStart = NETWORK_NW_HARD_ERR, HealthCheckAnswerRcvNG = NETWORK_NW_HARD_ERR, RiseVideoStop = NETWORK_NW_HARD_ERR, RestartNeededRecorder = NETWORK_NW_HARD_ERR, CAMERA_TEMPERATURE_WARNING = NETWORK_NW_HARD_ERR,
+        IpErrNasUnconnect = NETWORK_HOST_ERR, RiseMovieIntervalOver = NETWORK_HOST_ERR, RestartNeededCamera = NETWORK_HOST_ERR, SD_FILE_SYS_LOGIMGWRITE_ERR = NETWORK_HOST_ERR,
+        NetworkMicConnect = NETWORK_DETECT_ERR, RiseMovieAbnormalFrameRate = NETWORK_DETECT_ERR, RestartNeededNetworkMic = NETWORK_DETECT_ERR, VMD_MM1_CGI_CONNECTION_ERROR = NETWORK_DETECT_ERR,
+        NollErrCameraStop = NoError, HealthCheckReceiptNG = NoError, CAMERA_TEMPERATURE_ABNORMALITY = NoError,
+        // 009's other names: the CU controller's connection and repeat errors (as OFF), the image area's stop while the
+        // equipment is shown elsewhere / not (as 016's), its stop of all areas (016's OFF), the map's camera error and
+        // normal, and the status a parsed live-viewer notice starts from.
+        Lost = OFF, PermanentFailure = OFF, NG_WAIT = SWITCHING, OK = NoError, Test = OFF,
+        NetworkError = Error, NetworkNormal = NoError, SuccessHiRec_Normal = NoError,
     }
 }

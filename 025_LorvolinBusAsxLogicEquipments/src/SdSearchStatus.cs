@@ -31,5 +31,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		SdSearchSkip = 11,
 		// The console's (017) SD log windows play a chosen log time or alarm entry through the SD list search.
 		SD_STATUS_TIME_SLMODE_ASCENDING = After, Alarm = After,
+		// The main operation application's (009) names: play and live without an SD search (its forms enable the split
+		// layouts again), and the SD play or search (SD search results, the SD play check box).
+		END = Stop, Init = Stop, Initial = Stop, LiveShot = Stop, NORMAL = Stop, NORMAL_SEARCH = Stop, NoPlayMode = Stop,
+		NoSearch = Stop, Not = Stop, NotExitSdMode = Stop, OperationType_PlayerEvent = Stop, Playback = Stop, Recorder = Stop,
+		SD_SEARCH_STATUS_DEFAULT = Stop, STARTING = Stop, SdExportSearch = Stop, SdSearchStatus_Normal = Stop, SearchStop = Stop,
+		Start = Stop, WAIT = Stop, none = Stop, off = Stop,
+		FullPlay = After, Play = After, SD_SEARCH = After, Sd = After, SearchStart = After, Searching = After, searching = After,
 	}
 }

@@ -33,6 +33,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             ScreenModeChange = 3,
             Five = AREA_3X3,
             One = AREA_4X4,
+            // The main operation application's (009) names: no cropping, and the DB's type 0 (wide angle) / 1 (telephoto).
+            NotCropping = NONE, NonMode = NONE, TYPE_NONE = NONE, UNKNOWNTYPE = NONE, NoCropping = NONE, DoNOTcropping = NONE,
+            NotSet = NONE, NonCropping = NONE, CROPPING_INVALID = NONE,
+            Cropping_WideAngle = AREA_3X3, Cropping_Telephoto = AREA_4X4,
         }
 
         private static readonly CroppingComponent _instance = new CroppingComponent();

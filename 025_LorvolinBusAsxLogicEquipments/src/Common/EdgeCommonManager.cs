@@ -38,6 +38,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             SD_ReverseSeek = JUMP_REVERSE,
             SD_PlaySkip = SKIP,
             SD_ReversePlay = SKIP_REVERSE,
+
+            // The main operation application's (009) names, by what its playback buttons do: back to live,
+            // play, pause, the speed steps, the interval jumps, and the move to the next / previous recording.
+            Stop = STOP, PlayStop = STOP, CAMERA_STOP = STOP, ToLive = STOP, CAMERA_CONTROL_PLAY_PAUSE = STOP,
+            NormalPlayStop = STOP, Standard = STOP, SearchJumpOneFrame = STOP, PlaybackControl_Close = STOP,
+            Play = PLAY, ExecutePlay = PLAY, CAMERA_CONTROL_PLAYMODE_SD = PLAY,
+            Pause = TMP_STOP, PlayPause = TMP_STOP, TEMPORARYSTOP = TMP_STOP, ExecutePause = TMP_STOP, CAMERA_CONTROL_REWIND = TMP_STOP,
+            FAST_PLAY = HIGHSPEED, FastPlaySpeed = HIGHSPEED, HighSpeedPlay = HIGHSPEED, DIRECT_FASTPLAY = HIGHSPEED, EdgeSDPlayback = HIGHSPEED,
+            ExecuteReverse = HIGHSPEED, CAMERA_CONTROL_ADVANCE = HIGHSPEED,
+            Jump = JUMP, JumpToInterval = JUMP, IntervalForward = JUMP, CAMERA_CONTROL_PLAY_RS = JUMP,
+            ReverseJump = JUMP_REVERSE, REVERSE_JUMP = JUMP_REVERSE, ReverseJumpToInterval = JUMP_REVERSE, IntervalReverse = JUMP_REVERSE, CAMERA_CONTROL_PLAY_LS = JUMP_REVERSE,
+            Skip = SKIP, POS_SKIP = SKIP, SkipPlayTime = SKIP, ExecuteFrameForward = SKIP, CAMERA_CONTROL_SECOND_ADVANCE = SKIP,
+            ReverseSkip = SKIP_REVERSE, POS_REVERSE_SKIP = SKIP_REVERSE, JumpPlayTime = SKIP_REVERSE, ExecuteFrameBack = SKIP_REVERSE, CAMERA_CONTROL_SECOND_RETURN = SKIP_REVERSE,
         }
 
         private static readonly object _syncRoot = new object();
@@ -150,6 +163,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                 data.summertime = playTime.Summertime ? 1 : 0;
             }
             return data;
+        }
+
+        /// <summary>
+        /// SD再生制御通知を、主監視画面（009）がライブIPへ文字列メッセージで送る形で作成します：
+        /// 「エリアNO,制御種別,早送り速度,ジャンプ秒数」に、再生日時があれば
+        /// 「年,月,日,時,分,秒,ミリ秒,タイムゾーン,サマータイム(1/0)」（GMT）を続けます。
+        /// 再生日時がなければ空の項目を一つ付けます（受け側は4項目以下を捨て、13項目のときだけ日時を読みます）。
+        /// </summary>
+        public string GetCameraSDPlayControlMessage(int areaNo, CameraSDPalyModeType modeType, int directStep = -1,
+                                                    int jumpIntervalIndex = -1, AsDateTime playTime = null)
+        {
+            SvEdgeRecordingCtlNtyData data = GetCameraSDPlayControlMessage2(areaNo, modeType, directStep, jumpIntervalIndex, playTime);
+            string message = data.areaNo + "," + data.ctrlType + "," + data.directStep + "," + data.addSeconds + ",";
+            if (playTime == null)
+            {
+                return message;
+            }
+            DateTime t = data.playTime;
+            return message + t.Year + "," + t.Month + "," + t.Day + "," + t.Hour + "," + t.Minute + "," + t.Second + ","
+                   + t.Millisecond + "," + data.TimeZone + "," + data.summertime;
         }
     }
 }

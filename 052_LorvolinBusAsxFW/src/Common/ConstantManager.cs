@@ -248,6 +248,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             RECORD_SERVER = -203,
             // The console's (017) POS list logo: the OEM and demo editions, and the project edition no licence of this edition gives.
             Pi = OEM, Std = Demo, Pe = -18,
+            // The main operation application's (009) names: the demo main licence (its decoder form's demo
+            // suffix, its full screen's expiry check) and the project edition of its POS list logo.
+            Demonstration = Demo, STANDARD = Demo, PRJ = Pe,
         }
 
         /// <summary>

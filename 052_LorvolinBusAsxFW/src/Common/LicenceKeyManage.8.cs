@@ -407,6 +407,36 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // The console's (017) report entry form: the motion-line analysis (AVMD frame, trace line) option,
             // which no licence key of this edition carries.
             AsDataControl = -261,
+            // The main operation application's (009) names, by what each check gates: the visibility
+            // enhancement (its enhancement menu and buttons, their text, the resend after a stream change),
+            // the split screens above 16 (groups, sequences, 25-64 screen layouts), the video server (VI
+            // equipment in the trees, map and searches), the fish-eye, face matching, PC-MOR, POS, the map,
+            // the CU-950 controller start (as the console's copy), and the two options the live frame reset
+            // needs (multi monitor and the screens above 16).
+            CropEnhance = VisibilityEnhancement, CroppingEnhancement = VisibilityEnhancement, DIGITAL_PTZ = VisibilityEnhancement,
+            DialogueAssist = VisibilityEnhancement, EMModule = VisibilityEnhancement, ENHANCEMENT = VisibilityEnhancement,
+            EV = VisibilityEnhancement, EdgeRecordingVisibilityEnhancement = VisibilityEnhancement, Enhance = VisibilityEnhancement,
+            EnhancedReproduction = VisibilityEnhancement, EnhancementMapping = VisibilityEnhancement, FaceRecognitionFunction = VisibilityEnhancement,
+            FourK = VisibilityEnhancement, FullScreen = VisibilityEnhancement, Imagant2 = VisibilityEnhancement,
+            ImageEnhancement = VisibilityEnhancement, ImageProcessing = VisibilityEnhancement, ImageQualityImprovement = VisibilityEnhancement,
+            MFP = VisibilityEnhancement, MagnifyAbsorb = VisibilityEnhancement, MeetMediaENHANCE = VisibilityEnhancement,
+            Visibility = VisibilityEnhancement, VisibilityEnhancementMode = VisibilityEnhancement, VisivilityEnhance = VisibilityEnhancement,
+            VisualIpmix = VisibilityEnhancement,
+            A500EXDIV = MoreSixteen, ExpansionipmixI = MoreSixteen, HIGHER_SCREEN_COUNT = MoreSixteen, MULTIPLE_MONI = MoreSixteen,
+            OverSixteen = MoreSixteen, OverSixteenScreen = MoreSixteen, SCREEN_25_49 = MoreSixteen, VIEW_16CH = MoreSixteen, Web_Viewer = MoreSixteen,
+            Analysys = ViServer, Cu950Video = ViServer, DynamicResolution = ViServer, IPCAMSC = ViServer, VIAPI = ViServer,
+            VIP = ViServer, VIRTUAL_AREA = ViServer, ValueImage = ViServer, VideoInput = ViServer,
+            AreaFisheye360bultinDewarp = FishEye, FourVga = FishEye,
+            AI = FaceSearch, FaceFrame = FaceSearch, P2PPLUS_200 = FaceSearch,
+            PcDirectEx = PcMor, PcMonitor = PcMor, AEPosSearch = Pos, MAP = MapMultiMonitor,
+            CuController = CU950_LINI_KEYSTROKE, OptCU950 = CU950_LINI_KEYSTROKE,
+            MultiMonitorExtension = MapMultiMonitor, OP1_LICENSE = MapMultiMonitor, LIVEREFRESH = MapMultiMonitor,
+            ScreenExtension = MoreSixteen, Giga = MoreSixteen, LIVE = MoreSixteen,
+            // Options 009 names that no licence key of this edition carries: the alarm snapshot windows, the
+            // presenter (live logic correction) equipment, photo print, the bitmap still picture, the
+            // timeline window, the image trimming equipment, the ASR500 remote.
+            AlarmImage = -271, OptionStatus1_LicenceKey = AlarmImage, LIVE_LOGICAL_CORRECTION = -272, PhotoPrint = -273,
+            PlaybackStillPictureBmp = -274, SimpleImageSave = PlaybackStillPictureBmp, TimeLine = -275, Trimming = -276, AsRemote = -277,
         }
         /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
         /// option-only key is the category-3 one its other editions test by number.</summary>

@@ -29,5 +29,8 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         Japan = Yyyymmdd, WesternHoliday = Mmddyyyy, Kr = Ddmmyyyy, EuropeanHoliday = Ddmmmyyyy, WesternHolidayAbb = Mmmddyyyy,
         // The decoder form (009, 017) names the stored formats so.
         YYYY_MM_DD_Type1 = Yyyymmdd, MM_DD_YYYY_Type1 = Mmddyyyy, DD_MM_YYYY_Type1 = Ddmmyyyy, DD_MMM_YYYY_Type1 = Ddmmmyyyy, MMM_DD_YYYY_Type1 = Mmmddyyyy,
+        // 009's decoder form (dd/MMM/yyyy, MMM/dd/yyyy) and its 4K main form name the stored formats so.
+        DM = Ddmmmyyyy, MD = Mmmddyyyy,
+        YearMonthDayType = Yyyymmdd, AmericanType = Mmddyyyy, AmericanType2 = Ddmmyyyy, AmericanType3 = Ddmmmyyyy, AmericanType4 = Mmmddyyyy,
     }
 }

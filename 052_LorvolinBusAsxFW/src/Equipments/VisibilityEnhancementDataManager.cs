@@ -136,6 +136,17 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             // The operation tab's (017) short names for the user settings and normal.
             User1 = EnhancementUser1, User2 = EnhancementUser2, User3 = EnhancementUser3, User4 = EnhancementUser4, NoProcess = NoProcessing,
         }
+
+        /// <summary>
+        /// ユーザー設定の番号（GetEnhancementInfoUser / SetEnhancementInfoSettingName の userNum：0=ユーザー１）
+        /// </summary>
+        public enum EnhancementInfoUserType
+        {
+            User1 = 0,
+            User2 = 1,
+            User3 = 2,
+            User4 = 3,
+        }
         #endregion
 
         #region フィールド
