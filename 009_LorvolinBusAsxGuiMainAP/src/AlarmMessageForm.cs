@@ -789,8 +789,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             PermissionController ctl = PermissionController.Instance;
             // Both the equipment and the camera must be enabled in the logged-on user's partition.
             // The two are checked as separate keys, not as one pair.
-            if (ctl.LogOnUserInfo.CameraPartition.EnableCameras.Contains(Logic.Partition.CameraPartitionKey.EquipmentKeys.Equipment, equipmentId)
-                && ctl.LogOnUserInfo.CameraPartition.EnableCameras.Contains(Logic.Partition.CameraPartitionKey.EquipmentKeys.Camera, cameraId))
+            if (ctl.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)ResourceType.Equipment, equipmentId)
+                && ctl.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)ResourceType.Camera, cameraId))
             {
                 return true;
             }

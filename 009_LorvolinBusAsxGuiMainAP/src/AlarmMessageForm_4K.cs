@@ -741,7 +741,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			{
 				if (null != EquipmentManager.GetCameraKeyFromId(equipmentId, cameraId))
 				{
-					IntDoubleKeyCollection enableCameras = PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras;
+					EnableCameraInfoCollection enableCameras = PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras;
 					if (enableCameras.Contains(0, equipmentId)
 					 && enableCameras.Contains(1, cameraId))
 					{

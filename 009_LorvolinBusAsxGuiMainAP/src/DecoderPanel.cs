@@ -7,6 +7,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -2,6 +2,7 @@ using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Logic.libimapi2;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -20,6 +21,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CALRIVEX.Lib.EvApi;
 using DownloadStatus = Lorvolin.Bus.Asx.Logic.Equipments.DownloadStatus;
+using ErrorArgs = CALRIVEX.Lib.VIApi.ErrorArgs;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -476,7 +478,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // this form.
             _evAPI.DownloadStatusEnable = 1;
             _evAPI.ErrorEnable = 1;
-            _evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(EvApiControl_DownloadStatusEvent);
+            _evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(EvApiControl_DownloadStatusEvent);
             _evAPI.evError += new EventHandler<ErrorArgs>(EvApiControl_ErrorEvent);
         }
 
@@ -717,7 +719,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 Collection<CameraModel> cameras = new Collection<CameraModel>();
 
                 //機器初期取得
-                if (cameraInfo.GetCameraList(this._equipmentId, out cameras) == (int)Connection.Success)
+                if (cameraInfo.GetCameraList(this._equipmentId, out cameras) == 0)
                 {
                     foreach (CameraModel m in cameras)
                     {
@@ -758,7 +760,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 Collection<CameraModel> cameras = new Collection<CameraModel>();
 
                 //機器初期取得
-                if (cameraInfo.GetCameraList(this._equipmentId, out cameras) == (int)Connection.Success)
+                if (cameraInfo.GetCameraList(this._equipmentId, out cameras) == 0)
                 {
                     foreach (CameraModel m in cameras)
                     {
@@ -2395,7 +2397,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// ダウンロードステータスイベントの受信処理
         /// </summary>
         /// <param name="e">ダウンロードステータス情報</param>
-        public void EvApiControl_DownloadStatusEvent(object sender, CALRIVEX.Lib.EvApi.DownloadStatus e)
+        public void EvApiControl_DownloadStatusEvent(object sender, CALRIVEX.Lib.VIApi.DownloadStatus e)
         {
             // Only status 0 is handled, as the end of the current file. Other status values are
             // ignored.
@@ -2461,9 +2463,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // Only timeout, no-response and broken errors end this recorder. The current file is
             // marked error and the remaining files of this recorder are not tried. Other error
             // codes are ignored.
-            if (e.ErrorCode == (int)RetCode.evresult_timeout ||
-                e.ErrorCode == (int)RetCode.evresult_no_response ||
-                e.ErrorCode == (int)RetCode.evresult_broken)
+            if (e.ErrorCode == (int)CALRIVEX.Lib.VIApi.UserVIAPI.ErrorType.OpenError ||
+                e.ErrorCode == (int)CALRIVEX.Lib.VIApi.UserVIAPI.ErrorType.ServerDisconnect ||
+                e.ErrorCode == (int)CALRIVEX.Lib.VIApi.UserVIAPI.ErrorType.DownloadError)
             {
                 this._ASR500_DL_Status = DownloadStatus.error;
 

@@ -20,6 +20,7 @@ using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Logic.libimapi2;
 #endregion
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
@@ -465,8 +466,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             _evAPI = new CALRIVEX.Lib.EvApi.UserEvAPI();
             _evAPI.DownloadStatusEnable = 1;
             _evAPI.ErrorEnable = 1;
-            _evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.EvApi.DownloadStatus>(this.EvApiControl_DownloadStatusEvent);
-            _evAPI.evError += new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(this.EvApiControl_ErrorEvent);
+            _evAPI.evDownloadStatus += new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(this.EvApiControl_DownloadStatusEvent);
+            _evAPI.evError += new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(this.EvApiControl_ErrorEvent);
         }
 
         /// <summary>
@@ -2559,7 +2560,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="sender">呼び出し元オブジェクト</param>
         /// <param name="e">ダウンロード状態情報</param>
-        public void EvApiControl_DownloadStatusEvent(object sender, CALRIVEX.Lib.EvApi.DownloadStatus e)
+        public void EvApiControl_DownloadStatusEvent(object sender, CALRIVEX.Lib.VIApi.DownloadStatus e)
         {
             // ダウンロード完了(0)
             if (e.Status == 0)
@@ -2619,7 +2620,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="sender">呼び出し元オブジェクト</param>
         /// <param name="e">エラーログ</param>
-        public void EvApiControl_ErrorEvent(object sender, CALRIVEX.Lib.EvApi.ErrorArgs e)
+        public void EvApiControl_ErrorEvent(object sender, CALRIVEX.Lib.VIApi.ErrorArgs e)
         {
             // ダウンロードエラー(-3)、接続エラー(-13, -19)
             if (e.ErrorCode == -3 ||

@@ -10,6 +10,8 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using ConstantManager = Lorvolin.Bus.Asx.FW.Common.ConstantManager;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
+using EquipmentType = Lorvolin.Bus.Asx.FW.Equipments.EquipmentType;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -91,8 +93,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // Only Lorvolin and Onvif equipment is searched for cameras; other equipment
                     // types are ignored.
                     foreach (EquipmentModel equipment in equipmentList.Where(
-                        equipment => ((int)equipment.EquipmentType == (int)EquipmentType.Lorvolin) ||
-                                     (int)equipment.EquipmentType == (int)EquipmentType.Onvif))
+                        equipment => ((int)equipment.EquipmentType == (int)EquipmentType.Recoder) ||
+                                     (int)equipment.EquipmentType == (int)EquipmentType.Camera))
                     {
                         using (Camera camera = new Camera())
                         {
@@ -109,9 +111,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                     // partition enables both its equipment ID and its camera ID;
                                     // the two are checked separately, not as a pair.
                                     if (!(PermissionController.Instance.LogOnUserInfo.CameraPartition.
-                                          EnableCameras.Contains((int)CameraInfoType.EquipmentId, equipment.EquipmentId) &&
+                                          EnableCameras.Contains((int)ResourceType.Equipment, equipment.EquipmentId) &&
                                           PermissionController.Instance.LogOnUserInfo.CameraPartition.
-                                          EnableCameras.Contains((int)CameraInfoType.CameraId, cameraInfo.CameraId)))
+                                          EnableCameras.Contains((int)ResourceType.Camera, cameraInfo.CameraId)))
                                     {
                                         continue;
                                     }
@@ -141,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                                                                                   cameraInfo.VersionNo);
                                     heatCamData.PeopleCountMetaDataHourEnable = CapabilityInfoCommon.CheckPeopleCountMetaDataRangeModeHourFunction(cameraInfo.DispCatalogName,
                                                                                                                   cameraInfo.VersionNo);
-                                    if ((int)equipment.EquipmentType == (int)EquipmentType.Onvif)
+                                    if ((int)equipment.EquipmentType == (int)EquipmentType.Camera)
                                     {
                                         heatCamData.Name = cameraInfo.CameraName;
                                         heatCamData.User = equipment.EquipmentLoginId;
@@ -152,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         // at most one camera per Onvif equipment is written.
                                         break;
                                     }
-                                    else  if ((int)equipment.EquipmentType == (int)EquipmentType.Lorvolin && (int)cameraInfo.GetTarget == 2)
+                                    else  if ((int)equipment.EquipmentType == (int)EquipmentType.Recoder && (int)cameraInfo.GetTarget == 2)
                                     {
                                         // Lorvolin names carry the equipment name as a prefix,
                                         // e.g. "Unit1 / Cam3", while Onvif entries use the camera

@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(SettingData.Instance.Culture);
             this.InitializeComponent();
             // General users never see the adjust button, so only other admin types can move icons.
-            if (adminFlg == AdminType.GENERAL) { btn_iconAdjust.Visible = false; }
+            if (adminFlg == AdminType.General) { btn_iconAdjust.Visible = false; }
 
             this.ChageDesigner();
 
@@ -1162,7 +1162,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 // This method uses the MapMonitorInfo type, while the other map queries use
                 // IMapMonitor.
-                MapMonitorInfo operationMapMonitor = command.Command as MapMonitorInfo;
+                IMapMonitor operationMapMonitor = command.Command as IMapMonitor;
                 Collection<MapMonitorInfoModel> mapInfo = new Collection<MapMonitorInfoModel>();
 
                 operationMapMonitor.GetMapList(out mapInfo);
@@ -1382,7 +1382,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 if (picCamera.cameraIconImage != null)
                                 {
                                     MemoryStream iconImageStream = new MemoryStream();
-                                    picCamera.Image.Save(iconImageStream, ImageFormat.Png);
+                                    picCamera.Image.Save(iconImageStream, System.Drawing.Imaging.ImageFormat.Png);
                                     picCamera.cameraIconImage = iconImageStream;
                                 }
 
@@ -1476,7 +1476,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 // 変更があったら保存
                 var tmpInfo = SetMonitorMapInfo();
-                _mapSetting.UpdateMapSetting(tmpInfo);
+                _mapSetting.UpdateMapSetting(new System.Collections.Generic.List<MapSettingModel> { tmpInfo });
             }
 
 
@@ -1524,7 +1524,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // This is the PNG stream produced in CreateMap, or null when no custom icon
                     // image was loaded.
-                    model.CameraIconImage = ((CameraIconPicture)ctrl).cameraIconImage;
+                    model.CameraIconImage = ((CameraIconPicture)ctrl).cameraIconImage == null ? null : ((CameraIconPicture)ctrl).cameraIconImage.ToArray();
 
                     mapSettingInfo.CameraSettingInfoCollection.Add(model);
                 }
@@ -1588,7 +1588,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             // The POS mode is read from whichever main form fits the display size setting. With no
             // instance of that form, it is treated as off.
-            if (SettingData.Instance.UseDisplaySize == SettingData.SizeType.Rectangle)
+            if (SettingData.Instance.UseDisplaySize == SettingData.UseDisplaySizeType.Normal)
             {
                 if (MainForm.MainFormInstance != null && MainForm.MainFormInstance.IsPosSearchMonitorDisplay) return true;
             }

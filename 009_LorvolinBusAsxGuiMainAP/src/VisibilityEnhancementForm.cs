@@ -8,6 +8,7 @@ using System.Resources;
 using System.Reflection;
 
 using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

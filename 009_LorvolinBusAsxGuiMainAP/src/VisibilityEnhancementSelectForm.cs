@@ -2,6 +2,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.FW.Equipments;
+    using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.FW.Account;
     using System;
     using System.ComponentModel;

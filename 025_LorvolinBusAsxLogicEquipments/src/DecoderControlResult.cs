@@ -16,5 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The decoder panels (009, 017) name the accepted result so.
         Success = Ok,
         Normal = Ok,
+        // The main operation application's (009) decoder panel and form.
+        OK = Ok, Succeed = Ok,
     }
 }

@@ -10,6 +10,16 @@ namespace Lorvolin.Bus.Asx.Logic.libimapi2
     {
         BURN_MEDIA_TASK_PROGRESS = 0,
         BURN_MEDIA_TASK_FORMAT_MEDIA = 1,
+        // The main operation application's (009) download forms: the status message and the writing progress.
+        BURN = BURN_MEDIA_TASK_PROGRESS, WRITE = BURN_MEDIA_TASK_FORMAT_MEDIA,
+        BURN_MEDIA_TASK_FORMATTING = BURN_MEDIA_TASK_PROGRESS, BURN_MEDIA_TASK_WRITING = BURN_MEDIA_TASK_FORMAT_MEDIA,
+    }
+
+    /// <summary>A file or folder to put on the disc (009's download forms list both kinds so).</summary>
+    public interface IMediaItem
+    {
+        string Path { get; }
+        bool AddToFileSystem(IFsiDirectoryItem rootItem);
     }
 
     /// <summary>State of one burn: the recorder, and the last progress the writer reported.</summary>
@@ -32,7 +42,7 @@ namespace Lorvolin.Bus.Asx.Logic.libimapi2
     }
 
     /// <summary>A file to put on the disc.</summary>
-    public class FileItem
+    public class FileItem : IMediaItem
     {
         /// <exception cref="FileNotFoundException">The file does not exist.</exception>
         public FileItem(string path)
@@ -55,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Logic.libimapi2
     }
 
     /// <summary>A folder (with everything under it) to put on the disc.</summary>
-    public class DirectoryItem
+    public class DirectoryItem : IMediaItem
     {
         /// <exception cref="DirectoryNotFoundException">The folder does not exist.</exception>
         public DirectoryItem(string path)

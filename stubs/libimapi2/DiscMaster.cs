@@ -5,10 +5,14 @@ using System.Collections;
 namespace Lorvolin.Bus.Asx.Logic.libimapi2
 {
     /// <summary>The machine's disc recorders, listed by unique recorder ID.</summary>
-    public interface MsftDiscMaster2 : IEnumerable
+    public interface IDiscMaster2 : IEnumerable
     {
         /// <summary>True when the machine has a disc recorder that can be used.</summary>
         bool IsSupportedEnvironment { get; }
+    }
+
+    public interface MsftDiscMaster2 : IDiscMaster2
+    {
     }
 
     /// <summary>The disc master: no recorder here.</summary>

@@ -25,7 +25,11 @@ namespace Lorvolin.Bus.Asx.Logic.libimapi2
         IStream ImageStream { get; }
     }
 
-    public interface MsftFileSystemImage
+    public interface MsftFileSystemImage : IFileSystemImage
+    {
+    }
+
+    public interface IFileSystemImage
     {
         FsiFileSystems FileSystemsToCreate { set; }
         string VolumeName { set; }

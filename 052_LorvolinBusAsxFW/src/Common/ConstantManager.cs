@@ -986,6 +986,17 @@ namespace Lorvolin.Bus.Asx.FW.Common
         }
 
         /// <summary>
+        /// The main operation application's (009) map asks the icon by the camera's map icon (its
+        /// direction), pan/tilt type and state (0 normal, 1 alarm, 2 cannot connect) and an option
+        /// text; the icon files hold one picture per pan/tilt type and state, so the file is the one
+        /// GetFileNameOfCameraIconOnMapNew gives.
+        /// </summary>
+        public string GetFileNameOfCameraIconOnMap(int cameraIcon, int pantilttype, int state, string option)
+        {
+            return GetFileNameOfCameraIconOnMapNew(pantilttype, state, 0);
+        }
+
+        /// <summary>
         /// グラフィックマップのカメラアイコンファイル名を取得
         /// カメラがアラーム状態かどうかで使用するアイコンを変更する
         /// </summary>
