@@ -219,5 +219,23 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // normal, and the status a parsed live-viewer notice starts from.
         Lost = OFF, PermanentFailure = OFF, NG_WAIT = SWITCHING, OK = NoError, Test = OFF,
         NetworkError = Error, NetworkNormal = NoError, SuccessHiRec_Normal = NoError,
+        // The ND300 plug-in's (062) live, play and forced stop log-off reasons: a hardware or connection
+        // failure, an authentication error, an unknown error and the user's failed log-on are the states
+        // above; the play's log-on lost (its retry notice after a failed log-on is the failed log-on) and
+        // the process-side ends, the "ping succeeded" of an ordinary command and the illegal stops that
+        // only clear the area's share are values of their own.
+        NetErrorHardware = NETWORK_NW_HARD_ERR, NetErrorConnect = NetworkConnectingError, AuthError = AuthenticationError,
+        ErrorUnknown = Unknown, LoginErrorAuth = DisconnectByUserUnauthentication, LogNotOnUIDinvalid = NotLogOn,
+        LoginErrorUIDExistence = 1002, ProcessError, IdleTimeout, ErrorPeer, LogNotOnServer, LogNotOnNetwork, LogNotOnUidTimeout,
+        PingSucceeded, IllegalLogOff, IllegalStop, IllegalRestart, IllegalReboot,
+        // The HD300 plug-in's (058) live and play log-off reasons: a connection timed out or lost, a stream
+        // receive error, a camera not connected, a failed log-on, the recorder over its log-on capacity,
+        // a failed log-on and another network error (the states above); a failed log-off, a camera over
+        // its capacity, a go-to-date retry error and the "don't log off" of ordinary play commands are
+        // values of their own. A play stop with NONE logs off.
+        ConnectionTimeOut = MediaReceiveTimeout, ConnectionLoss = MainConnectLost, CameraRecvError = StreamConnectError,
+        CameraNotConnection = NetworkConnectingError, LogonError = NotLogOn, RecorderLogonCapacityOver = LimitOver,
+        LOG_ON_FAIL = NotLogOn, OTHER_NETWORK_ERROR = Error, NONE = NoError,
+        CameraLogonCapacityOver = 1018, LOG_OFF_FAIL, GOTODATE_RETRY_ERROR, NOT_LOG_OFF,
     }
 }
