@@ -963,13 +963,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         private void liveIP_resize()
         {
             int top = pnlInfomation.Visible ? pnlInfomation.Bottom : 0;
-            for (int idx = 0; idx < appWin.Length; idx++)
-            {
-                if (appWin[idx] != IntPtr.Zero)
-                {
-                    MoveWindow(appWin[idx], 0, top, ClientSize.Width, ClientSize.Height - top, true);
-                }
-            }
+            LiveIPWindowMessenger.Resize(appWin, new System.Drawing.Rectangle(0, top, ClientSize.Width, ClientSize.Height - top));
         }
 
         /// <summary>
@@ -994,13 +988,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         /// </summary>
         private void allIP_SendMessage(int msg, int wParam, IntPtr lParam)
         {
-            for (int idx = 0; idx < appWin.Length; idx++)
-            {
-                if (appWin[idx] != IntPtr.Zero)
-                {
-                    SendMessage(appWin[idx], msg, wParam, lParam);
-                }
-            }
+            LiveIPWindowMessenger.SendMessage(appWin, msg, wParam, lParam);
         }
 
         /// <summary>
@@ -1008,13 +996,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         /// </summary>
         private void allIP_SendMessageString(int wParam, string msgData)
         {
-            for (int idx = 0; idx < appWin.Length; idx++)
-            {
-                if (appWin[idx] != IntPtr.Zero)
-                {
-                    SendMessageString(appWin[idx], wParam, msgData);
-                }
-            }
+            LiveIPWindowMessenger.SendMessageString(appWin, wParam, msgData);
         }
 
         /// <summary>
@@ -1026,28 +1008,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             {
                 return;
             }
-            byte[] data = System.Text.Encoding.Default.GetBytes(msgData);
-            IntPtr dataPointer = Marshal.AllocHGlobal(data.Length);
-            IntPtr cdsPointer = IntPtr.Zero;
-            try
-            {
-                Marshal.Copy(data, 0, dataPointer, data.Length);
-                COPYDATASTRUCT cds;
-                cds.dwData = 0;
-                cds.cbData = data.Length;
-                cds.lpData = dataPointer;
-                cdsPointer = Marshal.AllocHGlobal(Marshal.SizeOf(cds));
-                Marshal.StructureToPtr(cds, cdsPointer, false);
-                SendMessage(hWnd, WM_COPYDATA, wParam, cdsPointer);
-            }
-            finally
-            {
-                if (cdsPointer != IntPtr.Zero)
-                {
-                    Marshal.FreeHGlobal(cdsPointer);
-                }
-                Marshal.FreeHGlobal(dataPointer);
-            }
+            LiveIPWindowMessenger.SendMessageString(new IntPtr[] { hWnd }, wParam, msgData);
         }
 
         /// <summary>

@@ -13,13 +13,10 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
-using LicenceManager = Lorvolin.Bus.Asx.FW.LicenceManager;
 using ScalingLibrary;
 using System.Security.Policy;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 
-using VideoManageApi = Equipments.Api.VideoManageApi;
-using RemoteApi = Equipments.Api.RemoteApi;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

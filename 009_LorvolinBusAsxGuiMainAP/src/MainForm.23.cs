@@ -20,13 +20,12 @@ using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using ImageAreaUC = Lorvolin.Bus.Asx.FW.UserControl.ImageAreaUC;
 
 #endregion using
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-	internal partial class MainForm
+	public partial class MainForm
 	{
 		/// <summary>
 		/// ウィンドウプロシージャー

@@ -14,6 +14,7 @@ using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using System.Drawing.Drawing2D;
 using System.Runtime.Remoting.Messaging;
+using PresetInfo = CALRIVEX.Lib.VIApi.PresetInfo;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         OperationLogWriterLapForRec("OPE_LOG_REP_CLICK_REC_STOP");
 
                         //画像の録画報告を受けて録画ボタンを切り替えるため、ここでは他画像の録画ボタンの変更は行わない
-                        allIP_SendMessage(MainDefine.WM_MAIN_P_HDD_COMMAND, (int)RemoteObject.HDDOperationKind.RecordingStop, System.IntPtr.Zero);
+                        allIP_SendMessage(MainDefine.WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_RECORD_STOP, System.IntPtr.Zero);
                     }
                 }
                 finally

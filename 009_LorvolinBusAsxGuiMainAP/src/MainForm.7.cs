@@ -9,9 +9,6 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using DateTimeAxis = Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl.DateTimeAxis;
-using FMControl = Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.Control.ImageWindowControl.FMControl;
-using TimeRange = Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl.TimeRange;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

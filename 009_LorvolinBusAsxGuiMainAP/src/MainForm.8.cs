@@ -17,6 +17,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using Lorvolin.Bus.Asx.Logic.AsDB;                             //DB lib.
     using System.Windows.Forms;
     using System.Windows.Threading;
+    using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
     #endregion using
 

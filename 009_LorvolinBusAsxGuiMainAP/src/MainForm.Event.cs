@@ -245,12 +245,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         areaSectio += ":SelectArea";
 
                         // タイマー止める前に送っておく
-                        this.WaitMutex(this.m_MutexMessage, -1);
+                        this.WaitMutex(m_MutexMessage, -1);
                         this.allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, System.IntPtr.Zero);
                         // Message 5 is sent as a raw number rather than a named constant; it
                         // carries the rearranged area string built above.
                         this.allIP_SendMessageString(5, areaSectio);
-                        this.ReleaseMutex(this.m_MutexMessage);
+                        this.ReleaseMutex(m_MutexMessage);
 
                         // Clicking the area again makes the IP devices fetch live data for the new
                         // sixteen-area layout.

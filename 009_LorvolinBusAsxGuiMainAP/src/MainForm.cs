@@ -1834,12 +1834,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 再生画面の日時
         /// </summary>
-        private AsDateTime _CamDateTime = new AsDateTime();
+        private AsDateTime _CamDateTime = new AsDateTime(DateTime.Now);
 
         /// <summary>
         /// クリップボード移動用日時
         /// </summary>
-        private AsDateTime _playTime = new AsDateTime();
+        private AsDateTime _playTime = new AsDateTime(DateTime.Now);
 
         #endregion DataMembers
 
@@ -1948,7 +1948,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Face image registration control; null until it is created.
         /// </summary>
-        private CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls.UCRegistFaceImage m_frmRfi = null;
+        private PersonRegist.UCRegistFaceImage m_frmRfi = null;
 
         /// <summary>
         /// Face match threshold, kept between MIN and MAX_FACE_IMAGE_THRESHOLD (0.0 to 3.0).
@@ -2115,7 +2115,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 画面構成
         /// </summary>
-        private ScreenComponent _screenComponent = ScreenComponent.Normal;
+        private ScreenComponent _screenComponent = new ScreenComponent(SettingData.Instance.OperationMaxScreenNumber);
 
         #region 歪補正
 

@@ -11,7 +11,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// <summary>
     /// カメラ情報（T_MCAMERA）にアクセスするクラスです。SqlCamera の処理をトランザクション付きで実行します。
     /// </summary>
-    public class Camera : ICameraInfo, IDisposable
+    public class Camera : ICameraInfo, ICameraGroup, IDisposable
     {
         private SqlCamera _sqlCamera;
 

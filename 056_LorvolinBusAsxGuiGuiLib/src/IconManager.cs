@@ -1419,6 +1419,22 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 		}
 
 		/// <summary>
+		/// 異常時のマークの付いたアイコンを通常時のアイコンに戻す（ChangeIconNG の逆）
+		/// </summary>
+		/// <param name="ngImageIndex">異常時のイメージインデックス</param>
+		/// <returns>通常時のイメージインデックス</returns>
+		public static int ChangeIconOK(int ngImageIndex)
+		{
+			// ChangeIconNG maps each normal image to the entry directly after it, so an alarm
+			// image's normal image is the one before it; any other index comes back unchanged.
+			if (ngImageIndex > 0 && ChangeIconNG(ngImageIndex - 1) == ngImageIndex)
+			{
+				return ngImageIndex - 1;
+			}
+			return ngImageIndex;
+		}
+
+		/// <summary>
 		/// 機器・カメラのアイコンが通常時画像かアラーム時のマークつきアイコンか判定
 		/// </summary>
 		/// <param name="imageIndex">イメージリストのインデックス</param>

@@ -253,5 +253,37 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP.Properties {
         internal static global::System.Drawing.Bitmap decoder_area6_on { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("decoder_area6_on", resourceCulture); } }
         internal static global::System.Drawing.Bitmap micVolume_06 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_06", resourceCulture); } }
         internal static global::System.Drawing.Bitmap postmark_arrow { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("postmark_arrow", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tab01_none_off { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tab01_none_off", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tab02_none_off { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tab02_none_off", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_openpanel_open { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_openpanel_open", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_date_pm { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_date_pm", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_01 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_01", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_02 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_02", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_03 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_03", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_04 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_04", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_05 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_05", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_07 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_07", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_08 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_08", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_09 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_09", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_10 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_10", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_11 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_11", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_12 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_12", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_13 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_13", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_14 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_14", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_15 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_15", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap micVolume_16 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_16", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tittle_ASM200_demo { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tittle_ASM200_demo", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tittle_ASM200_demo_option { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tittle_ASM200_demo_option", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_4 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_4", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_0901 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_0901", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_0902 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_0902", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_copy { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_copy", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_dele { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_dele", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_rec01 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_rec01", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_ALM { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_ALM", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_ERR { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_ERR", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_SD_red { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_SD_red", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_buff_off { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_buff_off", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_buff { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_buff", resourceCulture); } }
     }
 }
