@@ -38,5 +38,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		SD_SEARCH_STATUS_DEFAULT = Stop, STARTING = Stop, SdExportSearch = Stop, SdSearchStatus_Normal = Stop, SearchStop = Stop,
 		Start = Stop, WAIT = Stop, none = Stop, off = Stop,
 		FullPlay = After, Play = After, SD_SEARCH = After, Sd = After, SearchStart = After, Searching = After, searching = After,
+		// The ND300 play's (062) default: all recordings, no SD search.
+		ALL = Stop,
 	}
 }
