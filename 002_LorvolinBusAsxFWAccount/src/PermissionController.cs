@@ -26,6 +26,19 @@ namespace Lorvolin.Bus.Asx.FW.Account {
         public const string COMMAND_MapMonitor_PATH = "MapMonitor";
 
         /// <summary>
+        /// カメラ権限（LogOnUserInfo.CameraPartition）: the kinds the permitted cameras are kept under
+        /// (EnableCameras' key: 0 an equipment id, 1 a camera id), as the main operation application (009) names them.
+        /// </summary>
+        public static class CameraPartition
+        {
+            public enum PartitionType
+            {
+                Equipment = 0,
+                Camera = 1,
+            }
+        }
+
+        /// <summary>
         /// 細かいアカウント情報取得時、
         /// ロードし終わったら通知するイベント
         /// </summary>

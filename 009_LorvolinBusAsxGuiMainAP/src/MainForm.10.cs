@@ -767,7 +767,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     //Add 20140116 End
                     //Edit Plural Start 20130722
-                    if (_areaInfo[_selectArea].imageInfo.equipmentType == (int)EquipmentType.MaintenanceCenter)
+                    if (_areaInfo[_selectArea].imageInfo.equipmentType == (int)ImageAreaUC.EquipmentType.Edge)
                     {
                         //検索再生中は停止コマンドを送信
                         if (_playState == ImageAreaUC.PlayStateType.PlaySD)

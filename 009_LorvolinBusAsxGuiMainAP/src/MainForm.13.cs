@@ -20,6 +20,7 @@ using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Windows.Forms.Integration;
 using System.Runtime.Remoting;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -365,7 +366,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // If the affected edge-recorder camera is in SD playback, the view drops
                         // back to live. The face-frame and AVMD menus are re-enabled only outside
                         // EV mode.
-                        if (this._areaInfo[this._selectArea].imageInfo.equipmentType == (int)SettingData.EquipmentType.EdgeRecorder)
+                        if (this._areaInfo[this._selectArea].imageInfo.equipmentType == (int)ImageAreaUC.EquipmentType.Edge)
                         {
                             // 現在再生中のエリア情報でSD再生をしている場合、再生をLIVEに切り替える
                             if (this._playState == ImageAreaUC.PlayStateType.PlaySD &&

@@ -12,6 +12,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -16,6 +16,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using ScalingLibrary;
 using System.Security.Policy;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

@@ -21,6 +21,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 
 
 using Microsoft.VisualBasic;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
@@ -869,7 +870,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (activeForm != null)
             {
                 if (activeForm.GetType() == typeof(MainForm) ||
-                    activeForm.GetType() == typeof(Lorvolin.Bus.Asx.Gui.Operation.MapForm) ||
+                    activeForm.GetType() == typeof(MapForm) ||
                     activeForm.GetType() == typeof(FullScreenForm))
                 {
                     return true;

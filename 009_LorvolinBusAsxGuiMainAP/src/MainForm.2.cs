@@ -19,6 +19,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using LiveMonitorRemoteObject = Lorvolin.Bus.Asx.Gui.LiveMonitor.LiveMonitorRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
     /// <summary>

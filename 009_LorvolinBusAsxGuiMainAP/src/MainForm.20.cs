@@ -12,6 +12,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using System.Windows.Forms;
     using System.Windows.Interop;
     using System.Windows.Media;
+    using PersonRegist;
 
     public partial class MainForm : Form
     {
@@ -56,7 +57,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 // 画面クラス (3:マルチ照合画面) を設定
                 m_frmRfi = new UCRegistFaceImage();
-                m_frmRfi.screenClass = 3;
+                m_frmRfi.screenClass = UCRegistFaceImage.REGIST_CLASS.DISP_ADD;
 
                 // 画像, 顔選択リスト使用フラグを設定して、画面を表示
                 m_frmRfi.imgSrc = imageSource;

@@ -19,6 +19,10 @@ using System.Media;
 using System.Globalization;
 using System.Xml.Serialization;
 using System.Windows.Interop;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
+using PersonRegist;
+using Camera = CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -36,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             foreach (FMServerDataManager.FMSERVER_INFO_INTERFACE fmServer in FMServerDataManager.Instance.GetFMServerInfo())
             {
                 //グローバル静的クラスにASM200情報をセット
-                CALRIVEX.control.GUI.FMPanel.FaceMatching.Utilitys.XmlConfig.Clear();
+                XmlConfig.Clear();
                 XmlConfig.ASM200_Protocol = fmServer.Protocol;
                 XmlConfig.ASM200_SessionID = fmServer.GetSessionID;
                 XmlConfig.ASM200_ParamInfo = fmServer.GetParam;
@@ -286,7 +290,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // Playback is offered only for recorders; any other equipment type shows a
                     // warning and stops here.
-                    if (live.equipmentType != (byte)EquipmentManager.eEQ_TYPE.RECORDER)
+                    if (live.equipmentType != (byte)Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType.Recorder)
                     {
                         APLog.Print("MainForm", APLog.LogLevel.Debug, "FaceMatchingForm_VideoControl() ★再生失敗(レコーダーでない)");
                         MessageBox.Show(_mainRM.GetString("COM_MSG_NOT_RECORDER"),

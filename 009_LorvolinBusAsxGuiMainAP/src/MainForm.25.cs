@@ -115,7 +115,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // otherwise it is the selected area index. For example, mode 1 with area 2
                     // gives "1,2".
                     string strMessage = ((int)_areaMode).ToString() + ",";
-                    if (_areaMode == DistriLib.ImageAreaUC.AreaModeType.AREA_ALL)
+                    if (_areaMode == ImageAreaUC.AreaModeType.AREA_ALL)
                     {
                         strMessage += "0";
                     }
@@ -226,7 +226,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             //条件によりランプ・ブザー接続を有効にする
             if (m_ExDeviceSetting.ExDeviceUse &&
-                ConstantManager.Instance.GetAsInt("ExDevice") == (int)(Constant.ExDeviceInfo.USE))
+                ConstantManager.Instance.GetAsInt("ExDevice") == 1)
             {
                 bool flgLampBuzzerExec = false;
                 int category = 0;
@@ -300,7 +300,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             string buzzerPath = null;
 
             //条件によりブザー接続を有効にする
-            if (ConstantManager.Instance.GetAsInt("ExDevice") == (int)(Constant.ExDeviceInfo.USE))
+            if (ConstantManager.Instance.GetAsInt("ExDevice") == 1)
             {
                 int category = 0;
                 double score = 0;
@@ -640,7 +640,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (e.TimeLineData.CameraID != -1) {
                 // Only CU950 equipment whose IconType is not "HD300" can jump to a date. Other
                 // cameras return before any playback or log.
-                if ((GetEquipmentType(GetEquipmentID(e.TimeLineData.CameraID)) != (int)Constant.EquipmentIDInfo.CU950)
+                if ((GetEquipmentType(GetEquipmentID(e.TimeLineData.CameraID)) != (int)DBEquipmentType.Recorder)
                  || (EquipmentManager.Instance.GetInfo(GetEquipmentID(e.TimeLineData.CameraID), "IconType", null) == "HD300")) {
                     return;
                 }
@@ -774,15 +774,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             int areaId = 0;
             // areaId is the position in _areaInfo. The loop stops at the first area that shows the
             // camera.
-            foreach (DistriLib.ImageAreaUC.AreaInfo area in _areaInfo)
+            foreach (ImageAreaUC.AreaInfo area in _areaInfo)
             {
-                DistriLib.ImageAreaUC.AreaInfo areaInfo = area;
+                ImageAreaUC.AreaInfo areaInfo = area;
                 if (areaInfo.imageInfo.cameraID == e.TimeLineData.CameraID)
                 {
                     string iconType = EquipmentManager.Instance.GetInfo(
                                                             areaInfo.imageInfo.equipmentID,
                                             "IconType", null);
-                    if ((areaInfo.imageInfo.equipmentType == (int)Constant.EquipmentIDInfo.CU950)
+                    if ((areaInfo.imageInfo.equipmentType == (int)DBEquipmentType.Recorder)
                      && (iconType != "HD300"))
                     {
                         // The area is reselected only when it differs from the current one. The

@@ -10,6 +10,7 @@ using System.Runtime.Remoting.Lifetime;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Account;
 using System.Globalization;
+using PlayStateConstant = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.PlayStateType;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -543,7 +544,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             // The second tab reacts only when the selected area's equipment is a CU950 or a
             // Recorder. For other equipment the click is ignored.
-            if (_areaInfo[_selectArea].imageInfo.equipmentType == (int)EquipmentType.CU950)
+            if (_areaInfo[_selectArea].imageInfo.equipmentType == (int)Lorvolin.Bus.Asx.Logic.AsDB.DBEquipmentType.Recorder)
             {
                 if (e.Button == MouseButtons.Left)
                 {
@@ -576,7 +577,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                 }
             }
-            else if (_areaInfo[_selectArea].imageInfo.equipmentType == (int)EquipmentType.Recorder)
+            else if (_areaInfo[_selectArea].imageInfo.equipmentType == (int)ImageAreaUC.EquipmentType.Edge)
             {
                 if (e.Button == MouseButtons.Left)
                 {

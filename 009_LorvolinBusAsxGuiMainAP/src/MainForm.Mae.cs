@@ -14,6 +14,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 
 
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.FW.Common;
 
 
 

@@ -3,6 +3,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using CALRIVEX.Lib.EvApi;
     using Lorvolin.Bus.Asx.FW.Account;
     using Lorvolin.Bus.Asx.FW.DateLib;
+    using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.FW.Equipments;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
@@ -2071,7 +2072,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Fisheye mode, starting at MODE_NONE until a fisheye camera is selected.
         /// </summary>
-        private int _fishEyeMode = (int)FishEyeApi.MODE_NONE;  //<-- 2010/08/26 < 2011/02/08 < 2011/11/24
+        private int _fishEyeMode = -1;  //<-- 2010/08/26 < 2011/02/08 < 2011/11/24
 
         #region 枠登録編集機能
 

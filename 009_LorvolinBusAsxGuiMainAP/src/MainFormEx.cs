@@ -293,6 +293,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public enum CameraAudioMode
 		{
+			UnknwonMode = -1,
 			Off = 0,
 			In,
 			Out,

@@ -160,4 +160,41 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             public const int NWHDDRec = 0;
         }
     }
+
+    /// <summary>
+    /// The live viewers a drop position comes from (ReturnInfo.LiveIP): the first (primary) viewer
+    /// and the three more the 25- to 64-area layouts start (MainForm reads it alone).
+    /// </summary>
+    public enum DMPAIIndex
+    {
+        PRIMARY = 0,
+        SECONDARY1 = 1,
+        SECONDARY2 = 2,
+        SECONDARY3 = 3,
+    }
+}
+
+namespace Lorvolin.Bus.Asx.Logic
+{
+    /// <summary>
+    /// 再生状態（WM_MAIN_C_STATE_CHANGE: wParam the state, lParam the speed): MainForm takes a state or
+    /// speed above 1 as a special play (enhancement off), 0 as stopped / no speed.
+    /// </summary>
+    public static class PlayControllerLogic
+    {
+        public static class ConstValue
+        {
+            public enum State
+            {
+                PlayStop = 0,
+                PlayRecStop = 1,
+            }
+
+            public enum Speed
+            {
+                Non = 0,
+                NormalSpeed = 1,
+            }
+        }
+    }
 }

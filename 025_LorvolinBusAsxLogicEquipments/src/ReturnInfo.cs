@@ -99,6 +99,35 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		#endregion // privateメソッド
 		#endregion // コンストラクタ
 
+		/// <summary>
+		/// 処理種別（Type）: the kinds of result the live viewers (016) write, in the order the console (017,
+		/// CommonControlEvent.Type) reads them: 0 an enhancement result ... 7 the cropping state, 8 the cropping
+		/// frame display, 9 the PC-MOR learning state, 10 the fish-eye mode, 11 the areas to clear, 12 a camera
+		/// dropped on an area, 13 two areas swapped, 14 a double click; 16 the cropping type changed.
+		/// The main operation application (009) names them in both its main windows.
+		/// </summary>
+		public enum TypeDef
+		{
+			VisibilityEnhancement = 0,
+			Mask,
+			ExtractionAudio,
+			VoiceClear,
+			ErrTouchPanel,
+			NoiseReduction,
+			MicVolume,
+			Cropping,
+			CroppingRect,
+			ChangePCMOR,
+			FishEye,
+			SpecificAreaClear,
+			CameraDragDrop,
+			AreaSwap,
+			DoubleClick,
+			ChangeCroppingType = 16,
+			// The large-display main window's (009 MainForm_4K) names of the same kinds.
+			UpdateMicVolume = MicVolume, CroppingFrame = CroppingRect, PCMOR = ChangePCMOR, DragDrop = CameraDragDrop, SwapDrop = AreaSwap,
+		}
+
 		#region プロパティ
 		/// <summary>
 		/// 処理のタイプを取得します。

@@ -14,6 +14,18 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class EquipmentInfo : IEquipmentInfo, IDisposable
     {
+        /// <summary>
+        /// 機器種別（EquipmentModel.EquipmentType）under the names the main operation application's (009)
+        /// download tab reads: it lists the cameras (their SD recordings); alert displays no row of this
+        /// database has (never matched).
+        /// </summary>
+        public enum EquipmentTypeDefine
+        {
+            ET_CAMERA = DBEquipmentType.Camera,
+            ET_ALERT_DISPLAY = -20,
+            ET_ALERT_DISPLAY_EX = -21,
+        }
+
         private SqlEquipmentInfo _sqlEquipmentInfo;
 
         /// <summary>接続先の名前（null: 既定の asdb.db）</summary>

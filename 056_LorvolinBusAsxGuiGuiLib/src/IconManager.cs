@@ -547,11 +547,20 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         /// <returns>機器イメージ型</returns>
 		public static int SerchEquipmentIconType( int equipmentId ,string dispCatalogName = null)
 		{
+			// アイコンタイプ取得
+            return SerchEquipmentIconType(EquipmentManager.Instance.GetInfo(equipmentId, ICON_TYPE, null) as string, dispCatalogName);
+		}
+
+		/// <summary>
+		/// 機器ステータスイメージ検索（アイコンタイプから: 機器IDを持たない一覧の機器、例 HSMode のレコーダー名一覧の "SANYODVR"）
+		/// </summary>
+		/// <param name="type">アイコンタイプ（Equipments.xml の IconType）</param>
+		/// <param name="dispCatalogName">機種名称</param>
+		/// <returns>機器イメージ型</returns>
+		public static int SerchEquipmentIconType(string type, string dispCatalogName = null)
+		{
 			// 戻り値
 			int imageIndex = -1;
-
-			// アイコンタイプ取得
-            string type = EquipmentManager.Instance.GetInfo(equipmentId, ICON_TYPE, null) as string;
 
 			// HD300
 			if(type == HD300)

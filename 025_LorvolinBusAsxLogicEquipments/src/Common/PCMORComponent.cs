@@ -203,6 +203,29 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return list ?? new System.Collections.Generic.List<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.PCMORSettingModel>();
         }
 
+        /// <summary>
+        /// カメラの PC-MOR マスク設定を置き換える（ASDB の DeletePCMORSettingData のあと SetPCMORSettingData）:
+        /// the main application's mask editor (009 PcMorRectEditControl) saves what it edited. Returns 0 on success.
+        /// </summary>
+        public int SetPcMorSettingModelList(int cameraId, System.Collections.Generic.List<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.PCMORSettingModel> list)
+        {
+            try
+            {
+                dynamic asdb = RemoteObjectManager.Instance.GetRemoteObjectClient("ASDBRemoteObject");
+                int ret = asdb.DeletePCMORSettingData(cameraId);
+                if (ret == 0 && list != null && list.Count > 0)
+                {
+                    ret = asdb.SetPCMORSettingData(list);
+                }
+                return ret;
+            }
+            catch (Exception ex)
+            {
+                APLog.Print("Equipments.Common", APLog.LogLevel.Error, "PCMORComponent ★マスク設定保存失敗 camera=" + cameraId + " ex=" + ex.Message);
+                return -1;
+            }
+        }
+
         private static CameraModel ReadCamera(int cameraId)
         {
             try

@@ -224,6 +224,24 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
         }
         #endregion
 
+        #region caution faces
+        /// <summary>Raised by CautionFaceUpdate while the caution face list is enabled.</summary>
+        public event EventHandler CautionFaceUpdated;
+
+        /// <summary>
+        /// 注意顔を更新する: the registered (caution) faces changed on this PC (the main application's
+        /// registration window registered or deleted a face); a caution face list shown with the alarms
+        /// (CautionFaceListEnable) reloads through CautionFaceUpdated.
+        /// </summary>
+        public void CautionFaceUpdate()
+        {
+            if (CautionFaceListEnable)
+            {
+                CautionFaceUpdated?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        #endregion
+
         #region face pictures
         public IDictionary<int, FaceImage> FaceImages
         {

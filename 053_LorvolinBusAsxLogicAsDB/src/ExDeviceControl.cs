@@ -1,14 +1,18 @@
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
-namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
+namespace Lorvolin.Bus.Asx.Logic.AsDB
 {
     /// <summary>
-    /// 外部装置（ランプ・ブザー）の連動制御。AlarmEventControl がアラームごとに Init で連動設定と
-    /// 顔照合スコアを渡し、ExDeviceControlOn で出力を始める。
+    /// 外部装置（ランプ・ブザー）の連動制御。コンソール（017 AlarmEventControl）とメイン画面（009
+    /// MainForm, MainForm_4K）がアラームごとに Init で連動設定と顔照合スコアを渡し、ExDeviceControlOn で
+    /// 出力を始める。メイン画面は起動時に外部装置設定（ExDeviceInfoModule）を渡し、終了時に出力を
+    /// 止めて（ExDeviceStatusClear）から終える（Terminate）。
     /// </summary>
     public class ExDeviceControl
     {
+        /// <summary>外部装置設定（起動時に渡される。null: 設定なし）</summary>
+        private ExDeviceInfoModule.ExDeviceSetting _setting;
         /// <summary>出力する連動設定</summary>
         private ExDeviceLinkageModel _model;
         /// <summary>出力する点灯パターン</summary>
@@ -36,6 +40,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
         }
 
         /// <summary>
+        /// 外部装置設定を受け取る（出力先の装置: IP アドレス・ポート・種別）。
+        /// </summary>
+        public void Init(ExDeviceInfoModule.ExDeviceSetting setting)
+        {
+            _setting = setting;
+            if (setting != null)
+            {
+                APLog.Print("ExDeviceControl", APLog.LogLevel.Info, "Init() device=" + setting.IPAddress + ":" + setting.PortNo + " type=" + setting.ExDeviceType + " use=" + setting.ExDeviceUse);
+            }
+        }
+
+        /// <summary>
         /// 出力を始める。ランプもブザーも OFF のときは何もせず false を返す。
         /// </summary>
         public bool ExDeviceControlOn()
@@ -46,6 +62,27 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             }
             APLog.Print("ExDeviceControl", APLog.LogLevel.Info, "ExDeviceControlOn() lighting=" + _lighting + " (" + _model.LightingTime + "s), buzzer=" + _buzzer + " (" + _model.BuzzerTime + "s)");
             return true;
+        }
+
+        /// <summary>
+        /// 出力を止める（ランプ・ブザー OFF）。
+        /// </summary>
+        public void ExDeviceStatusClear()
+        {
+            APLog.Print("ExDeviceControl", APLog.LogLevel.Info, "ExDeviceStatusClear()");
+            _lighting = ExDeviceLinkageModel.LightingPattern.Off;
+            _buzzer = ExDeviceLinkageModel.BuzzerPattern.Off;
+            _model = null;
+        }
+
+        /// <summary>
+        /// 終える（装置設定を手放す）。
+        /// </summary>
+        public void Terminate()
+        {
+            APLog.Print("ExDeviceControl", APLog.LogLevel.Info, "Terminate()");
+            _model = null;
+            _setting = null;
         }
     }
 }
