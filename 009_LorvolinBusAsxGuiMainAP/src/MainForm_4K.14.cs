@@ -316,7 +316,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 		/// <param name="mutex"></param>
 		/// <param name="timeout"></param>
 		/// <returns>true:取得成功,false:取得失敗</returns>
-		private static bool WaitMutex(Mutex mutex, int timeout)
+		private bool WaitMutex(Mutex mutex, int timeout)
 		{
 			bool returnValue = false;
 			try
@@ -341,7 +341,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 		///	[ReleaseMutex]
 		/// </summary>
 		/// <param name="mutex"></param>
-		private static void ReleaseMutex(Mutex mutex)
+		private void ReleaseMutex(Mutex mutex)
 		{
 			try
 			{

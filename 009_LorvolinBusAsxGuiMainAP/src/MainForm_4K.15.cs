@@ -513,7 +513,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="equipmentId">機器ID</param>
         /// <returns>機器情報</returns>
-        private static int GetEquipmentType(int equipmentId)
+        private int GetEquipmentType(int equipmentId)
         {
             CommandInfo commInfo;
             PermissionController.Instance.QueryCommand(COMMAND_TYPE_EQUIPMENTINFO, null, out commInfo);
@@ -537,7 +537,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="equipmentId">機器ID</param>
         /// <returns>機器情報</returns>
-        private static string GetEquipmentName(int equipmentId)
+        private string GetEquipmentName(int equipmentId)
         {
             // Returns an empty string when the command is unavailable, the ID is 0 or the lookup
             // fails.
@@ -584,7 +584,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="cameraId">カメラID</param>
         /// <returns></returns>
-        private static string GetCameraName(int cameraId)
+        private string GetCameraName(int cameraId)
         {
             // Returns an empty string for camera ID 0, an unavailable command or a failed lookup.
             CommandInfo commInfo;
@@ -637,7 +637,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="cameraId">カメラID</param>
         /// <returns>機器ID</returns>
-        private static int GetEquipmentID(int cameraId)
+        private int GetEquipmentID(int cameraId)
         {
             APLog.Print("TRACE", APLog.LogLevel.DEBUG, "LiveMainFormIP.GetCameraCh()");
 

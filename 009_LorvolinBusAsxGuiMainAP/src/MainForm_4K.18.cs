@@ -301,7 +301,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="equipmentId">equipment id</param>
         /// <param name="cameraId">camera id</param>
         /// <param name="tv">EventTreeControl object</param>
-        private static void SetRecorderAndCameraIcon(string errWord, int equipmentId, int cameraId, EventTreeControl tv)
+        private void SetRecorderAndCameraIcon(string errWord, int equipmentId, int cameraId, EventTreeControl tv)
         {
             // Only the health OK and NG keys change icons. Every other key, including login and
             // POS keys, leaves the tree as it is.

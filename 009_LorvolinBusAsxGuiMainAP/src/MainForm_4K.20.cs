@@ -470,7 +470,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     // Waits with no timeout. The release is further down, not in the finally
                     // block, so an exception between here and there leaves this mutex held.
-                    WaitMutex( this.m_MutexMessage, -1 );
+                    WaitMutex( m_MutexMessage, -1 );
                     this.allIP_SendMessage( WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero );
                     // The layout string goes out after the stop-all message and while
                     // m_MutexMessage is held, so no other sender can interleave its messages
@@ -604,7 +604,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             this._forceSyncMove = true;
                             break;
                     }
-                    this.ReleaseMutex( this.m_MutexMessage );
+                    this.ReleaseMutex( m_MutexMessage );
                     // Resize and the area mode change run only after the mutex is released,
                     // because they may send messages themselves.
                     this.liveMainFormIP_resize();

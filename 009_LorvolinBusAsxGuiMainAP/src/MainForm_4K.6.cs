@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 int iconType = IconManager.SerchEquipmentIconType(eqm.EquipmentId);
                                 parentNode.ImageIndex = iconType;
                                 parentNode.SelectedImageIndex = iconType;
-                                parentNode.Icon = this.GetIcon(iconType, false);
+                                parentNode.Icon = GetIcon(iconType, false);
                                 nodelist.Add(parentNode);
                             }
                             // 4ストリームなら、子供も表示させる
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             int iconType = IconManager.SerchCameraIconType(camm.PanTiltType);
                                             parentNode.ImageIndex = iconType;
                                             parentNode.SelectedImageIndex = iconType;
-                                            parentNode.Icon = this.GetIcon(iconType, false);
+                                            parentNode.Icon = GetIcon(iconType, false);
                                             // The node is handed to the tree directly and also
                                             // placed in nodelist, which SetEventTreeNodes later
                                             // applies; both lines are kept as they are.
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                 int iconType = IconManager.SerchCameraIconType(camm.PanTiltType);
                                                 childrenNode.ImageIndex = iconType;
                                                 childrenNode.SelectedImageIndex = iconType;
-                                                childrenNode.Icon = this.GetIcon(iconType, false);
+                                                childrenNode.Icon = GetIcon(iconType, false);
 
                                                 // For type 1 the four-stream mode decides whether a
                                                 // camera becomes a top-level node or a child of the
@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                                 iconType = IconManager.SerchEquipmentIconType(eqm.EquipmentId);
                                                                 childrenNode.ImageIndex = iconType;
                                                                 childrenNode.SelectedImageIndex = iconType;
-                                                                childrenNode.Icon = this.GetIcon(iconType, false);
+                                                                childrenNode.Icon = GetIcon(iconType, false);
                                                                 parentNode.addNode(childrenNode);
                                                             }
                                                             else
@@ -297,7 +297,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     int iconType = Lorvolin.Bus.Asx.Gui.GuiLib.IconManager.SerchEquipmentIconType("SANYODVR");
                     parentNode.ImageIndex = iconType;
                     parentNode.SelectedImageIndex = iconType;
-                    parentNode.Icon = this.GetIcon(iconType, false);
+                    parentNode.Icon = GetIcon(iconType, false);
                     tvwEquipments.AddEventTreeNode(parentNode);
                 }
             }

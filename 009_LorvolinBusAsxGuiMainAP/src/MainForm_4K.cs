@@ -2707,7 +2707,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// NoticeEventMutex定義
         /// </summary>
-        private static Mutex m_NoticeEventMutex;
+        private Mutex m_NoticeEventMutex;
 
         /// <summary>
         /// m_NoticeFaceTrackResultMutex定義
@@ -2717,7 +2717,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// m_NoticeAlarmDeleteMutex定義
         /// </summary>
-        private static Mutex m_NoticeAlarmDeleteMutex;
+        private Mutex m_NoticeAlarmDeleteMutex;
 
         /// <summary>
         /// IP再起動ミューテックス

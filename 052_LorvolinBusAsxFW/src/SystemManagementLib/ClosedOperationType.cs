@@ -31,5 +31,7 @@ namespace Lorvolin.Bus.Asx.FW.SystemManagementLib
         None = Nothing, Reboot = SystemRestart,
         // The console's (017) live viewer life check when its PCReboot setting is on: the PC restarts.
         ShutdownPC = SystemRestart,
+        // The 4K main window's PC auto-reboot (009): restart, then back to ending the application only.
+        REBOOT = SystemRestart, SHUTDOWN = ApplicationShutdown,
     }
 }
