@@ -1,5 +1,6 @@
-using Lorvolin.Bus.AdminConsole.AcDocument;
+﻿using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -119,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(630, s);
+                        stat = recProp.CheckValue(632, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -131,7 +132,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(616, s);
+                        stat = recProp.CheckValue(618, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -143,7 +144,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(620, s);
+                        stat = recProp.CheckValue(622, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -155,7 +156,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(621, s);
+                        stat = recProp.CheckValue(623, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -169,7 +170,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         }
                         // These items use CheckValueEx instead of CheckValue. Keep the same method
                         // when moving items between cases.
-                        stat = recProp.CheckValueEx(622, s);
+                        stat = recProp.CheckValueEx(624, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -181,7 +182,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValueEx(623, s);
+                        stat = recProp.CheckValueEx(625, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -193,7 +194,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(624, s);
+                        stat = recProp.CheckValue(626, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -208,7 +209,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(625, s);
+                        stat = recProp.CheckValue(627, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -220,7 +221,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(632, s);
+                        stat = recProp.CheckValue(634, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -232,7 +233,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(633, s);
+                        stat = recProp.CheckValue(635, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -244,7 +245,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValueEx(634, s);
+                        stat = recProp.CheckValueEx(636, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -256,7 +257,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValueEx(636, s);
+                        stat = recProp.CheckValueEx(638, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -268,7 +269,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValueEx(637, s);
+                        stat = recProp.CheckValueEx(639, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -280,7 +281,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValueEx(635, s);
+                        stat = recProp.CheckValueEx(637, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -297,14 +298,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             return ret;
         }
         /// <summary>
-        /// Checks the camera address against the rule of kind 488, the kind SetRecPropertiesCam
+        /// Checks the camera address against the rule of kind 489, the kind SetRecPropertiesCam
         /// writes the address to.
         /// </summary>
         public bool CheckRecProperties_CamIPAddress(RecProperties recProp,string value)
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(488, value);
+            stat = recProp.CheckValue(489, value);
             if (stat != 0)
             {
                 ret = false;
@@ -315,7 +316,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(491, value);
+            stat = recProp.CheckValue(492, value);
             if (stat != 0)
             {
                 ret = false;
@@ -326,7 +327,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(492, value);
+            stat = recProp.CheckValue(493, value);
             if (stat != 0)
             {
                 ret = false;
@@ -337,7 +338,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(490, value);
+            stat = recProp.CheckValue(491, value);
             if (stat != 0)
             {
                 ret = false;
@@ -351,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         public bool CheckRecProperties_AlarmMode(RecProperties recProp, int ch)
         {
             int model = 0;
-            recProp.GetValue(487, ch, ref model);
+            recProp.GetValue(488, ch, ref model);
             if (model == 0)
             {
                 return false;
@@ -404,13 +405,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         recProp.SetValue(22, (int)row.Value);
                         break;
                     case 5://再生設定 言語
-                        recProp.SetValue(440, (int)row.Value);
+                        recProp.SetValue(441, (int)row.Value);
                         break;
                     case 6://再生設定 メッセージバーを表示させる
-                        recProp.SetValue(482, (bool)row.Value);
+                        recProp.SetValue(483, (bool)row.Value);
                         break;
                     case 40://時刻表示 アニメーション
-                        recProp.SetValue(460, (int)row.Value);
+                        recProp.SetValue(461, (int)row.Value);
                         break;
                     case 9://時刻表示 時刻表示フォーマット
                         recProp.SetValue(26, (int)row.Value);
@@ -515,19 +516,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         recProp.SetValue(GetKind_RECEvtntMainMoniSpotNv3(), (int)row.Value);
                         break;
                     case 124://イベント設定 メール添付[TRIGGER ALARM] A映像 画像
-                        recProp.SetValue(762, 0, (bool)row.Value);
+                        recProp.SetValue(764, 0, (bool)row.Value);
                         break;
                     case 125://イベント設定 メール添付[TRIGGER ALARM] B映像 画像
-                        recProp.SetValue(762, 1, (bool)row.Value);
+                        recProp.SetValue(764, 1, (bool)row.Value);
                         break;
                     case 126://イベント設定 メール添付[TRIGGER ALARM] C映像 画像
-                        recProp.SetValue(762, 2, (bool)row.Value);
+                        recProp.SetValue(764, 2, (bool)row.Value);
                         break;
                     case 127://イベント設定 メール添付[TRIGGER ALARM] D映像 画像
-                        recProp.SetValue(762, 3, (bool)row.Value);
+                        recProp.SetValue(764, 3, (bool)row.Value);
                         break;
                     case 128://イベント設定 アラームメール添付画像サイズ設定
-                        recProp.SetValue(761, (int)row.Value);
+                        recProp.SetValue(763, (int)row.Value);
                         break;
                     case 130://トリガーアラーム候補設定 アラームモード
                         recProp.SetValue(GetKind_RECEvtTrmAlmAlmModeNv3(), (int)row.Value);
@@ -634,13 +635,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             for (int ch = 0; ch < Define.RecFaceNum; ++ch)
                             {
-                                recProp.GetValue(487, ch, ref model);
+                                recProp.GetValue(488, ch, ref model);
                                 if (model != 0)
                                 {
                                     int stat = CamData.Convert_FaceCamToNormalCam(model);
                                     if (stat != 0)
                                     {
-                                        recProp.SetValue(487, ch, stat);
+                                        recProp.SetValue(488, ch, stat);
                                     }
                                 }
                             }
@@ -658,13 +659,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             }
                             for (int ch = 0; ch < MAX; ++ch)
                             {
-                                recProp.GetValue(487, ch, ref model);
+                                recProp.GetValue(488, ch, ref model);
                                 if (model != 0)
                                 {
                                     int stat = CamData.Convert_NormalCamToFaceCam(model);
                                     if (stat != 0)
                                     {
-                                        recProp.SetValue(487, ch, stat);
+                                        recProp.SetValue(488, ch, stat);
                                         // A channel that becomes a face model gets resolution 2,
                                         // rate 500 and quality 1 written through the version-aware
                                         // setters.
@@ -686,10 +687,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < Define.RecFaceNum; ++i)
                         {
-                            // The same flag is written to both kinds 841 and 844 for each face
+                            // The same flag is written to both kinds 844 and 847 for each face
                             // channel.
-                            recProp.SetValue(841, i, faceAlmAlmOff[i]);
                             recProp.SetValue(844, i, faceAlmAlmOff[i]);
+                            recProp.SetValue(847, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 161://顔認証候補設定 アラーム発生時出力番号
@@ -698,7 +699,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         for (int i = 0; i < Define.RecFaceNum; ++i)
                         {
                             // From the 1.3.0 level on, the alarm output kind holds a bool and kind
-                            // 843 is written too. Older levels take 0 or 1 in the same kind.
+                            // 846 is written too. Older levels take 0 or 1 in the same kind.
                             if (faceAlmAlmValid[i] == 0)
                             {
                                 if (Is_130AndOver(RecType, RecVersion))
@@ -711,7 +712,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                                 }
                                 if (Is_130AndOver(RecType, RecVersion))
                                 {
-                                    recProp.SetValue(843, i, false);
+                                    recProp.SetValue(846, i, false);
                                 }
                             }
                             else
@@ -726,7 +727,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                                 }
                                 if (Is_130AndOver(RecType, RecVersion))
                                 {
-                                    recProp.SetValue(843, i, true);
+                                    recProp.SetValue(846, i, true);
                                 }
                             }
                         }
@@ -736,7 +737,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmValid = (int[])row.Value;
                         for (int i = 0; i < Define.RecFaceNum; ++i)
                         {
-                            recProp.SetValue(842, i, faceAlmAlmValid[i]);
+                            recProp.SetValue(845, i, faceAlmAlmValid[i]);
                         }
                         break;
                     case 163://共通設定 子機映像読込枚数
@@ -749,176 +750,162 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         recProp.SetValue(GetKind_RECEvtEvntCommSiteAlmPortNv3(), (int)row.Value);
                         break;
                     case 187://ダイレクトDNS サーバー
-                        recProp.SetValue(602, (int)row.Value);
+                        recProp.SetValue(604, (int)row.Value);
                         break;
                     case 190://ダイナミックDNS DNSサーバー
-                        recProp.SetValue(610, (int)row.Value);
+                        recProp.SetValue(612, (int)row.Value);
                         break;
                     case 191://ダイナミックDNS ドメイン名
-                        recProp.SetValue(616, (string)row.Value);
+                        recProp.SetValue(618, (string)row.Value);
                         break;
                     case 192://ダイナミックDNS 子機カメラ あり/なし
-                        recProp.SetValue(614, (int)row.Value);
+                        recProp.SetValue(616, (int)row.Value);
                         break;
                     case 194://SMTPサーバー
-                        recProp.SetValue(620, (string)row.Value);
-                        break;
-                    case 195:
-                        recProp.SetValue(617, (int)row.Value);
-                        break;
-                    case 196://POP3サーバー
-                        recProp.SetValue(621, (string)row.Value);
-                        break;
-                    case 197://メール認証方法
-                        recProp.SetValue(618, (int)row.Value);
-                        break;
-                    case 198://ユーザー名
                         recProp.SetValue(622, (string)row.Value);
                         break;
-                    case 199://パスワード
-                        recProp.SetValue(623, (string)row.Value);
-                        break;
-                    case 200://APOPサーバー名
-                        recProp.SetValue(624, (string)row.Value);
-                        break;
-                    case 201://APOPの暗号化
+                    case 195:
                         recProp.SetValue(619, (int)row.Value);
                         break;
+                    case 196://POP3サーバー
+                        recProp.SetValue(623, (string)row.Value);
+                        break;
+                    case 197://メール認証方法
+                        recProp.SetValue(620, (int)row.Value);
+                        break;
+                    case 198://ユーザー名
+                        recProp.SetValue(624, (string)row.Value);
+                        break;
+                    case 199://パスワード
+                        recProp.SetValue(625, (string)row.Value);
+                        break;
+                    case 200://APOPサーバー名
+                        recProp.SetValue(626, (string)row.Value);
+                        break;
+                    case 201://APOPの暗号化
+                        recProp.SetValue(621, (int)row.Value);
+                        break;
                     case 203://送信先メールアドレス01 宛先
-                        recProp.SetValue(625, 0, (string)row.Value);
+                        recProp.SetValue(627, 0, (string)row.Value);
                         break;
                     case 204://送信先メールアドレス01 TO
-                        recProp.SetValue(626, 0, (int)row.Value);
+                        recProp.SetValue(628, 0, (int)row.Value);
                         break;
                     case 205://送信先メールアドレス01 CC
-                        recProp.SetValue(627, 0, (int)row.Value);
+                        recProp.SetValue(629, 0, (int)row.Value);
                         break;
                     case 206://送信先メールアドレス02
-                        recProp.SetValue(625, 1, (string)row.Value);
+                        recProp.SetValue(627, 1, (string)row.Value);
                         break;
                     case 207://送信先メールアドレス02 TO
-                        recProp.SetValue(626, 1, (int)row.Value);
+                        recProp.SetValue(628, 1, (int)row.Value);
                         break;
                     case 208://送信先メールアドレス02 CC
-                        recProp.SetValue(627, 1, (int)row.Value);
+                        recProp.SetValue(629, 1, (int)row.Value);
                         break;
                     case 209://送信先メールアドレス03
-                        recProp.SetValue(625, 2, (string)row.Value);
+                        recProp.SetValue(627, 2, (string)row.Value);
                         break;
                     case 210://送信先メールアドレス03 TO
-                        recProp.SetValue(626, 2, (int)row.Value);
+                        recProp.SetValue(628, 2, (int)row.Value);
                         break;
                     case 211://送信先メールアドレス03 CC
-                        recProp.SetValue(627, 2, (int)row.Value);
+                        recProp.SetValue(629, 2, (int)row.Value);
                         break;
                     case 212://送信先メールアドレス04
-                        recProp.SetValue(625, 3, (string)row.Value);
+                        recProp.SetValue(627, 3, (string)row.Value);
                         break;
                     case 213://送信先メールアドレス04 TO
-                        recProp.SetValue(626, 3, (int)row.Value);
+                        recProp.SetValue(628, 3, (int)row.Value);
                         break;
                     case 214://送信先メールアドレス04 CC
-                        recProp.SetValue(627, 3, (int)row.Value);
+                        recProp.SetValue(629, 3, (int)row.Value);
                         break;
                     case 216://障害メール設定 ディスク容量残量値
-                        recProp.SetValue(628, (int)row.Value);
+                        recProp.SetValue(630, (int)row.Value);
                         break;
                     case 217://障害メール設定 ディスク容量残量状態
-                        recProp.SetValue(629, (int)row.Value);
+                        recProp.SetValue(631, (int)row.Value);
                         break;
                     case 219://障害メール設定詳細 送信先メールアドレス01
-                        recProp.SetValue(630, 0, (string)row.Value);
+                        recProp.SetValue(632, 0, (string)row.Value);
                         break;
                     case 220://障害メール設定詳細 送信先メールアドレス02
-                        recProp.SetValue(630, 1, (string)row.Value);
+                        recProp.SetValue(632, 1, (string)row.Value);
                         break;
                     case 221://障害メール設定詳細 送信先メールアドレス03
-                        recProp.SetValue(630, 2, (string)row.Value);
+                        recProp.SetValue(632, 2, (string)row.Value);
                         break;
                     case 222://障害メール設定詳細 送信先メールアドレス04
-                        recProp.SetValue(630, 3, (string)row.Value);
+                        recProp.SetValue(632, 3, (string)row.Value);
                         break;
                     case 223://障害メール設定詳細 送信先メールアドレス05
-                        recProp.SetValue(630, 4, (string)row.Value);
+                        recProp.SetValue(632, 4, (string)row.Value);
                         break;
                     case 224://障害メール設定詳細 送信先メールアドレス06
-                        recProp.SetValue(630, 5, (string)row.Value);
+                        recProp.SetValue(632, 5, (string)row.Value);
                         break;
                     case 225://障害メール設定詳細 送信先メールアドレス07
-                        recProp.SetValue(630, 6, (string)row.Value);
+                        recProp.SetValue(632, 6, (string)row.Value);
                         break;
                     case 226://障害メール設定詳細 送信先メールアドレス08
-                        recProp.SetValue(630, 7, (string)row.Value);
+                        recProp.SetValue(632, 7, (string)row.Value);
                         break;
                     case 228://時刻あわせ 自動時刻合わせを行う
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(631, false);
+                            recProp.SetValue(633, false);
                         }
                         else
                         {
-                            recProp.SetValue(631, true);
+                            recProp.SetValue(633, true);
                         }
                         break;
                     case 229://時刻あわせ SNTPサーバー名
-                        recProp.SetValue(632, (string)row.Value);
-                        break;
-                    case 230://時刻あわせ タイムゾーン
-                        recProp.SetValue(633, (string)row.Value);
-                        break;
-                    case 232://PING先サーバー1
                         recProp.SetValue(634, (string)row.Value);
                         break;
-                    case 233://PING先サーバー2
+                    case 230://時刻あわせ タイムゾーン
+                        recProp.SetValue(635, (string)row.Value);
+                        break;
+                    case 232://PING先サーバー1
                         recProp.SetValue(636, (string)row.Value);
                         break;
+                    case 233://PING先サーバー2
+                        recProp.SetValue(638, (string)row.Value);
+                        break;
                     case 234://PING先サーバー3
-                        recProp.SetValue(637, (string)row.Value);
+                        recProp.SetValue(639, (string)row.Value);
                         break;
                     case 235://共通 NTPサーバー名
-                        recProp.SetValue(635, (string)row.Value);
+                        recProp.SetValue(637, (string)row.Value);
                         break;
                     case 238://共通 ユーザー認証を行う
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(650, false);
+                            recProp.SetValue(652, false);
                         }
                         else
                         {
-                            recProp.SetValue(650, true);
+                            recProp.SetValue(652, true);
                         }
                         break;
                     case 239://共通 リモート用のユーザーIDを選択
                         // If no remote user is picked, the user falls back to the first
-                        // server-application user ID, kind 663 index 0.
+                        // server-application user ID, kind 665 index 0.
                         if ((string)row.Value == string.Empty)
                         {
                             string user1 = string.Empty;
-                            recProp.GetValue(663, 0, ref user1);// サーバアプリケーション向けのユーザID認証用文字列[100]
-                            recProp.SetValue(674, user1);
+                            recProp.GetValue(665, 0, ref user1);// サーバアプリケーション向けのユーザID認証用文字列[100]
+                            recProp.SetValue(676, user1);
                         }
                         else
                         {
-                            recProp.SetValue(674, (string)row.Value);
+                            recProp.SetValue(676, (string)row.Value);
                         }
                         break;
                     case 240://共通 携帯向けのユーザーID認証を行う
-                        tmpValue = (int)row.Value;
-                        if (tmpValue == 0)
-                        {
-                            recProp.SetValue(651, false);
-                        }
-                        else
-                        {
-                            recProp.SetValue(651, true);
-                        }
-                        break;
-                    case 241://共通 携帯向けのユーザーIDを選択
-                        recProp.SetValue(652, (int)row.Value);
-                        break;
-                    case 243://共通 操作禁止ボタンを有効
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
@@ -929,23 +916,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             recProp.SetValue(653, true);
                         }
                         break;
+                    case 241://共通 携帯向けのユーザーIDを選択
+                        recProp.SetValue(654, (int)row.Value);
+                        break;
+                    case 243://共通 操作禁止ボタンを有効
+                        tmpValue = (int)row.Value;
+                        if (tmpValue == 0)
+                        {
+                            recProp.SetValue(655, false);
+                        }
+                        else
+                        {
+                            recProp.SetValue(655, true);
+                        }
+                        break;
                     case 250://カメラ操作のみ [再生映像] A映像 表示制限
-                        faceAlmAlmOff = new bool[4];
-                        faceAlmAlmOff = (bool[])row.Value;
-                        for (int i = 0; i < 4; ++i)
-                        {
-                            recProp.SetValue(655, i, faceAlmAlmOff[i]);
-                        }
-                        break;
-                    case 251://カメラ操作のみ [再生映像] B映像 表示制限
-                        faceAlmAlmOff = new bool[4];
-                        faceAlmAlmOff = (bool[])row.Value;
-                        for (int i = 0; i < 4; ++i)
-                        {
-                            recProp.SetValue(656, i, faceAlmAlmOff[i]);
-                        }
-                        break;
-                    case 252://カメラ操作のみ [再生映像] C映像 表示制限
                         faceAlmAlmOff = new bool[4];
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
@@ -953,7 +938,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             recProp.SetValue(657, i, faceAlmAlmOff[i]);
                         }
                         break;
-                    case 253://カメラ操作のみ [再生映像] D映像 表示制限
+                    case 251://カメラ操作のみ [再生映像] B映像 表示制限
                         faceAlmAlmOff = new bool[4];
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
@@ -961,7 +946,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             recProp.SetValue(658, i, faceAlmAlmOff[i]);
                         }
                         break;
-                    case 254://カメラ操作のみ [再生操作] 画像の操作
+                    case 252://カメラ操作のみ [再生映像] C映像 表示制限
                         faceAlmAlmOff = new bool[4];
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
@@ -969,7 +954,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             recProp.SetValue(659, i, faceAlmAlmOff[i]);
                         }
                         break;
-                    case 255://カメラ操作のみ [再生操作] PTZ
+                    case 253://カメラ操作のみ [再生映像] D映像 表示制限
                         faceAlmAlmOff = new bool[4];
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
@@ -977,12 +962,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             recProp.SetValue(660, i, faceAlmAlmOff[i]);
                         }
                         break;
-                    case 256://カメラ操作のみ [再生操作] AUDIO
+                    case 254://カメラ操作のみ [再生操作] 画像の操作
                         faceAlmAlmOff = new bool[4];
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
                             recProp.SetValue(661, i, faceAlmAlmOff[i]);
+                        }
+                        break;
+                    case 255://カメラ操作のみ [再生操作] PTZ
+                        faceAlmAlmOff = new bool[4];
+                        faceAlmAlmOff = (bool[])row.Value;
+                        for (int i = 0; i < 4; ++i)
+                        {
+                            recProp.SetValue(662, i, faceAlmAlmOff[i]);
+                        }
+                        break;
+                    case 256://カメラ操作のみ [再生操作] AUDIO
+                        faceAlmAlmOff = new bool[4];
+                        faceAlmAlmOff = (bool[])row.Value;
+                        for (int i = 0; i < 4; ++i)
+                        {
+                            recProp.SetValue(663, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 258://高度な設定 カメラ操作禁止
@@ -992,7 +993,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             for (int j = 0; j < Define.RecCamNum; ++j)
                             {
-                                recProp.SetValue(662, i, j, faceAlmfacechkUse[i, j]);
+                                recProp.SetValue(664, i, j, faceAlmfacechkUse[i, j]);
                             }
                         }
                         break;
@@ -1005,13 +1006,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < mails.Count)
                             {
-                                recProp.SetValue(670, i, true);
-                                recProp.SetValue(668, i, mails[i]);
+                                recProp.SetValue(672, i, true);
+                                recProp.SetValue(670, i, mails[i]);
                             }
                             else
                             {
-                                recProp.SetValue(670, i, false);
-                                recProp.SetValue(668, i, string.Empty);
+                                recProp.SetValue(672, i, false);
+                                recProp.SetValue(670, i, string.Empty);
                             }
                         }
                         break;
@@ -1021,11 +1022,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < mailKeywords.Count)
                             {
-                                recProp.SetValue(669, i, mailKeywords[i]);
+                                recProp.SetValue(671, i, mailKeywords[i]);
                             }
                             else
                             {
-                                recProp.SetValue(669, i, string.Empty);
+                                recProp.SetValue(671, i, string.Empty);
                             }
                         }
                         break;
@@ -1035,11 +1036,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < diskSaves.Count)
                             {
-                                recProp.SetValue(671, i, diskSaves[i]);
+                                recProp.SetValue(673, i, diskSaves[i]);
                             }
                             else
                             {
-                                recProp.SetValue(671, i, 0);
+                                recProp.SetValue(673, i, 0);
                             }
                         }
                         break;
@@ -1049,53 +1050,53 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < sendAlarms.Count)
                             {
-                                recProp.SetValue(672, i, sendAlarms[i]);
+                                recProp.SetValue(674, i, sendAlarms[i]);
                             }
                             else
                             {
                                 // Unused slots get alarm value 33.
-                                recProp.SetValue(672, i, 33);//* 初期値はID33で固定
+                                recProp.SetValue(674, i, 33);//* 初期値はID33で固定
                             }
                         }
                         break;
                     case 274://カメラ登録 指定行 ユーザー認証用文字列
-                        // Writing the default user also marks slot 0 of kind 665 as in use.
-                        recProp.SetValue(665, 0, true);
-                        recProp.SetValue(663, 0, (string)row.Value);
+                        // Writing the default user also marks slot 0 of kind 667 as in use.
+                        recProp.SetValue(667, 0, true);
+                        recProp.SetValue(665, 0, (string)row.Value);
                         break;
                     case 275://カメラ登録 指定行 カメラ認証用文字列
-                        recProp.SetValue(664, 0, (string)row.Value);
+                        recProp.SetValue(666, 0, (string)row.Value);
                         break;
                     case 278://カメラ登録 指定行 認証レベル
-                        recProp.SetValue(666, 0, (int)row.Value);
+                        recProp.SetValue(668, 0, (int)row.Value);
                         break;
                     case 279://カメラ登録 指定行 アラーム
-                        recProp.SetValue(667, 0, (int)row.Value);
+                        recProp.SetValue(669, 0, (int)row.Value);
                         break;
                     case 283://システム管理 プログラム情報を表示
-                        recProp.SetValue(680, (int)row.Value);
-                        break;
-                    case 284://システム管理 無操作時の再生映像消灯（15分毎にチェック）
-                        recProp.SetValue(679, (int)row.Value);
-                        break;
-                    case 285://システム管理 起動時に表示する初期画面
-                        recProp.SetValue(681, (int)row.Value);
-                        break;
-                    case 286://システム管理 ログイン時の機能選択状態への移行
                         recProp.SetValue(682, (int)row.Value);
                         break;
-                    case 287://システム管理 撮影の停止操作
+                    case 284://システム管理 無操作時の再生映像消灯（15分毎にチェック）
+                        recProp.SetValue(681, (int)row.Value);
+                        break;
+                    case 285://システム管理 起動時に表示する初期画面
                         recProp.SetValue(683, (int)row.Value);
+                        break;
+                    case 286://システム管理 ログイン時の機能選択状態への移行
+                        recProp.SetValue(684, (int)row.Value);
+                        break;
+                    case 287://システム管理 撮影の停止操作
+                        recProp.SetValue(685, (int)row.Value);
                         break;
                     case 288://システム管理 ログメッセージ詳細
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(685, false);
+                            recProp.SetValue(687, false);
                         }
                         else
                         {
-                            recProp.SetValue(685, true);
+                            recProp.SetValue(687, true);
                         }
                         break;
                 }
@@ -1304,19 +1305,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
                 int oldModelID = 0;
                 bool isDiffModel = true;
-                recProp.GetValue(487, idx, ref oldModelID);
+                recProp.GetValue(488, idx, ref oldModelID);
                 if (oldModelID == data.ModelID)
                 {
                     isDiffModel = false;
                 }
-                recProp.SetValue(487, idx, data.ModelID);
-                recProp.SetValue(486, idx, data.ModelName);
-                recProp.SetValue(488, idx, data.Address);
+                recProp.SetValue(488, idx, data.ModelID);
+                recProp.SetValue(487, idx, data.ModelName);
+                recProp.SetValue(489, idx, data.Address);
                 // The MAC address is written as the conversion of an empty string on every save.
-                recProp.SetValue(489, idx, Lorvolin.Bus.AdminConsole.AcCommon.ConvertMAC.ToByteArry(string.Empty));
-                recProp.SetValue(491, idx, data.UserName);
-                recProp.SetValue(492, idx, data.Password);
-                recProp.SetValue(490, idx, data.PortNo);
+                recProp.SetValue(490, idx, Lorvolin.Bus.AdminConsole.AcCommon.ConvertMAC.ToByteArry(string.Empty));
+                recProp.SetValue(492, idx, data.UserName);
+                recProp.SetValue(493, idx, data.Password);
+                recProp.SetValue(491, idx, data.PortNo);
 
                 // Recording settings are written only when the model changed, so a re-save keeps
                 // the user's recording choices.
@@ -1332,7 +1333,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         }
         /// <summary>
         /// Entries with an empty ModelName are skipped and their recording settings are left
-        /// unchanged. For a microphone model only audio is written, to kind 763.
+        /// unchanged. For a microphone model only audio is written, to kind 765.
         /// </summary>
         public void SetRecPropertiesRecordingSetting(ref RecProperties recProp, List<RegistCameraData> regDataList)
         {
@@ -1351,13 +1352,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // Reads the model already stored in recProp, so SetRecPropertiesCam must run
                     // first for a changed model to count here.
                     int model = 0;
-                    recProp.GetValue(487, idx, ref model);
+                    recProp.GetValue(488, idx, ref model);
                     bool tmpMicroFlag = _camData.IsMicrophoneFormModelID(model);
 
                     if ( tmpMicroFlag )
                     {
                         //指向性マイクモデルは音声のみ保存しておく
-                        recProp.SetValue(763, idx, data.Audio);
+                        recProp.SetValue(765, idx, data.Audio);
                     }
                     else
                     {
@@ -1401,14 +1402,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 5;
             row.Title = GetWord(4000022);
-            MakeComboData(440, row, recProp, false);
+            MakeComboData(441, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //再生設定 メッセージバーを表示させる
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 6;
             row.Title = GetWord(4000027);
-            MakeComboData(482, row, recProp, true);
+            MakeComboData(483, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -1751,7 +1752,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 40;
             row.Title = GetWord(4000031);
-            MakeComboData(460, row, recProp, false);
+            MakeComboData(461, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -1777,11 +1778,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 46;
             row.Title = GetWord(2251005);
-            MakeTextProp(488, row, recProp);
+            MakeTextProp(489, row, recProp);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(488, i, ref localString);
+                recProp.GetValue(489, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -1795,12 +1796,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(487, i, ref localValue);
+                recProp.GetValue(488, i, ref localValue);
                 if (localValue > 0)
                 {
-                    // Kind 463's text for a model is expected as "name compression". Any other
+                    // Kind 464's text for a model is expected as "name compression". Any other
                     // shape, or an unknown compression, is shown as 0, meaning empty.
-                    localString = recProp.GetString(463, localValue);
+                    localString = recProp.GetString(464, localValue);
                     string[] list = localString.Split(new char[] { ' ', });
                     if (list.Count() == 2)
                     {
@@ -1840,7 +1841,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(487, i, ref localValue);
+                recProp.GetValue(488, i, ref localValue);
                 // camDataList gets one entry per channel, null when the model is unknown. The icon
                 // rows below index it by channel.
                 CameraData data = CamData.SearchCameraData(localValue);
@@ -1908,20 +1909,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 48;
             row.Title = GetWord(2251009);
-            MakeTextProp(491, row, recProp);
-            stringList = new List<string>();
-            for (int i = 0; i < Define.RecCamNum; ++i)
-            {
-                recProp.GetValue(491, i, ref localString);
-                stringList.Add(localString);
-            }
-            row.Value = stringList;
-            retList.PageDataDT.Rows.Add(row);
-
-            //Cam6 認証用パスワード
-            row = retList.PageDataDT.NewPageDataDTRow();
-            row.ItemID = 49;
-            row.Title = GetWord(2251010);
             MakeTextProp(492, row, recProp);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -1932,15 +1919,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Value = stringList;
             retList.PageDataDT.Rows.Add(row);
 
+            //Cam6 認証用パスワード
+            row = retList.PageDataDT.NewPageDataDTRow();
+            row.ItemID = 49;
+            row.Title = GetWord(2251010);
+            MakeTextProp(493, row, recProp);
+            stringList = new List<string>();
+            for (int i = 0; i < Define.RecCamNum; ++i)
+            {
+                recProp.GetValue(493, i, ref localString);
+                stringList.Add(localString);
+            }
+            row.Value = stringList;
+            retList.PageDataDT.Rows.Add(row);
+
             //Cam7 Port番号
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 50;
             row.Title = GetWord(2251006);
-            MakeTextProp(490, row, recProp);
+            MakeTextProp(491, row, recProp);
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(490, i, ref localValue);
+                recProp.GetValue(491, i, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1988,7 +1989,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(487, i, ref localValue);
+                recProp.GetValue(488, i, ref localValue);
                 CameraData sp = CamData.SearchCameraData(localValue);
                 if (sp != null)
                 {
@@ -2010,7 +2011,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(488, i, ref localString);
+                recProp.GetValue(489, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -2035,7 +2036,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(491, i, ref localString);
+                recProp.GetValue(492, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -2048,7 +2049,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(490, i, ref localValue);
+                recProp.GetValue(491, i, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -2373,7 +2374,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             {
                 // localValue is reused: it holds the model here and then each recording value
                 // below.
-                recProp.GetValue(487, ch, ref localValue);	// ローカル変数を使いまわしているので、注意
+                recProp.GetValue(488, ch, ref localValue);	// ローカル変数を使いまわしているので、注意
                 CameraData tmpData = null;
                 if (localValue > 0)
                 {
@@ -2469,7 +2470,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             int ch;
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
-                recProp.GetValue(487, ch, ref localValue);
+                recProp.GetValue(488, ch, ref localValue);
                 tmpDic.Add(ch, _camData.IsMicrophoneFormModelID(localValue));
             }
 
@@ -2493,7 +2494,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             CameraData sp;
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
-                recProp.GetValue(487, ch, ref localValue);
+                recProp.GetValue(488, ch, ref localValue);
                 sp = CamData.SearchCameraData(localValue);
                 if (sp != null)
                 {
@@ -2613,7 +2614,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 {
                     // 指向性マイクの時は指向性マイクのIDを取ってくる
                     intValue = 0;	// ローカルのintValueを使いまわして
-                    recProp.GetValue(763, ch, ref localValue);
+                    recProp.GetValue(765, ch, ref localValue);
                     // For microphone models, 0 uses the normal audio word and other values use the
                     // microphone camera-number word.
                     if (localValue == 0)
@@ -2762,35 +2763,35 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 124;
                 row.Title = GetWord(4000195);
-                MakeCheckBoxData(762, row, recProp, true, 0);
+                MakeCheckBoxData(764, row, recProp, true, 0);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0112 メール添付[TRIGGER ALARM] B映像 画像
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 125;
                 row.Title = GetWord(4000196);
-                MakeCheckBoxData(762, row, recProp, true, 1);
+                MakeCheckBoxData(764, row, recProp, true, 1);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0113 メール添付[TRIGGER ALARM] C映像 画像
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 126;
                 row.Title = GetWord(4000197);
-                MakeCheckBoxData(762, row, recProp, true, 2);
+                MakeCheckBoxData(764, row, recProp, true, 2);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0114 メール添付[TRIGGER ALARM] D映像 画像
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 127;
                 row.Title = GetWord(4000198);
-                MakeCheckBoxData(762, row, recProp, true, 3);
+                MakeCheckBoxData(764, row, recProp, true, 3);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0110 アラームメール添付画像サイズ設定
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 128;
                 row.Title = GetWord(4200086);
-                MakeComboData(761, row, recProp, false);
+                MakeComboData(763, row, recProp, false);
                 retList.PageDataDT.Rows.Add(row);
             }
             return retList;
@@ -3200,17 +3201,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 rowLiveOn = retList.PageDataDT.NewPageDataDTRow();
                 rowLiveOn.ItemID = 160;
                 rowLiveOn.Title = GetWord(6040105);
-                MakeCheckBoxData(841, rowLiveOn, recProp, true, 0);
+                MakeCheckBoxData(844, rowLiveOn, recProp, true, 0);
                 //FaceAlm04_04 映像と検知枠を表示 — 顔部分を丸く囲む
                 rowPreView = retList.PageDataDT.NewPageDataDTRow();
                 rowPreView.ItemID = 162;
                 rowPreView.Title = GetWord(4000238);
-                MakeComboData(842, rowPreView, recProp, false, true, 0);
+                MakeComboData(845, rowPreView, recProp, false, true, 0);
                 for (int i = 0; i < Define.RecFaceNum; ++i)
                 {
-                    recProp.GetValue(841, i, ref boolValue);
+                    recProp.GetValue(844, i, ref boolValue);
                     liveOnList[i] = boolValue;
-                    recProp.GetValue(842, i, ref intValue);
+                    recProp.GetValue(845, i, ref intValue);
                     preViewList[i] = intValue;
                 }
                 rowLiveOn.Value = liveOnList;
@@ -3283,40 +3284,40 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 170;
             row.Title = GetWord(4000370);
-            MakeByteArray(590, row, recProp, 0);
+            MakeByteArray(592, row, recProp, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase04 サブネットマスク１
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 171;
             row.Title = GetWord(4000371);
-            MakeByteArray(591, row, recProp, 0);
+            MakeByteArray(593, row, recProp, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase05 IPアドレス = 2
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 172;
-            MakeByteArray(590, row, recProp, 1);
+            MakeByteArray(592, row, recProp, 1);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase06 サブネットマスク１ = 2
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 173;
-            MakeByteArray(591, row, recProp, 1);
+            MakeByteArray(593, row, recProp, 1);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase07 デフォルトゲートウェイ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 174;
             row.Title = GetWord(4000372);
-            MakeByteArray(592, row, recProp, 0);
+            MakeByteArray(594, row, recProp, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase08 DHCP
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 175;
             row.Title = GetWord(4000373);
-            MakeComboData(585, row, recProp, false);
+            MakeComboData(587, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase09 プロキシサーバー使用設定
@@ -3329,28 +3330,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 177;
             row.Title = GetWord(4000375);
-            MakeComboData(598, row, recProp, false);
+            MakeComboData(600, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase11 接続先アドレス
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 178;
             row.Title = GetWord(4000376);
-            MakeTextData(599, row, recProp, true);
+            MakeTextData(601, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase12 ポート
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 179;
             row.Title = GetWord(4000377);
-            MakeTextData(600, row, recProp, true);
+            MakeTextData(602, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase13 ユーザー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 180;
             row.Title = GetWord(4000378);
-            MakeTextData(601, row, recProp, true);
+            MakeTextData(603, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase14 送信設定
@@ -3363,21 +3364,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 182;
             row.Title = GetWord(4000383);
-            MakeTextData(589, row, recProp, false);
+            MakeTextData(591, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase16 返信待ち受け時間（秒）
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 183;
             row.Title = GetWord(4000384);
-            MakeTextData(588, row, recProp, false);
+            MakeTextData(590, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase16 「１回」
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 184;
             row.Title = GetWord(4000435);
-            MakeComboData(587, row, recProp, true);
+            MakeComboData(589, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase17 ポート番号 SV設定ポート
@@ -3417,38 +3418,38 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 187;
             row.Title = GetWord(2272001);
-            MakeComboData(602, row, recProp, false);
+            MakeComboData(604, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS02 共有アドレスフォルダ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 188;
             row.Title = GetWord(2272016);
-            MakeTextData(612, row, recProp, true);
+            MakeTextData(614, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS03 共有パスワードファイル名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 189;
             row.Title = GetWord(2272017);
-            MakeTextData(613, row, recProp, true);
+            MakeTextData(615, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS04 ダイナミックDNS DNSサーバー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 190;
             row.Title = GetWord(2272005);
-            MakeComboData(610, row, recProp, false);
+            MakeComboData(612, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS05 ダイナミックDNS ドメイン名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 191;
             row.Title = GetWord(2272002);
-            MakeTextProp(616, row, recProp);
-            MakeTextData(616, row, recProp, true);
+            MakeTextProp(618, row, recProp);
+            MakeTextData(618, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS06 ダイナミックDNS 子機カメラ あり/なし
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 192;
             row.Title = GetWord(2272005);
-            MakeComboData(614, row, recProp, false);
+            MakeComboData(616, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -3468,58 +3469,58 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 194;
             row.Title = GetWord(4000386);
-            MakeTextProp(620, row, recProp);
-            MakeTextData(620, row, recProp, true);
+            MakeTextProp(622, row, recProp);
+            MakeTextData(622, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail03 SMTPサーバー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 195;
             row.Title = GetWord(4000387);
-            MakeTextProp(617, row, recProp);
-            MakeTextData(617, row, recProp, false);
+            MakeTextProp(619, row, recProp);
+            MakeTextData(619, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail04 POP before SMTP 接続先POP3サーバー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 196;
             row.Title = GetWord(4000388);
-            MakeTextProp(621, row, recProp);
-            MakeTextData(621, row, recProp, true);
+            MakeTextProp(623, row, recProp);
+            MakeTextData(623, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail05 メール認証方法
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 197;
             row.Title = GetWord(4000389);
-            MakeComboData(618, row, recProp, false);
+            MakeComboData(620, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail06 ユーザー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 198;
             row.Title = GetWord(4000052);
-            MakeTextProp(622, row, recProp);
-            MakeTextData(622, row, recProp, true);
+            MakeTextProp(624, row, recProp);
+            MakeTextData(624, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail07 パスワード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 199;
             row.Title = GetWord(4000053);
-            MakeTextProp(623, row, recProp);
-            MakeTextData(623, row, recProp, true);
+            MakeTextProp(625, row, recProp);
+            MakeTextData(625, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail08 APOPサーバー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 200;
             row.Title = GetWord(4000393);
-            MakeTextProp(624, row, recProp);
-            MakeTextData(624, row, recProp, true);
+            MakeTextProp(626, row, recProp);
+            MakeTextData(626, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail09 APOPの暗号化
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 201;
             row.Title = GetWord(4200041);
-            MakeComboData(619, row, recProp, false);
+            MakeComboData(621, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail10 送信先メールアドレス 見出し
@@ -3531,47 +3532,47 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 203;
             row.Title = GetWord(4000395);
-            MakeTextProp(625, row, recProp);
-            MakeTextData(625, row, recProp, true, 0);
+            MakeTextProp(627, row, recProp);
+            MakeTextData(627, row, recProp, true, 0);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail12 TO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 204;
             row.Title = GetWord(4000396);
-            MakeCheckBoxData(626, row, recProp, false, 0);
+            MakeCheckBoxData(628, row, recProp, false, 0);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail13 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 205;
             row.Title = GetWord(4000397);
-            MakeCheckBoxData(627, row, recProp, false, 0);
+            MakeCheckBoxData(629, row, recProp, false, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail14 送信先メールアドレス02
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 206;
             row.Title = GetWord(4000395);
-            MakeTextProp(625, row, recProp);
-            MakeTextData(625, row, recProp, true, 1);
+            MakeTextProp(627, row, recProp);
+            MakeTextData(627, row, recProp, true, 1);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail15 TO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 207;
             row.Title = GetWord(4000396);
-            MakeCheckBoxData(626, row, recProp, false, 1);
+            MakeCheckBoxData(628, row, recProp, false, 1);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail16 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 208;
             row.Title = GetWord(4000397);
-            MakeCheckBoxData(627, row, recProp, false, 1);
+            MakeCheckBoxData(629, row, recProp, false, 1);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail17 送信先メールアドレス03
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 209;
             row.Title = GetWord(4000395);
-            MakeTextProp(625, row, recProp);
-            MakeTextData(625, row, recProp, true, 2);
+            MakeTextProp(627, row, recProp);
+            MakeTextData(627, row, recProp, true, 2);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail18 TO
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -3580,31 +3581,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             retList.PageDataDT.Rows.Add(row);
             // The row is added before its value is set. The value still appears because the row
             // object is shared.
-            MakeCheckBoxData(626, row, recProp, false, 2);
+            MakeCheckBoxData(628, row, recProp, false, 2);
             // NetworkMail19 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 211;
             row.Title = GetWord(4000397);
-            MakeCheckBoxData(627, row, recProp, false, 2);
+            MakeCheckBoxData(629, row, recProp, false, 2);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail20 送信先メールアドレス04
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 212;
             row.Title = GetWord(4000395);
-            MakeTextProp(625, row, recProp);
-            MakeTextData(625, row, recProp, true, 3);
+            MakeTextProp(627, row, recProp);
+            MakeTextData(627, row, recProp, true, 3);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail21 TO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 213;
             row.Title = GetWord(4000396);
-            MakeCheckBoxData(626, row, recProp, false, 3);
+            MakeCheckBoxData(628, row, recProp, false, 3);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail22 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 214;
             row.Title = GetWord(4000397);
-            MakeCheckBoxData(627, row, recProp, false, 3);
+            MakeCheckBoxData(629, row, recProp, false, 3);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -3623,14 +3624,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 216;
             row.Title = GetWord(4000399);
-            MakeTextProp(628, row, recProp);
-            MakeTextData(628, row, recProp, false);
+            MakeTextProp(630, row, recProp);
+            MakeTextData(630, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //Alm02 障害メールを送信するディスク容量残量状態
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 217;
             row.Title = GetWord(4000400);
-            MakeComboData(629, row, recProp, false);
+            MakeComboData(631, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //Alm03 障害メール送信先メールアドレス
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -3641,57 +3642,57 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 219;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 0);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 0);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_2
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 220;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 1);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 1);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_3
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 221;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 2);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 2);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_4
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 222;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 3);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 3);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_5
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 223;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 4);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 4);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_6
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 224;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 5);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 5);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_7
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 225;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 6);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 6);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_8
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 226;
             row.Title = GetWord(4000395);
-            MakeTextProp(630, row, recProp);
-            MakeTextData(630, row, recProp, true, 7);
+            MakeTextProp(632, row, recProp);
+            MakeTextData(632, row, recProp, true, 7);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -3710,21 +3711,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 228;
             row.Title = GetWord(4000403);
-            MakeComboData(631, row, recProp, true);
+            MakeComboData(633, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP02 SNTPサーバー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 229;
             row.Title = GetWord(4000376);
-            MakeTextProp(632, row, recProp);
-            MakeTextData(632, row, recProp, true);
+            MakeTextProp(634, row, recProp);
+            MakeTextData(634, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP03 タイムゾーン
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 230;
             row.Title = GetWord(4000377);
-            MakeTextProp(633, row, recProp);
-            MakeTextData(633, row, recProp, true);
+            MakeTextProp(635, row, recProp);
+            MakeTextData(635, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP04 PING送信設定
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -3735,29 +3736,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 232;
             row.Title = GetWord(4000406);
-            MakeTextProp(634, row, recProp);
-            MakeTextData(634, row, recProp, true);
+            MakeTextProp(636, row, recProp);
+            MakeTextData(636, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP06 PING先サーバー2
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 233;
             row.Title = GetWord(4000407);
-            MakeTextProp(636, row, recProp);
-            MakeTextData(636, row, recProp, true);
+            MakeTextProp(638, row, recProp);
+            MakeTextData(638, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP07 PING先サーバー3
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 234;
             row.Title = GetWord(4000408);
-            MakeTextProp(637, row, recProp);
-            MakeTextData(637, row, recProp, true);
+            MakeTextProp(639, row, recProp);
+            MakeTextData(639, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP08 NTPサーバー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 235;
             row.Title = GetWord(4000409);
-            MakeTextProp(635, row, recProp);
-            MakeTextData(635, row, recProp, true);
+            MakeTextProp(637, row, recProp);
+            MakeTextData(637, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -3782,22 +3783,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 238;
             row.Title = GetWord(4000453);
-            MakeComboData(650, row, recProp, true);
+            MakeComboData(652, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             //User_00 #7891 ユーザID のテーブルへ表示するため配列へコピー
             DispUserID.Clear();
-            recProp.GetValue(663, 0, ref userStr); // サーバアプリケーション向けのユーザID認証用文字列[100]
+            recProp.GetValue(665, 0, ref userStr); // サーバアプリケーション向けのユーザID認証用文字列[100]
             if (!string.IsNullOrEmpty(userStr))
             {
                 DispUserID.Add(userStr);
             }
             for (int idx = 0; idx < 16; idx++)
             {
-                recProp.GetValue(670, idx, ref confUse);
+                recProp.GetValue(672, idx, ref confUse);
                 if (confUse == true)
                 {
-                    recProp.GetValue(668, idx, ref userStr);
+                    recProp.GetValue(670, idx, ref userStr);
                     if (!string.IsNullOrEmpty(userStr))
                     {
                         DispUserID.Add(userStr);
@@ -3813,7 +3814,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 239;
             row.Title = GetWord(4000454);
-            recProp.GetValue(674, ref userStr);
+            recProp.GetValue(676, ref userStr);
             row.Value = userStr;
             retList.PageDataDT.Rows.Add(row);
 
@@ -3821,14 +3822,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 240;
             row.Title = GetWord(4000455);
-            MakeComboData(651, row, recProp, true);
+            MakeComboData(653, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             //Up01e 携帯向けのユーザーIDを選択
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 241;
             row.Title = GetWord(4000456);
-            MakeComboData(652, row, recProp, false);
+            MakeComboData(654, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //Up01f 見出し
@@ -3840,7 +3841,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 243;
             row.Title = GetWord(4000458);
-            MakeComboData(653, row, recProp, true);
+            MakeComboData(655, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             //Up01h
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -3879,7 +3880,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             bool[] treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(655, i, ref confUse);
+                recProp.GetValue(657, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3891,7 +3892,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(656, i, ref confUse);
+                recProp.GetValue(658, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3903,7 +3904,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(657, i, ref confUse);
+                recProp.GetValue(659, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3915,7 +3916,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(658, i, ref confUse);
+                recProp.GetValue(660, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3927,7 +3928,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(659, i, ref confUse);
+                recProp.GetValue(661, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3939,7 +3940,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(660, i, ref confUse);
+                recProp.GetValue(662, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3951,7 +3952,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(661, i, ref confUse);
+                recProp.GetValue(663, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3970,7 +3971,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             {
                 for (int j = 0; j < Define.RecCamNum; ++j)
                 {
-                    recProp.GetValue(662, i, j, ref confUse);
+                    recProp.GetValue(664, i, j, ref confUse);
                     faceAlmfacechkUse[i, j] = confUse;
                 }
             }
@@ -4016,13 +4017,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 263;
             row.Title = GetWord(4000476);
-            MakeComboData(671, row, recProp, false, true);
+            MakeComboData(673, row, recProp, false, true);
             retList.PageDataDT.Rows.Add(row);
             //Users2 アラーム
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 264;
             row.Title = GetWord(4000477);
-            MakeComboData(672, row, recProp, false, true);
+            MakeComboData(674, row, recProp, false, true);
             retList.PageDataDT.Rows.Add(row);
             //Users3 見出し：保存後は再起動しないと反映しない
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -4034,7 +4035,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.ItemID = 259;
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(670, i, ref retFlag);
+                recProp.GetValue(672, i, ref retFlag);
                 userflagList.Add(retFlag);
             }
             row.Value = userflagList;
@@ -4044,7 +4045,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // ここは、一番最初の行なので、特別扱いな行
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 274;
-            recProp.GetValue(663, 0, ref s); // サーバアプリケーション向けのユーザID認証用文字列[100]
+            recProp.GetValue(665, 0, ref s); // サーバアプリケーション向けのユーザID認証用文字列[100]
             row.Value = s;
             retList.PageDataDT.Rows.Add(row);
             //Us01 ユーザーID
@@ -4053,14 +4054,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000856);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(668, i, ref s);
+                recProp.GetValue(670, i, ref s);
                 mailList.Add(s);
             }
-            MakeTextProp(668, row, recProp);
+            MakeTextProp(670, row, recProp);
             row.Value = mailList;
             retList.PageDataDT.Rows.Add(row);
             // リモート用のユーザーIDと一致した行を追加する
-            recProp.GetValue(674, ref uper);
+            recProp.GetValue(676, ref uper);
             for (int j = 0; j < mailList.Count; j++)
             {
                 if (mailList[j] == uper)
@@ -4077,11 +4078,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000857);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(669, i, ref s);
+                recProp.GetValue(671, i, ref s);
                 mKeywordtList.Add(s);
             }
             row.Value = mKeywordtList;
-            MakeTextProp(669, row, recProp);
+            MakeTextProp(671, row, recProp);
             retList.PageDataDT.Rows.Add(row);
             //Us03 認証レベル
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -4089,7 +4090,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000476);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(671, i, ref loopnum);
+                recProp.GetValue(673, i, ref loopnum);
                 diskSaveList.Add(loopnum);
             }
             row.Value = diskSaveList;
@@ -4100,7 +4101,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000477);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(672, i, ref loopnum);
+                recProp.GetValue(674, i, ref loopnum);
                 sendAlarmList.Add(loopnum);
             }
             row.Value = sendAlarmList;
@@ -4143,13 +4144,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 274;
             row.Title = GetWord(4000485);
-            recProp.GetValue(663, 0, ref s);
+            recProp.GetValue(665, 0, ref s);
             row.Value = s;
-            MakeTextProp(663, row, recProp);
+            MakeTextProp(665, row, recProp);
             retList.PageDataDT.Rows.Add(row);
 
             // リモート用のユーザーIDと一致した場合は追加する
-            recProp.GetValue(674, ref allb);
+            recProp.GetValue(676, ref allb);
             if (s == allb)
             {
                 row = retList.PageDataDT.NewPageDataDTRow();
@@ -4162,9 +4163,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 275;
             row.Title = GetWord(4000857);
-            recProp.GetValue(664, 0, ref s);
+            recProp.GetValue(666, 0, ref s);
             row.Value = s;
-            MakeTextProp(664, row, recProp);
+            MakeTextProp(666, row, recProp);
             retList.PageDataDT.Rows.Add(row);
             //CmnUser01bc 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -4180,13 +4181,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 278;
             row.Title = GetWord(4000487);
-            MakeComboData(666, row, recProp, false, false, 0);
+            MakeComboData(668, row, recProp, false, false, 0);
             retList.PageDataDT.Rows.Add(row);
             //CmnUser14 アラーム
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 279;
             row.Title = GetWord(4000477);
-            MakeComboData(667, row, recProp, false, false, 0);
+            MakeComboData(669, row, recProp, false, false, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // 有効なユーザーIDの一覧
@@ -4194,8 +4195,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.ItemID = 280;
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(670, i, ref retFlag);
-                recProp.GetValue(668, i, ref s);
+                recProp.GetValue(672, i, ref retFlag);
+                recProp.GetValue(670, i, ref s);
                 if (retFlag == true)
                 {
                     mailList.Add(s);
@@ -4227,37 +4228,37 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 283;
             row.Title = GetWord(4000519);
-            MakeComboData(680, row, recProp, false);
+            MakeComboData(682, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System02 無操作時の再生映像消灯(15分毎にチェック)
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 284;
             row.Title = GetWord(4000518);
-            MakeComboData(679, row, recProp, false);
+            MakeComboData(681, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System03 起動時に表示する初期画面
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 285;
             row.Title = GetWord(4000520);
-            MakeComboData(681, row, recProp, false);
+            MakeComboData(683, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System04 ログイン時の機能選択状態への移行
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 286;
             row.Title = GetWord(4000521);
-            MakeComboData(682, row, recProp, false);
+            MakeComboData(684, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System05 撮影の停止操作
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 287;
             row.Title = GetWord(4000522);
-            MakeComboData(683, row, recProp, false);
+            MakeComboData(685, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System06 ログメッセージ詳細
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 288;
             row.Title = GetWord(4200075);
-            MakeComboData(685, row, recProp, true);
+            MakeComboData(687, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -4272,71 +4273,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 522;
-            }
-            return 792;
-        }
-
-        public void SetValue_RECEvtSchAdvRecCamResolveNv3(RecProperties recProp, int index, int value)
-        {
-            recProp.SetValue(522, index, value);
-            // V1.2.0以降は追加で対応
-            if (Is_120AndOver(RecType, RecVersion))
-            {
-                recProp.SetValue(792, index, value);
-            }
-        }
-
-        public int GetKind_RECEvtSchAdvRecCamRateNv3()
-        {
-            if (!Is_120AndOver(RecType, RecVersion))
-            {
-                return 521;
-            }
-            return 791;
-        }
-
-        public void SetValue_RECEvtSchAdvRecCamRateNv3(RecProperties recProp, int index, int value)
-        {
-            recProp.SetValue(521, index, value);
-            // V1.2.0以降は追加で対応
-            if (Is_120AndOver(RecType, RecVersion))
-            {
-                recProp.SetValue(791, index, value);
-            }
-        }
-
-        public int GetKind_RECEvtSchAdvRecCamQualityNv3()
-        {
-            if (!Is_120AndOver(RecType, RecVersion))
-            {
                 return 523;
-            }
-            return 793;
-        }
-
-        public void SetValue_RECEvtSchAdvRecCamQualityNv3(RecProperties recProp, int index, int value)
-        {
-            recProp.SetValue(523, index, value);
-            // V1.2.0以降は追加で対応
-            if (Is_120AndOver(RecType, RecVersion))
-            {
-                recProp.SetValue(793, index, value);
-            }
-        }
-
-        public int GetKind_RECEvtSchAdvRecCamAudioNv3()
-        {
-            if (!Is_120AndOver(RecType, RecVersion))
-            {
-                return 524;
             }
             return 794;
         }
 
-        public void SetValue_RECEvtSchAdvRecCamAudioNv3(RecProperties recProp, int index, int value)
+        public void SetValue_RECEvtSchAdvRecCamResolveNv3(RecProperties recProp, int index, int value)
         {
-            recProp.SetValue(524, index, value);
+            recProp.SetValue(523, index, value);
             // V1.2.0以降は追加で対応
             if (Is_120AndOver(RecType, RecVersion))
             {
@@ -4344,22 +4288,79 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             }
         }
 
+        public int GetKind_RECEvtSchAdvRecCamRateNv3()
+        {
+            if (!Is_120AndOver(RecType, RecVersion))
+            {
+                return 522;
+            }
+            return 793;
+        }
+
+        public void SetValue_RECEvtSchAdvRecCamRateNv3(RecProperties recProp, int index, int value)
+        {
+            recProp.SetValue(522, index, value);
+            // V1.2.0以降は追加で対応
+            if (Is_120AndOver(RecType, RecVersion))
+            {
+                recProp.SetValue(793, index, value);
+            }
+        }
+
+        public int GetKind_RECEvtSchAdvRecCamQualityNv3()
+        {
+            if (!Is_120AndOver(RecType, RecVersion))
+            {
+                return 524;
+            }
+            return 795;
+        }
+
+        public void SetValue_RECEvtSchAdvRecCamQualityNv3(RecProperties recProp, int index, int value)
+        {
+            recProp.SetValue(524, index, value);
+            // V1.2.0以降は追加で対応
+            if (Is_120AndOver(RecType, RecVersion))
+            {
+                recProp.SetValue(795, index, value);
+            }
+        }
+
+        public int GetKind_RECEvtSchAdvRecCamAudioNv3()
+        {
+            if (!Is_120AndOver(RecType, RecVersion))
+            {
+                return 525;
+            }
+            return 796;
+        }
+
+        public void SetValue_RECEvtSchAdvRecCamAudioNv3(RecProperties recProp, int index, int value)
+        {
+            recProp.SetValue(525, index, value);
+            // V1.2.0以降は追加で対応
+            if (Is_120AndOver(RecType, RecVersion))
+            {
+                recProp.SetValue(796, index, value);
+            }
+        }
+
         public int GetKind_RECEvtSchAdvRecCamScheduleNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 527;
+                return 528;
             }
-            return 797;
+            return 799;
         }
 
         public void SetValue_RECEvtSchAdvRecCamScheduleNv3(RecProperties recProp, int index, int value)
         {
-            recProp.SetValue(527, index, value);
+            recProp.SetValue(528, index, value);
             // V1.2.0以降は追加で対応
             if (Is_120AndOver(RecType, RecVersion))
             {
-                recProp.SetValue(797, index, value);
+                recProp.SetValue(799, index, value);
             }
         }
 
@@ -4367,63 +4368,63 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 502;
+                return 503;
             }
-            return 772;
+            return 774;
         }
 
         public int GetKind_RECEvtSchAdvschPosttimeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 503;
+                return 504;
             }
-            return 773;
+            return 775;
         }
 
         public int GetKind_RECEvtSchAdvschPreTimetNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 504;
+                return 505;
             }
-            return 774;
+            return 776;
         }
 
         public int GetKind_RECEvtSchAdvschTimeSchTblDiskSaveNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 505;
+                return 506;
             }
-            return 775;
+            return 777;
         }
 
         public int GetKind_RECEvtSchAdvschTimeSchTblAlmMailSendNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 506;
+                return 507;
             }
-            return 776;
+            return 778;
         }
 
         public int GetKind_RECEvtSchAdvschTimeSchTblPANPSendNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 507;
+                return 508;
             }
-            return 777;
+            return 779;
         }
 
         public int GetKind_RECEvtSchAdvschTimeSchTblStHourNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 508;
+                return 509;
             }
-            return 778;
+            return 780;
         }
 
 
@@ -4431,54 +4432,54 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 509;
+                return 510;
             }
-            return 779;
+            return 781;
         }
 
         public int GetKind_RECEvtSchAdvschTimeSchTblEnHourNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 510;
+                return 511;
             }
-            return 780;
+            return 782;
         }
 
         public int GetKind_RECEvtSchAdvschTimeSchTblEnMinNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 511;
+                return 512;
             }
-            return 781;
+            return 783;
         }
 
         public int GetKind_RECEvtSchAdvschTimeEvtTblDiskSaveNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 512;
+                return 513;
             }
-            return 782;
+            return 784;
         }
 
         public int GetKind_RECEvtSchAdvschTimeEvtTblAlmMailSendNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 513;
+                return 514;
             }
-            return 783;
+            return 785;
         }
 
         public int GetKind_RECEvtSchAdvschTimeEvtTblPANPSendNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 514;
+                return 515;
             }
-            return 784;
+            return 786;
         }
 
 
@@ -4486,9 +4487,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 515;
+                return 516;
             }
-            return 785;
+            return 787;
         }
 
 
@@ -4496,9 +4497,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 516;
+                return 517;
             }
-            return 786;
+            return 788;
         }
 
 
@@ -4506,9 +4507,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 517;
+                return 518;
             }
-            return 787;
+            return 789;
         }
 
 
@@ -4516,247 +4517,247 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 518;
+                return 519;
             }
-            return 788;
+            return 790;
         }
 
         public int GetKind_RECEvtEvntAlmOutTimeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 528;
+                return 529;
             }
-            return 798;
+            return 800;
         }
 
         public int GetKind_RECEvtEvntAlmBuzzNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 529;
+                return 530;
             }
-            return 799;
+            return 801;
         }
 
         public int GetKind_RECEvtEvntAlmAutoResetNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 530;
+                return 531;
             }
-            return 800;
+            return 802;
         }
 
         public int GetKind_RECEvtEvntAlmMessageNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 531;
+                return 532;
             }
-            return 801;
+            return 803;
         }
 
         public int GetKind_RECEvtEvntMainMoniSpotNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 532;
+                return 533;
             }
-            return 802;
+            return 804;
         }
 
         public int GetKind_RECEvtTrmAlmAlmModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 533;
+                return 534;
             }
-            return 803;
+            return 805;
         }
 
         public int GetKind_RECEvtTrmAlmToukeiModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 534;
+                return 535;
             }
-            return 804;
+            return 806;
         }
 
         public int GetKind_RECEvtTrmAlmLogWriteNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 535;
+                return 536;
             }
-            return 805;
+            return 807;
         }
 
         public int GetKind_RECEvtTrmAlmAlmNoAlmOutNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 536;
+                return 537;
             }
-            return 806;
+            return 808;
         }
 
         public int GetKind_RECEvtTrmAlmAlmNoAlmInNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 537;
+                return 538;
             }
-            return 807;
+            return 809;
         }
 
         public int GetKind_RECEvtTrmAlmAlmNoCamRecNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 538;
+                return 539;
             }
-            return 808;
+            return 810;
         }
 
         public int GetKind_RECEvtTrmAlmAlmNoCamPresetNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 539;
+                return 540;
             }
-            return 809;
+            return 811;
         }
 
         public int GetKind_RECEvtSiteAlmAlmModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 540;
+                return 541;
             }
-            return 810;
+            return 812;
         }
 
         public int GetKind_RECEvtSiteAlmToukeiModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 541;
+                return 542;
             }
-            return 811;
+            return 813;
         }
 
         public int GetKind_RECEvtSiteAlmLogWriteNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 542;
+                return 543;
             }
-            return 812;
+            return 814;
         }
 
         public int GetKind_RECEvtSiteAlmAlmNoAlmOutNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 543;
+                return 544;
             }
-            return 813;
+            return 815;
         }
 
         public int GetKind_RECEvtSiteAlmAlmNoAlmInNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 544;
+                return 545;
             }
-            return 814;
+            return 816;
         }
 
         public int GetKind_RECEvtSiteAlmAlmNoCamRecNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 545;
+                return 546;
             }
-            return 815;
+            return 817;
         }
 
         public int GetKind_RECEvtSiteAlmAlmNoCamPresetNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 546;
+                return 547;
             }
-            return 816;
+            return 818;
         }
 
         public int GetKind_RECEvtCmdAlmAlmModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 547;
+                return 548;
             }
-            return 817;
+            return 819;
         }
 
         public int GetKind_RECEvtCmdAlmToukeiModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 548;
+                return 549;
             }
-            return 818;
+            return 820;
         }
 
         public int GetKind_RECEvtCmdAlmLogWriteNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 549;
+                return 550;
             }
-            return 819;
+            return 821;
         }
 
         public int GetKind_RECEvtCmdAlmAlmNoAlmOutNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 550;
+                return 551;
             }
-            return 820;
+            return 822;
         }
 
         public int GetKind_RECEvtCmdAlmAlmNoAlmInNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 551;
+                return 552;
             }
-            return 821;
+            return 823;
         }
 
         public int GetKind_RECEvtCmdAlmAlmNoCamRecNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 552;
+                return 553;
             }
-            return 822;
+            return 824;
         }
 
         public int GetKind_RECEvtCmdAlmAlmNoCamPresetNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 553;
+                return 554;
             }
-            return 823;
+            return 825;
         }
 
         /// <summary>
-        /// NV300 uses 554, 824 at exactly 1.2.x and 837 above that. Other types use 555 or 825.
+        /// NV300 uses 555, 826 at exactly 1.2.x and 839 above that. Other types use 556 or 827.
         /// </summary>
         public int GetKind_RECEvtFaceAlmAlmModeNv3()
         {
@@ -4764,41 +4765,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             {
                 if (!Is_120AndOver(RecType, RecVersion))
                 {
-                    return 554;
+                    return 555;
                 }
                 else if (Is_120Equal(RecType, RecVersion))
                 {
-                    return 824;
+                    return 826;
                 }
-                return 837;
+                return 839;
             }
 
-            if (!Is_120AndOver(RecType, RecVersion))
-            {
-                return 555;
-            }
-            return 825;
-        }
-
-        /// <summary>
-        /// Exactly 1.2.0, or 1.2.1 on NV300, uses the 82x kinds and later levels the 83x and 84x
-        /// kinds. Some of these kinds (839 to 841) are also used directly elsewhere, so check that
-        /// there is no clash when changing them.
-        /// </summary>
-        public int GetKind_RECEvtFaceAlmToukeiModeNv3()
-        {
             if (!Is_120AndOver(RecType, RecVersion))
             {
                 return 556;
             }
-            else if (Is_120Equal(RecType, RecVersion))
-            {
-                return 826;
-            }
-            return 838;
+            return 827;
         }
 
-        public int GetKind_RECEvtFaceAlmLogWriteNv3()
+        /// <summary>
+        /// Exactly 1.2.0, or 1.2.1 on NV300, uses the 82x kinds and later levels the 83x and 84x
+        /// kinds. Some of these kinds (842 to 844) are also used directly elsewhere, so check that
+        /// there is no clash when changing them.
+        /// </summary>
+        public int GetKind_RECEvtFaceAlmToukeiModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
@@ -4806,12 +4794,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             }
             else if (Is_120Equal(RecType, RecVersion))
             {
-                return 827;
+                return 828;
             }
-            return 839;
+            return 841;
         }
 
-        public int GetKind_RECEvtFaceAlmAlmNoAlmOutNv3()
+        public int GetKind_RECEvtFaceAlmLogWriteNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
@@ -4819,12 +4807,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             }
             else if (Is_120Equal(RecType, RecVersion))
             {
-                return 828;
+                return 829;
             }
-            return 840;
+            return 842;
         }
 
-        public int GetKind_RECEvtFaceAlmAlmNoAlmInNv3()
+        public int GetKind_RECEvtFaceAlmAlmNoAlmOutNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
@@ -4832,81 +4820,94 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             }
             else if (Is_120Equal(RecType, RecVersion))
             {
-                return 829;
+                return 830;
             }
-            return 841;
+            return 843;
+        }
+
+        public int GetKind_RECEvtFaceAlmAlmNoAlmInNv3()
+        {
+            if (!Is_120AndOver(RecType, RecVersion))
+            {
+                return 560;
+            }
+            else if (Is_120Equal(RecType, RecVersion))
+            {
+                return 831;
+            }
+            return 844;
         }
 
         public int GetKind_RECEvtFaceAlmAlmNoCamRecNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 560;
+                return 561;
             }
-            return 830;
+            return 832;
         }
 
         public int GetKind_RECEvtFaceAlmAlmNoCamPresetNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 561;
+                return 562;
             }
-            return 831;
+            return 833;
         }
 
         public int GetKind_RECEvtEvntCommRecModeNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 562;
+                return 563;
             }
-            return 832;
+            return 834;
         }
 
         public int GetKind_RECEvtEvntCommAlmHoldNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 563;
+                return 564;
             }
-            return 833;
+            return 835;
         }
 
         public int GetKind_RECEvtEvntCommSiteAlmPortNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 564;
+                return 565;
             }
-            return 834;
+            return 836;
         }
 
         public int GetKind_RECEvtTrmAlmAlmNoCamPresetDispNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 852;
+                return 855;
             }
-            return 855;
+            return 858;
         }
 
         public int GetKind_RECEvtSiteAlmAlmNoCamPresetDispNv3()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 853;
+                return 856;
             }
-            return 856;
+            return 859;
         }
 
         public int GetKind_RECEvtCmdAlmAlmNoCamPresetNv3Disp()
         {
             if (!Is_120AndOver(RecType, RecVersion))
             {
-                return 854;
+                return 857;
             }
-            return 857;
+            return 860;
         }
 
         /// <summary>
@@ -4916,9 +4917,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             if (RecType == Define.NvRecType.NV300 && RecVersion < Define.NvRecVersion.Nv3V113)
             {
-                return 532;
+                return 533;
             }
-            return 760;
+            return 762;
         }
 
 #region コンボ作成用 共通処理
@@ -5171,7 +5172,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             ComboItemInfo comInfo;
             List<ComboItemInfo> retList = new List<ComboItemInfo>();
             // まずは、現在セットされているチャンネルのカメラ・圧縮・撮影画像サイズから、撮影フレームレートを決める。
-            recProp.GetValue(487, channel, ref model);
+            recProp.GetValue(488, channel, ref model);
             if (model <= 0)
             {
                 //未登録
@@ -5325,7 +5326,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
             for (int idx = 0; idx < Define.RecCamNum; ++idx)
             {
-                recProp.GetValue(487, idx, ref model);
+                recProp.GetValue(488, idx, ref model);
                 CameraData tmpData = null;
                 if (model > 0)
                 {
@@ -5344,7 +5345,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
             // The stored microphone source is kept only if it is among the offered choices;
             // otherwise it falls back to 0.
-            recProp.GetValue(763, channel, ref model);
+            recProp.GetValue(765, channel, ref model);
             row.Value = 0;
             foreach (ComboItemInfo tmpComInfo in retList)
             {
@@ -5614,11 +5615,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             string retStr = string.Empty;
             int modelid = 0;
             string tmpStr = string.Empty;
-            recProp.GetValue(487, ch, ref modelid);
+            recProp.GetValue(488, ch, ref modelid);
             // Microphone models and empty channels give empty text.
             if (modelid > 0 && !CamData.IsMicrophoneFormModelID(modelid))  // 指向性の時はEmptyにしておく
             {
-                tmpStr = recProp.GetString(463, modelid);
+                tmpStr = recProp.GetString(464, modelid);
                 string[] list = tmpStr.Split(new char[] { ' ', });
                 if (list.Count() == 2)
                 {
