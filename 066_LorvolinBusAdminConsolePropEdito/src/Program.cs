@@ -73,11 +73,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 
             MainApp.DevInfo = new MngDeviceInfo();
 
-            // NV300 / NV250 : NV エディタ。その画面（PropEditorNVMainView, SetupMainView）と DBAccess が
-            // 無いため NV エディタはビルドに入っていない（PropEditor.csproj）：対応エディタなし
+            // NV300 / NV250 : NV エディタ（067）。閉じる時に保存すると fileName に書く
             if (modelType.StartsWith(Define.ModelKeyNV300) || modelType.StartsWith(Define.ModelKeyNV250))
             {
-                return 3;
+                PropEditorNVMainController controller = PropEditorNVMainController.CreateController(modelType, (Define.ActionMode)MainApp.ActionCooperation);
+                if (null == controller)
+                {
+                    return 3;
+                }
+                if (!File.Exists(fileName))
+                {
+                    return 4;
+                }
+                controller.OutPutBinPath = fileName;
+                controller.Initialize();
+                if (run)
+                {
+                    controller.ShowDialog();
+                }
+                return 0;
             }
 
             // ND400 : 機種・バージョンの組を探してメインフォームで開く

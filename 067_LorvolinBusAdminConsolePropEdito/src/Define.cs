@@ -819,6 +819,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             NormalCam = 0,
             FaceAlmCam,
         }
+
+        /// <summary>
+        /// 顔照合アラームのアラームモード（コンボの値。0：アラームなし、4：アラーム手動解除）
+        /// </summary>
+        public enum GuiAlmFaceMode
+        {
+            NoAlm = 0,
+            ManualRelease = 4,
+        }
+        #endregion
+
+        #region プロパティ種別
+        /// <summary>
+        /// エディタが直接読み書きするプロパティ種別（接続カメラ台数、顔画像カメラ台数）
+        /// </summary>
+        public enum RecProp
+        {
+            OnCamNum = (int)AcDocument.RecProperties.PropRecKind.NVCam_NumberNv3,
+            OnFaceNum = (int)AcDocument.RecProperties.PropRecKind.NVCam_FaceChNv3,
+        }
         #endregion
 
         #region 環境設定
@@ -879,6 +899,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             Nv3V150,
             Nv3V160,
             Nv3V170,
+            /// <summary>
+            /// 1.1.3：ファイルの版ではなく境目（1.1.3 未満 = 1.1.0 以前）。1.1.3 以上で最初の版 1.2.0 と同じ値
+            /// </summary>
+            Nv3V113 = Nv3V120,
             /// <summary>
             /// Both series number their versions from 1 in the same enum, so Nv3V102 and Nv2V100
             /// are both 1, Nv3V103 and Nv2V110 are both 2, and so on up to 10. An integer read from

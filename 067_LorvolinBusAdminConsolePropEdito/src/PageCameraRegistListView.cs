@@ -107,10 +107,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // The No column shows the slot number, not the row position, so gaps stay
                     // visible. With slots 0 and 2 filled, the rows read "1" and "3".
                     num = lp + 1;
-                    // Values go in a fixed order, while columns are added in the order their rows
-                    // appear. Rows must come as No, address, user, password, quality, port, or
-                    // headers will not match the data.
-                    string[] lvItems = { num.ToString(), cameraIPAddress[lp], cameraUserName[lp], cameraPassword[lp], encodMode[lp], portNo[lp].ToString() };
+                    // Columns are added in the order their rows appear, and the model sends them as
+                    // No, address, compression, user, port (no password list), so the values follow
+                    // that order.
+                    string[] lvItems = { num.ToString(), cameraIPAddress[lp], encodMode[lp], cameraUserName[lp], portNo[lp].ToString() };
                     var item = new ListViewItem(lvItems);
                     lv_CamList.Items.Add(item);
                 }

@@ -1319,7 +1319,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         type = typeof(RecPropertiesNv3V16x);
                         break;
                     case Define.NvRecVersion.Nv3V170:
-                        type = typeof(RecPropertiesNv3V17x);
+                        type = typeof(RecPropertiesNv3V16x);
                         break;
                 }
 
@@ -1369,7 +1369,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         type = typeof(RecPropertiesNv3V16x);
                         break;
                     case Define.NvRecVersion.Nv3V170:
-                        type = typeof(RecPropertiesNv3V17x);
+                        type = typeof(RecPropertiesNv3V16x);
                         break;
                 }
 

@@ -270,7 +270,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         P,
         G,
         J ,
-        CH
+        CH,
+        // NV エディタ（067）が読む名前：上の 4 つの別名と、台湾・ロシア向け
+        JAPAN = J,
+        PAL = P,
+        NTSC = G,
+        CHINA = CH,
+        TW = 4,
+        RussiaOnly = 5,
     }
 
     //============================================================
