@@ -198,9 +198,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             APLog.Print("Nd400", APLog.LogLevel.Debug, "StatusComponent.StartStatusCgi() Start LogOnResult:" + result.ToString());
 			
-            // This overload clears the mutex but keeps whatever shared-memory name and area number
-            // are already set. WaitMutex returns false for a null mutex.
-            _memMutex = null;
+            // This overload keeps whatever shared-memory name and area number are already set; no
+            // program hands it a mutex, so the thread takes one of its own (WaitMutex never
+            // succeeds on a null mutex, and the thread would wait for ever).
+            _memMutex = new Mutex();
 
             // リセット
             _threadStopFlag = false;
@@ -407,8 +408,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             {
 				if (mutex != null)
 				{
-					// Throws ApplicationException, not caught here, if the calling thread does not
-					// own the mutex.
 					mutex.ReleaseMutex();
 				}
 			}
@@ -416,6 +415,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             {
                 APLog.Print("Program.ReleaseMutex", APLog.LogLevel.Debug, ex.ToString());
 			}
+            catch (ApplicationException ex)
+            {
+                // Not held by this thread: the loop's last catch releases it whatever the
+                // exception hit (the abort of Dispose among them).
+                APLog.Print("Program.ReleaseMutex", APLog.LogLevel.Debug, ex.Message);
+            }
 		}
 
 		/// <summary>
@@ -891,9 +896,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 					// 独自排他制御が可能な状態にしておきたい
 					try
 					{
-						// Frees the mutex in case the exception hit while it was held. If it was
-						// not held, ReleaseMutex throws ApplicationException out of this catch
-						// block and ends the thread.
+						// Frees the mutex in case the exception hit while it was held.
 						ReleaseMutex(_memMutex);
 					}
 					catch (ObjectDisposedException)

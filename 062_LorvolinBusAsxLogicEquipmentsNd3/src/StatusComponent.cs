@@ -415,8 +415,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         }
 
         /// <summary>
-        /// Releasing a mutex not owned by this thread throws ApplicationException, which is not
-        /// caught here.
+        /// Releases the mutex if this thread holds it.
         /// </summary>
         private static void ReleaseMutex(Mutex mutex)
         {
@@ -432,6 +431,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 //【異常系】
                 //アプリケーション異常終了の場合
                 APLog.Print("Program.ReleaseMutex", APLog.LogLevel.Debug, ex.ToString());
+            }
+            catch (ApplicationException ex)
+            {
+                // Not held by this thread: the loop's last catch releases it whatever the
+                // exception hit (the abort of Dispose among them).
+                APLog.Print("Program.ReleaseMutex", APLog.LogLevel.Debug, ex.Message);
             }
         }
 
@@ -830,8 +835,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     //Failure
                     //最終防護壁のため先にMutexを解放する
                     APLog.Print("Nd300", APLog.LogLevel.Debug, "StatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
-                    // Releasing here throws if this thread did not hold the mutex when the
-                    // exception occurred; that would escape the handler and end the thread.
                     ReleaseMutex(_memMutex);
                     //全ての例外を統括に通知する
                     ExceptionManager.Instance.ThrowException(ex);
@@ -856,8 +859,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             {
                 if (_sendStatusThread != null)
                 {
-                    // Thread.Abort is not a cooperative stop: shared-memory flags may be left set
-                    // and a held mutex is not released.
+                    // Thread.Abort is not a cooperative stop: shared-memory flags may be left set.
                     _sendStatusThread.Abort();
                     _sendStatusThread = null;
                 }

@@ -225,8 +225,8 @@ namespace DeviceStandIn
                     {
                         return new Response("<html><script>\r\nvar AS60_ERR=\"02\";\r\n</script><body>LOGIN ERROR</body></html>");
                     }
-                    // the ND300/HD300 session UID is a number (their plug-ins keep it as an int)
-                    uid = d.Model.EndsWith("D300") ? (Convert.ToInt32(Device.RandomHex(7), 16) + 1).ToString() : Device.RandomHex(8);
+                    // the session UID is a number (the recorder plug-ins keep it as an integer)
+                    uid = (Convert.ToInt32(Device.RandomHex(7), 16) + 1).ToString();
                     d.Sessions.Add(uid);
                     return new Response(string.Format("<html><body><a href=\"/cgi-bin/main.cgi?UID={0}&HTML=main.html\">main</a></body></html>", uid));
                 case "/cgi-bin/logout.cgi":

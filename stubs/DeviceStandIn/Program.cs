@@ -21,7 +21,7 @@
 //   POST|GET /cgi-bin/<other> with parameters      -> settings named by their CGI parameter change
 // Recorder (no HTTP authentication; key + encrypted log-on, then a session UID):
 //   GET  /cgi-bin/start.cgi -> var strKey = "..."; GET /cgi-bin/ulogin.cgi?USER=&PASS=&KEY=&TEMP=
-//        -> "...UID=<uid>&HTML=..." (a number for ND300/HD300) or "LOGIN ERROR";  GET /cgi-bin/logout.cgi?UID=
+//        -> "...UID=<uid>&HTML=..." (a number) or "LOGIN ERROR";  GET /cgi-bin/logout.cgi?UID=
 //   GET  /cgi-bin/loglist.cgi?UID=&KIND=ERR|ACCESS|EVENT|NW -> HTML table of those log entries
 //   GET  /cgi-bin/setup.cgi?UID= -> SETUPSTAT = 0; GET /cgi-bin/saveload.cgi?UID=&SAVELOAD=4 -> loads the
 //        uploaded setup file (saveload line); GET /cgi-bin/nd300maintenance_reboot.cgi?UID= -> restart
