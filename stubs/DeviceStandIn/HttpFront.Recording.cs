@@ -102,8 +102,10 @@ namespace DeviceStandIn
                 d.CameraUid++;
                 d.AddLog("ACCESS", "UID " + d.CameraUid + " " + stream);
                 string codec = stream.Split('_')[0].Replace("mpeg-4", "mpeg4");
+                // the camera's image capture mode (setting CAPTUREMODE: 1.3m, 2m, 3m, crop ...) when it has one
+                string capture = d.Props.Where(p => "CAPTUREMODE" == p.Key).Select(p => "ImageCaptureMode=" + p.Value + "\r\n").FirstOrDefault();
                 return new Response(string.Format(CultureInfo.InvariantCulture,
-                    "UID={0}\r\nImageFormat={1}\r\nsDelivery=uni\r\nratio=16_9\r\niResolution=1920\r\nsRtspMode_{2}=1\r\n", d.CameraUid, stream, codec))
+                    "UID={0}\r\nImageFormat={1}\r\nsDelivery=uni\r\nratio=16_9\r\niResolution=1920\r\nsRtspMode_{2}=1\r\n{3}", d.CameraUid, stream, codec, capture))
                 { Type = "text/plain" };
             }
             if ("camera_status" == stem)

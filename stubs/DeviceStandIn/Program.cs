@@ -39,10 +39,14 @@
 //        error_reset.cgi, alarm_reset.cgi -> status ERR= back to 0 (the ERR log entries stay);
 //        GET /cgi-bin/camera?resolution=640&ch=n (no session) -> JPEG; FTP /MASTER_DATA/<clip name> once
 //        ftpservercontrol.cgi SERVER=ON; ulogin.cgi refusal carries AS60_ERR="02"
-//   camera (HTTP authentication): getuid_h264|h265|jpeg?stream= -> UID=, ImageFormat=, sDelivery=, ratio=;
+//   camera (HTTP authentication): getuid_h264|h265|jpeg?stream= -> UID=, ImageFormat=, sDelivery=, ratio=
+//        (and ImageCaptureMode= from the setting CAPTUREMODE);
 //        camera_status -> aEnable=; pt_*, zoom_*, focus_*, iris_*, preset_*, click_centering, drag_zoom,
 //        direct_ctrl_*, autopan..., aux_*, wiper_on -> head of channel 1
-// Data file lines for them: "channels <n>", "recording <ch> <yyyy-MM-ddTHH:mm:ss> <seconds> <trigger>".
+// Catalogue pages (HttpFront.Catalog.cs): recorder hdrinfo*, summerinfo*, asgetinfo*, getmicinfo*.cgi and
+//        terminalinfo*.cgi?UID= (CAM_TBL); camera getmicinfo_mic -> CamInfo0_ID/_Port/_ProductNum of itself
+// Data file lines for them: "channels <n>", "recording <ch> <yyyy-MM-ddTHH:mm:ss> <seconds> <trigger>",
+//        "cam <ch> <model> <address> <http-port> <title...>", "mic <ch> <address> <http-port> <camera-ch>".
 // A restarting device drops connections unanswered for its "reboot" seconds.
 using System;
 using System.Collections.Generic;
