@@ -60,6 +60,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         UNEXPECTEDERROR = FailedToCallCgi, NOT_PROPER_RECV_DATA = FailedToAnalyze, Successed = Ok,
         // The console (017).
         SUCCESS = Ok,
+        // 058 HD300 catalog info: no answer from the device.
+        CatalogInfoNetworkWebError = CannotConnect,
 
         // Results the equipment catalog reading (051 EquipmentCatalogSetting) tells apart: the HTTP
         // log-on refused (Unauthorized) or of another authentication type, another device on the

@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 		/// <param name="dispCatalogName">表示用の機種名</param>
 		/// <param name="catalogName">機種名</param>
 		/// <returns>機器のカタログ状態</returns>
-		public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string catalogName)
+		public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string baseCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName, bool isSec, string mac)
 		{
 			APLog.Print("Hd300", APLog.LogLevel.Info, "CatalogInfoComponent.GetHdrInfo()");
 
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 		/// </summary>
 		/// <param name="connection">機器接続クラス</param>
 		/// <returns>ネットワークマイク情報</returns>
-		public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection)
+		public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, string mac)
 		{
 			APLog.Print("Hd300", APLog.LogLevel.Info, "CatalogInfoComponent.GetNetworkMicInfo()");
 
@@ -155,6 +155,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 			NetworkMicInfoData result = new NetworkMicInfoData(CatalogInfoCallCgiResult.Success, null);
 
 			return result;
+		}
+
+
+		/// <summary>
+		/// フェイルオーバー情報を返します（この機器にはありません）。常に成功を返します。
+		/// </summary>
+		/// <param name="connection">機器接続クラス</param>
+		/// <returns>フェイルオーバー情報</returns>
+		public FailOverInfoData GetFailOverInfo(HttpConnection connection)
+		{
+			APLog.Print("Hd300", APLog.LogLevel.Info, "CatalogInfoComponent.GetFailOverInfo()");
+
+			if (connection == null)
+			{
+				throw new ArgumentNullException("connection");
+			}
+
+			return new FailOverInfoData(CatalogInfoCallCgiResult.Success, null);
 		}
 	}
 }

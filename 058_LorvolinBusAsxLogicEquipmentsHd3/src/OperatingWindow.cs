@@ -20,10 +20,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         }
 
         /// <summary>
-        /// Start Operatin Window. Use Internet Explorer.
+        /// Prepares the operating window: Internet Explorer opens the page itself, so nothing is
+        /// registered and 2 (nothing changed) is returned.
+        /// </summary>
+        public int Prepare(int cameraID)
+        {
+            return 2;
+        }
+
+        /// <summary>
+        /// Deletes what Prepare registered: nothing.
+        /// </summary>
+        public void Delete(int cameraID)
+        {
+        }
+
+        /// <summary>
+        /// Start Operatin Window. Use Internet Explorer. 0: started, -99: the browser could not be started.
         /// </summary>
         /// <param name="cameraID">Not implemet.</param>
-        public void startOperatingWindow(int cameraID)
+        public int startOperatingWindow(int cameraID, int selectBrowser)
         {
             // Navigate2 takes every argument by ref as object, so unused options are passed as
             // null locals.
@@ -37,8 +53,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 url += ":" + _equipment.HttpPort;         // add port number
             object urlObj = url;
 
-            // Failures creating or driving the browser are only logged, so the caller never sees
-            // an exception.
+            // Failures creating or driving the browser are logged and returned as -99, so the
+            // caller never sees an exception.
             try
             {
                 SHDocVw.InternetExplorer ieop = new SHDocVw.InternetExplorerClass();
@@ -51,7 +67,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             {
                 APLog.Print("Equipments.Hd300", APLog.LogLevel.Information,
                     "startOperatingWindow() catch:" + e.ToString());
+                return -99;
             }
+            return 0;
         }
     }
 }

@@ -23,11 +23,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="getSecureInfoData">カメラの場合のERAチェック用オブジェクト。</param>
         /// <param name="camName">カメラ名(未使用)。</param>
         /// <returns>取得した情報。</returns>
-        public HdrInfoData GetHdrInfo(HttpConnection connection, String dispCatalogName, String catalogName, GetSecureInfoData getSecureInfoData, String camName)
+        public HdrInfoData GetHdrInfo(HttpConnection connection, String dispCatalogName, String baseCatalogName, String catalogName, GetSecureInfoData getSecureInfoData, String camName, bool isSec, String mac)
         {
             // Only a WebException is turned into an Error result. Other exceptions, including a
             // failed cast of the CGI result, reach the caller.
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetHdrInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetHdrInfo()");
 
             if (connection == null)
             {
@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             }
             catch (WebException ex)
             {
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetHdrInfo() ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetHdrInfo() ex=" + ex.Message);
 
                 info = new HdrInfoData(CatalogInfoCallCgiResult.Error, null);
             }
@@ -61,7 +61,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <returns>取得した情報。</returns>
         public SummerInfoData GetSummerInfo(HttpConnection connection)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetSummerInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetSummerInfo()");
 
             if (connection == null)
             {
@@ -86,7 +86,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             {
                 // A WebException from either of the two calls ends up here as a single Error
                 // result.
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetSummerInfo() ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetSummerInfo() ex=" + ex.Message);
 
                 return new SummerInfoData(CatalogInfoCallCgiResult.Error, null);
             }
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <returns>取得した情報。</returns>
         public TerminalInfoData GetTerminalInfo(HttpConnection connection)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetTerminalInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetTerminalInfo()");
 
             if (connection == null)
             {
@@ -113,7 +113,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 String uid = String.Empty;
                 // The terminal CGI needs a recorder UID. If logon fails, no CGI is sent and
                 // HttpError is returned.
-                if (RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, out uid) != LogOnResult.Success)
+                if (RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, ref uid) != LogOnResult.Success)
                 {
                     data = new TerminalInfoData(CatalogInfoCallCgiResult.HttpError, null);
                 }
@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             {
                 // Network failures here are reported as HttpError, not Error as in the other
                 // getters.
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetTerminalInfo() ★WebException ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetTerminalInfo() ★WebException ex=" + ex.Message);
                 return new TerminalInfoData(CatalogInfoCallCgiResult.HttpError, null);
             }
         }
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <returns>取得した情報。</returns>
         public ServerNodeInfoData GetNodeInfo(HttpConnection connection)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetNodeInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetNodeInfo()");
 
             if (connection == null)
             {
@@ -159,9 +159,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// </summary>
         /// <param name="connection">HTTP通信接続情報。</param>
         /// <returns>取得した情報。</returns>
-        public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection)
+        public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, String mac)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetNetworkMicInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetNetworkMicInfo()");
 
             if (connection == null)
             {
@@ -177,7 +177,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             }
             catch (WebException ex)
             {
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetNetworkMicInfo ★WebException ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetNetworkMicInfo ★WebException ex=" + ex.Message);
 
                 // A WebException here still yields Success with null data. Callers cannot tell a
                 // failure apart from an empty microphone list.
@@ -186,6 +186,23 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
 
             return info;
+        }
+
+        /// <summary>
+        /// フェイルオーバー情報を取得します（この録画装置にはありません）。
+        /// </summary>
+        /// <param name="connection">HTTP通信接続情報。</param>
+        /// <returns>取得した情報。</returns>
+        public FailOverInfoData GetFailOverInfo(HttpConnection connection)
+        {
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponent.GetFailOverInfo()");
+
+            if (connection == null)
+            {
+                throw new ArgumentNullException("connection");
+            }
+
+            return new FailOverInfoData(CatalogInfoCallCgiResult.Success, null);
         }
 
         #endregion

@@ -23,11 +23,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <param name="getSecureInfoData">カメラの場合のERAチェック用オブジェクト。</param>
         /// <param name="camName">カメラ名(未使用)。</param>
         /// <returns>取得した情報。</returns>
-        public HdrInfoData GetHdrInfo(HttpConnection connection, String dispCatalogName, String catalogName, GetSecureInfoData getSecureInfoData, String camName)
+        public HdrInfoData GetHdrInfo(HttpConnection connection, String dispCatalogName, String baseCatalogName, String catalogName, GetSecureInfoData getSecureInfoData, String camName, bool isSec, String mac)
         {
             // This has the same behaviour as CatalogInfoComponent.GetHdrInfo: a WebException
             // becomes an Error result and other exceptions propagate.
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetHdrInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetHdrInfo()");
 
             if (connection == null)
             {
@@ -43,7 +43,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             }
             catch (WebException ex)
             {
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetHdrInfo() ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetHdrInfo() ex=" + ex.Message);
 
                 info = new HdrInfoData(CatalogInfoCallCgiResult.Error, null);
             }
@@ -58,7 +58,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <returns>取得した情報。</returns>
         public SummerInfoData GetSummerInfo(HttpConnection connection)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetSummerInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetSummerInfo()");
 
             if (connection == null)
             {
@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             catch (WebException ex)
             {
                 // A WebException from either call gives one Error result.
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetSummerInfo() ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetSummerInfo() ex=" + ex.Message);
 
                 return new SummerInfoData(CatalogInfoCallCgiResult.Error, null);
             }
@@ -95,7 +95,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <returns>取得した情報。</returns>
         public TerminalInfoData GetTerminalInfo(HttpConnection connection)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetTerminalInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetTerminalInfo()");
 
             if (connection == null)
             {
@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 String uid = String.Empty;
                 // Without a recorder UID the ND200 terminal CGI is never sent, and HttpError is
                 // returned.
-                if (RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, out uid) != LogOnResult.Success)
+                if (RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, ref uid) != LogOnResult.Success)
                 {
                     data = new TerminalInfoData(CatalogInfoCallCgiResult.HttpError, null);
                 }
@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             }
             catch (WebException ex)
             {
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetTerminalInfo() ★WebException ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetTerminalInfo() ★WebException ex=" + ex.Message);
 
                 return new TerminalInfoData(CatalogInfoCallCgiResult.HttpError, null);
             }
@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// <returns>取得した情報。</returns>
         public ServerNodeInfoData GetNodeInfo(HttpConnection connection)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetNodeInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetNodeInfo()");
 
             if (connection == null)
             {
@@ -155,9 +155,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// </summary>
         /// <param name="connection">HTTP通信接続情報。</param>
         /// <returns>取得した情報。</returns>
-        public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection)
+        public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, String mac)
         {
-            APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetNetworkMicInfo()");
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetNetworkMicInfo()");
 
             if (connection == null)
             {
@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             }
             catch (WebException ex)
             {
-                APLog.Print(EquipmentManager.EquipmentName, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetNetworkMicInfo() ★WebException ex=" + ex.Message);
+                APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetNetworkMicInfo() ★WebException ex=" + ex.Message);
 
                 // A WebException is reported as Success with null data, the same as in
                 // CatalogInfoComponent.
@@ -183,6 +183,23 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
 
             return info;
+        }
+
+        /// <summary>
+        /// フェイルオーバー情報を取得します（この録画装置にはありません）。
+        /// </summary>
+        /// <param name="connection">HTTP通信接続情報。</param>
+        /// <returns>取得した情報。</returns>
+        public FailOverInfoData GetFailOverInfo(HttpConnection connection)
+        {
+            APLog.Print(Nd300Component.EQUIPMENT_NAME, APLog.LogLevel.TRACE, "CatalogInfoComponentNd200.GetFailOverInfo()");
+
+            if (connection == null)
+            {
+                throw new ArgumentNullException("connection");
+            }
+
+            return new FailOverInfoData(CatalogInfoCallCgiResult.Success, null);
         }
 
         #endregion

@@ -23,9 +23,37 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         }
         #region IOperatingWindow メンバ
         /// <summary>
-        /// 操作画面起動
+        /// 操作画面起動準備。Internet Explorer で開くので登録するものはなく 2（変更なし）を返します。
         /// </summary>
-        public void startOperatingWindow(int cameraID)
+        public int Prepare(int cameraID)
+        {
+            if (cameraID != 0 && this._equipment.DisplayImage[cameraID] == 2)
+            {
+                CommandInfo commandInfo = EquipmentManager.Instance.QueryCommand(cameraID, COMMAND_TYPE_OPERATINGWINDOW, null);
+                return (commandInfo.CommandStatus == CommandStatus.Success) ? ((IOperatingWindow)commandInfo.Command).Prepare(cameraID) : 2;
+            }
+            return 2;
+        }
+
+        /// <summary>
+        /// Prepare で登録したものの削除（カメラのコマンドへ渡すほかは何もありません）。
+        /// </summary>
+        public void Delete(int cameraID)
+        {
+            if (cameraID != 0 && this._equipment.DisplayImage[cameraID] == 2)
+            {
+                CommandInfo commandInfo = EquipmentManager.Instance.QueryCommand(cameraID, COMMAND_TYPE_OPERATINGWINDOW, null);
+                if (commandInfo.CommandStatus == CommandStatus.Success)
+                {
+                    ((IOperatingWindow)commandInfo.Command).Delete(cameraID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 操作画面起動（0: 起動した、-99: ブラウザを起動できなかった）
+        /// </summary>
+        public int startOperatingWindow(int cameraID, int selectBrowser)
         {
             object Flags = null;             // Flags  
             object TargetFrameName = null;   // TargetFrameName  
@@ -36,13 +64,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             // always opens this recorder's page.
             if (cameraID !=0 && this._equipment.DisplayImage[ cameraID] == 2 ) {
                 CommandInfo commandInfo = EquipmentManager.Instance.QueryCommand( cameraID, COMMAND_TYPE_OPERATINGWINDOW, null);
-                // If the command lookup fails, nothing opens and no error is raised.
+                // If the command lookup fails, nothing opens and 0 is returned.
                 if (commandInfo.CommandStatus == CommandStatus.Success)
                 {
-                    ((IOperatingWindow)commandInfo.Command).startOperatingWindow(0);
+                    return ((IOperatingWindow)commandInfo.Command).startOperatingWindow(0, selectBrowser);
                 }
 
-                return;
+                return 0;
             }
 
             string url = "http://" + this._equipment.HostName;
@@ -53,8 +81,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
 
 
-            // Browser automation failures are only logged at TRACE level, so the caller never
-            // learns that the page did not open.
+            // Browser automation failures are logged at TRACE level and returned as -99.
             try
             {
                 object url2 = (object)url;
@@ -69,8 +96,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             catch(Exception e)
             {
                 APLog.Print("Equipments.Nd300", APLog.LogLevel.TRACE, "startOperatingWindow() catch:"+e.ToString());
+                return -99;
             }
 
+            return 0;
 
         }
         #endregion

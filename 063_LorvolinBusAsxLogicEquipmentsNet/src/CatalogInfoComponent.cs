@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
       /// <param name="getSecureInfoData">セキュア情報取得結果データ</param>
       /// <param name="camName">カメラ名</param>
       /// <returns>見出し情報取得結果データ</returns>
-      public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName)
+      public HdrInfoData GetHdrInfo(HttpConnection connection, string dispCatalogName, string baseCatalogName, string catalogName, GetSecureInfoData getSecureInfoData, string camName, bool isSec, string mac)
       {
          APLog.Print("NetworkMic", APLog.LogLevel.Normal, "CatalogInfoComponent.GetHdrInfo()");
          // Every entry point throws on a null connection before logging anything else or building
@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
       /// </summary>
       /// <param name="connection">通信設定</param>
       /// <returns>NetworkMic情報取得結果データ</returns>
-      public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection)
+      public NetworkMicInfoData GetNetworkMicInfo(HttpConnection connection, GetSecureInfoData getSecureInfoData, bool isSec, string mac)
       {
          APLog.Print("NetworkMic", APLog.LogLevel.Normal, "CatalogInfoComponent.GetNetworkMicInfo()");
          if (connection == null)
@@ -126,6 +126,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
             APLog.Print("NetworkMic", APLog.LogLevel.Normal, string.Format("CatalogInfoComponent.GetNetworkMicInfo() ★WebException ex={0}", e.Message));
             return new NetworkMicInfoData(CatalogInfoCallCgiResult.ConnectionFailed, null);
          }
+      }
+
+      /// <summary>
+      /// フェイルオーバー情報取得（マイクにはない）
+      /// </summary>
+      /// <returns>フェイルオーバー情報取得結果データ</returns>
+      public FailOverInfoData GetFailOverInfo(HttpConnection connection)
+      {
+         APLog.Print("NetworkMic", APLog.LogLevel.Normal, "CatalogInfoComponent.GetFailOverInfo()");
+         if (connection == null)
+         {
+            throw new ArgumentNullException("connection");
+         }
+
+         return new FailOverInfoData(CatalogInfoCallCgiResult.Success, null);
       }
    }
 }

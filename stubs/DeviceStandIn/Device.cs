@@ -32,6 +32,13 @@ namespace DeviceStandIn
         public DateTime End { get { return Start.AddSeconds(Seconds); } }
     }
 
+    /// <summary>A camera (data file line "cam") or network microphone ("mic") on a recorder channel.</summary>
+    public class Attached
+    {
+        public int Channel, Port, CameraChannel;
+        public string Model, Address, Title;
+    }
+
     /// <summary>The pan/tilt/zoom head of one channel and its presets.</summary>
     public class PtzState
     {
@@ -69,6 +76,7 @@ namespace DeviceStandIn
         public string UpdateKey;
         public int Channels = 16;
         public readonly List<Recording> Recordings = new List<Recording>();
+        public readonly List<Attached> Cameras = new List<Attached>(), Mics = new List<Attached>();
         public readonly Dictionary<int, PtzState> Ptz = new Dictionary<int, PtzState>();
         // the recorder's search of each session (UID) and the page it shows; playback state
         public readonly Dictionary<string, List<Recording>> Searches = new Dictionary<string, List<Recording>>();
@@ -146,6 +154,12 @@ namespace DeviceStandIn
                     case "channels": dev.Channels = int.Parse(f[1]); break;
                     // a recorder whose FTP server is always on (the ND300 needs no ftpservercontrol.cgi before a download)
                     case "ftp": dev.FtpOpen = "on" == f[1]; break;
+                    case "cam":
+                        dev.Cameras.Add(new Attached { Channel = int.Parse(f[1]), Model = f[2], Address = f[3], Port = int.Parse(f[4]), Title = string.Join(" ", f.Skip(5)) });
+                        break;
+                    case "mic":
+                        dev.Mics.Add(new Attached { Channel = int.Parse(f[1]), Address = f[2], Port = int.Parse(f[3]), CameraChannel = int.Parse(f[4]) });
+                        break;
                     case "recording":
                         dev.Recordings.Add(new Recording
                         {

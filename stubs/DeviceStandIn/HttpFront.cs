@@ -184,6 +184,10 @@ namespace DeviceStandIn
             {
                 return new Response(404, "Not Found");
             }
+            if ("/cgi-bin/getmicinfo_mic" == req.Path)
+            {
+                return MicInfo();
+            }
             Response monitoring = CameraMonitoring(req);
             if (null != monitoring)
             {
@@ -262,6 +266,11 @@ namespace DeviceStandIn
                         return new Response("<html><body>Authorization error</body></html>");
                     }
                     return Firmware(req, "FILE", "<html><body>Write success.</body></html>", "<html><body>Write error.</body></html>");
+            }
+            Response catalog = RecorderCatalog(req, session);
+            if (null != catalog)
+            {
+                return catalog;
             }
             if ("/cgi-bin/camera" == req.Path)
             {
