@@ -29,5 +29,25 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             this._equipment = (Nt304Component)equipment;
         }
 
+        /// <summary>
+        /// PresetEntry: stores the present position under the preset number, with the same
+        /// parameters as PresetSet (preset number, then the encoder channel).
+        /// </summary>
+        /// <param name="chNo">ch No</param>
+        /// <param name="presetNo">preset No</param>
+        /// <returns>PresetEntryInfoCommon, or null when the request got no answer</returns>
+        public virtual object PresetEntry(int chNo, int presetNo, int fourPtzNo, string presetName)
+        {
+            APLog.Print("Nt304", APLog.LogLevel.Flow, "CameraPresetEntryComponent.PresetEntry()");
+
+            string[] args = new string[2];
+            args[0] = presetNo.ToString();
+            args[1] = _equipment.EncoderChDictionary[chNo].ChNumber.ToString();
+
+            int httpStatus = 0;
+            object result = ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, "Preset_Entry_Cgi_Nt304", args, _equipment.SslFlag, _equipment.Authentication, out httpStatus);
+            _equipment.Certificate_Error(httpStatus, chNo);
+            return result;
+        }
     }
 }

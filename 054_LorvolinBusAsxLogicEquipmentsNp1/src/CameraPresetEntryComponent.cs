@@ -23,5 +23,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		}
 		#endregion
 
+		#region メソッド
+		/// <summary>
+		///  現在のカメラ（レンズ）の向きをプリセット番号に登録します（プリセット呼出と同じパラメータ）。
+		/// </summary>
+		/// <param name="chNo">チャンネル番号</param>
+		/// <param name="presetNo">プリセットNo</param>
+		/// <param name="fourPtzNo">4ch中、どの映像か</param>
+		/// <param name="presetName">プリセット名（送りません）</param>
+		/// <returns>登録結果 (PresetEntryInfoCommon)。応答がなければ null</returns>
+		public virtual object PresetEntry(int chNo, int presetNo, int fourPtzNo, string presetName)
+		{
+			APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraPresetEntryComponent.PresetEntry()");
+			string[] paramList = new string[1];
+			paramList[0] = presetNo.ToString();
+			return ControlCgiSender.PostEquipmentCgiRet(
+				_equipment.HostName, _equipment.HttpPort,
+				_equipment.UserName, _equipment.Password,
+				_equipment.ProxySetting, _equipment.ProxyName,
+				_equipment.ProxyPort, _equipment.HealthCheckResult,
+				"Preset_Entry_Cgi_Np1000", paramList,
+				_equipment.SslFlag, _equipment.Authentication);
+		}
+		#endregion
 	}
 }
