@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
     using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.FW.Equipments;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-    using Lorvolin.Bus.Asx.FW.Equipments.CommandDefinitionObject;
+    using CALRIVEX.Lib.VIApi;
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
     using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         /// <param name="equipment">機器情報のインスタンス。</param>
         public CameraIrisComponent(IEquipment equipment)
         {
-            APLog.Print(DefinedEquipmentGroupName.VI, APLog.LogLevel.Middle, "CameraIrisComponent.CameraIrisComponent()");
+            APLog.Print(APLog.LOG_CATEGORY_VI, APLog.LogLevel.Middle, "CameraIrisComponent.CameraIrisComponent()");
             _equipment = (VIComponent)equipment;
             // The camera list is read once here, so cameras changed later are not seen by this
             // instance.
@@ -56,7 +56,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         /// <param name="chNo">動作命令を指定するチャンネル番号。</param>
         public virtual void Close(int chNo)
         {
-            APLog.Print(DefinedEquipmentGroupName.VI, APLog.LogLevel.Middle, "CameraIrisComponent.Close()");
+            APLog.Print(APLog.LOG_CATEGORY_VI, APLog.LogLevel.Middle, "CameraIrisComponent.Close()");
             ICommand command;
             if (CheckDirectCamera(chNo, out command))
             {
@@ -101,7 +101,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         /// <param name="chNo">動作命令を指定するチャンネル番号。</param>
         public virtual void Reset(int chNo)
         {
-            APLog.Print(DefinedEquipmentGroupName.VI, APLog.LogLevel.Middle, "CameraIrisComponent.Reset()");
+            APLog.Print(APLog.LOG_CATEGORY_VI, APLog.LogLevel.Middle, "CameraIrisComponent.Reset()");
             ICommand command;
             // Reset acts only on direct cameras; for any other channel it does nothing.
             if (CheckDirectCamera(chNo, out command))
@@ -121,7 +121,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         /// <param name="chNo">動作命令を指定するチャンネル番号。</param>
         public virtual void Open(int chNo)
         {
-            APLog.Print(DefinedEquipmentGroupName.VI, APLog.LogLevel.Middle, "CameraIrisComponent.Open()");
+            APLog.Print(APLog.LOG_CATEGORY_VI, APLog.LogLevel.Middle, "CameraIrisComponent.Open()");
             ICommand command;
             if (CheckDirectCamera(chNo, out command))
             {
@@ -162,7 +162,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         /// </summary>
         public virtual void End(int chNo)
         {
-            APLog.Print(DefinedEquipmentGroupName.VI, APLog.LogLevel.Middle, "CameraIrisComponent.End()");
+            APLog.Print(APLog.LOG_CATEGORY_VI, APLog.LogLevel.Middle, "CameraIrisComponent.End()");
             ICommand command;
             if (CheckDirectCamera(chNo, out command))
             {
@@ -207,7 +207,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
         private void TimerStart()
         {
-            APLog.Print(DefinedEquipmentGroupName.VI, APLog.LogLevel.Middle, "CameraIrisComponent.TimerStart()");
+            APLog.Print(APLog.LOG_CATEGORY_VI, APLog.LogLevel.Middle, "CameraIrisComponent.TimerStart()");
             // A new connection is created on every Open or Close, using the equipment's host, HTTP
             // port and credentials.
             this._viAPI = new ViApiLightSv();
@@ -250,7 +250,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 // when the action stopped sends no further command.
                 if (_timer != null)
                 {
-                    APLog.Print(DefinedEquipmentGroupName.VI, APLog.LogLevel.Middle, "CameraIrisComponent.IrisClock() cgi=" + _cgiName);
+                    APLog.Print(APLog.LOG_CATEGORY_VI, APLog.LogLevel.Middle, "CameraIrisComponent.IrisClock() cgi=" + _cgiName);
                     if (_cgiName == "Iris_Open_Cgi")
                     {
                         _viAPI.Iris((uint)_equipment.CameraList[int.Parse(this._args[0])].AllocID, 11);

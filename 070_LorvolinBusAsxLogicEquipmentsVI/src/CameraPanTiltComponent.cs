@@ -10,6 +10,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using HttpUtility = System.Web.HttpUtility;
+using PresetInfo = CALRIVEX.Lib.VIApi.PresetInfo;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 {
@@ -927,7 +928,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             foreach (CameraModel cam in this._cameraModels)
             {
                 //チャネル番号が一致し、取得先がレココンの場合
-                if (cam.ChannelId == chNo && cam.GetTarget == (byte)CameraModel.GetTargetEnum.Recorder)
+                if (cam.ChannelId == chNo && cam.GetTarget == (int)CameraGetTypeList.DIRECT)
                 {
                     // A true result with a null command still means the call is handled elsewhere,
                     // so callers return without driving the camera themselves.
