@@ -3,6 +3,9 @@
 // recorded spans, presets, users), the requests those classes send: log-on/metadata, server and
 // camera information, the camera-number query, per-minute recording maps, recording and motion
 // spans, PTZ and preset actions, and clip download. Live and playback streams are not served.
+// On the same port it answers the recorder log list page the VI plug-in asks over HTTP
+// (GET /cgi-bin/loglist.cgi?UID=&KIND=ERR|ACCESS|EVENT) from its "log" lines; the network log, whose
+// entries need codes from a LogNoList.xml standing nowhere, is not served (as on the HD300 stand-in).
 //
 //   VideoServerStandIn.exe [port] [data file]     (defaults: 4011, vi-standin.txt beside the exe)
 using System;
@@ -16,6 +19,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
@@ -40,6 +44,7 @@ namespace VideoServerStandIn
         private readonly Dictionary<string, string> m_users = new Dictionary<string, string>();
         private readonly List<Rec> m_recs = new List<Rec>();
         private readonly Dictionary<int, ArrayList> m_presets = new Dictionary<int, ArrayList>();
+        private readonly List<string[]> m_logs = new List<string[]>();
         private Thread m_thread;
 
         /// <summary>PTZ commands received, "camera:command", newest last.</summary>
@@ -126,6 +131,9 @@ namespace VideoServerStandIn
                         r.Motion = f[4] == "VMD";
                         m_recs.Add(r);
                         break;
+                    case "log":
+                        m_logs.Add(new[] { f[1], f[2], string.Join(" ", f.Skip(3)) });
+                        break;
                     case "preset":
                         IPCPreset p = new IPCPreset();
                         p.PresetID = int.Parse(f[2]);
@@ -177,6 +185,11 @@ namespace VideoServerStandIn
                 try
                 {
                     byte[] head = ReadExactly(ns, 5);
+                    if ("GET /" == System.Text.Encoding.ASCII.GetString(head))
+                    {
+                        AnswerHttp(ns);
+                        return;
+                    }
                     byte[] body = ReadExactly(ns, BitConverter.ToInt32(head, 1) - 4);
                     byte[] answer = head[0] == (byte)VITypes.ClientType.ContolCenter ? AnswerSoap(body) : Answer(body);
                     if (answer != null)
@@ -187,6 +200,47 @@ namespace VideoServerStandIn
                     Console.Error.WriteLine("request failed: " + e.Message);
                 }
             }
+        }
+
+        /// <summary>
+        /// The log list page: LOG_DATA= and one quoted "No,yyyy/MM/dd HH:mm:ss,summer-time,text" per entry
+        /// of the kind, newest first. It belongs to a log-on (a UID); other pages are not served.
+        /// </summary>
+        private void AnswerHttp(NetworkStream ns)
+        {
+            StringBuilder request = new StringBuilder("GET /");
+            int c;
+            while (!request.ToString().EndsWith("\r\n\r\n") && 0 <= (c = ns.ReadByte()))
+                request.Append((char)c);
+            string uri = request.ToString().Split(' ')[1];
+            int q = uri.IndexOf('?');
+            var args = System.Web.HttpUtility.ParseQueryString(0 <= q ? uri.Substring(q + 1) : "");
+            int status = 200;
+            string body;
+            if ((0 <= q ? uri.Substring(0, q) : uri) != "/cgi-bin/loglist.cgi" || "NW" == args["KIND"])
+            {
+                status = 404;
+                body = "Not Found";
+            }
+            else if (string.IsNullOrEmpty(args["UID"]))
+            {
+                status = 403;
+                body = "Session error";
+            }
+            else
+            {
+                string kind = args["KIND"];
+                body = "LOG_DATA=" + string.Join(",", m_logs.Where(l => l[0] == kind)
+                    .OrderByDescending(l => DateTime.ParseExact(l[1], "s", CultureInfo.InvariantCulture))
+                    .Select((l, i) => string.Format(CultureInfo.InvariantCulture, "\"{0},{1:yyyy/MM/dd HH:mm:ss},0,{2}\"", i + 1,
+                        DateTime.ParseExact(l[1], "s", CultureInfo.InvariantCulture), l[2].Replace(',', ' ')))) + "\r\n";
+            }
+            byte[] data = System.Text.Encoding.UTF8.GetBytes(body);
+            byte[] header = System.Text.Encoding.ASCII.GetBytes(string.Format(CultureInfo.InvariantCulture,
+                "HTTP/1.1 {0} {1}\r\nContent-Type: text/plain\r\nContent-Length: {2}\r\nConnection: close\r\n\r\n", status, (HttpStatusCode)status, data.Length));
+            ns.Write(header, 0, header.Length);
+            ns.Write(data, 0, data.Length);
+            Console.WriteLine("GET " + uri + " -> " + status);
         }
 
         private bool LoggedOn(string user, string pass)

@@ -14,6 +14,12 @@
  *   camera <id> <device-id> <input> <format> <width> <height> <fps> <ptz 0|1> <name...>
  *   audio <id> <device-id> <type-bits> <samples-per-second> <name...>
  *   rec <camera-or-audio-id> <start> <end> <event-bits>
+ *   log <ERR|ACCESS|EVENT> <time> <text...>
+ *
+ * A recorder also serves its web pages on its host and port once a session has opened it: the
+ * log list the recorder plug-in asks over HTTP (GET /cgi-bin/loglist.cgi?UID=&KIND=...), answered
+ * from its "log" lines as LOG_DATA="No,YYYY/MM/DD hh:mm:ss,0,text",... newest first. The network
+ * log (KIND=NW), whose entries need codes from a LogNoList.xml standing nowhere, is not served.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -23,6 +29,10 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <unistd.h>
+#include <arpa/inet.h>
+#include <netinet/in.h>
+#include <sys/socket.h>
 
 typedef void (*evapi_callback)(void *handle, int type, unsigned value, void *payload);
 
@@ -213,6 +223,132 @@ static int copy_str(char *buf, unsigned size, const char *s)
     return (int)strlen(buf);
 }
 
+/* ---------------- web pages of the recorder ---------------- */
+typedef struct { char host[128]; unsigned port; } page_server_t;
+static page_server_t page_servers[16];
+static int npage_servers;
+static pthread_mutex_t page_lock = PTHREAD_MUTEX_INITIALIZER;
+
+typedef struct { int time; char kind[16]; char text[256]; } log_t;
+
+static int newest_first(const void *a, const void *b) { return ((const log_t *)b)->time - ((const log_t *)a)->time; }
+
+/* The "log" lines of the recorder at host:port, newest first; the count. */
+static int load_logs(const page_server_t *ps, log_t *logs, int max)
+{
+    FILE *f = open_data();
+    if (!f) return 0;
+    char line[512], when[32];
+    int in = 0, n = 0;
+    while (fgets(line, sizeof line, f)) {
+        line[strcspn(line, "\r\n")] = 0;
+        char rhost[128];
+        unsigned rport;
+        if (!strncmp(line, "recorder ", 9)) {
+            in = sscanf(line, "recorder %127s %u", rhost, &rport) == 2 && !strcmp(rhost, ps->host) && rport == ps->port;
+        } else if (in && n < max && sscanf(line, "log %15s %31s", logs[n].kind, when) == 2) {
+            logs[n].time = parse_time(when);
+            snprintf(logs[n].text, sizeof logs[n].text, "%s", rest(line, 3));
+            n++;
+        }
+    }
+    fclose(f);
+    qsort(logs, (size_t)n, sizeof(log_t), newest_first);
+    return n;
+}
+
+static const char *query_arg(const char *query, const char *name, char *value, size_t size)
+{
+    size_t len = strlen(name);
+    value[0] = 0;
+    for (const char *p = query; p && *p; p = strchr(p, '&') ? strchr(p, '&') + 1 : NULL) {
+        if (!strncmp(p, name, len) && p[len] == '=') {
+            size_t n = strcspn(p + len + 1, "& ");
+            snprintf(value, size, "%.*s", (int)(n < size ? n : size - 1), p + len + 1);
+            break;
+        }
+    }
+    return value;
+}
+
+static void *page_thread(void *arg)
+{
+    page_server_t *ps = arg;
+    int ls = socket(AF_INET, SOCK_STREAM, 0), one = 1;
+    struct sockaddr_in a;
+    memset(&a, 0, sizeof a);
+    a.sin_family = AF_INET;
+    a.sin_port = htons((unsigned short)ps->port);
+    inet_pton(AF_INET, ps->host, &a.sin_addr);
+    setsockopt(ls, SOL_SOCKET, SO_REUSEADDR, &one, sizeof one);
+    if (ls < 0 || bind(ls, (struct sockaddr *)&a, sizeof a) || listen(ls, 8)) {
+        if (ls >= 0) close(ls);
+        return NULL;
+    }
+    for (;;) {
+        int c = accept(ls, NULL, NULL);
+        if (c < 0) continue;
+        char req[2048];
+        int got = 0, r;
+        while (got < (int)sizeof req - 1 && (r = (int)recv(c, req + got, sizeof req - 1 - got, 0)) > 0) {
+            got += r;
+            req[got] = 0;
+            if (strstr(req, "\r\n\r\n")) break;
+        }
+        req[got] = 0;
+        static char body[65536];
+        char uid[64], kind[16];
+        const char *status = "200 OK";
+        const char *query = strchr(req, '?');
+        if (strncmp(req, "GET /cgi-bin/loglist.cgi", 24) || (query && strstr(query, "KIND=NW"))) {
+            status = "404 Not Found";
+            snprintf(body, sizeof body, "Not Found");
+        } else if (!*query_arg(query ? query + 1 : "", "UID", uid, sizeof uid)) {
+            status = "403 Forbidden";
+            snprintf(body, sizeof body, "Session error");
+        } else {
+            static log_t logs[512];
+            int n = load_logs(ps, logs, 512), len = snprintf(body, sizeof body, "LOG_DATA="), k = 0;
+            query_arg(query + 1, "KIND", kind, sizeof kind);
+            for (int i = 0; i < n && len < (int)sizeof body - 512; i++) {
+                if (strcmp(logs[i].kind, kind)) continue;
+                time_t t = logs[i].time;
+                struct tm tm;
+                gmtime_r(&t, &tm);
+                char text[256];
+                snprintf(text, sizeof text, "%s", logs[i].text);
+                for (char *p = text; *p; p++) if (*p == ',') *p = ' ';
+                len += snprintf(body + len, sizeof body - len, "%s\"%d,%04d/%02d/%02d %02d:%02d:%02d,0,%s\"", k ? "," : "", k + 1,
+                                tm.tm_year + 1900, tm.tm_mon + 1, tm.tm_mday, tm.tm_hour, tm.tm_min, tm.tm_sec, text);
+                k++;
+            }
+            snprintf(body + len, sizeof body - len, "\r\n");
+        }
+        char head[256];
+        int hl = snprintf(head, sizeof head, "HTTP/1.1 %s\r\nContent-Type: text/plain\r\nContent-Length: %d\r\nConnection: close\r\n\r\n", status, (int)strlen(body));
+        send(c, head, (size_t)hl, 0);
+        send(c, body, strlen(body), 0);
+        close(c);
+    }
+    return NULL;
+}
+
+/* Starts the web pages of the recorder at host:port, once per process. */
+static void serve_pages(const char *host, unsigned port)
+{
+    pthread_mutex_lock(&page_lock);
+    int i;
+    for (i = 0; i < npage_servers; i++) if (!strcmp(page_servers[i].host, host) && page_servers[i].port == port) break;
+    if (i == npage_servers && npage_servers < 16) {
+        page_server_t *ps = &page_servers[npage_servers++];
+        snprintf(ps->host, sizeof ps->host, "%s", host);
+        ps->port = port;
+        pthread_t t;
+        if (!pthread_create(&t, NULL, page_thread, ps)) pthread_detach(t);
+    }
+    pthread_mutex_unlock(&page_lock);
+}
+
 /* ---------------- session ---------------- */
 const char *EVAPI_GetVersion(void) { return "stand-in 1.0"; }
 void *EVAPI_Init(void) { return calloc(1, sizeof(evapi_t)); }
@@ -225,6 +361,7 @@ int EVAPI_Open(evapi_t *h, const char *host, unsigned short port)
     if (!h || !host) return -1;
     h->ndev = h->ncam = h->naud = h->nrec = 0;
     h->open = load(h, host, port);
+    if (h->open) serve_pages(host, port);
     return h->open ? 0 : -1;
 }
 
