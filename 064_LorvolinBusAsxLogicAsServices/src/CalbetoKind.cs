@@ -23,13 +23,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
 		/// <summary>Delete。</summary>
 		Delete,
 
-		/// <summary>出力装置異常 (CalbetoAlarmData names the error kind so)。</summary>
-		Invalid = Error,
-
 		/// <summary>不正なPanapKind。</summary>
 		BadCategory,
 
 		/// <summary>不正なMessageId。</summary>
 		BadMessageId,
+
+		/// <summary>出力装置異常 (CalbetoAlarmData names the error kind so)。</summary>
+		Invalid = Error,
 	}
 }
