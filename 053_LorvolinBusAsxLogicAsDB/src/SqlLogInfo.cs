@@ -599,6 +599,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     {
                         tempLogInfoModels.ResultId = int.Parse(sqliteDataReader["RESULT_ID"].ToString(), null);
                     }
+                    //LOG_STATUS
+                    if (DBNull.Value != sqliteDataReader["LOG_STATUS"])
+                    {
+                        tempLogInfoModels.LogStatus = int.Parse(sqliteDataReader["LOG_STATUS"].ToString(), null);
+                    }
                     _logInfoModels.Add(tempLogInfoModels);
                 }
             }
