@@ -62,6 +62,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return Register(LogStatus.HardwareErrorLog, new AsDateTime(gmt, timeZone, summerTime), logContents, equipmentId, cameraId, 0, null, null, messageId, categoryDiv);
         }
 
+        /// <summary>アラームログを登録する（repFlag: 代表フラグ、再生できる行）</summary>
+        public int AddAlarmLog(DateTime gmt, string logContents, int equipmentId, int cameraId, bool summerTime, int timeZone, int messageId, int categoryDiv, bool repFlag)
+        {
+            return Register(LogStatus.AlarmLog, new AsDateTime(gmt, timeZone, summerTime), logContents, equipmentId, cameraId, 0, null, null, messageId, categoryDiv, repFlag);
+        }
+
         /// <summary>操作ログを登録する（ユーザー通番で操作者を指定）</summary>
         public int AddOperationLog(string logContents, int equipmentId, int cameraId, int userSeq, string screenId)
         {
@@ -75,7 +81,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
 
         private static int Register(LogStatus status, AsDateTime time, string logContents, int equipmentId, int cameraId,
-                                    int userSeq, string userName, string screenId, int messageId, int categoryDiv)
+                                    int userSeq, string userName, string screenId, int messageId, int categoryDiv, bool repFlag = false)
         {
             APLog.Print("AsDB", APLog.LogLevel.Info, "LogInfo.Register(" + status + ")");
             using (SqlLogInfo sql = new SqlLogInfo())
@@ -93,6 +99,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 model.ScreenId = screenId ?? string.Empty;
                 model.MessageId = messageId;
                 model.CategoryDiv = categoryDiv;
+                model.RepFlag = repFlag;
                 SQLiteDBConnection.ExecTransCommand(CONNECTION, sql.RegisterLogInfoExecTrans, 0, 1000);
                 return (int)RetValue.DBRetOk;
             }

@@ -43,7 +43,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         private volatile bool _isEnd;
         private TcpListener _listener;
         private Dictionary<string, AlarmEquipmentInfo> _equipmentInfoTable = new Dictionary<string, AlarmEquipmentInfo>();
-        private readonly IAlarmProcessor[] _processors = new IAlarmProcessor[] { new ErrorNotificationProcessor(), new DeleteNotificationProcessor() };
+        private readonly IAlarmProcessor[] _processors = new IAlarmProcessor[] { new AlarmNotificationProcessor(), new ErrorNotificationProcessor(), new DeleteNotificationProcessor() };
 
         /// <summary>
         /// コンストラクタ

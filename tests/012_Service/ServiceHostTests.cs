@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,8 @@ using System.Reflection;
 using System.ServiceProcess;
 using System.Text;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.AsServices;
 using Lorvolin.Bus.Asx.Service;
 using Xunit;
@@ -15,7 +18,8 @@ namespace Lorvolin.Bus.Tests.Service
 {
     /// <summary>
     /// J37/J38: the service host (asm300sv) runs the executors of aplxml\services.xml; the alarm
-    /// receiver parses a device's message, logs it as a hardware error and refuses a malformed one.
+    /// receiver parses a device's message, logs an error as a hardware error and an alarm as an
+    /// alarm, and refuses a malformed one or one of an unknown category.
     /// </summary>
     [Collection("AsDB databases")]
     public class ServiceHostTests
@@ -83,6 +87,33 @@ namespace Lorvolin.Bus.Tests.Service
             Assert.Equal(90122L, Convert.ToInt64(rows[0][2]));
             Assert.Equal(1L, Convert.ToInt64(rows[0][3]));
             Assert.Equal("Gate 2", rows[0][4]);
+
+            // The log screens read it back as a hardware error.
+            using (LogInfo logInfo = new LogInfo())
+            {
+                Collection<LogInfoModel> logs;
+                Assert.Equal(0, logInfo.GetHardwareErrorLog(true, out logs));
+                Assert.Equal((int)LogStatus.HardwareErrorLog, Assert.Single(logs).LogStatus);
+            }
+        }
+
+        [Fact]
+        public void AlarmMessageIsLoggedAsAlarmAndAnUnknownCategoryIsNot()
+        {
+            RemoteObjectManager.Instance.RegisterRemoteObject("ASDBRemoteObject");
+            LorvolinAlarmReceiver receiver = new LorvolinAlarmReceiver("ASM300AlarmServices");
+            receiver.Initialize(new string[0]);
+
+            // Category 2 (alarm) from channel 1; category 9 is in no AlarmCategory.xml entry.
+            Assert.True(receiver.Receive(Message(2, "VMD ALARM", 1, 1)));
+            Assert.False(receiver.Receive(Message(9, "NOCAT", 1, 1)));
+
+            List<object[]> rows = Query("asloginfo.db", "select LOG_STATUS, LOG_INFO, CAMERA_ID, REP_FLG from T_TLOG_INFO where EQUIPMENT_ID = 9012");
+            Assert.Single(rows);
+            Assert.Equal(0L, Convert.ToInt64(rows[0][0]));        // LogStatus.AlarmLog
+            Assert.Equal("VMD ALARM", rows[0][1]);
+            Assert.Equal(90121L, Convert.ToInt64(rows[0][2]));
+            Assert.True(Convert.ToBoolean(rows[0][3]));           // the alarm's playable row
         }
 
         [Fact]
