@@ -70,7 +70,19 @@ namespace Lorvolin.Bus.Tests.MainAP
         public void DefaultAdministratorLogsOn()
         {
             PlaceTemplateDatabases();
-            SettingData.Instance.ReadSettingData();
+            // The start's settings hold no value SettingData refuses (it says so on the console).
+            TextWriter console = Console.Out;
+            StringWriter said = new StringWriter();
+            Console.SetOut(said);
+            try
+            {
+                SettingData.Instance.ReadSettingData();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Equal(string.Empty, said.ToString());
             using (LogOnForm form = new LogOnForm())
             {
                 try
