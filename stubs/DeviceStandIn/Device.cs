@@ -373,7 +373,7 @@ namespace DeviceStandIn
         /// minutes and seconds; ext n3r picture, n3a sound, n3n information; the HD300 names its files
         /// "CC_yyMMddHHmmss_MMSS_xx_xx.h3r/h3a/h3n"): the recorded seconds of
         /// that channel inside the span, one block each, after a header line. Null when nothing of
-        /// the channel was recorded then.
+        /// the channel was recorded then; the information file is text (RecordingInfo).
         /// </summary>
         public byte[] Clip(string name)
         {
@@ -387,6 +387,10 @@ namespace DeviceStandIn
             string span = m.Groups[3].Value;
             DateTime end = start.AddMinutes(int.Parse(span.Substring(0, span.Length - 2))).AddSeconds(int.Parse(span.Substring(span.Length - 2)));
             List<Recording> hits = Recordings.Where(r => r.Channel == channel && r.Start < end && r.End > start).ToList();
+            if ("n3n" == m.Groups[4].Value)
+            {
+                return RecordingInfo(channel, start, end, hits);
+            }
             if (0 == hits.Count)
             {
                 return null;
@@ -407,6 +411,28 @@ namespace DeviceStandIn
                 }
                 return ms.ToArray();
             }
+        }
+
+        /// <summary>
+        /// The recording information (.n3n) of a slice: one 82-character text line per recording of
+        /// the channel in it (clipped to the slice), as the timeline service reads them: number and
+        /// channel, local start yyyyMMdd HHmmss at 17, summer-time flag at 33, zone +hhmm at 34, length
+        /// MMSS at 40, trigger at 45, alarm at 52, A/V at 55, text flag at 57, format at 65. A slice
+        /// with no recording is an empty file (the download reads it as no image data).
+        /// </summary>
+        private static byte[] RecordingInfo(int channel, DateTime start, DateTime end, List<Recording> hits)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (Recording r in hits)
+            {
+                DateTime from = (r.Start > start) ? r.Start : start;
+                TimeSpan length = ((r.End < end) ? r.End : end) - from;
+                TimeSpan offset = TimeZoneInfo.Local.BaseUtcOffset;
+                sb.AppendFormat(CultureInfo.InvariantCulture, "{0:000000} CH{1:00}      {2:yyyyMMdd HHmmss} {3}{4}{5:hhmm} {6:00}{7:00} {8,-3}    00 V F       n3r              \r\n",
+                    r.No, channel, from, TimeZoneInfo.Local.IsDaylightSavingTime(from) ? "S" : " ", (offset < TimeSpan.Zero) ? "-" : "+", offset.Duration(),
+                    (int)length.TotalMinutes, length.Seconds, (r.Trigger + "   ").Substring(0, 3));
+            }
+            return Encoding.ASCII.GetBytes(sb.ToString());
         }
     }
 }
