@@ -250,6 +250,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             RECORD_SERVER = -203,
             // The console's (017) POS list logo: the OEM and demo editions, and the project edition no licence of this edition gives.
             Pi = OEM, Std = Demo, Pe = -18,
+            // The main operation application's (009) names: the demo main licence (its decoder form's demo
+            // suffix, its full screen's expiry check) and the project edition of its POS list logo.
+            Demonstration = Demo, STANDARD = Demo, PRJ = Pe,
         }
 
         /// <summary>
@@ -980,6 +983,17 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// マップ上のカメラアイコンのファイル名を取得する（AI プライバシー保護機能なし。コンソール 017 の呼び出し形）
         /// </summary>
         public string GetFileNameOfCameraIconOnMapNew(int pantilttype, int state)
+        {
+            return GetFileNameOfCameraIconOnMapNew(pantilttype, state, 0);
+        }
+
+        /// <summary>
+        /// The main operation application's (009) map asks the icon by the camera's map icon (its
+        /// direction), pan/tilt type and state (0 normal, 1 alarm, 2 cannot connect) and an option
+        /// text; the icon files hold one picture per pan/tilt type and state, so the file is the one
+        /// GetFileNameOfCameraIconOnMapNew gives.
+        /// </summary>
+        public string GetFileNameOfCameraIconOnMap(int cameraIcon, int pantilttype, int state, string option)
         {
             return GetFileNameOfCameraIconOnMapNew(pantilttype, state, 0);
         }
