@@ -244,7 +244,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // above; events disabled, a version error, an exclusive error, a device change, a changed option
         // licence, a control not created and a refused playback command are values of their own.
         LogOutOri = NormalLogOff, InvalidUser = AuthenticationError, FaultyServer = PingServerErr, ReceiveDataError = CameraRecvError,
-        FatalException = OtherException, DeviceAccess = DisconnectByDeviceError, NetworkError = NetworkConnectingError,
+        FatalException = OtherException, DeviceAccess = DisconnectByDeviceError,
         Timeout = ConnectionTimeOut, RecordContinue = StreamRecordGap, RecordComplete = COMPLETED, StopRecord = NormalLogOff,
         UnableToStartLiveError = DisplayStartFailed, InvalidDestinationError = NETWORK_HOST_ERR, Exception = OtherException,
         MultiUnableToStartLiveError = ActiveXError,
