@@ -63,7 +63,7 @@ namespace CALRIVEX.Lib.EvApi
             MonitorInfoInternal newmonitorinfo = new MonitorInfoInternal();
             newmonitorinfo.BaseInfo.WindowHandle = WindowHandle;
             newmonitorinfo.BaseInfo.CameraID = CameraID;
-            newmonitorinfo.OriginalWndPorc = IntPtr.Size == 8 ? GetWindowLongPtr64(WindowHandle, GWL_WNDPROC) : GetWindowLong32(WindowHandle, GWL_WNDPROC);
+            newmonitorinfo.OriginalWndPorc = WindowProcedure(WindowHandle);
             this.MonitorInfoList.Add(newmonitorinfo);
 
             int index = this.MonitorInfoList.Count - 1;
@@ -195,6 +195,23 @@ namespace CALRIVEX.Lib.EvApi
             }
 
             return 0;
+        }
+
+        /// <summary>The window's procedure; none where the system has no user32 (Mono), which keeps no procedures to restore.</summary>
+        private static IntPtr WindowProcedure(IntPtr hWnd)
+        {
+            try
+            {
+                return IntPtr.Size == 8 ? GetWindowLongPtr64(hWnd, GWL_WNDPROC) : GetWindowLong32(hWnd, GWL_WNDPROC);
+            }
+            catch (DllNotFoundException)
+            {
+                return IntPtr.Zero;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return IntPtr.Zero;
+            }
         }
 
         /// <summary>Ends live: no more frames are drawn.</summary>

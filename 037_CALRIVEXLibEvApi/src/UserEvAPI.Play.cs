@@ -129,6 +129,7 @@ namespace CALRIVEX.Lib.EvApi
                 return setEventError(ErrorType.APIError, "[EVAPI_SetFrame]");
             }
             StartPlayTimer();
+            UpdatePlayFrame();
             SetPlayStatus(PlayStatusArgs.statusValue.Play);
             return 0;
         }

@@ -24,6 +24,10 @@
  * log list the recorder plug-in asks over HTTP (GET /cgi-bin/loglist.cgi?UID=&KIND=...), answered
  * from its "log" lines as LOG_DATA="No,YYYY/MM/DD hh:mm:ss,0,text",... newest first. The network
  * log (KIND=NW), whose entries need codes from a LogNoList.xml standing nowhere, is not served.
+ * The same pages answer the recorder's play mode as the last play command of a session of it left
+ * it (GET /cgi-bin/playinfo.cgi: PLAY_MODE= 0 none yet, 1 play, 2 reverse, 3 fast, 4 fast reverse,
+ * 5 paused at a frame), keep captions (settext.cgi: CH RECNO TIMEF TEXT) and answer them
+ * (gettext.cgi: TEXT=), and take the live picture mask (sendmask.cgi: MASK, kept).
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -75,6 +79,7 @@ typedef struct {
     unsigned live_ids[MAXN]; int nlive;        /* cameras streamed live */
     int playing, play_frame, play_speed;       /* play of the searched camera: frame at play_since */
     double play_since;
+    int pages;                                 /* 1 + index of the recorder's web pages */
 } evapi_t;
 
 /* The caller pumps EVAPI_Select from a timer thread while other calls run on its own thread:
@@ -231,7 +236,13 @@ static int copy_str(char *buf, unsigned size, const char *s)
 }
 
 /* ---------------- web pages of the recorder ---------------- */
-typedef struct { char host[128]; unsigned port; } page_server_t;
+typedef struct { char key[96]; char text[512]; } caption_t;
+typedef struct {
+    char host[128]; unsigned port;
+    int play_mode;                         /* PLAY_MODE of the last play command */
+    char mask[160];                        /* live picture mask last sent */
+    caption_t captions[64]; int ncaptions; /* kept by CH/RECNO/TIMEF */
+} page_server_t;
 static page_server_t page_servers[16];
 static int npage_servers;
 static pthread_mutex_t page_lock = PTHREAD_MUTEX_INITIALIZER;
@@ -278,6 +289,57 @@ static const char *query_arg(const char *query, const char *name, char *value, s
     return value;
 }
 
+/* %xx and + of a query value, in place. */
+static void url_decode(char *s)
+{
+    char *o = s;
+    for (; *s; s++, o++) {
+        unsigned v;
+        if (*s == '+') *o = ' ';
+        else if (*s == '%' && sscanf(s + 1, "%2x", &v) == 1) { *o = (char)v; s += 2; }
+        else *o = *s;
+    }
+    *o = 0;
+}
+
+/* The play pages: play mode, captions and the mask; 0 for other pages. */
+static int play_page(page_server_t *ps, const char *req, const char *query, char *body, size_t size, const char **status)
+{
+    char page[32] = "", uid[64], ch[16], recno[16], timef[32], text[512], key[96];
+    sscanf(req, "GET /cgi-bin/%31[a-z].cgi", page);
+    if (strcmp(page, "playinfo") && strcmp(page, "gettext") && strcmp(page, "settext") && strcmp(page, "sendmask")) return 0;
+    if (!*query_arg(query, "UID", uid, sizeof uid)) {
+        *status = "403 Forbidden";
+        snprintf(body, size, "Session error");
+        return 1;
+    }
+    pthread_mutex_lock(&page_lock);
+    if (!strcmp(page, "playinfo")) {
+        snprintf(body, size, "PLAY_MODE=%d\r\n", ps->play_mode);
+    } else if (!strcmp(page, "sendmask")) {
+        query_arg(query, "MASK", ps->mask, sizeof ps->mask);
+        snprintf(body, size, "OK\r\n");
+    } else {
+        query_arg(query, "CH", ch, sizeof ch);
+        query_arg(query, "RECNO", recno, sizeof recno);
+        query_arg(query, "TIMEF", timef, sizeof timef);
+        snprintf(key, sizeof key, "%s/%s/%s", ch, recno, timef);
+        int i;
+        for (i = 0; i < ps->ncaptions && strcmp(ps->captions[i].key, key); i++) {}
+        if (!strcmp(page, "settext")) {
+            query_arg(query, "TEXT", text, sizeof text);
+            url_decode(text);
+            if (i == ps->ncaptions && i < 64) snprintf(ps->captions[ps->ncaptions++].key, sizeof key, "%s", key);
+            if (i < 64) snprintf(ps->captions[i].text, sizeof ps->captions[i].text, "%s", text);
+            snprintf(body, size, "OK\r\n");
+        } else {
+            snprintf(body, size, "TEXT=%s\r\n", i < ps->ncaptions ? ps->captions[i].text : "");
+        }
+    }
+    pthread_mutex_unlock(&page_lock);
+    return 1;
+}
+
 static void *page_thread(void *arg)
 {
     page_server_t *ps = arg;
@@ -307,7 +369,9 @@ static void *page_thread(void *arg)
         char uid[64], kind[16];
         const char *status = "200 OK";
         const char *query = strchr(req, '?');
-        if (strncmp(req, "GET /cgi-bin/loglist.cgi", 24) || (query && strstr(query, "KIND=NW"))) {
+        if (play_page(ps, req, query ? query + 1 : "", body, sizeof body, &status)) {
+            /* answered */
+        } else if (strncmp(req, "GET /cgi-bin/loglist.cgi", 24) || (query && strstr(query, "KIND=NW"))) {
             status = "404 Not Found";
             snprintf(body, sizeof body, "Not Found");
         } else if (!*query_arg(query ? query + 1 : "", "UID", uid, sizeof uid)) {
@@ -340,8 +404,8 @@ static void *page_thread(void *arg)
     return NULL;
 }
 
-/* Starts the web pages of the recorder at host:port, once per process. */
-static void serve_pages(const char *host, unsigned port)
+/* Starts the web pages of the recorder at host:port, once per process; 1 + their index. */
+static int serve_pages(const char *host, unsigned port)
 {
     pthread_mutex_lock(&page_lock);
     int i;
@@ -354,6 +418,7 @@ static void serve_pages(const char *host, unsigned port)
         if (!pthread_create(&t, NULL, page_thread, ps)) pthread_detach(t);
     }
     pthread_mutex_unlock(&page_lock);
+    return i < 16 ? i + 1 : 0;
 }
 
 /* ---------------- session ---------------- */
@@ -368,7 +433,7 @@ int EVAPI_Open(evapi_t *h, const char *host, unsigned short port)
     if (!h || !host) return -1;
     h->ndev = h->ncam = h->naud = h->nrec = 0;
     h->open = load(h, host, port);
-    if (h->open) serve_pages(host, port);
+    if (h->open) h->pages = serve_pages(host, port);
     return h->open ? 0 : -1;
 }
 
@@ -719,12 +784,23 @@ static int play_position(evapi_t *h)
     return t - h->search_start;
 }
 
+/* The recorder's play mode (its playinfo page) as the speed gives it. */
+static void report_play_mode(evapi_t *h)
+{
+    if (!h->pages) return;
+    int s = h->play_speed;
+    pthread_mutex_lock(&page_lock);
+    page_servers[h->pages - 1].play_mode = s == 0 ? 5 : s == 1 ? 1 : s == -1 ? 2 : s > 0 ? 3 : 4;
+    pthread_mutex_unlock(&page_lock);
+}
+
 int EVAPI_SetFrame(evapi_t *h, unsigned index)
 {
     if (!h || !h->open || h->nsearch == 0) return -1;
     h->playing = 1;
     h->play_frame = (int)index;
     h->play_since = now_seconds();
+    report_play_mode(h);
     return 0;
 }
 
@@ -736,5 +812,6 @@ int EVAPI_SetPlaySpeed(evapi_t *h, int speed)
     h->play_frame = play_position(h);
     h->play_since = now_seconds();
     h->play_speed = speed;
+    report_play_mode(h);
     return 0;
 }

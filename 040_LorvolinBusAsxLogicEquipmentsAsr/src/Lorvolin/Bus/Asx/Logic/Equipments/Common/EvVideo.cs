@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using CALRIVEX.Lib.EvApi;
 using CALRIVEX.Lib.VIApi;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
@@ -18,12 +19,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     public class EvVideo : UserEvAPI, IVideoActiveX
     {
         /// <summary>
-        /// 録画装置へ接続する（ログオン込み）。接続済みならそのまま使う。
+        /// 録画装置へ接続する（ログオン込み）。接続済みならそのまま使う。接続先が設定されていなければ、
+        /// コントロールの機器（EquipmentId）のホスト・ポート・ユーザー・パスワードで接続する。
         /// </summary>
         /// <returns>接続できたか</returns>
         public bool svOpen()
         {
-            return IsOpened() || Open() == 0;
+            if (IsOpened())
+            {
+                return true;
+            }
+            IEquipment equipment;
+            IndependEquipment recorder = EquipmentManager.Instance.Equipments.TryGetValue(EquipmentId, out equipment) ? equipment as IndependEquipment : null;
+            if (string.IsNullOrEmpty(IPAddr) && recorder != null)
+            {
+                IPAddr = recorder.HostName;
+                Port = (ushort)recorder.HttpPort;
+                UserName = recorder.UserName;
+                Password = SecureStringConverter.Decode(recorder.Password);
+            }
+            return Open() == 0;
         }
 
         /// <summary>
