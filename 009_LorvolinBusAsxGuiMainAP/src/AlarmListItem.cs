@@ -16,6 +16,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 		private int _equipmentId;
 		/// <summary>年月日時分秒情報</summary>
 		private AsDateTime _asDateTime;
+		/// <summary>カメラ名</summary>
+		private string _cameraName;
+		/// <summary>機器名</summary>
+		private string _equipmentName;
 
 		/// <summary>
 		/// コンストラクタ。
@@ -36,6 +40,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this._equipmentId = equipmentId;
 			// The timestamp is stored as it is passed, and may be null.
 			this._asDateTime = asDateTime;
+		}
+
+		/// <summary>
+		/// With the camera and recorder names, which the report entry form (the console's source)
+		/// hands its download.
+		/// </summary>
+		public AlarmListItem(int cameraId, int cameraCh, string cameraName, int equipmentId, string equipmentName, AsDateTime asDateTime)
+			: this(cameraId, cameraCh, equipmentId, asDateTime)
+		{
+			this._cameraName = cameraName;
+			this._equipmentName = equipmentName;
 		}
 
 		#region プロパティ
@@ -61,6 +76,22 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 		public int EquipmentId
 		{
 			get { return this._equipmentId; }
+		}
+
+		/// <summary>
+		/// カメラ名取得。The lower-case n is the name the report entry form reads.
+		/// </summary>
+		public string Cameraname
+		{
+			get { return this._cameraName; }
+		}
+
+		/// <summary>
+		/// 機器名取得。
+		/// </summary>
+		public string EquipmentName
+		{
+			get { return this._equipmentName; }
 		}
 
 		/// <summary>

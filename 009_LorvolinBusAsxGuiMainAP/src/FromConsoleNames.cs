@@ -5,3 +5,39 @@ global using ProgressBarForm = Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.ProgressBa
 // console's (017) sources, under the names this program's forms read in this namespace.
 global using DecoderAreaUC = Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.DecoderAreaUC;
 global using FaceThumbThreadManager = Lorvolin.Bus.Asx.Gui.ASM300AP.FaceThumbThreadManager;
+// The report entry form and the POS list this program builds from the console's (017) sources,
+// under the names the main windows read in this namespace; the names those sources read are this
+// program's: its settings (with the maintenance data as OpeData, below), the main window that
+// opens the report entry form (IReportEntryOwner), its download and print forms and the report
+// list's item.
+global using ReportEntryForm = Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.ReportEntryForm;
+global using PosListControl = Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.PosListControl;
+global using RegistryAssistant = Lorvolin.Bus.Asx.Gui.MainAP.SettingData;
+global using OperationContent = Lorvolin.Bus.Asx.Gui.MainAP.IReportEntryOwner;
+global using DownloadForm = Lorvolin.Bus.Asx.Gui.MainAP.DownloadForm;
+global using DOWNLOADCAMERA = Lorvolin.Bus.Asx.Gui.MainAP.DOWNLOADCAMERA;
+global using DOWNLOADEQUIPMENT = Lorvolin.Bus.Asx.Gui.MainAP.DOWNLOADEQUIPMENT;
+global using DOWNLOADFILE = Lorvolin.Bus.Asx.Gui.MainAP.DOWNLOADFILE;
+global using PrintForm = Lorvolin.Bus.Asx.Gui.MainAP.PrintForm;
+global using AlarmListItem = Lorvolin.Bus.Asx.Gui.MainAP.AlarmListItem;
+global using static Lorvolin.Bus.Asx.Gui.MainAP.SettingDataMaintenance;
+
+namespace Lorvolin.Bus.Asx.Gui.MainAP
+{
+    /// <summary>
+    /// The console's forms read the operation windows' maintenance data (positions, sizes, display
+    /// flags) through the settings (RegistryAssistant.Instance.OpeData); this program keeps them in
+    /// MaintenanceData. An extension, since SettingData.cs is built into asm200live as well, which
+    /// has no such class.
+    /// </summary>
+    internal static class SettingDataMaintenance
+    {
+        extension(SettingData settings)
+        {
+            internal MaintenanceData OpeData
+            {
+                get { return MaintenanceData.Instance; }
+            }
+        }
+    }
+}

@@ -4,3 +4,8 @@
 global using SettingData = Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants.RegistryAssistant;
 global using ProgressBarForm = Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.ProgressBarForm;
 global using EquipmentTreeNode = Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.EquipmentTreeNode;
+// The console's sources built into the main operation application as well (report entry form, POS
+// list, its output dialog and file output) name the settings and the report entry form's owner
+// through these names, which each program points at its own classes.
+global using RegistryAssistant = Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants.RegistryAssistant;
+global using OperationContent = Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents.OperationContent;

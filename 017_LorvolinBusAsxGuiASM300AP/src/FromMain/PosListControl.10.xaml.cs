@@ -751,10 +751,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             _uc2.ImageDisplayMethod = 1;
 
             // 早送り再生モード
-            _uc2.SmoothFastPlayModeReg = Assistants.RegistryAssistant.Instance.SmoothFastPlay;
+            _uc2.SmoothFastPlayModeReg = RegistryAssistant.Instance.SmoothFastPlay;
 
             // 魚眼歪補正モード設定
-            _uc2.FishEyeDecodeMode = Assistants.RegistryAssistant.Instance.FishEyeDecodeMode;
+            _uc2.FishEyeDecodeMode = RegistryAssistant.Instance.FishEyeDecodeMode;
 
             // ライブ再生
             _uc2.Monitor = Logic.AsDB.AsLogicMain.AppType.POS;
@@ -763,7 +763,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             _uc2.Sequence = false;
 
             // 音量初期再生設定
-            if (Assistants.RegistryAssistant.Instance.AudioLivePlay)
+            if (RegistryAssistant.Instance.AudioLivePlay)
             {
                 // Live audio on starts at volume 9 unmuted; off gives volume 0 with mute 1.
                 _uc2.Volume = 9;
@@ -776,8 +776,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             }
 
             // 表示フォーマット設定
-            _uc2.DateFormat = Assistants.RegistryAssistant.Instance.DateFormat;
-            _uc2.TimeNotation = Assistants.RegistryAssistant.Instance.TimeNotation;
+            _uc2.DateFormat = RegistryAssistant.Instance.DateFormat;
+            _uc2.TimeNotation = RegistryAssistant.Instance.TimeNotation;
 
             // AVMD枠表示
             _uc2.AvmdFrameValid = 0;

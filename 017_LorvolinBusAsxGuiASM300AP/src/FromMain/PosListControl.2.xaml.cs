@@ -10,7 +10,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.DateTimeControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.ImageWindowControl;
@@ -48,9 +47,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         private readonly string NOT_EQUAL = Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl.Properties.Resources.STR_NOT_EQUAL;
 
         // POS情報のアイコン
-        MediaImage NOTES = new MediaImage(new Uri("/asm300ope;component/Resources/CheckNotes.png", UriKind.RelativeOrAbsolute));
-        MediaImage STORE = new MediaImage(new Uri("/asm300ope;component/Resources/StoreIcon.png", UriKind.RelativeOrAbsolute));
-        MediaImage TERMINAL = new MediaImage(new Uri("/asm300ope;component/Resources/TerminalIcon.png", UriKind.RelativeOrAbsolute));
+        MediaImage NOTES = new MediaImage(new Uri(RESOURCE_ICON_PASS + "CheckNotes.png", UriKind.RelativeOrAbsolute));
+        MediaImage STORE = new MediaImage(new Uri(RESOURCE_ICON_PASS + "StoreIcon.png", UriKind.RelativeOrAbsolute));
+        MediaImage TERMINAL = new MediaImage(new Uri(RESOURCE_ICON_PASS + "TerminalIcon.png", UriKind.RelativeOrAbsolute));
 
         // Grid.ColumnDefinitionのSize定数
         private readonly GridLength SIZE_AUTO = new GridLength(1, GridUnitType.Auto);
@@ -127,6 +126,19 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         #region メソッド
 
         #region コンストラクタ
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public PosListControl(EquipmentModel posInfo, DelegatePlayStarted playStarted, DelegateChangeImageAreaSize changeImageAreaSize, DelegateChangeDownloadState changeDownloadState, DelegateCheckDownloadState checkDownloadState, Return_Click_Delegate return_Click)
+            : this(posInfo, playStarted, (sender, e) => return_Click())
+        {
+            // The main operation application's main window hands its callbacks as well: its
+            // download state is checked and changed here, so that one download runs at a time.
+            ChangeImageAreaSize = changeImageAreaSize;
+            ChangeDownloadState = changeDownloadState;
+            CheckDownloadState = checkDownloadState;
+        }
+
         /// <summary>
         /// コンストラクタ
         /// </summary>

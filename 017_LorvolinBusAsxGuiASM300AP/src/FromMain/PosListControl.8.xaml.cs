@@ -12,7 +12,6 @@ using System.Windows.Threading;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.ImageWindowControl;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;

@@ -16,7 +16,6 @@ using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
 using Lorvolin.Bus.Asx.FW.Account;
 using System.Windows.Controls.Primitives;
-using Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Gui.ASM300AP.Properties;
 

@@ -50,9 +50,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
         /// <summary>
         /// Pack URI prefix for icons in this assembly; a file name plus BMP or PNG is appended to
-        /// it.
+        /// it. The assembly is the program's that builds this source (asm300ope, asm200ope).
         /// </summary>
-        private const string RESOURCE_ICON_PASS = "/asm300ope;component/Resources/";
+        private static readonly string RESOURCE_ICON_PASS = "/" + typeof(PosListControl).Assembly.GetName().Name + ";component/Resources/";
 
         private const string BMP = ".bmp";
 
@@ -221,6 +221,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         public bool IsDownloadFormOpen
         {
             get { return this._isDownlodFormOpen; }
+        }
+
+        /// <summary>
+        /// Download form opened from this control (null while none is open)
+        /// </summary>
+        public DownloadForm DLForm
+        {
+            get { return _dlForm; }
         }
 
         /// <summary>
