@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
+using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic;
@@ -104,7 +105,10 @@ namespace Lorvolin.Bus.Tests.MainAP
             RemoteObjectManager.Instance.RegisterRemoteObject(ASDBRemoteObjectManager.REMOTE_OBJECT_NAME);
             EquipmentModel recorder = Recorder();
             Assert.Equal(0, ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref recorder));
+            // As at the program's start in a new process: the recorders' keys, then their objects.
+            EquipmentManager.ClearEquipmentKeyList();
             new AsLogicMain(AsLogicMain.AppType.Operation).Initialize();
+            EquipmentManager.Instance.Load();
             SettingData.Instance.ReadSettingData();
             using (LogOnUserInfoProvider user = new LogOnUserInfoProvider())
             {
