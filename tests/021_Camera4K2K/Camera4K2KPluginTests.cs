@@ -16,6 +16,7 @@ using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 using Xunit;
 using LogOnResult = Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K.LogOnResult;
@@ -59,15 +60,7 @@ namespace Lorvolin.Bus.Tests.Equipments
             Assert.Equal("ready", line);
             new Thread(() => { string l; while (null != (l = m_standIn.StandardOutput.ReadLine())) { lock (Output) { Output.Add(l); } } }) { IsBackground = true }.Start();
 
-            // The model's functions, as the setup program writes them to capabilityinfo.xml.
-            CapabilityInfoItem model = new CapabilityInfoItem { Name = disp, Version = "1.00", Data = "Zoom=1\r\n" };
-            string file = ConstantManager.GetApplicationXmlPath() + "\\capabilityinfo.xml";
-            using (FileStream fs = new FileStream(file, FileMode.Create))
-            {
-                new XmlSerializer(typeof(CapabilityInfoItem[])).Serialize(fs, new[] { model });
-            }
-            CapabilityInfoManager.Instance.Load();
-            File.Delete(file);
+            Capabilities(disp, "Zoom=1\r\n");
 
             string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
             Directory.CreateDirectory(db);
@@ -117,6 +110,19 @@ namespace Lorvolin.Bus.Tests.Equipments
             return eq;
         }
 
+        /// <summary>The model's functions, as the setup program writes them to capabilityinfo.xml.</summary>
+        public static void Capabilities(string disp, string data)
+        {
+            CapabilityInfoItem model = new CapabilityInfoItem { Name = disp, Version = "1.00", Data = data };
+            string file = ConstantManager.GetApplicationXmlPath() + "\\capabilityinfo.xml";
+            using (FileStream fs = new FileStream(file, FileMode.Create))
+            {
+                new XmlSerializer(typeof(CapabilityInfoItem[])).Serialize(fs, new[] { model });
+            }
+            CapabilityInfoManager.Instance.Load();
+            File.Delete(file);
+        }
+
         /// <summary>Waits a little for a stand-in output line that contains all the given words.</summary>
         public bool Saw(params string[] words)
         {
@@ -155,6 +161,57 @@ namespace Lorvolin.Bus.Tests.Equipments
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
+        }
+    }
+
+    /// <summary>
+    /// A camera's preset entry as the programs' preset registration drives it: the head is zoomed in and
+    /// its position entered under preset 3, zoomed out, and preset 3 recalled; then it is zoomed out again
+    /// to where it was and the stand-in lines of the run are dropped. Returns the entry's result; entered,
+    /// moved and recalled are the head positions the stand-in printed after each step.
+    /// </summary>
+    public static class PresetEntryRun
+    {
+        public static object EnterZoomOutAndRecall(int cameraId, string ip, List<string> output, out string entered, out string moved, out string recalled)
+        {
+            Func<string, object> command = name => EquipmentManager.Instance.QueryCommand(cameraId, name).Command;
+            ICameraZoom zoom = (ICameraZoom)command("CameraZoom");
+            int start;
+            lock (output) { start = output.Count; }
+            zoom.Tele(1, 0);
+            zoom.End(1);
+            entered = Head(ip, output);
+            object result = ((ICameraPresetEntry)command("CameraEntry")).PresetEntry(1, 3, 0, "Gate");
+            zoom.Wide(1, 0);
+            zoom.End(1);
+            moved = Head(ip, output);
+            ((ICameraPresetSet)command("CameraSet")).PresetSet(1, 3, 0);
+            recalled = Head(ip, output);
+            zoom.Wide(1, 0);
+            zoom.End(1);
+            Head(ip, output);
+            lock (output) { output.RemoveRange(start, output.Count - start); }
+            return result;
+        }
+
+        /// <summary>The head position in the last line the stand-in printed, once it has printed nothing new for a while.</summary>
+        private static string Head(string ip, List<string> output)
+        {
+            int count = -1;
+            for (int i = 0; i < 50; i++)
+            {
+                Thread.Sleep(200);
+                lock (output)
+                {
+                    string last = output.LastOrDefault(l => l.Contains(ip + " ptz ch1"));
+                    if (null != last && count == output.Count)
+                    {
+                        return last.Substring(last.IndexOf("ch1"));
+                    }
+                    count = output.Count;
+                }
+            }
+            return null;
         }
     }
 
@@ -213,6 +270,34 @@ namespace Lorvolin.Bus.Tests.Equipments
             zoom.Tele(1, 0);
             zoom.End(1);
             Assert.True(m_fx.Saw(m_fx.Ip, "ptz", "zoom=2"), "the camera did not zoom");
+        }
+
+        /// <summary>
+        /// Preset entry: the 4K2K camera in crop mode on stream 2 (as its log-on answer "ImageCaptureMode=crop"
+        /// sets it) enters its head position under a preset, which the preset recall brings back.
+        /// </summary>
+        [Fact]
+        public void Camera4K2KEntersAPresetThatItsRecallBringsBack()
+        {
+            StandInCameraFixture.Capabilities("CAMERA_4K2K", "Zoom=1\r\nPreset=1\r\nPresetNumber=16\r\n");
+            Camera4K2KComponent camera = m_fx[m_fx.CameraId];
+            EncoderChInfo ch = camera.EncoderChDictionary[1];
+            camera.LogOn(ch, AreaLayoutType.Normal, AreaQuoridorType.Normal);
+            ImageCapture mode = ch.LogOnInfo.ImageCaptureMode;
+            ch.LogOnInfo.ImageCaptureMode = ImageCapture.ModeCrop;
+            string entered, moved, recalled;
+            object result;
+            try
+            {
+                result = PresetEntryRun.EnterZoomOutAndRecall(m_fx.CameraId, m_fx.Ip, m_fx.Output, out entered, out moved, out recalled);
+            }
+            finally
+            {
+                ch.LogOnInfo.ImageCaptureMode = mode;
+            }
+            Assert.Equal(PresetEntryResult.Success, ((PresetEntryInfoCommon)result).Result);
+            Assert.NotEqual(entered, moved);
+            Assert.Equal(entered, recalled);
         }
 
         /// <summary>

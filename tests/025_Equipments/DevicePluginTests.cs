@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.CgiLib;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
@@ -252,6 +253,46 @@ namespace Lorvolin.Bus.Tests.Equipments
 
             Assert.Equal(LogOnResult.USER_ERR, refused.RecorderLogOn(LogOnCondition.Normal));
             Assert.True(string.IsNullOrEmpty(refused.Uid));
+        }
+
+        /// <summary>
+        /// ND400 status, on an ND400 made as EquipmentManager makes it: with the session the live monitor
+        /// shares (its shared memory and mutex) the status thread polls status.cgi and the Status command
+        /// reads the answer; started without them (the one-argument form) the thread runs on a mutex of
+        /// its own and logs the recorder on by itself.
+        /// </summary>
+        [Fact]
+        public void RecorderStatusIsPolledWithTheSharedSessionAndItsThreadRunsWithoutIt()
+        {
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("ND400", "2.00");
+            Nd400Component recorder = (Nd400Component)type.NewEquipment();
+            recorder.Load(m_fx.RecorderId, type, "2.00");
+            LogOnResult result = recorder.RecorderLogOn(LogOnCondition.Normal);
+            Assert.Equal(LogOnResult.OK, result);
+            using (new SharedMemoryManager(SharedMemoryName.Live1SharedMem, 65536))
+            {
+                recorder.StartStatus(result, SharedMemoryName.Live1SharedMem, 1, new Mutex());
+                StatusInfoData info = null;
+                Stopwatch wait = Stopwatch.StartNew();
+                while (null == (info = new GetStatusInfo(recorder).AcquisitionRecorderInfo()) && wait.ElapsedMilliseconds < 20000)
+                {
+                    Thread.Sleep(200);
+                }
+                Assert.NotNull(info);
+                recorder.Status.StopStatusCgi();
+            }
+
+            recorder.RecorderLogOff(NetworkErrorStatus.Logoff);
+            Assert.Equal(string.Empty, recorder.Uid);
+            recorder.StartStatus(LogOnResult.OK);
+            Stopwatch logOn = Stopwatch.StartNew();
+            while (string.IsNullOrEmpty(recorder.Uid) && logOn.ElapsedMilliseconds < 15000)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.False(string.IsNullOrEmpty(recorder.Uid));
+            recorder.Status.StopStatusCgi();
+            recorder.RecorderLogOff(NetworkErrorStatus.Logoff);
         }
 
         /// <summary>

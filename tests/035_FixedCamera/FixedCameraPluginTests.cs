@@ -38,9 +38,13 @@ namespace Lorvolin.Bus.Tests.Equipments
         private readonly string m_catalog, m_disp;
         private readonly CompressType m_compress;
         private readonly StreamType m_stream;
+        private readonly int m_resolution;
 
-        protected IndependentCameraFixture(string ip, string catalog, string disp, CompressType compress, StreamType stream)
+        /// <param name="resolution">the camera's JPEG resolution setting (T_MCAMERA; 0: none)</param>
+        /// <param name="deviceLines">more data-file lines of the device (settings)</param>
+        protected IndependentCameraFixture(string ip, string catalog, string disp, CompressType compress, StreamType stream, int resolution = 0, params string[] deviceLines)
         {
+            m_resolution = resolution;
             CameraIp = ip;
             m_catalog = catalog;
             m_disp = disp;
@@ -48,7 +52,7 @@ namespace Lorvolin.Bus.Tests.Equipments
             m_stream = stream;
             Directory.CreateDirectory(Dir);
             string data = Path.Combine(Dir, "devices.txt");
-            File.WriteAllLines(data, new[] { "device camera " + CameraIp + " " + disp + " 1.00 CAM0170001 02-00-00-00-17-01 admin " + Password + " digest" });
+            File.WriteAllLines(data, new[] { "device camera " + CameraIp + " " + disp + " 1.00 CAM0170001 02-00-00-00-17-01 admin " + Password + " digest" }.Concat(deviceLines));
             string exe = Path.Combine(Path.GetDirectoryName(typeof(IndependentCameraFixture).Assembly.Location), "DeviceStandIn.exe");
             string args = string.Format("{0} \"{1}\" {2} {3}", HttpPort, data, FreePort(), FreePort());
             bool mono = null != Type.GetType("Mono.Runtime");
@@ -112,6 +116,7 @@ namespace Lorvolin.Bus.Tests.Equipments
             cam.GetTarget = 1;
             cam.CompressType = (int)m_compress;
             cam.StreamType = (int)m_stream;
+            cam.ResolutionType = m_resolution;
             cam.CameraLogId = "";
             cam.CameraLogPass = "";
             cam.IPAddress = CameraIp;

@@ -48,6 +48,7 @@ namespace Lorvolin.Bus.Tests.Asr500
                 // the download component asks for the clip's local time plus nine hours (its fixed
                 // recorder time difference)
                 "rec 101 " + Day.AddHours(19).ToUniversalTime().ToString("s") + " " + Day.AddHours(19).AddMinutes(10).ToUniversalTime().ToString("s") + " 4",
+                "log ERR " + Day.AddHours(9).ToUniversalTime().ToString("s") + " HDD1 smart warning",
             });
             Environment.SetEnvironmentVariable("EVAPI_STANDIN_DATA", data);
 
@@ -156,6 +157,25 @@ namespace Lorvolin.Bus.Tests.Asr500
             Assert.Equal(DownloadStatus.Succeeded, progress.Last().ResultDownloadFilesStatus);
             string clip = Directory.GetFiles(m_fx.Dir, "*.avi", SearchOption.AllDirectories).Single();
             Assert.True(new FileInfo(clip).Length > 2048);
+        }
+
+        /// <summary>
+        /// The ASR500 recorder log lists (on an ASR500 made as EquipmentManager makes it) are read from the
+        /// recorder's log page (HTTP on its host and port) in the session of its log-on.
+        /// </summary>
+        [Fact]
+        public void Asr500ReadsTheRecorderLogs()
+        {
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("ASR500", "1.00");
+            Asr500Component recorder = (Asr500Component)type.NewEquipment();
+            recorder.Load(m_fx.RecorderId, type, "1.00");
+            recorder.RecorderLogOn(LogOnCondition.Normal);
+            IRecorderLogList logs = new RecorderLogListComponent(recorder);
+            Assert.Equal(0, logs.BeginGetLogList());
+            Collection<RecorderLog> errors;
+            Assert.Equal(0, logs.GetErrorLogList(out errors));
+            logs.EndGetLogList();
+            Assert.Equal("HDD1 smart warning", errors.Single().LogContent);
         }
 
         /// <summary>A wrong password opens no session: the log-on fails without a UID.</summary>

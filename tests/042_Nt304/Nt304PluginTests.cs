@@ -4,6 +4,7 @@ using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Nt304;
 using Xunit;
 using LogOnResult = Lorvolin.Bus.Asx.Logic.Equipments.Nt304.LogOnResult;
@@ -72,6 +73,17 @@ namespace Lorvolin.Bus.Tests.Equipments
             {
                 Assert.Equal(640, picture.Width);
             }
+        }
+
+        /// <summary>Preset entry: the NT304 enters its channel's head position under a preset, which the preset recall brings back.</summary>
+        [Fact]
+        public void Nt304EntersAPresetThatItsRecallBringsBack()
+        {
+            string entered, moved, recalled;
+            object result = PresetEntryRun.EnterZoomOutAndRecall(m_fx.CameraId, m_fx.Ip, m_fx.Output, out entered, out moved, out recalled);
+            Assert.Equal(PresetEntryResult.Success, ((PresetEntryInfoCommon)result).Result);
+            Assert.NotEqual(entered, moved);
+            Assert.Equal(entered, recalled);
         }
 
         /// <summary>A wrong password is refused as a user error and leaves no UID.</summary>

@@ -1,5 +1,7 @@
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using PresetEntryInfoCommon = Lorvolin.Bus.Asx.Logic.Equipments.Common.PresetEntryInfoCommon;
+using PresetEntryResult = Lorvolin.Bus.Asx.Logic.Equipments.Common.PresetEntryResult;
 using Lorvolin.Bus.Asx.Logic.Equipments.Np1000;
 using Xunit;
 
@@ -45,6 +47,17 @@ namespace Lorvolin.Bus.Tests.Equipments
             zoom.Tele(1, 0);
             zoom.End(1);
             Assert.True(m_fx.Saw(m_fx.CameraIp, "ptz", "zoom=2"), "the camera did not zoom");
+        }
+
+        /// <summary>Preset entry: the NP1000 enters its head position under a preset, which the preset recall brings back.</summary>
+        [Fact]
+        public void Np1000EntersAPresetThatItsRecallBringsBack()
+        {
+            string entered, moved, recalled;
+            object result = PresetEntryRun.EnterZoomOutAndRecall(m_fx.CameraId, m_fx.CameraIp, m_fx.Output, out entered, out moved, out recalled);
+            Assert.Equal(PresetEntryResult.Success, ((PresetEntryInfoCommon)result).Result);
+            Assert.NotEqual(entered, moved);
+            Assert.Equal(entered, recalled);
         }
 
         /// <summary>A wrong camera password is refused as a user error and leaves no UID.</summary>

@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera;
 using Xunit;
 using LogOnResult = Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera.LogOnResult;
@@ -94,6 +95,31 @@ namespace Lorvolin.Bus.Tests.Equipments
             zoom.Tele(1, 0);
             zoom.End(1);
             Assert.True(m_fx.Saw(m_fx.CameraIp, "ptz", "zoom=2"), "the camera did not zoom");
+        }
+
+        /// <summary>
+        /// Preset entry (fish-eye PTZ on, as the log-on analyser sets it for "Fisheye_PTZ=yes"): the camera enters
+        /// its view under a preset, which the preset recall brings back.
+        /// </summary>
+        [Fact]
+        public void FishEyeCameraEntersAPresetThatItsRecallBringsBack()
+        {
+            FishEyeCameraFixture.Capabilities("CamCtrl=1\r\nZoom=1\r\nPreset=1\r\nPresetNumber=16\r\n");
+            FishEyeCameraComponent camera = LoggedOn(m_fx.CameraId);
+            camera.EncoderChDictionary[1].LogOnInfo.FishEyePTZEnabled = FishEyePTZEnabledType.On;
+            string entered, moved, recalled;
+            object result;
+            try
+            {
+                result = PresetEntryRun.EnterZoomOutAndRecall(m_fx.CameraId, m_fx.CameraIp, m_fx.Output, out entered, out moved, out recalled);
+            }
+            finally
+            {
+                camera.EncoderChDictionary[1].LogOnInfo.FishEyePTZEnabled = FishEyePTZEnabledType.None;
+            }
+            Assert.Equal(PresetEntryResult.Success, ((PresetEntryInfoCommon)result).Result);
+            Assert.NotEqual(entered, moved);
+            Assert.Equal(entered, recalled);
         }
 
         /// <summary>A wrong camera password is refused as a user error and leaves no UID.</summary>

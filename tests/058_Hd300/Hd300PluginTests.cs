@@ -7,6 +7,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
@@ -34,6 +35,7 @@ namespace Lorvolin.Bus.Tests.Hd300
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "eq058_" + Guid.NewGuid().ToString("N"));
         public int RecorderId { get; private set; }
         public int RefusedId { get; private set; }
+        public int HttpPort { get; private set; }
         private readonly Process m_standIn;
 
         public Hd300Fixture()
@@ -48,8 +50,9 @@ namespace Lorvolin.Bus.Tests.Hd300
                 "recording 1 " + Day.AddHours(10).ToString("s") + " 600 SCH",
                 "recording 2 " + Day.AddHours(11).ToString("s") + " 300 EMR",
                 "log ERR " + Day.AddHours(9).ToString("s") + " HDD1 smart warning",
+                "cam 1 H265_CAMERA 192.168.0.31 80 Shop",
             });
-            int httpPort = DevicePluginFixture.FreePort(), ftpPort = DevicePluginFixture.FreePort();
+            int httpPort = HttpPort = DevicePluginFixture.FreePort(), ftpPort = DevicePluginFixture.FreePort();
             string exe = Path.Combine(Path.GetDirectoryName(typeof(Hd300Fixture).Assembly.Location), "DeviceStandIn.exe");
             string args = string.Format("{0} \"{1}\" {2} {3}", httpPort, data, ftpPort, DevicePluginFixture.FreePort());
             m_standIn = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -251,6 +254,22 @@ namespace Lorvolin.Bus.Tests.Hd300
                 logs.EndGetLogList();
             }
             Assert.Equal(string.Empty, m_fx.Equipment(m_fx.RecorderId).Uid);
+        }
+
+        /// <summary>
+        /// Catalog info as the registration's device-info fetch (051 EquipmentCatalogSetting) asks it: the
+        /// catalogue's CatalogInfo command reads the titles of the recorder's 16 channels and its summer time.
+        /// </summary>
+        [Fact]
+        public void Hd300CatalogInfoReadsTheChannelTitlesAndSummerTime()
+        {
+            ICatalogInfo catalog = (ICatalogInfo)EquipmentManager.Instance.GetEquipmentType("HD300", "1.00").NewTypeCommand("CatalogInfo");
+            HttpConnection connection = new HttpConnection(Hd300Fixture.RecorderIp, m_fx.HttpPort, false, HttpConnection.AuthenticationType.None);
+            HdrInfoData titles = catalog.GetHdrInfo(connection, "HD300", "HD300", "HD300", null, null, false, null);
+            Assert.Equal(CatalogInfoCallCgiResult.Success, titles.Result);
+            Assert.Equal(16, titles.Items.Count);
+            Assert.Equal(new[] { "Shop", "2" }, titles.Items.Take(2).Select(t => t.CameraTitle).ToArray());
+            Assert.Equal(CatalogInfoCallCgiResult.Success, catalog.GetSummerInfo(connection).Result);
         }
 
         /// <summary>A wrong password is refused with the user error (AS60_ERR "02") and leaves no session.</summary>

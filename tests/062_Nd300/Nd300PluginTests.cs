@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -34,6 +35,7 @@ namespace Lorvolin.Bus.Tests.Nd300
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "eq062_" + Guid.NewGuid().ToString("N"));
         public int RecorderId { get; private set; }
         public int RefusedId { get; private set; }
+        public int HttpPort { get; private set; }
         private readonly Process m_standIn;
         private readonly List<string> m_lines = new List<string>();
         private int m_seen;
@@ -49,8 +51,11 @@ namespace Lorvolin.Bus.Tests.Nd300
                 "ftp on",
                 "recording 1 " + Day.AddHours(10).ToString("s") + " 600 SCH",
                 "log ERR " + Day.AddHours(11).ToString("s") + " HDD1 error",
+                "cam 1 H265_CAMERA 192.168.0.11 80 Gate",
+                "cam 2 H265_CAMERA 192.168.0.12 8080 Parking lot",
+                "mic 3 192.168.0.21 80 1",
             });
-            int httpPort = DevicePluginFixture.FreePort(), ftpPort = DevicePluginFixture.FreePort();
+            int httpPort = HttpPort = DevicePluginFixture.FreePort(), ftpPort = DevicePluginFixture.FreePort();
             string exe = Path.Combine(Path.GetDirectoryName(typeof(Nd300Fixture).Assembly.Location), "DeviceStandIn.exe");
             string args = string.Format("{0} \"{1}\" {2} {3}", httpPort, data, ftpPort, DevicePluginFixture.FreePort());
             m_standIn = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -233,6 +238,33 @@ namespace Lorvolin.Bus.Tests.Nd300
             {
                 recorder.RecorderLogOff(NetworkErrorStatus.Logoff);
             }
+        }
+
+        /// <summary>
+        /// Catalog info as the registration's device-info fetch (051 EquipmentCatalogSetting) asks it: the
+        /// catalogue's CatalogInfo command reads the recorder's cameras per channel, its summer time, the
+        /// camera each terminal records (in a session of its own, refused with a wrong password) and its
+        /// network microphones; the ND300 has no fail-over.
+        /// </summary>
+        [Fact]
+        public void Nd300CatalogInfoReadsTheRecordersCamerasTerminalsAndMicrophones()
+        {
+            ICatalogInfo catalog = (ICatalogInfo)EquipmentManager.Instance.GetEquipmentType("ND300", "1.00").NewTypeCommand("CatalogInfo");
+            Func<string, HttpConnection> connection = password => new HttpConnection(Nd300Fixture.RecorderIp, m_fx.HttpPort, null, 0, false,
+                "admin", SecureStringConverter.Encode(password), false, HttpConnection.AuthenticationType.None);
+            HdrInfoData cameras = catalog.GetHdrInfo(connection(Nd300Fixture.Password), "ND300", "ND300", "ND300", null, null, false, null);
+            Assert.Equal(CatalogInfoCallCgiResult.Success, cameras.Result);
+            Assert.Equal(new[] { "1 Gate 192.168.0.11:80", "2 Parking lot 192.168.0.12:8080" },
+                cameras.Items.Select(c => c.Channel + " " + c.CameraTitle + " " + c.IPAddress + ":" + c.Port).ToArray());
+            Assert.Equal(CatalogInfoCallCgiResult.Success, catalog.GetSummerInfo(connection(Nd300Fixture.Password)).Result);
+            TerminalInfoData terminals = catalog.GetTerminalInfo(connection(Nd300Fixture.Password));
+            Assert.Equal(CatalogInfoCallCgiResult.Success, terminals.Result);
+            Assert.Equal(new ulong?[] { 1, 2, 0 }, terminals.Items.Take(3).Select(t => t.Channel).ToArray());
+            Assert.NotEqual(CatalogInfoCallCgiResult.Success, catalog.GetTerminalInfo(connection("not-" + Nd300Fixture.Password)).Result);
+            NetworkMicInfoData mics = catalog.GetNetworkMicInfo(connection(Nd300Fixture.Password), null, false, null);
+            Assert.Equal(CatalogInfoCallCgiResult.Success, mics.Result);
+            Assert.Equal("3 192.168.0.21:80 1", string.Join(",", mics.Items.Select(m => m.Ch + " " + m.IPAddress + ":" + m.Port + " " + m.LinkageCh)));
+            Assert.Null(catalog.GetFailOverInfo(connection(Nd300Fixture.Password)).Item);
         }
 
         /// <summary>A wrong password is refused with the user error (AS60_ERR "02") and leaves no session.</summary>

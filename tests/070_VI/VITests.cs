@@ -48,6 +48,7 @@ namespace Lorvolin.Bus.Tests.VI
                 "user admin " + Password,
                 "camera " + ServerCamera + " 1 MJPEG 640 480 10 1 0 127.0.0.1 8080 admin " + Password + " TypeB Parking",
                 "rec " + ServerCamera + " " + serverStart.ToString("s") + " " + serverStart.AddMinutes(10).ToString("s") + " SCH",
+                "log ERR " + serverStart.ToString("s") + " Camera 1 video loss",
             });
             // VISvr keeps the port in a short, so the server listens below 32768.
             Server = new VideoServer(24070, data);
@@ -181,6 +182,60 @@ namespace Lorvolin.Bus.Tests.VI
             Assert.Equal(DownloadStatus.DOWNLOAD_SUCCESSFUL, progress.Last().ResultDownloadFilesStatus);
             string clip = Directory.GetFiles(m_fx.Dir, "*.avi", SearchOption.AllDirectories).Single();
             Assert.True(new FileInfo(clip).Length > 2048);
+        }
+
+        /// <summary>
+        /// The VI plug-in's camera control opens the video server and drives its camera: pan/tilt up, focus
+        /// near and iris open, each with its stop, reach the server as PTZ actions of the camera; with a
+        /// wrong password the server is not opened and nothing reaches it.
+        /// </summary>
+        [Fact]
+        public void VICameraControlDrivesTheServersCamera()
+        {
+            Func<int, string, object> command = (id, name) => EquipmentManager.Instance.QueryCommand(id, name).Command;
+            lock (m_fx.Server.PtzLog) { m_fx.Server.PtzLog.Clear(); }
+            ICameraPanTilt refused = (ICameraPanTilt)command(m_fx.RefusedId, "CameraPanTilt");
+            refused.Up(1, 0);
+            refused.End(1);
+            ICameraPanTilt panTilt = (ICameraPanTilt)command(m_fx.RecorderId, "CameraPanTilt");
+            panTilt.Up(1, 0);
+            panTilt.End(1);
+            ICameraFocus focus = (ICameraFocus)command(m_fx.RecorderId, "CameraFocus");
+            focus.Near(1);
+            focus.End(1);
+            ICameraIris iris = (ICameraIris)command(m_fx.RecorderId, "CameraIris");
+            iris.Open(1);
+            iris.End(1);
+            string[] expected = { "cmdFocusNear", "cmdFocusNearStop", "cmdShutterOpen", "cmdShutterOpenStop", "cmdTiltUp", "cmdTiltUpStop" };
+            string[] seen = new string[0];
+            for (Stopwatch wait = Stopwatch.StartNew(); seen.Length < expected.Length && wait.ElapsedMilliseconds < 10000; Thread.Sleep(100))
+            {
+                lock (m_fx.Server.PtzLog) { seen = m_fx.Server.PtzLog.Distinct().OrderBy(a => a, StringComparer.Ordinal).ToArray(); }
+            }
+            Assert.Equal(expected.Select(a => VIFixture.ServerCamera + ":" + a).ToArray(), seen);
+        }
+
+        /// <summary>
+        /// The VI recorder log lists (on a VI made as EquipmentManager makes it) are read from the video
+        /// server's log page in the recorder's session (the log-on's UID); the HealthCheck command is made
+        /// from Equipments.xml and runs.
+        /// </summary>
+        [Fact]
+        public void VIReadsTheRecorderLogsAndRunsItsHealthCheck()
+        {
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("VI", "1.00");
+            VIComponent recorder = (VIComponent)type.NewEquipment();
+            recorder.Load(m_fx.RecorderId, type, "1.00");
+            recorder.RecorderLogOn(LogOnCondition.Normal);
+            IRecorderLogList logs = new RecorderLogListComponent(recorder);
+            Assert.Equal(0, logs.BeginGetLogList());
+            Collection<RecorderLog> errors;
+            Assert.Equal(0, logs.GetErrorLogList(out errors));
+            logs.EndGetLogList();
+            Assert.Equal("Camera 1 video loss", errors.Single().LogContent);
+
+            IHealthCheck health = (IHealthCheck)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "HealthCheck").Command;
+            Assert.Equal(HealthCheckStatus.Complete, health.ExecuteHealthCheck(1));
         }
 
         /// <summary>A wrong password is refused: the log-on fails without a UID.</summary>
