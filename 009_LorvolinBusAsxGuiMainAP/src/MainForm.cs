@@ -3,6 +3,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using CALRIVEX.Lib.EvApi;
     using Lorvolin.Bus.Asx.FW.Account;
     using Lorvolin.Bus.Asx.FW.DateLib;
+    using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.FW.Equipments;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
     using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
@@ -1834,12 +1835,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 再生画面の日時
         /// </summary>
-        private AsDateTime _CamDateTime = new AsDateTime();
+        private AsDateTime _CamDateTime = new AsDateTime(DateTime.Now);
 
         /// <summary>
         /// クリップボード移動用日時
         /// </summary>
-        private AsDateTime _playTime = new AsDateTime();
+        private AsDateTime _playTime = new AsDateTime(DateTime.Now);
 
         #endregion DataMembers
 
@@ -1948,7 +1949,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Face image registration control; null until it is created.
         /// </summary>
-        private CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls.UCRegistFaceImage m_frmRfi = null;
+        private PersonRegist.UCRegistFaceImage m_frmRfi = null;
 
         /// <summary>
         /// Face match threshold, kept between MIN and MAX_FACE_IMAGE_THRESHOLD (0.0 to 3.0).
@@ -2071,7 +2072,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Fisheye mode, starting at MODE_NONE until a fisheye camera is selected.
         /// </summary>
-        private int _fishEyeMode = (int)FishEyeApi.MODE_NONE;  //<-- 2010/08/26 < 2011/02/08 < 2011/11/24
+        private int _fishEyeMode = -1;  //<-- 2010/08/26 < 2011/02/08 < 2011/11/24
 
         #region 枠登録編集機能
 
@@ -2115,7 +2116,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 画面構成
         /// </summary>
-        private ScreenComponent _screenComponent = ScreenComponent.Normal;
+        private ScreenComponent _screenComponent = new ScreenComponent(SettingData.Instance.OperationMaxScreenNumber);
 
         #region 歪補正
 

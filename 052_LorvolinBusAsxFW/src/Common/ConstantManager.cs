@@ -109,6 +109,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             public const LineupValue UCS300 = LineupValue.ASM300, ST290 = LineupValue.ASM30, UL290 = LineupValue.ASM30, LiteBridgeOrLite = (LineupValue)(-15);
             /// <summary>The console's (017) device registration: the 300 series.</summary>
             public const LineupValue ASM300 = LineupValue.ASM300;
+            /// <summary>The ND300 plug-in's (062) names: the 300 series and the ASM20 (reduced) lineup.</summary>
+            public const LineupValue WV_ASR300 = LineupValue.ASM300, WVASM20 = LineupValue.ASM30;
         }
         /// <summary>Names the LiveMonitorIP viewer (016) uses: the 290 series is ASM30, the 300 series ASM300.</summary>
         public static class LINEUPS { public const LineupValue CT290 = LineupValue.ASM30; }
@@ -248,6 +250,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
             RECORD_SERVER = -203,
             // The console's (017) POS list logo: the OEM and demo editions, and the project edition no licence of this edition gives.
             Pi = OEM, Std = Demo, Pe = -18,
+            // The main operation application's (009) names: the demo main licence (its decoder form's demo
+            // suffix, its full screen's expiry check) and the project edition of its POS list logo.
+            Demonstration = Demo, STANDARD = Demo, PRJ = Pe,
         }
 
         /// <summary>
@@ -978,6 +983,17 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// マップ上のカメラアイコンのファイル名を取得する（AI プライバシー保護機能なし。コンソール 017 の呼び出し形）
         /// </summary>
         public string GetFileNameOfCameraIconOnMapNew(int pantilttype, int state)
+        {
+            return GetFileNameOfCameraIconOnMapNew(pantilttype, state, 0);
+        }
+
+        /// <summary>
+        /// The main operation application's (009) map asks the icon by the camera's map icon (its
+        /// direction), pan/tilt type and state (0 normal, 1 alarm, 2 cannot connect) and an option
+        /// text; the icon files hold one picture per pan/tilt type and state, so the file is the one
+        /// GetFileNameOfCameraIconOnMapNew gives.
+        /// </summary>
+        public string GetFileNameOfCameraIconOnMap(int cameraIcon, int pantilttype, int state, string option)
         {
             return GetFileNameOfCameraIconOnMapNew(pantilttype, state, 0);
         }
