@@ -576,7 +576,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     // Direct playback needs either an active playback state or the position-search
                     // monitor.
-                    if (_mainForm.GetPlayStateTypeObject != PlayState.PlayState_VOID || _mainForm.IsPosSearchMonitorDisplay)
+                    if (_mainForm.GetPlayStateTypeObject != ImageAreaUC.PlayStateType.Live || _mainForm.IsPosSearchMonitorDisplay)
                     {
                         if (_fullScreenForm == null)
                         {
@@ -620,7 +620,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         // The live view is assumed when nothing is playing and the position-search
                         // monitor is hidden. In that state the jog dial steps cameras.
-                        if (_mainForm.GetPlayStateTypeObject == PlayState.PlayState_VOID && !_mainForm.IsPosSearchMonitorDisplay)
+                        if (_mainForm.GetPlayStateTypeObject == ImageAreaUC.PlayStateType.Live && !_mainForm.IsPosSearchMonitorDisplay)
                         {
                             // The code is remapped in the event arguments before any lookup, so
                             // every later dictionary check and handler sees CamUp/CamDown instead
@@ -707,7 +707,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // This is the full-screen branch. It mirrors the main-form logic but
                         // checks only the full-screen form's play state, not the position-search
                         // monitor.
-                        if (_fullScreenForm.GetPlayStateTypeObject == PlayState.PlayState_VOID)
+                        if (_fullScreenForm.GetPlayStateTypeObject == ImageAreaUC.PlayStateType.Live)
                         {
                             if (e.Code == Cu950Function.JogRight)
                             {

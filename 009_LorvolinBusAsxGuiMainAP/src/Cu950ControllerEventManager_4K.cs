@@ -559,7 +559,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 if( MainForm_4K.SearchFormCheck() == false && _sequenceForm == null )
                 {
                     //ライブモード時はジョグ早送りを行わない
-                    if( _mainForm.GetPlayStateTypeObject != PlayStateType.Live || _mainForm.IsPosSearchMonitorDisplay == true )
+                    if( _mainForm.GetPlayStateTypeObject != ImageAreaUC.PlayStateType.Live || _mainForm.IsPosSearchMonitorDisplay == true )
                     {
                         // While _judgmentFlag is false, every key except jog step 1 forward and
                         // back is dropped at the return below. Those two act only outside the
@@ -606,7 +606,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     if( _fullScreenForm == null )
                     {
                         //ライブ時、もしくはポーズ時の場合
-                        if( _mainForm.GetPlayStateTypeObject == PlayStateType.Live && _mainForm.IsPosSearchMonitorDisplay == false )
+                        if( _mainForm.GetPlayStateTypeObject == ImageAreaUC.PlayStateType.Live && _mainForm.IsPosSearchMonitorDisplay == false )
                         {
                             //ライブ
                             if( e.Code == Cu950Function.PlayAmount01 )
@@ -708,7 +708,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     else
                     {
                         //ライブ時、もしくはポーズ時の場合
-                        if( _fullScreenForm.GetPlayStateTypeObject == PlayStateType.Live )
+                        if( _fullScreenForm.GetPlayStateTypeObject == ImageAreaUC.PlayStateType.Live )
                         {
                             //ライブ
                             if( e.Code == Cu950Function.PlayAmount01 )

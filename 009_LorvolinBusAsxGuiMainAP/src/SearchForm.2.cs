@@ -24,31 +24,31 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // leaves the formats as the designer set them.
             switch (SettingData.Instance.DateFormat)
             {
-                case AsDateFormat.DMY:
+                case AsDateFormat.YMD:
                     this.dtpEventSearchFromDate.CustomFormat = "yyyy/MM/dd";
                     this.dtpEventSearchToDate.CustomFormat = "yyyy/MM/dd";
                     this.dtpVmdSearchFromDate.CustomFormat = "yyyy/MM/dd";
                     this.dtpVmdSearchToDate.CustomFormat = "yyyy/MM/dd";
                     break;
-                case AsDateFormat.MD:
+                case AsDateFormat.MDY:
                     this.dtpEventSearchFromDate.CustomFormat = "MM/dd/yyyy";
                     this.dtpEventSearchToDate.CustomFormat = "MM/dd/yyyy";
                     this.dtpVmdSearchFromDate.CustomFormat = "MM/dd/yyyy";
                     this.dtpVmdSearchToDate.CustomFormat = "MM/dd/yyyy";
                     break;
-                case AsDateFormat.DotDMY:
+                case AsDateFormat.DMY:
                     this.dtpEventSearchFromDate.CustomFormat = "dd/MM/yyyy";
                     this.dtpEventSearchToDate.CustomFormat = "dd/MM/yyyy";
                     this.dtpVmdSearchFromDate.CustomFormat = "dd/MM/yyyy";
                     this.dtpVmdSearchToDate.CustomFormat = "dd/MM/yyyy";
                     break;
-                case AsDateFormat.DagerDMY:
+                case AsDateFormat.DMYText:
                     this.dtpEventSearchFromDate.CustomFormat = "dd/MMM/yyyy";
                     this.dtpEventSearchToDate.CustomFormat = "dd/MMM/yyyy";
                     this.dtpVmdSearchFromDate.CustomFormat = "dd/MMM/yyyy";
                     this.dtpVmdSearchToDate.CustomFormat = "dd/MMM/yyyy";
                     break;
-                case AsDateFormat.DotMD:
+                case AsDateFormat.MDYText:
                     this.dtpEventSearchFromDate.CustomFormat = "MMM/dd/yyyy";
                     this.dtpEventSearchToDate.CustomFormat = "MMM/dd/yyyy";
                     this.dtpVmdSearchFromDate.CustomFormat = "MMM/dd/yyyy";

@@ -414,7 +414,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // Only the first checked camera found under the hierarchy node is used.
                         // checkedCameraIdList is filled by the call, but this handler does not
                         // read it.
-                        OperationDataModel.CameraModel camera = GetCheckedHierarchyCameraNode((HierarchyNode)node, ref checkedCameraIdList);
+                        Logic.DataModel.OperationDataModel.CameraModel camera = GetCheckedHierarchyCameraNode((HierarchyNode)node, ref checkedCameraIdList);
                         if (camera != null)
                         {
                             bool pcmorEnable = false;
@@ -803,7 +803,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // RunWork blocks until the search ends or is cancelled, and the progress form
                     // is disposed right after.
-                    using (ProgressForm progress = new ProgressForm())
+                    using (ProgressForm_4K progress = new ProgressForm_4K())
                     {
                         this.workProgressVmdDialog.RunWork(progress);
                     }

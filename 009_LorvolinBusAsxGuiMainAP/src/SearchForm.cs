@@ -653,7 +653,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// _outerStatus
         /// </summary>
-        private SearchProcessStatus _outerStatus = null;
+        private SearchProcessStatus _outerStatus;
 
         #endregion
 

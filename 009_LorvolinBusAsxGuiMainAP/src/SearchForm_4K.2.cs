@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private ResourceManager _mainRM = new ResourceManager("Lorvolin.Bus.Asx.Gui.MainAP.StringResources.MainAPString", typeof(SearchForm_4K).Assembly);
 
         /// <summary>【IMAGING】 ListViewItemComparer instance.</summary>
-        ListViewItemComparer _listViewItemSorter = new ListViewItemComparer();
+        ListViewSort.ListViewItemComparer _listViewItemSorter = new ListViewSort.ListViewItemComparer();
 
         /// <summary>【IMAGING】 AsDateFormatter instance.</summary>
         private AsDateFormatter _asDateformatter = new AsDateFormatter(SettingData.Instance.DateFormat, SettingData.Instance.TimeNotation);
@@ -344,8 +344,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this._evAPI.SearchStatusEnable = 1;
             this._evAPI.ErrorEnable = 1;
 
-            this._evAPI.evSearchStatus += new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(this.evSearchStatusComplete);
-            this._evAPI.evError += new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(EvApiControl_Error);
+            this._evAPI.evSearchStatus += new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(this.evSearchStatusComplete);
+            this._evAPI.evError += new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(EvApiControl_Error);
             // The host, port and login come from SetRecorderInfo, which must run first; otherwise
             // the values of the previous search or the initial empty strings are sent.
             this._evAPI.IPAddr = _HostName;
@@ -446,8 +446,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // Open-failure branch below skips Close because nothing was opened.
                     this._evAPI.Close();
                     this._Opened = false;
-                    this._evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(this.evSearchStatusComplete);
-                    this._evAPI.evError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(EvApiControl_Error);
+                    this._evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(this.evSearchStatusComplete);
+                    this._evAPI.evError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(EvApiControl_Error);
                     this._evAPI.Dispose();
                     // Both failure paths end with AppError and still raise SearchComplete, so the
                     // caller is always told the search ended, with the counts gathered so far.
@@ -464,8 +464,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // Open failed: the flag is cleared and handlers detached so any later status
                 // callback is ignored.
                 this._Opened = false;
-                this._evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(this.evSearchStatusComplete);
-                this._evAPI.evError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(EvApiControl_Error);
+                this._evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(this.evSearchStatusComplete);
+                this._evAPI.evError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(EvApiControl_Error);
                 this._evAPI.Dispose();
                 this._outerStatus = SearchProcessStatus.AppError;
                 lblEventSearchResultCount.Text = lvwEventSearchResult.Items.Count.ToString();
@@ -561,7 +561,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="sender">通知元</param>
         /// <param name="e">イベント引数</param>
-        public void evSearchStatusComplete(object sender, CALRIVEX.Lib.EvApi.SearchStatus e)
+        public void evSearchStatusComplete(object sender, CALRIVEX.Lib.VIApi.SearchStatus e)
         {
             // Only the final status (1) is handled, and only while the connection is still marked
             // open. A late or repeated callback after Close is ignored, so completion is reported
@@ -589,8 +589,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // object.
                 this._evAPI.Close();
                 this._Opened = false;
-                this._evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(this.evSearchStatusComplete);
-                this._evAPI.evError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs>(EvApiControl_Error);
+                this._evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(this.evSearchStatusComplete);
+                this._evAPI.evError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(EvApiControl_Error);
                 this._evAPI.Dispose();
                 // The count and the full 100% progress are reported before SearchComplete, so the
                 // dialog shows the final figures when completion is announced.

@@ -309,7 +309,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         /// <param name="sender">イベント送信者。</param>
         /// <param name="e">エラー引数。</param>
-        private void EvApiControl_Error(object sender, CALRIVEX.Lib.EvApi.ErrorArgs e)
+        private void EvApiControl_Error(object sender, CALRIVEX.Lib.VIApi.ErrorArgs e)
         {
             // 該当イベントなしで検索終了
             if (e.ErrorCode == -13)
@@ -326,9 +326,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // The handlers are removed before Dispose so the disposed object keeps no
                     // references to this form.
-                    _evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.EvApi.SearchStatus>(
+                    _evAPI.evSearchStatus -= new EventHandler<CALRIVEX.Lib.VIApi.SearchStatus>(
                         this.evSearchStatusComplete);
-                    _evAPI.evError -= new EventHandler<CALRIVEX.Lib.EvApi.ErrorArgs> (this.EvApiControl_Error);
+                    _evAPI.evError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs> (this.EvApiControl_Error);
                     _evAPI.Dispose();
                 }
 

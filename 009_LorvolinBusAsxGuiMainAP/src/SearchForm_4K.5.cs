@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				_item = (SearchResultItem)_targetItem.Tag;
 				selectImageInfo.equipmentID = _item.EquipmentId;
 				selectImageInfo.equipmentName = this.GetEquipmentName(_item.EquipmentId);
-				selectImageInfo.equipmentType = this.GetEquipmentType(_item.EquipmentId);
+				selectImageInfo.equipmentType = GetEquipmentType(_item.EquipmentId);
 				selectImageInfo.cameraCH = _item.ChannelId;
 				selectImageInfo.cameraID = _item.CameraId;
 				selectImageInfo.cameraName = this.GetCameraName(_item.CameraId);
@@ -73,8 +73,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             if (this._researchInfo.eventSearchCondition != null)
             {
-                this.SetDisplaySearchHour(this.cboEventSearchFromHour, this._researchInfo.eventSearchCondition.StartTime.LocalTime);
-                this.SetDisplaySearchHour(this.cboEventSearchToHour, this._researchInfo.eventSearchCondition.EndTime.LocalTime);
+                SetDisplaySearchHour(this.cboEventSearchFromHour, this._researchInfo.eventSearchCondition.StartTime.LocalTime);
+                SetDisplaySearchHour(this.cboEventSearchToHour, this._researchInfo.eventSearchCondition.EndTime.LocalTime);
                 // Minutes below 10 get a leading zero to match the combo box items, so 5 shows as
                 // "05" and 45 as "45".
                 if (this._researchInfo.eventSearchCondition.StartTime.LocalTime.Minute < 10)
@@ -105,8 +105,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             if (this._researchInfo.vmdSearchCondition != null)
             {
-                this.SetDisplaySearchHour(this.cboVmdSearchFromHour, this._researchInfo.vmdSearchCondition.StartTime.LocalTime);
-                this.SetDisplaySearchHour(this.cboVmdSearchToHour, this._researchInfo.vmdSearchCondition.EndTime.LocalTime);
+                SetDisplaySearchHour(this.cboVmdSearchFromHour, this._researchInfo.vmdSearchCondition.StartTime.LocalTime);
+                SetDisplaySearchHour(this.cboVmdSearchToHour, this._researchInfo.vmdSearchCondition.EndTime.LocalTime);
                 if (this._researchInfo.vmdSearchCondition.StartTime.LocalTime.Minute < 10)
                 {
                     this.cboVmdSearchFromMinute.Text = "0" + this._researchInfo.vmdSearchCondition.StartTime.LocalTime.Minute.ToString();

@@ -537,7 +537,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             Collection<int> archiveCameraIdList = new Collection<int>();
 
                             //選択ツリーから機器と選択されているカメラノードを取得
-                            OperationDataModel.CameraModel cameraHierarchyNode = GetCheckedHierarchyCameraNode((HierarchyEventNode)node, ref archiveCameraIdList);
+                            Logic.DataModel.OperationDataModel.CameraModel cameraHierarchyNode = GetCheckedHierarchyCameraNode((HierarchyEventNode)node, ref archiveCameraIdList);
 
                             // 映像を取得し、右下に貼付ける
                             if (cameraHierarchyNode != null) {

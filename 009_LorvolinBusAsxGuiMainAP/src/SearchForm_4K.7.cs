@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 		/// 階層描画
 		/// </summary>
 		private void GetHierarchyNode(
-			HierarchySetting hieSetting,
+			HierarchyCameraInfo hieSetting,
 			int hierarchyID,
 			List<DBEquipmentType> dispType,
 			Visibility checkVisible,
@@ -89,8 +89,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					// The camera needs a listed equipment type and must be enabled in the
 					// partition both by equipment ID and by camera ID.
 					if (dispType.Contains((DBEquipmentType)eqInfo.EquipmentType) &&
-						PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)PartitionCameraType.Camera, camInfo.EquipmentId) &&
-						PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)PartitionCameraType.MultiCameraStream, camInfo.CameraId))
+						PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)FW.Common.ResourceType.Equipment, camInfo.EquipmentId) &&
+						PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)FW.Common.ResourceType.Camera, camInfo.CameraId))
 					{
 						//VIAPI無効オプションなしの際はVIを表示しない
 						if (eqInfo.CatalogName != "VI" ||

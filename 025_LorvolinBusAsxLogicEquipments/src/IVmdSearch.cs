@@ -23,11 +23,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 	}
 
 	/// <summary>
-	///  The console's (017) search views ask for the frame without the no-retry answer.
+	///  The console's (017) search views and the 4K search form (009, at the 4K rate) ask for the frame without the
+	///  no-retry answer.
 	/// </summary>
 	public static class VmdSearchImageData
 	{
-		public static bool GetImageData(this IVmdSearch search, IVideoActiveX activeX, AsDateTime asDateTime, double rate, bool logout, bool st2)
+		public static bool GetImageData(this IVmdSearch search, IVideoActiveX activeX, AsDateTime asDateTime, double rate, bool logout = true, bool st2 = false)
 		{
 			bool noRetry;
 			return search.GetImageData(activeX, asDateTime, out noRetry, rate, logout, st2);

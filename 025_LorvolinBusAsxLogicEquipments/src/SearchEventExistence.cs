@@ -19,5 +19,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The console's (017) search views: search (Checked_Only, Exist), don't search
         // (Checked_Unchecked_Both, NotExit), text/stream not specified (Checked_DontCare).
         Checked_Only = On, Exist = On, Checked_Unchecked_Both = Off, NotExit = Off, Checked_DontCare = Nop,
+        // The main operation application's (009) search forms: the SD backup searched too (its play then
+        // looks on the recorder and the SD card).
+        NoPriority = On, INCLUDE = On,
     }
 }

@@ -49,5 +49,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         // cameras under the equipment node, network cameras by four-stream mode; the three kinds it
         // leaves out of its tree no row of this database has (never matched).
         AVIO = Recorder, HAL100 = Encoder, AMDS = Camera, FC300 = -17, HD216 = -18, HD100 = -19,
+        // The 4K search form's (009) hierarchy trees list the recorders' cameras.
+        AsRecorder = Recorder,
     }
 }

@@ -8,7 +8,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 namespace Lorvolin.Bus.Asx.Logic.AsDB
 {
     /// <summary>
-    /// カメラの階層（フォルダ）情報を書き込むクラスです（読むのは SqlHierarchyInfo）。
+    /// カメラの階層（フォルダ）情報を書き込み、読むクラスです（読むのは SqlHierarchyInfo）。
     /// T_MHIERARCHY_SETTING（フォルダ）と T_MHIERARCHY_CAMERA（フォルダ内のカメラ）を置き換えます。
     /// </summary>
     public class HierarchyCameraInfo
@@ -38,6 +38,22 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     connection.ExecCommand(cmd, 0, 1000);
                 }
             }, 0, 1000);
+            return 0;
+        }
+
+        /// <summary>
+        /// 指定ノード直下のフォルダとカメラを読みます（0 が最上位。検索画面の階層ツリー）。
+        /// </summary>
+        public int GetHierarchyInfo(int hierarchyID, out List<HierarchySettingModel> hierarchySetting, out List<HierarchyCameraModel> hierarchyCamera)
+        {
+            APLog.Print("AsDB", APLog.LogLevel.DEBUG, "HierarchyCameraInfo.GetHierarchyInfo()");
+            using (SqlHierarchyInfo sql = new SqlHierarchyInfo())
+            {
+                sql.TargetID = hierarchyID;
+                SQLiteDBConnection.ExecTransCommand(sql.GetHierarchy, 0, 1000);
+                hierarchySetting = sql.HierarchySetting ?? new List<HierarchySettingModel>();
+                hierarchyCamera = sql.HierarchyCamera ?? new List<HierarchyCameraModel>();
+            }
             return 0;
         }
     }

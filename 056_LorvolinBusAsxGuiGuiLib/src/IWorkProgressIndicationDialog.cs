@@ -26,5 +26,8 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 
         /// <summary>途中経過を表示する</summary>
         void ReportProgress(int percentProgress, params object[] progressParameters);
+
+        /// <summary>画面を閉じる（009 の検索画面がログオフ時に閉じる）</summary>
+        void Close();
     }
 }

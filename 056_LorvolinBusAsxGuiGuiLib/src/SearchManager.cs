@@ -22,6 +22,45 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         private ISearch _current;
         private bool _cancel;
         private bool _busy;
+        /// <summary>画面側で検索中の ASR500 の終了待ち（SearchComplete で通知される）</summary>
+        private readonly AutoResetEvent _asr500Done = new AutoResetEvent(false);
+        private SearchResultStatus _asr500Status;
+
+        public SearchManager()
+        {
+        }
+
+        /// <summary>フォームのコンポーネントとして作る（主監視画面 009 の検索画面）</summary>
+        public SearchManager(IContainer container)
+        {
+            if (container != null)
+            {
+                container.Add(this);
+            }
+        }
+
+        /// <summary>
+        /// ASR500 の検索を始める（ASR500 には機器の Search コマンドが無く、検索画面が evAPI で検索して
+        /// 結果を一覧に入れ、終わったら SearchComplete で知らせる）。検索のスレッドで発生する。
+        /// </summary>
+        public event EventHandler<ASR500StartSearchEventArgs> ASR500SearchStart;
+
+        /// <summary>
+        /// 画面側で行った ASR500 の検索の終了を知らせる（該当件数・取得件数・結果を機器の検索状態にし、次の機器へ進む）
+        /// </summary>
+        public void SearchComplete(SearchCompleteEventArgs e)
+        {
+            lock (_lock)
+            {
+                if (_asr500Status != null && e != null)
+                {
+                    _asr500Status.SearchMatchCount = e.SearchMatchCount;
+                    _asr500Status.SearchResultGetCount = e.SearchResultGetCount;
+                    _asr500Status.Status = e.SearchResultStatus;
+                }
+            }
+            _asr500Done.Set();
+        }
 
         /// <summary>検索中か（BeginSearch から全機器の終了まで）</summary>
         public bool IsBusy
@@ -143,6 +182,12 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 
         private void SearchOne(string commandName, SearchTargetEquipmentInfo target, SearchCondition condition, SearchResultStatus status)
         {
+            EventHandler<ASR500StartSearchEventArgs> asr500 = ASR500SearchStart;
+            if (asr500 != null && IsAsr500(target.EquipmentId))
+            {
+                SearchAsr500(asr500, target, condition, status);
+                return;
+            }
             QueryCommandParameter param = new QueryCommandParameter();
             param.EquipmentId = target.EquipmentId;
             CommandInfo ci;
@@ -211,6 +256,54 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                 search.SearchProgress -= progress;
                 search.SearchComplete -= complete;
                 lock (_lock) { _current = null; }
+            }
+        }
+
+        private static bool IsAsr500(int equipmentId)
+        {
+            try
+            {
+                return Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager.Instance.GetInfo(equipmentId, "IconType", null) == "ASR500";
+            }
+            catch (Exception ex)
+            {
+                APLog.Print("SearchManager", APLog.LogLevel.Error, "IsAsr500() " + ex.ToString());
+                return false;
+            }
+        }
+
+        /// <summary>ASR500 の検索を画面に渡し、SearchComplete が来るか取消されるまで待つ（件数の上限なし）</summary>
+        private void SearchAsr500(EventHandler<ASR500StartSearchEventArgs> asr500, SearchTargetEquipmentInfo target, SearchCondition condition, SearchResultStatus status)
+        {
+            lock (_lock)
+            {
+                _asr500Status = status;
+                status.Status = SearchProcessStatus.Searching;
+            }
+            _asr500Done.Reset();
+            try
+            {
+                asr500(this, new ASR500StartSearchEventArgs(condition, target, -1));
+                while (!_asr500Done.WaitOne(500))
+                {
+                    lock (_lock)
+                    {
+                        if (_cancel)
+                        {
+                            status.Status = SearchProcessStatus.Canceled;
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                APLog.Print("SearchManager", APLog.LogLevel.Error, "ASR500SearchStart " + ex.ToString());
+                lock (_lock) { status.Status = SearchProcessStatus.AppError; }
+            }
+            finally
+            {
+                lock (_lock) { _asr500Status = null; }
             }
         }
 

@@ -21,6 +21,31 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         }
 
         /// <summary>
+        /// フォームのコンポーネントとして作る（フォームの破棄で一緒に破棄される。主監視画面 009 の検索画面）
+        /// </summary>
+        public WorkProgressDialog(IContainer container)
+            : this()
+        {
+            if (container != null)
+            {
+                container.Add(this);
+            }
+        }
+
+        /// <summary>
+        /// 進捗画面で取消された（処理の取消要求の前に発生する）
+        /// </summary>
+        public event EventHandler Cancel;
+
+        /// <summary>
+        /// 表示中の進捗画面（RunWork(進捗画面) の間だけ。それ以外は null）
+        /// </summary>
+        public IWorkProgressIndicationDialog ProgressDialog
+        {
+            get { return _dialog; }
+        }
+
+        /// <summary>
         /// 進捗画面をモーダルで表示し、その間 DoWork の処理を実行する（処理が終わるまで戻らない）
         /// </summary>
         /// <param name="dialog">進捗画面</param>
@@ -100,6 +125,11 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 
         private void Dialog_WorkCanceled(object sender, EventArgs e)
         {
+            EventHandler handler = Cancel;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
             cancel();
         }
 

@@ -19,6 +19,16 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
         #region Inner Class
 
         /// <summary>
+        /// Image numbers of the group list's screen-layout icons (GuiLib IconManager GroupImageList4K),
+        /// by screen count (301 and 302 are the two three-screen layouts).
+        /// </summary>
+        public enum IconIndex
+        {
+            screen1 = 0, screen4 = 1, screen9 = 2, screen16 = 3, screen25 = 4, screen36 = 5, screen49 = 6, screen64 = 7,
+            screen6 = 8, screen301 = 9, screen302 = 10, screen7 = 11, screen10 = 12, screen13 = 13,
+        }
+
+        /// <summary>
         /// Item model bound by the ItemTemplate and container style; property changes reach the
         /// view through PropertyChanged.
         /// </summary>

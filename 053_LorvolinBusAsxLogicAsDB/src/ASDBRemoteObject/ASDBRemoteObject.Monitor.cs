@@ -82,14 +82,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         /// <summary>カメラ階層の指定ノード直下のノードとカメラを取得する</summary>
         public int GetHierarchyInfo(int hierarchyId, ref List<HierarchySettingModel> hierarchies, ref List<HierarchyCameraModel> cameras)
         {
-            using (SqlHierarchyInfo sql = new SqlHierarchyInfo())
-            {
-                sql.TargetID = hierarchyId;
-                SQLiteDBConnection.ExecTransCommand(sql.GetHierarchy, 0, 1000);
-                hierarchies = sql.HierarchySetting ?? new List<HierarchySettingModel>();
-                cameras = sql.HierarchyCamera ?? new List<HierarchyCameraModel>();
-            }
-            return 0;
+            return new HierarchyCameraInfo().GetHierarchyInfo(hierarchyId, out hierarchies, out cameras);
         }
 
         /// <summary>カメラ階層全体を置き換える</summary>
