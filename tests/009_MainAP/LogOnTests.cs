@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Tests.MainAP
     [Collection("AsDB databases")]
     public class LogOnTests
     {
-        private static void PlaceTemplateDatabases()
+        internal static void PlaceTemplateDatabases()
         {
             string backup = Path.Combine(Path.GetDirectoryName(typeof(LogOnForm).Assembly.Location), "backup");
             string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.Tests.MainAP
         /// Clicks OK on the log-on form with the given account; every message box it opens is
         /// closed and its caption returned.
         /// </summary>
-        private static List<string> LogOn(LogOnForm form, string userId, string password)
+        internal static List<string> LogOn(LogOnForm form, string userId, string password)
         {
             List<string> messages = new List<string>();
             form.UserId = userId;
