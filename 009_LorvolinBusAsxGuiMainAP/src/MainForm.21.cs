@@ -24,6 +24,7 @@ using Lorvolin.Bus.Asx.Logic.Setting;
 
 
 using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using CroppingType = Lorvolin.Bus.Asx.Logic.Equipments.Common.CroppingComponent.CroppingType;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     public partial class MainForm : Form

@@ -14,6 +14,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
+using Lorvolin.Bus.Asx.FW.SystemManagementLib;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
@@ -149,12 +150,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             mnuOperationPanel.Checked = maintenance.MainFormOperationPanelVisible;
             mnuOneDisplayMode.Checked = maintenance.CameraSelectDisplayMode;
             mnuSelectFrameDisplayMode.Checked = !maintenance.CameraSelectDisplayMode;
+            // 前回の表示状態をメニューに戻す間は、メニューの変更をライブIPに送らない（まだ起動していない）
+            _firstAvmdFrame = true;
+            _firstAvmdTraceLine = true;
             mnuAvmdFrame.Checked = _avmdFrameValid == 1;
             mnuAvmdFrame2.Checked = _avmdFrameValid == 2;
             mnuAvmdTraceLine.Checked = _traceLineValid == 1;
             mnuFaceFrame.Checked = _faceFrameValid == 1;
             mnuEvMode.Checked = _evModeValid == 1;
             mnuCroppingFrame.Checked = _croppingRectDisplayMode;
+            _firstAvmdFrame = false;
+            _firstAvmdTraceLine = false;
             SelectComboIndex(cboSequenceInterval, maintenance.SequenceInterval);
             SelectComboIndex(cboJumpInterval, maintenance.JumpInterval);
             SelectComboIndex(cboSDJumpInterval, maintenance.SDJumpInterval);
@@ -217,7 +223,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             SetSequenceList();
             SetDownloadTree();
             SetDefaultDisplayDownloadTime();
-            DisplayPanels();
+            IsCountNonDisplayPanel();
 
             // ステータスバーと操作パネル
             InitializeStatusBar();
@@ -225,6 +231,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // タイムライン
             InitializeTimeLine();
+
+            // POS検索モニタ、PC-MOR マスク編集、プリセットボタンの位置
+            CreatePosSearchMonitor();
+            CreatePcMorRectEditControl();
+            SavePresetButtonPoints();
 
             // アラーム・ネットワークエラー・機器異常・アラーム削除の通知
             ErrorEventManager.Instance.ConnectAlarmEventHandler(AlarmEventHandler);
@@ -502,8 +513,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 ipRestartCount = 0;
                                 if ((DateTime.Now - firstRestartTime) < new TimeSpan(0, ConstantManager.Instance.GetAsInt("PCRebootTime"), 0))
                                 {
-                                    ShutdownManagement.Instance.ClosedOperation = ClosedOperationType.ShutdownPC;
-                                    this.BeginInvoke(new Action(CloseForm));
+                                    this.BeginInvoke(new Action(() => CloseAndShutdown(ClosedOperationType.ShutdownPC)));
                                     return;
                                 }
                             }

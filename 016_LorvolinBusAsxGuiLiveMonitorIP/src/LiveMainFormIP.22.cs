@@ -648,7 +648,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 string type = "";
                                 string alarmMessage = "";
 
-                                this.deployAreaParam(screenParam, ref drawType, ref linkSw, ref preset, ref ledCameraType,
+                                deployAreaParam(screenParam, ref drawType, ref linkSw, ref preset, ref ledCameraType,
                                     ref equipmentID, ref cameraID, ref getTarget, ref type, ref alarmMessage);
 
                                 //DFされていない場合1対1

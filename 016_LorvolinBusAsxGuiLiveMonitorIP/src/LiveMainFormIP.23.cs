@@ -293,7 +293,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// sets width 320, height 240, X 0, Y 0, equipmentID 5, cameraID 2, getTarget 1, type "A"
         /// and message "hello".
         /// </summary>
-        private void deployAreaParam(string orgParam, ref int width,ref int height,ref int X,ref int Y,ref int equipmentID,
+        public static void deployAreaParam(string orgParam, ref int width,ref int height,ref int X,ref int Y,ref int equipmentID,
                          ref int cameraID,ref int getTarget,ref string type,ref string message)
         {
 	        int last = 0;

@@ -16,12 +16,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         /// <summary>
         /// 機器種別（EquipmentModel.EquipmentType）under the names the main operation application's (009)
-        /// download tab reads: it lists the cameras (their SD recordings); alert displays no row of this
-        /// database has (never matched).
+        /// download tab reads: it lists the equipment holding the cameras' recordings, the recorders
+        /// (downloaded by their Download command, as the console's download tree); alert displays no
+        /// row of this database has (never matched).
         /// </summary>
         public enum EquipmentTypeDefine
         {
-            ET_CAMERA = DBEquipmentType.Camera,
+            ET_CAMERA = DBEquipmentType.Recorder,
             ET_ALERT_DISPLAY = -20,
             ET_ALERT_DISPLAY_EX = -21,
         }

@@ -14,7 +14,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// LOG_STATUS is the kind of log (LogStatus); the log time is given as GMT with its time zone
     /// and summer time, and SqlLogInfo stores the local time for searching.
     /// </summary>
-    public class LogInfo : ISystemErrorLog, IOperationLog, IHardwareErrorLog, INetworkErrorLog, IDisposable
+    public class LogInfo : ISystemErrorLog, IOperationLog, IHardwareErrorLog, INetworkErrorLog, IAlarmLog, IDisposable
     {
         /// <summary>SqlLogInfo の「期間指定なし」</summary>
         private static readonly DateTime NoPeriod = Convert.ToDateTime("9999/12/31 23:59:59");

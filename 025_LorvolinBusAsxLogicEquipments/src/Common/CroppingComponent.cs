@@ -37,6 +37,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             NotCropping = NONE, NonMode = NONE, TYPE_NONE = NONE, UNKNOWNTYPE = NONE, NoCropping = NONE, DoNOTcropping = NONE,
             NotSet = NONE, NonCropping = NONE, CROPPING_INVALID = NONE,
             Cropping_WideAngle = AREA_3X3, Cropping_Telephoto = AREA_4X4,
+            // MainForm's (009) names for the type the DB gives the selected camera (JudgeAndGetCroppingType).
+            FiveCropping = AREA_3X3, OneCropping = AREA_4X4, Unknown = NONE,
         }
 
         private static readonly CroppingComponent _instance = new CroppingComponent();

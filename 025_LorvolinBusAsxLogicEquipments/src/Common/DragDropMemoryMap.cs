@@ -89,6 +89,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             }
         }
 
+        /// <summary>
+        /// ドラッグしたプリセットを空にする: the shared memory when it holds a text (the preset the
+        /// 4K main window's preset list took over); a dragged camera model is left as it is.
+        /// </summary>
+        public static void ClearMemoryMap_Preset()
+        {
+            byte[] data = SharedMemoryManager.ReadMemoryMap(SharedMemoryName.DragDropManager);
+            if (data != null && data.Length > 0 && data[0] == KIND_TEXT)
+            {
+                ClearMemoryMap();
+            }
+        }
+
         /// <summary>空にする</summary>
         public static void ClearMemoryMap()
         {
