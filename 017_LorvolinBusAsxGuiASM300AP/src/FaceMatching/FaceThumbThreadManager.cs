@@ -35,6 +35,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         private readonly AutoResetEvent _request = new AutoResetEvent(false);
         private AlarmEventArgs.FaceMatchingAlarmData _pending;
         private Thread _thread;
+        private bool _finish;
 
         private FaceThumbThreadManager()
         {
@@ -71,6 +72,27 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             _request.Set();
         }
 
+        /// <summary>
+        /// 取得スレッドを終える（アプリケーションの終了: the main operation application's MainForm at its
+        /// end）: a fetch under way finishes, waiting requests are dropped; a later start runs a new thread.
+        /// </summary>
+        public void FinishFaceThumbThread()
+        {
+            Thread thread;
+            lock (_lock)
+            {
+                thread = _thread;
+                if (thread == null)
+                {
+                    return;
+                }
+                _finish = true;
+                _pending = null;
+            }
+            _request.Set();
+            thread.Join(1000);
+        }
+
         private void Run()
         {
             while (true)
@@ -79,6 +101,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
                 AlarmEventArgs.FaceMatchingAlarmData data;
                 lock (_lock)
                 {
+                    if (_finish)
+                    {
+                        _finish = false;
+                        _thread = null;
+                        return;
+                    }
                     data = _pending;
                     _pending = null;
                 }
