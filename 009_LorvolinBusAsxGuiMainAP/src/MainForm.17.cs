@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, localFullScreenForm.LastGroupID.ToString());
                 // The cropping group is passed on only in raw image mode. In every other cropping
                 // mode the group is sent as "0".
-                if (_croppingMode == CroppingMode.RawImageMode)
+                if (_croppingMode == CroppingComponent.CroppingType.NONE)
                 {
                     allIP_SendMessageString(WMP_MAIN_P_SET_CROPPING_GROUP_ID, localFullScreenForm.LastGroupID.ToString());
                 }

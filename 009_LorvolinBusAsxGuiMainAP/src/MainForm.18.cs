@@ -13,7 +13,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using ImageArea = Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC;
+using ImageArea = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP

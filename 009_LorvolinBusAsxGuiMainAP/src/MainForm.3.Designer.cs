@@ -4,6 +4,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 
     public partial class MainForm : Form
     {

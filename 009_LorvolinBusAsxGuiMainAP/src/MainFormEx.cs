@@ -7,6 +7,7 @@ using System.Security;
 using System.Windows.Forms;
 using System.Windows.Threading;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
+using Lorvolin.Bus.Asx.Gui.MainAP.Properties;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

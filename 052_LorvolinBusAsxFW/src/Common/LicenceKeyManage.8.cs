@@ -437,6 +437,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // timeline window, the image trimming equipment, the ASR500 remote.
             AlarmImage = -271, OptionStatus1_LicenceKey = AlarmImage, LIVE_LOGICAL_CORRECTION = -272, PhotoPrint = -273,
             PlaybackStillPictureBmp = -274, SimpleImageSave = PlaybackStillPictureBmp, TimeLine = -275, Trimming = -276, AsRemote = -277,
+            // MainForm's (009) image quality improvement (画質改善) after the full-screen view: the enhancement.
+            M0845 = VisibilityEnhancement,
         }
         /// <summary>The main licence categories as the equipment catalog list check (051) names them: its
         /// option-only key is the category-3 one its other editions test by number.</summary>

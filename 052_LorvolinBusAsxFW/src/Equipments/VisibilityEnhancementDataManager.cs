@@ -135,6 +135,23 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             Fog = Mist, UserSetting1 = EnhancementUser1, UserSetting2 = EnhancementUser2, UserSetting3 = EnhancementUser3, UserSetting4 = EnhancementUser4,
             // The operation tab's (017) short names for the user settings and normal.
             User1 = EnhancementUser1, User2 = EnhancementUser2, User3 = EnhancementUser3, User4 = EnhancementUser4, NoProcess = NoProcessing,
+            // The main operation application's (009 MainForm) names: the four user settings its custom
+            // button edits, and no setting (the enhancement off).
+            ImageEnhancement1 = EnhancementUser1, ImageEnhancement2 = EnhancementUser2, ImageEnhancement3 = EnhancementUser3,
+            ImageEnhancement4 = EnhancementUser4, NoSetting = NoProcessing,
+        }
+
+        /// <summary>
+        /// 画質改善の設定番号: the user setting the main operation application's (009 MainForm) enhancement
+        /// form edits (VisibilityEnhancementForm's settingUserNum), named by what each is kept for
+        /// (night with strong lights, evening sun, rain and snow, fog).
+        /// </summary>
+        public enum ProcMode
+        {
+            forElectricLight = EnhancementInfoUserType.User1,
+            forBrightEveningSun = EnhancementInfoUserType.User2,
+            forRainySnowyDay = EnhancementInfoUserType.User3,
+            forFog = EnhancementInfoUserType.User4,
         }
 
         /// <summary>
