@@ -193,8 +193,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             var list = new System.Collections.Generic.List<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.PCMORSettingModel>();
             try
             {
-                dynamic asdb = RemoteObjectManager.Instance.GetRemoteObjectClient("ASDBRemoteObject");
-                asdb.GetPCMORSettingData(ref list, cameraId);
+                object[] args = new object[] { list, cameraId };
+                InvokeAsdb("GetPCMORSettingData", args);
+                list = args[0] as System.Collections.Generic.List<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.PCMORSettingModel>;
             }
             catch (Exception ex)
             {
@@ -211,11 +212,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         {
             try
             {
-                dynamic asdb = RemoteObjectManager.Instance.GetRemoteObjectClient("ASDBRemoteObject");
-                int ret = asdb.DeletePCMORSettingData(cameraId);
+                int ret = (int)InvokeAsdb("DeletePCMORSettingData", new object[] { cameraId });
                 if (ret == 0 && list != null && list.Count > 0)
                 {
-                    ret = asdb.SetPCMORSettingData(list);
+                    ret = (int)InvokeAsdb("SetPCMORSettingData", new object[] { list });
                 }
                 return ret;
             }
@@ -230,16 +230,44 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         {
             try
             {
-                dynamic asdb = RemoteObjectManager.Instance.GetRemoteObjectClient("ASDBRemoteObject");
-                CameraModel camera = null;
-                int ret = asdb.GetCameraInfo(cameraId, ref camera);
-                return (ret == 0) ? camera : null;
+                object[] args = new object[] { cameraId, null };
+                int ret = (int)InvokeAsdb("GetCameraInfo", args);
+                return (ret == 0) ? args[1] as CameraModel : null;
             }
             catch (Exception ex)
             {
                 APLog.Print("Equipments.Common", APLog.LogLevel.Debug, "PCMORComponent ★カメラ情報取得失敗 camera=" + cameraId + " ex=" + ex.Message);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// ASDB リモートオブジェクト（053 ASDBRemoteObject, not referenced here）のメソッドを呼ぶ: through
+        /// reflection on the proxy, which carries ref arguments back in args (a dynamic call on a
+        /// remoting proxy fails under Mono: the binder's expression trees are not serializable).
+        /// </summary>
+        private static object InvokeAsdb(string method, object[] args)
+        {
+            object asdb = RemoteObjectManager.Instance.GetRemoteObjectClient("ASDBRemoteObject");
+            foreach (System.Reflection.MethodInfo candidate in asdb.GetType().GetMethods())
+            {
+                System.Reflection.ParameterInfo[] parameters = candidate.GetParameters();
+                if (candidate.Name != method || parameters.Length != args.Length)
+                {
+                    continue;
+                }
+                bool match = true;
+                for (int i = 0; i < parameters.Length && match; i++)
+                {
+                    System.Type type = parameters[i].ParameterType.IsByRef ? parameters[i].ParameterType.GetElementType() : parameters[i].ParameterType;
+                    match = args[i] == null || type.IsInstanceOfType(args[i]);
+                }
+                if (match)
+                {
+                    return candidate.Invoke(asdb, args);
+                }
+            }
+            throw new MissingMethodException("ASDBRemoteObject", method);
         }
 
         private static int Constant(string key, int defaultValue)
