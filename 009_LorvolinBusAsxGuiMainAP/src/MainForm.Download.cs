@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// ダウンロード欄: 録画機（SetDownloadTree が機器とカメラを並べる）のチェックしたカメラの、
     /// 期間内の録画をダウンロードフォームで保存先へ落とす
     /// </summary>
-    public partial class MainForm : Form
+    public partial class MainForm : Form, IReportEntryOwner, IReportEntryDownload
     {
         /// <summary>ダウンロードできる期間の上限（分）: 24 時間（コンソールと同じ）</summary>
         private const int DOWNLOAD_MAX_MINUTES = 1440;
@@ -332,45 +332,109 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     return;
                 }
 
-                _frmDownload = new DownloadForm(downloadEquipment, downloadFiles, path);
-                _frmDownload.Closed += new EventHandler(frmDownload_Closed);
-                for (int i = 0; i < downloadEquipment.Length; i++)
-                {
-                    IFtpDownload ftpDownload = downloadEquipment[i].ftpDownload;
-                    if (ftpDownload == null)
-                    {
-                        continue;
-                    }
-                    ftpDownload.DownloadEvent += new EventHandler<DownloadEventArgs>(_frmDownload.DownloadEvent);
-                    if (i < downloadEquipment.Length - 1)
-                    {
-                        ftpDownload.DownloadFinalEvent += new EventHandler<DownloadFinalEventArgs>(_frmDownload.DownloadNextEquipEvent);
-                    }
-                    else
-                    {
-                        ftpDownload.DownloadFinalEvent += new EventHandler<DownloadFinalEventArgs>(_frmDownload.DownloadFinalEvent);
-                    }
-                }
-
-                // ダウンロード中は条件を変えられない（frmDownload_Closed で戻す）
-                _flgDownloadForm = true;
-                SetDownloadControlsEnabled(false);
-                if (_reportEntryForm != null)
-                {
-                    _reportEntryForm.SetEnabledDownload(false);
-                }
-                if (_aeSearchForPos != null)
-                {
-                    _aeSearchForPos.SetEnableDownload(false);
-                }
-
-                _frmDownload.DownloadStart(chkViewer.Checked, chkReservedSD.Checked, chkDvdBurn.Checked, chkAudio.Checked, downloadCamera);
-                _frmDownload.Show(this);
+                StartDownloadForm(downloadEquipment, downloadFiles, path, chkViewer.Checked, chkReservedSD.Checked, chkDvdBurn.Checked, chkAudio.Checked, downloadCamera);
             }
             finally
             {
                 this.Cursor = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// ダウンロードフォームで落とす: 録画機ごとのダウンロードの進み（最後の録画機は終わり）をフォームに
+        /// つなぎ、ダウンロード中はダウンロード欄・報告書・POS一覧のダウンロードを止める（frmDownload_Closed で戻す）
+        /// </summary>
+        private void StartDownloadForm(DOWNLOADEQUIPMENT[] equipments, Collection<DOWNLOADFILE> files, string path,
+                                       bool viewer, bool reservedSD, bool dvdBurn, bool audio, DOWNLOADCAMERA[] cameras)
+        {
+            _frmDownload = new DownloadForm(equipments, files, path);
+            _frmDownload.Closed += new EventHandler(frmDownload_Closed);
+            for (int i = 0; i < equipments.Length; i++)
+            {
+                IFtpDownload ftpDownload = equipments[i].ftpDownload;
+                if (ftpDownload == null)
+                {
+                    continue;
+                }
+                ftpDownload.DownloadEvent += new EventHandler<DownloadEventArgs>(_frmDownload.DownloadEvent);
+                if (i < equipments.Length - 1)
+                {
+                    ftpDownload.DownloadFinalEvent += new EventHandler<DownloadFinalEventArgs>(_frmDownload.DownloadNextEquipEvent);
+                }
+                else
+                {
+                    ftpDownload.DownloadFinalEvent += new EventHandler<DownloadFinalEventArgs>(_frmDownload.DownloadFinalEvent);
+                }
+            }
+
+            _flgDownloadForm = true;
+            SetDownloadControlsEnabled(false);
+            if (_reportEntryForm != null)
+            {
+                _reportEntryForm.SetEnabledDownload(false);
+            }
+            if (_aeSearchForPos != null)
+            {
+                _aeSearchForPos.SetEnableDownload(false);
+            }
+
+            _frmDownload.DownloadStart(viewer, reservedSD, dvdBurn, audio, cameras);
+            _frmDownload.Show(this);
+        }
+
+        /// <summary>
+        /// 報告書作成画面のダウンロード（IReportEntryOwner.DownloadCommonControl）: メイン画面が受ける
+        /// </summary>
+        public IReportEntryDownload DownloadCommonControl
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// 報告書の録画機のファイルを保存先へ落とす（報告書作成画面から）: 録画機のダウンロードコマンドで、
+        /// メイン画面のダウンロードフォームを使う
+        /// </summary>
+        public void DownloadProcessReport(Collection<string> downloadFilesName, int equipmentID, string recorderName, string CameraName,
+                                          bool isViewerChecked, bool isAudioChecked, bool isSDChecked, int formatType, string downloadPath)
+        {
+            APLog.Print("MainForm", APLog.LogLevel.INFO, "DownloadProcessReport() equipment = " + equipmentID + ", files = " + (downloadFilesName == null ? 0 : downloadFilesName.Count));
+            if (_flgDownloadForm || downloadFilesName == null || downloadFilesName.Count == 0)
+            {
+                return;
+            }
+            DOWNLOADEQUIPMENT[] equipments = new DOWNLOADEQUIPMENT[1];
+            equipments[0].EquipmentID = equipmentID;
+            equipments[0].Hostname = "";
+            CommandInfo info = EquipmentManager.Instance.QueryCommand(equipmentID, DownloadCommandOf(equipmentID), null);
+            if (info == null || info.CommandStatus != CommandStatus.Success)
+            {
+                APLog.Print("MainForm", APLog.LogLevel.ERROR, "DownloadProcessReport() no download command for equipment " + equipmentID);
+                return;
+            }
+            equipments[0].ftpDownload = (IFtpDownload)info.Command;
+            equipments[0].DLexec = true;
+            Collection<DOWNLOADFILE> files = new Collection<DOWNLOADFILE>();
+            foreach (string fileName in downloadFilesName)
+            {
+                DOWNLOADFILE file = new DOWNLOADFILE();
+                file.EquipmentID = equipmentID;
+                file.FileName = fileName;
+                files.Add(file);
+            }
+            StartDownloadForm(equipments, files, downloadPath, isViewerChecked, isSDChecked, false, isAudioChecked, new DOWNLOADCAMERA[0]);
+        }
+
+        /// <summary>
+        /// 録画機のダウンロードコマンド: HSMode か HttpDownload の定数があり、機器が HttpDownload を持てば HttpDownload
+        /// </summary>
+        private string DownloadCommandOf(int equipmentId)
+        {
+            if ((ConstantManager.Instance.GetAsString("HSMode") == "1" || (ConstantManager.Instance.CheckKey(COMMAND_TYPE_HTTP_DOWNLOAD) && ConstantManager.Instance.GetAsInt(COMMAND_TYPE_HTTP_DOWNLOAD) != 0))
+                && EquipmentManager.Instance.IsQueryCommand(equipmentId, COMMAND_TYPE_HTTP_DOWNLOAD))
+            {
+                return COMMAND_TYPE_HTTP_DOWNLOAD;
+            }
+            return COMMAND_TYPE_DOWNLOAD;
         }
 
         /// <summary>
@@ -429,12 +493,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 equipments[i].toDownloadTime = new AsDateTime(to);
                 equipments[i].Hostname = "";
 
-                string command = COMMAND_TYPE_DOWNLOAD;
-                if ((ConstantManager.Instance.GetAsString("HSMode") == "1" || (ConstantManager.Instance.CheckKey(COMMAND_TYPE_HTTP_DOWNLOAD) && ConstantManager.Instance.GetAsInt(COMMAND_TYPE_HTTP_DOWNLOAD) != 0))
-                    && EquipmentManager.Instance.IsQueryCommand(equipmentId, COMMAND_TYPE_HTTP_DOWNLOAD))
-                {
-                    command = COMMAND_TYPE_HTTP_DOWNLOAD;
-                }
+                string command = DownloadCommandOf(equipmentId);
                 CommandInfo info = EquipmentManager.Instance.QueryCommand(equipmentId, command, null);
                 if (info == null || info.CommandStatus != CommandStatus.Success)
                 {
