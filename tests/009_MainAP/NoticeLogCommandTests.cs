@@ -12,8 +12,9 @@ namespace Lorvolin.Bus.Tests.MainAP
     /// <summary>
     /// The main window's alarm, trouble and network-error notice panels (MainForm GetAlarmLogInfo,
     /// GetTroubleNoticeInfo, GetNwAlarmNoticeInfo) read the logs through the AlarmLog,
-    /// HardwareErrorLog and NetworkErrorLog commands of aplxml\commands.xml, granted under the
-    /// category every operate level has: a trouble logged by the service is listed by the command.
+    /// HardwareErrorLog and NetworkErrorLog commands of aplxml\commands.xml (the alarm log under the alarm
+    /// log permission, the others under the category every operate level has): a trouble logged by the
+    /// service is listed by the command.
     /// </summary>
     [Collection("AsDB databases")]
     public class NoticeLogCommandTests : IDisposable
@@ -30,6 +31,7 @@ namespace Lorvolin.Bus.Tests.MainAP
                 _data.T_MEQUIP_ACC_LEVEL.Rows.Add(1, "admin", "secret", false);
                 _data.T_MOPERATE_LEVEL.Rows.Add(2);
                 _data.T_MENABLE_COMMAND_INFO.Rows.Add(2, "default");
+                _data.T_MENABLE_COMMAND_INFO.Rows.Add(2, "alarmLog");
                 _data.T_MCAMERA_PART.Rows.Add(3, "All", true, true);
                 return true;
             }
