@@ -14,6 +14,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 
 using System.Windows.Threading; 
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// <summary>
     /// 全画面モード時のフォーム
     /// </summary>
-    public partial class FullScreenForm : System.Windows.Forms.Form
+    public partial class FullScreenForm : FullScreenFormBase
     {
         /// <summary>
         /// 選択エリアチェック

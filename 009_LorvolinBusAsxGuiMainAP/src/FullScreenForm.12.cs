@@ -13,7 +13,7 @@ using Pa=Lorvolin.Bus.Asx;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm : Form
+    public partial class FullScreenForm : FullScreenFormBase
     {
         /// <summary>
         /// Handles the controller keys that switch the full-screen grid layout. It changes only
@@ -1070,7 +1070,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// Stops every controller action that may still be running before the layout changes:
         /// queued manager events, pan/tilt, and focus and luminosity adjustment.
         /// </summary>
-        public void StopControlTimer()
+        public override void StopControlTimer()
         {
             _cu950ControllerEventManager.Clear();
             //コントローラのカメラ足、ワイパー、AT/AF制御を止める
@@ -1089,7 +1089,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="logMasseg">操作ログ</param>
         /// <param name="equipmentID">機器ID</param>
         /// <param name="cameraID">カメラID</param>
-        private static void OperationLogWriterLap( string logMasseg, int equipmentID, int cameraID )
+        private void OperationLogWriterLap( string logMasseg, int equipmentID, int cameraID )
         {
             // The form name is passed as a key string, not as display text. Every log line from
             // this form carries the same key.

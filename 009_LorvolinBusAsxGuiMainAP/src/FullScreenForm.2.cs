@@ -6,14 +6,13 @@ using System.Threading;                // Thread
 using System.Windows.Forms;
 using System.Globalization;            // CultureInfo
 using System.Resources;
-using SettingData = Lorvolin.Bus.Asx.Gui.MainAP.Setting.SettingData;
 
 using System.Collections;
 using System.Diagnostics;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm : System.Windows.Forms.Form
+    public partial class FullScreenForm : FullScreenFormBase
     {
         #region ■フィールド
 
@@ -99,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             InitializeComponent();
             _mainFromName = parentWndText;
-            _exeName = "asm200liveIP.exe";
+            _exeName = "asm300liveIP.exe";
 
             //** Mutex開放
             m_MutexMessage = new Mutex(false, "FullMessageMutex");
@@ -308,7 +307,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             InitializeComponent();
             _mainFromName = parentWndText;
-            _exeName = "asm200liveIP.exe";
+            _exeName = "asm300liveIP.exe";
 
             //** Mutex開放
             m_MutexMessage = new Mutex(false, "FullMessageMutex");
@@ -478,7 +477,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         }
 
         //*1 Create IP window
-        private void createIP(int idx)
+        protected override void createIP(int idx)
         {
             // Window creation and reparenting must run on the UI thread; calls from other threads
             // are handed over and wait until they finish.
@@ -505,6 +504,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 _message = "MonitorNo=11 " + "Idx=" + idx.ToString("d"); // フルスクリーンでIPの起動はかならずMonitorNo=11
 
                 _message = _message + " MainFormName=" + _win;
+                _message = _message + " Url=" + LiveIPUrl(idx);
                 appProcess = Process.Start(_exeName, _message);
 
 

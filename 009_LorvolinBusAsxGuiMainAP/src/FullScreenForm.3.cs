@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 	/// <summary>
 	/// フル画面モードの際に使われるFormクラス
 	/// </summary>
-	public partial class FullScreenForm : Form
+	public partial class FullScreenForm : FullScreenFormBase
 	{
 		#region イベント処理
 
@@ -564,9 +564,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			CloseHandle(m_memAreaHandle);
 
             // ak is raised only if it has subscribers, after all resources are released.
-            if (ak != null)
+            if (FormClosedBefore != null)
             {
-                this.ak(this, EventArgs.Empty);
+                this.FormClosedBefore(this, EventArgs.Empty);
             }
             Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("FullScreenForm", Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.Trace, "FullScreenForm_FormClosed() End");
 		}

@@ -15,6 +15,7 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -23,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// </summary>
     /// <remarks>
     /// </remarks>
-    public partial class FullScreenForm : Form
+    public partial class FullScreenForm : FullScreenFormBase
     {
         #region シーケンシャル動作処理
         /// <summary>
@@ -848,7 +849,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="mutex"></param>
         /// <param name="timeout"></param>
         /// <returns></returns>
-        private static bool WaitMutex(System.Threading.Mutex mutex, int timeout)
+        private bool WaitMutex(System.Threading.Mutex mutex, int timeout)
         {
             // A false result means the wait timed out; an abandoned mutex is logged and also
             // reported as false.
@@ -865,7 +866,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// ロック解除
         /// </summary>
         /// <param name="mutex"></param>
-        private static void ReleaseMutex(System.Threading.Mutex mutex)
+        private void ReleaseMutex(System.Threading.Mutex mutex)
         {
             try
             {

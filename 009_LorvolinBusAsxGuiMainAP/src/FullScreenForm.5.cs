@@ -20,7 +20,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm : Form
+    public partial class FullScreenForm : FullScreenFormBase
     {
         #region  子画面番号を親画面番号に変換
 

@@ -28,7 +28,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 { 
-	public partial class FullScreenForm : System.Windows.Forms.Form
+	public partial class FullScreenForm : FullScreenFormBase
 	{
         /// <summary>
         /// Entry point for network error and health events. The whole body runs under
@@ -651,7 +651,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Returns -1 when the command is unavailable, the ID is 0, or the lookup fails.
         /// </summary>
-        private static int GetEquipmentType(int equipmentId)
+        private int GetEquipmentType(int equipmentId)
         {
             CommandInfo commandInfo;
 
@@ -674,7 +674,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// Returns an empty string when the command is unavailable, the ID is 0, or the lookup
         /// fails.
         /// </summary>
-        private static string GetEquipmentName(int equipmentId)
+        private string GetEquipmentName(int equipmentId)
         {
             APLog.Print("FullScreenForm", APLog.LogLevel.DEBUG, "GetEquipmentName()");
 
@@ -722,7 +722,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Returns an empty string when the camera cannot be found or the ID is 0.
         /// </summary>
-        private static string GetCameraName(int cameraId)
+        private string GetCameraName(int cameraId)
         {
             APLog.Print("FullScreenForm", APLog.LogLevel.DEBUG, "GetCameraName()");
 

@@ -11,9 +11,10 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 using static Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm : Form
+    public partial class FullScreenForm : FullScreenFormBase
     {
         #region /// <summary> Method ///
 
@@ -429,7 +430,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         _fullScreenAlarmImageForm = new AlarmImageForm(model.EncChannelId.ToString("d2"), alarmGenerationDate, cameraIPAdd, equipmentName, cameraName);
                                     }
                                     _fullScreenAlarmImageForm.Show();
-                                    _fullScreenAlarmImageForm.FormClosed += al;
+                                    _fullScreenAlarmImageForm.FormClosed += AlarmImageFormClosed;
 
                                     // The open-window count goes up only when the window is
                                     // actually viewing. The close handler is attached either way.

@@ -19,11 +19,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
     using System.Windows.Controls;
     using System.Windows.Forms;
     using System.Runtime.Remoting.Channels;
+    using PresetInfo = CALRIVEX.Lib.VIApi.PresetInfo;
 
   /// <summary>
   /// フルスクリーン表示用モデルクラス
   /// </summary>
-  public partial class FullScreenForm : System.Windows.Forms.Form {
+  public partial class FullScreenForm : FullScreenFormBase {
     //----------------------------------CU950を使用したライブ画面制御機能の追加 START-----------------------------
     #region CU950を使用したライブ画面制御機能の追加
     /// <summary>

@@ -11,13 +11,13 @@ using PermissionController = Lorvolin.Bus.Asx.FW.Account.PermissionController;
 using CommandStatus = Lorvolin.Bus.Asx.FW.Common.CommandStatus;
 using ICameraInfo = Lorvolin.Bus.Asx.Logic.AsDB.ICameraInfo;
 using CameraModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel;
-using ScreenSelectModeType = Lorvolin.Bus.Asx.FW.Common.ScreenSelectMode;
+using ScreenSelectModeType = Lorvolin.Bus.Asx.Logic.Equipments.Common.CroppingComponent.CroppingType;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     /// <summary>
     /// 全画面画面
     /// </summary>
-    public partial class FullScreenForm : Form
+    public partial class FullScreenForm : FullScreenFormBase
     {
         #region リモコン関係
         /// <summary>

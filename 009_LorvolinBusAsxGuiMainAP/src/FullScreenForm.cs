@@ -9,122 +9,129 @@ using Lorvolin.Bus.Asx.FW.RegistryLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using System.Windows.Forms.Integration;
 using Lorvolin.Bus.Asx.Logic.DataModel;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm : System.Windows.Forms.Form
+    /// <summary>
+    /// The main piece of the full-screen views: one copy of the messages to the live viewers,
+    /// the Win32 imports, the fields, properties and callback types that FullScreenForm and
+    /// FullScreenForm_4K both read. Each view derives from it and keeps what is typed to its own
+    /// main window (popup forms, CU-950 key mapping) in its own pieces.
+    /// </summary>
+    public partial class FullScreenFormBase : System.Windows.Forms.Form
     {
         #region STRUCT
         /// <summary>
         /// Window style index and bits for the ANSI GetWindowLong/SetWindowLong imports below;
         /// GWL_STYLE (-16) selects the window's style word.
         /// </summary>
-        private const int GWL_STYLE = -16;
+        protected const int GWL_STYLE = -16;
         /// <summary>
         /// WS_VISIBLE and WS_CLIPSIBLINGS are single bits of the style word, so they are meant to
         /// be OR-ed into or masked out of it, not assigned as a whole style.
         /// </summary>
-        private const int WS_VISIBLE = 0x10000000;
-        private const int WS_CLIPSIBLINGS = 0x04000000;
+        protected const int WS_VISIBLE = 0x10000000;
+        protected const int WS_CLIPSIBLINGS = 0x04000000;
         /// <summary>
         /// nCmdShow values for ShowWindow; 0 hides the window and 5 shows it in its current size
         /// and position.
         /// </summary>
-        private const int SW_HIDE = 0;
-        private const int SW_SHOW = 5;
+        protected const int SW_HIDE = 0;
+        protected const int SW_SHOW = 5;
 
         // コマンドタグ種別
-        private const string COMMAND_TYPE_LIVE = "NW";                                      // ライブ再生
-        private const string COMMAND_TYPE_EQUIPMENTINFO = "EquipmentInfo";                  // 機器情報
-        private const string COMMAND_TYPE_CAMERAINFO = "CameraInfo";                        // カメラ情報
-        private const string COMMAND_TYPE_SEQUENCELIST = "SequenceList";                    // 連続再生
-        private const string COMMAND_TYPE_CAMERAGROUP = "CameraGroup";                      // カメラグループ
-        private const string COMMAND_TYPE_NETWORK_MIC_NFO = "NetworkMicInfo";
+        protected const string COMMAND_TYPE_LIVE = "NW";                                      // ライブ再生
+        protected const string COMMAND_TYPE_EQUIPMENTINFO = "EquipmentInfo";                  // 機器情報
+        protected const string COMMAND_TYPE_CAMERAINFO = "CameraInfo";                        // カメラ情報
+        protected const string COMMAND_TYPE_SEQUENCELIST = "SequenceList";                    // 連続再生
+        protected const string COMMAND_TYPE_CAMERAGROUP = "CameraGroup";                      // カメラグループ
+        protected const string COMMAND_TYPE_NETWORK_MIC_NFO = "NetworkMicInfo";
         #endregion STURUCT
 
 
         #region DEFINE
         // カテゴリ
-        private const string CATEGORY_TYPE_DEFAULT = "default";             // 機器情報バルーン
-        private const string CATEGORY_TYPE_CONTROL = "control";             // カメラ情報バルーン（操作可能）
-        private const string CATEGORY_TYPE_DOWNLOAD = "download";           // カメラ情報バルーン（ダウンロード可能）
-        private const string CATEGORY_TYPE_PLAY = "play";                   // カメラ情報バルーン（連続再生開始・解除）
-        private const string CATEGORY_TYPE_ALARMLOG = "alarmLog";           // カメラ情報バルーン（アラーム履歴）
-        private const string CATEGORY_TYPE_HARDWAREERRORLOG = "hardwareErrorLog";   // カメラ情報バルーン（機器異常履歴）
-        private const string CATEGORY_TYPE_NETWORKERRORLOG = "networkErrorLog";     // カメラ情報バルーン（通信異常履歴）
-        private const string CATEGORY_TYPE_ALARMRESET = "alarmReset";       // アラーム解除
-        private const string CATEGORY_TYPE_MANUALRECORDING = "manualRecording";  // 手動録画
-        private const string CATEGORY_TYPE_PRINT = "print";                 // 印刷           
-        private const string CATEGORY_TYPE_PRESET = "preset";               // プリセット
+        protected const string CATEGORY_TYPE_DEFAULT = "default";             // 機器情報バルーン
+        protected const string CATEGORY_TYPE_CONTROL = "control";             // カメラ情報バルーン（操作可能）
+        protected const string CATEGORY_TYPE_DOWNLOAD = "download";           // カメラ情報バルーン（ダウンロード可能）
+        protected const string CATEGORY_TYPE_PLAY = "play";                   // カメラ情報バルーン（連続再生開始・解除）
+        protected const string CATEGORY_TYPE_ALARMLOG = "alarmLog";           // カメラ情報バルーン（アラーム履歴）
+        protected const string CATEGORY_TYPE_HARDWAREERRORLOG = "hardwareErrorLog";   // カメラ情報バルーン（機器異常履歴）
+        protected const string CATEGORY_TYPE_NETWORKERRORLOG = "networkErrorLog";     // カメラ情報バルーン（通信異常履歴）
+        protected const string CATEGORY_TYPE_ALARMRESET = "alarmReset";       // アラーム解除
+        protected const string CATEGORY_TYPE_MANUALRECORDING = "manualRecording";  // 手動録画
+        protected const string CATEGORY_TYPE_PRINT = "print";                 // 印刷           
+        protected const string CATEGORY_TYPE_PRESET = "preset";               // プリセット
 
         // 補助装置
-        private const int FIRST_AUX = 1;        // 補助装置１
-        private const int SECOND_AUX = 2;       // 補助装置２
+        protected const int FIRST_AUX = 1;        // 補助装置１
+        protected const int SECOND_AUX = 2;       // 補助装置２
 
         // 表示モード
-        private const string COMMANDNAME_PLAY = "Play";                 // Play通知
+        protected const string COMMANDNAME_PLAY = "Play";                 // Play通知
 
         // アラーム音種別
-        private const int ALARM_SOUND = 0;                              // アラーム音
-        private const int TROUBLE_SOUND = 1;                            // トラブル音
+        protected const int ALARM_SOUND = 0;                              // アラーム音
+        protected const int TROUBLE_SOUND = 1;                            // トラブル音
 
         // 画面数表示種別
-        private const int ONE_SCREEN = 1;        // １画面
-        private const int FOUR_SCREEN = 4;      // ４分割
-        private const int SIX_SCREEN = 6;       // ６分割
-        private const int NINE_SCREEN = 9;      // ９分割
-        private const int SIXTEEN_SCREEN = 16;  // １６分割
-        private const int TWENTYFIVE_SCREEN = 25;  // ２５分割
-        private const int THRTYSIX_SCREEN = 36;  // ３６分割
-        private const int FORTYNINE_SCREEN = 49;  // ４９分割
-        private const int SIXTY_FOUR_SCREEN = 64;  // ６４分割
-        private const int THREE_SCREEN = 3;     // ３分割
-        private const int SEVEN_SCREEN = 7;     // ７分割
-        private const int TEN_SCREEN = 10;       // １０分割
-        private const int THIRTEEN_SCREEN = 13;  // １３分割
-        private const int SELECTLINE_WIDTH = 2;          // カメラ個別選択 選択中のエリアの線の太さ
-        private const int OUTLINE_WIDTH = 2;             // 全体枠の線の太さ
-        private const int CELL_INTERVAL_X = 2;           // 個別再生画面のX方向のセル間間隔
-        private const int CELL_INTERVAL_Y = 2;           // 個別再生画面のY方向のセル間間隔
-        private const int ADJUSTMENT_AREABLANK_TOP = 0; // 黒枠位置調整（上）
-        private const int ADJUSTMENT_AREABLANK_LEFT = 0; // 黒枠位置調整（左）
-        private const int ADJUSTMENT_AREABLANK_RIGHT = 0; // 黒枠位置調整（右）
-        private const int ADJUSTMENT_AREABLANK_BOTTOM = 0; // 黒枠位置調整（下）
+        protected const int ONE_SCREEN = 1;        // １画面
+        protected const int FOUR_SCREEN = 4;      // ４分割
+        protected const int SIX_SCREEN = 6;       // ６分割
+        protected const int NINE_SCREEN = 9;      // ９分割
+        protected const int SIXTEEN_SCREEN = 16;  // １６分割
+        protected const int TWENTYFIVE_SCREEN = 25;  // ２５分割
+        protected const int THRTYSIX_SCREEN = 36;  // ３６分割
+        protected const int FORTYNINE_SCREEN = 49;  // ４９分割
+        protected const int SIXTY_FOUR_SCREEN = 64;  // ６４分割
+        protected const int THREE_SCREEN = 3;     // ３分割
+        protected const int SEVEN_SCREEN = 7;     // ７分割
+        protected const int TEN_SCREEN = 10;       // １０分割
+        protected const int THIRTEEN_SCREEN = 13;  // １３分割
+        protected const int SELECTLINE_WIDTH = 2;          // カメラ個別選択 選択中のエリアの線の太さ
+        protected const int OUTLINE_WIDTH = 2;             // 全体枠の線の太さ
+        protected const int CELL_INTERVAL_X = 2;           // 個別再生画面のX方向のセル間間隔
+        protected const int CELL_INTERVAL_Y = 2;           // 個別再生画面のY方向のセル間間隔
+        protected const int ADJUSTMENT_AREABLANK_TOP = 0; // 黒枠位置調整（上）
+        protected const int ADJUSTMENT_AREABLANK_LEFT = 0; // 黒枠位置調整（左）
+        protected const int ADJUSTMENT_AREABLANK_RIGHT = 0; // 黒枠位置調整（右）
+        protected const int ADJUSTMENT_AREABLANK_BOTTOM = 0; // 黒枠位置調整（下）
 
         // 外部への本体情報出力
-        private const uint STANDARD_RIGHTS_REQUIRED = 0x000F0000;
-        private const uint SECTION_QUERY = 0x0001;
-        private const uint SECTION_MAP_WRITE = 0x0002;
-        private const uint SECTION_MAP_READ = 0x0004;
-        private const uint SECTION_MAP_EXECUTE = 0x0008;
-        private const uint SECTION_EXTEND_SIZE = 0x0010;
+        protected const uint STANDARD_RIGHTS_REQUIRED = 0x000F0000;
+        protected const uint SECTION_QUERY = 0x0001;
+        protected const uint SECTION_MAP_WRITE = 0x0002;
+        protected const uint SECTION_MAP_READ = 0x0004;
+        protected const uint SECTION_MAP_EXECUTE = 0x0008;
+        protected const uint SECTION_EXTEND_SIZE = 0x0010;
         /// <summary>
         /// All section rights together: 0x000F0000 | 0x1 | 0x2 | 0x4 | 0x8 | 0x10 = 0x000F001F.
         /// </summary>
-        private const uint SECTION_ALL_ACCESS = (STANDARD_RIGHTS_REQUIRED | SECTION_QUERY | SECTION_MAP_WRITE | SECTION_MAP_READ | SECTION_MAP_EXECUTE | SECTION_EXTEND_SIZE);
+        protected const uint SECTION_ALL_ACCESS = (STANDARD_RIGHTS_REQUIRED | SECTION_QUERY | SECTION_MAP_WRITE | SECTION_MAP_READ | SECTION_MAP_EXECUTE | SECTION_EXTEND_SIZE);
         /// <summary>
         /// Page protection for CreateFileMapping; the mapping is readable and writable.
         /// </summary>
-        private const uint PAGE_READWRITE = 0x04;
+        protected const uint PAGE_READWRITE = 0x04;
         /// <summary>
         /// Win32 error that CreateFileMapping leaves in the last error when a mapping of the same
         /// name already exists; the call still returns a handle, to the existing mapping.
         /// </summary>
-        private const int ERROR_ALREADY_EXISTS = 183;
+        protected const int ERROR_ALREADY_EXISTS = 183;
 
         // Cameraイベント受信待機 待機解除ID
-        private const int EQUIPMENT_ID_NO_PROC = 0;         // 未待機
+        protected const int EQUIPMENT_ID_NO_PROC = 0;         // 未待機
         /// <summary>
         /// Only 0 (not waiting) and 1 (waiting) are defined, so a value read back is expected to be
         /// one of these two.
         /// </summary>
-        private const int EQUIPMENT_ID_WAIT_PROC = 1;       // 待機
+        protected const int EQUIPMENT_ID_WAIT_PROC = 1;       // 待機
 
         // SendMessageTimeout uFlags
-        const int SMTO_NORMAL = 0;
-        const int SMTO_BLOCK = 1;
-        const int SMTO_ABORTIFHUNG = 2;
-        const int SMTO_NOTIMEOUTIFNOTHUNG = 8;
+        protected const int SMTO_NORMAL = 0;
+        protected const int SMTO_BLOCK = 1;
+        protected const int SMTO_ABORTIFHUNG = 2;
+        protected const int SMTO_NOTIMEOUTIFNOTHUNG = 8;
 
         /// <summary>
         /// FullScreenModeとの通信用　SendMessageTimeoutタイムアウト時間
@@ -473,116 +480,91 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// System.Timers.Timer raises its Elapsed event on a thread-pool thread, not the UI thread,
         /// so UI work done from it has to be marshalled back to the form.
         /// </summary>
-        private System.Timers.Timer ipLifeCheckTimer;
-        private int ipRestartCount = 0;
+        protected System.Timers.Timer ipLifeCheckTimer;
+        protected int ipRestartCount = 0;
         /// <summary>
         /// Kept together with ipRestartCount; only meaningful once a restart has been counted.
         /// </summary>
-        private DateTime firstRestartTime;
+        protected DateTime firstRestartTime;
         #endregion DEFINE
 
         #region VALUE
-        private int _sequenceCount;
-        private int _seqInterval;
-        private bool _sequenceStartFlag;
+        protected int _sequenceCount;
+        protected int _seqInterval;
+        protected bool _sequenceStartFlag;
         /// <summary>
         /// Read from outside only through the FullScreenMode property, which has no setter.
         /// </summary>
-        private FullScreenModeType _fullScreenMode;     //FullScreenモード状態
+        protected FullScreenModeType _fullScreenMode;     //FullScreenモード状態
 
-        private bool _displayAlarmMessageState;            //　アラームメッセージ表示状態
-        private bool _displayTroubleMessageState;            //　トラブルメッセージ表示状態
-        private bool _displayLicenceRegistMessageState;      //　ライセンス登録促し表示状態
+        protected bool _displayAlarmMessageState;            //　アラームメッセージ表示状態
+        protected bool _displayTroubleMessageState;            //　トラブルメッセージ表示状態
+        protected bool _displayLicenceRegistMessageState;      //　ライセンス登録促し表示状態
 
-        private AlarmMessageForm _fullScreenAlarmPopupMessageForm;
-        private AlarmMessageForm _fullScreenTroublePopupMessageForm;
-        private AlarmMessageForm _fullScreenLicenceRegistPopupMessageForm;
 
-        private AlarmImageForm _fullScreenAlarmImageForm;
+        protected AlarmImageForm _fullScreenAlarmImageForm;
 
-        private AsDateTime _alarmGenerationDate;
-        private AsDateTime _troubleGenerationDate;
-        private AsDateTime _licenceRegistGenerationDate;
+        protected AsDateTime _alarmGenerationDate;
+        protected AsDateTime _troubleGenerationDate;
+        protected AsDateTime _licenceRegistGenerationDate;
         /// <summary>
         /// The popup ids start as empty strings rather than null, so string comparisons made before
         /// any popup is shown do not meet a null.
         /// </summary>
-        private string _alarmPopupMessageId = string.Empty;
-        private string _troublePopupMessageId = string.Empty;
-        private string _licenceRegistPopupMessageId = string.Empty;
+        protected string _alarmPopupMessageId = string.Empty;
+        protected string _troublePopupMessageId = string.Empty;
+        protected string _licenceRegistPopupMessageId = string.Empty;
 
-        private ClosePopupMessage _closePopupMessage;
+        protected ClosePopupMessage _closePopupMessage;
 
-        private CameraSetModeType _cameraSetMode;
+        protected CameraSetModeType _cameraSetMode;
 
-        private OperationDataModel.CameraModel _alarmCameraInfo;
-        private Cu950ControllerEventManager _cu950ControllerEventManager;
+        protected OperationDataModel.CameraModel _alarmCameraInfo;
 
         /// <summary>
         /// その他装置リモコンのジャンプ幅
         /// </summary>
-        private int _JumpInterval;
+        protected int _JumpInterval;
 
-        private int _cboAuto;
+        protected int _cboAuto;
 
         /// <summary>
         /// ワイパーリンク
         /// </summary>
-        private int _cboWiper;
+        protected int _cboWiper;
         /// <summary>
         /// クライアント起動時最初に開かれるシステム設定テーブルのインスタンス
         /// </summary>
-        private OperationDataModel.SystemSettingModel _systemSettingModel;
+        protected OperationDataModel.SystemSettingModel _systemSettingModel;
 
         /// <summary>
         /// ポートの監視状態
         /// trueだったら監視している。falseだったら監視していない。
         /// </summary>
-        private bool _isListeningPort;
+        protected bool _isListeningPort;
 
         /// <summary>
         /// ライセンス要求表示の時刻
         /// </summary>
-        private DateTime _dispLicenceRegistMessageTime = DateTime.MinValue;
+        protected DateTime _dispLicenceRegistMessageTime = DateTime.MinValue;
 
         /// <summary>
         /// ライセンス要求表示の時間
         /// </summary>
-        private int _dispLicenceRegistMessageInterval = 0;
+        protected int _dispLicenceRegistMessageInterval = 0;
 
         /// <summary>
         /// 有効期限切れカウントの時刻
         /// </summary>
-        private DateTime _expiredProcessingTime = DateTime.MinValue;
+        protected DateTime _expiredProcessingTime = DateTime.MinValue;
 
         /// <summary>
         /// ライセンスチェックフラグ
         /// </summary>
-        private bool _expiredState = false;
+        protected bool _expiredState = false;
         #endregion VALUE
 
-        /// <summary>
-        /// Alarmポップアップメッセージフォームへのインスタンス
-        /// </summary>
-        public AlarmMessageForm AlarmPopupMessageForm
-        {
-            get { return _fullScreenAlarmPopupMessageForm; }
-        }
-        /// <summary>
-        /// Troubleポップアップメッセージフォームへのインスタンス
-        /// </summary>
-        public AlarmMessageForm TroublePopupMessageForm
-        {
-            get { return _fullScreenTroublePopupMessageForm; }
-        }
 
-        /// <summary>
-        /// LicenceRegistポップアップメッセージフォームへのインスタンス
-        /// </summary>
-        public AlarmMessageForm LicenceRegistPopupMessageForm
-        {
-            get { return _fullScreenLicenceRegistPopupMessageForm; }
-        }
 
         /// <summary>
         /// アラームインスタンス
@@ -662,15 +644,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             get { return _licenceRegistGenerationDate; }
         }
 
-        /// <summary>
-        /// Alarmポップアップメッセージ画面の位置
-        /// </summary>
-        public int AlarmPopupMessageFormLocation
-        {
-            // Dereferences the alarm popup form directly, so it throws NullReferenceException
-            // while that form has not been created.
-            get { return _fullScreenAlarmPopupMessageForm.Location.Y; }
-        }
         /// <summary>
         /// 最後に表示してとじたポップアップメッセージを保持
         /// </summary>
@@ -770,22 +743,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         }
 
         /// <summary>
-        /// 連続再生で現在再生中のカメラ
-        /// </summary>
-        public int SequenceNumber
-        {
-            get
-            {
-                // With no sequence list loaded, 0 is returned rather than a position.
-                if (_seqListModel != null)
-                    return _seqListModel.SequenceSeq;
-                return 0;
-            }
-        }
-        /// <summary>
         /// ステータス情報取得状態管理フラグ
         /// </summary>
-        private bool _tmrStatusFlg;
+        protected bool _tmrStatusFlg;
         public bool StatusTimerControl
         {
             get { return _tmrStatusFlg; }
@@ -800,7 +760,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// setterの方は、contentManagerを通して、古い本人から、引っ越し先に最初に設定している。
         /// その他装置リモコンが、アップダウンによって、5, 10みたいに変える。
         /// </summary>
-        private int _SDJumpInterval;
+        protected int _SDJumpInterval;
         public int SDJumpInterval
         {
             get { return _SDJumpInterval; }
@@ -828,83 +788,83 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// CreateFileMapping.
         /// </summary>
         [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
-        static extern IntPtr CreateFileMapping(UIntPtr hFile, IntPtr lpFileMappingAttributes, uint flProtect, uint dwMaximumSizeHigh, uint dwMaximumSizeLow, string lpName);
+        protected static extern IntPtr CreateFileMapping(UIntPtr hFile, IntPtr lpFileMappingAttributes, uint flProtect, uint dwMaximumSizeHigh, uint dwMaximumSizeLow, string lpName);
 
         [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
-        static extern IntPtr MapViewOfFile(IntPtr hFileMappingObject, uint dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap);
+        protected static extern IntPtr MapViewOfFile(IntPtr hFileMappingObject, uint dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap);
 
         [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern bool UnmapViewOfFile(IntPtr lpBaseAddress);
+        protected static extern bool UnmapViewOfFile(IntPtr lpBaseAddress);
 
         [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern bool CloseHandle(IntPtr hObject);
+        protected static extern bool CloseHandle(IntPtr hObject);
 
         [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern bool TerminateProcess(IntPtr hProcess, Int32 uiExitCode);
+        protected static extern bool TerminateProcess(IntPtr hProcess, Int32 uiExitCode);
 
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
-        static extern long SetParent(IntPtr hWndChild, IntPtr hWndNewParent);
+        protected static extern long SetParent(IntPtr hWndChild, IntPtr hWndNewParent);
 
         /// <summary>
         /// Bound to the ANSI entry point GetWindowLongA; with GWL_STYLE the result is the window's
         /// style bits.
         /// </summary>
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetWindowLongA", SetLastError = true)]
-        static extern long GetWindowLong(IntPtr hwnd, int nIndex);
+        protected static extern long GetWindowLong(IntPtr hwnd, int nIndex);
 
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "SetWindowLongA", SetLastError = true)]
-        static extern long SetWindowLong(IntPtr hwnd, int nIndex, int dwNewLong);
+        protected static extern long SetWindowLong(IntPtr hwnd, int nIndex, int dwNewLong);
 
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern bool IsWindowVisible(IntPtr hwnd);
+        protected static extern bool IsWindowVisible(IntPtr hwnd);
 
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
-        static extern bool MoveWindow(IntPtr hwnd, int x, int y, int cx, int cy, bool repaint);
+        protected static extern bool MoveWindow(IntPtr hwnd, int x, int y, int cx, int cy, bool repaint);
 
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern int ShowWindow(IntPtr hwnd, int nCmdShow);
+        protected static extern int ShowWindow(IntPtr hwnd, int nCmdShow);
 
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, IntPtr lParam);
+        protected static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, IntPtr lParam);
 
         /// <summary>
         /// Returns 0 when the call fails or the timeout runs out, so a 0 result must not be read as
         /// the receiver's answer.
         /// </summary>
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern int SendMessageTimeout(IntPtr hWnd, int Msg, int wParam, IntPtr lParam, int fuFlags, int uTimeout, IntPtr lpdwResult);
+        protected static extern int SendMessageTimeout(IntPtr hWnd, int Msg, int wParam, IntPtr lParam, int fuFlags, int uTimeout, IntPtr lpdwResult);
 
         /// <summary>
         /// PostMessage queues the message and returns at once, without waiting for the receiver to
         /// handle it.
         /// </summary>
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
-        static extern int PostMessage(IntPtr hWnd, int Msg, int wParam, IntPtr lParam);
+        protected static extern int PostMessage(IntPtr hWnd, int Msg, int wParam, IntPtr lParam);
 
         /// <summary>
         /// Returns 0 when no window matches.
         /// </summary>
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
-        static extern int FindWindow(string lpClassName, string lpWindowName);
+        protected static extern int FindWindow(string lpClassName, string lpWindowName);
 
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
-        static extern int FindWindowEx(IntPtr hWnd1, IntPtr hWnd2, string lpClassName, string lpWindowName);
+        protected static extern int FindWindowEx(IntPtr hWnd1, IntPtr hWnd2, string lpClassName, string lpWindowName);
 
         /// <summary>
         /// nMaxCount counts the terminating null, so the StringBuilder needs room for one character
         /// more than the longest text expected.
         /// </summary>
         [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Auto)]
-        static extern int GetWindowText(IntPtr hWnd, System.Text.StringBuilder lpString, int nMaxCount);
+        protected static extern int GetWindowText(IntPtr hWnd, System.Text.StringBuilder lpString, int nMaxCount);
 
         /// <summary>
         /// Flags from PlaySoundFlags are combined with |, e.g. SND_FILENAME | SND_ASYNC =
         /// 0x00020001 plays a file without blocking.
         /// </summary>
         [DllImport("winmm.dll", CharSet = CharSet.Auto)]
-        static extern bool PlaySound(String pszSound, IntPtr hmod, PlaySoundFlags fdwSound);
+        protected static extern bool PlaySound(String pszSound, IntPtr hmod, PlaySoundFlags fdwSound);
         [FlagsAttribute()]
-        private enum PlaySoundFlags : int
+        protected enum PlaySoundFlags : int
         {
             SND_SYNC = 0x0000,   // play synchronously (default)
             SND_ASYNC = 0x0001,   // play asynchronously
@@ -920,25 +880,26 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             /// SND_RESOURCE (0x00040004) already contains the SND_MEMORY bit (0x0004), so the two
             /// must not be tested as separate bits.
             /// </summary>
-            SND_RESOURCE = 0x00040004 // name is resource name or atom
+            SND_RESOURCE = 0x00040004, // name is resource name or atom
+            SND_PURGE = 0x0040 // purge non-static events for task
         }
 
-        private IntPtr[] appWin;         // 枠対象プロセス認識のため
-        private int _hWnd;                   // 自分の認識のため　→　親が認識するのにも使う、挿し木２にも使えるし、相手プロセスが親を認識するのにも使える	
+        protected IntPtr[] appWin;         // 枠対象プロセス認識のため
+        protected int _hWnd;                   // 自分の認識のため　→　親が認識するのにも使う、挿し木２にも使えるし、相手プロセスが親を認識するのにも使える	
 
-        private string _mainFromName;
+        protected string _mainFromName;
 
-        private bool _closing = false;   // 無駄スレッドを繰り返すないいための target削除フラグ（再起動側にスレッドが発生しないように）
-        private bool _hiding = false;    // 挿し木2の身隠しのため
+        protected bool _closing = false;   // 無駄スレッドを繰り返すないいための target削除フラグ（再起動側にスレッドが発生しないように）
+        protected bool _hiding = false;    // 挿し木2の身隠しのため
 
-        private Process[] appProc;       // ライブプロセスの認識に使います。
-        private string _exeName;
+        protected Process[] appProc;       // ライブプロセスの認識に使います。
+        protected string _exeName;
 
-        private int[] _IPLifeCheck;                                  // ライフチェック周期のIP毎の設定
-        private bool[] _SendMsgTimeout;
+        protected int[] _IPLifeCheck;                                  // ライフチェック周期のIP毎の設定
+        protected bool[] _SendMsgTimeout;
 
         /// <summary>再生時刻管理</summary>
-        private AsDateTime _playTime;
+        protected AsDateTime _playTime;
 
         /// <summary>
         ///  アラーム画像表示画面変数
@@ -947,51 +908,43 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// コントローラの見やすさ強調切替処理
         /// </summary>
-        /// <param name="fsForm">対象となるフルスクリーンのインスタンス</param>
-        /// <param name="controller">対象となるコントローラ設定</param>
-        public delegate void ChangeEnhancementEnableDelegate(FullScreenForm fsForm, OperationDataModel.ControllerSettingModel controller);
+        /// <param name="enable">見やすさ強調ボタンを有効にするか</param>
+        /// <param name="areaMode">表示中のエリアモード</param>
+        public delegate void ChangeEnhancementEnableDelegate(bool enable, ImageAreaUC.AreaModeType areaMode);
         /// <summary>
         ///  ｸﾗｲｱﾝﾄからの見やすさ強調切替処理呼び出し関数
         /// </summary>
-        private ChangeEnhancementEnableDelegate ChangeEnhancementEnable;
+        protected ChangeEnhancementEnableDelegate ChangeEnhancementEnable;
 
         /// <summary>
         /// ワークプロセスへの見やすさ強調処理位置設定呼出し用デリゲート
         /// </summary>
-        /// <param name="fsForm">対象となるFullScreenForm</param>
-        /// <param name="v_eh_x">強調画像のX座標の値（0から10000のint値）</param>
-        /// <param name="v_eh_y">強調画像のY座標の値（0から10000のint値）</param>
-        /// <param name="v_eh_h">強調画像の見せる高さの値（0から10000のint値）</param>
-        /// <param name="v_eh_w">強調画像の見せる幅の値（0から10000のint値）</param>
-        public delegate void SetVisibilityEnhancementDelegate(FullScreenForm fsForm, int v_eh_x, int v_eh_y, int v_eh_h, int v_eh_w);
+        /// <param name="ei">前回送った見やすさ強調の設定</param>
+        public delegate void SetVisibilityEnhancementDelegate(Lorvolin.Bus.Asx.FW.Common.EnhancementInfo ei);
         /// <summary>
         /// 見やすさ強調処理位置設定呼出し
         /// </summary>
-        private SetVisibilityEnhancementDelegate SetVisibilityEnhancementForRC;
+        protected SetVisibilityEnhancementDelegate SetVisibilityEnhancementForRC;
 
         /// <summary>
         /// 見やすさ強調・対象除外エリアの設定
         /// </summary>
-        /// <param name="fsForm">対象となるFullScreenForm</param>
-        /// <param name="type">除外エリアの種別</param>
-        /// <param name="excl_area_list">除外エリアのリスト</param>
-        public delegate void SetEnhancementExclusionAreaDelegate(FullScreenForm fsForm, V_ENHANCE_EXCL_TYPE type, List<Point[]> excl_area_list);
+        /// <param name="startRatio">除外エリアの始点（比率）</param>
+        /// <param name="endRatio">除外エリアの終点（比率）</param>
+        public delegate void SetEnhancementExclusionAreaDelegate(System.Drawing.Point startRatio, System.Drawing.Point endRatio);
         /// <summary>
         /// 見やすさ強調・対象除外エリアの設定
         /// </summary>
-        private SetEnhancementExclusionAreaDelegate SetEnhancementMaskAreaForRC;
+        protected SetEnhancementExclusionAreaDelegate SetEnhancementMaskAreaForRC;
 
         /// <summary>
         /// 見やすさ強調リセットデリゲート
         /// </summary>
-        /// <param name="folline">FullScreenのリスト</param>
-        /// <param name="bRcstFlg">強調表示ＯｆｆフラグＴｒｕｅ＝ＯＦＦ</param>
-        /// <param name="isSetActive">Activeないで行う。Activeの中で、設定受取、強調設定だから、Activeのなかで行うのならいらない</param>
-        public delegate void ClearVisibilityEnhancementForNWErrorDelegate(List<FullScreenForm> folline, bool bRcstFlg, bool isSetActive);
+        public delegate void ClearVisibilityEnhancementForNWErrorDelegate();
         /// <summary>
         /// 見やすさ強調リセット処理呼出し用
         /// </summary>
-        private ClearVisibilityEnhancementForNWErrorDelegate ClearVisibilityEnhancementForNWError;
+        protected ClearVisibilityEnhancementForNWErrorDelegate ClearVisibilityEnhancementForNWError;
 
         /// <summary>
         ///  アラーム画像強制表示画面延長要求
@@ -1010,83 +963,96 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         public StopReportEntry StopElseImageArea;
 
-        private int  _evModeValid;                                                 // EVモード有効かどうか
+        protected int  _evModeValid;                                                 // EVモード有効かどうか
         /// <summary>
         /// 該当のプロセスがが顔認証枠を常に管理する。
         /// </summary>
-        int _lastGroupID;
+        protected int _lastGroupID;
 
 
         /// <summary>
         /// 顔認証アラーム削除通知メソッドの型定義
         /// </summary>
-        /// <param name="ctrlpl">コントローラプロセス</param>
-        /// <param name="acGroupID">アラーム発報GrpID(必要か？)</param>
-        /// <param name="acSeq">アラームSuvSetSeq</param>
-        /// <param name="acAlmFrmID">アラーム枠ID</param>
-        /// <param name="acCamID">アラーム発報Cam</param>
-
-        public delegate void FaceAlarmDeleteDelegate(FullScreenForm ctrlpl, int acGroupID, int acSeq, int acAlmFrmID, int acCamID);
+        /// <param name="e">アラーム削除通知</param>
+        public delegate void FaceAlarmDeleteDelegate(Lorvolin.Bus.Asx.Logic.Equipments.AlarmDeleteEventArgs e);
 
         /// <summary>
         /// 拡張デバイス処理
         /// </summary>
-        public delegate void ExDeviceLinakgeDelegate(FullScreenForm fsForm, OperationDataModel.ControllerSettingModel controller);
+        public delegate void ExDeviceLinakgeDelegate(Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs e);
+
+        /// <summary>
+        /// 外部装置のブザー連動: the sound file the external device linkage plays for an alarm,
+        /// or null when it plays none (MainForm.ExDeviceBuzzer)
+        /// </summary>
+        public delegate string ExDeviceBuzzerDelegate(Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs e);
+
+        /// <summary>
+        /// FullScreenモード再生停止報告: the main window stops what its report entry form plays
+        /// (MainForm.StopImageAreaReportEntry)
+        /// </summary>
+        public delegate void StopReportEntry();
+
+        /// <summary>
+        /// 顔照合アラームの画像表示: the main window opens the alarm image window
+        /// (MainForm.AutoFSMonitorShow)
+        /// </summary>
+        public delegate void AutoFSMonitorShow(int equipmentID, int cameraID, DateTime gmtTime, string DCTPath);
 
         /// <summary>
         /// その他装置通知
         /// </summary>
-        private ExDeviceLinakgeDelegate ExDeviceLinakge;
+        protected ExDeviceLinakgeDelegate ExDeviceLinakge;
         /// <summary>
         /// ブザー制御
         /// </summary>
-        private ExDeviceBuzzerDelegate AlarmBuzzerLinakge;
+        protected ExDeviceBuzzerDelegate AlarmBuzzerLinakge;
 
 
-        private bool _procEnding;//フォーム終了中を示すフラグ
-        private int _sdStream;
+        protected bool _procEnding;//フォーム終了中を示すフラグ
+        protected int _sdStream;
 
         /// <summary>
         /// 顔認証アラーム管理メソッド呼び出し
         /// </summary>
-        private FaceAlarmDeleteDelegate FaceAlarmDelete;
+        protected FaceAlarmDeleteDelegate FaceAlarmDelete;
 
         /// <summary>
         /// Static, so these mutexes are shared by every FullScreenForm in the process, not held per
         /// window.
         /// </summary>
-        static System.Threading.Mutex m_Mutex = null;
-        static System.Threading.Mutex m_MutexMessage = null;
+        protected static System.Threading.Mutex m_Mutex = null;
+        protected static System.Threading.Mutex m_MutexMessage = null;
 
-        private System.Threading.Mutex m_IpRebootEventMutex;
+        protected System.Threading.Mutex m_IpRebootEventMutex;
 
 
         // 画像情報変数
-        private Boolean iaImageInformation;    // 画像情報の表示有無フラグ True時に黒枠の設定を行う
+        protected Boolean iaImageInformation;    // 画像情報の表示有無フラグ True時に黒枠の設定を行う
 
-        private ImageAreaUC.AreaInfo[] iaAreaImageData;    // 画像エリア情報
+        protected ImageAreaUC.AreaInfo[] iaAreaImageData;    // 画像エリア情報
 
         /// <summary>
         /// 単一ﾌﾟﾛｾｽのみのﾌﾗｸﾞ
         /// </summary>
-        private bool _singleAreaMode = false;
+        protected bool _singleAreaMode = false;
 
-        private ImageAreaUC.AreaModeType iaAreaMode;       // エリアの表示モード
-        private ImageAreaUC.PlayStateType iaPlayState;     // エリアの再生状態
+        protected ImageAreaUC.AreaModeType iaAreaMode;       // エリアの表示モード
+        protected ImageAreaUC.PlayStateType iaPlayState;     // エリアの再生状態
 
         /// <summary>
         /// Nonzero while images are still being fetched; images are shown only after the exchange
         /// has finished.
         /// </summary>
-        private int iaImageCount;                  // 画像の表示・取得状態 通信が終わってから画像を表示させる（不要？）
-        private int iaMute;                // 消音設定
-        private int iaSelectPositon;       // 選択位置
-        private int iaVolume;                      // ボリューム設定
-        private bool iaJudgeImage;                 // 求めた画像が再生中であるか
-        private int iaProcNumber;                  // プロセス番号
+        protected int iaImageCount;                  // 画像の表示・取得状態 通信が終わってから画像を表示させる（不要？）
+        protected int iaMute;                // 消音設定
+        protected int iaSelectPositon;       // 選択位置
+        protected int iaVolume;                      // ボリューム設定
+        protected bool iaJudgeImage;                 // 求めた画像が再生中であるか
+        protected int iaProcNumber;                  // プロセス番号
 
-        private bool iaSequence;                   // 連続再生リンクがあったかどうか
-        private AsDateTime iaPlaytime;             // 再生時刻
+        protected bool iaSequence;                   // 連続再生リンクがあったかどうか
+        protected AsDateTime iaPlaytime;             // 再生時刻
 
         /// <summary>
         /// 直前のエリア表示モード
@@ -1096,20 +1062,20 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 見やすさ発光強調機能管理
         /// </summary>
-        private ScreenComponent _screenComponent;
+        protected ScreenComponent _screenComponent;
 
-        private bool isActiveXReset;
+        protected bool isActiveXReset;
 
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Timer tmrSequence;
-        private System.Windows.Forms.ContextMenuStrip mnuPopUp;
-        private System.Windows.Forms.ToolStripMenuItem mnuCloseToolStripMenuItem;
-        private System.Windows.Forms.PictureBox picDummyScreen;
-        private Lorvolin.Bus.Asx.FW.HttpCommandLib.HttpCommandListener hclHttpCommand;
-        private System.Windows.Forms.ToolStripMenuItem mnuExitToolStripMenuItem;
-        private System.Windows.Forms.Timer tmrExpiration;
-        private System.Windows.Forms.Timer tmrReset;
-        private System.Windows.Forms.Timer tmrGetStatus;
+        protected System.ComponentModel.IContainer components;
+        protected System.Windows.Forms.Timer tmrSequence;
+        protected System.Windows.Forms.ContextMenuStrip mnuPopUp;
+        protected System.Windows.Forms.ToolStripMenuItem mnuCloseToolStripMenuItem;
+        protected System.Windows.Forms.PictureBox picDummyScreen;
+        protected Lorvolin.Bus.Asx.FW.HttpCommandLib.HttpCommandListener hclHttpCommand;
+        protected System.Windows.Forms.ToolStripMenuItem mnuExitToolStripMenuItem;
+        protected System.Windows.Forms.Timer tmrExpiration;
+        protected System.Windows.Forms.Timer tmrReset;
+        protected System.Windows.Forms.Timer tmrGetStatus;
 
         #region プロパティ
 
@@ -1238,18 +1204,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 
 
-        /// <summary>
-        /// フォームが閉じる前に発生するイベント
-        /// </summary>
-        public event EventHandler FormClosedBefore;
 
      
 
-        /// <summary>
-        /// アラーム画像フォームが閉じた際に発生します。
-        /// この時同時に、このフォームのRemoteObjectも切ります。
-        /// </summary>
-        public event FormClosedEventHandler AlarmImageFormClosed;
 
     }
 }

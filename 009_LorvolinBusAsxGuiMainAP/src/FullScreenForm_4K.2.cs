@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// <remarks>
     /// ライブ・シーケンスフルスクリーン画面クラス
     /// </remarks>
-    public partial class FullScreenForm_4K : Form
+    public partial class FullScreenForm_4K : FullScreenFormBase
     {
         #region メソッド
 

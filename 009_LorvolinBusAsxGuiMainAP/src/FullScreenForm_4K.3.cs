@@ -17,7 +17,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm_4K : Form
+    public partial class FullScreenForm_4K : FullScreenFormBase
     {
         #region tmrSequence_Tick
 

@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// <summary>
     /// フルスクリーンフォーム表示クラス
     /// </summary>
-    public partial class FullScreenForm_4K : Form
+    public partial class FullScreenForm_4K : FullScreenFormBase
     {
         #region Private メソッド
         /// <summary>

@@ -1,6 +1,6 @@
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-	public partial class FullScreenForm_4K : System.Windows.Forms.Form
+	public partial class FullScreenForm_4K : FullScreenFormBase
 	{
 		/// <summary>
 		/// ネットワークエラー通知ハンドラ

@@ -16,7 +16,7 @@ using EquipmentManager = Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm_4K : System.Windows.Forms.Form
+    public partial class FullScreenForm_4K : FullScreenFormBase
     {
         /// <summary>
         /// AreaNo更新処理

@@ -14,7 +14,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm_4K : Form
+    public partial class FullScreenForm_4K : FullScreenFormBase
     {
         public void CuController_DisplayScreenChange(object sender, Cu950KeyEventArgs e)
         {
@@ -964,7 +964,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Cu950操作中のパンチルト、Focus、Luminosityの制御を停止する
         /// </summary>
-        public void StopControlTimer()
+        public override void StopControlTimer()
         {
             //Cu950操作のイベント管理クラスをクリア
             this._cu950ControllerEventManager.Clear();

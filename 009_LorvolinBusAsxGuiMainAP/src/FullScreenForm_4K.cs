@@ -17,7 +17,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm_4K : System.Windows.Forms.Form
+    public partial class FullScreenForm_4K : FullScreenFormBase
     {
         #region 変数
 
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             InitializeComponent();
             _mainFromName = parentWndText;
 
-            _exeName = "asm200liveIP.exe";
+            _exeName = "asm300liveIP.exe";
 
             // 共有メモリのアクセスを排他するための、名前付き"Mutex"を取得します
             // Mutexはプロセス間で共有可能です
@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             InitializeComponent();
             _mainFromName = parentWndText;
 
-            _exeName = "asm200liveIP.exe";
+            _exeName = "asm300liveIP.exe";
 
             // 共有メモリのアクセスを排他するための、名前付き"Mutex"を取得します
             // Mutexはプロセス間で共有可能です
@@ -565,7 +565,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// IP用プロセス起動
         /// </summary>
-		private void createIP(int idx)
+		protected override void createIP(int idx)
 		{
             // Inv erkeChek
             if (this.InvokeRequired == true)
@@ -589,7 +589,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // one command-line token; the helper then reads "MainFormName=" as a single value.
                 parentWindowText = parentWindowText.Replace(" ", "~");
                 string param = "MonitorNo=11 Idx=" + idx.ToString("d") + " " +
-							   "MainFormName=" + parentWindowText;
+							   "MainFormName=" + parentWindowText + " Url=" + LiveIPUrl(idx);
 
 				applProc = Process.Start(_exeName, param); //実行
                 

@@ -10,6 +10,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     public class AlarmEventArgs : EventArgs
     {
         /// <summary>
+        /// ポップアップメッセージの種別（AlarmMessageForm.AlarmType）: 0 アラーム、1 機器異常、2 通信異常、
+        /// 3 ライセンス登録
+        /// </summary>
+        public enum AlarmCategoryType
+        {
+            Alarm = 0,
+            HardwareError = 1,
+            NetworkError = 2,
+            LicenceRegist = 3,
+        }
+
+        /// <summary>
         /// Stored as an AsDateTime built from the GMT time, time zone and daylight saving flag, so
         /// consumers get one value carrying all three.
         /// </summary>

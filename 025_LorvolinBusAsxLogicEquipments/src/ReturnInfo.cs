@@ -106,6 +106,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		/// dropped on an area, 13 two areas swapped, 14 a double click; 16 the cropping type changed.
 		/// The main operation application (009) names them in both its main windows.
 		/// </summary>
+		/// <summary>The full-screen view's (009) name of the kind it notifies after an auto patrol log (4, as FullScreenForm_4K sends it).</summary>
+		public static class ReturnProcType { public const Int32 AutoPatrolLog = 4; }
+
 		public enum TypeDef
 		{
 			VisibilityEnhancement = 0,

@@ -33,5 +33,8 @@ namespace Lorvolin.Bus.Asx.FW.SystemManagementLib
         ShutdownPC = SystemRestart,
         // The 4K main window's PC auto-reboot (009): restart, then back to ending the application only.
         REBOOT = SystemRestart, SHUTDOWN = ApplicationShutdown,
+        // The full-screen views (009): a plain close, and the end of the application a view asks
+        // its main window for when the demo licence has expired ("1を設定してシャットダウンする").
+        Normal = Nothing, NONE = Nothing, NORMAL_CLOSE = ApplicationShutdown, OperateApplicationEndWithoutProcessEnd = ApplicationShutdown,
     }
 }

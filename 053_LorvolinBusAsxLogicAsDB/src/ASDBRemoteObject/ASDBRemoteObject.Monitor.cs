@@ -119,36 +119,27 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         /// <summary>コントローラのカメラ番号からカメラ情報を取得する（0:取得 1:該当なし）</summary>
         public int GetControllerCameraInfo(int controllerCameraNumber, ref CameraModel camera)
         {
-            using (SqlControllerNumberInfo sql = new SqlControllerNumberInfo())
+            using (ControllerNumberInfo info = new ControllerNumberInfo())
             {
-                sql.ControllerNumberInfoModel.ControllerCameraId = controllerCameraNumber;
-                SQLiteDBConnection.ExecTransCommand(sql.ControllerCameraExecTrans, 0, 1000);
-                camera = sql.CameraModel;
-                return (camera != null && camera.CameraId != 0) ? 0 : 1;
+                return info.GetControllerCameraInfo(controllerCameraNumber, out camera);
             }
         }
 
         /// <summary>コントローラのグループ番号からグループ情報を取得する（0:取得 1:該当なし）</summary>
         public int GetControllerGroupInfo(int controllerGroupNumber, ref CameraGroupModel group)
         {
-            using (SqlControllerNumberInfo sql = new SqlControllerNumberInfo())
+            using (ControllerNumberInfo info = new ControllerNumberInfo())
             {
-                sql.ControllerNumberInfoModel.ControllerGroupId = controllerGroupNumber;
-                SQLiteDBConnection.ExecTransCommand(sql.ControllerGroupExecTrans, 0, 1000);
-                group = sql.CameraGroupModel;
-                return (group != null && group.GroupSeq != 0) ? 0 : 1;
+                return info.GetControllerGroupInfo(controllerGroupNumber, out group);
             }
         }
 
         /// <summary>コントローラのシーケンス番号からシーケンス情報を取得する（0:取得 1:該当なし）</summary>
         public int GetControllerSequenceInfo(int controllerSequenceNumber, ref SequenceListModel sequence)
         {
-            using (SqlControllerNumberInfo sql = new SqlControllerNumberInfo())
+            using (ControllerNumberInfo info = new ControllerNumberInfo())
             {
-                sql.ControllerNumberInfoModel.ControllerSequenceId = controllerSequenceNumber;
-                SQLiteDBConnection.ExecTransCommand(sql.ControllerSequenceExecTrans, 0, 1000);
-                sequence = sql.SequenceListModel;
-                return (sequence != null && sequence.SequenceSeq != 0) ? 0 : 1;
+                return info.GetControllerSequenceInfo(controllerSequenceNumber, out sequence);
             }
         }
 
