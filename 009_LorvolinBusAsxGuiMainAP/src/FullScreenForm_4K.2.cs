@@ -13,6 +13,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.HttpCommandLib;
 using Lorvolin.Bus.Asx.FW.SystemManagementLib;
 using Lorvolin.Bus.Asx.FW.Account;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -704,12 +705,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             UnmapViewOfFile(m_memAreaPointer);
             CloseHandle(m_memAreaHandle);
 
-            // Subscribers to cv are notified only after shared memory and the listener are
+            // Subscribers to FormClosedBefore are notified only after shared memory and the listener are
             // released.
-            if (null != cv)
+            if (null != FormClosedBefore)
             {
                 // if subscriber exists
-                cv(this, EventArgs.Empty);
+                FormClosedBefore(this, EventArgs.Empty);
             }
 
             APLog.Print(

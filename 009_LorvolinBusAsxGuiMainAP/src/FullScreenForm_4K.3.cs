@@ -14,6 +14,8 @@ using Lorvolin.Bus.Asx.FW.SystemManagementLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -839,7 +841,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// Waits for the mutex. An abandoned mutex is logged and returns false. The return value is
         /// not checked by the caller in this form.
         /// </summary>
-        private static bool WaitMutex(Mutex mutex, int timeout)
+        private bool WaitMutex(Mutex mutex, int timeout)
         {
             bool ret;
 
@@ -860,7 +862,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// A null mutex is skipped. An abandoned mutex on release is logged, and any other
         /// exception is passed on.
         /// </summary>
-        private static void ReleaseMutex(Mutex mutex)
+        private void ReleaseMutex(Mutex mutex)
         {
             try
             {

@@ -77,13 +77,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				// uses area 0.
 				switch (this.AreaMode)
 				{
-					case Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC.AreaModeType.FourBMode:
+					case ImageAreaUC.AreaModeType.FourBMode:
 						areaPos = 2;
 						break;
-					case Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC.AreaModeType.FourCMode:
+					case ImageAreaUC.AreaModeType.FourCMode:
 						areaPos = 16;
 						break;
-					case Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC.AreaModeType.FourDMode:
+					case ImageAreaUC.AreaModeType.FourDMode:
 						areaPos = WMP_MAIN_P_CAM_AUTO_PATROL;
 						break;
 					default:
@@ -137,18 +137,18 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				.Equipments.NetworkErrorStatus.CAMERA_AUTO_PATROL_START)
 			{
 				// The audio check is done only during live play, not during other play states.
-				if (this.iaPlayState == Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC.PlayStateType.Play)
+				if (this.iaPlayState == ImageAreaUC.PlayStateType.Play)
 				{
 					int areaPos = 0;
 					switch (this.AreaMode)
 					{
-						case Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC.AreaModeType.FourBMode:
+						case ImageAreaUC.AreaModeType.FourBMode:
 							areaPos = 2;
 							break;
-						case Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC.AreaModeType.FourCMode:
+						case ImageAreaUC.AreaModeType.FourCMode:
 							areaPos = 16;
 							break;
-						case Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC.AreaModeType.FourDMode:
+						case ImageAreaUC.AreaModeType.FourDMode:
 							areaPos = WMP_MAIN_P_CAM_AUTO_PATROL;
 							break;
 						default:
@@ -292,7 +292,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					//"端位置のチルト画像上端側に）黄色矩形枠 が表示さ れ、端画像に表示し続ける」を解除するため
 					if (this.iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == 1)
 					{
-						if (this.iaPlayState == Gui.MainAP.ImageAreaUC.PlayStateType.PlaySD &&
+						if (this.iaPlayState == ImageAreaUC.PlayStateType.PlaySD &&
 							e.EquipmentId == this.iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentID &&
 							e.CameraId == this.iaAreaImageData[this.iaSelectPositon].imageInfo.cameraID)
 						{
@@ -304,7 +304,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 									-1,
 									-1,
 									null));
-							this.iaPlayState = Gui.MainAP.ImageAreaUC.PlayStateType.Live;
+							this.iaPlayState = ImageAreaUC.PlayStateType.Live;
 						}
 					}
 
@@ -380,14 +380,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 
 			//ASR500R未使用時は下記を処理しない
-			if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup != Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage.OptionFunction.AsRemote)
+			if (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup != Lorvolin.Bus.Asx.FW.Common.ConstantManager.eLineup.LCD_ONE)
 			{
 				//プリセット機能で使用するカメラIDを設定（INFOとの兼ね合い）
 				if (e.MessageId == "NW_LOG_HEALTH_OK" &&
 					this.iaAreaImageData[this.SelectAreaNo].imageInfo.iconType == "VI" &&
 					this.iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentID == e.EquipmentId)
 				{
-					MainForm.MainFormInstance.SetPresetControl(this.iaAreaImageData[this.SelectAreaNo]);
+					MainForm_4K.MainFormInstance.SetPresetControl(this.iaAreaImageData[this.SelectAreaNo]);
 				}
 				//ヘルスチェックがOkの場合にアイコン更新
 				bool health = true;

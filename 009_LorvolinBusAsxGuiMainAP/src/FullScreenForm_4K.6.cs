@@ -1006,10 +1006,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // The stop-all and layout messages are sent while the message mutex is held,
                     // so no other sender can slip a message between them. The wait uses an
                     // infinite timeout, so this call blocks until the mutex is free.
-                    this.WaitMutex(this.m_MutexMessage, ThreadSync.INFINITE);
+                    this.WaitMutex(m_MutexMessage, ThreadSync.INFINITE);
                     this.allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                     this.allIP_SendMessageString(5, strSendMessage);
-                    this.ReleaseMutex(this.m_MutexMessage);
+                    this.ReleaseMutex(m_MutexMessage);
 
                 }
                 //2008/12/02 アップスケーリング対応 <<
