@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
                 //AS2.0 Add Start
                 if ((screenNo <= SettingData.Instance.OperationMaxScreenNumber)
-                    || (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup == LicenceKeyManage.Lineup.A500))
+                    || (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup == ConstantManager.LineupConstants.WorkStationS))
                 //AS2.0 Add End
                 {
                     //AS2.0 Add Start

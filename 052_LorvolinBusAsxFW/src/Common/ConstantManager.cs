@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static class LineupModel { public const LineupValue CP = (LineupValue)(-17); }
         /// <summary>The full-screen views (009) take lineup 190, the work station (WorkStationS), as a monitor without a main window; no licence of this edition gives it, nor the LCD_ONE lineup.</summary>
         public static class LineupConstants { public const LineupValue WorkStationS = (LineupValue)190; }
-        public static class eLineup { public const LineupValue LCD_ONE = (LineupValue)(-18); }
+        public static class eLineup { public const LineupValue LCD_ONE = (LineupValue)(-20); }
         /// <summary>The bounds of ExtractionAudioMaxScreen (the LiveMonitorIP viewer, 016): one to sixteen images.</summary>
         public enum ExtractionAudioMaxScreenType { Display_1image = 1, Display_16images = 16 }
 

@@ -287,8 +287,6 @@ namespace Lorvolin.Bus.Asx.FW.Common
             PERIOD300_DEMO_TO_CAL = 7,
             PERIOD300_CAL = 8
         }
-        /// <summary>The 4K full-screen view (009) names lineup 190 (ConstantManager.LineupConstants.WorkStationS) A500.</summary>
-        public static class Lineup { public const ConstantManager.LineupValue A500 = ConstantManager.LineupConstants.WorkStationS; }
         public enum OptionFunction
         {
             None = 0,
