@@ -5,7 +5,11 @@
  * export and the report callback. The recorder itself is simulated from a small data file
  * (EVAPI_STANDIN_DATA, else evapi-standin.txt beside this library): a section per recorder
  * with its cameras and recorded spans; searches and exports are computed from those spans.
- * Live frames and audio data are not served.
+ * Frames are pictures computed from the camera and the time (no video): the live frame of a
+ * streamed camera, and in playback the frame played. Frame n of a play is the second n after the
+ * last search's start (EVAPI_SetFrame); EVAPI_SetPlaySpeed runs it at so many recorded seconds a
+ * second (negative in reverse, 0 paused), stepping over the gaps between the camera's recordings
+ * and stopping at its first and last recorded frame. Audio data is not served.
  *
  * Data file lines (times in UTC, "YYYY-MM-DDTHH:MM:SS"):
  *   recorder <host> <port> <user> <password>
@@ -20,6 +24,10 @@
  * log list the recorder plug-in asks over HTTP (GET /cgi-bin/loglist.cgi?UID=&KIND=...), answered
  * from its "log" lines as LOG_DATA="No,YYYY/MM/DD hh:mm:ss,0,text",... newest first. The network
  * log (KIND=NW), whose entries need codes from a LogNoList.xml standing nowhere, is not served.
+ * The same pages answer the recorder's play mode as the last play command of a session of it left
+ * it (GET /cgi-bin/playinfo.cgi: PLAY_MODE= 0 none yet, 1 play, 2 reverse, 3 fast, 4 fast reverse,
+ * 5 paused at a frame), keep captions (settext.cgi: CH RECNO TIMEF TEXT) and answer them
+ * (gettext.cgi: TEXT=), and take the live picture mask (sendmask.cgi: MASK, kept).
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -68,6 +76,10 @@ typedef struct {
     event_t *queue; int nqueue, cqueue;
     unsigned search_ids[MAXN]; int nsearch; int search_start, search_end;
     int export_done; /* 1 + result of a finished export, reported by the next EVAPI_Select */
+    unsigned live_ids[MAXN]; int nlive;        /* cameras streamed live */
+    int playing, play_frame, play_speed;       /* play of the searched camera: frame at play_since */
+    double play_since;
+    int pages;                                 /* 1 + index of the recorder's web pages */
 } evapi_t;
 
 /* The caller pumps EVAPI_Select from a timer thread while other calls run on its own thread:
@@ -224,7 +236,13 @@ static int copy_str(char *buf, unsigned size, const char *s)
 }
 
 /* ---------------- web pages of the recorder ---------------- */
-typedef struct { char host[128]; unsigned port; } page_server_t;
+typedef struct { char key[96]; char text[512]; } caption_t;
+typedef struct {
+    char host[128]; unsigned port;
+    int play_mode;                         /* PLAY_MODE of the last play command */
+    char mask[160];                        /* live picture mask last sent */
+    caption_t captions[64]; int ncaptions; /* kept by CH/RECNO/TIMEF */
+} page_server_t;
 static page_server_t page_servers[16];
 static int npage_servers;
 static pthread_mutex_t page_lock = PTHREAD_MUTEX_INITIALIZER;
@@ -271,6 +289,57 @@ static const char *query_arg(const char *query, const char *name, char *value, s
     return value;
 }
 
+/* %xx and + of a query value, in place. */
+static void url_decode(char *s)
+{
+    char *o = s;
+    for (; *s; s++, o++) {
+        unsigned v;
+        if (*s == '+') *o = ' ';
+        else if (*s == '%' && sscanf(s + 1, "%2x", &v) == 1) { *o = (char)v; s += 2; }
+        else *o = *s;
+    }
+    *o = 0;
+}
+
+/* The play pages: play mode, captions and the mask; 0 for other pages. */
+static int play_page(page_server_t *ps, const char *req, const char *query, char *body, size_t size, const char **status)
+{
+    char page[32] = "", uid[64], ch[16], recno[16], timef[32], text[512], key[96];
+    sscanf(req, "GET /cgi-bin/%31[a-z].cgi", page);
+    if (strcmp(page, "playinfo") && strcmp(page, "gettext") && strcmp(page, "settext") && strcmp(page, "sendmask")) return 0;
+    if (!*query_arg(query, "UID", uid, sizeof uid)) {
+        *status = "403 Forbidden";
+        snprintf(body, size, "Session error");
+        return 1;
+    }
+    pthread_mutex_lock(&page_lock);
+    if (!strcmp(page, "playinfo")) {
+        snprintf(body, size, "PLAY_MODE=%d\r\n", ps->play_mode);
+    } else if (!strcmp(page, "sendmask")) {
+        query_arg(query, "MASK", ps->mask, sizeof ps->mask);
+        snprintf(body, size, "OK\r\n");
+    } else {
+        query_arg(query, "CH", ch, sizeof ch);
+        query_arg(query, "RECNO", recno, sizeof recno);
+        query_arg(query, "TIMEF", timef, sizeof timef);
+        snprintf(key, sizeof key, "%s/%s/%s", ch, recno, timef);
+        int i;
+        for (i = 0; i < ps->ncaptions && strcmp(ps->captions[i].key, key); i++) {}
+        if (!strcmp(page, "settext")) {
+            query_arg(query, "TEXT", text, sizeof text);
+            url_decode(text);
+            if (i == ps->ncaptions && i < 64) snprintf(ps->captions[ps->ncaptions++].key, sizeof key, "%s", key);
+            if (i < 64) snprintf(ps->captions[i].text, sizeof ps->captions[i].text, "%s", text);
+            snprintf(body, size, "OK\r\n");
+        } else {
+            snprintf(body, size, "TEXT=%s\r\n", i < ps->ncaptions ? ps->captions[i].text : "");
+        }
+    }
+    pthread_mutex_unlock(&page_lock);
+    return 1;
+}
+
 static void *page_thread(void *arg)
 {
     page_server_t *ps = arg;
@@ -300,7 +369,9 @@ static void *page_thread(void *arg)
         char uid[64], kind[16];
         const char *status = "200 OK";
         const char *query = strchr(req, '?');
-        if (strncmp(req, "GET /cgi-bin/loglist.cgi", 24) || (query && strstr(query, "KIND=NW"))) {
+        if (play_page(ps, req, query ? query + 1 : "", body, sizeof body, &status)) {
+            /* answered */
+        } else if (strncmp(req, "GET /cgi-bin/loglist.cgi", 24) || (query && strstr(query, "KIND=NW"))) {
             status = "404 Not Found";
             snprintf(body, sizeof body, "Not Found");
         } else if (!*query_arg(query ? query + 1 : "", "UID", uid, sizeof uid)) {
@@ -333,8 +404,8 @@ static void *page_thread(void *arg)
     return NULL;
 }
 
-/* Starts the web pages of the recorder at host:port, once per process. */
-static void serve_pages(const char *host, unsigned port)
+/* Starts the web pages of the recorder at host:port, once per process; 1 + their index. */
+static int serve_pages(const char *host, unsigned port)
 {
     pthread_mutex_lock(&page_lock);
     int i;
@@ -347,6 +418,7 @@ static void serve_pages(const char *host, unsigned port)
         if (!pthread_create(&t, NULL, page_thread, ps)) pthread_detach(t);
     }
     pthread_mutex_unlock(&page_lock);
+    return i < 16 ? i + 1 : 0;
 }
 
 /* ---------------- session ---------------- */
@@ -361,7 +433,7 @@ int EVAPI_Open(evapi_t *h, const char *host, unsigned short port)
     if (!h || !host) return -1;
     h->ndev = h->ncam = h->naud = h->nrec = 0;
     h->open = load(h, host, port);
-    if (h->open) serve_pages(host, port);
+    if (h->open) h->pages = serve_pages(host, port);
     return h->open ? 0 : -1;
 }
 
@@ -501,10 +573,45 @@ void *EVAPI_GetAudioData(evapi_t *h, int decomp, unsigned *pcb) { if (pcb) *pcb 
 int EVAPI_StreamMultiCamera(evapi_t *h, const unsigned *cams, unsigned count)
 {
     for (unsigned i = 0; i < count; i++) if (!find_camera(h, cams[i])) return -1;
+    h->nlive = 0;
+    for (unsigned i = 0; i < count && i < MAXN; i++) h->live_ids[h->nlive++] = cams[i];
     return 0;
 }
 
-int EVAPI_GetDibSizedEx(evapi_t *h, unsigned id, void *buf, unsigned size, void *hdr, int w, int ht) { return 0; }
+static int play_position(evapi_t *h);
+static int recorded(evapi_t *h, unsigned cam, int t);
+
+/* The frame of the camera played, or its live frame: a 24-bit picture shaded from the camera and
+   the minute (as the exported frames are); 0 bytes in a gap of the recordings or for a camera not
+   shown. */
+int EVAPI_GetDibSizedEx(evapi_t *h, unsigned id, void *buf, unsigned size, void *hdr, int w, int ht)
+{
+    if (!h || !h->open || !buf || w <= 0 || ht <= 0) return -1;
+    int t = -1;
+    if (h->playing && h->nsearch > 0 && id == h->search_ids[0]) {
+        t = h->search_start + play_position(h);
+        if (!recorded(h, id, t)) return 0;
+    } else {
+        for (int i = 0; i < h->nlive; i++) if (h->live_ids[i] == id) t = (int)time(NULL);
+    }
+    if (t < 0) return 0;
+    unsigned stride = ((unsigned)w * 3 + 3) & ~3u, need = stride * (unsigned)ht;
+    if (size < need) return -1;
+    unsigned char *px = buf;
+    for (int y = 0; y < ht; y++)
+        for (int x = 0; x < w; x++) {
+            px[y * stride + x * 3] = (unsigned char)((t / 60) % 200 + 40);
+            px[y * stride + x * 3 + 1] = (unsigned char)(id * 40);
+            px[y * stride + x * 3 + 2] = (unsigned char)(x % 256);
+        }
+    if (hdr) {
+        struct __attribute__((packed)) { uint32_t size; int32_t width, height; uint16_t planes, bits;
+            uint32_t compression, image_size; int32_t x_res, y_res; uint32_t n_colors, important; } *d = hdr;
+        memset(d, 0, sizeof *d);
+        d->size = sizeof *d; d->width = w; d->height = ht; d->planes = 1; d->bits = 24; d->image_size = need;
+    }
+    return (int)need;
+}
 
 /* ---------------- search and export ---------------- */
 
@@ -619,3 +726,92 @@ int EVAPI_Export(evapi_t *h, const char *fn, int type)
 }
 
 int EVAPI_EndExport(evapi_t *h) { return h ? 0 : -1; }
+
+/* ---------------- playback ---------------- */
+static double now_seconds(void)
+{
+    struct timespec ts;
+    clock_gettime(CLOCK_MONOTONIC, &ts);
+    return ts.tv_sec + ts.tv_nsec / 1e9;
+}
+
+/* The recording of the camera that covers t, or the nearest one after (dir > 0) or before it. */
+static rec_t *find_rec(evapi_t *h, unsigned cam, int t, int dir)
+{
+    rec_t *best = NULL;
+    for (int r = 0; r < h->nrec; r++) {
+        rec_t *rec = &h->rec[r];
+        if (rec->id != cam) continue;
+        if (rec->start <= t && t <= rec->end) return rec;
+        if (dir > 0 && rec->start > t && (!best || rec->start < best->start)) best = rec;
+        if (dir < 0 && rec->end < t && (!best || rec->end > best->end)) best = rec;
+    }
+    return best;
+}
+
+static int recorded(evapi_t *h, unsigned cam, int t)
+{
+    rec_t *rec = find_rec(h, cam, t, 0);
+    return rec && rec->start <= t && t <= rec->end;
+}
+
+/* The frame played now: from play_frame, so many recorded seconds on as the speed and the time
+   since play_since give, over the gaps, up to the first or last recorded second. */
+static int play_position(evapi_t *h)
+{
+    if (!h->playing || h->play_speed == 0 || h->nsearch == 0) return h->play_frame;
+    unsigned cam = h->search_ids[0];
+    int dir = h->play_speed > 0 ? 1 : -1;
+    long steps = (long)((now_seconds() - h->play_since) * abs(h->play_speed));
+    int t = h->search_start + h->play_frame;
+    while (steps > 0) {
+        rec_t *rec = find_rec(h, cam, t, dir);
+        if (!rec) break;
+        if (t < rec->start || t > rec->end) {   /* in a gap: on to the next recording */
+            t = dir > 0 ? rec->start : rec->end;
+            steps--;
+            continue;
+        }
+        long room = dir > 0 ? rec->end - t : t - rec->start;
+        if (steps <= room) { t += (int)(dir * steps); break; }
+        t += (int)(dir * room);
+        steps -= room;
+        rec_t *next = find_rec(h, cam, t + dir, dir);
+        if (!next) break;
+        t = dir > 0 ? next->start : next->end;
+        steps--;
+    }
+    return t - h->search_start;
+}
+
+/* The recorder's play mode (its playinfo page) as the speed gives it. */
+static void report_play_mode(evapi_t *h)
+{
+    if (!h->pages) return;
+    int s = h->play_speed;
+    pthread_mutex_lock(&page_lock);
+    page_servers[h->pages - 1].play_mode = s == 0 ? 5 : s == 1 ? 1 : s == -1 ? 2 : s > 0 ? 3 : 4;
+    pthread_mutex_unlock(&page_lock);
+}
+
+int EVAPI_SetFrame(evapi_t *h, unsigned index)
+{
+    if (!h || !h->open || h->nsearch == 0) return -1;
+    h->playing = 1;
+    h->play_frame = (int)index;
+    h->play_since = now_seconds();
+    report_play_mode(h);
+    return 0;
+}
+
+unsigned EVAPI_GetFrame(evapi_t *h) { return h && h->playing ? (unsigned)play_position(h) : 0; }
+
+int EVAPI_SetPlaySpeed(evapi_t *h, int speed)
+{
+    if (!h || !h->open || !h->playing) return -1;
+    h->play_frame = play_position(h);
+    h->play_since = now_seconds();
+    h->play_speed = speed;
+    report_play_mode(h);
+    return 0;
+}
