@@ -385,8 +385,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private void SetSoundIcon()
         {
-            // Any state other than Off shows the mute icon.
-            if (_soundState == SoundState.Off)
+            // Sound on shows the speaker icon; mute shows the mute icon.
+            if (_soundState == SoundState.On)
             {
                 picSound.Visible = true;
                 picSoundMute.Visible = false;
@@ -903,7 +903,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             //GetStatusで日時が取れて、かつ再生状態で、タイムラインバー表示の場合、
             //シークバーの値を更新する
-            if (camDateTime != null && _playState != PlayState.Off
+            if (camDateTime != null && _playState != ImageAreaUC.PlayStateType.Live
                 && _systemModel.TimelinePannelDisp == true)
             {
                 TLControl.SetSeekBarVisible(true, false);

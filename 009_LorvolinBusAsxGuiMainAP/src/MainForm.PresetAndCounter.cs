@@ -1,19 +1,18 @@
 using System;
 using System.Windows.Forms;
 using CALRIVEX.Lib.VIApi;
-using DomainType = Lorvolin.Bus.Asx.Logic.DataModel.Common.DomainType;
 using OperationEquipmentInfo = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.EquipmentModel;
-using SettingEquipmentInfo = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.EquipmentModel.SettingEquipmentInfo;
 using APLog = Lorvolin.Bus.Asx.FW.APLogLib.APLog;
 using APLogLevel = Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel;
 using System.Drawing;
 using CALRIVEX.Lib;
-using static Lorvolin.Bus.Asx.Gui.MainAP.ImageAreaUC;
+using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
   namespace Lorvolin.Bus.Asx.Gui.MainAP {
     public partial class MainForm_4K : Form {
         /// <summary>

@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         //異常再生中画像監視タイマを一時停止する
                         this.ResetFrameStop();
                         // 再生画像のストップ
-                        if (_areaInfo[_selectArea].imageInfo.equipmentType == 1 && _playState == Lorvolin.Bus.Asx.Gui.GuiLib.ImageAreaUC.PlayStateType.PlaySD)
+                        if (_areaInfo[_selectArea].imageInfo.equipmentType == 1 && _playState == ImageAreaUC.PlayStateType.PlaySD)
                         {
                             {
                                 string message111 = "";
@@ -132,7 +132,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 allIP_SendMessageString(MainForm_4K.WMP_MAIN_P_EDGE_RECORDING_CONTROL, message111);
                             }
                             //画像停止
-                            _playState = Lorvolin.Bus.Asx.Gui.GuiLib.ImageAreaUC.PlayStateType.Live;
+                            _playState = ImageAreaUC.PlayStateType.Live;
                             // ＳＤ（復元）表示の解除
                             this.SetDisplaySdPlayMode(SdSearchStatus.none);
                         }

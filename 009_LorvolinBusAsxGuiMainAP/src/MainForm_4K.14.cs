@@ -17,6 +17,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
 	public partial class MainForm_4K : Form {
@@ -79,7 +80,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 				// the existing rows. A full reload clears the rows first.
 				if (alarmUpdateFlg)
 				{
-					if (INetworkErrorLog.GetNetworkErrorLog(false, this._latestLogDate, DateTime.Now, out nwAlarmNoticeInfoModels) == (int)LogicResult.Success)
+					if (INetworkErrorLog.GetNetworkErrorLog(false, this._latestLogDate, DateTime.Now, out nwAlarmNoticeInfoModels) == (int)DBConstant.DBReturnCode.Success)
 					{
 						SetNwAlarmNoticeInfo(nwAlarmNoticeInfoModels, alarmUpdateFlg);
 					}
@@ -91,7 +92,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 					// The tracking list is cleared together with the list view so both hold the
 					// same items. Trimming in SetNwAlarmNoticeInfo depends on that.
 					this._lvwRemoveItems.Clear();
-					if (INetworkErrorLog.GetNetworkErrorLog(false, out nwAlarmNoticeInfoModels) == (int)LogicResult.Success)
+					if (INetworkErrorLog.GetNetworkErrorLog(false, out nwAlarmNoticeInfoModels) == (int)DBConstant.DBReturnCode.Success)
 					{
 						SetNwAlarmNoticeInfo(nwAlarmNoticeInfoModels, alarmUpdateFlg);
 					}
@@ -444,7 +445,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 				this._areaMode = ImageAreaUC.AreaModeType.OneMode;
 
 				// EDGE機器のSD再生中の場合
-				if (this._playState == ImageAreaUC.PlayStateType.PlaySD && this._areaInfo[this._selectArea].imageInfo.equipmentType == ((int)EquipmentType.EdgeStation))
+				if (this._playState == ImageAreaUC.PlayStateType.PlaySD && this._areaInfo[this._selectArea].imageInfo.equipmentType == ((int)ImageAreaUC.EquipmentType.Edge))
 				{
 					// SD再生制御メッセージを送る
 					allIP_SendMessageString(WMP_MAIN_P_EDGE_RECORDING_CONTROL, EdgeCommonManager.Instance.GetCameraSDPlayControlMessage(this._selectArea, EdgeCommonManager.CameraSDPalyModeType.Play, -1, -1, null));
@@ -477,7 +478,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 								//	アイコン種別の設定
 								this._areaInfo[i].imageInfo.iconType = EquipmentManager.Instance.GetInfo(imageInfo.equipmentID, "IconType", null);
 
-								if (camera.GetCameraInfo(this._areaInfo[i].imageInfo.cameraID, out cameraModel) == (int)LogicResult.Success)
+								if (camera.GetCameraInfo(this._areaInfo[i].imageInfo.cameraID, out cameraModel) == (int)DBConstant.DBReturnCode.Success)
 								{
 									this._areaInfo[i].imageInfo.getTarget = cameraModel.GetTarget;
 								}
@@ -560,7 +561,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 
 					// Only EdgeStation equipment uses the edge recording message. That message
 					// takes two extra trailing fields: the SD stream and _sdDstType.
-					if (imageInfo.equipmentType != (int)Lorvolin.Bus.Asx.Logic.Equipments.EquipmentType.EdgeStation) {
+					if (imageInfo.equipmentType != (int)ImageAreaUC.EquipmentType.Edge) {
 				// 再生開始
 						allIP_SendMessageString(WMP_MAIN_P_SEARCH_PLAY, strPlayTime);
 					}
@@ -677,7 +678,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 								//	アイコン種別の設定
 								this._areaInfo[i].imageInfo.iconType = EquipmentManager.Instance.GetInfo(imageInfo.equipmentID, "IconType", null);
 
-								if (camera.GetCameraInfo(this._areaInfo[i].imageInfo.cameraID, out cameraModel) == (int)LogicResult.Success)
+								if (camera.GetCameraInfo(this._areaInfo[i].imageInfo.cameraID, out cameraModel) == (int)DBConstant.DBReturnCode.Success)
 								{
 									this._areaInfo[i].imageInfo.getTarget = cameraModel.GetTarget;
 								}

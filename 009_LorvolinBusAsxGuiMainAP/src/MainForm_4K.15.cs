@@ -710,7 +710,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     return (Lorvolin.Bus.Asx.Logic.Equipments.FourStreamModeType)data.FourStreamMode;
                 }
             }
-            return Lorvolin.Bus.Asx.Logic.Equipments.FourStreamModeType.NoMultisight;
+            return Lorvolin.Bus.Asx.Logic.Equipments.FourStreamModeType.None;
         }
 
         private OPE.CameraModel GetCameraInfo(int cameraId)

@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                     // Children are checked even when the parent did not match the
                                     // camera id, because the camera that matches may be a child
                                     // under this recorder.
-                                    foreach (var node2 in parentNode.ChildrenNodes)
+                                    foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
                                     {
                                         // The direct cast assumes every child of an equipment node
                                         // is itself an equipment node. A child of any other type
@@ -391,7 +391,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         parentNode.Icon = GetIcon(imageIndex, false);
                                     }
 
-                                    foreach (var node2 in parentNode.ChildrenNodes)
+                                    foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
                                     {
                                         EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)node2;
                                         if (cameraId == 0 || cameraId == childNode.CameraId)
@@ -441,7 +441,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)node1;
                             if (parentNode.EquipmentId == equipmentId)
                             {
-                                foreach (var node2 in parentNode.ChildrenNodes)
+                                foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
                                 {
                                     EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)node2;
                                     if (childNode.CameraId == cameraId)
@@ -472,7 +472,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)node1;
                             if (parentNode.EquipmentId == equipmentId)
                             {
-                                foreach (var node2 in parentNode.ChildrenNodes)
+                                foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
                                 {
                                     EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)node2;
                                     if (childNode.CameraId == cameraId)

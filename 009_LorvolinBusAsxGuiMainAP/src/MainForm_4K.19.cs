@@ -13,6 +13,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Account;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -553,7 +553,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             // Units of the M9000 kind skip the shared restart. The selected area
                             // is played by OneStrokePlay here, which uses the full-screen form's
                             // SD stream.
-                            if( this._areaInfo[this._selectArea].imageInfo.equipmentType != (int) AssistConfig.UnitKind.M9000 )
+                            if( this._areaInfo[this._selectArea].imageInfo.equipmentType != (int) ImageAreaUC.EquipmentType.Edge )
                             {
                                 if (this._playTime != null)
                                 {

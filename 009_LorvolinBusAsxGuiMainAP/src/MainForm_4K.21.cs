@@ -11,6 +11,7 @@ using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using PresetInfo = CALRIVEX.Lib.VIApi.PresetInfo;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -970,7 +971,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private void DirectFastPlaySetting(bool playFlags, int directStep)
         {
             //エッジ記録プレイバック
-            if (this._playState != ImageAreaUC.PlayStateType.PlaySD && this._areaInfo[this._selectArea].imageInfo.equipmentType != (int)Equipment.EquipmentType.EdgeType)
+            if (this._playState != ImageAreaUC.PlayStateType.PlaySD && this._areaInfo[this._selectArea].imageInfo.equipmentType != (int)ImageAreaUC.EquipmentType.Edge)
             {
                 //D-FFプレイバックのPCMOR対応
                 if (this._pcMorCheckFlag && this.JudgeAllLiveIPPCMORMode())

@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     m_frmRfi.Close();
                     m_frmRfi = null;
                 }
-                m_frmRfi = new UCRegistFaceImage();
+                m_frmRfi = new PersonRegist.UCRegistFaceImage();
                 m_frmRfi.screenClass = 0;
                 m_frmRfi.imgSrc = imageSource;
                 m_frmRfi.initializeWindow();
@@ -55,8 +55,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 // Every other source (1 to 3, or any value other than 0) opens a new window with
                 // screenClass 3 and the face selection list flag set.
-                m_frmRfi = new UCRegistFaceImage();
-                m_frmRfi.screenClass = 3;
+                m_frmRfi = new PersonRegist.UCRegistFaceImage();
+                m_frmRfi.screenClass = PersonRegist.UCRegistFaceImage.REGIST_CLASS.DISP_ADD;
                 m_frmRfi.imgSrc = imageSource;
                 m_frmRfi.bFaceSelectList = true;
                 m_frmRfi.initializeWindow();

@@ -18,6 +18,14 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using System.Globalization;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages;
+using CALRIVEX.control.GUI.FMPanel.FaceMatching.Server;
+using UCKnowWhoSearch = CALRIVEX.control.GUI.FMPanel.FaceMatching.UserControls.UCKnowWhoSearch;
+using CALRIVEX.control.GUI.MainWindow;
+using PersonRegist;
+using Camera = CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities.Camera;
+using Entity = CALRIVEX.control.GUI.FMPanel.Genetec.Sdk.Entities.Entity;
 
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
@@ -535,7 +543,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         protected void AutoFSMonitorShow(int equipmentID, int cameraID, DateTime gmtTime, string DCTPath)
         {
             // オプション権限チェック
-            if (!ConstantManager.OptionList.Contains(asSrvAxx.LIC_FACE_RECOG))          // KnowWho検索オプション
+            if (!ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.FaceSearch))          // KnowWho検索オプション
             {
                 return;
             }

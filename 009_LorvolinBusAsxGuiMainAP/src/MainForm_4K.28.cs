@@ -11,6 +11,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.FW.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

@@ -681,7 +681,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // The menu item's Tag holds the layout index. 0–10 and 11–16 map to the cases in
                 // the switch below.
                 gamenKirikae = Convert.ToInt32(((ToolStripItem)sender).Tag);
-                if (this._playState != AreaState.None)
+                if (this._playState != ImageAreaUC.PlayStateType.Live)
                 {
                     // During playback only tags 0–6 and 11–16 are allowed. For example, tag 7 or
                     // tag 17 returns here with the large-layout items unchecked.
@@ -1074,7 +1074,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 this.ReleaseMutex(m_MutexMessage);
                 //再生中なら停止させて再生する
-                if (this._playState != AreaState.None)
+                if (this._playState != ImageAreaUC.PlayStateType.Live)
                 {
                     // Stop, time-set and restart are resent after the layout message so playback
                     // resumes at the time stored earlier by WM_MAIN_P_GET_PLAYTIME.

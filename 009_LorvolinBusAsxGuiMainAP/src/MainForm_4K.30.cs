@@ -68,6 +68,8 @@ using ToolTip = System.Windows.Forms.ToolTip;
 using TreeNode = System.Windows.Forms.TreeNode;
 using TreeView = System.Windows.Forms.TreeView;
 using UserControl = System.Windows.Controls.UserControl;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

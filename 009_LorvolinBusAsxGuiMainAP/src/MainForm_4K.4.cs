@@ -9,6 +9,7 @@ using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using PlayState = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.PlayStateType;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -118,7 +119,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				// sends "2".
 				foreach (ImageAreaUC.AreaInfo areaInfo in this._areaInfo)
 				{
-					if (this.GetCameraFourStreamMode(areaInfo.imageInfo.cameraID) == FourStreamModeType.FishEye)
+					if (this.GetCameraFourStreamMode(areaInfo.imageInfo.cameraID) == FourStreamModeType.MODE2)
 					{
 						this.allIP_SendMessageString(WMP_MAIN_P_CLEAR_FISHEYE_DECODE_MODE, index.ToString());
 					}

@@ -15,6 +15,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {

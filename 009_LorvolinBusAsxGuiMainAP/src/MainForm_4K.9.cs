@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using static Lorvolin.Bus.Asx.Gui.MainAP.MainForm;
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
     /// <summary>
     /// メイン画面

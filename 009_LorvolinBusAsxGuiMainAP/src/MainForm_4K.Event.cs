@@ -41,12 +41,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // SD recorders take their own stop path. Every other equipment type sends a
                     // stop command to all devices through the inter-process message.
-                    if (_areaInfo[_selectArea].imageInfo.equipmentType != (int)EquipmentType.SDRecorder)
+                    if (_areaInfo[_selectArea].imageInfo.equipmentType != (int)Lorvolin.Bus.Asx.Logic.AsDB.CategoryCommon.EquipmentType.SDMonitorType)
                     {
                         OperationLogWriterLapForRec("OPE_LOG_REP_CLICK_REC_STOP");
 
                         //プロセス間制御情報「全機器対象」
-                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, (int)MainAPMessageHddCommand.WM_MAIN_P_STOP, IntPtr.Zero);
+                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_RECORD_STOP, IntPtr.Zero);
                     }
                     else
                     {
@@ -112,7 +112,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 ICameraInfo icameraInfo = (ICameraInfo)comInfo.Command;
                 Collection<CameraModel> cameraList = new Collection<CameraModel>();
-                if (icameraInfo.GetCameraList(_areaInfo[_selectArea].imageInfo.equipmentID, out cameraList) == ReturnCode.OK)
+                if (icameraInfo.GetCameraList(_areaInfo[_selectArea].imageInfo.equipmentID, out cameraList) == (int)DBConstant.DBReturnCode.Success)
                 {
                     foreach (CameraModel camera in cameraList)
                     {
@@ -158,7 +158,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 ICameraInfo icameraInfo = (ICameraInfo)comInfo.Command;
                 Collection<CameraModel> cameraList = new Collection<CameraModel>();
-                if (icameraInfo.GetCameraList(_areaInfo[_selectArea].imageInfo.equipmentID, out cameraList) == ReturnCode.OK)
+                if (icameraInfo.GetCameraList(_areaInfo[_selectArea].imageInfo.equipmentID, out cameraList) == (int)DBConstant.DBReturnCode.Success)
                 {
                     foreach (CameraModel camera in cameraList)
                     {

@@ -301,6 +301,50 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private int _maxDispNetworkErrorLog;
 
         /// <summary>
+        /// アラーム通知一覧の最大表示数
+        /// </summary>
+        private int _maxDispAlarmLog;
+
+        /// <summary>
+        /// 装置障害通知一覧の最大表示数
+        /// </summary>
+        private int _maxDispHardwareErrorLog;
+
+        /// <summary>
+        /// 明視化設定中 (見え方強調の設定・解除をライブIPへ送る; MainForm alike)
+        /// </summary>
+        private bool ImageEnhanecementSettingMode = true;
+
+        /// <summary>
+        /// カメラ操作パネルのページ (cameraControlPanelPage): カメラ操作、カメラ設定、カメラ操作から開いた
+        /// マイク設定 (2)、再生操作から開いたマイク設定 (3)
+        /// </summary>
+        private enum CameraControlPanelPage
+        {
+            Camera = 0,
+            CameraSetup = 1,
+            Audio = (int)PANameDefine.PageType.OnlyIvs,
+            FaceMatch = (int)PANameDefine.PageType.PaCombination,
+        }
+
+        /// <summary>
+        /// カメラのパン・チルト方式 (CameraModel.PanTiltType): 25 の PT(φ) はワイパーを持つ
+        /// (ChangeRaiseNumberOfArea のワイパー欄と同じ)
+        /// </summary>
+        private enum PanTiltType
+        {
+            PanTiltUnit = 25,
+        }
+
+        /// <summary>
+        /// VideoTecMode (constants.xml): 1 は互換再生 (AUX4 の閉をコントローラのキーで行う; MainForm alike)
+        /// </summary>
+        private enum EdgeVideoTecMode
+        {
+            CompatiblePlayBack = 1,
+        }
+
+        /// <summary>
         /// 回線故障一覧の最終取得日時
         /// </summary>
         private DateTime _latestLogDate = DateTime.MinValue;

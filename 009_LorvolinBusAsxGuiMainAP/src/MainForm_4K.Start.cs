@@ -163,6 +163,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             _numberOfUpdateMainPerAlarmReceived = ConstantManager.Instance.GetAsInt("NumberOfUpdateMainPerAlarmReceived");
             _alaramAutoMapMonitor = ConstantManager.Instance.GetAsInt("AlarmAutoMapMonitor");
             _maxDispNetworkErrorLog = ConstantManager.Instance.GetAsInt("MaxDispNetworkErrorLog");
+            _maxDispAlarmLog = ConstantManager.Instance.GetAsInt("MaxDispAlarmLog");
+            _maxDispHardwareErrorLog = ConstantManager.Instance.GetAsInt("MaxDispHardwareErrorLog");
             float faceImageThreshold;
             if (float.TryParse(ConstantManager.Instance.GetAsString("FaceImageThreshold"), NumberStyles.Float, CultureInfo.InvariantCulture, out faceImageThreshold)
                 && faceImageThreshold >= 0.0 && faceImageThreshold <= 3.0)
@@ -317,6 +319,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             SetEasinessPlayBackTime();
             MakeMapCameraList();
             IsCountNonDisplayPanel();
+
+            // POS 機器があれば POS 検索画面 (ツールバーのボタンで表示)
+            InitializePosSearch();
 
             // ステータスバーと操作パネル
             InitializeStatusBar();

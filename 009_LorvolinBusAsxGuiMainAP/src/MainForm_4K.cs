@@ -2748,7 +2748,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 顔照合メインウィンドウ
         /// </summary>
-        private FMWindow m_frmFm;
+        private CALRIVEX.control.GUI.MainWindow.FMWindow m_frmFm;
 
         /// <summary>
         /// 顔照合画面の表示フラグ
@@ -2758,12 +2758,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// サムネイル顔画像選択画面
         /// </summary>
-        private ThumbnailListWindow m_frmTlw;
+        private CALRIVEX.control.GUI.FMPanel.FaceMatching.Pages.ThumbnailListWindow m_frmTlw;
 
         /// <summary>
         /// 人物検索
         /// </summary>
-        private UCRegistFaceImage m_frmRfi;
+        private PersonRegist.UCRegistFaceImage m_frmRfi;
 
         /// <summary>
         /// 不審者通知閾値
@@ -2785,7 +2785,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 映像補完情報
         /// </summary>
-        private EnhancementInfo _enhancementInfo;
+        private Lorvolin.Bus.Asx.FW.Common.EnhancementInfo _enhancementInfo;
 
 
         /// <summary>

@@ -200,6 +200,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             public const int ASR_PTZ_ENABLE_EXIST = 110;
         }
+
+        /// <summary>
+        /// The notice the large-display main window (009 MainForm_4K) returns to MainAPRemoteObject
+        /// when a viewer reports the SIC transition complete (its ReturnValue is that network
+        /// status's number).
+        /// </summary>
+        public enum MSG
+        {
+            SIC_TRANSITION_COMPLETE = (int)NetworkErrorStatus.SICTransitionComplete,
+        }
 	}
     #endregion // ReturnInfoクラス
 }

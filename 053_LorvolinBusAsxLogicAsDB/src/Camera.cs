@@ -13,6 +13,16 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class Camera : ICameraInfo, ICameraGroup, IDisposable
     {
+        /// <summary>
+        /// 音声の取得先（CameraModel.GetTarget）as the image areas take it: 0, the areas' default, until
+        /// the camera's own is read (1 addresses audio by the equipment); the large-display main
+        /// window (009 MainForm_4K) starts its group areas with this name.
+        /// </summary>
+        public enum CameraGetTarget : byte
+        {
+            AUDIO_OUTPUT_OFF = 0,
+        }
+
         private SqlCamera _sqlCamera;
 
         /// <summary>

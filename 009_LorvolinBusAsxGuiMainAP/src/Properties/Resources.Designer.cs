@@ -257,6 +257,46 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP.Properties {
         internal static global::System.Drawing.Bitmap bk_tab02_none_off { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tab02_none_off", resourceCulture); } }
         internal static global::System.Drawing.Bitmap bk_openpanel_open { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_openpanel_open", resourceCulture); } }
         internal static global::System.Drawing.Bitmap bk_3_date_pm { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_date_pm", resourceCulture); } }
+        // The large-display main window's (MainForm_4K) images.
+        internal static global::System.Drawing.Bitmap bk_3_date_pm_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_date_pm_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_buff_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_buff_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_buff_off_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_buff_off_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_copy_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_copy_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_dele_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_dele_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_ff2_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_ff2_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_ff_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_ff_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_live_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_live_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_pause_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_pause_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_play2_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_play2_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_play_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_play_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_rec01_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_rec01_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_step1_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_step1_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_step2_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_step2_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_step3_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_step3_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_step4_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_step4_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_step5_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_step5_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_step6_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_step6_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_3_sta_step7_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_3_sta_step7_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_ALM_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_ALM_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_ERR_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_ERR_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_SD_red_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_SD_red_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_openpanel_open_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_openpanel_open_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_pantilt_hitcheck_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_pantilt_hitcheck_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_sd_ff2_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_sd_ff2_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_sd_ff_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_sd_ff_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_sd_pause_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_sd_pause_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_sd_play2_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_sd_play2_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_sd_play_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_sd_play_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_0604_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_0604_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_0606_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_0606_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_0901_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_0901_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_0902_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_0902_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_0906_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_0906_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_t_4_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_t_4_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tab01_none_off_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tab01_none_off_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tab02_none_off_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tab02_none_off_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tittle_ASM200_demo_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tittle_ASM200_demo_4K", resourceCulture); } }
+        internal static global::System.Drawing.Bitmap bk_tittle_ASM200_demo_option_4K { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("bk_tittle_ASM200_demo_option_4K", resourceCulture); } }
         internal static global::System.Drawing.Bitmap micVolume_01 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_01", resourceCulture); } }
         internal static global::System.Drawing.Bitmap micVolume_02 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_02", resourceCulture); } }
         internal static global::System.Drawing.Bitmap micVolume_03 { get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("micVolume_03", resourceCulture); } }

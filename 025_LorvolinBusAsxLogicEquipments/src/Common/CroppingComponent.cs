@@ -14,6 +14,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// </summary>
     public class CroppingComponent
     {
+        /// <summary>
+        /// The live viewers' cropping results (ReturnInfo type Cropping's ReturnValue) under the
+        /// names the large-display main window (009 MainForm_4K) reads; MainForm reads the same
+        /// numbers: 0 another client holds the area setting and 2 a cropping error (both disable the
+        /// cropping buttons; 2 in one-area mode also ends the cropping), 1 cropping possible,
+        /// 3 cropping ended (the camera's stored type kept), 4 the end of a cropping that failed.
+        /// </summary>
+        public enum eCroppingReturn
+        {
+            OtherCredentialGetAreaSetting = 0,
+            Cropping_Normal = 1,
+            CroppingError = 2,
+            Cropping_Disabled = 3,
+            Cropping_ExitError = 4,
+        }
+
         /// <summary>切り出し枠がクリックされたときの通知</summary>
         public delegate void ClickEventDelegate();
 

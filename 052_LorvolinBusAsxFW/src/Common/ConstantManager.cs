@@ -15,6 +15,16 @@ namespace Lorvolin.Bus.Asx.FW.Common
     public class ConstantManager
     {
         /// <summary>
+        /// 視認性向上（ビジビリティエンハンスメント・ブレ補正）の選択: the value MaintenanceData's
+        /// VisibilityEnhancementPrevSelect holds when no enhancement is selected (8; MainForm of 009
+        /// compares the number, its large-display edition this name).
+        /// </summary>
+        public enum BMCMode
+        {
+            BMC_MODE_OFF = 8,
+        }
+
+        /// <summary>
         /// Map from camera serial (first CSV column) to a map from channel to titles. It is filled
         /// only by Load and keeps the first title seen for each serial and channel pair.
         /// </summary>
