@@ -18,6 +18,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using static Lorvolin.Bus.Asx.Gui.ScalingLibrary.EventTreeControl;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.FW.ControllerLib.Cu950;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -1038,6 +1039,153 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private static void SetDisplayTimeToComboBox(DateTime time, ComboBox hour)
         {
             SelectComboIndex(hour, time.Hour);
+        }
+
+        #endregion
+
+        #region CU-950 コントローラ (カメラ・グループ・シーケンスの選択)
+
+        /// <summary>
+        /// CU-950 のカメラ選択: 番号のカメラ (コントローラ番号、ユーザのカメラ権限で許されたもの) を 1画面
+        /// でライブする (MainForm alike)
+        /// </summary>
+        public void CuController_CameraSelect(object sender, Cu950KeyEventArgs e)
+        {
+            APLog.Print("MainForm", APLog.LogLevel.INFO, "CuController_CameraSelect() number = " + e.Number);
+            CameraModel camera = GetControllerCamera(e.Number);
+            if (camera == null)
+            {
+                return;
+            }
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                this._cu950ControllerEventManager.DisposeDataMode = true;
+                StopControlTimer();
+                StopImageAreaReportEntry();
+                allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, "0");
+                allIP_SendMessageString(WMP_MAIN_P_SET_CROPPING_GROUP_ID, "0");
+                this._lastGroupID = 0;
+                if (this.cameraControlPanelPage == 2 || this.cameraControlPanelPage == 3)
+                {
+                    picMicReturn_MouseClick(null, null);
+                }
+                SetDisplaySdPlayMode(SdSearchStatus.NotExitSdMode);
+                // 選んだカメラは 1画面で出す
+                if (this._areaMode != ImageAreaUC.AreaModeType.OneMode)
+                {
+                    mnuStrokesSwitch_Click(this.mnuStrokesSwitch1, EventArgs.Empty);
+                }
+                this._selectArea = 0;
+                StartControllerCameraLive(camera);
+            }
+            finally
+            {
+                this._cu950ControllerEventManager.DisposeDataMode = false;
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// CU-950 のカメラ▲▼: 選択エリアのカメラからコントローラ番号の順 (逆順) に次のカメラを選択エリアで
+        /// ライブする
+        /// </summary>
+        public void CuController_CameraSwitching(object sender, Cu950KeyEventArgs e)
+        {
+            try
+            {
+                this._cu950ControllerEventManager.JudgmentFlag = false;
+                this.Cursor = Cursors.WaitCursor;
+                ControllerCollection.SearchDirection direction = (e.Code == Cu950Function.CameraSelectUp)
+                    ? ControllerCollection.SearchDirection.Forward : ControllerCollection.SearchDirection.Reverse;
+                int number = ControllerCollection.Instance.Search(this._areaInfo[this._selectArea].imageInfo.cameraID, direction);
+                CameraModel camera = GetControllerCamera(number);
+                if (camera == null)
+                {
+                    return;
+                }
+                StopImageAreaReportEntry();
+                SetDisplaySdPlayMode(SdSearchStatus.NotExitSdMode);
+                StartControllerCameraLive(camera);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                this._cu950ControllerEventManager.JudgmentFlag = true;
+            }
+        }
+
+        /// <summary>
+        /// CU-950 のグループ選択: 番号のグループ (コントローラ番号) を始める
+        /// </summary>
+        public void CuController_GroupSelect(object sender, Cu950KeyEventArgs e)
+        {
+            APLog.Print("MainForm", APLog.LogLevel.INFO, "CuController_GroupSelect() number = " + e.Number);
+            CameraGroupModel group = null;
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetControllerGroupInfo(e.Number, ref group) != 0 || group == null)
+            {
+                return;
+            }
+            this._startGroupSeq = group.GroupSeq;
+            StartMonitorGroup();
+        }
+
+        /// <summary>
+        /// CU-950 のシーケンス選択: 番号のシーケンス (コントローラ番号) をシーケンス一覧で選んで始める
+        /// </summary>
+        public void CuController_SequenceSelect(object sender, Cu950KeyEventArgs e)
+        {
+            APLog.Print("MainForm", APLog.LogLevel.INFO, "CuController_SequenceSelect() number = " + e.Number);
+            SequenceListModel sequence = null;
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetControllerSequenceInfo(e.Number, ref sequence) != 0 || sequence == null)
+            {
+                return;
+            }
+            for (int i = 0; i < this._sequenceListModel.Count && i < this.cboSequenceSelection.Items.Count; i++)
+            {
+                if (this._sequenceListModel[i].SequenceSeq == sequence.SequenceSeq)
+                {
+                    this.cboSequenceSelection.SelectedIndex = i;
+                    picSequenceStart_MouseClick(null, null);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// コントローラ番号のカメラ (ユーザのカメラ権限で許されたものだけ、なければ null)
+        /// </summary>
+        private static CameraModel GetControllerCamera(int number)
+        {
+            CameraModel camera = null;
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetControllerCameraInfo(number, ref camera) != 0 || camera == null)
+            {
+                return null;
+            }
+            if (!PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(DBConstant.CAMERA_LIST_KEY, camera.CameraId))
+            {
+                return null;
+            }
+            return camera;
+        }
+
+        /// <summary>
+        /// コントローラで選んだカメラを選択エリアでライブする (機器ツリーのクリックと同じ)
+        /// </summary>
+        private void StartControllerCameraLive(CameraModel camera)
+        {
+            EquipmentModel equipment = getEquipmentModelInfo(camera.EquipmentId);
+            if (equipment == null)
+            {
+                return;
+            }
+            EquipmentsLive(camera.CameraId, camera.ChannelId, equipment.EquipmentId, equipment.EquipmentName, equipment.EquipmentType, camera.CameraName);
+            popupMsgSendToBack();
+            allIP_SendMessage(WM_MAIN_P_AREA_REFLESH, this._procNumber, IntPtr.Zero);
+            popupMsgBringToFront();
+            OperationLogWriterLap("OPE_LOG_EQUIP_CLICK_CAMERA_ICON", equipment.EquipmentId, camera.CameraId);
+            imageArea_AreaModeChange(this._areaMode);
+            StartTimeLineDataGetThread(this.TLControl.DisplayDate.AddDays(-1), this.TLControl.DisplayDate.AddDays(2).AddSeconds(-1));
         }
 
         #endregion

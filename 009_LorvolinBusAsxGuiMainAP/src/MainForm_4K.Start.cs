@@ -24,6 +24,7 @@ using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Gui.ScalingLibrary;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
@@ -79,6 +80,43 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     item.ToolTipText = null;
                 }
             }
+
+            WireWpfControls();
+        }
+
+        /// <summary>
+        /// WPF の部品のイベント (the designer holds them in element hosts but wires none of them):
+        /// 機器ツリー (押してノードを選び・ドラッグの開始点、離してライブ・機器の操作、キー、右クリックメニュー;
+        /// 検索用の機器ツリーも同じ; MainForm's designer wires its trees alike)、機器の右クリックメニュー
+        /// (ブラウザ、マイクのブラウザ、アイコンの再表示)、おまかせSD再生、ダウンロード期間の日付
+        /// </summary>
+        private void WireWpfControls()
+        {
+            foreach (EventTreeControl tree in new EventTreeControl[] { this.tvwEquipments, this.tvwSearchRecorder })
+            {
+                tree.MouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.tvwEquipments_MouseLeftButtonDown2);
+                tree.MouseLeftButtonUp += new System.Windows.Input.MouseButtonEventHandler(this.tvwEquipmentsTree_MouseUp);
+                tree.KeyPress += new System.Windows.Input.KeyEventHandler(this.tvwEquipmentsTree_KeyPress);
+                tree.ContextMenuOpening += new System.Windows.Controls.ContextMenuEventHandler(this.tvwEquipments_ContextMenuOpening);
+                tree.QueryContinueDrag += new System.Windows.QueryContinueDragEventHandler(this.tvwEquipments_QueryContinueDrag);
+            }
+
+            if (this.cmnEquipment.Items.Count == 0)
+            {
+                this.cmnEquipment.Items.Add(this.cmnEquipmentStartBrowser);
+                this.cmnEquipment.Items.Add(this.cmnMicStartBrowser);
+                this.cmnEquipment.Items.Add(this.cmnEquipmentSeparator);
+                this.cmnEquipment.Items.Add(this.cmnEquipmentResetIcon);
+            }
+            this.cmnEquipment.Opened += new System.Windows.RoutedEventHandler(this.cmnEquipment_Opening);
+            this.cmnEquipmentStartBrowser.Click += new System.Windows.RoutedEventHandler(this.cmnEquipmentStartBrowser_Click);
+            this.cmnMicStartBrowser.Click += new System.Windows.RoutedEventHandler(this.cmnMicStartBrowser_Click);
+            this.cmnEquipmentResetIcon.Click += new System.Windows.RoutedEventHandler(this.cmnEquipmentResetIcon_Click);
+            this.cmnEquipmentResetIcon.Header = this._mainRM.GetString("CMN_RESET_ICON");
+
+            this.chkSdPlay.StandardCheckedChanged += new EventHandler(this.chkSdPlay_CheckedChanged);
+            this.dtpDownloadFromDate.ValueChanged += new EventHandler(this.cboDownloadDateTime_SelectionChangeCommitted);
+            this.dtpDownloadToDate.ValueChanged += new EventHandler(this.cboDownloadDateTime_SelectionChangeCommitted);
         }
 
         #endregion
@@ -452,7 +490,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             TLControl.ControlGoToUnknownRecEvent += new TimeLineControlEventHandler(TimeLinePanel_GoToUnknownRecEvent);
             TLControl.ControlDateChange += new TimeLineControlEventHandler(TimeLinePanel_DateChange_Event);
             TLControl.ControlSelectedCameraChange += new TimeLineControlEventHandler(TimeLinePanel_SelectedCameraChange_Event);
-            TLControl.ControlOutputLog += new OutputLogEventHandler(TimeLinePanel_WriteLog_Event);
+            TLControl.ControlOutputLog += new Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.OutputLogEventHandler(TimeLinePanel_WriteLog_Event);
         }
 
         /// <summary>
