@@ -529,77 +529,42 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         #region 通知一覧 (アラーム・装置障害)
 
         /// <summary>
-        /// アラーム通知一覧を取得する: an update adds the alarms of the equipment shown, a full read
-        /// replaces the rows (the console's AlarmLogControl). Each row keeps its log in Tag.
+        /// アラーム通知一覧を取得する (AlarmLog コマンド): a full read replaces the rows, an update adds
+        /// the logs not shown yet on top (MainForm alike). Each row keeps its log in Tag.
         /// </summary>
         /// <param name="alarmUpdateFlg">アラームの更新かどうか</param>
         private void GetAlarmLogInfo(bool alarmUpdateFlg)
         {
-            if (!PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_ALARMLOG))
-            {
-                return;
-            }
-            Collection<LogInfoModel> logs = new Collection<LogInfoModel>();
-            if (alarmUpdateFlg)
-            {
-                if (ASDBRemoteObjectManager.Instance.ASDB.GetAlarmLog(ShownEquipmentIds(this.lvwAlarmLog), ref logs) == (int)DBConstant.DBReturnCode.Success)
-                {
-                    SetLogRows(this.lvwAlarmLog, logs, alarmUpdateFlg, this._maxDispAlarmLog, true);
-                }
-            }
-            else
-            {
-                this.lvwAlarmLog.Items.Clear();
-                if (ASDBRemoteObjectManager.Instance.ASDB.GetAlarmLog2(false, ref logs) == (int)DBConstant.DBReturnCode.Success)
-                {
-                    SetLogRows(this.lvwAlarmLog, logs, alarmUpdateFlg, this._maxDispAlarmLog, true);
-                }
-            }
-        }
-
-        /// <summary>
-        /// 装置障害通知一覧を取得する (アラーム通知と同じ; the console's HardwareErrorLogControl)
-        /// </summary>
-        /// <param name="alarmUpdateFlg">アラームの更新かどうか</param>
-        private void GetTroubleNoticeInfo(bool alarmUpdateFlg)
-        {
-            if (!PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_HARDWAREERRORLOG))
+            CommandInfo commandInfo;
+            PermissionController.Instance.QueryCommand(COMMAND_TYPE_ALARMLOG, null, out commandInfo);
+            if (commandInfo == null || !commandInfo.CommandStatus.Equals(CommandStatus.Success))
             {
                 return;
             }
             Collection<LogInfoModel> logs;
-            if (alarmUpdateFlg)
+            if (((IAlarmLog)commandInfo.Command).GetAlarmLog(false, out logs) == (int)DBConstant.DBReturnCode.Success)
             {
-                if (ASDBRemoteObjectManager.Instance.ASDB.GetHardwareErrorLog(ShownEquipmentIds(this.lvwTroubleNotice), out logs) == (int)DBConstant.DBReturnCode.Success)
-                {
-                    SetLogRows(this.lvwTroubleNotice, logs, alarmUpdateFlg, this._maxDispHardwareErrorLog, false);
-                }
-            }
-            else
-            {
-                this.lvwTroubleNotice.Items.Clear();
-                if (ASDBRemoteObjectManager.Instance.ASDB.GetHardwareErrorLog(false, out logs) == (int)DBConstant.DBReturnCode.Success)
-                {
-                    SetLogRows(this.lvwTroubleNotice, logs, alarmUpdateFlg, this._maxDispHardwareErrorLog, false);
-                }
+                SetLogRows(this.lvwAlarmLog, logs, alarmUpdateFlg, this._maxDispAlarmLog, true);
             }
         }
 
         /// <summary>
-        /// 一覧に出ている行の機器 (更新はその機器のログを尋ねる)
+        /// 装置障害通知一覧を取得する (HardwareErrorLog コマンド; アラーム通知と同じ)
         /// </summary>
-        private static int[] ShownEquipmentIds(ListView list)
+        /// <param name="alarmUpdateFlg">アラームの更新かどうか</param>
+        private void GetTroubleNoticeInfo(bool alarmUpdateFlg)
         {
-            List<int> ids = new List<int>();
-            foreach (ListViewItem item in list.Items)
+            CommandInfo commandInfo;
+            PermissionController.Instance.QueryCommand(COMMAND_TYPE_HARDWAREERRORLOG, null, out commandInfo);
+            if (commandInfo == null || !commandInfo.CommandStatus.Equals(CommandStatus.Success))
             {
-                LogInfoModel log = item.Tag as LogInfoModel;
-                if (log != null && !ids.Contains(log.EquipmentId))
-                {
-                    ids.Add(log.EquipmentId);
-                }
+                return;
             }
-            return ids.ToArray();
+            Collection<LogInfoModel> logs;
+            if (((IHardwareErrorLog)commandInfo.Command).GetHardwareErrorLog(false, out logs) == (int)DBConstant.DBReturnCode.Success)
+            {
+                SetLogRows(this.lvwTroubleNotice, logs, alarmUpdateFlg, this._maxDispHardwareErrorLog, false);
+            }
         }
 
         /// <summary>
@@ -616,6 +581,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (!alarmUpdateFlg)
             {
                 list.BeginUpdate();
+                list.Items.Clear();
             }
             list.ListViewItemSorter = null;
             int index = 0;

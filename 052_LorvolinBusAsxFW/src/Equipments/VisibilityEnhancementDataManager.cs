@@ -139,6 +139,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             // button edits, and no setting (the enhancement off).
             ImageEnhancement1 = EnhancementUser1, ImageEnhancement2 = EnhancementUser2, ImageEnhancement3 = EnhancementUser3,
             ImageEnhancement4 = EnhancementUser4, NoSetting = NoProcessing,
+            // Its large-display edition's (009 MainForm_4K) names of the same four, by what each is kept
+            // for (ProcMode): night, automatic (the evening-sun one), snow, fog.
+            Night = EnhancementUser1, Auto = EnhancementUser2, Snowy = EnhancementUser3, Foggy = EnhancementUser4,
         }
 
         /// <summary>
@@ -152,6 +155,18 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             forBrightEveningSun = EnhancementInfoUserType.User2,
             forRainySnowyDay = EnhancementInfoUserType.User3,
             forFog = EnhancementInfoUserType.User4,
+        }
+
+        /// <summary>
+        /// 画質改善の設定番号 under the large-display main window's (009 MainForm_4K) names: the same user
+        /// settings as ProcMode (its night, automatic, snow and fog selections).
+        /// </summary>
+        public enum VISIBILITY_ENHANCEMENT_DATA_INDEX
+        {
+            ENHANCEMENT_MODE_NIGHT = ProcMode.forElectricLight,
+            ENHANCEMENT_MODE_AUTO = ProcMode.forBrightEveningSun,
+            ENHANCEMENT_MODE_SNOW = ProcMode.forRainySnowyDay,
+            ENHANCEMENT_MODE_FOGGY = ProcMode.forFog,
         }
 
         /// <summary>
