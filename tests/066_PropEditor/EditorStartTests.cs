@@ -15,6 +15,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
     /// value into the open properties, and the file written from them reads back with the change;
     /// a page refuses a value its check rejects.
     /// </summary>
+    [Collection("AsDB databases")]
     public class EditorStartTests : IDisposable
     {
         private const string Asm = "{BCE0956B-70FF-46FA-80D5-FCD602E7483A}";
