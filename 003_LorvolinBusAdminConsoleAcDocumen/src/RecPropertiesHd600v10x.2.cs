@@ -216,6 +216,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			m_fGetValue.Add((int)RecPropertyKey.UserAndBasicFunction_FrontPanel_AutoLogout                , new RecProperties.GetValInt(GetValUsrBaseFrontPanelAutoLogout));
 			m_fGetValue.Add((int)RecPropertyKey.UserAndBasicFunction_FrontPanel_QuickLogin                , new RecProperties.GetValInt(GetValUsrBaseFrontPanelQuickLogin));
 			m_fGetValue.Add((int)RecPropertyKey.UserAndBasicFunction_PSData_PSDuser                       , new RecProperties.GetValString(GetValUsrBasePSDataPSDuser));
+			// HD600's own remote-setting values its setters keep up to date (PropIndexRemote)
+			RegisterRemoteValues(true);
         }
 
 		/// <summary>
@@ -408,6 +410,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			m_fSetValue.Add((int)RecPropertyKey.UserAndBasicFunction_FrontPanel_AutoLogout                , new RecProperties.SetValInt(SetValUsrBaseFrontPanelAutoLogout));
 			m_fSetValue.Add((int)RecPropertyKey.UserAndBasicFunction_FrontPanel_QuickLogin                , new RecProperties.SetValInt(SetValUsrBaseFrontPanelQuickLogin));
 			m_fSetValue.Add((int)RecPropertyKey.UserAndBasicFunction_PSData_PSDuser                       , new RecProperties.SetValString(SetValUsrBasePSDataPSDuser));
+			// HD600's own remote-setting values its setters keep up to date (PropIndexRemote)
+			RegisterRemoteValues(false);
 		}
 	}
 }

@@ -67,6 +67,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         OK = 0,
         CMPLTS_RSULT = 0,
         ERR_INVALID = 1,
+        // PropEditor's HD600 audio page and RS485 camera dialog name these
+        None = OK,
+        GeneralError = ERR_INVALID,
     }
 
     /// <summary>

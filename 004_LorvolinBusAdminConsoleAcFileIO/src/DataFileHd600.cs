@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
 
 
-  public class DataFileCtrlHd600v10x : DataFileCtrlHd600
+  public partial class DataFileCtrlHd600v10x : DataFileCtrlHd600
 	{
     protected override int NdrModelNo
     {

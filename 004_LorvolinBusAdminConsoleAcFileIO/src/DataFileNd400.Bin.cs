@@ -177,9 +177,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         #endregion
 
         #region 書き込み
-        private static void WritePropertiesNd4(byte[] data, int limit, RecProperties propRec)
+        // HD600 (DataFileCtrlHd600v10x) writes its block with these too, from its own start
+        internal static void WritePropertiesNd4(byte[] data, int limit, RecProperties propRec, int start = ND4_HEADER_SIZE)
         {
-            Nd4Writer w = new Nd4Writer(data, ND4_HEADER_SIZE, limit);
+            Nd4Writer w = new Nd4Writer(data, start, limit);
             foreach (int kind in propRec.GetValuePropertyKinds())
             {
                 int dims;
@@ -326,9 +327,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         #endregion
 
         #region 読み込み
-        private static void ReadPropertiesNd4(byte[] data, RecProperties propRec)
+        internal static void ReadPropertiesNd4(byte[] data, RecProperties propRec, int start = ND4_HEADER_SIZE, int end = -1)
         {
-            Nd4Reader r = new Nd4Reader(data, ND4_HEADER_SIZE, data.Length - 5);
+            Nd4Reader r = new Nd4Reader(data, start, (0 > end) ? data.Length - 5 : end);
             while (true)
             {
                 ushort kind = r.UShort();

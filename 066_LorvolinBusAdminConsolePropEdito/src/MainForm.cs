@@ -247,15 +247,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             // and version already held in DevInfo.
             if ( m_actionMode == ActionMode.Debug )
             {
-#if SELECT_MODEL_VER_FORM
                 SelectModelVerForm dlg = new SelectModelVerForm();
                 DialogResult dResult = dlg.ShowDialog();
                 dlg.Dispose();
-#else
-                // The model selection dialog is not in the build (PropEditor.csproj); Program never
-                // starts the editor in Debug mode.
-                DialogResult dResult = DialogResult.Cancel;
-#endif
                 if ( DialogResult.Cancel == dResult )
                 {
                     ////デバッグ時は、処理を戻す
@@ -602,10 +596,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         private void MainForm_FormClosing( object sender, FormClosingEventArgs e )
         {
             // Leaving for download, upload or the ND300 tool first asks to save the edits. A plain
-            // close (None) and the ND200 handoff skip that prompt. A Cancel keeps the form open
+            // close (None) and the ND200 handoff skip that prompt, except in the modes without a
+            // menu (started by a console), where closing is the only way out: there it asks too and
+            // saves into the file it was given (SaveEditingData). A Cancel keeps the form open
             // and clears the pending handoff.
             if ( (OtherAppIds.AdminNd200 != m_otherApp) &&
-                 ((int)m_otherApp != (int)OtherAppIds.None) &&
+                 (((int)m_otherApp != (int)OtherAppIds.None) ||
+                  ((m_actionMode != ActionMode.PSSCT) && (m_actionMode != ActionMode.Debug))) &&
                  (!this.SaveEditingData()) )
             {
                 e.Cancel = true;

@@ -21,6 +21,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             NX300 = 8,  //NX300
             NX200 = 9,  //NX200
             All = 10,   //すべて
+            // The model/version dialog (SelectModelVerForm) lists the models under these names:
+            // HD616/HD716 the HD600/HD700 (as 027's BinaryConvert names them), NA the ND400 (the
+            // one given its latest version), HCA/HC the two recorders handed to their own admin
+            // tools (ND300, ND200), NP700_N3 the model its versions are read for (Nx4: NX400).
+            NA = ND400,
+            HCA = ND300,
+            HC = ND200,
+            HD616 = HD600,
+            HD716 = HD700,
+            NP700_N3 = NX400,
         };
 
         //機種別バージョンコード

@@ -58,5 +58,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         HD700V22_228 = MngDeviceInfo.ModelVerCode.HD700v22x,
         HD700V22_500 = MngDeviceInfo.ModelVerCode.HD700v22x,
         HD700V22_502 = MngDeviceInfo.ModelVerCode.HD700v22x,
+        // The model/version dialog's recorders that need the ND200 / ND300 admin tool
+        NV200V3030 = MngDeviceInfo.ModelVerCode.Nd2,
+        Nx4VMY150 = MngDeviceInfo.ModelVerCode.Nd3,
     }
 }

@@ -94,11 +94,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 return 0;
             }
 
-            // ND400 : 機種・バージョンの組を探してメインフォームで開く
-            // （HD600 / HD700 のページはビルドに入っていない（PropEditor.csproj）：対応エディタなし）
+            // ND400 / HD600 / HD700 : 機種・バージョンの組を探してメインフォームで開く
             int model = -1;
             int version = -1;
-            foreach (MngDeviceInfo.ModelCode code in new[] { MngDeviceInfo.ModelCode.ND400 })
+            foreach (MngDeviceInfo.ModelCode code in new[] { MngDeviceInfo.ModelCode.ND400, MngDeviceInfo.ModelCode.HD600, MngDeviceInfo.ModelCode.HD700 })
             {
                 for (int v = 0; v <= (int)MngDeviceInfo.VersionCode.VerNone; v++)
                 {
@@ -120,6 +119,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             }
             MainApp.DevInfo.IndexModel = model;
             MainApp.DevInfo.IndexVersion = version;
+            if (ActionMode.PSSCT != MainApp.ActionCooperation)
+            {
+                // 起動元（コンソール）から渡された設定：編集結果はこのファイルに保存する（MainForm.SaveEditingData）
+                MainApp.DevInfo.DefaultFile = fileName;
+            }
 
             MainForm form = new MainForm(MainApp.ActionCooperation);
             MainApp.MainForm = form;

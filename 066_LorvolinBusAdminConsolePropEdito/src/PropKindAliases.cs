@@ -428,3 +428,57 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int ADRSENDTBLALARM = (int)RecProperties.PropRecKind.SrvMailAlmMail;
     }
 }
+namespace Lorvolin.Bus.AdminConsole.PropEditor
+{
+    /// <summary>
+    /// ND400 camera registration dialog (v4.3): the model codes it tells apart (RecRegstCam), the
+    /// camera's default HTTP port. The generic camera (CAM91) is model 91, the ONVIF camera whose
+    /// rate, resolution and quality are entered by hand; the camera with microphone linkage is the
+    /// one model v4.3 adds together with the linkage setting (109, through model/compression 329).
+    /// No table holds a fixed all-channel model or the audio/MKV compressions: those names match
+    /// no code (negative: never a model or compression code), so no row is fixed and a linkage
+    /// partner is refused.
+    /// </summary>
+    public static partial class MainApp
+    {
+        public static class CameraModelVal
+        {
+            public const int CAM91 = (int)RecProperties.RecRegstCam.SetupOnvif;
+            public const int PANA_BB_SL100_FP = (int)RecProperties.RecRegstCam.SetupSmr10;
+        }
+        public static class SpCameraModelVal { public const int ALLCH = -1; }
+        public static class CamModelCompressKind
+        {
+            public const int AUDIO = -1;
+            public const int MKV_60M_2048K = -2, MKV_30M_4096K = -3, MKV_30M_2048K = -4, MKV_15M_2048K = -5,
+                MKV_15M_1024K = -6, MKV_7_5M_512K = -7, MKV_3_75M_256K = -8;
+        }
+        public const int DefaultPortNo = 80;
+    }
+}
+namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
+{
+    /// <summary>compression the v4.3 dialog needs for a hand-set rate (see MainApp.CamModelCompressKind)</summary>
+    public static class CamModelCompress { public const int Camera_Model_Compress_MKV = -2; }
+}
+namespace Lorvolin.Bus.AdminConsole.PropEditor
+{
+    /// <summary>model/version dialog: the models its data conversion offers (027 BinaryConvert)</summary>
+    public static class eModelIds
+    {
+        public const int NV200 = (int)AcForms.BinaryConvert.eBinaryModelIds.NV200;
+        public const int ND400 = (int)AcForms.BinaryConvert.eBinaryModelIds.ND400;
+        public const int NV300 = (int)AcForms.BinaryConvert.eBinaryModelIds.NV300;
+    }
+    /// <summary>
+    /// model/version dialog: the version words it offers for the two recorders handed to their own
+    /// admin tools (ND300, ND200). Their one version in MngDeviceInfo is "no setting" (word
+    /// 110000002), so every mask is that word.
+    /// </summary>
+    public static class eRemoConfType
+    {
+        public const int HC_180V_MASK = 110000002, HC_170V_MASK = 110000002, HC_165V_MASK = 110000002;
+        public const int HCA_AH110V_MASK = 110000002, HCA_AH120V_MASK = 110000002, HCA_AH130V_MASK = 110000002;
+        public const int HCA_SP210V_MASK = 110000002, HCA_SP220V_MASK = 110000002;
+    }
+}

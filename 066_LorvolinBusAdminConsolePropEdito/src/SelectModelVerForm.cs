@@ -413,7 +413,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 }
 
                 //管理ツールの実行パスを見る
-                if ((int)Lorvolin.Bus.AdminConsole.MngDeviceInfo.ModelVerCode.NV200V3030 ==
+                if ((int)ModelVersionIds.NV200V3030 ==
                     MainApp.DevInfo.IdxModelVer)
                 {
                     //exeが無い場合は、ユーザーに指定してもらう
@@ -436,7 +436,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                         MainApp.OtherAppPathFiles[(int)MainApp.RECORDER_PATH_IDX.RECORDER_APP_ND2] = filePath;
                     }
                 }
-                else if ((int)Lorvolin.Bus.AdminConsole.MngDeviceInfo.ModelVerCode.Nx4VMY150 ==
+                else if ((int)ModelVersionIds.Nx4VMY150 ==
                         MainApp.DevInfo.IdxModelVer)
                 {
                     //exeが無い場合は、ユーザーに指定してもらう

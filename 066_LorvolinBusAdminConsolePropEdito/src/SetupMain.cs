@@ -77,15 +77,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             devicePagesTable[26] = new SetupMain.DevicePagesTable(RecNd400v51x);   // ND400 v5.1.x
             devicePagesTable[27] = new SetupMain.DevicePagesTable(RecNd400v51x);   // ND400 v5.1.x
             devicePagesTable[28] = new SetupMain.DevicePagesTable(RecNd400v51x);   // ND400 v5.1.x
-#if HD600_PAGES // the HD600 pages are not in the build (PropEditor.csproj)
             devicePagesTable[32] = new SetupMain.DevicePagesTable(RecHd600v10x);   // HD600 v1.0.x
             devicePagesTable[33] = new SetupMain.DevicePagesTable(RecHd600v22x);   // HD600 v2.2.x
             // Slots 34 and 35 reuse the v1.0.x and v2.2.x HD600 tables; the trailing comments name
             // the firmware each slot serves, not the table it uses.
             devicePagesTable[34] = new SetupMain.DevicePagesTable(RecHd600v10x);   // HD600 v7.1.x
             devicePagesTable[35] = new SetupMain.DevicePagesTable(RecHd600v22x);   // HD600 v9.1.x
-
-#endif
 
             /// 상기에서 생성한 테이블로부터 단말별 테이블 생성
             SetupMain.DevicePagesTable createFunc = devicePagesTable[MainApp.DevInfo.IdxModelVer];
@@ -562,9 +559,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
-#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV32),   /* カメラ 登録 */
-#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -632,9 +627,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
-#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV32),   /* カメラ 登録 */
-#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -702,9 +695,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
-#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV32),   /* カメラ 登録 */
-#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -772,9 +763,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
-#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV43),   /* カメラ 登録 */
-#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -842,9 +831,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 setupPagesCreateFunc[idIdx++] = new Type[] // カメラ
                 {
-#if ND400_CAMREGIST_V32_V43 // their registration forms are not in the build (PropEditor.csproj)
                     typeof(PageRecCamRegistV43),   /* カメラ 登録 */
-#endif
                     typeof(PageRecCamGroup),    /* カメラ グループ*/
                     typeof(PageRecCamSequence), /* カメラ シーケンス */
                 };
@@ -879,7 +866,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         }
         #endregion
 
-#if HD600_PAGES
         ////////////////////////////////////////////////////////////////////////////////////
         /// HD600
         ////////////////////////////////////////////////////////////////////////////////////
@@ -1040,6 +1026,5 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             return setupPagesCreateFunc;
         }
         #endregion
-#endif
     }
 }

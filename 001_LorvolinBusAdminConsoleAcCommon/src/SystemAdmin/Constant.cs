@@ -278,6 +278,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         CHINA = CH,
         TW = 4,
         RussiaOnly = 5,
+        // PropEditor's HD600 event pages name the domestic (Japan) destination so
+        Japan = J,
+        Domestic = J,
+        Ta = J,
     }
 
     //============================================================

@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Reset before the lookup so that a failed lookup does not leave a stale count behind.
             m_stepCount = 0;
             // ステップ数取得
-            errorCode = MainApp.PropRec.GetArrayLength(PropKey.KEY_DISPMON1_1STEP_SCREEN, out m_stepCount);
+            errorCode = MainApp.PropRec.GetArrayLength(PropKey.KEY_DISPMON1_1STEP_SCREEN, ref m_stepCount);
             if (errorCode != 0)
             {
                 // A failed length lookup aborts loading, because every later array index depends
@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // 値設定
                 CommonForm.SetComboBoxDefaultIndex(PropKey.KEY_DISPMON1_1STEP_SCREEN, i, comboItemScreen);
                 string value = string.Empty;
-                MainApp.PropRec.GetValue(PropKey.KEY_DISPMON1_1STEP_PRESET, i, out value);
+                MainApp.PropRec.GetValue(PropKey.KEY_DISPMON1_1STEP_PRESET, i, ref value);
                 txtItemPreset.Text = value;
                 CommonForm.SetComboBoxDefaultIndex(PropKey.KEY_DISPMON1_1SET_STEP, i, comboDwellTime);
             }

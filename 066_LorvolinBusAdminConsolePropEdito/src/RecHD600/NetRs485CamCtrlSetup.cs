@@ -115,9 +115,9 @@ public class NetRs485CamCtrlSetup : CommonForm
         // The row count comes from the CameraPort array length. If it cannot be read, the load is
         // aborted with an exception rather than building a partial list.
         int result = MainApp.PropRec.GetArrayLength((int)RecProperties.GTagID.CameraPort, ref m_cameraPortCount);
-		if (result != (int)RecProperties.ErrorCode.None)
+		if (result != (int)ErrorCode.None)
 		{
-			throw new AdminConsoleException((int)RecProperties.ErrorCode.GeneralError);
+			throw new AdminConsoleException((int)ErrorCode.GeneralError);
 		}
 
         //要素の数だけ配列を作成
@@ -182,11 +182,11 @@ public class NetRs485CamCtrlSetup : CommonForm
             {
                 //入力チェック
                 result = PropRec.CheckValue((int)RecProperties.GTagID.CameraPort, m_controls[i].GetInternalVal());
-                if (result != (int)RecProperties.ErrorCode.None)
+                if (result != (int)ErrorCode.None)
                 {
                     // The failing combo travels inside the exception, so the catch below can point
                     // the error at that row.
-                    throw new AdminConsoleException((int)RecProperties.ErrorCode.GeneralError, m_controls[i]);
+                    throw new AdminConsoleException((int)ErrorCode.GeneralError, m_controls[i]);
                 }
             }
 

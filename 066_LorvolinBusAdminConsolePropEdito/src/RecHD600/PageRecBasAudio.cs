@@ -178,7 +178,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // On the first invalid channel, the error is shown on that channel's combo and
                 // false is returned. In that case RcvIntForPC is not saved.
                 result = MainApp.PropRec.CheckValue((int)isEnum.Key, value);//入力
-                if (result != (int)RecProperties.ErrorCode.None)
+                if (result != (int)ErrorCode.None)
                 {
                     CommonControl.Error(this, cb, result);
                     return false;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using static Lorvolin.Bus.AdminConsole.PropEditor.CommonForm;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {

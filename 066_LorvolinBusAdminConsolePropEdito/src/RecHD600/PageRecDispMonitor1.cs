@@ -92,18 +92,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		{
 			// Items are added before the default index is set. Each key must match the one
 			// SaveProperties writes back.
-			base.CommonForm.AddComboBoxItems(160, this.comboTimeDateDisplay);
-			base.CommonForm.SetComboBoxDefaultIndex(160, this.comboTimeDateDisplay);
-			base.CommonForm.AddComboBoxItems(161, this.comboCameraTitleDisplay);
-			base.CommonForm.SetComboBoxDefaultIndex(161, this.comboCameraTitleDisplay);
-			base.CommonForm.AddComboBoxItems(162, this.comboAlarmDisplay);
-			base.CommonForm.SetComboBoxDefaultIndex(162, this.comboAlarmDisplay);
-			base.CommonForm.AddComboBoxItems(163, this.comboLoginScreen);
-			base.CommonForm.SetComboBoxDefaultIndex(163, this.comboLoginScreen);
-			base.CommonForm.AddComboBoxItems(164, this.comboSecretView);
-			base.CommonForm.SetComboBoxDefaultIndex(164, this.comboSecretView);
-			base.CommonForm.AddComboBoxItems(169, this.comboSequenceTiming);
-			base.CommonForm.SetComboBoxDefaultIndex(169, this.comboSequenceTiming);
+			CommonForm.AddComboBoxItems(160, this.comboTimeDateDisplay);
+			CommonForm.SetComboBoxDefaultIndex(160, this.comboTimeDateDisplay);
+			CommonForm.AddComboBoxItems(161, this.comboCameraTitleDisplay);
+			CommonForm.SetComboBoxDefaultIndex(161, this.comboCameraTitleDisplay);
+			CommonForm.AddComboBoxItems(162, this.comboAlarmDisplay);
+			CommonForm.SetComboBoxDefaultIndex(162, this.comboAlarmDisplay);
+			CommonForm.AddComboBoxItems(163, this.comboLoginScreen);
+			CommonForm.SetComboBoxDefaultIndex(163, this.comboLoginScreen);
+			CommonForm.AddComboBoxItems(164, this.comboSecretView);
+			CommonForm.SetComboBoxDefaultIndex(164, this.comboSecretView);
+			CommonForm.AddComboBoxItems(169, this.comboSequenceTiming);
+			CommonForm.SetComboBoxDefaultIndex(169, this.comboSequenceTiming);
 		}
 
 		public override bool SaveProperties()

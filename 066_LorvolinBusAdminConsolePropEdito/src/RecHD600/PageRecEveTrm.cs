@@ -187,7 +187,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // The detail link exists only outside Japan, so the dialog cannot be reached from
                 // Japan builds.
-                if (AcCommon.SharedInstance.CountryDestinationType != SystemAdmin.CountryDestinationTypes.Japan)        // 国番用リンクラベル
+                if (AcCommon.SharedInstance.CountryDestinationType != AcCommon.SystemAdmin.CountryDestinationTypes.Japan)        // 国番用リンクラベル
                 {
                     linkAdvancedForTrm = this.linkAdvanced.Clone();
                     // The row index goes into the Tag so the shared click handler knows which
@@ -203,7 +203,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 panelAlarm.Controls.Add(panelPresetlist);
                 panelAlarm.Controls.Add(panelOutlist);
                 panelAlarm.Controls.Add(panelTrmSetuplist);
-                if (AcCommon.SharedInstance.CountryDestinationType != SystemAdmin.CountryDestinationTypes.Japan)
+                if (AcCommon.SharedInstance.CountryDestinationType != AcCommon.SystemAdmin.CountryDestinationTypes.Japan)
                 {
                     panelAlarm.Controls.Add(linkAdvancedForTrm);
                 }

@@ -149,7 +149,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				// The detail link exists only outside the domestic market. Elsewhere linkAdv stays
 				// null, and the second check keeps it from being added.
 				linkAdv			= null;
-				if (AcCommon.AcCommon.SharedInstance.CountryDestinationType != AcCommon.AcCommon.SystemAdmin.CountryDestinationTypes.Domestic) {
+				if (AcCommon.SharedInstance.CountryDestinationType != AcCommon.SystemAdmin.CountryDestinationTypes.Domestic) {
 					linkAdv			= linkAdvanced.Clone();
 					// Records the row index so the click handler knows which terminal's detail to
 					// open.
@@ -162,7 +162,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				panel.Controls.Add(pnlPreset);
 				panel.Controls.Add(pnlOutTrm);
 				panel.Controls.Add(pnlDetect);
-				if (AcCommon.AcCommon.SharedInstance.CountryDestinationType != AcCommon.AcCommon.SystemAdmin.CountryDestinationTypes.Domestic) {
+				if (AcCommon.SharedInstance.CountryDestinationType != AcCommon.SystemAdmin.CountryDestinationTypes.Domestic) {
 					panel.Controls.Add(linkAdv);
 				}
 				panelTrmAlarmTbl.Controls.Add(panel);

@@ -73,13 +73,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecNetCamCtrl_Load(object sender, EventArgs e)
         {
             int x = 0;
-            int ResIndex;
+            int ResIndex = 0;
             int CamIndex = 0;
             int val = 0;
 
             // The channel count is the array length of property 316; m_Controls gets one slot per
             // channel, indexed the same way as the property store.
-            MainApp.PropRec.GetArrayLength(316, out ResIndex);
+            MainApp.PropRec.GetArrayLength(316, ref ResIndex);
             this.m_Controls = new Control[ResIndex][];
 
             {
@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                             ComboBoxExt tmpL5Cmb = this.comboComp.Clone();
                             tmpL5Pan.Controls.Add(tmpL5Cmb);
                             this.m_Controls[CamIndex][(int)ItemInfo.ComboComp] = tmpL5Cmb;
-                            MainApp.PropRec.GetValue(315, CamIndex, out val);
+                            MainApp.PropRec.GetValue(315, CamIndex, ref val);
                             // The stored value is applied after the combo has been filled from the
                             // template, so it can pick one of the cloned items.
                             tmpL5Cmb.SetInternalVal(val);
@@ -161,7 +161,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         ComboBoxExt tmpL9Cmb = this.comboType.Clone();
                         tmpL9Pan.Controls.Add(tmpL9Cmb);
                         this.m_Controls[CamIndex][(int)ItemInfo.ComboType] = tmpL9Cmb;
-                        MainApp.PropRec.GetValue(316, k * (int)NumDefines.RowNum + j, out val);
+                        MainApp.PropRec.GetValue(316, k * (int)NumDefines.RowNum + j, ref val);
                         tmpL9Cmb.SetInternalVal(val);
 
                         tmpPanelCamera.Controls.Add(tmpL9Pan);

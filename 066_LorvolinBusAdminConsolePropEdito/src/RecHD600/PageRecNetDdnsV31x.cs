@@ -484,7 +484,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // Applies the text settings of property 431 to the host name box before its text is
             // filled in.
-            CommonControl.SetTextProperty(431, this.txtUpdateHostName);
+            PropEditor.CommonControl.SetTextProperty(431, this.txtUpdateHostName);
 
             // The value is reset to null before each read so that a read which leaves it unset
             // cannot carry the previous property's text into the next label.
@@ -637,7 +637,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // A nonzero result is an error code, passed to CommonControl.Error for display.
                 if (ret != 0)
                 {
-                    CommonControl.Error(this, this.txtUpdateHostName, ret);
+                    PropEditor.CommonControl.Error(this, this.txtUpdateHostName, ret);
                     // The early return comes before any SetValue call, so a failed check leaves
                     // the properties unchanged.
                     return false;

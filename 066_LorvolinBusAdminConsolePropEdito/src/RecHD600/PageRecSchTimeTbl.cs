@@ -217,7 +217,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			int[] dummy = null; // Dummy
 			// GetOption fills dummy with the program option values. dummy[i] supplies each link's
 			// caption, so it needs at least as many entries as there are link labels.
-			MainApp.PropRec.GetOption( PropDefRec.program, out dummy );
+			MainApp.PropRec.GetOption( PropDefRec.program, ref dummy );
 			for (int i = 0; i < m_lnklblPgs.Length; i++) {
 				m_lnklblPgs[i].Click += new EventHandler(lnklblPgs_Click);
 				// Tag is the program number passed to the program list form, matching the legend
@@ -251,17 +251,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			int retc = 0;
 
 			// プロパティ配列要素総数取得
-			retc = MainApp.PropRec.GetArrayLength(PropDefRec.format_day, out m_maxDayOfWeek);
+			retc = MainApp.PropRec.GetArrayLength(PropDefRec.format_day, ref m_maxDayOfWeek);
 			// Any failure to read an array length stops loading with the system error message. No
 			// table is drawn with a partial count.
 			if (retc != PropAccResult.SUCCEED) {
 				throw new PropEditorException(PropAccDef.MES_ID_SYSERR);
 			}
-			retc = MainApp.PropRec.GetArrayLength(PropDefRec.category_schselect, out m_maxProgram);
+			retc = MainApp.PropRec.GetArrayLength(PropDefRec.category_schselect, ref m_maxProgram);
 			if (retc != PropAccResult.SUCCEED) {
 				throw new PropEditorException(PropAccDef.MES_ID_SYSERR);
 			}
-			retc = MainApp.PropRec.GetArrayLength(PropDefRec.format_period, out m_maxPeriod);
+			retc = MainApp.PropRec.GetArrayLength(PropDefRec.format_period, ref m_maxPeriod);
 			if (retc != PropAccResult.SUCCEED) {
 				throw new PropEditorException(PropAccDef.MES_ID_SYSERR);
 			}
@@ -387,7 +387,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				// isEmpty starts as true, so the period is treated as empty unless IsEmpty reports
 				// otherwise. An empty period's panel is hidden, keeping an old bar from staying on
 				// screen.
-				MainApp.PropRec.IsEmpty( PropDefRec.format_period, dayIndex, period, out isEmpty );
+				MainApp.PropRec.IsEmpty( PropDefRec.format_period, dayIndex, period, ref isEmpty );
 				if (isEmpty) {
 					// Indexed as [day row, period]; the period matches the property store's period
 					// index.
@@ -397,12 +397,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 				// 各時間帯について
 				// 開始・終了時刻・プログラム番号を取得
-				int startHour, startMinute, endHour, endMinute, program;
-				MainApp.PropRec.GetValue( PropDefRec.time_start_h,  dayIndex, period, out startHour );
-				MainApp.PropRec.GetValue( PropDefRec.time_start_m,  dayIndex, period, out startMinute );
-				MainApp.PropRec.GetValue( PropDefRec.time_end_h,    dayIndex, period, out endHour );
-				MainApp.PropRec.GetValue( PropDefRec.time_end_m,    dayIndex, period, out endMinute );
-				MainApp.PropRec.GetValue( PropDefRec.program,       dayIndex, period, out program );
+				int startHour = 0, startMinute = 0, endHour = 0, endMinute = 0, program = 0;
+				MainApp.PropRec.GetValue( PropDefRec.time_start_h,  dayIndex, period, ref startHour );
+				MainApp.PropRec.GetValue( PropDefRec.time_start_m,  dayIndex, period, ref startMinute );
+				MainApp.PropRec.GetValue( PropDefRec.time_end_h,    dayIndex, period, ref endHour );
+				MainApp.PropRec.GetValue( PropDefRec.time_end_m,    dayIndex, period, ref endMinute );
+				MainApp.PropRec.GetValue( PropDefRec.program,       dayIndex, period, ref program );
 
 				// プログラム選択パネルの表示位置・サイズ・背景色設定
 				// 表示位置・サイズは、1440分=パネル横幅px値な比例式から

@@ -50,6 +50,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         public AcForms.ComboBoxExt ComboAlmMsg { get { return m_comboAlmMsg; } set { m_comboAlmMsg = value; } }                         // アラーム通知情報コンボ
         public System.Windows.Forms.Panel PanelMelbetecAlm { get { return m_panelMelbetecAlm; } set { m_panelMelbetecAlm = value; } }                  // NSアラームパネル
         public AcForms.ComboBoxExt ComboMelbetecAlm { get { return m_comboMelbetecAlm; } set { m_comboMelbetecAlm = value; } }                         // NSアラームコンボ
+        public AcForms.ComboBoxExt ComboPanaAlm { get { return m_comboMelbetecAlm; } set { m_comboMelbetecAlm = value; } }     // NSアラームコンボ (the time table dialog's name)
         public System.Windows.Forms.Panel PanelAlmMail { get { return m_panelAlmMail; } set { m_panelAlmMail = value; } }                  // アラームメールパネル
         public AcForms.ComboBoxExt ComboAlmMail { get { return m_comboAlmMail; } set { m_comboAlmMail = value; } }                         // アラームメールコンボ
 
@@ -138,6 +139,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         public Boolean FtpAlarm { get { return m_ftpAlarm; } set { m_ftpAlarm = value; } }          // FTPアラーム
         public Boolean AlarmMsg { get { return m_alarmMsg; } set { m_alarmMsg = value; } }          // アラーム通知情報
         public Boolean MelbetecAlarm { get { return m_melbetecAlarm; } set { m_melbetecAlarm = value; } }       // NSアラーム
+        public Boolean PanaAlarm { get { return m_melbetecAlarm; } set { m_melbetecAlarm = value; } }           // NSアラーム (the time table pages' name)
         public Boolean AlarmMail { get { return m_alarmMail; } set { m_alarmMail = value; } }       // アラームメール
 
         /// <summary>

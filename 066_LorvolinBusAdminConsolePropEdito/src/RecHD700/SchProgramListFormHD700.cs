@@ -38,9 +38,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             base.SchProgramListForm_Load(sender, e);
 
             // コンボボックス追加（録画レート）
-            int iRate;
+            int iRate = 0;
             CommonForm.AddComboBoxItems((int)AdrsList.MaxRecordingRate, comboResolution.GetInternalVal(), comboMaxRecRate);
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, out iRate);
+            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref iRate);
             // Stored rates 0 and 1 are shown as the first entry instead of being looked up by
             // value.
             if ((iRate == 0) || (iRate == 1))
@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             // 保存ボタン押下タイミングではなく、コンボボックス変更直後に値の見直し/チェックを行う。
             int iSelectBitRate = comboMaxRecRate.GetInternalVal();
             int iCurBitRate = 0;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, out iCurBitRate);
+            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref iCurBitRate);
             if (iSelectBitRate != iCurBitRate)
             {
                 // 録画レート（AdrsList.MaxRecordingRate）はフォームキャンセルできない値のため、
@@ -168,14 +168,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
 
             for (int i = 0; i < m_nMaxCameraCount; i++)
             {
-                MainApp.PropRec.GetValue((int)AdrsList.MaxSize1, ProgramNo, i, out iValue2);
+                MainApp.PropRec.GetValue((int)AdrsList.MaxSize1, ProgramNo, i, ref iValue2);
                 iRet = MainApp.PropRec.CheckValue((int)AdrsList.MaxSize1, newResolution, iRecRate, iValue2);
                 if (iRet != 0)
                 {
                     baOption = null;
                     // Assumes GetOption returns a non-empty array sorted so the last entry is the
                     // largest allowed; an empty array would make the index -1 and throw.
-                    MainApp.PropRec.GetOption((int)AdrsList.MaxSize1, newResolution, iRecRate, out baOption);
+                    MainApp.PropRec.GetOption((int)AdrsList.MaxSize1, newResolution, iRecRate, ref baOption);
 
                     // 値の大きい方で置き換える
                     if (baOption[(baOption.Length - 1)] < iValue2)
@@ -184,12 +184,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
                     }
                 }
 
-                MainApp.PropRec.GetValue((int)AdrsList.MinSize1, ProgramNo, i, out iValue2);
+                MainApp.PropRec.GetValue((int)AdrsList.MinSize1, ProgramNo, i, ref iValue2);
                 iRet = MainApp.PropRec.CheckValue((int)AdrsList.MinSize1, newResolution, iRecRate, iValue2);
                 if (iRet != 0)
                 {
                     baOption = null;
-                    MainApp.PropRec.GetOption((int)AdrsList.MinSize1, newResolution, iRecRate, out baOption);
+                    MainApp.PropRec.GetOption((int)AdrsList.MinSize1, newResolution, iRecRate, ref baOption);
 
                     // 値の大きい方で置き換える
                     if (baOption[(baOption.Length - 1)] < iValue2)
@@ -198,12 +198,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
                     }
                 }
 
-                MainApp.PropRec.GetValue((int)AdrsList.PostEventTime, ProgramNo, i, out iValue2);
+                MainApp.PropRec.GetValue((int)AdrsList.PostEventTime, ProgramNo, i, ref iValue2);
                 iRet = MainApp.PropRec.CheckValue((int)AdrsList.PostEventTime, newResolution, iRecRate, iValue2);
                 if (iRet != 0)
                 {
                     baOption = null;
-                    MainApp.PropRec.GetOption((int)AdrsList.PostEventTime, newResolution, iRecRate, out baOption);
+                    MainApp.PropRec.GetOption((int)AdrsList.PostEventTime, newResolution, iRecRate, ref baOption);
 
                     // 値の大きい方で置き換える
                     if (baOption[(baOption.Length - 1)] < iValue2)
@@ -236,35 +236,35 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             int iValue = 0;
 
             //	撮像解像度
-            frm.PropRec.GetValue((int)AdrsList.Resolution, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.Resolution, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.Resolution, ProgramNo, iRowIndex, iValue);
 
             // 撮像範囲最大
-            frm.PropRec.GetValue((int)AdrsList.MaxSize1, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.MaxSize1, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.MaxSize1, ProgramNo, iRowIndex, iValue);
 
             //	記録内容
-            frm.PropRec.GetValue((int)AdrsList.LogSize, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.LogSize, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.LogSize, ProgramNo, iRowIndex, iValue);
 
             //	撮像範囲最小
-            frm.PropRec.GetValue((int)AdrsList.MinSize1, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.MinSize1, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.MinSize1, ProgramNo, iRowIndex, iValue);
 
             //	事前記録時間
-            frm.PropRec.GetValue((int)AdrsList.PreEventTime, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.PreEventTime, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.PreEventTime, ProgramNo, iRowIndex, iValue);
 
             //	事後記録時間
-            frm.PropRec.GetValue((int)AdrsList.PostEventTime, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.PostEventTime, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.PostEventTime, ProgramNo, iRowIndex, iValue);
 
             //	事後ブックマーク記録時間
-            frm.PropRec.GetValue((int)AdrsList.PostEventTimeAd, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.PostEventTimeAd, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.PostEventTimeAd, ProgramNo, iRowIndex, iValue);
 
             //	事前ブックマーク記録時間
-            frm.PropRec.GetValue((int)AdrsList.PreEventTimeAd, ProgramNo, iRowIndex, out iValue);
+            frm.PropRec.GetValue((int)AdrsList.PreEventTimeAd, ProgramNo, iRowIndex, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.PreEventTimeAd, ProgramNo, iRowIndex, iValue);
 
             RefreshScheduleList();
@@ -283,7 +283,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             base.RefreshScheduleList();
 
             int iValue = 0;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, out iValue);
+            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref iValue);
 
             // Rows from index 8 onward are the image-size rows greyed out by rates 4 and 5; the
             // loop assumes the list has at least m_nMaxCameraCount items.
@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
 
             // チョイ劣モードの場合に限り、独自制限を見直す処理を行う
             int vRate = 0;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, out vRate);
+            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref vRate);
             // Matches the rows greyed out in RefreshScheduleList, so a grey row can never be
             // opened for editing.
             if (vRate == 4 || vRate == 5)
@@ -356,8 +356,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
 
             // 最大録画レートコピー
             // NowScheduleListに上記コンボボックス分の設定を行う
-            int iValue;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, iSrcProgram, out iValue);
+            int iValue = 0;
+            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, iSrcProgram, ref iValue);
             MainApp.PropRec.SetValue((int)AdrsList.MaxRecordingRate, ProgramNo, iValue);
             // 画面にも表示を反映させる
             if (comboMaxRecRate.Enabled)
@@ -372,35 +372,35 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             for (int i = 0; i < m_nMaxCameraCount; i++)
             {
                 //	撮像解像度
-                MainApp.PropRec.GetValue((int)AdrsList.Resolution, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.Resolution, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.Resolution, ProgramNo, i, iValue);
 
                 // 撮像範囲最大
-                MainApp.PropRec.GetValue((int)AdrsList.MaxSize1, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.MaxSize1, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.MaxSize1, ProgramNo, i, iValue);
 
                 //	記録内容
-                MainApp.PropRec.GetValue((int)AdrsList.LogSize, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.LogSize, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.LogSize, ProgramNo, i, iValue);
 
                 //	撮像範囲最小
-                MainApp.PropRec.GetValue((int)AdrsList.MinSize1, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.MinSize1, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.MinSize1, ProgramNo, i, iValue);
 
                 //	事前記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PreEventTime, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.PreEventTime, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.PreEventTime, ProgramNo, i, iValue);
 
                 //	事後記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PostEventTime, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.PostEventTime, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.PostEventTime, ProgramNo, i, iValue);
 
                 //	事後ブックマーク記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PostEventTimeAd, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.PostEventTimeAd, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.PostEventTimeAd, ProgramNo, i, iValue);
 
                 //	事前ブックマーク記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PreEventTimeAd, iSrcProgram, i, out iValue);
+                MainApp.PropRec.GetValue((int)AdrsList.PreEventTimeAd, iSrcProgram, i, ref iValue);
                 MainApp.PropRec.SetValue((int)AdrsList.PreEventTimeAd, ProgramNo, i, iValue);
             }
 
