@@ -1,5 +1,5 @@
 // Stand-in for the device-information pages the catalog commands of the device plug-ins read when a
-// device is registered (033 ND400, 062 ND300/ND200, 058 HD300 CatalogInfoComponent; 063 network
+// device is registered (033 ND400 and HD600, 062 ND300/ND200, 058 HD300 CatalogInfoComponent; 063 network
 // microphone): a recorder's camera list per channel (hdrinfo), its time zone and summer-time
 // changes (summerinfo, asgetinfo), the camera each terminal records (terminalinfo, session page)
 // and its network microphones (getmicinfo); a microphone's own address (getmicinfo_mic). Every
@@ -71,6 +71,13 @@ namespace DeviceStandIn
                     if (!session)
                     {
                         return new Response(403, "<html><body>Session error</body></html>");
+                    }
+                    if (req.Path.Contains("_hd600"))
+                    {
+                        // HD600: 16 terminals by 16 recording channels, 01 where terminal n records channel n
+                        sb.AppendFormat("<script>\r\nvar REC_TBL = new Array({0});\r\n</script>\r\n", string.Join(",", Enumerable.Range(0, 256).Select(
+                            k => (k / 16 == k % 16 && d.Cameras.Any(c => c.Channel == k / 16 + 1)) ? "01" : "00")));
+                        break;
                     }
                     // terminal n records the camera of channel n (00: none)
                     sb.AppendFormat("<script>\r\nvar CAM_TBL = new Array({0});\r\n</script>\r\n", string.Join(",",

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.RemoteObjects;
+using Lorvolin.Bus.Asx.Gui.SetupAp;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using Lorvolin.Bus.Tests.Equipments;
+using Xunit;
+
+namespace Lorvolin.Bus.Tests.SetupAp
+{
+    /// <summary>
+    /// Devices of the device stand-in with models of the catalogue (aplxml\Equipments.xml): an ND400
+    /// recorder on 127.0.0.43 with two cameras, and an independent H.265 camera on 127.0.0.45.
+    /// </summary>
+    public sealed class SetupDeviceFixture : IDisposable
+    {
+        public const string RecorderIp = "127.0.0.43", CameraIp = "127.0.0.45", Password = "rec43pass";
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "setup011_" + Guid.NewGuid().ToString("N"));
+        public readonly int HttpPort = DevicePluginFixture.FreePort();
+        private readonly Process m_standIn;
+        private readonly List<string> m_lines = new List<string>();
+
+        /// <summary>What the stand-in printed: one line per request with its answer's status.</summary>
+        public string Log
+        {
+            get { lock (m_lines) { return string.Join("\n", m_lines); } }
+        }
+
+        public SetupDeviceFixture()
+        {
+            Directory.CreateDirectory(Dir);
+            string data = Path.Combine(Dir, "devices.txt");
+            File.WriteAllLines(data, new[]
+            {
+                "device recorder " + RecorderIp + " ND400 2.00 REC0430001 02-00-00-00-43-01 admin " + Password + " none",
+                "channels 16",
+                "cam 1 H265_CAMERA 192.168.0.11 80 Gate",
+                "cam 2 H265_CAMERA 192.168.0.12 80 Parking lot",
+                "device camera " + CameraIp + " H265_CAMERA 1.00 CAM2650045 02-00-00-00-45-01 admin " + Password + " digest",
+            });
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(SetupDeviceFixture).Assembly.Location), "DeviceStandIn.exe");
+            string args = string.Format("{0} \"{1}\" {2} {3}", HttpPort, data, DevicePluginFixture.FreePort(), DevicePluginFixture.FreePort());
+            m_standIn = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string line;
+            while (null != (line = m_standIn.StandardOutput.ReadLine()) && "ready" != line)
+            {
+            }
+            new Thread(() => { string l; while (null != (l = m_standIn.StandardOutput.ReadLine())) { lock (m_lines) { m_lines.Add(l); } } }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            if (!m_standIn.HasExited)
+            {
+                m_standIn.Kill();
+                m_standIn.WaitForExit(5000);
+            }
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// Equipment registration (J6) as the setup program's equipment page does it: the registration
+    /// form reads the device's information ("Get information"), stores it ("Set"), and the page
+    /// lists it.
+    /// </summary>
+    [Collection("AsDB databases")]
+    public class EquipmentRegistrationTests : IClassFixture<SetupDeviceFixture>
+    {
+        private readonly SetupDeviceFixture m_fx;
+
+        public EquipmentRegistrationTests(SetupDeviceFixture fx)
+        {
+            m_fx = fx;
+        }
+
+        private static string DbFolder
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db"); }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Call(object o, string name)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action while closing any message box it shows; returns the boxes' texts.</summary>
+        private static List<string> ClosingMessageBoxes(Action action)
+        {
+            List<string> texts = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add((null == text) ? f.Text : (string)text.GetValue(f));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Fills the registration form as a user does, reads the device ("Get information", which
+        /// must show no message) and stores it ("Set"); then the equipment page lists the rows of
+        /// the kind's tab as (name, model, address, cameras).
+        /// </summary>
+        private string[][] RegisterAndList(short equipmentType, string address)
+        {
+            Directory.CreateDirectory(DbFolder);
+            foreach (string file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ASDBRemoteObject).Assembly.Location), "backup"), "*.db"))
+            {
+                File.Copy(file, Path.Combine(DbFolder, Path.GetFileName(file)), true);
+            }
+            RemoteObjectManager.Instance.RegisterRemoteObject(ASDBRemoteObjectManager.REMOTE_OBJECT_NAME);
+            Type setupData = typeof(LogOnForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
+            setupData.GetProperty("AdminFlag").SetValue(setupData.GetProperty("Instance").GetValue(null, null), AdminType.Admin, null);
+
+            using (MiddleItemEquipmentRegistForm form = new MiddleItemEquipmentRegistForm(equipmentType, null))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "txtIpAddress").Text = address;
+                Field<NumericUpDown>(form, "nudPort").Value = m_fx.HttpPort;
+                Field<TextBox>(form, "txtUserName").Text = "admin";
+                Field<TextBox>(form, "txtPassword").Text = SetupDeviceFixture.Password;
+                List<string> boxes = ClosingMessageBoxes(() => Call(form, "btnGetInfo_Click"));
+                Assert.True(0 == boxes.Count, string.Join(" | ", boxes) + "\n" + m_fx.Log);
+                Field<TextBox>(form, "txtEquipmentName").Text = "Store " + address;
+                Assert.Empty(ClosingMessageBoxes(() => Call(form, "btnSet_Click")));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            using (MiddleItemEquipmentMain page = new MiddleItemEquipmentMain())
+            {
+                page.CreateControl();
+                Field<TabControl>(page, "tabEquipmentType").SelectedIndex = equipmentType;
+                page.UpdateInformation();
+                return Field<ListView>(page, "lvwEquipmentList").Items.Cast<ListViewItem>()
+                    .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// J6: an ND400 recorder is registered with the cameras of its camera list, and the page
+        /// reads it back (every text column the list reads is filled).
+        /// </summary>
+        [Fact]
+        public void RecorderIsRegisteredWithItsCamerasAndListed()
+        {
+            string[] row = Assert.Single(RegisterAndList(EquipmentSetting.EquipmentTypeRecorder, SetupDeviceFixture.RecorderIp));
+            Assert.Equal(new[] { "Store " + SetupDeviceFixture.RecorderIp, "ND400", SetupDeviceFixture.RecorderIp, "2" }, row);
+        }
+
+        /// <summary>
+        /// J6: an independent camera is registered as its own one-camera equipment, reached at the
+        /// address typed, and listed on the camera tab.
+        /// </summary>
+        [Fact]
+        public void IndependentCameraIsRegisteredAndListed()
+        {
+            string[] row = Assert.Single(RegisterAndList(EquipmentSetting.EquipmentTypeIndependentCamera, SetupDeviceFixture.CameraIp));
+            Assert.Equal(new[] { "Store " + SetupDeviceFixture.CameraIp, "H265_CAMERA", SetupDeviceFixture.CameraIp, "1" }, row);
+        }
+    }
+}
