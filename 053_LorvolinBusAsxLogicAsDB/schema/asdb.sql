@@ -1,6 +1,8 @@
 -- asdb.db: master database (SQLiteDBConnection "Default"; "AttachLog" attaches asloginfo as db3
--- and asalarmlog as db4; useNewTable attaches asuserdb as db2). The programs copy this template
--- from backup\asdb.db (DatabaseMaintenance, DBDatafileRecovery); MakeTemplateDb builds it.
+-- and asalarmlog as db4; useNewTable attaches asuserdb as db2). MakeTemplateDb builds this template
+-- as backup\asdb.db (beside the programs); the install step places it in the data folder, and the
+-- database initialisation (DatabaseMaintenance) reads it from backup\ again. No program creates
+-- it at start.
 --
 -- Conventions the code relies on:
 -- * Declared types give the readers the .NET types they cast to (System.Data.SQLite):

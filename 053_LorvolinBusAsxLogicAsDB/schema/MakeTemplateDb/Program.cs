@@ -6,7 +6,8 @@ using System.Reflection;
 namespace Lorvolin.Bus.Asx.Logic.AsDB.Schema
 {
     /// <summary>
-    /// Makes the template databases that the programs copy from backup\*.db: one database per
+    /// Makes the template databases backup\*.db, which the install step places in the data folder
+    /// and the database initialisation (051 DatabaseMaintenance) copies from: one database per
     /// schema\*.sql, made anew on every run.
     /// Usage: MakeTemplateDb schemaDir outputDir suiteBinDir
     /// </summary>
