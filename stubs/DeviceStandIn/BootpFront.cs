@@ -1,10 +1,11 @@
 // Stand-in for the camera side of the BOOTP-style detection and IP change protocol (UDP 10668 in,
 // answers to the sender's port): a search request is answered by every camera with its model,
 // address, mask, gateway, HTTP port and version; an IP change request addressed to a camera's MAC
-// moves that camera to the new address and port if it is a free 127.0.0.x address, else it answers
-// NG. Packets: [0..1] operation code, [2..7] MAC, [8..9] length of the code blocks, then blocks of
-// code (2 bytes), length (2 bytes), data; numbers little-endian, IPv4 addresses in address order.
-// Only requests sent from 127.0.0.x are answered, and answers go only to that sender.
+// moves that camera to the new address, mask, gateway and port if it is a free served address
+// (127.0.0.x or one of the data file's network), else it answers NG. Packets: [0..1] operation code,
+// [2..7] MAC, [8..9] length of the code blocks, then blocks of code (2 bytes), length (2 bytes), data;
+// numbers little-endian, IPv4 addresses in address order.
+// Only requests sent from a served address are answered, and answers go only to that sender.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,7 +54,7 @@ namespace DeviceStandIn
                 try { n = m_socket.ReceiveFrom(buf, ref from); }
                 catch (Exception) { return; }
                 IPEndPoint sender = (IPEndPoint)from;
-                if (10 > n || !Device.IsLoopback(sender.Address))
+                if (10 > n || !Device.IsServed(sender.Address))
                 {
                     continue;
                 }
@@ -72,8 +73,8 @@ namespace DeviceStandIn
                             {
                                 { ModelName, Encoding.ASCII.GetBytes(d.Model) },
                                 { IpAddr, d.Address.GetAddressBytes() },
-                                { Subnet, new byte[] { 255, 0, 0, 0 } },
-                                { Gateway, new byte[4] },
+                                { Subnet, d.Mask.GetAddressBytes() },
+                                { Gateway, d.Gateway.GetAddressBytes() },
                                 { HttpPort, BitConverter.GetBytes((ushort)d.HttpPort) },
                                 { Dhcp, new byte[] { 0 } },
                                 { Condition, BitConverter.GetBytes((ushort)0x8D00) },
@@ -114,13 +115,21 @@ namespace DeviceStandIn
                 return 1;
             }
             IPAddress address = new IPAddress(ip);
-            if (!Device.IsLoopback(address) || m_devices.Any(x => x != d && x.Address.Equals(address)))
+            if (!Device.IsServed(address) || m_devices.Any(x => x != d && x.Address.Equals(address)))
             {
                 d.AddLog("NW", "IP change to " + address + " refused");
                 return 1;
             }
             d.AddLog("NW", "IP address " + d.Address + " -> " + address);
+            Device.OnCard(address, true);
+            Device.OnCard(d.Address, false);
             d.Address = address;
+            byte[] mask, gateway;
+            if (blocks.TryGetValue(Subnet, out mask) && 4 == mask.Length && blocks.TryGetValue(Gateway, out gateway) && 4 == gateway.Length)
+            {
+                d.Mask = new IPAddress(mask);
+                d.Gateway = new IPAddress(gateway);
+            }
             if (blocks.TryGetValue(HttpPort, out port) && 2 == port.Length && 0 != BitConverter.ToUInt16(port, 0))
             {
                 d.HttpPort = BitConverter.ToUInt16(port, 0);

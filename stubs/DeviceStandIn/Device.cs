@@ -4,6 +4,7 @@
 // text, .tgz, JPEG snapshot, recorded clip files).
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
@@ -57,6 +58,8 @@ namespace DeviceStandIn
     {
         public bool IsCamera;
         public IPAddress Address;
+        // the device's own subnet mask and default gateway (detection answers them, an IP change sets them)
+        public IPAddress Mask, Gateway = IPAddress.Any;
         public int HttpPort;
         public string Model, Version, Serial, Mac, User, Password, Auth;
         public string TelnetUser, TelnetPassword;
@@ -90,6 +93,11 @@ namespace DeviceStandIn
         public int ErrorsReset;
         public List<IDisposable> Listeners = new List<IDisposable>();
         private static readonly Random s_random = new Random();
+        // the one private network (data file line "network") whose addresses the devices may also take, its
+        // prefix length, and the card of this network namespace that carries those addresses
+        private static IPAddress s_network;
+        private static int s_prefix;
+        private static string s_card;
 
         public bool IsDown { get { return DateTime.Now < DownUntil; } }
 
@@ -109,16 +117,29 @@ namespace DeviceStandIn
                 string rest = (f.Length > 3) ? string.Join(" ", f.Skip(3)) : string.Empty;
                 switch (f[0])
                 {
+                    case "network":
+                        string[] net = f[2].Split('/');
+                        s_network = IPAddress.Parse(net[0]);
+                        s_prefix = int.Parse(net[1]);
+                        s_card = f[1];
+                        if (!IsPrivate(s_network) || 8 > s_prefix || 30 < s_prefix)
+                        {
+                            throw new InvalidDataException("not a private network: " + f[2]);
+                        }
+                        Ip("route replace " + f[2] + " dev " + s_card);
+                        break;
                     case "device":
                         dev = new Device
                         {
                             IsCamera = "camera" == f[1], Address = IPAddress.Parse(f[2]), HttpPort = httpPort,
                             Model = f[3], Version = f[4], Serial = f[5], Mac = f[6], User = f[7], Password = f[8], Auth = f[9],
                         };
-                        if (!IsLoopback(dev.Address))
+                        if (!IsServed(dev.Address))
                         {
-                            throw new InvalidDataException("only 127.0.0.x addresses are served: " + f[2]);
+                            throw new InvalidDataException("only 127.0.0.x addresses and the network line's are served: " + f[2]);
                         }
+                        dev.Mask = IsLoopback(dev.Address) ? IPAddress.Parse("255.0.0.0") : MaskOf(s_prefix);
+                        OnCard(dev.Address, true);
                         dev.FtpOpen = dev.IsCamera;
                         dev.FtpUsers[dev.User] = dev.Password;
                         devices.Add(dev);
@@ -179,6 +200,59 @@ namespace DeviceStandIn
         {
             byte[] b = address.GetAddressBytes();
             return 4 == b.Length && 127 == b[0] && 0 == b[1] && 0 == b[2] && 0 < b[3] && 255 > b[3];
+        }
+
+        /// <summary>A 127.0.0.x address, or a host address of the data file's network.</summary>
+        public static bool IsServed(IPAddress address)
+        {
+            if (IsLoopback(address))
+            {
+                return true;
+            }
+            if (null == s_network || 4 != address.GetAddressBytes().Length)
+            {
+                return false;
+            }
+            uint mask = ToUInt(MaskOf(s_prefix)), a = ToUInt(address);
+            return (a & mask) == (ToUInt(s_network) & mask) && 0 != (a & ~mask) && ~mask != (a & ~mask);
+        }
+
+        /// <summary>Puts a network address on the card (add) or takes it off: the device's own address, as
+        /// a real device sets its card. 127.0.0.x addresses need none.</summary>
+        public static void OnCard(IPAddress address, bool add)
+        {
+            if (null != s_card && !IsLoopback(address))
+            {
+                Ip(string.Format("addr {0} {1}/32 dev {2}", add ? "replace" : "del", address, s_card));
+            }
+        }
+
+        private static void Ip(string args)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo("ip", args) { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                if (0 != p.ExitCode)
+                {
+                    throw new InvalidOperationException("ip " + args + " failed");
+                }
+            }
+        }
+
+        private static bool IsPrivate(IPAddress address)
+        {
+            byte[] b = address.GetAddressBytes();
+            return 4 == b.Length && (10 == b[0] || (172 == b[0] && 16 == (b[1] & 0xF0)) || (192 == b[0] && 168 == b[1]));
+        }
+
+        private static IPAddress MaskOf(int prefix)
+        {
+            return new IPAddress(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((int)(0xFFFFFFFFu << (32 - prefix)))));
+        }
+
+        private static uint ToUInt(IPAddress address)
+        {
+            return (uint)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(address.GetAddressBytes(), 0));
         }
 
         public static string RandomHex(int length)

@@ -114,14 +114,14 @@ namespace DeviceStandIn
                                 case "PORT":
                                     string[] h = arg.Split(',');
                                     IPAddress to;
-                                    if (6 == h.Length && IPAddress.TryParse(string.Join(".", h.Take(4)), out to) && Device.IsLoopback(to))
+                                    if (6 == h.Length && IPAddress.TryParse(string.Join(".", h.Take(4)), out to) && Device.IsServed(to))
                                     {
                                         active = new IPEndPoint(to, int.Parse(h[4]) * 256 + int.Parse(h[5]));
                                         reply("200 PORT command successful");
                                     }
                                     else
                                     {
-                                        reply("501 Only 127.0.0.x data ports");
+                                        reply("501 Only data ports on served addresses");
                                     }
                                     break;
                                 case "QUIT": reply("221 Bye"); return;

@@ -5,6 +5,9 @@
 //
 //   DeviceStandIn.exe [http-port [data-file [ftp-port [telnet-port]]]]
 //   defaults: 80, device-standin.txt beside the exe, 21, 23. Prints "ready" when listening.
+//   The data file's "network <card> <net>/<prefix>" line lets devices also use addresses of that one
+//   private network (for 006/050 detection and IP setup, which skip loopback): the stand-in, run in a
+//   network namespace of its own, routes the network to the card and puts each device's address on it.
 //
 // Camera (HTTP basic or digest authentication, as the data file says):
 //   GET  /cgi-bin/getinfo[?FILE=1], /cgi-bin/getinfo.cgi -> Model=, Version=, MacAddress=, SerialNumber= lines
