@@ -433,6 +433,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             }
             finally
             {
+                CloseSocket();
                 TaskState = 0;
             }
         }
@@ -558,11 +559,25 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             }
             finally
             {
+                CloseSocket();
                 TaskState = 0;
             }
             if (null != parm.CallbackDetectDeviceFunc)
             {
                 parm.CallbackDetectDeviceFunc(nRet, devices, parm.Param);
+            }
+        }
+
+        /// <summary>
+        /// スレッド終了時にソケットを閉じる（受信ポートに残ると、次の検出・IP 変更のソケットと応答を取り合う）
+        /// </summary>
+        private void CloseSocket()
+        {
+            Socket socket = m_pSocket;
+            m_pSocket = null;
+            if (null != socket)
+            {
+                socket.Close();
             }
         }
 
