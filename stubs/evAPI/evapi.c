@@ -28,6 +28,8 @@
  * it (GET /cgi-bin/playinfo.cgi: PLAY_MODE= 0 none yet, 1 play, 2 reverse, 3 fast, 4 fast reverse,
  * 5 paused at a frame), keep captions (settext.cgi: CH RECNO TIMEF TEXT) and answer them
  * (gettext.cgi: TEXT=), and take the live picture mask (sendmask.cgi: MASK, kept).
+ * The heads of its PTZ cameras (EVAPI_PTZ*) are kept with these pages, each command logged as an
+ * EVENT of the log list (see "camera heads" below).
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -237,22 +239,36 @@ static int copy_str(char *buf, unsigned size, const char *s)
 
 /* ---------------- web pages of the recorder ---------------- */
 typedef struct { char key[96]; char text[512]; } caption_t;
+typedef struct { int time, seq; char kind[16]; char text[256]; } log_t;
+typedef struct { int id; double pan, tilt, zoom; } preset_t;
+/* The head of a PTZ camera: its position when the moves last changed (since), each axis moving
+   (-1, 0, 1) at its speed in units a second; presets by number. */
+typedef struct {
+    unsigned camera;
+    double pan, tilt, zoom, since;
+    int pan_dir, tilt_dir, zoom_dir, pan_speed, tilt_speed, zoom_speed;
+    preset_t presets[32]; int npresets;
+} head_t;
 typedef struct {
     char host[128]; unsigned port;
     int play_mode;                         /* PLAY_MODE of the last play command */
     char mask[160];                        /* live picture mask last sent */
     caption_t captions[64]; int ncaptions; /* kept by CH/RECNO/TIMEF */
+    head_t heads[16]; int nheads;          /* camera heads moved (PTZ) */
+    log_t events[128]; int nevents;        /* EVENT log entries of the camera control */
 } page_server_t;
 static page_server_t page_servers[16];
 static int npage_servers;
 static pthread_mutex_t page_lock = PTHREAD_MUTEX_INITIALIZER;
 
-typedef struct { int time; char kind[16]; char text[256]; } log_t;
-
-static int newest_first(const void *a, const void *b) { return ((const log_t *)b)->time - ((const log_t *)a)->time; }
+static int newest_first(const void *a, const void *b)
+{
+    const log_t *x = a, *y = b;
+    return x->time != y->time ? y->time - x->time : y->seq - x->seq;
+}
 
 /* The "log" lines of the recorder at host:port, newest first; the count. */
-static int load_logs(const page_server_t *ps, log_t *logs, int max)
+static int load_logs(page_server_t *ps, log_t *logs, int max)
 {
     FILE *f = open_data();
     if (!f) return 0;
@@ -266,11 +282,18 @@ static int load_logs(const page_server_t *ps, log_t *logs, int max)
             in = sscanf(line, "recorder %127s %u", rhost, &rport) == 2 && !strcmp(rhost, ps->host) && rport == ps->port;
         } else if (in && n < max && sscanf(line, "log %15s %31s", logs[n].kind, when) == 2) {
             logs[n].time = parse_time(when);
+            logs[n].seq = n;
             snprintf(logs[n].text, sizeof logs[n].text, "%s", rest(line, 3));
             n++;
         }
     }
     fclose(f);
+    pthread_mutex_lock(&page_lock);
+    for (int i = 0; i < ps->nevents && n < max; i++) {
+        logs[n] = ps->events[i];
+        logs[n++].seq = 100000 + i;
+    }
+    pthread_mutex_unlock(&page_lock);
     qsort(logs, (size_t)n, sizeof(log_t), newest_first);
     return n;
 }
@@ -815,3 +838,100 @@ int EVAPI_SetPlaySpeed(evapi_t *h, int speed)
     report_play_mode(h);
     return 0;
 }
+
+/* ---------------- camera heads (PTZ) ---------------- */
+/*
+ * The head of a PTZ camera (ptz 1) is kept by the recorder, so all its sessions move the same head:
+ * pan, tilt and zoom each move while their command (-1, 0 stop, 1: left/down/wide, right/up/tele) is
+ * on, at their speed (1-100, default EVAPI_PTZ_DEFAULT_SPEED 50) in units a second, the zoom staying
+ * at 1 or more; presets keep a position by number and recall it. Every command is logged as an EVENT
+ * of the recorder's log list page ("Camera control <command>: cam<id> pan= tilt= zoom="), as the
+ * device stand-in logs its camera control.
+ */
+static head_t *head_of(evapi_t *h, unsigned id)
+{
+    camera_t *c = h && h->open && h->pages ? find_camera(h, id) : NULL;
+    if (!c || !c->ptz) return NULL;
+    page_server_t *ps = &page_servers[h->pages - 1];
+    for (int i = 0; i < ps->nheads; i++) if (ps->heads[i].camera == id) return &ps->heads[i];
+    if (ps->nheads == 16) return NULL;
+    head_t *hd = &ps->heads[ps->nheads++];
+    memset(hd, 0, sizeof *hd);
+    hd->camera = id;
+    hd->zoom = 1;
+    hd->since = now_seconds();
+    hd->pan_speed = hd->tilt_speed = hd->zoom_speed = 50;
+    return hd;
+}
+
+/* Brings the position up to now. */
+static void settle(head_t *hd)
+{
+    double now = now_seconds(), dt = now - hd->since;
+    hd->pan += hd->pan_dir * hd->pan_speed * dt;
+    hd->tilt += hd->tilt_dir * hd->tilt_speed * dt;
+    hd->zoom += hd->zoom_dir * hd->zoom_speed * dt;
+    if (hd->zoom < 1) hd->zoom = 1;
+    hd->since = now;
+}
+
+static void head_log(evapi_t *h, head_t *hd, const char *command)
+{
+    page_server_t *ps = &page_servers[h->pages - 1];
+    if (ps->nevents == 128) memmove(ps->events, ps->events + 1, --ps->nevents * sizeof(log_t));
+    log_t *l = &ps->events[ps->nevents++];
+    l->time = (int)time(NULL);
+    snprintf(l->kind, sizeof l->kind, "EVENT");
+    snprintf(l->text, sizeof l->text, "Camera control %s: cam%u pan=%.0f tilt=%.0f zoom=%.0f",
+             command, hd->camera, hd->pan, hd->tilt, hd->zoom);
+}
+
+/* Runs a head command under the recorder's lock: axis 0 pan, 1 tilt, 2 zoom, 3 speed of pan, 4 of
+   tilt, 5 recall a preset, 6 register one; -1 for no PTZ camera, a bad value or no such preset. */
+static int ptz(evapi_t *h, unsigned id, int what, int value)
+{
+    static const char *const names[][3] = { { "pan left", "pan stop", "pan right" }, { "tilt down", "tilt stop", "tilt up" },
+                                            { "zoom wide", "zoom stop", "zoom tele" } };
+    pthread_mutex_lock(&page_lock);
+    head_t *hd = head_of(h, id);
+    int result = hd ? 0 : -1;
+    char command[32] = "";
+    if (hd) settle(hd);
+    if (!hd) {
+    } else if (what <= 2) {
+        if (value < -1 || value > 1) result = -1;
+        else {
+            *(what == 0 ? &hd->pan_dir : what == 1 ? &hd->tilt_dir : &hd->zoom_dir) = value;
+            snprintf(command, sizeof command, "%s", names[what][value + 1]);
+        }
+    } else if (what <= 4) {
+        *(what == 3 ? &hd->pan_speed : &hd->tilt_speed) = value < 1 ? 1 : value > 100 ? 100 : value;
+    } else {
+        int i;
+        for (i = 0; i < hd->npresets && hd->presets[i].id != value; i++) {}
+        if (what == 5 && i == hd->npresets) {
+            result = -1;
+        } else if (what == 5) {
+            hd->pan = hd->presets[i].pan; hd->tilt = hd->presets[i].tilt; hd->zoom = hd->presets[i].zoom;
+            hd->pan_dir = hd->tilt_dir = hd->zoom_dir = 0;
+            snprintf(command, sizeof command, "preset %d", value);
+        } else if (i == 32) {
+            result = -1;
+        } else {
+            if (i == hd->npresets) hd->npresets++;
+            hd->presets[i] = (preset_t){ value, hd->pan, hd->tilt, hd->zoom };
+            snprintf(command, sizeof command, "preset entry %d", value);
+        }
+    }
+    if (*command) head_log(h, hd, command);
+    pthread_mutex_unlock(&page_lock);
+    return result;
+}
+
+int EVAPI_PTZPan(evapi_t *h, unsigned id, int command) { return ptz(h, id, 0, command); }
+int EVAPI_PTZTilt(evapi_t *h, unsigned id, int command) { return ptz(h, id, 1, command); }
+int EVAPI_PTZZoom(evapi_t *h, unsigned id, int command) { return ptz(h, id, 2, command); }
+int EVAPI_PTZSetPanSpeed(evapi_t *h, unsigned id, int speed) { return ptz(h, id, 3, speed); }
+int EVAPI_PTZSetTiltSpeed(evapi_t *h, unsigned id, int speed) { return ptz(h, id, 4, speed); }
+int EVAPI_PTZGotoPreset(evapi_t *h, unsigned id, unsigned preset) { return ptz(h, id, 5, (int)preset); }
+int EVAPI_PTZCreatePresetById(evapi_t *h, unsigned id, int preset, const char *name) { return ptz(h, id, 6, preset); }

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -44,7 +45,7 @@ namespace Lorvolin.Bus.Tests.Asr500
                 "recorder " + Ip + " " + Port + " admin " + Password,
                 "server 540 0 SN5000 REC-1 1.0 Store Recorder",
                 "device 1 80 127.0.0.1 SN5001 1.00 admin " + Password + " Camera One",
-                "camera 101 1 1 5 1280 720 15 0 Entrance",
+                "camera 101 1 1 5 1280 720 15 1 Entrance",
                 // the download component asks for the clip's local time plus nine hours (its fixed
                 // recorder time difference)
                 "rec 101 " + Day.AddHours(19).ToUniversalTime().ToString("s") + " " + Day.AddHours(19).AddMinutes(10).ToUniversalTime().ToString("s") + " 4",
@@ -176,6 +177,52 @@ namespace Lorvolin.Bus.Tests.Asr500
             Assert.Equal(0, logs.GetErrorLogList(out errors));
             logs.EndGetLogList();
             Assert.Equal("HDD1 smart warning", errors.Single().LogContent);
+        }
+
+        /// <summary>
+        /// The ASR500's camera control commands (Equipments.xml) move the head of channel 1 through the
+        /// recorder (evAPI PTZ): a right move ended, a preset entered there, a left move and a tele zoom,
+        /// then the preset recalled; each position as the recorder logs its camera control (log list).
+        /// </summary>
+        [Fact]
+        public void Asr500PanTiltZoomAndPresetsMoveTheCameraHead()
+        {
+            Func<string, ICommand> command = name => EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, name).Command;
+            ICameraPanTilt panTilt = (ICameraPanTilt)command("CameraPanTilt");
+            ICameraZoom zoom = (ICameraZoom)command("CameraZoom");
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("ASR500", "1.00");
+            Asr500Component reader = (Asr500Component)type.NewEquipment();
+            reader.Load(m_fx.RecorderId, type, "1.00");
+            reader.RecorderLogOn(LogOnCondition.Normal);
+            IRecorderLogList logs = new RecorderLogListComponent(reader);
+            Func<int[]> head = () =>
+            {
+                Collection<RecorderLog> events;
+                Assert.Equal(0, logs.BeginGetLogList());
+                Assert.Equal(0, logs.GetEventLogList(out events));
+                logs.EndGetLogList();
+                Match m = Regex.Match(events.First(l => l.LogContent.StartsWith("Camera control")).LogContent, @"pan=(-?\d+) tilt=(-?\d+) zoom=(\d+)");
+                return new[] { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value) };
+            };
+
+            panTilt.Right(1, 0);
+            Thread.Sleep(300);
+            panTilt.End(1);
+            int[] entered = head();
+            Assert.True(entered[0] > 0 && entered[1] == 0 && entered[2] == 1, string.Join(",", entered));
+            Assert.Equal(PresetEntryResult.Success, ((PresetEntryInfoCommon)((ICameraPresetEntry)command("CameraEntry")).PresetEntry(1, 3, 0, "gate")).Result);
+
+            panTilt.Left(1, 0);
+            Thread.Sleep(600);
+            panTilt.End(1);
+            zoom.Tele(1, 0);
+            Thread.Sleep(300);
+            zoom.End(1);
+            int[] moved = head();
+            Assert.True(moved[0] < 0 && moved[2] > 1, string.Join(",", moved));
+
+            ((ICameraPresetSet)command("CameraSet")).PresetSet(1, 3, 0);
+            Assert.Equal(entered, head());
         }
 
         /// <summary>A wrong password opens no session: the log-on fails without a UID.</summary>
