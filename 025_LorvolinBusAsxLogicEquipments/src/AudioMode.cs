@@ -54,5 +54,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Multicast = MULTICAST, HttpOrMulticast = 150, Http, HttpOnly, Mix,
         // The LiveMonitorIP viewer's (016) speaker modes: live sound, headset, both; values of their own.
         LiveSound = 200, HeadSet, Dual, Linked,
+        // The NT304 live view (042): off, send only, two-way half duplex (as Handstanding_ptt) and full duplex;
+        // the full duplex with echo canceller, which no log-on answer gives, is a value of its own.
+        AudioOff = Off, AudioSending = Out, MobilePhone = Inout, Bidirectional = Interactive, EchoCanceller = 250,
     }
 }

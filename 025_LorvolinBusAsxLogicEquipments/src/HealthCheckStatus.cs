@@ -44,6 +44,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         LogOff = NG,
         // The LiveMonitorIP viewer (016): the health check result of an equipment that answers, or not.
         NORMAL = Ok, ABNORMAL = NG,
+        // 042's live view after a started live (021's ON, 022's OK at the same place).
+        OutResponse = Ok,
         // 036 face-matching server: answered (Normal), no answer (HealthCheckFailed), and the HTTPS
         // failures it tells apart (certificate error, expired certificate, name mismatch, refused).
         Normal = Ok, HealthCheckFailed = NG,

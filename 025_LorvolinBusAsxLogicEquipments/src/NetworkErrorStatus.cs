@@ -259,5 +259,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         VideoDrawError = MultiUnableToStartLiveError, PlayCgi = PlayingControlError, StatusGetCgi = CgiError,
         OrdinaryDisconnection = NormalLogOff, ProcSwitching = SWITCHING,
         TotalServiceError = 1047, OtherProcStarted, AUTO_RECOVER_STOP, AUTO_RECOVER_STOP_GUI,
+        // The NT304 live view (042), by the statuses 022 and 021 use at the same places: the failed log-on at the
+        // live start (its stop starts the log-on retry), the abnormal end that clears the multicast auto log-on,
+        // the stop that keeps the audio status.
+        NoResponse = Login, MultiAutoLogOnInfoClear = HealthCheck, SelfOrOtherCameraStop = Full,
     }
 }

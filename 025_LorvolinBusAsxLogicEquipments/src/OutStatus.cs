@@ -22,5 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         MyUID = On, None = Off, OtherMyUID = OtherOn,
         // 016: output linked to another area, and muted: values of their own.
         Linked = 10, Mute = 11,
+        // 042's live view: the sending is not possible (022's Invalid at the same place).
+        Disable = Invalid,
     }
 }

@@ -10,6 +10,8 @@ using System.Globalization;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 {
+    using StreamType = Lorvolin.Bus.Asx.Logic.Equipments.Nt304.LiveStreamType;
+
     /// <summary>
     /// ライブのクラス
     /// </summary>

@@ -31,6 +31,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         S = Normal, M = Large,
         // The ND300 plug-in (062): pattern 1 ("s") and pattern 2 ("l", the large pane of 3 panes).
         P1 = Normal, P2 = Left,
+        // The NT304 plug-in (042): the "s" and "l" layouts.
+        AreaLayoutTypeSquare = Normal, AreaLayoutTypeRect = Left,
     }
 
     /// <summary>
@@ -68,5 +70,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         Aspect4To3 = Normal, Aspect16To9 = Horizontal,
         // The LiveMonitorIP viewer (016): none, 16:9 (landscape) and 3:4 (portrait) cells.
         NONE = Normal, A16_9 = Horizontal, B3_4 = Vertical,
+        // The NT304 plug-in (042).
+        VerticalLayout = Vertical, HorizontalLayout = Horizontal,
     }
 }

@@ -211,6 +211,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         // The ASR500 (040) and VI (070) plug-ins: a live view being started, a stopped live view, a playing view,
         // a stopped play, a view cut off by the forced stop.
         LIVE_START = Live, LIVE_WAIT = None, PLAYING = Play, READY = None, NotLive = None, Unlinked = None,
+        // The NT304 plug-in (042): a live view being started (as 021's Moving).
+        Redraw = Live,
     }
 
     /// <summary>
@@ -287,7 +289,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         Medium = Type2, SIZE320 = Type2,
         Small = Type3, SIZE160 = Type3,
         // The 0.5 rates the LiveMonitorIP viewer (016) names: values of their own.
-        RATE1_05 = 100, RATE2_05, RATE4_05, RATE8_05
+        RATE1_05 = 100, RATE2_05, RATE4_05, RATE8_05,
+        // The NT304 plug-in (042) by the same order as 022 and 057 (the first one takes stream 1).
+        Rate4_3 = Type1, Rate16_9 = Type2, Rate9_16 = Type3,
     }
 
     /// <summary>
