@@ -57,5 +57,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The NT304 live view (042): off, send only, two-way half duplex (as Handstanding_ptt) and full duplex;
         // the full duplex with echo canceller, which no log-on answer gives, is a value of its own.
         AudioOff = Off, AudioSending = Out, MobilePhone = Inout, Bidirectional = Interactive, EchoCanceller = 250,
+        // The fish-eye camera's live view (055): no sound, the microphone, half and full duplex (its log-on's check, use,
+        // Interactive); the other "no audio", which no log-on gives, is a value of its own. Its SD playback, by 057's
+        // names at the same place: send only (Speaker), receive (Microphone), both (Both), receive-only full (RecvOnly).
+        No_Sound = Off, No_Audio = 251, Net_MIC = In, OneWay = Inout, Both_SandR = Interactive,
+        SendAudio = Out, MultiRecvAudio = In, MultiRecvAndSendAudio = Inout, MultiRecvAndUniSendAudio = Interactive,
     }
 }

@@ -263,5 +263,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // live start (its stop starts the log-on retry), the abnormal end that clears the multicast auto log-on,
         // the stop that keeps the audio status.
         NoResponse = Login, MultiAutoLogOnInfoClear = HealthCheck, SelfOrOtherCameraStop = Full,
+        // The fish-eye camera (055) at the same places, and its SD playback's failed log-on (057's HttpNgResponse).
+        StartOnError = Login, CompositeError = HealthCheck, IconErase = Full, AuthenticationFailed = HttpNgResponse,
     }
 }

@@ -24,5 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Linked = 10, Mute = 11,
         // 042's live view: the sending is not possible (022's Invalid at the same place).
         Disable = Invalid,
+        // 055: the live view's (as 042's Disable) and the SD playback's (057's Active at the same place).
+        Disabled = Invalid, Wait = On,
     }
 }

@@ -40,5 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		FullPlay = After, Play = After, SD_SEARCH = After, Sd = After, SearchStart = After, Searching = After, searching = After,
 		// The ND300 play's (062) default: all recordings, no SD search.
 		ALL = Stop,
+		// The fish-eye camera's SD playback (055): its play from a frame searches the SD memory as 021's and 022's.
+		webSyncLastFrame = After,
 	}
 }

@@ -53,5 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         CroppingMode = Mpeg4_H264_1,
         // The same cut-out stream under the alarm report form's (009, 017) name.
         CroppedStream = CroppingMode,
+        // 055: the camera whose stream follows the screen count (as 057's StreamAuto), and its SD playback's streams 1 and 2.
+        CAERA = Auto, Low = Mpeg4_H264_1, High = Mpeg4_H264_2,
     }
 }

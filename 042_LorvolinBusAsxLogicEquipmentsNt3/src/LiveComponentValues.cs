@@ -8,12 +8,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
     // it reads them by: each is the value that means the same in 025's WebMedia values, or the value the other
     // camera live views (021, 022, 054) use at the same place.
 
-    /// <summary>映像・音声の受信方法（TransMethod / AudioTransMethod）: 通常、インターネットモードの RTSP、音声の通常</summary>
+    /// <summary>映像・音声の受信方法（TransMethod / AudioTransMethod）: 通常、インターネットモードの RTSP、音声の通常（021・057 の 0）</summary>
     internal enum WebVideoTransType
     {
         NORMAL_TRANS = VideoTransMethod.UDP_UNICAST,
         RTSP_TRANS = VideoTransMethod.RTSP_TCP,
-        NORMAL_AUDIO_TRANS = Common.AudioTransMethod.Rtsp,
+        NORMAL_AUDIO_TRANS = VideoTransMethod.UDP_UNICAST,
     }
 
     /// <summary>音声の送信方法（AudioTransSendMethod）</summary>

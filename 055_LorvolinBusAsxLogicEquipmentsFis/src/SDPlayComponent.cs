@@ -647,7 +647,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
               /// 1.ローカルのタイムゾーンでローカルタイムが取得済みなので、カメラのUTC差でカメラのタイムゾーンの時刻に変換する
               int iCameraTimezone = 0;
               bool SummerTimeIn = false;
-              Dictionary<string, string> dicAdminData = ControlCgiSender.PostEquipmentCgiRet(
+              Dictionary<string, string> dicAdminData = (Dictionary<string, string>)ControlCgiSender.PostEquipmentCgiRet(
                                            this._equipment.HostName,
                                            this._equipment.HttpPort,
                                            this._equipment.UserName,

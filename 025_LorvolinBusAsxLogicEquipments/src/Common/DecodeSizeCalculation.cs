@@ -18,6 +18,27 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             Enable = On,
             // Spellings the 4K2K camera plug-in (021) uses.
             Use = On, NotUse = Off, Dot = On, Normal = Off,
+            // The fish-eye camera's SD playback (055).
+            UseDotByDot = On, NotUseDotByDot = Off,
+        }
+
+        /// <summary>映像の形式（055 の魚眼カメラが渡す）</summary>
+        public enum ImageFormat : int
+        {
+            H264 = 0,
+            H265 = 1,
+        }
+
+        /// <summary>デコードの幅（映像の形式つき: 大きさは形式によらない）</summary>
+        public static int GetDecWidth(int screenNumber, DotByDot dotByDot, AreaLayoutType layoutType, AreaQuoridorType quoridorType, ImageFormat imageFormat)
+        {
+            return GetDecWidth(screenNumber, dotByDot, layoutType, quoridorType);
+        }
+
+        /// <summary>デコードの高さ（映像の形式つき）</summary>
+        public static int GetDecHeight(int screenNumber, DotByDot dotByDot, AreaLayoutType layoutType, AreaQuoridorType quoridorType, ImageFormat imageFormat)
+        {
+            return GetDecHeight(screenNumber, dotByDot, layoutType, quoridorType);
         }
 
         /// <summary>デコードの幅（等倍表示では 0: 受信した大きさのまま）</summary>

@@ -11,6 +11,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         Proxy = 2,
         DIRECT_ACCESS = Direct,
         PROXY_ACCESS = Proxy,
+        // The fish-eye camera's SD playback (055).
+        DIRECT = Direct, PROXY = Proxy,
     }
 
     /// <summary>コントロールの接続方法（別名）</summary>
@@ -116,6 +118,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     public enum TransMethodType : int
     {
         RTP_PROTOCOL = VideoTransMethod.UDP_UNICAST,
+        // The fish-eye camera's SD playback (055): the transport 057's SD playback gives at the same place.
+        InOutUniOnlyRTP = 4,
     }
 
     /// <summary>音声送信の方法（AudioTransSendMethod）</summary>
@@ -130,6 +134,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     {
         HttpPushInHtml = 0,
         Rtsp = 1,
+        // The fish-eye camera's SD playback (055): unicast (its comment: 0 unicast, 1 multicast).
+        Unicast = HttpPushInHtml,
     }
 
     /// <summary>RTSP のスキーム（RTSPScheme）</summary>
@@ -144,6 +150,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     {
         UnicastFixedDest = 0,
         MulticastMultiDest = 1,
+        // The fish-eye camera's SD playback (055): the mode 057's SD playback gives at the same place.
+        RTSP_UNICAST = MulticastMultiDest,
     }
 
     /// <summary>受信ポートを固定するか（FixUDPPort）</summary>
@@ -199,6 +207,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     {
         Ignore = 0,
         Adaptive = 1,
+        // The fish-eye camera's SD playback (055).
+        NONE = Ignore,
     }
 
     /// <summary>受信レートの推定（別名）</summary>
@@ -313,6 +323,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         OFF = 0,
         ON = 1,
         PATTERN1 = 2,
+        // The fish-eye camera's live view (055), as 042 compares HalfTone with 1.
+        Enable = ON,
     }
 
     /// <summary>表示の最大レート（MaxViewRate）</summary>
@@ -339,6 +351,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         NDxxx = 0,
         ND400 = 1,
         NVR = 2,
+        // The fish-eye camera (055): the camera's live view and SD playback give 0, as 042 and 057.
+        LIVE = NDxxx, Other = NDxxx,
     }
 
     /// <summary>録画装置の種別（別名）</summary>

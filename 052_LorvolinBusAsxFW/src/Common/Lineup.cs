@@ -9,5 +9,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         // The operation tab's web-client and recorder-bundle lineups, which no licence of this edition gives (never set).
         public const ConstantManager.LineupValue Web300 = (ConstantManager.LineupValue)(-18);
         public const ConstantManager.LineupValue ASMBIZHDR200CJ = (ConstantManager.LineupValue)(-19);
+        // The fish-eye camera plug-in (055) at the place 042 compares LINEUP_300 and LINEUP_290: the 300 and 290 series.
+        public const ConstantManager.LineupValue Camera = ConstantManager.LineupValue.ASM300, Aska = ConstantManager.LineupValue.ASM30;
     }
 }

@@ -33,6 +33,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         P1 = Normal, P2 = Left,
         // The NT304 plug-in (042): the "s" and "l" layouts.
         AreaLayoutTypeSquare = Normal, AreaLayoutTypeRect = Left,
+        // The fish-eye camera plug-in (055): the live view's "s" and "l" layouts, the SD playback's "s".
+        Single = Normal, Line = Left, Small = Normal,
     }
 
     /// <summary>

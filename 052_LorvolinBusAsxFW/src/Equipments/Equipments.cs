@@ -213,6 +213,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         LIVE_START = Live, LIVE_WAIT = None, PLAYING = Play, READY = None, NotLive = None, Unlinked = None,
         // The NT304 plug-in (042): a live view being started (as 021's Moving).
         Redraw = Live,
+        // The fish-eye camera plug-in (055): a live view and an SD play being started.
+        STARTUP = Live, Succes = Play,
     }
 
     /// <summary>
@@ -292,6 +294,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         RATE1_05 = 100, RATE2_05, RATE4_05, RATE8_05,
         // The NT304 plug-in (042) by the same order as 022 and 057 (the first one takes stream 1).
         Rate4_3 = Type1, Rate16_9 = Type2, Rate9_16 = Type3,
+        // The fish-eye camera plug-in (055): its live view's as 042's, its SD playback's as 022's sizes.
+        R4_3 = Rate4_3, R16_9 = Rate16_9, R4_3_ASKA = Rate9_16, Size640 = SIZE640, Size320 = SIZE320, Size160 = SIZE160,
     }
 
     /// <summary>
