@@ -278,6 +278,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             this.MapTabItem = this.OpenTab(() => new MapTabItem());
             // Alarms mark their camera on this map (AlarmEventControl's map delegates).
             this.AlarmEventControl.SetCameraIconDelegate(this.MapTabItem);
+            // A camera icon clicked on the map starts its live on the operation tab.
+            this.MapTabItem.MapTabItemContent.MapCameraMouseDown = this.OpeItem.OperationTabItemContent.MapCameraLive;
         }
 
         private void SearchButton_Click(object sender, RoutedEventArgs e)
