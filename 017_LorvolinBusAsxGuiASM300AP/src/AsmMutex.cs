@@ -38,6 +38,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         private static Mutex              m_Mutex;
         private static SharedMemoryManager _sharedMemoryManager;
         private static SharedMemoryName    _memName;
+        // 機器ドラッグ&ドロップ用共有メモリー (DragDropMemoryMap: the dragged camera the viewers read)
+        private static SharedMemoryManager _dragDropMemoryManager;
         private static Mutex              m_MutexMessage;
         private static Mutex              m_NoticeEventMutex;
         private static Mutex              m_NoticeFaceTrackResultMutex;
@@ -205,6 +207,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
             // 通知閲覧情報格納エリア用共有メモリー生成で使用した情報を保持
             _memName = SharedMemoryName.EVENT_INFO;
+
+            // 機器ドラッグ&ドロップ用共有メモリー: the console creates it, the viewers open it
+            _dragDropMemoryManager = new SharedMemoryManager(SharedMemoryName.DragDropManager, 1048576L);
         }
 
         /// <summary>
@@ -225,6 +230,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
             // 共有メモリーをCLOSE
             SharedMemoryManager.Dispose();
+            _dragDropMemoryManager.Dispose();
 
             // 安全抜き取りcgi多重起動防止用mutex
             _hsSecurity_mutex.Dispose();

@@ -589,6 +589,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 
             // 待避用モデル
             DragDropMemoryMap.DropEqModel = dropEqModel;
+            // The dragged camera goes to the shared drag map too: a viewer pane that shows video
+            // takes the drop in its video control and reads the camera from there (NotifyDragDrop).
+            DragDropMemoryMap.WriteMemoryMap(dropEqModel, System.Windows.Forms.DragDropEffects.Copy);
             // The position check runs before the drag starts, not at drop time, so a drop is
             // judged by where the pointer was when the drag began.
             bool isPosInArea = this.selectAreaCheckAnyVector();
