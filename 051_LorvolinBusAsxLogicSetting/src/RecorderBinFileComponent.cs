@@ -78,6 +78,14 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         // レコーダーログオンの暗号長 (録画装置プラグインと同じ)
         private const int CRYPTSIZ = 32;
         private const int CGI_TIMEOUT = 5000;
+        // The recorder's setting files where the AdminConsole's recorder control reads and writes them
+        // over FTP (007 RecCtrlHD600v10x, which the NV and NX recorder controls build on): the current
+        // file, and the new one that saveload.cgi loads.
+        private const string RECORDER_SETUP_FOLDER = "/user/HDR/USER_DATA/";
+        private const string RECORDER_SETUP_FILE = "hd600set.bin";
+        private const string RECORDER_NEW_SETUP_FILE = "hd600save.bin";
+        private const int FTP_DEFAULT_PORT = 21;
+        private const int FTP_TIMEOUT = 30000;
 
         /// <summary>
         /// .bin ファイルを機種・バージョンに合う RecProperties へ読み込む。
@@ -262,41 +270,159 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
         #region .bin ファイルの取得・送信
         /// <summary>
-        /// レコーダーの .bin を HTTP(S) で取得する。
-        /// The recorder's bin-file download CGI is named nowhere in the suite: nothing is fetched,
-        /// succeeded is false and the caller reports the failed read.
+        /// レコーダーの .bin を HTTP(S) で取得する: a session of its own over the HTTP(S) connection
+        /// made from these values, the recorder's FTP port from its network setup page, then the
+        /// same FTP steps as GetRecBinFile (the FTP steps do not depend on HTTPS).
         /// </summary>
         public string GetRecBinFileHttp(string ipAddress, int httpPort, string userName, SecureString password, string modelName,
             bool secure, bool useProxy, string proxyHostName, int proxyPort, out bool succeeded)
         {
-            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + httpPort + " " + modelName + ": no bin-file download CGI is known.");
             succeeded = false;
-            return string.Empty;
+            HttpConnection conn = new HttpConnection(ipAddress, httpPort, proxyHostName, proxyPort, useProxy, userName, password,
+                secure, HttpConnection.AuthenticationType.Digest);
+            string recorderUid;
+            LogOnResult logOnResult = GetRecorderUid(conn, userName, password, out recorderUid);
+            try
+            {
+                return GetRecBinFile(ipAddress, userName, password, modelName, logOnResult, conn, recorderUid, out succeeded,
+                    GetRecorderFtpPort(conn, recorderUid));
+            }
+            finally
+            {
+                ReleaseRecorderUId(conn, recorderUid);
+            }
         }
 
         /// <summary>
-        /// レコーダーの .bin を FTP で取得する (ログオン済みのUIDで)。
-        /// The file name on the recorder is named nowhere in the suite: nothing is fetched,
-        /// succeeded is false and the caller reports the failed read.
+        /// レコーダーの .bin を FTP で取得する (ログオン済みのUIDで): the recorder's FTP server is opened
+        /// over the handed connection (ftpservercontrol.cgi), the setting file read from the setting
+        /// folder with the log-on account, and the FTP server closed again. Returns the local copy.
         /// </summary>
         public string GetRecBinFile(string ipAddress, string userName, SecureString password, string modelName,
             LogOnResult logOnResult, HttpConnection conn, string recorderUid, out bool succeeded, int ftpPort)
         {
-            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + ftpPort + " " + modelName + " (" + logOnResult + "): no bin-file name on the recorder is known.");
             succeeded = false;
-            return string.Empty;
+            if (logOnResult != LogOnResult.OK || string.IsNullOrEmpty(recorderUid) || conn == null)
+            {
+                APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + " " + modelName + ": not logged on (" + logOnResult + "), no bin file read.");
+                return string.Empty;
+            }
+            string binFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), modelName + "_" + ipAddress.Replace(':', '_') + ".bin");
+            try
+            {
+                if (!SetRecorderFtpServer(conn, recorderUid, true))
+                {
+                    return string.Empty;
+                }
+                try
+                {
+                    FtpWebRequest request = CreateFtpRequest(ipAddress, ftpPort, RECORDER_SETUP_FILE, userName, password, WebRequestMethods.Ftp.DownloadFile);
+                    using (WebResponse response = request.GetResponse())
+                    using (System.IO.Stream stream = response.GetResponseStream())
+                    using (System.IO.FileStream file = System.IO.File.Create(binFilePath))
+                    {
+                        stream.CopyTo(file);
+                    }
+                }
+                finally
+                {
+                    SetRecorderFtpServer(conn, recorderUid, false);
+                }
+                succeeded = true;
+                return binFilePath;
+            }
+            catch (Exception e) when (e is WebException || e is System.IO.IOException)
+            {
+                APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + ftpPort + " " + modelName + ": bin file not read, " + e.Message);
+                return string.Empty;
+            }
         }
 
         /// <summary>
-        /// 編集した .bin をレコーダーへ送り、続く再起動(Recorder_SaveLoad_Cgi)で使うUIDを返す。
-        /// The upload path on the recorder is named nowhere in the suite: nothing is sent and an
-        /// empty id is returned, so the caller reports the failed send.
+        /// 編集した .bin をレコーダーへ送り、続く再起動(Recorder_SaveLoad_Cgi)で使うUIDを返す: a session over
+        /// the HTTP(S) connection made from these values, the file written over FTP as the recorder's
+        /// new setting file, then the setting session opened (setup.cgi); the caller's saveload.cgi
+        /// loads it and logs the session off. An empty id means nothing was sent.
         /// </summary>
         public string UploadBinFile(string ipAddress, int httpPort, string userName, SecureString password, bool useProxy,
             string proxyHostName, int proxyPort, string binFilePath, int recorderModelId, bool sslFlag)
         {
-            APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + httpPort + " " + binFilePath + ": no bin-file upload path on the recorder is known.");
+            HttpConnection conn = new HttpConnection(ipAddress, httpPort, proxyHostName, proxyPort, useProxy, userName, password,
+                sslFlag, HttpConnection.AuthenticationType.Digest);
+            string recorderUid;
+            if (GetRecorderUid(conn, userName, password, out recorderUid) != LogOnResult.OK || string.IsNullOrEmpty(recorderUid))
+            {
+                APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + httpPort + " (" + recorderModelId + "): not logged on, " + binFilePath + " not sent.");
+                return string.Empty;
+            }
+            try
+            {
+                int ftpPort = GetRecorderFtpPort(conn, recorderUid);
+                if (SetRecorderFtpServer(conn, recorderUid, true))
+                {
+                    try
+                    {
+                        FtpWebRequest request = CreateFtpRequest(ipAddress, ftpPort, RECORDER_NEW_SETUP_FILE, userName, password, WebRequestMethods.Ftp.UploadFile);
+                        using (System.IO.Stream stream = request.GetRequestStream())
+                        using (System.IO.FileStream file = System.IO.File.OpenRead(binFilePath))
+                        {
+                            file.CopyTo(stream);
+                        }
+                        request.GetResponse().Close();
+                    }
+                    finally
+                    {
+                        SetRecorderFtpServer(conn, recorderUid, false);
+                    }
+                    // The recorder grants the setting session with SETUPSTAT 0.
+                    string reply = SendRecorderCgi(conn, "/cgi-bin/setup.cgi?UID=" + recorderUid, string.Empty);
+                    if (reply != null && Regex.IsMatch(reply, @"SETUPSTAT\s*=\s*0\b"))
+                    {
+                        return recorderUid;
+                    }
+                    APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ": setting session refused: " + reply);
+                }
+            }
+            catch (Exception e) when (e is WebException || e is System.IO.IOException)
+            {
+                APLog.PrintEx(LOG_SECTION, APLog.LogLevel.Warn, ipAddress + ":" + httpPort + " " + binFilePath + ": not sent, " + e.Message);
+            }
+            ReleaseRecorderUId(conn, recorderUid);
             return string.Empty;
+        }
+
+        /// <summary>レコーダーの FTP サーバーを開く/閉じる (ftpservercontrol.cgi)。</summary>
+        private static bool SetRecorderFtpServer(HttpConnection conn, string recorderUid, bool on)
+        {
+            return SendRecorderCgi(conn, "/cgi-bin/ftpservercontrol.cgi?UID=" + recorderUid + "&SERVER=" + (on ? "ON" : "OFF")
+                + "&TEMP=" + CgiSender.GetRandomValue, string.Empty) != null;
+        }
+
+        /// <summary>
+        /// レコーダーの FTP ポート: from its network setup page (txtFtpPortNo), as the AdminConsole
+        /// reads it; the default port when the page gives none.
+        /// </summary>
+        private static int GetRecorderFtpPort(HttpConnection conn, string recorderUid)
+        {
+            string reply = string.IsNullOrEmpty(recorderUid) ? null : SendRecorderCgi(conn,
+                "/cgi-bin/nwsetup.cgi?UID=" + recorderUid + "&HTML=comsetup.html&TEMP=" + CgiSender.GetRandomValue, string.Empty);
+            Match m = Regex.Match(reply ?? string.Empty, @"txtFtpPortNo""\)\.value\s*=\s*[""']?(\d+)");
+            return m.Success ? int.Parse(m.Groups[1].Value) : FTP_DEFAULT_PORT;
+        }
+
+        /// <summary>FTP request for a file of the recorder's setting folder, passive, no proxy.</summary>
+        private static FtpWebRequest CreateFtpRequest(string ipAddress, int ftpPort, string fileName, string userName, SecureString password, string method)
+        {
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new UriBuilder(Uri.UriSchemeFtp, ipAddress, ftpPort, RECORDER_SETUP_FOLDER + fileName).Uri);
+            request.Method = method;
+            request.UseBinary = true;
+            request.UsePassive = true;
+            request.KeepAlive = false;
+            request.Proxy = null;
+            request.Timeout = FTP_TIMEOUT;
+            request.ReadWriteTimeout = FTP_TIMEOUT;
+            request.Credentials = new NetworkCredential(userName, SecureStringConverter.Decode(password));
+            return request;
         }
         #endregion
 

@@ -13,6 +13,8 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
 
 namespace DeviceStandIn
 {
@@ -71,6 +73,8 @@ namespace DeviceStandIn
         public int RebootSeconds = 2;
         public DateTime DownUntil = DateTime.MinValue;
         public bool FtpOpen, TelnetOpen;
+        /// <summary>The FTP port (FtpFront), which the recorder's network setup page names.</summary>
+        public int FtpPort = 21;
         public readonly HashSet<string> Sessions = new HashSet<string>();
         public readonly HashSet<string> LoginKeys = new HashSet<string>();
         public string UpdateKey;
@@ -150,6 +154,8 @@ namespace DeviceStandIn
                         }
                         dev.Files[f[1]] = data;
                         break;
+                    // a recorder's setting file, made by the AdminConsole's writer from its property table's defaults
+                    case "setbin": dev.Files[f[1]] = SettingFile(f[2], f[3]); break;
                     case "logfile": dev.LogFiles.Add(f[1]); break;
                     case "saveload": dev.LoadFrom = f[1]; dev.LoadTo = f[2]; break;
                     case "reboot": dev.RebootSeconds = int.Parse(f[1]); break;
@@ -173,6 +179,30 @@ namespace DeviceStandIn
                 }
             }
             return devices;
+        }
+
+        /// <summary>
+        /// A recorder's setting (.bin) file as the AdminConsole writes it: 004's file class (e.g.
+        /// DataFileNv30v14x) saving the defaults of 003's property table (e.g. RecPropertiesNv3V16x).
+        /// </summary>
+        public static byte[] SettingFile(string propertiesClass, string fileClass)
+        {
+            RecProperties prop = (RecProperties)Activator.CreateInstance(typeof(RecProperties).Assembly.GetType(typeof(RecProperties).Namespace + "." + propertiesClass, true));
+            DataFileCtrl writer = (DataFileCtrl)Activator.CreateInstance(typeof(DataFileCtrl).Assembly.GetType(typeof(DataFileCtrl).Namespace + "." + fileClass, true));
+            prop.InitFuncs(false);
+            string file = Path.GetTempFileName();
+            try
+            {
+                if (!writer.Save((int)DataFileCtrl.FileType.Bin, file, prop))
+                {
+                    throw new InvalidDataException("setting file not written: " + propertiesClass + " " + fileClass);
+                }
+                return File.ReadAllBytes(file);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         public static bool IsLoopback(IPAddress address)

@@ -22,6 +22,7 @@ namespace DeviceStandIn
         public FtpFront(Device dev, int port)
         {
             m_dev = dev;
+            dev.FtpPort = port;
             m_listener = new TcpListener(dev.Address, port);
             m_listener.Start();
             new Thread(() =>

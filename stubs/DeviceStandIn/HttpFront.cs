@@ -310,9 +310,13 @@ namespace DeviceStandIn
                     return new Response(string.Format("<html><body><table>\r\n{0}</table></body></html>\r\n", rows));
                 case "/cgi-bin/setup.cgi":
                     return new Response("<html><script>\r\nvar SETUPSTAT = 0;\r\n</script></html>\r\n");
+                case "/cgi-bin/nwsetup.cgi":
+                    // the network setup page: its FTP port field, as the AdminConsole reads it
+                    return new Response(string.Format("<script>\r\nall(\"txtFtpPortNo\").value = \"{0}\";\r\n</script>\r\n", d.FtpPort));
                 case "/cgi-bin/saveload.cgi":
                     byte[] data = (null == d.LoadFrom) ? null : d.ReadFile(d.LoadFrom);
-                    if (!req.Args.TryGetValue("SAVELOAD", out arg) || "4" != arg || null == data)
+                    // SAVELOAD 4 loads the uploaded setup file (1: the ND400's form of the same)
+                    if (!req.Args.TryGetValue("SAVELOAD", out arg) || ("4" != arg && "1" != arg) || null == data)
                     {
                         return new Response(400, "SAVELOAD=NG");
                     }

@@ -23,8 +23,10 @@
 //   GET  /cgi-bin/start.cgi -> var strKey = "..."; GET /cgi-bin/ulogin.cgi?USER=&PASS=&KEY=&TEMP=
 //        -> "...UID=<uid>&HTML=..." (a number) or "LOGIN ERROR";  GET /cgi-bin/logout.cgi?UID=
 //   GET  /cgi-bin/loglist.cgi?UID=&KIND=ERR|ACCESS|EVENT|NW -> HTML table of those log entries
-//   GET  /cgi-bin/setup.cgi?UID= -> SETUPSTAT = 0; GET /cgi-bin/saveload.cgi?UID=&SAVELOAD=4 -> loads the
+//   GET  /cgi-bin/setup.cgi?UID= -> SETUPSTAT = 0; GET /cgi-bin/saveload.cgi?UID=&SAVELOAD=4 (or 1) -> loads the
 //        uploaded setup file (saveload line); GET /cgi-bin/nd300maintenance_reboot.cgi?UID= -> restart
+//   GET  /cgi-bin/nwsetup.cgi?UID= -> all("txtFtpPortNo").value = "<ftp port>"; data-file line
+//        "setbin <ftp-path> <RecProperties class> <DataFile class>": a setting file made by 003/004's writer
 //   POST /cgi-bin/ftpservercontrol.cgi SERVER=ON|OFF, /cgi-bin/nd300maintenance_telnetlogincontrol.cgi MODE=1|0
 //   GET  /cgi-bin/setserial.cgi -> var SERIAL = "..."; GET /cgi-bin/update.cgi -> KEY field + SERIAL No. cell;
 //        ?STATE=CHECK -> PROGRAM Ver. cell; ?RESET=1 -> restart
