@@ -1,3 +1,5 @@
+extern alias asm200ope;
+
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
@@ -13,6 +15,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Nd400;
 using Lorvolin.Bus.Tests.Equipments;
 using Xunit;
+using DownloadForm = asm200ope::Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.DownloadForm;
 
 namespace Lorvolin.Bus.Tests.MainAP
 {
