@@ -257,33 +257,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         #region プライベートメソッド
 
         /// <summary>
-        /// LiveMonitor起動終了、LogOFF処理、DB切断
-        /// </summary>
-        private void EndFunction()
-        {
-            // LiveMonitorの終了
-            Program.CloseLiveMonitor();
-
-            // Null when the parameterless constructor was used; then only the live view is closed.
-            if(null != _asLogicMain)
-            {
-                // Order matters: log off first, then write maintenance data, then disconnect the
-                // database last.
-                _asLogicMain.AfterLogOff();
-
-                // メンテナンスデータ出力
-                MaintenanceData.Instance.WriteMaintenanceData();
-
-                // ログオフに伴うDB切断
-                _asLogicMain.Uninitialize();
-            }
-        }
-
-        #endregion
-
-        #region プライベートメソッド
-
-        /// <summary>
         /// デザイン変更を行います。
         /// </summary>
         private void ChageDesigner()
@@ -306,6 +279,26 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     //なし
                     break;
                 }
+            }
+        }
+
+        #endregion
+
+        #region プロパティ
+
+        /// <summary>
+        /// The ending message label, which the console's end (017 App.EndSplash) scales and
+        /// centres with the window's scale.
+        /// </summary>
+        public System.Windows.Forms.Label Message
+        {
+            get
+            {
+                return this.lblEndingMessage;
+            }
+            set
+            {
+                this.lblEndingMessage = value;
             }
         }
 

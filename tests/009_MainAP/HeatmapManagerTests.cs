@@ -1,3 +1,5 @@
+extern alias asm200ope;
+
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +11,7 @@ using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Xunit;
+using HeatmapManager = asm200ope::Lorvolin.Bus.Asx.Gui.MainAP.HeatmapManager;
 
 namespace Lorvolin.Bus.Tests.MainAP
 {
