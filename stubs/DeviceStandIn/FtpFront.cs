@@ -87,6 +87,7 @@ namespace DeviceStandIn
                                     string pw;
                                     loggedIn = null != user && m_dev.FtpUsers.TryGetValue(user, out pw) && pw == arg;
                                     m_dev.AddLog("ACCESS", loggedIn ? "FTP login " + user : "FTP login failed");
+                                    m_dev.AddLog("NW", loggedIn ? "FTP Login" : "FTP LINK_ERR_ 530");
                                     reply(loggedIn ? "230 Logged in" : "530 Login incorrect");
                                     break;
                                 case "SYST": reply("215 UNIX Type: L8"); break;
@@ -125,7 +126,10 @@ namespace DeviceStandIn
                                         reply("501 Only 127.0.0.x data ports");
                                     }
                                     break;
-                                case "QUIT": reply("221 Bye"); return;
+                                case "QUIT":
+                                    if (loggedIn) { m_dev.AddLog("NW", "FTP Logout"); }
+                                    reply("221 Bye");
+                                    return;
                                 case "LIST":
                                 case "NLST":
                                 case "RETR":

@@ -225,6 +225,7 @@ namespace DeviceStandIn
                     bool ok = d.LoginKeys.Remove(k) && req.Args.TryGetValue("USER", out arg) && string.Equals(arg, LoginCipher(k, d.User), StringComparison.OrdinalIgnoreCase)
                         && req.Args.TryGetValue("PASS", out arg) && string.Equals(arg, LoginCipher(k, d.Password), StringComparison.OrdinalIgnoreCase);
                     d.AddLog("ACCESS", ok ? "Login " + d.User : "Login failed");
+                    d.AddLog("NW", ok ? "HTTP Login" : "HTTP LINK_ERR_ 02");
                     if (!ok)
                     {
                         return new Response("<html><script>\r\nvar AS60_ERR=\"02\";\r\n</script><body>LOGIN ERROR</body></html>");
@@ -234,7 +235,10 @@ namespace DeviceStandIn
                     d.Sessions.Add(uid);
                     return new Response(string.Format("<html><body><a href=\"/cgi-bin/main.cgi?UID={0}&HTML=main.html\">main</a></body></html>", uid));
                 case "/cgi-bin/logout.cgi":
-                    d.Sessions.Remove(uid ?? string.Empty);
+                    if (d.Sessions.Remove(uid ?? string.Empty))
+                    {
+                        d.AddLog("NW", "HTTP Logout");
+                    }
                     return new Response("<html><body>Logout</body></html>");
                 case "/cgi-bin/ftpservercontrol.cgi":
                     d.FtpOpen = req.Args.TryGetValue("SERVER", out arg) && "ON" == arg;
@@ -296,14 +300,21 @@ namespace DeviceStandIn
                     if ("HD300" == d.Model)
                     {
                         // the HD300 log page: one quoted "No,yyyy/MM/dd HH:mm:ss,summer-time,text" per entry, newest
-                        // first; its network log carries protocol and message codes instead of text (not kept here)
+                        // first; its network log has "protocol,message,extra" for the text: the recorder's codes of
+                        // the protocol and the message (their places in these tables) of its "<protocol> <message>
+                        // [extra]" entries
+                        List<LogEntry> entries = d.Logs.Where(e => e.Kind == arg).OrderByDescending(e => e.Time).ToList();
                         if ("NW" == arg)
                         {
-                            return new Response(404, "Not Found");
+                            string[] protocols = { "HTTP", "FTP" }, messages = { "Login", "Logout", "LINK_ERR_" };
+                            entries = entries.Select(e => new { e.Time, Words = e.Text.Split(' ') })
+                                .Where(e => 2 <= e.Words.Length && protocols.Contains(e.Words[0]) && messages.Contains(e.Words[1]))
+                                .Select(e => new LogEntry { Time = e.Time, Text = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}",
+                                    Array.IndexOf(protocols, e.Words[0]), Array.IndexOf(messages, e.Words[1]), (2 < e.Words.Length) ? e.Words[2] : string.Empty) }).ToList();
                         }
-                        List<LogEntry> entries = d.Logs.Where(e => e.Kind == arg).OrderByDescending(e => e.Time).ToList();
                         return new Response("LOG_DATA=" + string.Join(",", entries.Select((e, i) => string.Format(CultureInfo.InvariantCulture,
-                            "\"{0},{1:yyyy/MM/dd HH:mm:ss},{2},{3}\"", i + 1, e.Time, TimeZoneInfo.Local.IsDaylightSavingTime(e.Time) ? 1 : 0, e.Text.Replace(',', ' ')))) + "\r\n") { Type = "text/plain" };
+                            "\"{0},{1:yyyy/MM/dd HH:mm:ss},{2},{3}\"", i + 1, e.Time, TimeZoneInfo.Local.IsDaylightSavingTime(e.Time) ? 1 : 0,
+                            ("NW" == arg) ? e.Text : e.Text.Replace(',', ' ')))) + "\r\n") { Type = "text/plain" };
                     }
                     string rows = string.Concat(d.Logs.Where(e => e.Kind == arg).Select(e => string.Format(CultureInfo.InvariantCulture,
                         "<tr><td>{0:yyyy/MM/dd HH:mm:ss}</td><td>{1}</td></tr>\r\n", e.Time, HttpUtility.HtmlEncode(e.Text))));

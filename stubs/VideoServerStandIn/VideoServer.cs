@@ -4,8 +4,9 @@
 // camera information, the camera-number query, per-minute recording maps, recording and motion
 // spans, PTZ and preset actions, and clip download. Live and playback streams are not served.
 // On the same port it answers the recorder log list page the VI plug-in asks over HTTP
-// (GET /cgi-bin/loglist.cgi?UID=&KIND=ERR|ACCESS|EVENT) from its "log" lines; the network log, whose
-// entries need codes from a LogNoList.xml standing nowhere, is not served (as on the HD300 stand-in).
+// (GET /cgi-bin/loglist.cgi?UID=&KIND=ERR|ACCESS|EVENT|NW) from its "log" lines; the network log (NW)
+// from the log-ons it handled: "No,date,0,protocol,message,extra" with the server's codes (protocol 0
+// HTTP; message 0 Login, 2 LINK_ERR_ with the refusal's response code as extra), time in UTC.
 //
 //   VideoServerStandIn.exe [port] [data file]     (defaults: 4011, vi-standin.txt beside the exe)
 using System;
@@ -217,7 +218,7 @@ namespace VideoServerStandIn
             var args = System.Web.HttpUtility.ParseQueryString(0 <= q ? uri.Substring(q + 1) : "");
             int status = 200;
             string body;
-            if ((0 <= q ? uri.Substring(0, q) : uri) != "/cgi-bin/loglist.cgi" || "NW" == args["KIND"])
+            if ((0 <= q ? uri.Substring(0, q) : uri) != "/cgi-bin/loglist.cgi")
             {
                 status = 404;
                 body = "Not Found";
@@ -230,10 +231,11 @@ namespace VideoServerStandIn
             else
             {
                 string kind = args["KIND"];
-                body = "LOG_DATA=" + string.Join(",", m_logs.Where(l => l[0] == kind)
-                    .OrderByDescending(l => DateTime.ParseExact(l[1], "s", CultureInfo.InvariantCulture))
-                    .Select((l, i) => string.Format(CultureInfo.InvariantCulture, "\"{0},{1:yyyy/MM/dd HH:mm:ss},0,{2}\"", i + 1,
-                        DateTime.ParseExact(l[1], "s", CultureInfo.InvariantCulture), l[2].Replace(',', ' ')))) + "\r\n";
+                lock (m_logs)
+                    body = "LOG_DATA=" + string.Join(",", m_logs.Where(l => l[0] == kind)
+                        .OrderByDescending(l => DateTime.ParseExact(l[1], "s", CultureInfo.InvariantCulture))
+                        .Select((l, i) => string.Format(CultureInfo.InvariantCulture, "\"{0},{1:yyyy/MM/dd HH:mm:ss},0,{2}\"", i + 1,
+                            DateTime.ParseExact(l[1], "s", CultureInfo.InvariantCulture), "NW" == kind ? l[2] : l[2].Replace(',', ' ')))) + "\r\n";
             }
             byte[] data = System.Text.Encoding.UTF8.GetBytes(body);
             byte[] header = System.Text.Encoding.ASCII.GetBytes(string.Format(CultureInfo.InvariantCulture,
@@ -252,6 +254,13 @@ namespace VideoServerStandIn
         private byte[] Answer(byte[] body)
         {
             ClientRequestHeader req = (ClientRequestHeader)VISerialization.DeserializeObject(body, 0, body.Length);
+            if (req.CommandCode == VITypes.CommandCodes.CC_Login)
+            {
+                // the network log: a log-on taken, or refused with its response code
+                lock (m_logs)
+                    m_logs.Add(new[] { "NW", DateTime.UtcNow.ToString("s", CultureInfo.InvariantCulture),
+                        LoggedOn(req.UID, req.PWD) ? "0,0," : "0,2," + (int)VITypes.ResponseCodes.RC_Server_LoginFailed });
+            }
             if (!LoggedOn(req.UID, req.PWD))
             {
                 GeneralResponse refused = new GeneralResponse();

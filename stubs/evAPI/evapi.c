@@ -22,8 +22,10 @@
  *
  * A recorder also serves its web pages on its host and port once a session has opened it: the
  * log list the recorder plug-in asks over HTTP (GET /cgi-bin/loglist.cgi?UID=&KIND=...), answered
- * from its "log" lines as LOG_DATA="No,YYYY/MM/DD hh:mm:ss,0,text",... newest first. The network
- * log (KIND=NW), whose entries need codes from a LogNoList.xml standing nowhere, is not served.
+ * from its "log" lines as LOG_DATA="No,YYYY/MM/DD hh:mm:ss,0,text",... newest first; the network
+ * log (KIND=NW) from the log-ons of its sessions, the text "protocol,message,extra" in the recorder's
+ * codes: protocol 0 HTTP (its port), message 0 Login, 1 Logout (a logged-on session closed), 2
+ * LINK_ERR_ (a log-on refused, extra the value of its login report: 0).
  * The same pages answer the recorder's play mode as the last play command of a session of it left
  * it (GET /cgi-bin/playinfo.cgi: PLAY_MODE= 0 none yet, 1 play, 2 reverse, 3 fast, 4 fast reverse,
  * 5 paused at a frame), keep captions (settext.cgi: CH RECNO TIMEF TEXT) and answer them
@@ -82,6 +84,7 @@ typedef struct {
     int playing, play_frame, play_speed;       /* play of the searched camera: frame at play_since */
     double play_since;
     int pages;                                 /* 1 + index of the recorder's web pages */
+    int logged;                                /* logged on (the network log's Logout at close) */
 } evapi_t;
 
 /* The caller pumps EVAPI_Select from a timer thread while other calls run on its own thread:
@@ -255,7 +258,7 @@ typedef struct {
     char mask[160];                        /* live picture mask last sent */
     caption_t captions[64]; int ncaptions; /* kept by CH/RECNO/TIMEF */
     head_t heads[16]; int nheads;          /* camera heads moved (PTZ) */
-    log_t events[128]; int nevents;        /* EVENT log entries of the camera control */
+    log_t events[128]; int nevents;        /* EVENT log entries of the camera control, NW of the log-ons */
 } page_server_t;
 static page_server_t page_servers[16];
 static int npage_servers;
@@ -265,6 +268,25 @@ static int newest_first(const void *a, const void *b)
 {
     const log_t *x = a, *y = b;
     return x->time != y->time ? y->time - x->time : y->seq - x->seq;
+}
+
+/* Keeps a log entry of the recorder's pages (the oldest goes when they are full); under page_lock. */
+static void page_log(page_server_t *ps, const char *kind, const char *text)
+{
+    if (ps->nevents == 128) memmove(ps->events, ps->events + 1, --ps->nevents * sizeof(log_t));
+    log_t *l = &ps->events[ps->nevents++];
+    l->time = (int)time(NULL);
+    snprintf(l->kind, sizeof l->kind, "%s", kind);
+    snprintf(l->text, sizeof l->text, "%s", text);
+}
+
+/* The network log of the session's recorder: protocol 0 (HTTP), the message and the extra field. */
+static void net_log(evapi_t *h, const char *text)
+{
+    if (!h->pages) return;
+    pthread_mutex_lock(&page_lock);
+    page_log(&page_servers[h->pages - 1], "NW", text);
+    pthread_mutex_unlock(&page_lock);
 }
 
 /* The "log" lines of the recorder at host:port, newest first; the count. */
@@ -394,7 +416,7 @@ static void *page_thread(void *arg)
         const char *query = strchr(req, '?');
         if (play_page(ps, req, query ? query + 1 : "", body, sizeof body, &status)) {
             /* answered */
-        } else if (strncmp(req, "GET /cgi-bin/loglist.cgi", 24) || (query && strstr(query, "KIND=NW"))) {
+        } else if (strncmp(req, "GET /cgi-bin/loglist.cgi", 24)) {
             status = "404 Not Found";
             snprintf(body, sizeof body, "Not Found");
         } else if (!*query_arg(query ? query + 1 : "", "UID", uid, sizeof uid)) {
@@ -411,7 +433,7 @@ static void *page_thread(void *arg)
                 gmtime_r(&t, &tm);
                 char text[256];
                 snprintf(text, sizeof text, "%s", logs[i].text);
-                for (char *p = text; *p; p++) if (*p == ',') *p = ' ';
+                if (strcmp(kind, "NW")) for (char *p = text; *p; p++) if (*p == ',') *p = ' ';
                 len += snprintf(body + len, sizeof body - len, "%s\"%d,%04d/%02d/%02d %02d:%02d:%02d,0,%s\"", k ? "," : "", k + 1,
                                 tm.tm_year + 1900, tm.tm_mon + 1, tm.tm_mday, tm.tm_hour, tm.tm_min, tm.tm_sec, text);
                 k++;
@@ -464,6 +486,8 @@ int EVAPI_Login(evapi_t *h, const char *user, const char *pass)
 {
     if (!h || !h->open) return -1;
     int ok = user && pass && !strcmp(user, h->user) && !strcmp(pass, h->pass);
+    net_log(h, ok ? "0,0," : "0,2,0");
+    h->logged = ok;
     report(h, CB_LOGIN, ok, NULL);
     return 0;
 }
@@ -481,7 +505,13 @@ int EVAPI_Select(evapi_t *h, unsigned timeout)
     return 0;
 }
 
-int EVAPI_Close(evapi_t *h) { if (!h) return -1; h->open = 0; h->nqueue = 0; h->export_done = 0; return 0; }
+int EVAPI_Close(evapi_t *h)
+{
+    if (!h) return -1;
+    if (h->logged) net_log(h, "0,1,");
+    h->logged = h->open = 0; h->nqueue = 0; h->export_done = 0;
+    return 0;
+}
 void EVAPI_Cleanup(evapi_t *h) { if (h) { free(h->queue); free(h); } }
 
 /* ---------------- server ---------------- */
@@ -877,13 +907,10 @@ static void settle(head_t *hd)
 
 static void head_log(evapi_t *h, head_t *hd, const char *command)
 {
-    page_server_t *ps = &page_servers[h->pages - 1];
-    if (ps->nevents == 128) memmove(ps->events, ps->events + 1, --ps->nevents * sizeof(log_t));
-    log_t *l = &ps->events[ps->nevents++];
-    l->time = (int)time(NULL);
-    snprintf(l->kind, sizeof l->kind, "EVENT");
-    snprintf(l->text, sizeof l->text, "Camera control %s: cam%u pan=%.0f tilt=%.0f zoom=%.0f",
+    char text[256];
+    snprintf(text, sizeof text, "Camera control %s: cam%u pan=%.0f tilt=%.0f zoom=%.0f",
              command, hd->camera, hd->pan, hd->tilt, hd->zoom);
+    page_log(&page_servers[h->pages - 1], "EVENT", text);
 }
 
 /* Runs a head command under the recorder's lock: axis 0 pan, 1 tilt, 2 zoom, 3 speed of pan, 4 of

@@ -162,7 +162,9 @@ namespace Lorvolin.Bus.Tests.Asr500
 
         /// <summary>
         /// The ASR500 recorder log lists (on an ASR500 made as EquipmentManager makes it) are read from the
-        /// recorder's log page (HTTP on its host and port) in the session of its log-on.
+        /// recorder's log page (HTTP on its host and port) in the session of its log-on; the network log's
+        /// protocol and message codes are named from aplxml\LogNoList.xml, a refused log-on's link error
+        /// with its code.
         /// </summary>
         [Fact]
         public void Asr500ReadsTheRecorderLogs()
@@ -171,12 +173,16 @@ namespace Lorvolin.Bus.Tests.Asr500
             Asr500Component recorder = (Asr500Component)type.NewEquipment();
             recorder.Load(m_fx.RecorderId, type, "1.00");
             recorder.RecorderLogOn(LogOnCondition.Normal);
+            ((Asr500Component)EquipmentManager.Instance.Equipments[m_fx.RefusedId]).RecorderLogOn(LogOnCondition.Normal);
             IRecorderLogList logs = new RecorderLogListComponent(recorder);
             Assert.Equal(0, logs.BeginGetLogList());
-            Collection<RecorderLog> errors;
+            Collection<RecorderLog> errors, network;
             Assert.Equal(0, logs.GetErrorLogList(out errors));
+            Assert.Equal(0, logs.GetNetworkLogList(out network));
             logs.EndGetLogList();
             Assert.Equal("HDD1 smart warning", errors.Single().LogContent);
+            Assert.Contains(network, l => "HTTP" == l.LogProtocol && "Login" == l.LogContent);
+            Assert.Contains(network, l => "HTTP" == l.LogProtocol && "LINK_ERR_0" == l.LogContent);
         }
 
         /// <summary>

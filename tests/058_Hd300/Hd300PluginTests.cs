@@ -232,20 +232,28 @@ namespace Lorvolin.Bus.Tests.Hd300
             Assert.Equal(string.Empty, recorder.Uid);
         }
 
-        /// <summary>J50: the recorder log lists are read in a session of their own (log-on, lists, log-off).</summary>
+        /// <summary>
+        /// J50: the recorder log lists are read in a session of their own (log-on, lists, log-off); the network
+        /// log's protocol and message codes are named from aplxml\LogNoList.xml, a refused log-on's link error
+        /// with the recorder's error code.
+        /// </summary>
         [Fact]
         public void Hd300ReadsTheRecorderLogs()
         {
+            m_fx.Equipment(m_fx.RefusedId).RecorderLogOn(LogOnCondition.Normal);
             IRecorderLogList logs = (IRecorderLogList)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "RecorderLogList").Command;
             Assert.Equal(0, logs.BeginGetLogList());
             try
             {
-                Collection<RecorderLog> errors, access;
+                Collection<RecorderLog> errors, access, network;
                 Assert.Equal(0, logs.GetErrorLogList(out errors));
                 Assert.Equal("HDD1 smart warning", errors.Single().LogContent);
                 Assert.Equal(Hd300Fixture.Day.AddHours(9), errors.Single().LogDate.LocalTime);
                 Assert.Equal(0, logs.GetAccessLogList(out access));
                 Assert.Contains(access, l => "Login admin" == l.LogContent);
+                Assert.Equal(0, logs.GetNetworkLogList(out network));
+                Assert.Contains(network, l => "HTTP" == l.LogProtocol && "Login" == l.LogContent);
+                Assert.Contains(network, l => "HTTP" == l.LogProtocol && "LINK_ERR_02" == l.LogContent);
             }
             finally
             {

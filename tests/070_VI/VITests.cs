@@ -217,8 +217,9 @@ namespace Lorvolin.Bus.Tests.VI
 
         /// <summary>
         /// The VI recorder log lists (on a VI made as EquipmentManager makes it) are read from the video
-        /// server's log page in the recorder's session (the log-on's UID); the HealthCheck command is made
-        /// from Equipments.xml and runs.
+        /// server's log page in the recorder's session (the log-on's UID), the network log's protocol and
+        /// message codes named from aplxml\LogNoList.xml (a refused log-on's link error with its response
+        /// code); the HealthCheck command is made from Equipments.xml and runs.
         /// </summary>
         [Fact]
         public void VIReadsTheRecorderLogsAndRunsItsHealthCheck()
@@ -227,12 +228,16 @@ namespace Lorvolin.Bus.Tests.VI
             VIComponent recorder = (VIComponent)type.NewEquipment();
             recorder.Load(m_fx.RecorderId, type, "1.00");
             recorder.RecorderLogOn(LogOnCondition.Normal);
+            ((VIComponent)EquipmentManager.Instance.Equipments[m_fx.RefusedId]).RecorderLogOn(LogOnCondition.Normal);
             IRecorderLogList logs = new RecorderLogListComponent(recorder);
             Assert.Equal(0, logs.BeginGetLogList());
-            Collection<RecorderLog> errors;
+            Collection<RecorderLog> errors, network;
             Assert.Equal(0, logs.GetErrorLogList(out errors));
+            Assert.Equal(0, logs.GetNetworkLogList(out network));
             logs.EndGetLogList();
             Assert.Equal("Camera 1 video loss", errors.Single().LogContent);
+            Assert.Contains(network, l => "HTTP" == l.LogProtocol && "Login" == l.LogContent);
+            Assert.Contains(network, l => "HTTP" == l.LogProtocol && "LINK_ERR_1" == l.LogContent);
 
             IHealthCheck health = (IHealthCheck)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "HealthCheck").Command;
             Assert.Equal(HealthCheckStatus.Complete, health.ExecuteHealthCheck(1));
