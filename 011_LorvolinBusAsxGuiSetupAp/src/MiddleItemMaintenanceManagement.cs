@@ -262,6 +262,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 // save
                 this._wpd = new WorkProgressDialog();
                 this._wpd.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(_wpd_RunWorkerCompleted);
+                this._wpd.ProgressChanged += _wpd_ProgressChangedSave;
+                this._maintenance.SetSaveFilePath(filePath);
                 this._maintenance.SaveDBRegistryData(filePath, this._wpd);
                 this._wpd.RunWork(progressBarForm);
 
@@ -556,6 +558,22 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// </summary>
         /// <param name="sender">sender.</param>
         /// <param name="e">RunWorkerCompletedEventArgs.</param>
+        /// <summary>
+        /// At 50 the settings are stored in the database: it is saved to the chosen file on this
+        /// PC and the save waits for the copy, so the completion reports the file's result.
+        /// </summary>
+        private void _wpd_ProgressChangedSave(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            if (e.ProgressPercentage == 50 && this._maintenance.Result == 0)
+            {
+                this._maintenance.SaveDBDataLocal();
+                while (this._maintenance.Progress != 100)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+        }
+
         private void _wpd_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // This is cleared before any result is checked, so a success left over from an earlier

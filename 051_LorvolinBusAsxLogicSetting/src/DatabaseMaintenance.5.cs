@@ -235,6 +235,13 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 // This runs on every path, including cancellation and exceptions. The final status
                 // is therefore 50 with Result.
                 RemoteStatus.Instance.NoticeStatusChange(50, Result, null, false);
+                // The progress dialog's page gets the same status: at 50 it saves the database to
+                // the chosen file (SaveDBDataLocal), as the save pages of 011 and 017 do.
+                BackgroundWorker progressWorker = sender as BackgroundWorker;
+                if (progressWorker != null && progressWorker.WorkerReportsProgress)
+                {
+                    progressWorker.ReportProgress(50);
+                }
                 // The worker is held for one second after its final report on every path.
                 Thread.Sleep(1000);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.IO;
@@ -146,27 +147,48 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J14 backup: DatabaseMaintenance's local save exports the setting databases (SqlMaintenance,
-        /// with its licence lookup over the IPC channel) and copies them to the chosen file.
+        /// J14 backup, as the maintenance page's Save button runs it: the file chosen in the save
+        /// dialog gets the setting database (the settings are stored first, then SqlMaintenance
+        /// exports the databases, with its licence lookup over the IPC channel, and the page's
+        /// progress handler copies them to the file), and the page reports success.
         /// </summary>
         [Fact]
         public void DatabaseBackupIsWrittenToTheChosenFile()
         {
             PlaceTemplateDatabases();
-            string file = Path.Combine(Path.GetTempPath(), "setup-backup-" + Guid.NewGuid().ToString("N") + ".db");
+            ReadSetupData();
+            Type setupData = typeof(LogOnForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
+            setupData.GetProperty("AdminFlag").SetValue(setupData.GetProperty("Instance").GetValue(null, null), AdminType.Admin, null);
+            string file = Path.Combine(Path.GetTempPath(), "setup-backup-" + Guid.NewGuid().ToString("N") + ".bak");
+            List<string> messages = new List<string>();
             try
             {
-                using (Lorvolin.Bus.Asx.Logic.Setting.DatabaseMaintenance maintenance = new Lorvolin.Bus.Asx.Logic.Setting.DatabaseMaintenance())
+                using (MiddleItemMaintenanceManagement page = new MiddleItemMaintenanceManagement())
+                using (Timer answer = new Timer { Interval = 200 })
                 {
-                    maintenance.SetSaveFilePath(file);
-                    maintenance.SaveDBDataLocal();
-                    for (int i = 0; i < 600 && maintenance.Progress != 100; i++)
+                    page.CreateControl();
+                    SaveFileDialog dialog = Field<SaveFileDialog>(page, "saveFileDialog");
+                    // The user types the file's name into the save dialog and presses its Save
+                    // button; each message box after it is read and closed.
+                    answer.Tick += (sender, e) =>
                     {
-                        System.Threading.Thread.Sleep(100);
-                    }
-
-                    Assert.Equal(0, maintenance.Result);
+                        Form dialogForm = (Form)typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                        if (dialogForm.Visible)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                            return;
+                        }
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                        {
+                            messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                            box.Close();
+                        }
+                    };
+                    answer.Start();
+                    Call(page, "btnSave_Click", null, EventArgs.Empty);
                 }
+                Assert.Equal(new[] { new System.Resources.ResourceManager("Lorvolin.Bus.Asx.Gui.SetupAp.Resources.Strings", typeof(LogOnForm).Assembly).GetString("MNT_MSG_TEXT_RESULT_OK") }, messages);
                 using (SQLiteConnection c = new SQLiteConnection("Data Source=" + file))
                 {
                     c.Open();
