@@ -8,8 +8,10 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.SetupAp;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Xunit;
 
 namespace Lorvolin.Bus.Tests.SetupAp
@@ -201,6 +203,33 @@ namespace Lorvolin.Bus.Tests.SetupAp
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// J14 logs: the maintenance log page lists the system error log with the text of each
+        /// entry, read from the log texts the operation application (asm200ope) carries.
+        /// </summary>
+        [Fact]
+        public void SystemErrorLogIsListedWithItsText()
+        {
+            PlaceTemplateDatabases();
+            ReadSetupData();
+            RemoteObjectManager.Instance.RegisterRemoteObject(ASDBRemoteObjectManager.REMOTE_OBJECT_NAME);
+            using (LogInfo log = new LogInfo())
+            {
+                log.AddSystemErrorLog("SYS_LOG_SETUPSOFT_START", 0, 0, 0);
+            }
+            using (MiddleItemMaintenanceASLog page = new MiddleItemMaintenanceASLog())
+            {
+                page.CreateControl();
+                Call(page, "MiddleItemMaintenanceASLog_Load", null, EventArgs.Empty);
+                ComboBox kind = Field<ComboBox>(page, "cboSelectingLog");
+                kind.SelectedIndex = kind.Items.IndexOf(new System.Resources.ResourceManager("Lorvolin.Bus.Asx.Gui.SetupAp.Resources.Strings", typeof(LogOnForm).Assembly).GetString("MNT_CTL_SYSTEM_ERROR_LOG"));
+                Call(page, "btnSearch_Click", null, EventArgs.Empty);
+
+                ListViewItem row = Assert.Single(Field<ListView>(page, "lvwLogList").Items.Cast<ListViewItem>());
+                Assert.Equal("Setup software started", row.SubItems[1].Text);
             }
         }
 
