@@ -15,6 +15,16 @@ namespace Lorvolin.Bus.Asx.FW.Common
     public class ConstantManager
     {
         /// <summary>
+        /// 視認性向上（ビジビリティエンハンスメント・ブレ補正）の選択: the value MaintenanceData's
+        /// VisibilityEnhancementPrevSelect holds when no enhancement is selected (8; MainForm of 009
+        /// compares the number, its large-display edition this name).
+        /// </summary>
+        public enum BMCMode
+        {
+            BMC_MODE_OFF = 8,
+        }
+
+        /// <summary>
         /// Map from camera serial (first CSV column) to a map from channel to titles. It is filled
         /// only by Load and keeps the first title seen for each serial and channel pair.
         /// </summary>
@@ -124,6 +134,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public static class LineupKind { public const LineupValue AWV290 = LineupValue.ASM30; }
         /// <summary>The console's (017) operation tab: no licence of this edition gives the CP lineup.</summary>
         public static class LineupModel { public const LineupValue CP = (LineupValue)(-17); }
+        /// <summary>The full-screen views (009) take lineup 190, the work station (WorkStationS), as a monitor without a main window; no licence of this edition gives it, nor the LCD_ONE lineup.</summary>
+        public static class LineupConstants { public const LineupValue WorkStationS = (LineupValue)190; }
+        public static class eLineup { public const LineupValue LCD_ONE = (LineupValue)(-20); }
         /// <summary>The bounds of ExtractionAudioMaxScreen (the LiveMonitorIP viewer, 016): one to sixteen images.</summary>
         public enum ExtractionAudioMaxScreenType { Display_1image = 1, Display_16images = 16 }
 
