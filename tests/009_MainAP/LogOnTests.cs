@@ -36,7 +36,8 @@ namespace Lorvolin.Bus.Tests.MainAP
 
         /// <summary>
         /// Clicks OK on the log-on form with the given account; every message box it opens is
-        /// closed and its caption returned.
+        /// answered OK (to the initial password's notice: change it, which the change form then
+        /// gets) and its caption returned.
         /// </summary>
         internal static List<string> LogOn(LogOnForm form, string userId, string password)
         {
@@ -53,7 +54,18 @@ namespace Lorvolin.Bus.Tests.MainAP
                         if (open != form)
                         {
                             messages.Add(open.Text);
-                            open.Close();
+                            if (open is PasswordChangeForm)
+                            {
+                                // the initial password's change, filled in as the notice asks
+                                open.Controls.Find("txtOldPasword", true)[0].Text = password;
+                                open.Controls.Find("txtNewPassword", true)[0].Text = "Gate2024";
+                                open.Controls.Find("txtNewPasswordConfirmation", true)[0].Text = "Gate2024";
+                                ((Button)open.Controls.Find("btnLogOnOK", true)[0]).PerformClick();
+                            }
+                            else
+                            {
+                                open.DialogResult = DialogResult.OK;
+                            }
                         }
                     }
                 };
@@ -87,9 +99,10 @@ namespace Lorvolin.Bus.Tests.MainAP
             {
                 try
                 {
+                    // The initial administrator password is reported and, with the shipped password
+                    // strength on, has to be changed before the log-on goes through.
                     List<string> messages = LogOn(form, "ADMIN", "12345");
-                    // The initial administrator password is reported; declining the change still logs on.
-                    Assert.Single(messages);
+                    Assert.Equal(2, messages.Count);
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                     Assert.Equal(AdminType.Admin, form.AdminFlag);
                     Assert.Equal("ADMIN", PermissionController.Instance.LogOnUserInfo.UserId);

@@ -12,6 +12,7 @@ using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.SetupAp;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.Setting;
 using Xunit;
 
 namespace Lorvolin.Bus.Tests.SetupAp
@@ -72,11 +73,13 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J3/J4: the log-on form lets the administrator account of the template database in (OK,
-        /// with its admin flag), and the main form then opens on the System category with its pages.
+        /// J3/J4: the template database's administrator logs on with the initial password, which
+        /// the log-on has changed first (its notice accepted, the change form filled in: with the
+        /// shipped password strength on, the new password needs upper and lower case and a digit);
+        /// the new password is stored, and the main form then opens on the System category.
         /// </summary>
         [Fact]
-        public void AdministratorLogsOnAndTheMainFormOpensOnTheSystemCategory()
+        public void InitialAdministratorPasswordIsChangedAndTheMainFormOpensOnTheSystemCategory()
         {
             PlaceTemplateDatabases();
             ReadSetupData();
@@ -85,15 +88,42 @@ namespace Lorvolin.Bus.Tests.SetupAp
             ConstantManager.Lineup = ConstantManager.LineupValue.ASM200;
             try
             {
+                List<string> opened = new List<string>();
                 using (LogOnForm logOn = new LogOnForm())
+                using (Timer answer = new Timer { Interval = 200 })
                 {
+                    answer.Tick += (sender, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != logOn).ToList())
+                        {
+                            opened.Add(open.GetType().Name);
+                            if (open.GetType().Name == "PasswordChangeForm")
+                            {
+                                Field<TextBox>(open, "txtOldPasword").Text = "12345";
+                                Field<TextBox>(open, "txtNewPassword").Text = "Gate2024";
+                                Field<TextBox>(open, "txtNewPasswordConfirmation").Text = "Gate2024";
+                                Call(open, "btnOK_Click", null, EventArgs.Empty);
+                            }
+                            else
+                            {
+                                open.DialogResult = DialogResult.OK;
+                            }
+                        }
+                    };
+                    answer.Start();
                     Field<TextBox>(logOn, "txtUserName").Text = "ADMIN";
                     Field<TextBox>(logOn, "txtUserPassword").Text = "12345";
                     Call(logOn, "btnOk_Click", null, EventArgs.Empty);
 
+                    Assert.Equal(new[] { "MessageBoxForm", "PasswordChangeForm" }, opened.Distinct().ToArray());
                     Assert.Equal(DialogResult.OK, logOn.DialogResult);
                     Assert.Equal("ADMIN", logOn.UserId);
                     Assert.Equal(AdminType.Admin, logOn.AdminFlag);
+                }
+                int adminFlag, userSeq;
+                using (SettingAuthentication authentication = new SettingAuthentication())
+                {
+                    Assert.Equal(0, authentication.UserAuthentication("ADMIN", "Gate2024", out adminFlag, out userSeq));
                 }
 
                 using (SetupMainForm main = new SetupMainForm())
@@ -113,13 +143,13 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// Log-on input rules: user ID 4 to 14 characters, password 4 to 8 while neither HS mode nor
-        /// password complexity is on.
+        /// Log-on input rules: user ID 4 to 14 characters, password 4 to 32 with the shipped
+        /// password strength on.
         /// </summary>
         [Theory]
         [InlineData("ADMIN", "12345", true)]
         [InlineData("ADM", "12345", false)]
-        [InlineData("ADMIN", "123456789", false)]
+        [InlineData("ADMIN", "Gate2024Gate2024Gate2024Gate20241", false)]
         public void LogOnInputIsCheckedForLength(string userId, string password, bool accepted)
         {
             ReadSetupData();
