@@ -24,8 +24,6 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
     /// </summary>
     public partial class MiddleItemEquipmentCameraSettingForm : Form
     {
-        private PanTiltTypeItem[] _panTiltTypeItems;
-
         #region SetItemでのItemValue設定
 
         /// <summary>

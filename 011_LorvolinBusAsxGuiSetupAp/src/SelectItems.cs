@@ -1,4 +1,5 @@
 using System.Resources;
+using Lorvolin.Bus.Asx.FW.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.SetupAp
 {
@@ -116,10 +117,43 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         public AutoLiveChangeItem(int itemValue) : base("EVT_CTL_AUTO_LIVE_CHANGE", itemValue) { }
     }
 
-    /// <summary>パン・チルト種別</summary>
+    /// <summary>パン・チルト種別（CameraModel.PanTiltType の値）</summary>
     public class PanTiltTypeItem : SetupSelectItem
     {
-        public PanTiltTypeItem(int itemValue) : base("EQP_CTL_PANTILTTYPE", itemValue) { }
+        /// <summary>
+        /// The pan/tilt heads the HD600 camera setting form lists, in its list order: the same
+        /// eighteen types as the HD300 form's list (ConstantManager.PanTiltType).
+        /// </summary>
+        public enum PanTiltType
+        {
+            Stationary = (int)ConstantManager.PanTiltType.PanTiltOk,
+            HCM601 = (int)ConstantManager.PanTiltType.Dome2,
+            HCM581B = (int)ConstantManager.PanTiltType.Dome3,
+            HCM581 = (int)ConstantManager.PanTiltType.Dome4,
+            J300A = (int)ConstantManager.PanTiltType.Dome5,
+            HCM280A = (int)ConstantManager.PanTiltType.Dome6,
+            C2600v2 = (int)ConstantManager.PanTiltType.Dome7,
+            AW110 = (int)ConstantManager.PanTiltType.Dome8,
+            AW610_PowerZoomA12_8mm = (int)ConstantManager.PanTiltType.Dome9,
+            AW610_PowerZoomA20_8mm = (int)ConstantManager.PanTiltType.Dome10,
+            AW610_MicroNikkor = (int)ConstantManager.PanTiltType.Dome11,
+            C2610v2 = (int)ConstantManager.PanTiltType.Fixed,
+            AW150 = (int)ConstantManager.PanTiltType.Box2,
+            AW610_18x = (int)ConstantManager.PanTiltType.Box3,
+            PUS5230 = (int)ConstantManager.PanTiltType.Box4,
+            PUS5240 = (int)ConstantManager.PanTiltType.FishEye1,
+            PUS5246 = (int)ConstantManager.PanTiltType.FishEye2,
+            PUS5247 = (int)ConstantManager.PanTiltType.FishEye3,
+        }
+
+        /// <summary>
+        /// The texts are numbered from 0: EQP_CTL_PANTILTTYPE_n names pan/tilt type n + 1, as the
+        /// console's camera type lists pair the same keys with the stored types.
+        /// </summary>
+        public PanTiltTypeItem(int itemValue) : base("EQP_CTL_PANTILTTYPE", itemValue - 1)
+        {
+            ItemValue = itemValue;
+        }
     }
 
     /// <summary>フレームレート</summary>
@@ -167,6 +201,48 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             // There is no text for the blank entry: it shows empty.
             ItemName = string.Empty;
         }
+    }
+
+    /// <summary>御上（旋回台）制御（EQP_CTL_MIKAMI_0～2、MikamiType）</summary>
+    public class MikamiItem : SetupSelectItem
+    {
+        public MikamiItem(int itemValue) : base("EQP_CTL_MIKAMI", itemValue) { }
+    }
+
+    /// <summary>映像音声タイミング補正（EQP_CTL_AV_TIMING_REVISION_0～2、AvTimingRevisionType）</summary>
+    public class AvTimingRevision : SetupSelectItem
+    {
+        public AvTimingRevision(int itemValue) : base("EQP_CTL_AV_TIMING_REVISION", itemValue) { }
+    }
+
+    /// <summary>ライブ取得対象（EQP_CTL_GETTARGET_0/1/20/21）</summary>
+    public class GetTargetItem : SetupSelectItem
+    {
+        public GetTargetItem(int itemValue) : base("EQP_CTL_GETTARGET", itemValue) { }
+    }
+
+    /// <summary>負荷監視カメラ（PC-MOR）の有効・無効（EQP_CTL_PC_MOR_0～2）</summary>
+    public class PcMorEnableItem : SetupSelectItem
+    {
+        public PcMorEnableItem(int itemValue) : base("EQP_CTL_PC_MOR", itemValue) { }
+    }
+
+    /// <summary>インターネットモード（EQP_CTL_INTERNET_MODE_0～2、InternetModeType）</summary>
+    public class InternetModeItem : SetupSelectItem
+    {
+        public InternetModeItem(int itemValue) : base("EQP_CTL_INTERNET_MODE", itemValue) { }
+    }
+
+    /// <summary>ストリーム方式（EQP_CTL_STREAM_MODE_0～5、StreamType）</summary>
+    public class StreamTypeItem : SetupSelectItem
+    {
+        public StreamTypeItem(int itemValue) : base("EQP_CTL_STREAM_MODE", itemValue) { }
+    }
+
+    /// <summary>自動追尾（EQP_CTL_AUTO_TRACKING_0～2、AutoTrackingType）</summary>
+    public class AutoTrackingItem : SetupSelectItem
+    {
+        public AutoTrackingItem(int itemValue) : base("EQP_CTL_AUTO_TRACKING", itemValue) { }
     }
 }
 

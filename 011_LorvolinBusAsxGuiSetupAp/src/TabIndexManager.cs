@@ -37,6 +37,17 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         }
 
         /// <summary>
+        /// The cell a control was placed in; the laid-out position only for a control placed
+        /// without one (Mono knows laid-out positions only once the table has been laid out, which
+        /// a form's Load precedes).
+        /// </summary>
+        private static TableLayoutPanelCellPosition CellOf(TableLayoutPanel table, Control control)
+        {
+            TableLayoutPanelCellPosition position = table.GetCellPosition(control);
+            return (position.Column < 0 || position.Row < 0) ? table.GetPositionFromControl(control) : position;
+        }
+
+        /// <summary>
         /// TableLayoutPanel のセルのタブ順を設定します。
         /// </summary>
         public void SetTableLayoutPanelTabIndex(TableLayoutPanel table, Direction direction)
@@ -48,8 +59,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             }
             cells.Sort(delegate(Control a, Control b)
             {
-                TableLayoutPanelCellPosition pa = table.GetPositionFromControl(a);
-                TableLayoutPanelCellPosition pb = table.GetPositionFromControl(b);
+                TableLayoutPanelCellPosition pa = CellOf(table, a);
+                TableLayoutPanelCellPosition pb = CellOf(table, b);
                 int first = (direction == Direction.Horizonal) ? pa.Row.CompareTo(pb.Row) : pa.Column.CompareTo(pb.Column);
                 if (first != 0)
                 {

@@ -11,5 +11,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         None = 0,
         On = 1,
         Off = 2,
+
+        // The setup application's camera setting form (011) spells them in capitals.
+        ON = On,
+        OFF = Off,
     }
 }

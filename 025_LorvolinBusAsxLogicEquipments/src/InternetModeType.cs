@@ -8,5 +8,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         None = 0,
         On = 1,
         Off = 2,
+
+        // The setup application's camera setting form (011): internet mode set on the camera.
+        SET = On,
     }
 }

@@ -2090,7 +2090,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <param name="equipment">機器情報</param>
         /// <param name="dicMicChannelCh">[o]マイクチャンネルと連携カメラチャンネル</param>
         /// <param name="dicChMicModel">[o]チャンネルとマイクモデルデータ</param>
-        private void GetMicInfoDic(EquipmentModel equipment, out SortedList<int, int> dicMicChannelCh,
+        public void GetMicInfoDic(EquipmentModel equipment, out SortedList<int, int> dicMicChannelCh,
             out SortedList<int, NetworkMicModel> dicChMicModel)
         {
             // Builds two maps from all stored mic records: mic channel to linked camera channel,
@@ -2169,7 +2169,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// </summary>
         /// <param name="dbEquipmentInfo">DBに登録された機器の情報</param>
         /// <returns>チャンネルごとのPCMOR配信情報</returns>
-        private SortedList<int, List<PCMORSettingModel>> GetPcMorInfoList(EquipmentModel dbEquipmentInfo)
+        public SortedList<int, List<PCMORSettingModel>> GetPcMorInfoList(EquipmentModel dbEquipmentInfo)
         {
             // Makes one database read per stored camera. A camera with no delivery settings still
             // gets an empty list.

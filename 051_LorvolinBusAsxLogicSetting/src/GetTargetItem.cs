@@ -2,7 +2,7 @@ using System.Net.NetworkInformation;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
-    internal class GetTargetItem
+    public class GetTargetItem
     {
         /// <summary>
         /// Zero is the int default, so an unset type means no link.

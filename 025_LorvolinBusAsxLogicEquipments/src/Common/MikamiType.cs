@@ -20,5 +20,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         Yes = Mikami,
         Enable = Mikami,
         TYPE_1 = Mikami, POSITON_CONTROL = Mikami, MIKAMI = Mikami,
+
+        /// <summary>
+        /// The setup application's camera setting form (011, EQP_CTL_MIKAMI_1/2): the function
+        /// offered and used, or offered and turned off (the registration keeps a stored value
+        /// other than 0, EquipmentSettingDataConvert).
+        /// </summary>
+        Available = Mikami,
+        Unavailable = 2,
     }
 }

@@ -9,5 +9,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         // The operation tab's web-client and recorder-bundle lineups, which no licence of this edition gives (never set).
         public const ConstantManager.LineupValue Web300 = (ConstantManager.LineupValue)(-18);
         public const ConstantManager.LineupValue ASMBIZHDR200CJ = (ConstantManager.LineupValue)(-19);
+        // The setup application's camera setting form (011): the encoder lineup, which no licence of this edition gives.
+        public const ConstantManager.LineupValue Encoder = ConstantManager.LineupValue.Encoder;
     }
 }
