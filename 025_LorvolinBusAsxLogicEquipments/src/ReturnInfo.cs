@@ -106,6 +106,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 		/// dropped on an area, 13 two areas swapped, 14 a double click; 16 the cropping type changed.
 		/// The main operation application (009) names them in both its main windows.
 		/// </summary>
+		/// <summary>The full-screen view's (009) name of the kind it notifies after an auto patrol log (4, as FullScreenForm_4K sends it).</summary>
+		public static class ReturnProcType { public const Int32 AutoPatrolLog = 4; }
+
 		public enum TypeDef
 		{
 			VisibilityEnhancement = 0,
@@ -199,6 +202,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         public static class ReturnCode
         {
             public const int ASR_PTZ_ENABLE_EXIST = 110;
+        }
+
+        /// <summary>
+        /// The notice the large-display main window (009 MainForm_4K) returns to MainAPRemoteObject
+        /// when a viewer reports the SIC transition complete (its ReturnValue is that network
+        /// status's number).
+        /// </summary>
+        public enum MSG
+        {
+            SIC_TRANSITION_COMPLETE = (int)NetworkErrorStatus.SICTransitionComplete,
         }
 	}
     #endregion // ReturnInfoクラス

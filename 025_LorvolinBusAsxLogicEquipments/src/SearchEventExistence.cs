@@ -22,5 +22,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         // The main operation application's (009) search forms: the SD backup searched too (its play then
         // looks on the recorder and the SD card).
         NoPriority = On, INCLUDE = On,
+        // The large-display main window's (009 MainForm_4K) names of the SD backup search condition
+        // set (its result list plays and downloads by group then).
+        Present = On, SdBackupSearch = On, SdMemorySearch = On,
     }
 }
