@@ -16,11 +16,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Yes = On,
         Enable = On,
         SearchRequest = On,
-        // The console's (017) search views: search (Checked_Only, Exist), don't search
-        // (Checked_Unchecked_Both, NotExit), text/stream not specified (Checked_DontCare).
-        Checked_Only = On, Exist = On, Checked_Unchecked_Both = Off, NotExit = Off, Checked_DontCare = Nop,
         // The large-display main window's (009 MainForm_4K) names of the SD backup search condition
         // set (its result list plays and downloads by group then).
         Present = On, SdBackupSearch = On, SdMemorySearch = On,
+        // The console's (017) search views: search (Checked_Only, Exist), don't search
+        // (Checked_Unchecked_Both, NotExit), text/stream not specified (Checked_DontCare).
+        Checked_Only = On, Exist = On, Checked_Unchecked_Both = Off, NotExit = Off, Checked_DontCare = Nop,
     }
 }
