@@ -13,10 +13,11 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Setting;
 
 using EquipmentManager = Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager;
+using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    public partial class FullScreenForm_4K : System.Windows.Forms.Form
+    public partial class FullScreenForm_4K : FullScreenFormBase
     {
         /// <summary>
         /// AreaNo更新処理
@@ -342,7 +343,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
                 //AS2.0 Add Start
                 if ((screenNo <= SettingData.Instance.OperationMaxScreenNumber)
-                    || (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup == LicenceKeyManage.Lineup.A500))
+                    || (Lorvolin.Bus.Asx.FW.Common.ConstantManager.Lineup == ConstantManager.LineupConstants.WorkStationS))
                 //AS2.0 Add End
                 {
                     //AS2.0 Add Start

@@ -44,6 +44,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         LogOff = NG,
         // The LiveMonitorIP viewer (016): the health check result of an equipment that answers, or not.
         NORMAL = Ok, ABNORMAL = NG,
+        // 042's live view after a started live (021's ON, 022's OK at the same place).
+        OutResponse = Ok,
         // 036 face-matching server: answered (Normal), no answer (HealthCheckFailed), and the HTTPS
         // failures it tells apart (certificate error, expired certificate, name mismatch, refused).
         Normal = Ok, HealthCheckFailed = NG,
@@ -57,6 +59,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         OnLine = Ok, CheckOK = Ok, Unconnect = NG, NotRunHealthCheck = CommunicateUnknown,
         // The HD300 plug-in (058): a play that answered (complete), a recorder that can't be reached (critical).
         COMPLETE = Ok, Critical = NG,
+        // The ASR500 plug-in (040): a recorder the play can't use (as 033's, 058's and 062's play checks: NG), a
+        // frame shown by the play (Ok), and a recorder whose live view runs but whose connection can't be
+        // checked (a value of its own; its mask command is not sent then). The VI plug-in (070): the health
+        // check's total service error (NG).
+        UN_INITIALIZE = NotRunHealthCheck, PLAY = Ok, UNABLE_TO_CHECK = 23, CHECK_IMPOSIBLE = UNABLE_TO_CHECK,
+        NetworkTotalServiceError = NG,
     }
 
     /// <summary>IHealthCheck.ExecuteHealthCheck の有効/無効判定（HealthCheckManager は有効 1 を渡す）</summary>
