@@ -19,7 +19,7 @@ using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
         /// プリセットコントロール設定処理
         /// </summary>
         /// <param name="areaInfo"></param>
-        private void SetPresetControl(AreaInfo areaInfo) {
+        public void SetPresetControl(AreaInfo areaInfo) {
             //対象がVI装置のリアルカメラの場合、プリセット欄表示
             if (areaInfo.imageInfo.iconType == "VI" && areaInfo.imageInfo.getTarget == 1) {
                 // Only operators holding the preset command category get the preset, registration

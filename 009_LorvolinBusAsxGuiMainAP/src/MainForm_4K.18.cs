@@ -301,7 +301,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="equipmentId">equipment id</param>
         /// <param name="cameraId">camera id</param>
         /// <param name="tv">EventTreeControl object</param>
-        private void SetRecorderAndCameraIcon(string errWord, int equipmentId, int cameraId, EventTreeControl tv)
+        public void SetRecorderAndCameraIcon(string errWord, int equipmentId, int cameraId, EventTreeControl tv)
         {
             // Only the health OK and NG keys change icons. Every other key, including login and
             // POS keys, leaves the tree as it is.
@@ -424,7 +424,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="equipmentId">The equipment identifier.</param>
         /// <param name="cameraId">The camera identifier.</param>
         /// <param name="tv">EventTreeControl object</param>
-        private static void SetCameraIcon(Lorvolin.Bus.Asx.Logic.Equipments.HardwareErrorEventArgs.CameraConnectionState cameraConnectionState
+        public static void SetCameraIcon(Lorvolin.Bus.Asx.Logic.Equipments.HardwareErrorEventArgs.CameraConnectionState cameraConnectionState
             , int equipmentId, int cameraId, EventTreeControl tv)
         {
             // Unlike the health-key method, this never changes the recorder node's own icon. Only

@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
     /// メインフォーム(4K): bodies its handlers and pieces call that neither main window had (the
     /// same work as MainForm's where that has it, and as the console's, 017, where only it does).
     /// </summary>
-    public partial class MainForm_4K : Form
+    public partial class MainForm_4K : Form, IReportEntryOwner, IReportEntryDownload
     {
         #region 他画面の画像エリア
 
@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// POS 検索画面のダウンロード画面が開いているか
         /// </summary>
-        private bool IsDownloadingFormForPos()
+        public bool IsDownloadingFormForPos()
         {
             return this._aeSearchForPos != null && this._aeSearchForPos.IsDownloadFormOpen;
         }
@@ -382,42 +382,24 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         }
 
         /// <summary>
-        /// POS 検索画面の前方ジャンプ (cboJumpIntervalForPOS の間隔)
+        /// POS 検索画面の前方ジャンプ (POS 一覧の間隔; MainForm alike)
         /// </summary>
         private void JumpForPOS(object sender, EventArgs e)
         {
             if (this._aeSearchForPos != null)
             {
-                this._aeSearchForPos.Jump(JumpIntervalToTime(this.cboJumpIntervalForPOS.SelectedIndex));
+                this._aeSearchForPos.Jump(null, null);
             }
         }
 
         /// <summary>
-        /// POS 検索画面の後方ジャンプ (cboJumpIntervalForPOS の間隔)
+        /// POS 検索画面の後方ジャンプ (POS 一覧の間隔)
         /// </summary>
         private void ReverseJumpForPOS(object sender, EventArgs e)
         {
             if (this._aeSearchForPos != null)
             {
-                this._aeSearchForPos.ReverseJump(JumpIntervalToTime(this.cboJumpIntervalForPOS.SelectedIndex));
-            }
-        }
-
-        /// <summary>
-        /// ジャンプ間隔の選択を時間にする: 30 秒, 1, 5, 10, 30, 60 分 (the viewers' and the full-screen
-        /// view's table); any other index none
-        /// </summary>
-        private static TimeSpan JumpIntervalToTime(int index)
-        {
-            switch (index)
-            {
-                case 0: return new TimeSpan(0, 0, 30);
-                case 1: return new TimeSpan(0, 1, 0);
-                case 2: return new TimeSpan(0, 5, 0);
-                case 3: return new TimeSpan(0, 10, 0);
-                case 4: return new TimeSpan(0, 30, 0);
-                case 5: return new TimeSpan(0, 60, 0);
-                default: return TimeSpan.Zero;
+                this._aeSearchForPos.ReverseJump(null, null);
             }
         }
 
@@ -522,6 +504,166 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// ダウンロードフォームを開いて落とし始める: ダウンロード中はダウンロード欄・報告書作成・POS のダウンロード
+        /// を止める (MainForm alike)
+        /// </summary>
+        private void StartDownloadForm(DOWNLOADEQUIPMENT[] equipments, Collection<DOWNLOADFILE> files, string path,
+                                       bool viewer, bool reservedSD, bool dvdBurn, bool audio, DOWNLOADCAMERA[] cameras)
+        {
+            this._frmDownload = new DownloadForm_4K(equipments, files, path);
+            this._frmDownload.Closed += new EventHandler(frmDownload_Closed);
+            for (int i = 0; i < equipments.Length; i++)
+            {
+                IFtpDownload ftpDownload = equipments[i].ftpDownload;
+                if (ftpDownload == null)
+                {
+                    continue;
+                }
+                ftpDownload.DownloadEvent += new EventHandler<DownloadEventArgs>(this._frmDownload.DownloadEvent);
+                if (i < equipments.Length - 1)
+                {
+                    ftpDownload.DownloadFinalEvent += new EventHandler<DownloadFinalEventArgs>(this._frmDownload.DownloadNextEquipEvent);
+                }
+                else
+                {
+                    ftpDownload.DownloadFinalEvent += new EventHandler<DownloadFinalEventArgs>(this._frmDownload.DownloadFinalEvent);
+                }
+            }
+
+            this._flgDownloadForm = true;
+            SetDownloadControlsEnabled(false);
+            if (this._reportEntryForm != null)
+            {
+                this._reportEntryForm.SetEnabledDownload(false);
+            }
+            if (this._aeSearchForPos != null)
+            {
+                this._aeSearchForPos.SetEnableDownload(false);
+            }
+
+            this._frmDownload.DownloadStart(viewer, reservedSD, dvdBurn, audio, cameras);
+            this._frmDownload.Show(this);
+        }
+
+        /// <summary>
+        /// 録画機のダウンロードコマンド: HSMode か HttpDownload の定数があり、機器が HttpDownload を持てば HttpDownload
+        /// (MainForm alike)
+        /// </summary>
+        private string DownloadCommandOf(int equipmentId)
+        {
+            if ((ConstantManager.Instance.GetAsString("HSMode") == "1" || (ConstantManager.Instance.CheckKey(COMMAND_TYPE_HTTP_DOWNLOAD) && ConstantManager.Instance.GetAsInt(COMMAND_TYPE_HTTP_DOWNLOAD) != 0))
+                && EquipmentManager.Instance.IsQueryCommand(equipmentId, COMMAND_TYPE_HTTP_DOWNLOAD))
+            {
+                return COMMAND_TYPE_HTTP_DOWNLOAD;
+            }
+            return COMMAND_TYPE_DOWNLOAD;
+        }
+
+        /// <summary>
+        /// ダウンロード欄の入力の有効・無効
+        /// </summary>
+        private void SetDownloadControlsEnabled(bool enabled)
+        {
+            this.tvwDownload.IsEnabled = enabled;
+            this.dtpDownloadFromDate.IsEnabled = enabled;
+            this.dtpDownloadToDate.IsEnabled = enabled;
+            this.cboDownloadFromHour.Enabled = enabled;
+            this.cboDownloadFromMinute.Enabled = enabled;
+            this.cboDownloadFromSec.Enabled = enabled;
+            this.cboDownloadToHour.Enabled = enabled;
+            this.cboDownloadToMinute.Enabled = enabled;
+            this.cboDownloadToSec.Enabled = enabled;
+            this.chkViewer.IsEnabled = enabled;
+            this.chkReservedSD.IsEnabled = enabled;
+            this.chkAudio.IsEnabled = enabled;
+            this.chkDvdBurn.IsEnabled = enabled;
+            this.picDownloadStart.Enabled = enabled;
+        }
+
+        #endregion
+
+        #region 報告書作成画面から (IReportEntryOwner: 報告書のダウンロード・保存先・画像エリア)
+
+        /// <summary>報告書作成画面のダウンロード: メイン画面が受ける</summary>
+        public IReportEntryDownload DownloadCommonControl
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// 報告書の録画機のファイルを保存先へ落とす (報告書作成画面から): 録画機のダウンロードコマンドで、
+        /// メイン画面のダウンロードフォームを使う (MainForm alike)
+        /// </summary>
+        public void DownloadProcessReport(Collection<string> downloadFilesName, int equipmentID, string recorderName, string CameraName,
+                                          bool isViewerChecked, bool isAudioChecked, bool isSDChecked, int formatType, string downloadPath)
+        {
+            APLog.Print("MainForm", APLog.LogLevel.INFO, "DownloadProcessReport() equipment = " + equipmentID + ", files = " + (downloadFilesName == null ? 0 : downloadFilesName.Count));
+            if (this._flgDownloadForm || downloadFilesName == null || downloadFilesName.Count == 0)
+            {
+                return;
+            }
+            DOWNLOADEQUIPMENT[] equipments = new DOWNLOADEQUIPMENT[1];
+            equipments[0].EquipmentID = equipmentID;
+            equipments[0].Hostname = "";
+            CommandInfo info = EquipmentManager.Instance.QueryCommand(equipmentID, DownloadCommandOf(equipmentID), null);
+            if (info == null || info.CommandStatus != CommandStatus.Success)
+            {
+                APLog.Print("MainForm", APLog.LogLevel.ERROR, "DownloadProcessReport() no download command for equipment " + equipmentID);
+                return;
+            }
+            equipments[0].ftpDownload = (IFtpDownload)info.Command;
+            equipments[0].DLexec = true;
+            Collection<DOWNLOADFILE> files = new Collection<DOWNLOADFILE>();
+            foreach (string fileName in downloadFilesName)
+            {
+                DOWNLOADFILE file = new DOWNLOADFILE();
+                file.EquipmentID = equipmentID;
+                file.FileName = fileName;
+                files.Add(file);
+            }
+            StartDownloadForm(equipments, files, downloadPath, isViewerChecked, isSDChecked, false, isAudioChecked, new DOWNLOADCAMERA[0]);
+        }
+
+        /// <summary>前回の静止画保存先 (報告書作成画面)</summary>
+        public string StillPicturePath { get; set; }
+
+        /// <summary>
+        /// 報告書作成画面が再生を始める前に、メイン画面の画像エリアを止める
+        /// </summary>
+        public void StopImageArea()
+        {
+            allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
+        }
+
+        /// <summary>
+        /// 報告書作成画面のダウンロード中はメイン画面のダウンロード欄を止める (終われば戻す)
+        /// </summary>
+        public void SetDownloadEnabled(bool enabled)
+        {
+            SetDownloadControlsEnabled(enabled);
+            if (enabled)
+            {
+                CheckDownloadCondition();
+            }
+        }
+
+        /// <summary>
+        /// POS 一覧に未登録のメモがないか (ない: true)
+        /// </summary>
+        public bool CheckPosNotesState()
+        {
+            return this._aeSearchForPos == null || this._aeSearchForPos.CheckNoteUnsaved();
+        }
+
+        /// <summary>
+        /// メイン画面のダウンロードフォームがダウンロード中か
+        /// </summary>
+        public bool IsDownloadingForm()
+        {
+            return this._flgDownloadForm;
         }
 
         #endregion
