@@ -637,7 +637,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// プリセットコントロール設定処理
         /// </summary>
         /// <param name="areaInfo"></param>
-        private void SetPresetControl(ImageAreaUC.AreaInfo areaInfo) {
+        public void SetPresetControl(ImageAreaUC.AreaInfo areaInfo) {
             //対象がVI装置のリアルカメラの場合、プリセット欄表示
             if (areaInfo.imageInfo.iconType == "VI" && areaInfo.imageInfo.getTarget == 1) {
                 // Only operators holding the preset command category get the preset, registration

@@ -451,7 +451,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="equipmentId">機器ID</param>
         /// <param name="cameraId">カメラID（0: その機器のカメラすべて）</param>
         /// <param name="ok">true: 正常、false: 異常</param>
-        private static void ChangeHierarchyNodeIcon(HierarchyNode node, int equipmentId, int cameraId, bool ok)
+        public static void ChangeHierarchyNodeIcon(HierarchyNode node, int equipmentId, int cameraId, bool ok)
         {
             if (node == null)
             {
