@@ -536,7 +536,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     public static class BMCLibrary
     {
         public const int N_CAM_COUNT_V12 = 16;
-        public const int N_SCHEDULE_COUNT_V12 = 16;
+        // schedule programs: four, as HD700 keeps one maximum recording rate per program (byte[4])
+        public const int N_SCHEDULE_COUNT_V12 = 4;
         public const int N_RESOLUTION_COUNT = 16;
     }
 

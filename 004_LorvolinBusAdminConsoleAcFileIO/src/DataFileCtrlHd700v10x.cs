@@ -70,7 +70,9 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 // wschedule and wscheduleEv both point at CamSchedule0. They are two views of the
                 // same schedule bytes, and each one advances by the size of its own struct.
-                DataFileHd600v10x.S_SETUP_SCHEDULEREC* wcamera = sch + count;
+                // A program's record is where HD600's SaveSchedule (which this class's save calls) writes
+                // it: 864 + n*260 bytes on (resolution, maximum rate, then its camera entries).
+                DataFileHd600v10x.S_SETUP_SCHEDULEREC* wcamera = (DataFileHd600v10x.S_SETUP_SCHEDULEREC*)((Byte*)sch + 864 + count * 260);
                 DataFileHd600v10x.S_SETUP_SCHEDULEREC* wschedule = (DataFileHd600v10x.S_SETUP_SCHEDULEREC*)&(wcamera->CamSchedule0);
                 DataFileHd600v10x.S_SETUP_SCHEDULEREC2* wscheduleEv = (DataFileHd600v10x.S_SETUP_SCHEDULEREC2*)&(wcamera->CamSchedule0);
                 int index;
@@ -216,8 +218,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 propRec.GetValue((int)PropertyIndexHd600v10x.SetupCameraMaxRecRate, count, ref dataInt);
                 // Narrowed to sbyte. Values outside -128..127 wrap around.
+                wcamera = (DataFileHd600v10x.S_SETUP_SCHEDULEREC*)((Byte*)sch + 864 + count * 260);
                 wcamera->MaxRecRate = (sbyte)dataInt;
-                wcamera++;
             }
 
             return AppErr.ERR_SETUP_FILE_NORMAL;
