@@ -133,5 +133,67 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             propOptions = (int[])s_optAlarmSeconds.Clone();
             return (int)RecPropResult.OK;
         }
+
+        // The recording and audio pages (the first menu): the recording operation and the embedded
+        // title/time are off/on; each audio input names the camera it goes with (0 none, cameras
+        // 1-16, unique as ChkValAudioAudio1-4 check); no table holds the PC receiving interval's
+        // values, so it is off/on as well.
+        protected override int GetOptRecBasRecType(ref int[] propOptions)
+        {
+            propOptions = (int[])m_optOnOff.Clone();
+            return (int)RecPropResult.OK;
+        }
+
+        protected override int GetOptRecBasEmbeddedTitle(ref int[] propOptions)
+        {
+            propOptions = (int[])m_optOnOff.Clone();
+            return (int)RecPropResult.OK;
+        }
+
+        protected override int GetOptRecBasEmbeddedTimeDate(ref int[] propOptions)
+        {
+            propOptions = (int[])m_optOnOff.Clone();
+            return (int)RecPropResult.OK;
+        }
+
+        protected override int GetOptAudioAudio1(ref int[] propOptions)
+        {
+            propOptions = Range(0, N_CAM_COUNT_HD600);
+            return (int)RecPropResult.OK;
+        }
+
+        protected override int GetOptAudioAudio2(ref int[] propOptions)
+        {
+            return GetOptAudioAudio1(ref propOptions);
+        }
+
+        protected override int GetOptAudioAudio3(ref int[] propOptions)
+        {
+            return GetOptAudioAudio1(ref propOptions);
+        }
+
+        protected override int GetOptAudioAudio4(ref int[] propOptions)
+        {
+            return GetOptAudioAudio1(ref propOptions);
+        }
+
+        protected override int GetOptAudioRcvIntForPC(ref int[] propOptions)
+        {
+            propOptions = (int[])m_optOnOff.Clone();
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>emergency recording time (RecRecTime, as the schedule's pre/post times)</summary>
+        protected override int GetOptEmeRecTime(ref int[] propOptions)
+        {
+            propOptions = TableValues(typeof(RecRecTime));
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>emergency recording resolution: the recording resolutions (as the schedule's)</summary>
+        protected override int GetOptEmeEmeRecResolution(ref int[] propOptions)
+        {
+            return GetOptNetTrnsLiveVideoResolution(ref propOptions);
+        }
     }
 }
