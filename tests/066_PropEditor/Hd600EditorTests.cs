@@ -1,0 +1,177 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.PropEditor;
+using Xunit;
+using Hd600 = Lorvolin.Bus.AdminConsole.PropEditor.RecHD600;
+
+namespace Lorvolin.Bus.Tests.PropEditor
+{
+    /// <summary>
+    /// J43: PropEditor started by the console (ASM client id) opens an HD600 v2.2 file written by
+    /// 004's HD600 writer, two pages take edits, and closing the editor with "Yes" writes them
+    /// into the file the console reads back; a page refuses host authentication with no host; the
+    /// ND400 basic page's choices carry their own texts.
+    /// </summary>
+    public class Hd600EditorTests : IDisposable
+    {
+        private const string Asm = "{BCE0956B-70FF-46FA-80D5-FCD602E7483A}";
+        private readonly string m_dir = Path.Combine(Path.GetTempPath(), "hd600_" + Guid.NewGuid().ToString("N"));
+        private readonly Form m_host = new Form();
+
+        public Hd600EditorTests()
+        {
+            Directory.CreateDirectory(m_dir);
+        }
+
+        public void Dispose()
+        {
+            m_host.Dispose();
+            if (null != MainApp.MainForm)
+            {
+                MainApp.MainForm.Dispose();
+                MainApp.MainForm = null;
+            }
+            Directory.Delete(m_dir, true);
+        }
+
+        private static int First(RecProperties p, int kind, int condition = -1)
+        {
+            int[] options = null;
+            if (0 > condition) p.GetOption(kind, ref options); else p.GetOption(kind, condition, ref options);
+            return options[0];
+        }
+
+        /// <summary>An HD600 v2.2 file from 004's writer; its schedule holds choices the reader accepts.</summary>
+        private string WriteHd600()
+        {
+            RecPropertiesHd600v22x props = new RecPropertiesHd600v22x();
+            props.InitFuncs(false);
+            int programs = 0, cameras = 0;
+            props.GetArrayLength((int)RecProperties.PropRecKind.SchProgramTbl, ref programs);
+            props.GetArrayLength((int)RecProperties.PropRecKind.SchCamTbl, ref cameras);
+            for (int i = 0; i < programs; i++)
+            {
+                int resolution = First(props, 130);
+                props.SetValue(130, i, resolution);
+                for (int j = 0; j < cameras; j++)
+                {
+                    foreach (int kind in new[] { 134, 136, 140, 139, 142 }) props.SetValue(kind, i, j, First(props, kind));
+                    foreach (int kind in new[] { 135, 137, 138, 141 }) props.SetValue(kind, i, j, First(props, kind, resolution));
+                }
+            }
+            props.SetValue((int)RecProperties.PropRecKind.SysBasLanguage, 2);
+            string file = Path.Combine(m_dir, "hd600.bin");
+            Assert.True(new DataFileCtrlHd600v22x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            return file;
+        }
+
+        private T ShowPage<T>() where T : CommonPageSetup, new()
+        {
+            T page = new T();
+            m_host.Controls.Add(page);
+            m_host.Show();
+            Application.DoEvents();
+            return page;
+        }
+
+        private static T Find<T>(Control page, string name) where T : Control
+        {
+            return (T)page.Controls.Find(name, true).Single();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Button> Buttons(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => (x is Button ? new[] { (Button)x } : new Button[0]).Concat(Buttons(x)));
+        }
+
+        /// <summary>Answers the editor's message boxes with the given button, from their own modal loop.</summary>
+        private Timer Answer(DialogResult button)
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_host && f != MainApp.MainForm).ToList())
+                {
+                    Button b = Buttons(f).FirstOrDefault(x => x.DialogResult == button || x.Text == button.ToString());
+                    if (null != b) b.PerformClick(); else f.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ConsoleEditsAnHd600FileAndClosingWritesThemIntoIt()
+        {
+            string file = WriteHd600();
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD600v22x", file }, false));
+
+            Hd600.PageRecSrvNtp ntp = ShowPage<Hd600.PageRecSrvNtp>();
+            Find<RadioButton>(ntp, "radioTimeAdjustOn").Checked = true;
+            Find<TextBoxExt>(ntp, "txtNtpSrvAdr").Text = "ntp.example.net";
+            Assert.True(ntp.SaveProperties());
+            Hd600.PageRecBasBasic basic = ShowPage<Hd600.PageRecBasBasic>();
+            Find<ComboBoxExt>(basic, "comboErrBuzzer").SetInternalVal(5);
+            Assert.True(basic.SaveProperties());
+
+            // The console's user closes the editor (it has no menu) and answers "Yes".
+            MainForm form = MainApp.MainForm;
+            form.Show();
+            Application.DoEvents();
+            Timer yes = Answer(DialogResult.Yes);
+            form.Close();
+            yes.Stop();
+
+            RecPropertiesHd600v22x back = new RecPropertiesHd600v22x();
+            back.InitFuncs(false);
+            Assert.True(new DataFileCtrlHd600v22x().Load((int)DataFileCtrl.FileType.Bin, file, back));
+            string address = null;
+            bool adjust = false;
+            int buzzer = 0;
+            back.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref address);
+            back.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref adjust);
+            back.GetValue((int)RecProperties.PropRecKind.SysBasErrorBuzzer, ref buzzer);
+            Assert.Equal("ntp.example.net", address);
+            Assert.True(adjust);
+            Assert.Equal(5, buzzer);
+        }
+
+        [Fact]
+        public void HostAuthenticationWithNoHostIsRefused()
+        {
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD600v22x", WriteHd600() }, false));
+            Hd600.PageRecUsrBasic users = ShowPage<Hd600.PageRecUsrBasic>();
+            Find<RadioButton>(users, "radioHostAuthOn").Checked = true;
+
+            Timer ok = Answer(DialogResult.OK);
+            bool saved = users.SaveProperties();
+            ok.Stop();
+
+            Assert.False(saved);
+            bool hostAuth = true;
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, ref hostAuth);
+            Assert.False(hostAuth);
+        }
+
+        [Fact]
+        public void Nd400BasicChoicesCarryTheirOwnTexts()
+        {
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            string file = Path.Combine(m_dir, "nd4.bin");
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "Nd4V55x", file }, false));
+
+            RecProperties p = MainApp.PropRec;
+            Assert.Equal(new[] { "OFF", "ON" }, new[] { p.GetString(PropNameRec.Recording, 0), p.GetString(PropNameRec.Recording, 1) });
+            Assert.Equal(new[] { "5 sec", "5 min" }, new[] { p.GetString(PropNameRec.GoToLast, 0), p.GetString(PropNameRec.GoToLast, 4) });
+            Assert.Equal(new[] { "Off", "38 sec" }, new[] { p.GetString(PropNameRec.ErrBuzzer, 0), p.GetString(PropNameRec.WarningOutput, 38) });
+            Assert.Equal(new[] { "10 sec", "5 min" }, new[] { p.GetString(PropNameRec.BlackOut, 0), p.GetString(PropNameRec.BlackOut, 7) });
+        }
+    }
+}
