@@ -22,6 +22,7 @@ namespace DeviceStandIn
         public FtpFront(Device dev, int port)
         {
             m_dev = dev;
+            dev.FtpPort = port;
             m_listener = new TcpListener(dev.Address, port);
             m_listener.Start();
             new Thread(() =>
@@ -86,6 +87,7 @@ namespace DeviceStandIn
                                     string pw;
                                     loggedIn = null != user && m_dev.FtpUsers.TryGetValue(user, out pw) && pw == arg;
                                     m_dev.AddLog("ACCESS", loggedIn ? "FTP login " + user : "FTP login failed");
+                                    m_dev.AddLog("NW", loggedIn ? "FTP Login" : "FTP LINK_ERR_ 530");
                                     reply(loggedIn ? "230 Logged in" : "530 Login incorrect");
                                     break;
                                 case "SYST": reply("215 UNIX Type: L8"); break;
@@ -114,17 +116,20 @@ namespace DeviceStandIn
                                 case "PORT":
                                     string[] h = arg.Split(',');
                                     IPAddress to;
-                                    if (6 == h.Length && IPAddress.TryParse(string.Join(".", h.Take(4)), out to) && Device.IsLoopback(to))
+                                    if (6 == h.Length && IPAddress.TryParse(string.Join(".", h.Take(4)), out to) && Device.IsServed(to))
                                     {
                                         active = new IPEndPoint(to, int.Parse(h[4]) * 256 + int.Parse(h[5]));
                                         reply("200 PORT command successful");
                                     }
                                     else
                                     {
-                                        reply("501 Only 127.0.0.x data ports");
+                                        reply("501 Only data ports on served addresses");
                                     }
                                     break;
-                                case "QUIT": reply("221 Bye"); return;
+                                case "QUIT":
+                                    if (loggedIn) { m_dev.AddLog("NW", "FTP Logout"); }
+                                    reply("221 Bye");
+                                    return;
                                 case "LIST":
                                 case "NLST":
                                 case "RETR":

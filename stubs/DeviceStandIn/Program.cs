@@ -5,6 +5,9 @@
 //
 //   DeviceStandIn.exe [http-port [data-file [ftp-port [telnet-port]]]]
 //   defaults: 80, device-standin.txt beside the exe, 21, 23. Prints "ready" when listening.
+//   The data file's "network <card> <net>/<prefix>" line lets devices also use addresses of that one
+//   private network (for 006/050 detection and IP setup, which skip loopback): the stand-in, run in a
+//   network namespace of its own, routes the network to the card and puts each device's address on it.
 //
 // Camera (HTTP basic or digest authentication, as the data file says):
 //   GET  /cgi-bin/getinfo[?FILE=1], /cgi-bin/getinfo.cgi -> Model=, Version=, MacAddress=, SerialNumber= lines
@@ -23,8 +26,10 @@
 //   GET  /cgi-bin/start.cgi -> var strKey = "..."; GET /cgi-bin/ulogin.cgi?USER=&PASS=&KEY=&TEMP=
 //        -> "...UID=<uid>&HTML=..." (a number) or "LOGIN ERROR";  GET /cgi-bin/logout.cgi?UID=
 //   GET  /cgi-bin/loglist.cgi?UID=&KIND=ERR|ACCESS|EVENT|NW -> HTML table of those log entries
-//   GET  /cgi-bin/setup.cgi?UID= -> SETUPSTAT = 0; GET /cgi-bin/saveload.cgi?UID=&SAVELOAD=4 -> loads the
+//   GET  /cgi-bin/setup.cgi?UID= -> SETUPSTAT = 0; GET /cgi-bin/saveload.cgi?UID=&SAVELOAD=4 (or 1) -> loads the
 //        uploaded setup file (saveload line); GET /cgi-bin/nd300maintenance_reboot.cgi?UID= -> restart
+//   GET  /cgi-bin/nwsetup.cgi?UID= -> all("txtFtpPortNo").value = "<ftp port>"; data-file line
+//        "setbin <ftp-path> <RecProperties class> <DataFile class>": a setting file made by 003/004's writer
 //   POST /cgi-bin/ftpservercontrol.cgi SERVER=ON|OFF, /cgi-bin/nd300maintenance_telnetlogincontrol.cgi MODE=1|0
 //   GET  /cgi-bin/setserial.cgi -> var SERIAL = "..."; GET /cgi-bin/update.cgi -> KEY field + SERIAL No. cell;
 //        ?STATE=CHECK -> PROGRAM Ver. cell; ?RESET=1 -> restart
