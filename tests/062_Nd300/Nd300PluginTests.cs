@@ -167,38 +167,46 @@ namespace Lorvolin.Bus.Tests.Nd300
             // status: the polling thread takes the session from the live monitor's shared memory (made here
             // as 008 makes it), asks status.cgi with it, and the Status command reads the result
             SharedMemoryManager memory = new SharedMemoryManager(SharedMemoryName.LiveSharedMem, 65536);
-            recorder.StartStatus(result, SharedMemoryName.LiveSharedMem, 1, new Mutex());
-            IStatus status = (IStatus)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Status").Command;
-            StatusInfoData info = null;
-            Stopwatch wait = Stopwatch.StartNew();
-            while (null == (info = status.AcquisitionRecorderInfo()) && wait.ElapsedMilliseconds < 20000)
+            try
             {
-                Thread.Sleep(200);
-            }
-            Assert.NotNull(info);
-            GC.KeepAlive(memory);
+                recorder.StartStatus(result, SharedMemoryName.LiveSharedMem, 1, new Mutex());
+                IStatus status = (IStatus)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Status").Command;
+                StatusInfoData info = null;
+                Stopwatch wait = Stopwatch.StartNew();
+                while (null == (info = status.AcquisitionRecorderInfo()) && wait.ElapsedMilliseconds < 20000)
+                {
+                    Thread.Sleep(200);
+                }
+                Assert.NotNull(info);
 
-            // download: channel 1, 10:00 to 10:04 (the clip file name follows from the span)
-            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Download").Command;
-            Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
-                new AsDateTime(Nd300Fixture.Day.AddHours(10)), new AsDateTime(Nd300Fixture.Day.AddHours(10).AddMinutes(4)), false, EXTENSION.N3R);
-            List<DownloadEventArgs> progress = new List<DownloadEventArgs>();
-            ManualResetEvent downloaded = new ManualResetEvent(false);
-            download.DownloadEvent += (s, e) => { lock (progress) { progress.Add(e); } };
-            download.DownloadFinalEvent += (s, e) => downloaded.Set();
-            string folder = Path.Combine(m_fx.Dir, "download");
-            Directory.CreateDirectory(folder);
-            download.StartDownloadFiles(names, folder, false, false, false);
-            wait.Restart();
-            while (!downloaded.WaitOne(20) && wait.ElapsedMilliseconds < 60000)
-            {
-                System.Windows.Forms.Application.DoEvents();
+                // download: channel 1, 10:00 to 10:04 (the clip file name follows from the span)
+                IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Download").Command;
+                Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
+                    new AsDateTime(Nd300Fixture.Day.AddHours(10)), new AsDateTime(Nd300Fixture.Day.AddHours(10).AddMinutes(4)), false, EXTENSION.N3R);
+                List<DownloadEventArgs> progress = new List<DownloadEventArgs>();
+                ManualResetEvent downloaded = new ManualResetEvent(false);
+                download.DownloadEvent += (s, e) => { lock (progress) { progress.Add(e); } };
+                download.DownloadFinalEvent += (s, e) => downloaded.Set();
+                string folder = Path.Combine(m_fx.Dir, "download");
+                Directory.CreateDirectory(folder);
+                download.StartDownloadFiles(names, folder, false, false, false);
+                wait.Restart();
+                while (!downloaded.WaitOne(20) && wait.ElapsedMilliseconds < 60000)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+                Assert.True(downloaded.WaitOne(0), "download did not finish");
+                Assert.Equal(DownloadStatus.DownloadOk, progress.Last().ResultDownloadFilesStatus);
+                byte[] body = File.ReadAllBytes(Directory.GetFiles(folder, "*.n3r", SearchOption.AllDirectories).Single());
+                Assert.StartsWith("N3R ND300 REC0300001 ch1", Encoding.ASCII.GetString(body, 0, 30));
+                Assert.Equal(240 * 256, body.Length - Array.IndexOf(body, (byte)'\n') - 1);
             }
-            Assert.True(downloaded.WaitOne(0), "download did not finish");
-            Assert.Equal(DownloadStatus.DownloadOk, progress.Last().ResultDownloadFilesStatus);
-            byte[] body = File.ReadAllBytes(Directory.GetFiles(folder, "*.n3r", SearchOption.AllDirectories).Single());
-            Assert.StartsWith("N3R ND300 REC0300001 ch1", Encoding.ASCII.GetString(body, 0, 30));
-            Assert.Equal(240 * 256, body.Length - Array.IndexOf(body, (byte)'\n') - 1);
+            finally
+            {
+                // as the live monitor closes: the log-off stops the status thread, then the shared memory goes
+                recorder.RecorderLogOff(NetworkErrorStatus.Logoff);
+                memory.Dispose();
+            }
         }
 
         /// <summary>
