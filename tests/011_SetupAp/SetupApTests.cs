@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.IO;
@@ -7,8 +8,11 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.SetupAp;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.Setting;
 using Xunit;
 
 namespace Lorvolin.Bus.Tests.SetupAp
@@ -69,11 +73,13 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J3/J4: the log-on form lets the administrator account of the template database in (OK,
-        /// with its admin flag), and the main form then opens on the System category with its pages.
+        /// J3/J4: the template database's administrator logs on with the initial password, which
+        /// the log-on has changed first (its notice accepted, the change form filled in: with the
+        /// shipped password strength on, the new password needs upper and lower case and a digit);
+        /// the new password is stored, and the main form then opens on the System category.
         /// </summary>
         [Fact]
-        public void AdministratorLogsOnAndTheMainFormOpensOnTheSystemCategory()
+        public void InitialAdministratorPasswordIsChangedAndTheMainFormOpensOnTheSystemCategory()
         {
             PlaceTemplateDatabases();
             ReadSetupData();
@@ -82,15 +88,42 @@ namespace Lorvolin.Bus.Tests.SetupAp
             ConstantManager.Lineup = ConstantManager.LineupValue.ASM200;
             try
             {
+                List<string> opened = new List<string>();
                 using (LogOnForm logOn = new LogOnForm())
+                using (Timer answer = new Timer { Interval = 200 })
                 {
+                    answer.Tick += (sender, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != logOn).ToList())
+                        {
+                            opened.Add(open.GetType().Name);
+                            if (open.GetType().Name == "PasswordChangeForm")
+                            {
+                                Field<TextBox>(open, "txtOldPasword").Text = "12345";
+                                Field<TextBox>(open, "txtNewPassword").Text = "Gate2024";
+                                Field<TextBox>(open, "txtNewPasswordConfirmation").Text = "Gate2024";
+                                Call(open, "btnOK_Click", null, EventArgs.Empty);
+                            }
+                            else
+                            {
+                                open.DialogResult = DialogResult.OK;
+                            }
+                        }
+                    };
+                    answer.Start();
                     Field<TextBox>(logOn, "txtUserName").Text = "ADMIN";
                     Field<TextBox>(logOn, "txtUserPassword").Text = "12345";
                     Call(logOn, "btnOk_Click", null, EventArgs.Empty);
 
+                    Assert.Equal(new[] { "MessageBoxForm", "PasswordChangeForm" }, opened.Distinct().ToArray());
                     Assert.Equal(DialogResult.OK, logOn.DialogResult);
                     Assert.Equal("ADMIN", logOn.UserId);
                     Assert.Equal(AdminType.Admin, logOn.AdminFlag);
+                }
+                int adminFlag, userSeq;
+                using (SettingAuthentication authentication = new SettingAuthentication())
+                {
+                    Assert.Equal(0, authentication.UserAuthentication("ADMIN", "Gate2024", out adminFlag, out userSeq));
                 }
 
                 using (SetupMainForm main = new SetupMainForm())
@@ -110,13 +143,13 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// Log-on input rules: user ID 4 to 14 characters, password 4 to 8 while neither HS mode nor
-        /// password complexity is on.
+        /// Log-on input rules: user ID 4 to 14 characters, password 4 to 32 with the shipped
+        /// password strength on.
         /// </summary>
         [Theory]
         [InlineData("ADMIN", "12345", true)]
         [InlineData("ADM", "12345", false)]
-        [InlineData("ADMIN", "123456789", false)]
+        [InlineData("ADMIN", "Gate2024Gate2024Gate2024Gate20241", false)]
         public void LogOnInputIsCheckedForLength(string userId, string password, bool accepted)
         {
             ReadSetupData();
@@ -146,27 +179,48 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J14 backup: DatabaseMaintenance's local save exports the setting databases (SqlMaintenance,
-        /// with its licence lookup over the IPC channel) and copies them to the chosen file.
+        /// J14 backup, as the maintenance page's Save button runs it: the file chosen in the save
+        /// dialog gets the setting database (the settings are stored first, then SqlMaintenance
+        /// exports the databases, with its licence lookup over the IPC channel, and the page's
+        /// progress handler copies them to the file), and the page reports success.
         /// </summary>
         [Fact]
         public void DatabaseBackupIsWrittenToTheChosenFile()
         {
             PlaceTemplateDatabases();
-            string file = Path.Combine(Path.GetTempPath(), "setup-backup-" + Guid.NewGuid().ToString("N") + ".db");
+            ReadSetupData();
+            Type setupData = typeof(LogOnForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
+            setupData.GetProperty("AdminFlag").SetValue(setupData.GetProperty("Instance").GetValue(null, null), AdminType.Admin, null);
+            string file = Path.Combine(Path.GetTempPath(), "setup-backup-" + Guid.NewGuid().ToString("N") + ".bak");
+            List<string> messages = new List<string>();
             try
             {
-                using (Lorvolin.Bus.Asx.Logic.Setting.DatabaseMaintenance maintenance = new Lorvolin.Bus.Asx.Logic.Setting.DatabaseMaintenance())
+                using (MiddleItemMaintenanceManagement page = new MiddleItemMaintenanceManagement())
+                using (Timer answer = new Timer { Interval = 200 })
                 {
-                    maintenance.SetSaveFilePath(file);
-                    maintenance.SaveDBDataLocal();
-                    for (int i = 0; i < 600 && maintenance.Progress != 100; i++)
+                    page.CreateControl();
+                    SaveFileDialog dialog = Field<SaveFileDialog>(page, "saveFileDialog");
+                    // The user types the file's name into the save dialog and presses its Save
+                    // button; each message box after it is read and closed.
+                    answer.Tick += (sender, e) =>
                     {
-                        System.Threading.Thread.Sleep(100);
-                    }
-
-                    Assert.Equal(0, maintenance.Result);
+                        Form dialogForm = (Form)typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                        if (dialogForm.Visible)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                            return;
+                        }
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                        {
+                            messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                            box.Close();
+                        }
+                    };
+                    answer.Start();
+                    Call(page, "btnSave_Click", null, EventArgs.Empty);
                 }
+                Assert.Equal(new[] { new System.Resources.ResourceManager("Lorvolin.Bus.Asx.Gui.SetupAp.Resources.Strings", typeof(LogOnForm).Assembly).GetString("MNT_MSG_TEXT_RESULT_OK") }, messages);
                 using (SQLiteConnection c = new SQLiteConnection("Data Source=" + file))
                 {
                     c.Open();
@@ -179,6 +233,33 @@ namespace Lorvolin.Bus.Tests.SetupAp
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// J14 logs: the maintenance log page lists the system error log with the text of each
+        /// entry, read from the log texts the operation application (asm200ope) carries.
+        /// </summary>
+        [Fact]
+        public void SystemErrorLogIsListedWithItsText()
+        {
+            PlaceTemplateDatabases();
+            ReadSetupData();
+            RemoteObjectManager.Instance.RegisterRemoteObject(ASDBRemoteObjectManager.REMOTE_OBJECT_NAME);
+            using (LogInfo log = new LogInfo())
+            {
+                log.AddSystemErrorLog("SYS_LOG_SETUPSOFT_START", 0, 0, 0);
+            }
+            using (MiddleItemMaintenanceASLog page = new MiddleItemMaintenanceASLog())
+            {
+                page.CreateControl();
+                Call(page, "MiddleItemMaintenanceASLog_Load", null, EventArgs.Empty);
+                ComboBox kind = Field<ComboBox>(page, "cboSelectingLog");
+                kind.SelectedIndex = kind.Items.IndexOf(new System.Resources.ResourceManager("Lorvolin.Bus.Asx.Gui.SetupAp.Resources.Strings", typeof(LogOnForm).Assembly).GetString("MNT_CTL_SYSTEM_ERROR_LOG"));
+                Call(page, "btnSearch_Click", null, EventArgs.Empty);
+
+                ListViewItem row = Assert.Single(Field<ListView>(page, "lvwLogList").Items.Cast<ListViewItem>());
+                Assert.Equal("Setup software started", row.SubItems[1].Text);
             }
         }
 
