@@ -82,6 +82,8 @@ namespace DeviceStandIn
         public readonly HashSet<string> LoginKeys = new HashSet<string>();
         public string UpdateKey;
         public int Channels = 16;
+        // the recorder's HTTPS setting and its HTTPS to each camera channel (sethttps.cgi, sethttpsclnt.cgi)
+        public string Https = "0", HttpsClients = string.Empty;
         public readonly List<Recording> Recordings = new List<Recording>();
         public readonly List<Attached> Cameras = new List<Attached>(), Mics = new List<Attached>();
         public readonly Dictionary<int, PtzState> Ptz = new Dictionary<int, PtzState>();
@@ -145,7 +147,10 @@ namespace DeviceStandIn
                         dev.Mask = IsLoopback(dev.Address) ? IPAddress.Parse("255.0.0.0") : MaskOf(s_prefix);
                         OnCard(dev.Address, true);
                         dev.FtpOpen = dev.IsCamera;
-                        dev.FtpUsers[dev.User] = dev.Password;
+                        if ("-" != dev.User)
+                        {
+                            dev.FtpUsers[dev.User] = dev.Password;
+                        }
                         devices.Add(dev);
                         break;
                     case "prop":

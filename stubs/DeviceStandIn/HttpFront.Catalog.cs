@@ -83,6 +83,10 @@ namespace DeviceStandIn
                     sb.AppendFormat("<script>\r\nvar CAM_TBL = new Array({0});\r\n</script>\r\n", string.Join(",",
                         Enumerable.Range(1, 32).Select(ch => d.Cameras.Any(c => c.Channel == ch) ? ch.ToString("00", CultureInfo.InvariantCulture) : "00")));
                     break;
+                case "licenseinfo":
+                    // the cameras the recorder may take: its channels
+                    sb.AppendFormat(CultureInfo.InvariantCulture, "MAX_CH={0}\r\n", d.Channels);
+                    break;
                 case "getmicinfo":
                     for (int ch = 1; ch <= channels; ch++)
                     {

@@ -179,6 +179,11 @@ namespace DeviceStandIn
                 case "/cgi-bin/reg_user":
                     d.AddLog("ACCESS", "User registration " + (req.Args.TryGetValue("user", out arg) ? arg : string.Empty));
                     return new Response("OK");
+                case "/cgi-bin/reg_admin":
+                case "/cgi-bin/reg_admin.cgi":
+                    return RegisterAdmin(req);
+                case "/":
+                    return new Response(string.Format("<html><head><title>{0}</title></head><body></body></html>", d.Model));
             }
             if (!req.Path.StartsWith("/cgi-bin/"))
             {
@@ -248,6 +253,11 @@ namespace DeviceStandIn
                     return new Response("OK");
                 case "/cgi-bin/setserial.cgi":
                     return new Response(string.Format("<script>\r\nvar SERIAL = \"{0}\";\r\n</script>\r\n", d.Serial));
+                case "/cgi-bin/reg_admin":
+                case "/cgi-bin/reg_admin.cgi":
+                    return RegisterAdmin(req);
+                case "/":
+                    return new Response(string.Format("<html><head><title>{0}</title></head><body></body></html>", d.Model));
                 case "/cgi-bin/update.cgi":
                     if (req.Args.TryGetValue("RESET", out arg) && "1" == arg)
                     {
@@ -334,6 +344,13 @@ namespace DeviceStandIn
                     d.Files[d.LoadTo] = data;
                     d.AddLog("EVENT", "Setup data loaded");
                     return new Response("SAVELOAD=OK");
+                case "/cgi-bin/sethttps.cgi":
+                case "/cgi-bin/sethttpsclnt.cgi":
+                    // the recorder's HTTPS (0/1) and its HTTPS to each camera channel (one 0/1 a channel)
+                    if (req.Args.TryGetValue("HTTPS", out arg)) { d.Https = arg; }
+                    if (req.Args.TryGetValue("HTTPSCLNT", out arg)) { d.HttpsClients = arg; }
+                    d.AddLog("EVENT", string.Format("HTTPS {0}, camera HTTPS {1}", d.Https, d.HttpsClients));
+                    return new Response("OK");
                 case "/cgi-bin/nd300maintenance_reboot.cgi":
                     d.Restart("maintenance");
                     return new Response("<html><body>Reboot</body></html>");
@@ -341,6 +358,28 @@ namespace DeviceStandIn
             return new Response(404, "Not Found");
         }
         #endregion
+
+        /// <summary>The administrator registration (reg_admin: name, password, repassword in Base64): a device
+        /// without an administrator (data-file user "-", open without authentication) takes the account; one that has
+        /// an administrator answers 503, a password that differs from its repetition "Invalid Value".</summary>
+        private Response RegisterAdmin(Request req)
+        {
+            string[] v = new[] { "name", "password", "repassword" }.Select(n => { string a; return req.Args.TryGetValue(n, out a) ? a : string.Empty; })
+                .Select(a => { try { return Encoding.UTF8.GetString(Convert.FromBase64String(a)); } catch (FormatException) { return string.Empty; } }).ToArray();
+            if ("-" != m_dev.User)
+            {
+                return new Response(503, "Already registered");
+            }
+            if (0 == v[0].Length || 0 == v[1].Length || v[1] != v[2])
+            {
+                return new Response("Invalid Value");
+            }
+            m_dev.User = v[0];
+            m_dev.Password = v[1];
+            m_dev.FtpUsers[v[0]] = v[1];
+            m_dev.AddLog("ACCESS", "Administrator registered " + v[0]);
+            return new Response("OK");
+        }
 
         /// <summary>Takes a firmware file: the version named in its file name becomes the device's, then it restarts.</summary>
         private Response Firmware(Request req, string part, string success, string failure)
@@ -387,7 +426,7 @@ namespace DeviceStandIn
 
         private bool Authorized(Request req)
         {
-            if (!m_dev.IsCamera || "none" == m_dev.Auth)
+            if (!m_dev.IsCamera || "none" == m_dev.Auth || "-" == m_dev.User)
             {
                 return true;
             }

@@ -20,6 +20,9 @@
 //   GET  /admin/setup_verup.html                   -> "sSeri = <serial>" line
 //   GET  /admin/setup_network.html                 -> "var iFtpServer = 0|1;" (set_server ftpserver=)
 //   GET  /cgi-bin/sdcard?cmd=bkup_settings, POST /cgi-bin/reg_user -> OK
+//   GET  /cgi-bin/reg_admin[.cgi]?name=&password=&repassword= (Base64; recorders too) -> OK when the device has no
+//        administrator (data-file user "-": open without authentication until then), else 503 / "Invalid Value"
+//   GET  / -> top page (recorders too)
 //   GET  /cgi-bin/initial?cmd=html, /cgi-bin/sysCtl?CMD=restart -> restart
 //   POST|GET /cgi-bin/<other> with parameters      -> settings named by their CGI parameter change
 // Recorder (no HTTP authentication; key + encrypted log-on, then a session UID):
@@ -34,7 +37,8 @@
 //   GET  /cgi-bin/setserial.cgi -> var SERIAL = "..."; GET /cgi-bin/update.cgi -> KEY field + SERIAL No. cell;
 //        ?STATE=CHECK -> PROGRAM Ver. cell; ?RESET=1 -> restart
 //   POST /update.cgi (multipart USER, PASS = key-XOR hex, FILE "model_v2.10.bin") -> "Write success." + restart
-//   GET  /cgi-bin/getinfo.cgi -> as for cameras
+//   GET  /cgi-bin/getinfo.cgi -> as for cameras; GET /cgi-bin/licenseinfo.cgi -> MAX_CH=<channels>
+//   GET  /cgi-bin/sethttps.cgi?UID=&HTTPS=0|1, /cgi-bin/sethttpsclnt.cgi?UID=&HTTPSCLNT=<0|1 a channel> -> kept, OK
 // Monitoring pages of the device plug-ins (HttpFront.Recording.cs; ids and parameters in aplxml\CgiLib.xml):
 //   recorder (session UID): status.cgi; search.cgi / search_hd600.cgi / vmdsearch*.cgi (START, END
 //        yyMMddHHmmss, CH channel mask) then search_polling, list_request (PAGE=CURRENT|PREV),

@@ -16,8 +16,9 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Setting
 {
     /// <summary>
-    /// The recording setup's transfer (017 console, J34): the registration fetches a recorder's
-    /// setting file over its log-on session (051 EquipmentCatalogListSetting), writes the console's
+    /// The recording setup's transfer (017 console, J34): the registration reads a recorder's serial
+    /// number and camera licence count, then fetches its setting file over its log-on session (051
+    /// EquipmentCatalogListSetting), writes the console's
     /// language into it, and the send-config sends it back and has the recorder load it
     /// (AdvancedSettingInnerSendConfig: UploadBinFile, then SendCgiRestartRecorder); against an NV300
     /// of the device stand-in, which keeps a setting file made by the AdminConsole's writer.
@@ -38,6 +39,8 @@ namespace Lorvolin.Bus.Tests.Setting
                 RecorderBinFileComponent component = new RecorderBinFileComponent();
                 SecureString password = SecureStringConverter.Encode(Password);
                 HttpConnection conn = new HttpConnection(Ip, httpPort, string.Empty, 0, false, User, password, false, HttpConnection.AuthenticationType.Digest);
+                Assert.Equal("REC0510001", CgiSender.Instance.CallCgi(conn, "Recorder_Serial_Cgi", new string[] { CgiSender.GetRandomValue }) as string);
+                Assert.Equal(8, (int)CgiSender.Instance.CallCgi(conn, "Recorder_License_Cgi", new string[] { CgiSender.GetRandomValue }));
                 string uid;
                 Assert.Equal(LogOnResult.OK, component.GetRecorderUid(conn, User, password, out uid));
                 bool succeeded;
@@ -84,6 +87,7 @@ namespace Lorvolin.Bus.Tests.Setting
             File.WriteAllLines(data, new[]
             {
                 "device recorder " + Ip + " NV300 1.70 REC0510001 02-00-00-00-51-01 " + User + " " + Password + " none",
+                "channels 8",
                 "setbin /user/HDR/USER_DATA/hd600set.bin RecPropertiesNv3V16x DataFileNv30v14x",
                 "saveload /user/HDR/USER_DATA/hd600save.bin /user/HDR/USER_DATA/hd600set.bin",
             });
