@@ -227,7 +227,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             recorderInfo.CatalogName = recorderCatalog.CatalogName;
             recorderInfo.DispCatalogName = recorderCatalog.DispCatalogName;
-            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName;
+            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName ?? string.Empty;
             recorderInfo.EquipmentType = (int)recorderCatalog.EquipmentType;
             recorderInfo.MacAddress = recorderCatalog.MacAddress;
             recorderInfo.TimeZoneType = (int)recorderCatalog.SummertimeType;
@@ -486,7 +486,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 addCameraInfo.ChannelId = item.Channel;
                 addCameraInfo.CatalogName = item.CatalogName;
                 addCameraInfo.DispCatalogName = item.DispCatalogName;
-                addCameraInfo.BaseCatalogName = item.BaseCatalogName;
+                addCameraInfo.BaseCatalogName = item.BaseCatalogName ?? string.Empty;
                 addCameraInfo.IPAddress = item.IPAddress;
                 addCameraInfo.CompressType = (int)item.CompressType;
                 addCameraInfo.EncChannelId = (int)item.EncoderChannel;
@@ -751,7 +751,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             recorderInfo.SslFlag = searchParam.SslFlag;
             recorderInfo.CatalogName = recorderCatalog.CatalogName;
             recorderInfo.DispCatalogName = recorderCatalog.DispCatalogName;
-            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName;
+            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName ?? string.Empty;
             recorderInfo.EquipmentType = (int)recorderCatalog.EquipmentType;
             recorderInfo.MacAddress = recorderCatalog.MacAddress;
             recorderInfo.TimeZoneType = (int)recorderCatalog.SummertimeType;
@@ -1021,7 +1021,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 addEquipmentCameraInfo.IPAddress = searchParam.IpAddress;
                 addEquipmentCameraInfo.CatalogName = recorderItem.CatalogName;
                 addEquipmentCameraInfo.DispCatalogName = recorderItem.DispCatalogName;
-                addEquipmentCameraInfo.BaseCatalogName = recorderItem.BaseCatalogName;
+                addEquipmentCameraInfo.BaseCatalogName = recorderItem.BaseCatalogName ?? string.Empty;
                 string decPass = searchParam.Password;
                 addEquipmentCameraInfo.CameraLogPass = string.IsNullOrEmpty(decPass) ? "" : decPass;
                 addEquipmentCameraInfo.HttpPortNo = searchParam.HttpPort;
@@ -1233,7 +1233,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             recorderInfo.SslFlag = searchParam.SslFlag;
             recorderInfo.CatalogName = recorderCatalog.CatalogName;
             recorderInfo.DispCatalogName = recorderCatalog.DispCatalogName;
-            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName;
+            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName ?? string.Empty;
             recorderInfo.EquipmentType = (int)recorderCatalog.EquipmentType;
             recorderInfo.MacAddress = recorderCatalog.MacAddress;
             recorderInfo.TimeZoneType = (int)recorderCatalog.SummertimeType;
@@ -1386,7 +1386,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 addEquipmentCameraInfo.IPAddress = searchParam.IpAddress;
                 addEquipmentCameraInfo.CatalogName = recorderItem.CatalogName;
                 addEquipmentCameraInfo.DispCatalogName = recorderItem.DispCatalogName;
-                addEquipmentCameraInfo.BaseCatalogName = recorderItem.BaseCatalogName;
+                addEquipmentCameraInfo.BaseCatalogName = recorderItem.BaseCatalogName ?? string.Empty;
                 string decPass = searchParam.Password;
                 addEquipmentCameraInfo.CameraLogPass = string.IsNullOrEmpty(decPass) ? "" : decPass;
                 addEquipmentCameraInfo.HttpPortNo = searchParam.HttpPort;
@@ -1520,7 +1520,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             recorderInfo.CatalogName = recorderCatalog.CatalogName;
             recorderInfo.DispCatalogName = recorderCatalog.DispCatalogName;
-            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName;
+            recorderInfo.BaseCatalogName = recorderCatalog.BaseCatalogName ?? string.Empty;
             recorderInfo.EquipmentType = (int)recorderCatalog.EquipmentType;
             recorderInfo.MacAddress = recorderCatalog.MacAddress;
             recorderInfo.TimeZoneType = (int)recorderCatalog.SummertimeType;
@@ -1813,7 +1813,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
                 addEquipmentCameraInfo.CatalogName = recorderItem.CatalogName;
                 addEquipmentCameraInfo.DispCatalogName = recorderItem.DispCatalogName;
-                addEquipmentCameraInfo.BaseCatalogName = recorderItem.BaseCatalogName;
+                addEquipmentCameraInfo.BaseCatalogName = recorderItem.BaseCatalogName ?? string.Empty;
                 addEquipmentCameraInfo.EncChannelId = (int)recorderItem.EncoderChannel;
                 string decPass = SecureStringConverter.Decode(recorderItem.Password);
                 addEquipmentCameraInfo.CameraLogPass = string.IsNullOrEmpty(decPass) ? "" : decPass;
