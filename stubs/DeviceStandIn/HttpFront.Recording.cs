@@ -83,8 +83,9 @@ namespace DeviceStandIn
                     Console.WriteLine("{0} {1} err={2}->0", d.Address, stem, errors);
                     return new Response("OK");
                 case "n3dl":
+                    // the clip's name: FILE= (HTTP_Download_Cgi), NAME= (033's secure-mode download builds the URL itself)
                     string file;
-                    byte[] clip = req.Args.TryGetValue("FILE", out file) ? d.Clip(file) : null;
+                    byte[] clip = (req.Args.TryGetValue("FILE", out file) || req.Args.TryGetValue("NAME", out file)) ? d.Clip(file) : null;
                     if (null == clip)
                     {
                         return new Response("ErrorNo=1");

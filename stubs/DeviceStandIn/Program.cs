@@ -43,7 +43,7 @@
 //   recorder (session UID): status.cgi; search.cgi / search_hd600.cgi / vmdsearch*.cgi (START, END
 //        yyMMddHHmmss, CH channel mask) then search_polling, list_request (PAGE=CURRENT|PREV),
 //        list_polling (16 ITEM_DATAn per page), search_clear; playcmd*, gotodate, vmdgotodate, sendmask,
-//        setrate, sdclear, playinfo, mask (HD300 live) -> PLAY_MODE=@STEP=; gettext/settext (RECNO, TIMEF, TEXT) -> TEXT= / kept; n3dl.cgi?FILE=CC_yyMMddHHmmss_MMSS_00_00_00.n3r -> the clip;
+//        setrate, sdclear, playinfo, mask (HD300 live) -> PLAY_MODE=@STEP=; gettext/settext (RECNO, TIMEF, TEXT) -> TEXT= / kept; n3dl.cgi?FILE= (or NAME=)CC_yyMMddHHmmss_MMSS_00_00_00.n3r -> the clip;
 //        pt_*, zoom_*, focus_*, iris_*, preset_set/preset_entry, aux_*, wiper_*, autopan... .cgi?CH= -> head;
 //        error_reset.cgi, alarm_reset.cgi -> status ERR= back to 0 (the ERR log entries stay);
 //        GET /cgi-bin/camera?resolution=640&ch=n (no session) -> JPEG; FTP /MASTER_DATA/<clip name> once
