@@ -788,6 +788,25 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             _fullScreenMode = FullScreenModeType.Live;
         }
 
+        /// <summary>
+        /// 通常モードの表示: メイン画面から渡された画面構成（AreaMode）とカメラ（AreaImageData）をライブIPに送る
+        /// </summary>
+        public void ShowAreaLayout()
+        {
+            m_MutexMessage.WaitOne();
+            try
+            {
+                allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
+                allIP_SendMessageString(WMP_IMAGE_INFO_SET, AllAreaImageInfoString());
+            }
+            finally
+            {
+                m_MutexMessage.ReleaseMutex();
+            }
+            allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
+            allIP_SendMessage(WM_MAIN_P_AREA_REFLESH, iaProcNumber, IntPtr.Zero);
+        }
+
         #endregion シーケンス
 
         #endregion メイン画面からの要求

@@ -98,6 +98,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // 全画面の画面コントロール設定を、現在の操作パネルと同じにする
                 fullScreen.CameraSetMode = (mnuOneDisplayMode.CheckState == CheckState.Checked)
                     ? FullScreenForm.CameraSetModeType.OneArea : FullScreenForm.CameraSetModeType.SelectArea;
+                fullScreen.AreaMode = _areaMode;
                 fullScreen.SelectAreaNo = _selectArea;
                 fullScreen.AreaImageData = _areaInfo;
                 fullScreen.ReadWriteFishEyeCropInfo(WM_MAIN_P_FISHEYE_REGISTRY_READ);
@@ -109,11 +110,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // メイン画面のあるモニタの作業領域いっぱいに広げる
                 Rectangle r = Screen.FromControl(this).WorkingArea;
                 MoveWindow(fullScreen.Handle, r.Left, r.Top, r.Width, r.Height, true);
-                _cu950ControllerEventManager.SetSequenceObject = fullScreen;
+                fullScreen.ShowAreaLayout();
+                _cu950ControllerEventManager.FullScreenFormObjectSetting(fullScreen);
                 if (this.WindowState == FormWindowState.Normal)
                 {
                     _mainFormLocation = this.Location;  // 直前の位置を記憶
                 }
+                this.Enabled = false;
             }
             finally
             {

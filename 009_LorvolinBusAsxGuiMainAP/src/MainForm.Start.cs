@@ -244,6 +244,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             AlarmDeleteEventManager.Instance.ConnectAlarmDeleteEventHandler(AlarmDeleteEventHandler);
             VisibilityEnhancementEventManager.Instance.ConnectVisibilityEnhancementEventHandler(VisibilityEnhancementEventHandler);
             ReturnEventManager.Instance.ConnectReturnEventHandler(ReturnEventHandler);
+            this.KeyDown += new KeyEventHandler(MainForm_KeyDown);
 
             // CU-950 コントローラー
             _cu950ControllerEventManager = new Cu950ControllerEventManager(this);
