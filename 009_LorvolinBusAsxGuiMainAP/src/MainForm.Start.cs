@@ -248,6 +248,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // CU-950 コントローラー
             _cu950ControllerEventManager = new Cu950ControllerEventManager(this);
+            // カメラ▲▼が順にたどるコントローラ番号の表（ログオンユーザのカメラ）
+            ControllerCollection.Instance.SetCamIdTable();
 
             // 外部装置（ランプ・ブザー）
             ExDeviceInfoModule exDeviceInfo = new ExDeviceInfoModule();

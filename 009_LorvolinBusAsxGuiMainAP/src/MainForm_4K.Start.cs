@@ -381,6 +381,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // CU-950 コントローラー
             _cu950ControllerEventManager = new Cu950ControllerEventManager_4K(this);
+            // カメラ▲▼が順にたどるコントローラ番号の表（ログオンユーザのカメラ）
+            ControllerCollection.Instance.SetCamIdTable();
 
             // 外部装置（ランプ・ブザー）
             m_ExDeviceInfoModule = new ExDeviceInfoModule();
