@@ -394,9 +394,19 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 Collection<int> disconnectedCameraIdCollection;
                 GetDisconnectedEquipment(out healthCheckNgEquipmentIdCollection, out disconnectedCameraIdCollection);
 
-                SearchForm searchForm = new SearchForm(SetDisplaySdPlayMode, OneStrokePlayForSearch, StopPlay, ClearImageArea,
-                                                       healthCheckNgEquipmentIdCollection, disconnectedCameraIdCollection,
-                                                       StopImageAreaReportEntry);
+                SearchForm searchForm;
+                if (_flgResearch && _searchForm != null)
+                {
+                    searchForm = new SearchForm(SetDisplaySdPlayMode, OneStrokePlayForSearch, StopPlay, ClearImageArea,
+                                                healthCheckNgEquipmentIdCollection, disconnectedCameraIdCollection,
+                                                _searchForm.SearchInfo, StopImageAreaReportEntry);
+                }
+                else
+                {
+                    searchForm = new SearchForm(SetDisplaySdPlayMode, OneStrokePlayForSearch, StopPlay, ClearImageArea,
+                                                healthCheckNgEquipmentIdCollection, disconnectedCameraIdCollection,
+                                                StopImageAreaReportEntry);
+                }
                 if (_searchForm != null)
                 {
                     _searchForm.Dispose();
@@ -487,7 +497,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             APLog.Print("MainForm", APLog.LogLevel.INFO, "tbrPosSearch_Click()");
             if (!pnlPosSearch.Visible)
             {
-                SetPOSSearchMonitorMode(true);
+                SetPOSSearchMonitorMode(false);
             }
         }
 

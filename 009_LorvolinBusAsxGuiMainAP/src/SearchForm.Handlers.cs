@@ -32,6 +32,16 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         #region 画面の開始
 
         /// <summary>
+        /// 再検索：前回の検索条件を持って開く（SearchForm_4K と同じ）
+        /// </summary>
+        public SearchForm(SetDisplaySdPlayMode releasesSdPlayMode, OneStrokePlay oneStrokePlay, StopPlayAllArea stopPlayAllArea, ClearImageArea clearOperationMonitorImageArea
+                           , Collection<int> healthCheckNgEquipmentIdCollection, Collection<int> disconnectedCameraIdCollection, ResearchInfomation searchInfo, StopReportEntry stopReportEntry)
+            : this(releasesSdPlayMode, oneStrokePlay, stopPlayAllArea, clearOperationMonitorImageArea, healthCheckNgEquipmentIdCollection, disconnectedCameraIdCollection, stopReportEntry)
+        {
+            _researchInfo = searchInfo;
+        }
+
+        /// <summary>
         /// 画面を開くとき：一覧を作り、前回の検索条件があればそれを表示する
         /// </summary>
         private void SearchForm_Load(object sender, EventArgs e)
