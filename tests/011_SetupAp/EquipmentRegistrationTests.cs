@@ -97,6 +97,22 @@ namespace Lorvolin.Bus.Tests.SetupAp
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Posts to the thread of the given form's window.</summary>
+        private sealed class FormContext : SynchronizationContext
+        {
+            private readonly Control m_form;
+
+            public FormContext(Control form)
+            {
+                m_form = form;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                m_form.BeginInvoke(d, state);
+            }
+        }
+
         /// <summary>Runs the action while closing any message box it shows; returns the boxes' texts.</summary>
         private static List<string> ClosingMessageBoxes(Action action)
         {
@@ -148,7 +164,20 @@ namespace Lorvolin.Bus.Tests.SetupAp
                 Field<NumericUpDown>(form, "nudPort").Value = m_fx.HttpPort;
                 Field<TextBox>(form, "txtUserName").Text = "admin";
                 Field<TextBox>(form, "txtPassword").Text = SetupDeviceFixture.Password;
-                List<string> boxes = ClosingMessageBoxes(() => Call(form, "btnGetInfo_Click"));
+                // As under Application.Run, the progress worker's end comes back to this thread (the
+                // progress box's modal loop): Mono's WinForms context marshals to the first WinForms
+                // thread of the process, maybe an earlier test's, and the box would wait for ever.
+                SynchronizationContext oldContext = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new FormContext(form));
+                List<string> boxes;
+                try
+                {
+                    boxes = ClosingMessageBoxes(() => Call(form, "btnGetInfo_Click"));
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(oldContext);
+                }
                 Assert.True(0 == boxes.Count, string.Join(" | ", boxes) + "\n" + m_fx.Log);
                 Field<TextBox>(form, "txtEquipmentName").Text = "Store " + address;
                 Assert.Empty(ClosingMessageBoxes(() => Call(form, "btnSet_Click")));

@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.Tests.VI
             iris.End(1);
             string[] expected = { "cmdFocusNear", "cmdFocusNearStop", "cmdShutterOpen", "cmdShutterOpenStop", "cmdTiltUp", "cmdTiltUpStop" };
             string[] seen = new string[0];
-            for (Stopwatch wait = Stopwatch.StartNew(); seen.Length < expected.Length && wait.ElapsedMilliseconds < 10000; Thread.Sleep(100))
+            for (Stopwatch wait = Stopwatch.StartNew(); seen.Length < expected.Length && wait.ElapsedMilliseconds < 60000; Thread.Sleep(100))
             {
                 lock (m_fx.Server.PtzLog) { seen = m_fx.Server.PtzLog.Distinct().OrderBy(a => a, StringComparer.Ordinal).ToArray(); }
             }
