@@ -1095,9 +1095,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 		{
 			if (e == null || e.Button == MouseButtons.Left)
 			{
-				// Reverse fast play runs only when not in live Play. In live Play the button is
-				// used for POS-linked monitoring instead.
-				if (_playState != ImageAreaUC.PlayStateType.Play)
+				// Reverse fast play runs only outside live, as the other play buttons. In live the
+				// button is used for POS-linked monitoring instead.
+				if (_playState != ImageAreaUC.PlayStateType.Live)
 				{
 					APLog.Print("MainForm", APLog.LogLevel.DEBUG, "picReverseHighSpeedPlay_MouseClick()");
 

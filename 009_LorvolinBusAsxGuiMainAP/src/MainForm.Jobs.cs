@@ -864,10 +864,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             return 0;
         }
 
-        /// <summary>停止要求: メイン画面を閉じる（閉じるときの確認と終了処理は FormClosing のまま）</summary>
+        /// <summary>停止要求: リモート停止として (確認なし、次回起動のため状態を保存) メイン画面を閉じる</summary>
         private int AsmRemote_Stop()
         {
             APLog.Print("MainForm", APLog.LogLevel.INFO, "AsmRemote_Stop()");
+            _hsStopFlag = true;
             this.BeginInvoke(new MethodInvoker(this.Close));
             return 0;
         }

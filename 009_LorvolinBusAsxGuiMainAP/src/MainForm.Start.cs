@@ -217,6 +217,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             ipLifeCheckTimer.Elapsed += new System.Timers.ElapsedEventHandler(ipLifeCheckTimer_Elapsed);
             ipLifeCheckTimer.Enabled = true;
 
+            // 閉じたパネルの高さ (パネルを開閉するときに参照する)
+            _panelCloseHeight = pnlEquipmentTreeTitle.Height;
+
             // 左パネル: 機器、グループ、シーケンス、ダウンロードの一覧と期間
             SetEquipmentTree();
             SetGroupList();

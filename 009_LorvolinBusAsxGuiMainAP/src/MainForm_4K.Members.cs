@@ -278,7 +278,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 顔照合画面の映像操作タイマー
         /// </summary>
-        private System.Windows.Forms.Timer m_VideoControlTimer;
+        private System.Windows.Forms.Timer m_VideoControlTimer = new System.Windows.Forms.Timer();
 
         /// <summary>
         /// タイムゾーン一覧 (TIMEZONE テーブル)

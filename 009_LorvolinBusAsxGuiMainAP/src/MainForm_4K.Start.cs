@@ -954,6 +954,38 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 DeleteImageFilesInSavePath();
             }
+
+            // リモート制御: 停止要求を受けるオブジェクトを登録する (MainForm と同じ)
+            if ((1 == ConstantManager.Instance.GetAsInt("HSMode")) || (1 == ConstantManager.Instance.GetAsInt("RemoteReset")))
+            {
+                SetAsmRemoteObject();
+            }
+        }
+
+        /// <summary>
+        /// リモート制御のオブジェクト (IPC "asmRemote" の "asmMessage") を登録する: 停止要求でリモート停止として閉じる
+        /// </summary>
+        private void SetAsmRemoteObject()
+        {
+            try
+            {
+                System.Runtime.Remoting.Channels.IChannel regChannel = System.Runtime.Remoting.Channels.ChannelServices.GetChannel("asmRemoteServer");
+                if (regChannel != null)
+                {
+                    System.Runtime.Remoting.Channels.ChannelServices.UnregisterChannel(regChannel);
+                }
+                System.Runtime.Remoting.Channels.Ipc.IpcServerChannel serverChannel = new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel("asmRemoteServer", "asmRemote");
+                System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(serverChannel, true);
+                Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject msg = new Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject();
+                msg.Check += () => 0;
+                msg.Stop += () => { _hsStopFlag = true; this.BeginInvoke(new MethodInvoker(this.Close)); return 0; };
+                System.Runtime.Remoting.RemotingServices.Marshal(msg, "asmMessage");
+                serverChannel.StartListening(null);
+            }
+            catch (Exception e)
+            {
+                APLog.Print("MainForm", APLog.LogLevel.Debug, "SetAsmRemoteObject() ex=" + e.ToString());
+            }
         }
 
         /// <summary>
