@@ -408,6 +408,12 @@ namespace DeviceStandIn
         /// <summary>A JPEG of the given width (4:3) showing the device, channel and time.</summary>
         public byte[] Snapshot(int width, int channel)
         {
+            return Snapshot(width, channel, DateTime.Now);
+        }
+
+        /// <summary>A JPEG of the given width (4:3) showing the device, channel and the given time.</summary>
+        public byte[] Snapshot(int width, int channel, DateTime time)
+        {
             int height = width * 3 / 4;
             using (Bitmap bmp = new Bitmap(width, height))
             {
@@ -423,7 +429,7 @@ namespace DeviceStandIn
                     {
                         using (Font font = new Font(FontFamily.GenericSansSerif, Math.Max(8, width / 40)))
                         {
-                            string text = string.Format(CultureInfo.InvariantCulture, "{0} {1}\nch {2}  {3:yyyy/MM/dd HH:mm:ss}", Model, Serial, channel, DateTime.Now);
+                            string text = string.Format(CultureInfo.InvariantCulture, "{0} {1}\nch {2}  {3:yyyy/MM/dd HH:mm:ss}", Model, Serial, channel, time);
                             g.DrawString(text, font, Brushes.White, 8, 8);
                         }
                     }
@@ -470,6 +476,10 @@ namespace DeviceStandIn
             {
                 return Encoding.UTF8.GetBytes(LogText(null));
             }
+            if (IsCamera && null != path && path.StartsWith(SdFolder))
+            {
+                return SdFile(path);
+            }
             byte[] data;
             return Files.TryGetValue(path, out data) ? data : null;
         }
@@ -477,7 +487,56 @@ namespace DeviceStandIn
         public bool IsDirectory(string path)
         {
             string prefix = path.TrimEnd('/') + "/";
-            return "/" == prefix || (!IsCamera && ClipFolder == prefix) || Files.Keys.Concat(LogFiles).Any(f => f.StartsWith(prefix));
+            return "/" == prefix || (!IsCamera && ClipFolder == prefix) || Files.Keys.Concat(LogFiles).Concat(SdPaths()).Any(f => f.StartsWith(prefix));
+        }
+
+        /// <summary>
+        /// A camera's SD memory card in its FTP area: each 'recording' line of a camera is a recording
+        /// of one JPEG a second, in /sd/manual (trigger MAN) or /sd/alarm (any other), each image
+        /// "yyyyMMddHHmmss.jpg" after its own time; each folder holds the camera's log of its images,
+        /// sdlog.csv, a line each: "name,size,image time,recording start,event type,recording number"
+        /// (times yyyy/MM/dd HH:mm:ss; event type 1 TRM, 2 VMD, 3 CMD, 0 otherwise).
+        /// </summary>
+        public const string SdFolder = "/sd/";
+
+        public IEnumerable<string> SdPaths()
+        {
+            return IsCamera ? Recordings.SelectMany(r => SdImages(r).Select(t => SdDir(r) + t.ToString("yyyyMMddHHmmss") + ".jpg").Concat(new[] { SdDir(r) + "sdlog.csv" })).Distinct()
+                            : Enumerable.Empty<string>();
+        }
+
+        private static string SdDir(Recording r)
+        {
+            return SdFolder + ("MAN" == r.Trigger ? "manual/" : "alarm/");
+        }
+
+        private static IEnumerable<DateTime> SdImages(Recording r)
+        {
+            return Enumerable.Range(0, r.Seconds).Select(i => r.Start.AddSeconds(i));
+        }
+
+        private byte[] SdFile(string path)
+        {
+            string dir = path.Substring(0, path.LastIndexOf('/') + 1);
+            if (path.EndsWith("/sdlog.csv"))
+            {
+                StringBuilder sb = new StringBuilder();
+                foreach (Recording r in Recordings.Where(x => SdDir(x) == dir).OrderBy(x => x.Start))
+                {
+                    int type = Array.IndexOf(new[] { "TRM", "VMD", "CMD" }, r.Trigger) + 1;
+                    foreach (DateTime t in SdImages(r))
+                    {
+                        sb.AppendFormat(CultureInfo.InvariantCulture, "{0:yyyyMMddHHmmss}.jpg,{1},{0:yyyy/MM/dd HH:mm:ss},{2:yyyy/MM/dd HH:mm:ss},{3},{4}\r\n",
+                            t, Snapshot(320, r.Channel, t).Length, r.Start, type, r.No);
+                    }
+                }
+                return (0 == sb.Length) ? null : Encoding.ASCII.GetBytes(sb.ToString());
+            }
+            DateTime at;
+            string name = path.Substring(dir.Length);
+            Recording hit = DateTime.TryParseExact(name, "yyyyMMddHHmmss'.jpg'", CultureInfo.InvariantCulture, DateTimeStyles.None, out at)
+                ? Recordings.FirstOrDefault(r => SdDir(r) == dir && r.Start <= at && at < r.End) : null;
+            return (null == hit) ? null : Snapshot(320, hit.Channel, at);
         }
 
         /// <summary>The recorder's folder of recorded clips (FTP); HTTP download names the file alone.</summary>

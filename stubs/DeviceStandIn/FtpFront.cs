@@ -223,7 +223,7 @@ namespace DeviceStandIn
         {
             string prefix = ("/" == dir) ? "/" : dir.TrimEnd('/') + "/";
             StringBuilder sb = new StringBuilder();
-            IEnumerable<string> all = m_dev.Files.Keys.Concat(m_dev.LogFiles).Where(f => f.StartsWith(prefix));
+            IEnumerable<string> all = m_dev.Files.Keys.Concat(m_dev.LogFiles).Concat(m_dev.SdPaths()).Where(f => f.StartsWith(prefix));
             foreach (IGrouping<string, string> entry in all.GroupBy(f => f.Substring(prefix.Length).Split('/')[0]).OrderBy(g => g.Key))
             {
                 bool isDir = entry.All(f => f.Length > prefix.Length + entry.Key.Length);
