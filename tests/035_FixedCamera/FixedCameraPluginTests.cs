@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Tests.Equipments
     {
         public const string Password = "cam17pass";
         public readonly string CameraIp, Dir = Path.Combine(Path.GetTempPath(), "eqcam_" + Guid.NewGuid().ToString("N"));
-        public readonly int HttpPort = FreePort();
+        public readonly int HttpPort = FreePort(), FtpPort = FreePort();
         public readonly List<string> Output = new List<string>();
         public int CameraId { get; private set; }
         public int RefusedId { get; private set; }
@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Tests.Equipments
             string data = Path.Combine(Dir, "devices.txt");
             File.WriteAllLines(data, new[] { "device camera " + CameraIp + " " + disp + " 1.00 CAM0170001 02-00-00-00-17-01 admin " + Password + " digest" }.Concat(deviceLines));
             string exe = Path.Combine(Path.GetDirectoryName(typeof(IndependentCameraFixture).Assembly.Location), "DeviceStandIn.exe");
-            string args = string.Format("{0} \"{1}\" {2} {3}", HttpPort, data, FreePort(), FreePort());
+            string args = string.Format("{0} \"{1}\" {2} {3}", HttpPort, data, FtpPort, FreePort());
             bool mono = null != Type.GetType("Mono.Runtime");
             m_standIn = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args)
             {
@@ -100,6 +100,7 @@ namespace Lorvolin.Bus.Tests.Equipments
             eq.EquipmentType = (int)DBEquipmentType.Camera;
             eq.IPAddress = CameraIp;
             eq.HttpPortNo = HttpPort;
+            eq.FtpPortNo = FtpPort;
             eq.MacAddress = "";
             eq.EquipmentLoginId = "admin";
             eq.EquipmentLoginPass = password;
