@@ -68,6 +68,30 @@ namespace Lorvolin.Bus.Tests.SetupAp
     }
 
     /// <summary>
+    /// As under Application.Run, where the program has one WinForms thread: Mono's WinForms context posts
+    /// every completion (a progress worker's end, which closes the progress box) through a control it made
+    /// on the first WinForms thread of the process, under xunit maybe an earlier test's thread that runs no
+    /// loop any more, and the box would wait for ever. Within the block it posts through a control of this
+    /// thread.
+    /// </summary>
+    internal sealed class WinFormsPostsToThisThread : IDisposable
+    {
+        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly object m_previous;
+
+        public WinFormsPostsToThisThread(Control control)
+        {
+            m_previous = InvokeControl.GetValue(null);
+            InvokeControl.SetValue(null, control);
+        }
+
+        public void Dispose()
+        {
+            InvokeControl.SetValue(null, m_previous);
+        }
+    }
+
+    /// <summary>
     /// Equipment registration (J6) as the setup program's equipment page does it: the registration
     /// form reads the device's information ("Get information"), stores it ("Set"), and the page
     /// lists it.
@@ -95,22 +119,6 @@ namespace Lorvolin.Bus.Tests.SetupAp
         private static void Call(object o, string name)
         {
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Posts to the thread of the given form's window.</summary>
-        private sealed class FormContext : SynchronizationContext
-        {
-            private readonly Control m_form;
-
-            public FormContext(Control form)
-            {
-                m_form = form;
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                m_form.BeginInvoke(d, state);
-            }
         }
 
         /// <summary>Runs the action while closing any message box it shows; returns the boxes' texts.</summary>
@@ -164,19 +172,10 @@ namespace Lorvolin.Bus.Tests.SetupAp
                 Field<NumericUpDown>(form, "nudPort").Value = m_fx.HttpPort;
                 Field<TextBox>(form, "txtUserName").Text = "admin";
                 Field<TextBox>(form, "txtPassword").Text = SetupDeviceFixture.Password;
-                // As under Application.Run, the progress worker's end comes back to this thread (the
-                // progress box's modal loop): Mono's WinForms context marshals to the first WinForms
-                // thread of the process, maybe an earlier test's, and the box would wait for ever.
-                SynchronizationContext oldContext = SynchronizationContext.Current;
-                SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                 List<string> boxes;
-                try
+                using (new WinFormsPostsToThisThread(form))
                 {
                     boxes = ClosingMessageBoxes(() => Call(form, "btnGetInfo_Click"));
-                }
-                finally
-                {
-                    SynchronizationContext.SetSynchronizationContext(oldContext);
                 }
                 Assert.True(0 == boxes.Count, string.Join(" | ", boxes) + "\n" + m_fx.Log);
                 Field<TextBox>(form, "txtEquipmentName").Text = "Store " + address;

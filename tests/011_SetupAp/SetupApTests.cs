@@ -199,26 +199,29 @@ namespace Lorvolin.Bus.Tests.SetupAp
                 using (Timer answer = new Timer { Interval = 200 })
                 {
                     page.CreateControl();
-                    SaveFileDialog dialog = Field<SaveFileDialog>(page, "saveFileDialog");
-                    // The user types the file's name into the save dialog and presses its Save
-                    // button; each message box after it is read and closed.
-                    answer.Tick += (sender, e) =>
+                    using (new WinFormsPostsToThisThread(page))
                     {
-                        Form dialogForm = (Form)typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                        if (dialogForm.Visible)
+                        SaveFileDialog dialog = Field<SaveFileDialog>(page, "saveFileDialog");
+                        // The user types the file's name into the save dialog and presses its Save
+                        // button; each message box after it is read and closed.
+                        answer.Tick += (sender, e) =>
                         {
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
-                            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-                            return;
-                        }
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        {
-                            messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                            box.Close();
-                        }
-                    };
-                    answer.Start();
-                    Call(page, "btnSave_Click", null, EventArgs.Empty);
+                            Form dialogForm = (Form)typeof(FileDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                            if (dialogForm.Visible)
+                            {
+                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = file;
+                                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                                return;
+                            }
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                            {
+                                messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                                box.Close();
+                            }
+                        };
+                        answer.Start();
+                        Call(page, "btnSave_Click", null, EventArgs.Empty);
+                    }
                 }
                 Assert.Equal(new[] { new System.Resources.ResourceManager("Lorvolin.Bus.Asx.Gui.SetupAp.Resources.Strings", typeof(LogOnForm).Assembly).GetString("MNT_MSG_TEXT_RESULT_OK") }, messages);
                 using (SQLiteConnection c = new SQLiteConnection("Data Source=" + file))
