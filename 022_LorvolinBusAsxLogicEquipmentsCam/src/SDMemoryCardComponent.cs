@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         private const int ERR_SD_ACCESS = 724;
         private const int ERR_LIST_FORMAT = 725;
 
-        private readonly IndependEquipment _equipment;
+        protected readonly IndependEquipment _equipment;
         private EventControl _eventCtrl;
         private string _uid;
         private string _host;
@@ -176,9 +176,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         /// is saved in path under its own name; each result is raised as DownloadEvent, then
         /// DownloadFinalEvent unless stopped.
         /// </summary>
-        public void StartFTPDownload(Collection<String> downloadFileNameList, String path, Boolean FileType, Boolean stream2, Collection<SDDownloadInfo> downloadList)
+        public virtual void StartFTPDownload(Collection<String> downloadFileNameList, String path, Boolean FileType, Boolean stream2, Collection<SDDownloadInfo> downloadList)
         {
-            int download = Interlocked.Increment(ref _download);
+            int download = NextDownload();
             List<string> files = new List<string>(downloadFileNameList);
             Thread thread = new Thread(() => DownloadThread(download, files, path));
             thread.IsBackground = true;
@@ -191,7 +191,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             Interlocked.Increment(ref _download);
         }
 
-        private bool Stopped(int download)
+        /// <summary>Starts a new download (the earlier one stops); its number for Stopped.</summary>
+        protected int NextDownload()
+        {
+            return Interlocked.Increment(ref _download);
+        }
+
+        protected bool Stopped(int download)
         {
             return download != Volatile.Read(ref _download);
         }
@@ -303,7 +309,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             }
         }
 
-        private void Raise(CameraDownloadEventArgs e)
+        protected void Raise(CameraDownloadEventArgs e)
         {
             EventControl ctrl = _eventCtrl;
             if (null != ctrl && !ctrl.IsDisposed)
@@ -312,7 +318,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             }
         }
 
-        private void RaiseFinal(DownloadFinalEventArgs e)
+        protected void RaiseFinal(DownloadFinalEventArgs e)
         {
             EventControl ctrl = _eventCtrl;
             if (null != ctrl && !ctrl.IsDisposed)
@@ -321,49 +327,49 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             }
         }
 
-        #region SD の CGI 操作（SDMemoryCardCgiOperation のもの。FTP の操作は持たない）
-        public bool getMp4List(String dataFrom, String dataTo, Boolean stream2, ref GetMp4ListInfoCommon searchResult)
+        #region SD の CGI 操作（SDMemoryCardCgiOperation（SDMemoryCardCgiComponent）のもの。FTP の操作は持たない）
+        public virtual bool getMp4List(String dataFrom, String dataTo, Boolean stream2, ref GetMp4ListInfoCommon searchResult)
         {
             return false;
         }
 
-        public bool getRecordingSummary(ref GetRecordingSummaryInfoCommon recordingSummary, Boolean stream2)
+        public virtual bool getRecordingSummary(ref GetRecordingSummaryInfoCommon recordingSummary, Boolean stream2)
         {
             return false;
         }
 
-        public bool getRecordingSeqSearchResults(String searchToken, Boolean extInfo, ref GetRecSeqSearchResultsInfoCommon searchResult)
+        public virtual bool getRecordingSeqSearchResults(String searchToken, Boolean extInfo, ref GetRecSeqSearchResultsInfoCommon searchResult)
         {
             return false;
         }
 
-        public bool FindRecordingSeqs(String dataFrom, String dataTo, Boolean stream2, ref FindRecSeqInfoCommon frsic)
+        public virtual bool FindRecordingSeqs(String dataFrom, String dataTo, Boolean stream2, ref FindRecSeqInfoCommon frsic)
         {
             return false;
         }
 
-        public HttpStatusCode GetSetData(ref Dictionary<String, String> dic)
+        public virtual HttpStatusCode GetSetData(ref Dictionary<String, String> dic)
         {
             return HttpStatusCode.NotImplemented;
         }
 
-        public bool setCameraUID(Mutex mutex, SharedMemoryName shareMemName, ref bool sendCgi)
+        public virtual bool setCameraUID(Mutex mutex, SharedMemoryName shareMemName, ref bool sendCgi)
         {
             return false;
         }
 
-        public bool getCameraUIDHealthCheck(Mutex mutex, SharedMemoryName shareMemName, Boolean formCloseFlag)
+        public virtual bool getCameraUIDHealthCheck(Mutex mutex, SharedMemoryName shareMemName, Boolean formCloseFlag)
         {
             return false;
         }
 
-        public bool getSDRecordingSearchResult(String type, String from, String fromDate, String to, String toDate, String page, String channel, String device,
+        public virtual bool getSDRecordingSearchResult(String type, String from, String fromDate, String to, String toDate, String page, String channel, String device,
             Mutex mutex, SharedMemoryName shareMemName, ref GetRecSeqSearchResultsInfoCommon searchResult)
         {
             return false;
         }
 
-        public bool getSDFileID(String res_type, String get_type, String alm_kind, String time_info, String channel, String device, String uid,
+        public virtual bool getSDFileID(String res_type, String get_type, String alm_kind, String time_info, String channel, String device, String uid,
             Mutex mutex, SharedMemoryName shareMemName, ref Collection<String> searchResult)
         {
             return false;
