@@ -532,11 +532,30 @@ namespace DeviceStandIn
                 }
                 return (0 == sb.Length) ? null : Encoding.ASCII.GetBytes(sb.ToString());
             }
+            Recording hit = SdRecordingOf(Recordings, path);
+            return (null == hit) ? null : Snapshot(320, hit.Channel, DateTime.ParseExact(path.Substring(dir.Length), "yyyyMMddHHmmss'.jpg'", CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The recording an image path of the card belongs to; null when none.</summary>
+        public static Recording SdRecordingOf(IEnumerable<Recording> recordings, string path)
+        {
             DateTime at;
-            string name = path.Substring(dir.Length);
-            Recording hit = DateTime.TryParseExact(name, "yyyyMMddHHmmss'.jpg'", CultureInfo.InvariantCulture, DateTimeStyles.None, out at)
-                ? Recordings.FirstOrDefault(r => SdDir(r) == dir && r.Start <= at && at < r.End) : null;
-            return (null == hit) ? null : Snapshot(320, hit.Channel, at);
+            string dir = path.Substring(0, path.LastIndexOf('/') + 1);
+            return DateTime.TryParseExact(path.Substring(dir.Length), "yyyyMMddHHmmss'.jpg'", CultureInfo.InvariantCulture, DateTimeStyles.None, out at)
+                ? recordings.FirstOrDefault(r => SdDir(r) == dir && r.Start <= at && at < r.End) : null;
+        }
+
+        /// <summary>A recording's event kind in the SD search (sd_search) and its alarm kind code (sd_fileid).</summary>
+        public static string[] SdKind(Recording r)
+        {
+            switch (r.Trigger)
+            {
+                case "MAN": return new[] { "MN/SC", "0" };
+                case "TRM": return new[] { "TRM1", "1" };
+                case "VMD": return new[] { "VMD", "2" };
+                case "CMD": return new[] { "COM", "3" };
+                default: return new[] { "ALM", "3" };
+            }
         }
 
         /// <summary>The recorder's folder of recorded clips (FTP); HTTP download names the file alone.</summary>

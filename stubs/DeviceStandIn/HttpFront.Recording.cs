@@ -114,12 +114,80 @@ namespace DeviceStandIn
                     "UID={0}\r\nImageFormat={1}\r\nsDelivery=uni\r\nratio=16_9\r\niResolution=1920\r\nsRtspMode_{2}=1\r\n{3}", d.CameraUid, stream, codec, capture))
                 { Type = "text/plain" };
             }
+            if (stem.StartsWith("sd_"))
+            {
+                return SdCard(stem, req.Args);
+            }
             if ("camera_status" == stem)
             {
                 string audio = d.Props.Where(p => "AUDIO" == p.Key).Select(p => p.Value).FirstOrDefault() ?? "0";
                 return new Response("aEnable=" + audio + "\r\n") { Type = "text/plain" };
             }
             return Control(stem, req.Args, false);
+        }
+
+        /// <summary>
+        /// The camera's SD memory card pages (SDMemoryCardCgiComponent): sd_uid (no uid: a new SD session
+        /// UID; mode check / release), sd_search (the card's recordings of the kind (all / alm / local),
+        /// from / to a date (yyyyMMddTHHmmss.fZ), 30 a page: start_search / first / prev / next / last),
+        /// sd_fileid (the images of the recording of that alarm kind code and event time), sd_download
+        /// (one image by its path). The card is SD slot 1; the session must be open.
+        /// </summary>
+        private Response SdCard(string stem, Dictionary<string, string> args)
+        {
+            Device d = m_dev;
+            string uid, arg;
+            args.TryGetValue("uid", out uid);
+            if ("sd_uid" == stem && string.IsNullOrEmpty(uid))
+            {
+                uid = (++d.CameraUid).ToString(CultureInfo.InvariantCulture);
+                d.Sessions.Add(uid);
+                return new Response("UID=" + uid + "\r\n") { Type = "text/plain" };
+            }
+            if (null == uid || !d.Sessions.Contains(uid))
+            {
+                return new Response(403, "no SD session");
+            }
+            switch (stem)
+            {
+                case "sd_uid":
+                    if (args.TryGetValue("mode", out arg) && "release" == arg)
+                    {
+                        d.Sessions.Remove(uid);
+                    }
+                    return new Response("OK");
+                case "sd_search":
+                    Func<string, string, DateTime?> date = (key, when) =>
+                    {
+                        DateTime t;
+                        return (args.TryGetValue(key, out arg) && when == arg && args.TryGetValue(key + "_date", out arg)
+                            && DateTime.TryParseExact(arg.Split('.')[0], "yyyyMMdd'T'HHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t)) ? t : (DateTime?)null;
+                    };
+                    DateTime? from = date("from", "date"), to = date("to", "date");
+                    string kind = args.TryGetValue("type", out arg) ? arg : "all";
+                    List<Recording> found = d.Recordings.Where(r => ("all" == kind || ("local" == kind) == ("MAN" == r.Trigger))
+                        && (null == from || from <= r.Start) && (null == to || r.Start <= to) && (!args.TryGetValue("sd", out arg) || "sd2" != arg))
+                        .OrderBy(r => r.Start).ToList();
+                    int pages = Math.Max(1, (found.Count + 29) / 30), current;
+                    d.SearchPages.TryGetValue(uid, out current);
+                    args.TryGetValue("page", out arg);
+                    current = ("next" == arg) ? current + 1 : ("prev" == arg) ? current - 1 : ("last" == arg) ? pages - 1 : 0;
+                    d.SearchPages[uid] = current = Math.Max(0, Math.Min(pages - 1, current));
+                    return new Response(string.Format(CultureInfo.InvariantCulture, "total={0}\r\n", found.Count)
+                        + string.Concat(found.Skip(current * 30).Take(30).Select(r => string.Format(CultureInfo.InvariantCulture,
+                            "rec={0:yyMMddHHmmss},{1:yyMMddHHmmss},OFF,{0:yyMMddHHmmss},{2},{3:hhmmss},1\r\n", r.Start, r.End, Device.SdKind(r)[0], TimeSpan.FromSeconds(r.Seconds)))))
+                    { Type = "text/plain" };
+                case "sd_fileid":
+                    string code = args.TryGetValue("alm_kind", out arg) ? arg : null;
+                    string time = args.TryGetValue("time_info", out arg) ? arg : null;
+                    return new Response(string.Concat(d.Recordings.Where(r => code == Device.SdKind(r)[1] && time == r.Start.ToString("yyMMddHHmmss", CultureInfo.InvariantCulture))
+                        .SelectMany(r => d.SdPaths().Where(f => f.EndsWith(".jpg") && Device.SdRecordingOf(d.Recordings, f) == r)).Select(f => "file=" + f + "\r\n")))
+                    { Type = "text/plain" };
+                case "sd_download":
+                    byte[] data = (args.TryGetValue("file", out arg) && arg.StartsWith(Device.SdFolder)) ? d.ReadFile(arg) : null;
+                    return (null == data) ? new Response(404, "Not Found") : new Response(string.Empty) { Type = "image/jpeg", Body = data };
+            }
+            return new Response(404, "Not Found");
         }
 
         /// <summary>

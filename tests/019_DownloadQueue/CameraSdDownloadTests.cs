@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.ASMDownloadQueue;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -97,6 +98,61 @@ namespace Lorvolin.Bus.Tests.DownloadQueue
                 model.DownloadFailEvent -= onFail;
                 model.DownloadEndEvent -= onEnd;
                 model.Delete(model.GetRecordList(0, model.RecordTotalNum).Select(r => r.Id).ToList());
+            }
+        }
+
+        /// <summary>
+        /// The portal SD window's way (SDMemoryCardCgiOperation): an SD session UID, the card's search,
+        /// and the alarm recording queued as 017 DownloadCommonControl queues it (its display time as the
+        /// file name, an SD download list of its alarm kind code, event time and slot, the UID): the
+        /// queue takes the CGI command, and both images of the recording arrive in the folder.
+        /// </summary>
+        [Fact]
+        public void AnSdRecordingFoundByTheCameraSearchDownloadsThroughTheQueue()
+        {
+            ICameraFtpDownload sd = (ICameraFtpDownload)EquipmentManager.Instance.QueryCommand(m_fx.CameraId, "SDMemoryCardCgiOperation").Command;
+            bool keepAlive = false;
+            Assert.True(sd.setCameraUID(null, default(SharedMemoryName), ref keepAlive));
+            var found = new GetRecSeqSearchResultsInfoCommon();
+            Assert.True(sd.getSDRecordingSearchResult("alm", "first", "", "now", "", "start_search", "1", "sd1", null, default(SharedMemoryName), ref found));
+            Assert.Equal(1, found.StreamNum);
+            string from = null, to = null, dst = null, start = null, kind = null, length = null, slot = null;
+            Assert.True(found.GetRecord(0, ref from, ref to, ref dst, ref start, ref kind, ref length, ref slot));
+            Assert.Equal(new[] { CameraSdFixture.Alarm.ToString("yyMMddHHmmss"), "VMD", "000002", "1" }, new[] { from, kind, length, slot });
+
+            string dir = Path.Combine(m_fx.Dir, "sdcgi");
+            Directory.CreateDirectory(dir);
+            string shown = CameraSdFixture.Alarm.ToString("yyyy/MM/dd HH:mm:ss");
+            var list = new Collection<SDDownloadInfo> { new SDDownloadInfo { type = "2", sDate = from, sdslot = slot } };
+            var events = new List<string>();
+            EventHandler<DownloadQueueEventArgs> onResult = (s, e) => events.Add(e.Status + " " + e.Data.SaveFileName);
+            EventHandler<DownloadQueueEventArgs> onEnd = (s, e) => events.Add("end");
+            DownloadQueueModel model = DownloadQueueModel.Instance;
+            model.DownloadSuccessEvent += onResult;
+            model.DownloadFailEvent += onResult;
+            model.DownloadEndEvent += onEnd;
+            try
+            {
+                model.Add(new DownloadInformationModel(m_fx.CameraId, dir, shown, shown, DownloadInformationModel.FileTypes.MP4,
+                    false, false, false, "", "Gate camera", list, sd.Uid));
+                Stopwatch wait = Stopwatch.StartNew();
+                while (!events.Contains("end") && wait.ElapsedMilliseconds < 30000)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(new[] { "CameraDownloadOK " + shown, "end" }, events.ToArray());
+                Assert.Equal(new[] { CameraSdFixture.Alarm, CameraSdFixture.Alarm.AddSeconds(1) }.Select(t => t.ToString("yyyyMMddHHmmss") + ".jpg").ToArray(),
+                             Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+                Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(Directory.GetFiles(dir)[0]).Take(2).ToArray());
+            }
+            finally
+            {
+                model.DownloadSuccessEvent -= onResult;
+                model.DownloadFailEvent -= onResult;
+                model.DownloadEndEvent -= onEnd;
+                model.Delete(model.GetRecordList(0, model.RecordTotalNum).Select(r => r.Id).ToList());
+                Assert.True(sd.getCameraUIDHealthCheck(null, default(SharedMemoryName), true));
             }
         }
 
