@@ -33,6 +33,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         private const string CGI_FILEID = "SD_FileId_Cgi";
         private const string CGI_DOWNLOAD = "SD_Download_Cgi";
         private const string CGI_SETDATA = "SD_SetData_Cgi";
+        private const string CGI_SUMMARY = "SD_Summary_Cgi";
+        private const string CGI_FINDREC = "SD_FindRec_Cgi";
+        private const string CGI_RECSEQ = "SD_RecSeq_Cgi";
+        private const string CGI_MP4LIST = "SD_Mp4List_Cgi";
+        private const string STREAM1 = "1";
+        private const string STREAM2 = "2";
         private const string UID_CHECK = "check";
         private const string UID_RELEASE = "release";
 
@@ -74,16 +80,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             {
                 return false;
             }
-            int count = 0;
-            foreach (KeyValuePair<string, string> v in answer.Values)
-            {
-                string[] f = v.Value.Split(',');
-                if ("rec" == v.Key && 7 == f.Length && searchResult.AddRecord(f[0], f[1], f[2], f[3], f[4], f[5], f[6]))
-                {
-                    count++;
-                }
-            }
-            searchResult.StreamNum = count;
+            GetRecSeqSearchResultsInfoCommon result = searchResult;
+            result.StreamNum = AddRecords(answer, (f, n) => 7 == n && result.AddRecord(f[0], f[1], f[2], f[3], f[4], f[5], f[6]));
             return true;
         }
 
@@ -118,6 +116,80 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 }
             }
             return answer.StatusCode;
+        }
+
+        /// <summary>SD の録画の最初と最後の時刻（yyyyMMddTHHmmss）を取得します（接続できない時は ServiceUnavailable）。</summary>
+        public override bool getRecordingSummary(ref GetRecordingSummaryInfoCommon recordingSummary, Boolean stream2)
+        {
+            SDCgiAnswer answer = Call(CGI_SUMMARY, stream2 ? STREAM2 : STREAM1);
+            recordingSummary.StatusCode = answer.StatusCode;
+            recordingSummary.DataFrom = answer.Get("from") ?? string.Empty;
+            recordingSummary.DataTo = answer.Get("to") ?? string.Empty;
+            return HttpStatusCode.OK == answer.StatusCode || HttpStatusCode.ServiceUnavailable == answer.StatusCode;
+        }
+
+        /// <summary>時刻の範囲（yyyyMMddTHHmmss.ffZ）の録画を検索し、結果のトークンを受け取ります（該当なし: 空）。</summary>
+        public override bool FindRecordingSeqs(String dataFrom, String dataTo, Boolean stream2, ref FindRecSeqInfoCommon frsic)
+        {
+            SDCgiAnswer answer = Call(CGI_FINDREC, dataFrom, dataTo, stream2 ? STREAM2 : STREAM1);
+            frsic.StatusCode = answer.StatusCode;
+            frsic.SearchToken = answer.Get("token") ?? string.Empty;
+            return HttpStatusCode.OK == answer.StatusCode;
+        }
+
+        /// <summary>トークンの検索結果（100 件まで、最後の録画の時刻 LatestRecording）を取得します。</summary>
+        public override bool getRecordingSeqSearchResults(String searchToken, Boolean extInfo, ref GetRecSeqSearchResultsInfoCommon searchResult)
+        {
+            SDCgiAnswer answer = Call(CGI_RECSEQ, searchToken);
+            searchResult.StatusCode = answer.StatusCode;
+            if (HttpStatusCode.OK != answer.StatusCode)
+            {
+                return false;
+            }
+            GetRecSeqSearchResultsInfoCommon result = searchResult;
+            result.LatestRecording = answer.Get("latest") ?? string.Empty;
+            result.StreamNum = AddRecords(answer, (f, n) => 7 == n && result.AddRecord(f[0], f[1], f[2], f[3], f[4], f[5], f[6]));
+            return true;
+        }
+
+        /// <summary>
+        /// 録画の開始時刻の範囲（yyMMddHHmmss）の画像ファイル（カード上のパス、100 件まで）を取得します;
+        /// LatestRecording は最後のファイルの時刻（次の頁の開始）。
+        /// </summary>
+        public override bool getMp4List(String dataFrom, String dataTo, Boolean stream2, ref GetMp4ListInfoCommon searchResult)
+        {
+            SDCgiAnswer answer = Call(CGI_MP4LIST, dataFrom, dataTo, stream2 ? STREAM2 : STREAM1);
+            if (HttpStatusCode.OK != answer.StatusCode)
+            {
+                searchResult.Error = (int)answer.StatusCode;
+                searchResult.StreamNum = 0;
+                return false;
+            }
+            GetMp4ListInfoCommon result = searchResult;
+            result.StreamNum = AddRecords(answer, (f, n) => 5 == n && result.AddRecord(f[0], f[1], f[2], f[3], f[4]));
+            foreach (KeyValuePair<string, string> v in answer.Values)
+            {
+                if ("latest" == v.Key)
+                {
+                    result.LatestRecording = v.Value;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>The answer's "rec=" lines (comma-separated fields) added by add; how many were added.</summary>
+        private static int AddRecords(SDCgiAnswer answer, Func<string[], int, bool> add)
+        {
+            int count = 0;
+            foreach (KeyValuePair<string, string> v in answer.Values)
+            {
+                string[] f = v.Value.Split(',');
+                if ("rec" == v.Key && add(f, f.Length))
+                {
+                    count++;
+                }
+            }
+            return count;
         }
 
         /// <summary>

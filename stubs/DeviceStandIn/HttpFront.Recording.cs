@@ -131,7 +131,10 @@ namespace DeviceStandIn
         /// UID; mode check / release), sd_search (the card's recordings of the kind (all / alm / local),
         /// from / to a date (yyyyMMddTHHmmss.fZ), 30 a page: start_search / first / prev / next / last),
         /// sd_fileid (the images of the recording of that alarm kind code and event time), sd_download
-        /// (one image by its path). The card is SD slot 1; the session must be open.
+        /// (one image by its path); without a session: sd_summary (first and last recorded time), sd_findrec
+        /// (a search token for the recordings from / to a time), sd_recseq (the token's first 100
+        /// recordings, the last one's time as latest), sd_mp4list (the images of the recordings that start
+        /// from / to a time (yyMMddHHmmss), 100 at most). The card is SD slot 1.
         /// </summary>
         private Response SdCard(string stem, Dictionary<string, string> args)
         {
@@ -144,7 +147,7 @@ namespace DeviceStandIn
                 d.Sessions.Add(uid);
                 return new Response("UID=" + uid + "\r\n") { Type = "text/plain" };
             }
-            if (null == uid || !d.Sessions.Contains(uid))
+            if ((null == uid || !d.Sessions.Contains(uid)) && ("sd_uid" == stem || "sd_search" == stem || "sd_fileid" == stem))
             {
                 return new Response(403, "no SD session");
             }
@@ -157,13 +160,8 @@ namespace DeviceStandIn
                     }
                     return new Response("OK");
                 case "sd_search":
-                    Func<string, string, DateTime?> date = (key, when) =>
-                    {
-                        DateTime t;
-                        return (args.TryGetValue(key, out arg) && when == arg && args.TryGetValue(key + "_date", out arg)
-                            && DateTime.TryParseExact(arg.Split('.')[0], "yyyyMMdd'T'HHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t)) ? t : (DateTime?)null;
-                    };
-                    DateTime? from = date("from", "date"), to = date("to", "date");
+                    DateTime? from = (args.TryGetValue("from", out arg) && "date" == arg) ? SdTime(args, "from_date") : null;
+                    DateTime? to = (args.TryGetValue("to", out arg) && "date" == arg) ? SdTime(args, "to_date") : null;
                     string kind = args.TryGetValue("type", out arg) ? arg : "all";
                     List<Recording> found = d.Recordings.Where(r => ("all" == kind || ("local" == kind) == ("MAN" == r.Trigger))
                         && (null == from || from <= r.Start) && (null == to || r.Start <= to) && (!args.TryGetValue("sd", out arg) || "sd2" != arg))
@@ -186,8 +184,63 @@ namespace DeviceStandIn
                 case "sd_download":
                     byte[] data = (args.TryGetValue("file", out arg) && arg.StartsWith(Device.SdFolder)) ? d.ReadFile(arg) : null;
                     return (null == data) ? new Response(404, "Not Found") : new Response(string.Empty) { Type = "image/jpeg", Body = data };
+                case "sd_summary":
+                    return new Response(d.Recordings.Any() ? string.Format(CultureInfo.InvariantCulture, "from={0:yyyyMMdd'T'HHmmss}\r\nto={1:yyyyMMdd'T'HHmmss}\r\n",
+                        d.Recordings.Min(r => r.Start), d.Recordings.Max(r => r.End)) : string.Empty) { Type = "text/plain" };
+                case "sd_findrec":
+                    DateTime? after = SdTime(args, "from"), until = SdTime(args, "to");
+                    List<Recording> seqs = d.Recordings.Where(r => (null == after || after <= r.Start) && (null == until || r.Start <= until)).OrderBy(r => r.Start).ToList();
+                    string token = (0 == seqs.Count) ? string.Empty : "sd" + (++d.CameraUid).ToString(CultureInfo.InvariantCulture);
+                    if (0 < seqs.Count)
+                    {
+                        d.Searches[token] = seqs;
+                    }
+                    return new Response("token=" + token + "\r\n") { Type = "text/plain" };
+                case "sd_recseq":
+                    List<Recording> page;
+                    if (!args.TryGetValue("token", out arg) || !d.Searches.TryGetValue(arg, out page))
+                    {
+                        return new Response(404, "Not Found");
+                    }
+                    d.Searches.Remove(arg);
+                    page = page.Take(100).ToList();
+                    return new Response(string.Format(CultureInfo.InvariantCulture, "latest={0:yyMMddHHmmss}\r\n", page.Last().Start)
+                        + string.Concat(page.Select(r => string.Format(CultureInfo.InvariantCulture,
+                            "rec={0:yyMMddHHmmss},{1:yyMMddHHmmss},OFF,{0:yyMMddHHmmss},{2},{3:hhmmss},1\r\n", r.Start, r.End, Device.SdKind(r)[0], TimeSpan.FromSeconds(r.Seconds)))))
+                    { Type = "text/plain" };
+                case "sd_mp4list":
+                    Func<string, DateTime?> cgiDate = key =>
+                    {
+                        DateTime t;
+                        return (args.TryGetValue(key, out arg) && DateTime.TryParseExact(arg, "yyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t)) ? t : (DateTime?)null;
+                    };
+                    DateTime? first = cgiDate("from"), last = cgiDate("to");
+                    List<string> images = d.SdPaths().Where(f => f.EndsWith(".jpg")).Where(f =>
+                    {
+                        Recording r = Device.SdRecordingOf(d.Recordings, f);
+                        return null != r && (null == first || first <= r.Start) && (null == last || r.Start <= last);
+                    }).OrderBy(f => f.Substring(f.LastIndexOf('/'))).Take(100).ToList();
+                    return new Response(string.Concat(images.Select(f =>
+                    {
+                        Recording r = Device.SdRecordingOf(d.Recordings, f);
+                        DateTime at = DateTime.ParseExact(f.Substring(f.LastIndexOf('/') + 1), "yyyyMMddHHmmss'.jpg'", CultureInfo.InvariantCulture);
+                        return string.Format(CultureInfo.InvariantCulture, "latest={0:yyMMddHHmmss}\r\nrec={0:yyMMddHHmmss},{1:yyMMddHHmmss},OFF,{2},{3}\r\n", at, at.AddSeconds(1), f, Device.SdKind(r)[0]);
+                    }))) { Type = "text/plain" };
             }
             return new Response(404, "Not Found");
+        }
+
+        /// <summary>A time of the SD pages, yyyyMMddTHHmmss.ffZ (hundredths); null when absent.</summary>
+        private static DateTime? SdTime(Dictionary<string, string> args, string key)
+        {
+            string arg;
+            DateTime t;
+            if (!args.TryGetValue(key, out arg) || !DateTime.TryParseExact(arg.Split('.')[0], "yyyyMMdd'T'HHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t))
+            {
+                return null;
+            }
+            int hundredths;
+            return (1 < arg.Split('.').Length && int.TryParse(arg.Split('.')[1].TrimEnd('Z'), out hundredths)) ? t.AddMilliseconds(hundredths * 10) : t;
         }
 
         /// <summary>
