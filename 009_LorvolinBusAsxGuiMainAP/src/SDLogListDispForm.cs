@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Globalization;
 using System.Resources;
@@ -43,6 +44,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private readonly int _listType;
         private ICameraFtpDownload _sdComponent;
         private readonly List<DateTime> _entryTimes = new List<DateTime>();
+        private readonly List<FoFtpFileListInfoDisp> _files = new List<FoFtpFileListInfoDisp>();
 
         private readonly CheckBox chkAlarmLog = new CheckBox();
         private readonly CheckBox chkManualLog = new CheckBox();
@@ -50,6 +52,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private readonly RadioButton rbtnStream2 = new RadioButton();
         private readonly Button btnSearch = new Button();
         private readonly Button btnPlay = new Button();
+        private readonly Button btnDownload = new Button();
         private readonly Button btnClose = new Button();
         private readonly ListView lvwLog = new ListView();
 
@@ -122,11 +125,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             btnPlay.SetBounds(216, 382, 92, 28);
             btnPlay.Text = _mainRM.GetString("MF_SDLOG_PLAY");
             btnPlay.Click += new EventHandler(btnPlay_Click);
+            btnDownload.SetBounds(116, 382, 92, 28);
+            btnDownload.Text = _mainRM.GetString("MF_SDLOG_DOWNLOAD");
+            btnDownload.Click += new EventHandler(btnDownload_Click);
             btnClose.SetBounds(316, 382, 92, 28);
             btnClose.Text = _mainRM.GetString("MF_PCMOR_EDIT_CLOSE");
             btnClose.Click += (s, e) => this.Close();
 
-            this.Controls.AddRange(new Control[] { chkAlarmLog, chkManualLog, btnSearch, lvwLog, rbtnStream1, rbtnStream2, btnPlay, btnClose });
+            this.Controls.AddRange(new Control[] { chkAlarmLog, chkManualLog, btnSearch, lvwLog, rbtnStream1, rbtnStream2, btnPlay, btnDownload, btnClose });
             this.CancelButton = btnClose;
             this.ResumeLayout(false);
         }
@@ -145,7 +151,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 this.Cursor = Cursors.WaitCursor;
                 lvwLog.Items.Clear();
                 _entryTimes.Clear();
-                List<FoFtpFileListInfoDisp> files = new List<FoFtpFileListInfoDisp>();
+                _files.Clear();
+                List<FoFtpFileListInfoDisp> files = _files;
                 int alarmRet = -1;
                 int manualRet = -1;
                 if (chkAlarmLog.Checked)
@@ -200,6 +207,41 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             int stream = rbtnStream2.Checked ? ImageAreaUC.StreamIndexInfo.Stream2 : ImageAreaUC.StreamIndexInfo.Stream1;
             APLog.Print("SDLogListDispForm", APLog.LogLevel.INFO, "Play " + time + " stream " + stream);
             _edgeRecording(_imageInfo, new AsDateTime(time), SdSearchStatus.Alarm, new List<DateTime>(_entryTimes), stream, _listType);
+        }
+
+        /// <summary>
+        /// 選んだ日時のファイルを保存先へダウンロードする: the camera's SD command downloads them and the
+        /// download form (DownloadForm for a camera) shows the results until it is closed
+        /// </summary>
+        private void btnDownload_Click(object sender, EventArgs e)
+        {
+            if (lvwLog.SelectedItems.Count == 0 || _sdComponent == null)
+            {
+                return;
+            }
+            Collection<string> files = new Collection<string>();
+            foreach (FoFtpFileListInfoDisp file in _files)
+            {
+                if (file.cAlarmDate == lvwLog.SelectedItems[0].Text)
+                {
+                    files.Add(file.cFilePath);
+                }
+            }
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.Description = _mainRM.GetString("MF_ETC_DOWNLOAD_FOLDER");
+                if (files.Count == 0 || dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                DownloadForm form = new DownloadForm(files, _imageInfo.equipmentID);
+                ICameraFtpDownload sd = _sdComponent;
+                sd.DownloadEvent += form.CameraDownloadEvent;
+                sd.DownloadFinalEvent += form.DownloadFinalEvent;
+                form.FormClosed += (s, a) => { sd.DownloadEvent -= form.CameraDownloadEvent; sd.DownloadFinalEvent -= form.DownloadFinalEvent; };
+                sd.StartFTPDownload(files, dialog.SelectedPath, false, false, null);
+                form.Show(this);
+            }
         }
 
         /// <summary>
