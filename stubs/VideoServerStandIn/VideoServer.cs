@@ -160,7 +160,7 @@ namespace VideoServerStandIn
                 TcpClient client;
                 try { client = m_listener.AcceptTcpClient(); }
                 catch (Exception) { return; }
-                ThreadPool.QueueUserWorkItem(_ => Serve(client));
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }
 
