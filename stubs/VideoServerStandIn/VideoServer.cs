@@ -47,6 +47,7 @@ namespace VideoServerStandIn
         private readonly Dictionary<int, ArrayList> m_presets = new Dictionary<int, ArrayList>();
         private readonly List<string[]> m_logs = new List<string[]>();
         private Thread m_thread;
+        private volatile bool m_stopped;
 
         /// <summary>PTZ commands received, "camera:command", newest last.</summary>
         public readonly List<string> PtzLog = new List<string>();
@@ -83,6 +84,7 @@ namespace VideoServerStandIn
 
         public void Stop()
         {
+            m_stopped = true;
             m_listener.Stop();
         }
 
@@ -159,7 +161,14 @@ namespace VideoServerStandIn
             {
                 TcpClient client;
                 try { client = m_listener.AcceptTcpClient(); }
-                catch (Exception) { return; }
+                catch (Exception)
+                {
+                    // an accept interrupted (as by the runtime's signals inside a test process) is taken
+                    // again; only Stop ends the loop
+                    if (m_stopped)
+                        return;
+                    continue;
+                }
                 new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }

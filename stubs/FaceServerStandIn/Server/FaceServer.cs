@@ -119,7 +119,7 @@ namespace FaceServerStandIn
             {
                 TcpClient client;
                 try { client = listener.AcceptTcpClient(); }
-                catch (Exception) { return; }
+                catch (Exception) { continue; }   // an interrupted accept is taken again; Stop ends the loop
                 ThreadPool.QueueUserWorkItem(_ => Serve(client));
             }
         }
