@@ -62,6 +62,8 @@ namespace DeviceStandIn
             {
                 TcpClient client;
                 try { client = m_listener.AcceptTcpClient(); }
+                // an accept interrupted (as by the runtime's signals) is taken again; Stop ends the loop
+                catch (SocketException e) when (e.SocketErrorCode == SocketError.Interrupted) { continue; }
                 catch (Exception) { return; }
                 ThreadPool.QueueUserWorkItem(_ => Serve(client));
             }

@@ -47,7 +47,6 @@ namespace VideoServerStandIn
         private readonly Dictionary<int, ArrayList> m_presets = new Dictionary<int, ArrayList>();
         private readonly List<string[]> m_logs = new List<string[]>();
         private Thread m_thread;
-        private volatile bool m_stopped;
 
         /// <summary>PTZ commands received, "camera:command", newest last.</summary>
         public readonly List<string> PtzLog = new List<string>();
@@ -84,7 +83,6 @@ namespace VideoServerStandIn
 
         public void Stop()
         {
-            m_stopped = true;
             m_listener.Stop();
         }
 
@@ -161,14 +159,9 @@ namespace VideoServerStandIn
             {
                 TcpClient client;
                 try { client = m_listener.AcceptTcpClient(); }
-                catch (Exception)
-                {
-                    // an accept interrupted (as by the runtime's signals inside a test process) is taken
-                    // again; only Stop ends the loop
-                    if (m_stopped)
-                        return;
-                    continue;
-                }
+                // an accept interrupted (as by the runtime's signals) is taken again; Stop ends the loop
+                catch (SocketException e) when (e.SocketErrorCode == SocketError.Interrupted) { continue; }
+                catch (Exception) { return; }
                 new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }

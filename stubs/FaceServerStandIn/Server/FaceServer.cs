@@ -119,7 +119,9 @@ namespace FaceServerStandIn
             {
                 TcpClient client;
                 try { client = listener.AcceptTcpClient(); }
-                catch (Exception) { continue; }   // an interrupted accept is taken again; Stop ends the loop
+                // an accept interrupted (as by the runtime's signals) is taken again; Stop ends the loop
+                catch (SocketException e) when (e.SocketErrorCode == SocketError.Interrupted) { continue; }
+                catch (Exception) { return; }
                 ThreadPool.QueueUserWorkItem(_ => Serve(client));
             }
         }
