@@ -579,16 +579,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 else
                 {
                     SetAreaImage(SelectAreaNo, equipmentId, cameraId);
-                    m_MutexMessage.WaitOne();
-                    try
-                    {
-                        allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, AllAreaImageInfoString());
-                    }
-                    finally
-                    {
-                        m_MutexMessage.ReleaseMutex();
-                    }
+                    SendAllAreaImageInfo();
                 }
 
                 iaPlayState = ImageAreaUC.PlayStateType.Live;
@@ -659,16 +650,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 allIP_SendMessage(WM_MAIN_P_AREA_IMAGEOFF, 0, IntPtr.Zero);
                 liveMainFormIP_resize();
-                m_MutexMessage.WaitOne();
-                try
-                {
-                    allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                    allIP_SendMessageString(WMP_IMAGE_INFO_SET, AllAreaImageInfoString());
-                }
-                finally
-                {
-                    m_MutexMessage.ReleaseMutex();
-                }
+                SendAllAreaImageInfo();
 
                 DateTime gmt = playTime.Gmt;
                 string message = imageInfo.equipmentID.ToString() + "," + imageInfo.cameraCH.ToString() + "," + imageInfo.cameraID.ToString() + ","
@@ -789,9 +771,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         }
 
         /// <summary>
-        /// 通常モードの表示: メイン画面から渡された画面構成（AreaMode）とカメラ（AreaImageData）をライブIPに送る
+        /// 全エリアを止めて、画面構成と全エリアの画像情報をライブIPに送る（メッセージの排他の中で）
         /// </summary>
-        public void ShowAreaLayout()
+        private void SendAllAreaImageInfo()
         {
             m_MutexMessage.WaitOne();
             try
@@ -803,6 +785,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 m_MutexMessage.ReleaseMutex();
             }
+        }
+
+        /// <summary>
+        /// 通常モードの表示: メイン画面から渡された画面構成（AreaMode）とカメラ（AreaImageData）をライブIPに送る
+        /// </summary>
+        public void ShowAreaLayout()
+        {
+            SendAllAreaImageInfo();
             allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
             allIP_SendMessage(WM_MAIN_P_AREA_REFLESH, iaProcNumber, IntPtr.Zero);
         }
