@@ -194,6 +194,8 @@ namespace DeviceStandIn
                     case "mic":
                         dev.Mics.Add(new Attached { Channel = int.Parse(f[1]), Address = f[2], Port = int.Parse(f[3]), CameraChannel = int.Parse(f[4]) });
                         break;
+                    // a preset position stored on the camera of a recorder channel (the HD300 plug-in only recalls presets)
+                    case "preset": dev.PtzOf(int.Parse(f[1])).Presets[int.Parse(f[2])] = new[] { int.Parse(f[3]), int.Parse(f[4]), int.Parse(f[5]) }; break;
                     case "recording":
                         dev.Recordings.Add(new Recording
                         {

@@ -311,7 +311,8 @@ namespace DeviceStandIn
                     break;
                 case "autopan": case "autosort": case "autotrack": case "patrol": case "patrolextend": case "presetseq": case "manuallockon":
                     string mode;
-                    p.Mode = (args.TryGetValue("MODE", out mode) || args.TryGetValue("mode", out mode)) ? mode : stem;
+                    // an empty MODE (the HD300 sends its auto pan page with the channel only) is the page's own mode
+                    p.Mode = ((args.TryGetValue("MODE", out mode) || args.TryGetValue("mode", out mode)) && 0 < mode.Length) ? mode : stem;
                     break;
                 case "autopan_end": p.Mode = "off"; break;
                 case "aux_on": p.Aux = true; break;

@@ -55,7 +55,8 @@
 // Catalogue pages (HttpFront.Catalog.cs): recorder hdrinfo*, summerinfo*, asgetinfo*, getmicinfo*.cgi and
 //        terminalinfo*.cgi?UID= (CAM_TBL); camera getmicinfo_mic -> CamInfo0_ID/_Port/_ProductNum of itself
 // Data file lines for them: "channels <n>", "recording <ch> <yyyy-MM-ddTHH:mm:ss> <seconds> <trigger>",
-//        "cam <ch> <model> <address> <http-port> <title...>", "mic <ch> <address> <http-port> <camera-ch>".
+//        "cam <ch> <model> <address> <http-port> <title...>", "mic <ch> <address> <http-port> <camera-ch>",
+//        "preset <ch> <no> <pan> <tilt> <zoom>" (a preset stored on the channel's camera; preset_set.cgi recalls it).
 // A restarting device drops connections unanswered for its "reboot" seconds.
 using System;
 using System.Collections.Generic;

@@ -38,6 +38,8 @@ namespace Lorvolin.Bus.Tests.Hd300
         public int RefusedId { get; private set; }
         public int HttpPort { get; private set; }
         private readonly Process m_standIn;
+        private readonly List<string> m_lines = new List<string>();
+        private int m_seen;
 
         public Hd300Fixture()
         {
@@ -52,6 +54,7 @@ namespace Lorvolin.Bus.Tests.Hd300
                 "recording 2 " + Day.AddHours(11).ToString("s") + " 300 EMR",
                 "log ERR " + Day.AddHours(9).ToString("s") + " HDD1 smart warning",
                 "cam 1 H265_CAMERA 192.168.0.31 80 Shop",
+                "preset 1 3 40 -12 4",
             });
             int httpPort = HttpPort = DevicePluginFixture.FreePort(), ftpPort = DevicePluginFixture.FreePort();
             string exe = Path.Combine(Path.GetDirectoryName(typeof(Hd300Fixture).Assembly.Location), "DeviceStandIn.exe");
@@ -61,7 +64,7 @@ namespace Lorvolin.Bus.Tests.Hd300
             while (null != (line = m_standIn.StandardOutput.ReadLine()) && "ready" != line)
             {
             }
-            new Thread(() => { while (null != m_standIn.StandardOutput.ReadLine()) { } }) { IsBackground = true }.Start();
+            new Thread(() => { while (null != (line = m_standIn.StandardOutput.ReadLine())) { lock (m_lines) { m_lines.Add(line); } } }) { IsBackground = true }.Start();
 
             string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
             Directory.CreateDirectory(db);
@@ -114,6 +117,26 @@ namespace Lorvolin.Bus.Tests.Hd300
         public Hd300Component Equipment(int id)
         {
             return (Hd300Component)EquipmentManager.Instance.Equipments[id];
+        }
+
+        /// <summary>The next line the stand-in printed that holds the text (it prints each camera control's head).</summary>
+        public string WaitFor(string text)
+        {
+            Stopwatch wait = Stopwatch.StartNew();
+            while (wait.ElapsedMilliseconds < 10000)
+            {
+                lock (m_lines)
+                {
+                    int i = m_lines.FindIndex(m_seen, l => l.Contains(text));
+                    if (0 <= i)
+                    {
+                        m_seen = i + 1;
+                        return m_lines[i];
+                    }
+                }
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("the stand-in printed no \"" + text + "\"");
         }
 
         public void Dispose()
@@ -276,6 +299,37 @@ namespace Lorvolin.Bus.Tests.Hd300
             Assert.Equal(16, titles.Items.Count);
             Assert.Equal(new[] { "Shop", "2" }, titles.Items.Take(2).Select(t => t.CameraTitle).ToArray());
             Assert.Equal(CatalogInfoCallCgiResult.Success, catalog.GetSummerInfo(connection).Result);
+        }
+
+        /// <summary>
+        /// J19 on an HD300 camera: the camera commands Equipments.xml lists act on the head of the recorder's channel 1
+        /// in the stand-in, in the session the live holds: a pan/tilt step up and its stop, then the recall of the
+        /// preset stored on the camera (the preset set finds the session held and sends in it).
+        /// </summary>
+        [Fact]
+        public void Hd300CameraControlMovesTheChannelHead()
+        {
+            Hd300Component recorder = m_fx.Equipment(m_fx.RecorderId);
+            Func<string, ICommand> command = name =>
+            {
+                CommandInfo info = EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, name);
+                Assert.Equal(CommandStatus.Ok, info.CommandStatus);
+                return info.Command;
+            };
+            Assert.Equal(LogOnResult.OK, recorder.RecorderLogOn(LogOnCondition.Normal));
+            try
+            {
+                ICameraPanTilt panTilt = (ICameraPanTilt)command("CameraPanTilt");
+                panTilt.Up(1, 0);
+                panTilt.End(1);
+                m_fx.WaitFor(Hd300Fixture.RecorderIp + " ptz ch1 pan=0 tilt=4 zoom=1 ");
+                ((ICameraPresetSet)command("CameraSet")).PresetSet(1, 3, 0);
+                m_fx.WaitFor(Hd300Fixture.RecorderIp + " ptz ch1 pan=40 tilt=-12 zoom=4 ");
+            }
+            finally
+            {
+                recorder.RecorderLogOff(NetworkErrorStatus.ErrorNone);
+            }
         }
 
         /// <summary>A wrong password is refused with the user error (AS60_ERR "02") and leaves no session.</summary>
