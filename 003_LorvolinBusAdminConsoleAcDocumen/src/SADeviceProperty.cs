@@ -153,7 +153,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
         /// <summary>
         /// モデル名ハッシュ
         /// </summary>
-        protected static Hashtable m_modelNameHash = null;
+        protected static Hashtable m_modelNameHash = CreateModelNameHash();
 
         /// <summary>
         ///  各プロパティのメタ情報を格納するハッシュ（Meta information property of each hash contained）
@@ -1573,8 +1573,39 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
         public static Hashtable CloneModelNameHash()
         {
             // Hashtable.Clone is shallow, so the per-device inner tables are shared with the
-            // original. Before the table is built, this throws NullReferenceException.
+            // original.
             return ((Hashtable)m_modelNameHash.Clone());
+        }
+
+        /// <summary>
+        /// モデル名ハッシュ（機器種別 → 機種No → モデル名）を機種Noの列挙から作る
+        /// </summary>
+        private static Hashtable CreateModelNameHash()
+        {
+            Hashtable modelNameHash = new Hashtable();
+            modelNameHash[eSaDeviceKinds.Recorder] = CreateModelNoHash(typeof(ModelRecorder), "MODEL_", (int)ModelRecorder.MODEL_PT400, (int)ModelRecorder.KX600);
+            modelNameHash[eSaDeviceKinds.Camera] = CreateModelNoHash(typeof(ModelCamera), "MC_", 0, (int)ModelCamera.MC_OTHER - 1);
+            modelNameHash[eSaDeviceKinds.Decoder] = CreateModelNoHash(typeof(ModelDecoder), string.Empty, 0, (int)ModelDecoder.NoOfDecoderModels - 1);
+            return modelNameHash;
+        }
+
+        /// <summary>
+        /// first ～ last の機種No → モデル名（列挙名から prefix を除き '_' を '-' に：MC_NT304_1 は NT304-1）。
+        /// 同じ番号の別名（IPELAN など prefix の無い名前）より prefix の付いた名前を採る
+        /// </summary>
+        private static Hashtable CreateModelNoHash(Type models, string prefix, int first, int last)
+        {
+            Hashtable modelNoHash = new Hashtable();
+            foreach (string name in Enum.GetNames(models))
+            {
+                int modelNo = Convert.ToInt32(Enum.Parse(models, name));
+                bool prefixed = name.StartsWith(prefix, StringComparison.Ordinal);
+                if (first <= modelNo && modelNo <= last && (prefixed || !modelNoHash.ContainsKey(modelNo)))
+                {
+                    modelNoHash[modelNo] = (prefixed ? name.Substring(prefix.Length) : name).Replace('_', '-');
+                }
+            }
+            return modelNoHash;
         }
 
         public virtual string GetDefaultAdminUserName()

@@ -54,6 +54,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             }
             int client = Array.IndexOf(ClientIds, args[3].ToUpperInvariant());
             MainApp.ActionCooperation = (0 <= client) ? (ActionMode)client : ActionMode.PSSCT;
+            SharedInstance.ModelNameHash = AcDocument.SADeviceProperty.CloneModelNameHash();
 
             // 文言
             if (!LoadWording((int)SharedInstance.Language))

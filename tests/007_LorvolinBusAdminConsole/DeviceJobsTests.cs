@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 using Lorvolin.Bus.AdminConsole.AcCamCtrl;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcRecCamCtrl;
 using Lorvolin.Bus.AdminConsole.AcRecCtrl;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
@@ -122,6 +123,19 @@ namespace Lorvolin.Bus.Tests.AdminConsole
                 gz.CopyTo(ms);
                 Assert.Contains("Power on", Encoding.UTF8.GetString(ms.ToArray()));
             }
+        }
+
+        [Fact]
+        public void FirmwareFileName_KnownModelAccepted_UnknownRefused()
+        {
+            // The check RecCtrl makes before a version-up, on the table the fixture took as the program does.
+            ResultCheckFirmwareFileName result = null;
+            Assert.Equal("3000/3000", Code(new VersionUpFile("ND313A_v4.41.img").CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref result)));
+            Assert.Equal(eSaDeviceKinds.Recorder, result.DeviceType);
+            Assert.Equal((int)ModelRecorder.ND313A, result.ModelNo);
+            Assert.Equal("4.41", result.Version);
+
+            Assert.Equal("3005/3015", Code(new VersionUpFile("ND999_v1.00.img").CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref result)));
         }
 
         [Fact]

@@ -1,11 +1,10 @@
 using System;
-using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.Tests.AdminConsole
 {
@@ -40,9 +39,8 @@ namespace Lorvolin.Bus.Tests.AdminConsole
                 "reboot 3",
             });
 
-            // The model table the jobs look model names up in.
-            Hashtable cameras = new Hashtable { { (int)ModelCamera.MC_SFV631L, CameraModel } };
-            SharedInstance.ModelNameHash = new Hashtable { { eSaDeviceKinds.Camera, cameras } };
+            // The model table the jobs look model names up in, handed on as PropEditor's start does.
+            SharedInstance.ModelNameHash = SADeviceProperty.CloneModelNameHash();
 
             string exe = Path.Combine(Path.GetDirectoryName(typeof(DeviceStandInFixture).Assembly.Location), "DeviceStandIn.exe");
             string args = string.Format("{0} \"{1}\" {2} {3}", HttpPort, data, FtpPort, TelnetPort);
