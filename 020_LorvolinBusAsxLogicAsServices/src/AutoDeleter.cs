@@ -111,7 +111,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                 {
                     autoDelete.LogSaveDays = setting.LogSaveDays;
                     APLog.Print("AutoDeleter", APLog.LogLevel.Information, "ログ自動削除 保存日数:" + setting.LogSaveDays);
-                    DBConnection.ExecTransCommand(autoDelete.DeleteLogInfoExecTrans);
+                    SQLiteDBConnection.ExecTransCommand("LogInfo", autoDelete.DeleteLogInfoExecTrans, 0, 1000);
                 }
             }
             catch (Exception ex)

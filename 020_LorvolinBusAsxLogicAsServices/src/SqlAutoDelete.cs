@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Text;
+using System.Data;
 using System.Data.SqlClient;
+using System.Data.SQLite;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
@@ -94,6 +96,20 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
 
             logInfo.Dispose();
             logInfo = null;
+        }
+
+        /// <summary>
+        /// ログ情報の削除を行う: the same condition on the SQLite log database (053 SqlLogInfo's
+        /// "LogInfo" connection), where the suite keeps T_TLOG_INFO: LOG_STATUS 4, whole days, a row
+        /// goes once its date plus LogSaveDays - 1 reaches today (before the start of the day
+        /// LogSaveDays - 2 days back).
+        /// </summary>
+        public void DeleteLogInfoExecTrans(SQLiteDBConnection connection)
+        {
+            SQLiteCommand command = new SQLiteCommand(" DELETE FROM T_TLOG_INFO WHERE LOG_STATUS = @logStatus AND SEARCH_DATETIME < @deleteBefore ");
+            command.Parameters.Add("@logStatus", DbType.Int32).Value = 4;
+            command.Parameters.Add("@deleteBefore", DbType.DateTime).Value = DateTime.Now.Date.AddDays(2 - LogSaveDays);
+            connection.ExecCommand(command);
         }
 
     }

@@ -10,7 +10,9 @@ using System.Text;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.AsServices;
+using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Service;
 using Xunit;
 
@@ -19,7 +21,8 @@ namespace Lorvolin.Bus.Tests.Service
     /// <summary>
     /// J37/J38: the service host (asm300sv) runs the executors of aplxml\services.xml; the alarm
     /// receiver parses a device's message, logs an error as a hardware error and an alarm as an
-    /// alarm, and refuses a malformed one or one of an unknown category.
+    /// alarm, and refuses a malformed one or one of an unknown category; the auto deleter removes
+    /// the operation logs past their kept days.
     /// </summary>
     [Collection("AsDB databases")]
     public class ServiceHostTests
@@ -49,6 +52,22 @@ namespace Lorvolin.Bus.Tests.Service
             Assert.IsType<LorvolinAlarmReceiver>(ServiceManager.Instance.GetServiceExecutor("ASM300AlarmServices"));
             Assert.IsType<AutoDeleter>(ServiceManager.Instance.GetServiceExecutor("AutoDeleter"));
 
+            // Log auto delete on, 30 days, saved as the setup's maintenance page saves it: the auto
+            // deleter's first run removes operation logs (LOG_STATUS 4) whose date plus 29 days
+            // has come, by whole days, from the log database; other logs stay.
+            using (SettingSystemSetting setting = new SettingSystemSetting())
+            {
+                AutoDeleteSettingModel autoDelete;
+                setting.GetAutoDeleteInfo(out autoDelete);
+                autoDelete.LogAutoDelFlag = true;
+                autoDelete.LogSaveDays = 30;
+                setting.UpdateAutoDeleteInfo(autoDelete);
+            }
+            Exec("asloginfo.db", "insert into T_TLOG_INFO (LOG_STATUS, LOG_INFO, SEARCH_DATETIME) values"
+                + " (4, 'old', datetime('now', 'localtime', 'start of day', '-29 days', '+86399 seconds')),"
+                + " (4, 'new', datetime('now', 'localtime', 'start of day', '-28 days')),"
+                + " (3, 'system', datetime('now', 'localtime', '-400 days'))");
+
             // As the service host does: the remote object first, then OnStart of each service.
             RemoteObjectManager.Instance.RegisterRemoteObject("ServiceRemoteObject");
             ServiceRemoteObject remote = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("ServiceRemoteObject");
@@ -66,6 +85,7 @@ namespace Lorvolin.Bus.Tests.Service
             }
             Assert.True(ServiceManager.Instance.ServiceExecutors.Values.All(e => e.IsEnd()));
             Assert.False(ServiceRemoteObjectWrapper.HealthCheck(remote));
+            Assert.Equal(new[] { "new", "system" }, Query("asloginfo.db", "select LOG_INFO from T_TLOG_INFO where LOG_INFO in ('old', 'new', 'system') order by LOG_INFO").Select(r => (string)r[0]).ToArray());
         }
 
         [Fact]
