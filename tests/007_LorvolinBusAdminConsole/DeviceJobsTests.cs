@@ -128,12 +128,12 @@ namespace Lorvolin.Bus.Tests.AdminConsole
         [Fact]
         public void FirmwareFileName_KnownModelAccepted_UnknownRefused()
         {
-            // The check RecCtrl makes before a version-up, on the table the fixture took as the program does.
+            // The check CamCtrl makes before a version-up, on the table the fixture took as the program does.
             ResultCheckFirmwareFileName result = null;
-            Assert.Equal("3000/3000", Code(new VersionUpFile("ND313A_v4.41.img").CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref result)));
-            Assert.Equal(eSaDeviceKinds.Recorder, result.DeviceType);
-            Assert.Equal((int)ModelRecorder.ND313A, result.ModelNo);
-            Assert.Equal("4.41", result.Version);
+            Assert.Equal("3000/3000", Code(new VersionUpFile("SFV631L_v1.30.img").CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref result)));
+            Assert.Equal(eSaDeviceKinds.Camera, result.DeviceType);
+            Assert.Equal((int)ModelCamera.MC_SFV631L, result.ModelNo);
+            Assert.Equal("1.30", result.Version);
 
             Assert.Equal("3005/3015", Code(new VersionUpFile("ND999_v1.00.img").CheckValidFormatVersionUpFile(VersionUpFile.VersionUpFileType.System, ref result)));
         }
