@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Reflection;
@@ -6,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Logic.AsDB;
@@ -81,6 +83,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
+                // 登録済みライセンスキーからオプション機能・製品種別・ラインナップを取得する
+                SetLicenceInfo();
+
                 // 装置・DB の初期化
                 AsLogicMain asLogicMain = new AsLogicMain(AsLogicMain.AppType.Operation);
                 asLogicMain.Initialize();
@@ -128,6 +133,76 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
             logInfo.Dispose();
             logInfo = null;
+        }
+
+        /// <summary>
+        /// レジストリの登録済みライセンスキーからオプション機能、製品種別、ラインナップを設定する
+        /// (セットアップアプリケーションの SetLoginInfo と同じ読み方。キーが無ければ既定のまま)
+        /// </summary>
+        private static void SetLicenceInfo()
+        {
+            LicenceKeyManage.Instance.GetRegistry();
+            if (!LicenceKeyManage.Instance.RegistryAccessReady)
+            {
+                APLog.Print("Program.SetLicenceInfo", APLog.LogLevel.Info, "ライセンス情報を取得できない");
+                return;
+            }
+
+            // 永久オプションと期間内のデモオプションを有効にする
+            List<LicenceKeyManage.OptionFunction> optionList = new List<LicenceKeyManage.OptionFunction>();
+            bool demoOption = false;
+            foreach (RegistKeyInfoOption option in LicenceKeyManage.Instance.RegistKeyInfoOption)
+            {
+                int remainDays = 0;
+                if (option.Category == (int)LicenceKeyManage.Category.Permanent)
+                {
+                    optionList.Add((LicenceKeyManage.OptionFunction)option.Function);
+                }
+                else if (option.Category == (int)LicenceKeyManage.Category.Demo
+                    && LicenceKeyManage.Instance.CheckRegistKeyPeriod(option.RegistrationDate, ref remainDays)
+                    && DateTime.Now > LicenceKeyManage.Instance.StartDate)
+                {
+                    optionList.Add((LicenceKeyManage.OptionFunction)option.Function);
+                    demoOption = true;
+                }
+            }
+            if (optionList.Count != 0)
+            {
+                ConstantManager.OptionList = optionList;
+            }
+            ConstantManager.Instance.ChangeMaxSequence();
+            ConstantManager.Instance.ChangeMaxAlarmLog();
+
+            // 製品種別とラインナップ
+            RegistKeyInfoMain registKeyInfoMain = LicenceKeyManage.Instance.RegistKeyInfoMainRegisted;
+            switch (registKeyInfoMain.Category)
+            {
+                case (int)LicenceKeyManage.Category.Permanent:
+                    ConstantManager.Edition = demoOption ? ConstantManager.EditionType.Pro : ConstantManager.EditionType.ProLimited;
+                    break;
+                case (int)LicenceKeyManage.Category.SpecialOffer:
+                    ConstantManager.Edition = demoOption ? ConstantManager.EditionType.ProSpecial : ConstantManager.EditionType.ProLimitedSpecial;
+                    break;
+                case (int)LicenceKeyManage.Category.Demo:
+                    ConstantManager.Edition = ConstantManager.EditionType.Lite;
+                    break;
+            }
+            switch (registKeyInfoMain.SoftCategory)
+            {
+                case (int)LicenceKeyManage.SoftCategory.PC:
+                    ConstantManager.Lineup = ConstantManager.LineupValue.ASM200;
+                    break;
+                case (int)LicenceKeyManage.SoftCategory.MAC:
+                    ConstantManager.Lineup = ConstantManager.LineupValue.ASM190;
+                    break;
+            }
+
+            APLog.Print("Program", APLog.LogLevel.Info, "Main() Lineup  " + ConstantManager.Lineup.ToString());
+            APLog.Print("Program", APLog.LogLevel.Info, "Main() Type  " + ConstantManager.Edition.ToString());
+            foreach (LicenceKeyManage.OptionFunction optionFunction in ConstantManager.OptionList)
+            {
+                APLog.Print("Program", APLog.LogLevel.Info, "Main() Option  " + optionFunction.ToString());
+            }
         }
 
         /// <summary>
