@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Reflection;
@@ -136,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         }
 
         /// <summary>
-        /// レジストリの登録済みライセンスキーからオプション機能、製品種別、ラインナップを設定する
+        /// レジストリの登録済みライセンスキーからオプション機能、製品種別、ラインナップ、仕向け地を設定する
         /// (セットアップアプリケーションの SetLoginInfo と同じ読み方。キーが無ければ既定のまま)
         /// </summary>
         private static void SetLicenceInfo()
@@ -148,57 +147,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 return;
             }
 
-            // 永久オプションと期間内のデモオプションを有効にする
-            List<LicenceKeyManage.OptionFunction> optionList = new List<LicenceKeyManage.OptionFunction>();
-            bool demoOption = false;
-            foreach (RegistKeyInfoOption option in LicenceKeyManage.Instance.RegistKeyInfoOption)
-            {
-                int remainDays = 0;
-                if (option.Category == (int)LicenceKeyManage.Category.Permanent)
-                {
-                    optionList.Add((LicenceKeyManage.OptionFunction)option.Function);
-                }
-                else if (option.Category == (int)LicenceKeyManage.Category.Demo
-                    && LicenceKeyManage.Instance.CheckRegistKeyPeriod(option.RegistrationDate, ref remainDays)
-                    && DateTime.Now > LicenceKeyManage.Instance.StartDate)
-                {
-                    optionList.Add((LicenceKeyManage.OptionFunction)option.Function);
-                    demoOption = true;
-                }
-            }
-            if (optionList.Count != 0)
-            {
-                ConstantManager.OptionList = optionList;
-            }
-            ConstantManager.Instance.ChangeMaxSequence();
-            ConstantManager.Instance.ChangeMaxAlarmLog();
-
-            // 製品種別とラインナップ
-            RegistKeyInfoMain registKeyInfoMain = LicenceKeyManage.Instance.RegistKeyInfoMainRegisted;
-            switch (registKeyInfoMain.Category)
-            {
-                case (int)LicenceKeyManage.Category.Permanent:
-                    ConstantManager.Edition = demoOption ? ConstantManager.EditionType.Pro : ConstantManager.EditionType.ProLimited;
-                    break;
-                case (int)LicenceKeyManage.Category.SpecialOffer:
-                    ConstantManager.Edition = demoOption ? ConstantManager.EditionType.ProSpecial : ConstantManager.EditionType.ProLimitedSpecial;
-                    break;
-                case (int)LicenceKeyManage.Category.Demo:
-                    ConstantManager.Edition = ConstantManager.EditionType.Lite;
-                    break;
-            }
-            switch (registKeyInfoMain.SoftCategory)
-            {
-                case (int)LicenceKeyManage.SoftCategory.PC:
-                    ConstantManager.Lineup = ConstantManager.LineupValue.ASM200;
-                    break;
-                case (int)LicenceKeyManage.SoftCategory.MAC:
-                    ConstantManager.Lineup = ConstantManager.LineupValue.ASM190;
-                    break;
-            }
+            LicenceKeyManage.Instance.SetRegisteredInfo();
 
             APLog.Print("Program", APLog.LogLevel.Info, "Main() Lineup  " + ConstantManager.Lineup.ToString());
             APLog.Print("Program", APLog.LogLevel.Info, "Main() Type  " + ConstantManager.Edition.ToString());
+            APLog.Print("Program", APLog.LogLevel.Info, "Main() Destination  " + ConstantManager.Destination.ToString());
             foreach (LicenceKeyManage.OptionFunction optionFunction in ConstantManager.OptionList)
             {
                 APLog.Print("Program", APLog.LogLevel.Info, "Main() Option  " + optionFunction.ToString());

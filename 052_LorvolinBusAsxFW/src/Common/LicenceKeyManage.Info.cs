@@ -337,5 +337,134 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
             return false;
         }
+
+        /// <summary>
+        /// 登録済みライセンスキーからオプション機能、製品種別、ラインナップ、仕向け地を設定する
+        /// (the setup application and the operation application read them at their start)
+        /// </summary>
+        public void SetRegisteredInfo()
+        {
+            //オプション情報の登録
+            List<RegistKeyInfoOption> registKeyInfoOptions = LicenceKeyManage.Instance.RegistKeyInfoOption;
+            List<LicenceKeyManage.OptionFunction> tempList = new List<LicenceKeyManage.OptionFunction>();
+            int remainDays;
+            bool demoOption = false;
+
+            //登録オプションのふるい分け
+            for (int i = 0; i < registKeyInfoOptions.Count; i++)
+            {
+                //オプションが永久の場合
+                if (registKeyInfoOptions[i].Category == (int)LicenceKeyManage.Category.Permanent)
+                {
+                    // Permanent options are always enabled.
+                    tempList.Add((LicenceKeyManage.OptionFunction)registKeyInfoOptions[i].Function);
+                }
+                //オプションがデモの場合
+                else if (registKeyInfoOptions[i].Category == (int)LicenceKeyManage.Category.Demo)
+                {
+                    remainDays = 0;
+                    // A demo option counts only while its registration period is valid and the
+                    // current time is after StartDate.
+                    if (LicenceKeyManage.Instance.CheckRegistKeyPeriod(registKeyInfoOptions[i].RegistrationDate, ref remainDays)
+                        && DateTime.Now > LicenceKeyManage.Instance.StartDate)
+                    {
+                        tempList.Add((LicenceKeyManage.OptionFunction)registKeyInfoOptions[i].Function);
+
+                        // demoOption decides between the Pro and ProLimited editions below.
+                        demoOption = true;
+                    }
+                }
+            }
+
+            // When no option qualifies, OptionList keeps its previous contents instead of being
+            // emptied.
+            if (tempList.Count != 0)
+            {
+                ConstantManager.OptionList = tempList;
+            }
+
+            //XMLのシーケンス件数変更
+            ConstantManager.Instance.ChangeMaxSequence();
+            ConstantManager.Instance.ChangeMaxAlarmLog();
+
+
+            // メイン製品種別の登録
+            // もし、オプションがデモの場合
+            RegistKeyInfoMain registKeyInfoMain = LicenceKeyManage.Instance.RegistKeyInfoMainRegisted;
+            // Categories other than these three leave Edition unchanged.
+            switch (registKeyInfoMain.Category)
+            {
+                // 永久版の場合、オプションが期限付きならProだが、そうでないならProLimitedの指定
+                case (int)LicenceKeyManage.Category.Permanent:
+                    if (demoOption)
+                    {
+                        ConstantManager.Edition = ConstantManager.EditionType.Pro;
+                    }
+                    else
+                    {
+                        ConstantManager.Edition = ConstantManager.EditionType.ProLimited;
+                    }
+                    break;
+
+                    // 特別版の場合、オプションが期限付きならProだが、そうでないならProLimitedの指定
+                case (int)LicenceKeyManage.Category.SpecialOffer:
+                    if (demoOption)
+                    {
+                        ConstantManager.Edition = ConstantManager.EditionType.ProSpecial;
+                    }
+                    else
+                    {
+                        ConstantManager.Edition = ConstantManager.EditionType.ProLimitedSpecial;
+                    }
+                    break;
+
+                    // デモ版の場合Liteの指定
+                case (int)LicenceKeyManage.Category.Demo:
+                    ConstantManager.Edition = ConstantManager.EditionType.Lite;
+                    break;
+            }
+
+            // ラインナップの登録
+            switch (registKeyInfoMain.SoftCategory)
+            {
+                case (int)LicenceKeyManage.SoftCategory.PC:
+                    ConstantManager.Lineup = ConstantManager.LineupValue.ASM200;
+                    break;
+                case (int)LicenceKeyManage.SoftCategory.MAC:
+                    ConstantManager.Lineup = ConstantManager.LineupValue.ASM190;
+                    break;
+            }
+
+            //仕向け地情報の登録
+            InstallationInfo installationInfo = LicenceKeyManage.Instance.InstallationInfo;
+            // Code 6 takes the destination from the LanguageDefault value in the registry, and
+            // unlisted codes give NotSet.
+            if (installationInfo.DestinationsCode == 0)
+            {
+                ConstantManager.Destination = ConstantManager.DestinationType.JP;
+            }
+            else if ((installationInfo.DestinationsCode == 1) || (installationInfo.DestinationsCode == 3) || (installationInfo.DestinationsCode == 2))
+            {
+                ConstantManager.Destination = ConstantManager.DestinationType.Euro;
+            }
+            else if (installationInfo.DestinationsCode == 6)
+            {
+                string language = RegistryFolder.Instance.GetKey("ASM200_Constant").GetStringValue("LanguageDefault");
+                // Only an exact "ja" selects JP; any other value, including a missing one, selects
+                // Euro.
+                if (language == "ja")
+                {
+                    ConstantManager.Destination = ConstantManager.DestinationType.JP;
+                }
+                else
+                {
+                    ConstantManager.Destination = ConstantManager.DestinationType.Euro;
+                }
+            }
+            else
+            {
+                ConstantManager.Destination = ConstantManager.DestinationType.NotSet;
+            }
+        }
     }
 }
