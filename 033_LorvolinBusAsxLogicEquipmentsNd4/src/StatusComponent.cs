@@ -198,10 +198,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             APLog.Print("Nd400", APLog.LogLevel.Debug, "StatusComponent.StartStatusCgi() Start LogOnResult:" + result.ToString());
 			
-            // This overload keeps whatever shared-memory name and area number are already set; no
-            // program hands it a mutex, so the thread takes one of its own (WaitMutex never
-            // succeeds on a null mutex, and the thread would wait for ever).
-            _memMutex = new Mutex();
+            // This overload clears the mutex but keeps whatever shared-memory name and area number
+            // are already set. WaitMutex returns true for a null mutex (nothing to wait for).
+            _memMutex = null;
 
             // リセット
             _threadStopFlag = false;
@@ -352,7 +351,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			bool usable = false;
 			try
 			{
-				val = SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
+				// With no shared memory (the one-argument start) the session is the recorder's own.
+				val = (_shareMemName == SharedMemoryName.Undefined) ? _equipment.UID : SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
 
 				// -1：対象レコーダ機種ログオン無
 				// 0：プロセス使用許可無
@@ -395,7 +395,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // returns false even though .NET hands ownership to this thread.
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Debug, ex.ToString());
 			}
-			return false;
+			return mutex == null;
 		}
 
 		/// <summary>

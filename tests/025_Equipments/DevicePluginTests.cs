@@ -258,8 +258,9 @@ namespace Lorvolin.Bus.Tests.Equipments
         /// <summary>
         /// ND400 status, on an ND400 made as EquipmentManager makes it: with the session the live monitor
         /// shares (its shared memory and mutex) the status thread polls status.cgi and the Status command
-        /// reads the answer; started without them (the one-argument form) the thread runs on a mutex of
-        /// its own and logs the recorder on by itself.
+        /// reads the answer; started without them (the one-argument form, as the single-area live start
+        /// does) the thread polls with the recorder's own session, and logs the recorder on by itself
+        /// when it has none.
         /// </summary>
         [Fact]
         public void RecorderStatusIsPolledWithTheSharedSessionAndItsThreadRunsWithoutIt()
@@ -281,6 +282,17 @@ namespace Lorvolin.Bus.Tests.Equipments
                 Assert.NotNull(info);
                 recorder.Status.StopStatusCgi();
             }
+
+            string uid = recorder.Uid;
+            recorder.StartStatus(result);
+            Stopwatch polled = Stopwatch.StartNew();
+            while (null == new GetStatusInfo(recorder).AcquisitionRecorderInfo() && polled.ElapsedMilliseconds < 20000)
+            {
+                Thread.Sleep(200);
+            }
+            Assert.NotNull(new GetStatusInfo(recorder).AcquisitionRecorderInfo());
+            Assert.Equal(uid, recorder.Uid);
+            recorder.Status.StopStatusCgi();
 
             recorder.RecorderLogOff(NetworkErrorStatus.Logoff);
             Assert.Equal(string.Empty, recorder.Uid);

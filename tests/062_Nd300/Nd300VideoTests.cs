@@ -20,9 +20,9 @@ namespace Lorvolin.Bus.Tests.Nd300
 
         /// <summary>
         /// The ND300's Live, Play, Print, Text and ForcedStop commands (Equipments.xml) on its own video
-        /// control: the live view logs on and starts the control, a still is taken, the play starts and
-        /// goes to a date on the recorder, a caption is written and read back while paused, and the
-        /// forced stop ends the play.
+        /// control: the live view logs on and starts the control, a still is taken, a second area goes live
+        /// on the same session, the play starts and goes to a date on the recorder, a caption is written
+        /// and read back while paused, and the forced stop ends the play.
         /// </summary>
         [Fact]
         public void Nd300LivePlayGoToDatePrintTextAndForcedStop()
@@ -41,7 +41,11 @@ namespace Lorvolin.Bus.Tests.Nd300
             m_fx.WaitFor("ulogin.cgi");
             Assert.Equal("live", control.Shown);
             Assert.NotNull(print.GetImageData(control, 0).Image);
-            Assert.True(live.StopLive(controls, NetworkErrorStatus.LiveStop));
+            // a second area on the session this process holds (its log-on answers LogoningOn)
+            WebMediaActiveX second = (WebMediaActiveX)recorder.NewVideoActiveX(cameraId, "NW");
+            Assert.True(live.StartLive(new IVideoActiveX[] { second }, 1));
+            Assert.Equal("live", second.Shown);
+            Assert.True(live.StopLive(new IVideoActiveX[] { control, second }, NetworkErrorStatus.LiveStop));
             Assert.Null(control.Shown);
 
             Assert.True(play.StartPlay(controls, 1));

@@ -176,9 +176,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         LOG_EQ_PASS = 53, LOG_ON_RETRY = 54, OTHER_CONNECTED_WHILE_IDMASTER_STANDBY = 55, OTHER_CONNECTED_RECORDER_EMERGENCY = 56,
         OTHER_CONNECTED_CENTER_EMERGENCY = 57, OTHER_CONNECTED_WHILE_IDMASTER_WAITINGCHILD = 58, GetInfoError = 59,
         CapabilityNotmatch = 60, UnsupportedModel = 61,
-        // Other spellings used by the ND300 live and play (062): no result yet, and a session UID another
-        // process holds, reused without a log-on (033's SuccessNotLogout).
-        ERROR_UNKNOWN = None, Nothing = None, ERROR_UID_EXISTENCE = NotSendSucceedOnly,
+        // Other spellings used by the ND300 live and play (062): no result yet, and a session UID that exists
+        // (one the shared memory holds, reused, or this process's own: RecorderLogOn answers LogoningOn).
+        ERROR_UNKNOWN = None, Nothing = None, ERROR_UID_EXISTENCE = ALREADY_UID_ERR,
         // The HD300 live and play (058): no result yet, and a session that exists already (a UID another area
         // holds, borrowed, or the recorder's own log-on: RecorderLogOn answers AlreadyLogOn), used as it is.
         FAIL = None, SuccessSpare = ALREADY_UID_ERR, EXISTS_PRE_IMG = ALREADY_UID_ERR,

@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// 録画装置のセッション（UID）をプロセス間で共用するための共有メモリの表。
     /// 画面のプロセス（メイン・ライブモニタ）が作った共有メモリ（SharedMemoryName）に、機器ごとに
     /// 共用中の UID、表示エリア（プロセス区分）ごとの使用中 UID、状態取得の待ちフラグを置く。
-    /// 呼び出し側が memMutex で排他してから使う。共有メモリがなければ（作られていない・破棄済み）
+    /// 呼び出し側が memMutex で排他してから使う。共有メモリがなければ（名前なし・作られていない・破棄済み）
     /// 表は空として読み、書き込みは残らない。
     /// 表の形式: 1行1機器 "機器ID;UID;待ちフラグ;エリア=UID,エリア=UID...;エリア=画像フラグ,..."（UTF-8、0 で終わる）。
     /// エリアの画像ログオンのフラグ（ASR500・VI のライブ）は、エリアごとの 12 バイトの行（機器ID、UID、待ちフラグ、
@@ -197,7 +197,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         private static Dictionary<int, Entry> Read(SharedMemoryName shareMemName)
         {
             Dictionary<int, Entry> table = new Dictionary<int, Entry>();
-            byte[] data = SharedMemoryManager.ReadMemoryMap(shareMemName);
+            byte[] data = (shareMemName == SharedMemoryName.Undefined) ? null : SharedMemoryManager.ReadMemoryMap(shareMemName);
             if (data == null)
             {
                 return table;
@@ -243,7 +243,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             byte[] text = Encoding.UTF8.GetBytes(sb.ToString());
             byte[] data = new byte[text.Length + 1];
             Array.Copy(text, data, text.Length);
-            SharedMemoryManager.WriteMemoryMap(shareMemName, data);
+            if (shareMemName != SharedMemoryName.Undefined)
+            {
+                SharedMemoryManager.WriteMemoryMap(shareMemName, data);
+            }
         }
     }
 }
