@@ -659,6 +659,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             
             //機器カタログ名
             _recorderInfo.DispCatalogName = ASF900_CATALOGNAME;
+            // The equipment list reads the base model as text; the server's information names none.
+            _recorderInfo.BaseCatalogName = _recorderCatalog.BaseCatalogName ?? string.Empty;
 
             //機種
             _recorderInfo.EquipmentType = ASF900_EQUIPMENT_TYPE;

@@ -1,15 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
+using FaceServerStandIn;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.SetupAp;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Tests.Equipments;
 using Xunit;
@@ -121,8 +125,8 @@ namespace Lorvolin.Bus.Tests.SetupAp
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        /// <summary>Runs the action while closing any message box it shows; returns the boxes' texts.</summary>
-        private static List<string> ClosingMessageBoxes(Action action)
+        /// <summary>Runs the action while answering OK to any message box it shows; returns the boxes' texts.</summary>
+        internal static List<string> ClosingMessageBoxes(Action action)
         {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -132,7 +136,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     texts.Add((null == text) ? f.Text : (string)text.GetValue(f));
-                    f.Close();
+                    f.DialogResult = DialogResult.OK;
                 }
             };
             timer.Start();
@@ -148,12 +152,8 @@ namespace Lorvolin.Bus.Tests.SetupAp
             return texts;
         }
 
-        /// <summary>
-        /// Fills the registration form as a user does, reads the device ("Get information", which
-        /// must show no message) and stores it ("Set"); then the equipment page lists the rows of
-        /// the kind's tab as (name, model, address, cameras).
-        /// </summary>
-        private string[][] RegisterAndList(short equipmentType, string address)
+        /// <summary>The template databases in the data folder, the ASDB remote object, an administrator logged on.</summary>
+        private static void PlaceDatabasesAsAdministrator()
         {
             Directory.CreateDirectory(DbFolder);
             foreach (string file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ASDBRemoteObject).Assembly.Location), "backup"), "*.db"))
@@ -163,6 +163,16 @@ namespace Lorvolin.Bus.Tests.SetupAp
             RemoteObjectManager.Instance.RegisterRemoteObject(ASDBRemoteObjectManager.REMOTE_OBJECT_NAME);
             Type setupData = typeof(LogOnForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
             setupData.GetProperty("AdminFlag").SetValue(setupData.GetProperty("Instance").GetValue(null, null), AdminType.Admin, null);
+        }
+
+        /// <summary>
+        /// Fills the registration form as a user does, reads the device ("Get information", which
+        /// must show no message) and stores it ("Set"); then the equipment page lists the rows of
+        /// the kind's tab as (name, model, address, cameras).
+        /// </summary>
+        private string[][] RegisterAndList(short equipmentType, string address)
+        {
+            PlaceDatabasesAsAdministrator();
 
             using (MiddleItemEquipmentRegistForm form = new MiddleItemEquipmentRegistForm(equipmentType, null))
             {
@@ -213,6 +223,54 @@ namespace Lorvolin.Bus.Tests.SetupAp
         {
             string[] row = Assert.Single(RegisterAndList(EquipmentSetting.EquipmentTypeIndependentCamera, SetupDeviceFixture.CameraIp));
             Assert.Equal(new[] { "Store " + SetupDeviceFixture.CameraIp, "H265_CAMERA", SetupDeviceFixture.CameraIp, "1" }, row);
+        }
+
+        /// <summary>
+        /// J11: a face-matching server (the face server stand-in, on this machine) is registered from
+        /// the face matching page's registration form: "Get information" (asked first for the device
+        /// information page, then the server's cameras and nodes) and "Set"; the page lists it. The
+        /// address of another device (the recorder) is refused as no face-matching server, and its
+        /// Set stores nothing.
+        /// </summary>
+        [Fact]
+        public void FaceServerIsRegisteredAndListedAndAnotherDevicesAddressIsRefused()
+        {
+            PlaceDatabasesAsAdministrator();
+            ResourceManager text = new ResourceManager("Lorvolin.Bus.Asx.Gui.SetupAp.Resources.Strings", typeof(LogOnForm).Assembly);
+            FaceServer server = new FaceServer(0, Path.Combine(Path.GetDirectoryName(typeof(FaceServer).Assembly.Location), "face-standin.txt"), null);
+            server.Start();
+            try
+            {
+                Collection<EquipmentModel> equipments;
+                new EquipmentSetting().GetEquipmentInfoList(out equipments);
+                using (MiddleItemFaceMatchingServerRegistForm form = new MiddleItemFaceMatchingServerRegistForm(equipments))
+                using (new WinFormsPostsToThisThread(form))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    foreach (string[] address in new[] { new[] { SetupDeviceFixture.RecorderIp, m_fx.HttpPort.ToString(), "COM_MSG_TEXT_GETTING_FAILED_FOR_ADDRESS_OF_FMSERVER" },
+                                                         new[] { "127.0.0.1", server.Port.ToString(), "COM_MSG_TEXT_GETTING_COMPLETE" } })
+                    {
+                        Field<TextBox>(form, "txtIpAddress").Text = address[0];
+                        Field<TextBox>(form, "txtHttpPortNo").Text = address[1];
+                        Assert.Equal(new[] { text.GetString("COM_MSG_TEXT_BEGINE_GETTING_INFO"), text.GetString(address[2]) },
+                            ClosingMessageBoxes(() => Call(form, "btnGetRecorderInfo_Click")));
+                        Field<TextBox>(form, "txtEquipmentName").Text = "Face server";
+                        Assert.Equal(address[0] == "127.0.0.1" ? new string[0] : new[] { text.GetString("COM_MSG_TEXT_NOT_SET") }, ClosingMessageBoxes(() => Call(form, "btnSet_Click")));
+                    }
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+            using (MiddleItemFaceMatchingMain page = new MiddleItemFaceMatchingMain())
+            {
+                page.CreateControl();
+                ListViewItem row = Assert.Single(Field<ListView>(page, "lvwFMServerList").Items.Cast<ListViewItem>());
+                Assert.Equal(new[] { "Face server", "ASF900", "127.0.0.1" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(3).Select(c => c.Text).ToArray());
+            }
         }
     }
 }

@@ -12,6 +12,7 @@ using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.SetupAp;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Xunit;
 
@@ -176,6 +177,48 @@ namespace Lorvolin.Bus.Tests.SetupAp
 
             ExecuteOn("asdb.db", "UPDATE T_MUSER SET UPD_PASS_DATETIME = @p0 WHERE USER_SEQ = 1", DateTime.Now.AddDays(-31));
             Assert.False(new User().CheckLimitDateTime("ADMIN", false));
+        }
+
+        /// <summary>
+        /// J5/J10 on the shipped template: the System page "Text on the picture" opens (its read takes
+        /// the defaults from aplxml\constants.xml) showing the text off at the first position, and its
+        /// Set stores the choice, which the page shows when opened again; the Monitor page "Live" opens
+        /// with the template's sequence interval among its choices and its Set stores it.
+        /// </summary>
+        [Fact]
+        public void TextOnThePictureAndLivePagesSetOnTheShippedTemplate()
+        {
+            PlaceTemplateDatabases();
+            ReadSetupData();
+            Type setupData = typeof(LogOnForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
+            setupData.GetProperty("AdminFlag").SetValue(setupData.GetProperty("Instance").GetValue(null, null), AdminType.Admin, null);
+            for (int open = 0; open < 2; open++)
+            {
+                using (MiddleItemSystemDispText page = new MiddleItemSystemDispText())
+                {
+                    page.CreateControl();
+                    RadioButton on = Field<RadioButton>(page, "rdoDispTextOn");
+                    ComboBox position = Field<ComboBox>(page, "cboDispPosition");
+                    Assert.Equal(open == 1, on.Checked);
+                    Assert.Equal(open == 1 ? 4 : 0, position.SelectedIndex);
+                    on.Checked = true;
+                    position.SelectedIndex = 4;
+                    Call(page, "btnDispTextSet_Click", null, EventArgs.Empty);
+                }
+            }
+            using (MiddleItemMonitorLive page = new MiddleItemMonitorLive())
+            {
+                page.CreateControl();
+                Assert.Equal(5000, Field<ComboBox>(page, "cboStartMonitorSequence").SelectedValue);
+                Assert.Empty(EquipmentRegistrationTests.ClosingMessageBoxes(() => Call(page, "btnSet_Click", null, EventArgs.Empty)));
+            }
+            LiveMonitorSettingModel live;
+            using (SettingSystemSetting setting = new SettingSystemSetting())
+            {
+                setting.GetLiveMonitorInfo(out live);
+            }
+            Assert.True(live.MonitorUseFlag);
+            Assert.Equal(5000, live.SequenceInterval);
         }
 
         /// <summary>

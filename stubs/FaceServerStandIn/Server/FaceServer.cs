@@ -5,6 +5,9 @@
 // bodies its parsers read. Registered persons and their face images are kept in its own state while
 // it runs; interface version, server version text, unregistered-person detection, areas, nodes and
 // cameras come from its data file (face-standin.txt). With a PFX file it speaks HTTPS instead of HTTP.
+// The device information page the setup's registration (051 EquipmentCatalogSetting) asks every
+// device for first, /cgi-bin/getinfo.cgi, is answered as 025's GetInfoCgiRetAnalyzer reads it
+// (Model=, Version=, MacAddress= lines) from the data file's getinfo line.
 //
 //   FaceServerStandIn.exe [port [data-file [pfx-file [pfx-password]]]]   (defaults 80, face-standin.txt)
 using System;
@@ -48,6 +51,8 @@ namespace FaceServerStandIn
         public string IfVersion = "6.4";
         public string ServerVersion = "FaceSearchServer v2.0";
         public bool UnregistDetection = true;
+        /// <summary>getinfo.cgi's model, version and MAC address (data-file line getinfo); none: 404.</summary>
+        public string[] Info;
 
         public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
 
@@ -83,6 +88,7 @@ namespace FaceServerStandIn
                     case "ifversion": IfVersion = rest; break;
                     case "svr_version": ServerVersion = rest; break;
                     case "unregist.detection": UnregistDetection = rest == "true"; break;
+                    case "getinfo": Info = rest.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries); break;
                     case "area":
                         // area <id> <order> <detect_status> <name>
                         string[] a = rest.Split(new[] { ' ', '\t' }, 4, StringSplitOptions.RemoveEmptyEntries);
@@ -159,6 +165,11 @@ namespace FaceServerStandIn
             if (req.Method == "GET" && (path.EndsWith("/get_thumbnail_broker") || path.EndsWith("/get_thumbnail_fmnode")))
             {
                 return Thumbnail(req.Query("img_matching_id"));
+            }
+            if (req.Method == "GET" && path == "/cgi-bin/getinfo.cgi")
+            {
+                if (Info == null || Info.Length < 3) return Response.Status(404);
+                return new Response { Body = Encoding.ASCII.GetBytes("Model=" + Info[0] + "\r\nVersion=" + Info[1] + "\r\nMacAddress=" + Info[2] + "\r\n"), ContentType = "text/plain" };
             }
             if (req.Method != "POST") return Response.Status(405);
 
