@@ -389,7 +389,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             _sequenceListMenuItem = item;
             _sequenceBankNo = 0;
             ShowSequenceBank();
-            tmrSequence.Interval = Math.Max(1, _systemSettingModel.SequenceInterval) * 1000;
+            tmrSequence.Interval = Math.Max(1, _systemSettingModel.SequenceInterval);
             tmrSequence.Enabled = true;
             mnuSequenceStartStopToolStripMenuItem.Text = LocRM.GetString("LIV_MNU_SEQUENCESTOP");
         }
