@@ -675,8 +675,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
 
             // No shared-memory lookup is done here, so each call logs on by itself.
+            // A session this process already holds (another area live) answers ALREADY_UID_ERR and is used.
             LogOnResult loginResult = _equipment.RecorderLogOn(LogOnCondition.NotProcess);
-            if((loginResult == LogOnResult.Success) || (loginResult == LogOnResult.SuccessNotLogout)){
+            if((loginResult == LogOnResult.Success) || (loginResult == LogOnResult.SuccessNotLogout) || (loginResult == LogOnResult.ALREADY_UID_ERR)){
                 _equipment.StartStatus(loginResult);
             }
             else

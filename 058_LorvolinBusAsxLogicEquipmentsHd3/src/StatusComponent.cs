@@ -217,8 +217,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
          try
          {
-            // A zero or negative UID counts as not logged on.
-            long readUID = SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
+            // A zero or negative UID counts as not logged on. With no shared memory (the one-argument
+            // start) the session is the recorder's own.
+            long readUID = (_shareMemName == SharedMemoryName.Undefined) ? _equipment.UID : SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
             if (readUID > 0)
             {
                _equipment.UID = (int)readUID;
@@ -263,7 +264,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                  APLog.LogLevel.ERROR_3,
                  abone.ToString());
          }
-         return false;
+         return mutex == null;
       }
       /// <summary>
       /// 排他Mutex Release

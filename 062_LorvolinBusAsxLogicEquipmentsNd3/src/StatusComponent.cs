@@ -237,8 +237,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             //★KEY INFORMATION LOG
             APLog.Print("Nd300", APLog.LogLevel.Debug, "StatusComponent.StartStatusCgi() Start");
 
-            // Without a mutex, WaitMutex always returns false, so the polling loop spins in its
-            // acquire wait until a stop request arrives.
+            // No mutex and no shared memory: WaitMutex takes a null mutex as nothing to wait for.
             _memMutex = null;
             _threadStopFlag = false;
             _logonResult = result;
@@ -368,7 +367,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             {
                 // Any positive value stored for this equipment is treated as a session id left by
                 // this or another process.
-                iIPAdddress = (int)SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
+                // With no shared memory (the one-argument start) the session is the recorder's own.
+                iIPAdddress = (_shareMemName == SharedMemoryName.Undefined) ? _equipment.UID : (int)SharedMemoryComponent.EquipmentIDSearch(_shareMemName, _equipment.EquipmentId);
 
                 if (iIPAdddress > 0)
                 {
@@ -392,8 +392,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         }
 
         /// <summary>
-        /// A timeout of 0 makes this a non-blocking try; null mutex or an abandoned mutex both
-        /// count as not acquired.
+        /// A timeout of 0 makes this a non-blocking try; an abandoned mutex counts as not acquired,
+        /// a null mutex as nothing to wait for.
         /// </summary>
         private static bool WaitMutex(Mutex mutex, int timeout)
         {
@@ -411,7 +411,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 //アプリケーション異常終了の場合
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Debug, ex.ToString());
             }
-            return false;
+            return mutex == null;
         }
 
         /// <summary>

@@ -175,8 +175,8 @@ namespace Lorvolin.Bus.Tests.Equipments
 
         /// <summary>
         /// J50: the recorder plug-in made by EquipmentManager logs on with the key and the encrypted
-        /// account, searches the recorded clips of the day, downloads one over FTP and takes a JPEG
-        /// snapshot of a channel.
+        /// account, searches the recorded clips of the day, downloads one over FTP, takes a JPEG
+        /// snapshot of a channel and starts a live area on the session it holds.
         /// </summary>
         [Fact]
         public void RecorderPluginLogsOnSearchesDownloadsAndTakesASnapshot()
@@ -243,6 +243,12 @@ namespace Lorvolin.Bus.Tests.Equipments
             {
                 Assert.Equal(new Size(640, 480), picture.Size);
             }
+
+            // a live area on the session held since the log-on (its log-on answers ALREADY_UID_ERR)
+            IVideoActiveX[] area = { recorder.NewVideoActiveX(EquipmentManager.GetChildCameraKeyCollection(m_fx.RecorderId).First().CameraId, "NW") };
+            ILive live = (ILive)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Live").Command;
+            Assert.True(live.StartLive(area, 1));
+            Assert.True(live.StopLive(area, NetworkErrorStatus.LiveStop));
         }
 
         /// <summary>A wrong recorder password is refused with the user error and leaves no session.</summary>

@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Tests.Hd300
 
         /// <summary>
         /// The HD300's Live, Play, Print, Text and ForcedStop commands (Equipments.xml) on its own video
-        /// control: the live view logs on and points the control at the recorder's picture page, a still is
+        /// control: the live view logs on, polls the status and points the control at the recorder's picture page, a still is
         /// taken, the play starts and goes to a date (the control shows the frame of that date), a caption is
         /// written and read back while paused, and the forced stop ends the play.
         /// </summary>
@@ -38,6 +38,7 @@ namespace Lorvolin.Bus.Tests.Hd300
             IForcedStop stop = (IForcedStop)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "ForcedStop").Command;
 
             Assert.True(live.StartLive(controls, 1));
+            m_fx.WaitFor("status.cgi");
             Assert.Equal("live", control.Shown);
             Assert.Contains("UID=" + recorder.Uid, control.HttpURL);
             Assert.NotNull(print.GetImageData(control, 0).Image);

@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Tests.Nd300
 
         /// <summary>
         /// The ND300's Live, Play, Print, Text and ForcedStop commands (Equipments.xml) on its own video
-        /// control: the live view logs on and starts the control, a still is taken, a second area goes live
+        /// control: the live view logs on, starts the control and the status polling, a still is taken, a second area goes live
         /// on the same session, the play starts and goes to a date on the recorder, a caption is written
         /// and read back while paused, and the forced stop ends the play.
         /// </summary>
@@ -39,6 +39,7 @@ namespace Lorvolin.Bus.Tests.Nd300
 
             Assert.True(live.StartLive(controls, 1));
             m_fx.WaitFor("ulogin.cgi");
+            m_fx.WaitFor("status.cgi");
             Assert.Equal("live", control.Shown);
             Assert.NotNull(print.GetImageData(control, 0).Image);
             // a second area on the session this process holds (its log-on answers LogoningOn)
