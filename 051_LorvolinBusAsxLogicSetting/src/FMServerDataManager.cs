@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// </summary>
     public class FMServerDataManager
     {
-        /// <summary>Equipments.xml "Type" of the face matching server (IND_FMSERVER).</summary>
+        /// <summary>Equipments.xml "Type" of the face matching server (ASF900).</summary>
         private const string FMSERVER_TYPE = "FMServer";
 
         /// <summary>The user level command category that lets a user see face matching alarms (the console (017) opens its face monitor with it; the live monitors check the same "faceOperation").</summary>

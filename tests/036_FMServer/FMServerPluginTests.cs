@@ -63,9 +63,9 @@ namespace Lorvolin.Bus.Tests.Equipments
         private static EquipmentModel Device(string name, int port)
         {
             EquipmentModel eq = new EquipmentModel();
-            eq.CatalogName = "IND_FMSERVER";
+            eq.CatalogName = "ASF900";
             eq.DispCatalogName = "FMSERVER";
-            eq.BaseCatalogName = "IND_FMSERVER";
+            eq.BaseCatalogName = "ASF900";
             eq.VersionNo = "1.00";
             eq.EquipmentName = name;
             eq.EquipmentType = (int)DBEquipmentType.FMServer;
@@ -132,10 +132,10 @@ namespace Lorvolin.Bus.Tests.Equipments
         public void CatalogInfoListsTheServersCamerasAndNodes()
         {
             ICatalogInfo catalog = (ICatalogInfo)EquipmentManager.Instance.FindEquipmentTypeCollection("FMServer")
-                .First(t => t.CatalogName == "IND_FMSERVER").NewTypeCommand("CatalogInfo");
+                .First(t => t.CatalogName == "ASF900").NewTypeCommand("CatalogInfo");
             HttpConnection connection = new HttpConnection(FMServerPluginFixture.Host, m_fx.Server.Port, false, HttpConnection.AuthenticationType.Basic);
 
-            HdrInfoData cameras = catalog.GetHdrInfo(connection, "FMSERVER", "IND_FMSERVER", "IND_FMSERVER", null, null, false, null);
+            HdrInfoData cameras = catalog.GetHdrInfo(connection, "FMSERVER", "ASF900", "ASF900", null, null, false, null);
             ServerNodeInfoData nodes = catalog.GetNodeInfo(connection);
 
             Assert.Equal(CatalogInfoCallCgiResult.Ok, cameras.Result);
@@ -146,7 +146,7 @@ namespace Lorvolin.Bus.Tests.Equipments
             Assert.Equal(604, nodes.IFVersion);
 
             HttpConnection stopped = new HttpConnection(FMServerPluginFixture.Host, m_fx.StoppedPort, false, HttpConnection.AuthenticationType.Basic);
-            Assert.Equal(CatalogInfoCallCgiResult.NW_ERR, catalog.GetHdrInfo(stopped, "FMSERVER", "IND_FMSERVER", "IND_FMSERVER", null, null, false, null).Result);
+            Assert.Equal(CatalogInfoCallCgiResult.NW_ERR, catalog.GetHdrInfo(stopped, "FMSERVER", "ASF900", "ASF900", null, null, false, null).Result);
         }
     }
 }

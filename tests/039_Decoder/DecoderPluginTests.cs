@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.Tests.Equipments
             ASDBRemoteObject asdb = ASDBRemoteObjectManager.Instance.ASDB;
             EquipmentModel decoder = Device("Hall decoder", "IND_DECODER", DBEquipmentType.Decoder, Password);
             EquipmentModel refused = Device("Hall decoder (old password)", "IND_DECODER", DBEquipmentType.Decoder, "not-" + Password);
-            EquipmentModel server = Device("Face server", "IND_FMSERVER", DBEquipmentType.FMServer, Password);
+            EquipmentModel server = Device("Face server", "ASF900", DBEquipmentType.FMServer, Password);
             Assert.Equal(0, asdb.AddEquipmentInfo(ref decoder));
             Assert.Equal(0, asdb.AddEquipmentInfo(ref refused));
             Assert.Equal(0, asdb.AddEquipmentInfo(ref server));
