@@ -183,6 +183,19 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             return (int)RecPropResult.OK;
         }
 
+        /// <summary>schedule page: the programs (m_optProgram); a program copies from every other one</summary>
+        protected override int GetOptSchTimeProgram(ref int[] propOptions)
+        {
+            propOptions = (int[])m_optProgram.Clone();
+            return (int)RecPropResult.OK;
+        }
+
+        protected override int GetOptSchCamCopyPg(int condition, ref int[] propOptions)
+        {
+            propOptions = m_optProgram.Where(p => p != condition).ToArray();
+            return (int)RecPropResult.OK;
+        }
+
         /// <summary>emergency recording time (RecRecTime, as the schedule's pre/post times)</summary>
         protected override int GetOptEmeRecTime(ref int[] propOptions)
         {

@@ -8,14 +8,17 @@ using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditor;
 using Xunit;
 using Hd600 = Lorvolin.Bus.AdminConsole.PropEditor.RecHD600;
+using Hd700 = Lorvolin.Bus.AdminConsole.PropEditor.RecHD700;
 
 namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
     /// J43: PropEditor started by the console (ASM client id) opens an HD600 v2.2 file written by
     /// 004's HD600 writer, two pages take edits, and closing the editor with "Yes" writes them
-    /// into the file the console reads back; a page refuses host authentication with no host; the
-    /// ND400 basic page's choices carry their own texts.
+    /// into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
+    /// program takes the 1280x720 size (2) in its program list, which sets the maximum rate from the
+    /// video system, and closing writes it; a page refuses host authentication with no host; the ND400 basic page's
+    /// choices carry their own texts.
     /// </summary>
     public class Hd600EditorTests : IDisposable
     {
@@ -39,18 +42,28 @@ namespace Lorvolin.Bus.Tests.PropEditor
             Directory.Delete(m_dir, true);
         }
 
-        private static int First(RecProperties p, int kind, int condition = -1)
+        private static int First(RecProperties p, int kind, int condition = -1, int condition2 = -1)
         {
             int[] options = null;
-            if (0 > condition) p.GetOption(kind, ref options); else p.GetOption(kind, condition, ref options);
+            if (0 > condition) p.GetOption(kind, ref options);
+            else if (0 > condition2) p.GetOption(kind, condition, ref options);
+            else p.GetOption(kind, condition, condition2, ref options);
             return options[0];
         }
 
-        /// <summary>An HD600 v2.2 file from 004's writer; its schedule holds choices the reader accepts.</summary>
         private string WriteHd600()
         {
-            RecPropertiesHd600v22x props = new RecPropertiesHd600v22x();
+            return Write(new RecPropertiesHd600v22x(), new DataFileCtrlHd600v22x());
+        }
+
+        /// <summary>
+        /// An HD600 or HD700 v2.2 file from 004's writer; its schedule holds choices the reader
+        /// accepts (HD700's rates asked with its two conditions, resolution and maximum rate).
+        /// </summary>
+        private string Write(RecProperties props, DataFileCtrl io)
+        {
             props.InitFuncs(false);
+            bool hd700 = props is RecPropertiesHd700v10x;
             int programs = 0, cameras = 0;
             props.GetArrayLength((int)RecProperties.PropRecKind.SchProgramTbl, ref programs);
             props.GetArrayLength((int)RecProperties.PropRecKind.SchCamTbl, ref cameras);
@@ -58,15 +71,17 @@ namespace Lorvolin.Bus.Tests.PropEditor
             {
                 int resolution = First(props, 130);
                 props.SetValue(130, i, resolution);
+                int maxRate = hd700 ? First(props, 131, resolution) : -1;
+                if (hd700) props.SetValue(131, i, maxRate);
                 for (int j = 0; j < cameras; j++)
                 {
                     foreach (int kind in new[] { 134, 136, 140, 139, 142 }) props.SetValue(kind, i, j, First(props, kind));
-                    foreach (int kind in new[] { 135, 137, 138, 141 }) props.SetValue(kind, i, j, First(props, kind, resolution));
+                    foreach (int kind in new[] { 135, 137, 138, 141 }) props.SetValue(kind, i, j, First(props, kind, resolution, maxRate));
                 }
             }
             props.SetValue((int)RecProperties.PropRecKind.SysBasLanguage, 2);
-            string file = Path.Combine(m_dir, "hd600.bin");
-            Assert.True(new DataFileCtrlHd600v22x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            string file = Path.Combine(m_dir, hd700 ? "hd700.bin" : "hd600.bin");
+            Assert.True(io.Save((int)DataFileCtrl.FileType.Bin, file, props));
             return file;
         }
 
@@ -90,12 +105,12 @@ namespace Lorvolin.Bus.Tests.PropEditor
         }
 
         /// <summary>Answers the editor's message boxes with the given button, from their own modal loop.</summary>
-        private Timer Answer(DialogResult button)
+        private Timer Answer(DialogResult button, Form keep = null)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_host && f != MainApp.MainForm).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_host && f != MainApp.MainForm && f != keep).ToList())
                 {
                     Button b = Buttons(f).FirstOrDefault(x => x.DialogResult == button || x.Text == button.ToString());
                     if (null != b) b.PerformClick(); else f.Close();
@@ -139,6 +154,43 @@ namespace Lorvolin.Bus.Tests.PropEditor
             Assert.Equal("ntp.example.net", address);
             Assert.True(adjust);
             Assert.Equal(5, buzzer);
+        }
+
+        [Fact]
+        public void ConsoleSetsAnHd700ProgramTo1280x720AndClosingWritesIt()
+        {
+            string file = Write(new RecPropertiesHd700v22x(), new DataFileCtrlHd700v22x());
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD700v22x", file }, false));
+
+            // The schedule page, whose program links open this list for HD700.
+            ShowPage<Hd600.PageRecSchTimeTbl>();
+            Hd700.SchProgramListFormHD700 list = new Hd700.SchProgramListFormHD700(0);
+            list.Show();
+            Application.DoEvents();
+            ComboBoxExt sizes = Find<ComboBoxExt>(list, "comboResolution"), rates = Find<ComboBoxExt>(list, "comboMaxRecRate");
+            Assert.Equal(new[] { 0, 1, 2 }, sizes.Items.Cast<ComboItemInfo>().Select(i => i.Value).ToArray());
+            Assert.Equal(0, sizes.GetInternalVal());
+            Timer ok = Answer(DialogResult.OK, list);
+            sizes.SetInternalVal(2);
+            ok.Stop();
+            Assert.False(rates.Enabled);
+            list.Close();
+
+            MainForm form = MainApp.MainForm;
+            form.Show();
+            Application.DoEvents();
+            Timer yes = Answer(DialogResult.Yes);
+            form.Close();
+            yes.Stop();
+
+            RecPropertiesHd700v22x back = new RecPropertiesHd700v22x();
+            back.InitFuncs(false);
+            Assert.True(new DataFileCtrlHd700v22x().Load((int)DataFileCtrl.FileType.Bin, file, back));
+            int size = -1, rate = -1;
+            back.GetValue(130, 0, ref size);
+            back.GetValue(131, 0, ref rate);
+            // NTSC (the video system 1): the 1280x720 size records at its 16ch 30ips rate (0).
+            Assert.Equal(new[] { 2, 0 }, new[] { size, rate });
         }
 
         [Fact]

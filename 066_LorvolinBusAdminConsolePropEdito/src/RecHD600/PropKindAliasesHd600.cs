@@ -227,7 +227,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
     public static class PropDefRec
     {
         public const int program = (int)Kind.SchTimeProgram;
-        public const int format_day = (int)Kind.SchTimeDateTbl;
+        public const int format_day = (int)Kind.SchTimeDateTblDisp;
         public const int category_schselect = (int)Kind.SchProgramTbl;
         public const int format_period = (int)Kind.SchTimePeriodTblDisp;
         public const int time_start_h = (int)Kind.SchTimeStartHour;
