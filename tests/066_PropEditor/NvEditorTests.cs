@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
     /// J43: PropEditor started as 017 starts it for an NV300 V1.7 recorder opens the file in the NV
-    /// editor; on the network NTP page a server address the check rejects keeps the page open, a
+    /// editor, titled with its wording file's tool title; on the network NTP page a server address the check rejects keeps the page open, a
     /// valid one is taken, and closing with Yes writes it to the file, read back by 004's reader.
     /// </summary>
     [Collection("AsDB databases")]
@@ -57,6 +57,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
 
             int step = 0;
             bool refused = false;
+            string title = null;
             TextBoxExt ntp = null;
             Timer driver = new Timer { Interval = 300 };
             int ticks = 0;
@@ -89,6 +90,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
                         {
                             return;
                         }
+                        title = main.Text;
                         Find<MenuSetupGroupView>(main).Controls.OfType<Button>().Single(b => (int)b.Tag == NetworkMenu).PerformClick();
                         tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Controls[0] is PageNetworkNTPView);
                         ntp = Find<PageNetworkNTPView>(main).Controls.OfType<TextBoxExt>().Single(t => t.Text == "ntp.before.example");
@@ -126,6 +128,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
 
             Assert.Equal(0, result);
             Assert.True(refused);
+            Assert.Equal("Property editor", title);
             RecPropertiesNv3V16x back = new RecPropertiesNv3V16x();
             back.InitFuncs(false);
             Assert.True(new DataFileNv30v14x().Load((int)DataFileCtrl.FileType.Bin, file, back));
