@@ -176,7 +176,8 @@ namespace Lorvolin.Bus.Tests.Equipments
         /// <summary>
         /// J50: the recorder plug-in made by EquipmentManager logs on with the key and the encrypted
         /// account, searches the recorded clips of the day, downloads one over FTP, takes a JPEG
-        /// snapshot of a channel and starts a live area on the session it holds.
+        /// snapshot of a channel and starts a live area on the session it holds, and on that session a
+        /// single-area play and an HD600 live start (their log-ons answer ALREADY_UID_ERR).
         /// </summary>
         [Fact]
         public void RecorderPluginLogsOnSearchesDownloadsAndTakesASnapshot()
@@ -248,7 +249,16 @@ namespace Lorvolin.Bus.Tests.Equipments
             IVideoActiveX[] area = { recorder.NewVideoActiveX(EquipmentManager.GetChildCameraKeyCollection(m_fx.RecorderId).First().CameraId, "NW") };
             ILive live = (ILive)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Live").Command;
             Assert.True(live.StartLive(area, 1));
-            Assert.True(live.StopLive(area, NetworkErrorStatus.LiveStop));
+            // on that session: the single-area play and an HD600's live start (033's LiveComponentHd600)
+            IVideoActiveX[] played = { recorder.NewVideoActiveX(area[0].CameraId, "NW") }, second = { recorder.NewVideoActiveX(area[0].CameraId, "NW") };
+            IPlay play = (IPlay)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Play").Command;
+            // the frame the control reports for the date asked (the control stand-in reports none)
+            ((WebMediaActiveX)played[0]).NextFrameDate = DevicePluginFixture.Day.AddHours(10).ToUniversalTime().ToString("yyyy/MM/dd HH:mm:ss:fff");
+            Assert.True(play.GoToDate(played, new AsDateTime(DevicePluginFixture.Day.AddHours(10)), SdSearchStatus.Stop, 1, 0, 0));
+            ILive hd600 = (ILive)EquipmentManager.Instance.GetEquipmentType("HD600", "1.00").NewCommand("Live", recorder);
+            Assert.True(hd600.StartLive(second, 1));
+            Assert.True(play.StopPlay(played, NetworkErrorStatus.NormalLogOff, 1));
+            Assert.True(live.StopLive(area.Concat(second).ToArray(), NetworkErrorStatus.LiveStop));
         }
 
         /// <summary>A wrong recorder password is refused with the user error and leaves no session.</summary>

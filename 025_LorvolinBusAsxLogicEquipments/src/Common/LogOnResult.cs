@@ -37,11 +37,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         Logon = ALREADY_UID_ERR,
         Undefinedned = ALREADY_UID_ERR,
         RETRYOVER = ALREADY_UID_ERR,
+        // 033's play and HD600 live: a UID used without a log-on CGI (another area's, reused, or this process's own).
+        NotSendSucceedOnly = ALREADY_UID_ERR,
+        LogOnDefencePattern = ALREADY_UID_ERR,
 
         /// <summary>他のプロセスが開いたセッション（UID）を共用した（ログオンCGIは送っていない）</summary>
-        NotSendSucceedOnly = 3,
-        SuccessNotLogout = NotSendSucceedOnly,
-        LogOnDefencePattern = NotSendSucceedOnly,
+        SuccessNotLogout = 3,
 
         /// <summary>ログイン人数超過（AS60_ERR "01"）</summary>
         EXCESS_ERR = 10,
