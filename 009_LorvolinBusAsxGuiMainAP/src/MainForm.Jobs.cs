@@ -836,6 +836,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private void SetAsmRemoteObject()
         {
+            RegisterAsmRemoteObject(AsmRemote_Check, AsmRemote_Stop);
+        }
+
+        /// <summary>
+        /// "asmRemote" の "asmMessage" を登録し、起動確認・停止要求をそれぞれの処理に渡す（MainForm_4K も使う）
+        /// </summary>
+        internal static void RegisterAsmRemoteObject(Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject.CheckHandler check, Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject.StopHandler stop)
+        {
             APLog.Print("MainForm", APLog.LogLevel.Debug, "SetAsmRemoteObject()");
             try
             {
@@ -847,8 +855,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 System.Runtime.Remoting.Channels.Ipc.IpcServerChannel serverChannel = new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel("asmRemoteServer", "asmRemote");
                 System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(serverChannel, true);
                 Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject msg = new Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject();
-                msg.Check += new Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject.CheckHandler(AsmRemote_Check);
-                msg.Stop += new Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject.StopHandler(AsmRemote_Stop);
+                msg.Check += check;
+                msg.Stop += stop;
                 System.Runtime.Remoting.RemotingServices.Marshal(msg, "asmMessage");
                 serverChannel.StartListening(null);
             }

@@ -969,25 +969,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// </summary>
         private void SetAsmRemoteObject()
         {
-            try
-            {
-                System.Runtime.Remoting.Channels.IChannel regChannel = System.Runtime.Remoting.Channels.ChannelServices.GetChannel("asmRemoteServer");
-                if (regChannel != null)
-                {
-                    System.Runtime.Remoting.Channels.ChannelServices.UnregisterChannel(regChannel);
-                }
-                System.Runtime.Remoting.Channels.Ipc.IpcServerChannel serverChannel = new System.Runtime.Remoting.Channels.Ipc.IpcServerChannel("asmRemoteServer", "asmRemote");
-                System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(serverChannel, true);
-                Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject msg = new Lorvolin.Bus.Asx.Gui.AsmRemoteObject.AsmRemoteObject();
-                msg.Check += () => 0;
-                msg.Stop += () => { _hsStopFlag = true; this.BeginInvoke(new MethodInvoker(this.Close)); return 0; };
-                System.Runtime.Remoting.RemotingServices.Marshal(msg, "asmMessage");
-                serverChannel.StartListening(null);
-            }
-            catch (Exception e)
-            {
-                APLog.Print("MainForm", APLog.LogLevel.Debug, "SetAsmRemoteObject() ex=" + e.ToString());
-            }
+            MainForm.RegisterAsmRemoteObject(() => 0, () => { _hsStopFlag = true; this.BeginInvoke(new MethodInvoker(this.Close)); return 0; });
         }
 
         /// <summary>
