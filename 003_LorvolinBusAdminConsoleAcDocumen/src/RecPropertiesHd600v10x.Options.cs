@@ -183,15 +183,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// スケジュール カメラ解像度（HD700 は画像サイズ 0, 1, 2：その記録レートの選択肢と予約画面が読む値、2 が 1280x720）
+        /// スケジュール カメラ解像度
         /// </summary>
         protected virtual int GetOptSchCamResolution(ref int[] propOptions)
         {
-            if (this is RecPropertiesHd700v10x)
-            {
-                propOptions = new int[] { 0, 1, 2 };
-                return (int)RecPropResult.OK;
-            }
             return GetOptNetTrnsLiveVideoResolution(ref propOptions);
         }
 

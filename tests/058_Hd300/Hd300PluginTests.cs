@@ -38,8 +38,7 @@ namespace Lorvolin.Bus.Tests.Hd300
         public int RefusedId { get; private set; }
         public int HttpPort { get; private set; }
         private readonly Process m_standIn;
-        private readonly List<string> m_lines = new List<string>();
-        private int m_seen;
+        private StandInOutput m_output;
 
         public Hd300Fixture()
         {
@@ -64,7 +63,7 @@ namespace Lorvolin.Bus.Tests.Hd300
             while (null != (line = m_standIn.StandardOutput.ReadLine()) && "ready" != line)
             {
             }
-            new Thread(() => { while (null != (line = m_standIn.StandardOutput.ReadLine())) { lock (m_lines) { m_lines.Add(line); } } }) { IsBackground = true }.Start();
+            m_output = new StandInOutput(m_standIn);
 
             string db = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
             Directory.CreateDirectory(db);
@@ -122,21 +121,7 @@ namespace Lorvolin.Bus.Tests.Hd300
         /// <summary>The next line the stand-in printed that holds the text (it prints each camera control's head).</summary>
         public string WaitFor(string text)
         {
-            Stopwatch wait = Stopwatch.StartNew();
-            while (wait.ElapsedMilliseconds < 10000)
-            {
-                lock (m_lines)
-                {
-                    int i = m_lines.FindIndex(m_seen, l => l.Contains(text));
-                    if (0 <= i)
-                    {
-                        m_seen = i + 1;
-                        return m_lines[i];
-                    }
-                }
-                Thread.Sleep(50);
-            }
-            throw new TimeoutException("the stand-in printed no \"" + text + "\"");
+            return m_output.WaitFor(text);
         }
 
         public void Dispose()
