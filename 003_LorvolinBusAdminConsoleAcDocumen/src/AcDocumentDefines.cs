@@ -141,8 +141,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             QUALITY_LEVEL_3,
             QUALITY_LEVEL_4,
             QUALITY_LEVEL_5,
-            RESOLUTION_QVGA,
-            RESOLUTION_VGA,
+            RESOLUTION_QVGA = (int)RecPropertiesHd600v10x.RecNetTrnsLiveVideoResolution.SetupQVGA,
+            RESOLUTION_VGA = (int)RecPropertiesHd600v10x.RecNetTrnsLiveVideoResolution.SetupRecResolution,
         }
         /// <summary>
         /// PROP_NO_BASE

@@ -183,11 +183,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// スケジュール カメラ解像度
+        /// スケジュール カメラ解像度 (RecResolution 0, 1, 2: the schedule forms' sizes, 2 the one with the full rate)
         /// </summary>
         protected virtual int GetOptSchCamResolution(ref int[] propOptions)
         {
-            return GetOptNetTrnsLiveVideoResolution(ref propOptions);
+            propOptions = TableValues(typeof(RecResolution));
+            return (int)RecPropResult.OK;
         }
 
         /// <summary>

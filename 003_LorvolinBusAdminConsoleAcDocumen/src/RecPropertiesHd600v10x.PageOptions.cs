@@ -58,8 +58,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         /// <summary>
         /// recording rates for a resolution (HD600's RecRateNTSC / RecRatePAL by the video system,
-        /// property 1): the full rate (14) only at the full resolution (VGA), as HD700's rate lists
-        /// do for its full resolution
+        /// property 1): the full rate (14) only at resolution 2 (Field), as HD700's rate lists do
         /// </summary>
         private int GetOptRecRate(int resolution, ref int[] propOptions)
         {
@@ -70,7 +69,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 return ret;
             }
             int[] rates = TableValues(1 == system ? typeof(RecRateNTSC) : typeof(RecRatePAL));
-            propOptions = ((int)SharedEnum.NET.RESOLUTION_VGA == resolution) ? rates : rates.Where(r => r != rates.Max()).ToArray();
+            propOptions = ((int)RecResolution.Field == resolution) ? rates : rates.Where(r => r != rates.Max()).ToArray();
             return (int)RecPropResult.OK;
         }
 
@@ -206,7 +205,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <summary>emergency recording resolution: the recording resolutions (as the schedule's)</summary>
         protected override int GetOptEmeEmeRecResolution(ref int[] propOptions)
         {
-            return GetOptNetTrnsLiveVideoResolution(ref propOptions);
+            return GetOptSchCamResolution(ref propOptions);
         }
     }
 }

@@ -367,15 +367,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		}	/*GetOptNetTrnsLiveVideoRateRecResolution*/
 
 		/// <summary>
-		/// スケジュール カメラ解像度の選択肢（画像サイズ 0, 1, 2：記録レートの選択肢と予約画面が読む値、2 が 1280x720）
-		/// </summary>
-		protected override int GetOptSchCamResolution(ref int[] propOptions)
-		{
-			propOptions = new int[]{ 0, 1, 2 };
-			return (int)ErrorCode.CMPLTS_RSULT;
-		}
-
-		/// <summary>
 		/// ライブ映像指令送信レート QVGAの選択肢
 		/// </summary>
 		protected override int GetOptNetTrnsLiveVideoRateQVGA(ref int[] propOptions)
