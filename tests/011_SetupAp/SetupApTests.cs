@@ -182,11 +182,13 @@ namespace Lorvolin.Bus.Tests.SetupAp
         /// <summary>
         /// J5/J10 on the shipped template: the System page "Text on the picture" opens (its read takes
         /// the defaults from aplxml\constants.xml) showing the text off at the first position, and its
-        /// Set stores the choice, which the page shows when opened again; the Monitor page "Live" opens
-        /// with the template's sequence interval among its choices and its Set stores it.
+        /// Set stores the choice, which the page shows when opened again, with the template's font size
+        /// as the viewers read it; the Monitor page "Live" opens with the template's sequence interval
+        /// among its choices and its Set stores it; the Maintenance page "Auto delete" shows the
+        /// template's period and its Set keeps it.
         /// </summary>
         [Fact]
-        public void TextOnThePictureAndLivePagesSetOnTheShippedTemplate()
+        public void TextOnThePictureLiveAndAutoDeletePagesSetOnTheShippedTemplate()
         {
             PlaceTemplateDatabases();
             ReadSetupData();
@@ -206,6 +208,12 @@ namespace Lorvolin.Bus.Tests.SetupAp
                     Call(page, "btnDispTextSet_Click", null, EventArgs.Empty);
                 }
             }
+            Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.SystemSettingModel viewer;
+            using (SystemSetting system = new SystemSetting())
+            {
+                system.GetSystemSetting(out viewer);
+            }
+            Assert.Equal(new[] { 1, 64 }, new[] { viewer.CameraTitleUseFlag ? 1 : 0, viewer.CameraTitleFontSize });
             using (MiddleItemMonitorLive page = new MiddleItemMonitorLive())
             {
                 page.CreateControl();
@@ -213,12 +221,25 @@ namespace Lorvolin.Bus.Tests.SetupAp
                 Assert.Empty(EquipmentRegistrationTests.ClosingMessageBoxes(() => Call(page, "btnSet_Click", null, EventArgs.Empty)));
             }
             LiveMonitorSettingModel live;
+            AutoDeleteSettingModel shipped, autoDelete;
             using (SettingSystemSetting setting = new SettingSystemSetting())
             {
                 setting.GetLiveMonitorInfo(out live);
+                setting.GetAutoDeleteInfo(out shipped);
             }
             Assert.True(live.MonitorUseFlag);
             Assert.Equal(5000, live.SequenceInterval);
+            using (MiddleItemMaintenanceDelete page = new MiddleItemMaintenanceDelete())
+            {
+                page.CreateControl();
+                Assert.Equal(shipped.LogSaveDays, Field<ComboBox>(page, "cboSavingTermOpeLog").SelectedValue);
+                Call(page, "btnSet_Click", null, EventArgs.Empty);
+            }
+            using (SettingSystemSetting setting = new SettingSystemSetting())
+            {
+                setting.GetAutoDeleteInfo(out autoDelete);
+            }
+            Assert.Equal(shipped.LogSaveDays, autoDelete.LogSaveDays);
         }
 
         /// <summary>

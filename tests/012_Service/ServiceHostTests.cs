@@ -52,20 +52,20 @@ namespace Lorvolin.Bus.Tests.Service
             Assert.IsType<LorvolinAlarmReceiver>(ServiceManager.Instance.GetServiceExecutor("ASM300AlarmServices"));
             Assert.IsType<AutoDeleter>(ServiceManager.Instance.GetServiceExecutor("AutoDeleter"));
 
-            // Log auto delete on, 30 days, saved as the setup's maintenance page saves it: the auto
-            // deleter's first run removes operation logs (LOG_STATUS 4) whose date plus 29 days
+            // Log auto delete on, 31 days, saved as the setup's maintenance page saves it: the auto
+            // deleter's first run removes operation logs (LOG_STATUS 4) whose date plus 30 days
             // has come, by whole days, from the log database; other logs stay.
             using (SettingSystemSetting setting = new SettingSystemSetting())
             {
                 AutoDeleteSettingModel autoDelete;
                 setting.GetAutoDeleteInfo(out autoDelete);
                 autoDelete.LogAutoDelFlag = true;
-                autoDelete.LogSaveDays = 30;
+                autoDelete.LogSaveDays = 31;
                 setting.UpdateAutoDeleteInfo(autoDelete);
             }
             Exec("asloginfo.db", "insert into T_TLOG_INFO (LOG_STATUS, LOG_INFO, SEARCH_DATETIME) values"
-                + " (4, 'old', datetime('now', 'localtime', 'start of day', '-29 days', '+86399 seconds')),"
-                + " (4, 'new', datetime('now', 'localtime', 'start of day', '-28 days')),"
+                + " (4, 'old', datetime('now', 'localtime', 'start of day', '-30 days', '+86399 seconds')),"
+                + " (4, 'new', datetime('now', 'localtime', 'start of day', '-29 days')),"
                 + " (3, 'system', datetime('now', 'localtime', '-400 days'))");
 
             // As the service host does: the remote object first, then OnStart of each service.
