@@ -11,6 +11,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected byte[] m_VmdAreaSensitivity;
         protected System.Drawing.Rectangle[] m_VmdArea;
 
+        public AlarmSetHD600VMD()
+        {
+            m_VmdAreaSensitivity = new byte[(int)RecPropertiesHd600.MaxValues.VmdArea];
+        }
 
         public byte Detect
         {

@@ -11,6 +11,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected byte[] m_almRecMonitorActionArry;		// (RecProperties.MaxValues.MonitorAction)		//アラーム時の出力端子別アクション
         protected byte[] m_almRecOnOffArry;			// (RecProperties.MaxValues.MonitorAction)		//アラーム前記録時間、アラーム後記録時間
 
+        public AlarmSetHD600Video()
+        {
+            // カメラ別（プリセット、記録カメラ）とモニタ別（動作）の配列
+            m_almPresetArry = new ushort[(int)RecPropertiesHd600.MaxValues.RegCamera];
+            m_almRecMonitorActionArry = new byte[(int)RecPropertiesHd600.MaxValues.MonitorAction];
+            m_almRecOnOffArry = new byte[(int)RecPropertiesHd600.MaxValues.RegCamera];
+        }
+
         public byte[] MonitorActions
         {
             get

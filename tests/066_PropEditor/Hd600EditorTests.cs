@@ -148,6 +148,8 @@ namespace Lorvolin.Bus.Tests.PropEditor
             sizes.SetInternalVal(2);
             ok.Stop();
             list.Close();
+            // A camera row's Edit (btnEdit_Click) opens its form on a copy of the settings (the alarm tables' arrays too).
+            new Hd600.SchProgramEditForm(1, 2, 0).Dispose();
 
             // The console's user closes the editor (it has no menu) and answers "Yes".
             MainForm form = MainApp.MainForm;
