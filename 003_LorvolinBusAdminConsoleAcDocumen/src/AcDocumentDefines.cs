@@ -136,7 +136,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             MTU_1400,
             MTU_1450,
             MTU_1500,
-            QUALITY_LEVEL_1,
+            QUALITY_LEVEL_1 = (int)RecPropertiesHd600v10x.RecQuality.XF,
             QUALITY_LEVEL_2,
             QUALITY_LEVEL_3,
             QUALITY_LEVEL_4,

@@ -14,8 +14,8 @@ namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
     /// J43: PropEditor started by the console (ASM client id) opens an HD600 v2.2 file written by
-    /// 004's HD600 writer, pages take edits (the image size and live resolution lists with their
-    /// texts), and closing the editor with "Yes" writes them into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
+    /// 004's HD600 writer, pages take edits (the image size, live resolution and quality lists with
+    /// their texts), and closing the editor with "Yes" writes them into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
     /// program takes the 1280x720 size (2) in its program list, which sets the maximum rate from the
     /// video system, and closing writes it; a page refuses host authentication with no host; the ND400 basic page's
     /// choices carry their own texts.
@@ -137,6 +137,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
             ComboBoxExt live = Find<ComboBoxExt>(net, "comboLiveVideoResolution");
             Assert.Equal(new[] { "0", "1" }, live.Items.Cast<ComboItemInfo>().Select(i => i.ValueString).ToArray());
             live.SetInternalVal((int)SharedEnum.NET.RESOLUTION_QVGA);
+            Assert.Equal(new[] { "0", "1", "2", "3", "4" }, Find<ComboBoxExt>(net, "comboLiveVideoQualityRecResolution").Items.Cast<ComboItemInfo>().Select(i => i.ValueString).ToArray());
             Assert.True(net.SaveProperties());
             ShowPage<Hd600.PageRecSchTimeTbl>();
             Hd600.SchProgramListForm list = new Hd600.SchProgramListForm(1);
@@ -164,10 +165,11 @@ namespace Lorvolin.Bus.Tests.PropEditor
             Assert.True(new DataFileCtrlHd600v22x().Load((int)DataFileCtrl.FileType.Bin, file, back));
             string address = null;
             bool adjust = false;
-            int buzzer = 0, resolution = -1, size = -1;
+            int buzzer = 0, resolution = -1, size = -1, quality = -1;
             back.GetValue((int)RecProperties.PropRecKind.NetTrnsLiveVideoResolution, ref resolution);
             back.GetValue(130, 1, ref size);
-            Assert.Equal(new[] { 1, 2 }, new[] { resolution, size });
+            back.GetValue((int)RecProperties.PropRecKind.NetTrnsLiveVideoQualityRecResolution, ref quality);
+            Assert.Equal(new[] { 1, 2, 0 }, new[] { resolution, size, quality });
             back.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref address);
             back.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref adjust);
             back.GetValue((int)RecProperties.PropRecKind.SysBasErrorBuzzer, ref buzzer);
