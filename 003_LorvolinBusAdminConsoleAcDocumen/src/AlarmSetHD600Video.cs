@@ -1,8 +1,8 @@
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     /// <summary>
-    /// Alarm settings for a video alarm. The arrays are expected to be allocated before Copy is
-    /// called; Copy clones them so a copy shares no array with its source.
+    /// Alarm settings for a video alarm. The constructor allocates the arrays; Copy clones them so
+    /// a copy shares no array with its source.
     /// </summary>
     public class AlarmSetHD600Video:AlarmSet
     {
