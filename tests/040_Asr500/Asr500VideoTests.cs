@@ -1,7 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO.MemoryMappedFiles;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using CALRIVEX.Lib.VIApi;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
@@ -74,6 +76,39 @@ namespace Lorvolin.Bus.Tests.Asr500
 
                 Assert.True(stop.ForcedStop(controls, areas, 0, mutex, NetworkErrorStatus.NormalLogOff));
                 Assert.Equal((int)PlayStatusArgs.statusValue.Stop, control.PlayStatus);
+            }
+        }
+
+        /// <summary>
+        /// The viewer's clearing of a stopped area (ImageAreaUC2.ClearVideoImage): after the control's play is
+        /// stopped its window keeps what was drawn in it, and ClearVideoImage blanks it (pixels read from the screen).
+        /// </summary>
+        [Fact]
+        public void Asr500ClearVideoImageBlanksAStoppedPlay()
+        {
+            Asr500Component recorder = (Asr500Component)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
+            EvVideo control = (EvVideo)recorder.NewVideoActiveX(EquipmentManager.GetChildCameraKeyCollection(m_fx.RecorderId).First().CameraId, "NW");
+            Func<int> shown = () =>
+            {
+                using (Bitmap pixel = new Bitmap(1, 1))
+                {
+                    using (Graphics g = Graphics.FromImage(pixel)) { g.CopyFromScreen(control.PointToScreen(new Point(20, 20)), Point.Empty, pixel.Size); }
+                    return pixel.GetPixel(0, 0).ToArgb() & 0xFFFFFF;
+                }
+            };
+
+            using (Form form = new Form())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                Assert.True(control.svOpen());
+                Assert.Equal(0, control.Play(string.Empty));
+                for (DateTime end = DateTime.Now.AddSeconds(0.5); DateTime.Now < end; Thread.Sleep(10)) { Application.DoEvents(); }
+                Assert.Equal(0, control.StopPlay());
+                Assert.NotEqual(0, shown());
+                control.ClearVideoImage();
+                Assert.Equal(0, shown());
+                control.svClose();
             }
         }
     }

@@ -1,9 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -251,6 +254,25 @@ namespace Lorvolin.Bus.Tests.VI
 
             Assert.Equal(LogOnResult.UIDNG, refused.RecorderLogOn(LogOnCondition.Normal));
             Assert.True(string.IsNullOrEmpty(refused.Uid));
+        }
+
+        /// <summary>
+        /// The viewer's camera text (ImageAreaUC.22: SetTitle 1, DeleteTitle) goes into the VIApi overlay table
+        /// the picture is drawn with, and comes out of it. UserVIAPI's constructor stops at gdi32's
+        /// CreateSolidBrush under Mono (README), so it is run on an uninitialized control up to there.
+        /// </summary>
+        [Fact]
+        public void VIVideoSetsAndDeletesTheCameraText()
+        {
+            VIVideo video = (VIVideo)FormatterServices.GetUninitializedObject(typeof(VIVideo));
+            GC.SuppressFinalize(video);
+            try { typeof(VIVideo).GetConstructor(Type.EmptyTypes).Invoke(video, null); } catch (TargetInvocationException) { }
+            IDictionary titles = (IDictionary)typeof(VIVideo).BaseType.GetField("TitleOperationInfoTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(video);
+
+            Assert.Equal(0, video.SetTitle(1, "Parking", 10, 20, 0, "Arial", 32, 0xffffff, 0, 0));
+            Assert.Equal("Parking", titles[1].GetType().GetField("text").GetValue(titles[1]));
+            Assert.Equal(0, video.DeleteTitle(1));
+            Assert.Empty(titles);
         }
     }
 }

@@ -194,7 +194,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int DeleteTitle(int id) { return -1; }
         public bool GetPosition(ref int sx, ref int sy, ref int ex, ref int ey) { return false; }
         public void ClearPosition() { }
-        public void ClearVideoImage() { }
+        public void ClearVideoImage() { ClearImage(); }
         public int DisplayAvmdSensingFrame(int color, bool selectFrameMove) { return -1; }
         public int DeleteAvmdSensingFrame() { return -1; }
         public int SetFishEyeCropSize(int id, int width, int height) { return -1; }

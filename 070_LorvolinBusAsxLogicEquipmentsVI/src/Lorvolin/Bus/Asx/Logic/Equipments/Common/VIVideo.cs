@@ -184,11 +184,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int SetAvmdFrameEdgeSize(int lFrameType, int lWidth) { return -1; }
         public int SetAiFrameEdgeSize(int lFrameType, int lWidth) { return -1; }
         public int SetCongestionFrameEdgeSize(int lFrameType, int lWidth) { return -1; }
-        public int SetTitle(int id, string text, int x, int y, int align, string font, int size, int foreColor, int borderColor, int style) { return -1; }
-        public int DeleteTitle(int id) { return -1; }
+        public int SetTitle(int id, string text, int x, int y, int align, string font, int size, int foreColor, int borderColor, int style) { return TitleOperation(id, 1, text, x, y, align, font, size, foreColor, borderColor, style); }
+        public int DeleteTitle(int id) { return TitleOperation(id, 0, null, 0, 0, 0, null, 8, 0, 0, 0); }
         public bool GetPosition(ref int sx, ref int sy, ref int ex, ref int ey) { return false; }
         public void ClearPosition() { }
-        public void ClearVideoImage() { }
+        public void ClearVideoImage() { ClearImage(); }
         public int DisplayAvmdSensingFrame(int color, bool selectFrameMove) { return -1; }
         public int DeleteAvmdSensingFrame() { return -1; }
         public int SetFishEyeCropSize(int id, int width, int height) { return -1; }
