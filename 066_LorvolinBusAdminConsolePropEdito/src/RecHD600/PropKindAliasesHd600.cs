@@ -421,7 +421,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             public const int HOST_START_MONITOR = (int)Kind.UsrHostStartMoni;
             public const int HOST_CAM_PARTITION_TBL = (int)Kind.UsrHostCamPart;
             public const int HOST_CAM_PARTITION_ALL = (int)Kind.UsrHostCamTbl;
-            public const int CAM_NAME = (int)Kind.CamNetworkTbl;
+            public const int CAM_NAME = (int)Kind.DispCamtitleDisplay;
         }
     }
 }
