@@ -39,6 +39,93 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
+        /// アラーム表示リセット (RecEveAlarmAutoReset: table 63)
+        /// </summary>
+        protected override int GetOptEveAlarmAutoReset(ref int[] propOptions)
+        {
+            propOptions = TableValues(typeof(RecEveAlarmAutoReset));
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// アラームマスク期間 (RecEveAlarmDisarmTime 2-10 s: table 64; 0 is the enum's dummy)
+        /// </summary>
+        protected override int GetOptEveAlarmDisarmTime(ref int[] propOptions)
+        {
+            propOptions = Range((int)RecEveAlarmDisarmTime.Setup2s, (int)RecEveAlarmDisarmTime.Setup10s);
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 端子アラーム 録画カメラ番号（0:なし, table 65）
+        /// </summary>
+        protected override int GetOptEveTermTrmCh(ref int[] propOptions)
+        {
+            propOptions = m_optCamChannel;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 端子アラーム 出力端子 (RecEveAlarmTerminalOutput: table 69)
+        /// </summary>
+        protected override int GetOptEveTermTrmOutput(ref int[] propOptions)
+        {
+            propOptions = TableValues(typeof(RecEveAlarmTerminalOutput));
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 端子アラーム 動作モード (RecEveAlarmOperationMode: table 71)
+        /// </summary>
+        protected override int GetOptEveTermTrmOperationMode(ref int[] propOptions)
+        {
+            propOptions = TableValues(typeof(RecEveAlarmOperationMode));
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// 端子アラーム 端子設定 (RecEveAlarmTerminalSetup NO/NC: table 72)
+        /// </summary>
+        protected override int GetOptEveTermTrmTerminalSetup(ref int[] propOptions)
+        {
+            propOptions = TableValues(typeof(RecEveAlarmTerminalSetup));
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
+        /// サイトアラーム 録画カメラ番号（0:なし, table 76）
+        /// </summary>
+        protected override int GetOptEveSiteCamCh(ref int[] propOptions)
+        {
+            return GetOptEveTermTrmCh(ref propOptions);
+        }
+
+        /// <summary>
+        /// サイトアラーム 出力端子 (table 80)
+        /// </summary>
+        protected override int GetOptEveSiteCamOutput(ref int[] propOptions)
+        {
+            return GetOptEveTermTrmOutput(ref propOptions);
+        }
+
+        /// <summary>
+        /// サイトアラーム 動作モード (table 82)
+        /// </summary>
+        protected override int GetOptEveSiteOperationMode(ref int[] propOptions)
+        {
+            return GetOptEveTermTrmOperationMode(ref propOptions);
+        }
+
+        /// <summary>
+        /// スケジュール タイムテーブル イベント (OFF/ON: table 117)
+        /// </summary>
+        protected override int GetOptSchTimeEvent(ref int[] propOptions)
+        {
+            propOptions = m_optOnOff;
+            return (int)RecPropResult.OK;
+        }
+
+        /// <summary>
         /// 端子アラーム モニター動作
         /// </summary>
         protected virtual int GetOptEveTermTrmMonitorAction(ref int[] propOptions)
@@ -48,11 +135,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// 端子アラーム 録画カメラ（0:なし）
+        /// 端子アラーム 録画カメラ（カメラごとの OFF/ON, table 66）
         /// </summary>
         protected virtual int GetOptEveTermTrmRecCam(ref int[] propOptions)
         {
-            propOptions = Range(0, N_CAM_COUNT_HD600);
+            propOptions = m_optOnOff;
             return (int)RecPropResult.OK;
         }
 
@@ -66,20 +153,20 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// サイトアラーム 録画カメラ（0:なし）
+        /// サイトアラーム 録画カメラ（カメラごとの OFF/ON, table 77）
         /// </summary>
         protected virtual int GetOptEveSiteRecCam(ref int[] propOptions)
         {
-            propOptions = Range(0, N_CAM_COUNT_HD600);
+            propOptions = m_optOnOff;
             return (int)RecPropResult.OK;
         }
 
         /// <summary>
-        /// ビデオロス カメラチャンネル
+        /// ビデオロス 録画カメラ番号（0:なし, table 84）
         /// </summary>
         protected virtual int GetOptEveVideoCamCh(ref int[] propOptions)
         {
-            propOptions = Range(1, N_CAM_COUNT_HD600);
+            propOptions = m_optCamChannel;
             return (int)RecPropResult.OK;
         }
 
@@ -102,20 +189,20 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// ビデオロス 録画カメラ（0:なし）
+        /// ビデオロス 録画カメラ（カメラごとの OFF/ON, table 85）
         /// </summary>
         protected virtual int GetOptEveVideoRecCam(ref int[] propOptions)
         {
-            propOptions = Range(0, N_CAM_COUNT_HD600);
+            propOptions = m_optOnOff;
             return (int)RecPropResult.OK;
         }
 
         /// <summary>
-        /// VMD カメラチャンネル
+        /// VMD 録画カメラ番号（0:なし, table 91）
         /// </summary>
         protected virtual int GetOptEveVmdCamCh(ref int[] propOptions)
         {
-            propOptions = Range(1, N_CAM_COUNT_HD600);
+            propOptions = m_optCamChannel;
             return (int)RecPropResult.OK;
         }
 
@@ -147,11 +234,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// VMD 録画カメラ（0:なし）
+        /// VMD 録画カメラ（カメラごとの OFF/ON, table 92）
         /// </summary>
         protected virtual int GetOptEveVmdRecCam(ref int[] propOptions)
         {
-            propOptions = Range(0, N_CAM_COUNT_HD600);
+            propOptions = m_optOnOff;
             return (int)RecPropResult.OK;
         }
 
@@ -473,11 +560,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// 入力値チェック（選択肢にあること）
+        /// 入力値チェック（テキストの入力制限: 1-999）
         /// </summary>
         protected virtual int ChkValNetPSDataCameraNumberSetup(int value)
         {
-            return CheckOption((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_CAMERA_NUMBER_SETUP, value);
+            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_NET_PSDATA_CAMERA_NUMBER_SETUP, value.ToString());
         }
 
         /// <summary>

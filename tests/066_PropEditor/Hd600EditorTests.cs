@@ -15,7 +15,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
     /// <summary>
     /// J43: PropEditor started by the console (ASM client id) opens an HD600 v2.2 file written by
     /// 004's HD600 writer, pages take edits (the image size, live resolution and quality lists with
-    /// their texts), and closing the editor with "Yes" writes them into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
+    /// their texts; the event common, terminal and site pages' lists), and closing the editor with "Yes" writes them into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
     /// program takes the 1280x720 size (2) in its program list, which sets the maximum rate from the
     /// video system, and closing writes it; a page refuses host authentication with no host; the ND400 basic page's
     /// choices carry their own texts.
@@ -151,6 +151,36 @@ namespace Lorvolin.Bus.Tests.PropEditor
             list.Close();
             // A camera row's Edit (btnEdit_Click) opens its form on a copy of the settings (the alarm tables' arrays too).
             new Hd600.SchProgramEditForm(1, 2, 0).Dispose();
+            Hd600.SchTimeTblForm times = new Hd600.SchTimeTblForm();
+            times.Show();
+            Application.DoEvents();
+            Assert.Equal(new[] { 0, 1 }, Find<ComboBoxExt>(times, "comboEvent").Items.Cast<ComboItemInfo>().Select(i => i.Value).ToArray());
+            times.Close();
+
+            // Event: the common, terminal and site pages list HD600's values (RecEveAlarm*: their tables' keys).
+            Timer boxes = Answer(DialogResult.OK);
+            Hd600.PageRecEveCommon eve = ShowPage<Hd600.PageRecEveCommon>();
+            ComboBoxExt reset = Find<ComboBoxExt>(eve, "comboAlarmAutoReset");
+            Assert.Equal(new[] { 0, 2, 5, 10, 20, 30, 33, 35, 37 }, reset.Items.Cast<ComboItemInfo>().Select(i => i.Value).ToArray());
+            reset.SetInternalVal(35);
+            Find<ComboBoxExt>(eve, "comboAlarmDisarmTime").SetInternalVal(4);
+            Assert.True(eve.SaveProperties());
+            Hd600.PageRecEveTrm trm = ShowPage<Hd600.PageRecEveTrm>();
+            Find<ComboBoxExt>(trm, "comboOperationMode").SetInternalVal(2);
+            Assert.True(trm.SaveProperties());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveSiteRecCam, 1, 6, 1); // site alarm 2 records camera 7
+            Hd600.PageRecEveSite site = ShowPage<Hd600.PageRecEveSite>();
+            Find<ComboBoxExt>(site, "comboOperationMode").SetInternalVal(1);
+            Assert.True(site.SaveProperties());
+            boxes.Stop();
+            // A site alarm's detail rows are one camera each: OFF/ON.
+            Hd600.EveDetailAlarmSiteForm detail = new Hd600.EveDetailAlarmSiteForm(0);
+            detail.Show();
+            Application.DoEvents();
+            Assert.Equal(new[] { 0, 1 }, Find<ComboBoxExt>(detail, "comboRecCam").Items.Cast<ComboItemInfo>().Select(i => i.Value).ToArray());
+            detail.Close();
+            // PS data camera numbers are checked as their text box is (1-999).
+            Assert.Equal(new[] { 0, 1 }, new[] { MainApp.PropRec.CheckValue(325, 999), Math.Sign(MainApp.PropRec.CheckValue(325, 0)) });
 
             // The console's user closes the editor (it has no menu) and answers "Yes".
             MainForm form = MainApp.MainForm;
@@ -165,7 +195,13 @@ namespace Lorvolin.Bus.Tests.PropEditor
             Assert.True(new DataFileCtrlHd600v22x().Load((int)DataFileCtrl.FileType.Bin, file, back));
             string address = null;
             bool adjust = false;
-            int buzzer = 0, resolution = -1, size = -1, quality = -1;
+            int buzzer = 0, resolution = -1, size = -1, quality = -1, autoReset = -1, disarm = -1, trmMode = -1, siteMode = -1, linked = -1;
+            back.GetValue((int)RecProperties.PropRecKind.EveAlarmAutoReset, ref autoReset);
+            back.GetValue((int)RecProperties.PropRecKind.EveAlarmDisarmTime, ref disarm);
+            back.GetValue((int)RecProperties.PropRecKind.EveTermTrmOperationMode, ref trmMode);
+            back.GetValue((int)RecProperties.PropRecKind.EveSiteOperationMode, ref siteMode);
+            back.GetValue((int)RecProperties.PropRecKind.EveSiteRecCam, 1, 6, ref linked);
+            Assert.Equal(new[] { 35, 4, 2, 1, 1 }, new[] { autoReset, disarm, trmMode, siteMode, linked });
             back.GetValue((int)RecProperties.PropRecKind.NetTrnsLiveVideoResolution, ref resolution);
             back.GetValue(130, 1, ref size);
             back.GetValue((int)RecProperties.PropRecKind.NetTrnsLiveVideoQualityRecResolution, ref quality);

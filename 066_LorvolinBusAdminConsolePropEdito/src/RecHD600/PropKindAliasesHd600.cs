@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         public const int AlarmOutputSitePreset = (int)Kind.EveSiteCamPresetDisp;
         public const int AlarmOutputSiteMode = (int)Kind.EveSiteOperationMode;
         public const int AlarmOutputSiteAlarmOutputTerminal = (int)Kind.EveSiteCamOutput;
-        public const int AlarmOutputRecCamera = (int)Kind.EveSiteRecCam;
+        public const int AlarmOutputRecCamera = (int)Kind.EveSiteCamCh;
         public const int AlarmOutputRecCamerab = (int)Kind.EveSiteRecCam;
         public const int AlarmOutputRecCameraPreset = (int)Kind.EveSiteCamPresetDisp;
         public const int AlarmOutputTerminal = (int)Kind.EveSiteMonitorAction;
