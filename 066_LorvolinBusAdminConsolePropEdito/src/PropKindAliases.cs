@@ -22,7 +22,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     {
         public static class PropIndex
         {
-            public const int NWREC_ARRAY1_CMN0 = (int)RecProperties.PropRecKind.CamNetAddress;
+            public const int NWREC_ARRAY1_CMN0 = (int)RecProperties.PropRecKind.CamNetworkTbl;
             public const int NWREC_ARRAY1_CMN_CAM_IF = (int)RecProperties.PropRecKind.CamIfNo;
             public const int NWREC_ARRAY1_CMN_IPADDRESS = (int)RecProperties.PropRecKind.CamNetAddress;
             public const int NWREC_ARRAY1_CMN_PORT = (int)RecProperties.PropRecKind.CamNetPort;
@@ -35,8 +35,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             public const int NWREC_ARRAY1_CMN_RESOLUTION = (int)RecProperties.PropRecKind.CamNetResolve;
             public const int NWREC_ARRAY1_CMN_QUALITY = (int)RecProperties.PropRecKind.CamNetQuality;
             public const int NWREC_ARRAY1_CMN_MODEL = (int)RecProperties.PropRecKind.CamNetModel;
-            public const int NWREC_ARRAY1_CMN_MAKER = (int)RecProperties.PropRecKind.CamNetMakerV32;
-            public const int NWREC_IDX0_WORD_MAKER = (int)RecProperties.PropRecKind.CamNetMakerV32;
+            public const int NWREC_ARRAY1_CMN_MAKER = (int)RecProperties.PropRecKind.CamNetMaker;
+            public const int NWREC_IDX0_WORD_MAKER = (int)RecProperties.PropRecKind.CamNetMaker;
             public const int NWREC_ARRAY1_CMN_REG_COMPRESSION = (int)RecProperties.PropRecKind.CamNetCompress;
             public const int NWREC_IDX0_BASBASIC_ASPECTRATIO = (int)RecProperties.PropRecKind.SysBasAspectRatio;
         }
@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             public const int CAM_IMAGE_QUALITY = (int)RecProperties.PropRecKind.CamNetQuality;
             public const int CAM_PAIRING = (int)RecProperties.PropRecKind.CamNetPairingCam;
             public const int CAMERA_ID = (int)RecProperties.PropRecKind.CamNetModel;
-            public const int VENDOR = (int)RecProperties.PropRecKind.CamNetMakerV32;
+            public const int VENDOR = (int)RecProperties.PropRecKind.CamNetMaker;
             public const int COMPRESSION = (int)RecProperties.PropRecKind.CamNetCompress;
         }
     }
@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int NwCamUserName = (int)RecProperties.PropRecKind.CamNetUser;
         public const int NwCamPassword = (int)RecProperties.PropRecKind.CamNetPassword;
         public const int NwCamTimeZone = (int)RecProperties.PropRecKind.CamNetTimeZome;
-        public const int NwCamMaxArray = (int)RecProperties.PropRecKind.CamNetAddress;
+        public const int NwCamMaxArray = (int)RecProperties.PropRecKind.CamNetworkTbl;
         public const int NwCamIfType = (int)RecProperties.PropRecKind.CamNetModel;
         public const int NwCamManufacturer = (int)RecProperties.PropRecKind.CamNetMaker;
         public const int NwCamComp = (int)RecProperties.PropRecKind.CamNetCompress;
@@ -154,7 +154,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         public const int HOST_PRIORITY = (int)RecProperties.PropRecKind.UsrHostPriority;
         public const int HOST_START_MONITOR = (int)RecProperties.PropRecKind.UsrHostStartMoni;
         public const int CAM_PARTITION_INDEX = (int)RecProperties.PropRecKind.UsrHostCamPart;
-        public const int HOSTNAME = (int)RecProperties.PropRecKind.UsrHostIpAdr;
+        public const int HOSTNAME = (int)RecProperties.PropRecKind.UsrHostCamTbl;
         public const int HOST_USE = (int)RecProperties.PropRecKind.UsrHostTbl;
     }
     /// <summary>result of RecProperties calls</summary>
@@ -251,7 +251,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         }
         public static class ValDefine
         {
-            public const int ValCamSettingSize = (int)RecProperties.PropRecKind.CamNetAddress;
+            public const int ValCamSettingSize = (int)RecProperties.PropRecKind.CamNetworkTbl;
             public const int ValCamMaker = (int)RecProperties.PropRecKind.CamNetMaker;
             public const int ValCamModel = (int)RecProperties.PropRecKind.CamNetModel;
             public const int ValCamComp = (int)RecProperties.PropRecKind.CamNetCompress;
@@ -348,11 +348,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     /// <summary>ND400 camera registration dialog (v4.3)</summary>
     public static class PropKind
     {
-        public const int TYPE_NAME = (int)RecProperties.PropRecKind.CamNetMakerV32;
+        public const int TYPE_NAME = (int)RecProperties.PropRecKind.CamNetMaker;
         public const int OEM_MODEL_NAME = (int)RecProperties.PropRecKind.CamNetModel;
-        public const int MKV_MODEL = (int)RecProperties.PropRecKind.CamNetModel;
-        public const int MKV_TYPE = (int)RecProperties.PropRecKind.CamNetMakerV32;
-        public const int MKV_COMP_TYPE = (int)RecProperties.PropRecKind.CamNetModelCompressNd4;
+        public const int MKV_MODEL = (int)RecProperties.PropRecKind.CamNetworkTbl;
+        public const int MKV_TYPE = (int)RecProperties.PropRecKind.CamNetMaker;
+        public const int MKV_COMP_TYPE = (int)RecProperties.PropRecKind.CamNetCompress;
         public const int MKV_ADDRESS = (int)RecProperties.PropRecKind.CamNetAddress;
         public const int MKV_PORT = (int)RecProperties.PropRecKind.CamNetPort;
         public const int MKV_GROUP_NO = (int)RecProperties.PropRecKind.CamNetGroup;
@@ -384,7 +384,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
     {
         public static class ModelVer
         {
-            public const int V22 = (int)ModelVersionIds.ND40V22_1_305;
+            // the first version the editor opens with the V52 resolution list (CamNetResolveV52: RecPropertiesNd4V53x and later)
+            public const int V22 = (int)ModelVersionIds.ND40V53_0_302;
         }
     }
 }

@@ -62,6 +62,80 @@ namespace Lorvolin.Bus.Tests.PropEditor
             page.Controls.Find(name, true).Single().Text = text;
         }
 
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>Runs <paramref name="act"/> on each open form of type T from its own modal loop.</summary>
+        private static Timer OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) => { foreach (T f in Application.OpenForms.OfType<T>().ToList()) act(f); };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void Nd400V51CameraEditSavesTheChangedTitle()
+        {
+            RecPropertiesNd4V51x props = new RecPropertiesNd4V51x();
+            props.InitFuncs(false);
+            // camera 1: model/compression 108 (interface 17), port 80, quality 2, address, title, user, password
+            int[] kinds = { 191, 189, 195, 435 }, values = { 108, 17, 80, 2 };
+            for (int i = 0; i < kinds.Length; i++) Assert.Equal(0, props.SetValue(kinds[i], 0, values[i]));
+            int[] textKinds = { 194, 197, 198, 199 };
+            string[] texts = { "192.168.0.10", "Gate", "admin", "pass1" };
+            for (int i = 0; i < texts.Length; i++) Assert.Equal(0, props.SetValue(textKinds[i], 0, texts[i]));
+            string file = Path.Combine(m_dir, "nd4v51.bin");
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, "Nd4V51x", file }, false));
+
+            // The camera page lists the camera; its Edit dialog opens with it, the title is changed and saved.
+            PageRecCamRegistV43 page = ShowPage<PageRecCamRegistV43>();
+            ((ListView)page.Controls.Find("lstVwSetCam", true).Single()).Items[0].Selected = true;
+            Timer edit = OnDialog<CamRegistFormV43>(f =>
+            {
+                All(f).OfType<TextBox>().Single(t => t.Text == "Gate").Text = "Gate2";
+                ((Button)f.Controls.Find("btnSave", true).Single()).PerformClick();
+            });
+            ((Button)page.Controls.Find("btnEdit", true).Single()).PerformClick();
+            edit.Stop();
+
+            string saved = Path.Combine(m_dir, "saved.bin");
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, saved, MainApp.PropRec));
+            RecPropertiesNd4V51x back = new RecPropertiesNd4V51x();
+            back.InitFuncs(false);
+            Assert.True(new DataFileNd4V51x().Load((int)DataFileCtrl.FileType.Bin, saved, back));
+            string title = null, address = null;
+            back.GetValue((int)RecProperties.PropRecKind.CamNetTitle, 0, ref title);
+            back.GetValue((int)RecProperties.PropRecKind.CamNetAddress, 0, ref address);
+            Assert.Equal(new[] { "Gate2", "192.168.0.10" }, new[] { title, address });
+        }
+
+        [Fact]
+        public void Hd700DayProgramListIsHd700s()
+        {
+            RecPropertiesHd700v22x props = new RecPropertiesHd700v22x();
+            props.InitFuncs(false);
+            // the four programs' maximum rate: HD700's first choice at the default size (0 is none, the reader refuses it)
+            for (int i = 0; i < 4; i++) Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.SchCamMaxRecRate, i, 2));
+            string file = Path.Combine(m_dir, "hd700.bin");
+            Assert.True(new DataFileCtrlHd700v22x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, "HD700v22x", file }, false));
+
+            // A day's time table form opens its program list ("Label Display") with HD700's two-condition rates.
+            var day = new Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.SchTimeTblForm();
+            day.Show();
+            Application.DoEvents();
+            Type opened = null;
+            Timer list = OnDialog<Lorvolin.Bus.AdminConsole.PropEditor.RecHD600.SchProgramListForm>(f => { opened = f.GetType(); f.Close(); });
+            ((Button)day.Controls.Find("btnPgDisplay", true).Single()).PerformClick();
+            list.Stop();
+            day.Close();
+            Assert.Equal(typeof(Lorvolin.Bus.AdminConsole.PropEditor.RecHD700.SchProgramListFormHD700), opened);
+        }
+
         [Fact]
         public void OpensEditsAndSavesAnNd400File()
         {

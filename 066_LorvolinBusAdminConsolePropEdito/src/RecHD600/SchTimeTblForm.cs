@@ -429,7 +429,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // The program list dialog is modal and disposed right away, since nothing is read back
             // from it.
-            SchProgramListForm frm = new SchProgramListForm(this.comboPgSet.GetInternalVal());
+            SchProgramListForm frm = (MainApp.DevInfo.IndexModel == 4) ? new RecHD700.SchProgramListFormHD700(this.comboPgSet.GetInternalVal()) : new SchProgramListForm(this.comboPgSet.GetInternalVal());
             frm.ShowDialog();
             frm.Dispose();
         }
