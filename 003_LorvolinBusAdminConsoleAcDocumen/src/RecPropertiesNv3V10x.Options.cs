@@ -108,11 +108,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// 遠隔PCで自動時刻合せ
+        /// 遠隔PCで自動時刻合せ（bool の値：文字テーブル 687 のキー 0、1）
         /// </summary>
         protected virtual int GetOptMAINTAutoSetTimeNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { (int)RecTimeAdj.SetupOff, (int)RecTimeAdj.SetupSlave, (int)RecTimeAdj.SetupMaster };
+            propOptions = m_optOnOff;
             return 0;
         }
 
@@ -259,11 +259,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// GetOptNWNwMailSslNx4 と同じ選択肢
+        /// メール SSL（文字テーブル 621 のキー 0、1）
         /// </summary>
         protected virtual int GetOptNWNwMailSslNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 0, 1, 2 };
+            propOptions = m_optOnOff;
             return 0;
         }
 
@@ -371,11 +371,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// アラームホールド
+        /// アラームホールド（アラーム検知後の秒数：文字テーブル 564/835 のキー 2、3、5、10）
         /// </summary>
         protected virtual int GetOptRECEvtEvntCommAlmHoldNv3(ref int[] propOptions)
         {
-            propOptions = m_optOnOff;
+            propOptions = new int[] { 2, 3, 5, 10 };
             return 0;
         }
 
@@ -398,11 +398,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// 顔照合アラーム 動作モード
+        /// 顔照合アラーム 動作モード（文字テーブル 555/556、826/827 のキー 0、3）
         /// </summary>
         protected virtual int GetOptRECEvtFaceAlmAlmModeNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 0, 3, 4 };
+            propOptions = new int[] { 0, 3 };
             return 0;
         }
 
@@ -424,11 +424,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// GetOptRECEvtSchAdvRecCamAudioNx4 と同じ選択肢
+        /// カメラ単位の音声録音（文字テーブル 525/796 のキー 0、1）
         /// </summary>
         protected virtual int GetOptRECEvtSchAdvRecCamAudioNv3(ref int[] propOptions)
         {
-            propOptions = new int[] { 0, 1, 2 };
+            propOptions = m_optOnOff;
             return 0;
         }
 
@@ -483,21 +483,21 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// GetOptRECEvtTrmAlmAlmNoAlmOutNx4 と同じ選択肢
+        /// アラーム出力（入力）端子（文字テーブル 808、809、815、822 のキー 0、1）
         /// </summary>
         protected virtual int GetOptRECEvtTrmAlmAlmNoAlmOutNv3(ref int[] propOptions)
         {
-            propOptions = Range(0, 4);
+            propOptions = m_optOnOff;
             return 0;
         }
 
         /// <summary>
-        /// GetOptRECEvtTrmAlmAlmNoCamRecNx4 と同じ選択肢（0～カメラ数、末尾に 255）
+        /// 録画カメラ（0～カメラ数、末尾に複数カメラの 99：文字テーブル 810 のキー）
         /// </summary>
         protected virtual int GetOptRECEvtTrmAlmAlmNoCamRecNv3(ref int[] propOptions)
         {
             propOptions = Range(0, m_bCamMaxNumber + 1);
-            propOptions[propOptions.Length - 1] = 255;
+            propOptions[propOptions.Length - 1] = (int)RecEvntCamListNv3.CamListALL;
             return 0;
         }
 
@@ -511,19 +511,21 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// イベント後の追加録画時間
+        /// イベント後の追加録画時間（文字テーブル 504/775 のキー）
         /// </summary>
         protected virtual int GetOptRESAPosttimeNv3(ref int[] propOptions)
         {
-            return GetOptSchCamEvtPostTime(ref propOptions);
+            propOptions = new int[] { (int)RecRecTimeNv2.Setup2sec, (int)RecRecTimeNv2.Setup5sec, (int)RecRecTimeNv2.Setup10sec, (int)RecRecTimeNv2.Setup20sec, (int)RecRecTimeNv2.Setup30sec, (int)RecRecTimeNv2.Setup1min, (int)RecRecTimeNv2.Setup2min, (int)RecRecTimeNv2.Setup3min, (int)RecRecTimeNv2.Setup5min, (int)RecRecTimeNv2.Setup10min, (int)RecRecTimeNv2.Setup15min, (int)RecRecTimeNv2.SetupManual, (int)RecRecTimeNv2.SetupContinue };
+            return 0;
         }
 
         /// <summary>
-        /// イベント前の追加録画時間
+        /// イベント前の追加録画時間（文字テーブル 505/776 のキー）
         /// </summary>
         protected virtual int GetOptRESAPreTimetNv3(ref int[] propOptions)
         {
-            return GetOptSchCamEvtPreTime(ref propOptions);
+            propOptions = new int[] { (int)RecRecTimeNv2.SetupOff, (int)RecRecTimeNv2.Setup5sec, (int)RecRecTimeNv2.Setup10sec, (int)RecRecTimeNv2.Setup15sec };
+            return 0;
         }
 
         /// <summary>
@@ -561,11 +563,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// 基本クラスと同じ選択肢
+        /// 時刻の自動調整（bool の値：文字テーブル 483 のキー 0、1）
         /// </summary>
         protected virtual int GetOptSysDateTimeAdjModeNv3(ref int[] propOptions)
         {
-            return GetOptSysDateTimeAdjMode(ref propOptions);
+            propOptions = m_optOnOff;
+            return 0;
         }
 
         /// <summary>

@@ -1,13 +1,16 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using Lorvolin.Bus.AdminConsole.AcForms;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 {
     /// <summary>
     /// ユーザー登録（GetPageData_PageUserEntryView の行）：16 人分のユーザー ID・パスワード・認証レベル・アラームの表。
-    /// 表示するのは有効な枠（259）のユーザー。ID を入れた行だけを上から詰めて一覧（266～269）に戻す
-    /// （モデルは一覧の件数の枠を有効にする）。認証レベル・アラームの選択肢は 263・264 の行。
+    /// 表示するのは有効な枠（259）のユーザー。ID を入れた行を上から詰めて一覧（266、267）に戻す
+    /// （モデルは一覧の件数の枠を有効にする）。認証レベル・アラーム（268、269）はその後に ID のない行の値も
+    /// 続けて戻す（一覧の件数を超えた枠はモデルが初期値にする）。管理者の行（274）は管理者のページが戻す
+    /// （戻すとモデルが管理者の枠を登録済みにする）。認証レベル・アラームの選択肢は 263・264 の行。
     /// </summary>
     public class PageUserEntryView : PageItemListView
     {
@@ -95,6 +98,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             }
         }
 
+        public override bool GetPageData(ref PageDataDS pageDataDS)
+        {
+            PageDataDS.PageDataDTRow admin = FindRow(274);
+            if (admin != null)
+            {
+                this.PageDataDS.PageDataDT.Rows.Remove(admin);
+            }
+            return base.GetPageData(ref pageDataDS);
+        }
+
         protected override bool GetRowValue(PageDataDS.PageDataDTRow row)
         {
             switch (row.ItemID)
@@ -104,14 +117,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     List<string> passwords = new List<string>();
                     List<int> levels = new List<int>();
                     List<int> alarms = new List<int>();
-                    for (int i = 0; i < UserCount; i++)
+                    foreach (int i in Enumerable.Range(0, UserCount).OrderBy(n => _txtUser[n].Text.Length <= 0))
                     {
-                        if (_txtUser[i].Text.Length <= 0)
+                        if (_txtUser[i].Text.Length > 0)
                         {
-                            continue;
+                            users.Add(_txtUser[i].Text);
+                            passwords.Add(_txtPassword[i].Text);
                         }
-                        users.Add(_txtUser[i].Text);
-                        passwords.Add(_txtPassword[i].Text);
                         levels.Add(SelectedValue(_cmbLevel[i], _levels[i]));
                         alarms.Add(SelectedValue(_cmbAlarm[i], _alarms[i]));
                     }

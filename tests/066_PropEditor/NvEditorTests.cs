@@ -136,5 +136,84 @@ namespace Lorvolin.Bus.Tests.PropEditor
             back.GetValue((int)RecProperties.PropRecKind.NWNwNtpSvrAdrNv3, ref server);
             Assert.Equal("ntp.after.example", server);
         }
+
+        /// <summary>
+        /// Issue 58: the maintenance page's automatic time setting offers its text table's keys (0, 1),
+        /// and the chosen one is saved; the Users > User page, left untouched, leaves the users' start
+        /// monitors (0 in a new file; the model sets slots beyond the page's lists to 33) and the
+        /// admin's registration alone.
+        /// </summary>
+        [Fact]
+        public void AutoSetTimeIsChosenFromItsTableAndTheUserPageKeepsTheFile()
+        {
+            string file = Path.Combine(m_dir, "nv300users.bin");
+            RecPropertiesNv3V16x src = new RecPropertiesNv3V16x();
+            src.InitFuncs(false);
+            Assert.True(new DataFileNv30v14x().Save((int)DataFileCtrl.FileType.Bin, file, src));
+
+            string[] texts = null;
+            Func<PropEditorNVMainView, TabControl> tabs = m => Find<TabControl>(m);
+            Action<PropEditorNVMainView, int> menu = (m, tag) => Find<MenuSetupGroupView>(m).Controls.OfType<Button>().Single(b => (int)b.Tag == tag).PerformClick();
+            Action<PropEditorNVMainView, Type> tab = (m, page) => tabs(m).SelectedTab = tabs(m).TabPages.Cast<TabPage>().Single(t => t.Controls[0].GetType() == page);
+            // Users > User, then the maintenance menu (leaving a page saves it); the automatic time
+            // setting list is read and ON chosen; closing asks whether to save.
+            Action<PropEditorNVMainView>[] steps =
+            {
+                m => menu(m, 5),
+                m => tab(m, typeof(PageUserEntryView)),
+                m => menu(m, 6),
+                m =>
+                {
+                    ComboBoxExt auto = (ComboBoxExt)tabs(m).SelectedTab.Controls[0].Controls.Find("cmb_AutoSetTime", true).Single();
+                    texts = auto.Items.Cast<ComboItemInfo>().Select(i => i.Value + "=" + i.ValueString).ToArray();
+                    auto.SetInternalVal(1);
+                },
+                m => m.Close(),
+            };
+            int step = 0, ticks = 0;
+            Timer driver = new Timer { Interval = 300 };
+            driver.Tick += (s, e) =>
+            {
+                PropEditorNVMainView main = Application.OpenForms.OfType<PropEditorNVMainView>().FirstOrDefault(f => !f.InvokeRequired);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is PropEditorNVMainView) && !f.InvokeRequired);
+                Button[] buttons = (box != null) ? box.Controls.OfType<Button>().ToArray() : new Button[0];
+                if (main == null || ++ticks > 100 && ticks % 10 != 0)
+                {
+                    return;
+                }
+                if (buttons.Length > 0)
+                {
+                    // The question on closing is answered Yes; any other message (a refusal) No or
+                    // OK, and the run closes without saving.
+                    DialogResult answer = (step == steps.Length && ticks <= 100) ? DialogResult.Yes : DialogResult.No;
+                    step = steps.Length;
+                    (buttons.FirstOrDefault(b => b.DialogResult == answer || b.Text.Replace("&", "") == answer.ToString()) ?? buttons[0]).PerformClick();
+                }
+                else if (step < steps.Length || ticks > 100)
+                {
+                    main.BeginInvoke(steps[Math.Min(step++, steps.Length - 1)], main);
+                }
+            };
+            driver.Start();
+            int result = Program.Start(new[] { "0", "en", "P", Asm, "Nv3V170", file }, true);
+            driver.Stop();
+
+            Assert.Equal(0, result);
+            Assert.Equal(new[] { "0=OFF", "1=ON" }, texts);
+            RecPropertiesNv3V16x back = new RecPropertiesNv3V16x();
+            back.InitFuncs(false);
+            Assert.True(new DataFileNv30v14x().Load((int)DataFileCtrl.FileType.Bin, file, back));
+            bool on = false, admin = true;
+            back.GetValue((int)RecProperties.PropRecKind.MAINTAutoSetTimeNv3, ref on);
+            Assert.True(on);
+            back.GetValue((int)RecProperties.PropRecKind.USRAddAdminRegNv3, 0, ref admin);
+            Assert.False(admin);
+            int value = 0;
+            for (int i = 0; i < 16; i++)
+            {
+                back.GetValue((int)RecProperties.PropRecKind.USRAddUserStartMoniNv3, i, ref value);
+                Assert.Equal(0, value);
+            }
+        }
     }
 }
