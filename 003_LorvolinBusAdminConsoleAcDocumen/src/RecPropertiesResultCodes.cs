@@ -84,11 +84,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         PRMCHK_VALNETHTTPPORT = (int)RecProperties.PropRecKind.NetHttpProt,
         PRMCHK_VALNETFTPPORT = (int)RecProperties.PropRecKind.NetFtpProt,
         PRMCHK_VALEVESITEALMPORT = (int)RecProperties.PropRecKind.EveSiteAlmPort,
-        PRMCHK_VALUSERHOSTIPADR1 = 6,
-        PRMCHK_VALUSERHOSTIPADR2,
-        PRMCHK_VALUSERHOSTIPADR3,
-        PRMCHK_VALUSERHOSTIPADR4,
-        PRMCHK_VALUSERHOSTIPADR6,
+        // ChkValUsrHostIpAdr passes ADR1/ADR2/ADR4 to ChkStrings as the kinds of the first, middle and last octets.
+        PRMCHK_VALUSERHOSTIPADR1 = (int)RecProperties.PropRecKind.UsrHostIpAdr1Oct,
+        PRMCHK_VALUSERHOSTIPADR2 = (int)RecProperties.PropRecKind.UsrHostIpAdr,
+        PRMCHK_VALUSERHOSTIPADR3 = 8,
+        PRMCHK_VALUSERHOSTIPADR4 = (int)RecProperties.PropRecKind.UsrHostIpAdr4Oct,
+        PRMCHK_VALUSERHOSTIPADR6 = 10,
     }
 
     /// <summary>

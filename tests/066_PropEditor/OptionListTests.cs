@@ -83,6 +83,18 @@ namespace Lorvolin.Bus.Tests.PropEditor
         }
 
         [Fact]
+        public void Nd400HostAddressIsCheckedOctetByOctet()
+        {
+            // UsrHostForm's save checks the host address (ChkValUsrHostIpAdr): it threw for every address.
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            int kind = (int)RecProperties.PropRecKind.UsrHostIpAdr;
+            Assert.Equal(new[] { 0, 0, (int)ErrCodeProperty.PRMCHK_FIELDKIND },
+                new[] { props.CheckValue(kind, "192.168.0.10"), props.CheckValue(kind, "192.168.*.*"), props.CheckValue(kind, "192.*.1.*") });
+            Assert.NotEqual(0, props.CheckValue(kind, "300.1.1.1"));
+        }
+
+        [Fact]
         public void Nd400SpecialDayDatesAreNoneAndTheNineDayKinds()
         {
             RecordingPropertiesV55 props = new RecordingPropertiesV55();
