@@ -416,11 +416,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
 
         /// <summary>
-        /// 入力値チェック（文字列の入力制限）
+        /// 入力値チェック（プリセット、空は設定なし）
         /// </summary>
         protected virtual int ChkValDispNetLiveSeq1PresetDisp(int condition, string value)
         {
-            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ1_PRESETDISP, value);
+            return ChkPreset((int)EN_PROP_TAG.PROP_TAG_DISP_NET_LIVESEQ1_PRESETDISP, condition, value);
         }
 
         /// <summary>
@@ -468,7 +468,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int ChkValDispCamtitleDisplay(string value)
         {
-            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_CAMTITLE_DISPLAY, value);
+            int ret = ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_CAMTITLE_DISPLAY, value);
+            return ((int)ErrAcCommon.RC_ERR_OK == ret) ? (int)ErrAcCommon.RC_ERR_NONE : ret;
         }
 
         /// <summary>
@@ -476,7 +477,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int ChkValDispCamtitleEmbeddedRec(string value)
         {
-            return ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_CAMTITLE_EMBEDDED_REC, value);
+            int ret = ChkStrings((int)EN_PROP_TAG.PROP_TAG_DISP_CAMTITLE_EMBEDDED_REC, value);
+            return ((int)ErrAcCommon.RC_ERR_OK == ret) ? (int)ErrAcCommon.RC_ERR_NONE : ret;
         }
 
         /// <summary>
@@ -653,6 +655,15 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int ChkValUsrBasePSDataPSDuser(string value)
         {
             return ChkStrings((int)EN_PROP_TAG.PROP_TAG_USR_BAS_PSDATA_PSDUSER, value);
+        }
+
+        /// <summary>
+        /// 特別日の曜日（99:設定なし、表 152 の 1～9）
+        /// </summary>
+        protected override int GetOptSchSpecialDate(ref int[] propOptions)
+        {
+            propOptions = new int[] { (int)CommUtility.CalenderCfg.SpecialCircumstances, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+            return (int)RecPropResult.OK;
         }
     }
 }

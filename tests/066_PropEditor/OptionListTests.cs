@@ -95,6 +95,59 @@ namespace Lorvolin.Bus.Tests.PropEditor
         }
 
         [Fact]
+        public void Hd600SpecialDayLiveSequenceAndTitlesSaveUntouched()
+        {
+            // 1-screen live sequence step 1: CH1 with preset 3; camera 1 shows no title.
+            RecPropertiesHd600v22x props = new RecPropertiesHd600v22x();
+            props.InitFuncs(false);
+            props.SetValue(183, 0, 1);
+            props.SetValue(185, 0, "3");
+            for (int c = 0; c < 16; c++) props.SetValue(179, c, "REC" + c);
+            string file = Path.Combine(m_dir, "hd600.bin");
+            Assert.True(new DataFileCtrlHd600v22x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD600v22x", file }, false));
+
+            Hd600.PageRecDispCamTitle titles = new Hd600.PageRecDispCamTitle();
+            m_host.Controls.Add(titles);
+            m_host.Show();
+            Hd600.DispNetLiveSeqScrn1Form sequence = new Hd600.DispNetLiveSeqScrn1Form();
+            Hd600.SchSpDayForm day = new Hd600.SchSpDayForm { SpecialMonth = 3, SpecialDay = 20, SpecialDate = 8 };
+            Form[] forms = { sequence, day };
+            // Message boxes (a refused save) are closed, so a refusal ends as a failed assertion.
+            Timer closer = new Timer { Interval = 300 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != m_host && !forms.Contains(f)).ToList().ForEach(f => f.Close());
+            closer.Start();
+            try
+            {
+                foreach (Form f in forms) f.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { 99, 1, 2, 3, 4, 5, 6, 7, 8, 9 }, Combo(day, "comboDate").Items.Cast<ComboItemInfo>().Select(i => i.Value).ToArray());
+                foreach (Form f in forms)
+                {
+                    ((Button)f.Controls.Find("btnSave", true).Single()).PerformClick();
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }
+                Assert.Equal(8, day.SpecialDate);
+                Assert.True(titles.SaveProperties());
+            }
+            finally
+            {
+                closer.Stop();
+                foreach (Form f in forms) f.Dispose();
+            }
+
+            RecPropertiesHd600v22x back = new RecPropertiesHd600v22x();
+            back.InitFuncs(false);
+            Assert.True(new DataFileCtrlHd600v22x().Save((int)DataFileCtrl.FileType.Bin, file, MainApp.PropRec));
+            Assert.True(new DataFileCtrlHd600v22x().Load((int)DataFileCtrl.FileType.Bin, file, back));
+            int screen = -1;
+            string preset = null;
+            back.GetValue(183, 0, ref screen);
+            back.GetValue(185, 0, ref preset);
+            Assert.Equal("1 3", screen + " " + preset);
+        }
+
+        [Fact]
         public void Nd400SpecialDayDatesAreNoneAndTheNineDayKinds()
         {
             RecordingPropertiesV55 props = new RecordingPropertiesV55();
