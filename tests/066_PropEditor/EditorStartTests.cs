@@ -76,41 +76,63 @@ namespace Lorvolin.Bus.Tests.PropEditor
             return timer;
         }
 
-        [Fact]
-        public void Nd400V51CameraEditSavesTheChangedTitle()
+        /// <summary>
+        /// Opens a file holding camera 1 (model/compression 108, interface 17, port 80, quality 2, address,
+        /// title, user, password), changes its title in the camera page's Edit dialog, saves, and gives the
+        /// title and address read back from the written file.
+        /// </summary>
+        private string[] EditCameraTitle<TPage, TForm>(Func<RecProperties> create, DataFileCtrl io, string model)
+            where TPage : CommonPageSetup, new() where TForm : Form
         {
-            RecPropertiesNd4V51x props = new RecPropertiesNd4V51x();
+            RecProperties props = create();
             props.InitFuncs(false);
-            // camera 1: model/compression 108 (interface 17), port 80, quality 2, address, title, user, password
             int[] kinds = { 191, 189, 195, 435 }, values = { 108, 17, 80, 2 };
             for (int i = 0; i < kinds.Length; i++) Assert.Equal(0, props.SetValue(kinds[i], 0, values[i]));
             int[] textKinds = { 194, 197, 198, 199 };
             string[] texts = { "192.168.0.10", "Gate", "admin", "pass1" };
             for (int i = 0; i < texts.Length; i++) Assert.Equal(0, props.SetValue(textKinds[i], 0, texts[i]));
-            string file = Path.Combine(m_dir, "nd4v51.bin");
-            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, file, props));
-            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, "Nd4V51x", file }, false));
+            string file = Path.Combine(m_dir, "nd4.bin");
+            Assert.True(io.Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, model, file }, false));
 
             // The camera page lists the camera; its Edit dialog opens with it, the title is changed and saved.
-            PageRecCamRegistV43 page = ShowPage<PageRecCamRegistV43>();
+            TPage page = ShowPage<TPage>();
             ((ListView)page.Controls.Find("lstVwSetCam", true).Single()).Items[0].Selected = true;
-            Timer edit = OnDialog<CamRegistFormV43>(f =>
+            bool shown = false;
+            Timer edit = OnDialog<TForm>(f =>
             {
+                shown = true;
                 All(f).OfType<TextBox>().Single(t => t.Text == "Gate").Text = "Gate2";
                 ((Button)f.Controls.Find("btnSave", true).Single()).PerformClick();
             });
             ((Button)page.Controls.Find("btnEdit", true).Single()).PerformClick();
             edit.Stop();
+            Assert.True(shown);
 
             string saved = Path.Combine(m_dir, "saved.bin");
-            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, saved, MainApp.PropRec));
-            RecPropertiesNd4V51x back = new RecPropertiesNd4V51x();
+            Assert.True(io.Save((int)DataFileCtrl.FileType.Bin, saved, MainApp.PropRec));
+            RecProperties back = create();
             back.InitFuncs(false);
-            Assert.True(new DataFileNd4V51x().Load((int)DataFileCtrl.FileType.Bin, saved, back));
+            Assert.True(io.Load((int)DataFileCtrl.FileType.Bin, saved, back));
             string title = null, address = null;
             back.GetValue((int)RecProperties.PropRecKind.CamNetTitle, 0, ref title);
             back.GetValue((int)RecProperties.PropRecKind.CamNetAddress, 0, ref address);
-            Assert.Equal(new[] { "Gate2", "192.168.0.10" }, new[] { title, address });
+            return new[] { title, address };
+        }
+
+        [Fact]
+        public void Nd400V51CameraEditSavesTheChangedTitle()
+        {
+            Assert.Equal(new[] { "Gate2", "192.168.0.10" },
+                EditCameraTitle<PageRecCamRegistV43, CamRegistFormV43>(() => new RecPropertiesNd4V51x(), new DataFileNd4V51x(), "Nd4V51x"));
+        }
+
+        /// <summary>v3.2-v4.1 register cameras in the v3.2 form, which has no pairing camera (474 is v4.3's).</summary>
+        [Fact]
+        public void Nd400V32CameraEditSavesTheChangedTitle()
+        {
+            Assert.Equal(new[] { "Gate2", "192.168.0.10" },
+                EditCameraTitle<PageRecCamRegistV32, CamRegistFormV32>(() => new RecPropertiesNd4V32x(), new DataFileNd4V32x(), "Nd4V32x"));
         }
 
         [Fact]

@@ -95,6 +95,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         }
 
         /// <summary>
+        /// ペアリングカメラ(474)を持つ版か: Ver.4.3から。CamRegistFormV32 (Ver.3.2-4.1) は持たない
+        /// </summary>
+        protected virtual bool HasPairingCam
+        {
+            get { return true; }
+        }
+
+        /// <summary>
         /// CamRegistFormのコンストラクタ
         /// </summary>
         public CamRegistFormV43()
@@ -146,6 +154,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.labelResolve.Text = MainApp.WordCtrl.GetWord((int)WordIds.Resolve);
             this.labelQuality.Text = MainApp.WordCtrl.GetWord((int)WordIds.Quality);
             this.labelPairingCam.Text = MainApp.WordCtrl.GetWord((int)WordIds.PairingCam);
+            this.labelPairingCam.Visible = this.HasPairingCam;
         }
 
         /// <summary>
@@ -306,7 +315,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 画質
             this.SetupComboItemByOpt((int)PropKind.MKV_QUALITY, this.comboQuality);
             // マイク連携
-            this.SetupComboItemByOpt((int)PropKind.MKV_PAIRINGCAM, this.comboPairingCam);
+            if (this.HasPairingCam)
+            {
+                this.SetupComboItemByOpt((int)PropKind.MKV_PAIRINGCAM, this.comboPairingCam);
+            }
 
             // 左下のメーカー、モデル、圧縮方式
             EventHandler eventCompCb = new EventHandler(this.CompComboBox_SelectedIndexChanged);
@@ -502,6 +514,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 this.m_FormItemInfos[cmbidx].ComboPairingCam = this.comboPairingCam.Clone();
                 pnlWrap.Controls.Add(this.m_FormItemInfos[cmbidx].ComboPairingCam);
                 camLine.Controls.Add(pnlWrap);
+                pnlWrap.Visible = this.HasPairingCam;
 
                 this.panelRegCamTbl.Controls.Add(camLine);
                 // ---------
@@ -616,9 +629,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     this.m_RegistCamInfos[cmbidx].Quality = optHiIndex;
 
                     // マイク連携
-                    optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_PAIRINGCAM, cmbidx, ref optHiIndex);                    // 定義番号での値から、マイク連携の取得
-                    this.m_RegistCamInfos[cmbidx].PairingCam = optHiIndex;
+                    if (this.HasPairingCam)
+                    {
+                        optHiIndex = 0;
+                        MainApp.PropRec.GetValue((int)PropKind.MKV_PAIRINGCAM, cmbidx, ref optHiIndex);                    // 定義番号での値から、マイク連携の取得
+                        this.m_RegistCamInfos[cmbidx].PairingCam = optHiIndex;
+                    }
                 }
             }
 
@@ -1176,7 +1192,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
 
                 // マイク連携
-                if (this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == (int)MainApp.CameraModelVal.PANA_BB_SL100_FP)
+                if (this.HasPairingCam && this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == (int)MainApp.CameraModelVal.PANA_BB_SL100_FP)
                 {
                     pairingIndex = this.m_FormItemInfos[formLoop].ComboPairingCam.GetInternalVal();
                     // A pairing value of 0 means no partner, and no further check is made.

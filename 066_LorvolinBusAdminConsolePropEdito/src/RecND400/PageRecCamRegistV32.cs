@@ -248,7 +248,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         /// <param name="e">e</param>
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            var camRegistForm = new CamRegistFormV43(); // the v3.2 registration form: v4.3 holds its fields (RegistCamInfoV43 : RegistCamInfoV32)
+            var camRegistForm = new CamRegistFormV32();
             // Only Cancel skips the save; any other dialog result applies the registered camera
             // entries.
             if(DialogResult.Cancel == camRegistForm.ShowDialog())
