@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public enum AppErrDef
         {
             DOC_NO_ERR = 0,
-            DOC_ERR_INVALID_NOT_NULL_STR_OPTION = 1,
+            DOC_ERR_INVALID_NOT_NULL_STR_OPTION = (int)ErrAcCommon.RC_ERR_OK,
         }
 
         /// <summary>

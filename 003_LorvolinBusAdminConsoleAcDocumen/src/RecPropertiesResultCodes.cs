@@ -33,8 +33,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     public enum ErrAcCommon
     {
         RC_ERR_NONE = 0,
-        RC_ERR_OK,
-        RC_ERR_UNKNOWN,
+        // ChkStrings' empty optional field: the string checks of RecProperties.13/.14 compare it as 46.
+        RC_ERR_OK = 46,
+        RC_ERR_UNKNOWN = 2,
         RC_ERR_NODEF,
         RC_ERR_TYPE,
         RC_ERR_LEN,
@@ -89,7 +90,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         PRMCHK_VALUSERHOSTIPADR2 = (int)RecProperties.PropRecKind.UsrHostIpAdr,
         PRMCHK_VALUSERHOSTIPADR3 = 8,
         PRMCHK_VALUSERHOSTIPADR4 = (int)RecProperties.PropRecKind.UsrHostIpAdr4Oct,
-        PRMCHK_VALUSERHOSTIPADR6 = 10,
+        // ChkValUsrHostIpAdr reads ChkStrings' empty optional octet under this name.
+        PRMCHK_VALUSERHOSTIPADR6 = (int)ErrAcCommon.RC_ERR_OK,
     }
 
     /// <summary>
@@ -158,7 +160,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public enum STRING_CHECK
         {
             OK = 0,
-            EMPTY = 1,
+            EMPTY = (int)ErrAcCommon.RC_ERR_OK,
         }
     }
 

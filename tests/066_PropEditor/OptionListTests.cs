@@ -95,6 +95,20 @@ namespace Lorvolin.Bus.Tests.PropEditor
         }
 
         [Fact]
+        public void EmptyOptionalTextsPassTheirChecks()
+        {
+            // ChkStrings' empty optional result is the 46 that the string checks compare (DDNS user and
+            // password) and that the NV checks read under their own names (mail account).
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            RecPropertiesNv3V16x nv = new RecPropertiesNv3V16x();
+            nv.InitFuncs(false);
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { props.CheckValue(Common.eAD_NETWORK_DDNS_USER, ""),
+                props.CheckValue(Common.eAD_NETWORK_DDNS_PASSWORD, ""), nv.CheckValueEx(RecConstNv3V10x.CSEL_NW_MAIL_POP_ACCOUNT, "") });
+            Assert.NotEqual(0, props.CheckValue(Common.eAD_NETWORK_DDNS_USER, new string('a', 300)));
+        }
+
+        [Fact]
         public void Hd600SpecialDayLiveSequenceAndTitlesSaveUntouched()
         {
             // 1-screen live sequence step 1: CH1 with preset 3; camera 1 shows no title.
