@@ -145,10 +145,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
     /// <summary>IVideoActiveX.SetTitle's values, as the viewer writes them for the PC-MOR text
     /// (ImageAreaUC.PCMORTextDisplay: size 16, white 0x00ffffff on black 0, style 0); the
-    /// enhancement text's title id is a value of its own (the MOR text has id 4).</summary>
+    /// enhancement text's title id is 3, as ImageAreaUC.SetVisibilityEnhancement sets and deletes it
+    /// (the MOR text has id 4).</summary>
     internal static class VideoTitle
     {
-        internal enum TitlePosType { POS_2D_VISIBILITYENHANCEMENT = 100 }
+        internal enum TitlePosType { POS_2D_VISIBILITYENHANCEMENT = 3 }
         internal enum TitleSizeType { SIZE_16 = 16 }
         internal enum TitleColorType { COLOR_WHITE = 0x00ffffff, COLOR_BLACK = 0x00000000 }
         internal enum TitleOpaqueType { OPAQUE_OFF = 0 }
