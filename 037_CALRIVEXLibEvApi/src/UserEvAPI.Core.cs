@@ -655,12 +655,28 @@ namespace CALRIVEX.Lib.EvApi
             dib_header_t header = new dib_header_t();
             if (Library.EVAPI_GetDibSizedEx(evHandle, cameraId, BitmapBuffer, BitmapBufferSize, ref header, width, height) <= 0)
                 return false;
-            using (Bitmap bmp = new Bitmap(width, height, -stride, PixelFormat.Format24bppRgb, BitmapBuffer + stride * (height - 1)))
+            using (Bitmap bmp = DibToBitmap(BitmapBuffer, width, height))
             using (Graphics g = Graphics.FromHwnd(hWnd))
             {
                 g.DrawImage(bmp, 0, 0, width, height);
             }
             return true;
+        }
+
+        /// <summary>The bottom-up 24-bit DIB (rows of a 4-byte stride) copied into a bitmap of its own.</summary>
+        private static Bitmap DibToBitmap(IntPtr dib, int width, int height)
+        {
+            int stride = (width * 3 + 3) & ~3;
+            byte[] rows = new byte[stride * height];
+            Marshal.Copy(dib, rows, 0, rows.Length);
+            Bitmap bmp = new Bitmap(width, height, PixelFormat.Format24bppRgb);
+            BitmapData data = bmp.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
+            for (int y = 0; y < height; y++)
+            {
+                Marshal.Copy(rows, stride * (height - 1 - y), data.Scan0 + data.Stride * y, width * 3);
+            }
+            bmp.UnlockBits(data);
+            return bmp;
         }
 
         /// <summary>Drops to one frame a second once the low-rate time has passed.</summary>

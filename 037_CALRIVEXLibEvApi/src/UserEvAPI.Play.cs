@@ -281,10 +281,7 @@ namespace CALRIVEX.Lib.EvApi
                 {
                     return null;
                 }
-                using (Bitmap frame = new Bitmap(width, height, -stride, PixelFormat.Format24bppRgb, buffer + stride * (height - 1)))
-                {
-                    return new Bitmap(frame);
-                }
+                return DibToBitmap(buffer, width, height);
             }
             finally
             {

@@ -80,8 +80,9 @@ namespace Lorvolin.Bus.Tests.Asr500
         }
 
         /// <summary>
-        /// The viewer's clearing of a stopped area (ImageAreaUC2.ClearVideoImage): after the control's play is
-        /// stopped its window keeps what was drawn in it, and ClearVideoImage blanks it (pixels read from the screen).
+        /// The viewer's clearing of a stopped area (ImageAreaUC2.ClearVideoImage): the played frame is drawn in the
+        /// control's window and a snapshot holds it; after the play is stopped the window keeps it, and
+        /// ClearVideoImage blanks it (pixels read from the screen).
         /// </summary>
         [Fact]
         public void Asr500ClearVideoImageBlanksAStoppedPlay()
@@ -104,8 +105,13 @@ namespace Lorvolin.Bus.Tests.Asr500
                 Assert.True(control.svOpen());
                 Assert.Equal(0, control.Play(string.Empty));
                 for (DateTime end = DateTime.Now.AddSeconds(0.5); DateTime.Now < end; Thread.Sleep(10)) { Application.DoEvents(); }
-                Assert.Equal(0, control.StopPlay());
-                Assert.NotEqual(0, shown());
+                using (Bitmap snapshot = (Bitmap)control.SnapShot())
+                {
+                    Assert.Equal(0, control.StopPlay());
+                    // the stand-in's frame: red = x, green = camera id * 40
+                    Assert.Equal(0x14C8, shown() >> 8);
+                    Assert.Equal(shown(), snapshot.GetPixel(20, 20).ToArgb() & 0xFFFFFF);
+                }
                 control.ClearVideoImage();
                 Assert.Equal(0, shown());
                 control.svClose();
