@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -273,6 +274,35 @@ namespace Lorvolin.Bus.Tests.VI
             Assert.Equal("Parking", titles[1].GetType().GetField("text").GetValue(titles[1]));
             Assert.Equal(0, video.DeleteTitle(1));
             Assert.Empty(titles);
+        }
+
+        /// <summary>
+        /// The viewer's camera texts (ImageAreaUC.22: a 640x480 position, the position type as align) are
+        /// drawn on a 320x240 picture at the scaled position, anchored by align, over the black border:
+        /// top-left in the picture's top-left corner, bottom-right in its bottom-right corner.
+        /// </summary>
+        [Fact]
+        public void VIVideoDrawsTheCameraTextsOnThePictureByTheirPosition()
+        {
+            VIVideo video = (VIVideo)FormatterServices.GetUninitializedObject(typeof(VIVideo));
+            GC.SuppressFinalize(video);
+            try { typeof(VIVideo).GetConstructor(Type.EmptyTypes).Invoke(video, null); } catch (TargetInvocationException) { }
+            Assert.Equal(0, video.SetTitle(1, "Parking", 6, 0, 0, null, 12, 0xffffff, 0, 0));
+            Assert.Equal(0, video.SetTitle(2, "Parking", 634, 480, 5, null, 12, 0xffffff, 0, 0));
+            using (Bitmap picture = new Bitmap(320, 240))
+            {
+                using (Graphics g = Graphics.FromImage(picture))
+                {
+                    g.Clear(Color.Gray);
+                    typeof(VIVideo).BaseType.GetMethod("DrawTitles", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(video, new object[] { g, IntPtr.Zero, new Rectangle(0, 0, 320, 240) });
+                }
+                // the white text and the black border, each within 60x30 of the corner
+                Func<int, int, Color, bool> drawn = (x0, y0, c) =>
+                    Enumerable.Range(x0, 60).Any(x => Enumerable.Range(y0, 30).Any(y => picture.GetPixel(x, y).ToArgb() == c.ToArgb()));
+                Assert.True(drawn(0, 0, Color.White) && drawn(0, 0, Color.Black));
+                Assert.True(drawn(260, 210, Color.White) && drawn(260, 210, Color.Black));
+            }
         }
     }
 }

@@ -302,7 +302,7 @@ namespace CALRIVEX.Lib.VIApi
                         dst = new Rectangle(x, y, w, h);
                     }
                     g.DrawImage(bmp, dst);
-                    DrawTitles(g, hWnd);
+                    DrawTitles(g, hWnd, dst);
                 }
             }
             finally
@@ -311,7 +311,12 @@ namespace CALRIVEX.Lib.VIApi
             }
         }
 
-        private void DrawTitles(Graphics g, IntPtr hWnd)
+        /// <summary>
+        /// Draws the titles on the picture's rectangle: each position is on a 640x480 canvas, the
+        /// text anchored by align (0-2 top, 3-5 bottom; left, centre, right by align % 3) and
+        /// drawn over its border colour at the eight one-pixel offsets.
+        /// </summary>
+        private void DrawTitles(Graphics g, IntPtr hWnd, Rectangle dst)
         {
             Dictionary<int, TitleOperaionInfo> table = TitleOperationInfoTable;
             foreach (MonitorInfoInternal mi in MonitorInfoList)
@@ -325,8 +330,17 @@ namespace CALRIVEX.Lib.VIApi
             {
                 using (Font font = new Font(string.IsNullOrEmpty(t.font) ? FontFamily.GenericSansSerif.Name : t.font, t.fontSize, (FontStyle)t.style))
                 using (SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(t.foreColor)))
+                using (SolidBrush border = new SolidBrush(ColorTranslator.FromWin32(t.borderColor)))
                 {
-                    g.DrawString(t.text, font, brush, t.xPosition, t.yPosition);
+                    SizeF size = g.MeasureString(t.text, font);
+                    float x = dst.X + t.xPosition * dst.Width / 640f - size.Width * (t.align % 3) / 2;
+                    float y = dst.Y + t.yPosition * dst.Height / 480f - (t.align > 2 ? size.Height : 0);
+                    for (int i = 0; i < 9; i++)
+                    {
+                        if (i != 4)
+                            g.DrawString(t.text, font, border, x + i % 3 - 1, y + i / 3 - 1);
+                    }
+                    g.DrawString(t.text, font, brush, x, y);
                 }
             }
         }
