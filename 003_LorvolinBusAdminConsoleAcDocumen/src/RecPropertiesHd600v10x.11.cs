@@ -1142,6 +1142,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             return 0;
         }
         /// <summary>
+        /// ホストIDのIPｱﾄﾞﾚｽ 正当性をチェックする: ND400's check with the octet rules above
+        /// </summary>
+        protected override int ChkValUsrHostIpAdr(string value)
+        {
+            return RecPropertiesV10.ChkHostIpAdr(ChkStrings, value);
+        }
+        /// <summary>
         /// 更新時のホスト名の TextProperty を取得
         /// </summary>
         /// <param name="properties">TextProperty を格納する TextProperty クラス の参照</param>

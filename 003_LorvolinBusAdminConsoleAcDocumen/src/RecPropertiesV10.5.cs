@@ -721,6 +721,15 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </returns>
         protected override int ChkValUsrHostIpAdr(string value)
         {
+            return ChkHostIpAdr(ChkStrings, value);
+        }
+
+        /// <summary>
+        /// The host address check, shared with HD600/HD700 (RecPropertiesHd600v10x), which hold the
+        /// same octet rules; chkStrings is the model's ChkStrings.
+        /// </summary>
+        internal static int ChkHostIpAdr(Func<int, string, int> chkStrings, string value)
+        {
             // flagA is the constant true that the all-zero test at the end is compared against.
             bool flagA = true;
             // Accepted forms are four dot-separated fields where "*" may stand for a whole field.
@@ -732,7 +741,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 return (int)ErrCodeProperty.PRMCHK_FIELDKIND;
             }
-            int ret = ChkStrings((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR1, strIp[0]);
+            int ret = chkStrings((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR1, strIp[0]);
             // When ChkStrings returns PRMCHK_VALUSERHOSTIPADR6 for any field, the whole method
             // returns PRMCHK_OK at once, and none of the later field or pattern checks run.
             if ((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR6 == ret)
@@ -747,7 +756,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // separately with their own property codes.
             for (int i = 1; i < strIp.Length - 1; i++)
             {
-                ret = ChkStrings((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR2, strIp[i]);
+                ret = chkStrings((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR2, strIp[i]);
                 {
                     if ((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR6 == ret)
                     {
@@ -765,7 +774,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     }
                 }
             }
-            ret = ChkStrings((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR4, strIp[3]);
+            ret = chkStrings((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR4, strIp[3]);
             if ((int)ErrCodeProperty.PRMCHK_VALUSERHOSTIPADR6 == ret)
             {
                 return (int)ErrCodeProperty.PRMCHK_OK;

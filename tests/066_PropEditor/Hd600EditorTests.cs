@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
     /// 004's HD600 writer, pages take edits (the image size, live resolution and quality lists with
     /// their texts; the event common, terminal and site pages' lists), and closing the editor with "Yes" writes them into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
     /// program takes the 1280x720 size (2) in its program list, which sets the maximum rate from the
-    /// video system, and closing writes it; a page refuses host authentication with no host; the ND400 basic page's
+    /// video system, and closing writes it; a page refuses host authentication with no host; the host address check (the host form's) takes 192.168.0.10 and 192.168.*.*, refuses octet 256; the ND400 basic page's
     /// choices carry their own texts.
     /// </summary>
     public class Hd600EditorTests : IDisposable
@@ -266,6 +266,15 @@ namespace Lorvolin.Bus.Tests.PropEditor
             bool hostAuth = true;
             MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, ref hostAuth);
             Assert.False(hostAuth);
+        }
+
+        [Fact]
+        public void Hd600HostAddressCheckTakesOctetsAndWildcards()
+        {
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD600v22x", WriteHd600() }, false));
+            int kind = (int)RecProperties.PropRecKind.UsrHostIpAdr;
+            Assert.Equal(new[] { 0, 0 }, new[] { MainApp.PropRec.CheckValue(kind, "192.168.0.10"), MainApp.PropRec.CheckValue(kind, "192.168.*.*") });
+            Assert.NotEqual(0, MainApp.PropRec.CheckValue(kind, "192.168.0.256"));
         }
 
         [Fact]
