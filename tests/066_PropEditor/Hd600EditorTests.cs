@@ -166,6 +166,8 @@ namespace Lorvolin.Bus.Tests.PropEditor
             Find<ComboBoxExt>(eve, "comboAlarmDisarmTime").SetInternalVal(4);
             Assert.True(eve.SaveProperties());
             Hd600.PageRecEveTrm trm = ShowPage<Hd600.PageRecEveTrm>();
+            // The camera list (table 65) names camera n, key n, as n.
+            Assert.Equal("3", Find<ComboBoxExt>(trm, "comboRecCam").Items.Cast<ComboItemInfo>().Single(i => 3 == i.Value).ValueString);
             Find<ComboBoxExt>(trm, "comboOperationMode").SetInternalVal(2);
             Assert.True(trm.SaveProperties());
             MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveSiteRecCam, 1, 6, 1); // site alarm 2 records camera 7
