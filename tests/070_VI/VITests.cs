@@ -278,8 +278,9 @@ namespace Lorvolin.Bus.Tests.VI
 
         /// <summary>
         /// The viewer's camera texts (ImageAreaUC.22: a 640x480 position, the position type as align) are
-        /// drawn on a 320x240 picture at the scaled position, anchored by align, over the black border:
-        /// top-left in the picture's top-left corner, bottom-right in its bottom-right corner.
+        /// drawn on a 320x240 picture at the scaled position and size, anchored by align, over the black
+        /// border: top-left in the picture's top-left corner, bottom-right in its bottom-right corner,
+        /// both whole at the viewer's default size 64.
         /// </summary>
         [Fact]
         public void VIVideoDrawsTheCameraTextsOnThePictureByTheirPosition()
@@ -287,8 +288,8 @@ namespace Lorvolin.Bus.Tests.VI
             VIVideo video = (VIVideo)FormatterServices.GetUninitializedObject(typeof(VIVideo));
             GC.SuppressFinalize(video);
             try { typeof(VIVideo).GetConstructor(Type.EmptyTypes).Invoke(video, null); } catch (TargetInvocationException) { }
-            Assert.Equal(0, video.SetTitle(1, "Parking", 6, 0, 0, null, 12, 0xffffff, 0, 0));
-            Assert.Equal(0, video.SetTitle(2, "Parking", 634, 480, 5, null, 12, 0xffffff, 0, 0));
+            Assert.Equal(0, video.SetTitle(1, "Entrance", 6, 0, 0, null, 64, 0xffffff, 0, 0));
+            Assert.Equal(0, video.SetTitle(2, "Entrance", 634, 480, 5, null, 64, 0xffffff, 0, 0));
             using (Bitmap picture = new Bitmap(320, 240))
             {
                 using (Graphics g = Graphics.FromImage(picture))
@@ -302,6 +303,9 @@ namespace Lorvolin.Bus.Tests.VI
                     Enumerable.Range(x0, 60).Any(x => Enumerable.Range(y0, 30).Any(y => picture.GetPixel(x, y).ToArgb() == c.ToArgb()));
                 Assert.True(drawn(0, 0, Color.White) && drawn(0, 0, Color.Black));
                 Assert.True(drawn(260, 210, Color.White) && drawn(260, 210, Color.Black));
+                // whole: nothing drawn on the picture's edges
+                Func<int, int, bool> bare = (x, y) => picture.GetPixel(x, y).ToArgb() == Color.Gray.ToArgb();
+                Assert.True(Enumerable.Range(0, 240).All(y => bare(0, y) && bare(319, y)) && Enumerable.Range(0, 320).All(x => bare(x, 0) && bare(x, 239)));
             }
         }
     }

@@ -312,9 +312,9 @@ namespace CALRIVEX.Lib.VIApi
         }
 
         /// <summary>
-        /// Draws the titles on the picture's rectangle: each position is on a 640x480 canvas, the
-        /// text anchored by align (0-2 top, 3-5 bottom; left, centre, right by align % 3) and
-        /// drawn over its border colour at the eight one-pixel offsets.
+        /// Draws the titles on the picture's rectangle: each position and font size is on a 640x480
+        /// canvas, scaled to the rectangle, the text anchored by align (0-2 top, 3-5 bottom; left,
+        /// centre, right by align % 3) and drawn over its border colour at the eight one-pixel offsets.
         /// </summary>
         private void DrawTitles(Graphics g, IntPtr hWnd, Rectangle dst)
         {
@@ -324,11 +324,11 @@ namespace CALRIVEX.Lib.VIApi
                 if (mi.BaseInfo.WindowHandle == hWnd)
                     table = mi.TitleOperationInfoTable;
             }
-            if (table == null)
+            if (table == null || dst.Height <= 0)
                 return;
             foreach (TitleOperaionInfo t in table.Values)
             {
-                using (Font font = new Font(string.IsNullOrEmpty(t.font) ? FontFamily.GenericSansSerif.Name : t.font, t.fontSize, (FontStyle)t.style))
+                using (Font font = new Font(string.IsNullOrEmpty(t.font) ? FontFamily.GenericSansSerif.Name : t.font, t.fontSize * dst.Height / 480f, (FontStyle)t.style))
                 using (SolidBrush brush = new SolidBrush(ColorTranslator.FromWin32(t.foreColor)))
                 using (SolidBrush border = new SolidBrush(ColorTranslator.FromWin32(t.borderColor)))
                 {
