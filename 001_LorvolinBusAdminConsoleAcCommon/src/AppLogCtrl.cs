@@ -131,14 +131,22 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                 dwTmpCount = (uint)(((bufLength-(int)1) >> 4) + 1);
                 do {
                     strDump += String.Format("{0:x2} {1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2} {7:x2}   {8:x2} {9:x2} {10:x2} {11:x2} {12:x2} {13:x2} {14:x2} {15:x2}\r\n",
-                        *(pbTmp - 1), *(pbTmp), *(pbTmp + 1), *(pbTmp + 2),
-                        *(pbTmp + 3), *(pbTmp + 4), *(pbTmp + 5), *(pbTmp + 6), *(pbTmp + 7), *(pbTmp + 8), *(pbTmp + 9),
-                        *(pbTmp + 10), *(pbTmp + 11), *(pbTmp + 12), *(pbTmp + 13), *(pbTmp + 14));
+                        ByteAt(buf, bufLength, pbTmp - 1), ByteAt(buf, bufLength, pbTmp), ByteAt(buf, bufLength, pbTmp + 1), ByteAt(buf, bufLength, pbTmp + 2),
+                        ByteAt(buf, bufLength, pbTmp + 3), ByteAt(buf, bufLength, pbTmp + 4), ByteAt(buf, bufLength, pbTmp + 5), ByteAt(buf, bufLength, pbTmp + 6), ByteAt(buf, bufLength, pbTmp + 7), ByteAt(buf, bufLength, pbTmp + 8), ByteAt(buf, bufLength, pbTmp + 9),
+                        ByteAt(buf, bufLength, pbTmp + 10), ByteAt(buf, bufLength, pbTmp + 11), ByteAt(buf, bufLength, pbTmp + 12), ByteAt(buf, bufLength, pbTmp + 13), ByteAt(buf, bufLength, pbTmp + 14));
                     pbTmp += 16;
                 } while (--dwTmpCount > 0);
             }
 
             return strDump;
+        }
+
+        /// <summary>
+        /// バッファ範囲内ならそのバイト値、範囲外なら空白を返す。
+        /// </summary>
+        private static unsafe object ByteAt(Byte* buf, Int32 bufLength, Byte* p)
+        {
+            return (p < buf + bufLength) ? (object)(*p) : "  ";
         }
 
         /// <summary>
