@@ -753,7 +753,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             //
             //  Mail Address
             //
-            if( o == Regex.IsMatch( addr, @"[0-9A-Za-z\._\-@]+" ) )
+            if( o == Regex.IsMatch( addr, @"^[0-9A-Za-z\._\-@]+$" ) )
             {
                 // This allows zero or one '@'. With one '@', it must not be the first or last
                 // character. A string with no '@' still returns RetFormatMail. For example, "a@b"
