@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin
         PP_ENABLE_RECORDING = 1 << 20,
         PP_ALARM_PORT_NUM = 1 << 21,
         PP_ALARM_RETRY_CNT = 1 << 22,
-        PP_ENABLE_SITE_ALARM = (1 << 23) | 1,
+        PP_ENABLE_SITE_ALARM = 1 << 23,
         PP_SITE_ALARM_PORT_NUM = 1 << 24,
         PP_ALL = 0xffffffff
     }
