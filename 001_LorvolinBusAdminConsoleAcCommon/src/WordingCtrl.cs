@@ -202,9 +202,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                         break;
                     }
 
-                    // A row with fewer columns than the chosen language's index throws here,
-                    // uncaught.
-                    strWord = strWords[j];
+                    // A row with fewer columns than the chosen language's index gives an empty
+                    // word.
+                    strWord = (j < strWords.Length) ? strWords[j] : String.Empty;
                     AdjustWording(ref strWord);
 
                     /** 単語管理テーブルに追加 **/
