@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 
 			XmlNode childNode;
 			childNode = node.FirstChild;
-			if(XmlNodeType.Text == childNode.NodeType)
+			if(null != childNode && XmlNodeType.Text == childNode.NodeType)
 			{
 				strValue = childNode.Value;
 			}
@@ -241,7 +241,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 		{
 			if(null != SelectSingleNode("//" + "xml_data" + "/" + strElementPath))
 			{
-				SetXmlAtt("//" + "xml_data" + "/" + strElementPath, strAtt, strValue);
+				((XmlElement)SelectSingleNode("//" + "xml_data" + "/" + strElementPath)).SetAttribute(strAtt, strValue);
 			}
             else
             {
@@ -265,6 +265,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                         node_parent.InsertAfter( newElement, node_parent.FirstChild);
                     }
                 }
+                node = this.SelectSingleNode("//" + "xml_data" + "/" + strElementPath);
+                ((XmlElement)node).SetAttribute(strAtt, strValue);
             }
             
             Save();
