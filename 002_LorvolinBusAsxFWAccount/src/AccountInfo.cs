@@ -88,9 +88,9 @@ namespace Lorvolin.Bus.Asx.FW.Account {
         /// </returns>
         public int CompareTo(IAccountInfo other) {
             foreach (string columnName in this.ColumnNames) {
-                // Same rule as in AccountInfoCollectionItem: a null on this side throws, and a
-                // null on the other side matches anything.
-                if (!this.Columns[columnName].Equals(other.Columns[columnName])) {
+                // A null on this side is compared without throwing, and a null on the other
+                // side matches anything.
+                if (!object.Equals(this.Columns[columnName], other.Columns[columnName])) {
                     if (other.Columns[columnName] != null) {
                         return COMPARE_OBJECT_UNMATCH;
                     }
