@@ -97,9 +97,9 @@ namespace Lorvolin.Bus.Asx.FW.Account {
             // Loops over this item's columns; other must have every one of them or the key lookup
             // throws.
             foreach (string columnName in this.ColumnNames) {
-                // Equals is called on this item's value, so a null here throws
-                // NullReferenceException.
-                if (!this.Columns[columnName].Equals(other.Columns[columnName])) {
+                // The static Equals is used, so a null value on this item is compared without
+                // throwing.
+                if (!object.Equals(this.Columns[columnName], other.Columns[columnName])) {
                     // A null value on the other side matches anything: a probe with only HWType
                     // and HWId set matches any CAMERA_PART_SEQ.
                     if (other.Columns[columnName] != null) {

@@ -200,8 +200,8 @@ namespace Lorvolin.Bus.Asx.FW.Account {
             EnableCameraInfo searchEquip = new EnableCameraInfo(this);
             searchEquip.HWType = hwType;
             searchEquip.HWId = hwId;
-            // Each stored item compares itself against the probe; a stored null value throws in
-            // Equals.
+            // Each stored item compares itself against the probe; a stored null value is
+            // compared without throwing.
             foreach (AccountInfoCollectionItem item in this.Items) {
                 if (item.CompareTo(searchEquip) == 0) {
                     return true;
