@@ -1612,7 +1612,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The byte cast keeps only the low 8 bits, so 300 is stored as 44.
             m_srvFtpAlmPre = (byte)value;
-            return 49;
+            return (int)AcErrorCode.ParseSucceeded;
         }
 
         /// <summary>
@@ -1622,7 +1622,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The byte cast keeps only the low 8 bits, so 256 is stored as 0.
             m_srvFtpAlmPost = (byte)value;
-            return 49;
+            return (int)AcErrorCode.ParseSucceeded;
         }
 
         /// <summary>
