@@ -288,6 +288,7 @@ public int SetValue( int propertyKind , byte[] itemValue )
    int retVal = 0;
    try {
       SetValArrayByte setVal = (SetValArrayByte) m_fSetValue[propertyKind];
+      m_flgChanged = true;	//変更有りフラグをON
       retVal = (int)setVal (itemValue);
    }
 	    catch (Exception eTemp) {
