@@ -977,12 +977,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             #region コールバックテーブルのコピー
 
-            // Each table is copied with Hashtable.Clone. That makes a new table holding the same
-            // keys and the same delegate or value objects. Tables that are null here stay
-            // unassigned in the target.
+            // The get and set tables are rebuilt on the target so their delegates act on the
+            // target's own fields. Other tables are copied with Hashtable.Clone, which makes a new
+            // table holding the same keys and the same delegate or value objects. Tables that are
+            // null here stay unassigned in the target.
             if (null != m_fGetValue)
             {
-                copyTargetObject.m_fGetValue = (Hashtable)m_fGetValue.Clone();
+                copyTargetObject.CreateGetValueTable();
             }
             if (null != m_tblCamMaker)
             {
@@ -998,7 +999,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             if (null != m_fSetValue)
             {
-                copyTargetObject.m_fSetValue = (Hashtable)m_fSetValue.Clone();
+                copyTargetObject.CreateSetValueTable();
             }
             
             // The change state moves with the copy, so a copy of an edited instance also reports
