@@ -26,11 +26,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 ++i;
             } while (i < 16);
 
-            // A zero value leaves every flag cleared. A non-zero value marks the entry at trmIndex
-            // itself, not the entry at value - 1.
+            // A zero value leaves every flag cleared. A non-zero value marks the entry at
+            // value - 1.
             if (0 != value)
             {
-                m_eveAlarmTrmCmd[trmIndex].RecOnOff[trmIndex] = (byte)1;
+                m_eveAlarmTrmCmd[trmIndex].RecOnOff[value - 1] = (byte)1;
             }
 
             return 0;
@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         /// <summary>
         /// Sets the site's record channel and resets its 16 flags. A non-zero value marks the flag
-        /// at siteIndex, not the one derived from value.
+        /// at value - 1.
         /// </summary>
         protected override int SetValEveSiteCamCh(int siteIndex, int value)
         {
@@ -175,7 +175,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             if (0 != value)
             {
-                m_eveAlarmSite[siteIndex].RecOnOff[siteIndex] = (byte)1;
+                m_eveAlarmSite[siteIndex].RecOnOff[value - 1] = (byte)1;
             }
 
             return 0;
@@ -545,18 +545,16 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             //main処理
             vmdArea = new Rectangle();
-            // Walk areas 0 to vmdAreaCountMax - 1 of this VMD entry. The scan stops at the first
-            // one equal to the off-state rectangle.
+            // Walk areas 0 to vmdAreaCountMax - 1 of this VMD entry and count those that differ
+            // from the off-state rectangle.
             for (vmdAreaIndexLocal = 0; vmdAreaIndexLocal < vmdAreaCountMax; ++vmdAreaIndexLocal)
             {
                 GetValue(PropIndexNW30.VMD_AREA, vmdIndex, vmdAreaIndexLocal, ref vmdArea);//VmdArea矩形取得
 
-                // A match sets the count to 1 and ends the loop. The count is therefore only ever
-                // 0 or 1, never the number of matching areas.
-                if (true == rectangleDisabled.Equals(vmdArea))
+                // Every area not equal to the off-state rectangle is counted as enabled.
+                if (false == rectangleDisabled.Equals(vmdArea))
                 {
-                    vmdAreaCount = 1;
-                    break;
+                    ++vmdAreaCount;
                 }
             }
 
