@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // ディスプレイ／録画時のカメラタイトル
             this.m_DispCamtitleDisplay = new string[N_DISPLAY_ENABLE_CAMERA];
 
-            for (int i = 0; i < this.m_DispMon2LiveSequence.Length; i++)
+            for (int i = 0; i < this.m_DispCamtitleDisplay.Length; i++)
             {
                 this.m_DispCamtitleDisplay[i] = String.Empty;
             }
@@ -156,7 +156,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // ディスプレイ／録画埋込み時のカメラタイトル
             this.m_DispCamtitleEmbeddedRec = new string[N_DISPLAY_ENABLE_CAMERA];
 
-            for (int i = 0; i < this.m_DispMon2LiveSequence.Length; i++)
+            for (int i = 0; i < this.m_DispCamtitleEmbeddedRec.Length; i++)
             {
                 this.m_DispCamtitleEmbeddedRec[i] = String.Empty;
             }
