@@ -889,9 +889,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 ret.Add(propOptions[i]);
             }
-            // Five groups of 17, 33, 34, 35, 36 are appended, giving 25 entries. These sit next to
-            // the 25 values appended by GetOptCamNetModelCompress in this order, but 165 to 169
-            // get no group of their own.
+            // Six groups of 17, 33, 34, 35, 36 are appended, giving 30 entries. These sit next to
+            // the 30 values appended by GetOptCamNetModelCompress in this order, with the last
+            // group for 165 to 169.
+            ret.Add(17); ret.Add(33); ret.Add(34); ret.Add(35); ret.Add(36);
             ret.Add(17); ret.Add(33); ret.Add(34); ret.Add(35); ret.Add(36);
             ret.Add(17); ret.Add(33); ret.Add(34); ret.Add(35); ret.Add(36);
             ret.Add(17); ret.Add(33); ret.Add(34); ret.Add(35); ret.Add(36);
