@@ -1200,7 +1200,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:異常</returns>
         protected override int GetOptSchCamEvtPreRate(int condition, ref int[] propOptions)
         {
-            if (!m_tblRateType1.Contains(condition))
+            if (!m_tblRateType4.Contains(condition))
             {
                 return (int)ErrCodeProperty.PRMCHK_RESERVED;
             }
