@@ -429,7 +429,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             for (j = 0; j < m_schTimeTable.GetLength(1); j++)
             {
                 IsEmptySchTimePeriodTblDisp(index, j, ref flgEmpty);
-                if (isNotEmptyTime == flgEmpty)
+                if (isNotEmptyTime != flgEmpty)
                 {
                     break;
                 }
