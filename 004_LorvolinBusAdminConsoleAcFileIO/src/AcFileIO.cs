@@ -299,8 +299,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         public virtual int GetVersion(
             VersionUpFile.VersionUpFileType verUpFileType, ModelRecorder modelNo, ref int major, ref int minor)
         {
-            // Builds integer major and minor values from the string split. Convert.ToInt32 throws
-            // if either part has no digits, for example a minor of just "*".
+            // Builds integer major and minor values from the string split. A part with no digits,
+            // for example a minor of just "*", gives 0.
             string strTempMinor = null;
             string strTempMajor = null;
             int nRet;
@@ -326,8 +326,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 strTempMinor = strTempMinor[0] + "9";
             }
 
-            major = Convert.ToInt32(RemoveCharExceptForNumeric(strTempMajor));
-            minor = Convert.ToInt32(RemoveCharExceptForNumeric(strTempMinor));
+            string strNumMajor = RemoveCharExceptForNumeric(strTempMajor);
+            string strNumMinor = RemoveCharExceptForNumeric(strTempMinor);
+            major = (0 < strNumMajor.Length) ? Convert.ToInt32(strNumMajor) : 0;
+            minor = (0 < strNumMinor.Length) ? Convert.ToInt32(strNumMinor) : 0;
 
             return MakeDllRetCode(3000, 3000);
         }
@@ -477,7 +479,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             }
 
             // "VER4.51" gives "4.51". A 'V' followed by neither 'E' nor "ER" drops only the 'V'.
-            // "VEX" matches none of these and leaves versionStr null.
+            // "VEX" matches none of these and is rejected.
             if (buf[0] == 'V')
             {
                 if (buf[1] == 'E')
@@ -485,6 +487,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     if (buf[2] == 'R')
                     {
                         versionStr = buf.Substring(3, buf.Length - 3);
+                    }
+                    else
+                    {
+                        return MakeDllRetCode(3005, 3013);
                     }
                 }
                 else
@@ -656,10 +662,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 return MakeDllRetCode(3007, 3021);
             }
 
-            // This decompression only tests whether the named file is a valid archive. The version
-            // lookups below use this instance's own m_gzipFileCtrl.
+            // This decompression tests whether the named file is a valid archive. The version
+            // lookups below read the same decompressed package.
+            GZipFileControl wSystemGZip = new GZipFileControl();
             int nRetCode
-                 = new GZipFileControl().Decompress(systemVersionUpFileName);
+                 = wSystemGZip.Decompress(systemVersionUpFileName);
             if (!FileCtrl.IsSuccess(nRetCode))
             {
                 return MakeDllRetCode(3007, FileCtrl.GetDllErrDetail(nRetCode));
@@ -678,10 +685,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                         };
             ModelRecorder modelNo = ModelRecorder.MODEL_INVALID;
 
+            VersionUpFile wSystemFile = new VersionUpFile(systemVersionUpFileName);
+            wSystemFile.m_gzipFileCtrl = wSystemGZip;
+
             // 最後に取得できたモデルを採用する
             for (int I = 0; I < modelReg.Length; I++)
             {
-                nRetCode = GetVersion(
+                nRetCode = wSystemFile.GetVersion(
                                         VersionUpFile.VersionUpFileType.System,
                                         modelReg[I],
                                         ref systemVer);
@@ -860,8 +870,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// <param name="strMinor">[out] マイナー文字列。</param>
         public void SplitVersionMno(string strVer, ref string strMajor, ref string strMinor)
         {
-            // Only dot blocks 1 to 3 are joined into the minor. More blocks are ignored, and fewer
-            // than four blocks make split[i] go past the end of the array.
+            // Only dot blocks 1 to 3 are joined into the minor. More blocks are ignored, and with
+            // fewer than four blocks only those present are joined.
             bool bRet = true;
             int  nCnt = 4;
             if (bRet != string.IsNullOrEmpty(strVer))
@@ -893,7 +903,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                     // "4.31.1.0.1" gives major "4" and minor "3110". The minor is not cut to two
                     // characters, unlike in SplitVersion.
-                    for (int i = 2; i < nCnt; i++)
+                    for (int i = 2; i < nCnt && i < split.Length; i++)
                     {
                         strMinor = strMinor + split[i];
                     }
@@ -1001,12 +1011,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             }
             version = string.Empty;
             // Device kinds 0 and 1 skip the HD300 handling and take the version from the second
-            // '_' block.
+            // '_' block, and so do models 12 to 21 and 82 to 86 of the other kinds.
             if (0 != deviceKind && 1 != deviceKind)
             {
-                if (12 < modelNo || 21 > modelNo)
+                if (12 > modelNo || 21 < modelNo)
                 {
-                    if (82 < modelNo || 86 > modelNo)
+                    if (82 > modelNo || 86 < modelNo)
                     {
                         // Only device kind 3 goes on to HD300 name parsing. Other kinds are
                         // rejected as an unknown model.
