@@ -104,22 +104,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			// A null strTextBuf throws here, outside any try block, so the caller receives the
 			// exception instead of a code.
 			byte[] bytes = code.GetBytes(strTextBuf);
-			int length = bytes.Length;
-			char[] charArray = new char[length];
-			int num = 0;
-			if (0 < length)
-			{
-				do
-				{
-					// Each encoded byte becomes one char with the same value from 0 to 255. The
-					// string overload then writes those chars with its own writer.
-					charArray[num] = Convert.ToChar(bytes[num]);
-					int num1 = num;
-					num = num1 + 1;
-				}
-				while (num < length);
-			}
-			return this.Save(new string(charArray), strPathFile);
+			// The encoded bytes are written as they are by the binary overload.
+			return this.Save(bytes, strPathFile);
 		}
 
 		/// <summary>
