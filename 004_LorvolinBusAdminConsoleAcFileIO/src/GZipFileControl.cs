@@ -206,6 +206,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     // TopMatch tests only the block start, so the name must begin at a 512-byte
                     // boundary.
                     topPos = FindByteArray(_decompGZipFile, fileNameCmp, findPos, namelen, FindOption.TopMatch);
+                    if (0 <= topPos && namelen < 100 && (topPos + namelen >= decomArraryLength || 0 != _decompGZipFile[topPos + namelen]))
+                    {
+                        topPos = -1;
+                    }
                     if (0 <= topPos)
                     {
                         // 正常にヒット
@@ -239,7 +243,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
 
                     // ファイルサイズ確定
-                    size = Convert.ToInt32(sizeArry);
+                    size = Convert.ToInt32(sizeArry.Trim('\0', ' '), 8);
                     // Rejects a size that would run past the end of the decompressed data after
                     // the header.
                     if (size < 0 || size > decomArraryLength - (findPos + 512))
