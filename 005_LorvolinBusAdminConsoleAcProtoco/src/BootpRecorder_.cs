@@ -701,9 +701,9 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                         recCameraInfoMacAddr[j] = pCamera[OSET_MAC_ADDRESS + j];
                     }
                     recCameraInfo.MacAddr = recCameraInfoMacAddr;                    
-                    // This reads the camera HTTP port as stored, without Htons, unlike the two
-                    // port blocks above.
-                    recCameraInfo.HttpPortNo = (int)(*(ushort*)(pCamera + OSET_HTTP_PORT_NO));
+                    // This reads the camera HTTP port through Htons, like the two port blocks
+                    // above.
+                    recCameraInfo.HttpPortNo = (int)Htons(*(ushort*)(pCamera + OSET_HTTP_PORT_NO));
                     recCameraInfo.EnableDhcp = (pCamera[OSET_DHCP_ENABLE] == 0x00) ? false : true;
                     recCameraInfo.DeviceState = pCamera[OSET_DEVICE_STATE];
                     recCameraInfo.ModelName = ReadModelName(pCamera + OSET_MODEL_NAME);
