@@ -223,6 +223,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             // The copy shares the same ArrayList instance with the source, so changes to the
             // blocks through either object are seen by both.
             m_pCodeBlocks = src.m_pCodeBlocks;
+            m_OperationCode = src.m_OperationCode;
+            m_Condition = src.m_Condition;
+            m_ErrorInformation = src.m_ErrorInformation;
+            m_RetValue = src.m_RetValue;
+            HttpsState = src.HttpsState;
         }
 
         /////////////////////////////////////////////////////////////////////////////
