@@ -183,9 +183,14 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                     }
                     
                     gwIpAddrInt = 0;
-                    if( 0 < GWAddressCollection.Count )
+                    int gwCnt = 0;
+                    while ((gwCnt < GWAddressCollection.Count) && (AddressFamily.InterNetwork != GWAddressCollection[gwCnt].Address.AddressFamily))
                     {
-                        gwIpAddr = GWAddressCollection[0].Address;
+                        gwCnt++;
+                    }
+                    if( gwCnt < GWAddressCollection.Count )
+                    {
+                        gwIpAddr = GWAddressCollection[gwCnt].Address;
                         ipByte = gwIpAddr.GetAddressBytes();
                         gwIpAddrInt = ((((ipByte[3] << 8) | ipByte[2]) << 8) | ipByte[1]) << 8 | ipByte[0];
                     }
