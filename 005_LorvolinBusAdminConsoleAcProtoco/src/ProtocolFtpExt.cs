@@ -37,6 +37,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         private int     m_iRetValue     = 0;        //!< サーバーからのリプライコード
         private bool    m_bLoggedIn     = false;    //!< ログイン成功
         private string  m_sReply        = null;
+        private string  m_sPending      = string.Empty;   // 前回の受信で読み残した応答
 
         private string  m_strUserName   = string.Empty;   // Login時のUserName
         private string  m_strPassword   = string.Empty;   // login時のpassword
@@ -874,6 +875,10 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
                 return ((Int32)HttpStateCode.SYSTEM_ERROR);
             }
+            finally
+            {
+                if (null != outputStream) outputStream.Close();
+            }
             #endregion
 
             return((Int32)FtpStateCode.SUCCESS);
@@ -976,7 +981,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                     // from that point, so only the remainder is sent. For example, a 10000-byte
                     // local file with 4096 bytes on the server sends "REST 4096" and then 5904
                     // bytes, which is 11 full 512-byte blocks and one of 272.
-                    sockCreate = GetFileSize(strFtpFileName, ref lOffset);
+                    sockCreate = GetFileSize(Path.GetFileName(strFtpFileName), ref lOffset);
                     if( (Int32)FtpStateCode.SUCCESS != sockCreate )
                     {
                         CloseDataSocket(m_pPassiveSocket);
@@ -1012,6 +1017,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             }
 
             // サーバーへ STOR コマンドを送信し、ファイルのアップロードを要求する
+            // Only the file name is sent, into the current remote folder: callers change folder first
+            // and may pass a local path as the remote name. SIZE above asks for the same name.
             string command2 = string.Format ("STOR {0:s}", Path.GetFileName(strFtpFileName) );
 
             if (false == SendCommand(command2))
@@ -1228,8 +1235,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             try
             {
                 // ReadReply clears m_sMes before calling with false, and the continuation call
-                // passes true. Either way each reply starts from an empty accumulator.
+                // passes true. Either way each reply starts from the text left over from the
+                // previous receive, if any.
                 if (bClearMes) m_sMes = "";
+                m_sMes     = string.Concat(m_sMes + m_sPending);
+                m_sPending = string.Empty;
+                bool bLineReady = m_sMes.EndsWith("\n");
 
                 string strMessage = string.Empty;
                 Int32  nIndex     = 0;
@@ -1237,6 +1248,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
                 for (;;)
                 {
+                    if (bLineReady) break;
                     // 受信した転送文字列の読み出し開始
                     Array.Clear(m_aBuffer, 0, (Int32)MaxSize.BlockSize );
 
@@ -1275,12 +1287,20 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 // line such as "220 ready\r\n" gives two elements, so element 0 is used.
                 if( arrLength > 2 )
                 {
-                    m_sMes = arrResultLines[arrLength - 2];
+                    nIndex = arrLength - 2;
                 }
                 else
                 {
-                    m_sMes = arrResultLines[0];
+                    nIndex = 0;
                 }
+                // 複数の応答を同時に受信した場合は最初の応答の終了行を採用し、残りは次回の読み出しに回す
+                string strEnd = (3 <= arrResultLines[0].Length) ? arrResultLines[0].Substring(0, 3) + " " : null;
+                for (Int32 nLine = 0; null != strEnd && nLine < nIndex; nLine++)
+                {
+                    if (arrResultLines[nLine].StartsWith(strEnd)) { nIndex = nLine; break; }
+                }
+                m_sPending = string.Join("\r\n", arrResultLines, nIndex + 1, arrLength - nIndex - 1);
+                m_sMes = arrResultLines[nIndex];
 
                 // A fourth character other than a space marks a multi-line reply, such as "220-"
                 // followed by further lines. The recursive call clears the buffer and reads the
@@ -1371,6 +1391,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 }
 
                 m_objClientSocket = null;
+                m_sPending = string.Empty;
                 m_bLoggedIn = false;
             }
             catch (Exception)
