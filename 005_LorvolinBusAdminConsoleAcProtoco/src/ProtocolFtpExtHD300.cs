@@ -6,6 +6,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 {
 	public class ProtocolFtpExtHD300 : ProtocolFtpExt
 	{
+		// 前回の受信で読み残した行
+		private string m_strRest = string.Empty;
 
 		/// <summary>
 		/// HD300系向け拡張コンストラクタ（long）
@@ -73,21 +75,28 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
 				strTemp = String.Empty;
 
+				bool bPending = (m_strRest.IndexOf('\r') >= 0);
+				m_sMes += m_strRest;
+				m_strRest = string.Empty;
+
 				while (true)
 				{
 					//	Byte[]の掃除
 					Array.Clear(m_aBuffer, 0, 512);
 
-					int nRecvByte;
-					nRecvByte = m_objClientSocket.Receive(m_aBuffer, m_aBuffer.Length, SocketFlags.None);
-					this.m_iBytes = nRecvByte;
+					int nRecvByte = 0;
+					if (!bPending)
+					{
+						nRecvByte = m_objClientSocket.Receive(m_aBuffer, m_aBuffer.Length, SocketFlags.None);
+						this.m_iBytes = nRecvByte;
+					}
 
 					strTemp = ASCII.GetString(m_aBuffer, 0, nRecvByte);
 
 					m_sMes += strTemp;
 
 					//	残バイトがBuffer未満になったら受信メソッドは終了
-					if (m_iBytes < m_aBuffer.Length)
+					if (nRecvByte < m_aBuffer.Length)
 					{
 						//  GETメソッドのファイルの終端コード対応
 						if (!IsConnected)
@@ -101,8 +110,22 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 						}
 
 
-						// Only the first CR-separated line is kept, so with a multi-line reply the
-						// lines after the first are dropped.
+						// Only the first CR-separated line is returned; the lines after the
+						// reply are kept for the next call. A multi-line reply ("220-" up to
+						// "220 ") is returned as its first line and its other lines are dropped.
+						int nCr = m_sMes.IndexOf('\r');
+						if (nCr >= 4 && '-' == m_sMes[3])
+						{
+							int nEnd = m_sMes.IndexOf("\n" + m_sMes.Substring(0, 3) + " ");
+							nCr = (nEnd >= 0) ? m_sMes.IndexOf('\r', nEnd) : -1;
+						}
+						if (nCr >= 0)
+						{
+							m_strRest = m_sMes.Substring(nCr + 1);
+							if (m_strRest.StartsWith("\n"))
+								m_strRest = m_strRest.Substring(1);
+						}
+
 						aTemp = m_sMes.Split(new Char[] { '\r' });
 						int nLen = aTemp.Length;
 
