@@ -123,9 +123,9 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             }
             set   //SETアクセサ
             {
-                // The setter always uses the http scheme, whatever scheme the constructor used,
+                // The setter keeps the scheme already in use (http when none is set yet),
                 // and does not touch m_nPortNo.
-                this.m_BaseUri = new Uri(Uri.UriSchemeHttp + Uri.SchemeDelimiter + value);
+                this.m_BaseUri = new Uri(((null != this.m_BaseUri) ? this.m_BaseUri.Scheme : Uri.UriSchemeHttp) + Uri.SchemeDelimiter + value);
             }
         }
         /// <summary>
@@ -1310,7 +1310,15 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 resStream = ((HttpWebResponse)webRes).GetResponseStream();
 
                 // SBPPセッションと比較してここで詰まる場合は、CGIのページャーがムラのある状態で飛んでいる…
-                resData = Image.FromStream(resStream);
+                MemoryStream memStream = new MemoryStream();
+                byte[] aBuf = new byte[(int)StdProtocolCommon.MaxSize.ReadBytes];
+                int nLen;
+                while (0 < (nLen = resStream.Read(aBuf, 0, aBuf.Length)))
+                {
+                    memStream.Write(aBuf, 0, nLen);
+                }
+                memStream.Position = 0;
+                resData = Image.FromStream(memStream);
                 nRetStatus = (int)sc_statA.status_code_200;
             }
             catch (WebException eWebEx)
