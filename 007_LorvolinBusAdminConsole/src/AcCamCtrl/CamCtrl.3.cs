@@ -379,7 +379,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         lstPostContent.Add(new HttpContent(ProtocolHttp.ContentType.Text, "Randomnum", "9999999999999999"));
                         // retryCnt is declared outside the file loop and never reset, so all bin
                         // uploads in one call share five attempts; if all five fail with HTTP 500,
-                        // the loop ends without throwing and the reboot wait still runs.
+                        // 7060 is thrown after the loop and the reboot wait does not run.
                         while(retryCnt < 5)
                         {
                             retryCnt += 1;
@@ -400,6 +400,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 throw new AdminConsoleException(
                               MakeDllRetCode(7060, nResposeCode));
                             }
+                        }
+                        if (false == objAcHttp.IsSuccess(nCamResCode))
+                        {
+                            SharedInstance.AppLog.Write(string.Format("CGI Err: Uri:{0:s} cgi:{1:s} httpState:{2:d} httpRes:{3:s} .NetErrText{4:s}",
+                                objAcHttp.UriText, @"upload", nResposeCode, szResponseString, objAcProtocolHttp.LastOsError));
+                            throw new AdminConsoleException(MakeDllRetCode(7060, nResposeCode));
                         }
                     }
                     else
