@@ -567,6 +567,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // The image is copied into a new Bitmap so the result does not depend on the
                     // decoded source object.
                     imageBitmap = new System.Drawing.Bitmap(src);
+                    src.Dispose();
                     num = http.EncryptState;
                     // The encryption state of the last successful fetch is kept for later use.
                     m_nEncryptState = num;
