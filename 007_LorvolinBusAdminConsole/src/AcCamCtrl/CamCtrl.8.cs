@@ -141,6 +141,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 nRet = GetFTPInfo(ipAddr, strWinSavePath, strWinSaveFileName, camNetworkInfo, bHttps);
                 if (!IsSuccess(nRet))
                 {
+                    if (camNetworkInfo.CanAccessFtp == false)
+                    {
+                        SetFTPserver(ipAddr, 0, bHttps);
+                    }
                     return nRet;
                 }
 
@@ -244,6 +248,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 else
                 {
                     nRet = CreatePCSFile_MultiVer2(strWinSavePath, strWinSaveFileName, ref mbSetdata, ref numDataList, ref addDataList, ref sizeDataList, ref resCamEvrList);
+                }
+                if (!IsSuccess(nRet))
+                {
+                    return nRet;
                 }
 
                 //カメラ画面比較用のSetData保存
