@@ -82,6 +82,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 tmpFileName = tempDirPath + string.Format("\\" + m_NewSetupFileName);
 
                 //テンポラリ格納
+                if (true == File.Exists(tmpFileName))
+                {
+                    File.Delete(tmpFileName);
+                }
                 if (false == File.Exists(tmpFileName))
                 {
                     FileStream nwstream = new FileStream(tmpFileName, FileMode.Create, FileAccess.ReadWrite);
@@ -147,13 +151,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 nRet = ftp.ChangeDirectory(strDirPath);
                 if (false == ftp.IsSuccess(nRet))
                 {
-                    // 550 means the folder could not be entered. The session is then disconnected,
-                    // yet the uploads below still go through this same ftp object.
+                    // 550 means the folder could not be entered. It is tolerated: the session is
+                    // kept, and the uploads below run in the current folder.
                     if (550 != nRet)
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(DeviceCtrl.ErrCode.E_FTP_CHANGE_DIR, nRet));
                     }
-                    ftp.Disconnect();
                 }
 
 
@@ -181,11 +184,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     string tmpEx = Path.GetExtension(setupFileFullPath[i]);
                     // Only .conf files are uploaded, matched without regard to case.
-                    // strFileDataAll[i] is the local source and setupFileFullPath[i] the remote
+                    // setupFileFullPath[i] is both the local source and the remote
                     // name.
                     if (0 == String.Compare(tmpEx, ".conf", true, System.Globalization.CultureInfo.CurrentCulture))
                     {
-                        nRet = ftp.UploadFile(strFileDataAll[i], setupFileFullPath[i]);
+                        nRet = ftp.UploadFile(setupFileFullPath[i], setupFileFullPath[i]);
                         if (false == ftp.IsSuccess(nRet))
                         {
                             SharedInstance.AppLog.Write(
