@@ -273,9 +273,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5013, iRet));
                     }
-                    // After a 550 on the directory change, the session is disconnected but uploads
-                    // are still attempted below on that object.
+                    // After a 550 on the directory change, the session is disconnected and connected
+                    // again, and the uploads below run in the default folder.
                     objFlFtp.Disconnect();
+                    iRet = objFlFtp.Connect();
+                    if (!objFlFtp.IsSuccess(iRet))
+                    {
+                        throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5009, iRet));
+                    }
                 }
 
                 iRet = objFlFtp.UploadFile(setupFileFullPath, m_NewSetupFileName);
@@ -382,13 +387,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
                 }
 
-                // The temporary file and its per-IP folder are removed on every path.
+                // The temporary file is removed on every path, and its per-IP folder when empty.
                 // Directory.Delete throws if the folder is not empty.
                 if (!string.IsNullOrEmpty(setupFileFullPath) &&
                     File.Exists(setupFileFullPath) == true)
                 {
                     File.Delete(setupFileFullPath);
-                    if (Directory.Exists(dirname) == true)
+                    if (Directory.Exists(dirname) == true && Directory.GetFileSystemEntries(dirname).Length == 0)
                         Directory.Delete(dirname);
                 }
 
@@ -483,8 +488,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
 
                     // The FTP server is switched on (1) before the upload and off (0) afterwards
-                    // only if it was not reachable. If the upload fails, the throw skips the
-                    // switch-off.
+                    // only if it was not reachable. If the upload fails, it is switched off before
+                    // the throw.
                     if (camNwInfo.CanAccessFtp == false)
                     {
                         iRet = SetFTPserver(ipAddr, 1, bHttps);
@@ -498,6 +503,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iRet = UploadFTPInfoConf(ipAddr, data, strConfFileDataAll, camNwInfo, bHttps);
                     if (!DeviceCtrl.IsSuccess(iRet))
                     {
+                        if (camNwInfo.CanAccessFtp == false)
+                        {
+                            SetFTPserver(ipAddr, 0, bHttps);
+                        }
                         throw new AdminConsoleException(iRet);
                     }
 
