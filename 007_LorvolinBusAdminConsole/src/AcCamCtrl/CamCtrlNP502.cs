@@ -594,7 +594,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
                     else
                     {
-                        ftp.Disconnect();
+                        // The tolerated reply keeps the session open and continues.
                     }
                 }
 
@@ -1057,7 +1057,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         }
                         else
                         {
-                            ftp.Disconnect();
+                            // The tolerated reply keeps the session open and continues.
                         }
                     }
                 }
@@ -1385,7 +1385,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // tag and ending two characters before the line break. For example, with the
                     // tag at 10 and length 7, the value starts at 19. If the line break is at 24,
                     // the length is 24 - 2 - 19 = 3.
-                    p = strSetData.IndexOf(SET_BASIC_502_TBL[i], 0);//XMLタグ位置検索 基本設定  
+                    p = strSetData.IndexOf(SET_BASIC_502_TBL[i] + ",", 0);//XMLタグ位置検索 基本設定  
                     // Missing tags are skipped, so only the settings present in the file are sent.
                     if (0 <= p)
                     {
