@@ -246,8 +246,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 // Restores authentication to off whenever this method turned it on, even after a
-                // failure or an early return. Note that retDll is then forced to success, so on
-                // that path an earlier error code is replaced.
+                // failure or an early return. retDll is set to success only when no exception
+                // was caught, so an earlier error code is kept.
                 if (bAuthinit == false)
                 {
                     httpUser = new AcProtocol.ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
@@ -260,7 +260,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     responseString = string.Empty;
                     userUpdateParam = "user=0";
                     httpUser.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", userUpdateParam, ref statusCode, ref responseString, bHttps);
-                    retDll = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    if (ace == null && exp == null)
+                    {
+                        retDll = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    }
                 }
             }
 
