@@ -580,6 +580,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 //EVR要求アドレス取得
                 st = adata.IndexOf("class=\"CssTdLJ\">", 0); //置換え番号
+                st = adata.IndexOf("class=\"CssTdLJ\">", st + 1);
                 // 16 is the length of the marker class="CssTdLJ">, so this is the index of the
                 // first character inside the cell. The value runs up to the next '<'.
                 var iAdPt = st + 16; //43
