@@ -408,7 +408,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nRetCode = obProtFtp.ChangeDirectory(logInfo.DriveName);
                     if (obProtFtp.IsSuccess(nRetCode) == false)
                     {
-                        // A 550 on the directory change logs out instead of failing the call.
+                        // A 550 on the directory change does not fail the call: the session logs
+                        // out and in again, and the download runs from the login folder.
                         if (550 != nRetCode)
                         {
                             throw (new AdminConsoleException(DeviceCtrl.MakeDllRetCode(CommonDefine.LOCATION_GET_FTPINFO_CHG_FTPDIR_DRIVE, nRetCode)));
@@ -416,6 +417,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                         //550処理後の処理(=ログアウト)
                         obProtFtp.Disconnect();
+
+                        nRetCode = obProtFtp.Connect();
+                        if (obProtFtp.IsSuccess(nRetCode) == false)
+                        {
+                            throw (new AdminConsoleException(DeviceCtrl.MakeDllRetCode(CommonDefine.LOCATION_GET_FTPINFO_RELOGIN, nRetCode)));
+                        }
                     }
                 }
 
@@ -740,6 +747,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 {
                                     nStrStart = nStrHit + IMAGE_ADJUST_346_TBL[i].Length + 1;
                                     nStrSize = strSetData.IndexOf("\n", nStrStart) - 2 - nStrStart;
+                                    if (nStrSize < 0)
+                                    {
+                                        nStrSize = strSetData.IndexOf("\"", nStrStart) - nStrStart;
+                                    }
                                     tmpstrs = strSetData.Substring(nStrStart, nStrSize);
                                     strCGInmeTbl.Add(IMAGE_ADJUST_PARAM_346_TBL[i] + "=" + tmpstrs);
                                     break;
@@ -900,6 +911,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         nStrStart = nStrHit + PRIVACYMODE_346_TBL[i].Length + 2;
                         nStrSize = strSetData.IndexOf("\n", nStrStart) - 2 - nStrStart;
+                        if (nStrSize < 0)
+                        {
+                            nStrSize = strSetData.IndexOf("\"", nStrStart) - nStrStart;
+                        }
                         tmpstrs = strSetData.Substring(nStrStart, nStrSize);
                         strCGInmeTbl.Add(PRIVACYMODE_PARAM_346_TBL[i] + "=" + tmpstrs);
                     }
@@ -927,6 +942,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // quote, the same layout as the other keys.
                     nStrStart = nStrHit + 4 + 2;
                     nStrSize = strSetData.IndexOf("\n", nStrStart) - 2 - nStrStart;
+                    if (nStrSize < 0)
+                    {
+                        nStrSize = strSetData.IndexOf("\"", nStrStart) - nStrStart;
+                    }
                     tmpstrs = strSetData.Substring(nStrStart, nStrSize);
                     nSetIndex++;  // setコマンド送信数更新
                     hitCGIArray.Add(1); // substartのRequest
@@ -951,6 +970,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         if (nStrSize == 0)
                         {
                             nStrSize = 2;
+                        }
+                        if (nStrSize < 0)
+                        {
+                            nStrSize = strSetData.IndexOf("\"", nStrStart) - nStrStart;
                         }
                         tmpstrs = strSetData.Substring(nStrStart, nStrSize);
                         strCGInmeTbl.Add(VMDAREA_PARAM_346_TBL[i] + "=" + tmpstrs);
