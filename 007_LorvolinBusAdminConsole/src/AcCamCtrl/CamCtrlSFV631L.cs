@@ -236,6 +236,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             bool bBasicAuthTmp = false;
             http = null;
             bool bAuthMethod = true;
+            bool bUploadCamForced = false;
 
             m_strAdminUserName = strUserName;
             m_strAdminPassword = strPassword;
@@ -275,6 +276,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     bBasicAuthTmp = DeviceCtrl.UploadCam[1];
                     DeviceCtrl.UploadCam[1] = true;
+                    bUploadCamForced = true;
                 }
                 #endregion
 
@@ -363,8 +365,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 ret = UploadSetdata3(iPAddr, strSetData, networkInfo, mergeFlg, bHttps);
                 #endregion
 
-                // This restore is skipped if an exception or early return happens first. In that
-                // case UploadCam[1] stays true.
+                // If an exception or early return happens first, the finally block restores
+                // UploadCam[1] instead.
                 if (intProductCode == 193)
                 {
                     DeviceCtrl.UploadCam[1] = bBasicAuthTmp;
@@ -391,6 +393,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
+                if (bUploadCamForced)
+                {
+                    DeviceCtrl.UploadCam[1] = bBasicAuthTmp;
+                }
+
                 // 設定をアップロードするにあたり、一時ユーザを作成した場合には一時ユーザを削除する
                 // 認証方式に「Digest」、「なし」の指定がある場合、すでに管理者以外のユーザが作成されていることになる。
                 if (!bAuth)
@@ -406,9 +413,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     pictsdata = "user=0";
                     http.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", pictsdata, ref intHttpState, ref respTxt, bHttps);
 
-                    // Setting ret here replaces any error code from the try block. When bAuth is
-                    // false, the method returns success even after a failure.
-                    ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    // ret keeps the result from the try block or the catch blocks.
                 }
             }
 
