@@ -113,8 +113,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <param name="modelName">機種名</param>
         protected override int UploadPropertyS2(IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, string strExtentionFile, string modelName, bool bHttps)
         {
-            // If user authentication was switched on here, the finally block overwrites this, so
-            // the method then returns MakeDllRetCode(5000, 5000) whatever happened before.
+            // If user authentication was switched on here and no exception was caught, the finally
+            // block overwrites this, so the method then returns MakeDllRetCode(5000, 5000).
             int errorCode;
 
             m_strAdminUserName = strUserName;
@@ -140,7 +140,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             ProtocolHttp prot;
 
             AdminConsoleException ex = null;
-            Exception ex2;
+            Exception ex2 = null;
 
             string sthhData = null;
             // Only a ".dat" file is accepted, with the extension compared without regard to case.
@@ -276,7 +276,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     sthhData = String.Empty;
                     sttValue = "user=0";
                     prot.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", sttValue, ref nResponseStatus, ref sthhData, bHttps);
-                    errorCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    if (ex == null && ex2 == null)
+                        errorCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
                 }
             }
             return errorCode;
