@@ -264,7 +264,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // The result of this POST is not checked. Switching login back on is attempted
                     // once, and its outcome does not change the code returned by an early return.
                     httpClient.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", strUser, ref nHttpStatus, ref log, bHttps);
-                    nDllRet = DeviceCtrl.MakeDllRetCode(5000, (int)CtrlRes.BaseHttpRespons_200);
+                    if (eDEC == null && eex == null)
+                        nDllRet = DeviceCtrl.MakeDllRetCode(5000, (int)CtrlRes.BaseHttpRespons_200);
                 }//if bSetuped
             }
 
