@@ -104,14 +104,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         while (true)
                         {
                             // A match counts only when the key is preceded by a newline, so "BW,"
-                            // inside another key is stepped over. At index 0 the Substring(j - 1)
-                            // call throws, and the general catch handles it.
+                            // inside another key is stepped over. A match at index 0 also counts
+                            // as being at the start of a line.
                             if (j <= strSetData.Length)
                             {
                                 j = strSetData.IndexOf(IMAGE_ADJUST_306_TBL[i], j);
                                 if(j >= 0)
                                 {
-                                    str = strSetData.Substring((j - 1), 1);
+                                    str = (j == 0) ? "\n" : strSetData.Substring((j - 1), 1);
                                     if(str == "\n")
                                     {
                                         // The value starts one character after "BW,". For example,
