@@ -257,7 +257,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             try
             {
                 // The access flag is turned on before anything is parsed or sent. If turning it on
-                // fails, nothing is sent at all.
+                // fails, nothing is sent at all. It stays on for UploadCamEvr, which the upload
+                // runs next and which writes the EEPROM entries.
                 iRetCode = CamEvr_HiOn(ipAddr, bHttps);
                 if (!DeviceCtrl.IsSuccess(iRetCode))
                 {
@@ -509,14 +510,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (!ftp.IsSuccess(iRetCode))
                     {
                         // A 550 reply on changing directory is tolerated. The connection is
-                        // dropped, and the following download then runs on that dropped
-                        // connection.
+                        // kept, and the following download runs in the current directory.
                         if (FtpFileNotFoundErrNo[0] != iRetCode)
                         {
+                            ftp.Disconnect();
                             throw new AdminConsoleException(
                                 DeviceCtrl.MakeDllRetCode(5013, iRetCode));
                         }
-                        ftp.Disconnect();
                     }
                 }
 
