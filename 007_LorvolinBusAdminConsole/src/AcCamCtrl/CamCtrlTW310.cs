@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             }
 
                             // 行頭でなければ無関係なので処理しない
-                            pVal = strSetData.Substring(nPos_s - 1, 1);
+                            pVal = (nPos_s > 0) ? strSetData.Substring(nPos_s - 1, 1) : "\n";
                             if (pVal == "\n")
                             {
                                 // The comma is already part of the key, so the value starts one
