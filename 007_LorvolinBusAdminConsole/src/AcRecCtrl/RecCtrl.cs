@@ -549,6 +549,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             int tmpErrCode;
             int[] execuseFtpErrorCd = null;
             int nFtpLoginRetryMaxCount = 2;
+            var originalLogInfoList = m_LogInfoList;
 
             httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
             if (IS_SUCCESS == bHttps)
@@ -671,9 +672,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     }
                     else if (-1 != getInfo.name.IndexOf("HD6") || -1 != getInfo.name.IndexOf("HD7"))
                     {
-                        // HD6 and HD7 use the same split form as NV200. For example, 2.19 drops
-                        // getinfo and recordedtime, while 2.20 keeps everything.
-                        if (numVerMajor <= 2 && numVerMinor < 20)
+                        // HD6 and HD7 compare the whole version against 2.20. For example, 2.19
+                        // and 1.50 drop getinfo and recordedtime, while 2.20 keeps everything.
+                        if (numVerMajor < 2 || (numVerMajor == 2 && numVerMinor < 20))
                         {
                             //2.20より前
                             foreach (DeviceLogInfo item in m_LogInfoList)
@@ -694,10 +695,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                             }
                         }
                     }
-                    // The filtered list replaces the instance field m_LogInfoList, not a local
-                    // copy. The next call on the same instance starts from the already filtered
-                    // and reordered list, so a removed entry does not come back for a later device
-                    // with newer firmware.
+                    // The filtered list replaces the instance field m_LogInfoList for this call.
+                    // The finally block restores the original list, so a later device with newer
+                    // firmware starts from the full list.
                     m_LogInfoList = newLogInfoList;
                 }
                 // Entries are grouped as all Http, then all Telnet, then all Ftp, keeping their
@@ -1125,6 +1125,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
                 //念のためログアウト
                 Logout(iPAddr, nHttpPortNo, strHttpPswdCrypted, bHttps);
+
+                m_LogInfoList = originalLogInfoList;
             }
             return nRet;
         }
@@ -2532,6 +2534,11 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 if (!string.IsNullOrEmpty(saveFileName))
                 {
                     FileCtrl.RemoveFile(saveFileName);
+                }
+
+                if (null != ftpCtrl && IS_Lock == ftpCtrl.IsConnected)
+                {
+                    ftpCtrl.Disconnect();
                 }
 
                 //ftpClosePort
