@@ -188,7 +188,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 		{
 			bool ret = false;
 
-			if(0 < strHttpRes.IndexOf("Expand Success", StringComparison.CurrentCultureIgnoreCase))
+			if(0 <= strHttpRes.IndexOf("Expand Success", StringComparison.CurrentCultureIgnoreCase))
 			{
 				ret = true;
 			}
