@@ -689,6 +689,8 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			if (FileCtrl.IsSuccess(iRet) == false)
 			{
 				RemoveFile(strTmpName);
+				ClosePort(DeviceCtrl.UriSchemes.Ftp, CreateHttpCtrl(), strUID, false);
+				Logout(IPv4Addr, m_nHttpPortNo, strUID);
 				return DeviceCtrl.MakeDllRetCode((int)Dc.eRet.Err_MergeFile, iRet);
 			}
 
@@ -850,6 +852,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 				// Each FTP failure releases the port opened during the download, so the device is
 				// not left with FTP enabled.
 				ClosePort(DeviceCtrl.UriSchemes.Ftp, httpCtrl, strUID, false);
+				Logout(IPv4Addr, m_nHttpPortNo, strUID);
 
 				return DeviceCtrl.MakeDllRetCode(
 					(int) Dc.eRet.Err_FtpConnect, iRet);
@@ -865,6 +868,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					);
 				ftpSess.Disconnect();
 				ClosePort(DeviceCtrl.UriSchemes.Ftp, httpCtrl, strUID, false);
+				Logout(IPv4Addr, m_nHttpPortNo, strUID);
 
 				return DeviceCtrl.MakeDllRetCode(
 					(int) Dc.eRet.Err_ChangeDirFile, iRet);
@@ -879,6 +883,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					);
 				ftpSess.Disconnect();
 				ClosePort(DeviceCtrl.UriSchemes.Ftp, httpCtrl, strUID, false);
+				Logout(IPv4Addr, m_nHttpPortNo, strUID);
 
 				return DeviceCtrl.MakeDllRetCode(
 					(int) Dc.eRet.Err_FtpUpload, iRet);
@@ -894,6 +899,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			// The device is asked to load the file only after the port is released. If the release
 			// fails, the reload is skipped.
 			if(false == DeviceCtrl.IsSuccess(iRet)) {
+				Logout(IPv4Addr, m_nHttpPortNo, strUID);
 				return DeviceCtrl.MakeDllRetCode(
 					(int) Dc.eRet.Err_FtpClose, iRet);
 			}
