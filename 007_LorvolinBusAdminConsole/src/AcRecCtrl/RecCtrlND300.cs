@@ -336,7 +336,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					int canMinor = 0;
 					VersionUpFile tempHandle = new VersionUpFile();
 					tempHandle.SplitVersion(this.SystemVersionCanVersionUpExtendUnit, ref canMajor, ref canMinor);
-					if ((canMajor >= curMajor && canMinor > curMinor))
+					if (canMajor > curMajor || (canMajor == curMajor && canMinor > curMinor))
 					{
 						throw new AdminConsoleException(
 							DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.DllRetErrType.ErrCtrlPrg,
@@ -428,7 +428,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					VersionUpFile tempHandle = new VersionUpFile();
 					tempHandle.SplitVersion(this.SystemVersionCanVersionUpExtendUnit, ref iVerMajor, ref iVerMinor);
 
-					if ((iVerMajor >= curVerMajor && iVerMinor > curVerMinor))
+					if (iVerMajor > curVerMajor || (iVerMajor == curVerMajor && iVerMinor > curVerMinor))
 					{
 						throw new AdminConsoleException(
 							DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.DllRetErrType.ErrCtrlPrg,
