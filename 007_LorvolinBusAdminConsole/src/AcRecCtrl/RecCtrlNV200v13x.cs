@@ -432,8 +432,18 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     //結合時エラー
                     nResult = DeviceCtrl.MakeDllRetCode(DeviceCtrl.eErrClasses.ErrClsFileMerge, nResult);
 
+                    //FTPポートを閉じる
+                    httpCtrl = CreateHttpCtrl();
+                    ClosePort(DeviceCtrl.UriSchemes.Ftp, httpCtrl, strUID, false);
+
+                    //ログアウト
+                    Logout(IPv4Addr, m_nHttpPortNo, strUID);
+
                     //結合したファイルを削除する
                     RemoveFile(tempSetupProperty);
+
+                    //顔登録ファイルを削除する
+                    RemoveFile(Path.Combine(Path.GetDirectoryName(tempSetupProperty), Path.GetFileNameWithoutExtension(tempSetupProperty) + "_face.bin"));
                 }
             }
 
