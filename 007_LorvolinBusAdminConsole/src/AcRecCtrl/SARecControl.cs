@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
             okey = Encoding.ASCII.GetBytes(sString);
             sb = new StringBuilder();
             //Initialize
-            System.Array.Copy(okey, str, okey.Length);
+            System.Array.Copy(okey, str, Math.Min(okey.Length, str.Length));
             okey.Initialize();
 
             for (i = 0; i < 32; i++) {
