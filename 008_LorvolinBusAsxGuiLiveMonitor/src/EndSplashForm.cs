@@ -28,6 +28,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         public EndSplashForm()
         {
             InitializeComponent();
+            this.Load += EndSplashForm_Load;
         }
 
         /// <summary>
@@ -36,6 +37,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         public EndSplashForm(AsLogicMain asLogicMain)
         {
             InitializeComponent();
+            this.Load += EndSplashForm_Load;
             _asLogicMain = asLogicMain;
         }
 
