@@ -162,7 +162,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // tried again until the timeout.
                         using (FileStream localFileStream = new FileStream(this._filePath, FileMode.Open, FileAccess.Read))
                         {
-                            this.pbxAlarmImage.Image = Image.FromStream(localFileStream);
+                            using (Image localImage = Image.FromStream(localFileStream))
+                            {
+                                this.pbxAlarmImage.Image = new Bitmap(localImage);
+                            }
                             localFileStream.Close();
                             this._retryCount = 0;
                         }
