@@ -530,6 +530,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 
 
+        //表示中の画像を差し替え、前の画像を破棄
+        private void ReplaceImage(Image newImage)
+        {
+            Image oldImage = Image;
+            Image = newImage;
+            if (oldImage != null)
+                oldImage.Dispose();
+        }
+
         // *******************************************
         // 状態表示変更用タイマー表示
         // *******************************************
@@ -549,13 +558,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 if (_blinkFlag == true)
                 {
                     //フラグがTRUEの時は、ランプを赤にする
-                    Image = Image.FromFile(_cameraAlaramIconFileName);
+                    ReplaceImage(Image.FromFile(_cameraAlaramIconFileName));
                     _blinkFlag = false;
                 }
                 else
                 {
                     //フラグがFALSEの時は、ランプを通常カメラアイコンにする
-                    Image = Image.FromFile(_cameraIconFileName);
+                    ReplaceImage(Image.FromFile(_cameraIconFileName));
                     _blinkFlag = true;
                 }
             }
@@ -566,7 +575,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     // In the stream branch the "off" phase still shows this reloaded plain image,
                     // because the frame is only drawn while _blinkFlag is true.
-                    Image = Image.FromStream(_cameraIconImage);
+                    ReplaceImage(Image.FromStream(_cameraIconImage));
                     //カラーキー透明処理
                     ((System.Drawing.Bitmap)(this.Image)).MakeTransparent();
 
@@ -583,6 +592,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         g.DrawRectangle(pen, new Rectangle(0, 0, Image.Width - 1, Image.Height - 1));
                         //（なぜか赤四角が残ってしまうため）赤四角破棄
                         pen.Dispose();
+                        g.Dispose();
                         //カメラアイコンの再描画依頼
                         this.Refresh();
                         //フラグをFALSE化
