@@ -88,6 +88,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             _incB = (MAX_RGB - this.BackColor.B) / cnt;
 
             tmrChildStart = new System.Timers.Timer();
+            tmrChildStart.SynchronizingObject = this;
             tmrChildStart.Enabled = true;
             tmrChildStart.AutoReset = true;
             tmrChildStart.Interval = INTERVAL;
@@ -102,6 +103,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="e">イベント引数</param>
         private void ChildProcessSplashForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (tmrChildStart != null)
+            {
+                tmrChildStart.Stop();
+                tmrChildStart.Dispose();
+                tmrChildStart = null;
+            }
         }
 
         /// <summary>
