@@ -91,6 +91,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // With AutoReset the timer keeps firing every INTERVAL ms, so the colour pulses back
             // and forth until the form goes away.
             this.tmrChildStart = new System.Timers.Timer();
+            this.tmrChildStart.SynchronizingObject = this;
             this.tmrChildStart.Enabled = true;
             this.tmrChildStart.AutoReset = true;
             this.tmrChildStart.Interval = INTERVAL;
@@ -104,6 +105,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <param name="e">イベント引数</param>
         private void ChildProcessSplashForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.tmrChildStart != null)
+            {
+                this.tmrChildStart.Stop();
+            }
         }
 
         /// <summary>
@@ -187,6 +192,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (this.tmrChildStart != null))
+            {
+                this.tmrChildStart.Stop();
+                this.tmrChildStart.Dispose();
+                this.tmrChildStart = null;
             }
             base.Dispose(disposing);
         }
