@@ -580,12 +580,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         if (_fullScreenForm == null)
                         {
-                            if (Cu950Function.F == e.Code)
+                            if (Cu950Function.F == e.Code && _directFastPlayDictionary.ContainsKey(e.Code))
                             {
                                 Console.WriteLine("Forward1");
                                 DirectFastPlayExecution(e);
                             }
-                            if (Cu950Function.B == e.Code)
+                            if (Cu950Function.B == e.Code && _directBackFastPlayDictionary.ContainsKey(e.Code))
                             {
                                 Console.WriteLine("Rewind1");
                                 DirectBackFastPlayExecution(e);
@@ -593,12 +593,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         }
                         else
                         {
-                            if (Cu950Function.F == e.Code)
+                            if (Cu950Function.F == e.Code && _fullScreenDirectFastPlayDictionary.ContainsKey(e.Code))
                             {
                                 Console.WriteLine("Forward1");
                                 FullScreenDirectFastPlayExecution(e);
                             }
-                            if (Cu950Function.B == e.Code)
+                            if (Cu950Function.B == e.Code && _fullScreenDirectBackFastPlayDictionary.ContainsKey(e.Code))
                             {
                                 Console.WriteLine("Rewind1");
                                 FullScreenDirectBackFastPlayExecution(e);
