@@ -567,12 +567,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // search monitor is shown.
                         if( _fullScreenForm == null )
                         {
-                            if( Cu950Function.FastPlayStep01 == e.Code )
+                            if( Cu950Function.FastPlayStep01 == e.Code && _directFastPlayDictionary.ContainsKey( e.Code ) )
                             {
                                 Console.WriteLine( "Forward1" );
                                 DirectFastPlayExecution( e );
                             }
-                            if( Cu950Function.FastWindBackStep01 == e.Code )
+                            if( Cu950Function.FastWindBackStep01 == e.Code && _directBackFastPlayDictionary.ContainsKey( e.Code ) )
                             {
                                 Console.WriteLine( "Rewind1" );
                                 DirectBackFastPlayExecution( e );
