@@ -1069,11 +1069,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     this.StartDownloadFiles(_downloadFileList, this._path, this._chkViewer, this._chkReservedSD);
                 }
-                else
+                else if (this._downloadEquipment[_equipIdx].ftpDownload != null)
                 {
                     // Devices after the first always download without audio here. The audio flag
                     // is ignored for them.
                     this._downloadEquipment[_equipIdx].ftpDownload.StartDownloadFiles(this._downloadFileList, this._path, this._chkViewer, this._chkReservedSD, false);
+                }
+                else
+                {
+                    this._downloadEquipment[_equipIdx].cameraFtpDownload.StartFTPDownload(this._downloadFileList, this._path, false, false, null);//true 新録画  false 従来から録画
                 }
             }
         }
@@ -1219,6 +1223,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this._downloadEquipment[idx].cameraFtpDownload.DownloadFinalEvent -= new EventHandler<DownloadFinalEventArgs>(DownloadFinalEvent);
                     }
                 }
+            }
+
+            if (!e.Cancel && this._evAPI != null)
+            {
+                this._flagClosing = true;
+                this._evAPI.evDownloadStatus -= new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(EvApiControl_DownloadStatusEvent);
+                this._evAPI.evError -= new EventHandler<ErrorArgs>(EvApiControl_ErrorEvent);
+                this._evAPI.Close();
             }
         }
 
@@ -2275,7 +2287,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     DLSkip = true;
                 }
-                if (DLSkip == true)
+                if (DLSkip == true && flg == true)
                 {
                     // CheckState is asked once per camera: 0 means not asked yet, 1 means the user
                     // accepted, and 2 means the user cancelled. After a cancel, later files from
