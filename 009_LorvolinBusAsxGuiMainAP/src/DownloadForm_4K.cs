@@ -1111,9 +1111,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 this.StartDownloadFiles(_downloadFileList, _path, _chkViewer, _chkReservedSD);
             }
-            else
+            else if (_downloadEquipment[_equipIdx].ftpDownload != null)
             {
                 _downloadEquipment[_equipIdx].ftpDownload.StartDownloadFiles(_downloadFileList, _path, _chkViewer, _chkReservedSD, false);
+            }
+            else
+            {
+                _downloadEquipment[_equipIdx].cameraFtpDownload.StartFTPDownload(_downloadFileList, _path, false, false, null);
             }
         }
 
@@ -2420,7 +2424,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
 
                     // 音声が付けられない場合
-                    if (_audioErrorFlg)
+                    if (_audioErrorFlg && checkFlg)
                     {
 
                         // 未確認(0)の場合は確認を行う
@@ -2506,9 +2510,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     // UTC start = recorded time - equipment base offset - DST hour. With base
                     // +09:00 and no DST, a recorded 12:00:00 gives 03:00:00. With base -05:00 and
-                    // DST in effect, 12:00:00 gives 16:00:00. In a custom format, '/' and ':' are
-                    // replaced by the current culture's date and time separators.
-                    string pre_nowTimeStr = (pre_base - equipmentTimeZone.BaseUtcOffset - sumTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                    // DST in effect, 12:00:00 gives 16:00:00. The invariant culture keeps '/' and
+                    // ':' as written in the format.
+                    string pre_nowTimeStr = (pre_base - equipmentTimeZone.BaseUtcOffset - sumTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                      
                     // Puts a "U" in front of the time part, after the first space: "yyyy/MM/dd
                     // HH:mm:ss" becomes "yyyy/MM/dd UHH:mm:ss".
@@ -2518,7 +2522,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // End = UTC start + length. With a 1 h 30 min length, the 03:00:00 start above
                     // ends at 04:30:00.
-                    pre_nowTimeStr = (pre_base - equipmentTimeZone.BaseUtcOffset - sumTime + tmpspan).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                    pre_nowTimeStr = (pre_base - equipmentTimeZone.BaseUtcOffset - sumTime + tmpspan).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                     string outputEnd = pre_nowTimeStr.Substring(0, pre_nowTimeStr.IndexOf(" ") + 1) + "U" + pre_nowTimeStr.Substring(pre_nowTimeStr.IndexOf(" ") + 1);
                     
 
@@ -2552,6 +2556,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 this._ASR500_DL_Status = DownloadStatus.DeviceServerErr;
                 this.DownloadEvent(null, new DownloadEventArgs(this._outPutFileName, _ASR500_DL_Status, _downloadFileName.Length));
                 APLog.Print("Asr500", APLog.LogLevel.FaultAnalysis, "DownloadComponent.FtpDownloadThread() ★Exception ダウンロードエラー：" + ex);
+
+                this.DownloadNextFile();
             }
         }
 
@@ -2586,32 +2592,40 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // path.
                 this.DownloadEvent(null, new DownloadEventArgs(this._outPutFileName, _subFolder, _ASR500_DL_Status, _downloadFileName.Length));
 
-                this._ASR500_DL_Count++;
-                if (this._ASR500_DL_Count < this._downloadFileName.Length)
+                this.DownloadNextFile();
+
+            }
+        }
+
+        /// <summary>
+        /// 次のファイルのダウンロードを開始する（最後のファイルの後は次の装置へ進むか、終了する）
+        /// </summary>
+        private void DownloadNextFile()
+        {
+            this._ASR500_DL_Count++;
+            if (this._ASR500_DL_Count < this._downloadFileName.Length)
+            {
+                // A cancel stops the chain between files: the EvAPI connection is closed and
+                // no further file is started.
+                if (_flagClosing)
                 {
-                    // A cancel stops the chain between files: the EvAPI connection is closed and
-                    // no further file is started.
-                    if (_flagClosing)
-                    {
-                        this._evAPI.Close();
-                        return;
-                    }
-                    this.FileDownloadStart();
+                    this._evAPI.Close();
+                    return;
+                }
+                this.FileDownloadStart();
+            }
+            else
+            {
+                this._evAPI.Close();
+                // When _equipIdx + 1 reaches the array length, this was the last equipment.
+                if (_downloadEquipment.Length <= _equipIdx + 1)
+                {
+                    DownloadFinalEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.Success));
                 }
                 else
                 {
-                    this._evAPI.Close();
-                    // When _equipIdx + 1 reaches the array length, this was the last equipment.
-                    if (_downloadEquipment.Length <= _equipIdx + 1)
-                    {
-                        DownloadFinalEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.Success));
-                    }
-                    else
-                    {
-                        DownloadNextEquipEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.Success));
-                    }
+                    DownloadNextEquipEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.Success));
                 }
-
             }
         }
 
