@@ -82,11 +82,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
 
                 //入力されたドライブの空き容量をMB単位で取得
-                DriveInfo drive = new DriveInfo(outputPath);
+                DriveInfo drive = outputPath.StartsWith(@"\\") ? null : new DriveInfo(outputPath);
                 Int32 freeMB = 200;
                 // Bytes are divided down to MB. Exactly 200 MB or less aborts before the folder is
                 // created, so FolderOutputSuccessFlag stays false.
-                if (drive.AvailableFreeSpace / 1024.0f / 1024 <= freeMB)
+                if (drive != null && drive.AvailableFreeSpace / 1024.0f / 1024 <= freeMB)
                 {
                     APLog.Print(APLog.LogLablel.MainAp, APLog.LogLevel.Verbose, "FileOutput.FileOutput() Under 200MB");
                     System.Windows.Forms.MessageBox.Show(string.Format(_mainRM.GetString("POS_OUTPUT_WRITE_ERROR"), freeMB.ToString()), _mainRM.GetString("POS_OUTPUT_ERROR_TITLE"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -312,30 +312,33 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             //フォルダ名を取得(MediaStreamerから出力されるファイル名の一部までが出力されるはず)
                             Collection<string> targetFileNames = _downloadEquipment[i].ftpDownload.GetDownloadFileNames(targetCh, _downloadEquipment[i].fromDownloadTime, _downloadEquipment[i].toDownloadTime);
                             //ダウンロードが存在する場合、ファイル名フォルダ名を決定
-                            string DownloadFoloder = targetFileNames[0];
-                            // The host name is whatever comes before the last three '_'-separated
-                            // fields, so underscores inside the host name are kept. For example,
-                            // "rec_01_3_D_T" gives "rec_01". The list must not be empty, and the
-                            // name needs at least three underscores, or this parsing throws.
-                            int lastLength = DownloadFoloder.LastIndexOf("_");
-                            lastLength = DownloadFoloder.LastIndexOf("_", lastLength - 1); // Date
-                            lastLength = DownloadFoloder.LastIndexOf("_", lastLength - 1); // Ch
-                            string Hostname = DownloadFoloder.Substring(0, lastLength);
-                            _downloadEquipment[i].Hostname = Hostname;
-                            for (int j = 0; j < targetFileNames.Count; j++)
+                            if (targetFileNames.Count > 0)
                             {
-                                // The host prefix is swapped for the export prefix. With output 7,
-                                // "rec_01_3_D_T" becomes "POS_0007_3_D_T".
-                                targetFileNames[j] = "POS_" + string.Format("{0:D4}", outputNumber) + "_" + targetFileNames[j].Substring(Hostname.Length + 1);
-                            }
-                            DOWNLOADFILE downloadFile = new DOWNLOADFILE();
-                            for (int j = 0; j < targetFileNames.Count; j++)
-                            {
-                                // 機器情報のセット
-                                downloadFile.EquipmentID = key;
-                                // ファイル名のセット
-                                downloadFile.FileName = targetFileNames[j];
-                                _downloadFiles.Add(downloadFile);
+                                string DownloadFoloder = targetFileNames[0];
+                                // The host name is whatever comes before the last three '_'-separated
+                                // fields, so underscores inside the host name are kept. For example,
+                                // "rec_01_3_D_T" gives "rec_01". The name needs at least three
+                                // underscores, or this parsing throws.
+                                int lastLength = DownloadFoloder.LastIndexOf("_");
+                                lastLength = DownloadFoloder.LastIndexOf("_", lastLength - 1); // Date
+                                lastLength = DownloadFoloder.LastIndexOf("_", lastLength - 1); // Ch
+                                string Hostname = DownloadFoloder.Substring(0, lastLength);
+                                _downloadEquipment[i].Hostname = Hostname;
+                                for (int j = 0; j < targetFileNames.Count; j++)
+                                {
+                                    // The host prefix is swapped for the export prefix. With output 7,
+                                    // "rec_01_3_D_T" becomes "POS_0007_3_D_T".
+                                    targetFileNames[j] = "POS_" + string.Format("{0:D4}", outputNumber) + "_" + targetFileNames[j].Substring(Hostname.Length + 1);
+                                }
+                                DOWNLOADFILE downloadFile = new DOWNLOADFILE();
+                                for (int j = 0; j < targetFileNames.Count; j++)
+                                {
+                                    // 機器情報のセット
+                                    downloadFile.EquipmentID = key;
+                                    // ファイル名のセット
+                                    downloadFile.FileName = targetFileNames[j];
+                                    _downloadFiles.Add(downloadFile);
+                                }
                             }
                         }
                     }
@@ -345,6 +348,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     itEnds = false;
                 }
+            }
+
+            if (_downloadEquipment.Any(eq => eq.ftpDownload == null))
+            {
+                APLog.Print(APLog.LogLablel.MainAp, APLog.LogLevel.Verbose, "FileOutput.Download_RecMovie() Command not available");
+                return;
             }
 
             //フォームに対応するデータを作成する
