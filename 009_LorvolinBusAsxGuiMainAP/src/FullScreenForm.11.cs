@@ -315,6 +315,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         int CameraGroupDataNo = 0;
                         string imageInfoToStringAll = "";
 
+                        if (null == _screenComponent)
+                        {
+                            _screenComponent = new ScreenComponent(SettingData.Instance.OperationMaxScreenNumber);
+                        }
                         int selectAreaNo = this.selectAreaNoCheck(iaAreaMode, this.SelectAreaNo);
                         // A selected tile that is not part of the new layout falls back to tile 0.
                         if (selectAreaNo < 0)
@@ -338,8 +342,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 intScreenNum1 = 302;
                             }
                         }
-                        // _screenComponent is created here if nothing has created it yet.
-                        // selectAreaNoCheck above already calls GetAreaNo on it.
+                        // _screenComponent is already created above if nothing had created it yet,
+                        // because selectAreaNoCheck above calls GetAreaNo on it.
                         if (null == _screenComponent)
                         {
                             _screenComponent = new ScreenComponent(SettingData.Instance.OperationMaxScreenNumber);
