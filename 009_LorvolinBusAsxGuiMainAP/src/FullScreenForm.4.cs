@@ -77,10 +77,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             int nowScreenCount = _dicScreenCount[_sequenceCount];
 
-            // With a zero sleep time, or on the first tick after the sequence starts, the layout
-            // is rebuilt and sent now; otherwise this tick only shows a frozen screenshot for
-            // wakuSleepTime milliseconds and the step index still advances.
-            if (wakuSleepTime == 0 || _sequenceStartFlag)
+            // The layout is rebuilt and sent on every tick; with a non-zero sleep time, except on
+            // the first tick after the sequence starts, a frozen screenshot is then shown for
+            // wakuSleepTime milliseconds.
+            bool sequenceStarting = _sequenceStartFlag;
             {
                 // 複数画面表示に合わせたグループ内カメラNo
                 int groupLayoutNo = 0;
@@ -297,7 +297,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // path apply only to the starting tick.
                 _sequenceStartFlag = false;
             }
-            else
+            if (wakuSleepTime != 0 && !sequenceStarting)
             {
                 // シーケンシャルの枠を、メインウィンドウのスクリーンショットとして描画する
                 try
