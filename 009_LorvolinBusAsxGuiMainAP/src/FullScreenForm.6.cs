@@ -49,6 +49,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // Waits with -1, so the handler blocks until earlier events are finished. Every path
             // below must reach the ReleaseMutex at the end, or later events stall.
             WaitMutex(m_MutexMessage, -1);
+            try
+            {
 
             APLog.Print("FullScreenForm", APLog.LogLevel.DEBUG, "NetworkErrorEventHandler() EquipmentId=" +
                                                                 e.EquipmentId.ToString("d") +
@@ -443,7 +445,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     int camId;
                     MicHealthStateManager.Instance.GetCamID(e.CameraId, out camId);
-                    healthFlag = MicHealthStateManager.Instance.CamHealth[camId];
+                    if (MicHealthStateManager.Instance.CamHealth.ContainsKey(camId))
+                    {
+                        healthFlag = MicHealthStateManager.Instance.CamHealth[camId];
+                    }
                 }
 
                 if (healthFlag)
@@ -467,7 +472,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
             }
 
-            ReleaseMutex(m_MutexMessage);
+            }
+            finally
+            {
+                ReleaseMutex(m_MutexMessage);
+            }
         }
 
         public void AlarmDeleteEventHandler(object sender, AlarmDeleteEventArgs e)
