@@ -88,7 +88,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // layout crosses the 16-screen boundary.
                 areaModeOld = iaAreaMode;
                 prevScreen = AreaModeToScreenCnt(areaModeOld);
-                screenCount = AreaModeToScreenCnt(iaAreaMode);
+                screenCount = AreaModeToScreenCnt(ScreenCntToAreaMode(areaNumber));
 
                 iaAreaMode = ScreenCntToAreaMode(areaNumber);
                 PrevAreaMode = iaAreaMode;
@@ -320,7 +320,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // ms.
                 Thread.Sleep(defaultTiming);
                 picDummyScreen.Visible = false;
+                Image oldImage = picDummyScreen.Image;
                 picDummyScreen.Image = null;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
             // The counter moves on after either path. For example, with 3 groups it runs 0, 1, 2,
             // 0, …
