@@ -16,9 +16,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			}
 
 			// m_MutexMessage is held for the whole handler so notices are handled one at a time.
-			// It is released only at the end of the method, so any new early return must release
-			// it first.
+			// It is released in the finally block at the end of the method, on every path.
 			WaitMutex(m_MutexMessage, System.Threading.Timeout.Infinite);
+			try
+			{
 
 			Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("FullScreenForm", Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.DEBUG,
 				"NetworkErrorEventHandler() " + "EquipmentId="
@@ -404,10 +405,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				else if (e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK")
 				{
 					int camId;
-					// The return value of GetCamID is not checked here. camId is used as the
-					// CamHealth key whether or not the lookup succeeded.
+					// camId is used as the CamHealth key only when the key is present.
 					Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic.MicHealthStateManager.Instance.GetCamID(e.CameraId, out camId);
-					health = Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic.MicHealthStateManager.Instance.CamHealth[camId];
+					if (Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic.MicHealthStateManager.Instance.CamHealth.ContainsKey(camId))
+					{
+						health = Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic.MicHealthStateManager.Instance.CamHealth[camId];
+					}
 				}
 
 				if (health)
@@ -430,9 +433,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				}
 			}
 
-			// This is the only release of m_MutexMessage after the null check. An exception thrown
-			// before this line leaves the mutex held.
-			ReleaseMutex(m_MutexMessage);
+			}
+			finally
+			{
+				// This is the only release of m_MutexMessage after the null check. It runs even
+				// when an exception is thrown.
+				ReleaseMutex(m_MutexMessage);
+			}
 
 		}
 
