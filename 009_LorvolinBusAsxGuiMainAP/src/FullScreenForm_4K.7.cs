@@ -420,6 +420,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // sent. A selection that does not exist in the new layout falls back to
                         // area 0, so the SelectArea field in the message always names an area of
                         // the current layout.
+                        if (_screenComponent == null)
+                        {
+                            _screenComponent = new ScreenComponent(SettingData.Instance.OperationMaxScreenNumber);
+                        }
                         int tmpAreaNo = this.selectAreaNoCheck(iaAreaMode, this.SelectAreaNo);
                         if (tmpAreaNo < 0)
                         {
