@@ -595,10 +595,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 
                 // MainWindowHandle stays zero until the helper has created its window, and it can
                 // exist before being shown, so the loop polls every 10 ms and calls Refresh to
-                // reread the handle. There is no timeout; a helper that never shows a window
-                // blocks this thread.
+                // reread the handle. There is no timeout; a helper that keeps running without
+                // showing a window blocks this thread, while one that exits ends the loop.
                 while (applProc.MainWindowHandle == IntPtr.Zero || IsWindowVisible(applProc.MainWindowHandle) == false)
                 {
+                    if (applProc.HasExited)
+                    {
+                        throw new InvalidOperationException("The helper process exited before showing its window.");
+                    }
                     Thread.Sleep(10);
                     applProc.Refresh();
                 }
