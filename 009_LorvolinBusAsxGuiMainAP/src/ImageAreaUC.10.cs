@@ -521,7 +521,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if ((DateTime.Now - _lastAudioCheckTime).TotalMilliseconds > 1000d)
             {
                 audioCheck = true;
-                audioCheck = false;
             }
 
             foreach (Control ctrl in Controls)
