@@ -83,17 +83,16 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // 取得成功した場合
                 if (ci.CommandStatus == CommandStatus.Success)
                 {
-                    // The fisheye mode decides whether the device is told to end or whether the
-                    // client-side crop leaves nothing to end.
+                    // The fisheye mode decides which crop number the device is told to end.
                     FishEyeReceiveModeType receiveType;
                     FishEyeDecodeModeType decodeType;
 
                     GetFishEyeMode(areaNo, out receiveType, out decodeType);
 
                     // When the client decodes the fisheye crop itself (nothing cropped on the
-                    // receive side, Crop1 or Crop4 decode), the camera was never sent a patrol, so
-                    // no end command goes out. Every other combination falls through to the
-                    // camera.
+                    // receive side, Crop1 or Crop4 decode), the patrol was still sent to the
+                    // camera, so the end goes out with crop number 0. Every other combination
+                    // falls through to the camera.
                     if (
                         (FishEyeReceiveModeType.FishEyeNone == receiveType) && 
                         (
@@ -102,7 +101,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         )
                        )
                     {
-
+                        ICameraAutoPan cap = (ICameraAutoPan)ci.Command;
+                        cap.End(_area[areaNo].imageInfo.cameraCH, 0);
                     }
                     else
                     {
