@@ -449,8 +449,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             int markerMode = 0;
 
-            // The lookup uses the area whose marker is pending switch-off.
-            IVideoActiveX videoActXObj = GetIVideoActiveXOfSpecifiedArea(_markerOffAreaNo);
+            // The lookup uses the specified area.
+            IVideoActiveX videoActXObj = GetIVideoActiveXOfSpecifiedArea(areaNo);
 
             if (videoActXObj != null)
             {
