@@ -423,10 +423,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         for (Int32 i = 0; i < areaNo.Length; i++)
                         {
-                            // Results are not checked in the three-, seven-, ten- and
-                            // thirteen-screen cases, so failures there never reach
+                            // Results are checked in the three-, seven-, ten- and
+                            // thirteen-screen cases as well, so failures there reach
                             // errorAreaNoList.
-                            StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]);
+                            if (StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]) != 0)
+                            {
+                                errorAreaNoList.Add(areaNo[i]);
+                            }
                         }
                     }
                     break;
@@ -434,7 +437,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         for (Int32 i = 0; i < areaNo.Length; i++)
                         {
-                            StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]);
+                            if (StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]) != 0)
+                            {
+                                errorAreaNoList.Add(areaNo[i]);
+                            }
                         }
                     }
                     break;
@@ -442,7 +448,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         for (Int32 i = 0; i < areaNo.Length; i++)
                         {
-                            StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]);
+                            if (StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]) != 0)
+                            {
+                                errorAreaNoList.Add(areaNo[i]);
+                            }
                         }
                     }
                     break;
@@ -450,7 +459,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         for (Int32 i = 0; i < areaNo.Length; i++)
                         {
-                            StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]);
+                            if (StartLiveForSequenceSpeedup(imageInfo[i], areaNo[i]) != 0)
+                            {
+                                errorAreaNoList.Add(areaNo[i]);
+                            }
                         }
                     }
                     break;
