@@ -866,15 +866,19 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     
                     //Add 2015/04/13 看板#16534 No.15
                     //Add 20131224 Start
+                    fullScreen.AlarmImageFormDisplayCount -= new AlarmImageFormDisplayCount(this.AlarmImageFormDisplayCount);
                     fullScreen.AlarmImageFormDisplayCount += new AlarmImageFormDisplayCount(this.AlarmImageFormDisplayCount);
                     //Add 20131224 End
                     //Add 2015/03/13 V.5 FindMe #16379
+                    fullScreen.AlarmImageFormDisplayCountAdd -= new AlarmImageFormDisplayCountAdd(this.AlarmImageFormDisplayCountAdd);
                     fullScreen.AlarmImageFormDisplayCountAdd += new AlarmImageFormDisplayCountAdd(this.AlarmImageFormDisplayCountAdd);
                     //Add 20150618 S
+                    fullScreen.AlarmImageFormClosed -= new FormClosedEventHandler(_alarmImageForm_FormClosed);
                     fullScreen.AlarmImageFormClosed += new FormClosedEventHandler(_alarmImageForm_FormClosed);
                     //Add 20150618 E
                     fullScreen.InformationBar = _imageInformation;//Add 20140523 第一弾改修_1_27
                                         // フルスクラフの配下窓生成
+                    fullScreen.FormClosedBefore -= new EventHandler(FullScreenFormClosedHandler);
                     fullScreen.FormClosedBefore += new EventHandler(FullScreenFormClosedHandler);
                     //Edit QAI1037 20141203 Start
                     AddOwnedForm(fullScreen);
