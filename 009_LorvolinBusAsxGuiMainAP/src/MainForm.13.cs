@@ -37,6 +37,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // メッセージ処理中のため、メッセージ処理完了待ち
             WaitMutex( m_MutexMessage );
 
+            try
+            {
             if (e != null)
             {
 
@@ -501,8 +503,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
 
                     // When a camera or microphone recovers, the icons update only if its paired
-                    // device is also healthy. The dictionary index throws if the paired ID has no
-                    // entry.
+                    // device is also healthy. A paired ID with no health entry leaves the flag
+                    // true.
                     Boolean bFlag = true;
                     if (e.MessageId == "NW_LOG_HEALTH_CAMERA_OK")
                     {
@@ -517,10 +519,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     else if (e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK")
                     {
                         int wkCamId = 0;
+                        // The camera's health is read only when a paired camera exists.
+                        // Otherwise bFlag stays true.
                         MicHealthStateManager.Instance.GetCamID(e.CameraId, out wkCamId);
-                        // The return value of GetCamID is ignored here. If no camera is paired,
-                        // the lookup uses whatever ID came back and may throw.
-                        bFlag = MicHealthStateManager.Instance.CamHealth[wkCamId];
+                        if (MicHealthStateManager.Instance.CamHealth.ContainsKey(wkCamId))
+                        {
+                            bFlag = MicHealthStateManager.Instance.CamHealth[wkCamId];
+                        }
                     }
 
                     if (bFlag == true)
@@ -551,7 +556,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 }
             }
-            ReleaseMutex( m_MutexMessage );
+            }
+            finally
+            {
+                ReleaseMutex( m_MutexMessage );
+            }
             APLog.Print("MainForm", APLog.LogLevel.Error, "NetworkErrorEventHandler() end");
 
         }
