@@ -116,6 +116,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // Each key picks the target layout. If the target equals the current layout, the
             // method returns without resending anything.
+            Cursor = WF.Cursors.Default;
             switch (e.Code)
             {
                 //ｺﾝﾄﾛｰﾗ上面の「フルスクリーン」キー押下の場合、'[1]画面で表示する
@@ -131,10 +132,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     break;
                 //ｺﾝﾄﾛｰﾗ上面の「ﾌﾛﾝﾄﾊﾟﾈﾙ(EN)」キー押下の場合、'[4]画面で表示する
                 case Cu950Function.CTRL15:
-                    // With a maximum of 4, 6, 7, 10 or 13 screens there is only one four-area
+                    // With a maximum of 4, 6, 7, 9, 10 or 13 screens there is only one four-area
                     // layout, so this key selects it directly.
                     if (SettingData.Instance.OperationMaxScreenNumber == 4 ||
                         SettingData.Instance.OperationMaxScreenNumber == 6 ||
+                        SettingData.Instance.OperationMaxScreenNumber == 9 ||
                         SettingData.Instance.OperationMaxScreenNumber == 7 ||
                         SettingData.Instance.OperationMaxScreenNumber == 10 ||
                         SettingData.Instance.OperationMaxScreenNumber == 13)
@@ -640,6 +642,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     break;
             }
+            Cursor = WF.Cursors.WaitCursor;
             //dpmc->dpmcの札幌版拡張出力音声のOFF送信
             allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, "0");
 
