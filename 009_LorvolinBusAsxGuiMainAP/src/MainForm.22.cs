@@ -182,9 +182,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 bool flag1st = true;
                 Point circleMaxSize = new Point();
                 Point circleMinSize = new Point();
-                for (int tate = 0; tate < _hitcheckBmp.Height; ++tate)
+                for (int tate = 0; tate < _hitcheckBmp.Width; ++tate)
                 {
-                    for (int yoko = 0; yoko < _hitcheckBmp.Width; ++yoko)
+                    for (int yoko = 0; yoko < _hitcheckBmp.Height; ++yoko)
                     {
                         Color hitColor = _hitcheckBmp.GetPixel(tate, yoko);
                         // White (0xFFFFFF) is the colour that marks the circle area in the hit
