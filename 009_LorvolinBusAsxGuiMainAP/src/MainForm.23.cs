@@ -147,10 +147,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					// カメラ文字列の受信
 					else if (m.WParam == (IntPtr)WMP_MAIN_C_GET_CAMERA_TEXT)
 					{
-						// Asks the display processes for the camera text before this reply is
-						// parsed; the request carries the current area mode.
-						allIP_SendMessage(WM_MAIN_P_GET_CAMERA_TEXT, (int)_areaMode, IntPtr.Zero);
-
 						// 文字列分割
 						string[] strText = strRecData.Split(new char[] { ',' });
 
