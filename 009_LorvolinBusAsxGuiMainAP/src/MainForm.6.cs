@@ -79,11 +79,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 _clickPoint = picRecording.PointToClient(System.Windows.Forms.Cursor.Position);
 
                 // Two bands of the gauge start the repeat timer: the top icon (Y between 0 and
-                // _iconGap - 1) and the second icon (between _iconHeight + _iconGap + 1 and 2 *
+                // _iconHeight - 1) and the second icon (between _iconHeight + _iconGap + 1 and 2 *
                 // _iconHeight + _iconGap + 1). A click anywhere else does nothing. With
-                // _iconHeight 20 and _iconGap 4, the bands are Y 1..2 and Y 26..44, each excluding
+                // _iconHeight 20 and _iconGap 4, the bands are Y 1..18 and Y 26..44, each excluding
                 // its end points.
-                if (_clickPoint.Y > 0 && _clickPoint.Y < _iconGap - 1)
+                if (_clickPoint.Y > 0 && _clickPoint.Y < _iconHeight - 1)
                 {
                     RecButtonMovementTimer.Enabled = true;
                     return;
