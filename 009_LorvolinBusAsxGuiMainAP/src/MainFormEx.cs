@@ -87,7 +87,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				// equals beforeColor in RGB but differs in alpha is left unchanged. The
 				// uint-to-int cast only reinterprets the bits, e.g. 0xFF000000 becomes opaque
 				// black.
-				if (ctrl.BackColor == Color.FromArgb((int)beforeColor))
+				if (ctrl.BackColor.ToArgb() == Color.FromArgb((int)beforeColor).ToArgb())
 				{
 					ctrl.BackColor = Color.FromArgb((int)afterColor);
 				}
