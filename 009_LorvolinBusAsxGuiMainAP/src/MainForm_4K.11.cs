@@ -769,8 +769,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _fullScreenForm.InformationBar = _imageInformation;
                         // A full-screen form already created is reused through Restart rather than
                         // rebuilt, so the handlers wired only at creation (MessageBoxOutDisplay)
-                        // stay attached once, while the handlers added below are attached again on
-                        // every start.
+                        // stay attached once, and the handlers added below are removed before being
+                        // added again on every start, so each stays attached once.
                         _fullScreenForm.Restart(true, _sequenceListModel[cboSequenceSelection.SelectedIndex], wait * AUTOREBOOT_TIMER_INTERVAL,
                                                                    _cu950ControllerEventManager, _dispLicenceRegistMessageTime, new FullScreenForm_4K.StopReportEntry(StopImageAreaReportEntry),
                                                                    _evModeValid, _lastGroupID);
@@ -790,16 +790,20 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     ShowFullScreenPopupMessage(m);
 
                     // アラーム表示通知イベント
+                    m.AlarmImageFormDisplayCount -= new AlarmImageFormDisplayCount(AlarmImageFormDisplayCount);
                     m.AlarmImageFormDisplayCount += new AlarmImageFormDisplayCount(AlarmImageFormDisplayCount);
                     // アラーム表示通知イベント
+                    m.AlarmImageFormDisplayCountAdd -= new AlarmImageFormDisplayCountAdd(AlarmImageFormDisplayCountAdd);
                     m.AlarmImageFormDisplayCountAdd += new AlarmImageFormDisplayCountAdd(AlarmImageFormDisplayCountAdd);
                     //アラームがクロースしたときのイベント
+                    m.AlarmImageFormClosed -= new System.Windows.Forms.FormClosedEventHandler(_alarmImageForm_FormClosed);
                     m.AlarmImageFormClosed += new System.Windows.Forms.FormClosedEventHandler(_alarmImageForm_FormClosed);
 
                     // 情報バーを最大化のときに設定する（仕様変更 20120301）
                     m.InformationBar = _imageInformation;
 
                     // シーケンス画面を閉じるときイベント
+                    m.FormClosedBefore -= new EventHandler(FullScreenFormClosedHandler);
                     m.FormClosedBefore += new EventHandler(FullScreenFormClosedHandler);
 
                     //フル画面を呼び出し元の子にする
