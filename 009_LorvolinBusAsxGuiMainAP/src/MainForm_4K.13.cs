@@ -405,6 +405,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // 再生情報を応答
                 foreach (ListViewItem tmp in lvwSearchResult.SelectedItems)
                 {
+                    if (tmp.Tag == null) continue;
                     Logic.Equipments.SearchResultItem rowItem = (Logic.Equipments.SearchResultItem)tmp.Tag;
                     date = rowItem.RecordDateTime;
                 }
