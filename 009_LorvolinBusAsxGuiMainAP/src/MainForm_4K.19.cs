@@ -119,14 +119,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 // The show command string is "screen
                                 // count,position,equipment,camera," with a trailing comma. For
                                 // example, equipment 3 and camera 12 give "1,0,3,12,". It uses the
-                                // unmapped alarm equipment ID, not the FM-mapped one.
+                                // FM-mapped equipment ID, not the unmapped alarm one.
                                 int ichi = 0;
                                 string str = "";
 
                                 // データ通知送信メッセージ
                                 str = pJack.ToString() + ",";               // 画面分割数
                                 str = str + ichi.ToString() + ",";          // 分割順序
-                                str = str + _alarmCameraInfo.EquipmentId.ToString() + ",";
+                                str = str + equipment_id.ToString() + ",";
                                 str = str + _alarmCameraInfo.CameraId.ToString() + ",";
                                 str = str ?? "";
 
