@@ -28,6 +28,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             APLog.Print("MainForm", APLog.LogLevel.Debug, "NetworkErrorEventHandler() Start");
             this.WaitMutex(m_MutexMessage, -1);
+            try
+            {
             if (e != null)
             {
                 APLog.Print("MainForm", APLog.LogLevel.Debug, "NetworkErrorEventHandler() EquipmentId=" + e.EquipmentId.ToString() + ", CameraId=" + e.CameraId.ToString() + ", ErrInfo=" + e.NetworkErrorInfo + ", MessageId=" + e.MessageId);
@@ -455,7 +457,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         int camId;
                         MicHealthStateManager.Instance.GetCamID(e.CameraId, out camId);
-                        isouNetWorkMic = MicHealthStateManager.Instance.CamHealth[camId];
+                        if (MicHealthStateManager.Instance.CamHealth.ContainsKey(camId))
+                        {
+                            isouNetWorkMic = MicHealthStateManager.Instance.CamHealth[camId];
+                        }
                     }
 
                     if (isouNetWorkMic)
@@ -474,7 +479,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                 }
             }
-            this.ReleaseMutex(m_MutexMessage);
+            }
+            finally
+            {
+                this.ReleaseMutex(m_MutexMessage);
+            }
             APLog.Print("MainForm", APLog.LogLevel.Debug, "NetworkErrorEventHandler() end");
         }
         #endregion
