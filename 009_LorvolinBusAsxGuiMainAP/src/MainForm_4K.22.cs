@@ -127,12 +127,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 case Cu950Function.Screen4:
 
-                    // A maximum of 4, 6, 7, 10 or 13 screens has only one four-area layout. A
+                    // A maximum of 4, 6, 7, 9, 10 or 13 screens has only one four-area layout. A
                     // maximum of 16 to 64 has four of them, and each Screen4 press steps A, B, C,
                     // D and back to A.
                     if (SettingData.Instance.OperationMaxScreenNumber == 4
                         || SettingData.Instance.OperationMaxScreenNumber == 6
                         || SettingData.Instance.OperationMaxScreenNumber == 7
+                        || SettingData.Instance.OperationMaxScreenNumber == 9
                         || SettingData.Instance.OperationMaxScreenNumber == 10
                         || SettingData.Instance.OperationMaxScreenNumber == 13)
                     {
