@@ -93,8 +93,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 APLog.Print("MainForm", APLog.LogLevel.Message, "picSDRecording_MouseDown()");
                 //-----　クリック座標を取得　-----
-                _clickPoint = picRecording.PointToClient(System.Windows.Forms.Cursor.Position);
-                // A press in the top band, Y from 1 to 29 in picRecording client coordinates,
+                _clickPoint = e.Location;
+                // A press in the top band, Y from 1 to 29 in SD recording control client coordinates,
                 // starts the timer that moves the panel up; the Tick handler repeats the same band
                 // test to pick the direction.
                 if (0 < _clickPoint.Y && _clickPoint.Y < 30)
