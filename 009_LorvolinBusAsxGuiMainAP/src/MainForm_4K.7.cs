@@ -403,7 +403,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                 CameraModel cam_info = null;
 
                                 _areaInfo[areaNo].imageInfo.equipmentID = equipmentid;
-                                _areaInfo[areaNo].imageInfo.equipmentName = GetCameraName(equipmentid);
+                                _areaInfo[areaNo].imageInfo.equipmentName = GetEquipmentName(equipmentid);
                                 _areaInfo[areaNo].imageInfo.equipmentType = GetEquipmentType(equipmentid);
                                 _areaInfo[areaNo].imageInfo.cameraID = collection[i].CameraId;
                                 _areaInfo[areaNo].imageInfo.cameraCH = collection[i].ChannelId;
@@ -439,7 +439,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                         }
 
                         // Cameraperartisionで割り当てられなかったエリア挿入
-                        for (int i = 0; i < sid; i++)
+                        for (int i = 0; i <= sid; i++)
                         {
                             // 未追加の場合
                             if (!addFlag[i])
