@@ -473,15 +473,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this.WindowState = _mapFormWindowState;
 
                     // Changing the combo text selects another map, and SelectedIndexChanged
-                    // rebuilds every icon in General status. The method returns here without
-                    // running the icon loop below.
+                    // rebuilds every icon in General status. The icon loop below then runs over
+                    // the icons built for the new map.
                     if (this.cboSelectMapList.Text != AlarmMapName)
                     {
                         //コンボボックスのマップ名を変更
                         this.cboSelectMapList.Text = AlarmMapName;
-                        // The icon loop is only reached when the alarm camera's map is already
-                        // shown, or when no map switch takes place.
-                        return;
                     }
                 }
             }
@@ -942,7 +939,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 string AlarmMapName;
                 if (CheckCameraInfo(e.CameraId, out AlarmMapName) == true)
                 {
-                    // Unlike SetAlarm, this does not return after switching maps. The loop below
+                    // Like SetAlarm, this does not return after switching maps. The loop below
                     // runs over the icons built for the new map.
                     this.cboSelectMapList.Text = AlarmMapName;
                 }
@@ -1247,7 +1244,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 // shown.
                                 this.picMap.Image = Image.FromStream(memoryStream);
                             }
-                            memoryStream.Dispose();
+                            else
+                            {
+                                memoryStream.Dispose();
+                            }
                             memoryStream = null;
                         }
                         catch
