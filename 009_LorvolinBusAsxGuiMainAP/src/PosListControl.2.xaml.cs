@@ -450,8 +450,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                             // The list value goes through the same string check as free text, so
                             // list entries obey the same per-item rules.
-                            string chk_txt = condToSend.Value.ToString();
-                            int ret = CheckSearchConditionString(condToSend.MainItem, ref chk_txt);
+                            string chk_txt = (condToSend.Value == null) ? string.Empty : condToSend.Value.ToString();
+                            int ret = (condToSend.Value == null) ? 0 : CheckSearchConditionString(condToSend.MainItem, ref chk_txt);
 
                             if (ret != 0)
                             {
