@@ -207,7 +207,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // length of the drag.
                 movingElem.CaptureMouse();
                 movingElem.Focus();
-                _startPos = Mouse.GetPosition((System.Windows.Controls.Grid)sender);
+                _startPos = Mouse.GetPosition(this);
                 SeparateGrid.MouseMove += SeparateGrid_MouseMove;
                 SeparateGrid.LostMouseCapture += SeparateGrid_LostMouseCapture;
                 // Both the image-area resize and the layout are suspended while dragging. They are
@@ -226,10 +226,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             APLog.Print("MainAp", APLog.LogLevel.Debug, "PosListControl.SeparateGrid_MouseMove()");
 
-            // The distance is measured from the press position each time, not from the previous
-            // move event.
-            Point nowPos = Mouse.GetPosition((System.Windows.Controls.Grid)sender);
+            // The distance is measured from the previous move event (or the press position for
+            // the first one), relative to this control.
+            Point nowPos = Mouse.GetPosition(this);
             double moveDistance = nowPos.Y - _startPos.Y;
+            _startPos = nowPos;
             double height = this.EventList.ActualHeight;
             // The new height is clamped to the range 0 to _maxHeight. For example, a height of 100
             // dragged by -130 gives 0, and 280 dragged by +50 with a maximum of 300 gives 300.
