@@ -768,7 +768,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     s += printTxt[j];
 
                     // 1行がページからはみ出してしまう場合
-                    if (e.Graphics.MeasureString(s, font).Width > e.PageBounds.Width - 28)
+                    if (e.Graphics.MeasureString(s, font).Width > e.PageBounds.Right - 28 - x)
                     {
                         s = s.Substring(0, s.Length - 1);
                         break;
