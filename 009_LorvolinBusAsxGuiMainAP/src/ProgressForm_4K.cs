@@ -78,7 +78,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // percentProgress must lie within the bar's Minimum and Maximum, which come from
                 // the resources. Only the first parameter is shown, as the count text.
                 this.progressBar.Value = percentProgress;
-                this.lblSearchCount.Text = progressParameters[0].ToString();
+                if (progressParameters.Length > 0)
+                {
+                    this.lblSearchCount.Text = progressParameters[0].ToString();
+                }
             }
         }
 
