@@ -286,6 +286,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 workProgressEventDialog.ProgressDialog.Close();
             }
 
+            if (workProgressVmdDialog.ProgressDialog != null)
+            {
+                workProgressVmdDialog.RunWorkerCompleted -= workProgressVmdDialog_RunWorkerCompleted;
+                workProgressVmdDialog.ProgressDialog.Close();
+            }
+
             if (_resultForm != null)
             {
                 _resultForm.Close();
