@@ -145,7 +145,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             SystemSetting systemSetting = new SystemSetting();
             SystemSettingModel model = null;
             // When the database read fails, _systemSettingModel keeps its old value, which is null
-            // on the first call, and the monitor counts below then throw NullReferenceException.
+            // on the first call, and the monitor counts below then keep their old values.
             if (systemSetting.GetSystemSetting(out model) == 0)
             {
                 _systemSettingModel = model;
@@ -171,11 +171,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             _designType = (DesignType)RegistryFolder.Instance.GetKey("ASM200_Setting").GetIntValue("ColorTypeSetting");
 
             //OperationMonitorDataの登録
-            _operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
-            _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
-            _live1MaxScreenNumber = _systemSettingModel.LiveMonitor1Max;
-            _live2MaxScreenNumber = _systemSettingModel.LiveMonitor2Max;
-            _live3MaxScreenNumber = _systemSettingModel.LiveMonitor3Max;
+            if (_systemSettingModel != null)
+            {
+                _operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
+                _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
+                _live1MaxScreenNumber = _systemSettingModel.LiveMonitor1Max;
+                _live2MaxScreenNumber = _systemSettingModel.LiveMonitor2Max;
+                _live3MaxScreenNumber = _systemSettingModel.LiveMonitor3Max;
+            }
 
             //ライブ音声再生の有効無効
             _audioLivePlay = Convert.ToBoolean(RegistryFolder.Instance.GetKey("ASM200_Setting").GetIntValue("AudioLivePlay"));
