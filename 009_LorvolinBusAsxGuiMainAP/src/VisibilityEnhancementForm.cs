@@ -783,10 +783,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         public void SetImage(Byte[] beforeImage, Byte[] afterImage)
         {
             APLog.Print("MainForm", APLog.LogLevel.LV_5_MODULE, "VisibilityEnhancementForm.SetImage()");
+            Image img = null;
+            Image img2 = null;
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new Action<Byte[], Byte[]>(SetImage), new object[] { beforeImage, afterImage });
+                    return;
+                }
                 MemoryStream st = new MemoryStream(beforeImage);
-                Image img = Image.FromStream(st);
+                img = Image.FromStream(st);
                 // On a resolution change the rectangle is first turned into ratios with the old
                 // size. Then the layout is recalculated, and the ratios are turned back into box
                 // coordinates with the new size. This keeps the rectangle over the same part of
@@ -881,13 +888,23 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
 
                 MemoryStream st2 = new MemoryStream(afterImage);
-                Image img2 = Image.FromStream(st2);
-                // SetImage may be called from another thread. Only the image assignment is
-                // marshalled to the UI thread here.
+                img2 = Image.FromStream(st2);
+                // SetImage may be called from another thread. The whole call is marshalled to
+                // the UI thread at its start.
                 if (this.InvokeRequired == false)
                 {
+                    Image oldBefore = this.picBeforeImage.Image;
+                    Image oldAfter = this.picAfterImage.Image;
                     this.picBeforeImage.Image = img;
                     this.picAfterImage.Image = img2;
+                    if (oldBefore != null && oldBefore != img)
+                    {
+                        oldBefore.Dispose();
+                    }
+                    if (oldAfter != null && oldAfter != img2)
+                    {
+                        oldAfter.Dispose();
+                    }
                 }
                 else
                 {
@@ -901,6 +918,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // previous images.
                 APLog.Print("MainForm", APLog.LogLevel.LV_5_MODULE,
                     "VisibilityEnhancementForm.SetImage() Error = " + e.Message + ", StackTrace" + e.StackTrace);
+                if (img != null && this.picBeforeImage.Image != img)
+                {
+                    img.Dispose();
+                }
+                if (img2 != null && this.picAfterImage.Image != img2)
+                {
+                    img2.Dispose();
+                }
             }
         }
 
