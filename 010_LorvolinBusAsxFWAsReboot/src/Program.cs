@@ -32,7 +32,14 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
                 }
 
                 RebootApplication app = new RebootApplication(args[0]);
-                app.Start();
+                // Start the worker only once the message loop is running, so its exit signal is not lost.
+                EventHandler startOnIdle = null;
+                startOnIdle = delegate(object sender, EventArgs e)
+                {
+                    Application.Idle -= startOnIdle;
+                    app.Start();
+                };
+                Application.Idle += startOnIdle;
                 // The message loop keeps the process alive until Reboot calls ExitThread; the
                 // finally block then closes the mutex.
                 Application.Run(app);
