@@ -797,12 +797,12 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                     throw new Exception("4ストリームモードエラー");
                             }
                             // cameraIndex counts every non-mic camera, including ones never added
-                            // as children. As a result, findedCameraIndex can exceed the root's
-                            // child count when some cameras are skipped.
+                            // as children. findedCameraIndex instead takes the position of the
+                            // child node just added under the root.
                             if (_EditType == SetupEditType.UpdateType && _groupLinkageInfo.CameraID == camPair.Value.CameraId)
                             {
                                 findedIndex = i;
-                                findedCameraIndex = cameraIndex;
+                                findedCameraIndex = bCamIndexRegist ? recorderNode.Nodes.Count - 1 : cameraIndex;
                                 findedisExists = bCamIndexRegist;
                             }
                             //カメラインデックスのインクリメント
