@@ -1044,8 +1044,12 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
-                // _sequenceSetting is disposed only inside this check, together with the designer
-                // components.
+            }
+
+            if (disposing)
+            {
+                // _sequenceSetting is disposed whenever managed resources are released, whether
+                // or not the designer components exist.
                 _sequenceSetting.Dispose();
             }
 
