@@ -140,9 +140,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     //共有エリアのカメラ情報を更新（保存はしていない！！）
                     pair.Value.CameraName              = ctlCIValue.CameraName.Text;                  //--カメラ名称
                     pair.Value.DispCatalogName         = _dispCatalogName;                            //--表示カタログ名 非表示
-                    // Direct cast; it assumes every enabled row has a selection bound from
-                    // _panTiltTypeItems.
-                    pair.Value.PanTiltType             = (int)ctlCIValue.PanTiltType.SelectedValue;   //--カメラ形式名称(int型に変換 コンボボックスはDomain固定なので長さは確認しない)
+                    // A row with no selection, such as a stored type not in _panTiltTypeItems,
+                    // keeps the camera's current type.
+                    pair.Value.PanTiltType             = ctlCIValue.PanTiltType.SelectedValue != null ? (int)ctlCIValue.PanTiltType.SelectedValue : pair.Value.PanTiltType;   //--カメラ形式名称(int型に変換 コンボボックスはDomain固定なので長さは確認しない)
                     pair.Value.GetTarget               = _getTarget;                                  //--映像取得先種別区分
                     pair.Value.IPAddress               = _ipAddress;                                  //--IP ADDRESS
                     pair.Value.CompressType            = _compressType;                               //--映像圧縮形式区分 非表示
