@@ -336,7 +336,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 {
                     pair.Value.CameraName = ctlCamera.CameraName.Text;
                     // Catalog name, target, IP address, compression, resolution and frame rate
-                    // come from the shared fields, so every camera gets the same values here.
+                    // are reloaded from this camera's own model, so each camera keeps its values.
+                    IndependentCameraParameter(pair.Value);
                     pair.Value.DispCatalogName = _dispCatalogName;
                     // The cast needs a selected item. A combo with no selection gives null here.
                     pair.Value.PanTiltType = (int)ctlCamera.PanTiltType.SelectedValue;
