@@ -117,10 +117,13 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 _mailServerSettingInfo.TransmissionMethod = 1;   // 1：自動
             }
             _mailServerSettingInfo.MailServerIpAddress = txtMailServerAddress.Text;
-            // int.Parse throws on empty or non-numeric text. The validation above only gates this
-            // field when Auto is selected, so with Manual sending the port box must still hold a
-            // number.
-            _mailServerSettingInfo.MailServerPort = int.Parse(txtMailServerPort.Text);
+            // The validation above only gates this field when Auto is selected. With Manual
+            // sending, empty or non-numeric text keeps the port value that was loaded.
+            int mailServerPort;
+            if (int.TryParse(txtMailServerPort.Text, out mailServerPort))
+            {
+                _mailServerSettingInfo.MailServerPort = mailServerPort;
+            }
             _mailServerSettingInfo.SendMailName = txtSendMailName.Text;
             _mailServerSettingInfo.SendMailAddress = txtSendMailAddress.Text;
             if (rbtnServerAuthenticationOff.Checked)
@@ -319,7 +322,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             CheckEquipmentHttpPortNo checkInputPortNo = 
                 new CheckEquipmentHttpPortNo(txtMailServerPort.Text, 1, 5);
             // The port text must have 1 to 5 characters for CheckEquipmentHttpPortNo. This check
-            // has to pass before btnSet_Click runs int.Parse on the same text.
+            // has to pass before btnSet_Click parses the same text as a number.
             if (autoChecked == true && checkInputPortNo.CheckInputData() == false)
             {
                 checkResult = false;
