@@ -273,10 +273,15 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         // 3 when the age/gender entry is absent. An unknown value gives "", which matches no
         // entry.
         this.cboFSMonitorStarter.SelectedItem = GetItemResource(registryNumber);
+        if (this.cboFSMonitorStarter.SelectedIndex < 0)
+        {
+          // 該当項目が無い場合はアラーム検索を選択する
+          this.cboFSMonitorStarter.SelectedIndex = (int)MiddleItemFaceMatchingSetting.FaceSearchStarterType.AlarmSearch;
+        }
       }
 
-      // Requires the selection above to have matched an entry; an unmatched text leaves
-      // SelectedIndex at -1.
+      // The selection above always holds an entry here; an unmatched text fell back to the
+      // alarm search entry.
       this.cboFSMonitorStarter.DisplayMember = _starterItems[cboFSMonitorStarter.SelectedIndex];
       this.cboFSMonitorStarter.Text = _starterItems[cboFSMonitorStarter.SelectedIndex];
     }
