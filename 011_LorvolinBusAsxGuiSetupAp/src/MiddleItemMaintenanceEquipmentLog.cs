@@ -140,6 +140,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 						MessageBoxIcon.Warning,
 						MessageBoxDefaultButton.Button1,
 						(MessageBoxOptions) 0);
+				InitializeButtonEnabled();				// ボタンの状態の初期化
 				Cursor.Current = originalCursor;
 				return;
 			}
