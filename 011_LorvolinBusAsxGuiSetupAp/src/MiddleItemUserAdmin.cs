@@ -257,16 +257,17 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			}
 			else
 			{
-				// Remove(0) clears the label text.
-				this.lblShowCamera.Text = this.lblShowCamera.Text.Remove(0);
+				// The label text is cleared.
+				this.lblShowCamera.Text = string.Empty;
 			}		
 
 			//グループ、シーケンスモニタの選択
+			this.rdoGroup.CheckedChanged -= this.rdoStartMonitorStatus_CheckedChanged;
 			if( ((UserDataModel)this._adminUserInfo).StartMonitorStatus == START_MONITOR_GROUP )
 			{
-				// Setting Checked fires rdoStartMonitorStatus_CheckedChanged when the value
-				// changes, which rebuilds the list and selects the item before DispStartMonitor
-				// runs again.
+				// rdoStartMonitorStatus_CheckedChanged is detached while Checked is set, since
+				// the list is already built for the stored mode and DispStartMonitor selects the
+				// item below.
 				rdoGroup.Checked = true;
 				rdoSequence.Checked = false;
 			}
@@ -275,6 +276,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 				rdoGroup.Checked = false;
 				rdoSequence.Checked = true;
 			}
+			this.rdoGroup.CheckedChanged += this.rdoStartMonitorStatus_CheckedChanged;
 
 			//グループ、シーケンスの表示
 			this.DispStartMonitor( ((UserDataModel)this._adminUserInfo).StartMonitorStatus );
@@ -299,9 +301,13 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 			}
 			else
 			{
-				// Unlike the group branch, there is no null fallback here, so a sequence that no
-				// longer exists leaves nothing selected.
+				// As in the group branch, a sequence that no longer exists leaves SelectedValue
+				// null, and it is reset to 0.
 				cboStartMonitor.SelectedValue = ( ( UserDataModel ) this._adminUserInfo ).StartMonitorSequence < 1 ? 0 : ( ( UserDataModel ) this._adminUserInfo ).StartMonitorSequence;
+				if ( this.cboStartMonitor.SelectedValue == null )
+				{
+					this.cboStartMonitor.SelectedValue = 0;
+				}
 			}
 		}
 
