@@ -196,6 +196,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
                         switch (equipment.FourStreamMode) {
                             case (int)FourStreamMode.NODIVIDE:  // 分割モードを使わない
                                 rootNode = new TreeNode();
+                                rootNode.Tag = equipment.EquipmentId;
                                 break;
 
                             case (int)FourStreamMode.DIVIDE:  // 分割モードを使う
@@ -208,6 +209,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
 
                             case (int)FourStreamMode.DISP_CH1_ONLY:  // 表示切替
                                 rootNode = new TreeNode();
+                                rootNode.Tag = equipment.EquipmentId;
                                 break;
                             default:
                                 // Any other stream mode aborts building the whole tree.
@@ -426,13 +428,19 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
 
                     if (eqpNode.Checked) {
                         CameraModel eqpInfo = (eqpNode.Tag as CameraModel);
-                        // For a promoted camera root, only that one camera id is stored. Its child
-                        // cameras are not written.
+                        // For a promoted camera root, that camera id and each checked child
+                        // camera are stored.
                         if (eqpInfo != null) {
                             partInfo.CameraPartEquip = eqpInfo.EquipmentId;
 
                             if (eqpNode.Checked) {
                                 partInfo.CameraPartCameraID.Add(eqpInfo.CameraId);
+                            }
+                            foreach (TreeNode camNode in eqpNode.Nodes) {
+                                if (camNode.Checked) {
+                                    CameraModel camInfo = (CameraModel)camNode.Tag;
+                                    partInfo.CameraPartCameraID.Add(camInfo.CameraId);
+                                }
                             }
                         } else {
                             // Equipment nodes tagged with an int store each checked child camera.
