@@ -567,7 +567,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 ? true : false;
 
             // 自動ログインユーザー
-            basicSettingModel.AutoLogOnUserSeq = (int)this.cboAutoLogInUser.SelectedValue;
+            basicSettingModel.AutoLogOnUserSeq = (this.cboAutoLogInUser.SelectedValue != null)
+                ? (int)this.cboAutoLogInUser.SelectedValue : this._basicInfo.AutoLogOnUserSeq;
 
             // パスワード有効
             basicSettingModel.LimitDaysFlag = (this.rdoPasswordValidOn.Checked) ? true : false;
