@@ -282,11 +282,14 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
                         // ESCAPE防御：STBコントローラーAPの二重起動を禁止する
                         bool result;
-                        // The named mutex is created owned and then released at once. Only its
-                        // existence matters, and the static field keeps the handle open for the
-                        // life of the process.
+                        // The named mutex is created owned and then released at once when this
+                        // call created it. Only its existence matters, and the static field keeps
+                        // the handle open for the life of the process.
                         _hsSecurity_mutex = new Mutex(true, "MUTEXD9A0C118099C4586B891F1359C3699C1", out result);
-                        _hsSecurity_mutex.ReleaseMutex();
+                        if (result)
+                        {
+                            _hsSecurity_mutex.ReleaseMutex();
+                        }
                         // The shared memory is held in a static field so the named mapping stays
                         // open while this process runs. The 1024000 bytes are reserved lazily
                         // because of DelayAllocatePages, and the handle can be inherited by child
