@@ -107,9 +107,9 @@ namespace Lorvolin.Bus.Asx.Service
 				_thread.Start();
 			}
 			catch(Exception ex){
-				// Start failures are only logged, so the SCM still sees the service as started
-				// even though no thread may be running.
+				// Start failures are logged and rethrown, so the SCM reports the start as failed.
 				APLog.Print("AsServiceBase", APLog.LogLevel.EMERGENCY,ex.ToString());
+				throw;
 			}
 
 		}
