@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Text;
+using System.Globalization;
 using System.ServiceProcess;
 using System.Reflection;
 using System.Security.Principal;
@@ -172,7 +173,8 @@ namespace WindowsService1
             {
                 bool ret;   
                 _hsSecurity_mutex = new Mutex(true, "MUTEXD9A0C118099C4586B891F1359C3699C1", out ret);
-                _hsSecurity_mutex.ReleaseMutex();
+                if (ret)
+                    _hsSecurity_mutex.ReleaseMutex();
                 // A named mapping of 1 024 000 bytes, inheritable by child processes, with pages
                 // allocated on first use.
                 _hsSecurity_mmf = MemoryMappedFile.CreateOrOpen ("ASM200D9A0C118099C4586B891F1359C3699C1", 1024000, MemoryMappedFileAccess.ReadWrite, MemoryMappedFileOptions.DelayAllocatePages, null, HandleInheritability.Inheritable);
@@ -239,6 +241,7 @@ namespace WindowsService1
                     {
                         writeEventLog("ASDB not ready", System.Diagnostics.EventLogEntryType.Information);
                         Stop();
+                        return;
                     }
                     Thread.Sleep(WAITTIME);
                     asdbTimeoutCnt++;
@@ -256,6 +259,7 @@ namespace WindowsService1
                 if (!systemSettingModel.TimelinePannelDisp || !systemSettingModel.LocalTLServerEnable)
                 {
                     Stop();
+                    return;
                 }
 
                 Trace.WriteLine("TimeLineServerService procStart() 初期処理開始 ");
@@ -488,6 +492,7 @@ namespace WindowsService1
                 {
                     // With no recorder to collect, a stop is requested.
                     Stop();
+                    return;
                 }
                 // Stale records are dropped before new ranges are seeded.
                 this.unnecessaryDataDelete();
@@ -594,8 +599,8 @@ namespace WindowsService1
                 recInfoCollectTimer.Enabled = false;
 
                 // endFlag is the stop signal every worker loop checks. The wait below has no sleep
-                // and no time-out. It ends when each of the three threads reports Stopped or
-                // AbortRequested, and it does not wait for threads started by recInfoGet.
+                // and no time-out. It ends when each of the three threads reports Stopped,
+                // AbortRequested or Unstarted, and it does not wait for threads started by recInfoGet.
                 endFlag = true;
                 bool collectEnd = false, deleteEnd = false, lifeTimeEnd = false;
                 while (!collectEnd || !deleteEnd || !lifeTimeEnd)
@@ -605,19 +610,22 @@ namespace WindowsService1
                     int lifeTimeThreadState = (int)lifeTimeThread.ThreadState;
 
                     if ((collectThreadState & (int)(System.Threading.ThreadState.Stopped)) != 0 ||
-                        (collectThreadState & (int)(System.Threading.ThreadState.AbortRequested)) != 0)
+                        (collectThreadState & (int)(System.Threading.ThreadState.AbortRequested)) != 0 ||
+                        (collectThreadState & (int)(System.Threading.ThreadState.Unstarted)) != 0)
                     {
                         collectEnd = true;
                     }
 
                     if ((deleteThreadState & (int)(System.Threading.ThreadState.Stopped)) != 0 ||
-                        (deleteThreadState & (int)(System.Threading.ThreadState.AbortRequested)) != 0)
+                        (deleteThreadState & (int)(System.Threading.ThreadState.AbortRequested)) != 0 ||
+                        (deleteThreadState & (int)(System.Threading.ThreadState.Unstarted)) != 0)
                     {
                         deleteEnd = true;
                     }
 
                     if ((lifeTimeThreadState & (int)(System.Threading.ThreadState.Stopped)) != 0 ||
-                        (lifeTimeThreadState & (int)(System.Threading.ThreadState.AbortRequested)) != 0)
+                        (lifeTimeThreadState & (int)(System.Threading.ThreadState.AbortRequested)) != 0 ||
+                        (lifeTimeThreadState & (int)(System.Threading.ThreadState.Unstarted)) != 0)
                     {
                         lifeTimeEnd = true;
                     }
@@ -700,9 +708,11 @@ namespace WindowsService1
         private TimeSpan _tsRetentionPeriod;
 
         private int[] _downloadEquipment = null;
-        private string[] _saveFileName;
+        [ThreadStatic]
+        private static string[] _saveFileName;
 
-        private string[] _downloadFileName;
+        [ThreadStatic]
+        private static string[] _downloadFileName;
         private COLLECT_STATUS[] _collectStatus = null;
 
         //機器情報を格納するコレクション
@@ -2051,7 +2061,7 @@ namespace WindowsService1
                                             {
                                                 if (cm.Value.AllocID == int.Parse(chstring))
                                                 {
-                                                    asr500ResultList[j] = asr500ResultList[j].Replace(chstring, cm.Value.ChannelId.ToString());
+                                                    asr500ResultList[j] = cm.Value.ChannelId.ToString() + asr500ResultList[j].Substring(asr500ResultList[j].IndexOf(","));
                                                 }
                                             }
                                         }
@@ -2714,7 +2724,7 @@ namespace WindowsService1
                                             {
                                                 if (cm.Value.AllocID == int.Parse(chstring))
                                                 {
-                                                    asr500ResultList[j] = asr500ResultList[j].Replace(chstring, cm.Value.ChannelId.ToString());
+                                                    asr500ResultList[j] = cm.Value.ChannelId.ToString() + asr500ResultList[j].Substring(asr500ResultList[j].IndexOf(","));
                                                 }
                                             }
                                         }
@@ -3431,8 +3441,8 @@ namespace WindowsService1
                 }
 
                 string downloadFiltering = DownloadFiltering;
-                this._saveFileName = new string[downloadFileNameList.Count];
-                this._downloadFileName = new string[downloadFileNameList.Count];
+                _saveFileName = new string[downloadFileNameList.Count];
+                _downloadFileName = new string[downloadFileNameList.Count];
                 int loopCount = 0;
 
                 if (downloadFileNameList.Count == 0)
@@ -3617,13 +3627,13 @@ namespace WindowsService1
                             DateTime downloadDateUtcStart = destinationDateTime - destinationTimeZone.BaseUtcOffset - summerOffset;
 
                             //  UTC表記で命名
-                            dateStr = downloadDateUtcStart.ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                            dateStr = downloadDateUtcStart.ToString(DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                             // The search strings have the form "yyyy/MM/dd UHH:mm:ss", with the
-                            // 'U' placed right after the space. The '/' in the format string is
-                            // the current culture's date separator.
+                            // 'U' placed right after the space. The format is applied with the
+                            // invariant culture, so '/' and ':' are written as they stand.
                             string startStr = dateStr.Substring(0, dateStr.IndexOf(" ") + 1) + "U" +  dateStr.Substring(dateStr.IndexOf(" ") + 1);
 
-                            dateStr = (downloadDateUtcStart + sOneHour).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                            dateStr = (downloadDateUtcStart + sOneHour).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                             string endStr = dateStr.Substring(0, dateStr.IndexOf(" ") + 1) + "U" + dateStr.Substring(dateStr.IndexOf(" ") + 1);
 
                             if (viAPI != null)
@@ -3637,10 +3647,10 @@ namespace WindowsService1
                                 TimeSpan ViTimeZone = new TimeSpan(0, _equipmentModels[equipIdx].TimeZone, 0);
                                 downloadDateUTC = downloadDateUTC - ViTimeZone;
 
-                                dateStr = downloadDateUTC.ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                                dateStr = downloadDateUTC.ToString(DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                                 startStr = dateStr.Substring(0, dateStr.IndexOf(" ") + 1) + "U" + dateStr.Substring(dateStr.IndexOf(" ") + 1);
 
-                                dateStr = (downloadDateUTC + sOneHour).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                                dateStr = (downloadDateUTC + sOneHour).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                                 endStr = dateStr.Substring(0, dateStr.IndexOf(" ") + 1) + "U" + dateStr.Substring(dateStr.IndexOf(" ") + 1);
                             }
 
@@ -3693,7 +3703,7 @@ namespace WindowsService1
                                         {
                                             asr500ResultList.Add(linedata);
 
-                                            start2 = end + 2;
+                                            start2 = (end >= 0) ? end + 2 : asr500Result.Length;
                                             end = asr500Result.IndexOf("\r\n", start2);
                                             if (end >= 0)
                                             {
