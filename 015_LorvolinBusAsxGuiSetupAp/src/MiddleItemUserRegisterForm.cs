@@ -526,7 +526,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 // _checkRadio is 0 only on the first call, which comes from DispUserInfo setting
                 // the loaded mode. The combo then does not yet hold a user choice, so nothing is
                 // saved.
-                if (_checkRadio>0)
+                if (_checkRadio>0 && this.cboStartMonitor.SelectedValue != null)
                 {
                     // Only rdoGroup is wired to this handler, and a radio pair raises it on both
                     // check and uncheck, so it runs for either direction. From the second call on,
@@ -544,7 +544,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             }
             else
             {
-                if (_checkRadio > 0)
+                if (_checkRadio > 0 && this.cboStartMonitor.SelectedValue != null)
                 {
                     // Here rdoGroup has just been unchecked, so the combo still shows the group
                     // list and its value belongs in StartMonitorGroup.
