@@ -518,8 +518,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             // Edge SD再生時日時の初期値
             IVideoActiveX axVideo = GetIVideoActiveXOfSpecifiedArea(areaNo);
             // If no time is given, playback starts from the frame time currently shown, read
-            // before the area is deleted below; axVideo is not null-checked here.
-            if (gotoTime == null && axVideo.FrameDate != null)
+            // before the area is deleted below; an area with no control leaves the time unset.
+            if (gotoTime == null && axVideo != null && axVideo.FrameDate != null)
             {
                 gotoTime = new AsDateTime(axVideo.FrameDate.Gmt);
             }
