@@ -30,8 +30,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         public void ChgMicVolume(int level)
         {
             APLog.Print(GetType().Name, APLog.LogLevel.Debug, "ChgMicVolume()");
-            // Always uses area 0, not the selected area; if area 0 has no video control the call
-            // does nothing.
+            // Uses area 0, as the other extraction-audio settings do (extraction audio runs on
+            // area 0 only); if area 0 has no video control the call does nothing.
             IVideoActiveX selectAreaIVideoActiveX = GetIVideoActiveXOfSpecifiedArea(0);
             if (selectAreaIVideoActiveX != null)
             {
@@ -164,19 +164,20 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             }
 
             List<VideoCtrs> ctrList = GetVideoCtrList();
+            NetworkErrorStatus callerNetworkErrorStatus = networkErrorStatus;
 
             // The control's stop command is picked from the status of its first video only; the
             // other videos in the same control get the same command whatever their own status.
             foreach (var ctr in ctrList)
             {
+                networkErrorStatus = callerNetworkErrorStatus;
                 var parameter = new QueryCommandParameter();
                 parameter.EquipmentId = ctr.EquipmentId;
                 CommandInfo command;
 
                 OperationDataModel.EquipmentModel equipmentModel = null;
-                // For equipment type 2 the network error flag is forced ON. The parameter is
-                // overwritten rather than copied, so once any such equipment appears every later
-                // control in this loop is stopped with ON too.
+                // For equipment type 2 the network error flag is forced ON. The caller's status is
+                // restored at the start of each control, so only that control is stopped with ON.
                 if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(ctr.EquipmentId, ref equipmentModel) == (int)AsExecError.SUCCESS)
                 {
                     if (equipmentModel.EquipmentType == 2)
