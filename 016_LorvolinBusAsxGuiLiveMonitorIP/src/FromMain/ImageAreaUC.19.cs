@@ -67,7 +67,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             if (span.TotalMilliseconds > 1000)
             {
                 checkFlag = true;
-                checkFlag = false;
             }
 
             // カメラ数分ループ
