@@ -117,9 +117,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         // ライブオンリーの場合はそれぞれの画面を既定位置に配置する
                         if (_liveIPIndex != 0)
                         {
-                            // (width + 2) steps past one tile and its gap, and the final + 2 is
-                            // the outer border.
-                            _area[i].locationX = y + (width + 2) + 2;
+                            // Single column: only the outer border (+ 2) is added.
+                            _area[i].locationX = y + 2;
 
                             if (i == 0)
                             {
