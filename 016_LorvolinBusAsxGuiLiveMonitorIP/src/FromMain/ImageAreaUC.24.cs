@@ -347,7 +347,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 case AreaModeType.EightAMode:
                     // In the Eight modes the listed positions are the ones that force a reset to
                     // 0, whereas most other cases list the positions that are kept.
-                    if (_selectPositon == 1 || _selectPositon == 2 || _selectPositon == 3 || _selectPositon == 4 || _selectPositon == 5 || _selectPositon == 6 || _selectPositon == 7 || _selectPositon == 8)
+                    if (_selectPositon == 8 || _selectPositon == 9 || _selectPositon == 10 || _selectPositon == 11 || _selectPositon == 12 || _selectPositon == 13 || _selectPositon == 14 || _selectPositon == 15)
                         newSelectPositon = 0;
                     else
                         break;
