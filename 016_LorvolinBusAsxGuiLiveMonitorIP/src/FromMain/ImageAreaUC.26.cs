@@ -696,7 +696,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     targetUC = GetIVideoActiveXOfSpecifiedArea(targetAreaNo);
                     // Every path inside this branch breaks. So only the first area showing the
                     // camera is checked, and a disabled PCMOR returns true.
-                    if (targetUC.PcMorEnable == false)
+                    if (targetUC == null || targetUC.PcMorEnable == false)
                     {
                         break;
                     }
