@@ -620,7 +620,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             if (gTimeDiff.TotalMilliseconds > 1000)
             {
                 audioCheck = true;
-                audioCheck = false;
             }
 
             // Each area is a panel named CTRNAME_PANEL whose Tag holds its index into _area. The
