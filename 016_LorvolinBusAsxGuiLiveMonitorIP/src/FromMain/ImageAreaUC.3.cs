@@ -431,6 +431,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             // _clickTimer, so a double-click can cancel it before it takes effect.
             this._clickSender = sender;
             this._clickE = e;
+            this._clickTimer.Start();
         }
 
         /// <summary>
@@ -553,10 +554,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             #region パンチルトステータス変更
 
-            if (activePositon >= 0)
+            if ((activePositon >= 0) && (activePositon != this._selectPositon))
             {
-                // The pane selected before the click gets state 0 first. This happens even when
-                // the click lands on that same pane, and only when the old position was not forced
+                // The pane selected before the click gets state 0 first. This happens only when
+                // the click lands on another pane, and only when the old position was not forced
                 // to -1.
                 Asr500PanTiltStandby(activePositon, 0);       // 表示位置変更前の画面のパンチルトをスタンバイにする。
             }
