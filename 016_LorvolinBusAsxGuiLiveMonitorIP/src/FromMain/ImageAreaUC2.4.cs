@@ -45,7 +45,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
               panTilt.RightUp(_area[areaNo].imageInfo.cameraCH, fourPtzNo);
               break;
             case PanTiltType.Right:
-              panTilt.RightUp(_area[areaNo].imageInfo.cameraCH, fourPtzNo);
+              panTilt.Right(_area[areaNo].imageInfo.cameraCH, fourPtzNo);
               break;
             case PanTiltType.RightDown:
               panTilt.RightDown(_area[areaNo].imageInfo.cameraCH, fourPtzNo);
