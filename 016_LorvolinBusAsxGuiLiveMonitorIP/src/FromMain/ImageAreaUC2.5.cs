@@ -126,7 +126,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
 
             //各機器のストリーミング映像表示エリアコントロールを取得する
             List<VideoCtrs> list = GetVideoCtrList();
+            NetworkErrorStatus callerStatus = networkErrorStatus;
             foreach (VideoCtrs vc in list) {
+                networkErrorStatus = callerStatus;
                 //送信コマンドパラメータにセットする情報収集
                 QueryCommandParameter qcp = new QueryCommandParameter();
                 qcp.EquipmentId = vc.EquipmentId;
@@ -138,9 +140,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                 EquipmentModel equipmentModel = null;
                 if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(vc.EquipmentId, ref equipmentModel) == 0) {
                     // A device of type 2 always gets ConnectionRefusedError, whatever status the
-                    // caller passed, so no line-down packet is sent for it. The override is
-                    // assigned to the parameter, so it also carries over to every later device in
-                    // the loop.
+                    // caller passed, so no line-down packet is sent for it. The caller's status is
+                    // restored at the start of each device in the loop.
                     if (equipmentModel.EquipmentType == 2) {
                         networkErrorStatus = NetworkErrorStatus.ConnectionRefusedError;
                     }
