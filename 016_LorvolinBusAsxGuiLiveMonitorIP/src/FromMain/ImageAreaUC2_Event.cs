@@ -659,7 +659,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             // Alarm slot i is drawn on area i, so the alarm number and the area number share one
             // index.
-            for (int i = 0; i < this._alarmFrame.Length; i++)
+            for (int i = 0; i < this._alarmFrame.Length && i < this._area.Length; i++)
             {
                 if (this._alarmFrame[i].effect)
                 {
@@ -866,8 +866,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 QueryCommandParameter param = new QueryCommandParameter();
                 param.EquipmentId = vCtr.EquipmentId;
 
-                // An empty group returns from the whole method. Later groups are not stopped and
-                // the list is not cleared.
+                // An empty group returns from the whole method. GetVideoCtrList(equipmentId)
+                // gives at most one group, so no other group is left unstopped.
                 if (vCtr.iVideoActiveX.Count == 0)
                 {
                     APLog.Print(ASMusercontrol.GetClassName2(), ASMusercontrol.Level3, "StopArea()　Count == 0　NW障害エラーイベントで不正なカメラIDが設定されている可能性がある　※※要デバック※※");
