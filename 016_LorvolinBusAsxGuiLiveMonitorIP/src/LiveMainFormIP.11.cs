@@ -53,12 +53,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             stillPicturePreservation();
 
                      Enabled = true;
-                     // The unlock notification is sent on a separate thread with no ordering
-                     // against the lock thread. Both threads run independently, so a client can
-                     // receive enabledFlag=true before enabledFlag=false.
+                     // The unlock notification is sent on a separate thread that first waits for
+                     // the lock thread to finish, so a client receives enabledFlag=false before
+                     // enabledFlag=true.
                      Thread mgr2 = new Thread(
                            () =>
                            {
+                               mgr.Join();
                                foreach (IClient client in ServerImpl.Clients)
                                {
                                    ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
@@ -96,6 +97,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                      Thread mgr2 = new Thread(
                            () =>
                            {
+                               mgr.Join();
                                foreach (IClient client in ServerImpl.Clients)
                                {
                                    ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
@@ -137,6 +139,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             Thread mgr2 = new Thread(
                                   () =>
                                   {
+                                      mgr.Join();
                                       foreach (IClient client in ServerImpl.Clients)
                                       {
                                           ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
