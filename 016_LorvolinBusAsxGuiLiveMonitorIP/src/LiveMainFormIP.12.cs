@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// <param name="e">メソッドが呼び出された際に渡された引数</param>
         private void cmnImageArea_Opening(object sender, CancelEventArgs e)
         {
-            // The flag is cleared here and read at the end of the worker thread to set
+            // The flag is cleared here and read on the UI thread after the worker thread's notifications to set
             // cmnClear.Enabled. The thread itself never assigns it, so any other value has to come
             // from outside this method.
             APLog.Print("LiveMainFormIP", APLog.LogLevel.Debug, "★★★cmnImageArea_Opening()");
@@ -60,7 +60,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     iClient.ClForcusCamExistChkNty(clForcusCamExistChkNtyData);
                 }
-                this.cmnClear.Enabled = this.m_forcusCameraExistFlg;
+                this.BeginInvoke((MethodInvoker)(() =>
+                {
+                    this.cmnClear.Enabled = this.m_forcusCameraExistFlg &&
+                        !(uiaImageArea.CheckExtractionAudioIconMode() == true && _exAudioIconAlwaysDispleayMode == false);
+                }));
             });
             // The thread is started and never joined, so the rest of this method runs while the
             // client notifications are still in progress.
@@ -421,13 +425,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     cmnFaceSearchSetFilter1.Enabled = true;
                     cmnFaceSearchSetFilter2.Enabled = true;
-                    // If this condition fails, the particular-person items are not changed here
-                    // and keep their state from the last opening.
+                    // If this condition fails, the particular-person items are disabled.
                     if ((_particularPersonServerFlag) && PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_PARTICULAR_PERSON_SEARCH))
                     {
                         cmnParticularPersonQuickSearch.Enabled = true;
                         cmnParticularPersonSetFilter1.Enabled = true;
                         cmnParticularPersonSetFilter2.Enabled = true;
+                    }
+                    else
+                    {
+                        cmnParticularPersonQuickSearch.Enabled = false;
+                        cmnParticularPersonSetFilter1.Enabled = false;
+                        cmnParticularPersonSetFilter2.Enabled = false;
                     }
                 }
                 else
