@@ -456,6 +456,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // Quick download uses the playback time rather than the selected area's time, unlike
             // the normal download.
             AsDateTime selectAreaTime = this.uiaImageArea.Playtime;
+            if (selectAreaTime == null)
+            {
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                return;
+            }
 
             Thread thread = new Thread(new ThreadStart(() =>
             {
@@ -492,6 +497,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             this.Cursor = Cursors.WaitCursor;
             AsDateTime playTime = this.uiaImageArea.Playtime;
+            if (playTime == null)
+            {
+                this.Cursor = Cursors.Default;
+                return;
+            }
 
             Thread thread = new Thread(new ThreadStart(() =>
             {
