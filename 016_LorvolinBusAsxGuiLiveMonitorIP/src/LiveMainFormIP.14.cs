@@ -47,8 +47,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
             _sequenceListMenuItem = (SequenceListMenuItem)sender;
 
             // The notification runs on its own thread so the UI thread does not wait on a WCF call
-            // to each monitor client. An exception thrown by a client call is not caught on this
-            // thread.
+            // to each monitor client. An exception thrown by a client call is caught and logged on
+            // this thread, and the remaining clients are still notified.
             System.Threading.Thread th = new System.Threading.Thread(() =>
             {
                 ClSequenceNtyData clSequenceNtyData = new ClSequenceNtyData();
@@ -58,7 +58,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
                 // SequenceType.None. If no client is connected, nothing is sent.
                 foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                 {
-                    client.ClSequenceNty(clSequenceNtyData, ClSequenceNtyData.SequenceType.None);
+                    try
+                    {
+                        client.ClSequenceNty(clSequenceNtyData, ClSequenceNtyData.SequenceType.None);
+                    }
+                    catch (Exception ex)
+                    {
+                        Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.INFO, "LiveMainFormIP.mnuSequenceToolStripMenuItem_Click() ClSequenceNty failed: " + ex.Message);
+                    }
                 }
             });
 
