@@ -46,11 +46,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     if (item.EquipmentId != 0)
                     {
                         EquipmentModel equipmentModel = null;
-                        // The return code is not checked here, unlike the camera lookup below; if
-                        // the lookup fails and leaves equipmentModel null, the next line throws.
-                        ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(item.EquipmentId, ref equipmentModel);
-                        ImageInfo[ii].equipmentName = equipmentModel.EquipmentName;
-                        ImageInfo[ii].equipmentType = equipmentModel.EquipmentType;
+                        // As with the camera lookup below, name and type are filled only when the
+                        // lookup succeeds; otherwise they are left empty.
+                        if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(item.EquipmentId, ref equipmentModel) == 0)
+                        {
+                            ImageInfo[ii].equipmentName = equipmentModel.EquipmentName;
+                            ImageInfo[ii].equipmentType = equipmentModel.EquipmentType;
+                        }
+                        else
+                        {
+                            ImageInfo[ii].equipmentName = "";
+                            ImageInfo[ii].equipmentType = 0;
+                        }
                         ImageInfo[ii].iconType = EquipmentManager.Instance.GetInfo(item.EquipmentId, "IconType", null);
 
                     }
