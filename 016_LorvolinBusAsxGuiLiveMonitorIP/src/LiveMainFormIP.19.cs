@@ -798,15 +798,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 }
                 else
                 {
-                    // The channel list must exist and be at least as long as the camera channel
-                    // number before it is indexed.
+                    // Both channel lists (keyed from channel 1) must exist and be at least as long
+                    // as the camera channel number before they are indexed.
                     if (status.AudioCameraChannel != null && status.AudioCameraChannel.Count >= uiaImageArea.SelectAreaInfo.cameraCH &&
+                        status.LiveAudioChannel != null && status.LiveAudioChannel.Count >= uiaImageArea.SelectAreaInfo.cameraCH &&
                         audioLivePlay &&
                         uiaImageArea.AudioArea == true)
                     {
                         // Sound is shown only when both the audio channel and the live audio
-                        // channel are 1 for this camera channel. LiveAudioChannel is not checked
-                        // for null or length.
+                        // channel are 1 for this camera channel.
                         if ((status.AudioCameraChannel[uiaImageArea.SelectAreaInfo.cameraCH] == 1) &&
                             (status.LiveAudioChannel[uiaImageArea.SelectAreaInfo.cameraCH] == 1))
                         {
