@@ -382,6 +382,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     ret = 4;
                     break;
                 case 601:
+                case 602:
                 case 603:
                     ret = 6;
                     break;
