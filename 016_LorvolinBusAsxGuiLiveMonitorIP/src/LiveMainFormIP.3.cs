@@ -367,6 +367,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                 // GetPlayStatus fills equipmentID, mode and speed, or sets all three to -1, and
                 // resets _prevState and _prevSpeed to 0.
+                int iPrevState = _prevState;
                 GetPlayStatus(ref res);
 
                 //無限ループ解消
@@ -375,11 +376,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         APLog.Print("TRACE", APLog.LogLevel.DEBUG, "[WCF] SvGetStatusNtyEvent.BeginInvoke(): iAreaMode=" + iAreaMode.ToString());
                         Instance.GetMyDisplayArea(iAreaMode);
 
-                        // The delegate runs later than GetPlayStatus, so _prevState here is the
-                        // value GetPlayStatus left. A change from playing to not playing clears
+                        // The delegate compares against the state saved before GetPlayStatus
+                        // reset it. A change from playing to not playing clears
                         // the play data to -1, the same marker GetPlayStatus uses for nothing
                         // playing, and a camera status notice is sent.
-                        if (_prevState == (int)ImageAreaUC.PlayStateType.Play && ((int)ImageAreaUC.PlayStateType.Play != (int)uiaImageArea.PlayState))
+                        if (iPrevState == (int)ImageAreaUC.PlayStateType.Play && ((int)ImageAreaUC.PlayStateType.Play != (int)uiaImageArea.PlayState))
                         {
                             SetTitle();
                             res.PlaytimeData.equipmentID = -1;
@@ -392,7 +393,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                             APLog.Print("TRACE", APLog.LogLevel.DEBUG, "[WCF] SvGetStatusNtyEvent.BeginInvoke(): 終了 ");
                         }
-                        else if (_prevState != (int)ImageAreaUC.PlayStateType.Play && ((int)ImageAreaUC.PlayStateType.Play == (int)uiaImageArea.PlayState))
+                        else if (iPrevState != (int)ImageAreaUC.PlayStateType.Play && ((int)ImageAreaUC.PlayStateType.Play == (int)uiaImageArea.PlayState))
                         {
                             SetTitle();
 
@@ -410,8 +411,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             ControlUIPanel._blLivePlay = blLivePlay;
                         }
 
-                        if (_prevState != (int)ImageAreaUC.PlayStateType.Play &&
-                            _prevState != (int)ImageAreaUC.PlayStateType.Pause &&
+                        if (iPrevState != (int)ImageAreaUC.PlayStateType.Play &&
+                            iPrevState != (int)ImageAreaUC.PlayStateType.Pause &&
                             ((int)ImageAreaUC.PlayStateType.Play == (int)uiaImageArea.PlayState ||
                                 (int)ImageAreaUC.PlayStateType.Pause == (int)uiaImageArea.PlayState))
                         {
