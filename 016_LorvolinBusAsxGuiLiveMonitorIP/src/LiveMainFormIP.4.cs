@@ -329,6 +329,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// </summary>
         public void SvAreaClearNtyEvent(SvAreaClearNtyData data)
         {
+            BeginInvoke(new Action(() => {
             try
             {
                 APLog.Print("TRACE", APLog.LogLevel.DebugShort, "[WCF] SvAreaClearNtyEvent() ");
@@ -370,6 +371,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SvAreaClearNtyEvent()" + e.Message);
             }
+            }));
         }
         /// <summary>
         /// [WCFスレッド]視界支援通知
@@ -739,12 +741,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     this._LiveMonitorIPIdx == 0)
                 {
                     // The WCF call returns before the delete runs. An exception inside this lambda
-                    // is not caught by the surrounding try.
+                    // is not caught by the surrounding try, so it is caught and logged inside it.
                     this.BeginInvoke(new Action(() => {
-                        this.uiaImageArea.DeleteAreaAndRestart(data.equipmentId, data.cameraId);
-                        if (this.uiaImageArea.PlayState == ImageAreaUC.PlayStateType.Play)
+                        try
                         {
-                            ClearStreamCheckedFlag();
+                            this.uiaImageArea.DeleteAreaAndRestart(data.equipmentId, data.cameraId);
+                            if (this.uiaImageArea.PlayState == ImageAreaUC.PlayStateType.Play)
+                            {
+                                ClearStreamCheckedFlag();
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SvDelAndRestartNtyEvent()" + ex.Message);
                         }
                     }));
                 }
