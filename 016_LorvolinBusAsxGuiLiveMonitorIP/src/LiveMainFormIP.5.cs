@@ -60,7 +60,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // it can change while the loop runs.
                         foreach (Logic.WcfLiveIP.Client.IClient client in Logic.WcfLiveIP.Server.ServerImpl.Clients)
                         {
-                            client.ClSvCamDateTimeNty(response);
+                            try
+                            {
+                                client.ClSvCamDateTimeNty(response);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] SvCamDateTimeReqEvent()" + ex.Message);
+                            }
                         }
                     });
 
@@ -371,8 +378,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
         public void SvFullScreenNtyEvent(int val)
         {
-            // Runs directly on the calling thread, without BeginInvoke, even though it sets menu
-            // Checked properties.
+            // Marshalled to the UI thread through BeginInvoke because it sets menu Checked
+            // properties.
+            this.BeginInvoke(new Action(() =>
+            {
             try
             {
                 APLog.Print("TRACE", APLog.LogLevel.INFOR, "[WCF] SvFullScreenNtyEvent() ");
@@ -434,6 +443,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] SvFullScreenNtyEvent()" + ex.Message);
             }
+            }
+            ));
         }
 
         /// <summary>
@@ -703,8 +714,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
         public void SvGroupChangeNtyEvent(SvGroupChangeNtyData data)
         {
-            // Runs on the calling thread without BeginInvoke, and unlike the other handlers it
+            // Runs on the UI thread through Invoke, and unlike the other handlers it
             // rethrows to the caller after logging.
+            this.Invoke(new Action(() =>
+            {
             try
             {
                 APLog.Print("TRACE", APLog.LogLevel.INFOR, "[WCF] SvGroupChangeNtyEvent() ");
@@ -750,6 +763,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // カーソル砂時計解除
                 this.Cursor = Cursors.Default;
             }
+            }
+            ));
 
         }
 
