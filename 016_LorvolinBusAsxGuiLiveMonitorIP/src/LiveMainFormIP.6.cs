@@ -154,7 +154,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         foreach (IClient client in ServerImpl.Clients)
                         {
-                            client.ClCamTextReqEvent(res);
+                            try
+                            {
+                                client.ClCamTextReqEvent(res);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] SvCamTextReqEvent()" + ex.Message);
+                            }
                         }
                     });
                     thread.Start();
