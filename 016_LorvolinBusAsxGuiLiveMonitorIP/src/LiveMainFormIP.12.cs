@@ -987,12 +987,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 imageData.Image.Dispose();
 
                 // The form is enabled before the other clients are notified, so this client is
-                // usable first.
+                // usable first. The unlock waits for the lock thread, so clients get it last.
                 Enabled = true;
 
                 //静止画保存中変更不可
                 Thread downloadflg_Notice2 = new Thread(() =>
                 {
+                    downloadflg_Notice.Join();
                     foreach (IClient listener in ServerImpl.Clients)  // バインディング取得
                     {
                         ClFormEnableSetNtyData clFormEnableSetData;
