@@ -99,7 +99,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     Thread thread_sendcin = new Thread(new ThreadStart(() =>
                     {
                         // This mirrors the disable loop above and lets the other monitor windows
-                        // take input again once printing ends.
+                        // take input again once printing ends; it waits for that loop first.
+                        thread_sendcout.Join();
                         foreach(IClient set in ServerImpl.Clients)
                         {
                             ClFormEnableSetNtyData cdata = new ClFormEnableSetNtyData();
