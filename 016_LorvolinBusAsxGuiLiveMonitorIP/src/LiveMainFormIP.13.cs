@@ -416,6 +416,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // The area time is read on the UI thread before the worker starts. The other area
             // fields are read inside the worker.
             Lorvolin.Bus.Asx.FW.DateLib.AsDateTime selectAreaTime = this.uiaImageArea.SelectAreaTime;
+            if (selectAreaTime == null)
+            {
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+                return;
+            }
 
             Thread thread = new Thread(new ThreadStart(() =>
             {
