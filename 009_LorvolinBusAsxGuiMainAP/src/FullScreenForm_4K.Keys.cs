@@ -955,9 +955,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                     , imageArea.equipmentID     // 装置ID
                                                     , imageArea.cameraID        // カメラID
                                                    );
-                    // Only Stop and Play change the mode here. In the other branch the state is
-                    // set to Live, so _fullScreenMode keeps its previous value in that case.
-                    if (this.iaPlayState == ImageAreaUC.PlayStateType.Stop)
+                    // Stop and Live set the mode to Live, and Play sets it to Play.
+                    if (this.iaPlayState == ImageAreaUC.PlayStateType.Stop || this.iaPlayState == ImageAreaUC.PlayStateType.Live)
                     {
                         this._fullScreenMode = FullScreenModeType.Live;
                     }
