@@ -511,6 +511,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 //2011.7.14 リサイズ結果が悪いので変更
                 while (appProcess.MainWindowHandle == IntPtr.Zero || !IsWindowVisible(appProcess.MainWindowHandle))
                 {
+                    if (appProcess.HasExited)
+                    {
+                        throw new InvalidOperationException("The helper process exited before showing its window.");
+                    }
                     Thread.Sleep(10);
                     appProcess.Refresh();
                 }
