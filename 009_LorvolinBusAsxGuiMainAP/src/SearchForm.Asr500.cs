@@ -442,7 +442,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 ASR500_ResultItems.Add(temp);
 
                 //スタート、及びエンドページ格納変数入替
-                start = end + 2;
+                start = (end >= 0) ? end + 2 : source.Length;
 
                 end = source.IndexOf("\r\n", start);
                 if (end >= 0)
