@@ -87,10 +87,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // 現在の画面エリアデータ
                 string strPostData = "";
 
-                // preAreaMode and preCnt both hold the mode before the change, so sceneCnt and
-                // preCnt come out equal here.
+                // preAreaMode and preCnt hold the layout before the change, and sceneCnt the
+                // screen count of the new layout.
                 preAreaMode = iaAreaMode;
-                sceneCnt = AreaModeToScreenCnt(preAreaMode);
+                sceneCnt = AreaModeToScreenCnt(ScreenCntToAreaMode(nowScreenCount));
                 preCnt = AreaModeToScreenCnt(iaAreaMode);
                 iaAreaMode = ScreenCntToAreaMode(nowScreenCount);
                 PrevAreaMode = iaAreaMode;
@@ -269,8 +269,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     allIP_SendMessage(WM_MAIN_P_AREA_IMAGEOFF, 0, IntPtr.Zero); // エリア全体の画像を非表示
                 }
 
-                // A resize is done only when the mode changes and the outgoing layout had more
-                // than 16 screens.
+                // A resize is done only when the mode changes and the outgoing or the new layout
+                // has more than 16 screens.
                 if (preAreaMode != iaAreaMode && (preCnt > 16 || sceneCnt > 16))
                 {
                     liveMainFormIP_resize();
