@@ -329,7 +329,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // repaint or handle input until it ends.
                 Thread.Sleep(wakuSleepTime);
                 picDummyScreen.Visible = false;
+                Image oldImage = picDummyScreen.Image;
                 picDummyScreen.Image = null;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
 
 
