@@ -51,9 +51,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // the next step.
             tmrSequence.Interval = _seqInterval;
 
-            // When this is nonzero, ticks take turns: one tick applies the next camera group, and
-            // the tick after it only shows a still image of the screen for this many milliseconds.
-            // When it is zero, every tick applies a group.
+            // Every tick applies the next camera group. When this is nonzero, each tick but the
+            // first then also shows a still image of the screen for this many milliseconds.
             int defaultTiming = ConstantManager.Instance.GetAsInt("SequenceChangingSleepTime");
 
             // _sequenceCount must be a valid key in _seqImageInfoDictionary, _seqGrpIDDictionary
@@ -77,9 +76,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             //チャンネルで分割しないでカメラの枚数にして、
             int areaNumber = _dicScreenCount[_sequenceCount];
 
-            // The first tick after the sequence starts always applies a group, even when the
+            // The first tick after the sequence starts shows no still image, even when the
             // still-image delay is set.
-            if (defaultTiming == 0 || _sequenceStartFlag)
+            bool sequenceStarting = _sequenceStartFlag;
             {
                 int areaIdx = 0;
                 string wkString = "";
@@ -286,7 +285,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 _sequenceStartFlag = false;
             }
-            else
+            if (defaultTiming != 0 && !sequenceStarting)
             {
                 // This path freezes the current screen in a picture box for defaultTiming ms,
                 // which hides the redraw while the viewers change over.
