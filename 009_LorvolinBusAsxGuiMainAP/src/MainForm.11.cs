@@ -120,8 +120,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         }
                         FullScreenForm fullScreenForm = null;
                         // Create the full-screen form only once and reuse it afterwards. On reuse,
-                        // Restart gets the new sequence and interval, but the event handlers below
-                        // are attached again on every start.
+                        // Restart gets the new sequence and interval, and the event handlers below
+                        // are removed before being attached again, so each stays attached once.
                         if (this._fullScreenForm == null)
                         {
                             fullScreenForm = new FullScreenForm(true, this._sequenceListModel[num2], num * 0x3e8, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, this.Text, this.m_IP, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), new FullScreenForm.AutoFSMonitorShow(this.AutoFSMonitorShow), new FullScreenForm.ChangeEnhancementEnableDelegate(this.ChangeEnhancementEnable), new FullScreenForm.SetEnhancementExclusionAreaDelegate(this.SetEnhancementExclusionAreaForResolutionChange), new FullScreenForm.SetVisibilityEnhancementDelegate(this.SetVisibilityEnhancementForResolutionChange), new FullScreenForm.ClearVisibilityEnhancementForNWErrorDelegate(this.ClearVisibilityEnhancementForNWError), new FullScreenForm.ExDeviceLinakgeDelegate(this.ExDeviceLinkage), 0, new FullScreenForm.ExDeviceBuzzerDelegate(this.ExDeviceBuzzer), this._lastGroupID, new FullScreenForm.FaceAlarmDeleteDelegate(this.FaceAlarmDelete));
@@ -140,10 +140,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             this.ChangeEnhancementEnable(true, this._areaMode);
                         }
                         this.ShowFullScreenPopupMessage(fullScreenForm);
+                        fullScreenForm.AlarmImageFormDisplayCount -= new AlarmImageFormDisplayCount(this.AlarmImageFormDisplayCount);
                         fullScreenForm.AlarmImageFormDisplayCount += new AlarmImageFormDisplayCount(this.AlarmImageFormDisplayCount);
+                        fullScreenForm.AlarmImageFormDisplayCountAdd -= new AlarmImageFormDisplayCountAdd(this.AlarmImageFormDisplayCountAdd);
                         fullScreenForm.AlarmImageFormDisplayCountAdd += new AlarmImageFormDisplayCountAdd(this.AlarmImageFormDisplayCountAdd);
+                        fullScreenForm.AlarmImageFormClosed -= new FormClosedEventHandler(this._alarmImageForm_FormClosed);
                         fullScreenForm.AlarmImageFormClosed += new FormClosedEventHandler(this._alarmImageForm_FormClosed);
                         fullScreenForm.InformationBar = this._imageInformation;
+                        fullScreenForm.FormClosedBefore -= new EventHandler(this.FullScreenFormClosedHandler);
                         fullScreenForm.FormClosedBefore += new EventHandler(this.FullScreenFormClosedHandler);
                         this._flgFullScreenForm = true;
                         base.AddOwnedForm(fullScreenForm);
