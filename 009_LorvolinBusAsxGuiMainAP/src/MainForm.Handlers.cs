@@ -88,10 +88,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
 
                 ShowFullScreenPopupMessage(fullScreen);
+                fullScreen.AlarmImageFormDisplayCount -= new AlarmImageFormDisplayCount(this.AlarmImageFormDisplayCount);
                 fullScreen.AlarmImageFormDisplayCount += new AlarmImageFormDisplayCount(this.AlarmImageFormDisplayCount);
+                fullScreen.AlarmImageFormDisplayCountAdd -= new AlarmImageFormDisplayCountAdd(this.AlarmImageFormDisplayCountAdd);
                 fullScreen.AlarmImageFormDisplayCountAdd += new AlarmImageFormDisplayCountAdd(this.AlarmImageFormDisplayCountAdd);
+                fullScreen.AlarmImageFormClosed -= new FormClosedEventHandler(_alarmImageForm_FormClosed);
                 fullScreen.AlarmImageFormClosed += new FormClosedEventHandler(_alarmImageForm_FormClosed);
                 fullScreen.InformationBar = _imageInformation;
+                fullScreen.FormClosedBefore -= new EventHandler(FullScreenFormClosedHandler);
                 fullScreen.FormClosedBefore += new EventHandler(FullScreenFormClosedHandler);
                 AddOwnedForm(fullScreen);
 
