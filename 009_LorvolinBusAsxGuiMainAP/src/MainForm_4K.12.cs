@@ -180,11 +180,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         ShowFullScreenPopupMessage(tempFullScreenForm);
 
                         // These handlers are attached on every start, whether the form was just
-                        // created or reused.
+                        // created or reused; each is removed first, so it stays attached once.
+                        tempFullScreenForm.AlarmImageFormDisplayCount -= this.AlarmImageFormDisplayCount;
                         tempFullScreenForm.AlarmImageFormDisplayCount += this.AlarmImageFormDisplayCount;
+                        tempFullScreenForm.AlarmImageFormDisplayCountAdd -= this.AlarmImageFormDisplayCountAdd;
                         tempFullScreenForm.AlarmImageFormDisplayCountAdd += this.AlarmImageFormDisplayCountAdd;
+                        tempFullScreenForm.AlarmImageFormClosed -= this._alarmImageForm_FormClosed;
                         tempFullScreenForm.AlarmImageFormClosed += this._alarmImageForm_FormClosed;
                         tempFullScreenForm.InformationBar = _imageInformation;
+						tempFullScreenForm.FormClosedBefore -=new EventHandler(FullScreenFormClosedHandler);
 						tempFullScreenForm.FormClosedBefore +=new EventHandler(FullScreenFormClosedHandler);
 						_flgFullScreenForm = true;
                         // The main form becomes the owner of the full-screen form, so the two are
