@@ -434,10 +434,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                 }
 
-                // When several results are selected the last one's time wins; a row without a Tag
-                // would throw here.
+                // When several results are selected the last one's time wins; rows without a Tag
+                // are skipped, as the group menu skips them.
                 foreach (ListViewItem lvi in lvwSearchResult.SelectedItems)
                 {
+                    if (lvi.Tag == null) continue;
                     SearchResultItem item2 = (SearchResultItem)lvi.Tag;
                     playTime = item2.RecordDateTime;
                 }
