@@ -44,8 +44,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         
             // DisposeDataMode stays true while the layout is being rebuilt. Every path out of this
             // handler, including the "already in that mode" returns, sets it back to false, and
-            // any new exit must do the same. Note that those early returns also leave the wait
-            // cursor in place.
+            // any new exit must do the same. The wait cursor is off while those returns can run.
             this._cu950ControllerEventManager.DisposeDataMode = true;
 
             ////パン・チルト開始の制御タイマーを止める
@@ -106,6 +105,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             ////カメラクロップ時、一度解除してから設定を行う必要がある End
 
             ////指定エリアの画像を変更する
+            this.Cursor = System.Windows.Forms.Cursors.Default;
             switch (e.Code)
             {
                 // Each case either switches to a new mode and logs it, or, if that mode is already
@@ -782,6 +782,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     break;
             }
+            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
             ////再生モードを全エリア一時停止にするためにGroupIDを初期化しておく
             this.allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, "0");
