@@ -172,11 +172,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 bool init = true;
                 Point pt1 = new Point();
                 Point pt2 = new Point();
-                // The outer loop runs x up to Height and the inner runs y up to Width, so every
-                // pixel is only visited when the hit map is square.
-                for (int x = 0; x < _hitcheckBmp.Height; ++x)
+                // The outer loop runs x up to Width and the inner runs y up to Height, so every
+                // pixel is visited whatever the hit map's shape.
+                for (int x = 0; x < _hitcheckBmp.Width; ++x)
                 {
-                    for (int y = 0; y < _hitcheckBmp.Width; ++y)
+                    for (int y = 0; y < _hitcheckBmp.Height; ++y)
                     {
                         Color hitCheckColor = _hitcheckBmp.GetPixel(x, y);
                         int rgb = (hitCheckColor.R << 16) | (hitCheckColor.G << 8) | (hitCheckColor.B);
