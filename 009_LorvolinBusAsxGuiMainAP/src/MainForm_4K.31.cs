@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 // The uint is cast to int so that values with the alpha byte set, for example
                 // 0xFF000000, map to an opaque color instead of overflowing.
-                if (control.BackColor == Color.FromArgb((int)beforeColor))
+                if (control.BackColor.ToArgb() == Color.FromArgb((int)beforeColor).ToArgb())
                 {
                     control.BackColor = Color.FromArgb((int)afterColor);
                 }
