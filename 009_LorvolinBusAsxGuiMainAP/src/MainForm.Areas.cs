@@ -1362,9 +1362,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         CommandInfo commInfoCamera;
                         PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out commInfoCamera);
-                        // Unlike the equipment query above, commInfoCamera is not null-checked
+                        // As with the equipment query above, commInfoCamera is null-checked
                         // before use.
-                        if (commInfoCamera.CommandStatus == CommandStatus.OK)
+                        if (commInfoCamera != null && commInfoCamera.CommandStatus == CommandStatus.OK)
                         {
                             ICameraInfo mtdCamera = (ICameraInfo)commInfoCamera.Command;
                             Collection<OPE.CameraModel> cameraList = new Collection<OPE.CameraModel>();
