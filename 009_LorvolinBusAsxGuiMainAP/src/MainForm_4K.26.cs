@@ -128,10 +128,6 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     else if ((int)m.WParam == WMP_MAIN_C_GET_CAMERA_TEXT)
                     {
-                        // The request is forwarded to the viewers with the current area mode
-                        // before this payload is parsed.
-                        this.allIP_SendMessage(WM_MAIN_P_GET_CAMERA_TEXT, (int)_areaMode, IntPtr.Zero);
-
                         // The reply is "code,text"; the text is everything after the first comma,
                         // so it may itself contain commas, for example "0,a,b" gives code 0 and
                         // text "a,b".
