@@ -147,9 +147,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 APLog.Print("MainForm", APLog.LogLevel.DEBUG, "picSDRecording_MouseDown()");
-                _clickPoint = picRecording.PointToClient(Cursor.Position);
+                _clickPoint = e.Location;
                 // Only clicks in the top strip (Y 1..14) or the bottom strip (Y 69..84) of
-                // picRecording start the slide; the tick handler re-tests the same two ranges, so
+                // picSD start the slide; the tick handler re-tests the same two ranges, so
                 // both methods must change together.
                 if ((_clickPoint.Y > 0) && (_clickPoint.Y < 15))
                 {
