@@ -124,7 +124,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 viewModeBuf += ",";
                                 viewModeBuf += DispNo.ToString();
                                 viewModeBuf += ",";
-                                viewModeBuf += _alarmCameraInfo.EquipmentId.ToString();
+                                viewModeBuf += eqID.ToString();
                                 viewModeBuf += ",";
                                 viewModeBuf += _alarmCameraInfo.CameraId.ToString();
                                 viewModeBuf += ",";
