@@ -992,7 +992,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                     } else if (e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK") {
                         int cameraId;
                         NetworkMic.MicHealthStateManager.Instance.GetCamID(e.CameraId, out cameraId);
-                        execution = NetworkMic.MicHealthStateManager.Instance.CamHealth[cameraId];
+                        if (NetworkMic.MicHealthStateManager.Instance.CamHealth.ContainsKey(cameraId)) {
+                            execution = NetworkMic.MicHealthStateManager.Instance.CamHealth[cameraId];
+                        }
                     }
 
                     if (execution) {
