@@ -139,6 +139,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 {
                     //共有エリアのカメラ情報を更新（保存はしていない！！）
                     pair.Value.CameraName              = ctlCIValue.CameraName.Text;                  //--カメラ名称
+                    IndependentCameraParameter(pair.Value);                               //--非表示項目はこのカメラの値に戻す
                     pair.Value.DispCatalogName         = _dispCatalogName;                            //--表示カタログ名 非表示
                     // A row with no selection, such as a stored type not in _panTiltTypeItems,
                     // keeps the camera's current type.
@@ -177,8 +178,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 {
                     pair.Value.CameraName.Text = pair.Value.CameraName.Equals(null) ? "" : cm.CameraName;//--カメラ名称
                     // Overwrites the form-level hidden parameters on every matched row. After the
-                    // loop they hold the values of the highest-numbered camera that has data, and
-                    // btnSet_Click writes those to every camera.
+                    // loop they hold the values of the highest-numbered camera that has data, so
+                    // btnSet_Click reloads them from each camera before writing them back.
                     IndependentCameraParameter(cm);
                     // Each combo gets its own copy of the array. Combos bound to one shared source
                     // in the same BindingContext share one CurrencyManager, so picking a type in
