@@ -339,8 +339,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     // are reloaded from this camera's own model, so each camera keeps its values.
                     IndependentCameraParameter(pair.Value);
                     pair.Value.DispCatalogName = _dispCatalogName;
-                    // The cast needs a selected item. A combo with no selection gives null here.
-                    pair.Value.PanTiltType = (int)ctlCamera.PanTiltType.SelectedValue;
+                    // A row with no selection, such as a stored type not in _panTiltTypeItems,
+                    // keeps the camera's current type.
+                    pair.Value.PanTiltType = ctlCamera.PanTiltType.SelectedValue != null ? (int)ctlCamera.PanTiltType.SelectedValue : pair.Value.PanTiltType;
 					pair.Value.GetTarget = _getTarget;
 					pair.Value.IPAddress = _ipAddress;
 					pair.Value.CompressType = _compressType;
