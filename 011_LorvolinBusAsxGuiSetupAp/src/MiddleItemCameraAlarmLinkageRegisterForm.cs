@@ -699,6 +699,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                         {
                             case (int)FourStreamMode.FourStreamMode_Nothing:
                                 recorderNode = new TreeNode("");
+                                recorderNode.Tag = equipment.EquipmentId;
                                 break;
                             case (int)FourStreamMode.FourStreamMode_Recorded:
                                 // In recorded four-stream mode the root is labelled with the
@@ -710,6 +711,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                 break;
                             case (int)FourStreamMode.FourStreamMode_Original:
                                 recorderNode = new TreeNode("");
+                                recorderNode.Tag = equipment.EquipmentId;
                                 break;
                             default:
                                 //想定外の設定が半角されていた場合
@@ -809,8 +811,8 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                             cameraIndex++;
                         }
                     }
-                    // In modes where no camera set recorderNode, an empty-text node with no tag is
-                    // added as the root.
+                    // In modes where no camera set recorderNode, an empty-text node tagged with the
+                    // equipment id is added as the root.
                     tvwCameraList.Nodes.Add(recorderNode);
                     //サーバインデックスのインクリメント
                     i++;
