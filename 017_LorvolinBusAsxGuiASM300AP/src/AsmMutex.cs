@@ -152,8 +152,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             _hsSecurity_mutex = new Mutex(true, "MUTEXD9A0C118099C4586B891F1359C3699C1", out RetCreate);
             // The constructor is created with initiallyOwned true, so when this call creates the
             // mutex it holds it and must release it here; later users then start from an unowned
-            // mutex.
-            _hsSecurity_mutex.ReleaseMutex();
+            // mutex. When the mutex already exists, this call owns nothing to release.
+            if (RetCreate)
+            {
+                _hsSecurity_mutex.ReleaseMutex();
+            }
 
             // Runs after the mutex above is created and released, so the initialization can take
             // it by name.
