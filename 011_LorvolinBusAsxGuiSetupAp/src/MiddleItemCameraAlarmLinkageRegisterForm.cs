@@ -953,7 +953,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
-
+            }
+            if (disposing)
+            {
                 // SettingのDispose化
                 _groupSetting.Dispose();
             }
