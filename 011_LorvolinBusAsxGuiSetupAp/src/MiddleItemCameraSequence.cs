@@ -363,8 +363,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             if (disposing && (components != null))
             {
                 components.Dispose();
-                // The sequence setting logic is disposed only on the managed path, together with
-                // the designer components.
+            }
+            if (disposing)
+            {
+                // _sequenceSetting is disposed whenever managed resources are released, whether or
+                // not the designer components exist.
                 _sequenceSetting.Dispose();
             }
             base.Dispose(disposing);
