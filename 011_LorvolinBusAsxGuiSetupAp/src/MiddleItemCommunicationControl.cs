@@ -220,8 +220,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
-                // _sysSetting is disposed only inside this branch, so it is released only when
-                // disposing is true and components is not null.
+            }
+            if (disposing)
+            {
+                // _sysSetting is disposed whenever managed resources are released, whether or not
+                // the designer components exist.
                 _sysSetting.Dispose();
             }
             base.Dispose(disposing);
