@@ -236,8 +236,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
-                // The settings object is disposed only when components is not null, so it depends
-                // on the designer having created that container.
+            }
+            if (disposing)
+            {
+                // _sysSetting is disposed whenever managed resources are released, whether or not
+                // the designer components exist.
                 _sysSetting.Dispose();
             }
             base.Dispose(disposing);
