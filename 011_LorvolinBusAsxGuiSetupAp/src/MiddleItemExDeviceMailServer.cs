@@ -50,8 +50,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
-                // _mailServerSetting is disposed only when components is not null, so it depends
-                // on the designer having created a container.
+            }
+            if (disposing)
+            {
+                // _mailServerSetting is disposed whenever managed resources are released, whether
+                // or not the designer components exist.
                 _mailServerSetting.Dispose();
             }
             base.Dispose(disposing);
