@@ -16,6 +16,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
                 _sysSetting.Dispose();
             }
             base.Dispose(disposing);
