@@ -1100,8 +1100,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
-                // _logInfo and _maintenance are disposed only on this path, together with the
-                // designer components.
+            }
+            if (disposing)
+            {
+                // _logInfo and _maintenance are disposed whenever managed resources are released,
+                // whether or not the designer components exist.
                 this._logInfo.Dispose();
                 this._maintenance.Dispose();
             }
