@@ -376,8 +376,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
-                // _mapSetting is disposed only when components is non-null as well; the two are
-                // tied to the same condition.
+            }
+            if (disposing)
+            {
+                // _mapSetting is disposed whenever managed resources are released, whether or not
+                // the designer components exist.
                 this._mapSetting.Dispose();
             }
             base.Dispose(disposing);
