@@ -269,6 +269,9 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
                 this._sysSetting.Dispose();
             }
             base.Dispose(disposing);
