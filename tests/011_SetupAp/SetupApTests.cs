@@ -243,6 +243,35 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
+        /// The external device page "Mail server": the user switches to automatic sending, types a
+        /// server address, clears the port, goes back to manual sending and presses Set; manual
+        /// sending and the address are stored, and the port keeps its value.
+        /// </summary>
+        [Fact]
+        public void MailServerManualSendingIsSetWithTheDisabledPortLeftEmpty()
+        {
+            PlaceTemplateDatabases();
+            Type setupData = typeof(LogOnForm).Assembly.GetType("Lorvolin.Bus.Asx.Gui.SetupAp.SetupData");
+            setupData.GetProperty("AdminFlag").SetValue(setupData.GetProperty("Instance").GetValue(null, null), AdminType.Admin, null);
+            using (MiddleItemExDeviceMailServer page = new MiddleItemExDeviceMailServer())
+            {
+                page.CreateControl();
+                Field<RadioButton>(page, "rbtnMailTransmissionMethodAuto").Checked = true;
+                Field<TextBox>(page, "txtMailServerAddress").Text = "192.168.0.25";
+                Field<TextBox>(page, "txtMailServerPort").Text = "";
+                Field<RadioButton>(page, "rbtnMailTransmissionMethodManual").Checked = true;
+                Assert.Empty(EquipmentRegistrationTests.ClosingMessageBoxes(() => Call(page, "btnSet_Click", null, EventArgs.Empty)));
+            }
+            MailServerSettingModel stored;
+            using (MailServerSetting setting = new MailServerSetting())
+            {
+                setting.GetMailServerSetting(out stored);
+            }
+            Assert.Equal(new[] { 0, 25 }, new[] { stored.TransmissionMethod, stored.MailServerPort });
+            Assert.Equal("192.168.0.25", stored.MailServerIpAddress);
+        }
+
+        /// <summary>
         /// J14 backup, as the maintenance page's Save button runs it: the file chosen in the save
         /// dialog gets the setting database (the settings are stored first, then SqlMaintenance
         /// exports the databases, with its licence lookup over the IPC channel, and the page's
