@@ -115,6 +115,46 @@ namespace Lorvolin.Bus.Tests.SetupAp
             Assert.Equal(new[] { 5, 2, 2 }, saved.Select(c => c.PanTiltType).ToArray());
         }
 
+        /// <summary>
+        /// The HD600 recorder's camera form (opened from the equipment page for an HD600): after
+        /// Set, each camera keeps its own address, compression, resolution and frame rate.
+        /// </summary>
+        [Fact]
+        public void Hd600CameraFormKeepsEachCamerasOwnSettings()
+        {
+            EquipmentModel hd600 = new EquipmentModel();
+            hd600.CatalogName = hd600.DispCatalogName = "HD600";
+            hd600.CameraList = new SortedList<int, CameraModel>();
+            foreach (int ch in new[] { 1, 2, 3 })
+            {
+                CameraModel cam = new CameraModel();
+                cam.CameraName = "cam" + ch;
+                cam.ChannelId = ch;
+                cam.DispCatalogName = "HD600";
+                cam.PanTiltType = 1;
+                cam.GetTarget = ch;
+                cam.IPAddress = "192.168.0.3" + ch;
+                cam.CompressType = ch;
+                cam.ResolutionType = ch;
+                cam.FrameRate = 5 * ch;
+                hd600.CameraList.Add(ch, cam);
+            }
+            using (MiddleItemEquipmentHd600CameraSettingForm form = new MiddleItemEquipmentHd600CameraSettingForm(hd600, SetupEditType.UpdateType, 1, 16))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "txtCameraName02").Text = "Cash desk";
+                Call(form, "btnSet_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            CameraModel[] saved = hd600.CameraList.Values.ToArray();
+            Assert.Equal(new[] { "cam1", "Cash desk", "cam3" }, saved.Select(c => c.CameraName).ToArray());
+            Assert.Equal(new[] { "192.168.0.31", "192.168.0.32", "192.168.0.33" }, saved.Select(c => c.IPAddress).ToArray());
+            Assert.Equal(new[] { 1, 2, 3 }, saved.Select(c => c.CompressType).ToArray());
+            Assert.Equal(new[] { 1, 2, 3 }, saved.Select(c => c.ResolutionType).ToArray());
+            Assert.Equal(new[] { 5f, 10f, 15f }, saved.Select(c => c.FrameRate).ToArray());
+        }
+
         /// <summary>The form's own check: a camera name of 1 to 24 characters; a refused one turns red.</summary>
         [Theory]
         [InlineData("", false)]
