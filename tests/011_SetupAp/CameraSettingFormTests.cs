@@ -11,6 +11,7 @@ using Lorvolin.Bus.Asx.Gui.SetupAp;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Xunit;
 
@@ -153,6 +154,31 @@ namespace Lorvolin.Bus.Tests.SetupAp
             Assert.Equal(new[] { 1, 2, 3 }, saved.Select(c => c.CompressType).ToArray());
             Assert.Equal(new[] { 1, 2, 3 }, saved.Select(c => c.ResolutionType).ToArray());
             Assert.Equal(new[] { 5f, 10f, 15f }, saved.Select(c => c.FrameRate).ToArray());
+        }
+
+        /// <summary>
+        /// The user registration's camera form on this recorder, whose first camera heads the tree
+        /// with the others below it: the user checks the first two cameras and presses OK; both
+        /// are in the user's camera partition.
+        /// </summary>
+        [Fact]
+        public void CamerasCheckedBelowTheRecordersFirstCameraAreInTheUsersPartition()
+        {
+            UserSettingDataModel user = new UserSettingDataModel();
+            using (MiddleItemUserCameraRegisterForm form = new MiddleItemUserCameraRegisterForm(user, SetupEditType.AddType))
+            {
+                form.Show();
+                Application.DoEvents();
+                TreeNode first = Assert.Single(Field<TreeView>(form, "tvwCameraList").Nodes.Cast<TreeNode>());
+                Assert.Equal(new[] { "cam1", "cam2", "cam3" }, new[] { first.Text }.Concat(first.Nodes.Cast<TreeNode>().Select(n => n.Text)).ToArray());
+                first.Checked = true;
+                first.Nodes[0].Checked = true;
+                Call(form, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            UserDataCameraPartition partition = Assert.Single(user.CameraPartInfo);
+            Assert.Equal(m_recorder.EquipmentId, partition.CameraPartEquip);
+            Assert.Equal(new[] { m_recorder.CameraList[1].CameraId, m_recorder.CameraList[2].CameraId }, partition.CameraPartCameraID.ToArray());
         }
 
         /// <summary>The form's own check: a camera name of 1 to 24 characters; a refused one turns red.</summary>
