@@ -580,12 +580,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         }
                         else
                         {
-                            if( Cu950Function.FastPlayStep01 == e.Code )
+                            if( Cu950Function.FastPlayStep01 == e.Code && _fullScreenDirectFastPlayDictionary.ContainsKey( e.Code ) )
                             {
                                 Console.WriteLine( "Forward1" );
                                 FullScreenDirectFastPlayExecution( e );
                             }
-                            if( Cu950Function.FastWindBackStep01 == e.Code )
+                            if( Cu950Function.FastWindBackStep01 == e.Code && _fullScreenDirectBackFastPlayDictionary.ContainsKey( e.Code ) )
                             {
                                 Console.WriteLine( "Rewind1" );
                                 FullScreenDirectBackFastPlayExecution( e );
