@@ -2359,7 +2359,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // saving at that time. Example: a Tokyo recorder (+9:00, no DST) at 10:30:05 gives
                 // "2024/01/02 01:30:05".
                 string startDate = (dtCndvmxID05 - equipTimeZone.BaseUtcOffset - daylightSavingTime).ToString(
-                                    DATE_TIME_PARAM_FORMAT_EVAPI);
+                                    DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                 // EvAPI takes the date and time as one string: the date with its trailing space,
                 // then "U" before the time to mark it as UTC. The example gives "2024/01/02 " +
                 // "U01:30:05". The sYear, sMon, sDay and sHour variables are reused here to hold
@@ -2370,7 +2370,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // The end time is the UTC start plus the length parsed from the name. The example
                 // gives "2024/01/02 U01:31:35".
                 string endDate = (dtCndvmxID05 - equipTimeZone.BaseUtcOffset - daylightSavingTime + utcTimeSpan).ToString(
-                                    DATE_TIME_PARAM_FORMAT_EVAPI);
+                                    DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                 sDay  = endDate.Substring(0, endDate.IndexOf(" ") + 1);
                 sHour = "U" + endDate.Substring(endDate.IndexOf(" ") + 1);
 
@@ -2394,14 +2394,16 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
             catch (Exception ex)
             {
-                // Any parse or EvAPI failure is shown as Ambaerror for this file. The chain does
-                // not go on to the next file from here.
+                // Any parse or EvAPI failure is shown as Ambaerror for this file. The chain then
+                // goes on to the next file, as after a finished one.
                 this._ASR500_DL_Status = DownloadStatus.Ambaerror;
 
                 DownloadEvent(null, new DownloadEventArgs(this._outPutFileName, this._ASR500_DL_Status, this._downloadFileName.Length));
 
                 APLog.Print("Asr500", APLog.LogLevel.Error,
                     "DownloadComponent.FtpDownloadThread() ★Exception ダウンロードエラー：" + ex);
+
+                this.DownloadNextFile();
             }
         }
 
@@ -2435,33 +2437,41 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 DownloadEvent(null,
                     new DownloadEventArgs(this._outPutFileName, _subFolder, this._ASR500_DL_Status, this._downloadFileName.Length));
 
-                this._ASR500_DL_Count++;  // ダウンロードファイルカウンタ
+                this.DownloadNextFile();
+            }
+        }
 
-                if (this._ASR500_DL_Count < this._downloadFileName.Length)
+        /// <summary>
+        /// 次のファイルのダウンロードを開始する（最後のファイルの後は次の装置へ進むか、終了する）
+        /// </summary>
+        private void DownloadNextFile()
+        {
+            this._ASR500_DL_Count++;  // ダウンロードファイルカウンタ
+
+            if (this._ASR500_DL_Count < this._downloadFileName.Length)
+            {
+                // When the dialog is closing, the chain stops after the current file and the
+                // EvAPI session is closed.
+                if (this._flagClosing)
                 {
-                    // When the dialog is closing, the chain stops after the current file and the
-                    // EvAPI session is closed.
-                    if (this._flagClosing)
-                    {
-                        _evAPI.Close();
-                        return;
-                    }
-                    this.FileDownloadStart();
+                    _evAPI.Close();
+                    return;
+                }
+                this.FileDownloadStart();
+            }
+            else
+            {
+                //ダウンロード終了
+                _evAPI.Close();
+                // Once the last file is done, the code moves to the next device, or finishes
+                // when this is the last device.
+                if (this._downloadEquipment.Length > this._equipIdx + 1)
+                {
+                    DownloadNextEquipEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NONE));
                 }
                 else
                 {
-                    //ダウンロード終了
-                    _evAPI.Close();
-                    // Once the last file is done, the code moves to the next device, or finishes
-                    // when this is the last device.
-                    if (this._downloadEquipment.Length > this._equipIdx + 1)
-                    {
-                        DownloadNextEquipEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NONE));
-                    }
-                    else
-                    {
-                        DownloadFinalEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NONE));
-                    }
+                    DownloadFinalEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NONE));
                 }
             }
         }
