@@ -1259,6 +1259,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                 }
             }
+
+            if (!e.Cancel && _evAPI != null)
+            {
+                _flagClosing = true;
+                _evAPI.evDownloadStatus -= new EventHandler<CALRIVEX.Lib.VIApi.DownloadStatus>(this.EvApiControl_DownloadStatusEvent);
+                _evAPI.evError -= new EventHandler<CALRIVEX.Lib.VIApi.ErrorArgs>(this.EvApiControl_ErrorEvent);
+                _evAPI.Close();
+            }
         }
 
         /// <summary>
