@@ -515,6 +515,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     }
                 }
             }
+
+            if (!e.Cancel && _evAPI != null)
+            {
+                _flagClosing = true;
+                _evAPI.evDownloadStatus -= EvApiControl_DownloadStatusEvent;
+                _evAPI.evError -= EvApiControl_ErrorEvent;
+                _evAPI.Close();
+            }
         }
 
         private void btnDownloadCancel_Click(object sender, EventArgs e)
@@ -948,11 +956,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 _evAPI.Password = model.EquipmentLoginPass;
                 StartDownloadFiles(_downloadFileList, _path, _chkViewer, _chkReservedSD);
             }
+            else if (this._downloadEquipment[this._equipIdx].ftpDownload != null)
+            {
+                this._downloadEquipment[this._equipIdx].ftpDownload.StartDownloadFiles(_downloadFileList, _path, _chkViewer, _chkReservedSD, _chkAudio);
+            }
             else
             {
-                // Here, any equipment that is not that recorder model is assumed to have
-                // ftpDownload set; cameras are not handled in this path.
-                this._downloadEquipment[this._equipIdx].ftpDownload.StartDownloadFiles(_downloadFileList, _path, _chkViewer, _chkReservedSD, _chkAudio);
+                // A camera is started as in DownloadStart.
+                this._downloadEquipment[this._equipIdx].cameraFtpDownload.StartFTPDownload(_downloadFileList, _path, false, false, null);
             }
         }
 
@@ -2049,7 +2060,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     audioErr = true;     // 音声なしに設定
                 }
 
-                if (audioErr)   // 7.5ASM200対応
+                if (audioErr && ckResult)   // 7.5ASM200対応
                 {
                     // CheckState holds the user's answer per camera: 0 means not yet asked, 1
                     // means accepted without audio, 2 means declined. Each camera is asked only
@@ -2118,14 +2129,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 // zone, so its standard offset is removed, plus one more hour when that zone is in
                 // daylight saving at that moment. Example: 2024/07/01 10:00 in a UTC+9 zone
                 // without DST becomes 2024/07/01 01:00.
-                string strDateTime = (startDateEquip - selEquipTZ.BaseUtcOffset - hourSpan).ToString(@DATE_TIME_PARAM_FORMAT_EVAPI);
+                string strDateTime = (startDateEquip - selEquipTZ.BaseUtcOffset - hourSpan).ToString(@DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                 // The event interface takes the time with a "U" placed right after the date and
                 // its space, so "2024/07/01 01:00:00" is sent as "2024/07/01 U01:00:00".
                 string msStartTime = strDateTime.Substring(0, strDateTime.IndexOf(@" ") + 1) + "U" + strDateTime.Substring(strDateTime.IndexOf(@" ") + 1);
 
                 // The end time is the start time plus the clip length taken from the filename, so
                 // a length field of "0130" gives an end 1 hour 30 minutes after the start.
-                strDateTime = (startDateEquip - selEquipTZ.BaseUtcOffset - hourSpan + tsDLLength).ToString(@DATE_TIME_PARAM_FORMAT_EVAPI);
+                strDateTime = (startDateEquip - selEquipTZ.BaseUtcOffset - hourSpan + tsDLLength).ToString(@DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture);
                 string msEndTime = strDateTime.Substring(0, strDateTime.IndexOf(@" ") + 1) + "U" + strDateTime.Substring(strDateTime.IndexOf(@" ") + 1);
                 #endregion
 
@@ -2147,6 +2158,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 this._ASR500_DL_Status = DownloadStatus.DownloadStartErr;
                 DownloadEvent(null, new DownloadEventArgs(this._outPutFileName, this._ASR500_DL_Status, this._downloadFileName.Length));
                 APLog.Print("Asr500", APLog.LogLevel.Level3, "DownloadComponent.FtpDownloadThread() ★Exception ダウンロードエラー：" + ex);
+
+                // The chain goes on to the next file, as after a finished one.
+                this.DownloadNextFile();
             }
         }
 
@@ -2181,31 +2195,39 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 }
                 DownloadEvent(null, new DownloadEventArgs(this._outPutFileName, this._subFolder, this._ASR500_DL_Status, this._downloadFileName.Length));
 
-                this._ASR500_DL_Count++;
-                if (this._ASR500_DL_Count < this._downloadFileName.Length)
-                {
-                    // 画面遷移前やどちらかのボタンが押された後はリターン
-                    if (_flagClosing)
-                    {
-                        _evAPI.Close();
-                        return;
-                    }
+                this.DownloadNextFile();
+            }
+        }
 
-                    this.FileDownloadStart();
+        /// <summary>
+        /// 次のファイルのダウンロードを開始する（最後のファイルの後は次の装置へ進むか、終了する）
+        /// </summary>
+        private void DownloadNextFile()
+        {
+            this._ASR500_DL_Count++;
+            if (this._ASR500_DL_Count < this._downloadFileName.Length)
+            {
+                // 画面遷移前やどちらかのボタンが押された後はリターン
+                if (_flagClosing)
+                {
+                    _evAPI.Close();
+                    return;
+                }
+
+                this.FileDownloadStart();
+            }
+            else
+            {
+                _evAPI.Close();
+                // The last recorder in the list ends the whole download; any other hands over
+                // to the next equipment.
+                if (this._downloadEquipment.Length <= this._equipIdx + 1)
+                {
+                    DownloadFinalEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NORMAL));
                 }
                 else
                 {
-                    _evAPI.Close();
-                    // The last recorder in the list ends the whole download; any other hands over
-                    // to the next equipment.
-                    if (this._downloadEquipment.Length <= this._equipIdx + 1)
-                    {
-                        DownloadFinalEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NORMAL));
-                    }
-                    else
-                    {
-                        DownloadNextEquipEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NORMAL));
-                    }
+                    DownloadNextEquipEvent(null, new DownloadFinalEventArgs(ViewerCopyResult.NORMAL));
                 }
             }
         }
