@@ -133,13 +133,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             if (_saveDirectory.Exists)
             {
                 // 出力先メディアのサイズ取得
-                DriveInfo di = new DriveInfo(path);
+                DriveInfo di = path.StartsWith(@"\\") ? null : new DriveInfo(path);
                 // 200MB
                 int borderSize = 200;
 
                 // Free space is converted to megabytes as a float. Exactly 200 MB or less is
                 // refused, so nothing is created and the flag stays false.
-                if (di.AvailableFreeSpace / 1024f / 1024f <= borderSize)
+                if (di != null && di.AvailableFreeSpace / 1024f / 1024f <= borderSize)
                 {
                     APLog.Print("MainAp", APLog.LogLevel.INFO, "FileOutput.FileOutput() Under 200MB");
                     //メッセージボックス表示
@@ -462,12 +462,17 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
                         // ダウンロードファイル名をすべて取得
                         Collection<string> names = _downloadEquipment[eqIndex].ftpDownload.GetDownloadFileNames(camChArray, _downloadEquipment[eqIndex].fromDownloadTime, _downloadEquipment[eqIndex].toDownloadTime, false, EXTENSION.FRONT);
+                        if (names.Count == 0)
+                        {
+                            loopFlag = false;
+                            continue;
+                        }
 
                         // ダウンロードファイル情報作成
                         string fileName = names[0];
                         // The host part is taken as everything before the third underscore from
-                        // the end. names[0] fails if the list is empty, and a name with fewer than
-                        // three underscores makes LastIndexOf or Substring throw.
+                        // the end. A name with fewer than three underscores makes LastIndexOf or
+                        // Substring throw.
                         int niPos = fileName.LastIndexOf("_");
                         niPos = fileName.LastIndexOf("_", niPos - 1);
                         niPos = fileName.LastIndexOf("_", niPos - 1);
@@ -504,6 +509,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     loopFlag = false;
                 }
             }
+            if (_downloadEquipment.Any(eq => eq.ftpDownload == null))
+            {
+                APLog.Print("MainAp", APLog.LogLevel.INFO, "FileOutput.Download_RecMovie() Command not available");
+                return;
+            }
+
             // ダウンロード処理
             DownloadForm downloadForm = new DownloadForm(_downloadEquipment, _downloadFiles, _saveDirectory.FullName);
             // オープン時実行処理登録
@@ -514,8 +525,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             //ダウンロード状況通知を受け取るハンドラをSDKに登録
             for (int eqIndex = 0; eqIndex < _downloadEquipment.Length; ++eqIndex)
             {
-                // ftpDownload is null when the command query failed, so this subscription throws
-                // in that case.
                 _downloadEquipment[eqIndex].ftpDownload.DownloadEvent += downloadForm.DownloadEvent;
 
                 // Every device except the last signals "next equipment" when it finishes. Only the
