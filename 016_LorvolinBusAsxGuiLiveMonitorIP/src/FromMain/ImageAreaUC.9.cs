@@ -562,8 +562,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     FishEyeDecodeModeType decodeMode;
                     GetFishEyeMode(areaNo, out receiveMode, out decodeMode);
 
-                    // This is the negation of the software-crop test in auto start, so End is sent
-                    // only where AutoPan could have been sent.
+                    // This is the negation of the software-crop test in auto start. Under software
+                    // crop a patrol is still sent to the camera, so End goes out there too, with
+                    // crop number 0.
                     if (receiveMode != FishEyeReceiveModeType.FishEyeDisusing ||
                         (FishEyeDecodeModeType.FishEyeCrop1 != decodeMode &&
                          FishEyeDecodeModeType.FishEyeCrop4 != decodeMode))
@@ -574,6 +575,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             cutNo = _fishEyeCropNumber;
                         }
                         ((ICameraAutoPan)commandInfo.Command).End(_area[areaNo].imageInfo.cameraCH, cutNo);
+                    }
+                    else
+                    {
+                        ((ICameraAutoPan)commandInfo.Command).End(_area[areaNo].imageInfo.cameraCH, 0);
                     }
                 }
             }
