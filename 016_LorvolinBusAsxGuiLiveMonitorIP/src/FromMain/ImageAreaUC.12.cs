@@ -744,9 +744,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 		public int GetMarkerMode(int areaNo)
 		{
 			int markerMode = 0;
-			// The marker mode is read from the control at _markerOffAreaNo. It is 0 when that area
+			// The marker mode is read from the control of the given area. It is 0 when that area
 			// has no control.
-			IVideoActiveX ax = GetIVideoActiveXOfSpecifiedArea(_markerOffAreaNo);
+			IVideoActiveX ax = GetIVideoActiveXOfSpecifiedArea(areaNo);
 			if (ax != null)
 			{
 				markerMode = ax.MarkerMode;
