@@ -804,38 +804,56 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 case AreaModeType.ThreeAMode:
                     for (int nCnt = 0; nCnt < areaNos.Length; nCnt++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]);
+                        if (StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]) != 0)
+                        {
+                            errorAreaNoList.Add(areaNos[nCnt]);
+                        }
                     }
                     break;
                 case AreaModeType.ThreeBMode:
                     for (int nCnt = 0; nCnt < areaNos.Length; nCnt++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]);
+                        if (StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]) != 0)
+                        {
+                            errorAreaNoList.Add(areaNos[nCnt]);
+                        }
                     }
                     break;
                 case AreaModeType.ThreeCMode:
                     for (int nCnt = 0; nCnt < areaNos.Length; nCnt++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]);
+                        if (StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]) != 0)
+                        {
+                            errorAreaNoList.Add(areaNos[nCnt]);
+                        }
                     }
                     break;
                 case AreaModeType.SevenMode:
                 case AreaModeType.SevenAMode:
                     for (int nCnt = 0; nCnt < areaNos.Length; nCnt++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]);
+                        if (StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]) != 0)
+                        {
+                            errorAreaNoList.Add(areaNos[nCnt]);
+                        }
                     }
                     break;
                 case AreaModeType.TenMode:
                     for (int nCnt = 0; nCnt < areaNos.Length; nCnt++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]);
+                        if (StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]) != 0)
+                        {
+                            errorAreaNoList.Add(areaNos[nCnt]);
+                        }
                     }
                     break;
                 case AreaModeType.ThirteenMode:
                     for (int nCnt = 0; nCnt < areaNos.Length; nCnt++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]);
+                        if (StartLiveForSequenceSpeedup(imageInfo[nCnt], areaNos[nCnt]) != 0)
+                        {
+                            errorAreaNoList.Add(areaNos[nCnt]);
+                        }
                     }
                     break;
                 default:
