@@ -445,9 +445,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                             }
 
                             //チェック
-                            string ItemString = ModelItem.Value.ToString();
+                            string ItemString = (ModelItem.Value == null) ? string.Empty : ModelItem.Value.ToString();
 
-                            int Ret = CheckSearchConditionString(ModelItem.MainItem, ref ItemString);
+                            int Ret = (ModelItem.Value == null) ? 0 : CheckSearchConditionString(ModelItem.MainItem, ref ItemString);
 
                             if (Ret != 0)
                             {
