@@ -439,8 +439,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                             }
 
                             // validation
-                            string val = scItem.Value.ToString();
-                            int result = CheckSearchConditionString(scItem.MainItem, ref val);
+                            string val = (scItem.Value == null) ? string.Empty : scItem.Value.ToString();
+                            int result = (scItem.Value == null) ? 0 : CheckSearchConditionString(scItem.MainItem, ref val);
                             if (result != 0)
                             {
                                 APLog.Print("MainAp", APLog.LogLevel.Info, "PosListControl.UpdateButton_Click() " + "List String Err : " + scItem.MainItem + " : " + scItem.Value);
