@@ -374,7 +374,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 _source.CaptureMouse();
                 _source.Focus();
 
-                this._startPos = Mouse.GetPosition((Grid)sender);
+                this._startPos = Mouse.GetPosition(this);
 
                 this.SeparateGrid.MouseMove += new System.Windows.Input.MouseEventHandler(SeparateGrid_MouseMove);
                 this.SeparateGrid.LostMouseCapture += new System.Windows.Input.MouseEventHandler(SeparateGrid_LostMouseCapture);
@@ -394,11 +394,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         {
             APLog.Print("MainAp", APLog.LogLevel.Debug, "PosListControl.SeparateGrid_MouseMove()");
 
-            Point _p = Mouse.GetPosition((Grid)sender);
-            // The offset is measured from the press point inside the splitter. Because the
-            // splitter moves with the list, the delta is applied to the current height on each
-            // move.
+            Point _p = Mouse.GetPosition(this);
+            // The offset is measured from the previous move (or the press point for the first
+            // one), relative to this control, and applied to the current height.
             double _diffPos = _p.Y - this._startPos.Y;
+            this._startPos = _p;
 
             // The list height is clamped to the range 0 to _maxHeight.
             if (this.EventList.ActualHeight + _diffPos < 0)
