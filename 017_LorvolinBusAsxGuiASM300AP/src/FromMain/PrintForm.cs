@@ -765,10 +765,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
                     printText += printTxt[i].ToString();
 
-                    // Lines are limited to the page width less 28, the left inset the callers use.
-                    // The overflowing character is dropped from this line without advancing i, so
-                    // it starts the next line.
-                    if (e.Graphics.MeasureString(printText, font).Width > e.PageBounds.Width - 28)
+                    // Lines end 28 before the page's right edge, the inset the callers use on the
+                    // left. The overflowing character is dropped from this line without advancing
+                    // i, so it starts the next line.
+                    if (e.Graphics.MeasureString(printText, font).Width > e.PageBounds.Right - 28 - x)
                     {
                         //横の余裕がないので少しづつ出力
                         printText = printText.Substring(0, printText.Length - 1);
