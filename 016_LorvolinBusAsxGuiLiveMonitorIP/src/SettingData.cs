@@ -243,14 +243,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 _imageDisplayMethod = (ImageDisplayMethodType)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry( "ASM300_Setting", "ImageDisplayMethodSetting" );
 
                 // 画面数設定
-                _liveMaxScreenNumber      = this._systemSettingModel.LiveMonitorMax;
-                // These copies dereference _systemSettingModel. If the first database read failed,
-                // the model is still null and this block throws. The registry values already read
-                // above stay set, and those read after it keep their old values.
-                _live1MaxScreenNumber     = this._systemSettingModel.LiveMonitor1Max;
-                _live2MaxScreenNumber     = this._systemSettingModel.LiveMonitor2Max;
-                _live3MaxScreenNumber     = this._systemSettingModel.LiveMonitor3Max;
-                _operationMaxScreenNumber = this._systemSettingModel.OpeMonitorMax;
+                // If the first database read failed, the model is still null and the screen
+                // counts keep their old values.
+                if( this._systemSettingModel != null )
+                {
+                    _liveMaxScreenNumber      = this._systemSettingModel.LiveMonitorMax;
+                    _live1MaxScreenNumber     = this._systemSettingModel.LiveMonitor1Max;
+                    _live2MaxScreenNumber     = this._systemSettingModel.LiveMonitor2Max;
+                    _live3MaxScreenNumber     = this._systemSettingModel.LiveMonitor3Max;
+                    _operationMaxScreenNumber = this._systemSettingModel.OpeMonitorMax;
+                }
 
                 // 高速画像出力モード初期化
                 _smoothFastPlayModeReg = (SmoothFastPlayModeType)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry( "ASM300_Setting", "SmoothFastPlay" );
