@@ -12,7 +12,9 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Gui.MainAP;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Logic.Equipments.Asr500;
 using Lorvolin.Bus.Asx.Logic.Equipments.Nd400;
+using Lorvolin.Bus.Tests.Asr500;
 using Lorvolin.Bus.Tests.Equipments;
 using Xunit;
 using DownloadForm = asm200ope::Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.DownloadForm;
@@ -76,6 +78,61 @@ namespace Lorvolin.Bus.Tests.MainAP
                 Assert.Equal("1/1", count.Text);
                 string clip = Directory.GetFiles(folder, "*.n3r", SearchOption.AllDirectories).Single();
                 Assert.StartsWith("N3R ND400 REC0250001 ch1", Encoding.ASCII.GetString(File.ReadAllBytes(clip), 0, 30));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The download window on an ASR500 recorder (its own EvAPI path) fetches the clip of the chosen
+    /// span into the folder, also for a channel without an entry in the window's camera list (then
+    /// without audio).
+    /// </summary>
+    [Collection("AsDB databases")]
+    public class Asr500DownloadFormTests : IClassFixture<Asr500Fixture>
+    {
+        private readonly Asr500Fixture m_fx;
+
+        public Asr500DownloadFormTests(Asr500Fixture fx)
+        {
+            m_fx = fx;
+        }
+
+        [Fact]
+        public void DownloadWindowFetchesAnAsr500ClipOfAChannelWithoutCameraEntry()
+        {
+            SettingData.Instance.ReadSettingData();
+            Asr500Component recorder = (Asr500Component)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
+            recorder.RecorderLogOn(LogOnCondition.Normal);
+            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Download").Command;
+            DOWNLOADEQUIPMENT[] equipment = new DOWNLOADEQUIPMENT[1];
+            equipment[0].EquipmentID = m_fx.RecorderId;
+            equipment[0].CameraCount = 1;
+            equipment[0].DLexec = true;
+            equipment[0].ftpDownload = download;
+            Collection<DOWNLOADFILE> files = new Collection<DOWNLOADFILE>();
+            foreach (string name in download.GetDownloadFileNames(new[] { 1 }, new AsDateTime(Asr500Fixture.Day.AddHours(19)),
+                new AsDateTime(Asr500Fixture.Day.AddHours(19).AddMinutes(4)), false, EXTENSION.N3R))
+            {
+                files.Add(new DOWNLOADFILE { EquipmentID = m_fx.RecorderId, FileName = name });
+            }
+            string folder = Path.Combine(m_fx.Dir, "download009");
+            Directory.CreateDirectory(folder);
+
+            using (DownloadForm form = new DownloadForm(equipment, files, folder))
+            {
+                download.DownloadEvent += form.DownloadEvent;
+                download.DownloadFinalEvent += form.DownloadFinalEvent;
+                form.DownloadStart(false, false, false, false, new DOWNLOADCAMERA[0]);
+                form.Show();
+                Label count = (Label)form.Controls.Find("lbldispDownloadCount", true).Single();
+                Stopwatch wait = Stopwatch.StartNew();
+                while (count.Text != "1/1" && wait.ElapsedMilliseconds < 60000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal("1/1", count.Text);
+                Assert.True(new FileInfo(Directory.GetFiles(folder, "*.avi", SearchOption.AllDirectories).Single()).Length > 2048);
             }
         }
     }
