@@ -360,10 +360,11 @@ namespace WindowsService1
 				#region セキュリティ対応
                 //  Note: Add for Vista
                 bool fTaken;
-                // The named mutex is taken and released at once. It is created and then left held
-                // by this field.
+                // The named mutex is released at once when this call created it (and so holds it).
+                // The handle stays open in this field.
                 _hsSecurity_mutex = new System.Threading.Mutex(true, "MUTEXD9A0C118099C4586B891F1359C3699C1", out fTaken);
-                _hsSecurity_mutex.ReleaseMutex();
+                if (fTaken)
+                    _hsSecurity_mutex.ReleaseMutex();
 
                 HsSecurity hsSecurity = new HsSecurity();
                 // HsSecurity is initialized before any timers or threads are created.
