@@ -2049,7 +2049,7 @@ namespace WindowsService1
                                             {
                                                 if (ca.Value.AllocID == int.Parse(number))
                                                 {
-                                                    asr500ResultList[i] = asr500ResultList[i].Replace(number, ca.Value.ChannelId.ToString());
+                                                    asr500ResultList[i] = ca.Value.ChannelId.ToString() + asr500ResultList[i].Substring(asr500ResultList[i].IndexOf(","));
                                                 }
                                             }
                                         }
@@ -2817,7 +2817,7 @@ namespace WindowsService1
                                             {
                                                 if (ca.Value.AllocID == int.Parse(number))
                                                 {
-                                                    asr500ResultList[i] = asr500ResultList[i].Replace(number, ca.Value.ChannelId.ToString());
+                                                    asr500ResultList[i] = ca.Value.ChannelId.ToString() + asr500ResultList[i].Substring(asr500ResultList[i].IndexOf(","));
                                                 }
                                             }
                                         }
