@@ -163,10 +163,12 @@ namespace WindowsService1
         private Dictionary<int, Thread> _dictGetRecInfoThread;
 
         //保存ダウンロードファイル
-        private string[] _saveFileName;
+        [ThreadStatic]
+        private static string[] _saveFileName;
 
         //保存ダウンロードファイル(フィルタ付き)
-        private string[] _downloadFileName;
+        [ThreadStatic]
+        private static string[] _downloadFileName;
 
         //ダウンロードコンポーネント
         private Lorvolin.Bus.Asx.Logic.Equipments.IFtpDownload _downLoadComponent;
