@@ -3764,13 +3764,13 @@ namespace WindowsService1
                             string searchDataStrST2;
                             
                             //検索開始/終了時刻をUTCに
-                            string tmpSearchDataStr = (setTime - setEquipmentTimeZoneInfo.BaseUtcOffset - addTsp).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                            string tmpSearchDataStr = (setTime - setEquipmentTimeZoneInfo.BaseUtcOffset - addTsp).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                             // The API takes "yyyy/MM/dd UHH:mm:ss". A "U" is inserted after the
-                            // date to mark the time as UTC.
+                            // date to mark the time as UTC. The invariant culture keeps '/' and ':'.
                             int setStr = tmpSearchDataStr.IndexOf(" ");
                             searchDataStrST = tmpSearchDataStr.Substring(0, setStr + 1) + "U" + tmpSearchDataStr.Substring(setStr + 1);
 
-                            string setSearchDataStr = (setTime - setEquipmentTimeZoneInfo.BaseUtcOffset - addTsp + cmpTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                            string setSearchDataStr = (setTime - setEquipmentTimeZoneInfo.BaseUtcOffset - addTsp + cmpTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                             int SSds = setSearchDataStr.IndexOf(" ");
                             searchDataStrST2 = setSearchDataStr.Substring(0, SSds + 1) + "U" + setSearchDataStr.Substring(SSds + 1);
 
@@ -3789,11 +3789,11 @@ namespace WindowsService1
                                 TimeSpan setEquipmentTimeZoneInfo2 = new TimeSpan(0, _equipmentModels[equipIdx].TimeZone, 0);
                                 setTime2 = setTime2 - setEquipmentTimeZoneInfo2;
 
-                                string searchDataStr5 = (setTime2).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                                string searchDataStr5 = (setTime2).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                                 int setStr5 = searchDataStr5.IndexOf(" ");
                                 searchDataStrST = searchDataStr5.Substring(0, setStr5 + 1) + "U" + searchDataStr5.Substring(setStr5 + 1);
 
-                                string setSearchDataStr5 = (setTime2 + cmpTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
+                                string setSearchDataStr5 = (setTime2 + cmpTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                                 int SSds5 = setSearchDataStr5.IndexOf(" ");
                                 searchDataStrST2 = setSearchDataStr5.Substring(0, SSds5 + 1) + "U" + setSearchDataStr5.Substring(SSds5 + 1);
                             }
