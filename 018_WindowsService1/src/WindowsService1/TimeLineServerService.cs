@@ -3851,7 +3851,7 @@ namespace WindowsService1
                                         while (oneTime.Length > 0)
                                         {
                                             asr500ResultList.Add(oneTime);
-                                            StrPos = lenPos + 2;
+                                            StrPos = (lenPos >= 0) ? lenPos + 2 : recData.Length;
                                             lenPos = recData.IndexOf("\r\n", StrPos);
                                             if (lenPos >= 0)
                                             {
