@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.IO.Compression;
+using System.Text;
+using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Xunit;
@@ -97,6 +100,44 @@ namespace Lorvolin.Bus.Tests.AcFileIO
 
             FlipByte(file, 20000);
             Assert.False(io.Load(Bin, file, NewProps<RecPropertiesNv3V10x>()));
+        }
+
+        [Fact]
+        public void SystemVersionIsReadFromTheVersionUpPackage()
+        {
+            // A version-up package (tar.gz) as the ND300 version-up check reads it: the version
+            // file of the model, with another file whose name begins with the same text before it.
+            string file = Path.Combine(m_dir, "sou-thu.sbd");
+            using (GZipStream gz = new GZipStream(File.Create(file), CompressionMode.Compress))
+            {
+                TarEntry(gz, "user/ND300/system/nd300ver.txt.org", "ND300\r\nv1.90\r\n");
+                TarEntry(gz, "user/ND300/system/nd300ver.txt", "ND300\r\nv2.10\r\n");
+                gz.Write(new byte[1024], 0, 1024);
+            }
+
+            using (VersionUpFile package = new VersionUpFile(file))
+            {
+                int major = 0, minor = 0;
+                Assert.True(package.IsSuccess(package.GetVersion(VersionUpFile.VersionUpFileType.System, ModelRecorder.MODEL_NO, ref major, ref minor)));
+                Assert.Equal(2, major);
+                Assert.Equal(10, minor);
+            }
+        }
+
+        /// <summary>One ustar entry: a 512-byte header (size in octal) and the data padded to 512.</summary>
+        private static void TarEntry(Stream tar, string name, string text)
+        {
+            byte[] body = Encoding.ASCII.GetBytes(text);
+            byte[] header = new byte[512];
+            Action<int, string> put = (offset, s) => Encoding.ASCII.GetBytes(s, 0, s.Length, header, offset);
+            put(0, name);
+            put(100, "0000644\0");
+            put(124, Convert.ToString(body.Length, 8).PadLeft(11, '0') + "\0");
+            header[156] = (byte)'0';
+            put(257, "ustar\0" + "00");
+            tar.Write(header, 0, header.Length);
+            tar.Write(body, 0, body.Length);
+            tar.Write(new byte[(512 - body.Length % 512) % 512], 0, (512 - body.Length % 512) % 512);
         }
     }
 }
