@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using Xunit;
@@ -75,6 +76,64 @@ namespace Lorvolin.Bus.Tests.AcProtocol
             ftp.Disconnect();
 
             Assert.Equal(content, File.ReadAllBytes(back));
+        }
+
+        [Fact]
+        public void DownloadSucceedsWhenOpeningAndClosingRepliesArriveTogether()
+        {
+            // A server that sends the 150 and 226 replies of a small file in one packet, as a
+            // server on a fast link may.
+            byte[] content = Encoding.ASCII.GetBytes("small file");
+            TcpListener control = new TcpListener(IPAddress.Loopback, 0);
+            TcpListener data = new TcpListener(IPAddress.Loopback, 0);
+            control.Start();
+            data.Start();
+            int dataPort = ((IPEndPoint)data.LocalEndpoint).Port;
+            Thread server = new Thread(() =>
+            {
+                using (TcpClient client = control.AcceptTcpClient())
+                using (StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+                {
+                    Action<string> send = text => client.GetStream().Write(Encoding.ASCII.GetBytes(text), 0, text.Length);
+                    send("220 ready\r\n");
+                    string line;
+                    while (null != (line = reader.ReadLine()) && !line.StartsWith("QUIT"))
+                    {
+                        if (line.StartsWith("USER")) send("331 password\r\n");
+                        else if (line.StartsWith("PASS")) send("230 logged in\r\n");
+                        else if (line.StartsWith("TYPE")) send("200 type set\r\n");
+                        else if (line.StartsWith("PASV")) send(string.Format("227 Entering Passive Mode (127,0,0,1,{0},{1})\r\n", dataPort >> 8, dataPort & 255));
+                        else if (line.StartsWith("RETR"))
+                        {
+                            using (TcpClient transfer = data.AcceptTcpClient())
+                            {
+                                transfer.GetStream().Write(content, 0, content.Length);
+                            }
+                            send("150 Opening data connection\r\n226 Transfer complete\r\n");
+                        }
+                        else send("502 not implemented\r\n");
+                    }
+                    send("221 bye\r\n");
+                }
+            });
+            server.Start();
+            try
+            {
+                string back = Path.Combine(m_dir, "small.bin");
+                ProtocolFtpExt ftp = new ProtocolFtpExt(IPAddress.Loopback, ((IPEndPoint)control.LocalEndpoint).Port, "user", "pass");
+                ftp.TimeoutSend = 5000;
+                ftp.TimeoutRecv = 5000;
+                Assert.True(ftp.IsSuccess(ftp.Connect()), ftp.LastErrText);
+                Assert.True(ftp.IsSuccess(ftp.DownloadFile("small.bin", back, false)), ftp.LastErrText);
+                ftp.Disconnect();
+                Assert.Equal(content, File.ReadAllBytes(back));
+            }
+            finally
+            {
+                server.Join(5000);
+                control.Stop();
+                data.Stop();
+            }
         }
 
         private static void Chmod(string mode, string path)
