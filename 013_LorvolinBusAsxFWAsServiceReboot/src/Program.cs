@@ -50,7 +50,14 @@ namespace Lorvolin.Bus.Asx.FW.AsServiceReboot
 
                 // サービス再起動スレッドの起動
                 RebootService reboodService = new RebootService(args[0]);
-                reboodService.Start();
+                // Start the worker only once the message loop is running, so its exit signal is not lost.
+                EventHandler startOnIdle = null;
+                startOnIdle = delegate(object sender, EventArgs e)
+                {
+                    Application.Idle -= startOnIdle;
+                    reboodService.Start();
+                };
+                Application.Idle += startOnIdle;
 
                 // ApplicationContext格納スレッド起動
                 Application.Run(reboodService);
