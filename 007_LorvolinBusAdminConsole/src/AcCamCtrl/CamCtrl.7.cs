@@ -697,8 +697,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 // When the camera's FTP access is closed, it is opened with value 1 for the
-                // download. It is set back to 0 after GetFTPInfo only if that step succeeds. An
-                // earlier failure returns with FTP still open.
+                // download and set back to 0 after GetFTPInfo, also when that step fails.
                 if (false == tmpCamInfo.CanAccessFtp)
                 {
                     nRetc = SetFTPserver(ipAddr, 1, bHttps);
@@ -712,6 +711,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 nRetc = GetFTPInfo(ipAddr, strWinSavePath, strWinSaveFileName, tmpCamInfo, bHttps);
                 if (!IsSuccess(nRetc))
                 {
+                    if (false == tmpCamInfo.CanAccessFtp)
+                    {
+                        SetFTPserver(ipAddr, 0, bHttps);
+                    }
                     return nRetc;
                 }
 
@@ -761,6 +764,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 else
                 {
                     nRetc = CreatePCSFileVer2(strWinSavePath, strWinSaveFileName, ref rbuf, ref evr, ref evrv2, ref vdescr, ref camevent);
+                }
+                if (!IsSuccess(nRetc))
+                {
+                    return nRetc;
                 }
 
                 // ViewingData File出力
