@@ -198,8 +198,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
                 setupFileFullPath = dirname + string.Format("\\" + m_NewSetupFileName);
 
-                // The temporary setup file is written only if it does not already exist. When it
-                // does exist, the stale content is uploaded and the new getsyscfgData is ignored.
+                // A temporary setup file left from an earlier run is deleted first, so the file
+                // uploaded always holds the new getsyscfgData.
+                if (File.Exists(setupFileFullPath))
+                {
+                    File.Delete(setupFileFullPath);
+                }
                 if (!File.Exists(setupFileFullPath))
                 {
                     fileStream = new FileStream(setupFileFullPath, FileMode.Create, FileAccess.ReadWrite);
@@ -300,10 +304,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     if (0 == String.Compare(szFileName, ".conf", true, CultureInfo.CurrentCulture))
                     {
-                        // filterFileList was filtered from strFileDataAll, so index i lines up
-                        // with strFileDataAll only while no entry was dropped by the empty-name
-                        // filter.
-                        iRet = objFlFtp.UploadFile(strFileDataAll[i], filterFileList[i]);
+                        // filterFileList[i] is both the local source and the remote name.
+                        iRet = objFlFtp.UploadFile(filterFileList[i], filterFileList[i]);
                         if (!objFlFtp.IsSuccess(iRet))
                         {
                             SharedInstance.AppLog.Write(string.Format("Err: Upload the setup file. IP:{0:s} ret:={1:d}",
@@ -704,11 +706,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         iRet = objFlFtp.ChangeDirectory(systemLogInfo.DriveName);
                         if (!objFlFtp.IsSuccess(iRet))
                         {
+                            // 550 is tolerated: the session is kept and the download runs in
+                            // the current folder.
                             if (550 != iRet)
                             {
                                 throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5013, iRet));
                             }
-                            objFlFtp.Disconnect();
                         }
                     }
 
@@ -1101,11 +1104,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 iRet = objFlFtp.ChangeDirectory(m_SetupFolerName);
                 if (!objFlFtp.IsSuccess(iRet))
                 {
+                    // 550 is tolerated: the session is kept and the uploads run in the current
+                    // folder.
                     if (550 != iRet)
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5013, iRet));
                     }
-                    objFlFtp.Disconnect();
                 }
 
                 for (int i = 0; i < filterFileList.Count; i++)
@@ -1114,7 +1118,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     if (0 == String.Compare(fileExtension, ".conf", true, CultureInfo.CurrentCulture))
                     {
-                        iRet = objFlFtp.UploadFile(strFileDataAll[i], filterFileList[i]);
+                        iRet = objFlFtp.UploadFile(filterFileList[i], filterFileList[i]);
                         if (!objFlFtp.IsSuccess(iRet))
                         {
                             SharedInstance.AppLog.Write(string.Format("Err: Upload the setup file. IP:{0:s} ret:={1:d}",
