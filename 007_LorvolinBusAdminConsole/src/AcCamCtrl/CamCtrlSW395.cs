@@ -459,12 +459,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (!pf.IsSuccess(iRet))
                     {
                         // 550ならパスなしでよい。
+                        // The session is kept, and the download runs in the current folder.
                         if (550 != iRet)
                         {
                             throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5013, iRet));
                         }
-                        // FTP切断
-                        pf.Disconnect();
                     }
                 }
 
