@@ -363,7 +363,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 						//ドライブ未指定時にディレクトリ指定エラーの場合は
 						//ドライブ指定をリセットしてルートフォルダからの指定にする
-						protocolFtp.Disconnect();						
+						// The session is kept: the failed folder change leaves it in the root
+						// folder, where the download below runs.
 					}
 				}
 
