@@ -492,12 +492,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (false == ftp.IsSuccess(iRetCode))
                     {
                         // Any failure other than 550 on the directory change aborts the call with
-                        // 5013.
+                        // 5013. On 550 the session is kept and the download runs in the current
+                        // folder.
                         if (550 != iRetCode)
                         {
                             throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5013, iRetCode));
                         }
-                        ftp.Disconnect();
                     }
                 }
 
