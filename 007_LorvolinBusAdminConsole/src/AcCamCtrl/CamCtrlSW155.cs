@@ -376,13 +376,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					nRet = protocolFtpExt.ChangeDirectory(logInfoFtp.DriveName);
 					if (!protocolFtpExt.IsSuccess(nRet))
 					{
-						// A 550 on the drive change disconnects instead of throwing. Other
-						// failures abort the call.
+						// A 550 on the drive change keeps the session and the download runs in
+						// the current folder. Other failures abort the call.
 						if (550 != nRet)
 						{
 							throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5013, nRet));
 						}
-						protocolFtpExt.Disconnect();
 					}
 				}
 				if (LogInfoFtp.UnitTypes.Folder == logInfoFtp.UnitType)
