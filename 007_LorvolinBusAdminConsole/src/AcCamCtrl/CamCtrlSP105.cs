@@ -280,13 +280,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					ret = ftpPro.ChangeDirectory(logInfoFtp.DriveName);
 					if (!(ftpPro.IsSuccess(ret)))
 					{
-						// A missing directory is allowed, but the connection is closed here, so
-						// the later download runs on a closed connection.
+						// A missing directory is allowed: the connection is kept and the later
+						// download runs in the current folder.
 						if ((int) EFtpErrCode.SC_U_NOT_FTP_EXIST != ret)
 						{
 							throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int) EDeviceCtrlErrCode.SC_U_FTP_CD_NG, ret));
 						}
-						ftpPro.Disconnect();
 					}
 				}
 				
