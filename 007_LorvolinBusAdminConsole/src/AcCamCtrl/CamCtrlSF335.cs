@@ -422,11 +422,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (!ftp.IsSuccess(nRetCode))
                     {
                         // Reply 550 from the change-directory command is not treated as an error
-                        // here and only disconnects. Any other failure is reported as 5013.
+                        // here: the session is kept and the download runs in the current folder.
+                        // Any other failure is reported as 5013.
                         if (550 != nRetCode)
                             throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5013, nRetCode));
-
-                        ftp.Disconnect();
                     }
                 }
 
