@@ -594,10 +594,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     int.TryParse(strVerMinor, out numVerMinor);
                     if (-1 != getInfo.name.IndexOf("NV200"))
                     {
-                        // The test compares major and minor separately, so the range is "major at
-                        // most 1 and minor below 30". For example, 1.29 and 0.05 both take this
-                        // branch and skip four log kinds, while 1.30 falls to the next branch.
-                        if (numVerMajor <= 1 && numVerMinor < 30)
+                        // The whole version is compared against 1.30. For example, 1.29 and 0.50
+                        // both take this branch and skip four log kinds, while 1.30 falls to the
+                        // next branch.
+                        if (numVerMajor < 1 || (numVerMajor == 1 && numVerMinor < 30))
                         {
                             //1.30より前：無駄なログを削除するため
                             foreach (DeviceLogInfo item in m_LogInfoList)
