@@ -970,7 +970,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iLen = 0;
 
                     // 項目を探す
-                    iPos = strSetData.IndexOf(SET_BASIC_396_TBL[i], 0);
+                    iPos = strSetData.IndexOf(SET_BASIC_396_TBL[i] + ",", 0);
 
                     // 項目がある場合
                     if (iPos >= 0)
