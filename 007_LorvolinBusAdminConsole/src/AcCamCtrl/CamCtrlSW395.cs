@@ -973,7 +973,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nCount = 0;
 
                     // カメラ画像設定基本設定：付加情報　探る
-                    idexPos1 = strSetData.IndexOf(SET_BASIC_395_TBL[i], 0);
+                    idexPos1 = strSetData.IndexOf(SET_BASIC_395_TBL[i] + ",", 0);
 
                     // 「SET_BASIC_395_TBL」の長さ
                     if (0 <= idexPos1)
