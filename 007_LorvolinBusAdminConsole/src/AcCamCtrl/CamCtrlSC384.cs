@@ -873,7 +873,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         iSearchPointLength = 0;
 
                         //検索										
-                        iStartPoint = strSetData.IndexOf(SET_BASIC_384_TBL[iBasic], 0);
+                        iStartPoint = strSetData.IndexOf(SET_BASIC_384_TBL[iBasic] + ",", 0);
                         if (0 <= iStartPoint)
                         {
                             iSearchPoint = iStartPoint + SET_BASIC_384_TBL[iBasic].Length + 2;		// 
