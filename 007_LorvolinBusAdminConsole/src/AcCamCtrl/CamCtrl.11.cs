@@ -341,7 +341,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                             // The character before the match decides whether the match starts a
                             // line.
-                            strVarTagAtr = strSetData.Substring(iPreIndex - 1, 1);
+                            strVarTagAtr = (0 == iPreIndex) ? "\n" : strSetData.Substring(iPreIndex - 1, 1);
                             if ("\n" == strVarTagAtr)
                             {
                                 // This tag skips only one character after itself before the value,
@@ -524,7 +524,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             iPreIndex = strSetData.IndexOf(SET_FOG_TBL[i], iPreIndex);
                             if (iPreIndex < 0) { break; }
 
-                            strVarTagAtr = strSetData.Substring(iPreIndex - 1, 1);
+                            strVarTagAtr = (0 == iPreIndex) ? "\n" : strSetData.Substring(iPreIndex - 1, 1);
                             if ("\n" == strVarTagAtr)
                             {
                                 iStart = iPreIndex + SET_FOG_TBL[i].Length + 1;
@@ -805,7 +805,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             iPreIndex = strSetData.IndexOf(SET_FOG_316L_TBL[i], iPreIndex);
                             if (iPreIndex < 0) { break; }
 
-                            strVarTagAtr = strSetData.Substring(iPreIndex - 1, 1);
+                            strVarTagAtr = (0 == iPreIndex) ? "\n" : strSetData.Substring(iPreIndex - 1, 1);
                             if ("\n" == strVarTagAtr)
                             {
                                 iStart = iPreIndex + SET_FOG_316L_TBL[i].Length + 1;
@@ -970,7 +970,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             iPreIndex = strSetData.IndexOf(SET_HLC_TBL[i], iPreIndex);
                             if (iPreIndex < 0) { break; }
 
-                            strVarTagAtr = strSetData.Substring(iPreIndex - 1, 1);
+                            strVarTagAtr = (0 == iPreIndex) ? "\n" : strSetData.Substring(iPreIndex - 1, 1);
                             if ("\n" == strVarTagAtr)
                             {
                                 // One character is skipped after "HLC," before the value, and the
