@@ -1454,9 +1454,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 break;
                             }
 
-                            // p - 1 assumes a match is never at position 0. A match there throws
-                            // and ends as 5006.
-                            string new_parm_1 = strSetData.Substring(p - 1, 1);
+                            // A match at position 0 counts as the start of a line.
+                            string new_parm_1 = (0 == p) ? "\n" : strSetData.Substring(p - 1, 1);
                             if ("\n" == new_parm_1)
                             {
                                 // The value starts one character past "BW,", because the comma is
