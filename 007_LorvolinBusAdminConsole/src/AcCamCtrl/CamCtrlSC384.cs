@@ -931,7 +931,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     break;
                                 }
 
-                                strBuf = strSetData.Substring(iStartPoint - 1, 1);
+                                strBuf = (0 == iStartPoint) ? "\n" : strSetData.Substring(iStartPoint - 1, 1);
 
                                 // "BW," is taken only where it begins a line, meaning the
                                 // character before the match is "\n". A match that is only the
