@@ -746,7 +746,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             start = strSetData.IndexOf(IMAGE_ADJUST_335_TBL[isHit], start);
                             if (start < 0) break;
 
-                            contentPath = strSetData.Substring(start - 1, 1);
+                            contentPath = (0 == start) ? "\n" : strSetData.Substring(start - 1, 1);
                             if (contentPath == rt)
                             {
                                 // Because the key already contains the separator, only one extra
