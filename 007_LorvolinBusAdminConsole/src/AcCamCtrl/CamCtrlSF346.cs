@@ -742,7 +742,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             nStrHit = strSetData.IndexOf(IMAGE_ADJUST_346_TBL[i], nStrHit);
                             if (nStrHit >= 0)
                             {
-                                tmpstrs = strSetData.Substring(nStrHit - 1, 1);
+                                tmpstrs = (0 == nStrHit) ? "\n" : strSetData.Substring(nStrHit - 1, 1);
                                 if (tmpstrs == "\n")
                                 {
                                     nStrStart = nStrHit + IMAGE_ADJUST_346_TBL[i].Length + 1;
