@@ -573,9 +573,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 							{
 								// The byte before the match must be a newline, so "BW," only
 								// matches at the start of a line and not inside another key; a
-								// match at index 0 makes this Substring throw, which ends up as a
-								// conversion error.
-								strResultText = strSetData.Substring(iStartPos - 1, 1);
+								// match at index 0 also counts as the start of a line.
+								strResultText = (0 == iStartPos) ? "\n" : strSetData.Substring(iStartPos - 1, 1);
 								if (strResultText == "\n")
 								{
 									// Skips the key and one more character; "BW," already holds
