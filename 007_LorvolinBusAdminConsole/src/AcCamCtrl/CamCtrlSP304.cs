@@ -587,7 +587,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 								{
 									break;
 								}
-								if (strSetData.Substring(keyposition - 1, 1) == "\n")
+								if (0 == keyposition || strSetData.Substring(keyposition - 1, 1) == "\n")
 								{
 									// The comma is already part of the key, so only one more
 									// character is skipped. Other keys skip two characters after
