@@ -489,7 +489,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 break;
 
               // 現在文字列検索位置の前の文字を抜き出し
-              strOSDData = strSetData.Substring(nSearchStartPos - 1, 1);
+              strOSDData = (0 == nSearchStartPos) ? "\n" : strSetData.Substring(nSearchStartPos - 1, 1);
               // 前の文字が改行(\n)だとタグとして認識できる文字列であるため、
               // バリューの個所の取り出し処理を行う
               if (strOSDData == "\n")
