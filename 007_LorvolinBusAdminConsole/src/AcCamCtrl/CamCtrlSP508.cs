@@ -307,7 +307,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         while (true)
                         {
                             // Moving one past each rejected match ends the loop. A match at index
-                            // 0 would throw, because the character before it is read.
+                            // 0 counts as the start of a line.
                             if (iStart > strSetData.Length)
                             {
                                 break;
@@ -317,7 +317,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 break;
                             }
-                            strAnsi = strSetData.Substring(iStart - 1, 1);
+                            strAnsi = (0 == iStart) ? "\n" : strSetData.Substring(iStart - 1, 1);
                             if (strAnsi == "\n")
                             {
                                 iStart += IMAGE_ADJUST_355_TBL[i].Length + 1;
