@@ -597,7 +597,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             if (iStart < 0) break;
 
                             // CGIで戻ってきた項目が誤判別するのを防ぐただし
-                            strBwModelCheckData = strSetData.Substring((iStart - 1), 1);
+                            strBwModelCheckData = (0 == iStart) ? "\n" : strSetData.Substring(iStart - 1, 1);
 
                             if (strBwModelCheckData == "\n")
                             {
