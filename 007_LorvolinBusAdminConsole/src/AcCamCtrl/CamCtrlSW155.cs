@@ -707,7 +707,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 							{
 								break;
 							}
-							string strPrevChar = strSetData.Substring(nKeyPos - 1, 1);
+							string strPrevChar = (0 == nKeyPos) ? "\n" : strSetData.Substring(nKeyPos - 1, 1);
 							if ("\n" == strPrevChar)
 							{
 								nValStart = nKeyPos + CamCtrlSW155.IMAGE_ADJUST_155_TBL[i].Length + 1;
