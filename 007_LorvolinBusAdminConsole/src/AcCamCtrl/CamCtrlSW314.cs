@@ -137,7 +137,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 break;
                             }
-                            else if ((strBuff = strSetData.Substring(iFoundPos - 1, 1)) == "\n")
+                            else if ((strBuff = (0 == iFoundPos) ? "\n" : strSetData.Substring(iFoundPos - 1, 1)) == "\n")
                             {
                                 iStartPos = iFoundPos + IMAGE_ADJUST_355_TBL[iLoopCont].Length + 1;
                                 // The value ends two characters before the next newline, which
