@@ -295,7 +295,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     break;
                                 }
 
-                                if (strSetData.Substring(baseIndex - 1, 1) == "\n")
+                                if (0 == baseIndex || strSetData.Substring(baseIndex - 1, 1) == "\n")
                                 {
                                     // The comma is already part of the key, so only one more
                                     // character is skipped here, not two as for the other keys.
