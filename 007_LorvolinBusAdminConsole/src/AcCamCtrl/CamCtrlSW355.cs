@@ -826,7 +826,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 break;
                             }
-                            string result = strSetData.Substring(iStartIndex - 1, 1);
+                            string result = (0 == iStartIndex) ? "\n" : strSetData.Substring(iStartIndex - 1, 1);
                             if ("\n" == result)
                             {
                                 // Key length + 1 is used here because the comma already forms part
