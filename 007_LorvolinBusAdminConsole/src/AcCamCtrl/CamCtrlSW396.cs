@@ -1042,7 +1042,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             }
 
                             // 項目の頭文字以外は飛ばす
-                            string tmpLetter = strSetData.Substring(iPos - 1, 1);
+                            string tmpLetter = (0 == iPos) ? "\n" : strSetData.Substring(iPos - 1, 1);
                             if (tmpLetter == "\n")
                             {
                                 // 設定値データへのアドレスを計算
