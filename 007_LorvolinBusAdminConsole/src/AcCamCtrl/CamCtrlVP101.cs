@@ -437,9 +437,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 break;
                             }
 
-                            // If "BW," is the very first thing in the text, nSt is 0.
-                            // Substring(-1, 1) then throws, and the whole call fails with ERR_ETC.
-                            strchk = strSetData.Substring(nSt - 1, 1);
+                            // If "BW," is the very first thing in the text, nSt is 0, which counts
+                            // as the start of a line.
+                            strchk = (0 == nSt) ? "\n" : strSetData.Substring(nSt - 1, 1);
 
                             if (strchk == "\n")
                             {
