@@ -110,6 +110,21 @@ namespace Lorvolin.Bus.Tests.AdminConsole
         }
 
         [Fact]
+        public void RecorderLog_PasswordLongerThanTheCipherBlock_IsRefusedAsALogOnError()
+        {
+            // The recorder may still be restarting from another case.
+            DeviceCtrl.StGetInfo info = null;
+            for (int i = 0; i < 40 && !DeviceCtrl.IsSuccess(DeviceCtrl.GetInfo(eSaDeviceKinds.Recorder, F.Recorder, m_fx.HttpPort, F.RecorderUser, F.RecorderPass, string.Empty, ref info)); i++)
+            {
+                System.Threading.Thread.Sleep(250);
+            }
+
+            // A wrong password of 40 characters, more than the 32 bytes the log-on cipher takes.
+            int ret = new RecCtrlND300().DownloadLog(F.Recorder, m_fx.HttpPort, m_fx.FtpPort, m_fx.TelnetPort, F.RecorderUser, new string('x', 40), NewDir("reclog"), "ND300", ref info, false);
+            Assert.Equal("6002/401", Code(ret));
+        }
+
+        [Fact]
         public void Log_IsDownloadedAsArchive()
         {
             string dir = NewDir("log");
