@@ -336,7 +336,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                         SharedInstance.AppLog.Write(wrkRes.ResponseString);
 
                         // Authorization 更新用アカウントの認証時にエラーが返された場合
-                        if (0 < wrkRes.ResponseString.IndexOf("Authorization error"))
+                        if (0 <= wrkRes.ResponseString.IndexOf("Authorization error"))
                         {
                             throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5005, 401));
                         }
@@ -468,7 +468,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     SharedInstance.AppLog.Write(wrkRes.ResponseString);
 
                     // Authorization 更新用アカウントの認証時にエラーが返された場合
-                    if (0 < wrkRes.ResponseString.IndexOf("Authorization error"))
+                    if (0 <= wrkRes.ResponseString.IndexOf("Authorization error"))
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5005, 401));
                     }
