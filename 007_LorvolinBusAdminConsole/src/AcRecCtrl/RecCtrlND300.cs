@@ -531,7 +531,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 						"Please check the sent http contents.",
 						ConvertIp.ToString(iPAddr.GetAddressBytes())));
 					SharedInstance.AppLog.Write(webResult.ResponseString);
-					if (0 < webResult.ResponseString.IndexOf("Authorization error"))
+					if (0 <= webResult.ResponseString.IndexOf("Authorization error"))
 					{
 						throw new AdminConsoleException(
 							DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.DllRetErrType.ErrCtrlPrg, (int)DeviceCtrl.DllRetErrDetailHttp.ErrUnathorized));
