@@ -2164,7 +2164,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     SharedInstance.AppLog.Write(res.ResponseString);
 
                     // 認証エラーの文字列が返された場合は、リターンコードを認証エラーにする
-                    if (0 < res.ResponseString.IndexOf("Authorization error"))
+                    if (0 <= res.ResponseString.IndexOf("Authorization error"))
                     {
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsVersionUp
                                                                                 , 401));
