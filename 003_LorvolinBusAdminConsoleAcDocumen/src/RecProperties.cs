@@ -1556,7 +1556,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             try
             {
                 // This overload writes straight through the set table without reading the old
-                // value. It never raises the change flag itself.
+                // value, so the change flag is raised on every write.
+                m_flgChanged = true;
                 returnCode = ((SetValArrayByte_Idx)m_fSetValue[propertyKind])(indexNum, itemValue);
             }
             catch (Exception)
