@@ -36,6 +36,17 @@ namespace Lorvolin.Bus.Tests.AcCommon
         }
 
         [Fact]
+        public void RowWithoutTheLanguageColumnGivesAnEmptyWord()
+        {
+            WriteWording("1001\tはい\tYes", "1002\t未訳", "1003\tいいえ\tNo");
+            WordingCtrl wording = new WordingCtrl();
+
+            Assert.Equal((int)WordingCtrl.eRET.OK, wording.LoadFile((int)WordingCtrl.LanguageType.ENG, m_file));
+            Assert.Equal("", wording.GetWord(1002));
+            Assert.Equal("No", wording.GetWord(1003));
+        }
+
+        [Fact]
         public void BadWordIdClearsTable()
         {
             WriteWording("1001\tはい\tYes", "10x2\tいいえ\tNo");
