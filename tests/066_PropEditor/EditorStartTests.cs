@@ -183,6 +183,52 @@ namespace Lorvolin.Bus.Tests.PropEditor
             Assert.Equal("ntp.example", ntp);
         }
 
+        /// <summary>
+        /// A special day follows schedule 1, whose first period is set and the others empty; taking
+        /// the day's time table with OK keeps the special day, as the schedule still has a period.
+        /// </summary>
+        [Fact]
+        public void OkOnAScheduleWithAnEmptyPeriodKeepsItsSpecialDay()
+        {
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            int[] kinds = { (int)RecProperties.PropRecKind.SchTimeStartHour, (int)RecProperties.PropRecKind.SchTimeStartMin,
+                (int)RecProperties.PropRecKind.SchTimeEndHour, (int)RecProperties.PropRecKind.SchTimeEndMin };
+            int[] times = { 8, 0, 17, 0 };
+            for (int i = 0; i < kinds.Length; i++)
+            {
+                Assert.Equal(0, props.SetValue(kinds[i], 0, 0, times[i]));
+            }
+            int periods = 0;
+            props.GetArrayLength(128, ref periods); // the time table form's row count
+            Assert.True(1 < periods);
+            for (int j = 1; j < periods; j++)
+            {
+                foreach (int kind in kinds) Assert.Equal(0, props.SetValue(kind, 0, j, 99));
+            }
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.SchSpecialMonth, 0, 5));
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.SchSpecialDay, 0, 3));
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.SchSpecialDate, 0, 1));
+            string file = Path.Combine(m_dir, "nd4.bin");
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, "Nd4V55x", file }, false));
+
+            PageRecSchTimeTbl page = ShowPage<PageRecSchTimeTbl>();
+            bool shown = false;
+            Timer ok = OnDialog<SchTimeTblForm>(f =>
+            {
+                shown = true;
+                ((Button)f.Controls.Find("btnSave", true).Single()).PerformClick();
+            });
+            All(page).OfType<Button>().Single(b => 0.Equals(b.Tag)).PerformClick();
+            ok.Stop();
+            Assert.True(shown);
+
+            int date = 0;
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchSpecialDate, 0, ref date);
+            Assert.Equal(1, date);
+        }
+
         [Fact]
         public void NetworkPortsAreCheckedAgainstThePortsInUse()
         {
