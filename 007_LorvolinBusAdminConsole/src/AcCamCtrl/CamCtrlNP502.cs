@@ -1394,6 +1394,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         //label: ex {label=2} の next }までの文字数
                         p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;//"="両隣2文字を含める"="               
 
+                        if (p_length < 0)
+                        {
+                            p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                        }
                         strParam = strSetData.Substring(p_start, p_length);
 
                         //空白判断 ファイルにCAMIDがない時。
@@ -1464,6 +1468,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                                 p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;//"="両隣2文字を含める"="
 
+                                if (p_length < 0)
+                                {
+                                    p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                                }
                                 string new_parm_2 = strSetData.Substring(p_start, p_length);
 
                                 cgiParm.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_502_TBL[i], new_parm_2));
@@ -1482,6 +1490,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                             p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;//"="両隣2文字を含める"="
                             
+                            if (p_length < 0)
+                            {
+                                p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                            }
                             strParam = strSetData.Substring(p_start, p_length);
 
                             cgiParm.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_502_TBL[i], strParam));
@@ -1527,6 +1539,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         p_start = p + PRIVACYMODE_502_TBL[i].Length + 2;//"="両隣2文字を含める""=""
 
                         p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;//"="両隣2文字を含める"="
+                        if (p_length < 0)
+                        {
+                            p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                        }
                         strParam = strSetData.Substring(p_start, p_length);
                         cgiParm.Add(string.Format("{0}={1}", PRIVACYMODE_PARAM_502_TBL[i], strParam));
                     }
@@ -1556,6 +1572,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;//"="両隣2文字を含める"="
                     
+                    if (p_length < 0)
+                    {
+                        p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                    }
                     strParam = strSetData.Substring(p_start, p_length);
 
                     iSetdata1CGINum++;
@@ -1582,9 +1602,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         p_start = p + VMDAREA_502_TBL[i].Length + 2;//"="両隣2文字を含める""=""
 
                         int temp = strSetData.IndexOf("\n", p_start) - 2 - p_start;
-                        // A computed length of 0 is replaced by 2. Any other value, negative
-                        // included, is used as it is.
+                        // A computed length of 0 is replaced by 2. With no line feed after the value
+                        // (last line) the length is negative, and the value ends at the closing quote.
                         p_length = temp != 0 ? temp : 2;//"="両隣2文字を含める"="
+                        if (p_length < 0)
+                        {
+                            p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                        }
                         strParam = strSetData.Substring(p_start, p_length);
                         cgiParm.Add(string.Format("{0}={1}", VMDAREA_PARAM_502_TBL[i], strParam));
                     }
@@ -1768,6 +1792,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // and ends two characters before the line break.
                     int p_start = p + parsestr.Length + 2;
                     int p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;
+                    if (p_length < 0)
+                    {
+                        p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                    }
                     string strParam = strSetData.Substring(p_start, p_length);
 
 
@@ -1811,6 +1839,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                             int p_start = p + SET_MPEG_MULTI_ADDR_ST1_TBL[i].Length +  2;
                             int p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;
+                            if (p_length < 0)
+                            {
+                                p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                            }
                             string strParam = strSetData.Substring(p_start, p_length);
 
                             // CGI_MULTI_ADDR_TBL is indexed by position, so index 0 is the address
@@ -1841,6 +1873,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         int p_start = p + SET_MPEG_MULTI_ADDR_ST2_TBL[i].Length +  2;
                         int p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;
+                        if (p_length < 0)
+                        {
+                            p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                        }
                         string strParam = strSetData.Substring(p_start, p_length);
 
                         cgiParm.Add(string.Format("{0}={1}", CGI_MULTI_ADDR_TBL[i], strParam));
@@ -1888,6 +1924,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                         int p_start = p + SET_H264_MULTI_ADDR_ST1_TBL[i].Length +  2;
                         int p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;
+                        if (p_length < 0)
+                        {
+                            p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                        }
                         string strParam = strSetData.Substring(p_start, p_length);
 
                         cgiParm.Add(string.Format("{0}={1}", CGI_MULTI_ADDR_TBL[i], strParam));
@@ -1913,6 +1953,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         int p_start = p + SET_H264_MULTI_ADDR_ST2_TBL[i].Length +  2;
                         int p_length = strSetData.IndexOf("\n", p_start) - 2 - p_start;
+                        if (p_length < 0)
+                        {
+                            p_length = strSetData.IndexOf("\"", p_start) - p_start;
+                        }
                         string strParam = strSetData.Substring(p_start, p_length);
 
                         cgiParm.Add(string.Format("{0}={1}", CGI_MULTI_ADDR_TBL[i], strParam));
