@@ -83,6 +83,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iStrLength = (strSetData.IndexOf("\n", iStrStartPos) - 2 - iStrStartPos);
 
                     // カメラタイトルを取得
+                    if (iStrLength < 0)
+                    {
+                        iStrLength = strSetData.IndexOf("\"", iStrStartPos) - iStrStartPos;
+                    }
                     strCamTitle = strSetData.Substring(iStrStartPos, iStrLength);
 
                     iCgiCnt++;
@@ -126,6 +130,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             iStrLength = (strSetData.IndexOf("\n", iStrStartPos)) - 2 - iStrStartPos;
 
                             // 比較対象文字を発見、値を取得
+                            if (iStrLength < 0)
+                            {
+                                iStrLength = strSetData.IndexOf("\"", iStrStartPos) - iStrStartPos;
+                            }
                             strRetVal = strSetData.Substring(iStrStartPos, iStrLength);
                             // Entry i in both tables must match up: the keyword in the setup data
                             // at i maps to the CGI parameter name at i.
@@ -164,6 +172,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         iStrLength = (strSetData.IndexOf("\n", iStrStartPos)) - 2 - iStrStartPos;
 
                         // 比較対象文字を発見、値を取得
+                        if (iStrLength < 0)
+                        {
+                            iStrLength = strSetData.IndexOf("\"", iStrStartPos) - iStrStartPos;
+                        }
                         strRetVal = strSetData.Substring(iStrStartPos, iStrLength);
                         // Stream 2 values reuse the same CGI parameter names as stream 1, but they
                         // are sent to set_h264_2 instead.
