@@ -288,6 +288,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         {
                             int nNewPos = nFtpPos + 6;
                             int nLength = strSetdata.IndexOf("\n", nNewPos) - 2 - nNewPos;
+                            if (nLength < 0)
+                            {
+                                nLength = strSetdata.IndexOf("\"", nNewPos) - nNewPos;
+                            }
                             string strFTPMode = strSetdata.Substring(nNewPos, nLength);
 
                             if (TRUE == Int32.TryParse(strFTPMode, out nFtpMode))
