@@ -263,6 +263,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         {
                             offset1 = offset + 6;
                             offset2 = strSetData.IndexOf("\n", offset1) - 2 - offset1;
+                            if (offset2 < 0)
+                            {
+                                offset2 = strSetData.IndexOf("\"", offset1) - offset1;
+                            }
                             val = strSetData.Substring(offset1, offset2);
 
                             int SC382_u_val = -1;
