@@ -317,6 +317,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     int po1 = index + _Path.Length + 2;
                     int po2 = strSetData.IndexOf("\n", po1) - 2 - po1; // カメラ側の改行コードはCRLF
+                    if (po2 < 0)
+                    {
+                        po2 = strSetData.IndexOf("\"", po1) - po1;
+                    }
                     string param = strSetData.Substring(po1, po2);
                     no++;
                     iCGIhttpMethodList.Add(1);
@@ -335,6 +339,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     int po1 = index + _Path.Length + 2;
                     int po2 = m_SetDataAfter.IndexOf("\n", po1) - 2 - po1;
+                    if (po2 < 0)
+                    {
+                        po2 = m_SetDataAfter.IndexOf("\"", po1) - po1;
+                    }
                     imageSelect = m_SetDataAfter.Substring(po1, po2);
                 }
                 if (!String.IsNullOrEmpty(imageSelect))
@@ -367,6 +375,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 {
                                     ptn_width = p + CamCtrl.SET_H264_MULTI_ADDR_ST1_TBL[index].Length + 2;
                                     int width1 = strSetData.IndexOf("\n", ptn_width) - 2 - ptn_width;
+                                    if (width1 < 0)
+                                    {
+                                        width1 = strSetData.IndexOf("\"", ptn_width) - ptn_width;
+                                    }
                                     string param = strSetData.Substring(ptn_width, width1);
                                     toSend.Add(String.Format("{0}={1}", CamCtrl.CGI_MULTI_ADDR_TBL[index], param));
                                     break;
@@ -400,6 +412,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         {
                             po1 = po1 + CamCtrl.SET_H264_MULTI_ADDR_ST2_TBL[index].Length + 2;
                             int po2 = (int)strSetData.IndexOf("\n", po1) - 2 - po1;
+                            if (po2 < 0)
+                            {
+                                po2 = strSetData.IndexOf("\"", po1) - po1;
+                            }
                             string param = strSetData.Substring(po1, po2);
                             toSend.Add(String.Format("{0}={1}", CamCtrl.CGI_MULTI_ADDR_TBL[index], param));
                         }
@@ -426,6 +442,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         {
                             po1 = po1 + SET_H264_MULTI_ADDR_ST3_TBL[index].Length + 2;
                             int po2 = (int)strSetData.IndexOf("\n", po1) - 2 - po1;
+                            if (po2 < 0)
+                            {
+                                po2 = strSetData.IndexOf("\"", po1) - po1;
+                            }
                             string param = strSetData.Substring(po1, po2);
                             toSend.Add(String.Format("{0}={1}", CamCtrl.CGI_MULTI_ADDR_TBL[index], param));
                         }
@@ -454,6 +474,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // here instead of two.
                             po1 = po1 + SET_H264_MULTI_ADDR_ST4_TBL[index].Length + 1;
                             int po2 = (int)strSetData.IndexOf("\n", po1) - 2 - po1;
+                            if (po2 < 0)
+                            {
+                                po2 = strSetData.IndexOf("\"", po1) - po1;
+                            }
                             string param = strSetData.Substring(po1, po2);
                             toSend.Add(String.Format("{0}={1}", CamCtrl.CGI_MULTI_ADDR_TBL[index], param));
                         }
