@@ -596,6 +596,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 									// The value ends two characters before the next line feed, so
 									// the last two characters of the line are dropped.
 									keylen = strSetData.IndexOf("\n", keystart) - 2 - keystart;
+									if (keylen < 0)
+									{
+										keylen = strSetData.IndexOf("\"", keystart) - keystart;
+									}
 									valueStr = strSetData.Substring(keystart, keylen);
 									slCgiParm.Add(String.Format("{0}={1}", IMAGE_ADJUST_PARAM_304_TBL[cnt], valueStr));
 									break;
@@ -618,6 +622,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 							{
 								keystart = keyposition + IMAGE_ADJUST_304_TBL[cnt].Length + 2;
 								keylen = strSetData.IndexOf("\n", keystart) - 2 - keystart;
+								if (keylen < 0)
+								{
+									keylen = strSetData.IndexOf("\"", keystart) - keystart;
+								}
 								valueStr = strSetData.Substring(keystart, keylen);
 								slCgiParm.Add(String.Format("{0}={1}", IMAGE_ADJUST_PARAM_304_TBL[cnt], valueStr));
 							}
@@ -754,6 +762,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						{
 							keystart = keyposition + PRIVACYMODE_304_TBL[cnt].Length + 2;
 							keylen = strSetData.IndexOf("\n", keystart) - 2 - keystart;
+							if (keylen < 0)
+							{
+								keylen = strSetData.IndexOf("\"", keystart) - keystart;
+							}
 							valueStr = strSetData.Substring(keystart, keylen);
 							slCgiParm.Add(String.Format("{0}={1}", PRIVACYMODE_PARAM_304_TBL[cnt], valueStr));
 						}
@@ -785,6 +797,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 							if (keylen == 0)
 							{
 								keylen = 2;// 値が空の場合は2文字分を取得する
+							}
+							if (keylen < 0)
+							{
+								keylen = strSetData.IndexOf("\"", keystart) - keystart;
 							}
 							valueStr = strSetData.Substring(keystart, keylen);
 							slCgiParm.Add(String.Format("{0}={1}", VMDAREA_PARAM_304_TBL[cnt], valueStr));
