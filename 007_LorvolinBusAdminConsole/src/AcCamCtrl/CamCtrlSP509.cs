@@ -542,9 +542,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         // A value starts 2 characters after its key, and ends 2 characters before
                         // the next newline, which drops the two trailing characters of each line.
-                        // With no following newline, the length is negative and Substring throws.
+                        // With no following newline, the value ends at the closing quote instead.
                         iNomOfParms = iStart + SET_BASIC_396_TBL[i].Length + 2;
                         iStart = strSetData.IndexOf("\n", iNomOfParms) - 2 - iNomOfParms;
+                        if (iStart < 0)
+                        {
+                            iStart = strSetData.IndexOf("\"", iNomOfParms) - iNomOfParms;
+                        }
                         wkData = strSetData.Substring(iNomOfParms, iStart);
                         
                         #region InitialExceptionCheck_ADM00355_NETWORKWEBSERVER
@@ -605,6 +609,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // already includes its comma.
                                 iNomOfParms = iStart + IMAGE_ADJUST_355_TBL[i].Length + 1;
                                 iStart = strSetData.IndexOf("\n", iNomOfParms) - 2 - iNomOfParms;
+                                if (iStart < 0)
+                                {
+                                    iStart = strSetData.IndexOf("\"", iNomOfParms) - iNomOfParms;
+                                }
                                 wkData = strSetData.Substring(iNomOfParms, iStart);
                                 tagIndexList.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_355_TBL[i], wkData));
                                 break;
@@ -791,6 +799,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         iNomOfParms = iStart + PRIVACYMODE_355_TBL[i].Length + 2;
                         iStart = strSetData.IndexOf("\n", iNomOfParms) - 2 - iNomOfParms;
+                        if (iStart < 0)
+                        {
+                            iStart = strSetData.IndexOf("\"", iNomOfParms) - iNomOfParms;
+                        }
                         wkData = strSetData.Substring(iNomOfParms, iStart);
 
                         tagIndexList.Add(string.Format("{0}={1}", PRIVACYMODE_PARAM_355_TBL[i], wkData));
@@ -819,6 +831,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // 6 is the length of "CLBW" plus its 2-character separator.
                     iNomOfParms = iStart + 6;
                     iStart = strSetData.IndexOf("\n", iNomOfParms) - 2 - iNomOfParms;
+                    if (iStart < 0)
+                    {
+                        iStart = strSetData.IndexOf("\"", iNomOfParms) - iNomOfParms;
+                    }
                     strTmpReadData = strSetData.Substring(iNomOfParms, iStart);
 
                     cgiCnt += 1;
@@ -840,6 +856,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // 10 is the length of "DISTCOMP" plus its 2-character separator.
                     iNomOfParms = iStart + 10;
                     iStart = strSetData.IndexOf("\n", iNomOfParms) - 2 - iNomOfParms;
+                    if (iStart < 0)
+                    {
+                        iStart = strSetData.IndexOf("\"", iNomOfParms) - iNomOfParms;
+                    }
                     strTmpReadData = strSetData.Substring(iNomOfParms, iStart);
 
                     cgiCnt += 1;
@@ -870,6 +890,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             iStart = 2;
                         }
 
+                        if (iStart < 0)
+                        {
+                            iStart = strSetData.IndexOf("\"", iNomOfParms) - iNomOfParms;
+                        }
                         wkData = strSetData.Substring(iNomOfParms, iStart);
 
                         tagIndexList.Add(string.Format("{0}={1}", VMDAREA_PARAM_355_TBL[i], wkData));
