@@ -286,6 +286,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // followed by CR and LF. The +2 skips '=' and the opening quote, and the
                         // -2 drops the closing quote and the CR. So UPSIDEDOWN="1" yields "1".
                         iLen = strSetData.IndexOf("\n", iPos2) - 2 - iPos2;      // 改行(CR+LF)を考慮
+                        if (iLen < 0)
+                        {
+                            iLen = strSetData.IndexOf("\"", iPos2) - iPos2;
+                        }
                         sCont = strSetData.Substring(iPos2, iLen);
 
                         if (SET_BASIC_396_TBL[j] == "OSDNAME")
@@ -353,6 +357,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // [Tag], の次からカウント開始
                                 iPos2 = iPos1 + IMAGE_ADJUST_355_TBL[i].Length + 1;
                                 iLen = strSetData.IndexOf("\n", iPos2) - 2 - iPos2;      // 改行(CR+LF)を考慮
+                                if (iLen < 0)
+                                {
+                                    iLen = strSetData.IndexOf("\"", iPos2) - iPos2;
+                                }
                                 str_Result = strSetData.Substring(iPos2, iLen);
 
                                 lstCGIParm.Add(IMAGE_ADJUST_PARAM_355_TBL[i] + "=" + str_Result);
@@ -542,6 +550,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // [Tag]= の次からカウント開始
                         iPos2 = iPos1 + PRIVACYMODE_355_TBL[k].Length + 2;      // +2は'='が付くから
                         iLen = strSetData.IndexOf("\n", iPos2) - 2 - iPos2;      // 改行(CR+LF)を考慮
+                        if (iLen < 0)
+                        {
+                            iLen = strSetData.IndexOf("\"", iPos2) - iPos2;
+                        }
                         sCont = strSetData.Substring(iPos2, iLen);
 
                         lstCGIParm.Add(PRIVACYMODE_PARAM_355_TBL[k] + "=" + sCont);
@@ -573,6 +585,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // [Tag]= の次からカウント開始
                     iPos2 = iPos1 + 10;                                     // 10は"DISTCOMP=\""が付くから
                     iLen = strSetData.IndexOf("\n", iPos2) - 2 - iPos2;      // 改行(CR+LF)を考慮
+                    if (iLen < 0)
+                    {
+                        iLen = strSetData.IndexOf("\"", iPos2) - iPos2;
+                    }
                     str_dist = strSetData.Substring(iPos2, iLen);
 
                     // Distortion is sent as its own request, with only the comp parameter.
@@ -602,6 +618,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         if (iLen == 0)
                         {
                             iLen = 2;
+                        }
+                        if (iLen < 0)
+                        {
+                            iLen = strSetData.IndexOf("\"", iPos2) - iPos2;
                         }
                         sCont = strSetData.Substring(iPos2, iLen);
 
