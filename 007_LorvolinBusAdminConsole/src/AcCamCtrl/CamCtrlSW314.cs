@@ -145,6 +145,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // 10, the value starts at 14; a newline at 20 gives 20 - 2 - 14 =
                                 // 4 characters.
                                 iContLength = strSetData.IndexOf("\n", iStartPos) - 2 - iStartPos;
+                                if (iContLength < 0)
+                                {
+                                    iContLength = strSetData.IndexOf("\"", iStartPos) - iStartPos;
+                                }
                                 strBuff2 = strSetData.Substring(iStartPos, iContLength);
                                 CGIParmList.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_355_TBL[iLoopCont], strBuff2));
                                 break;
@@ -318,9 +322,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         iStartPos = iFoundPos + PRIVACYMODE_355_TBL[iLoopCont].Length + 2;
                         iContLength = strSetData.IndexOf("\n", iStartPos) - 2 - iStartPos;
-                        // Unlike the image groups, there is no fallback to the quote: a key with
-                        // no following newline gives a negative length, Substring throws, and the
-                        // method reports a system error.
+                        // As in the image groups, a key with no following newline gives a negative
+                        // length, so the value runs to the next double quote instead.
+                        if (iContLength < 0)
+                        {
+                            iContLength = strSetData.IndexOf("\"", iStartPos) - iStartPos;
+                        }
                         strBuff = strSetData.Substring(iStartPos, iContLength);
                         CGIParmList.Add(string.Format("{0}={1}", PRIVACYMODE_PARAM_355_TBL[iLoopCont], strBuff));
                     }
@@ -352,6 +359,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // A length of exactly 0 is widened to 2 characters, so an empty-looking
                         // value still takes the two characters that follow.
                         iContLength = (iContLength == 0) ? 2 : iContLength;
+                        if (iContLength < 0)
+                        {
+                            iContLength = strSetData.IndexOf("\"", iStartPos) - iStartPos;
+                        }
                         vmdareabuf = strSetData.Substring(iStartPos, iContLength);
                         CGIParmList.Add(string.Format("{0}={1}", VMDAREA_PARAM_355_TBL[iLoopCont], vmdareabuf));
                     }
