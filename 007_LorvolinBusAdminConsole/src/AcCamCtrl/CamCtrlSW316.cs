@@ -304,6 +304,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     // feed. For example, with the key at 10, start at 15 and the
                                     // line feed at 20, the length is 3 (characters 15 to 17).
                                     length = strSetData.IndexOf("\n", startIndex) - 2 - startIndex;
+                                    if (length < 0)
+                                    {
+                                        length = strSetData.IndexOf("\"", startIndex) - startIndex;
+                                    }
                                     strChkResult = strSetData.Substring(startIndex, length);
                                     lstChkParm.Add(String.Format("{0}={1}", IMAGE_ADJUST_PARAM_355_TBL[i], strChkResult));
                                     break;
@@ -470,9 +474,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         {
                             startIndex = baseIndex + PRIVACYMODE_355_TBL[i].Length + 2;
                             length = strSetData.IndexOf("\n", startIndex) - 2 - startIndex;
-                            // There is no double-quote fallback here. A value with no line feed
-                            // after it makes Substring throw, and the general catch turns that
-                            // into PA_OTHER_ERROR.
+                            // A value with no line feed after it is read up to the next double
+                            // quote, as in the image groups.
+                            if (length < 0)
+                            {
+                                length = strSetData.IndexOf("\"", startIndex) - startIndex;
+                            }
                             strChkResult = strSetData.Substring(startIndex, length);
                             lstChkParm.Add(String.Format("{0}={1}", PRIVACYMODE_PARAM_355_TBL[i], strChkResult));
                         }
@@ -502,6 +509,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // same rule as the tables.
                         startIndex = baseIndex + 6;//色差基準を読む
                         length = strSetData.IndexOf("\n", startIndex) - 2 - startIndex;
+                        if (length < 0)
+                        {
+                            length = strSetData.IndexOf("\"", startIndex) - startIndex;
+                        }
                         strChkResult = strSetData.Substring(startIndex, length);
 
                         iCGINub++;
@@ -527,6 +538,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // An empty value is read as the next 2 characters instead.
                             if (length == 0)
                                 length = 2;
+                            if (length < 0)
+                            {
+                                length = strSetData.IndexOf("\"", startIndex) - startIndex;
+                            }
                             strChkResult = strSetData.Substring(startIndex, length);
                             // The VMD tables are matched by index, so both must keep the same
                             // length and order. The parameter table has one more entry than the
