@@ -448,6 +448,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                                 // 設定値ﾃﾞｰﾀのｻｲｽﾞを求める
                                 nSz = strSetData.IndexOf("\n", nSt) - 2 - nSt;
+                                if (nSz < 0)
+                                {
+                                    nSz = strSetData.IndexOf("\"", nSt) - nSt;
+                                }
                                 strWork = strSetData.Substring(nSt, nSz);
 
                                 CgiParmLast.Add(String.Format("{0}={1}", IMAGE_ADJUST_PARAM_355_TBL[i], strWork));
@@ -647,9 +651,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // 設定値ﾃﾞｰﾀのｻｲｽﾞを求める
                         nSz = strSetData.IndexOf("\n", nSt) - 2 - nSt;
 
-                        // There is no closing-quote fallback here. A privacy key on the last line
-                        // gives a negative size, Substring throws, and the call fails with
-                        // ERR_ETC.
+                        // A privacy key on the last line gives a negative size; the value then
+                        // ends at the next double quote, as above.
+                        if (nSz < 0)
+                        {
+                            nSz = strSetData.IndexOf("\"", nSt) - nSt;
+                        }
                         strWork = strSetData.Substring(nSt, nSz);
 
                         CgiParmLast.Add(String.Format("{0}={1}", PRIVACYMODE_PARAM_355_TBL[i], strWork));
@@ -692,6 +699,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // characters starting at the value's position.
                         nSz = nSz != 0 ? nSz : 2;
 
+                        if (nSz < 0)
+                        {
+                            nSz = strSetData.IndexOf("\"", nSt) - nSt;
+                        }
                         strWork = strSetData.Substring(nSt, nSz);
 
                         CgiParmLast.Add(String.Format("{0}={1}", VMDAREA_PARAM_355_TBL[i], strWork));
