@@ -380,9 +380,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nWk = nPos + strKey.Length + 2;
                     // The value begins two characters after the key (key plus a two-character
                     // separator) and stops two characters before the next newline, so a line
-                    // "CAMTITLE,\"abc\"\n" yields abc. If no newline follows the key, IndexOf
-                    // returns -1 and Substring throws.
-                    string strTitle = strSetData.Substring(nWk, strSetData.IndexOf("\n", nWk) - 2 - nWk);
+                    // "CAMTITLE,\"abc\"\n" yields abc. On the last line, with no newline after it,
+                    // the value stops at its closing quote.
+                    int nEnd = strSetData.IndexOf("\n", nWk);
+                    string strTitle = strSetData.Substring(nWk, (nEnd >= 0 ? nEnd - 2 : strSetData.IndexOf("\"", nWk)) - nWk);
                     // Assigned rather than incremented because this is the first CGI that can be
                     // added; later additions increment Cnt.
                     Cnt = 1;
@@ -425,7 +426,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (bFound)
                     {
                         nWk = nPos + strKey.Length + 2;
-                        string strAddr = strSetData.Substring(nWk, strSetData.IndexOf("\n", nWk) - 2 - nWk);
+                        int nEnd = strSetData.IndexOf("\n", nWk);
+                        string strAddr = strSetData.Substring(nWk, (nEnd >= 0 ? nEnd - 2 : strSetData.IndexOf("\"", nWk)) - nWk);
                         strWkCgiParmList.Add(string.Format("{0}={1}", CGI_MULTI_ADDR_TBL[adrCnt], strAddr));
                     }
                 }
@@ -456,7 +458,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (nPos >= 0)
                     {
                         nWk = nPos + strKey.Length + 2;
-                        string strAddr = strSetData.Substring(nWk, strSetData.IndexOf("\n", nWk) - 2 - nWk);
+                        int nEnd = strSetData.IndexOf("\n", nWk);
+                        string strAddr = strSetData.Substring(nWk, (nEnd >= 0 ? nEnd - 2 : strSetData.IndexOf("\"", nWk)) - nWk);
                         // The CGI parameter name is looked up by the same index in
                         // CGI_MULTI_ADDR_TBL for both streams, so both address tables must list
                         // their keys in the same order as that table and be no longer than it.
