@@ -936,12 +936,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (strSetData.Substring(SET_MPEG_MULTI_ADDR_ST1_TBL[i].Length + slidx, 1) == ",")
                     {
                         int idx = slidx + SET_MPEG_MULTI_ADDR_ST1_TBL[i].Length + 2;  // 長さ + ","+ スペース 分
-                        // The value starts two characters after the key (the comma and one space)
-                        // and stops two characters before the next newline. For "MPEGMLPORT,
-                        // 5000\r\n" this yields "5000". The subtraction of 2 assumes a trailing
-                        // character plus "\r" before "\n"; a line without a following "\n" makes
-                        // IndexOf return -1 and Substring throw.
-                        string strMultiParam = strSetData.Substring(idx, strSetData.IndexOf("\n", idx) - 2 - idx);
+                        // The value starts two characters after the key (the comma and the opening
+                        // quote) and stops two characters before the next newline (the closing quote
+                        // and "\r"): "MPEGMLPORT,\"5000\"\r\n" yields "5000". On the last line, with
+                        // no "\n" after it, the value stops at its closing quote.
+                        int end = strSetData.IndexOf("\n", idx);
+                        string strMultiParam = strSetData.Substring(idx, (end >= 0 ? end - 2 : strSetData.IndexOf("\"", idx)) - idx);
                         uiChangeCnt++;
 
                         iCGIhttpMethodList.Add(1);
@@ -967,7 +967,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (0 <= strSetData.IndexOf(SET_MPEG_MULTI_ADDR_ST2_TBL[i], 0))
                 {
                     int idx = strSetData.IndexOf(SET_MPEG_MULTI_ADDR_ST2_TBL[i], 0) + SET_MPEG_MULTI_ADDR_ST2_TBL[i].Length + 2;  // 長さ + ","+ スペース 分
-                    string strMultiParam = strSetData.Substring(idx, strSetData.IndexOf("\n", idx) - 2 - idx);
+                    int end = strSetData.IndexOf("\n", idx);
+                    string strMultiParam = strSetData.Substring(idx, (end >= 0 ? end - 2 : strSetData.IndexOf("\"", idx)) - idx);
                     uiChangeCnt++;
 
                     iCGIhttpMethodList.Add(1);					// POSTメソッド設定
@@ -991,7 +992,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (strSetData.Substring(SET_H264_MULTI_ADDR_ST1_TBL[i].Length + slidx, 1) == ",")
                     {
                         int idx = slidx + SET_H264_MULTI_ADDR_ST1_TBL[i].Length + 2;  // 長さ + ","+ スペース 分
-                        string strMultiParam = strSetData.Substring(idx, strSetData.IndexOf("\n", idx) - 2 - idx);
+                        int end = strSetData.IndexOf("\n", idx);
+                        string strMultiParam = strSetData.Substring(idx, (end >= 0 ? end - 2 : strSetData.IndexOf("\"", idx)) - idx);
                         uiChangeCnt++;
 
                         iCGIhttpMethodList.Add(1);							// POSTメソッド設定
@@ -1011,7 +1013,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 if (0 <= strSetData.IndexOf(SET_H264_MULTI_ADDR_ST2_TBL[i], 0))
                 {
                     int idx = strSetData.IndexOf(SET_H264_MULTI_ADDR_ST2_TBL[i], 0) + SET_H264_MULTI_ADDR_ST2_TBL[i].Length + 2;  // 長さ + ","+ スペース 分
-                    string strMultiParam = strSetData.Substring(idx, strSetData.IndexOf("\n", idx) - 2 - idx);
+                    int end = strSetData.IndexOf("\n", idx);
+                    string strMultiParam = strSetData.Substring(idx, (end >= 0 ? end - 2 : strSetData.IndexOf("\"", idx)) - idx);
                     uiChangeCnt++;
 
                     iCGIhttpMethodList.Add(1);								// POSTメソッド設定
