@@ -290,10 +290,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         iStart = iPreIndex + SET_FOCUSDISTANCE_TBL[i].Length + 2;
                         // The value ends two characters before the next newline. With the start at
                         // 16 and the newline at 22, the length is 22 - (2 + 16) = 4, so characters
-                        // 16 to 19 are taken. If there is no newline, IndexOf returns -1, the
-                        // length is negative, Substring throws, and the general catch returns the
-                        // error code.
+                        // 16 to 19 are taken. If there is no newline (the last line), the value
+                        // runs up to the next double quote instead.
                         iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                        if (iLen < 0)
+                        {
+                            iLen = strSetData.IndexOf("\"", iStart) - iStart;
+                        }
                         strParam = strSetData.Substring(iStart, iLen);
 
 
@@ -349,6 +352,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // 5, the value starts at 5 + 4 + 1 = 10.
                                 iStart = iPreIndex + SET_FOG_TBL[i].Length + 1;
                                 iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                if (iLen < 0)
+                                {
+                                    iLen = strSetData.IndexOf("\"", iStart) - iStart;
+                                }
                                 strVarTagTgtr = strSetData.Substring(iStart, iLen);
 
                                 lstCgiTgtrs.Add(string.Format("{0}={1}", SET_FOG_PARAM_TBL[i], strVarTagTgtr));
@@ -529,6 +536,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 iStart = iPreIndex + SET_FOG_TBL[i].Length + 1;
                                 iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                if (iLen < 0)
+                                {
+                                    iLen = strSetData.IndexOf("\"", iStart) - iStart;
+                                }
                                 strVarTagTgtr = strSetData.Substring(iStart, iLen);
 
                                 lstCgiTgtrs.Add(string.Format("{0}={1}", SET_FOG_PARAM_TBL[i], strVarTagTgtr));
@@ -679,10 +690,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (iPreIndex >= 0)
                     {
                         // The value skips two characters after the tag and ends two characters
-                        // before the next newline. If there is no newline, the general catch
-                        // returns the error code.
+                        // before the next newline. If there is no newline (the last line), it
+                        // ends at the next double quote.
                         iStart = iPreIndex + SET_FOCUSDISTANCE_TBL[i].Length + 2;
                         iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                        if (iLen < 0)
+                        {
+                            iLen = strSetData.IndexOf("\"", iStart) - iStart;
+                        }
                         strVarTagTgtr = strSetData.Substring(iStart, iLen);
 
                         lstCgiTgtrs.Add(string.Format("{0}={1}", SET_PARAM_FOCUSDISTANCE_TBL[i], strVarTagTgtr));
@@ -810,6 +825,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 iStart = iPreIndex + SET_FOG_316L_TBL[i].Length + 1;
                                 iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                if (iLen < 0)
+                                {
+                                    iLen = strSetData.IndexOf("\"", iStart) - iStart;
+                                }
                                 strVarTagTgtr = strSetData.Substring(iStart, iLen);
 
                                 lstCgiTgtrs.Add(string.Format("{0}={1}", SET_FOG_PARAM_316L_TBL[i], strVarTagTgtr));
@@ -977,6 +996,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // value ends two characters before the next newline.
                                 iStart = iPreIndex + SET_HLC_TBL[i].Length + 1;
                                 iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                if (iLen < 0)
+                                {
+                                    iLen = strSetData.IndexOf("\"", iStart) - iStart;
+                                }
                                 strVarTagTgtr = strSetData.Substring(iStart, iLen);
 
                                 lstCgiTgtrs.Add(string.Format("{0}={1}", SET_HLC_PARAM_TBL[i], strVarTagTgtr));
