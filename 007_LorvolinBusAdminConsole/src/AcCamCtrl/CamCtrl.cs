@@ -466,9 +466,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // 5-character "FTPS,". The length stops 2 characters short of the next
                             // "\n". Example: if "FTPS," is found at index 10, IPOS becomes 16;
                             // with "\n" at index 22 the length is 22 - 16 - 2 = 4. If no "\n"
-                            // follows, the length is negative, Substring throws, and the call ends
-                            // with RET_CODE_THROW_EXCEPTION.
+                            // follows (the last line), the value ends at its closing quote.
                             int nLength = strSetupData.IndexOf("\n", IPOS) - IPOS - 2;
+                            if (nLength < 0)
+                            {
+                                nLength = strSetupData.IndexOf("\"", IPOS) - IPOS;
+                            }
 
                             string FTPsPortNo = strSetupData.Substring(IPOS, nLength);
                             int portsize = -1;
