@@ -839,10 +839,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // characters before the next "\n". For a line shaped like ZOOM,"1"
                         // followed by CR LF, with the key at index 0, the value starts at 4+2=6.
                         // The "\n" is at 9, so the length is 9-6-2=1 and the value is "1". A key
-                        // with no later "\n" gives a negative length, and Substring throws into
-                        // the generic catch.
+                        // with no later "\n" (the last line) ends at the next double quote.
                         iSearchPoint = iStartPoint + SET_CAMFUNC_384_TBL[i].Length + 2;		// 
                         iSearchPointLength = strSetData.IndexOf("\n", iSearchPoint) - iSearchPoint - 2;	//
+                        if (0 > iSearchPointLength)
+                        {
+                            iSearchPointLength = strSetData.IndexOf(@"""", iSearchPoint) - iSearchPoint;
+                        }
                         strEnableParm = strSetData.Substring(iSearchPoint, iSearchPointLength);	//先頭位置から必要レングス数分切り出し
 
                         liSearchWord.Add(String.Format("{0}={1}", SET_CAMFUNC_PARAM_384_TBL[i], strEnableParm));	//名称とパラメータを、階層付きパラメータ形式にしてセット
@@ -878,6 +881,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         {
                             iSearchPoint = iStartPoint + SET_BASIC_384_TBL[iBasic].Length + 2;		// 
                             iSearchPointLength = strSetData.IndexOf("\n", iSearchPoint) - iSearchPoint - 2;	//
+                            if (0 > iSearchPointLength)
+                            {
+                                iSearchPointLength = strSetData.IndexOf(@"""", iSearchPoint) - iSearchPoint;
+                            }
                             strEnableParm = strSetData.Substring(iSearchPoint, iSearchPointLength);	//先頭位置から必要レングス数分切り出し
 
                             // A blank camera name is sent as 16 '+' characters rather than as an
@@ -944,6 +951,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     // skip two.
                                     iSearchPoint = iStartPoint + IMAGE_ADJUST_384_TBL[iImage].Length + 1;		// BWの場合は+1
                                     iSearchPointLength = strSetData.IndexOf("\n", iSearchPoint) - iSearchPoint - 2;	//使用する値は、先頭位置から2文字分を引いたレングス数を取得する
+                                    if (0 > iSearchPointLength)
+                                    {
+                                        iSearchPointLength = strSetData.IndexOf(@"""", iSearchPoint) - iSearchPoint;
+                                    }
                                     strBuf3 = strSetData.Substring(iSearchPoint, iSearchPointLength);	//先頭位置から必要レングス数分切り出し
                                     liSearchWord.Add(String.Format("{0}={1}", IMAGE_ADJUST_PARAM_384_TBL[iImage], strBuf3));	//名称とパラメータを、階層付きパラメータ形式にしてセット
                                     break;
@@ -1168,6 +1179,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             if (0 == iSearchPointLength)
                             {
                                 iSearchPointLength = 2;
+                            }
+                            if (0 > iSearchPointLength)
+                            {
+                                iSearchPointLength = strSetData.IndexOf(@"""", iSearchPoint) - iSearchPoint;
                             }
 
 
