@@ -298,6 +298,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // which drops two trailing characters before the newline. Example:
                                 // value start 10, newline at 15 gives length 3.
                                 iIdx1 = strSetData.IndexOf("\n", iIdx2) + -2 - iIdx2;
+                                if (iIdx1 < 0)
+                                {
+                                    iIdx1 = strSetData.IndexOf("\"", iIdx2) - iIdx2;
+                                }
                                 strValue = strSetData.Substring(iIdx2, iIdx1);
                                 clsParam.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_342_TBL[iIdx], strValue));
                                 break;
@@ -468,11 +472,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iIdx1 = strSetData.IndexOf(PRIVACYMODE_342_TBL[iIdx], 0);
                     if (iIdx1 >= 0)
                     {
-                        // Unlike the sections above, privacy mask values have no quote fallback. A
-                        // value on the last line without a newline throws and returns the general
-                        // error code.
+                        // As in the sections above, a value on the last line without a newline
+                        // ends at the next double quote.
                         iIdx2 = iIdx1 + PRIVACYMODE_342_TBL[iIdx].Length + 2;
                         iIdx1 = strSetData.IndexOf("\n", iIdx2) + -2 - iIdx2;
+                        if (iIdx1 < 0)
+                        {
+                            iIdx1 = strSetData.IndexOf("\"", iIdx2) - iIdx2;
+                        }
                         strValue = strSetData.Substring(iIdx2, iIdx1);
                         clsParam.Add(string.Format("{0}={1}", PRIVACYMODE_PARAM_342_TBL[iIdx], strValue));
                     }
@@ -502,12 +509,16 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         iIdx2 = iIdx1 + VMDAREA_342_TBL[iIdx].Length + 2;
                         iIdx1 = strSetData.IndexOf("\n", iIdx2) + -2 - iIdx2;
-                        // A computed length of 0 is widened to 2 characters. Every other length,
-                        // including negative, is used as is.
+                        // A computed length of 0 is widened to 2 characters. A negative length
+                        // (the last line, without a newline) ends at the next double quote.
                         if (0 != iIdx1)
                             iIdx1 = iIdx1;
                         else
                             iIdx1 = 2;
+                        if (iIdx1 < 0)
+                        {
+                            iIdx1 = strSetData.IndexOf("\"", iIdx2) - iIdx2;
+                        }
                         strValue = strSetData.Substring(iIdx2, iIdx1);
                         clsParam.Add(string.Format("{0}={1}", VMDAREA_PARAM_342_TBL[iIdx], strValue));
                     }
