@@ -451,8 +451,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     int subStrFirstIdx = index + keywordCAMTITLE.Length + 1 + 1;
                     // Backs off two characters from the newline to drop the closing quote and the
                     // carriage return. This assumes each line ends in `"\r\n`. Without a following
-                    // newline, IndexOf gives -1, and the negative length makes Substring throw.
+                    // newline (the last line), the value ends at its closing quote.
                     int subStrLastIdx = strSetData.IndexOf("\n", subStrFirstIdx) - 2;
+                    if (subStrLastIdx < subStrFirstIdx)
+                    {
+                        subStrLastIdx = strSetData.IndexOf("\"", subStrFirstIdx);
+                    }
 
                     // The title is sent exactly as it was read, with no URL encoding. This keeps
                     // the UTF-8 text intact for /cgi-bin/set_basic.
@@ -513,6 +517,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         int subStrFirstIdx = index + SET_H264_MULTI_ADDR_ST1_TBL[checkCountH264Stream1].Length + 1 + 1;
                         int subStrLastIdx = strSetData.IndexOf("\n", subStrFirstIdx) - 2;
+                        if (subStrLastIdx < subStrFirstIdx)
+                        {
+                            subStrLastIdx = strSetData.IndexOf("\"", subStrFirstIdx);
+                        }
 
                         string strMultiAddrData = strSetData.Substring(subStrFirstIdx, (subStrLastIdx - subStrFirstIdx));
 
@@ -549,6 +557,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         int subStrFirstIdx = index + SET_H264_MULTI_ADDR_ST2_TBL[checkCountH264Stream2].Length + 1 + 1;
                         int subStrLastIdx = strSetData.IndexOf("\n", subStrFirstIdx) - 2;
+                        if (subStrLastIdx < subStrFirstIdx)
+                        {
+                            subStrLastIdx = strSetData.IndexOf("\"", subStrFirstIdx);
+                        }
 
                         string strMultiAddrData = strSetData.Substring(subStrFirstIdx, (subStrLastIdx - subStrFirstIdx));
 
@@ -581,6 +593,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         int subStrFirstIdx = index + SET_H264_MULTI_ADDR_ST3_TBL[checkCountH264Stream3].Length + 1 + 1;
                         int subStrLastIdx = strSetData.IndexOf("\n", subStrFirstIdx) - 2;
+                        if (subStrLastIdx < subStrFirstIdx)
+                        {
+                            subStrLastIdx = strSetData.IndexOf("\"", subStrFirstIdx);
+                        }
 
                         string strMultiAddrData = strSetData.Substring(subStrFirstIdx, (subStrLastIdx - subStrFirstIdx));
 
@@ -614,6 +630,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         int subStrFirstIdx = index + SET_H264_MULTI_ADDR_ST4_TBL[checkCountH264Stream4].Length + 1 + 1;
                         int subStrLastIdx = strSetData.IndexOf("\n", subStrFirstIdx) - 2;
+                        if (subStrLastIdx < subStrFirstIdx)
+                        {
+                            subStrLastIdx = strSetData.IndexOf("\"", subStrFirstIdx);
+                        }
 
                         string strMultiAddrData = strSetData.Substring(subStrFirstIdx, (subStrLastIdx - subStrFirstIdx));
 
