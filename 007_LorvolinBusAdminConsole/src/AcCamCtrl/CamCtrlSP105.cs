@@ -585,6 +585,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 									// closing quote plus newline. Example: value starting at 10
 									// with the newline at 15 gives 15 - 2 - 10 = 3 characters.
 									iEndPos = (strSetData.IndexOf("\n", iIndexPos) + (-2 - iIndexPos));
+									if (iEndPos < 0)
+									{
+										iEndPos = (strSetData.IndexOf("\"", iIndexPos) - iIndexPos);
+									}
 									strParamValue = strSetData.Substring(iIndexPos, iEndPos);
 									
 									lstCGIParm.Add(IMAGE_ADJUST_PARAM_105_TBL[iTblStep] + "=" + strParamValue);
@@ -781,8 +785,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					{
 						iIndexPos = iStartPos + PRIVACYMODE_105_TBL[iTblStep].Length + 2;
 						iEndPos = (strSetData.IndexOf("\n", iIndexPos) + (-2 - iIndexPos));
-						// No quote fallback here, so a privacy key on the last line without a
-						// newline gives a negative length and Substring throws.
+						// A privacy key on the last line, without a newline, gives a negative
+						// length; the value then ends at the next double quote, as above.
+						if (iEndPos < 0)
+						{
+							iEndPos = (strSetData.IndexOf("\"", iIndexPos) - iIndexPos);
+						}
 						strParamValue = strSetData.Substring(iIndexPos, iEndPos);
 
 
@@ -818,6 +826,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					{
 						iIndexPos = iStartPos + VMDAREA_105_TBL[iTblStep].Length + 2;
 						iEndPos = (strSetData.IndexOf("\n", iIndexPos) + (-2 - iIndexPos));
+						if (iEndPos < 0)
+						{
+							iEndPos = (strSetData.IndexOf("\"", iIndexPos) - iIndexPos);
+						}
 						
 						// A length of zero is replaced by 2, so a value whose line looks empty
 						// still sends two characters.
