@@ -650,8 +650,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				    // The base offset of 6 skips the five characters of "FTPS," plus one more
 				    // character before the value.
 				    int nSetServerBase = nSetServerPos + 6;
-				    // The value ends COMV_OFFSIZE2 characters before the next COMV_LF.
+				    // The value ends COMV_OFFSIZE2 characters before the next COMV_LF, or at the
+				    // next QUOTE on the last line.
 				    int nSetServerLen = setData.IndexOf(COMV_LF, nSetServerBase) - (COMV_OFFSIZE2 + nSetServerBase);
+				    if (nSetServerLen < 0) {
+				    	nSetServerLen = setData.IndexOf(QUOTE, nSetServerBase) - nSetServerBase;
+				    }
 				    string hParam = setData.Substring(nSetServerBase, nSetServerLen);
 				    int ftpServer = -1;
 				    bool bParse = int.TryParse(hParam, out ftpServer);
@@ -925,6 +929,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						// The value runs from the key plus PAD_PCS_CONV_PRAM to COMV_OFFSIZE2
 						// characters before the next COMV_LF.
 						int lengt1 = strSetData.IndexOf(COMV_LF, tempStrPos2) - (COMV_OFFSIZE2 + tempStrPos2);
+						if (lengt1 < 0) {
+							lengt1 = strSetData.IndexOf(QUOTE, tempStrPos2) - tempStrPos2;
+						}
 						strSetParam = strSetData.Substring(tempStrPos2, lengt1);
 						temp_parm.Add(string.Format("{0}={1}", SET_CAMFUNC_PARAM_384_TBL[iwCnt], strSetParam));
 					}
@@ -972,6 +979,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 								//値取得
                                 int tempStrPos2 = tempStrPos + tempStrLen + PAD_PCS_CONV_PRAM2;
                             	int lengt1 = strSetData.IndexOf(COMV_LF, tempStrPos2) - (COMV_OFFSIZE2 + tempStrPos2);
+								if (lengt1 < 0) {
+									lengt1 = strSetData.IndexOf(QUOTE, tempStrPos2) - tempStrPos2;
+								}
 								strSetParam = strSetData.Substring(tempStrPos2, lengt1);
 								temp_parm.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_355_TBL[iCnt], strSetParam));
 								break;
@@ -1140,6 +1150,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						tempStrLen = PRIVACYMODE_355_TBL[ iCnt ].Length;
                         int tempStrPos2 = tempStrPos + tempStrLen + PAD_PCS_CONV_PRAM;
                         int lengt1 = strSetData.IndexOf(COMV_LF, tempStrPos2) - (COMV_OFFSIZE2 + tempStrPos2);
+						if (lengt1 < 0) {
+							lengt1 = strSetData.IndexOf(QUOTE, tempStrPos2) - tempStrPos2;
+						}
 						strSetParam = strSetData.Substring(tempStrPos2, lengt1);
 						temp_parm.Add(string.Format("{0}={1}", PRIVACYMODE_PARAM_355_TBL[iCnt], strSetParam));
 					}
@@ -1173,6 +1186,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						{
 							lengt1 = 2;
 						} // '空の場合に入れておく
+						if (lengt1 < 0) {
+							lengt1 = strSetData.IndexOf(QUOTE, tempStrPos2) - tempStrPos2;
+						}
 						strSetParam = strSetData.Substring(tempStrPos2, lengt1);	// VS32D??VIP3500
 						temp_parm.Add(string.Format("{0}={1}", VMDAREA_PARAM_355_TBL[iCnt], strSetParam));
 					}
@@ -1204,6 +1220,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						tempStrLen = VMDINFO_458_TBL[ iCnt ].Length;
                         int tempStrPos2 = tempStrPos + tempStrLen + PAD_PCS_CONV_PRAM;
                         int lengt1 = strSetData.IndexOf(COMV_LF, tempStrPos2) - (COMV_OFFSIZE2 + tempStrPos2);
+						if (lengt1 < 0) {
+							lengt1 = strSetData.IndexOf(QUOTE, tempStrPos2) - tempStrPos2;
+						}
 						strSetParam = strSetData.Substring(tempStrPos2, lengt1);
 						temp_parm.Add(string.Format("{0}={1}", VMDINFO_PARAM_458_TBL[iCnt], strSetParam));
 					}
@@ -1231,6 +1250,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						tempStrLen = VIQS_458_TBL[ iCnt ].Length;
                         int tempStrPos2 = tempStrPos + tempStrLen + PAD_PCS_CONV_PRAM;
                         int lengt1 = strSetData.IndexOf(COMV_LF, tempStrPos2) - (COMV_OFFSIZE2 + tempStrPos2);
+						if (lengt1 < 0) {
+							lengt1 = strSetData.IndexOf(QUOTE, tempStrPos2) - tempStrPos2;
+						}
 						strSetParam = strSetData.Substring(tempStrPos2, lengt1);
 						temp_parm.Add(string.Format("{0}={1}", VIQS_PARAM_458_TBL[iCnt], strSetParam));
 					}
@@ -1668,6 +1690,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					tempStrLen = IMGMODE_458_TBL[ iCnt ].Length;
                     tempStrPos2 = tempStrPos + tempStrLen + PAD_PCS_CONV_PRAM;
                     int lengt1 = strSetData.IndexOf(COMV_LF, tempStrPos2) - (COMV_OFFSIZE2 + tempStrPos2);
+					if (lengt1 < 0) {
+						lengt1 = strSetData.IndexOf(QUOTE, tempStrPos2) - tempStrPos2;
+					}
 					strSetParam = strSetData.Substring(tempStrPos2, lengt1);
 					
 					// var_param.cppのUploadImgMode()関数参考
