@@ -393,9 +393,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             try
             {
-                // The work is posted to the UI thread. This try only covers the posting itself.
+                // The work is posted to the UI thread. This try covers the posting itself, and the
+                // posted work has its own.
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     //メソッド開始ログ
                     APLog.Print("TRACE", APLog.Option0, "[WCF] SvSearchPlayNtyEvent() ");
                     APLog.Print("WCF   ←", APLog.Option0, MethodBase.GetCurrentMethod().Name + " START");
@@ -530,6 +533,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             break;
                     }
                     APLog.Print("WCF   \u3000", APLog.Option0, MethodBase.GetCurrentMethod().Name + " END");
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.Fatal, "[WCF] " + "SvSearchPlayNtyEvent()" + ex.Message);
+                    }
                 }));
             }
             catch (Exception ex)
@@ -653,7 +661,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             foreach (IClient pClient in ServerImpl.Clients)
                             {
-                                pClient.ClChangeRaiseNumberOfAreaNty(resData);
+                                try
+                                {
+                                    pClient.ClChangeRaiseNumberOfAreaNty(resData);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.Fatal, "[WCF] " + "SvChangeRaiseNumberOfAreaEvent()" + ex.Message);
+                                }
                             }
                         });
                         t.Start();
@@ -717,7 +732,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             foreach (IClient pClient in ServerImpl.Clients)
                             {
-                                pClient.ClSvGetEnhancementNty(resData);
+                                try
+                                {
+                                    pClient.ClSvGetEnhancementNty(resData);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.Fatal, "[WCF] " + "SvGetEnhancementNtyEvent()" + ex.Message);
+                                }
                             }
                         }
                         );
@@ -768,7 +790,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             foreach (IClient pClient in ServerImpl.Clients)
                             {
-                                pClient.ClCamCtlJudgeImaegNty(type, resData);
+                                try
+                                {
+                                    pClient.ClCamCtlJudgeImaegNty(type, resData);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.Fatal, "[WCF] " + "SvCamCtlJudgeImaegNtyEvent()" + ex.Message);
+                                }
                             }
                         }
                         );
