@@ -320,8 +320,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         // Clients are notified on a separate thread so the UI thread does not
                         // block on WCF calls to each client. This try only covers creating and
-                        // starting the thread. Exceptions raised inside the loop are not caught
-                        // here.
+                        // starting the thread. Each client call in the loop has its own.
                         Thread thread = new Thread(() =>
                         {
                             // CL通知：クライアント通知データクラス
@@ -329,7 +328,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 // res is captured by the closure and is complete by this point,
                                 // because the thread starts only after all assignments above.
-                                client.ClPresetSuccessNty(res);
+                                try
+                                {
+                                    client.ClPresetSuccessNty(res);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.ERR, "[WCF] SvCamPresetReqEvent()" + ex.Message);
+                                }
                             }
                         });
 
