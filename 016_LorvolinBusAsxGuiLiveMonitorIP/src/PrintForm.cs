@@ -162,6 +162,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         private void printBtn_Click(object sender, System.EventArgs e)
         {
             APLog.Print(APLog.Category.TRACE, APLog.LogLevel.DEBUG, "PrintForm.printBtn_Click()");
+            IntPtr ownerHandle = this.Handle;
             // 印刷スレッドを起動
             System.Threading.Thread printThread = new System.Threading.Thread(new System.Threading.ThreadStart(
                 delegate()
@@ -169,8 +170,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // 印刷設定ボタンを止める
                     EnableControl(this, false);
                     // Wraps the form's handle as the dialog owner so the dialog opens in front of
-                    // this topmost form. This reads Handle from the worker thread.
-                    if (printDialog.ShowDialog(Control.FromHandle(this.Handle)) == DialogResult.OK)
+                    // this topmost form. The handle is read on the UI thread before the start.
+                    if (printDialog.ShowDialog(new DialogOwner(ownerHandle)) == DialogResult.OK)
                     {
                         try
                         {
@@ -183,10 +184,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 // 操作ログ出力
                                 OperationLogWriter.Write("OPE_LOG_IMG_PRINT", _equipmentId, _cameraId, "OPE_LOG_FORMNAME_MAIN");
 
-                                // The form closes only after a successful print. On an error it
-                                // stays disabled, because the controls are only re-enabled on the
-                                // Cancel path.
-                                this.Close();
+                                // The form closes only after a successful print. On an error the
+                                // controls are re-enabled after the message is shown.
+                                this.Invoke(new MethodInvoker(this.Close));
                             }
                             else
                             {
@@ -195,6 +195,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                                                 MessageBoxButtons.OK,
                                                                                 MessageBoxIcon.Exclamation,
                                                                                 MessageBoxDefaultButton.Button1);
+                                EnableControl(this, true);
                             }
                         }
                         catch (Exception ex)
@@ -205,6 +206,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                                             MessageBoxButtons.OK,
                                                                             MessageBoxIcon.Exclamation,
                                                                             MessageBoxDefaultButton.Button1);
+                            EnableControl(this, true);
 
                         }
                     }
@@ -216,6 +218,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 })) { Name = "Start print." };
 
             // 印刷スレッドを開始
+            printThread.SetApartmentState(ApartmentState.STA);
             printThread.Start();
 
         }
@@ -344,5 +347,23 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// コントロール有効/無効設定を別スレッドから処理するために使用
         /// </summary>
         private delegate void DelegateEnableControl(System.Windows.Forms.Control ctrl, bool bEnable);
+
+        /// <summary>
+        /// ダイアログのオーナーとしてウィンドウハンドルを保持する
+        /// </summary>
+        private sealed class DialogOwner : IWin32Window
+        {
+            private readonly IntPtr _handle;
+
+            public DialogOwner(IntPtr handle)
+            {
+                _handle = handle;
+            }
+
+            public IntPtr Handle
+            {
+                get { return _handle; }
+            }
+        }
     }
 }
