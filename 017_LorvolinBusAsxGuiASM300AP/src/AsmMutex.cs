@@ -276,7 +276,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             catch (AbandonedMutexException ex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Error, ex.ToString());
-                exitCode = false;
+                exitCode = true;
             }
 
             return exitCode;
