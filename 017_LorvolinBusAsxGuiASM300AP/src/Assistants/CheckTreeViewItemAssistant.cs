@@ -618,6 +618,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                                 item.IconSelected = ResourceAssistant.GetCameraSelectedIcon(Camera.PanTiltType);
                                 item.IconExpanded = ResourceAssistant.GetCameraIcon(Camera.PanTiltType);
                                 item.IconSelectionExpanded = ResourceAssistant.GetCameraSelectedIcon(Camera.PanTiltType);
+                                vm.Title = item.Title;
+                                vm.EquipmentID = Camera.EquipmentId;
+                                vm.CameraID = Camera.CameraId;
+                                vm.GroupID = 0;
+                                vm.SequenceID = 0;
+                                vm.MapID = 0;
                             }
 
                             break;
@@ -708,7 +714,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                             camera.PanTiltType = cameraInfo.PanTiltType;
                         }
 
-                        if (!isAllDevices && (!PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(0, cameraInfo.EquipmentId) ||
+                        if (!isAllDevices && (cameraInfo == null || !PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(0, cameraInfo.EquipmentId) ||
                         !PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(1, cameraInfo.CameraId)))
                         {
                             continue;
@@ -1162,7 +1168,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             // Set directly when all categories do not exist
             if (hieSequenceAllCount == 0 && hierarchies.Count == 0)
             {
-                childrenVM = new List<CheckTreeViewItemViewModel>();
                 if (seqs != null)
                 {
                     foreach (var seq in seqs)
@@ -1204,6 +1209,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                             {
                                 groups.Add(group);
                             }
+                        }
+
+                        // Sequence permission list
+                        if (allowedSequences != null && !allowedSequences.Contains(seq.SequenceSeq))
+                        {
+                            continue;
                         }
 
                         // This overwrites the group list on the shared sequence object. The
