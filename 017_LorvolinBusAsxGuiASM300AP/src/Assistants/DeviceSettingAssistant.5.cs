@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                 quality_table.Rows.Add(q.display, q.value);
 
                 // 現在設定値が存在していればそれを採用する
-                if (current_val == q.id)
+                if (current_val == q.value)
                 {
                     selectedValue = current_val;
                     settingFlg = true;
