@@ -460,13 +460,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             _designType = (DesignType)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry("ASM300_Setting", "ColorTypeSetting");
 
 
-            // These reads need a model from this or an earlier successful GetSystemSetting call,
-            // because _systemSettingModel is dereferenced directly.
-            _operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
-            _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
-            _live1MaxScreenNumber = _systemSettingModel.LiveMonitor1Max;
-            _live2MaxScreenNumber = _systemSettingModel.LiveMonitor2Max;
-            _live3MaxScreenNumber = _systemSettingModel.LiveMonitor3Max;
+            // These reads use the model from this or an earlier successful GetSystemSetting call.
+            // Without one, the screen numbers keep their current values.
+            if (_systemSettingModel != null)
+            {
+                _operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
+                _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
+                _live1MaxScreenNumber = _systemSettingModel.LiveMonitor1Max;
+                _live2MaxScreenNumber = _systemSettingModel.LiveMonitor2Max;
+                _live3MaxScreenNumber = _systemSettingModel.LiveMonitor3Max;
+            }
             // Convert.ToBoolean gives false for 0 and true for any other number, the same rule as
             // ChangeIntToBool.
             _audioLivePlay = Convert.ToBoolean(RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry("ASM300_Setting", "AudioLivePlay"));
@@ -598,6 +601,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             {
                 _live1Instance.WriteMaintenanceData();
                 RegistryFolder.Instance.GetKey(LiveMaintenanceData.REG_KEY_1).Save();
+                RegistryFolder.Instance.GetKey(LiveMaintenanceData.REG_KEY_2).Save();
             }
             if (_live2Instance != null)
             {
