@@ -171,6 +171,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
             this.Loaded += ChildWindow_Loaded;
             this.Closing += ChildWindow_Closing;
+            this.Closed += (s, e) => SystemEvents.DisplaySettingsChanged -= new EventHandler(this.SystemEvents_DisplaySettingChanged);
             this.StateChanged += ChildWindow_StateChanged;
             this.LocationChanged += ChildWindow_LocationChanged;
             this.SizeChanged += ChildWindow_SizeChanged;
