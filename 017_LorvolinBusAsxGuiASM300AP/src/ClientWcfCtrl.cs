@@ -145,7 +145,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
                     // sets the event only to end the loop.
                     if (_actionQueue.Count > 0)
                     {
-                        var action = _actionQueue.Dequeue();
+                        Action action;
+                        lock (_actionQueue)
+                        {
+                            action = _actionQueue.Count > 0 ? _actionQueue.Dequeue() : null;
+                        }
+                        if (action == null)
+                        {
+                            continue;
+                        }
                         try
                         {
                             APLog.Print("WCF ", APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + "####### START #######");
@@ -172,7 +180,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
         public void Close()
         {
             _mainFlag = false;
-            _actionQueue.Clear();
+            lock (_actionQueue)
+            {
+                _actionQueue.Clear();
+            }
             _autoEvent.Set();
 
             if (_channelList != null)
@@ -209,7 +220,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
 
             try
             {
-                _actionQueue.Enqueue(action);
+                lock (_actionQueue)
+                {
+                    _actionQueue.Enqueue(action);
+                }
                 // StackFrame(1) is the direct caller. It is used only to name the enqueuing method
                 // in the log.
                 string methodName = new StackFrame(1).GetMethod().Name;
