@@ -439,7 +439,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                         foreach (Object item in this._masterWindow.Tab_Dragablez.Items) {
                             if (item is OperationTabItem) {
                                 opeTab = item as OperationTabItem;
-                                opeTab.OperationTabItemContent.AlarmLogControl.GetAlarmLogInfo(true);
+                                opeTab.OperationTabItemContent.HardwareErrorLogControl.GetTroubleNoticeInfo(true);
                                 break;
                             }
                         }
@@ -1013,13 +1013,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                             case "NW_LOG_HEALTH_ENCODER_OK":
                             case "NW_LOG_HEALTH_CAMERA_OK":
                             case "NW_LOG_HEALTH_NETWORK_MIC_OK":
-                                _masterWindow.SetCameraIcon(HardwareErrorEventArgs.CameraConnectionState.Internal_Good, e.EquipmentId, e.CameraId);
+                                _masterWindow.SetCameraIcon(HardwareErrorEventArgs.CameraConnectionState.Internal_Good, eqId, cmId);
                                 break;
                             case "NW_LOG_HEALTH_NG":
                             case "NW_LOG_HEALTH_ENCODER_NG":
                             case "NW_LOG_HEALTH_CAMERA_NG":
                             case "NW_LOG_HEALTH_NETWORK_MIC_NG":
-                                _masterWindow.SetCameraIcon(HardwareErrorEventArgs.CameraConnectionState.Internal_Bad, e.EquipmentId, e.CameraId);
+                                _masterWindow.SetCameraIcon(HardwareErrorEventArgs.CameraConnectionState.Internal_Bad, eqId, cmId);
                                 break;
                             default:
                                 break;
@@ -1761,6 +1761,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                                         {
                                             _alarmImageForm = new AlarmImageForm(alarmGenerationDate, cameraIPAdd, equipmentName, cameraName);
                                         }
+                                    } else {
+                                        return;
                                     }
                                     _alarmImageForm.Show(this._masterWindow);
                                     _alarmImageForm.FormClosed += this._alarmImageForm_FormClosed;
