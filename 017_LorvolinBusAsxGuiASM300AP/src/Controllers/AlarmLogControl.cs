@@ -194,13 +194,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                             index++;
 
                             // The cap is checked only after an insert, and the last item is
-                            // dropped as soon as the count reaches _maxDispAlarmLog, so the list
-                            // keeps at most _maxDispAlarmLog - 1 rows. The break then skips every
-                            // remaining new alarm in this batch.
-                            if (_operationContent.AlarmLogListView.Items.Count >= this._maxDispAlarmLog)
+                            // dropped as soon as the count exceeds _maxDispAlarmLog, so the list
+                            // keeps at most _maxDispAlarmLog rows. The remaining new alarms in
+                            // this batch are still processed.
+                            if (_operationContent.AlarmLogListView.Items.Count > this._maxDispAlarmLog)
                             {
                                 _operationContent.AlarmLogListView.Items.RemoveAt(_operationContent.AlarmLogListView.Items.Count - 1);
-                                break;
                             }
                         }
                     }
