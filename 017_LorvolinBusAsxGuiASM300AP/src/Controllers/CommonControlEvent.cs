@@ -1277,14 +1277,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                         // サマータイム情報を作成(判定時間用)
                         summer = EquipmentManager.ToAsDateTime(imageInfo.equipmentID, deltaTime);
-                        // If the summer-time conversion fails, summer stays null and is passed on
-                        // to OneStrokePlay as it is.
+                        // If the summer-time conversion fails, playback is not started.
                         if (summer == null)
                         {
                             APLog.Print("CommonControlEvent", APLog.LogLevel.TRACE,
                                 "FaceMatchingForm_VideoControl()  ★サマータイム取得失敗 dtTemp = " + deltaTime +
                                 " equipmentID = " + imageInfo.equipmentID
                             );
+                            return;
                         }
                     }
                     else
@@ -2603,7 +2603,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         _owner._commonData._searchMode = (int)FaceMatchingSearchMode.RESULT_CAUTION_IMAGE_VIEW;
                     }
                 }
-                else
+                else if (attrImage.Count > 0)
                 {
                     int searchMode;
 
