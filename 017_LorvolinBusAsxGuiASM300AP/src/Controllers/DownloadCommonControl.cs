@@ -512,6 +512,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							return;
 						}
 						this._downloadSelectedPath = dialog.SelectedPath;
+						list5.Clear();
 						flag5 = this.CreateDownloadFileInfos(list4, recorderList, fromDateTime, toDateTime, isAudioChecked, isSDChecked, formatType, dialog.SelectedPath, isFileNameChecked, ref list5);
 					}
 				}
@@ -1160,9 +1161,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						if (dlProcType == 0)
 						{
 							// The controller may still be null at this point if the command status
-							// was non-zero or the cast failed.
-							result = controller.CheckFileNameINFolder(collection2, dialog.SelectedPath);
-							uid = controller.Uid;
+							// was non-zero or the cast failed. Then result stays 0 and the files are
+							// queued without the folder check.
+							if (controller != null)
+							{
+								result = controller.CheckFileNameINFolder(collection2, dialog.SelectedPath);
+								uid = controller.Uid;
+							}
 						}
 						else
 						{
