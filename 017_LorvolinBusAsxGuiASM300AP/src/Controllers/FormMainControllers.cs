@@ -160,8 +160,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
             if (!_master.Dispatcher.CheckAccess())
             {
                 APLog.Print("AsmRemoteObjectControl", APLog.LogLevel.Debug, "msg_Stop() 別スレッドの為Invoke呼出");
-                _master.Dispatcher.BeginInvoke(new MsgStopDelegate(msg_Stop));
-                return 0;
+                return (int)_master.Dispatcher.Invoke(DispatcherPriority.Normal, new MsgStopDelegate(msg_Stop));
             }
 
             try
