@@ -127,7 +127,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                 }
 
                 // リストビューアイテムを作成
-                ErrorListViewItemViewModel errorListViewItemViewModel = new ErrorListViewItemViewModel(asDateTime, hardwareErrorInfoModel.OutbreakTime, outbreakTime, hardwareErrorInfoModel.LogContents, hardwareErrorInfoModel.DispEquipmentName, hardwareErrorInfoModel.DispCameraName, hardwareErrorInfoModel.EquipmentId, hardwareErrorInfoModel.CameraId, hardwareErrorInfoModel.LogSeq, false);
+                ErrorListViewItemViewModel errorListViewItemViewModel = new ErrorListViewItemViewModel(asDateTime, hardwareErrorInfoModel.OutbreakTime, outbreakTime, errorInfo, hardwareErrorInfoModel.DispEquipmentName, hardwareErrorInfoModel.DispCameraName, hardwareErrorInfoModel.EquipmentId, hardwareErrorInfoModel.CameraId, hardwareErrorInfoModel.LogSeq, false);
 
                 // リストビューの先頭に挿入
                 if (alarmUpdateFlg == true)
