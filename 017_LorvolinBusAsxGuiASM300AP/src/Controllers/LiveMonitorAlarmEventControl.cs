@@ -962,11 +962,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                       // ASDBから機器情報抽出
                       EquipmentInfo equipmentInfo = new EquipmentInfo();
-                      ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(cameraInfo.EquipmentId, ref equipmentModel);
+                      if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(cameraInfo.EquipmentId, ref equipmentModel) != 0)
+                      {
+                        equipmentModel = null;
+                      }
                       equipmentInfo.Dispose();
 
-                      imageInfo[cnt].equipmentName = equipmentModel.EquipmentName;
-                      imageInfo[cnt].equipmentType = equipmentModel.EquipmentType;
+                      imageInfo[cnt].equipmentName = (equipmentModel != null) ? equipmentModel.EquipmentName : "";
+                      imageInfo[cnt].equipmentType = (equipmentModel != null) ? equipmentModel.EquipmentType : 0;
 
                       imageInfo[cnt].iconType = EquipmentManager.Instance.GetInfo(cameraInfo.EquipmentId, "IconType", null);
 
@@ -1558,6 +1561,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                 if (_liveMaxScreenNumber <= tempScreenCount)
                 {
                     screenCount = _liveMaxScreenNumber;
+                    tempScreenCount = _liveMaxScreenNumber;
                 }
                 // 分割多表示モードに設定されている場合
                 else
