@@ -169,10 +169,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         // 最大表示数を超えたら
                         if (_maxDispNetworkErrorLog < _operationContent.NetworkErrorLogListView.Items.Count + 1)
                         {
-                            // After an insert fills the list to the display limit, the call tries
-                            // to drop the bottom row and the loop ends, so at most one row goes
-                            // over the limit for each update.
-                            _operationContent.NetworkErrorLogListView.Items.Remove(_operationContent.NetworkErrorLogListView.Items.Count - 1);      //001変更後
+                            // After an insert fills the list to the display limit, the call drops
+                            // the bottom row and the loop ends, so the list stays within the
+                            // limit for each update.
+                            _operationContent.NetworkErrorLogListView.Items.RemoveAt(_operationContent.NetworkErrorLogListView.Items.Count - 1);      //001変更後
                             break; //001追加
                         }
                     }
