@@ -145,9 +145,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
         public void Bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            // All service work runs on the owner's UI thread through Invoke. The background thread
-            // only waits, so the UI stays frozen during the call.
-            _owner.Dispatcher.Invoke(new Action(() =>
+            // All service work runs on the background thread, so the UI stays responsive during
+            // the call.
             {
                 try
                 {
@@ -176,11 +175,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                 }
                 catch (Exception ex)
                 {
-                    // Exceptions are passed to ExceptionManager inside the UI call. If that call
-                    // rethrows, it reaches the worker and then RunWorkerCompleted as e.Error.
+                    // Exceptions are passed to ExceptionManager on the worker thread. If that call
+                    // rethrows, it reaches RunWorkerCompleted as e.Error.
                     ExceptionManager.Instance.ThrowException(ex);
                 }
-            }));
+            }
         }
         private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
