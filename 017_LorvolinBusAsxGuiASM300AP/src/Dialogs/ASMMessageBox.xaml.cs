@@ -131,12 +131,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     case MessageBoxButton.YesNoCancel:
                         Result = MessageBoxResult.Cancel;
                         break;
-                    // For YesNo, closing without choosing has no defined answer, so this throws
-                    // after the window has already closed; callers showing YesNo must be ready for
-                    // the exception.
+                    // For YesNo, closing without choosing has no defined answer, so the result
+                    // stays None.
                     case MessageBoxButton.YesNo:
                         Result = MessageBoxResult.None;
-                        throw new Exception();
+                        break;
                     default:
                         break;
                 }
