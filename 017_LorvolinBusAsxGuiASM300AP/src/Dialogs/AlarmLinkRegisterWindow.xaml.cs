@@ -450,14 +450,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     // id receives the conflicting record's id when the result is DUPLICATE. It is
                     // used below to overwrite that record.
                     returnValue = ASDBRemoteObjectManager.Instance.ASDB.AddAlarmLinkageSetting(glm, ref id);
-
-                    //既存に外部機器連携とのタグが付いている場合は、削除情報に追加し、削除する。
-                    if ((_exdLinkageInfo != null) && (_exdLinkageInfo.ExDeviceLinkageID > 0))
-                    {
-                        Collection<int> DelExLinkageID = new Collection<int>();
-                        DelExLinkageID.Add(_exdLinkageInfo.ExDeviceLinkageID);
-                        ASDBRemoteObjectManager.Instance.ASDB.DeleteExDeviceLinkage(DelExLinkageID);
-                    }
                 }
                 else
                 {
@@ -474,6 +466,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                         return;
                     glm.AlarmLinkageID = id;
                     ASDBRemoteObjectManager.Instance.ASDB.UpdateAlarmLinkageSetting(glm, ref id);
+                }
+
+                //既存に外部機器連携とのタグが付いている場合は、削除情報に追加し、削除する。
+                if ((_exdLinkageInfo != null) && (_exdLinkageInfo.ExDeviceLinkageID > 0))
+                {
+                    Collection<int> DelExLinkageID = new Collection<int>();
+                    DelExLinkageID.Add(_exdLinkageInfo.ExDeviceLinkageID);
+                    ASDBRemoteObjectManager.Instance.ASDB.DeleteExDeviceLinkage(DelExLinkageID);
                 }
             }
             else
@@ -1177,6 +1177,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                         // The number of lighting patterns offered follows the device level, from 1
                         // to 5.
                         ExDeviceSettingModel.ExDeviceSetting exDeviceSetting = new ExDeviceSettingModel.ExDeviceSetting();
+                        ASDBRemoteObjectManager.Instance.ASDB.GetExDeviceSetting(ref exDeviceSetting);
                         int exDeviceType = exDeviceSetting.ExDeviceType;
 
                         ExDeviceInfoManager.ExDeviceInfo exDeviceInfo = ExDeviceInfoManager.Instance.GetAsExDeviceInfo(exDeviceType);
@@ -1211,7 +1212,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
                         // Target is the single configured external device. Its IP is shown, and
                         // its id goes into the Tag for saving.
-                        ASDBRemoteObjectManager.Instance.ASDB.GetExDeviceSetting(ref exDeviceSetting);
                         innerExDeviceDisplay.lblActionTargetIP.Text = exDeviceSetting.IPAddress;
                         innerExDeviceDisplay.lblActionTargetIP.Tag = exDeviceSetting.ExDeviceID;
 
@@ -1426,9 +1426,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                         break;
                     }
                 }
-                // An equipment node whose CameraID equals the stored id is chosen after its
+                // An equipment node matching the stored ids is chosen after its
                 // children are checked, so it replaces a child match in the same parent.
-                if (this._camID == parent.CameraID)
+                if ((this._camID == parent.CameraID) && ((this._camID != 0) || (this._eqID == parent.EquipmentID)))
                 {
                     parent.IsSelected = true;
                     equipment = parent;
