@@ -153,7 +153,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             this.ShowProgressBar(SettingMessageResource.DEVICE_MNG_EASY_SETTING_0008);
 
             SendCgiForEquipmentSetting sendCgiForEquipment = null;
-            ObservableCollection<EquipmentSettingDataModel> defaultEqList = null;
             // 機器リスト一覧の作成処理
             // cgi送信(製品登録)を行う
             // 製品登録を行ったUserとPasswordを機器リストに残しておく
@@ -172,10 +171,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 // The retyped password is passed along with the first entry, which was already
                 // checked to match it in CheckInputItem.
                 sendCgiForEquipment = new SendCgiForEquipmentSetting(this.txtCameraName.Text, this.txtCameraPass.Password, this.txtRetypeCameraPass.Password);
-                // The list is replaced by whatever SendCgiUserAuthSetting returns. The result loop
+                // The list is replaced by whatever SendCgiUserAuthSetting returns. The result handling
                 // and the default-user lookup below read this returned list.
                 _defaultCameraList = sendCgiForEquipment.SendCgiUserAuthSetting(_defaultCameraList);
-                defaultEqList = _defaultCameraList;
+                SetCgiResult(_defaultCameraList, userId, userPassword);
             }
             #endregion
             #region ネットワークレコーダのCGI関連処理 (製品登録)
@@ -189,31 +188,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 userPassword = this.txtRecorderPass.Password;
                 sendCgiForEquipment = new SendCgiForEquipmentSetting(this.txtRecorderName.Text, this.txtRecorderPass.Password, this.txtRetypeRecorderPass.Password);
                 _defaultRecorderList = sendCgiForEquipment.SendCgiUserAuthSetting(_defaultRecorderList);
-                defaultEqList = _defaultRecorderList;
-            }
-
-            if (defaultEqList != null)
-            {
-                foreach (EquipmentSettingDataModel eq in defaultEqList)
-                {
-                    // Only devices that report Normal get the new user name and password. Failed
-                    // devices keep their old credentials and are marked with the error message and
-                    // colour.
-                    if (eq.DeviceStatus == DeviceStatus.Normal)
-                    {
-                        // CGI処理の結果「正常」を確認のため、空白をセットしておく。
-                        eq.Result = string.Empty;
-                        eq.ErrorColor = false;
-                        eq.UserName = userId;
-                        eq.Password = userPassword;
-                    }
-                    else
-                    {
-                        // CGI処理の結果「異常」を確認のため、メッセージをセットしておく。
-                        eq.Result = SettingMessageResource.DEVICE_MNG_EASY_SETTING_0010;
-                        eq.ErrorColor = true;
-                    }
-                }
+                SetCgiResult(_defaultRecorderList, userId, userPassword);
             }
             #endregion
             // プログレスバーの値更新
@@ -223,10 +198,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             if (this._defaultCameraList.Count > 0)
             {
-                // Only the first entry of the list is read, and the loop stops after one pass. Its
+                // Only the first entry that reports Normal is read, and the loop stops there. Its
                 // UserName and Password become the default camera account exposed to the caller.
                 foreach (EquipmentSettingDataModel eq in _defaultCameraList)
                 {
+                    if (eq.DeviceStatus != DeviceStatus.Normal)
+                    {
+                        continue;
+                    }
                     // CGI処理に成功したデバイスの名前とパスワードを取得する。
                     _defaultCameraUserName = eq.UserName;
                     _defaultCameraPass = eq.Password;
@@ -262,6 +241,32 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // ウィンドウを閉じる
             this.DialogResult = false;
             this.Close();
+        }
+        /// <summary>
+        /// CGI送信結果を機器リストに反映する
+        /// </summary>
+        private void SetCgiResult(ObservableCollection<EquipmentSettingDataModel> eqList, string userId, string userPassword)
+        {
+            foreach (EquipmentSettingDataModel eq in eqList)
+            {
+                // Only devices that report Normal get the new user name and password. Failed
+                // devices keep their old credentials and are marked with the error message and
+                // colour.
+                if (eq.DeviceStatus == DeviceStatus.Normal)
+                {
+                    // CGI処理の結果「正常」を確認のため、空白をセットしておく。
+                    eq.Result = string.Empty;
+                    eq.ErrorColor = false;
+                    eq.UserName = userId;
+                    eq.Password = userPassword;
+                }
+                else
+                {
+                    // CGI処理の結果「異常」を確認のため、メッセージをセットしておく。
+                    eq.Result = SettingMessageResource.DEVICE_MNG_EASY_SETTING_0010;
+                    eq.ErrorColor = true;
+                }
+            }
         }
         /// <summary>
         /// 入力情報のチェックをするメソッド(カメラ側、レコーダ側)
