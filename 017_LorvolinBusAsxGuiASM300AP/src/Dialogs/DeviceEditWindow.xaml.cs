@@ -185,6 +185,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     break;
                 }
             }
+            InitialWindowControl(_editMode, _eqModelListCopy[_selectedIndex]);
             SetData(_eqModelListCopy[_selectedIndex]);
             SetControlDisplay();          
         }
@@ -201,7 +202,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             SetInputData(_eqModelListCopy[_selectedIndex]);
 
             // This mirrors the Next search, going down to the start of the checked range.
-            for (int i = _selectedIndex - 1; i >= _edittargetstartindex; i--)
+            for (int i = _selectedIndex - 1; i >= Math.Max(_edittargetstartindex, 0); i--)
             {
                 if (_eqModelListCopy[i].IsChecked)
                 {
@@ -211,6 +212,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             }
             
             
+            InitialWindowControl(_editMode, _eqModelListCopy[_selectedIndex]);
             SetData(_eqModelListCopy[_selectedIndex]);
             SetControlDisplay();
         }
