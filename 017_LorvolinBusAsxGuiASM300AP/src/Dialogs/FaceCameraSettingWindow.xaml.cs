@@ -118,10 +118,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                             {
                                 if (camModel.Key == faceCamSettingVm.ChannelId)
                                 {
-                                    // Keyed by CH, which restarts per server; a second server with
-                                    // a camera whose channel is in matchingCam makes Add throw on
-                                    // the duplicate CH key.
-                                    _dicMatchingCameras.Add(faceCamSettingVm.CH, camModel.Value);
+                                    // Keyed by CH, which restarts per server; a later server's
+                                    // camera with the same CH replaces the entry.
+                                    _dicMatchingCameras[faceCamSettingVm.CH] = camModel.Value;
                                 }
                             }
 
@@ -226,9 +225,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 {
                     foreach (KeyValuePair<int, CameraModel> dicCameraTemp in _cameraInfoList)
                     {
-                        // The lookup key is the CameraList key, while _dicMatchingCameras is keyed
-                        // by CH, so the two must agree for a camera to be written.
-                        _dicMatchingCameras.TryGetValue(dicCameraTemp.Key, out lstMatchingCameras);
+                        // The lookup key is the per-server CH stored in FtpPortNo, the same key
+                        // _dicMatchingCameras uses.
+                        _dicMatchingCameras.TryGetValue(dicCameraTemp.Value.FtpPortNo, out lstMatchingCameras);
 
                         // A camera is written only when it has at least one matching camera and
                         // its IP address and channel equal the row's; cameras without matches keep
