@@ -145,6 +145,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 return;
             }
 
+            if (_subNetMask == null || _defaultGateWay == null)
+            {
+                System.Windows.MessageBox.Show(ResourcesSettingASM300AP.IP_EASY_SETTING_DIALOG_0001, ResourcesSettingASM300AP.COM_MSG_CAPTION_SET);
+                return;
+            }
+
             _param = new IPAddressAutoParameters();
             // CreateParam assigns a new instance through its out parameter, so this one replaces
             // the instance created just above.
