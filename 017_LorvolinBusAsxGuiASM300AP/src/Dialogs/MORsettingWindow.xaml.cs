@@ -164,8 +164,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // 非マスク枠色
             try
             {
-                if ((Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameColor"), 16) >= Convert.ToInt32("0x00000000", 16))
-                    && (Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameColor"), 16) <= Convert.ToInt32("0xFFFFFFFF", 16)))
+                if ((Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameColor"), 16) >= Convert.ToUInt32("0x00000000", 16))
+                    && (Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameColor"), 16) <= Convert.ToUInt32("0xFFFFFFFF", 16)))
                 {
 
                     var cr = Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameColor"), 16);
@@ -184,8 +184,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             //非マスク枠内表示色
             try
             {
-                if ((Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) >= Convert.ToInt32("0x00000000", 16))
-                    && (Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) <= Convert.ToInt32("0xFFFFFFFF", 16)))
+                if ((Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) >= Convert.ToUInt32("0x00000000", 16))
+                    && (Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) <= Convert.ToUInt32("0xFFFFFFFF", 16)))
                 {
                     var cr = Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16);
                     _unMaskBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(cr));
@@ -203,8 +203,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // マスク枠色
             try
             {
-                if ((Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameColor"), 16) >= Convert.ToInt32("0x00000000", 16))
-                    && (Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameColor"), 16) <= Convert.ToInt32("0xFFFFFFFF", 16)))
+                if ((Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameColor"), 16) >= Convert.ToUInt32("0x00000000", 16))
+                    && (Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameColor"), 16) <= Convert.ToUInt32("0xFFFFFFFF", 16)))
                 {
                     var cr = Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameColor"), 16);
                     _maskLineColor = System.Drawing.Color.FromArgb(cr);
@@ -222,8 +222,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // マスク枠内表示色
             try
             {
-                if ((Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) >= Convert.ToInt32("0x00000000", 16))
-                    && (Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) <= Convert.ToInt32("0xFFFFFFFF", 16)))
+                if ((Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) >= Convert.ToUInt32("0x00000000", 16))
+                    && (Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) <= Convert.ToUInt32("0xFFFFFFFF", 16)))
                 {
                     var cr = Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16);
                     _maskBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(cr));
@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             APLog.Print("ASM300Ap", APLog.LogLevel.Trace, "MORSettingWindow.btnUnMaskSquare_Click()"); /* #3.39既設#1-2 */
             // 編集前の状態で、別ボタンを押された場合の対応
-            if (_tempList != null && _tempList.Count < 3 && _type != PCMORSettingModel.MaskCategoryType.UnMask)
+            if (_tempList != null && _tempList.Count < 3)
             {
                 _tempList = null;
             }
@@ -410,7 +410,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         {
             APLog.Print("ASM300Ap", APLog.LogLevel.Trace, "MORSettingWindow.btnUnMaskPolygon_Click()"); /* #3.39既設#1-2 */
             // 編集前の状態で、別ボタンを押された場合の対応
-            if (_tempList != null && _tempList.Count < 3 && _type != PCMORSettingModel.MaskCategoryType.UnMask)
+            if (_tempList != null && _tempList.Count < 3)
             {
                 _tempList = null;
             }
@@ -441,7 +441,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         {
             APLog.Print("ASM300Ap", APLog.LogLevel.Trace, "MORSettingWindow.btnUnMaskSelect_Click()"); /* #3.39既設#1-2 */
             // 編集前の状態で、別ボタンを押された場合の対応
-            if (_tempList != null && _tempList.Count < 3 && _type != PCMORSettingModel.MaskCategoryType.UnMask)
+            if (_tempList != null && _tempList.Count < 3)
             {
                 _tempList = null;
             }
@@ -474,9 +474,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         private void btnMaskSquare_Click(object sender, EventArgs e)
         {
             APLog.Print("ASM300Ap", APLog.LogLevel.Trace, "MORSettingWindow.btnMaskSquare_Click()"); /* #3.39既設#1-2 */
-            // This is the same rule as the non-mask buttons, but it applies to an unfinished
-            // non-mask outline being left behind.
-            if (_tempList != null && _tempList.Count < 3 && _type != PCMORSettingModel.MaskCategoryType.Mask)
+            // This is the same rule as the non-mask buttons: an unfinished outline with fewer
+            // than three points is discarded.
+            if (_tempList != null && _tempList.Count < 3)
             {
                 _tempList = null;
             }
@@ -507,7 +507,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         {
             APLog.Print("ASM300Ap", APLog.LogLevel.Trace, "MORSettingWindow.btnMaskPolygon_Click()"); /* #3.39既設#1-2 */
             // 編集前の状態で、別ボタンを押された場合の対応
-            if (_tempList != null && _tempList.Count < 3 && _type != PCMORSettingModel.MaskCategoryType.Mask)
+            if (_tempList != null && _tempList.Count < 3)
             {
                 _tempList = null;
             }
@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         {
             APLog.Print("ASM300Ap", APLog.LogLevel.Trace, "MORSettingWindow.btnMaskSelect_Click()"); /* #3.39既設#1-2 */
             // 編集前の状態で、別ボタンを押された場合の対応
-            if (_tempList != null && _tempList.Count < 3 && _type != PCMORSettingModel.MaskCategoryType.Mask)
+            if (_tempList != null && _tempList.Count < 3)
             {
                 _tempList = null;
             }
@@ -896,6 +896,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             var hBitmap = bitImage.GetHbitmap();
             BitmapSource source = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
             NativeMethods.DeleteObject(hBitmap);
+            bitImage.Dispose();
             picMaskImage.Source = source;
         }
 
@@ -972,6 +973,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             var hBitmap = bitImage.GetHbitmap();
             BitmapSource source = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
             NativeMethods.DeleteObject(hBitmap);
+            bitImage.Dispose();
             picMaskImage.Source = source;
         }
 
@@ -1461,6 +1463,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             var hBitmap = bitImage.GetHbitmap();
             var source = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
             NativeMethods.DeleteObject(hBitmap);
+            bitImage.Dispose();
             return source;
         }
 
@@ -1723,6 +1726,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 var hBitmap = bitImage.GetHbitmap();
                 BitmapSource source = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
                 NativeMethods.DeleteObject(hBitmap);
+                bitImage.Dispose();
                 picMaskImage.Source = source;
             }
             catch (Exception e)
