@@ -360,9 +360,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 this.Height = NOTIFICATION_HEIGHT * scale;
             }
 
-            // Owner is set only when the constructor received a visible owner. If it was not, this
-            // line throws, so callers must give a visible owner before calling AdjustSize.
-            if (this.Owner.WindowState == WindowState.Normal)
+            // Owner is set only when the constructor received a visible owner. If it was not, the
+            // working area of the primary screen is used for positioning.
+            if (this.Owner != null && this.Owner.WindowState == WindowState.Normal)
             {
                 // In the Normal state the pop-up is anchored to the owner's own bounds. offset
                 // lifts it above the owner's bottom edge so several pop-ups can stack upward.
@@ -375,8 +375,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 // When the owner is maximized or minimized its Top and Left no longer describe
                 // where it is shown. So the native window rectangle is used to find the monitor
                 // through its centre point.
-                var screenCenter = WindowInfo.GetWindowRectangle((PresentationSource.FromVisual(this.Owner) as HwndSource).Handle);
-                System.Drawing.Rectangle notificationCenter = Screen.GetWorkingArea(new System.Drawing.Point(screenCenter.Left + screenCenter.Width / 2, screenCenter.Top + screenCenter.Height / 2));
+                System.Drawing.Rectangle notificationCenter;
+                if (this.Owner == null)
+                {
+                    notificationCenter = Screen.PrimaryScreen.WorkingArea;
+                }
+                else
+                {
+                    var screenCenter = WindowInfo.GetWindowRectangle((PresentationSource.FromVisual(this.Owner) as HwndSource).Handle);
+                    notificationCenter = Screen.GetWorkingArea(new System.Drawing.Point(screenCenter.Left + screenCenter.Width / 2, screenCenter.Top + screenCenter.Height / 2));
+                }
 
 
                 // The working area leaves out the taskbar, so the pop-up sits in the lower-right
