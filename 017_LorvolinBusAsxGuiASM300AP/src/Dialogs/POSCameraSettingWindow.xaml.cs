@@ -429,6 +429,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // AS-DBから機器情報を取得する
             ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfoList(ref this._equipments);
 
+            CameraNameTxt.Text = null;
+
             // 録画装置一覧を取得する
             foreach (EquipmentModel recorder in this._equipments)
             {
