@@ -615,7 +615,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 				//機器の情報を更新する
 				this.SetEquipmentModelToEquipmentCatalogInfo();
 				this.SetEquipmentModelToFormAfterGettingPOSInfo();
-				this.CatalogNameTxt.Text = this._posInfo.CatalogName;
+				this.CatalogNameTxt.Text = this._posInfo.DispCatalogName;
 			}
 			else
 			{
@@ -635,6 +635,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 			if (this.IpAddressTxt.Text != this._posInfoRef.IPAddress)
 			{
 				this._posInfoRef = new EquipmentModel();
+				this._posLinkageCameraData = new Dictionary<int, POSLinkageCameraModel>();
 			}
 
 			//機器情報
