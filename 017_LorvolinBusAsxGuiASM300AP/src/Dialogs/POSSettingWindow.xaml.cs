@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             foreach(var data in _posLinkageCameraList)
             {
                 // 端末の数が、システムパラメータで設定された数に達した場合はループを抜ける
-                if (ConstantManager.Instance.GetAsInt("POSTransactionDBServer_MaxTerminal") <= displayNo)
+                if (ConstantManager.Instance.GetAsInt("POSTransactionDBServer_MaxTerminal") < displayNo)
                 {
                     break;
                 }
@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     // placeholder rows have no entry and are ignored.
                     if (data.Key == int.Parse(dr[DT_COL_NO].ToString()))
                     {
-                        if (dr[DT_COL_POS_NUM].ToString() != "--")
+                        if (dr[DT_COL_POS_NUM].ToString() != "--" && !string.IsNullOrEmpty(dr[DT_COL_POS_NUM].ToString()))
                         {
                             data.Value.POSNumber = int.Parse(dr[DT_COL_POS_NUM].ToString());
                         }
