@@ -1058,8 +1058,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     DateTime nstart = new DateTime(2005, 1, 1, 0, 0, 0);
                     DateTime nlimit = new DateTime(2034, 12, 31, 23, 59, 59);
 
-                    _tmpStartDateTime = StartDateTime;
-                    _tmpLastDateTime = LastDateTime;
+                    _tmpStartDateTime = camLocalDTToUtcDT(StartDateTime, _dictSetData);
+                    _tmpLastDateTime = camLocalDTToUtcDT(LastDateTime, _dictSetData);
                     // The start and end are clamped to the 2005–2034 window the camera search
                     // supports. This happens only when the camera settings were read; otherwise
                     // the tmp values keep their earlier contents.
@@ -1148,7 +1148,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             //開始時刻の設定
             if (FromCheckBox.IsChecked == true)
             {
-                // SelectedDate.Value throws if the picker is cleared while its box is checked.
+                // A cleared picker has no date, so no search time can be set.
+                if (!FromDatePicker.SelectedDate.HasValue)
+                {
+                    return false;
+                }
                 StartDateTime = FromDatePicker.SelectedDate.Value;
                 StartDateTime = StartDateTime.AddHours(double.Parse(FromHourComboBox.SelectedValue.ToString()));
                 StartDateTime = StartDateTime.AddMinutes(double.Parse(FromMinuteComboBox.SelectedValue.ToString()));
@@ -1159,6 +1163,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             //終了時刻の設定
             if (ToCheckBox.IsChecked == true)
             {
+                if (!ToDatePicker.SelectedDate.HasValue)
+                {
+                    return false;
+                }
                 LastDateTime = ToDatePicker.SelectedDate.Value;
                 
                 LastDateTime = LastDateTime.AddHours(double.Parse(ToHourComboBox.SelectedValue.ToString()));
@@ -1174,7 +1182,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 LastDateTime = new DateTime(2034, 12, 31, 23, 59, 59);
             }
 
-            // Always returns true, so the Search button is never disabled on date validation.
+            // Returns false only when a checked picker has no date.
             return true;
         }
 
