@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             b3 = GetThreshold(out d3, 2);
             b4 = GetThreshold(out d4, 3);
 
-            if (b1 == b2 == b3 == b4)
+            if (b1 && b2 && b3 && b4 && _min <= d1 && d4 <= _max)
             {
                 // The four values must not decrease. Equal neighbours are allowed, so 0.5, 0.5,
                 // 1.0, 2.0 enables Set and 1.0, 0.5, 1.5, 2.0 does not.
@@ -397,7 +397,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             b3 = GetThreshold(out d3, 2);
             b4 = GetThreshold(out d4, 3);
 
-            if (b1 == b2 == b3 == b4)
+            if (b1 && b2 && b3 && b4)
             {
                 if (d1 > d2)
                 {
