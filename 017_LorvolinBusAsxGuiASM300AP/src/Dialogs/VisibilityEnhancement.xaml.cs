@@ -1038,7 +1038,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 // The decoded images are handed to SetImages through the application dispatcher,
                 // which owns picBeforeImage and picAfterImage.
                 var dispatcher = Application.Current.Dispatcher;
-                if (!dispatcher.CheckAccess())
+                if (dispatcher.CheckAccess())
                 {
                     this.SetImages(beforeTmp, afterTmp);
                 }
