@@ -114,6 +114,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         public VisibilityEnhancementSelect(SetVisibilityEnhancementDelegate ei, ClearVisibilityEnhancementDelegate cei, SetEnhancementInfoDelegate sei, SetEnhancementExclusionAreaDelegate seea, ClearEnhancementExclusionAreaDelegate ceea, WriteImgaeEnhancementLogDelegate wiel)
         {
             InitializeComponent();
+            _baseMaxHeight = MaxHeight;
             btnCustom.Click += btnCustom_Click;
             btnOk.Click += btnOk_Click;
             this.SetVisibilityEnhancement = ei;
@@ -190,6 +191,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             // The LayoutTransform scales the content to match.
             MinWidth = WINDOW_WIDTH * scale;
             MinHeight = WINDOW_HEIGHT * scale;
+            MaxHeight = _baseMaxHeight * scale;
             Width = WINDOW_WIDTH * scale;
             Height = WINDOW_HEIGHT * scale;            
             grModeSelectall.LayoutTransform = new ScaleTransform(scale, scale); 
@@ -317,6 +319,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
         private double _fromParentWindowHeight;
         private double _toParentWindowHeight;
+        private double _baseMaxHeight;
         private double _fromCorrectionGroup1Height;
         private double _toCorrectionGroup1Height;
         private double _fromCorrectionGroup2Height;
@@ -345,7 +348,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 {
                     // Window：Open
                     _fromParentWindowHeight = ActualHeight;
-                    // The window grows to MaxHeight, which is 850 in the XAML and is not scaled by
+                    // The window grows to MaxHeight, which is 850 in the XAML and is scaled by
                     // AdjustWindowScale.
                     _toParentWindowHeight = MaxHeight;
 
