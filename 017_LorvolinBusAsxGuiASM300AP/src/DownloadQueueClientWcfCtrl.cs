@@ -188,6 +188,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             catch (Exception ex)
             {
                 APLog.Print("WCF_DownloadQueue", APLog.LogLevel.Error, string.Format("{0}.{1}():  ex={2}", System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message));
+                Close();
             }
         }
         
