@@ -262,7 +262,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     {
                         // The image is decoded again from the stream each time, so marks drawn on
                         // an earlier copy do not pile up.
-                        this.Image = Image.FromStream(this._cameraIconImage);
+                        this.Image = Image.FromStream(new MemoryStream(this._cameraIconImage.ToArray()));
                         ((Bitmap)this.Image).MakeTransparent();
 
                         switch (this._cameraStatus)
@@ -396,7 +396,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             {//アイコンファイルパスを拡張
                 try
                 {
-                    this.Image = Image.FromStream(this._cameraIconImage);
+                    this.Image = Image.FromStream(new MemoryStream(this._cameraIconImage.ToArray()));
                     ((Bitmap)this.Image).MakeTransparent();
                     // With a custom image, one phase shows the red frame and the other shows the
                     // plain image.
@@ -451,7 +451,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 {
                     try
                     {
-                        this.Image = Image.FromStream(this._cameraIconImage);
+                        this.Image = Image.FromStream(new MemoryStream(this._cameraIconImage.ToArray()));
                         ((Bitmap)this.Image).MakeTransparent();
                         //Gを取得
                         Graphics g2 = Graphics.FromImage(this.Image);
