@@ -316,20 +316,20 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     {
                         if (_G.PlayState != PlayStateType.Live || _G._isPOSSearchMonitorDisplay == true)
                         {
-                            if (Cu950Function.REVERSE_CUE_HIGH == e.Code)
+                            if (Cu950Function.REVERSE_CUE_HIGH == e.Code && _directFastPlayDictionary.ContainsKey(e.Code))
                             {
                                 Console.WriteLine("Forward1");
                                 // The code is looked up in _directFastPlayDictionary, which is
                                 // filled only when the "play" permission held at construction.
-                                // Without that permission this lookup throws KeyNotFoundException.
+                                // Without that permission the key is ignored.
                                 DirectFastPlayExecution(e);
                             }
-                            if (Cu950Function.REVERSE_REW_HIGH == e.Code)
+                            if (Cu950Function.REVERSE_REW_HIGH == e.Code && _directBackFastPlayDictionary.ContainsKey(e.Code))
                             {
                                 Console.WriteLine("Rewind1");
                                 // The code is looked up in _directBackFastPlayDictionary, which is
                                 // filled only when the "play" permission held at construction.
-                                // Without that permission this lookup throws KeyNotFoundException.
+                                // Without that permission the key is ignored.
                                 DirectBackFastPlayExecution(e);
                             }
                         }
@@ -758,8 +758,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 Cu950ControllerOrgEventHandler evt8;
                 Cu950ControllerOrgEventHandler evt9;
 
-                // When VideoTecMode is 1, AUX set and reset are wired to the opposite on/off
-                // handlers. Cu950AuxOnOffMode 0 applies the same swap.
+                // VideoTecMode 1 takes precedence over Cu950AuxOnOffMode and keeps the straight
+                // mapping, as in normal mode. Otherwise Cu950AuxOnOffMode 0 swaps on and off.
                 if (ConstantManager.Instance.GetAsInt("VideoTecMode") == 1)
                 {
                     //VideoTecModeの場合
