@@ -354,8 +354,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 // タイトルの変更
                 this.ReturnButtonTitle.Text = MainAPResource.POS_RETURN_BUTTON_TITLE_PLAY;
                 
-                // The tick handler is added again on every call while the earlier subscriptions
-                // stay, so after n plays GetFrameDateTimer_Tick runs n times per 1000 ms tick.
+                // The tick handler is removed before it is added again, so GetFrameDateTimer_Tick
+                // runs once per 1000 ms tick however many plays have started.
                 if (this._timer.Enabled)
                 {
                     this._timer.Stop();
@@ -363,6 +363,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
                 // 連携用フレーム表示時刻問合せタイマ設定
                 this._timer.Interval = 1000;
+                this._timer.Tick -= new EventHandler(GetFrameDateTimer_Tick);
                 this._timer.Tick += new EventHandler(GetFrameDateTimer_Tick);
                 this._timer.Start();
             }
