@@ -400,10 +400,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         /// <param name="disposing">True:Dispose Metthodから呼ばれた/ False:Destructorから呼ばれた</param>
         protected virtual void Dispose(bool disposing)
         {
-            // Both the Dispose and finalizer paths run the same body, which disposes managed
-            // objects whatever the value of disposing. Each field is nulled after disposal, so a
-            // second call skips objects that are already released.
+            // Managed objects are disposed only on the Dispose path; the finalizer path returns
+            // before them. Each field is nulled after disposal, so a second call skips objects
+            // that are already released.
             APLog.Print("MainAp", APLog.LogLevel.INFO, "PosListControl.Dispose() disposing = " + disposing);
+            if (!disposing) return;
             // リソースの解放
             if (_sqlPos != null)
             {
@@ -489,6 +490,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
         {
             APLog.Print("MainAp", APLog.LogLevel.INFO, "PosListControl.UserControl_SizeChanged()");
             _maxHeight = this.ActualHeight - (SeparateGrid.ActualHeight + PlayControlPanel.ActualHeight + LogoPanel.ActualHeight);
+            if (_maxHeight < 0) _maxHeight = 0;
 
             // SearchTitle_ClickでRowDefinition.MinHeightにEventListの高さを足しているので、
             // ActualHeightを用いて比較を行う
