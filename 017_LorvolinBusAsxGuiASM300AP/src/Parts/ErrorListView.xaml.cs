@@ -133,8 +133,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
                                 if (rec.CameraName.CompareTo(rec2.CameraName) < 0) nextIsBigger = true;
                                 break;                         
                         }
-                        if (!nextIsBigger) continue;
-                        break;
+                        if (nextIsBigger) break;
                     }
                     else
                     {
