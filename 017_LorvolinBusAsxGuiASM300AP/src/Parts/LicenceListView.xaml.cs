@@ -89,7 +89,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
                                 if (rec.Status.CompareTo(rec2.Status) < 0) nextIsBigger = true;
                                 break;
                         }
-                        if (!nextIsBigger) continue;
+                        if (!nextIsBigger) { index++; continue; }
                         break;
                     }
                     else
