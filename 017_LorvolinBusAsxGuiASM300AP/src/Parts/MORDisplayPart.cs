@@ -191,9 +191,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
             try
             {
                 // The colour setting is read as hex. A failed parse falls to the catch and uses
-                // the default. The range test passes for any Int32.
-                if (Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) >= Convert.ToInt32("0x00000000", 16)
-                    && Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) <= Convert.ToInt32("0xFFFFFFFF", 16))
+                // the default. The range test passes for any value that parses.
+                if (Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) >= Convert.ToUInt32("0x00000000", 16)
+                    && Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16) <= Convert.ToUInt32("0xFFFFFFFF", 16))
                 {
                     int flameInsideColor = Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingNonMaskFlameInsideCentorColor"), 16);
                     _unMaskBrush = new SolidBrush(Color.FromArgb(flameInsideColor));
@@ -211,8 +211,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
             // <<設定＞＞初期表示設定＞＞PCMOR>>＞編集＞固定マスク線/枠/中央色の取得
             try
             {
-                if (Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) >= Convert.ToInt32("0x00000000", 16)
-                    && Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) <= Convert.ToInt32("0xFFFFFFFF", 16))
+                if (Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) >= Convert.ToUInt32("0x00000000", 16)
+                    && Convert.ToUInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16) <= Convert.ToUInt32("0xFFFFFFFF", 16))
                 {
                     int fixMaskFlameInsideColor = Convert.ToInt32(PcMorInfoManager.Instance.GetValueToString("SettingFixedMaskFlameInsideCentorColor"), 16);
                     _maskBrush = new SolidBrush(Color.FromArgb(fixMaskFlameInsideColor));
@@ -409,6 +409,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
             // GetHbitmap creates a GDI bitmap that WPF copies from. It must be freed with
             // DeleteObject or the GDI handle leaks on every mouse move.
             IntPtr ip = bmp.GetHbitmap();
+            bmp.Dispose();
             BitmapSource bs = null;
             bs = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(ip, IntPtr.Zero, Int32Rect.Empty,
                 BitmapSizeOptions.FromEmptyOptions());
@@ -496,6 +497,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
             g.Dispose();
 
             IntPtr ip = bmp.GetHbitmap();
+            bmp.Dispose();
             BitmapSource bs = null;
             bs = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(ip, IntPtr.Zero, Int32Rect.Empty,
                 BitmapSizeOptions.FromEmptyOptions());
