@@ -484,6 +484,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
 
             // Flushes the hits gathered after the last one-second poll, which the worker loop
             // would otherwise leave in the buffer when it exits.
+            _commonCtrl.GetSearchResult(_owner.searchManager, _owner.TempSearchResultItems);
             workProgressEventDialog_ProgressChanged();
 
             this._progress.stopCustomSearch();
@@ -666,6 +667,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                                 // each requested model name.
                                 if (deviceTypes.Equals(EquipmentManager.Instance.GetInfo(rec.EquipmentID, "IconType", null)))
                                 {
+                                    if (rec.CameraID != 0)
+                                    {
+                                        return true;
+                                    }
                                     foreach (CheckTreeViewItem camera in rec.Items)
                                     {
                                         if (camera.IsChecked && camera.EquipmentID != 0 && camera.CameraID != 0)
@@ -673,10 +678,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                                             return true; //1台以上含まれていたら、trueを返す
                                         }
                                     }
-                                }
-                                else if (rec.CameraID != 0)
-                                {
-                                    return true;
                                 }
                             }
                             else
@@ -766,12 +767,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                 {
                     if (0 < cameraTv.Items.Count)
                     {
-                        foreach (CheckTreeViewItem ctv in cameraTv.Items)
+                        if (this.CheckRecoderTypeForHierarchyItem(cameraTv))
                         {
-                            if (this.CheckRecoderTypeForHierarchyItem(ctv))
-                            {
-                                flg = true;
-                            }
+                            flg = true;
                         }
                     }
                     else
