@@ -473,9 +473,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
         {
             //カウント用
             int cameraCnt = 0;
-            // Only top-level items that are checked and have a non-zero EquipmentID are examined,
-            // and only their direct children are counted; cameras nested deeper or under an
-            // unchecked parent add nothing.
+            // Checked top-level items with a non-zero EquipmentID have their direct children
+            // counted; top-level grouping nodes with both IDs zero are searched recursively for
+            // checked cameras.
             foreach (CheckTreeViewItem items in this.DeviceTreeView.Items)
             {
                 //チェックがついている、かつEquipmentIDが0以外のときに行う
@@ -491,8 +491,37 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                         }
                     }
                 }
+                else if (items.EquipmentID == 0 && items.CameraID == 0)
+                {
+                    cameraCnt += CountCheckedCamera(items);
+                }
             }
             return cameraCnt;
+        }
+
+        /// <summary>
+        /// 下位アイテムのチェックされたカメラを再帰的に数える
+        /// </summary>
+        /// <param name="parent">親アイテム</param>
+        /// <returns>カウント</returns>
+        private int CountCheckedCamera(CheckTreeViewItem parent)
+        {
+            int cnt = 0;
+            foreach (CheckTreeViewItem child in parent.Items)
+            {
+                if (child.EquipmentID != 0 && child.CameraID != 0)
+                {
+                    if (child.IsChecked == true)
+                    {
+                        cnt++;
+                    }
+                }
+                else if (child.Items.Count != 0)
+                {
+                    cnt += CountCheckedCamera(child);
+                }
+            }
+            return cnt;
         }
 
         /// <summary>
