@@ -1061,7 +1061,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                     {
                         if (checkTreeViewItems.EquipmentID != 0)
                         {
-                            if (recordertype == EquipmentManager.Instance.GetInfo(checkTreeViewItems.EquipmentID, "IconType"))
+                            if (checkTreeViewItems.CameraID == 0 && recordertype == EquipmentManager.Instance.GetInfo(checkTreeViewItems.EquipmentID, "IconType"))
                             {
                                 foreach (CheckTreeViewItem checkTreeViewItem in checkTreeViewItems.Items)
                                 {
@@ -1073,9 +1073,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                             }
                             else
                             {
-                                // A top-level camera node returns true here when its type does not
-                                // match, without a type check.
-                                if (checkTreeViewItems.CameraID != 0)
+                                // A top-level camera node returns true here when its unit's type
+                                // matches.
+                                if (checkTreeViewItems.CameraID != 0 && recordertype == EquipmentManager.Instance.GetInfo(checkTreeViewItems.EquipmentID, "IconType"))
                                 {
                                     return true;
                                 }
@@ -1098,8 +1098,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
 
         /// <summary>
         /// True when any checked leaf with a unit and a camera lies under checkTreeViewItems. The
-        /// recursion is made on the grandchildren, so the children of a checked middle node are
-        /// tested from one level down.
+        /// recursion is made on each checked child that has children, so the children of a checked
+        /// middle node are tested too.
         /// </summary>
         private bool CheckRecoderTypeForHierarchyItem(CheckTreeViewItem checkTreeViewItems)
         {
@@ -1111,12 +1111,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                 {
                     if (childitem.Items.Count > 0)
                     {
-                        foreach (CheckTreeViewItem childchilditem in childitem.Items)
+                        if (CheckRecoderTypeForHierarchyItem(childitem))
                         {
-                            if (CheckRecoderTypeForHierarchyItem(childchilditem))
-                            {
-                                ret = true;
-                            }
+                            ret = true;
                         }
                     }
                     else
