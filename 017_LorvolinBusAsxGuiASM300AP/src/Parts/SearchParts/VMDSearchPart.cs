@@ -279,10 +279,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
             SettingComboBoxResource();
 
             // ハードウェアマスク間隔のプルダウンの情報リストを作成する
+            _maskIntervalListForNV200.Clear();
+            _maskIntervalListForHD600.Clear();
             for (int inx = 0; inx < MASK_INTERVAL_INDEX_NV200.Length; inx++)
             {
                 // SettingComboBoxResource must have filled cboMaskInterval first, or these index
-                // lookups fail. Both lists are appended to and never cleared here.
+                // lookups fail. Both lists are rebuilt from empty on each call.
                 _maskIntervalListForNV200.Add(cboMaskInterval.Items[MASK_INTERVAL_INDEX_NV200[inx]].ToString());
             }
 
@@ -576,6 +578,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
         private void SettingComboBoxResource()
         {
             // Maskインターバルセットの設定
+            this.cboMaskInterval.Items.Clear();
             this.cboMaskInterval.Items.Add(Gui.ASM300AP.Properties.MainAPResource.VMD_SEARCH_PART_0001);
             this.cboMaskInterval.Items.Add(Gui.ASM300AP.Properties.MainAPResource.VMD_SEARCH_PART_0002);
             this.cboMaskInterval.Items.Add(Gui.ASM300AP.Properties.MainAPResource.VMD_SEARCH_PART_0003);
