@@ -531,6 +531,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                         this.CloseProgressBar();
                         this.GoToStep2();
                     }
+                    else
+                    {
+                        this.GoToStep2();
+                    }
                 }
             }
         }
@@ -717,6 +721,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             if (result != ErrorCode.Success)
             {
                 APLog.PrintEx("ASM300", APLog.LogLevel.LOG_INFO, string.Format("[ERROR] The device detection was error terminated for after auto assign IPAddresses. Result:{0}", result));
+                this._deviceDetection.EqDetection.EasyIpSettingInfo.DeviceDetectionCompleted -= EquipmentDetection.CompEvent;
+                this._deviceDetection.EqDetection.EasyIpSettingInfo.DeviceDetectionProgressChanged -= EquipmentDetection.ChangeEvent;
+                this.CloseProgressBar();
                 MessageBox.Show(SettingMessageResource.EASY_SETTING_INNER_DEVICE_DETECTION_0001, SettingMessageResource.COM_MSG_WARNING_TITLE);
             }
         }
@@ -840,6 +847,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                     this.CloseProgressBar();
                     this.GoToStep2();
                 }));
+            }
+            else
+            {
+                this._deviceDetection.EqDetection.EasyIpSettingInfo.DeviceDetectionCompleted -= EquipmentDetection.CompEvent;
+                this._deviceDetection.EqDetection.EasyIpSettingInfo.DeviceDetectionProgressChanged -= EquipmentDetection.ChangeEvent;
+                this.CloseProgressBar();
             }
         }
         #endregion
