@@ -3109,6 +3109,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             // with children and both IDs 0, a folder, replaces all tiles with its cameras in tree
             // order; any other item with children replaces all tiles with its direct children.
             DeviceTreeViewItem droppedItem = e.Data.GetData(typeof(DeviceTreeViewItem)) as DeviceTreeViewItem;
+            if (droppedItem == null)
+            {
+                return;
+            }
             ItemCollection childItem = droppedItem.Items;
             int childItemCount = childItem.Count;
             if (childItemCount.Equals(0))
