@@ -467,9 +467,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
 
                     // A camera can only be added while the map holds fewer than MAX_MAP_CAMERA
                     // (128) cameras. The count includes cameras added but not yet saved.
-                    if (parentItem.MapCameraData.Count < MAX_MAP_CAMERA)
+                    var pItemParent = parentItem.Parent == this.RegedMapTree ? parentItem : parentItem.Parent as MapTreeViewItem;
+                    if (pItemParent.MapCameraData.Count < MAX_MAP_CAMERA)
                     {
-                        var pItemParent = parentItem.Parent == this.RegedMapTree ? parentItem : parentItem.Parent as MapTreeViewItem;
                         bool isOriginal;
                         // -1 as the placement sequence makes GetIcon load the default icon files
                         // instead of a stored custom icon.
@@ -1435,7 +1435,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             pItemParent.TitleDetail = MapDetail.Text;
 
             //変更の反映
-            var selectNode = (MapTreeViewItem)this.RegedMapTree.SelectedItem;
+            var selectNode = pItemParent;
             // The background is always re-encoded as JPG on save, whatever format was loaded.
             var imageBuffer = ImageAssistant.ConvertBitmapImageToBytes((BitmapImage)this.MapImage.Source, ImageAssistant.ConvertImageFormat.JPG);
 
@@ -1649,8 +1649,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             byte[] iconImage = null;
             isOriginal = false;
             // With a stored placement sequence, the custom icon comes from the database and marks
-            // the icon as original. If the database returns non-zero, the bitmap stays null. With
-            // -1, the default icon file for the pan/tilt type and state is loaded.
+            // the icon as original. If the database returns non-zero, or with -1, the default icon
+            // file for the pan/tilt type and state is loaded.
             if (mapCameraID != -1)
             {
                 if (0 == ASDBRemoteObjectManager.Instance.ASDB.GetIconImage(mapCameraID, ref iconImage))
@@ -1659,7 +1659,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                     isOriginal = true;
                 }
             }
-            else
+            if (bitmap == null)
             {
                 try
                 {
