@@ -1170,7 +1170,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             // reorder inside the step list.
             if (lvDraged == null) {
                 //フォルダーの中のグループを含めてステップの上限を超えていないか確認する
-                if (StepListView.Items.Count + (treeDrop.GroupInfo == null ? treeDrop.Items.Count : 1) > MAX_STEP_COUNT) {
+                if (StepListView.Items.Count + (treeDrop.GroupInfo == null ? this.GetGroupCount(treeDrop) : 1) > MAX_STEP_COUNT) {
                     // 上限超過を通知する
                     MessageBox.Show(Properties.Resources.TAB_SET_0006_0001, Properties.Resources.TAB_SET_COMMON_0003, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     return;
@@ -2015,6 +2015,19 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
             foreach (GroupTreeViewItem childNode in sourceNode.Items) {
                 setGroupList(childNode);
             }
+        }
+
+        /// <summary>
+        /// ノード以下の機器グループ数を再帰的に取得する
+        /// </summary>
+        /// <param name="sourceNode">今回走査するノード</param>
+        /// <returns>機器グループ数</returns>
+        private int GetGroupCount(GroupTreeViewItem sourceNode) {
+            int count = sourceNode.GroupInfo != null ? 1 : 0;
+            foreach (GroupTreeViewItem childNode in sourceNode.Items) {
+                count += this.GetGroupCount(childNode);
+            }
+            return count;
         }
 
         /// <summary>
