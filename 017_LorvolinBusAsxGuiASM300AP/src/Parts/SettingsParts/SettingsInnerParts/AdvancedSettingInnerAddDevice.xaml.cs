@@ -958,12 +958,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
                     /// マスタから検出が重複した機体は表示しない
                     bool isEliminate = true;
-                    // A detected device is kept only when some row already has the same model
-                    // name. Because the master row's model name is compared too, this works as a
-                    // filter and not as a duplicate check.
+                    // A detected device is left out only when the master row has the same model
+                    // name. Duplicates of listed devices are found by MAC below.
                     foreach (EquipmentSettingDataModel mast in this._eqSettingViewModelList)
                     {
-                        if (mast.ModelName == device.ModelName)
+                        if (mast.IsMaster && mast.ModelName == device.ModelName)
                         {
                             isEliminate = false;
                             break;
@@ -1196,16 +1195,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 ret = _eqDetection.startDeviceDetection(int.Parse(this.SearchTime.Text));
                 this._window = targetWindow;
 
-                // With the default modal flag, ShowDialog blocks here until the completion handler
-                // closes the window.
-                this.ShowProgressBar(SEARCH_MESSAGE, showProgressModal);
                 if (ret != ErrorCode.PSS_ERROR_NONE)
                 {
-                    this.CloseProgressBar();
                     StringBuilder sbuilder = new StringBuilder();
                     sbuilder.AppendLine(SettingMessageResource.ADVANCED_SETTING_INNER_ADD_DEVICE_0002);
                     MessageBox.Show(sbuilder.ToString());
                     bRet = false;
+                }
+                else
+                {
+                    // With the default modal flag, ShowDialog blocks here until the completion handler
+                    // closes the window.
+                    this.ShowProgressBar(SEARCH_MESSAGE, showProgressModal);
                 }
             }));
             return bRet;
@@ -1893,6 +1894,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                         ASDBRemoteObjectManager.Instance.ASDB.DeleteOffLineEquipmentInfo(model);
                         break;
                     }
+                    continue;
                 }
                 if (model.MacAddress == targetData.MacAddress)
                 {
