@@ -2056,8 +2056,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             {
                 // Only recorders with a non-empty MAC are indexed. The first entry for each MAC
                 // wins and later duplicates are ignored.
-                if (!tempRecorderInfo.ContainsKey(item.MacAddress) &&
-                    !String.IsNullOrEmpty(item.MacAddress) &&
+                if (!String.IsNullOrEmpty(item.MacAddress) &&
+                    !tempRecorderInfo.ContainsKey(item.MacAddress) &&
                     item.EquipmentType == (int)EquipmentSettingType.RECORDER)
                 {
                     tempRecorderInfo.Add(item.MacAddress, item);
