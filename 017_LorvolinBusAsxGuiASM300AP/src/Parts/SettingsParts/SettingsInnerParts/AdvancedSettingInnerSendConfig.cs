@@ -183,8 +183,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
       _progress = new EquipmentProgressView(System.Windows.Visibility.Visible);
       _progress.Owner = _targetWindow != null ? _targetWindow : Window.GetWindow(this);
-      _progress.Top = _targetWindow.Top + (int)(_targetWindow.Height / 2) - (int)(_progress.Height / 2);
-      _progress.Left = _targetWindow.Left + (int)(_targetWindow.Width / 2) - (int)(_progress.Width / 2);
+      _progress.Top = _progress.Owner.Top + (int)(_progress.Owner.Height / 2) - (int)(_progress.Height / 2);
+      _progress.Left = _progress.Owner.Left + (int)(_progress.Owner.Width / 2) - (int)(_progress.Width / 2);
       _progress.ProgressChange(0);
       _progress.ProgressStringChange(SEND_MESSAGE);
       _progress.ShowDialog();
@@ -216,8 +216,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
       _progress = new EquipmentProgressView(System.Windows.Visibility.Collapsed);
       _progress.Owner = _targetWindow != null ? _targetWindow : Window.GetWindow(this);
-      _progress.Top = _targetWindow.Top + (int)(_targetWindow.Height / 2) - (int)(_progress.Height / 2);
-      _progress.Left = _targetWindow.Left + (int)(_targetWindow.Width / 2) - (int)(_progress.Width / 2);
+      _progress.Top = _progress.Owner.Top + (int)(_progress.Owner.Height / 2) - (int)(_progress.Height / 2);
+      _progress.Left = _progress.Owner.Left + (int)(_progress.Owner.Width / 2) - (int)(_progress.Width / 2);
       _progress.ProgressChange(0);
       _progress.ProgressStringChange(SEND_MESSAGE);
       _progress.ShowDialog();
@@ -604,41 +604,65 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
     {
 
       await Task.Run(() => {
+        Dictionary<string, string> localResultList;
+        Dictionary<int, int> localFisheyeCamera;
+        lock (settingResultList) {
+          localResultList = new Dictionary<string, string>(settingResultList);
+        }
+        lock (regedFisheyeCamera) {
+          localFisheyeCamera = new Dictionary<int, int>(regedFisheyeCamera);
+        }
 
         try {
           switch (eqInfo.EquipmentType) {
             case EquipmentSettingType.Recorder:
-              this.RegisterRecorder(eqInfo, equipmentList, offLineEquipmentList, settingResultList, systemSetting);
+              this.RegisterRecorder(eqInfo, equipmentList, offLineEquipmentList, localResultList, systemSetting);
               break;
 
             case EquipmentSettingType.Camera:
-              this.RegisterCamera(eqInfo, equipmentList, offLineEquipmentList, settingResultList, systemSetting, ref regedFisheyeCamera);
+              this.RegisterCamera(eqInfo, equipmentList, offLineEquipmentList, localResultList, systemSetting, ref localFisheyeCamera);
               break;
 
             case EquipmentSettingType.Encoder:
-              this.RegisterEncoder(eqInfo, equipmentList, offLineEquipmentList, settingResultList, systemSetting);
+              this.RegisterEncoder(eqInfo, equipmentList, offLineEquipmentList, localResultList, systemSetting);
               break;
             case EquipmentSettingType.MicIo:
-              this.RegisterNetWorkMic(eqInfo, equipmentList, offLineEquipmentList, settingResultList, systemSetting, regedFisheyeCamera);
+              this.RegisterNetWorkMic(eqInfo, equipmentList, offLineEquipmentList, localResultList, systemSetting, localFisheyeCamera);
               break;
             default:
               APLog.PrintEx("ASM300", APLog.LogLevel.BELOW_NOMAR, "Invalid type. DeviceType=" + eqInfo.EquipmentType);
-              if (!settingResultList.ContainsKey(eqInfo.RecorderInfo.MacAddress)) {
-                settingResultList.Add(eqInfo.RecorderInfo.MacAddress, "");
+              if (!localResultList.ContainsKey(eqInfo.RecorderInfo.MacAddress)) {
+                localResultList.Add(eqInfo.RecorderInfo.MacAddress, "");
               }
               return;
           }
         }
         catch (Exception er) {
           APLog.PrintEx("ASM300", APLog.LogLevel.BELOW_NOMAR, "Error =" + er);
-          if (!settingResultList.ContainsKey(eqInfo.RecorderInfo.MacAddress)) {
-            settingResultList.Add(eqInfo.RecorderInfo.MacAddress, "");
+          if (!localResultList.ContainsKey(eqInfo.RecorderInfo.MacAddress)) {
+            localResultList.Add(eqInfo.RecorderInfo.MacAddress, "");
+          }
+        }
+        finally {
+          lock (settingResultList) {
+            foreach (KeyValuePair<string, string> result in localResultList) {
+              if (!settingResultList.ContainsKey(result.Key)) {
+                settingResultList.Add(result.Key, result.Value);
+              }
+            }
+          }
+          lock (regedFisheyeCamera) {
+            foreach (KeyValuePair<int, int> camera in localFisheyeCamera) {
+              if (!regedFisheyeCamera.ContainsKey(camera.Key)) {
+                regedFisheyeCamera.Add(camera.Key, camera.Value);
+              }
+            }
           }
         }
 
         // 設定結果が登録されている場合は失敗
-        if (!eqInfo.OffLineFlag && settingResultList.ContainsKey(eqInfo.RecorderInfo.MacAddress)) {
-          eqInfo.Result = settingResultList[eqInfo.RecorderInfo.MacAddress];
+        if (!eqInfo.OffLineFlag && localResultList.ContainsKey(eqInfo.RecorderInfo.MacAddress)) {
+          eqInfo.Result = localResultList[eqInfo.RecorderInfo.MacAddress];
           this.Dispatcher.Invoke(
             new Action(
               () => {
