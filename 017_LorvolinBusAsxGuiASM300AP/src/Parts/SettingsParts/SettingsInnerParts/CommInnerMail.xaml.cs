@@ -152,7 +152,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             this.txtSendMailAddress.Text = this._mailServerSettingInfo.SendMailAddress;
             if (this._mailServerSettingInfo.ServerAuthentication == 0) { this.rbtnServerAuthenticationOff.IsChecked = true; } else { this.rbtnServerAuthenticationOn.IsChecked = true; }
             this.txtMailServerUserId.Text = this._mailServerSettingInfo.LoginName;
-            this.txtMailServerPassword.Text = this._mailServerSettingInfo.LoginPass;
+            LogicDataModel.UserDataModel basicInfo = null;
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref basicInfo);
+            this.txtMailServerPassword.Text = (basicInfo.AdminFlag == 1) ? this._mailServerSettingInfo.LoginPass : string.Empty;
             if (this._mailServerSettingInfo.Starttls == 0) { this.rbtnStarttlsOff.IsChecked = true; } else { this.rbtnStarttlsOn.IsChecked = true; }
             if (this._mailServerSettingInfo.AttachedImage == 0) { this.rbtnAttachedImageOff.IsChecked = true; } else { this.rbtnAttachedImageOn.IsChecked = true; }
 
