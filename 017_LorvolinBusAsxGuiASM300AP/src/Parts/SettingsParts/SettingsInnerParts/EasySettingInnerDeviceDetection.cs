@@ -165,10 +165,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             EquipmentDetection.CompEvent = new DeviceDetectionCompletedEventHandler(this.DeviceDetection_CompletedEvent);
 
             // 機器検索ｽﾀｰﾄ
+            this._progress = null;
             ErrorCode code = this._eqDetection.startDeviceDetection(int.Parse(this.SearchTime.Text));
 
             // 進捗ﾊﾞｰ
-            this.ShowProgressBar();
+            if (code == ErrorCode.DONE)
+            {
+                this.ShowProgressBar();
+            }
 
             // ﾕｰｻﾞ･ﾊﾟｽﾜｰﾄﾞ一時退避文字列
             this._AllUserName = string.Empty;
