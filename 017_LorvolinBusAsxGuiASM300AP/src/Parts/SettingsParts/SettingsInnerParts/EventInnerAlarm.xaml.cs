@@ -353,12 +353,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             this.cboSysncDispUnit.IsEnabled = (this.rdoAutoChange.IsChecked == true);
 
             // Only the range from 0 to 300000 ms is checked here. A value inside that range is
-            // assigned as it is, so it is selected only if it equals one of the six listed times.
-            // An out-of-range value is logged and shown as 20000 ms.
+            // assigned as it is, and if it is not one of the six listed times it is shown as
+            // 20000 ms. An out-of-range value is logged and shown as 20000 ms.
             if (this._alarmInfo.AutoRetTime >= ITEM_AUTO_RETURN_TIME_0 &&
                 this._alarmInfo.AutoRetTime <= ITEM_AUTO_RETURN_TIME_5)
             {
                 this.cboRebootInterval.SelectedValue = this._alarmInfo.AutoRetTime;
+                if (this.cboRebootInterval.SelectedIndex < 0)
+                {
+                    this.cboRebootInterval.SelectedValue = ITEM_AUTO_RETURN_TIME_2;
+                }
             }
             else
             {
