@@ -167,11 +167,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             {
                 ManagementSeq = this._errorInfo.ManagementSeq,
                 TroubleDispFlag = this.rdoError.IsChecked == true,
-                TroubleSoundOutStatus = (int)this.cmbAudio.SelectedValue
+                TroubleSoundOutStatus = this.cmbAudio.SelectedValue != null
+                    ? (int)this.cmbAudio.SelectedValue
+                    : (int)this._errorInfo.TroubleSoundOutStatus
             };
 
-            // SelectedValue is null when nothing is selected, and the (int) cast above then
-            // throws, so a combo with no selection cannot be saved.
+            // SelectedValue is null when nothing is selected; the stored sound status is then
+            // kept as it is.
             return errorModel;
         }
         #endregion Form情報から登録情報を作る
