@@ -303,6 +303,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// <param name="level">レベル</param>
         public void SetLightingPattern(int level)
         {
+            if (!this.cboLighting.Dispatcher.CheckAccess())
+            {
+                this.cboLighting.Dispatcher.Invoke(new Action(() => this.SetLightingPattern(level)));
+                return;
+            }
+
             if (this._ltItems == null)
             {
                 this._ltItems = new DataTable(TABLE_NAME_LIGHTING);
