@@ -321,12 +321,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 if (preIndex == null)
                 {
                     // On first load nothing is selected yet, so the registry value is used; on
-                    // later refreshes the user's current choice is kept.
+                    // later refreshes the user's current choice is kept while it is still offered.
                     InitalMonitorCmb.SelectedValue = iStarter;
                 }
                 else
                 {
                     InitalMonitorCmb.SelectedValue = preIndex;
+                    if (InitalMonitorCmb.SelectedValue == null)
+                    {
+                        InitalMonitorCmb.SelectedValue = iStarter;
+                    }
                 }
             }
         }
