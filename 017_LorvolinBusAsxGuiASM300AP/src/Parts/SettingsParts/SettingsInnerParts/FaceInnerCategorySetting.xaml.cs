@@ -42,12 +42,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             InitializeSetting();
 
-            // These three assignments overwrite what InitializeSetting set. Until the selection or
-            // category count changes, all three buttons follow only the administrator check, not
-            // the selection or the limit.
-            AddBtn.IsEnabled = UpdateButtonCheck();
-            EditBtn.IsEnabled = UpdateButtonCheck();
-            DeleteBtn.IsEnabled = UpdateButtonCheck();
+            // These three assignments combine what InitializeSetting set with the administrator
+            // check, so the buttons also follow the selection and the limit.
+            AddBtn.IsEnabled = AddBtn.IsEnabled && UpdateButtonCheck();
+            EditBtn.IsEnabled = EditBtn.IsEnabled && UpdateButtonCheck();
+            DeleteBtn.IsEnabled = DeleteBtn.IsEnabled && UpdateButtonCheck();
 
         }
 
