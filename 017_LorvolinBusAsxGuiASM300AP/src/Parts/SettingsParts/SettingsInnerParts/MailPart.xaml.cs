@@ -199,9 +199,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 // not this branch ran.
                 this._listCheckingFlag = true;
 
-                // The row is taken from the grid's current item, not from the sender checkbox, so
-                // it relies on the click having made that row current.
-                DataRowView drv = (DataRowView)this.lvwMailingList.CurrentItem;
+                // The row is taken from the sender checkbox's data context, so it is the row
+                // that holds the clicked checkbox.
+                DataRowView drv = ((System.Windows.Controls.CheckBox)sender).DataContext as DataRowView;
                 if (drv != null)
                 {
                     bool check = false;
