@@ -163,6 +163,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         private const string DIALOG_FILTER_STRING = "csv files (*.csv)|*.csv";
 
         /// <summary>
+        /// System error text holding this model name is shown as it is, in the grid and the CSV.
+        /// </summary>
+        private const string RAW_CONTENTS_MODEL_NAME = @"WV-ASM";
+
+        /// <summary>
         /// 保存するファイルのログ件数の制限
         /// </summary>
         private const int SAVE_LIMIT_RECORD = 10000;
@@ -1185,7 +1190,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                         }
                         row[CONTENTS_COLUMN_KEY] = multiValue;
                     }
-                    else if (logInfoModel.LogContents.Contains(@"WV-ASM"))
+                    else if (logInfoModel.LogContents.Contains(RAW_CONTENTS_MODEL_NAME))
                     {
                         row[CONTENTS_COLUMN_KEY] = logInfoModel.LogContents;
                     }
@@ -1408,6 +1413,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                                 }
                             }
                             logStr.Append(multiValue);
+                        }
+                        else if (m.LogContents.Contains(RAW_CONTENTS_MODEL_NAME))
+                        {
+                            logStr.Append(m.LogContents);
                         }
                         else
                         {
