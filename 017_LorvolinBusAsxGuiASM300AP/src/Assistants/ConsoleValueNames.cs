@@ -45,6 +45,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
     /// </summary>
     public enum ErrorModel
     {
+        OK = 0,
         USER_FORCEEXIST = 2,
     }
 

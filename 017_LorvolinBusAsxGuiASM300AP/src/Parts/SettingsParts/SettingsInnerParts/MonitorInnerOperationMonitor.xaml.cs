@@ -386,7 +386,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     }
 
                     //登録処理
-                    if (UpdateUserInfo(userInfo) == (int)ErrorModel.USER_FORCEEXIST)
+                    if (UpdateUserInfo(userInfo) != (int)ErrorModel.OK)
                     {
                         MessageBox.Show(Properties.Resources.COMMON_0010, Properties.Resources.TAB_SET_0005_0001, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                         return;
@@ -469,6 +469,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             int group;
             int sequence;
             GetStartMonitorGroupSequence(_selectUserInfo, out group, out sequence);
+            preSelectStartMonitorStatus = status;
             if (status == 0)
             {
                 // If the stored id is not in the filtered list, SelectedValue stays null and falls
