@@ -905,7 +905,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// <param name="operationScreenNumber">OPE画像再生モニタ数</param>
         private void SetDefaultLayoutInfo(int operationScreenNumber)
         {
-            // Layout sequence numbers start at 1. Each case adds entries to the existing list.
+            // Layout sequence numbers start at 1. The list is emptied and each case adds its entries.
+            this._layoutSettingModel.Clear();
             int layoutNo = 1;
             LayoutSettingModel model = new LayoutSettingModel();
 
