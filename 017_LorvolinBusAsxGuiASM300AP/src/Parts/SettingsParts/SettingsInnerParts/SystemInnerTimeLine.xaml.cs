@@ -93,7 +93,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             _timelineServerSettingModel.TLServerIpAddress = MastarAddress.Text;
 
             //ポート番号
-            _timelineServerSettingModel.TLServerPort = Convert.ToInt32(Port.Text);
+            int port;
+            if (int.TryParse(Port.Text, out port))
+            {
+                _timelineServerSettingModel.TLServerPort = port;
+            }
 
             //DB更新
             ASDBRemoteObjectManager.Instance.ASDB.UpdateTimelineServerSetting(_timelineServerSettingModel);
