@@ -87,13 +87,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // Auto log-on is true only for method 0. Methods 1 and 2 store false here even though
             // AutoLogOnUserSeq is still sent.
             setting.AutoLogOnFlag = ((int)AuthenticationComboBox.SelectedValue == 0);
-            setting.AutoLogOnUserSeq = (int)AutoLoginUserComboBox.SelectedValue;
+            BasicSettingModel current = null;
+            if (AutoLoginUserComboBox.SelectedValue == null || LoginLimitComboBox.SelectedValue == null)
+            {
+                ASDBRemoteObjectManager.Instance.ASDB.GetSystemInfo(ref current);
+            }
+            setting.AutoLogOnUserSeq = AutoLoginUserComboBox.SelectedValue != null ? (int)AutoLoginUserComboBox.SelectedValue : current.AutoLogOnUserSeq;
             setting.LimitDaysFlag = (bool)PasswordLimitSwitch.IsChecked;
             setting.LimitDays = (int)PasswordLimitComboBox.SelectedValue;
             setting.LogOnAuthenticationFlag = (bool)LoginLimitSwitch.IsChecked;
             // The count is stored even when the switch is off. The flag alone decides whether it
             // applies.
-            setting.LogOnAuthenticationCount = (int)LoginLimitComboBox.SelectedValue;
+            setting.LogOnAuthenticationCount = LoginLimitComboBox.SelectedValue != null ? (int)LoginLimitComboBox.SelectedValue : current.LogOnAuthenticationCount;
 
             ASDBRemoteObjectManager.Instance.ASDB.UpdateSystemInfo(setting);
 
