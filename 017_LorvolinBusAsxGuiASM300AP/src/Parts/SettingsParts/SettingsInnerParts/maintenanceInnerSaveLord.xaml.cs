@@ -254,6 +254,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// </summary>
         private void btnLogInit_Click(object sender, RoutedEventArgs e)
         {
+            //ユーザー情報の取得
+            OperationDataModel.UserDataModel data = null;
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
+            if (data.AdminFlag == (int)AsmDef.EquipmentAdminFlag.IsUser)
+            {
+                MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
+            }
+
             string re = "";
             MessageBoxResult result = MessageBox.Show(Properties.SettingMessageResource.COM_MSG_TEXT_INIT_APLOG, Properties.Resources.COMMON_0005, MessageBoxButton.OKCancel, MessageBoxImage.Question);
             if (result != MessageBoxResult.OK)
@@ -261,8 +270,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 return;
             }
             this.Cursor = System.Windows.Input.Cursors.Wait;
-            // This runs synchronously on the UI thread, with no progress display and no admin
-            // check.
+            // This runs synchronously on the UI thread, with no progress display.
             if (ASDBRemoteObjectManager.Instance.ASDB.DeleteAllLogInfo())
             {
                 re = Properties.SettingMessageResource.MNT_MSG_TEXT_RESULT_OK;
