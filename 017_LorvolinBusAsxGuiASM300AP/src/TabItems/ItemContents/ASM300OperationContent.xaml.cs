@@ -327,10 +327,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
                     if (start < end) {
                         DownloadBtn.IsEnabled = true;
                     } else {
-                        DownloadBtn.IsEnabled = true;
+                        DownloadBtn.IsEnabled = false;
                     }
                 } else {
-                    DownloadBtn.IsEnabled = true;
+                    DownloadBtn.IsEnabled = false;
                 }
             }
         }
