@@ -297,6 +297,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             // シーケンス再生中の場合は、シーケンス再生を停止する
             if (this.SequenceTimer != null && this.SequenceTimer.IsEnabled)
             {
+                this.SequenceTimer.Stop();
+
                 CommonControlEvent.OperationLogWriterLap("OPE_LOG_SEQ_CLICK_SEQ_STOP"
                     ,0, 0, false);
 
