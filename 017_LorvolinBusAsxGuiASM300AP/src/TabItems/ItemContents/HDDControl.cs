@@ -1540,7 +1540,7 @@ public class HddControl : WcfCall
                     tempImageAreaInfoData.locationY = this._commonData._areaInfo[num].locationY;
                     tempImageAreaInfoData.equipmentID = this._commonData._areaInfo[num].imageInfo.equipmentID;
                     tempImageAreaInfoData.cameraID = this._commonData._areaInfo[num].imageInfo.cameraID;
-
+                    tempImageAreaInfoData.cameraCH = this._commonData._areaInfo[num].imageInfo.cameraCH;
                     tempImageAreaInfoData.getTarget = this._commonData._areaInfo[num].imageInfo.getTarget;
                     tempImageAreaInfoData.type = this._commonData._areaInfo[num].imageInfo.type;
                     tempImageAreaInfoData.alarmMessage = this._commonData._areaInfo[num].imageInfo.additionImageInfo.alarmMessage;
