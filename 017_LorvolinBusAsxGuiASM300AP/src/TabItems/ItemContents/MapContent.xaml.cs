@@ -351,7 +351,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 
                             if(i.IsError)
                             {
-                                SetErrAlarm( i.CameraID, true );
+                                int errCameraID = i.CameraID;
+                                // The icon is added by a queued Input-priority action, so the error state is queued after it.
+                                Dispatcher.BeginInvoke( new System.Action( () =>
+                                {
+                                    SetErrAlarm( errCameraID, true );
+                                } ), DispatcherPriority.Input );
                             }
                         }
                     }
@@ -400,6 +405,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
 
                 if(equipmentID != 0 && camID != 0)
                 {
+                    // Queued after the icon creation actions so newly built icons are on the canvas.
+                    Dispatcher.BeginInvoke( new System.Action( () =>
+                    {
                     foreach(UIElement ui in MapCanvas.Children)
                     {
                         IconButton mapicon = ui as IconButton;
@@ -421,6 +429,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                             }
                         }
                     }
+                    } ), DispatcherPriority.Input );
                 }
                 #endregion
 
@@ -510,9 +519,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     DateTime now = DateTime.Now;
                     CameraModel cam = null;
                     ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo( cameraID, ref cam );
+                    if(cam == null)
+                    {
+                        return;
+                    }
                     EquipmentModel eqp = null;
-                    // GetEquipmentInfo reads cam without a null check, so the camera must exist
-                    // for this call to proceed.
+                    // A null camera ends the task above, before cam.EquipmentId is read here.
                     ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo( cam.EquipmentId, ref eqp );
                     Bitmap bmp = ImageAssistant.GetSnapshot( eqp, cam );
 
