@@ -678,7 +678,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             {
                 APLog.Print("TRACE", APLog.LogLevel.MIDDLE, "[WCF] ClAlarmResetNtyEvent() ");
                 APLog.Print("WCF   ←", APLog.LogLevel.MIDDLE, MethodBase.GetCurrentMethod().Name + " START");
-                (Window.GetWindow(this) as MasterWindow).LiveMonitorAlarmEventControl.mnuAlarmModeCancelToolStripMenuItem_Click();
+                MasterWindow mw = (Window.GetWindow(this) as MasterWindow) ?? (Application.Current.MainWindow as MasterWindow);
+                if (mw != null)
+                {
+                    mw.LiveMonitorAlarmEventControl.mnuAlarmModeCancelToolStripMenuItem_Click();
+                }
                 APLog.Print("WCF   　", APLog.LogLevel.MIDDLE, MethodBase.GetCurrentMethod().Name + " END");
             }
             catch (Exception ex)
