@@ -253,7 +253,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
                         }
 
                     } else if (_tabSelected || (_tabGrpId != (int)OperationContentData.ModuleType.Operation
-                        && userData.StartMonitorStatus == ((int)OperationContentData.ModuleType.Live)) // UNITY_M対応 Operation以外のタブ（Livペイン/マルチLive1未満）且つスタートアップで保存されたステータスがシーケンスの場合のみ
+                        && userData.StartMonitorStatus == ((int)OperationContentData.PlayMethod.Sequence)) // UNITY_M対応 Operation以外のタブ（Livペイン/マルチLive1未満）且つスタートアップで保存されたステータスがシーケンスの場合のみ
                     ) {
 
                         Parts.SequenceTreeViewItem targetSequence = GetSequenceTreeViewItem(this.SequenceTreeView.Items, startMonitorSequenceId);
