@@ -151,9 +151,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             {
                 // On initialisation only, the first enabled tab is selected. Its Tag is set to "0"
                 // and the other two are cleared. Camera takes precedence over everything. The HDD
-                // branch is reached only when HDD alone is enabled, and the SD branch only when SD
-                // alone is enabled. Two other combinations leave the selection untouched: HDD and
-                // SD enabled without Camera, and nothing enabled.
+                // branch is reached when HDD is enabled without Camera, and the SD branch only when SD
+                // alone is enabled. Only when nothing is enabled is the selection left untouched.
                 if (_operationContent.ControlCameraTabItem.IsEnabled) //2015様式
                 {
                     _operationContent.ControlCameraTabItem.Tag = "0";
@@ -163,11 +162,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     _operationContent.ControlTab.SelectedIndex = 0;
                 }
 
-                // This matches only when HDD is the sole enabled tab. With HDD and SD both enabled
-                // and Camera disabled, no branch applies.
+                // This matches when HDD is enabled and Camera is disabled, whether or not SD is
+                // enabled.
                 if (!_operationContent.ControlCameraTabItem.IsEnabled
-                    && _operationContent.ControlHddTabItem.IsEnabled
-                    && !_operationContent.ControlSdTabItem.IsEnabled)
+                    && _operationContent.ControlHddTabItem.IsEnabled)
                 {
                     _operationContent.ControlCameraTabItem.Tag = "";
                     _operationContent.ControlHddTabItem.Tag = "0";
