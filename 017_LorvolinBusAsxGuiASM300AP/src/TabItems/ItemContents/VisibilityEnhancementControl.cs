@@ -312,8 +312,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         {
             if (_ieForm != null)
             {
-                // The enable argument is ignored here, and the button is always given false.
-                _ieForm.ChangeSaveButtonEnable(false);
+                // The enable argument is passed on to the detail form.
+                _ieForm.ChangeSaveButtonEnable(enable);
             }
         }
 
