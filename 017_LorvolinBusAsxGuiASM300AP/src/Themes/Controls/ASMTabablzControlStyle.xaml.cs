@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Themes.Controls
             {
                 TabablzControl tbControl = GetTabablzControl(feSource);
                 AsmTabItem tabItem = feSource.DataContext as AsmTabItem;
-                if (tbControl != null && tabItem != null && !tabItem.IsWindowable)
+                if (tbControl != null && tabItem != null && !tabItem.IsWindowable && tbControl.InterTabController != null)
                 {
                     this._tabController = tbControl.InterTabController;
                     tbControl.InterTabController = null;
