@@ -401,7 +401,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.ViewModel {
                 UserName = base.UserName,
                 Version = base.Version,
                 _equipmentType = base.EquipmentType,
-                _camModel = CamModel,
+                _camModel = (CamModel != null) ? CamModel.Clone() as CameraModel : null,
                 SetDataDic = SetDataDic,
                 Cgis = this.Cgis,
                 ParentNodeID = ParentNodeID,
