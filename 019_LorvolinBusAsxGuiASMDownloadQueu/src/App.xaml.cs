@@ -128,10 +128,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                     Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
                     break;
                 case FW.DateLib.AsDateFormat.DD_MMM_YYYY:
-                    Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern = "dd/Mmm/yyyy";
+                    Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern = "dd/MMM/yyyy";
                     break;
                 case FW.DateLib.AsDateFormat.MMM_DD_YYYY:
-                    Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern = "Mmm/dd/yyyy";
+                    Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern = "MMM/dd/yyyy";
                     break;
             }
 
