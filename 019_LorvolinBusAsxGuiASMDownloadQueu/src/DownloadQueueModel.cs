@@ -752,7 +752,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                     _downloadComponent.StartDownloadFiles(downloadFileList, dirPath, chkViewer, chkReservedSD, chkAudio);
                 }
             }
-            else
+            else if (_cameraDownloadComponent != null)
             {
                 // The Uid has to be set before StartFTPDownload, because the start call receives
                 // no Uid.
@@ -760,6 +760,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                 // The viewer-copy and reserved-SD flags are always passed as false for cameras;
                 // the job's own flags are used only on the recorder path.
                 _cameraDownloadComponent.StartFTPDownload(downloadFileList, dirPath, false, false, downloadList);
+            }
+            else
+            {
+                // No download command was obtained, so the job is handled as a failed download
+                // and the queue moves on.
+                this.ProcessDownloadEventNG(null);
             }
         }
 
