@@ -381,11 +381,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                 }
 
                 // Dropping below a full page clears the header, which fires the header Unchecked
-                // handler. That handler disables the buttons, but the enable just above has
-                // already run.
+                // handler. That handler disables the buttons, so their state is set again
+                // afterwards from the recount.
                 if (checkedCount < RDCollection.Count)
                 {
                     DLDataGridHeaderCheckBox.IsChecked = false;
+                    IsEnableActionButton(0 < checkedCount);
                 }
             }), System.Windows.Threading.DispatcherPriority.Loaded);
         }
