@@ -594,7 +594,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
         /// <param name="e">イベントデータ</param>
         private void DownloadQueue_DownloadingEvent(object sender, DownloadQueueEventArgs e)
         {
-            // The null check here does not protect the e.Data.Id access further down.
+            // When no data is attached, the list update further down is skipped.
             FileName = e.Data == null ? "no data" : e.Data.SaveFileName;
             ProgressValue = 0;
             // The timer ticks once a second, so a full 0 to 98 sweep takes about 49 seconds.
@@ -604,9 +604,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
             bool isChanged = false;
 
             //ダウンロード予約情報リストを更新
-            string key = e.Data.Id;
+            string key = e.Data == null ? null : e.Data.Id;
             {
-                if (DownloadList.ContainsKey(key))
+                if (key != null && DownloadList.ContainsKey(key))
                 {
                     DownloadList[key].DownloadResult = e.Data.DownloadResult;
                     isChanged = true;
