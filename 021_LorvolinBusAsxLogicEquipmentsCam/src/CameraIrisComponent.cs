@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         /// <summary>
         /// 絞りタイマー。
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>
         /// 絞りの制御間隔
