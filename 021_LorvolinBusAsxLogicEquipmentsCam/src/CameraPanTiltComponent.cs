@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         /// <summary>
         /// パン・チルトのタイマ一時格納用
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         /// <summary>
         /// CGI実行間隔
         /// </summary>
@@ -873,8 +873,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
             {
                 if (_timer != null)
                 {
-                    // _timer is static, so stopping here also stops a move started through any
-                    // other instance.
+                    // _timer belongs to this instance, so stopping here stops only this
+                    // component's move.
                     _timer.Dispose();
                     _timer = null;
                 }
