@@ -1685,12 +1685,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                     areaNoByShareMemAreaNo = this.areaNoToShareMemAreaNo(LocalProcFlag, (int)webVideoCtrl.Tag);
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNoByShareMemAreaNo, int.Parse(encoderInfo.LogOnInfo.Uid));
                 }
-                ReleaseMutex(memMutex);
             }
             catch (System.Exception ex)
             {
                 APLog.Print(Camera4K2KComponent.COMPONENT_NAME, APLog.LogLevel.Verbose, "LiveComponent.CameraLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
+            }
+            finally
+            {
+                ReleaseMutex(memMutex);
             }
         }
 
