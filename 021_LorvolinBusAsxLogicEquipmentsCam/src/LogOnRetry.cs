@@ -400,7 +400,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                         }
                     }
 
-                    // The catch path skips this sleep.
+                    // The catch path sleeps for the same interval.
                     Thread.Sleep(SLEEP_INTERVAL);
                 }
                 catch (Exception ex)
@@ -413,6 +413,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                     // The exception is handed to the shared manager, and the loop then continues
                     // from the top.
                     ExceptionManager.Instance.ThrowException(ex);
+                    Thread.Sleep(SLEEP_INTERVAL);
                 }
             }
 
