@@ -575,7 +575,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                                         if (STIMES_MON > STIMEE_MON)
                                         {
                                             STIMEE_MON += 12;
-                                            nowMon += 12;
+                                            if (nowMon < STIMES_MON)
+                                            {
+                                                nowMon += 12;
+                                            }
                                         }
 
                                         if (STIMES_MON < nowMon && STIMEE_MON > nowMon)
