@@ -37,27 +37,27 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             {
                 // 結果を返却
                 cameraAudioInfo.Result = this._equipment.AudioStatus.AudioInfo.Result;
+                cameraAudioInfo.AudioMode = this._equipment.AudioStatus.AudioInfo.AudioMode;
 
                 // マルチキャスト状態の場合に音声モードの調整処理を行う
                 if (this._equipment.LogOnInfo.Delivery == Delivery.Multicast)
                 {
-                    // Under multicast delivery, G.722 modes are rewritten in the stored info, not
-                    // only in the returned copy; middle G.722 maps to the low mode.
+                    // Under multicast delivery, G.722 modes are rewritten only in the returned copy,
+                    // not in the stored info; middle G.722 maps to the low mode.
                     switch (this._equipment.AudioStatus.AudioInfo.AudioMode)
                     {
                         case AudioMode.MULTICAST_G722:
-                            this._equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.MULTICAST;
+                            cameraAudioInfo.AudioMode = AudioMode.MULTICAST;
                             break;
                         case AudioMode.MULTICAST_LOW_G722:
                         case AudioMode.MULTICAST_MIDDLE_G722:
-                            this._equipment.AudioStatus.AudioInfo.AudioMode = AudioMode.MULTICAST_LOW;
+                            cameraAudioInfo.AudioMode = AudioMode.MULTICAST_LOW;
                             break;
                     }
                 }
 
                 // Values are copied while still holding the lock, so the caller's object does not
                 // change afterwards.
-                cameraAudioInfo.AudioMode = this._equipment.AudioStatus.AudioInfo.AudioMode;
                 cameraAudioInfo.OutStatus = this._equipment.AudioStatus.AudioInfo.OutStatus;
                 cameraAudioInfo.OutUid = this._equipment.AudioStatus.AudioInfo.OutUid;
             }
