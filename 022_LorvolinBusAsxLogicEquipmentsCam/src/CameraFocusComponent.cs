@@ -13,13 +13,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 {
     /// <summary>
     /// Drives focus near, far and auto. Near and Far resend their command every second until End;
-    /// Auto sends once. The timer is static and shared by all instances.
+    /// Auto sends once. Each instance has its own timer.
     /// </summary>
     public class CameraFocusComponent : ICameraFocus, ICommand
     {
         private string _cgiName;
         private string[] _args;
-        private static Timer _timer;
+        private Timer _timer;
 
         private CameraH265Component _equipment;
         private int _interval = 1000;
