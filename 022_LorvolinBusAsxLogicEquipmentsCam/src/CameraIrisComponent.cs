@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         /// <summary>
         /// タイマー
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>
         /// カメラH265コンポーネント
