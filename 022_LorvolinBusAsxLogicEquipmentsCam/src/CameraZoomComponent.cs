@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         /// <summary>
         /// Zoom制御用タイマー
         /// </summary>
-        private static Timer _timer = null;
+        private Timer _timer = null;
 
         /// <summary>
         /// インターバル時間(ミリ秒)
@@ -346,9 +346,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 , _equipment.Authentication
                 );
 
-            // _timer is static, so every instance shares one timer and starting zoom on one camera
-            // replaces the timer of another. The lock is on this instance, so it does not
-            // serialise instances against each other.
+            // _timer belongs to this instance, so each camera has its own timer. The lock is on
+            // this instance, which suffices because the timer is not shared between instances.
             lock (this)
             {
                 // Zoom処理実行クロックタイマー初期化
