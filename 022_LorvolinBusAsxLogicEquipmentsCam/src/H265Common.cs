@@ -13,9 +13,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
     public class CameraPanTiltComponent : ICameraPanTilt, ICommand
     {
         /// <summary>引数</summary>
-        static string[] _args;
+        string[] _args;
         /// <summary>タイマ</summary>
-        static System.Timers.Timer _timer;
+        System.Timers.Timer _timer;
         ///// <summary>機器情報</summary>
         CameraH265Component _equipment;
         ///// <summary>インターバル</summary>
@@ -678,6 +678,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             {
                 return;
             }
+
+            // ポーズ中にStartが来たらタイマは削除しておく
+            StopTimer();
 
             string cgiName = "";
 
