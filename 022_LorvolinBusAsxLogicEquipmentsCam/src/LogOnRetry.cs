@@ -199,6 +199,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                         else
                         {
                             APLog.Print("CameraH265", APLog.LogLevel.TRACE, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=エラー");
+                            Thread.Sleep(SLEEP_INTERVAL);
+                            continue;
                         }
 
                         // These conditions are checked again after the possibly long CGI so that a
