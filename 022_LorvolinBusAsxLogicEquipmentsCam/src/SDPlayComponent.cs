@@ -1776,7 +1776,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             if (startMonth > endMonth)
             {
                 endMonth += 12;
-                month += 12;
+                if (month < startMonth)
+                {
+                    month += 12;
+                }
             }
 
             bool beforeEnd = endWeek > week
