@@ -420,10 +420,13 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         /// </summary>
         public void ClearNumericKey()
         {
-            // Returns the entry to "nothing entered" and blanks the number field on the panel.
-            _numericKeyTimeout = DateTime.MaxValue;
-            _inputNumber = -1;
-            DisplayNumber();
+            lock (_lockObject)
+            {
+                // Returns the entry to "nothing entered" and blanks the number field on the panel.
+                _numericKeyTimeout = DateTime.MaxValue;
+                _inputNumber = -1;
+                DisplayNumber();
+            }
         }
 
 
