@@ -125,6 +125,8 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
             {
                 _tcp.Close();
                 _tcp = null;
+                getSTX = false;
+                readDataList.Clear();
             }
         }
 
@@ -193,8 +195,15 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
 
                 int readData;
 
+                // 相手側の切断を検出する
+                if (_tcp.Client.Poll(0, SelectMode.SelectRead) && _tcp.Client.Available == 0)
+                {
+                    CloseTcpClient();
+
+                    return string.Empty;
+                }
+
                 // ETXまで読む
-                bool getSTX = false;
                 // Only bytes already received are read, so this never blocks. It returns at the
                 // first complete frame, and later bytes stay in the stream for the next call.
                 while (readStream.DataAvailable)
@@ -210,7 +219,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                             readDataList.Clear();
                             break;
 
-                        // An ETX with no STX seen in this call is ignored.
+                        // An ETX with no preceding STX is ignored.
                         case ETX:
 
                             /* ETXを検出 */
@@ -227,6 +236,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                                 Encoding enc = Encoding.ASCII;
                                 string str = enc.GetString(data);
 
+                                getSTX = false;
                                 return str;
                             }
                             break;
@@ -301,6 +311,12 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
 
                 return false;
             }
+            catch (IOException)
+            {
+                CloseTcpClient();
+
+                return false;
+            }
         }
 
         /// <summary>
@@ -355,6 +371,11 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         /// Payload bytes of the current frame; kept as a field and cleared on each STX.
         /// </summary>
         private List<byte> readDataList = new List<byte>();
+
+        /// <summary>
+        /// Whether the STX of the current frame has been received; kept across calls.
+        /// </summary>
+        private bool getSTX = false;
 
     }
 }
