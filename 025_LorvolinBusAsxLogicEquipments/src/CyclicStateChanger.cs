@@ -234,12 +234,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                     case StateChangeType.Jump:
                         //任意のステートへジャンプ
                         if(!string.IsNullOrEmpty(eventArg.JumpStateName)) {
-                            // An unknown jump name throws from the timer thread without calling
-                            // OnCycleEnd, so IsBusy stays true.
+                            // An unknown jump name ends the run as Abort with an
+                            // ArgumentException.
                             if(_stateNames.Contains(eventArg.JumpStateName)) {
                                 _currentState = _states[eventArg.JumpStateName];
                             } else {
-                                throw new ArgumentException("JumpState");
+                                OnCycleEnd(CycleResult.Abort, new ArgumentException("JumpState"));
+                                return;
                             }
                         } else {
                             // An empty jump name ends the run as Abort with an
