@@ -159,6 +159,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 						break; 
 					}
 				}
+				catch (FormatException)
+				{
+					break;
+				}
 				catch (ArgumentException)
 				{
 					//情報が見つからない場合、または、不正文字が設定されている場合は、
@@ -188,6 +192,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 							connectionState = CameraConnectionState.Connected;
 							break;
 						}
+					}
+					catch (FormatException)
+					{
+						break;
 					}
 					catch (ArgumentException)
 					{
