@@ -233,9 +233,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                 Int32.TryParse(summers[2], out day) && Int32.TryParse(summers[3], out hour) &&
                 Int32.TryParse(summers[4], out minute))
             {
-                // Values out of range, such as month 13, make the DateTime constructor throw; they
-                // do not give null.
-                return new DateTime(2000 + year, month, day, hour, minute, 0);
+                // Values out of range, such as month 13, give null.
+                try
+                {
+                    return new DateTime(2000 + year, month, day, hour, minute, 0);
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    return null;
+                }
             }
             //取得できない日時が存在（日付が不正etc）する場合はnull
             return null;
