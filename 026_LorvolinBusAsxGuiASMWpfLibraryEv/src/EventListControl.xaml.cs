@@ -1349,13 +1349,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl
             // used unchanged as the filter value.
             if ( separator.Length == 2 ) {
                 if ( !String.IsNullOrEmpty( separator[ 0 ] ) ) {
-                    // TrimStart with a character array removes every leading character that
-                    // appears anywhere in the prefix, in any order, not the prefix as one string.
-                    // The same holds for TrimEnd with the suffix.
-                    filter = filter.TrimStart( separator[ 0 ].ToCharArray( ) );
+                    // The prefix is removed once, as one whole string, only when the header
+                    // starts with it. The same holds for the suffix at the end.
+                    filter = filter.StartsWith( separator[ 0 ], StringComparison.Ordinal ) ? filter.Substring( separator[ 0 ].Length ) : filter;
                 }
                 if ( !String.IsNullOrEmpty( separator[ 1 ] ) ) {
-                    filter = filter.TrimEnd( separator[ 1 ].ToCharArray( ) );
+                    filter = filter.EndsWith( separator[ 1 ], StringComparison.Ordinal ) ? filter.Substring( 0, filter.Length - separator[ 1 ].Length ) : filter;
                 }
             }
 
