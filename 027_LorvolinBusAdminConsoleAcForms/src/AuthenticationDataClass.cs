@@ -192,12 +192,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 }
 
                 //バージョンを取得
+                int prevFileVerID = _fileVerID;
                 DecideFileVer(headerByteData[(int)HeaderIndex.MajorVer], headerByteData[(int)HeaderIndex.MinorVer]);
 
                 // DecideFileVer leaves UnKnown when the major and minor pair matches no entry, and
                 // the body is then not parsed.
                 if ((FileVerID)_fileVerID == FileVerID.UnKnown) //未定義ならば失敗
                 {
+                    _fileVerID = prevFileVerID;
                     return false;
                 }
 
