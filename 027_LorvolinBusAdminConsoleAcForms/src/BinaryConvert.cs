@@ -289,10 +289,21 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 // A fresh wording object is installed before loading, so the saved curWording
                 // keeps the old dictionary and can be put back unchanged afterwards.
                 SharedInstance.Wording = new WordingCtrl();
-                // If no dictionary exists for the language this throws. It runs before the try
-                // block, so the catch below does not run: the exception goes to the caller, the
-                // result stays None, and the language stays switched.
-                SetupWordEnvironment((int)SharedInstance.Language);
+                // If no dictionary exists for the language this throws. The saved language, fonts
+                // and wording are put back, and the exception then goes to the caller with the
+                // result still None.
+                try
+                {
+                    SetupWordEnvironment((int)SharedInstance.Language);
+                }
+                catch (Exception)
+                {
+                    SharedInstance.Language = (WordingCtrl.LanguageType)curLanguage;
+                    SharedInstance.StdFontFaceName = curFontFaceName;
+                    SharedInstance.StdFontSize = curFontSize;
+                    SharedInstance.Wording = curWording;
+                    throw;
+                }
             }
 
             try
@@ -604,7 +615,6 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                         {
                             strValue1 = CryptographyCtrl.Encode(ENC_ADMINCONSOLE_KEY, tmpProp.Val);
                         }
-                        tabStr.Append(strValue1);
                     }
                     else
                     {
@@ -1244,8 +1254,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
             };
             // A non-zero result from LoadFile means the dictionary for this language could not be
-            // loaded. The exception goes to BinaryConvertText's caller, with the language already
-            // switched.
+            // loaded. The exception goes to BinaryConvertText's caller after the saved language
+            // is put back.
             if (SharedInstance.Wording.LoadFile(nLangID, words) != 0)
             {
                 // 該当言語の辞書がない場合、ユーザー操作を行っていないのでログを出力しない。
