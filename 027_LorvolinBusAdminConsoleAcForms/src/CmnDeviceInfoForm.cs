@@ -302,7 +302,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     return 0;
                 }
 
-                return Convert.ToInt32(this.lblSeqNo.Text);
+                string seqText = this.lblSeqNo.Text;
+                string prefix = GetWord((int)WordId.lblDevNo);
+                if (!string.IsNullOrEmpty(prefix) && seqText.StartsWith(prefix, StringComparison.Ordinal))
+                {
+                    seqText = seqText.Substring(prefix.Length);
+                }
+
+                return Convert.ToInt32(seqText);
             }
         }
 
