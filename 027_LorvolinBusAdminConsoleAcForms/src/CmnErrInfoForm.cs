@@ -116,7 +116,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 lstVwError.Columns.Add(SharedInstance.Wording.GetWord((int)WordId.lblDevNo), 50);
 
                 // エラー項目
-                lstVwError.Columns.Add(SharedInstance.Wording.GetWord((int)WordId.ColumnTextItem), 150);
+                lstVwError.Columns.Add(SharedInstance.Wording.GetWord((int)WordId.ColumnTextItem),
+                    VisibleDevListColumns[(int)ColumnType.Item] ? 150 : 0);
 
                 // エラー内容
                 lstVwError.Columns.Add(SharedInstance.Wording.GetWord((int)WordId.lblDevErrDescription), 300);
@@ -247,7 +248,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             }
 
             VisibleDevListColumns[(int)col] = bShow;
-            lstVwError.Columns[(int)col].Width = 0;
+            if (!bShow)
+            {
+                lstVwError.Columns[(int)col].Width = 0;
+            }
+            else if (lstVwError.Columns[(int)col].Width == 0)
+            {
+                lstVwError.Columns[(int)col].AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
+            }
         }
 
         /// <summary>
