@@ -233,9 +233,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             if (this.InvokeRequired)
             {
-                // Marshals to the UI thread, so WaitOne below blocks that thread until another
-                // party sets the event.
-                this.Invoke(new DelegateWaitForCloseModelessDlg(this.WaitForCloseModelessDlg), new object[] { });
+                // Waits on the calling worker thread, so the UI thread stays free to close the
+                // dialog and set the event.
+                AutoResetEvent modelessEvent = this.ModelessEvent;
+                if (modelessEvent != null)
+                {
+                    modelessEvent.WaitOne();
+                    this.ModelessEvent = null;
+                }
                 return;
             }
 
