@@ -530,6 +530,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             // 画面の背景色がチェック不可Colorならチェックを外す
             if (Color.LightSteelBlue == e.Item.BackColor)
             {
+                chkBxSelAll.CheckedChanged += this.eventChkBxSelAllCheckedChanged;
                 e.Item.Checked = false;
                 return;
             }
