@@ -281,7 +281,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                     translatedData = this.Translation(buf_setdata);
 
                     // 設定データ出力
-                    if (!this.SaveCGIFileExec2(m_directoryBasePath, fileNameDic[cameraID], translatedData))
+                    string fileName;
+                    if (!fileNameDic.TryGetValue(cameraID, out fileName) || !this.SaveCGIFileExec2(m_directoryBasePath, fileName, translatedData))
                     {
                         saveResultSummary = false;
                     }
@@ -1215,9 +1216,10 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 List<string> checkValue = new List<string>();
 
                 // A setting is looked up in the after data by the before key. If the before camera
-                // has an item the after camera lacks, the after lookup throws. Nothing catches
-                // that inside the camera loop, so the whole save stops.
-                if (beforTranslatedDataDic[setdataItemName][1] == afterTranslatedDataDic[setdataItemName][1])
+                // has an item the after camera lacks, the after value is taken as empty.
+                List<string> afterItem;
+                string afterValue = afterTranslatedDataDic.TryGetValue(setdataItemName, out afterItem) ? afterItem[1] : "";
+                if (beforTranslatedDataDic[setdataItemName][1] == afterValue)
                 {
                     checkValue.Add("");
                     checkValue.Add("");
@@ -1225,7 +1227,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 else
                 {
                     checkValue.Add(beforTranslatedDataDic[setdataItemName][1]);
-                    checkValue.Add(afterTranslatedDataDic[setdataItemName][1]);
+                    checkValue.Add(afterValue);
                 }
 
                 if (this.m_diffData.ContainsKey(setdataItemName))
@@ -1576,10 +1578,18 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             foreach (string key in beforSetdata.Keys)
             {
                 // Both the before and after lists are read with the same key. A key that is
-                // present only in the before data makes the after lookup throw
-                // KeyNotFoundException. Keys found only in the after data are never compared and
-                // never returned.
-                if (beforSetdata[key] != afterSetdata[key])
+                // present only in the before data has no after value and is skipped. Keys found
+                // only in the after data are returned by the loop below.
+                string afterValue;
+                if (afterSetdata.TryGetValue(key, out afterValue) && beforSetdata[key] != afterValue)
+                {
+                    resultDic.Add(key, afterValue);
+                }
+            }
+
+            foreach (string key in afterSetdata.Keys)
+            {
+                if (!beforSetdata.ContainsKey(key))
                 {
                     resultDic.Add(key, afterSetdata[key]);
                 }
