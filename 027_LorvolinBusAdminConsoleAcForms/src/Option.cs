@@ -2131,7 +2131,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         /// <param name="e"></param>
         private void btnCGIListFolder_Click(object sender, EventArgs e)
         {
-            string result = System.IO.Path.GetDirectoryName(this.SendCGIPath);
+            string result = string.IsNullOrEmpty(this.SendCGIPath) ? null : System.IO.Path.GetDirectoryName(this.SendCGIPath);
             //保存情報は初期状態は空
             if (string.IsNullOrEmpty(result))
             {
