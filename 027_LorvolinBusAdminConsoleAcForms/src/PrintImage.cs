@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         /// <summary>
         /// Returns the top-left offset that centres the image on the page, not a scaled size. In
         /// landscape the image width is set against the paper height and vs. For example, paper
-        /// 850x1100 with a 400x300 image gives ((850-300)/2, (1100-400)/2) = (275, 350). An offset
+        /// 850x1100 with a 400x300 image gives ((1100-400)/2, (850-300)/2) = (350, 275). An offset
         /// below zero, when the image exceeds the paper, is clamped to 0.
         /// </summary>
         private Size AdjustPrintImageScale(Size imgSize, int width, int height, bool flagPaperLandScape)
@@ -129,8 +129,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             
             if (flagPaperLandScape)
             {
-                retSize.Width = (width - org_imgHeight) / 2;
-                retSize.Height = (height - org_imgWidth) / 2;
+                retSize.Width = (height - org_imgWidth) / 2;
+                retSize.Height = (width - org_imgHeight) / 2;
 
                 if (retSize.Width < 0)
                 {
