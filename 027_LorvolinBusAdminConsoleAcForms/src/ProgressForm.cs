@@ -457,6 +457,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
         private void ProgressForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            ImageAnimator.StopAnimate(m_animatedImage, new EventHandler(this.OnAnimationFrameChanged));
+
             if (this.Owner != null)
             {
                 this.Owner.Enabled = true;
@@ -734,6 +736,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         /// <param name="nIncrementPercent">進捗状況</param>
         public virtual void IncrementPercent(int nIncrementPercent)
         {
+            //必要か否かを確認
+            if (this.InvokeRequired == true)
+            {
+                this.Invoke(new IncrimentProgressPercentDelegate(IncrementPercent),
+                    new object[] { nIncrementPercent });
+                return;
+            }
+
             DataLock(true);
 
             //2013.07.04 g-A3-R130602-02-0002 プログレス表示でバーを全て表示する場合がある対策
