@@ -159,6 +159,15 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             }
             //--- ３分岐 ここまで------
 
+			// 非表示カラムの幅を0にする
+			for (int i = 0 ; i < VisibleDevListColumns.Length ; i++)
+			{
+				if (!VisibleDevListColumns[i])
+				{
+					listVwDevice.Columns[i].Width = 0;
+				}
+			}
+
 			// ソートを有効にさせる	
 			listVwDevice.ListViewItemSorter = this;
 
