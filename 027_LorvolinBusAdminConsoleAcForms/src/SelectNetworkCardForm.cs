@@ -105,13 +105,18 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             }
 
             // 前回の項目を選択する
-            if (m_nNicNo < 0 || m_nNicNo >= nNumCard)
+            int nSelIndex = 0;
+            for (int i = 0; i < nNumCard; i++)
             {
-                m_nNicNo = 0;
+                if (m_pNetworkCardInfoCollection[i].NicNo == m_nNicNo)
+                {
+                    nSelIndex = i;
+                    break;
+                }
             }
             // Moving SelectedIndex from -1 raises SelectedIndexChanged, which fills the MAC and
             // IPv4 labels for the initial card.
-            cmbNic.SelectedIndex = m_nNicNo;
+            cmbNic.SelectedIndex = nSelIndex;
         }
 
         /// <summary>
@@ -120,8 +125,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         private void cmbNic_SelectedIndexChanged(object sender, EventArgs e)
         {
             NetworkInterfaceInfo Nic = m_pNetworkCardInfoCollection[cmbNic.GetInternalVal()];
-            // NicNo now holds the card's own NicNo, not the combo position, while Load
-            // range-checks NicNo as an array position.
+            // NicNo now holds the card's own NicNo, not the combo position; Load looks up
+            // the card with this NicNo to find its position.
             m_nNicNo = Nic.NicNo;
 
             lblSelectedNicMacAddress.Text = AcCommon.ConvertMAC.ToString(Nic.MacAddr, "-");
