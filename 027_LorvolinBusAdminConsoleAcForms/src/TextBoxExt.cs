@@ -57,6 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         private int m_inputMode = (int)InputModes.Any;
         private string m_validChars = string.Empty;
         private bool m_validKey = true;
+        private bool m_pasting = false;
         /// <summary>
         /// When true, only characters IsValidChar accepts get through; when false, the test is
         /// inverted and only characters it rejects get through.
@@ -286,6 +287,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 {
                     StringBuilder sb = new StringBuilder();
                     int inputTextLength = inputText.Length;
+                    m_pasting = true;
 
                     for (int index = 0; index < inputTextLength; index++)
                     {
@@ -305,6 +307,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                         sb.Append(inputText[index]);
                     }
 
+                    m_pasting = false;
                     toPaste = sb.ToString();
                 }
 
@@ -331,7 +334,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             try
             {
-                if (0 == this.SelectedText.Length)
+                if (0 == this.SelectedText.Length || UseSystemPasswordChar || '\0' != PasswordChar)
                 {
                     return;
                 }
@@ -369,9 +372,9 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             bool isvalid = false;
 
             bool b_ShiftKeyON = false;
-            // Reads the live keyboard state, not the character. During a paste this reflects
-            // whether Shift is held at that moment.
-            if ((int)Keys.Shift == ((int)ModifierKeys & (int)Keys.Shift))
+            // Reads the live keyboard state, not the character. It is not consulted while a
+            // paste is being filtered.
+            if (!m_pasting && (int)Keys.Shift == ((int)ModifierKeys & (int)Keys.Shift))
             {
                 b_ShiftKeyON = true;
             }
@@ -383,7 +386,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
             if ((int)InputModes.Numeric == ((int)InputModes.Numeric & m_inputMode))
             {
-                // While Shift is held, digits are never accepted through the Numeric class,
+                // While Shift is held during typing, digits are never accepted through the Numeric class,
                 // although the ValidChars list further down can still accept them.
                 if ((false == isvalid) && (false == isvalid)
                  && (false == b_ShiftKeyON)) isvalid = IsNumeric(characterCode);
@@ -595,7 +598,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 }
 
                 // Character codes 8, 27, 35 to 38, 40 and 144 pass without the class check unless
-                // Shift is held, and 16 always skips the check. Because this runs on WM_CHAR, the
+                // Shift is held, 16 and 26 always skip the check, 24 skips it when copy and paste are
+                // enabled, and 13 skips it in multiline boxes. Because this runs on WM_CHAR, the
                 // values are character codes, so '#', '$', '%', '&', '(' in the 35 to 40 range
                 // also bypass filtering when Shift is up.
                 if (
@@ -608,6 +612,9 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                      && (35 != (ushort)(int)m.WParam || ShiftKeyON)   //End　仮想キーコードは、End、VK_END、35
                      && (144 != (ushort)(int)m.WParam || ShiftKeyON)  //NumLock　仮想キーコードは、NumLock、VK_NUMLOCK、144
                      && 16 != (ushort)(int)m.WParam                   //shiftキー（Shift）　仮想キーコードは、Shift、VK_SHIFT、16
+                     && (24 != (ushort)(int)m.WParam || !this.EnableCopyPaste) // Ctrl + X
+                     && 26 != (ushort)(int)m.WParam                   // Ctrl + Z
+                     && (13 != (ushort)(int)m.WParam || !this.Multiline) // Enter
                 )
                 {
                     // The key is kept only when m_limitedMode equals IsValidChar, so with
