@@ -142,6 +142,13 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 		/// <param name="removeTarget">削除するノード</param>
 		public void RemoveNode(TreeNode removeTarget)
 		{
+			object removeKey = null;
+			foreach(DictionaryEntry entry in m_nodeHash)
+			{
+				if(Object.ReferenceEquals(entry.Value, removeTarget)) { removeKey = entry.Key; break; }
+			}
+			if(removeKey != null)
+				m_nodeHash.Remove(removeKey);
 
 			m_treeImageList.Remove(removeTarget);
 			this.Nodes.Remove(removeTarget);
