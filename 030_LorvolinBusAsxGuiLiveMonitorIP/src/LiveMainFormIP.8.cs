@@ -714,6 +714,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 // リリースされないまま終了したミューテックス
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Error, ex.ToString());
+                // 破棄されたミューテックスでも所有権は取得済み
+                return true;
             }
             return false;
         }
