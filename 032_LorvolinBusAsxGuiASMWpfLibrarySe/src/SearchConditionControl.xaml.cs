@@ -760,7 +760,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl
                     else if (type == typeof(List<string>))
                     {
                         //List型のコントロール
-                        this.ListValue = _conditionList[this.ListSelectedValue];
+                        this.ListValue = _eventList.ContainsKey(this._targetValue) ? this._listValue : _conditionList[this._targetValue];
                         // A value not in the list falls back to the first item, per the
                         // ListSelectedValue setter.
                         this.ListSelectedValue = (string)value;
