@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <summary>
         /// timer
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>
         /// equipment
@@ -72,8 +72,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             APLog.Print("Nd400",
                         APLog.LogLevel.Debug,
                         "CameraIrisComponentHd600.Open()");
-            // The timer is static and shared by all instances, so this stops repeats from any
-            // instance.
+            // The timer belongs to this instance, so this stops only this instance's repeat.
             StopTimer();
 
             // Kept in a field so each timer tick can post it again.
