@@ -22,11 +22,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private int _fourPtzNo;
         private Collection<CameraModel> _cameraModels = new Collection<CameraModel>();
         /// <summary>
-        /// These two fields are static, so _args and _timer are shared by every instance of this
-        /// class, not held per recorder.
+        /// These two fields are per instance, so _args and _timer are held per recorder, not
+        /// shared by every instance of this class.
         /// </summary>
-        private static string[] _args;
-        private static System.Timers.Timer _timer;
+        private string[] _args;
+        private System.Timers.Timer _timer;
         private Nd400Component _equipment;	// 機器コンポーネント
         private const string COMMAND_NAME = "CameraPanTilt";
 
