@@ -15,7 +15,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <summary>ND400機器情報</summary>
         private Nd400Component _equipment;
         /// <summary>cgiパラメータ</summary>
-        private static string[] _args;
+        private string[] _args;
         /// <summary>コマンド名</summary>
         private const string COMMAND_NAME = "CameraPanTilt";
         /// <summary>機器通信結果</summary>
@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <summary>cgi送信間隔[ms]</summary>
         private int _interval = 1000;
         /// <summary>カメラ制御タイミング</summary>
-        private static System.Timers.Timer _timer = null;
+        private System.Timers.Timer _timer = null;
         /// <summary>通信cgi名</summary>
         private string _cgiName = "Pt_End_Cgi";
 
@@ -54,9 +54,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             // タイマー停止
             StopTimer();
 
-            // _args and _timer are static, so they are shared by every instance of this class.
-            // Starting a move on one instance replaces the command that the timer of any other
-            // instance resends.
+            // _args and _timer are per instance, so starting a move on one instance leaves the
+            // repeat of any other instance alone.
             _args = new string[3];
 
             _args[0] = Convert.ToString(chNo);
