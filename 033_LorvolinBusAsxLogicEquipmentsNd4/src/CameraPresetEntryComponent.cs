@@ -107,7 +107,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                                               _equipment.Authentication,
                                               out error);
 
-            // The result is set to Ok after the post, and is not derived from the error value.
+            // A nonzero error value gives null, the same as an unresolved direct camera.
+            if (0 != error)
+            {
+                return null;
+            }
+
+            // The result is set to Ok only when the post reported no error.
             PresetEntryInfoCommon info = new PresetEntryInfoCommon();
             info.Result = PresetEntryResult.Ok;
 
