@@ -28,7 +28,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <summary>カメラズーム用CGI名</summary>
         private string _cgiName = "Zoom_End_Cgi";
         /// <summary>カメラズーム用Timer</summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         /// <summary>エラー番号</summary>
         private int _error;
 
