@@ -18,10 +18,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private string[] _args;
 
         /// <summary>
-        /// Static, so every instance shares one repeat timer: starting a zoom on one instance
-        /// discards a repeat running on another, and End on any instance sees it.
+        /// Per instance, so a zoom on one instance leaves the repeat of another alone.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
+
+        /// <summary>
+        /// Guards this instance's timer between the zoom calls and its ticks.
+        /// </summary>
+        private readonly object _timerLock = new object();
 
         private Nd400Component _equipment;
         private const string COMMAND_NAME = "CameraZoom";
@@ -147,22 +151,25 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                _equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password,
                _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult,
                _cgiName, _equipment.Uid, _args, _equipment.SslFlag, _equipment.Authentication, out _error);
-            _timer = new System.Timers.Timer();
-            _timer.Elapsed += new ElapsedEventHandler(ZoomClock);
-            _timer.Interval = _interval;
-            // AutoReset is false so the next tick is armed only after the send in ZoomClock
-            // returns.
-            _timer.AutoReset = false;
-            _timer.Enabled = true;
+            lock (_timerLock)
+            {
+                _timer = new System.Timers.Timer();
+                _timer.Elapsed += new ElapsedEventHandler(ZoomClock);
+                _timer.Interval = _interval;
+                // AutoReset is false so the next tick is armed only after the send in ZoomClock
+                // returns.
+                _timer.AutoReset = false;
+                _timer.Enabled = true;
+            }
         }
 
         private void ZoomClock(object sender, ElapsedEventArgs e)
         {
             // Shares the lock with StopTimer, so a tick either finishes its send or sees the timer
-            // already cleared and sends nothing.
-            lock (this)
+            // already cleared or replaced and sends nothing.
+            lock (_timerLock)
             {
-                if (_timer != null)
+                if (_timer != null && ReferenceEquals(sender, _timer))
                 {
                     FW.APLogLib.APLog.Print("Nd400", FW.APLogLib.APLog.LogLevel.DEBUG, "CameraZoomComponentHd600.ZoomClock() cgi=" + _cgiName);
                     ControlCgiSender.PostEquipmentCgi(
@@ -178,7 +185,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
         private void StopTimer()
         {
-            lock (this)
+            lock (_timerLock)
             {
                 if (_timer != null)
                 {
