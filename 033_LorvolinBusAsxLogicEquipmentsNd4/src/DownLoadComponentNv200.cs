@@ -1231,12 +1231,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // Errors outside the per-attempt handler go to the application-wide handler.
                 ExceptionManager.Instance.ThrowException(ex);
             }
-
-            // Releases the UID taken at the start so the recorder does not keep the session.
-            if(_equipment.Security)
+            finally
             {
-                //ログオフ
-                RecorderLogOnCgiSender.ReleaseRecorderUId(_equipment.HostName, _equipment.HttpPort, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, strLogOnUid, _equipment.SslFlag);
+                // Releases the UID taken at the start so the recorder does not keep the session.
+                if(_equipment.Security)
+                {
+                    //ログオフ
+                    RecorderLogOnCgiSender.ReleaseRecorderUId(_equipment.HostName, _equipment.HttpPort, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, strLogOnUid, _equipment.SslFlag);
+                }
             }
 
             return downloadFinalStatus;
