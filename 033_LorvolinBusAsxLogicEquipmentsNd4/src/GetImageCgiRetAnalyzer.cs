@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     // A null body throws here; it is caught and logged, and null is returned.
                     mem = new MemoryStream(aryHttpBody);
                     // GDI+ expects the stream behind a Bitmap to stay open for the Bitmap's
-                    // lifetime; it is closed in the finally below.
+                    // lifetime; it is closed in the finally below only when decoding fails.
                     oImage = new Bitmap(mem);
                 }
                 catch (Exception ex)
@@ -49,9 +49,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 }
                 finally
                 {
-                    if (mem != null)
+                    if (mem != null && oImage == null)
                     {
-                        // Close also runs on failure, so no stream is left open.
+                        // Close runs only on failure; on success the stream stays with the Bitmap.
                         mem.Close();
                         mem = null;
                     }
