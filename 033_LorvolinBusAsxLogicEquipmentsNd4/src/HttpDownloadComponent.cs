@@ -62,8 +62,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // "A_B_C_D_E.ext" gives "C_D_E.ext" with "A_B" as the prefix. With fewer than
                 // three underscores, next ends at -1 and the whole name is used.
                 int next = s.LastIndexOf("_");
-                next = s.LastIndexOf("_", next - 1);
-                next = s.LastIndexOf("_", next - 1);
+                if (next > 0) next = s.LastIndexOf("_", next - 1);
+                if (next > 0) next = s.LastIndexOf("_", next - 1);
                 // next is 0 when the name starts with an underscore, so a name like "_a_b_c.x" is
                 // kept whole rather than split into an empty prefix.
                 if (next > 0)
