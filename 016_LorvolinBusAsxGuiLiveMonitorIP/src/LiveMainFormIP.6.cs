@@ -176,8 +176,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         }
 
         /// <summary>
-        /// The try covers only the BeginInvoke call, so an exception thrown later inside the
-        /// delegate is not caught here.
+        /// The outer try covers the BeginInvoke call, and the delegate has its own.
         /// </summary>
         public void SvVideoClearNtyEvent(SvVideoClearNtyData data)
         {
@@ -185,6 +184,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 this.BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     APLog.Print("TRACE", APLog.LogLevel.INFO, "[WCF] SvVideoClearNtyEvent() ");
                     APLog.Print("WCF   ←", APLog.LogLevel.INFO, MethodBase.GetCurrentMethod().Name + " START");
 
@@ -220,6 +221,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     }
 
                     APLog.Print("WCF   　", APLog.LogLevel.INFO, MethodBase.GetCurrentMethod().Name + " END");
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] SvVideoClearNtyEvent()" + ex.Message);
+                    }
                 }));
             }
             catch (Exception ex)
