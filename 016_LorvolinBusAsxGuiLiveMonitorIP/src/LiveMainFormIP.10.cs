@@ -698,15 +698,22 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             try
             {
-                // The try block only covers queuing the call. An exception thrown inside the
-                // queued action happens later on the UI thread and is not caught here.
+                // This try covers queuing the call. The queued action runs later on the UI thread
+                // and has its own.
                 BeginInvoke(new Action(() =>
                 {
+                    try
+                    {
                     APLog.Print("WCF   ←", APLog.LogLevel.Trace, MethodBase.GetCurrentMethod().Name + " START");
 
                     uiaImageArea.SetCipherKey(data.selectArea, data.cameraId, data.cipherKey);
 
                     APLog.Print("WCF   \u3000", APLog.LogLevel.Trace, MethodBase.GetCurrentMethod().Name + " END");
+                    }
+                    catch (Exception err)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SvSetCipherKeyNtyEvent()" + err.Message);
+                    }
                 }));
             }
             catch (Exception err)
