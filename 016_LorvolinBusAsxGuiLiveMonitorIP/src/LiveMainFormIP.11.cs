@@ -38,7 +38,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                       {
                           ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
                           nty.enabledFlag = false;
-                          client.ClFormEnableSetNty(nty);
+                          try
+                          {
+                              client.ClFormEnableSetNty(nty);
+                          }
+                          catch (Exception ex)
+                          {
+                              APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] ThreadSaveSnapshot()" + ex.Message);
+                          }
                       }
                   });
             mgr.Start();
@@ -64,7 +71,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                {
                                    ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
                                    nty.enabledFlag = true;
-                                   client.ClFormEnableSetNty(nty);
+                                   try
+                                   {
+                                       client.ClFormEnableSetNty(nty);
+                                   }
+                                   catch (Exception ex)
+                                   {
+                                       APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] ThreadSaveSnapshot()" + ex.Message);
+                                   }
                                }
                            });
                      mgr2.Start();
@@ -84,7 +98,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                       {
                           ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
                           nty.enabledFlag = false;
-                          client.ClFormEnableSetNty(nty);
+                          try
+                          {
+                              client.ClFormEnableSetNty(nty);
+                          }
+                          catch (Exception ex)
+                          {
+                              APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] msgTimerstillErrorMessage_Tick()" + ex.Message);
+                          }
                       }
                   });
             mgr.Start();
@@ -102,7 +123,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                {
                                    ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
                                    nty.enabledFlag = true;
-                                   client.ClFormEnableSetNty(nty);
+                                   try
+                                   {
+                                       client.ClFormEnableSetNty(nty);
+                                   }
+                                   catch (Exception ex)
+                                   {
+                                       APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] msgTimerstillErrorMessage_Tick()" + ex.Message);
+                                   }
                                }
                            });
                      mgr2.Start();
@@ -126,7 +154,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                              {
                                  ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
                                  nty.enabledFlag = false;
-                                 client.ClFormEnableSetNty(nty);
+                                 try
+                                 {
+                                     client.ClFormEnableSetNty(nty);
+                                 }
+                                 catch (Exception ex)
+                                 {
+                                     APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] ThreadPrint()" + ex.Message);
+                                 }
                              }
                          });
                    mgr.Start();
@@ -144,7 +179,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                       {
                                           ClFormEnableSetNtyData nty = new ClFormEnableSetNtyData();
                                           nty.enabledFlag = true;
-                                          client.ClFormEnableSetNty(nty);
+                                          try
+                                          {
+                                              client.ClFormEnableSetNty(nty);
+                                          }
+                                          catch (Exception ex)
+                                          {
+                                              APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] ThreadPrint()" + ex.Message);
+                                          }
                                       }
                                   });
                             mgr2.Start();
@@ -200,7 +242,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         nty.Param = 0;
                         foreach (IClient client in ServerImpl.Clients)
                         {
-                            client.ClPopupNty(nty);
+                            try
+                            {
+                                client.ClPopupNty(nty);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] uiaImageArea_DragAndZoom()" + ex.Message);
+                            }
                         }
                  }
                  );
@@ -232,7 +281,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 nty.Param = 0;
                 foreach (IClient client in ServerImpl.Clients)
                 {
-                    client.ClPopupNty(nty);
+                    try
+                    {
+                        client.ClPopupNty(nty);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] uiaImageArea_FixedDragAndZoom()" + ex.Message);
+                    }
                 }
             }
             );
@@ -435,7 +491,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                          nty.selectPositon = uiaImageArea.SelectPositon;
                          foreach (IClient client in ServerImpl.Clients)
                          {
-                             client.ClAreaSelectNty(nty);
+                             try
+                             {
+                                 client.ClAreaSelectNty(nty);
+                             }
+                             catch (Exception ex)
+                             {
+                                 APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] uiaImageArea_AreaClick()" + ex.Message);
+                             }
                          }
                      }
                      );
