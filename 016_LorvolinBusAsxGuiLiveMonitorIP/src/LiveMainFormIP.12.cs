@@ -58,7 +58,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // thread so the menu setup below does not wait on those calls.
                 foreach (IClient iClient in ServerImpl.Clients)  // バインディング取得
                 {
-                    iClient.ClForcusCamExistChkNty(clForcusCamExistChkNtyData);
+                    try
+                    {
+                        iClient.ClForcusCamExistChkNty(clForcusCamExistChkNtyData);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnImageArea_Opening()" + ex.Message);
+                    }
                 }
                 this.BeginInvoke((MethodInvoker)(() =>
                 {
@@ -112,7 +119,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     foreach (IClient listener in ServerImpl.Clients)  // バインディング取得
                     {
-                        listener.ClFlgDownloadNty();
+                        try
+                        {
+                            listener.ClFlgDownloadNty();
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnImageArea_Opening()" + ex.Message);
+                        }
                     }
                 });
                 // This runs on its own thread like the focus notification, so opening the menu
@@ -872,7 +886,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         ClFormEnableSetNtyData clFormEnableSetData = new ClFormEnableSetNtyData();
                         clFormEnableSetData.enabledFlag = false;
-                        listener.ClFormEnableSetNty(clFormEnableSetData);
+                        try
+                        {
+                            listener.ClFormEnableSetNty(clFormEnableSetData);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnStillPicturePreservation_Click()" + ex.Message);
+                        }
                     }
                 });
                 downloadflg_Notice.Start();
@@ -1000,7 +1021,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // 画面を操作可設定メッセージ
                         clFormEnableSetData = new ClFormEnableSetNtyData();
                         clFormEnableSetData.enabledFlag = true;
-                        listener.ClFormEnableSetNty(clFormEnableSetData);
+                        try
+                        {
+                            listener.ClFormEnableSetNty(clFormEnableSetData);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnStillPicturePreservation_Click()" + ex.Message);
+                        }
                     }
                 });
                 downloadflg_Notice2.Start();
