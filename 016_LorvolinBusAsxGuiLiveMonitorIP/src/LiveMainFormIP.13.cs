@@ -61,7 +61,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             ClFormEnableSetNtyData cdata = new ClFormEnableSetNtyData();
                             cdata.enabledFlag = false;
-                            set.ClFormEnableSetNty(cdata);
+                            try
+                            {
+                                set.ClFormEnableSetNty(cdata);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnPrint_Click()" + ex.Message);
+                            }
                         }
                     }));
 
@@ -105,7 +112,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             ClFormEnableSetNtyData cdata = new ClFormEnableSetNtyData();
                             cdata.enabledFlag = true;
-                            set.ClFormEnableSetNty(cdata);
+                            try
+                            {
+                                set.ClFormEnableSetNty(cdata);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnPrint_Click()" + ex.Message);
+                            }
                         }
                     }));
 
@@ -438,7 +452,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // UI thread, so slow clients do not freeze the form.
                 foreach (IClient set in ServerImpl.Clients)
                 {
-                    set.ClDownloadNty(nData);
+                    try
+                    {
+                        set.ClDownloadNty(nData);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnDownload_Click()" + ex.Message);
+                    }
                 }
 
                 // The worker may not touch controls, so the cursor is restored through BeginInvoke
@@ -484,7 +505,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                 foreach (IClient set in ServerImpl.Clients)
                 {
-                    set.ClDownloadNty(nData);
+                    try
+                    {
+                        set.ClDownloadNty(nData);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnQuickDownload_Click()" + ex.Message);
+                    }
                 }
 
                 this.BeginInvoke((Action)(() =>
@@ -534,7 +562,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         nData.downloadType = ClDownloadNtyData.DownloadType.Quick;
                         foreach (IClient set in ServerImpl.Clients)
                         {
-                            set.ClDownloadNty(nData);
+                            try
+                            {
+                                set.ClDownloadNty(nData);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnQuickDownloadAll_Click()" + ex.Message);
+                            }
                         }
                     }
                 }
@@ -564,7 +599,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     foreach (IClient set in ServerImpl.Clients)
                     {
-                        set.ClAreaClearNty();
+                        try
+                        {
+                            set.ClAreaClearNty();
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnClear_Click()" + ex.Message);
+                        }
                     }
                 }));
 
@@ -696,7 +738,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // tracking.
             foreach (IClient set in ServerImpl.Clients)
             {
-                set.ClFaceTrackStartNty();
+                try
+                {
+                    set.ClFaceTrackStartNty();
+                }
+                catch (Exception ex)
+                {
+                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] cmnFaceImageSelect_Click()" + ex.Message);
+                }
             }
             this.uiaImageArea.StartFaceTrack();
 
@@ -834,7 +883,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         foreach (IClient set in ServerImpl.Clients)
                         {
-                            set.ClMainExitNty();
+                            try
+                            {
+                                set.ClMainExitNty();
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] LiveMainFormIP_KeyDown()" + ex.Message);
+                            }
                         }
                     }));
 
@@ -844,7 +900,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     foreach (IClient set in ServerImpl.Clients)
                     {
-                        set.ClLiveCloseNty();
+                        try
+                        {
+                            set.ClLiveCloseNty();
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] LiveMainFormIP_KeyDown()" + ex.Message);
+                        }
                     }
                 }
                 e.Handled = true;
@@ -923,7 +986,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 nData.GroupNo = item.GroupSeq;
                 foreach (IClient set in ServerImpl.Clients)
                 {
-                    set.ClGroupChangeNty(nData);
+                    try
+                    {
+                        set.ClGroupChangeNty(nData);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] mnuGroupToolStripMenuItem_Click()" + ex.Message);
+                    }
                 }
             }
         }
