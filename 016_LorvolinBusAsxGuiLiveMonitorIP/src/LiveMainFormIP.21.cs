@@ -972,7 +972,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             ntyData.sendResult = sendResult;
                             foreach (Logic.WcfLiveIP.Client.IClient client in Logic.WcfLiveIP.Server.ServerImpl.Clients)
                             {
-                                client.ClJudgeContinueNty(ntyData);
+                                try
+                                {
+                                    client.ClJudgeContinueNty(ntyData);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] WndProc()" + ex.Message);
+                                }
                             }
                         });
                         m_thJudgeContinueNty.Start();
