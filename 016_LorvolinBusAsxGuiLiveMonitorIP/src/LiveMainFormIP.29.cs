@@ -153,9 +153,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             }
             catch (AbandonedMutexException exception)
             {
-                // An abandoned mutex is still acquired by this thread when WaitOne throws, yet
-                // false is returned, so callers that release only on true leave it held.
+                // An abandoned mutex is still acquired by this thread when WaitOne throws, so
+                // true is returned.
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Error, exception.ToString());
+                return true;
             }
             return false;
         }
