@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
             // 端末番号、取引番号、オペレータIDが0パディングされているので
             // 先頭0を除去しつつ、数字以外を置換
-            Regex rep = new Regex("[^*0-9]");
+            Regex rep = new Regex("[^0-9]");
 
             //店舗ID(5桁)レジ番号(3桁)取引番号(4桁)オペレータID(4桁)
             string storeID = rep.Replace(retModel.StoreID.PadLeft(5, '0'), "0");
