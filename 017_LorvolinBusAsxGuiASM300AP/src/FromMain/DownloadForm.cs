@@ -2298,6 +2298,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                 }
             }
 
+            // The closing handler does not run for this close, so the event-interface session is
+            // closed and unsubscribed here.
+            if (_evAPI != null)
+            {
+                _flagClosing = true;
+                _evAPI.evDownloadStatus -= EvApiControl_DownloadStatusEvent;
+                _evAPI.evError -= EvApiControl_ErrorEvent;
+                _evAPI.Close();
+            }
+
             // Removes the closing handler so the confirmation and burning checks are skipped for
             // this close.
             this.FormClosing -= this.DownloadForm_FormClosing;
