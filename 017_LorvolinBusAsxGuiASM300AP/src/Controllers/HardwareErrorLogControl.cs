@@ -153,11 +153,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                                 _operationContent.HardwareErrorLogListView.Items.Insert(insertCount, errorListViewItemViewModel);
                                 insertCount++;
                                 // Once the list exceeds the display limit, the oldest (bottom) row
-                                // is dropped and the rest of the batch is discarded.
+                                // is dropped; the rest of the batch is still processed.
                                 if (_operationContent.HardwareErrorLogListView.Items.Count > _maxDispHardwareErrorLog)
                                 {
                                     _operationContent.HardwareErrorLogListView.Items.RemoveAt(_operationContent.HardwareErrorLogListView.Items.Count - 1);
-                                    break;
                                 }
                             }
                             continue;
