@@ -167,13 +167,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         _operationContent.NetworkErrorLogListView.Items.Insert(index, errorLog);
                         index++;
                         // 最大表示数を超えたら
-                        if (_maxDispNetworkErrorLog < _operationContent.NetworkErrorLogListView.Items.Count + 1)
+                        if (_maxDispNetworkErrorLog < _operationContent.NetworkErrorLogListView.Items.Count)
                         {
-                            // After an insert fills the list to the display limit, the call drops
-                            // the bottom row and the loop ends, so the list stays within the
-                            // limit for each update.
+                            // After an insert takes the list past the display limit, the call
+                            // drops the bottom row, so the list keeps at most the limit; the rest
+                            // of the batch is still processed.
                             _operationContent.NetworkErrorLogListView.Items.RemoveAt(_operationContent.NetworkErrorLogListView.Items.Count - 1);      //001変更後
-                            break; //001追加
                         }
                     }
                 }
