@@ -530,6 +530,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP
             catch (AbandonedMutexException aex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Trace, aex.ToString());
+                return true;
             }
             return false;
         }
