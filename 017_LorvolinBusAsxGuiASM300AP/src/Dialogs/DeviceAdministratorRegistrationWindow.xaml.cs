@@ -217,9 +217,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             if (this._defaultRecorderList.Count > 0)
             {
                 // The default recorder account is taken the same way, from the first entry of the
-                // recorder list only.
+                // recorder list that reports Normal.
                 foreach (EquipmentSettingDataModel eq in _defaultRecorderList)
                 {
+                    if (eq.DeviceStatus != DeviceStatus.Normal)
+                    {
+                        continue;
+                    }
                     // CGI処理に成功したデバイスの名前とパスワードを取得する。
                     _defaultRecorderUserName = eq.UserName;
                     _defaultRecorderPass = eq.Password;
