@@ -814,7 +814,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         /// <summary>
         /// Unchecked bounds fall back to the recording summary range, _sumStartDateTime to
         /// _sumLastDateTime. A checked bound is the picker's date plus the hour and minute combo
-        /// values. SelectedDate.Value throws if no date is picked. This method always returns true.
+        /// values. It returns false when a checked picker has no date.
         /// </summary>
         private bool SetSearchDateTime()
         {
@@ -827,6 +827,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             if (FromCheckBox.IsChecked == true)
             {
+                if (!FromDatePicker.SelectedDate.HasValue)
+                {
+                    return false;
+                }
                 StartDateTime = FromDatePicker.SelectedDate.Value;
                 // SelectedValue is the integer "Value" column of the DataView row set up in
                 // SetComboBox.
@@ -838,6 +842,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             //検索終了時間取得
             if (ToCheckBox.IsChecked == true)
             {
+                if (!ToDatePicker.SelectedDate.HasValue)
+                {
+                    return false;
+                }
                 LastDateTime = ToDatePicker.SelectedDate.Value;
                 LastDateTime = LastDateTime.AddHours(Double.Parse(ToHourComboBox.SelectedValue.ToString()));
                 LastDateTime = LastDateTime.AddMinutes(Double.Parse(ToMinuteComboBox.SelectedValue.ToString()));
