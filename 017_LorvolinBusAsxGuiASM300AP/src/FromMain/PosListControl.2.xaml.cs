@@ -479,8 +479,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             SearchTitle_Click(null, null);
             // _maxHeight is the height left after SeparateGrid, PlayControlPanel and LogoPanel are
             // taken out. It is read from ActualHeight, so it only holds real numbers once layout
-            // has run. It can go negative if those panels are taller than the control.
+            // has run. It stops at 0 if those panels are taller than the control, since the
+            // splitter gives it to the list as its height.
             _maxHeight = this.ActualHeight - (SeparateGrid.ActualHeight + PlayControlPanel.ActualHeight + LogoPanel.ActualHeight);
+            if (_maxHeight < 0) _maxHeight = 0;
         }
 
         /// <summary>
