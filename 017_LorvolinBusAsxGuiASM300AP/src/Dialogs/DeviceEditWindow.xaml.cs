@@ -80,12 +80,6 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             _editMode = editMode;
             _selectedIndex = selectIndex;
             _eqModelList = eqModelList;
-            // The list item at selectIndex is read before the checked-item search below moves the
-            // selection, so the enabled state of the controls follows the item the caller passed
-            // in, not the first checked one.
-            var selectDataModel = eqModelList[selectIndex];
-
-            InitialWindowControl(editMode, selectDataModel);
 
             // Edits go only into this copy. The caller's list is replaced by the copy only on OK,
             // so Cancel leaves the caller's items unchanged. Objects listed after the shallow-copy
@@ -127,6 +121,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             var edittargetendDataModel = eqModelList.Where(prm => prm.IsChecked == true).DefaultIfEmpty(null).Last();
             _edittargetendindex = eqModelList.IndexOf(edittargetendDataModel);
 
+            // The enabled state of the controls follows the item shown, after the checked-item
+            // search above has moved the selection.
+            InitialWindowControl(editMode, eqModelList[selectIndex]);
             this.SetData(eqModelList[selectIndex]);
             this.SetControlDisplay();
 
