@@ -428,6 +428,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// </summary>
         private void btnTimelineInit_Click(object sender, RoutedEventArgs e)
         {
+            //ユーザー情報の取得
+            OperationDataModel.UserDataModel data = null;
+            ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref data);
+            if (data.AdminFlag == (int)AsmDef.EquipmentAdminFlag.IsUser)
+            {
+                MessageBox.Show(Properties.Resources.COMMON_0008, Properties.Resources.COMMON_0006, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
+            }
+
             MessageBoxResult result = MessageBox.Show(Properties.SettingMessageResource.COM_MSG_TEXT_INIT_TIMELINE_INFO, Properties.Resources.COMMON_0005, MessageBoxButton.OKCancel, MessageBoxImage.Question);
             if (result != MessageBoxResult.OK)
             {
