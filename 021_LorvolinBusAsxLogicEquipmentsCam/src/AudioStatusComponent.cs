@@ -142,6 +142,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 				{
 					APLog.Print("Camera4K2K", APLog.LogLevel.Info, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex);
 					ExceptionManager.Instance.ThrowException(ex);
+					Thread.Sleep(50);
 				}
 			}
 			APLog.Print("Camera4K2K", APLog.LogLevel.Info, "AudioStatusComponent.SendStatusThread() End ip=" + this._equipment.HostName);
