@@ -253,9 +253,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 catch (System.Exception ex)
                 {
                     APLog.Print("CameraH265", APLog.LogLevel.TRACE, "LogOnRetry.SendStatusThread() ★Exception ex=" + ex.ToString());
-                    // The exception is reported and the loop continues without the 50 ms sleep, so
-                    // a fault that repeats is retried at once.
+                    // The exception is reported and the loop continues after the same 50 ms sleep,
+                    // so a fault that repeats does not spin the loop.
                     ExceptionManager.Instance.ThrowException(ex);
+                    Thread.Sleep(SLEEP_INTERVAL);
                 }
             }
 
