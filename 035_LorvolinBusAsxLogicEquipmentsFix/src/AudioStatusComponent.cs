@@ -186,6 +186,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
                     // The loop does not exit after this handler, so polling goes on after the
                     // exception has been reported.
                     ExceptionManager.Instance.ThrowException(ex);
+                    Thread.Sleep(SLEEP_INTERVAL);
                 }
             }
             APLog.Print("FixedCamera", APLog.LogLevel.Debug1, "AudioStatusComponent.SendStatusThread() End ip=" + _equipment.HostName);
