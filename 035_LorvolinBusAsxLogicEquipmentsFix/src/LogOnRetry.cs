@@ -277,6 +277,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 					// itself throws out of the thread.
 					APLog.Print("FixedCamera", APLog.LogLevel.INFO, "LogOnRetry.SendStatusThread() ★Exception ex=" + ex.ToString());
 					ExceptionManager.Instance.ThrowException(ex);
+					Thread.Sleep(SLEEP_INTERVAL);
 				}
 			}
 
