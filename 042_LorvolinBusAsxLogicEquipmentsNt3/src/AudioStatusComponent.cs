@@ -262,6 +262,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     APLog.Print("Nt304", APLog.LogLevel.DETAIL, "AudioStatusComponent.SendStatusThread() ex=" + e.ToString());
                     //例外を投げる
                     Lorvolin.Bus.Asx.FW.Exceptions.ExceptionManager.Instance.ThrowException(e);
+                    Thread.Sleep(SLEEP_INTERVAL);
                 }
             }
             APLog.Print("Nt304", APLog.LogLevel.DETAIL, "AudioStatusComponent.SendStatusThread() End");
