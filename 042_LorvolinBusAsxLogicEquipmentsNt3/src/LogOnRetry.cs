@@ -246,8 +246,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 							break;
 						}
 					}
-					// If an exception is thrown the sleep is skipped, so a failure that repeats on
-					// every pass makes the loop spin without delay.
+					// The catch path sleeps for the same interval.
 					Thread.Sleep(SLEEP_INTERVAL);
 				}
 				catch (Exception ex)
@@ -256,6 +255,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
 					//例外通知(スレッド内は最上位の為、ここで例外通知を行う)
 					ExceptionManager.Instance.ThrowException(ex);
+					Thread.Sleep(SLEEP_INTERVAL);
 				}
 			}
             APLog.Print("Nt304", APLog.LogLevel.VERBOSE, "LogOnRetry.SendStatusThread() End ip=" + this._equipment.HostName);
