@@ -226,6 +226,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                     APLog.Print("Np1000", APLog.LogLevel.Debug, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
                     // 重大な失敗を発生させる(エラーの記録、システム固有エラーの通知、業務継続不能による強制終了)
                     ExceptionManager.Instance.ThrowException(ex);
+                    Thread.Sleep(SLEEP_INTERVAL);
                 }
             }
             APLog.Print("Np1000", APLog.LogLevel.Debug, "AudioStatusComponent.SendStatusThread() End" + " ip=" + _equipment.HostName);
