@@ -261,9 +261,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				catch ( Exception exception )
 				{
 					APLog.Print(Np1000Component.LOGGER_NAME, APLog.LogLevel.Info, "LogOnRetry.SendStatusThread() ★Exception ex=" + exception.ToString());
-					// If this returns instead of throwing, the loop goes round again without
-					// sleeping.
+					// If this returns instead of throwing, the loop goes round again after the
+					// usual sleep.
 					ExceptionManager.Instance.ThrowException( exception );
+					Thread.Sleep( SLEEP_INTERVAL );
 				}
 			}
 
