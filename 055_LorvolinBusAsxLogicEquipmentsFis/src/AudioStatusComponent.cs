@@ -194,6 +194,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				{
 					APLog.Print("FishEyeCamera", APLog.LogLevel.DEBUG, $"AudioStatusComponent.SendStatusThread() ★Exception ex={ex.ToString()}");
 					ExceptionManager.Instance.ThrowException(ex);
+					Thread.Sleep(SLEEP_INTERVAL);
 				}
 			}
 
