@@ -300,6 +300,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                 {
                     APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LogOnRetry.SendStatusThread() ★Exception ex=" + e.ToString());
                     Lorvolin.Bus.Asx.FW.Exceptions.ExceptionManager.Instance.ThrowException(e);
+                    Thread.Sleep(SLEEP_INTERVAL);
                 }
             }
 
