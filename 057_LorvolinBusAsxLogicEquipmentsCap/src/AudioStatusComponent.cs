@@ -232,6 +232,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 					// The exception is passed on and the loop carries on; nothing in this loop
 					// stops it after an error.
 					ExceptionManager.Instance.ThrowException(ex);
+					Thread.Sleep(SLEEP_INTERVAL);
 				}
 			}
 
