@@ -293,6 +293,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 
                     //例外を発生させてダイアログ表示させる
                     ExceptionManager.Instance.ThrowException(ex);
+                    System.Threading.Thread.Sleep(SLEEP_INTERVAL);
                 }
             } while (true);
             // Logs the host when the worker exits.
