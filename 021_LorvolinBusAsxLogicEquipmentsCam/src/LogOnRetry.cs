@@ -316,6 +316,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                                 APLog.LogLevel.L3_INFORM,
                                 "LogOnRetry.SendStatusThread() リトライログイン終了 結果=エラー"
                                 );
+                            Thread.Sleep(SLEEP_INTERVAL);
+                            continue;
                         }
 
 
