@@ -199,6 +199,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 						else
 						{
 							APLog.Print("FixedCamera", APLog.LogLevel.INFO, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=エラー");
+							Thread.Sleep(SLEEP_INTERVAL);
+							continue;
 						}
 
 						// 停止要求あったら終了
