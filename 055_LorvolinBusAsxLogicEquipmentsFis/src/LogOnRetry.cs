@@ -228,8 +228,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                             result.Result = LogOnResult.Timeout;    // 機器の状態を確認して下さいエラー
                         }
 
-                        // The null branch only logs; a null result from SendCgi would throw at the
-                        // switch below and be handled by the catch.
+                        // A null result from SendCgi is logged and the attempt is skipped until the
+                        // next retry.
                         if (result != null)
                         {
                             APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=" + result.Result.ToString());
@@ -237,6 +237,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                         else
                         {
                             APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=エラー");
+                            Thread.Sleep(SLEEP_INTERVAL);
+                            continue;
                         }
 
                         // 停止要求の場合
