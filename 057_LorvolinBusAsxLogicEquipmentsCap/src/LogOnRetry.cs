@@ -203,9 +203,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                         }
                                                 
 
-                        // The null check is for logging only; the switch below dereferences result
-                        // anyway.
+                        // A null result is logged and the attempt is skipped until the next retry.
                         APLog.Print("CapabilityCamera", APLog.LogLevel.RunLevel, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=" + (result == null ? "エラー" : result.Result.ToString()));
+                        if (result == null)
+                        {
+                            System.Threading.Thread.Sleep(SLEEP_INTERVAL);
+                            continue;
+                        }
 
                         //停止要求がある場合、ループを抜ける
                         if (_threadStopFlag)
