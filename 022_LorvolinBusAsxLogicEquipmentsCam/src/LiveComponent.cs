@@ -3464,13 +3464,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                     int shareMemAreaNo = areaNoToShareMemAreaNo(procNo, (int)ax.Tag);
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, shareMemAreaNo, int.Parse(_equipment.LogOnInfo.Uid));
                 }
-
-                ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
                 APLog.Print("CameraH265", APLog.LogLevel.API, "LiveComponent.CameraLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
+            }
+            finally
+            {
+                ReleaseMutex(memMutex);
             }
         }
 
