@@ -1842,13 +1842,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 															shareMemAreaNo,
 															(long)(int.Parse(encoderInfo.LogOnInfo.Uid)));
 				}
-
-				ReleaseMutex(memMutex);
 			}
 			catch (Exception ex)
 			{
 				APLog.Print("CapabilityCamera", APLog.LogLevel.Debug, "LiveComponent.CameraLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
 				ExceptionManager.Instance.ThrowException(ex);
+			}
+			finally
+			{
+				ReleaseMutex(memMutex);
 			}
 		}
 
