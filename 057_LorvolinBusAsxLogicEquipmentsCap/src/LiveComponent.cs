@@ -3326,14 +3326,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, shareMemAreaNo, int.Parse(this._equipment.LogOnInfo.Uid));
 
                 }
-
-                //mutex開放
-                ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
                 APLog.Print("CapabilityCamera", APLog.LogLevel.DEBUG, "LiveComponent.CameraLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
+            }
+            finally
+            {
+                //mutex開放
+                ReleaseMutex(memMutex);
             }
         }
 
