@@ -975,13 +975,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 
 
                                         // A rule that crosses the new year, e.g. start 10 and end
-                                        // 3, is unrolled by adding 12 to the end month and the
-                                        // current month, giving start 10, end 15, current
-                                        // month+12.
+                                        // 3, is unrolled by adding 12 to the end month, and to the
+                                        // current month when it is before the start month, giving
+                                        // start 10, end 15, November 11 and January 13.
                                         if (timeStartMon > timeEndMon)
                                         {
                                             timeEndMon += 12;
-                                            currentMon += 12;
+                                            if (currentMon < timeStartMon)
+                                            {
+                                                currentMon += 12;
+                                            }
                                         }
 
                                         // Months strictly between start and end count as summer
