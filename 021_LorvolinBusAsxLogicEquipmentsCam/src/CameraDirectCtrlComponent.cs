@@ -27,12 +27,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         /// <summary>
         /// ダイレクト制御Timer
         /// </summary>
-        private static System.Timers.Timer _timer = null;
+        private System.Timers.Timer _timer = null;
 
         /// <summary>
         /// CGI引数
         /// </summary>
-        private static string[] _args = null;
+        private string[] _args = null;
 
         /// <summary>
         /// 機器を保持するメンバ変数
@@ -140,8 +140,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
             //CGI送信を一定間隔で行うためのTimerを作成しスタートする
             //二重システムでTimerの制御を守るためにTimer親を呼び出す
             StopTimer();
-            // _args and _timer are static, so the last Start from any instance sets what every
-            // repeat sends.
+            // _args and _timer belong to this instance, so the last Start on this camera sets what
+            // its repeat sends.
             _args = new string[3];
             _args[0] = Convert.ToString(dPan, null);
             _args[1] = Convert.ToString(dTilt, null);
@@ -251,8 +251,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         /// <param name="e">DirectCtrlClock 間隔 : 1000 (msec)</param>
         private void DirectCtrlClock(object sender, System.Timers.ElapsedEventArgs e)
         {
-            // This locks on the instance while _timer is static, so two instances do not exclude
-            // each other.
             lock (this)
             {// タイマー停止からハンドラの動作が呼ばれる可能性があるので
                 //　lockする
