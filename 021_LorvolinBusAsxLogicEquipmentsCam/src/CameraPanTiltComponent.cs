@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         /// <summary>
         /// 引数格納用
         /// </summary>
-        private static String[] _args;
+        private String[] _args;
 
         /// <summary>
         /// コンストラクタ
@@ -81,8 +81,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
             //カメラ制御を実行する前に、CECが動作していたら停止する
             StopTimer();
 
-            // _args is static and is read again by every timer tick, so it must be fully rebuilt
-            // before TimerStart. The ch and stream suffix is appended to the last element.
+            // _args is read again by every timer tick, so it must be fully rebuilt before
+            // TimerStart. The ch and stream suffix is appended to the last element.
             _args = new String[2];
             _args[0] = Convert.ToString(ChangeCoordinatesPan(coordinatesX));
             _args[1] = Convert.ToString(ChangeCoordinatesTilt(coordinatesY));
@@ -605,8 +605,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
                 return;
             }
 
-            // This overwrites the static _args. Calling it while a move is repeating changes what
-            // the next tick sends.
+            // A move that is still repeating is stopped first, so its next tick does not send
+            // these arguments.
+            StopTimer();
             _args = new String[5];
             _args[0] = Convert.ToString(sx);                // ドラッグ開始座標X
             _args[1] = Convert.ToString(sy);                // ドラッグ開始座標Y
