@@ -18,10 +18,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 		private string[] _args;
 
 		/// <summary>
-		/// The timer is static, so all instances share one repeat; a zoom on one camera stops any
-		/// repeat running for another.
+		/// The timer belongs to this instance, so a zoom on one camera leaves the repeat of another
+		/// running.
 		/// </summary>
-		private static System.Timers.Timer _timer;
+		private System.Timers.Timer _timer;
 
 		private Camera4K2KComponent _equipment;
 
@@ -88,7 +88,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 			{
 				return;
 			}
-			if (CameraZoomComponent._timer == null)
+			if (this._timer == null)
 			{
 				return;
 			}
@@ -101,13 +101,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 			ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._args, this._equipment.SslFlag, this._equipment.Authentication);
 			lock (this)
 			{
-				CameraZoomComponent._timer = new System.Timers.Timer();
-				CameraZoomComponent._timer.Elapsed += new ElapsedEventHandler(this.ZoomClock);
-				CameraZoomComponent._timer.Interval = (double)this._interval;
+				this._timer = new System.Timers.Timer();
+				this._timer.Elapsed += new ElapsedEventHandler(this.ZoomClock);
+				this._timer.Interval = (double)this._interval;
 				// AutoReset is off and ZoomClock re-enables the timer after each post, so a slow
 				// post cannot overlap the next tick.
-				CameraZoomComponent._timer.AutoReset = false;
-				CameraZoomComponent._timer.Enabled = true;
+				this._timer.AutoReset = false;
+				this._timer.Enabled = true;
 			}
 		}
 
@@ -117,11 +117,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 			{
 				// A null timer means StopTimer ran while this tick waited on the lock; the tick
 				// then posts nothing.
-				if (CameraZoomComponent._timer != null)
+				if (this._timer != null)
 				{
 					APLog.Print("Camera4K2K", APLog.LogLevel.Info, "CameraZoomComponent.ZoomClock() cgi=" + this._cgiName);
 					ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._args, this._equipment.SslFlag, this._equipment.Authentication);
-					CameraZoomComponent._timer.Enabled = true;
+					this._timer.Enabled = true;
 				}
 			}
 		}
@@ -130,10 +130,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 		{
 			lock (this)
 			{
-				if (CameraZoomComponent._timer != null)
+				if (this._timer != null)
 				{
-					CameraZoomComponent._timer.Dispose();
-					CameraZoomComponent._timer = null;
+					this._timer.Dispose();
+					this._timer = null;
 				}
 			}
 		}
