@@ -14,13 +14,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 {
     /// <summary>
     /// Sends continuous pan, tilt and zoom moves to a camera and repeats the last command about
-    /// once a second until End is called. The timer and argument array are static, so every
-    /// instance shares one pending repeat.
+    /// once a second until End is called. Each instance has its own timer and argument array.
     /// </summary>
     public class CameraDirectCtrlComponent : ICameraDirectCtrl, ICommand
     {
-        private static Timer _timer = null;
-        private static string[] _args;
+        private Timer _timer = null;
+        private string[] _args;
         private CameraH265Component _equipment;
         private int _interval = 1000;
         private string _cgiName = "";
