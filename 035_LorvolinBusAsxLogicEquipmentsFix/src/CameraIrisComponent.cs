@@ -16,10 +16,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
 		private string _cgiName;
 		private string[] _args;
 		/// <summary>
-		/// The timer is static, so all instances share one timer. Starting the iris on one camera
-		/// stops the repeat running for any other camera.
+		/// Each instance has its own timer, so the iris repeat of one camera does not stop
+		/// another's.
 		/// </summary>
-		private static Timer _timer;
+		private Timer _timer;
 		/// <summary>
 		/// FixedCameraコンポーネント。
 		/// </summary>
