@@ -14,10 +14,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
         private String[] _args;
         private int _interval = 1000;
         /// <summary>
-        /// Static, so every CameraZoomComponent shares one timer, and starting a zoom on one camera
-        /// stops the repeat on any other.
+        /// Each CameraZoomComponent has its own timer, so a zoom on one camera leaves the repeat
+        /// on another running.
         /// </summary>
-        static Timer _timer;
+        Timer _timer;
         private FixedCameraComponent _equipment;
         private int _error;
 
