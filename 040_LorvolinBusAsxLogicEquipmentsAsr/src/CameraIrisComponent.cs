@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
         /// <summary>
 		/// 絞り制御タイマー
 		/// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
 
 		/// <summary>
 		///  コマンド名称
@@ -242,8 +242,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             // this instance.
             lock (this)
             {
-                // _timer is static, so all instances share it. A fresh timer replaces the field on
-                // each start, and only the current one is reached by StopTimer.
+                // A fresh timer replaces the field on each start, and only the current one is reached
+                // by StopTimer.
                 _timer = new System.Timers.Timer();
                 _timer.Elapsed += new ElapsedEventHandler(this.IrisClock);
                 _timer.Interval = this._interval;
