@@ -23,12 +23,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <summary>
         /// CGI実行タイマです。
         /// </summary>
-        private static System.Timers.Timer _timer = null;
+        private System.Timers.Timer _timer = null;
 
         /// <summary>
         /// カメラCGI発行の引数配列です。
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>
         /// カメラCGI名です。
@@ -239,9 +239,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             {
                 if (_timer != null)
                 {
-                    // The timer is static while the lock is taken on the instance, so instances
-                    // lock separately but share one timer. Disposing here also stops the repeats
-                    // started by any other instance.
                     _timer.Dispose();
                     _timer = null;
                     // Setting _error back to 0 means the first failure of the next movement is
