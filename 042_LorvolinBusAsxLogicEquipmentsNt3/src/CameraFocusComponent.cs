@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <summary>
         /// CGI実行タイマです。
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>
         /// NT304のクラスインスタンスです。
@@ -223,8 +223,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             {
                 if (_timer != null)
                 {
-                    // _timer is static but the lock is on the instance. Disposing it here ends
-                    // repeats for every CameraFocusComponent, not only this one.
                     _timer.Dispose();
                     _timer = null;
                     _error = 0;
