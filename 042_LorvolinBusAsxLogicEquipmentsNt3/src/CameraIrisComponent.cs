@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <summary>
         /// CGI実行タイマです。
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>
         /// NT304のクラスインスタンスです。
@@ -253,8 +253,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             {
                 if (_timer != null)
                 {
-                    // _timer is static, so every CameraIrisComponent shares it. Disposing it also
-                    // stops repeats that another instance started.
                     _timer.Dispose();
                     _timer = null;
                     _error = 0;
