@@ -21,15 +21,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// </summary>
         private string _cgiName;
         /// <summary>
-        /// Static, so every instance shares one argument set; the last move started on any channel
-        /// is what the timer sends.
+        /// The last move started on this instance is what its timer sends.
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         /// <summary>
-        /// Static and shared by all instances, so starting a move anywhere stops the repeat already
-        /// running elsewhere. Null means no move is being repeated.
+        /// Belongs to this instance. Null means no move is being repeated.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         private Nt304Component _equipment;
 
         /// <summary>
