@@ -30,11 +30,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <summary>
         /// CGI引数
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         /// <summary>
         /// 送信タイマ
         /// </summary>
-        private static Timer _timer;
+        private Timer _timer;
         /// <summary>
         /// Nt304コンポーネント
         /// </summary>
@@ -57,9 +57,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         /// <param name="equipment">[I] Nt304コンポーネント</param>
         public CameraPanTiltComponentGxe500(IEquipment equipment)
         {
-            // The cast requires an Nt304Component. The timer and argument array are static, so all
-            // instances share one repeating command; starting a move on one channel cancels the
-            // move on any other.
+            // The cast requires an Nt304Component.
             APLog.Print(Nt304Component.COMPO_NAME, APLog.LogLevel.DEBUG, "CameraPanTiltComponentGxe500.CameraPanTiltComponent()");
             this._equipment = (Nt304Component)equipment;
         }
