@@ -15,14 +15,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
     {
         private string _cgiName;
         /// <summary>
-        /// Per instance, unlike the static timer.
+        /// Per instance, like the timer.
         /// </summary>
         private string[] _args;
         /// <summary>
-        /// Static, so one zoom repeat runs at a time across all instances; starting a new zoom
-        /// stops the old one.
+        /// One zoom repeat runs at a time on this instance; starting a new zoom stops the old one.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         private Nt304Component _equipment;
 
         /// <summary>
