@@ -41,9 +41,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
              199,201,203,204
 	        };
 
-	    private static System.Timers.Timer _timer = null;
+	    private System.Timers.Timer _timer = null;
 
- 	    private static string[] _args;
+ 	    private string[] _args;
 		private Np1000Component _equipment;
         private int _error;
 	    private int _interval = 1000;
