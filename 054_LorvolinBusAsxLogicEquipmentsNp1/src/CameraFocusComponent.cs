@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>
         /// タイマーオブジェクト
         /// </summary>
-        private static Timer _timer;
+        private Timer _timer;
 
         /// <summary>
         /// Np1000コンポーネント
@@ -167,8 +167,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 _equipment.Authentication,
                 out _error);
 
-            // _timer is static, so a second instance overwrites the timer of the first, and
-            // lock(this) does not guard it across instances.
             lock (this)
             {
                 _timer = new Timer();
