@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		/// <summary>
 		/// タイマー
 		/// </summary>
-		private static System.Timers.Timer _timer = null;
+		private System.Timers.Timer _timer = null;
 		
 		/// <summary>
 		/// Np1000Componentのインスタンス
@@ -169,8 +169,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_equipment.Authentication,
 				out _error);
 
-			// The timer field is static, so every instance shares one timer; starting a timer in
-			// one instance replaces a timer started by another.
 			lock ( this )
 			{
 				// 新しくインスタンス作成
