@@ -12,15 +12,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 	{
 		#region フィールド
 		/// <summary>
-		/// The argument array is static, so every instance shares it; each direction method
-		/// replaces it before the first send and the timer callback reuses whatever is current.
+		/// Each direction method replaces the argument array before the first send and the timer
+		/// callback reuses whatever is current.
 		/// </summary>
-		private static string[] _args;										// パン／チルト用パラメータ配列
+		private string[] _args;										// パン／チルト用パラメータ配列
 		/// <summary>
-		/// The timer is static, so stopping or starting on any instance affects the repeat loop of
-		/// all instances.
+		/// The timer belongs to this instance, so stopping or starting affects only its own repeat
+		/// loop.
 		/// </summary>
-		private static System.Timers.Timer _timer;							// パン／チルトタイマー
+		private System.Timers.Timer _timer;							// パン／チルトタイマー
 		private Np1000Component _equipment;									// 火災防災 機器情報
 		private int _error = 0;												// エラーの種類
 		private int _interval = 1000;										// パン／チルトタイマー時間
