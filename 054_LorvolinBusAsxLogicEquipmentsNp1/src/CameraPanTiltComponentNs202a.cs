@@ -13,11 +13,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 	public class CameraPanTiltComponentNs202a : ICameraPanTilt, ICommand
 	{
 	    /// <summary>
-	    /// Static, so every instance shares the pending arguments and the repeat timer: a move
-	    /// started on one instance is stopped by End on any other.
+	    /// The pending arguments and the repeat timer belong to this instance.
 	    /// </summary>
-	    private static string[] _args;
-	    private static System.Timers.Timer _timer;
+	    private string[] _args;
+	    private System.Timers.Timer _timer;
 
  	    private Np1000Component _equipment;
 	    private int _error;
@@ -189,6 +188,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         public void DragAndZoom(int chNo, int sx, int sy, int ex, int ey)
           {
               APLog.Print("Np1000", APLog.LogLevel.DEBUG, "CameraPanTiltComponentNs202a.DragAndZoom()");
+
+              // A move that is still repeating is stopped first, so its next tick does not send
+              // the drag-zoom arguments.
+              StopTimer();
 
               _args = new string[5];
               _args[0] = Convert.ToString(sx);
