@@ -13,10 +13,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 		private string _cgiName;										// CGI名
 		private string[] _args;											// ズームタイマー用パラメータ配列
 		/// <summary>
-		/// The timer is static, so a Wide, Tele or Reset on any instance stops the repeat loop that
-		/// another instance started.
+		/// The timer belongs to this instance, so a Wide, Tele or Reset stops only its own repeat
+		/// loop.
 		/// </summary>
-		private static System.Timers.Timer _timer;						// ズームタイマー
+		private System.Timers.Timer _timer;						// ズームタイマー
 		private Np1000Component _equipment;								// 火災防災 機器情報
 		private int _error = 0;											// エラーの種類
 		private int _interval = 1000;									// ズームタイマー時間
