@@ -14,10 +14,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 	    private string _cgiName;
 	    private string[] _args;
         /// <summary>
-        /// The timer is static but _args and _cgiName belong to the instance, so a tick posts the
-        /// values of the instance that started it.
+        /// The timer, _args and _cgiName belong to the instance, so a tick posts the values of the
+        /// instance that started it.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
  	    private Np1000Component _equipment;
 	    private int _error;
 	    private int _interval = 1000;
