@@ -49,14 +49,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				193, 194, 196, 197, 199, 201, 203, 204
 			};
 
-		private static Timer _timer = null;
+		private Timer _timer = null;
 		/// <summary>
 		/// The CGI is resent every 1000 ms until End or the next Start stops the timer.
 		/// </summary>
 		private int _interval = DIRECT_CTRL_CGI_TIME_OUT;
 		private string _cgiName = "Direct_Ctrl_Cgi_FishEyeCamera";
 		private int _fourPtzNo;
-		private static string[] _args;
+		private string[] _args;
 		private FishEyeCameraComponent _equipment;
 		private int _error;
 		private int _chNo;
@@ -255,7 +255,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 		}
 		
 		/// <summary>
-		/// Kills the Timer and initialize static variable.
+		/// Kills the Timer and initialize its variables.
 		/// </summary>
 		private void StopTimer()
 		{
