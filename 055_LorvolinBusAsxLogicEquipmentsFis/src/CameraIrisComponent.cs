@@ -33,7 +33,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
         /// 制御状態チェックタイマ(WARNING回避のためstatic化)
         /// </summary>
         /// <since>1.12.0</since>
-        private static Timer _timer = null;
+        private Timer _timer = null;
 
         /// <summary>
         /// 機器インタフェース
