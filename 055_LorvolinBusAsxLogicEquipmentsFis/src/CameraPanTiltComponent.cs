@@ -16,15 +16,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
         /// </summary>
         private int _fourPtzNo;
         /// <summary>
-        /// Static, so every instance of this class shares one argument array; the timer callback
-        /// sends whatever was assigned last, even by another instance.
+        /// The timer callback sends whatever this instance assigned last.
         /// </summary>
-        private static string[] _args;  // CGIへの付加情報
+        private string[] _args;  // CGIへの付加情報
         /// <summary>
-        /// Static like _args: StopTimer on any instance disposes the timer started by any other, so
-        /// only one held movement runs at a time across instances.
+        /// Per instance like _args: StopTimer disposes only the timer this instance started.
         /// </summary>
-        private static Timer _timer;
+        private Timer _timer;
         private FishEyeCameraComponent _equipment;
         /// <summary>
         /// Delay in milliseconds between a request and its repeat while a direction is held.
@@ -458,6 +456,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                 return;
             }
 
+            // A move that is still repeating is stopped first, so its next tick does not send the
+            // drag-zoom arguments.
+            StopTimer();
+            
             // Start and end points of the dragged rectangle, followed by a fixed 640. The same 640
             // is sent with click-centering, so it goes with the coordinates as a common value.
             _args = new string[5];
