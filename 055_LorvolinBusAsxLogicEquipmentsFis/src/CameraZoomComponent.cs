@@ -16,10 +16,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 		private string _cgiName ;
 		private string[] _args ;
 		/// <summary>
-		/// Static, so it is shared by every instance. StopTimer or End on one instance stops the
-		/// repeat started by another.
+		/// Belongs to this instance, so StopTimer or End stops only its own repeat.
 		/// </summary>
-		private static Timer _timer ;
+		private Timer _timer ;
 		private FishEyeCameraComponent _equipment ;
 		private int _error ;
 		/// <summary>
