@@ -19,13 +19,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 		/// <summary>
 		/// 定周期処理タイマ
 		/// </summary>
-		private static System.Timers.Timer _timer = null;
+		private System.Timers.Timer _timer = null;
 
 		/// <summary>
-		/// Shared by every instance, like _timer: each Start replaces the pan, tilt and zoom
+		/// Per instance, like _timer: each Start replaces the pan, tilt and zoom
 		/// arguments that the repeating send posts.
 		/// </summary>
-		private static string[] _args;
+		private string[] _args;
 		private CapabilityCameraComponent _equipment;
 
 		/// <summary>
