@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 		private string[] _args;
 
 		// タイマ
-		private static System.Timers.Timer _timer;
+		private System.Timers.Timer _timer;
 
 		private CapabilityCameraComponent _equipment;
 
