@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         private string[] _args;
 
         //タイマ
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         //タイマの時間(1秒単位)
         private int _interval = 1000;
@@ -195,8 +195,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             // Saved so later sends can tell whether the error is new.
             _error = error;
 
-            // The static _timer is shared by all instances, so starting here replaces any timer
-            // another camera's instance set.
             lock (this)
             {
                 //タイマの起動               
