@@ -14,9 +14,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
     {
         #region private変数
         /// <summary>CGIパラメータ</summary>
-        private static String[] _args = null;
+        private String[] _args = null;
         /// <summary>定期実行するタイマー</summary>
-        private static System.Timers.Timer _timer = null;
+        private System.Timers.Timer _timer = null;
         /// <summary>設備情報</summary>
         private CapabilityCameraComponent _equipment = null;
         /// <summary>CGIエラー</summary>
@@ -69,9 +69,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                 return;
             }
 
-            // Any running repeat is disposed first so that only one timer resends _args. _args and
-            // _cgiName are static and shared, so a timer still alive would start sending the new
-            // command.
+            // Any running repeat is disposed first so that only one timer resends _args. A timer
+            // still alive would start sending the new command.
             StopTimer();
 
             // カメラ動作向上機能RS485接続対応
@@ -490,7 +489,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 
             // There is no timer when no move was started or one was already stopped. The check
             // returns early and skips StopTimer.
-            if (null == CameraPanTiltComponent._timer)
+            if (null == this._timer)
             {
                 return;
             }
@@ -520,7 +519,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 
             // No timer means the pad was not moving, as after click centring, DirectCtrl16 or
             // stick, so no stop command is needed.
-            if (null == CameraPanTiltComponent._timer)
+            if (null == this._timer)
             {
                 return;
             }
@@ -534,8 +533,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             // カメラ動作向上機能RS485接続対応
             if (CapabilityInfoCommon.CheckRS485Function(this._equipment.DispCatalogName, this._equipment.Version))
             {
-                // The values are a pan and tilt of 0. This reuses the shared static _args, so any
-                // timer restarted later repeats whatever was last written here.
+                // The values are a pan and tilt of 0. This reuses _args, so any timer restarted
+                // later repeats whatever was last written here.
                 _args = new String[3]
                          {
                               Convert.ToString(0)
@@ -594,6 +593,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             {
                 return;
             }
+
+            // A move that is still repeating is stopped first, so its next tick does not send the
+            // drag-zoom arguments.
+            StopTimer();
 
             string cgiName = "";
             // カメラ動作向上機能RS485接続対応
@@ -678,18 +681,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 
             _error = certiErr;
 
-            // lock(this) guards against PanTiltClock and StopTimer on this instance only. The
-            // timer itself is static, so separate instances do not exclude each other.
+            // lock(this) guards against PanTiltClock and StopTimer on this instance, which owns
+            // the timer.
             lock (this)
             {
-                CameraPanTiltComponent._timer = new System.Timers.Timer();
-                CameraPanTiltComponent._timer.Elapsed += new System.Timers.ElapsedEventHandler(PanTiltClock);
-                CameraPanTiltComponent._timer.Interval = this._interval;
+                this._timer = new System.Timers.Timer();
+                this._timer.Elapsed += new System.Timers.ElapsedEventHandler(PanTiltClock);
+                this._timer.Interval = this._interval;
                 // AutoReset is false, so each tick fires once and PanTiltClock re-enables the
                 // timer after its post ends. Slow posts therefore never overlap. With a 1000 ms
                 // interval, resends come at about 1 s plus the post time.
-                CameraPanTiltComponent._timer.AutoReset = false;
-                CameraPanTiltComponent._timer.Enabled = true;
+                this._timer.AutoReset = false;
+                this._timer.Enabled = true;
             }
         }
 
@@ -705,7 +708,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                 // StopTimer sets _timer to null under the same lock. A tick that was already
                 // queued then sees null and sends nothing, which keeps a stopped move from
                 // restarting.
-                if (null != CameraPanTiltComponent._timer)
+                if (null != this._timer)
                 {
                     APLog.Print("CapabilityCamera", APLog.LogLevel.Debug, "CameraPanTiltComponent.PanTiltClock() cgi=" + this._cgiName);
                     int certiErr = 0;
@@ -731,7 +734,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 
                     _error = certiErr;
 
-                    CameraPanTiltComponent._timer.Enabled = true;
+                    this._timer.Enabled = true;
                 }
             }
         }
@@ -910,15 +913,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
         /// </summary>
         private void StopTimer()
         {
-            // Disposes and clears the shared timer under the lock. It also clears _error so the
+            // Disposes and clears the timer under the lock. It also clears _error so the
             // next certificate error is reported again. If no timer exists, it does nothing, so
             // repeated calls are harmless.
             lock (this)
             {
-                if (null != CameraPanTiltComponent._timer)
+                if (null != this._timer)
                 {
-                    CameraPanTiltComponent._timer.Dispose();
-                    CameraPanTiltComponent._timer = null;
+                    this._timer.Dispose();
+                    this._timer = null;
 
                     _error = 0;
                 }
