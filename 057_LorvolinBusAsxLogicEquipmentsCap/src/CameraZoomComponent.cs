@@ -19,10 +19,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 		private string[] _args;
 
 		/// <summary>
-		/// Static, so every instance shares one timer; starting or stopping zoom on one camera
-		/// replaces or ends the repeat for all of them.
+		/// Each instance has its own timer; starting or stopping zoom on one camera leaves the
+		/// repeat of the others alone.
 		/// </summary>
-		private static System.Timers.Timer _timer;
+		private System.Timers.Timer _timer;
 
 		private CapabilityCameraComponent _equipment;
 
