@@ -54,8 +54,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // 0 (value 0), pan 0 reads index 64 (value 16), and pan -64 reads index 128 (value
             // 32).
             var calTilt = ClockTilt[tilt * -1 + 64];
-            // _args is static, so every instance of this class shares it. Index 0 holds the
-            // channel, which SendPantiltZoomCgi reuses for Pt_End_Cgi.
+            // Index 0 of _args holds the channel, which SendPantiltZoomCgi reuses for
+            // Pt_End_Cgi.
             _args = new string[] { Convert.ToString(chNo), Convert.ToString(calPan), Convert.ToString(calTilt) };
 
             // Pt_Start_Cgi is set even when pan and tilt are both 0. _isPanTilt then keeps it from
@@ -148,8 +148,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // Send the pan, tilt and zoom cgi.
             SendPantiltZoomCgi();
 
-            // The timer is static and shared across instances, but this lock only covers this
-            // instance.
             lock (this)
             {
                 // create instance and property set for timer.
@@ -251,11 +249,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         #region private function field
 
         /// <summary>Timer object</summary>
-        private static System.Timers.Timer _timer = null;
+        private System.Timers.Timer _timer = null;
         /// <summary>Argument value for cgi send.</summary>
-        private static string[] _args;
+        private string[] _args;
         /// <summary>Argument value for cgi send.</summary>
-        private static string[] _argsZoom;
+        private string[] _argsZoom;
         /// <summary>Equipment component of the HD300.</summary>
         private Hd300Component _equipment;
         /// <summary>Interval for timer work.</summary>
