@@ -103,8 +103,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // repeated End, nothing is sent.
             APLog.Print("Hd300", APLog.LogLevel.Debug, "CameraDirectCtrlComponent.End()");
 
-            // _timer is static, so a loop started by another CameraFocusComponent instance also
-            // passes this check.
             if (_timer == null)
             {
                 return;
@@ -136,7 +134,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // Cgi send for once
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _equipment.Uid, _args);
 
-            // The lock is per instance, while _timer is shared by all instances of this class.
             lock (this)
             {
                 // Create the timer
@@ -214,7 +211,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <summary>Argument value for cgi send.</summary>
         private string[] _args;
         /// <summary>Timer object for operating the focus.</summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         /// <summary>Equipment component of the HD300.</summary>
         private Hd300Component _equipment;
         /// <summary>Interval for operating the focus.</summary>
