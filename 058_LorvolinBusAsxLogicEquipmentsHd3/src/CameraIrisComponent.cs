@@ -133,8 +133,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // nothing is sent.
             APLog.Print("Hd300", APLog.LogLevel.Debug, "CameraIrisComponent.End()");
 
-            // _timer is static, so a loop started by another CameraIrisComponent instance also
-            // passes this check.
             if (_timer == null)
             {
                 return;
@@ -167,7 +165,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // Cgi send for once
             ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, this._cgiName, _equipment.Uid, _args);
 
-            // The lock is per instance, while _timer is shared by all instances of this class.
             lock (this)
             {
                 // create instance and property set for timer.
@@ -234,7 +231,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         #region private function field
 
         /// <summary>Timer object for iris operation.</summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         /// <summary>Argument value for cgi send.</summary>
         private string[] _args;
         /// <summary>Interval for operating the iris.</summary>
