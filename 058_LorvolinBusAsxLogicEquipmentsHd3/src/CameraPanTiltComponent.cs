@@ -21,12 +21,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <summary>
         /// タイマオブジェクト
         /// </summary>
-        private static System.Timers.Timer _timer = null;
+        private System.Timers.Timer _timer = null;
 
         /// <summary>
         /// 引数
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>
         /// Every command this class sends uses the host, port, credentials, proxy settings and
@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Start_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
                 , coordinatesX.ToString(CultureInfo.CurrentCulture)
                 , coordinatesY.ToString(CultureInfo.CurrentCulture)
@@ -111,7 +111,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Down_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -133,7 +133,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Left_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Ld_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -177,7 +177,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Rd_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Right_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -221,7 +221,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Up_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -243,7 +243,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Lu_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -265,7 +265,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             this.StopTimer();
 
             //Pt_Ru_CgiのCGIへの引数を作成する。
-            CameraPanTiltComponent._args = new string[] {
+            this._args = new string[] {
                   chNo.ToString(CultureInfo.CurrentCulture)
             };
             
@@ -454,23 +454,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 this._equipment.HealthCheckResult, 
                 this._cgiName, 
                 _equipment.Uid, 
-                CameraPanTiltComponent._args);
+                this._args);
 
-            // The lock is taken on this instance, but _timer and _args are static and shared by
-            // every CameraPanTiltComponent. Two instances can therefore replace each other's timer
-            // without waiting on the same lock.
             lock (this)
             {
                 // 機器呼び出しのタイマを開始する。
-                CameraPanTiltComponent._timer = new System.Timers.Timer();
+                this._timer = new System.Timers.Timer();
                 // The handler is bound to this instance, so each tick resends this instance's
-                // _cgiName with the shared static _args.
-                CameraPanTiltComponent._timer.Elapsed += new ElapsedEventHandler(PanTiltClock);
-                CameraPanTiltComponent._timer.Interval = this._interval;
+                // _cgiName and _args.
+                this._timer.Elapsed += new ElapsedEventHandler(PanTiltClock);
+                this._timer.Interval = this._interval;
                 // The timer fires only once, and PanTiltClock re-enables it after each send. A
                 // slow send therefore delays the next tick instead of letting ticks overlap.
-                CameraPanTiltComponent._timer.AutoReset = false;
-                CameraPanTiltComponent._timer.Enabled = true;
+                this._timer.AutoReset = false;
+                this._timer.Enabled = true;
             }
         }
 
@@ -492,7 +489,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // already running either completes before the stop or finds null and sends nothing.
             lock (this)
             {
-                if (CameraPanTiltComponent._timer != null)
+                if (this._timer != null)
                 {
                     // ログ出力：メソッド呼び出しのログ出力
                     APLog.Print(EquipmentType.Hd300, APLog.LogLevel.Info, "CameraPanTiltComponent.PanTiltClock() cgi=" + this._cgiName);
@@ -508,11 +505,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         this._equipment.HealthCheckResult, 
                         this._cgiName, 
                         _equipment.Uid, 
-                        CameraPanTiltComponent._args);
+                        this._args);
 
                     // Turning the timer back on arms the next one-shot tick, about _interval (1000
                     // ms) after this send completes.
-                    CameraPanTiltComponent._timer.Enabled = true;
+                    this._timer.Enabled = true;
                 }
             }
         }
@@ -526,13 +523,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             lock (this)
             {
                 // 機器呼び出しのタイマを停止する。
-                if (CameraPanTiltComponent._timer != null)
+                if (this._timer != null)
                 {
                     // Calling Dispose does not cancel an Elapsed handler that is already waiting
                     // on the lock. That handler still sees the null check on _timer and returns
                     // without sending.
-                    CameraPanTiltComponent._timer.Dispose();
-                    CameraPanTiltComponent._timer = null;
+                    this._timer.Dispose();
+                    this._timer = null;
                 }
             }
         }
