@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <summary>
         /// タイマオブジェクト
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>
         /// 引数
@@ -199,9 +199,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 _equipment.Uid, 
                 this._args);
 
-            // _timer is static, shared by every CameraZoomComponent, while _args and _cgiName
-            // belong to this instance. The instance lock does not protect _timer against other
-            // instances.
             lock (this)
             {
                 // 機器呼び出しのタイマを開始する。
@@ -261,12 +258,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             lock (this)
             {
                 // 機器呼び出しのタイマを停止する。
-                if (CameraZoomComponent._timer != null)
+                if (this._timer != null)
                 {
                     // Disposing the timer does not stop a handler that is already waiting. That
                     // handler relies on the null check on _timer in ZoomClock.
-                    CameraZoomComponent._timer.Dispose();
-                    CameraZoomComponent._timer = null;
+                    this._timer.Dispose();
+                    this._timer = null;
                 }
             }
         }
