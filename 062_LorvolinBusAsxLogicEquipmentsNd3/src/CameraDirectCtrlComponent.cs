@@ -16,10 +16,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
     public class CameraDirectCtrlComponent : ICameraDirectCtrl, ICommand
     {
         /// <summary>
-        /// Holds the arguments for the current move so each timer tick resends the same values. It
-        /// is static, so every instance shares the last move that was started.
+        /// Holds the arguments for the current move so each timer tick resends the same values.
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         private Nd300Component _equipment;
         private const string COMMAND_NAME = "CameraDirectCtrl";
 
@@ -36,10 +35,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         }
 
         /// <summary>
-        /// Static, so one pending repeat covers all instances. Starting a move anywhere stops the
-        /// repeat of the previous one.
+        /// One pending repeat per instance. Starting a move stops the repeat of the previous one.
         /// </summary>
-        private static System.Timers.Timer _timer = null;
+        private System.Timers.Timer _timer = null;
         /// <summary>
         /// Delay between resends while the control is held.
         /// </summary>
@@ -106,7 +104,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 wkTilt = 0 - _tilt[minus];
             }
 
-            // Stops any earlier repeat before the shared arguments are replaced, so a tick cannot
+            // Stops any earlier repeat before the arguments are replaced, so a tick cannot
             // resend a mix of old and new values.
             StopTimer();
             // A new array is built instead of overwriting the old one, so a tick that already
