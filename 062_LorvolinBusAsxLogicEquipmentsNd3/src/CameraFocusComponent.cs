@@ -20,10 +20,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// </summary>
         private string[] _args;
         /// <summary>
-        /// Static, so every instance shares one pending repeat. Any new focus action stops the
-        /// previous one.
+        /// One pending repeat per instance. Any new focus action stops the previous one.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         private Nd300Component _equipment;
         private int _interval = 1000; //Timer Interval(millisecond)
         /// <summary>
