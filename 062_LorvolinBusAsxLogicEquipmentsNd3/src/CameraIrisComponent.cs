@@ -20,10 +20,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         /// </summary>
         private string[] _args;
         /// <summary>
-        /// Static, so one iris repeat is shared by all instances. Starting a new one stops the old
-        /// one.
+        /// One iris repeat per instance. Starting a new one stops the old one.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         private Nd300Component _equipment;
         /// <summary>
         /// Not reset after use. An interval given to Open or Close overloads stays for every later
