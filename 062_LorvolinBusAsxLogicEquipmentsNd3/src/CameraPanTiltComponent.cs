@@ -28,11 +28,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         //--------------------------------------------------------------------------------------------
         [SuppressMessage("Microsoft.Reliability", "CA2006:UseSafeHandleToEncapsulateNativeResources",
             Justification = "Recommended by specification.")]
-        private static string[] _args = null;
+        private string[] _args = null;
 
         [SuppressMessage("Microsoft.Reliability", "CA2006:UseSafeHandleToEncapsulateNativeResources",
             Justification = "Recommended by specification.")]
-        private static Timer _timer = null;
+        private Timer _timer = null;
 
         // EquipmentのInstanceは、複数発生するためstaticでは持たない
         private Nd300Component _equipment;
@@ -666,8 +666,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             {
                 if (_timer != null)
                 {
-                    // _timer and _args are static, so every instance shares one repeat. Stopping
-                    // from any instance ends the movement started by any other.
                     _timer.Dispose();
                     _timer = null;
                 }
