@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         private String[] _args;
 
         // [AST]タイマ。
-        private static Timer _timer = null;
+        private Timer _timer = null;
 
         /// <summary>
         /// 機器のオブジェクトです。
