@@ -22,10 +22,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         #region メンバー変数
         ViApiLightSv _viAPI;
         /// <summary>
-        /// Static, so all instances share one timer; StopTimer in one instance disposes a timer
-        /// another instance started.
+        /// Each instance has its own timer; StopTimer disposes only the timer this instance
+        /// started.
         /// </summary>
-        private static System.Timers.Timer _timer = new System.Timers.Timer();
+        private System.Timers.Timer _timer = new System.Timers.Timer();
         private string[] _args;
         VIComponent _equipment;            //VI
         /// <summary>
@@ -249,8 +249,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
         private void StopTimer()
         {
-            // Locks on the instance, but the timer field is static, so the lock does not cover
-            // other instances.
             lock (this)
             {
                 if (_timer != null)
