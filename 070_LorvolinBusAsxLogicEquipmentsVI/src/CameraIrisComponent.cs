@@ -21,10 +21,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         private ViApiLightSv _viAPI = null;
         private String[] _args = null;
         /// <summary>
-        /// Static, so one timer is shared by every instance of this class, and TimerStart or
-        /// StopTimer in any instance replaces or disposes it.
+        /// Belongs to this instance; TimerStart or StopTimer replaces or disposes only its own
+        /// timer.
         /// </summary>
-        private static Timer _timer = new Timer();
+        private Timer _timer = new Timer();
         private const String COMMAND_NAME = "CameraIris";
         /// <summary>
         /// Repeat period in milliseconds; 1000 gives one command per second until End.
