@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.CameraH265;
@@ -45,6 +48,27 @@ namespace Lorvolin.Bus.Tests.Equipments
                 live.StopLive(new IVideoActiveX[] { control }, NetworkErrorStatus.Logoff);
             }
             Assert.True(m_fx.Saw(m_fx.CameraIp, "streammode_set", "format=jpeg"), "the JPEG stream was not set");
+        }
+
+        /// <summary>
+        /// The camera's own summer time (STIME 2) from October to March, across the new year: a day in
+        /// November, after the start month, is in summer time, as are January and a day in the start
+        /// month after the start; June is not.
+        /// </summary>
+        [Fact]
+        public void CameraSummerTimeAcrossTheNewYearCoversTheMonthsAfterTheStart()
+        {
+            var settings = new Dictionary<string, string>
+            {
+                { "STIMES_MON", "10" }, { "STIMES_WEEK", "1" }, { "STIMES_DOTW", "0" }, { "STIMES_HOUR", "2" }, { "STIMES_AMPM", "0" },
+                { "STIMEE_MON", "3" }, { "STIMEE_WEEK", "1" }, { "STIMEE_DOTW", "0" }, { "STIMEE_HOUR", "2" }, { "STIMEE_AMPM", "0" },
+            };
+            MethodInfo isSummerTime = typeof(SDPlayComponent).GetMethod("IsSummerTime", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<DateTime, bool> summer = day => (bool)isSummerTime.Invoke(null, new object[] { settings, day, 0 });
+            Assert.True(summer(new DateTime(2025, 11, 15, 12, 0, 0)));
+            Assert.True(summer(new DateTime(2026, 1, 15, 12, 0, 0)));
+            Assert.True(summer(new DateTime(2025, 10, 20, 12, 0, 0)));
+            Assert.False(summer(new DateTime(2025, 6, 15, 12, 0, 0)));
         }
     }
 }
