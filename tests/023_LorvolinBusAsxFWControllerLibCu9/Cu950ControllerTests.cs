@@ -79,6 +79,19 @@ namespace Lorvolin.Bus.Tests.ControllerLibCu950
         }
 
         [Fact]
+        public void APanelThatConnectsAgainIsServedAtOnce()
+        {
+            _panel.Dispose();
+            using (Cu950Panel again = Cu950Panel.Connect(ConstantManager.Instance.GetAsInt("Cu950PortNumber"), TimeSpan.FromSeconds(10)))
+            {
+                again.Send("AK+");
+                Thread.Sleep(30);
+                again.Send("AK-");
+                Assert.Equal(Cu950Function.Play, Next(_keys).Code);
+            }
+        }
+
+        [Fact]
         public void JoystickFrameGivesSignedPanTiltZoomUntilNeutral()
         {
             Send("Bh1A056");
