@@ -315,8 +315,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 			// All columns are visible. ( 全コラム表示 )
 			for ( int i = 0; i < VisibleDevListColumns.Length; i++ )
 			{
-				// Every column starts visible. The style checks below then hide some of them, and
-				// the width events keep hidden columns at 0.
+				// Every column starts visible. The style checks below then hide some of them, their
+				// width is set to 0, and the width events keep hidden columns at 0.
 				VisibleDevListColumns[i] = true;
 			}
 
@@ -337,6 +337,15 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 			}
 			else
 			{
+			}
+
+			// Hidden columns get width 0. ( 非表示カラムの幅を0にする )
+			for ( int i = 0; i < VisibleDevListColumns.Length; i++ )
+			{
+				if ( !VisibleDevListColumns[i] )
+				{
+					listVwDevice.Columns[i].Width = 0;
+				}
 			}
 
 			// Sorting
