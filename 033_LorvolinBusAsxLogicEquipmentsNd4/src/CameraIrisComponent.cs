@@ -22,7 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <summary>
         /// timer
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>
         /// equipment
@@ -101,8 +101,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 return;
             }
 
-            // The timer is static, so this stops a repeat started for any channel or by any
-            // instance before a new one starts.
+            // The timer belongs to this instance, so this stops a repeat started for any channel
+            // by this instance before a new one starts.
             StopTimer();
 
             // The arguments are kept in a field because each timer tick posts them again.
