@@ -22,10 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		private string[] _args;
 		/// <summary>
-		/// Static, so one repeat timer is shared by all instances of this class; starting focus on
-		/// one channel stops any running on another.
+		/// Per instance, so starting focus on one instance leaves the repeat of another alone.
 		/// </summary>
-		private static Timer _timer;
+		private Timer _timer;
 		private Nd400Component _equipment;
 		private const string COMMAND_NAME = "CameraFocus";
 		private int _errror = 0;
@@ -139,7 +138,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			}
 			// When no repeat is running, End does nothing. Unlike the Hd600 variant, stopping
 			// sends no end command to the recorder.
-			if (CameraFocusComponent._timer == null)
+			if (this._timer == null)
 			{
 				return;
 			}
@@ -154,11 +153,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			// every _interval ms.
 			ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._equipment.Uid, _args, this._equipment.SslFlag, this._equipment.Authentication, out this._errror);
 
-			CameraFocusComponent._timer = new Timer();
-			CameraFocusComponent._timer.Elapsed += new ElapsedEventHandler(this.FocusClock);
-			CameraFocusComponent._timer.Interval = this._interval;
-			CameraFocusComponent._timer.AutoReset = false;
-			CameraFocusComponent._timer.Enabled = true;
+			this._timer = new Timer();
+			this._timer.Elapsed += new ElapsedEventHandler(this.FocusClock);
+			this._timer.Interval = this._interval;
+			this._timer.AutoReset = false;
+			this._timer.Enabled = true;
 		}
 
 		private void FocusClock(object sender, ElapsedEventArgs e)
@@ -167,13 +166,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			{
 				// Null here means StopTimer ran while this tick was waiting for the lock, so the
 				// tick posts nothing and does not re-arm.
-				if (CameraFocusComponent._timer != null)
+				if (this._timer != null)
 				{
 					APLog.Print("Nd400", APLog.LogLevel.INFO, "CameraFocusComponent.FocusClock() cgi=" + this._cgiName);
 
 					ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._equipment.Uid, this._args, this._equipment.SslFlag, this._equipment.Authentication, out this._errror);
 
-					CameraFocusComponent._timer.Enabled = true;
+					this._timer.Enabled = true;
 				}
 			}
 		}
@@ -202,10 +201,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		{
 			lock (this)
 			{
-				if (CameraFocusComponent._timer != null)
+				if (this._timer != null)
 				{
-					CameraFocusComponent._timer.Dispose();
-					CameraFocusComponent._timer = null;
+					this._timer.Dispose();
+					this._timer = null;
 				}
 			}
 		}
