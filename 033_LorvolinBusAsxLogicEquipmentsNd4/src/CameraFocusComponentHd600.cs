@@ -19,9 +19,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		private string[] _args;
 		/// <summary>
-		/// Shared by all instances of this class, but separate from CameraFocusComponent's timer.
+		/// Per instance, so starting focus on one instance leaves the repeat of another alone.
 		/// </summary>
-		private static Timer _timer;
+		private Timer _timer;
 		private Nd400Component _equipment;
 		private const string COMMAND_NAME = "CameraFocus";
 		private int _error = 0;
@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
 			// The end command is sent only while a Far or Near repeat is running; a second End
 			// does nothing.
-			if (CameraFocusComponentHd600._timer == null)
+			if (this._timer == null)
 			{
 				return;
 			}
@@ -107,12 +107,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			// Posts the first step at once; ticks then repeat it until StopTimer.
 			ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._equipment.Uid, _args, this._equipment.SslFlag, this._equipment.Authentication, out _error);
 
-			CameraFocusComponentHd600._timer = new Timer();
-			CameraFocusComponentHd600._timer.Elapsed += new ElapsedEventHandler(this.FocusClock);
-			CameraFocusComponentHd600._timer.Interval = this._interval;
+			this._timer = new Timer();
+			this._timer.Elapsed += new ElapsedEventHandler(this.FocusClock);
+			this._timer.Interval = this._interval;
 			// One-shot timer; FocusClock re-enables it after each post, so ticks never overlap.
-			CameraFocusComponentHd600._timer.AutoReset = false;
-			CameraFocusComponentHd600._timer.Enabled = true;
+			this._timer.AutoReset = false;
+			this._timer.Enabled = true;
 		}
 
 		private void FocusClock(object sender, ElapsedEventArgs e)
@@ -121,11 +121,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			{
 				// Skip the post when StopTimer cleared the timer while this tick waited for the
 				// lock.
-				if (CameraFocusComponentHd600._timer != null)
+				if (this._timer != null)
 				{
 					APLog.Print("Nd400", APLog.LogLevel.INFO, "CameraFocusComponentHd600.FocusClock() cgi=" + this._cgiName);
 					ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._equipment.Uid, _args, this._equipment.SslFlag, this._equipment.Authentication, out this._error);
-					CameraFocusComponentHd600._timer.Enabled = true;
+					this._timer.Enabled = true;
 				}
 			}
 		}
@@ -133,10 +133,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		{
 			lock (this)
 			{
-				if (CameraFocusComponentHd600._timer != null)
+				if (this._timer != null)
 				{
-					CameraFocusComponentHd600._timer.Dispose();
-					CameraFocusComponentHd600._timer = null;
+					this._timer.Dispose();
+					this._timer = null;
 				}
 			}
 		}
