@@ -22,10 +22,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		private int _fourPtzNo;
 		/// <summary>
-		/// Static, so one repeat timer is shared by every instance of this class; a Start on any
-		/// channel replaces the timer left running by another.
+		/// Per instance, so a Start on one instance leaves the timer of another running.
 		/// </summary>
-		private static Timer _timer = null;
+		private Timer _timer = null;
 		/// <summary>
 		/// Speed table indexed by step: step n uses _pan[n-1], and step -n uses -_pan[n-1]. Valid
 		/// steps are -64..64; anything outside throws IndexOutOfRangeException.
@@ -39,9 +38,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		private static int[] _tilt = { 83, 87, 89, 92, 95, 97, 99, 103, 105, 107, 111, 113, 115, 119, 121, 123, 125, 127, 129, 130, 133, 135, 139, 141, 143, 146, 147, 149, 153, 155, 157, 158, 159, 161, 162, 165, 167, 168, 170, 171,
 			173, 174, 175, 176, 178, 179, 180, 181, 183, 184, 185, 186, 188, 189, 190, 192, 193, 194, 196, 197, 199, 201, 203, 204 };
 		/// <summary>
-		/// Static, so the last Start by any instance decides what every later timer tick posts.
+		/// Per instance, so each instance's timer ticks post the arguments of its own last Start.
 		/// </summary>
-		private static string[] _args;
+		private string[] _args;
 		private Nd400Component _equipment;
 		private const string COMMAND_NAME = "CameraDirectCtrl";
 		private int _error = 0;
@@ -145,7 +144,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				return;
 			}
 			// No timer means no movement is running from this class, so no stop command is posted.
-			if (CameraDirectCtrlComponent._timer == null)
+			if (this._timer == null)
 			{
 				return;
 			}
@@ -166,13 +165,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			APLog.Print("Nd400", APLog.LogLevel.INFO, "CameraDirectCtrlComponent.TimerStart()");
 			// The first command goes out immediately; the timer only covers the repeats after it.
 			ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._equipment.Uid, _args, this._equipment.SslFlag, this._equipment.Authentication, out this._error);
-			CameraDirectCtrlComponent._timer = new Timer();
-			CameraDirectCtrlComponent._timer.Elapsed += new ElapsedEventHandler(this.DirectCtrlClock);
-			CameraDirectCtrlComponent._timer.Interval = this._interval;
+			this._timer = new Timer();
+			this._timer.Elapsed += new ElapsedEventHandler(this.DirectCtrlClock);
+			this._timer.Interval = this._interval;
 			// One-shot timer that each tick re-arms, so a slow post delays the next tick instead
 			// of stacking a second one.
-			CameraDirectCtrlComponent._timer.AutoReset = false;
-			CameraDirectCtrlComponent._timer.Enabled = true;
+			this._timer.AutoReset = false;
+			this._timer.Enabled = true;
 		}
 
 		private void DirectCtrlClock(object sender, ElapsedEventArgs e)
@@ -181,11 +180,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			{
 				// StopTimer may have set the timer to null while this tick was waiting for the
 				// lock; stop here instead of re-arming a disposed timer.
-				if (CameraDirectCtrlComponent._timer != null)
+				if (this._timer != null)
 				{
 					APLog.Print("Nd400", APLog.LogLevel.INFO, "CameraDirectCtrlComponent.DirectCtrlClock() cgi=" + this._cgiName);
 					ControlCgiSender.PostEquipmentCgi(this._equipment.HostName, this._equipment.HttpPort, this._equipment.UserName, this._equipment.Password, this._equipment.ProxySetting, this._equipment.ProxyName, this._equipment.ProxyPort, this._equipment.HealthCheckResult, this._cgiName, this._equipment.Uid, _args, this._equipment.SslFlag, this._equipment.Authentication, out this._error);
-					CameraDirectCtrlComponent._timer.Enabled = true;
+					this._timer.Enabled = true;
 				}
 			}
 		}
@@ -239,10 +238,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		{
 			lock (this)
 			{
-				if (CameraDirectCtrlComponent._timer != null)
+				if (this._timer != null)
 				{
-					CameraDirectCtrlComponent._timer.Dispose();
-					CameraDirectCtrlComponent._timer = null;
+					this._timer.Dispose();
+					this._timer = null;
 				}
 			}
 		}
