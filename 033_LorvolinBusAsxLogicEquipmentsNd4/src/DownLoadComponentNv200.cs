@@ -617,10 +617,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // "01_240101100000_3000.n3r". Counting from the right keeps host names that
                 // contain underscores intact.
                 int secondIndexOf = name.LastIndexOf("_");
-                secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
+                if (secondIndexOf > 0) secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
                 // If a name has fewer than three underscores the index becomes -1 or 0 and the
                 // whole name is used unchanged.
-                secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
+                if (secondIndexOf > 0) secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
 
                 // An index of 0 means the name starts with the underscore; it is then treated like
                 // a missing prefix.
@@ -758,8 +758,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 string strDownloadFileName = "";
                 
                 int secondIndexOf = name.LastIndexOf("_");
-                secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
-                secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
+                if (secondIndexOf > 0) secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
+                if (secondIndexOf > 0) secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
 
                 if (secondIndexOf > 0)
                 {
