@@ -392,8 +392,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
                 //親フォルダ名を抽出する
                 int underLine = name.LastIndexOf("_");
-                underLine = name.LastIndexOf("_", underLine - 1);
-                underLine = name.LastIndexOf("_", underLine - 1);
+                if (underLine > 0) underLine = name.LastIndexOf("_", underLine - 1);
+                if (underLine > 0) underLine = name.LastIndexOf("_", underLine - 1);
 
                 // With fewer than three underscores, or a name that starts with one, the whole
                 // name is used and no host part is split off.
@@ -533,8 +533,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
                 //親フォルダ名を抽出する
                 int underLine = name.LastIndexOf("_");
-                underLine = name.LastIndexOf("_", underLine - 1);
-                underLine = name.LastIndexOf("_", underLine - 1);
+                if (underLine > 0) underLine = name.LastIndexOf("_", underLine - 1);
+                if (underLine > 0) underLine = name.LastIndexOf("_", underLine - 1);
 
                 if (underLine > 0)
                 {
