@@ -372,8 +372,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
                 // before it is the host prefix. A host name containing underscores stays whole in
                 // the prefix.
                 int idx = file.LastIndexOf("_");
-                idx = file.LastIndexOf("_", idx - 1);
-                idx = file.LastIndexOf("_", idx - 1);
+                if (idx > 0) idx = file.LastIndexOf("_", idx - 1);
+                if (idx > 0) idx = file.LastIndexOf("_", idx - 1);
                 if (idx > 0) {
                     fileName = file.Substring(idx + 1);
                 }
@@ -470,8 +470,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
 
                 string fileName = "";
                 int idx = file.LastIndexOf("_");
-                idx = file.LastIndexOf("_", idx - 1);
-                idx = file.LastIndexOf("_", idx - 1);
+                if (idx > 0) idx = file.LastIndexOf("_", idx - 1);
+                if (idx > 0) idx = file.LastIndexOf("_", idx - 1);
                 if (idx > 0) {
                     fileName = file.Substring(idx + 1);
                 }
