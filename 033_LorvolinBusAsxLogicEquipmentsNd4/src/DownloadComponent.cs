@@ -485,7 +485,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             // Synchronous version used for batch collection. It returns 0 when every file ends as
             // Normal, NoImageData or Overwrite, 1 on any other outcome or failed logon, and -1
-            // when stopped. A stop returns before the secure-mode UID is released.
+            // when stopped. The secure-mode UID is released on every return after the logon.
             APLog.Print("Nd400", APLog.LogLevel.DEBUG, "DownLoadComponent.SvStartDownloadFiles()");
             if (downloadFileNameList == null || string.IsNullOrEmpty(path))
             {
@@ -939,17 +939,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             catch (Exception e)
             {
                 APLog.Print("Nd400",  APLog.LogLevel.DEBUG, "DownloadComponent.SvStartDownloadFiles Exception e=" + e);
-                // Exceptions outside the per-attempt handlers are passed to ExceptionManager, and
-                // the secure-mode UID release below is skipped.
+                // Exceptions outside the per-attempt handlers are passed to ExceptionManager.
                 ExceptionManager.Instance.ThrowException(e);
             }
-
-            if (this._equipment.Security)
+            finally
             {
-                // Gives back the UID acquired at the start. It runs only on normal completion, not
-                // on -1 or 1 returns inside the loop.
-                RecorderLogOnCgiSender.ReleaseRecorderUId(this._equipment.HostName, this._equipment.HttpPort, (this._equipment as IndependEquipment).ProxySetting,
-                    (this._equipment as IndependEquipment).ProxyName, (this._equipment as IndependEquipment).ProxyPort, CHANNEL, this._equipment.SslFlag);
+                if (this._equipment.Security)
+                {
+                    // Gives back the UID acquired at the start, also on -1 or 1 returns inside the
+                    // loop.
+                    RecorderLogOnCgiSender.ReleaseRecorderUId(this._equipment.HostName, this._equipment.HttpPort, (this._equipment as IndependEquipment).ProxySetting,
+                        (this._equipment as IndependEquipment).ProxyName, (this._equipment as IndependEquipment).ProxyPort, CHANNEL, this._equipment.SslFlag);
+                }
             }
             return compCode;
         }
