@@ -347,6 +347,48 @@ namespace Lorvolin.Bus.Tests.Equipments
             }
         }
 
+        /// <summary>
+        /// HD600 zoom as two recorders' areas use it (one zoom command each): a zoom held on the second
+        /// leaves the first one's repeat running, and each End sends its own channel's stop.
+        /// </summary>
+        [Fact]
+        public void ZoomRepeatsOfTwoCommandsRunSideBySide()
+        {
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("ND400", "2.00");
+            Nd400Component recorder = (Nd400Component)type.NewEquipment();
+            recorder.Load(m_fx.RecorderId, type, "2.00");
+            Assert.Equal(LogOnResult.OK, recorder.RecorderLogOn(LogOnCondition.Normal));
+            EquipmentType hd600 = EquipmentManager.Instance.GetEquipmentType("HD600", "1.00");
+            ICameraZoom first = (ICameraZoom)hd600.NewCommand("CameraZoom", recorder);
+            ICameraZoom second = (ICameraZoom)hd600.NewCommand("CameraZoom", recorder);
+
+            first.Tele(1, 0);
+            second.Tele(2, 0);
+            Thread.Sleep(2500);
+            first.End(1);
+            second.End(2);
+
+            string log = new WebClient().DownloadString(string.Format("http://{0}:{1}/cgi-bin/loglist.cgi?UID={2}&KIND=EVENT",
+                DevicePluginFixture.RecorderIp, m_fx.HttpPort, recorder.Uid));
+            recorder.RecorderLogOff(NetworkErrorStatus.Logoff);
+            Assert.InRange(log.Split(new[] { "zoom_tele: ch1 " }, StringSplitOptions.None).Length - 1, 2, 10);
+            Assert.Contains("zoom_end: ch2 ", log);
+        }
+
+        /// <summary>A listed file name without an underscore is taken whole by the HTTP download.</summary>
+        [Fact]
+        public void HttpDownloadTakesANameWithoutUnderscores()
+        {
+            Nd400Component recorder = (Nd400Component)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
+            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.GetEquipmentType("ND400", "2.00").NewCommand("HttpDownload", recorder);
+            string folder = Path.Combine(m_fx.Dir, "http");
+            Directory.CreateDirectory(folder);
+            // stopped before it starts, so the download thread ends at once without asking the device
+            download.StopDownloadFiles();
+            download.StartDownloadFiles(new Collection<string> { "clip.n3r" }, folder, false, false, false);
+            download.StopDownloadFiles();
+        }
+
         /// <summary>A device on 127.0.0.7 that answers every request with 500, or holds it unanswered.</summary>
         private sealed class SilentOrFailingDevice : IDisposable
         {
