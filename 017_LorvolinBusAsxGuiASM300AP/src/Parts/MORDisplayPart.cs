@@ -876,6 +876,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
 
             g.Dispose();
             IntPtr ip = bmp.GetHbitmap();
+            bmp.Dispose();
             BitmapSource bs = null;
 
             bs = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(ip, IntPtr.Zero, Int32Rect.Empty,
@@ -946,6 +947,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
 
                 g.Dispose();
                 IntPtr ip = bmp.GetHbitmap();
+                bmp.Dispose();
                 BitmapSource bs = null;
                 bs = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(ip, IntPtr.Zero, Int32Rect.Empty,
                     BitmapSizeOptions.FromEmptyOptions());
