@@ -910,6 +910,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                 System.Threading.Thread.Sleep(10);
             }
             // 最終結果をリストビューに反映
+            _commonCtrl.GetSearchResult(_owner.searchManager, _owner.TempSearchResultItems);
             workProgressVmdDialog_ProgressChanged();
             
             // 進捗表示を非表示にする
