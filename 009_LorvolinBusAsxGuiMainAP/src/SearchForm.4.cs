@@ -20,6 +20,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private void workProgressEventDialog_RunWorkerCompleted(
             object sender, RunWorkerCompletedEventArgs e)
         {
+            // Fetches and shows the hits that arrived after the worker's last one-second poll.
+            GetSearchResult();
+            workProgressEventDialog_ProgressChanged(sender, null);
+
             Collection<ListViewItem> searchResultItems = new Collection<ListViewItem>();
 
             foreach (SearchTargetEquipmentInfo searchTargetEquipmentInfo in _eventSearchTargetInfoCollection)
@@ -105,6 +109,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         private void workProgressVmdDialog_RunWorkerCompleted(
             object sender, RunWorkerCompletedEventArgs e)
         {
+            // Fetches and shows the hits that arrived after the worker's last one-second poll.
+            GetSearchResult();
+            workProgressVmdDialog_ProgressChanged(sender, null);
+
             Collection<ListViewItem> searchResultItems = new Collection<ListViewItem>();
 
             foreach (SearchTargetEquipmentInfo searchTargetEquipmentInfo in _vmdSearchTargetInfoCollection)
