@@ -523,11 +523,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
         private void workProgressEventDialog_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Fetches and shows the hits that arrived after the worker's last one-second poll.
+            GetSearchResult();
+            AddSearchResultRows(lvwEventSearchResult, lblEventSearchResultCount);
             ShowSearchResultForm(_eventSearchTargetInfoCollection);
         }
 
         private void workProgressVmdDialog_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Fetches and shows the hits that arrived after the worker's last one-second poll.
+            GetSearchResult();
+            AddSearchResultRows(lvwVmdSearchResult, lblVmdSearchResultCount);
             ShowSearchResultForm(_vmdSearchTargetInfoCollection);
         }
 
