@@ -488,13 +488,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             try
             {
                 // Zero timeout makes this a non-blocking try. An AbandonedMutexException is logged
-                // and reported as not acquired (false), even though the framework hands ownership
-                // to the caller in that case.
+                // and reported as acquired (true), as the framework hands ownership to the caller
+                // in that case.
                 return mutex.WaitOne(0, false);
             }
             catch (System.Threading.AbandonedMutexException e)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.DEBUG, e.ToString());
+                return true;
             }
 
             return false;
