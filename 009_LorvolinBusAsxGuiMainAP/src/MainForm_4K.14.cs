@@ -322,8 +322,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 			bool returnValue = false;
 			try
 			{
-				// This returns false on timeout. An abandoned mutex is logged and also reported as
-				// false.
+				// This returns false on timeout. An abandoned mutex is logged and reported as true,
+				// as this thread now owns it.
 				returnValue = mutex.WaitOne(timeout,false);
 			}
 			catch (AbandonedMutexException ame)
@@ -333,6 +333,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 					 APLog.LogLevel.ERROR,
 					 ame.ToString()
 				);
+				returnValue = true;
 			}
 			return returnValue;
 		}
