@@ -247,6 +247,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             catch (AbandonedMutexException e)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.DEBUG, e.ToString());
+                // An abandoned mutex is still acquired by this thread.
+                return true;
             }
             return false;
         }
