@@ -65,6 +65,8 @@ namespace Lorvolin.Bus.Asx.FW.AsReboot
             catch (AbandonedMutexException ex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.TRACE, ex.ToString());
+                // The previous instance died holding it; this instance now owns it.
+                return true;
             }
             return false;
         }
