@@ -493,9 +493,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             }
             catch (AbandonedMutexException e)
             {
-                // An abandoned mutex is logged and reported as not acquired, so the caller treats
-                // it as in use.
+                // An abandoned mutex is logged and reported as acquired, as this thread now owns
+                // it.
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Info, e.ToString());
+                return true;
             }
 
             return false;
