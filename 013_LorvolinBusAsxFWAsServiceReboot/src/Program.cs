@@ -93,9 +93,10 @@ namespace Lorvolin.Bus.Asx.FW.AsServiceReboot
             catch (AbandonedMutexException ex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Trace, ex.ToString());
+                // An abandoned mutex is logged; this copy now owns it and carries on.
+                return true;
             }
 
-            // An abandoned mutex is logged and reported as not acquired, so this copy exits.
             return false;
         }
     }
