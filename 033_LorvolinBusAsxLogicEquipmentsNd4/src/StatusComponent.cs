@@ -391,9 +391,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			}
             catch (AbandonedMutexException ex)
             {
-                // When another holder died while owning the mutex, WaitOne throws here, and this
-                // returns false even though .NET hands ownership to this thread.
+                // When another holder died while owning the mutex, WaitOne throws here, and .NET
+                // hands ownership to this thread, so this returns true.
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Debug, ex.ToString());
+                return true;
 			}
 			return mutex == null;
 		}
