@@ -496,6 +496,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             catch (AbandonedMutexException ex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.DEBUG, ex.ToString());
+                // An abandoned mutex is still acquired by this thread.
+                return true;
             }
 
             return false;
