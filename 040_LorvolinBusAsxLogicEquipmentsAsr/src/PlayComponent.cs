@@ -1209,6 +1209,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             catch (AbandonedMutexException ex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.TRACE, ex.ToString());
+                // An abandoned mutex is still acquired by this thread.
+                return true;
             }
 
             // ミューテックスが指定されていない場合と取得に失敗した場合
