@@ -302,8 +302,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
         }
 
         /// <summary>
-        /// Callers pass timeout 0, which makes this a single non-blocking attempt. A null mutex or
-        /// an AbandonedMutexException gives false.
+        /// Callers pass timeout 0, which makes this a single non-blocking attempt. A null mutex
+        /// gives false; an AbandonedMutexException gives true, as the mutex is then acquired.
         /// </summary>
         private static bool WaitMutex(Mutex mutex, int timeout)
         {
@@ -317,6 +317,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             catch (AbandonedMutexException ex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.TRCE, ex.ToString());
+                return true;
             }
             return false;
         }
