@@ -263,6 +263,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                  "Program.WaitMutex",
                  APLog.LogLevel.ERROR_3,
                  abone.ToString());
+            // An abandoned mutex is still acquired by this thread.
+            return true;
          }
          return mutex == null;
       }
