@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         }
 
         /// <summary>
-        /// A timeout of 0 makes this a non-blocking try; an abandoned mutex counts as not acquired,
+        /// A timeout of 0 makes this a non-blocking try; an abandoned mutex counts as acquired,
         /// a null mutex as nothing to wait for.
         /// </summary>
         private static bool WaitMutex(Mutex mutex, int timeout)
@@ -410,6 +410,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 //【異常系】
                 //アプリケーション異常終了の場合
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Debug, ex.ToString());
+                return true;
             }
             return mutex == null;
         }
