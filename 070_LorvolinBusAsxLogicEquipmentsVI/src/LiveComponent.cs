@@ -464,7 +464,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
         /// <summary>
         /// Returns true only when the mutex was acquired. A null mutex returns false. An abandoned
-        /// mutex is logged and also returns false, so callers that loop on this keep retrying.
+        /// mutex is logged and returns true, as this thread then owns it.
         /// </summary>
         private static bool WaitMutex(System.Threading.Mutex mutex, int timeout)
         {
@@ -477,6 +477,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             {
                 //続行しますので何もしない。「名前付き」だけど「Abandoned」したら、「InfoShare.TestCTL」が終了し、他の「InfoShare.TestCTL」がミューテクスを処理する可能性がある。
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.ALL, ex.ToString());
+                return true;
             }
 
             return false;
