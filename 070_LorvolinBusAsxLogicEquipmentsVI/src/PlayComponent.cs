@@ -1360,6 +1360,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             catch (System.Threading.AbandonedMutexException ex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.Notice, ex.ToString());
+                // An abandoned mutex is still acquired by this thread.
+                return true;
             }
 
             return false;
