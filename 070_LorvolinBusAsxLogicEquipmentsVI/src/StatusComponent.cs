@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 if (mutex != null)
                 {
                     // A zero timeout makes this a non-blocking try. It returns false for a null
-                    // mutex, and also after an AbandonedMutexException. In .NET the mutex is in
+                    // mutex, and true after an AbandonedMutexException: in .NET the mutex is in
                     // fact acquired when that exception is thrown.
                     return mutex.WaitOne(timeout, false);
                 }
@@ -368,6 +368,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             catch (AbandonedMutexException aex)
             {
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.DEBUG, aex.ToString());
+                return true;
             }
 
             return false;
