@@ -101,7 +101,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClSequenceNty(clSequenceNtyData, ClSequenceNtyData.SequenceType.STArt_STop);
+                        try
+                        {
+                            client.ClSequenceNty(clSequenceNtyData, ClSequenceNtyData.SequenceType.STArt_STop);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuSequenceStartStopToolStripMenuItem_Click()" + ex.Message);
+                        }
                     }
                 });
 
@@ -118,7 +125,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClSequenceNty(clSequenceNtyData, ClSequenceNtyData.SequenceType.STArt_STop);
+                        try
+                        {
+                            client.ClSequenceNty(clSequenceNtyData, ClSequenceNtyData.SequenceType.STArt_STop);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuSequenceStartStopToolStripMenuItem_Click()" + ex.Message);
+                        }
                     }
                 });
 
@@ -162,7 +176,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Group);
+                        try
+                        {
+                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Group);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuInfomationGroupToolStripMenuItem_CheckStateChanged()" + ex.Message);
+                        }
                     }
                 });
 
@@ -177,7 +198,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Group);
+                        try
+                        {
+                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Group);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuInfomationGroupToolStripMenuItem_CheckStateChanged()" + ex.Message);
+                        }
                     }
                 });
 
@@ -223,7 +251,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Camera);
+                        try
+                        {
+                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Camera);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuInfomationCameraToolStripMenuItem_CheckStateChanged()" + ex.Message);
+                        }
                     }
                 });
 
@@ -242,7 +277,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Camera);
+                        try
+                        {
+                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.Camera);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuInfomationCameraToolStripMenuItem_CheckStateChanged()" + ex.Message);
+                        }
                     }
                 });
 
@@ -309,7 +351,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
             // after another. The menu returns only after every client call has finished.
             foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
             {
-                client.ClAlarmResetNty();
+                try
+                {
+                    client.ClAlarmResetNty();
+                }
+                catch (Exception ex)
+                {
+                    Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAlarmModeCancelToolStripMenuItem_Click()" + ex.Message);
+                }
             }
         }
 
@@ -373,7 +422,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
                 // each connected client.
                 foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                 {
-                    client.ClFullScreenNty(clFullScreenNtyData);
+                    try
+                    {
+                        client.ClFullScreenNty(clFullScreenNtyData);
+                    }
+                    catch (Exception ex)
+                    {
+                        Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAllScreenToolStripMenuItem_Click()" + ex.Message);
+                    }
                 }
                 #endregion
             }
@@ -389,7 +445,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                 foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                 {
-                    client.ClFullScreenNty(clFullScreenNtyData);
+                    try
+                    {
+                        client.ClFullScreenNty(clFullScreenNtyData);
+                    }
+                    catch (Exception ex)
+                    {
+                        Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAllScreenToolStripMenuItem_Click()" + ex.Message);
+                    }
                 }
                 #endregion
             }
@@ -417,7 +480,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
             // is written for it.
             foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
             {
-                client.ClVideoOffNty();
+                try
+                {
+                    client.ClVideoOffNty();
+                }
+                catch (Exception ex)
+                {
+                    Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAllScreenClearToolStripMenuItem_Click()" + ex.Message);
+                }
             }
         }
         /// <summary>
@@ -445,7 +515,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
             {
                 foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                 {
-                    client.ClSequenceCloseNty();
+                    try
+                    {
+                        client.ClSequenceCloseNty();
+                    }
+                    catch (Exception ex)
+                    {
+                        Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuCloseToolStripMenuItem_Click()" + ex.Message);
+                    }
                 }
             });
 
@@ -481,7 +558,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
             {
                 foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                 {
-                    client.ClMainExitNty();
+                    try
+                    {
+                        client.ClMainExitNty();
+                    }
+                    catch (Exception ex)
+                    {
+                        Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuExitToolStripMenuItem_Click()" + ex.Message);
+                    }
                 }
             });
 
@@ -586,7 +670,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        try
+                        {
+                            client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAvmdFrame_CheckedChanged()" + ex.Message);
+                        }
                     }
 
                     OperationLogWriter.Write("OPE_LOG_AVMD_FRAME", 0, 0, OPELOG_FORM_LIVE);
@@ -609,7 +700,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        try
+                        {
+                            client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAvmdFrame_CheckedChanged()" + ex.Message);
+                        }
                     }
 
                     OperationLogWriter.Write("OPE_LOG_AVMD_NOT_FRAME", 0, 0, OPELOG_FORM_LIVE);
@@ -645,7 +743,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        try
+                        {
+                            client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAvmdFrame2_CheckedChanged()" + ex.Message);
+                        }
                     }
 
                     OperationLogWriter.Write("OPE_LOG_AVMD_FRAME2", 0, 0, OPELOG_FORM_LIVE);
@@ -664,7 +769,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        try
+                        {
+                            client.ClAVMDFrameVisibleNty(clAVMDFrameVisibleNtyData);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAvmdFrame2_CheckedChanged()" + ex.Message);
+                        }
                     }
 
                     OperationLogWriter.Write("OPE_LOG_AVMD_NOT_FRAME", 0, 0, OPELOG_FORM_LIVE);
@@ -707,7 +819,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                         foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                         {
-                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.AVMDTraceLine);
+                            try
+                            {
+                                client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.AVMDTraceLine);
+                            }
+                            catch (Exception ex)
+                            {
+                                Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAvmdTraceLine_CheckedChanged()" + ex.Message);
+                            }
                         }
                     });
 
@@ -728,7 +847,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                         foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                         {
-                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.AVMDTraceLine);
+                            try
+                            {
+                                client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.AVMDTraceLine);
+                            }
+                            catch (Exception ex)
+                            {
+                                Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuAvmdTraceLine_CheckedChanged()" + ex.Message);
+                            }
                         }
                     });
 
@@ -768,7 +894,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        try
+                        {
+                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuMenuPanel_CheckedChanged()" + ex.Message);
+                        }
                     }
                 });
 
@@ -783,7 +916,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
                     foreach (IClient client in Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        try
+                        {
+                            client.ClMoniVisibleNty(clMoniVisibleNtyData, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        }
+                        catch (Exception ex)
+                        {
+                            Fw.APLogLib.APLog.Print("TRACE", Fw.APLogLib.APLog.LogLevel.Error, "[WCF] mnuMenuPanel_CheckedChanged()" + ex.Message);
+                        }
                     }
                 });
 
