@@ -44,7 +44,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     data.visibleFlg = true;
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrameValid);
+                        try
+                        {
+                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrameValid);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] mnuFaceFrame_CheckedChanged()" + ex.Message);
+                        }
                     }
                 });
                 th.Start();
@@ -58,7 +65,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     data.visibleFlg = false;
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrameValid);
+                        try
+                        {
+                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrameValid);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] mnuFaceFrame_CheckedChanged()" + ex.Message);
+                        }
                     }
                 });
                 th.Start();
@@ -83,7 +97,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     data.visibleFlg = true;
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvModeValid);
+                        try
+                        {
+                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvModeValid);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] mnuEvMode_CheckedChanged()" + ex.Message);
+                        }
                     }
                 });
                 th.Start();
@@ -114,7 +135,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     data.visibleFlg = false;
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvModeValid);
+                        try
+                        {
+                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvModeValid);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] mnuEvMode_CheckedChanged()" + ex.Message);
+                        }
                     }
                 });
                 th.Start();
