@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.APLogLib;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -459,16 +460,30 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 if (_LiveMonitorIdx == 11)
                 {
                     // ServerImpl.Clients is enumerated on the new thread. An exception from one
-                    // client call ends the loop, so the clients after it are not notified.
+                    // client call is logged, and the clients after it are still notified.
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClNetworkErrorNty(networkErrorData, ClNetworkErrorNtyData.NetworkErrorType.TEXT);
+                        try
+                        {
+                            client.ClNetworkErrorNty(networkErrorData, ClNetworkErrorNtyData.NetworkErrorType.TEXT);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] NetworkErrorEventHandler()" + ex.Message);
+                        }
                     }
                 } else
                 {
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClNetworkErrorNty(networkErrorData, ClNetworkErrorNtyData.NetworkErrorType.ICON);
+                        try
+                        {
+                            client.ClNetworkErrorNty(networkErrorData, ClNetworkErrorNtyData.NetworkErrorType.ICON);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] NetworkErrorEventHandler()" + ex.Message);
+                        }
                     }
                 }
             });
@@ -499,13 +514,27 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClHardwareErrorNty(hardwareErrorData, ClHardwareErrorNtyData.HardwareErrorType.TEXT);
+                        try
+                        {
+                            client.ClHardwareErrorNty(hardwareErrorData, ClHardwareErrorNtyData.HardwareErrorType.TEXT);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] HardwareErrorEventHandler()" + ex.Message);
+                        }
                     }
                 } else
                 {
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClHardwareErrorNty(hardwareErrorData, ClHardwareErrorNtyData.HardwareErrorType.ICON);
+                        try
+                        {
+                            client.ClHardwareErrorNty(hardwareErrorData, ClHardwareErrorNtyData.HardwareErrorType.ICON);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] HardwareErrorEventHandler()" + ex.Message);
+                        }
                     }
                 }
             });
@@ -524,7 +553,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClSoundStateNty(ClSoundStateNtyData.SoundType.SPEAKER_ON);
+                        try
+                        {
+                            client.ClSoundStateNty(ClSoundStateNtyData.SoundType.SPEAKER_ON);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SetSoundIcon()" + ex.Message);
+                        }
                     }
                 });
                 thr.Start();
@@ -535,7 +571,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClSoundStateNty(ClSoundStateNtyData.SoundType.SPEAKER_OFF);
+                        try
+                        {
+                            client.ClSoundStateNty(ClSoundStateNtyData.SoundType.SPEAKER_OFF);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SetSoundIcon()" + ex.Message);
+                        }
                     }
                 });
                 thr.Start();
