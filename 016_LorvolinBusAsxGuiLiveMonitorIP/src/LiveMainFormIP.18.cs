@@ -1,6 +1,8 @@
+using System;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
+using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
@@ -67,7 +69,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             // remaining clients are not notified.
                                             foreach (IClient m in ServerImpl.Clients)
                                             {
-                                                m.ClAudioModeNty(info);
+                                                try
+                                                {
+                                                    m.ClAudioModeNty(info);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClAudioModeNtyData_0.Start();
@@ -83,7 +92,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
                                             foreach (IClient m in ServerImpl.Clients)
                                             {
-                                                m.ClMicStateNty(ClMicStateNtyData.MicType.Nothing);
+                                                try
+                                                {
+                                                    m.ClMicStateNty(ClMicStateNtyData.MicType.Nothing);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClMicStateNtyData_1.Start();
@@ -96,7 +112,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             info.Param = (int)AudioMode.HeadSet;
                                             foreach (IClient m in ServerImpl.Clients)
                                             {
-                                                m.ClAudioModeNty(info);
+                                                try
+                                                {
+                                                    m.ClAudioModeNty(info);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClAudioModeNtyData_1.Start();
@@ -121,7 +144,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             info.Param = 0;
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClVolumeNty(info);
+                                                try
+                                                {
+                                                    n.ClVolumeNty(info);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClVolumeNtyData_1.Start();
@@ -142,7 +172,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_2_1.Start();
@@ -157,7 +194,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 // Mute shows Dual, On shows Camera, Linked shows
                                                 // HeadSet, while the sound-state icon is Mute in all
                                                 // three.
-                                                n.ClMicStateNty(ClMicStateNtyData.MicType.Dual); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                try
+                                                {
+                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.Dual); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClMicStateNtyData_2_1.Start();
@@ -170,7 +214,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_2_2.Start();
@@ -181,7 +232,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClMicStateNty(ClMicStateNtyData.MicType.Camera); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                try
+                                                {
+                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.Camera); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClMicStateNtyData_2_2.Start();
@@ -194,7 +252,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_2_3.Start();
@@ -205,7 +270,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClMicStateNty(ClMicStateNtyData.MicType.HeadSet); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                try
+                                                {
+                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.HeadSet); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClMicStateNtyData_2_3.Start();
@@ -226,7 +298,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         info.Param = (int)AudioMode.LiveSound;
                                         foreach (IClient m in ServerImpl.Clients)
                                         {
-                                            m.ClAudioModeNty(info);
+                                            try
+                                            {
+                                                m.ClAudioModeNty(info);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                            }
                                         }
                                     });
                                     thClAudioModeNtyData_2.Start();
@@ -245,7 +324,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 // notification follows; the two run on separate
                                                 // threads, so the order clients see them in is not
                                                 // guaranteed.
-                                                n.ClMicStateNty(ClMicStateNtyData.MicType.Nothing); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                try
+                                                {
+                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.Nothing); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClMicStateNtyData_3_1.Start();
@@ -259,7 +345,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 //音声状態データ送信
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.Dual); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    try
+                                                    {
+                                                        n.ClMicStateNty(ClMicStateNtyData.MicType.Dual); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClMicStateNtyData_3_1_1.Start();
@@ -281,7 +374,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 info.Param = 0;
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClVolumeNty(info);
+                                                    try
+                                                    {
+                                                        n.ClVolumeNty(info);
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClVolumeNtyData_3_1.Start();
@@ -298,7 +398,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 // In Linked mode the On and Linked statuses send the
                                                 // On sound icon, unlike LiveSound and Dual, which
                                                 // send Mute for every status.
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.On);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.On);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_3_3.Start();
@@ -312,7 +419,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 //音声状態データ送信
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.Camera); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    try
+                                                    {
+                                                        n.ClMicStateNty(ClMicStateNtyData.MicType.Camera); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClMicStateNtyData_3_3.Start();
@@ -330,7 +444,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 info.Param = volume;
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClVolumeNty(info);
+                                                    try
+                                                    {
+                                                        n.ClVolumeNty(info);
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClVolumeNtyData_3_3.Start();
@@ -344,7 +465,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.On);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.On);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_3_4.Start();
@@ -358,7 +486,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 //音声状態データ送信
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.HeadSet); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    try
+                                                    {
+                                                        n.ClMicStateNty(ClMicStateNtyData.MicType.HeadSet); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClMicStateNtyData_3_4.Start();
@@ -375,7 +510,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 info.Param = volume;
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClVolumeNty(info);
+                                                    try
+                                                    {
+                                                        n.ClVolumeNty(info);
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClVolumeNtyData_3_4.Start();
@@ -397,7 +539,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         info.Param = (int)AudioMode.Linked;
                                         foreach (IClient m in ServerImpl.Clients)
                                         {
-                                            m.ClAudioModeNty(info);
+                                            try
+                                            {
+                                                m.ClAudioModeNty(info);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                            }
                                         }
                                     });
                                     thClAudioModeNtyData_3.Start();
@@ -412,7 +561,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_4_1.Start();
@@ -426,7 +582,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 //音声状態データ送信
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.Dual); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    try
+                                                    {
+                                                        n.ClMicStateNty(ClMicStateNtyData.MicType.Dual); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClMicStateNtyData_4_1_1.Start();
@@ -448,7 +611,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 info.Param = 0;
                                                 foreach (IClient n in ServerImpl.Clients)
                                                 {
-                                                    n.ClVolumeNty(info);
+                                                    try
+                                                    {
+                                                        n.ClVolumeNty(info);
+                                                    }
+                                                    catch (Exception ex)
+                                                    {
+                                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                    }
                                                 }
                                             });
                                             thClVolumeNtyData_4_1.Start();
@@ -462,7 +632,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_4_2.Start();
@@ -480,7 +657,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 // mapping as LiveSound but is gated by audio
                                                 // permission, while the Mute sound icon is always
                                                 // sent.
-                                                n.ClMicStateNty(ClMicStateNtyData.MicType.Camera); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                try
+                                                {
+                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.Camera); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClMicStateNtyData_4_2.Start();
@@ -497,7 +681,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                try
+                                                {
+                                                    n.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClSoundStateNtyData_4_3.Start();
@@ -511,7 +702,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             //音声状態データ送信
                                             foreach (IClient n in ServerImpl.Clients)
                                             {
-                                                n.ClMicStateNty(ClMicStateNtyData.MicType.HeadSet); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                try
+                                                {
+                                                    n.ClMicStateNty(ClMicStateNtyData.MicType.HeadSet); // マイク(カメラ) 0:なし、1：カメラ音声、2：ヘッドセット音声、3：両方
+                                                }
+                                                catch (Exception ex)
+                                                {
+                                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                                }
                                             }
                                         });
                                         thClMicStateNtyData_4_3.Start();
@@ -536,7 +734,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         info.Param = (int)AudioMode.Dual;
                                         foreach (IClient m in ServerImpl.Clients)
                                         {
-                                            m.ClAudioModeNty(info);
+                                            try
+                                            {
+                                                m.ClAudioModeNty(info);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetCameraStatus()" + ex.Message);
+                                            }
                                         }
                                     });
                                     thClAudioModeNtyData_4.Start();
@@ -590,7 +795,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // them.
                 foreach (IClient m in ServerImpl.Clients)
                 {
-                    m.ClMicStateNty(ClMicStateNtyData.MicType.Nothing);
+                    try
+                    {
+                        m.ClMicStateNty(ClMicStateNtyData.MicType.Nothing);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] NonDisplayAudioIcon()" + ex.Message);
+                    }
                 }
             });
             thClMicStateNtyData.Start();
@@ -601,7 +813,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     // Clearing sends the Mute sound icon rather than a separate hidden state,
                     // matching the value used elsewhere for a silent output.
-                    m.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                    try
+                    {
+                        m.ClSoundStateNty(ClSoundStateNtyData.SoundType.Mute);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] NonDisplayAudioIcon()" + ex.Message);
+                    }
                 }
             });
             thClSoundStateNtyData.Start();
@@ -615,7 +834,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 info.Param = 0;
                 foreach (IClient m in ServerImpl.Clients)
                 {
-                    m.ClAudioModeNty(info);
+                    try
+                    {
+                        m.ClAudioModeNty(info);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] NonDisplayAudioIcon()" + ex.Message);
+                    }
                 }
             });
             thClAudioModeNtyData.Start();
