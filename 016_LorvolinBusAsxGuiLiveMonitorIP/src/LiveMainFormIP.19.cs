@@ -309,7 +309,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         foreach (var client in ServerImpl.Clients)
                                         {
                                             // 一斉送信する。
-                                            client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, SdBuckuptext);
+                                            try
+                                            {
+                                                client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, SdBuckuptext);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetStatus()" + ex.Message);
+                                            }
                                         }
                                     });
                                     thr.Start();
@@ -325,7 +332,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         foreach (var client in ServerImpl.Clients)
                                         {
                                             // 一斉送信する。
-                                            client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, SdBuckuptext);
+                                            try
+                                            {
+                                                client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, SdBuckuptext);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetStatus()" + ex.Message);
+                                            }
                                         }
                                     });
                                     thr.Start();
@@ -340,7 +354,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     foreach (var client in ServerImpl.Clients)
                                     {
                                         // 一斉送信する。
-                                        client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, SdBuckupDisplay);
+                                        try
+                                        {
+                                            client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, SdBuckupDisplay);
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetStatus()" + ex.Message);
+                                        }
                                     }
                                 });
                                 thr2.Start();
@@ -355,7 +376,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     foreach (var client in ServerImpl.Clients)
                                     {
                                         // 一斉送信する。
-                                        client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, SdBuckupDisplay);
+                                        try
+                                        {
+                                            client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, SdBuckupDisplay);
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetStatus()" + ex.Message);
+                                        }
                                     }
                                 });
                                 thr2.Start();
@@ -371,7 +399,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 foreach (var client in ServerImpl.Clients)
                                 {
                                     // 一斉送信する。
-                                    client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, SdBuckupDisplay);
+                                    try
+                                    {
+                                        client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, SdBuckupDisplay);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] GetStatus()" + ex.Message);
+                                    }
                                 }
                             });
                             thr.Start();
@@ -820,7 +855,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 foreach (var client in ServerImpl.Clients)
                                 {
                                     // 一斉送信する。
-                                    client.ClSoundStateNty(ClSoundStateNtyData.SoundType.UnCheckSound);
+                                    try
+                                    {
+                                        client.ClSoundStateNty(ClSoundStateNtyData.SoundType.UnCheckSound);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SetRecorderAudioIcon()" + ex.Message);
+                                    }
                                 }
                             });
                             thr.Start();
@@ -834,7 +876,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             foreach (var client in ServerImpl.Clients)
                             {
                                 // 一斉送信する。
-                                client.ClSoundStateNty(ClSoundStateNtyData.SoundType.UnCheckSound);
+                                try
+                                {
+                                    client.ClSoundStateNty(ClSoundStateNtyData.SoundType.UnCheckSound);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SetRecorderAudioIcon()" + ex.Message);
+                                }
                             }
                         });
                         thr.Start();
@@ -886,7 +935,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 foreach (var client in ServerImpl.Clients)
                 {
                     // 一斉送信する。
-                    client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, stateText);
+                    try
+                    {
+                        client.ClStateNty(ClStateNtyData.StateType.StateSdBuckupDisplay, stateText);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] InitializeStatusBar()" + ex.Message);
+                    }
                 }
             });
             thr.Start();
@@ -918,10 +974,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 foreach (var client in ServerImpl.Clients)
                 {
                     // 一斉送信する。
-                    client.ClStateNty(ClStateNtyData.StateType.StateStepText, tempBool);
-                    // Step, copy and rec texts are all switched together with the same value.
-                    client.ClStateNty(ClStateNtyData.StateType.StateCopyText, tempBool);
-                    client.ClStateNty(ClStateNtyData.StateType.StateRecText, tempBool);
+                    try
+                    {
+                        client.ClStateNty(ClStateNtyData.StateType.StateStepText, tempBool);
+                        // Step, copy and rec texts are all switched together with the same value.
+                        client.ClStateNty(ClStateNtyData.StateType.StateCopyText, tempBool);
+                        client.ClStateNty(ClStateNtyData.StateType.StateRecText, tempBool);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] DisplayPartialStatusBar()" + ex.Message);
+                    }
                 }
             });
             thr.Start();
@@ -951,10 +1014,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 foreach (var client in ServerImpl.Clients)
                 {
                     // 一斉送信する。
-                    client.ClStateNty(ClStateNtyData.StateType.StateStepText, tempBool);
-                    // Unlike DisplayPartialStatusBar, the rec text is not changed here, so it can
-                    // be shown while step and copy are hidden.
-                    client.ClStateNty(ClStateNtyData.StateType.StateCopyText, tempBool);
+                    try
+                    {
+                        client.ClStateNty(ClStateNtyData.StateType.StateStepText, tempBool);
+                        // Unlike DisplayPartialStatusBar, the rec text is not changed here, so it can
+                        // be shown while step and copy are hidden.
+                        client.ClStateNty(ClStateNtyData.StateType.StateCopyText, tempBool);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] DisplayPartial2StatusBar()" + ex.Message);
+                    }
                 }
             });
             thr.Start();
@@ -984,7 +1054,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 foreach (var client in ServerImpl.Clients)
                 {
                     // 一斉送信する。
-                    client.ClStateNty(ClStateNtyData.StateType.StateRecText, tempBool);
+                    try
+                    {
+                        client.ClStateNty(ClStateNtyData.StateType.StateRecText, tempBool);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] DisplayRecStatusBar()" + ex.Message);
+                    }
                 }
             });
             thr.Start();
