@@ -200,8 +200,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             sdInfo.appExeState = e.ApplicationExecutionStatus;
 
             // The client fan-out runs on a new foreground thread so remote calls don't block the
-            // UI thread; an exception from any client ends the thread and the remaining clients
-            // are not notified. sdInfo is fully filled before the thread starts, and the thread
+            // UI thread; an exception from any client is logged and the remaining clients are
+            // still notified. sdInfo is fully filled before the thread starts, and the thread
             // reads _LiveMonitorIdx when it runs, not when this method is called.
             Thread t = new Thread(() =>
                 {
@@ -209,14 +209,28 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         foreach (IClient client in ServerImpl.Clients)
                         {
-                            client.ClSdStreamErrorNty(sdInfo, ClSdStreamErrorNtyData.SdStreamErrType.Full);
+                            try
+                            {
+                                client.ClSdStreamErrorNty(sdInfo, ClSdStreamErrorNtyData.SdStreamErrType.Full);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SDStreamError()" + ex.Message);
+                            }
                         }
                     }
                     else
                     {
                         foreach (IClient client in ServerImpl.Clients)
                         {
-                            client.ClSdStreamErrorNty(sdInfo, ClSdStreamErrorNtyData.SdStreamErrType.Main);
+                            try
+                            {
+                                client.ClSdStreamErrorNty(sdInfo, ClSdStreamErrorNtyData.SdStreamErrType.Main);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SDStreamError()" + ex.Message);
+                            }
                         }
                     }
                 });
@@ -361,7 +375,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 foreach (IClient client in ServerImpl.Clients)
                 {
-                    client.ClCroppingAreaClickNty();
+                    try
+                    {
+                        client.ClCroppingAreaClickNty();
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SetPopupBringToFront()" + ex.Message);
+                    }
                 }
             });
             t.Start();
@@ -423,7 +444,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 foreach (IClient client in ServerImpl.Clients)
                 {
-                    client.ClMorRectEditPrevAreaModeNty();
+                    try
+                    {
+                        client.ClMorRectEditPrevAreaModeNty();
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SendMorRectEditPrevAreaMode()" + ex.Message);
+                    }
                 }
             });
             t.Start();
