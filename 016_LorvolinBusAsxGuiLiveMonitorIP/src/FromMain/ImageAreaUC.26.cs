@@ -578,14 +578,28 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 {                    
                     foreach (IClient clConnect in ServerImpl.Clients)
                     {
-                        clConnect.ClSdStreamErrorNty(sdStreamErrData, ClSdStreamErrorNtyData.SdStreamErrType.SD_STREAM_ERR_TYPE_PAUSE);
+                        try
+                        {
+                            clConnect.ClSdStreamErrorNty(sdStreamErrData, ClSdStreamErrorNtyData.SdStreamErrType.SD_STREAM_ERR_TYPE_PAUSE);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SDStreamError()" + ex.Message);
+                        }
                     }
                 }
                 else
                 {
                     foreach (IClient clConnect in ServerImpl.Clients)
                     {
-                        clConnect.ClSdStreamErrorNty(sdStreamErrData, ClSdStreamErrorNtyData.SdStreamErrType.SD_STREAM_ERR_TYPE_STOP);
+                        try
+                        {
+                            clConnect.ClSdStreamErrorNty(sdStreamErrData, ClSdStreamErrorNtyData.SdStreamErrType.SD_STREAM_ERR_TYPE_STOP);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SDStreamError()" + ex.Message);
+                        }
                     }
                 }
             }));
