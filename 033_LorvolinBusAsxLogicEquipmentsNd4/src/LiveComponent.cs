@@ -90,6 +90,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             // Stays NotAvailable only if an exception is passed to ExceptionManager and control
             // still returns here.
             LogOnResult result = LogOnResult.NotAvailable;
+            bool mutexHeld = false;
 
             try
             {
@@ -97,6 +98,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // mutex. Another process then cannot see an entry half written, or log on a second
                 // time for the same recorder in between.
                 WaitMutex(memMutex);
+                mutexHeld = true;
 
                 long tmpUid = 0;
                 int localProcCheck;
@@ -149,12 +151,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNoTemp, _equipment.UID);
                 }
 
-                // Released only on the normal path. Everything between WaitMutex and here runs
-                // while other processes wait.
+                // Released here on the normal path, and in the catch when an exception occurs.
+                // Everything between WaitMutex and here runs while other processes wait.
                 ReleaseMutex(memMutex);
+                mutexHeld = false;
             }
             catch (Exception ex)
             {
+                if (mutexHeld)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("Nd400",  APLog.LogLevel.Warn, "LiveComponent.RecorderLogOnWithInfoShare() " + "★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }
@@ -172,6 +179,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             // Zero is the "not in use" value written into the shared area entry.
             long tmpUid = 0;
+            bool mutexHeld = false;
             try
             {
                 switch (networkErrorStatus)
@@ -192,9 +200,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         // holders searched. The search therefore counts other areas and other
                         // processes, never the one being stopped.
                         WaitMutex(memMutex);
+                        mutexHeld = true;
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, tmpUid);
                         long tmpTarget = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
                         ReleaseMutex(memMutex);
+                        mutexHeld = false;
 
                         // No area still uses the recorder, so the session is logged off and the
                         // UID is released.
@@ -216,6 +226,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     case NetworkErrorStatus.DisconnectByDeviceProtocolUnauthentication:
                     case NetworkErrorStatus.AfterLogOnFail:
                         WaitMutex(memMutex);
+                        mutexHeld = true;
                         // The entry is cleared only when more than one area is registered. When
                         // this area is the sole holder, its entry is left as it stands.
                         if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
@@ -224,11 +235,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, tmpUid);
                         }
                         ReleaseMutex(memMutex);
+                        mutexHeld = false;
                         break;
                 }
             }
             catch (Exception ex)
             {
+                if (mutexHeld)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("Nd400",  APLog.LogLevel.Warn, "LiveComponent.RecorderLogOffWithInfoShare() " + "★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }
