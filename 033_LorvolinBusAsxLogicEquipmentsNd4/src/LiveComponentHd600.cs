@@ -126,10 +126,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             // ログオン結果
             LogOnResult retLogOnResult = LogOnResult.Unknown;
 
+            // mutex保持中かどうか
+            bool mutexLocked = false;
+
             try
             {
                 //複数起動対応（mutexをロック）
                 WaitMutex(memMutex);
+                mutexLocked = true;
 
                 //共有メモリより、機器IDに該当するUidを検索
                 ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, this._equipment.EquipmentId);
@@ -168,10 +172,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 }
 
                 //mutexロック解除
+                mutexLocked = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
+                if (mutexLocked)
+                {
+                    mutexLocked = false;
+                    ReleaseMutex(memMutex);
+                }
                 // The error is logged and handed to ExceptionManager. If that call returns instead
                 // of throwing, the method returns the result as it stood when the exception
                 // occurred, which may still be Unknown.
@@ -194,6 +204,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             // whether other areas still use the session.
             long ret = (long)0;
 
+            // mutex保持中かどうか
+            bool mutexLocked = false;
+
             try
             {
                 // In C# the order of case labels has no effect. Every status that is not listed in
@@ -207,6 +220,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     default:
                         //複数起動対応（mutexをロック）
                         WaitMutex(memMutex);
+                        mutexLocked = true;
 
                         //共有メモリ領域に登録された、機器ＩＤに関連する領域をクリアします
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, areaNo , 0);
@@ -215,6 +229,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, this._equipment.EquipmentId);
 
                         //mutexロック解除
+                        mutexLocked = false;
                         ReleaseMutex(memMutex);
 
                         // No other area still holds the UID, so the session is closed completely.
@@ -237,6 +252,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     case NetworkErrorStatus.RecorderLogOnFailed:
                         //複数起動対応（mutexをロック）
                         WaitMutex(memMutex);
+                        mutexLocked = true;
 
                         // スロット数を確認して自プロセスで２つ以上の場合はプロセスを指定して、情報クリアを行います
                         // これは、左右描画で両特権モードだった場合にSTOP指定が２回ずつあり、一方のSTOPで当方のデータを消えてしまう事への対応です
@@ -250,12 +266,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         }
 
                         //mutexロック解除
+                        mutexLocked = false;
                         ReleaseMutex(memMutex);
                         break;
                 }
             }
             catch (Exception ex)
             {
+                if (mutexLocked)
+                {
+                    mutexLocked = false;
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("Nd400",APLog.LogLevel.ERROR,"LiveComponentHd600.RecorderLogOffWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }
