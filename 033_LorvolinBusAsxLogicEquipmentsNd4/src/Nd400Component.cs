@@ -1076,9 +1076,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				_audioBitrate.Add(collection[i].CameraId, value);
 				_audioInterval.Add(collection[i].CameraId, collection[i].AudionInterval);
 				_cameraDispCatalogName.Add(collection[i].CameraId, collection[i].DispCatalogName);
-				// The base catalog name is filled from DispCatalogName, the same source as the
-				// display name.
-				_cameraBaseCatalogName.Add(collection[i].CameraId, collection[i].DispCatalogName);
+				// The base catalog name is filled from BaseCatalogName, separate from the display
+				// name.
+				_cameraBaseCatalogName.Add(collection[i].CameraId, collection[i].BaseCatalogName);
 				_cameraCatalogName.Add(collection[i].CameraId, collection[i].CatalogName);
 				_micInfo.Add(collection[i].CameraId, new MicComponent(collection[i].CameraId, true));
 			}
