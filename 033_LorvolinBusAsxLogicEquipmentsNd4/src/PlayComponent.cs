@@ -130,6 +130,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         private void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus, SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
         {
             long uId = 0;
+            bool mutexHeld = false;
 
             try
             {
@@ -141,6 +142,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     case NetworkErrorStatus.StreamRecordGap:
                     {
                         WaitMutex( memMutex );
+                        mutexHeld = true;
                         // For connection, authentication, parameter and record-gap errors nothing
                         // is sent to the recorder. This area's slot is zeroed only when more than
                         // one slot holds the equipment ID, so the last holder keeps its entry.
@@ -149,18 +151,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                             uId = 0;
                             SharedMemoryComponent.EquipmentIDProcPartSet( shareMemName, _equipment.EquipmentId, areaNo, uId );
                         }
+                        mutexHeld = false;
                         ReleaseMutex( memMutex );
                         break;
                     }
                     default:
                     {
                         WaitMutex( memMutex );
+                        mutexHeld = true;
                         // This area's slot is cleared first (uId is still 0), so the search below
                         // counts only the other slots. If none of them holds a UID, the full
                         // logoff releases it; otherwise the logoff keeps the UID for the remaining
                         // users. The recorder call runs after the mutex is released.
                         SharedMemoryComponent.EquipmentIDProcPartSet( shareMemName, _equipment.EquipmentId, areaNo, uId );
                         long uId2 = SharedMemoryComponent.EquipmentIDSearch( shareMemName, _equipment.EquipmentId );
+                        mutexHeld = false;
                         ReleaseMutex( memMutex );
                         if( uId2 <= 0 )
                         {
@@ -178,6 +183,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             {
                 APLog.Print( "Nd400", APLog.LogLevel.Info,
                          "PlayComponent.RecorderLogOffWithInfoShare() ★Exception ex=" + ex.ToString() );
+                if( mutexHeld )
+                {
+                    ReleaseMutex( memMutex );
+                }
                 ExceptionManager.Instance.ThrowException( ex );
             }
         }
@@ -1051,10 +1060,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             long uId = 0;
             LogOnResult result = LogOnResult.None;
+            bool mutexHeld = false;
 
             try
             {
                 WaitMutex( memMutex );
+                mutexHeld = true;
 
                 for( int i = 0; i < activeXList.Length; i++ )
                 {
@@ -1094,12 +1105,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // UID is still needed.
                 SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo,
                                                              _equipment.UID);
+                mutexHeld = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
                 APLog.Print("Nd400", APLog.LogLevel.Info,
                          "PlayComponent.RecorderLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
+                if (mutexHeld)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 ExceptionManager.Instance.ThrowException(ex);
             }
             return result;
