@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             byte[] key = new byte[CRYPTSIZ];
 
             byte[] byteArr = System.Text.Encoding.ASCII.GetBytes(codeWord);
-            Array.Copy(byteArr, key, byteArr.Length);
+            Array.Copy(byteArr, key, Math.Min(byteArr.Length, CRYPTSIZ));
             byteArr.Initialize();
 
             StringBuilder enStr = new StringBuilder();
