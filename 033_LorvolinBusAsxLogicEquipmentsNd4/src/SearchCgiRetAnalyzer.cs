@@ -176,14 +176,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         {
             // Inserts are counted from the end, so only the last 12 digits form yy MM dd HH mm ss.
             // "240315123045" becomes "24/03/15 12:30:45", and the "20" prefix turns it into
-            // "2024/03/15 12:30:45" for the invariant-culture parse.
+            // "2024/03/15 12:30:45" for the invariant-culture parse. A longer year keeps its own
+            // leading digits and only the missing part of the prefix is added.
             StringBuilder sb = new StringBuilder(dateTime);
             sb.Insert(sb.Length - 2, ":");
             sb.Insert(sb.Length - 5, ":");
             sb.Insert(sb.Length - 8, " ");
             sb.Insert(sb.Length - 11, "/");
             sb.Insert(sb.Length - 14, "/");
-            sb.Insert(0, "20");
+            if (dateTime.Length < 14)
+            {
+                sb.Insert(0, "20".Substring(0, 14 - dateTime.Length));
+            }
             return DateTime.Parse(sb.ToString(), CultureInfo.InvariantCulture);
         }
 
