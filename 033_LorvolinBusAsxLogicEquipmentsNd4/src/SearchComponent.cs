@@ -204,8 +204,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             get { return _maxSearchNum; }
             set
             {
-                // Only -1 is rejected here.
-                if ((value > 0) | (value != SearchNumberUnlimited))
+                // Only positive values and -1 are accepted here.
+                if ((value > 0) || (value == SearchNumberUnlimited))
                 {
                     _maxSearchNum = value;
                 }
@@ -628,6 +628,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
             else
             {
+                if (isSelfLogon)
+                {
+                    if (_equipment.Uid == recorderUid)
+                    {
+                        _equipment.RecorderLogOff();
+                    }
+                    recorderUid = string.Empty;
+                    isSelfLogon = false;
+                }
                 OnComplete();
             }
         }
