@@ -127,9 +127,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                             // null item.
                             try
                             {
-                                // サマータイム設定情報インスタンス
-                                summerInfoItem = new SummerInfoItem(sTimeZone, sUse, sSummerOnTime, sSummerOffTime, sTimeZoneList);
-                                cgiResult = CatalogInfoCallCgiResult.OK;
+                                if (bError == true)
+                                {
+                                    // サマータイム設定情報インスタンス
+                                    summerInfoItem = new SummerInfoItem(sTimeZone, sUse, sSummerOnTime, sSummerOffTime, sTimeZoneList);
+                                    cgiResult = CatalogInfoCallCgiResult.OK;
+                                }
                             }
                             catch (ArgumentException ex)
                             {
