@@ -45,9 +45,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     // The "(" searched for is the first one after the name, i.e. the one in "new
                     // Array(", not the one in ".set(".
                     int openRoundBracketCharIndex = cgi.IndexOf("(", indexOfTargetChar);
-                    // If "(" is not found, -1 is passed as the start index and IndexOf throws, so
-                    // a reply with the name but no bracket escapes as an exception.
-                    int closeRoundBracketCharIndex = cgi.IndexOf(");", openRoundBracketCharIndex);
+                    // If "(" is not found, the close index is also -1, so the check below fails
+                    // and a reply with the name but no bracket returns the error code.
+                    int closeRoundBracketCharIndex = openRoundBracketCharIndex < 0 ? -1 : cgi.IndexOf(");", openRoundBracketCharIndex);
                     // (開始カッコ)文字列より後ろに,(閉じカッコ)文字列が存在する＝CGI返信文字列に期待するフォーマットの文字列が
 
                     if (openRoundBracketCharIndex < closeRoundBracketCharIndex)
