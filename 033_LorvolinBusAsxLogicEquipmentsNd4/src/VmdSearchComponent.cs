@@ -312,9 +312,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			}
 			set
 			{
-				// The value -1 is rejected here, so the unlimited setting is only the initial one
-				// from the constructor.
-				if (value > 0 || value != SearchNumberUnlimited)
+				// Only positive values or the unlimited value -1 are accepted.
+				if (value > 0 || value == SearchNumberUnlimited)
 				{
 					_maxSearchNum = value;
 				}
@@ -415,23 +414,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			// digits, and "00" is appended, giving the 14-character form this CGI takes.
 			tmpTime = tmpTime.Remove(0, 2) + "00";	//yyyy/mm/ddhh:MM:ss => yymmddhhMMss00
 
-			if (!SendCgiGoToDate(activeX.ChannelNo, tmpTime))
+			try
 			{
-				return false;	//gotodate cgi failed
+				if (!SendCgiGoToDate(activeX.ChannelNo, tmpTime))
+				{
+					return false;	//gotodate cgi failed
+				}
+
+				// The control is configured after the go-to-date command, then one frame is pulled,
+				// shown and its buffer cleared.
+				axWebMedia = SetActiveXProperty(activeX, rate);
+				axWebMedia.NextImageSync();
+				axWebMedia.ShowImage();
+				axWebMedia.ClearBuffer();
 			}
-
-			// The control is configured after the go-to-date command, then one frame is pulled,
-			// shown and its buffer cleared.
-			axWebMedia = SetActiveXProperty(activeX, rate);
-			axWebMedia.NextImageSync();
-			axWebMedia.ShowImage();
-			axWebMedia.ClearBuffer();
-
-			// Logs off only when this call made the logon; AlreadyLogOn leaves the existing
-			// session alone.
-			if (result == LogOnResult.Succeed)
+			finally
 			{
-				_equipment.RecorderLogOff(NetworkErrorStatus.None);
+				// Logs off only when this call made the logon, also when the go-to-date fails or
+				// the control throws; AlreadyLogOn leaves the existing session alone.
+				if (result == LogOnResult.Succeed)
+				{
+					_equipment.RecorderLogOff(NetworkErrorStatus.None);
+				}
 			}
 
 			return true;
@@ -1162,9 +1166,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// CycleResult.Normal:正常終了</param>
 		private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
 		{
-			// When a CGI error has already set Error, listing and closing are both skipped and
-			// completion is reported at once. A search started on the recorder is therefore not
-			// cleared.
+			// When a CGI error has already set Error, listing is skipped and closing starts at
+			// once, so a search started on the recorder is cleared.
 			if (this.outerStatus != SearchProcessStatus.Error)
 			{
 				switch (e.CycleResult)
@@ -1187,7 +1190,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			}
 			else
 			{
-				OnComplete();
+				this.cscClosing.Start();
 			}
 		}
 
