@@ -246,9 +246,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			}
 			set
 			{
-				// This rejects only SearchNumberUnlimited (-1). Zero and other negative values are
-				// accepted, and any value other than -1 is treated as a limit in GetPage.
-				if ((value <= 0) && (value == VmdSearchComponentHd600.SearchNumberUnlimited))
+				// This accepts SearchNumberUnlimited (-1) and positive values. Zero and other
+				// negative values are rejected; any value other than -1 is treated as a limit in GetPage.
+				if ((value <= 0) && (value != VmdSearchComponentHd600.SearchNumberUnlimited))
 				{
 					throw new ArgumentOutOfRangeException("value");
 				}
@@ -417,26 +417,31 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 					date = date.Remove(0, 2) + "00";
 
 					// GoToDateを成功したら画像を取得
-					if (this.SendCgiGoToDate(activeX.ChannelNo, date))
+					try
 					{
-						// プロパティセット
-						AxWEBMEDIALib.AxWebMedia axWebMedia = this.SetActiveXProperty(activeX, rate);
+						if (this.SendCgiGoToDate(activeX.ChannelNo, date))
+						{
+							// プロパティセット
+							AxWEBMEDIALib.AxWebMedia axWebMedia = this.SetActiveXProperty(activeX, rate);
 
-						// 1画像表示
-						axWebMedia.NextImageSync();
-						axWebMedia.ShowImage();
+							// 1画像表示
+							axWebMedia.NextImageSync();
+							axWebMedia.ShowImage();
 
-						// バッファクリア
-						axWebMedia.ClearBuffer();
+							// バッファクリア
+							axWebMedia.ClearBuffer();
 
+							// 処理終了を返す
+							return true;
+						}
+					}
+					finally
+					{
 						// 録画機ログオフ
 						if (logOnRet == LogOnResult.OK)
 						{
 							this._equipment.RecorderLogOff(NetworkErrorStatus.UnUsed);
 						}
-
-						// 処理終了を返す
-						return true;
 					}
 				}
 			}
@@ -1140,8 +1145,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// <param name="e">イベント引数</param>
 		private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
 		{
-			// Cs_Error set by a failed logon or a CGI failure ends the search at once. No clear
-			// CGI is sent and no logoff happens in that case.
+			// Cs_Error set by a failed logon or a CGI failure skips listing and goes straight to
+			// closing, so the search is cleared and a self-made logon is logged off.
 			if (this.outerStatus != SearchProcessStatus.Cs_Error)
 			{
 				switch (e.CycleResult)
@@ -1173,8 +1178,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			}
 			else
 			{
-				// →本処理終了
-				this.OnComplete();
+				// 後処理
+				this.cscClosing.Start();
 			}
 		}
 		/// <summary>
