@@ -998,8 +998,7 @@ namespace CALRIVEX.Lib.EvApi
 
                     while (loop) // Loop 2 hours search
                     {
-                        TimeSpan ts = orgstartTime - orgendTime;
-                        ts = ts.Duration();
+                        TimeSpan ts = orgendTime - orgstartTime;
                         if (maxspan < ts.TotalHours)
                         {
                             orgendTime = orgstartTime.AddHours(maxspan);
