@@ -9,6 +9,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         /// <summary>
         /// -1 marks no result as set.
         /// </summary>
+        [DataMember]
         public int sendResult = -1;
         
         public delegate void DelegateClJudgeContinueNtyEvent(ClJudgeContinueNtyData data);
