@@ -17,6 +17,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         /// <summary>
         /// parameter
         /// </summary>
+        [DataMember]
         public int Param = -1;
     }
 }
