@@ -6,6 +6,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
     /// <summary>
     /// カメラパンチルト制御通知データ
     /// </summary>
+    [DataContract]
     public class SvCamPantiltNtyData: BaseData
     {
         /// <summary>
