@@ -36,7 +36,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server {
             // The Contains check keeps a client that calls Initialize more than once from being
             // added twice, so each callback is sent to it only once. It relies on the proxy's
             // equality, so the same session calling again is matched to its existing entry.
-            if (!_clients.Contains(NotifyClient)) _clients.Add(NotifyClient);
+            // The list itself is the lock, so host code can lock Clients while it enumerates.
+            lock (_clients) {
+                if (!_clients.Contains(NotifyClient)) _clients.Add(NotifyClient);
+            }
         }
 
         /// <summary>
