@@ -122,14 +122,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
         }
 
         /// <summary>
-        /// Returns the first digit after a known parameter name, e.g. "POS3" splits into {"3"}? No:
-        /// a key starting with the name leaves one piece, so 0 is returned unless text precedes the
-        /// name.
+        /// Returns the first digit after a known parameter name, e.g. "POS3" splits into {"", "3"}
+        /// and gives 3; a key without a known name returns 0.
         /// </summary>
         private static int GetAreaNumber(string cgiRetStr)
         {
             string[] splitArray = new string[] { "PORT", "POS", "VCODEC", "RESOLUTION", "FRATE", "CATEGORY", "USR", "PASSWD", "TITLE" };
-            string[] tempArray = cgiRetStr.Split(splitArray, StringSplitOptions.RemoveEmptyEntries);
+            string[] tempArray = cgiRetStr.Split(splitArray, StringSplitOptions.None);
 
             // Needs a piece before the name and one after it, e.g. "dPORT4" splits into "d" and
             // "4", giving 4; anything unparsable returns 0.
