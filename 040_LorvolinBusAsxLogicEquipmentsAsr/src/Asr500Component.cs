@@ -407,6 +407,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                         }
                     }
                     EvVideo video = new EvVideo();
+                    video.EvError += EvVideo_Err;
                     video.EquipmentId = this.EquipmentId;
                     video.ErrorEnable = 1;
                     video.IPAddr = this.HostName;
@@ -472,6 +473,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 }
 
                 EvVideo video = new EvVideo();
+                video.EvError += EvVideo_Err;
                 video.EquipmentId = this.EquipmentId;
                 video.ErrorEnable = 1;
                 video.IPAddr = this.HostName;
