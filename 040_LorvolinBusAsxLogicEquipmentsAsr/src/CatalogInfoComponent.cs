@@ -68,8 +68,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     int numCam = 0;
                     int numDev = 0;
                     string format = "JPEG";
-                    // Type is not reset per camera, so a camera without a device name inherits the
-                    // previous camera's type, including any channel suffix.
+                    // Type is reset per camera, so a camera without a device name gets "--".
                     string type = "--";
                     string devName = "";
                     string ipAddress = "";
@@ -94,6 +93,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                         portNumber = 0;
                         userId = "";
                         pwd = "";
+                        type = "--";
 
                         // カメラ情報取得
                         camInfo = evAPI.GetCameraInfo( totalIndex );
@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                             if ( devName != "" )
                             {
                                 // The type is the text after the first space in the device name;
-                                // for a device name with no space the previous type stays.
+                                // for a device name with no space the type stays "--".
                                 int i = devName.IndexOf( " " );
                                 if ( i >= 0 )
                                 {
