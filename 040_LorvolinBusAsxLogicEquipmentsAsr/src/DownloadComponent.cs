@@ -46,7 +46,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 		/// EvAPI コントロールです。
 		/// </summary>
 		private UserEvAPI _evAPI;
-		private bool _downloading;
+		private volatile bool _downloading;
 		/// <summary>
 		/// 保存ファイル名です。
 		/// </summary>
@@ -582,6 +582,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
 							string tmpValData = dt2.ToString(DATE_TIME_PARAM_FORMAT_EVAPI);
 
+							_downloading = true;
 							if (_audioCheck == true)
 							{
 								retAPI = _evAPI.Download(mediumMode, userValData, tmpValData, userDataStream,
@@ -596,7 +597,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
 							if (retAPI == 0)
 							{
-								_downloading = true;
 								// The status event handler clears _downloading on another thread;
 								// polling every 100 ms ends on that signal or on a stop request.
 								while (_downloading)
@@ -615,19 +615,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 							{
 								_downloading = false;
 								downloadStatus = DownloadStatus.Failed;
-								// A failed request moves on to the next file without raising a
-								// completion event for this one.
+								// A failed request reports its completion and moves on to the
+								// next file.
+								FtpDownloadEvent(new DownloadEventArgs(saveFileName, downloadStatus, _downloadFileName.Length));
 								continue;
 							}
 
 							// ファイルサイズチェック
 							FileInfo fileInf = new FileInfo(_saveFileName[I]);
 							// A file of 2048 bytes or less is treated as no data received, so it
-							// is deleted and reported to no one.
+							// is deleted and reported as no response.
 							if (fileInf.Length <= MinimumFileSize)
 							{
 								downloadStatus = DownloadStatus.NonResponse;
 								File.Delete(_saveFileName[I]);
+								FtpDownloadEvent(new DownloadEventArgs(saveFileName, downloadStatus, _downloadFileName.Length));
 								continue;
 							}
 
@@ -638,6 +640,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 										APLog.LogLevel.Debug,
 										"DownloadComponent.FtpDownloadThread() ★Exception ダウンロードエラー：" + ex);
 							downloadStatus = DownloadStatus.Failed;
+							FtpDownloadEvent(new DownloadEventArgs(saveFileName, downloadStatus, _downloadFileName.Length));
 							continue;
 						}
 
