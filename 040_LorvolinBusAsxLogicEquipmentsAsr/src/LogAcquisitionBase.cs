@@ -164,10 +164,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 int idx = cgiString.IndexOf("\"");
 
                 //正常ならば、先頭が"で始まる
-                if (idx > 0)
+                if (idx >= 0)
                 {
-                    // A quote at position 0 gives idx 0, which fails the idx > 0 test, so that
-                    // reply also returns 1.
+                    // A quote at position 0 gives idx 0, which passes the idx >= 0 test, so that
+                    // reply is parsed too.
                     cgiString = cgiString.Substring(idx);
                     cgiString = cgiString.Replace("\"", "");
                     string[] arCgi = cgiString.Split(',');
