@@ -108,6 +108,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                 season_tmz_s[i] = season_i;
                             }
 
+                            if (analyzeFailure == false)
                             {
                                 try
                                 {
