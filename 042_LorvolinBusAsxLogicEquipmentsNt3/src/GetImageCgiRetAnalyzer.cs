@@ -45,11 +45,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                 }
                 finally
                 {
-                    if ( null != msBitmap )
+                    if ( null != msBitmap && null == returnBmp )
                     {
-                        // The stream is closed as soon as the Bitmap is built; GDI+ may need the
-                        // source stream for the Bitmap's lifetime, so changing the image handling
-                        // later may require keeping it open.
+                        // The stream is closed only when no Bitmap was built; GDI+ may need the
+                        // source stream for the Bitmap's lifetime, so it stays open otherwise.
                         msBitmap.Close();
                         msBitmap = null;
                     }
