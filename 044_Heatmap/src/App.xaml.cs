@@ -102,7 +102,9 @@ namespace Heatmap
 
             // Handled stops the default crash dialog, then the app closes through
             // Application_Exit.
-            appManager.Log.Write(string.Format("UIスレッドで補足されなかった例外発生\n{0}\n{1}", e.Exception.Message, e.Exception.StackTrace));
+            string message = string.Format("UIスレッドで補足されなかった例外発生\n{0}\n{1}", e.Exception.Message, e.Exception.StackTrace);
+            if (appManager != null) appManager.Log.Write(message);
+            else Trace.WriteLine(message);
 
             Shutdown();
         }
