@@ -150,7 +150,7 @@ namespace Heatmap
         {
             var ratio = _HeatmapWork.m_Datas[index].setting.AspectRatio;
 
-            if (ratio.ToString().Equals("NaN"))
+            if (double.IsNaN(ratio.X) || double.IsNaN(ratio.Y))
             {
                 // When the check matches, the initial ratio is stored, so later calls return the
                 // stored value.
