@@ -132,7 +132,7 @@ namespace Heatmap.Common
             new CameraTimeZoneInfo(50,195,360,"アスタナ、ダッカ","Central Asia Standard Time"),
             new CameraTimeZoneInfo(51,201,360,"アルマティ、ノボシビルスク","N. Central Asia Standard Time"),
             new CameraTimeZoneInfo(52,200,330,"スリ・ジャヤワルダナプラ","Sri Lanka Standard Time"),
-            new CameraTimeZoneInfo(53,203,360,"ラングーン","Myanmar Standard Time"),
+            new CameraTimeZoneInfo(53,203,390,"ラングーン","Myanmar Standard Time"),
             new CameraTimeZoneInfo(54,207,420,"クラスノヤルスク","North Asia Standard Time"),
             new CameraTimeZoneInfo(55,205,420,"バンコク、ハノイ、ジャカルタ","SE Asia Standard Time"),
             new CameraTimeZoneInfo(56,227,480,"イルクーツク、ウランバートル","North Asia East Standard Time"),
