@@ -109,7 +109,7 @@ namespace Heatmap.Common
                 else
                 {
                     DataRow dr = dt.NewRow();
-                    for (int j = 0; j < readData.Count; j++)
+                    for (int j = 0; j < readData.Count && j < dt.Columns.Count; j++)
                     {
                         dr[j] = readData[j];
                     }
