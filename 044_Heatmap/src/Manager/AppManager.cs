@@ -444,7 +444,7 @@ namespace Heatmap.Manager
             return Path.Combine(GetDataPath(), @"PsApiMovObjCnt");
         }
         /// <summary>
-        /// On failure ret is false, but the DST or pm shift may still be applied to
+        /// On failure ret is false, but the pm shift may still be applied to
         /// DateTime.MinValue, so callers must check the return value before using selectDatetime.
         /// </summary>
         public bool ConvertTableDatetime(string input_str, out DateTime selectDatetime)
@@ -518,7 +518,7 @@ namespace Heatmap.Manager
 
             // A "*" in the text marks a daylight-saving entry; the marker became a space before
             // parsing and one hour is taken off the parsed value.
-            if (is_dst)
+            if (is_dst && ret)
             {
                 selectDatetime = selectDatetime.AddHours(-1);
             }
