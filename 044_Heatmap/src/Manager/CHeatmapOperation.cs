@@ -1025,8 +1025,8 @@ namespace Heatmap.Manager
       // This throws if the range covered no whole day, leaving the list empty.
       if (in_out_flag)
       {
-        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
         DateTime dateTime = dateTimeList1[dateTimeList1.Count - 1];
+        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
         dateTimeList1.Add(dateTime.AddHours(1.0));
       }
       this.GetProgressValue((int) csv_type, CHeatmapOperation.GetDataPragressFuncEnum.Get, out progress_val_list);
@@ -1061,17 +1061,25 @@ namespace Heatmap.Manager
             // full-day fetch, only type 1 gets it, so types 0 and 2 fetch CSVs and frames.
             num += 10L;
             psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, time);
-            // A failed fetch returns Ok and ends the loop early. The files fetched so far stay in
-            // the work folder without being moved.
+            // A failed fetch ends the loop early. The files fetched so far are moved into the
+            // cache and the error is returned.
             if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-              return SystemEnum.PsaipResultCode.Ok;
+            {
+              this.MoveCsvFileAndJpegFile(str, csv_type);
+              this.DeleteDirectoryData(str);
+              return psaipResultCode2;
+            }
             break;
           case CHeatmapOperation.GetPsApiDataState.CsvAndJpeg:
             if (csv_type == 1L)
               num += 10L;
             psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, time);
             if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-              return SystemEnum.PsaipResultCode.Ok;
+            {
+              this.MoveCsvFileAndJpegFile(str, csv_type);
+              this.DeleteDirectoryData(str);
+              return psaipResultCode2;
+            }
             break;
           case CHeatmapOperation.GetPsApiDataState.LackCsv:
           case CHeatmapOperation.GetPsApiDataState.LackJpeg:
@@ -1125,7 +1133,11 @@ namespace Heatmap.Manager
               this.app.Log.Write(string.Format("欠損データ取得期間:Start[{0}]～End[{1}]", (object) dateTimeSpan.Start.ToString(), (object) dateTimeSpan.End.ToString()));
               psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, dateTimeSpan.Start, dateTimeSpan);
               if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-                return SystemEnum.PsaipResultCode.Ok;
+              {
+                this.MoveCsvFileAndJpegFile(str, csv_type);
+                this.DeleteDirectoryData(str);
+                return psaipResultCode2;
+              }
             }
             break;
           case CHeatmapOperation.GetPsApiDataState.Data:
@@ -1379,7 +1391,7 @@ namespace Heatmap.Manager
       {
         num1 = -int.Parse(split_data[5].Substring(1, 2));
         num2 = -int.Parse(split_data[5].Substring(4));
-        timezone_and_dtr.TimeZone = -(num1 * 60 + num2);
+        timezone_and_dtr.TimeZone = num1 * 60 + num2;
       }
       else
       {
@@ -1739,7 +1751,7 @@ namespace Heatmap.Manager
           {
             num1 = -int.Parse(strArray[5].Substring(1, 2));
             num2 = -int.Parse(strArray[5].Substring(4));
-            timezone_and_dtr.TimeZone = -(num1 * 60 + num2);
+            timezone_and_dtr.TimeZone = num1 * 60 + num2;
           }
           else
           {
@@ -2613,7 +2625,7 @@ namespace Heatmap.Manager
       Dictionary<DateTime, int> dictionary = new Dictionary<DateTime, int>();
       for (int index1 = 0; index1 < dateTimeList.Count; ++index1)
       {
-        for (int index2 = 0; index2 < display_time_list.Count - 1; ++index2)
+        for (int index2 = 0; index2 < (display_time_list.Count == 1 ? 1 : display_time_list.Count - 1); ++index2)
         {
           if (display_time_list.Count == 1)
           {
@@ -3012,7 +3024,7 @@ namespace Heatmap.Manager
           {
             num2 = -int.Parse(strArray[5].Substring(1, 2));
             num3 = -int.Parse(strArray[5].Substring(4));
-            timezone_and_dtr.TimeZone = -(num2 * 60 + num3);
+            timezone_and_dtr.TimeZone = num2 * 60 + num3;
           }
           else
           {
@@ -3647,8 +3659,8 @@ namespace Heatmap.Manager
       }
       if (in_out_flag)
       {
-        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
         DateTime dateTime4 = dateTimeList1[dateTimeList1.Count - 1];
+        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
         dateTimeList1.Add(dateTime4.AddHours(1.0));
       }
       for (int index = 0; index < dateTimeList1.Count; ++index)
