@@ -1066,9 +1066,9 @@ namespace Heatmap.UI.Common
                 DataRowView drv = this.UserCountDataGrid.Items[row] as DataRowView;
                 DateTime startDate;
 
-                // Column 1 of the row holds the slot start as text in the current UI culture. Rows
+                // Column 1 of the row holds the slot start as text in the current culture. Rows
                 // whose text does not parse, such as the empty placeholder rows, are skipped.
-                if (DateTime.TryParse(drv.Row.ItemArray[1].ToString(), System.Globalization.CultureInfo.CurrentUICulture, System.Globalization.DateTimeStyles.None, out startDate))
+                if (DateTime.TryParse(drv.Row.ItemArray[1].ToString(), System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out startDate))
                 {
                     // Slot end is inclusive: start plus the scale value in hours, minus one
                     // second.
@@ -1817,6 +1817,7 @@ namespace Heatmap.UI.Common
                             this.ClearLineChartGridSelectState(parentGrid);
                             grid.IsSelected = SelectState.AllSelect;
                             this.startGridID = grid.ID;
+                            this.endGridID = grid.ID;
                             this.isLeftDown = true;
                         }
                         else if (e.RightButton == MouseButtonState.Pressed && grid.IsSelected != SelectState.NoSelect)
@@ -1863,9 +1864,11 @@ namespace Heatmap.UI.Common
                             // moving from column 7 to column 9 gives −2, so start 3 and end 5
                             // become 5 and 7.
                             int move = this.areaMoveGridID - grid.ID;
+                            int lastGridID = parentGrid.ColumnDefinitions.Count - 1;
+                            move = Math.Max(Math.Max(this.startGridID, this.endGridID) - lastGridID, Math.Min(move, Math.Min(this.startGridID, this.endGridID)));
                             if(move != 0)
                             {
-                                this.areaMoveGridID = grid.ID;
+                                this.areaMoveGridID -= move;
                                 this.startGridID -= move;
                                 this.endGridID -= move;
                                 this.SetLineChartGridSelectStateFromRange(parentGrid, Math.Min(this.startGridID, this.endGridID), Math.Max(this.startGridID, this.endGridID));
