@@ -88,7 +88,7 @@ namespace Heatmap.UI.Common
                 DateTime dateTime = DateTime.MinValue;
                 // Goes through ToString and TryParse so that a null (unbounded) DisplayDateStart
                 // comes back as DateTime.MinValue.
-                if (!DateTime.TryParse(this.SelectCalendar.DisplayDateStart.ToString(), CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dateTime))
+                if (!DateTime.TryParse(this.SelectCalendar.DisplayDateStart.ToString(), CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out dateTime))
                 {
                     dateTime = DateTime.MinValue;
                 }
@@ -110,7 +110,7 @@ namespace Heatmap.UI.Common
                 DateTime dateTime = DateTime.MinValue;
                 // A null DisplayDateEnd becomes DateTime.MinValue, the same value as the start
                 // property, so an unbounded end cannot be told apart from the minimum.
-                if (!DateTime.TryParse(this.SelectCalendar.DisplayDateEnd.ToString(), CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dateTime))
+                if (!DateTime.TryParse(this.SelectCalendar.DisplayDateEnd.ToString(), CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out dateTime))
                 {
                     dateTime = DateTime.MinValue;
                 }
