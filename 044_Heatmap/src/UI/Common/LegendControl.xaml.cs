@@ -54,7 +54,7 @@ namespace Heatmap.UI.Common
 		/// <summary>
 		/// 1アイテムに必要な高さ
 		/// </summary>
-		private double OneItemHeight;
+		private double OneItemHeight = 23.0;
 
 		/// <summary>
 		/// コンストラクタ
@@ -176,8 +176,8 @@ namespace Heatmap.UI.Common
 				itemList[kind].Visibility = visible;
 			}
 
-			// OneItemHeight is 0 until the Loaded event runs, so calling this earlier sets the
-			// grid height to 0; after loading, 5 visible items give 5 * 23 = 115.
+			// OneItemHeight is set from construction, so this works before or after loading;
+			// 5 visible items give 5 * 23 = 115.
 			uniformGrid.Height = OneItemHeight * span;
 			// Rows must match the visible count so collapsed items leave no empty cells in the
 			// UniformGrid.
