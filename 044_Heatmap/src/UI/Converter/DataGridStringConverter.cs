@@ -42,9 +42,9 @@ namespace Heatmap.UI.Converter
     //--------------------------------------------------
     public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
     {
-      // The raw value is written to the console on every conversion. The value must not be null,
-      // or ToString throws here.
-      Console.WriteLine("value=" + value.ToString()); 
+      // The raw value is written to the console on every conversion. A null value is written
+      // as an empty string.
+      Console.WriteLine("value=" + value); 
 
       string input = value as string;
       string returnValue = input;
