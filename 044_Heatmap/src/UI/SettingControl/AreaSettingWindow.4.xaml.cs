@@ -332,14 +332,14 @@ namespace Heatmap.UI.SettingControl
 
             //変数にリストの番号とアイテムを加える
             int selectIndex = AreaRectList.SelectedIndex;
-            // Needs a selected list row; with SelectedIndex at -1 this indexer throws.
-            ListBoxItem item = this.AreaRectList.Items[selectIndex] as ListBoxItem;
+            // With no selected list row (SelectedIndex at -1) the item is null.
+            ListBoxItem item = selectIndex < 0 ? null : this.AreaRectList.Items[selectIndex] as ListBoxItem;
                 
             //条件でtrueかfalse
-            if (item.GetType() != typeof(ListBoxItem))
+            if (item == null)
             {
-                // Only plain ListBoxItem rows go on; subclasses such as AreaSettingListItem return
-                // here.
+                // Only ListBoxItem rows, including subclasses such as AreaSettingListItem, go on;
+                // anything else returns here.
                 return;
             }
             
@@ -372,7 +372,7 @@ namespace Heatmap.UI.SettingControl
             // エリア追加モードを有効化
             isAreaSet = true;
             // マウスキャプチャ開始
-            this.CaptureMouse();
+            this.AreaRectCanvas.CaptureMouse();
         }
 
         /// <summary>
