@@ -2777,7 +2777,8 @@ namespace Heatmap.UI.UserCountControl
                         var isOutputFile = false;
                         // One prompt covers both files. Cancelling stops the whole output.
                         if ((outputWindow.ImageOutput && System.IO.File.Exists(outputWindow.ImageFileFullName))
-                             || (outputWindow.CsvOutput && System.IO.File.Exists(outputWindow.CsvFileFullName)))
+                             || (outputWindow.CsvOutput && (System.IO.File.Exists(outputWindow.CsvFileFullName)
+                                 || System.IO.File.Exists(System.IO.Path.ChangeExtension(outputWindow.CsvFileFullName, ".csv")))))
                         {
                             MessageBoxResult resultFile = MessageBox.Show(Heatmap.Properties.Resources.STR_MSG_015,Heatmap.Properties.Resources.STR_MSG_071, MessageBoxButton.OKCancel, MessageBoxImage.Warning, MessageBoxResult.Cancel);
                             if (resultFile == MessageBoxResult.Cancel)
