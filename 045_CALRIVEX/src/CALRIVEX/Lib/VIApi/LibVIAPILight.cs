@@ -277,6 +277,7 @@ namespace CALRIVEX.Lib.VIApi
 
         //PTZ動作
         private String m_currentPTZOperation = "";
+        private int m_currentPTZCamera;
 
 
         //---------------------------------------------------------------------------------------------------------
@@ -733,7 +734,13 @@ namespace CALRIVEX.Lib.VIApi
             myStateChange(MyStateType.DOWNLOAD_SEARCHING);
             // Fills MetaDataList with every recording type for the whole span. It does not go
             // through FilteringSearchResult, so filtering by flag is left to GetDownloadSpan.
-            search((int)CameraID, StartDT, EndDT, MetaDataList);
+            int searchRet = search((int)CameraID, StartDT, EndDT, MetaDataList);
+            if (searchRet < 0)
+            {
+                err = setEventError((ErrorType)searchRet, "[" + this.IPAddr.ToString() + ":" + this.Port.ToString() + "]", CameraIDs);
+                myStateChange(MyStateType.NO_OPERATION);
+                return err;
+            }
 
             // On true, StartDT and EndDT have been narrowed to the matching footage. On false
             // there is nothing to fetch.
@@ -1480,7 +1487,7 @@ namespace CALRIVEX.Lib.VIApi
                     sedtList.Add(sedt);
                 }
 
-                tmpSeDT = sedt;
+                tmpSeDT = sedtList[sedtList.Count - 1];
             }
 
             // The caller's list is replaced, not appended to. It is empty when the first day
@@ -2330,8 +2337,9 @@ namespace CALRIVEX.Lib.VIApi
                         }
                     }
 
-                    // An unmatched span has index1End -1, which sets index1 back to 0.
-                    index1 = index1End + 1;
+                    // An unmatched span has index1End -1 and leaves index1 where it was.
+                    if (0 <= index1End)
+                        index1 = index1End + 1;
                 }
 
                 // Runs after the last motion span keep their own type, which is always 0 here.
@@ -2913,9 +2921,9 @@ namespace CALRIVEX.Lib.VIApi
                 return null;
             }
 
-            // The index is checked against the server's current camera count. The entry itself
-            // comes from the array built by the last GetNumCamera call.
-            if (CameraIndex >= viServer.Metadata.Cameras.Count)
+            // The index is checked against the array built by the last GetNumCamera call, which is
+            // null until that call has run.
+            if (cameraInfo == null || CameraIndex >= cameraInfo.Length)
             {
                 err = setEventError(ErrorType.ParameterError, "index is out of range. (index:" + CameraIndex.ToString() + ")");
                 return null;
@@ -2928,10 +2936,11 @@ namespace CALRIVEX.Lib.VIApi
             if (viServer != null)
             {
                 // Only one operation is tracked for the whole connection. A new command first
-                // stops the previous one, on the camera given in this call.
-                StopCurrentPtzOperation(camid);
+                // stops the previous one, on the camera that operation was started on.
+                StopCurrentPtzOperation(m_currentPTZCamera);
 
                 m_currentPTZOperation = cmd;
+                m_currentPTZCamera = camid;
                 viServer.StartPTZOperation(camid, m_currentPTZOperation, speed);
             }
         }
