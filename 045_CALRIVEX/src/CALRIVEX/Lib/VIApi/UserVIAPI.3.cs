@@ -357,9 +357,9 @@ namespace CALRIVEX.Lib.VIApi
                 return null;
 
             }
-            // The range check uses the live metadata count, while cameraInfo comes from the last
-            // GetNumCamera call, so the two counts can differ.
-            if ((ulong)CameraIndex >= (ulong)this.viServer.Metadata.Cameras.Count)
+            // The range check uses cameraInfo from the last GetNumCamera call, which is null until
+            // that call has run.
+            if (this.cameraInfo == null || (ulong)CameraIndex >= (ulong)this.cameraInfo.Length)
             {
                 // On error, setEventError raises the event and null is returned; errNo is kept
                 // only locally.
