@@ -658,6 +658,8 @@ namespace CALRIVEX.Lib.VIApi
 
         #region PTZ
 
+        private int m_currentPTZCamera;
+
         /// <summary>
         /// Only one PTZ command is active at a time. The previous command is stopped before the new
         /// one becomes current, so the stop always refers to the old command.
@@ -666,8 +668,9 @@ namespace CALRIVEX.Lib.VIApi
         {
             if (viServer != null)
             {
-                this.StopCurrentPtzOperation(camid);
+                this.StopCurrentPtzOperation(this.m_currentPTZCamera);
                 this.m_currentPTZOperation = cmd;
+                this.m_currentPTZCamera = camid;
                 viServer.StartPTZOperation(camid, this.m_currentPTZOperation, speed);
             }
         }
