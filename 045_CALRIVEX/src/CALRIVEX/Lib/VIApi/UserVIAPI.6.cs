@@ -79,19 +79,22 @@ namespace CALRIVEX.Lib.VIApi
                         }
                         else
                         {
-                            // tmpImage is handed to every matching entry. If two entries share one
-                            // CameraID, the second entry takes the same handle, so the handle ends
-                            // up owned twice.
+                            // tmpImage is handed to the first matching entry. If two entries share
+                            // one CameraID, each later entry gets its own bitmap, so no handle is
+                            // owned twice.
+                            bool bImageUsed = false;
                             for (int i = 0; i < MonitorInfoList.Count; ++i)
                             {
                                 MonitorInfoInternal tmp_MonitorInfo = MonitorInfoList[i];
                                 if (cameraID == tmp_MonitorInfo.BaseInfo.CameraID)
                                 {
+                                    IntPtr entryImage = bImageUsed ? UA.Func.CreateHBITMAP(MyHWND, width, height, frame, length) : tmpImage;
+                                    bImageUsed = true;
                                     UA.EnterCriticalSection(ref CritDispImage);
                                     try
                                     {
                                         if (tmp_MonitorInfo.DispImage != IntPtr.Zero) { UA.DeleteObject(tmp_MonitorInfo.DispImage); tmp_MonitorInfo.DispImage = IntPtr.Zero; }
-                                        tmp_MonitorInfo.DispImage = tmpImage;
+                                        tmp_MonitorInfo.DispImage = entryImage;
                                     }
                                     finally { UA.LeaveCriticalSection(ref CritDispImage); }
 
@@ -108,6 +111,7 @@ namespace CALRIVEX.Lib.VIApi
                                     UA.ReleaseDC(tmp_MonitorInfo.BaseInfo.WindowHandle, tmphDC);
                                 }
                             }
+                            if (!bImageUsed) { UA.DeleteObject(tmpImage); }
                         }
                     }
                     else
@@ -209,14 +213,13 @@ namespace CALRIVEX.Lib.VIApi
 
                             if (tmpOrgMyState == MyStateType.PLAY_PAUSE)
                             {
-                                // In reverse, startTime is shifted from its previous value, not
-                                // from endTime. The window is therefore offset from whatever
-                                // startTime already held.
-                                MetaDataSearchInfo.startTime = MetaDataSearchInfo.startTime.AddSeconds(GetSearchInterval(1, _Speed, true));
+                                // In reverse, startTime is shifted from the new endTime, so the
+                                // window ends just before the current frame.
+                                MetaDataSearchInfo.startTime = MetaDataSearchInfo.endTime.AddSeconds(GetSearchInterval(1, _Speed, true));
                             }
                             else
                             {
-                                MetaDataSearchInfo.startTime = MetaDataSearchInfo.startTime.AddSeconds(GetSearchInterval(1, _Speed, false));
+                                MetaDataSearchInfo.startTime = MetaDataSearchInfo.endTime.AddSeconds(GetSearchInterval(1, _Speed, false));
                             }
                         }
 
