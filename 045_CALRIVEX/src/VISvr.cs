@@ -520,6 +520,13 @@ public class VISvr
                         ct.ThrowIfCancellationRequested();
                         break;
                     case WaitHandle.WaitTimeout:
+                        if (expectedSize != 0)
+                        {
+                            // A read of a known size waits on for the rest of the packet, as a
+                            // receive left pending would take later stream bytes into a buffer
+                            // that is thrown away.
+                            continue;
+                        }
                         recvStep = 0;
                         break;
                 }
@@ -2429,12 +2436,12 @@ public class VISvr
         soap += cmdcode.ToString() + "</CommandCode>" + "<UID id=\"ref-3\">";
 
         if (!string.IsNullOrEmpty(user))
-            soap += user.ToString();
+            soap += System.Security.SecurityElement.Escape(user);
 
         soap += "</UID><PWD>";
 
         if (!string.IsNullOrEmpty(pass))
-            soap += pass.ToString();
+            soap += System.Security.SecurityElement.Escape(pass);
 
         soap += "</PWD>" + "\r\n";
 
@@ -2518,6 +2525,8 @@ public class VISvr
         if (m_cancellationTokenSource != null)
         {
             m_cancellationTokenSource.Cancel();
+            m_cancellationTokenSource = new CancellationTokenSource();
+            m_cancellationToken = m_cancellationTokenSource.Token;
         }
     }
 
