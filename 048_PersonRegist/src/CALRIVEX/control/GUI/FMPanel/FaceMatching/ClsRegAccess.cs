@@ -61,7 +61,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             if (registoryMode == ASM.CALRIVEX)
             {
                 // 日付形式の取得
-                dayFormat = getRegData(STR_REG + STR_REG_FACE, STR_REG_DAYFORMAT, 0, 0, 4);
+                dayFormat = getRegData(STR_REG + STR_REG_SYSTEM, STR_REG_DAYFORMAT, 0, 0, 4);
 
                 // 時刻表示設定の取得
                 timeFormat = getRegData(STR_REG + STR_REG_SYSTEM, STR_REG_TIMEFORMAT, 0, 0, 1);
@@ -305,7 +305,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             }
 
             // Unlike the int overload, nothing here catches exceptions: a failure to open the key
-            // or a non-string value reaches the caller, and through getRegData reaches getSystem.
+            // reaches the caller, and through getRegData reaches getSystem.
             parentKey = parentKey.OpenSubKey(myRegKey);
 
             if (parentKey != null)
@@ -317,10 +317,9 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                     // 取得成功
                     if (val != null)
                     {
-                        // The cast needs a string-typed value; a DWORD stored under this name
-                        // throws InvalidCastException.
-                        nVal = (string)val;
-                        bRet = true;
+                        // A non-string value, such as a DWORD, is treated as a failed read.
+                        nVal = val as string;
+                        bRet = nVal != null;
                     }
                 }
                 finally
