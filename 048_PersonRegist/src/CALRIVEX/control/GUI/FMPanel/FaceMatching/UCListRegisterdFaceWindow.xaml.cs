@@ -99,7 +99,13 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             {
                 // 各リスト取得
                 PersonData[] befList = uCListReGisteredFace1.befList;
-                PersonData[] aftList = ((IEnumerable<PersonData>)uCListReGisteredFace1.registerListview.ItemsSource).ToArray();
+                List<PersonData> aftItems = ((IEnumerable<PersonData>)uCListReGisteredFace1.registerListview.ItemsSource).ToList();
+                if (uc_ListNarrowingDown.OrgListRegPersonItems != null)
+                {
+                    // 絞り込みで非表示となっている行も比較対象に含める
+                    aftItems.AddRange(uc_ListNarrowingDown.OrgListRegPersonItems.Where(orgData => !aftItems.Any(viewData => viewData.rt_alarm_matching_info_id == orgData.rt_alarm_matching_info_id)).ToList());
+                }
+                PersonData[] aftList = aftItems.ToArray();
 
                 ArrayList imgList = new ArrayList();
 
