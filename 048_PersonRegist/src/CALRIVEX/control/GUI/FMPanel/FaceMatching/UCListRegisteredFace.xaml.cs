@@ -146,9 +146,11 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                             from p in ((PersonData[])members.Clone())
                             orderby p.name
                             select p;
-                        // Sets DataContext rather than ItemsSource, and SetListDateTimeFormat
+                        // Sets DataContext and ItemsSource to the same array, and SetListDateTimeFormat
                         // reads the rows back from DataContext.
-                        this.registerListview.DataContext = sorted.ToArray();
+                        PersonData[] sortedArray = sorted.ToArray();
+                        this.registerListview.DataContext = sortedArray;
+                        this.registerListview.ItemsSource = sortedArray;
 
                         if (ret)
                         {
@@ -255,8 +257,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                     this.lastSortTag = headName;
                 }
 
-                // Sorts whatever ItemsSource holds, which SetListDateTimeFormat fills; the initial
-                // load only sets DataContext, so the first sort depends on that call having run.
+                // Sorts whatever ItemsSource holds, which the load and SetListDateTimeFormat fill.
                 var source = (IEnumerable<PersonData>)registerListview.ItemsSource;
                 IEnumerable<PersonData> sorted;
 
