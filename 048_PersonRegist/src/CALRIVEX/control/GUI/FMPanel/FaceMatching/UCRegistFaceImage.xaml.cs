@@ -1481,7 +1481,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                     listCount = MinPictureNum;
                 }
 
-                BitmapFrame frame = BitmapFrame.Create(new Uri(fileName, UriKind.Relative));
+                BitmapFrame frame = BitmapFrame.Create(new Uri(fileName, UriKind.RelativeOrAbsolute));
                 images = new ImageSource[listCount];
                 borders = new Border[listCount];
 
@@ -2064,7 +2064,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                 {
                     FileStream stream = new FileStream(ofd.FileName, FileMode.Create, FileAccess.Write);
                     JpegBitmapEncoder encoder = new JpegBitmapEncoder();
-                    encoder.Frames.Add(BitmapFrame.Create((BitmapSource)initRegImage[registListSelectedIndex]));
+                    encoder.Frames.Add(BitmapFrame.Create((BitmapSource)registListImages[registListSelectedIndex].Source));
                     encoder.Save(stream);
                     stream.Close();
                 }
