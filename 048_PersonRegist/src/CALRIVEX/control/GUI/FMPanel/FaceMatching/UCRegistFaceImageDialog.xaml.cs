@@ -21,6 +21,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
         /// </summary>
         public UCRegistFaceImageDialog()
         {
+            iBtnVal = 1;
             InitializeComponent();
         }
         #endregion
@@ -36,7 +37,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             try
             {
                 // 0 means yes and 1 means no. Closing the window any other way leaves iBtnVal at
-                // its default 0, the same value as yes.
+                // its initial 1, the same value as no.
                 iBtnVal = 0;
                 Close();
             }
