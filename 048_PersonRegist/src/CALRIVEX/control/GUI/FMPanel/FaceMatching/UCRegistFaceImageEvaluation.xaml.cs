@@ -308,7 +308,7 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
             {
                 CommonUtil.Log("Ctrl_FMPanel", CommonUtil.Level.Debug, "UCRegistFaceImageEvaluation.PointDetect() source width = " + bmp.Width + ", height = " + bmp.Height + "/ GlayImg Width = " + bmpGrayscale.Width + ", height = " + bmpGrayscale.Height);
 
-                ans = GetEyesPointDetect(pImg, nHeight, nWidth, pPoint);
+                ans = GetEyesPointDetect(pImg, nWidth, nHeight, pPoint);
 
                 bool bResult = true;
 
@@ -366,6 +366,8 @@ namespace CALRIVEX.control.GUI.FMPanel.FaceMatching
                 }
                 else
                 {
+                    this.scaleX = (double)this.imageCanvas.Width / (double)bmp.Width;
+                    this.scaleY = (double)this.imageCanvas.Height / (double)bmp.Height;
                     textBlock3.Text = Properties.Resources.STR_EVALUATION_MESSAGE2;
                 }
 
