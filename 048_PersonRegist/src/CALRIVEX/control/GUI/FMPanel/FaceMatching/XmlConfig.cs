@@ -278,6 +278,7 @@ namespace PersonRegist
                 writer.AppendChild(root);
 
                 //保存
+                Directory.CreateDirectory(Path.GetDirectoryName(xml_path));
                 writer.Save(xml_path);
             }
             catch (Exception e)
