@@ -224,6 +224,13 @@ namespace PersonRegist
 
                 return false;
             }
+            finally
+            {
+                if (res != null)
+                {
+                    res.Close();
+                }
+            }
             return true;
         }
 
