@@ -75,9 +75,8 @@ namespace PersonRegist
         {
             if (registoryMode == ASM.CALRIVEX)
             {
-                // This value is read from the FaceMatching subkey, while time format and language
-                // are read from System.
-                dayFormat = getRegData(STR_REG + STR_REG_FACE, STR_REG_DAYFORMAT, 0, 0, 4);
+                // This value, like time format and language, is read from System.
+                dayFormat = getRegData(STR_REG + STR_REG_SYSTEM, STR_REG_DAYFORMAT, 0, 0, 4);
                 timeFormat = getRegData(STR_REG + STR_REG_SYSTEM, STR_REG_TIMEFORMAT, 0, 0, 1);
                 int lang = getRegData(STR_REG + STR_REG_SYSTEM, STR_REG_LANGUAGE, 0, 0, 3);
                 language = "en";
@@ -238,8 +237,8 @@ namespace PersonRegist
             // 取得に失敗した場合はDefaultを返す
             if (nGetRegistFlag == false)
             {
-                // A value that exists but is not a string makes the cast in getRegist throw. That
-                // exception is not caught here and reaches the caller.
+                // A value that exists but is not a string counts as a failed read and gets the
+                // default.
                 nVal = DefaultValue;
             }
             return nVal;
@@ -323,11 +322,9 @@ namespace PersonRegist
                     object CurrentAppReg = AccessRegistUser.GetValue(Value);
                     if (CurrentAppReg != null)
                     {
-                        // The cast is not guarded by the try's catch. A non-string value, such as
-                        // a DWORD, throws InvalidCastException out of this method after finally
-                        // runs.
-                        nVal = (string)CurrentAppReg;
-                        nGetRegistFlag = true;
+                        // A non-string value, such as a DWORD, is treated as a failed read.
+                        nVal = CurrentAppReg as string;
+                        nGetRegistFlag = nVal != null;
                     }
                 }
                 finally
