@@ -206,7 +206,7 @@ namespace PersonRegist
                 }
                 catch (Exception)
                 {
-                    return src;
+                    return new MemoryStream(src.ToArray());
                 }
             }
             return null;
