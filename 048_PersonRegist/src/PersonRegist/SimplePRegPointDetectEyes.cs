@@ -130,9 +130,9 @@ namespace PersonRegist
             try
             {
                 // Dllを呼び出し目,口の位置を抽出
-                ret = GetEyesPointDetect(gcHandle1, iImgHeight, iImgWidth, gcHandle2);
+                ret = GetEyesPointDetect(gcHandle1, iImgWidth, iImgHeight, gcHandle2);
 
-                bRet = true;
+                bRet = false;
 
                 if (ret == 0)
                 {
@@ -146,8 +146,8 @@ namespace PersonRegist
 
                     eye.facePosX = (int)face.X;
                     eye.facePosY = (int)face.Y;
-                    eye.facePosW = (int)face.Height;
-                    eye.facePosH = (int)face.Width;
+                    eye.facePosW = (int)face.Width;
+                    eye.facePosH = (int)face.Height;
 
                     bRet = true;
                 }
