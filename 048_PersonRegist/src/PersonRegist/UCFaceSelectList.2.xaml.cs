@@ -89,13 +89,13 @@ namespace PersonRegist
                 }
                 if (false == isError)
                 {
-                    // If the page starts past the end, it falls back to the last full-page
-                    // boundary. For example, with 45 items, 20 per page and page 3, startIndex 60
-                    // becomes (45/20)*20 = 40.
+                    // If the page starts past the end, it falls back to the start of the last
+                    // page. For example, with 45 items, 20 per page and page 3, startIndex 60
+                    // becomes (44/20)*20 = 40.
                     int startIndex = page * ItemCountPerPage;
                     if (TotalItemCount <= startIndex)
                     {
-                        startIndex = (TotalItemCount / ItemCountPerPage) * ItemCountPerPage;
+                        startIndex = ((TotalItemCount - 1) / ItemCountPerPage) * ItemCountPerPage;
                     }
                     // This flag is true only on 6.04+ servers that were given a sample image or
                     // file name.
