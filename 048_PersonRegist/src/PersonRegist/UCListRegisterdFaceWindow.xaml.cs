@@ -246,14 +246,14 @@ namespace PersonRegist
 							{
 								if(data.rt_alarm_matching_info_id == rowData.rt_alarm_matching_info_id)
 								{
-									if(((data.matchingStatus == "0") != rowData.onSelected)		||
-									   ((data.matchingStatus == "0") != rowData.onSelected)
+									if(((data.matchingStatus == "0") != rowData.onSelected)		&&
+									   rowData.onSelected
 									   )
 									{
 										rowData.matchingStatus= "0";
 									}
-									if(((data.matchingStatus == "1") != rowData.offSelected)	||
-									   ((data.matchingStatus == "1") != rowData.offSelected)
+									if(((data.matchingStatus == "1") != rowData.offSelected)	&&
+									   rowData.offSelected
 									   )
 									{
 										rowData.matchingStatus= "1";
@@ -310,13 +310,17 @@ namespace PersonRegist
 							InterfaceHeader faceListHeader = new InterfaceHeader();
 							var  broker         = XmlConfig.GetBrokerNode();
 							string faceListResult= objtJson.PostJson(CommonUtil.GetInterfaceUrl(ParameterInfo.KEY2_GET_REGISTERED_IMG2, broker.IpAddr, broker.Port), postDataFaceList, faceListHeader);
-							dynamic faceList = objtJson.JsonToDynamicData(faceListResult);
-							if(FaceMatchingConst.RES_NG == header_update.XStatus[0])
+							if(FaceMatchingConst.RES_NG == faceListHeader.XStatus[0])
 							{
 								update_error = true;
+								header_update = faceListHeader;
 							}
-							string count_str = faceList.data_count.ToString();
-							uCListReGisteredFace1.regFaces = int.Parse(count_str);
+							else
+							{
+								dynamic faceList = objtJson.JsonToDynamicData(faceListResult);
+								string count_str = faceList.data_count.ToString();
+								uCListReGisteredFace1.regFaces = int.Parse(count_str);
+							}
 							UpdateFaceCount();
 						}
 						applyButton.IsEnabled = false;
@@ -583,7 +587,7 @@ namespace PersonRegist
 		}
 
 		/// <summary>
-		/// Fills chgList with one RegImageCond per displayed row that is marked for deletion or
+		/// Fills chgList with one RegImageCond per row, filtered out or not, marked for deletion or
 		/// whose on/off choice differs from the uploaded baseline. A row can add to both counts, so
 		/// chgList.Count can be less than their sum. Both counts are reset to 0 first.
 		/// </summary>
@@ -594,7 +598,12 @@ namespace PersonRegist
 				//FM Upload済みのPersonDataList
 				var befList = uCListReGisteredFace1.befList;                   
 
-				var personDataList =  ((IEnumerable<PersonData>)uCListReGisteredFace1.registerListview.ItemsSource).ToArray();
+				var personDataList =  ((IEnumerable<PersonData>)uCListReGisteredFace1.registerListview.ItemsSource).ToList();
+				//絞り込みで非表示となっている行も比較対象に含める
+				if(uc_ListNarrowingDown.OrgListRegPersonItems != null)
+				{
+					personDataList.AddRange(uc_ListNarrowingDown.OrgListRegPersonItems.Where(org => !personDataList.Any(res => res.rt_alarm_matching_info_id == org.rt_alarm_matching_info_id)).ToList());
+				}
 
 																deleteChgCount = 0;
 																matchingChgCount = 0;
