@@ -312,8 +312,8 @@ namespace PersonRegist
                     {
                        // When the start is at or past the total, it moves to the start of the page
                        // that holds the last entries. For example, with a total of 250, 100 per
-                       // page and page 5: 500 becomes (250 / 100) × 100 = 200.
-                       startCnt = (TotalItemCount / ItemCountPerPage) * ItemCountPerPage;
+                       // page and page 5: 500 becomes ((250 - 1) / 100) × 100 = 200.
+                       startCnt = ((TotalItemCount - 1) / ItemCountPerPage) * ItemCountPerPage;
                     }
 
                     // From Ver6.4 on, the page is requested from the similarity endpoint. Below
