@@ -24,6 +24,7 @@ namespace PersonRegist
         }
 
         private Lib_ipropsapi.UserPsapi _psapi = null;
+        private System.Windows.Forms.Integration.WindowsFormsHost _host = null;
         /// <summary>
         /// Creates the SDK control once, hosted in a Windows Forms host inside gridBack; Loaded
         /// calls this again to rebuild it after an Unloaded disposed it.
@@ -39,6 +40,7 @@ namespace PersonRegist
 
                 Host.Child = _psapi;
                 this.gridBack.Children.Add(Host);
+                _host = Host;
             }
         }
 
@@ -173,6 +175,12 @@ namespace PersonRegist
                 this.StopVideo();   
                 _psapi.Dispose();
                 _psapi = null;
+                if (_host != null)
+                {
+                    this.gridBack.Children.Remove(_host);
+                    _host.Dispose();
+                    _host = null;
+                }
             }
         }
 
