@@ -153,9 +153,13 @@ namespace PersonRegist
                 // below.
                 dataCnt = detectImageNum;
 
-                // A Bitmap built from a file keeps that file open while the Bitmap is alive, and
-                // this one stays in picBox.
-                System.Drawing.Bitmap img = new System.Drawing.Bitmap(fileName);
+                // A Bitmap built from a file keeps that file open while the Bitmap is alive, so
+                // the one that stays in picBox is a copy and the file is released here.
+                System.Drawing.Bitmap img;
+                using (System.Drawing.Bitmap fileImg = new System.Drawing.Bitmap(fileName))
+                {
+                    img = new System.Drawing.Bitmap(fileImg);
+                }
                 this.picBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
                 this.picBox.Image = img;
 
@@ -166,7 +170,7 @@ namespace PersonRegist
                     detectImageNum = 5;
                 }
 
-                BitmapFrame frame = BitmapFrame.Create(new System.Uri(fileName, UriKind.Relative));
+                BitmapFrame frame = BitmapFrame.Create(new System.Uri(fileName, UriKind.RelativeOrAbsolute), BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
 
                 // 画像ソース配列
                 images = new ImageSource[detectImageNum];
