@@ -18,6 +18,7 @@ namespace PersonRegist
 
 		public UCRegistFaceImageDialog()
 		{
+			this.iBtnVal = 1;
 			this.InitializeComponent();
 		}
 
@@ -34,8 +35,8 @@ namespace PersonRegist
             }
             catch (Exception oException)
             {
-                // On failure the choice may stay unset, so iBtnVal keeps its default of 0, which
-                // reads as Yes.
+                // On failure the choice may stay unset, so iBtnVal keeps its default of 1, which
+                // reads as No.
                 oException.AfterProc();
                 e.Handled = true;   //処理中断
             }
