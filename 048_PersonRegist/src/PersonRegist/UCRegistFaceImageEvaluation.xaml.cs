@@ -436,7 +436,7 @@ namespace PersonRegist
                 // Only 0 counts as success. A result of 2 makes this method return false without
                 // any message, and any other nonzero value shows a failure message but still
                 // returns true.
-                nResult = GetEyesPointDetect(unmanagedImgPointer, iHeight, iWidth, unmanagedPointPointer);
+                nResult = GetEyesPointDetect(unmanagedImgPointer, iWidth, iHeight, unmanagedPointPointer);
 
                 if (nResult == 0)
                 {
@@ -487,6 +487,9 @@ namespace PersonRegist
                 }
                 else
                 {
+                    // The marks can still be dragged, so OK needs the scale SetEyeMark would set.
+                    scaleX = imageCanvas.Width / bmp.Width;
+                    scaleY = imageCanvas.Height / bmp.Height;
                     // 両目検出失敗の場合
                     // Comboxの選択マウス有り無しによって、表示メッセージを切り変える
                     if (CommonUtil.GetAsInt("MouseDisp") == 0)
