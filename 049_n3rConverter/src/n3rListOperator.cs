@@ -226,7 +226,7 @@ namespace n3rConverter
 
         /// <summary>
         /// Scans the folder and all subfolders for .n3r files. Unlike opeAddFile, this path does
-        /// not check encryption and leaves "Select" unset.
+        /// not check encryption.
         /// </summary>
         private void opeFolder(string folderPath)
         {
@@ -258,6 +258,7 @@ namespace n3rConverter
                                 fileRow = n3rFileData.NewRow();
                                 fileRow["FileName"] = fileNameString;
                                 fileRow["Location"] = srcPath;
+                                fileRow["Select"] = 0;
                                 if (n3rFileData.Rows.Count == 0)
                                 {
                                     // ファイルリストが空であれば、挿入
