@@ -850,12 +850,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             {
                 Thread.Sleep(200);
                 // A callback sets this when it has no MAC or when a camera refuses the change. The
-                // wait then ends without checking the table, and rslt keeps whatever earlier
-                // passes found.
-                if (m_bFinished)
-                {    // 待たずに完了させる
-                    break;
-                }
+                // wait then ends after one full check of the table, so a stored Ng is still seen.
+                bool bFinished = m_bFinished;
                 // 終了判定
                 m_devResMutex.WaitOne();
                 flg = true;
@@ -878,11 +874,18 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     if (AsynchronousState.Request == tmpState)
                     {
                         flg = false;    // まだ終わっていないデータがあるので、終了扱いにさせない。
-                        break;
+                        if (!bFinished)
+                        {
+                            break;
+                        }
                     }
                 }
 
                 m_devResMutex.ReleaseMutex();
+                if (bFinished)
+                {    // 待たずに完了させる
+                    break;
+                }
             }
             return rslt;
         }
@@ -1066,6 +1069,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             // Creates or opens the system-wide named mutex that guards m_RequestAsyncStateTable
             // for the callbacks and the wait loop. It is initially unowned.
             m_devResMutex = new Mutex(false, m_cstrDevResMutex);
+            m_CallbackChangeIpResult = callback;
 
             int iRet;
             bool bRet = true;
@@ -1195,6 +1199,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 ThisPtr.m_CallbackChangeIpResult(nRet, (int)SystemAdmin.eSaDeviceKinds.Camera, pMacAddr);
             }
 
+            // A null MAC cannot be mapped to a table key, so the run is marked finished and no
+            // state is recorded.
+            if (null == pMacAddr)
+            {
+                ThisPtr.m_bFinished = true; // 該当データなし。終了判定の確認が必要
+                return;
+            }
+            ThisPtr.SetAsyncState(pMacAddr, tmpType, nRet);
             // 成功以外の結果の場合
             if (200 != nRet)
             {
@@ -1204,14 +1216,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     ThisPtr.m_bFinished = true;
                 }
             }
-            // A null MAC cannot be mapped to a table key, so the run is marked finished and no
-            // state is recorded.
-            if (null == pMacAddr)
-            {
-                ThisPtr.m_bFinished = true; // 該当データなし。終了判定の確認が必要
-                return;
-            }
-            ThisPtr.SetAsyncState(pMacAddr, tmpType, nRet);
         }
 
         public void Ping(ref PingData[] pingDataArry, int nTimeout)
