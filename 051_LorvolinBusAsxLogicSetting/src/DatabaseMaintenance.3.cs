@@ -43,6 +43,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             
                 // This is an exact match on Stopped. A service that is shutting down is reported
                 // as not yet stopped.
+                _serviceController.Refresh();
                 if (_serviceController.Status == ServiceControllerStatus.Stopped)
                 {
                     retFlag = true;
