@@ -309,7 +309,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     _key.SetIntValue(WEB_BROWSER_CONST_KEY_NAME, webBrowser);
  
                     // PC負荷チェック機能ソフト全般
-                    _key.SetIntValue("PerformanceCheckDefault", performanceCheck);
+                    _key.SetIntValue(PERFORMANCE_CHECK_CONST_KEY_NAME, performanceCheck);
                     // PC負荷チェック：監視中メッセージ自動で閉じる
                     _key.SetIntValue(PERFORMANCE_MSG_AUTO_CLOSE_CONST_KEY_NAME, performanceMessageAutoClose);
                     // PC負荷監視間隔
@@ -321,7 +321,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     // メモリ使用量閾値
                     _key.SetIntValue(PERFORMANCE_MEMORY_THRESHOLD_CONST_KEY_NAME, performanceMemoryThreshold);
                     // PC負荷限界判定機能ソフト全般
-                    _key.SetIntValue("PerformanceCheckDefault", performanceLimitMessage);
+                    _key.SetIntValue(PERFORMANCE_LIMIT_MSG_CONST_KEY_NAME, performanceLimitMessage);
                     // PC負荷限界判定機能ソフト全般：メッセージ表示で自動で閉じる
                     _key.SetIntValue(PERFORMANCE_LIMIT_MSG_AUTO_CLOSE_CONST_KEY_NAME, performanceLimitMessageAutoClose);
                     break;
@@ -750,6 +750,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             string systemBuild = null;	// 現在のSQLServerVersion
             string backupBuild = null;	// バックアップファイルのSQLServerVersion
             int retVal = 0;
+            int compareResult = 0;
             // If either array is null, no comparison is made and the method returns 0.
             if (sqlServerVersion != null && sqlServerVersionBackup != null)
             {
@@ -763,16 +764,20 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         // 文字列にする
                         systemBuild += sqlServerVersion[i];
                         // A part is added only when both arrays have it, so both strings always
-                        // hold the same number of parts. If either array is empty, both strings
-                        // stay null and String.Compare treats them as equal, so the result is 0.
+                        // hold the same number of parts. If either array is empty, no part is
+                        // compared, so the result is 0.
                         backupBuild += sqlServerVersionBackup[i];
+                        if (compareResult == 0)
+                        {
+                            compareResult = CompareVersionPart(sqlServerVersion[i], sqlServerVersionBackup[i]);
+                        }
                     }
                 }
-                // The check compares text, not numbers. Both sides are the first two version parts
-                // joined as strings. For current {"13","0"} and backup {"12","0"} it compares
-                // "130" with "120" and returns 0. Only a current string that sorts before the
-                // backup string gives 11. Equal or later strings give 0.
-                if (String.Compare(systemBuild, backupBuild) < 0)
+                // The check compares the first two version parts in order, as numbers when both
+                // parse. For current {"13","0"} and backup {"12","0"} it returns 0. Only a
+                // current version older than the backup version gives 11. Equal or later
+                // versions give 0.
+                if (compareResult < 0)
                 {
                     APLog.Print(APLog.LogFilter.TRACE, APLog.LogLevel.L_TRACE, "DataBaseMaintenance.CheckSqlServerVersionAgreement() SQLServerバージョンエラー");
                     APLog.Print(APLog.LogFilter.TRACE, APLog.LogLevel.L_TRACE, "DataBaseMaintenance.CheckSqlServerVersionAgreement() SQLServerバージョン=" + systemBuild);
@@ -782,6 +787,17 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             return retVal;
+        }
+
+        private static int CompareVersionPart(string systemPart, string backupPart)
+        {
+            int systemNumber;
+            int backupNumber;
+            if (int.TryParse(systemPart, out systemNumber) && int.TryParse(backupPart, out backupNumber))
+            {
+                return systemNumber.CompareTo(backupNumber);
+            }
+            return String.Compare(systemPart, backupPart);
         }
 
         /// <summary>
