@@ -677,6 +677,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             catch (Exception ex)
             {
                 APLog.Print("Setting", APLog.LogLevel.FATAL, "workProgressDialog_LoadDoWork() : " + ex);
+                // 処理失敗
+                Result = 1;
                 // The error is logged and rethrown. The finally block still restarts the services
                 // and sends the final notice before the worker sees the exception.
                 throw;
