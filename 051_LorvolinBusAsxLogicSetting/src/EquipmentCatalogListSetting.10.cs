@@ -155,6 +155,17 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 throw new ArgumentNullException("getInfoData");
             }
 
+            // GetInfo が失敗した場合は、CheckResult の結果コードで終了
+            if (getInfoData.Result != CatalogInfoCallCgiResult.Ok
+                && this.CheckResult(getInfoData.Result, ref result) == false)
+            {
+                APLog.Print("EquipmentCatalogSetting", APLog.LogLevel.Debug,
+                    string.Format("workProgressDialog_DoWork ★GetInfo取得失敗の為終了. Result:{0}",
+                        getInfoData.Result)
+                        );
+                return null;
+            }
+
             // 同時監視pluginライセンス対象機器かを判断
             if (this.IsConcurrentAccessLicenseServer(getInfoData.Item.CatalogName, getInfoData.Item.Version))
             {
