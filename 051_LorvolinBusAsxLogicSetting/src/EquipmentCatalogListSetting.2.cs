@@ -286,7 +286,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             {
                                 //数字以外のバージョンの場合も不正ととする
                                 int num = 0;
-                                if (int.TryParse(vers[n], out num) && num > verint[n])
+                                if (!int.TryParse(vers[n], out num) || num < verint[n])
+                                {
+                                    n = verint.Length;
+                                    break;
+                                }
+                                if (num > verint[n] || n == verint.Length - 1)
                                     break;
                             }
                             if (n >= verint.Length)
