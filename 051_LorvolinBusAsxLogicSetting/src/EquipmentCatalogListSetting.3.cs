@@ -335,10 +335,16 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                 // Components that do not parse are skipped rather than rejected.
                                 if (int.TryParse(sp[index], out iv))
                                 {
-                                    if (iv > VerValue[index])
+                                    if (iv > VerValue[index] || (iv == VerValue[index] && index == VerValue.Length - 1))
                                     {
                                         // This break only leaves the version scan, not the retry
                                         // loop.
+                                        break;
+                                    }
+                                    else if (iv < VerValue[index])
+                                    {
+                                        // A lower component marks the version as too old.
+                                        index = VerValue.Length;
                                         break;
                                     }
                                 }
