@@ -356,11 +356,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 					// Capability使用
 
 					CapabilityInfoItem cgi = CapabilityCgiSender.Send(httpConnection);
-					if (cgi.Result == CapabilityCgiResult.Success)
+					if ((cgi.Result == CapabilityCgiResult.Success) && CapabilityInfoCommon.CheckCamera(cgi.ConvertedData))
 					{
 						result = DeviceEditorDataModel.DeviceStatus.ConnectOk;
 					}
-					else if (!CapabilityInfoCommon.CheckCamera(cgi.ConvertedData))
+					else
 					{
 						result = DeviceEditorDataModel.DeviceStatus.UnknownModel;
 					}
