@@ -469,6 +469,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                 {
                                     if (!_targetOffline)
                                     {
+                                        lock (deviceCountLock)
+                                        {
+                                            deviceCount++;
+                                        }
                                         continue;
                                     }
                                 }
@@ -617,6 +621,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                                 {
                                                     camera.CipherKey = cipherInfoData.CipherKey;
                                                 }
+
+                                                // Release UID file on the recorder.
+                                                recorderBinFileComponent.ReleaseRecorderUId(httpConn, eqSessionId);
                                             }
 
                                             info.OnLineEquipmentId = eqCtSearchParam.OnLineEquipmentId;
