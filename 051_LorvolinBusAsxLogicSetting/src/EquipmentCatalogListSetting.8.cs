@@ -420,15 +420,21 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                         result = EquipmentCatalogSetting.ResultType.BadVersion;
                                         return null;
                                     }
+                                    bool isOlderVersion = false;
                                     for (verIndex = 0; verIndex < minVer.Length; verIndex++)
                                     {
                                         int thisVer;
                                         if (Int32.TryParse(verParts[verIndex], out thisVer))
                                         {
                                             if (thisVer > minVer[verIndex]) break;
+                                            if (thisVer < minVer[verIndex])
+                                            {
+                                                isOlderVersion = true;
+                                                break;
+                                            }
                                         }
                                     }
-                                    if (verIndex >= minVer.Length)
+                                    if (isOlderVersion)
                                     {
                                         APLog.Print("EquipmentCatalogSetting", APLog.LogLevel.INFO, "workProgressDialog_DoWork ★VIサーバーのバージョン不正の為終了");
                                         result = EquipmentCatalogSetting.ResultType.BadVersion;
