@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             {
                 if (secureSetupResult != EquipmentCatalogSetting.ResultType.CertificateErrorExpiredDate)
                 {
-                    if (conn.CertificateEffectiveTime == null || conn.CertificateExpirationTime == null)
+                    if (conn == null || conn.CertificateEffectiveTime == null || conn.CertificateExpirationTime == null)
                     {
                         secureSetupResult = EquipmentCatalogSetting.ResultType.CertificateCheckExpiredDateError;
                     }
