@@ -620,15 +620,20 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                         for (digitIndex = 0; digitIndex < checkArr.Length; digitIndex++)
                                         {
                                             int tmpSrcKeyDigit;
-                                            if (int.TryParse(splitArr[digitIndex], out tmpSrcKeyDigit) && tmpSrcKeyDigit > checkArr[digitIndex])
+                                            bool parsedDigit = int.TryParse(splitArr[digitIndex], out tmpSrcKeyDigit);
+                                            if (parsedDigit && (tmpSrcKeyDigit > checkArr[digitIndex] || (tmpSrcKeyDigit == checkArr[digitIndex] && digitIndex == checkArr.Length - 1)))
                                             {
                                                 //チェック終了
                                                 break;
                                             }
+                                            if (parsedDigit && tmpSrcKeyDigit < checkArr[digitIndex])
+                                            {
+                                                digitIndex = checkArr.Length;
+                                                break;
+                                            }
                                         }
-                                        // digitIndex reaches the array length only when the loop
-                                        // never broke, that is, when no part was larger than its
-                                        // threshold.
+                                        // digitIndex reaches the array length when the version is
+                                        // below the threshold. A part that does not parse is skipped.
                                         if (digitIndex >= checkArr.Length)
                                         {
                                             //エラー
