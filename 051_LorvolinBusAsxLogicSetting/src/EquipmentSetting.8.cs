@@ -282,6 +282,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
                             eqCamera.CameraId = newCameraId;
 
+                            eqCamera.EquipmentId = equipment.EquipmentId;
+
                             EquipmentSettingDataSet.T_MCAMERARow tRow2 = tmCamera.NewT_MCAMERARow();
                             SetMCameraRowValues(tRow2, eqCamera);
                             // New rows start with both timestamps at DateTime.MinValue, while
@@ -401,6 +403,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             --newCameraId;
 
                             eqCamera.CameraId = newCameraId;
+
+                            eqCamera.EquipmentId = equipment.EquipmentId;
 
                             OffLineEquipmentSettingDataSet.T_MOFFLINE_CAMERARow tRow2 = tmCamera.NewT_MOFFLINE_CAMERARow();
                             SetOffLineCameraRowValues(tRow2, eqCamera);
