@@ -252,6 +252,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         sortstrItems[cnti] = pair.Value.CameraName;
                         sortiaryItems[cnti] = eqM;
                     }
+                    sortiaryItems[cnti] = eqM;
                     cnti += 1;
                 }
 
@@ -407,6 +408,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         sortstrItems[cnti] = pair.Value.CameraName;
                         sortiaryItems[cnti] = eqM;
                     }
+                    sortiaryItems[cnti] = eqM;
                     cnti += 1;
                 }
 
@@ -552,6 +554,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         sortstrItems[cnti] = pair.Value.CameraName;
                         sortiaryItems[cnti] = eqM;
                     }
+                    sortiaryItems[cnti] = eqM;
                     cnti += 1;
                 }
 
