@@ -1695,7 +1695,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 else
                 {
                     //同一機種かチェック
-                    if (!datEquipments.ContainsKey(recorderItem.EncoderChannel))
+                    if (!datEquipments.ContainsKey(recorderItem.Channel))
                     {
                         //機種変更された機器の場合（アップデートは上書き）
                         APLog.PrintEx("Setting", APLog.LogLevel.DEBUG, "Update New Device");
@@ -2124,7 +2124,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     {
                         if (item.LinkageCameraId == micItem.Value.CameraId)
                         {
-                            networkMicInfoDic.Add(equipmentCameraId, micItem.Value.ChannelId);
+                            if (!networkMicInfoDic.ContainsKey(equipmentCameraId))
+                            {
+                                networkMicInfoDic.Add(equipmentCameraId, micItem.Value.ChannelId);
+                            }
 
                             // If several records point at the same camera channel, the first one
                             // read is kept.
