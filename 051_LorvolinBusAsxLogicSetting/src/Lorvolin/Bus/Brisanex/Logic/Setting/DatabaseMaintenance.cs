@@ -619,6 +619,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         {
                             // サービスの開始
                             retStartWindowsService = this.StartWindowsService(ServiceTypeExtensions.ServiceName(ASMServiceType.SystemManager));
+                            if (retStartWindowsService == Constants.NormalCode)
+                            {
+                                retStartWindowsService = this.StartWindowsService(ServiceTypeExtensions.ServiceName(ASMServiceType.SendDataService));
+                            }
                         }
                     }
                     // The first failed start code replaces Result, so a successful import can
