@@ -180,6 +180,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
 
             byte[] addrByte = macAddr.GetAddressBytes();
+            if (addrByte.Length < 6)
+            {
+                return String.Join("-", addrByte.Select(b => b.ToString("X2")).ToArray());
+            }
             // Reads exactly the first six bytes as two uppercase hex digits each. For example,
             // bytes 0x0A and 0x1B give "0A-1B-…".
             String rtnStr = addrByte[0].ToString("X2") + "-" + addrByte[1].ToString("X2") + "-" + addrByte[2].ToString("X2") + "-" +
