@@ -69,10 +69,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 lock (this) {
                     //最終更新確認
                     if (startTime < this.latestChangeDateTime) {
-                        // On this immediate path only percent and result are set; errDataList and
-                        // the fish-eye flag keep the caller's values.
+                        // On this immediate path the current values are returned without waiting.
                         percent = this.percentage;
                         result = this._result;
+                        errDataList = this._errDataList;
+                        isFishEyeDisplayMethodMessage = this._isFishEyeDisplayMethodMessage;
                         return this.latestChangeDateTime;
                     }
                     //ここに来たら最終更新が一致しているのでロックして待つ
