@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <param name="recModelID">Recorder モデルID</param>
         public void SendCgiRestartRecorder(string ipAddress, int httpPort, string proxyHostName, int proxyPort, bool useProxy, string userName, SecureString recorderPass, string uid, int recModelID, bool sslFlag, HttpConnection.AuthenticationType authentication = HttpConnection.AuthenticationType.Digest)
         {
-            HttpConnection connection = new HttpConnection(ipAddress, httpPort, proxyHostName, proxyPort, useProxy, null, null, sslFlag, authentication);
+            HttpConnection connection = new HttpConnection(ipAddress, httpPort, proxyHostName, proxyPort, useProxy, userName, recorderPass, sslFlag, authentication);
             RecorderBinFileComponent recorderBinFileComponent = new RecorderBinFileComponent();
 
             try
