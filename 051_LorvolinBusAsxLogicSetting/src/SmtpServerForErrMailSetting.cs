@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // classes.
             SQLiteDBConnection.ExecTransCommand(_sqlSmtpServerForErrMailSetting.GetSmtpServerForErrMailSubjectSettingExecTrans, 0, SQLiteDBConnection.INFINITE_TIMEOUT, false);
 
-            dataMailSendSubject = _sqlSmtpServerForErrMailSetting.DataMailSendSubject;
+            dataMailSendSubject = _sqlSmtpServerForErrMailSetting.DataMailSendSubject == null ? null : new List<DataMailSendSubject>(_sqlSmtpServerForErrMailSetting.DataMailSendSubject);
 
             // NG is returned only when the helper leaves the list null; an empty list still counts
             // as OK.
