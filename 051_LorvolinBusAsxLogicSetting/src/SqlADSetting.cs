@@ -161,9 +161,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             try
             {
                 dr = dbConnect.ExecQuery(ADConnectCheckInfo);
-                // This replaces the loaded model with an empty one. Values read by
-                // GetADConnectExecTrans are not kept on this helper after a check.
-                _adConnectSetting = new ADConnectModel();
+                // An empty model is made only when none is loaded yet. Values read by
+                // GetADConnectExecTrans are kept on this helper after a check.
+                if (_adConnectSetting == null) _adConnectSetting = new ADConnectModel();
 
                 if (dr.HasRows)
                 {
