@@ -641,10 +641,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
                 catch (Exception se)
                 {
-                    // Read errors are logged and swallowed, and the IDs read so far are returned,
-                    // possibly none. Cleanup treats a missing ID as a removed equipment or camera.
+                    // Read errors are logged and rethrown, so Cleanup stops before deleting
+                    // anything. Cleanup treats a missing ID as a removed equipment or camera.
                     // An empty list can therefore mark every link for deletion.
                     APLog.PrintEx("Setting", APLog.LogLevel.Level1, "Error : " + se);
+                    throw;
                 }
                 finally
                 {
