@@ -76,11 +76,15 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     string tableCreateInfo = view.Substring(view.IndexOf('(') + 1);
                     // 右末尾の ) をカット
                     tableCreateInfo = tableCreateInfo.Substring(0, tableCreateInfo.LastIndexOf(')'));
-                    // Everything from the first PRIMARY KEY onward is dropped, so table
-                    // constraints never reach the split. This works only when the constraint
+                    // Everything from the first PRIMARY KEY followed by '(' onward is dropped, so
+                    // table constraints never reach the split. This works only when the constraint
                     // follows the columns; a column declared inline as "X integer PRIMARY KEY"
-                    // would also lose every column after it.
+                    // is kept together with every column after it.
                     int tabOffset = tableCreateInfo.IndexOf("PRIMARY KEY");
+                    while (tabOffset >= 0 && !tableCreateInfo.Substring(tabOffset + "PRIMARY KEY".Length).TrimStart().StartsWith("("))
+                    {
+                        tabOffset = tableCreateInfo.IndexOf("PRIMARY KEY", tabOffset + 1);
+                    }
                     if (tabOffset >= 0)
                     {
                         tableCreateInfo = tableCreateInfo.Substring(0, tabOffset);
