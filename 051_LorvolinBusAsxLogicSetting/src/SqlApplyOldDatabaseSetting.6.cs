@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             int ftpPortNo = Convert.ToInt32(dataReader["FTP_PORT_NO"]);
                             int resolutionType = Convert.ToInt32(dataReader["RESOLUTION_TYPE"]);
                             // FrameRateはfloat型
-                            int frameRate = Convert.ToInt32(dataReader["FRAME_RATE"]);
+                            float frameRate = Convert.ToSingle(dataReader["FRAME_RATE"]);
                             int streamType = Convert.ToInt32(dataReader["STREAM_TYPE"]);
                             int internetModeType = Convert.ToInt32(dataReader["INTERNET_MODE_TYPE"]);
 
