@@ -534,7 +534,8 @@ WHERE             (CATEGORY_ID = @categoryID)";
             // CategorySettingGetInfo
             // 
             this.CategorySettingGetInfo.CommandText = @"SELECT            CATEGORY_ID, CATEGORY_NAME, CATEGORY_COLOR_R, CATEGORY_COLOR_G, CATEGORY_COLOR_B
-FROM              T_MCATEGORY_SETTING";
+FROM              T_MCATEGORY_SETTING
+ORDER BY          CATEGORY_ID";
             this.CategorySettingGetInfo.Connection = this.sqlConnection;
             // 
             // CategorySettingDeleteSql
