@@ -204,7 +204,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     else if (lvRow.RowState == DataRowState.Deleted)
                     {
                         // パラメータ設定
-                        sqlDeleteEquipmentAccessLevelInfo.Parameters["@pACCESS_LEVEL"].Value = lvRow.ACCESS_LEVEL;
+                        sqlDeleteEquipmentAccessLevelInfo.Parameters["@pACCESS_LEVEL"].Value = lvRow["ACCESS_LEVEL", DataRowVersion.Original];
 
                         sqlReader = connection.ExecQuery(sqlDeleteEquipmentAccessLevelInfo, 0, SQLiteDBConnection.INFINITE_TIMEOUT);
                         sqlReader.Close();
@@ -254,6 +254,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             SQLiteDataReader sqlReader = null;
             
             this.equipmentAccessLevelUsage = EquipmentAccessUserUsageStatus.NotUsed;
+            string lvAuthorityText = sqlGetOperationAuthority.CommandText;
+            string lvResourceText = sqlGetResource.CommandText;
 
             try
             {
@@ -284,6 +286,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
                     return;
                 }
+                sqlReader.Close();
 
                 #endregion 装置権限マスタ
 
@@ -302,6 +305,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
                     return;
                 }
+                sqlReader.Close();
 
                 #endregion リソース管理テーブル
 
@@ -335,6 +339,13 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             finally
             {
+                if (sqlReader != null && !sqlReader.IsClosed)
+                {
+                    sqlReader.Close();
+                }
+                sqlGetOperationAuthority.CommandText = lvAuthorityText;
+                sqlGetResource.CommandText = lvResourceText;
+
                 // 作成したテーブルを全て削除
                 sqlDeleteEquipmentAccessLevelInfoTable1.ExecuteNonQuery();
                 sqlDropEquipmentAccessLevelInfoTable1.ExecuteNonQuery();
