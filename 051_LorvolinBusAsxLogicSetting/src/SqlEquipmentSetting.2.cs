@@ -202,7 +202,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 {
                     // The usage query must return one row holding the USAGES count.
                     reader.Read();
-                    if ((int)reader["USAGES"] > 0)
+                    if (Convert.ToInt32(reader["USAGES"]) > 0)
                     {
                         _equipmentUsage = EquipmentUsageStatus.UsedByEnableEquipment;
                         return;
@@ -331,11 +331,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             for (int i = 0; i < commands.Length; i++)
             {
                 commands[i].Parameters["@CAMERA_ID"].Value = _cameraId;
-                // Each command is disposed once it has run.
-                using (SQLiteCommand cmd = commands[i])
-                {
-                    dbConnect.ExecCommand(cmd, 0, 1000);
-                }
+                // The commands belong to the component and are reused on later calls.
+                dbConnect.ExecCommand(commands[i], 0, 1000);
             }
         }
 
