@@ -760,7 +760,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             (cameraID          == cameraId) && 
                             (alarmType         == alarmTypeId)  &&
                             (alarmType         != (Int32)AlarmType.VideoAnaly) &&
-                            (alarmType         == (Int32)AlarmType.IvmdEvent) &&
+                            (alarmType         != (Int32)AlarmType.IvmdEvent) &&
                             (ivmdUserDefinedId == ivmdUserDefinedIdTmp) &&
                             (category          == categoryTmp) &&
                             (ActionType        == actionType))
