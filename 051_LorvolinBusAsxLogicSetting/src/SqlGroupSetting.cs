@@ -1270,8 +1270,13 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
 
 
-            // Referencing columns are set to 0 before the group rows go. Only T_MCAMERA_GRP rows
-            // are deleted here; T_MCAMERA_GRP_INFO is not touched.
+            // Referencing columns are set to 0 before the group rows go. The area rows of each
+            // group in T_MCAMERA_GRP_INFO are deleted together with the T_MCAMERA_GRP rows.
+            foreach (Int32 deleteSeq in CameraGroupSeqCollection)
+            {
+                this.cameraGrpInfoDeleteSql.Parameters["@groupSeq"].Value = deleteSeq;
+                dbConnect.ExecCommand(this.cameraGrpInfoDeleteSql, 0, 1000);
+            }
             dbConnect.ExecCommand(this.cameraGrpDeleteSql, 0, 1000);
 
 
