@@ -412,7 +412,8 @@ WHERE             (MAIL_ID = @mailID)";
             // MailSettingGetInfo
             // 
             this.MailSettingGetInfo.CommandText = @"SELECT            MAIL_ID, MAIL_ADDRESS, MAIL_NAME
-FROM              T_MMAIL_SETTING";
+FROM              T_MMAIL_SETTING
+ORDER BY          MAIL_ID";
             this.MailSettingGetInfo.Connection = this.sqlConnection;
             // 
             // MailSettingDeleteSql
