@@ -199,6 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
