@@ -769,6 +769,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             String encodePassword = null;
             AsDB.DBCommon.StringToTDes(UserDataModels.NewPassword, out encodePassword);
 
+             sqlUpdateUsrtInfo.Parameters.Clear();
              sqlUpdateUsrtInfo.Parameters.Add("@UserId", DbType.String).Value = UserDataModels.UserId;
              sqlUpdateUsrtInfo.Parameters.Add("@TDesPassword", DbType.String).Value = encodePassword;
              sqlUpdateUsrtInfo.Parameters.Add("@AccessLevel", DbType.Int32).Value = UserDataModels.AccessLevel;
@@ -933,7 +934,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             //機器利用範囲SEQを削除
-            String sql = "DELETE FROM T_MCAMERA_PART WHERE CAMERA_PART_SEQ IN (" + arrayDeleteCameraPart + ") ";
+            String sql = "DELETE FROM T_MCAMERA_PART WHERE CAMERA_PART_SEQ IN (" + arrayDeleteCameraPart + ") AND DELETE_ENABLE_FLG = 1 ";
 
             if (connection == null)
             {
@@ -945,7 +946,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 connection.ExecCommand(sql);
             }
             //機器グループSEQを削除
-            sql = "DELETE FROM T_MGROUP_PART WHERE GROUP_PART_SEQ IN (" + arrayDeleteGroupPart + ") ";
+            sql = "DELETE FROM T_MGROUP_PART WHERE GROUP_PART_SEQ IN (" + arrayDeleteGroupPart + ") AND DELETE_ENABLE_FLG = 1 ";
 
             if (IsDeletable(connection, "T_MGROUP_PART", "GROUP_PART_SEQ IN (" + arrayDeleteGroupPart + ")"))
             {
@@ -953,7 +954,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             //シーケンスグループSEQを削除
-            sql = "DELETE FROM T_MSEQUENCE_PART WHERE SEQUENCE_PART_SEQ IN (" + arrayDeleteSequencePart + ") ";
+            sql = "DELETE FROM T_MSEQUENCE_PART WHERE SEQUENCE_PART_SEQ IN (" + arrayDeleteSequencePart + ") AND DELETE_ENABLE_FLG = 1 ";
 
             if (IsDeletable(connection, "T_MSEQUENCE_PART", "SEQUENCE_PART_SEQ IN (" + arrayDeleteSequencePart + ")"))
             {
@@ -961,7 +962,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             //マップSEQを削除
-            sql = "DELETE FROM T_MMAP_PART WHERE MAP_PART_SEQ IN (" + arrayDeleteMapPart + ") ";
+            sql = "DELETE FROM T_MMAP_PART WHERE MAP_PART_SEQ IN (" + arrayDeleteMapPart + ") AND DELETE_ENABLE_FLG = 1 ";
 
             if (IsDeletable(connection, "T_MMAP_PART", "MAP_PART_SEQ IN (" + arrayDeleteMapPart + ")"))
             {
@@ -1145,7 +1146,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             for (int i = 0; i < command.Length; i++)
             {
                 command[i].Parameters["@CAMERA_ID"].Value = this._cameraId;
-                using (SQLiteCommand cmd = command[i])
+                SQLiteCommand cmd = command[i];
                 {
                     try
                     {
