@@ -271,11 +271,11 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
                 isThreadActionMode = true;
             }
 
-            // The XML timeout is multiplied by the magnification after truncating it through its
-            // string form; for example, timeout 5000 with magnification 2 gives 10000. Empty
+            // The XML timeout is multiplied by the magnification and the product is truncated to
+            // whole milliseconds; for example, timeout 5000 with magnification 2 gives 10000. Empty
             // attributes keep the defaults of 3000 ms, 2 retries and a 3000 ms wait.
             if (timeOutValue.Length != 0)
-                timeOut = Int32.Parse(timeOutValue) * Int32.Parse(magnification.ToString());
+                timeOut = (int)(Int32.Parse(timeOutValue) * magnification);
             if (retryFrequencyValue.Length != 0)
                 retryFrequency = Int32.Parse(retryFrequencyValue);
             if (retryWaitingTimeValue.Length != 0)
@@ -458,10 +458,9 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
             if (parameters != null)
             {
                 bool isMovedStartSeparator = false;
-                // '?' is added here only when there are no XML params and args is null. With no
-                // XML params but a non-null args array, the first extra pair begins with '&' and
-                // no '?' is written.
-                if (0 == paramDataCollection.Count && args == null)
+                // '?' is added here whenever there are no XML params, since none was written
+                // above.
+                if (0 == paramDataCollection.Count)
                 {
                     isMovedStartSeparator = true;
                     sb.Append("?");
@@ -694,7 +693,7 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
             int retryWaitingTime = 3000;
 
             if (timeOutValue.Length != 0)
-                timeOut = Int32.Parse(timeOutValue) * Int32.Parse(magnification.ToString());
+                timeOut = (int)(Int32.Parse(timeOutValue) * magnification);
             if (retryFrequencyValue.Length != 0)
                 retryFrequency = Int32.Parse(retryFrequencyValue);
             if (retryWaitingTimeValue.Length != 0)
