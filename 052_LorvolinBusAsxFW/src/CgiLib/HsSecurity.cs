@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
             if (CRYPT_MODE_START == _crypt_mode)
             {
                 int find = sResBody.IndexOf(AS60_ERR);
-                if (0 < find)
+                if (0 <= find)
                 {
                     String[] sResBodyTmp = sResBody.Substring(find).Split(new Char[] { '=' });
                     if (2 <= sResBodyTmp.Length)
