@@ -666,6 +666,7 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
                             }
 
                             this._statusCode = response.StatusCode;
+                            response.Close();
 
                             APLog.Print(
                                 "HttpConnection",
