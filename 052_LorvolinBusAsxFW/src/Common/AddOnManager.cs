@@ -505,6 +505,20 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 }
                 catch (Exception)
                 {
+                    // 途中まで追加された要素を取り除き、各リストの長さを count に揃える
+                    TrimTo(name, count);
+                    TrimTo(displayName, count);
+                    TrimTo(pathData, count);
+                    TrimTo(mainClassName, count);
+                    TrimTo(externalCGIs, count);
+                    TrimTo(subPlugins, count);
+                    TrimTo(noSettings, count);
+                    TrimTo(productName, count);
+                    TrimTo(productCode, count);
+                    TrimTo(subProductCodes, count);
+                    TrimTo(vendorName, count);
+                    TrimTo(sdkVersion, count);
+                    TrimTo(dll, count);
                 }
             }
 
@@ -563,6 +577,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
             APLog.Print("AddOnManager", APLog.LogLevel.Debug, "GetPlugins() End");
 
             return true;
+        }
+
+        private static void TrimTo<T>(List<T> list, int length)
+        {
+            if (list.Count > length)
+                list.RemoveRange(length, list.Count - length);
         }
 
         /**
