@@ -517,14 +517,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             retStr = string.Format("{0}_{1}", info.SaveTime.ToString(DATETIME_FORMAT), info.Type);
             // X and Y keep 15 decimals, while Z is rounded to 1 decimal. A Z such as 2.37 comes
             // back as 2.4 after a save and reload.
-            retStr += string.Format("_{0}_{1}_{2}", info.X1[0].ToString("F15"), info.Y1[0].ToString("F15"), info.Z1[0].ToString("F1"));
+            retStr += string.Format("_{0}_{1}_{2}", info.X1[0].ToString("F15", System.Globalization.CultureInfo.InvariantCulture), info.Y1[0].ToString("F15", System.Globalization.CultureInfo.InvariantCulture), info.Z1[0].ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
             for (int i = 0; i < 4; i++)
             {
-                retStr += string.Format("_{0}_{1}_{2}", info.X4[i].ToString("F15"), info.Y4[i].ToString("F15"), info.Z4[i].ToString("F1"));
+                retStr += string.Format("_{0}_{1}_{2}", info.X4[i].ToString("F15", System.Globalization.CultureInfo.InvariantCulture), info.Y4[i].ToString("F15", System.Globalization.CultureInfo.InvariantCulture), info.Z4[i].ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
             }
-            // Numbers are formatted with the current culture, but SplitData parses with the
-            // invariant culture.
-            retStr += string.Format("_{0}", info.DP.ToString("F15"));
+            // Numbers are formatted with the invariant culture, the same culture SplitData
+            // parses with.
+            retStr += string.Format("_{0}", info.DP.ToString("F15", System.Globalization.CultureInfo.InvariantCulture));
 
             return retStr;
         }
