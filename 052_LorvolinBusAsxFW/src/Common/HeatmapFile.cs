@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -19,12 +20,26 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 using (StreamWriter writer = new StreamWriter(filename, false, System.Text.Encoding.GetEncoding("UTF-8")))
                 {
                     // パスワード暗号化
-                    foreach (HeatmapCameraData cameraAuthInfo in data.Camera)
+                    List<string> originalPasses = new List<string>();
+                    try
                     {
-                        cameraAuthInfo.Pass = Encrypt(cameraAuthInfo.Pass);
+                        foreach (HeatmapCameraData cameraAuthInfo in data.Camera)
+                        {
+                            originalPasses.Add(cameraAuthInfo.Pass);
+                            cameraAuthInfo.Pass = Encrypt(cameraAuthInfo.Pass);
+                        }
+                        XmlSerializer serializer = new XmlSerializer(typeof(HeatmapData));
+                        serializer.Serialize(writer, data);
                     }
-                    XmlSerializer serializer = new XmlSerializer(typeof(HeatmapData));
-                    serializer.Serialize(writer, data);
+                    finally
+                    {
+                        int index = 0;
+                        foreach (HeatmapCameraData cameraAuthInfo in data.Camera)
+                        {
+                            if (index >= originalPasses.Count) break;
+                            cameraAuthInfo.Pass = originalPasses[index++];
+                        }
+                    }
                 }
                 return true;
             }
