@@ -82,11 +82,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string key = MakeKey(equipmentId, streamType, childId);
             // Adding an existing key replaces its data, so the last Add for a device, stream and
             // channel wins.
-            if (this._InfoDictionary.ContainsKey(key) == true)
+            lock (_syncRoot)
             {
-                this._InfoDictionary.Remove(key);
+                if (this._InfoDictionary.ContainsKey(key) == true)
+                {
+                    this._InfoDictionary.Remove(key);
+                }
+                this._InfoDictionary.Add(key, data);
             }
-            this._InfoDictionary.Add(key, data);
         }
 
         /// <summary>
@@ -104,7 +107,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string key = MakeKey(equipmentId, streamType, childId);
             // TryGetValue leaves df null when the key is absent, so a missing entry returns null
             // instead of throwing.
-            this._InfoDictionary.TryGetValue(key, out df);
+            lock (_syncRoot)
+            {
+                this._InfoDictionary.TryGetValue(key, out df);
+            }
             return df;
         }
 
@@ -120,9 +126,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             string key = MakeKey(equipmentId, streamType, childId);
             // Deleting a key that is not present does nothing.
-            if (this._InfoDictionary.ContainsKey(key) == true)
+            lock (_syncRoot)
             {
-                this._InfoDictionary.Remove(key);
+                if (this._InfoDictionary.ContainsKey(key) == true)
+                {
+                    this._InfoDictionary.Remove(key);
+                }
             }
         }
 
@@ -133,9 +142,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             APLog.Print("FW", APLog.LogLevel.Debug, "MultiAutoLogonInfoManager.DeleteAll()");
 
-            if (this._InfoDictionary.Count > 0)
+            lock (_syncRoot)
             {
-                this._InfoDictionary.Clear();
+                if (this._InfoDictionary.Count > 0)
+                {
+                    this._InfoDictionary.Clear();
+                }
             }
         }
 
@@ -152,9 +164,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
             APLog.Print("FW", APLog.LogLevel.Debug, "MultiAutoLogonInfoManager.Search()");
 
             string key = MakeKey(equipmentId, streamType, childId);
-            if (this._InfoDictionary.ContainsKey(key) == true)
+            lock (_syncRoot)
             {
-                return true;
+                if (this._InfoDictionary.ContainsKey(key) == true)
+                {
+                    return true;
+                }
             }
             return false;
         }
