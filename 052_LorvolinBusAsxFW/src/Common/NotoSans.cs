@@ -140,8 +140,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                     return _font;
                 }
                 // Created on first use from the first family in the collection. This throws if no
-                // font file was loaded. Once created it is never rebuilt, because _font is static
-                // and survives a reload.
+                // font file was loaded. A reload clears it so it is rebuilt for the new language.
                 return _font = new Font( _pfc.Families[0], _fontSize);
             }
         }
@@ -172,13 +171,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 foreach (var item in conrollist )
                 {
                     Console.Write(item.Name);
-                    // Uses the _font field directly. It stays null until the Font getter has been
-                    // read at least once.
-                    item.Font = _font;
+                    // Uses the Font property, which creates the font on first use.
+                    item.Font = Font;
                     //タイマー的なアイテムならフォント指定を複数必要とする。
                     if (item is DateTimePicker)
                     {
-                        ((DateTimePicker)item).CalendarFont = _font;
+                        ((DateTimePicker)item).CalendarFont = Font;
                     }
                 }              
             }
@@ -195,6 +193,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         private void ReadFontFile()
         {
             _pfc = new PrivateFontCollection();
+            _font = null;
             String fontDicrectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "/Fonts/";
             Uri fontUri = new Uri(fontDicrectory);
             try
