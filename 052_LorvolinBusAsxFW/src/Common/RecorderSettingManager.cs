@@ -94,11 +94,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
                     // Versions are parsed as en-US decimals, so "2.01" becomes 2.01. A version
                     // string that is not a number throws here and stops loading.
-                    if (double.Parse(a.version, styles, provider) < double.Parse(b.version, styles, provider))
-                    {
-                        return 1;
-                    }
-                    else return -1;
+                    return double.Parse(b.version, styles, provider).CompareTo(double.Parse(a.version, styles, provider));
                 }
             );
 
@@ -136,11 +132,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                         {
                             // Sorts by version descending so that, per model, the newest entry is
                             // kept first.
-                            if (double.Parse(a.version, styles, provider) < double.Parse(b.version, styles, provider))
-                            {
-                                return 1;
-                            }
-                            else return -1;
+                            return double.Parse(b.version, styles, provider).CompareTo(double.Parse(a.version, styles, provider));
                         }
                     );
                     rec.cameralist.ForEach(
