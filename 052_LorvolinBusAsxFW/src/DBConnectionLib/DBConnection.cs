@@ -36,13 +36,15 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                 throw new ArgumentNullException("callback");
 
             // A failed open is logged inside SqlConnection and leaves ErrorCode nonzero, so the
-            // callback is skipped silently and nothing is thrown to the caller.
+            // callback is skipped and an InvalidOperationException is thrown to the caller.
             DBConnection conn = new DBConnection();
             try {
                 conn.SqlConnection();
                 if (conn.ErrorCode == 0) {
                     callback(conn);
                     conn.Commit();
+                } else {
+                    throw new InvalidOperationException("DB接続に失敗しました。ErrorCode:" + conn.ErrorCode.ToString(CultureInfo.InvariantCulture));
                 }
 
             } catch (SqlException ex) {
@@ -90,6 +92,8 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                 if (conn.ErrorCode == 0) {
                     callback(conn);
                     conn.Commit();
+                } else {
+                    throw new InvalidOperationException("DB接続に失敗しました。ErrorCode:" + conn.ErrorCode.ToString(CultureInfo.InvariantCulture));
                 }
 
             } catch (SqlException ex) {
@@ -119,7 +123,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
         /// <param name="callback">execTransCommand内で実行したい処理</param>
         public static int ExecTransCommand(string connectionName, string server, ExecTransCommandCallback callback)
         {
-            // This is the only overload that reports a failed open: it returns the SqlException
+            // This overload reports a failed open through its return value: it returns the SqlException
             // error code, or 0 on success.
             if (callback == null)
                 throw new ArgumentNullException("callback");
