@@ -151,6 +151,10 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             // デバイス情報を保存するキュー
             _deviceInfo = new Queue<EquipmentKey>();
 
+            // 例外発生のフラグと例外内容を初期化する
+            _exceptionFlag = false;
+            _exception = null;
+
             // スレッド数の初期値
             int threadCount = 1;
 
@@ -372,13 +376,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             // end, which is what stops the load after the first failure.
             lock (_lockGetDeviceInfo)
             {
-                // The flag and exception are recorded only while items are still queued. An error
-                // on the last item, or on any item after the queue was already drained by other
-                // workers, is logged by the worker but leaves the flag unset, so Load returns
-                // normally without that device.
-                if (_deviceInfo.Count > 0)
+                // The first error is recorded even when the queue is already empty, so an error
+                // on the last item is also reported by Load; later errors are only logged by the
+                // worker.
+                _deviceInfo.Clear();
+                if (!_exceptionFlag)
                 {
-                    _deviceInfo.Clear();
                     _exceptionFlag = true;
                     _exception = exception;
                     APLog.PrintEx(AssemblyID.AssemblyName, APLog.LogLevel.Error,
