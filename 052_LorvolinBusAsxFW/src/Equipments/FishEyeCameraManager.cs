@@ -225,6 +225,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             _fCamMicLinkList = new List<FishEyeCameraMicLinkageInformation>();
             _constants = new Dictionary<string, string>();
             _dewarpEnableCameraList = new List<string>();
+            _singlePTZRestrictedCameraList = new List<string>();
 
             // The collections above are already empty. If reading the file throws, they stay empty
             // rather than keeping earlier contents.
