@@ -229,15 +229,14 @@ namespace Lorvolin.Bus.Asx.FW.ExternalCommandLib.Analyzer
 
             // 「mon」を大文字にそろえて分割
             string cgiCommend = cgiSplit[cgiSplit.Length - 1];
-            // The letters "mon" are first made upper case, so the split below finds them in any
-            // case. Every occurrence acts as a split point, not just a key at the start of a
-            // parameter.
-            string matched = System.Text.RegularExpressions.Regex.Replace(cgiCommend, COMMAND_MON, COMMAND_MON, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            // Example: "MON=live1&GROUP=3&MON=live2&GROUP=4" splits into "=live1&GROUP=3&" and
+            // A MON key at the start of a parameter is first made upper case, so the split below
+            // finds it in any case. Only such a key acts as a split point; other text is kept.
+            string matched = System.Text.RegularExpressions.Regex.Replace(cgiCommend, "(?<=^|&)" + COMMAND_MON + "(?==)", COMMAND_MON, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            // Example: "MON=live1&GROUP=3&MON=live2&GROUP=4" splits into "=live1&GROUP=3" and
             // "=live2&GROUP=4". The loop below turns these into "MON=live1&GROUP=3" and
             // "MON=live2&GROUP=4". A query with no MON at all gives one element, unchanged apart
             // from a trailing '&'.
-            var arry = matched.Split(new string[] { COMMAND_MON }, StringSplitOptions.RemoveEmptyEntries);
+            var arry = Array.FindAll(System.Text.RegularExpressions.Regex.Split(matched, "(?:^|&)" + COMMAND_MON + "(?==)"), s => s.Length > 0);
 
             foreach (string calisCommand in arry)
             {
