@@ -248,9 +248,15 @@ namespace Lorvolin.Bus.Asx.FW.HttpCommandLib
 													analyzer.Interval,
 													analyzer.JudgeScreenType );
 
-						// A handler exception is not caught here and ends the whole listen loop
-						// through the outer catch.
-						this.HttpCommandArrval(this, evt);
+						// A handler exception is logged here so the listen loop carries on.
+						try
+						{
+							this.HttpCommandArrval(this, evt);
+						}
+						catch (Exception exHandler)
+						{
+							APLog.Print("TRACE", APLog.LogLevel.Debug, "HttpCommandListener.DoListener() Handler Exception = " + exHandler.ToString());
+						}
 					}
 
 					// 【暫定対応NO２５】Httpエラーレスポンス応答
