@@ -661,7 +661,11 @@ namespace Lorvolin.Bus.Asx.FW.RegistryLib
             long elapsedSeconds = (long)elapsedTime.TotalSeconds;
 
             // 1秒当たりのコピーサイズを算出
-            long coefficient = dstSize / diffSeconds;
+            long coefficient = (diffSeconds != 0) ? dstSize / diffSeconds : 0;
+            if (coefficient == 0)
+            {
+                return remainingTime;
+            }
 
             // 終了までの予想時間を算出
             remainingTime = (int)((srcSize - dstSize) / coefficient);
@@ -1938,17 +1942,16 @@ namespace Lorvolin.Bus.Asx.FW.RegistryLib
                 // 指定したサブキーを基準にキーを作成(書き込み可)
                 if (type == 0)
                 {
-                    // The delete works on the old-side key, not the new-side key that
-                    // GetFileMoveState reads. A missing key leaves localKey null and still returns
-                    // true.
+                    // The delete works on the new-side key that GetFileMoveState reads. A missing
+                    // key leaves localKey null and still returns true.
                     localKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
-                        oldPath,
+                        newPath,
                         true);
                 }
                 else
                 {
                     localKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
-                        oldPath,
+                        newPath,
                         true);
                 }
 
@@ -2151,9 +2154,11 @@ namespace Lorvolin.Bus.Asx.FW.RegistryLib
                 // フォルダをコピー
                 foreach (string folderName in System.IO.Directory.GetDirectories(copyFldName))
                 {
-                    // The bool from the sub-folder copy is not checked. A failure inside a
-                    // sub-folder stops that sub-folder only, and this level still returns true.
-                    CopyDirectory(folderName, pasteFldName + System.IO.Path.GetFileName(folderName), ref netSize);
+                    // A failure inside a sub-folder makes this level return false as well.
+                    if (CopyDirectory(folderName, pasteFldName + System.IO.Path.GetFileName(folderName), ref netSize) == false)
+                    {
+                        return false;
+                    }
                 }
 
                 size = netSize;
