@@ -113,7 +113,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             if (Check())
             {
                 // Recovery returns the result of checking the restored copy, so true here means
-                // the copy is damaged as well.
+                // the copy is damaged as well or no backup exists.
                 if (Recovery())
                 {
                     _state = DBFileRecoveryError;
@@ -206,7 +206,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 }
                 else
                 {
-                    return false;
+                    return true;
                 }
 
                 // The restored copy goes through the same check, so a damaged backup still ends up
