@@ -955,10 +955,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		{
 			const char DELIMITER = ',';     // 区切り記号
 			string[] listInfo;              // 抽出データ格納変数
-			// Both tables are built only when both are still null, so a second Load or Load2
-			// leaves the first tables in place and rereads nothing from the CSV.
-			if ((File.Exists(fileName)) &&
-				(null == _typeToPlaceTable && null == _alarmToTypeTable))
+			// Both tables are rebuilt from the CSV on every call when the file exists.
+			if (File.Exists(fileName))
 			{
 				_typeToPlaceTable = new Dictionary<string, Dictionary<int, Dictionary<int, Dictionary<string, Collection<int>>>>>();
 				_alarmToTypeTable = new Dictionary<int, Dictionary<int, Dictionary<string, Dictionary<int, Collection<string>>>>>();
