@@ -64,6 +64,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			}
 			catch
 			{
+				throw;
 			}
 			finally
 			{
