@@ -210,6 +210,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // This reuses the designer-created command instance, which is also used by GetAllocID,
             // GetCameraID and GetCatalogNameList.
             SQLiteCommand cmd = sqlGetCameraInfo;
+            cmd.Parameters.Clear();
             sqlBuilder.Append(" SELECT ");
             sqlBuilder.Append("CAMERA_ID, CAMERA_NAME, CHANNEL_ID, EQUIPMENT_ID, ");
             sqlBuilder.Append("CATALOG_NAME, DISP_CATALOG_NAME, ENC_CHANNEL_ID,VERSION_NO, ");
@@ -514,6 +515,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // here.
             CameraInfoTable = null;
             SQLiteCommand cmd = sqlGetCameraInfo;
+            cmd.Parameters.Clear();
             sqlBuilder.Append(" SELECT ");
             sqlBuilder.Append(" ALLOC_ID ");
             sqlBuilder.Append("FROM T_MCAMERA ");
@@ -574,6 +576,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
             CameraInfoTable = null;
             SQLiteCommand cmd = sqlGetCameraInfo;
+            cmd.Parameters.Clear();
             sqlBuilder.Append(" SELECT ");
             sqlBuilder.Append(" CAMERA_ID ");
             sqlBuilder.Append("FROM T_MCAMERA ");
@@ -646,6 +649,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             StringBuilder sqlBuilder = new StringBuilder();
 
             SQLiteCommand cmd = sqlGetCameraInfo;
+            cmd.Parameters.Clear();
 
             sqlBuilder.Append("SELECT ");
             sqlBuilder.Append("DISP_CATALOG_NAME, ");
