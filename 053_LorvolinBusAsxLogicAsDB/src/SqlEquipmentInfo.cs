@@ -233,6 +233,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             EquipmentInfoTable = null;
 
             SQLiteCommand cmd = this.sqlGetEquipmentInfo;
+            cmd.Parameters.Clear();
 
             sqlCommandText.Append(" SELECT ");
             sqlCommandText.Append("EQUIPMENT_ID, CATALOG_NAME, DISP_CATALOG_NAME, VERSION_NO, ");			//start ver1.3.1勤座変更
@@ -280,8 +281,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // An EquipmentId of 0 means no filter: every equipment row is returned.
             if (DataEquipmentModel.EquipmentId != 0)
             {
-                // The parameter is added to the shared command on each call with a nonzero ID, so
-                // repeated calls on one instance add another @equipmentId each time.
+                // The parameter list of the shared command is cleared above, so each call binds
+                // exactly one @equipmentId.
                 cmd.Parameters.Add(@"@equipmentId", DbType.Int32).Value = DataEquipmentModel.EquipmentId;
                 // condition starts empty here, so this always yields " WHERE ".
                 SetSQLConditionPhrase(ref condition);
