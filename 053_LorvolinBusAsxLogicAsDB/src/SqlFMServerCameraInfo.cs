@@ -59,6 +59,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			_dataFMSCamInfo = new Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO>();
 			_dataFMSCamInfo.Clear();
 			SQLiteCommand sQLiteCommand = sqlGetFMserverCameraInfo;
+			sQLiteCommand.Parameters.Clear();
 			stringBuilder.Append(" SELECT ");
 			stringBuilder.Append("CAMERA_ID, CHANNEL_ID, GUID ");
 			stringBuilder.Append("FROM T_MFMSERVER_CAMERA ");
