@@ -1306,21 +1306,21 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 command.Parameters.Clear();
             }
 
-            string sqlTextTimeLineColRange = "SELECT MAX(AA.RECNO) AS RECNO,        MIN(AA.PERIOD_START) AS PERIOD_START,        MAX(AA.PERIOD_END) AS PERIOD_END   FROM (SELECT @equipmentipadr AS IP_ADDRESS,                @equipmentportno AS PORT_NO,                ASTLDB.dbo.T_TCOL_RANGE.RECNO AS RECNO,                ASTLDB.dbo.T_TCOL_RANGE.PERIOD_START AS PERIOD_START,                ASTLDB.dbo.T_TCOL_RANGE.PERIOD_END AS PERIOD_END           FROM ASTLDB.dbo.T_TCOL_RANGE,          WHERE ASTLDB.dbo.T_TCOL_RANGE.EQUIPMENT_ID = @equipmentid        ) AS AA ";
+            string sqlTextTimeLineColRange = "SELECT MAX(AA.RECNO) AS RECNO,        MIN(AA.PERIOD_START) AS PERIOD_START,        MAX(AA.PERIOD_END) AS PERIOD_END   FROM (SELECT @equipmentipadr AS IP_ADDRESS,                @equipmentportno AS PORT_NO,                T_TCOL_RANGE.RECNO AS RECNO,                T_TCOL_RANGE.PERIOD_START AS PERIOD_START,                T_TCOL_RANGE.PERIOD_END AS PERIOD_END           FROM T_TCOL_RANGE          WHERE T_TCOL_RANGE.EQUIPMENT_ID = @equipmentid        ) AS AA ";
             if ((DataTimeLineColRangeParam.IpAddress.Length > 0) ||
-                ((DataTimeLineInfoParam.Port >= 0) && (DataTimeLineInfoParam.Port <= 65535)))
+                ((DataTimeLineColRangeParam.PortNo >= 0) && (DataTimeLineColRangeParam.PortNo <= 65535)))
             {
                 sqlTextTimeLineColRange = sqlTextTimeLineColRange + " WHERE ";
             }
             if (DataTimeLineColRangeParam.IpAddress.Length > 0)
             {
                 sqlTextTimeLineColRange = sqlTextTimeLineColRange + "       AA.IP_ADDRESS = @ipAddress ";
-                if ((DataTimeLineInfoParam.Port >= 0) && (DataTimeLineInfoParam.Port <= 65535))
+                if ((DataTimeLineColRangeParam.PortNo >= 0) && (DataTimeLineColRangeParam.PortNo <= 65535))
                 {
                     sqlTextTimeLineColRange = sqlTextTimeLineColRange + "   AND AA.PORT_NO = @portNo ";
                 }
             }
-            else if ((DataTimeLineInfoParam.Port >= 0) && (DataTimeLineInfoParam.Port <= 65535))
+            else if ((DataTimeLineColRangeParam.PortNo >= 0) && (DataTimeLineColRangeParam.PortNo <= 65535))
             {
                 sqlTextTimeLineColRange = sqlTextTimeLineColRange + "       AA.PORT_NO = @portNo ";
             }
@@ -1339,16 +1339,17 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 command.CommandText = sqlTextTimeLineColRange;
 
                 // Create parameters for the SQL command 
-                sqlSelectTimeLineInfo.Parameters.Add("@equipmentid", DbType.Int32);
-                sqlSelectTimeLineInfo.Parameters.Add("@equipmentipadr", DbType.StringFixedLength, 255);
-                sqlSelectTimeLineInfo.Parameters.Add("@equipmentportno", DbType.Int32);
+                command.Parameters.Clear();
+                command.Parameters.Add("@equipmentid", DbType.Int32);
+                command.Parameters.Add("@equipmentipadr", DbType.StringFixedLength, 255);
+                command.Parameters.Add("@equipmentportno", DbType.Int32);
                 command.Parameters.Add("@ipAddress", DbType.String);
                 command.Parameters.Add("@portNo", DbType.Int32);
 
                 // パラメータの値
-                sqlSelectTimeLineInfo.Parameters["@equipmentid"].Value = equip.EquipmentId;
-                sqlSelectTimeLineInfo.Parameters["@equipmentipadr"].Value = equip.IPAddress;
-                sqlSelectTimeLineInfo.Parameters["@equipmentportno"].Value = equip.HttpPortNo;
+                command.Parameters["@equipmentid"].Value = equip.EquipmentId;
+                command.Parameters["@equipmentipadr"].Value = equip.IPAddress;
+                command.Parameters["@equipmentportno"].Value = equip.HttpPortNo;
                 command.Parameters["@ipAddress"].Value = DataTimeLineColRangeParam.IpAddress;
                 command.Parameters["@portNo"].Value = DataTimeLineColRangeParam.PortNo;
 
