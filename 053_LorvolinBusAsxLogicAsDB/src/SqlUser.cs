@@ -834,6 +834,9 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
             string userId = this.DataUserDataModel.UserId;
 
+            // 結果コードを異常値にする
+            this.Result = -9999;
+
             SQLiteCommand command = new SQLiteCommand("SELECT USER_SEQ FROM T_MUSER2 WHERE USER_ID = @userId");
             command.Parameters.AddWithValue("@userId", userId);
             SQLiteDataReader reader = dbConnect.ExecQuery(command);
