@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			{
 				throw new ArgumentException("パラメータuserIdに設定された値が無効です。");
 			}
-			if (string.IsNullOrEmpty(userId))
+			if (string.IsNullOrEmpty(password))
 			{
 				throw new ArgumentException("パラメータpasswordに設定された値が無効です。");
 			}
