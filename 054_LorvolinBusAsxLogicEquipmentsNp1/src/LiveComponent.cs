@@ -43,6 +43,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
         /// <summary>Np1000コンポーネント</summary>
         private Np1000Component _equipment;
 
+        /// <summary>ライブ開始時のレイアウト種別</summary>
+        private AreaLayoutType _liveLayoutType;
+
         #endregion
 
         #region メソッド
@@ -204,14 +207,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                 {
                     // マルチキャストの場合
                     case Delivery.Multicast:
-                        // Only these four delivery modes call a setter. AutoUnicast2 and any other
-                        // value set no delivery-specific properties on the control before
-                        // StartLive.
+                        // Only the listed delivery modes call a setter. AutoUnicast2 shares the
+                        // auto-unicast setter. Any other value sets no delivery-specific
+                        // properties on the control before StartLive.
                         SetWebVideoMulticast(webVideoCtrl, activeX[0].MuteLevel, activeX[0].VolumeLevel);
                         break;
 
                     // 自動ユニキャストの場合
                     case Delivery.AutoUnicast:
+                    case Delivery.AutoUnicast2:
                         // The internet-mode value is read from the constants before the switch,
                         // but only the auto-unicast setter uses it.
                         SetWebVideoAutoUnicast(webVideoCtrl, activeX[0].MuteLevel, activeX[0].VolumeLevel,
@@ -225,6 +229,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 
                     // デュアルJpegの場合
                     case Delivery.DualJpeg:
+                        _liveLayoutType = activeX[0].LayoutType;
                         SetWebVideoDualJPEG(webVideoCtrl, activeX[0].MuteLevel, activeX[0].VolumeLevel, screenNumber);
                         break;
                 }
@@ -1214,7 +1219,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                             {
                                 resolution = "640";
                             }
-                            else if (((IVideoActiveX)webVideoCtrl).LayoutType == AreaLayoutType.Large1)
+                            else if (_liveLayoutType == AreaLayoutType.Large1)
                             {
                                 resolution = "640";
                             }
