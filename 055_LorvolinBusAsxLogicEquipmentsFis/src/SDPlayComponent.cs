@@ -717,7 +717,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                     if (iStartMonth > iEndMonth)
                     {
                       iEndMonth = iEndMonth + 12;
-                      iPCMonth = iPCMonth + 12;
+                      if (iPCMonth < iStartMonth)
+                      {
+                        iPCMonth = iPCMonth + 12;
+                      }
                     }
 
                     /// 月
