@@ -760,7 +760,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 				if (MultiSensorCameraCommon.IsMultiPtzCameraLongName(dispCatalogName))
 				{
 					// ドームカメラ13
-					imageIndex = 13;
+					imageIndex = DOME_CAMERA_13_INDEX;
 				}
 				else if (MultiSensorCameraCommon.IsOldMultiSensorCamera(dispCatalogName))
 				{
