@@ -229,6 +229,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 				catch (Exception ex)
 				{
 					APLog.Print("CapabilityCamera", APLog.LogLevel.INFO, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
+					_lastSendTime = DateTime.Now;
 					// The exception is passed on and the loop carries on; nothing in this loop
 					// stops it after an error.
 					ExceptionManager.Instance.ThrowException(ex);
