@@ -135,8 +135,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             byte[] ch;
 
             ch = Encoding.ASCII.GetBytes(codeWord);   // UTF-8と置換
-            // A code word longer than 32 ASCII bytes makes Array.Copy throw ArgumentException.
-            System.Array.Copy(ch, tc, ch.Length);
+            // A code word longer than 32 ASCII bytes is cut to 32.
+            System.Array.Copy(ch, tc, System.Math.Min(ch.Length, CRYPTSIZ));
             ch.Initialize();
 
             StringBuilder sb = new StringBuilder();

@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             byte[] target_bytes = new byte[CRYPTSIZ];
             byte[] plain_bytes = new byte[CRYPTSIZ];
             byte[] bytes = Encoding.ASCII.GetBytes(codeWord);
-            Array.Copy(bytes, plain_bytes, bytes.Length);
+            Array.Copy(bytes, plain_bytes, Math.Min(bytes.Length, CRYPTSIZ));
             bytes.Initialize();
 
             StringBuilder sb = new StringBuilder();

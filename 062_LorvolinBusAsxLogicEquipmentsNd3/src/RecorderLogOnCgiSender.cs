@@ -149,7 +149,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             // 文字列をByte型配列を変換
             byte[] codeArray = Encoding.ASCII.GetBytes(codeWord);
             // Byte型配列をリサイズする
-            Array.Copy(codeArray, codeData, codeArray.Length);
+            Array.Copy(codeArray, codeData, Math.Min(codeArray.Length, CRYPTSIZ));
             // Byte型配列を初期化
             codeArray.Initialize();
             // 文字列へ変換するStreamBilder

@@ -124,12 +124,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         private static string crypt(string codeKey, string codeWord)
         {
             APLog.Print("VI", APLog.LogLevel.Trace, "RecorderLogOnCgiSender.crypt()");
-            // Input longer than 32 ASCII bytes makes Array.Copy throw; shorter input is
-            // zero-padded to 32 bytes.
+            // Input longer than 32 ASCII bytes is cut to 32; shorter input is zero-padded to
+            // 32 bytes.
             byte[] dst = new byte[CRYPTSIZ];
             byte[] src = new byte[CRYPTSIZ];
             byte[] bData = Encoding.ASCII.GetBytes(codeWord);
-            Array.Copy(bData, src, bData.Length);
+            Array.Copy(bData, src, Math.Min(bData.Length, CRYPTSIZ));
             bData.Initialize();
 
             StringBuilder sb = new StringBuilder();
