@@ -198,9 +198,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 // into int.Parse or the content text.
                 cgiString = cgiString.TrimEnd(new char[] { '\r', '\n' });
                 int convindex = cgiString.IndexOf("\"");
-                // A quote at index 0 is also rejected, because the test is 0 < index: the body
-                // must have at least one character before its first quote.
-                if (0 < convindex)
+                // A quote at index 0 passes the 0 <= index test, so a body that begins with its
+                // first quote is parsed too.
+                if (0 <= convindex)
                 {
                     cgiString = cgiString.Substring(convindex);
                     cgiString = cgiString.Replace("\"", "");

@@ -166,9 +166,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
                 int pos = cgiString.IndexOf("\"");
 
-                // Everything before the first quote is dropped; a quote at position 0 also counts
-                // as "no data" and returns 1.
-                if (pos > 0)
+                // Everything before the first quote is dropped; a reply that begins with its quote
+                // is read too.
+                if (pos >= 0)
                 {
                     cgiString = cgiString.Substring(pos);
                     cgiString = cgiString.Replace("\"", string.Empty);
