@@ -55,6 +55,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             // Zero is stored as this area's process part number before the equipment is counted,
             // so this area no longer counts as using the recorder.
             long newPartProcNo = 0;
+            bool mutexHeld = false;
 
             try
             {
@@ -66,6 +67,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     default:
                         // LogOffは１回のみ呼び出しにするための制御
                         WaitMutex(memMutex);
+                        mutexHeld = true;
                         // The clear and the search run under one mutex hold, so two processes
                         // cannot both see a zero count and both log off, or both skip it.
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName,
@@ -79,6 +81,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         // Released before the logoff call, so the recorder round trip never holds
                         // the shared memory lock.
                         ReleaseMutex(memMutex);
+                        mutexHeld = false;
                         if (existCnt <= 0)
                         {
                             // PlayLogoff
@@ -100,6 +103,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     case NetworkErrorStatus.HttpUnstable:                   // HTTPステータスコードがNetworkStable外
                         // LogOffは１回のみ呼び出しにするための制御
                         WaitMutex(memMutex);
+                        mutexHeld = true;
                         // This branch uses the Count search, not the plain search used in the
                         // default branch.
                         existCnt = SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId);
@@ -119,11 +123,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                         // Reached on both paths of the if above, so the mutex taken before the
                         // count is always released when no exception occurs.
                         ReleaseMutex(memMutex);
+                        mutexHeld = false;
                         break;
                 }
             }
             catch (Exception ex)
             {
+                if (mutexHeld)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 // The exception is logged first and then passed to ExceptionManager, so it is not
                 // swallowed here.
                 APLog.Print("Nd400", APLog.LogLevel.Debug, "ForcedStopComponent.RecorderLogOffWithInfoShare() ★Exception ex=" + ex.ToString());
