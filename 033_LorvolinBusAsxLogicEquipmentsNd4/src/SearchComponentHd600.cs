@@ -683,11 +683,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <see cref="CycleEndEventArgs"/>
         private void cscSearching_CycleEnd(object sender, CycleEndEventArgs e)
         {
-            //エラー時は、イベント通知を行い終了
+            // On an error the closing cycle runs, so the search is cleared and a self-made
+            // logon is logged off before SearchComplete is raised.
             if (this.outerStatus == SearchProcessStatus.Error)
             {
-                // SearchCompleteイベントを呼び出し
-                OnComplete();
+                this.cscClosing.Start();
             }
             else
             {
