@@ -254,9 +254,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             get { return _maxSearchNum; }
             set
             {
-                // SearchNumberUnlimitedの場合は引数例外
+                // Only positive values or the unlimited value -1 are accepted.
                 if (value > 0 ||
-                    value != SearchNumberUnlimited)
+                    value == SearchNumberUnlimited)
                 {
                     _maxSearchNum = value;
                 }
@@ -375,22 +375,29 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                     // fixed at zero.
                     string dateTime = string.Format(null, "{0:D4}{1:D2}{2:D2}{3:D2}{4:D2}{5:D2}", searchTimeGmt.Year, searchTimeGmt.Month, searchTimeGmt.Day, searchTimeGmt.Hour, searchTimeGmt.Minute, searchTimeGmt.Second);
                     dateTime = dateTime.Remove(0, 2) + "00";
-                    if (SendCgiGoToDate(activeX.ChannelNo, dateTime) == true)
+                    try
                     {
-                        // アクティブX生成
-                        var webMedia = SetActiveXProperty(activeX, rate);
-                        // The next frame is synced, drawn, then the buffer is cleared, in that
-                        // order, so only the frame at the requested time stays on screen.
-                        webMedia.NextImageSync();
-                        webMedia.ShowImage();
-                        webMedia.ClearBuffer();
+                        if (SendCgiGoToDate(activeX.ChannelNo, dateTime) == true)
+                        {
+                            // アクティブX生成
+                            var webMedia = SetActiveXProperty(activeX, rate);
+                            // The next frame is synced, drawn, then the buffer is cleared, in that
+                            // order, so only the frame at the requested time stays on screen.
+                            webMedia.NextImageSync();
+                            webMedia.ShowImage();
+                            webMedia.ClearBuffer();
 
+                            return true;
+                        }
+                    }
+                    finally
+                    {
+                        // A Normal logon made here is logged off also when the go-to-date fails
+                        // or the control throws.
                         if (logonRet == LogOnResult.Normal)
                         {
                             _equipment.RecorderLogOff();
                         }
-
-                        return true;
                     }
                 }
             }
@@ -1163,7 +1170,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             }
             else    //検索障害時
             {
-                OnComplete();
+                // Closing clears the search and logs off a self-made logon.
+                cscClosing.Start();
             }
         }
         #endregion
