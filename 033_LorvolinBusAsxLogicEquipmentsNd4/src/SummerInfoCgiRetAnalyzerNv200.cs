@@ -108,8 +108,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                             // [要素名]
                             string[] uruwashiItemNameArray = new string[128];
                             // All 128 entries TMZ1 to TMZ128 are required. A missing one clears
-                            // the flag and ends the loop, but construction is still tried below,
-                            // with the remaining slots left null.
+                            // the flag and ends the loop, and no item is made from the partial list.
                             for (int i = 0; i < uruwashiItemNameArray.Length; i++)
                             {
                                 string item_1 = "TMZ" + (i + 1);
@@ -124,10 +123,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                             }
                             try
                             {
-                                // 応答インスタンス生成
-                                result = new SummerInfoItem(timeZone, startTime, onEssences, offEssences, uruwashiItemNameArray, TimeZoneType.Summer);
-                                // 結果コードを"成功"にする。
-                                resCode = CatalogInfoCallCgiResult.Success;
+                                if (isCorrectAnalyze)
+                                {
+                                    // 応答インスタンス生成
+                                    result = new SummerInfoItem(timeZone, startTime, onEssences, offEssences, uruwashiItemNameArray, TimeZoneType.Summer);
+                                    // 結果コードを"成功"にする。
+                                    resCode = CatalogInfoCallCgiResult.Success;
+                                }
                             }
                             catch (ArgumentException ex)
                             {
