@@ -42,7 +42,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 if (indexOfTargetChar > 0)
                 {
                     int openRoundBracketCharIndex = cgi.IndexOf("(", indexOfTargetChar);
-                    int closeRoundBracketCharIndex = cgi.IndexOf(");", openRoundBracketCharIndex);
+                    int closeRoundBracketCharIndex = openRoundBracketCharIndex < 0 ? -1 : cgi.IndexOf(");", openRoundBracketCharIndex);
                     // (開始カッコ)文字列より後ろに,(閉じカッコ)文字列が存在する＝CGI返信文字列に期待するフォーマットの文字列が
 
                     if (openRoundBracketCharIndex < closeRoundBracketCharIndex)
