@@ -200,6 +200,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 catch (Exception ex)
                 {
                     APLog.Print("CameraH265", APLog.LogLevel.DEBUG, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
+                    _lastSendTime = DateTime.Now;
                     Thread.Sleep(SLEEP_INTERVAL);
                     // The loop continues after an exception, so a permanent error is reported once
                     // per tick.

@@ -183,6 +183,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FixedCamera
                 catch (Exception ex)
                 {
                     APLog.Print("FixedCamera", APLog.LogLevel.Debug1, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
+                    _lastSendTime = DateTime.Now;
                     // The loop does not exit after this handler, so polling goes on after the
                     // exception has been reported.
                     ExceptionManager.Instance.ThrowException(ex);

@@ -260,6 +260,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     // The loop is not left here; the exception is passed on and, if that call
                     // returns, polling goes on at the next pass.
                     APLog.Print("Nt304", APLog.LogLevel.DETAIL, "AudioStatusComponent.SendStatusThread() ex=" + e.ToString());
+                    _lastSendTime = DateTime.Now;
                     //例外を投げる
                     Lorvolin.Bus.Asx.FW.Exceptions.ExceptionManager.Instance.ThrowException(e);
                     Thread.Sleep(SLEEP_INTERVAL);

@@ -224,6 +224,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
                     // Any error is passed to the exception manager, whose comment says it ends
                     // processing; the loop itself does not stop here.
                     APLog.Print("Np1000", APLog.LogLevel.Debug, "AudioStatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
+                    _lastSendTime = DateTime.Now;
                     // 重大な失敗を発生させる(エラーの記録、システム固有エラーの通知、業務継続不能による強制終了)
                     ExceptionManager.Instance.ThrowException(ex);
                     Thread.Sleep(SLEEP_INTERVAL);

@@ -193,6 +193,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				catch (Exception ex)
 				{
 					APLog.Print("FishEyeCamera", APLog.LogLevel.DEBUG, $"AudioStatusComponent.SendStatusThread() ★Exception ex={ex.ToString()}");
+					_lastSendTime = DateTime.Now;
 					ExceptionManager.Instance.ThrowException(ex);
 					Thread.Sleep(SLEEP_INTERVAL);
 				}
