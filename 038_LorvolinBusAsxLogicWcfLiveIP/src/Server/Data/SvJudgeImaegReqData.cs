@@ -1,10 +1,12 @@
+using System.Runtime.Serialization;
 using System.ServiceModel;
 
 namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
 {
     /// <summary>
-    /// Not a DataContract itself; the base holds the area fields.
+    /// A DataContract like its base, which holds the area fields.
     /// </summary>
+    [DataContract]
     public class SvJudgeImaegReqData: BaseData
     {
         /// <summary>
