@@ -303,7 +303,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
         /// <summary>
         /// Callers pass timeout 0, which makes this a single non-blocking attempt. A null mutex
-        /// gives false; an AbandonedMutexException gives true, as the mutex is then acquired.
+        /// gives true, as there is nothing to wait for; an AbandonedMutexException gives true, as
+        /// the mutex is then acquired.
         /// </summary>
         private static bool WaitMutex(Mutex mutex, int timeout)
         {
@@ -313,6 +314,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 {
                     return mutex.WaitOne(timeout, false);
                 }
+                return true;
             }
             catch (AbandonedMutexException ex)
             {
@@ -596,6 +598,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                             Thread.Sleep(SLEEP_INTERVAL);
                                         }
                                         UIDClearInfoShare();
+                                        EquipmentIDProcWaitFlgSetInfoShare(EQUIPMENT_ID_NO_PROC);
                                         ReleaseMutex(_memMutex);
 
                                         // ステータスのみ取得失敗
@@ -626,8 +629,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                         Thread.Sleep(SLEEP_INTERVAL);
                                     }
                                     UIDClearInfoShare();
-                                    // With isRetryLogOn set, the busy flag is not cleared at the
-                                    // end of this pass and stays at 1.
+                                    // With isRetryLogOn set, the end of this pass skips the busy
+                                    // flag, so it is cleared here under the same mutex hold.
+                                    EquipmentIDProcWaitFlgSetInfoShare(EQUIPMENT_ID_NO_PROC);
                                     ReleaseMutex(_memMutex);
 
                                     // ステータスのみ取得失敗
@@ -786,6 +790,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                                         _equipment.FireNetworkErrorEvent(NetworkErrorStatus.LOG_FAIL, logonResult);
 
                                         isRetryLogOn = true;
+                                        while (true)
+                                        {
+                                            if (WaitMutex(_memMutex, 0))
+                                            {
+                                                break;
+                                            }
+                                            Thread.Sleep(SLEEP_INTERVAL);
+                                        }
+                                        EquipmentIDProcWaitFlgSetInfoShare(EQUIPMENT_ID_NO_PROC);
+                                        ReleaseMutex(_memMutex);
                                     }
                                     else
                                     {
@@ -805,7 +819,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                         if (!isRetryLogOn)
                         {
                             // Clears the busy flag taken at the start of the pass, unless a
-                            // failure branch set isRetryLogOn.
+                            // failure branch set isRetryLogOn and already cleared it.
                             while (true)
                             {
                                 if (WaitMutex(_memMutex, 0))
