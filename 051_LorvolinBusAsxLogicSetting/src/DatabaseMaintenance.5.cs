@@ -373,6 +373,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             catch
             {
+                // 処理失敗
+                Result = 1;
                 throw;
             }
             finally
@@ -480,6 +482,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             catch
             {
+                // 処理失敗
+                Result = 1;
                 throw;
             }
             finally

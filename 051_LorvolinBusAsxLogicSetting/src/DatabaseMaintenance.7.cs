@@ -197,6 +197,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			}
 			catch
 			{
+				// 処理失敗
+				Result = (int)DatabaseMaintenenceResult.DBMergeFailed;
 				throw;
 			}
 			finally
@@ -424,6 +426,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			}
 			catch
 			{
+				// 処理失敗
+				Result = (int)DatabaseMaintenenceResult.DBMergeFailed;
 				throw;
 			}
 			finally
@@ -671,6 +675,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 			}
 			catch
 			{
+				// 処理失敗
+				Result = (int)DatabaseMaintenenceResult.DBMergeFailed;
 				throw;
 			}
 			finally
