@@ -384,7 +384,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                 viLightApi= null;
                                 if (viInfo != null)
                                 {
-                                    //6.2.18.1を上回るか判定する
+                                    // Checks that the version is 6.2.18.1 or later.
                                     string version = viInfo.Version;
                                     string[] verSplit = version.Split('.');
                                     APLog.Print("EquipmentCatalogSetting", APLog.LogLevel.Info, "workProgressDialog_DoWork ：VI Version = " + version);
@@ -401,7 +401,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                         if (int.TryParse(verSplit[index], out iVer))
                                         {
                                             //大きいのを見つけたら抜ける
-                                            if (iVer > targetVer[index])
+                                            if (iVer > targetVer[index] || (iVer == targetVer[index] && index == targetVer.Length - 1))
                                             {
                                                 break;
                                             }
@@ -409,8 +409,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                                             if (iVer < targetVer[index])
                                             {
                                                 // Forcing index to the array length makes the check
-                                                // below treat this version as too old, the same as
-                                                // an exact match.
+                                                // below treat this version as too old.
                                                 index = targetVer.Length;
                                                 break;
                                             }
