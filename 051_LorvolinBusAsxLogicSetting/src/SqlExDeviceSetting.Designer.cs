@@ -1221,7 +1221,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // 
             // GetMailLinkage
             // 
-            this.GetMailLinkage.CommandText = "SELECT            MAIL_LINKAGE_ID, EX_DEVICE_LINKAGE_ID, MAIL_ID\r\nFROM              T_MMAIL_LINKAGE";
+            this.GetMailLinkage.CommandText = "SELECT            MAIL_LINKAGE_ID, EX_DEVICE_LINKAGE_ID, MAIL_ID\r\nFROM              T_MMAIL_LINKAGE\r\nORDER BY          MAIL_LINKAGE_ID";
             this.GetMailLinkage.Connection = this.sqlConnection;
             // 
             // AddMailLinkage
@@ -1270,7 +1270,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // 
             // GetLinkageCam
             // 
-            this.GetLinkageCam.CommandText = "SELECT            LINKAGE_CAM_ID, EX_DEVICE_LINKAGE_ID, EQUIPMENT_ID, CAMERA_ID\r\nFROM              T_MLINKAGE_CAMERA";
+            this.GetLinkageCam.CommandText = "SELECT            LINKAGE_CAM_ID, EX_DEVICE_LINKAGE_ID, EQUIPMENT_ID, CAMERA_ID\r\nFROM              T_MLINKAGE_CAMERA\r\nORDER BY          LINKAGE_CAM_ID";
             this.GetLinkageCam.Connection = this.sqlConnection;
 
         }
