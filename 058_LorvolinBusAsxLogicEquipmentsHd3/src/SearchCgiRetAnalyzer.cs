@@ -159,7 +159,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             sb.Insert(sb.Length - 8, " ");
             sb.Insert(sb.Length - 11, @"/");
             sb.Insert(sb.Length - 14, @"/");
-            sb.Insert(0, @"20");
+            if (dateTimeString.Length < 14)
+            {
+                sb.Insert(0, @"20".Substring(0, 14 - dateTimeString.Length));
+            }
             return DateTime.Parse(sb.ToString(), System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
