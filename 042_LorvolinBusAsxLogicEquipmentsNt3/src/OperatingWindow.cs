@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         }
 
         /// <summary>
-        /// Returns 1 when the registry or the site list was changed, 0 when both were already in
+        /// Returns 1 when the registry or the site list was changed, 2 when both were already in
         /// place, and a negative code on failure (-1 no browser, -11 registry, -10 site-list write,
         /// -99 exception).
         /// </summary>
