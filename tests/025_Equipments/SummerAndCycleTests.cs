@@ -45,7 +45,8 @@ namespace Lorvolin.Bus.Tests.Equipments
             Assert.True(ended.WaitOne(5000));
             Assert.Equal(CycleResult.Abort, end.CycleResult);
             Assert.IsType<ArgumentException>(end.Error);
-            Assert.False(changer.IsBusy);
+            // The flag is cleared just after the CycleEnd handlers return.
+            Assert.True(SpinWait.SpinUntil(() => !changer.IsBusy, 5000));
         }
     }
 }
