@@ -73,6 +73,20 @@ namespace Lorvolin.Bus.Tests.CALRIVEXLibEvApi
             }
         }
 
+        /// <summary>A blocking search whose start is three hours after its end returns.</summary>
+        [Fact]
+        public void BlockingSearchWithTheTimesReversedReturns()
+        {
+            using (UserEvAPI api = Connect("secret"))
+            {
+                Assert.Equal(0, api.Open());
+                System.Threading.Tasks.Task<int> search = System.Threading.Tasks.Task.Run(
+                    () => api.Search(new uint[] { 0 }, "2024/05/01 U03:00:00", "2024/05/01 U00:00:00", 2147483908u, 0));
+                Assert.True(search.Wait(10000), "the search did not return");
+                api.Close();
+            }
+        }
+
         [Fact]
         public void OpenWithWrongPasswordIsRefused()
         {
