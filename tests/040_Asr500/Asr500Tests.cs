@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
+using System.IO.MemoryMappedFiles;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -239,6 +240,59 @@ namespace Lorvolin.Bus.Tests.Asr500
 
             Assert.Equal(LogOnResult.UID_ERR, refused.RecorderLogOn(LogOnCondition.Normal));
             Assert.True(string.IsNullOrEmpty(refused.Uid));
+        }
+
+        /// <summary>
+        /// Status polling started without a shared area or mutex (StartStatus(result), as the play
+        /// view does) still runs: its first pass logs on again and sets the UID.
+        /// </summary>
+        [Fact]
+        public void Asr500StatusStartedWithoutAMutexLogsOnAgain()
+        {
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("ASR500", "1.00");
+            Asr500Component recorder = (Asr500Component)type.NewEquipment();
+            recorder.Load(m_fx.RecorderId, type, "1.00");
+            recorder.StartStatus(LogOnResult.SUCCESS);
+            Stopwatch wait = Stopwatch.StartNew();
+            while (recorder.Uid != "1" && wait.ElapsedMilliseconds < 10000)
+            {
+                Thread.Sleep(20);
+            }
+            recorder.RecorderLogOff(NetworkErrorStatus.NormalLogOff);
+            Assert.Equal("1", recorder.Uid);
+        }
+
+        /// <summary>
+        /// A retry log-on refused with a new result frees the recorder's busy flag in the shared area
+        /// again, so later passes of any process can still poll it.
+        /// </summary>
+        [Fact]
+        public void Asr500RefusedRetryLogOnFreesTheBusyFlag()
+        {
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("ASR500", "1.00");
+            Asr500Component refused = (Asr500Component)type.NewEquipment();
+            refused.Load(m_fx.RefusedId, type, "1.00");
+            SharedMemoryName areas = SharedMemoryName.FullSharedMem;
+            Mutex mutex = new Mutex();
+            using (MemoryMappedFile.CreateOrOpen(areas.DisplayName(), 4096))
+            {
+                refused.StartStatus(LogOnResult.SUCCESS, areas, 0, mutex);
+                Stopwatch wait = Stopwatch.StartNew();
+                while (SharedMemoryComponent.EquipmentIDSearch(areas, m_fx.RefusedId) == -1 && wait.ElapsedMilliseconds < 10000)
+                {
+                    Thread.Sleep(10);
+                }
+                bool freed = false;
+                for (int i = 0; i < 200 && !freed; i++)
+                {
+                    mutex.WaitOne();
+                    freed = 0 == SharedMemoryComponent.EquipmentIDProcWaitFlgCheckInfoShare(areas, m_fx.RefusedId);
+                    mutex.ReleaseMutex();
+                    Thread.Sleep(10);
+                }
+                refused.RecorderLogOff(NetworkErrorStatus.NormalLogOff);
+                Assert.True(freed, "busy flag left at 1");
+            }
         }
     }
 }
