@@ -50,5 +50,16 @@ namespace Lorvolin.Bus.Tests.Heatmap
             Assert.Equal(new[] { "a", "b,c", "say \"hi\"" }, rows[0]);
             Assert.Equal(new[] { "", "x", "" }, rows[1]);
         }
+
+        [Fact]
+        public void RowWithATrailingCommaIsReadIntoTheTable()
+        {
+            File.WriteAllText(file, "日時,Line1_AB\r\n2024/01/10 09:15,12,\r\n", Encoding.GetEncoding("Shift_JIS"));
+
+            DataTable read = new CsvBaseControl().ReadDataTable(file);
+
+            Assert.Equal(1, read.Rows.Count);
+            Assert.Equal("12", read.Rows[0][1]);
+        }
     }
 }
