@@ -26,6 +26,7 @@ namespace Lorvolin.Bus.Tests.CALRIVEX
             {
                 "server 1 540 Tokyo 00-11-22-33-44-55 4.0.0 Test Server",
                 "user admin secret",
+                "user ops p&ss<1>",
                 "camera 12 2 MJPEG 640 480 10 1 0 127.0.0.1 8080 admin secret TypeB Parking",
                 "rec 12 2024-05-01T10:00:00 2024-05-01T10:10:00 SCH",
             });
@@ -73,6 +74,19 @@ namespace Lorvolin.Bus.Tests.CALRIVEX
                 Assert.Equal(new[] { 1, 0 }, statuses);
                 byte[] avi = File.ReadAllBytes(file);
                 Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(avi, 0, 4));
+                api.Close();
+            }
+        }
+
+        [Fact]
+        public void PasswordWithMarkupCharactersReachesTheServer()
+        {
+            using (LibVIAPILight api = Connect("p&ss<1>"))
+            {
+                api.UserName = "ops";
+                Assert.Equal(0, api.Open());
+                Assert.Equal("Test Server", api.GetServerInfo().ServerName);
+                Assert.Equal(1, api.GetNumCamera());
                 api.Close();
             }
         }
