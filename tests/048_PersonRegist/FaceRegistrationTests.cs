@@ -178,4 +178,35 @@ namespace Lorvolin.Bus.Tests.FaceRegistration
             }
         }
     }
+
+    /// <summary>
+    /// The registration windows take their date format from ClsRegAccess.getSystem, which reads
+    /// the console's System settings (day format, time format, language).
+    /// </summary>
+    public class DisplaySettingTests
+    {
+        [Fact]
+        public void TheDayFormatSavedUnderSystemIsRead()
+        {
+            const string subKey = ClsRegAccess.STR_REG + ClsRegAccess.STR_REG_SYSTEM;
+            try
+            {
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(subKey))
+                {
+                    key.SetValue(ClsRegAccess.STR_REG_DAYFORMAT, 2);
+                }
+                string language;
+                int iLanguage, dayFormat, timeFormat;
+                new ClsRegAccess().getSystem(out language, out iLanguage, out dayFormat, out timeFormat);
+                Assert.Equal(2, dayFormat);
+            }
+            finally
+            {
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(subKey))
+                {
+                    key.DeleteValue(ClsRegAccess.STR_REG_DAYFORMAT, false);
+                }
+            }
+        }
+    }
 }
