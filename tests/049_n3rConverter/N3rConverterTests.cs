@@ -71,6 +71,26 @@ namespace Lorvolin.Bus.Tests.N3rConverter
                 Directory.Delete(work, true);
             }
         }
+
+        [Fact]
+        public void FolderScanRowsStartUnselected()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "n3r_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllBytes(Path.Combine(dir, "cam01.n3r"), new byte[64]);
+                Type type = typeof(n3rConverter.n3rconverter).Assembly.GetType("n3rConverter.N3rListOperator");
+                object listOp = Activator.CreateInstance(type, true);
+                type.GetMethod("setFileList").Invoke(listOp, new object[] { dir });
+
+                Assert.Equal(0, type.GetMethod("GetSelectStatus").Invoke(listOp, new object[] { 0 }));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     
         /// <summary>Runs the calls sent from other threads on the thread that calls RunPending.</summary>
         private sealed class LoopContext : SynchronizationContext
