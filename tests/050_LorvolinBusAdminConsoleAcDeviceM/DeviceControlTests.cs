@@ -75,6 +75,28 @@ namespace Lorvolin.Bus.Tests.AcDeviceManager
         }
 
         [Fact]
+        public void CameraRefusingTheIpChangeFailsTheRunAndIsReported()
+        {
+            // The BOOTP requests are withdrawn once queued, so no exchange starts; the refusal comes
+            // through the camera callback as the BOOTP class delivers it.
+            DeviceControl control = Control();
+            control.InitChangeIP();
+            byte[] refusing = { 2, 0, 0, 0, 5, 1 };
+            control.RequestCamChangeIP(new InfoIpAddr { IpAddr = ConvertIp.ToInt("127.0.0.9"), MacAddr = refusing });
+            control.RequestCamChangeIP(new InfoIpAddr { IpAddr = ConvertIp.ToInt("127.0.0.10"), MacAddr = new byte[] { 2, 0, 0, 0, 5, 2 } });
+            control.CamBootP.ClearAllChangeIpRequest();
+
+            var results = new System.Collections.Concurrent.ConcurrentQueue<int>();
+            var run = System.Threading.Tasks.Task.Run(() => control.StartChangeIP((ret, kind, mac) => results.Enqueue(ret)));
+            System.Threading.Thread.Sleep(1000);
+            DeviceControl.CallbackChangeCamIP(2036, refusing);
+
+            Assert.True(run.Wait(10000));
+            Assert.False(run.Result);
+            Assert.Equal(new[] { 2036 }, results);
+        }
+
+        [Fact]
         public void DeviceWebPageNeedsAnAddressAndReportsAFailedStart()
         {
             Assert.Throws<ArgumentNullException>(() => DeviceControl.ShowDeviceWebBrowser(null));
