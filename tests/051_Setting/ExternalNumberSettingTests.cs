@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.IO;
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Xunit;
@@ -44,6 +46,36 @@ namespace Lorvolin.Bus.Tests.Setting
                 Assert.Equal("Gate", group.GroupName);
                 Assert.Equal(12, group.ExternalGroupId);
             }
+        }
+
+        // EquipmentSetting on the same template asdb: an independent camera equipment that has no
+        // camera rows is still listed as itself.
+        [Fact]
+        public void IndependentCameraEquipmentWithoutCamerasIsListed()
+        {
+            string dbFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db");
+            string backup = Path.Combine(Path.GetDirectoryName(typeof(ExternalNumberSetting).Assembly.Location), "backup");
+            Directory.CreateDirectory(dbFolder);
+            File.Copy(Path.Combine(backup, "asdb.db"), Path.Combine(dbFolder, "asdb.db"), true);
+
+            EquipmentModel camera = new EquipmentModel();
+            camera.CatalogName = camera.DispCatalogName = camera.BaseCatalogName = "IND_CAMERA_4K2K";
+            camera.VersionNo = "1.00";
+            camera.EquipmentName = "Gate camera";
+            camera.EquipmentType = EquipmentSetting.EquipmentTypeIndependentCamera;
+            camera.IPAddress = "127.0.0.41";
+            camera.MacAddress = camera.TimeZoneArea = "";
+            camera.EquipmentLoginId = "admin";
+            camera.EquipmentLoginPass = "pass";
+            camera.CameraList = new SortedList<int, CameraModel>();
+            EquipmentSetting setting = new EquipmentSetting();
+            Assert.Equal(RetValue.NORMAL, setting.AddEquipmentInfo(ref camera));
+
+            Collection<EquipmentModel> equipments;
+            setting.GetEquipmentInfoList(out equipments);
+            Assert.Equal("Gate camera", Assert.Single(equipments).EquipmentName);
+            setting.GetEquipmentInfoAllList(out equipments);
+            Assert.Equal("Gate camera", Assert.Single(equipments).EquipmentName);
         }
     }
 }
