@@ -219,5 +219,18 @@ namespace Lorvolin.Bus.Tests.AsDB
             Assert.Equal(0, asdb.GetEquipmentList(ref equipments));
             Assert.Contains(equipments, e => e.EquipmentName == "Backed up");
         }
+
+        [Fact]
+        public void DamagedMasterDatabaseWithoutABackupCopyIsReportedAsNotRecovered()
+        {
+            Asdb();
+            string master = Path.Combine(DbFolder, "asdb.db");
+            File.Delete(Path.Combine(DbFolder, "asdb.bak"));
+            File.WriteAllBytes(master, new byte[4096]);
+
+            DBDatafileRecovery recovery = new DBDatafileRecovery(DBDatafileRecovery.DBFileType.ASDB);
+
+            Assert.Equal(DBDatafileRecovery.DBFileRecoveryError, recovery.State);
+        }
     }
 }
