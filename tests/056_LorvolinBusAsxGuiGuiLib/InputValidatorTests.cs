@@ -72,4 +72,19 @@ namespace Lorvolin.Bus.Tests.GuiLib
             Assert.False(new CheckStringNameUnderBar("gate~1", 1, 32).CheckInputData());
         }
     }
+
+    /// <summary>
+    /// The main and setup windows draw each device with the icon SerchEquipmentIconType gives.
+    /// </summary>
+    public class EquipmentIconTests
+    {
+        [Fact]
+        public void MultiPtzCameraGetsTheDomeCamera13IconNotAnAlarmIcon()
+        {
+            // Pan-tilt type 32 is dome camera 13.
+            int index = IconManager.SerchEquipmentIconType(IconManager.MULTISENSOR_CAMERA, "X86531_MULTI-1");
+            Assert.Equal(IconManager.SerchCameraIconType(32), index);
+            Assert.NotEqual(index, IconManager.ChangeIconNG(index));
+        }
+    }
 }
