@@ -322,29 +322,33 @@ namespace VideoServerStandIn
 
         private byte[] Action(CommonCMDHeader cmd)
         {
-            ArrayList presets = Presets(cmd.IntParameter1);
-            switch (cmd.StrParameter1)
+            // requests are served on threads of their own; the preset table is used by one at a time
+            lock (m_presets)
             {
-                case "GetPresets":
-                    return VISerialization.SerializeToArray(presets);
-                case "PTZAction":
-                    lock (PtzLog) PtzLog.Add(cmd.IntParameter1 + ":" + cmd.StrParameter2);
-                    return null;
-                case "SetPreset":
-                    RemovePreset(presets, int.Parse(cmd.StrParameter2));
-                    IPCPreset added = new IPCPreset();
-                    added.PresetID = int.Parse(cmd.StrParameter2);
-                    added.PresetName = cmd.StrParameter3;
-                    presets.Add(added);
-                    return null;
-                case "DeletePreset":
-                    RemovePreset(presets, int.Parse(cmd.StrParameter2));
-                    return null;
-                case "RecallPreset":
-                    lock (PtzLog) PtzLog.Add(cmd.IntParameter1 + ":preset " + cmd.StrParameter2);
-                    return null;
-                default:
-                    return null;
+                ArrayList presets = Presets(cmd.IntParameter1);
+                switch (cmd.StrParameter1)
+                {
+                    case "GetPresets":
+                        return VISerialization.SerializeToArray(presets);
+                    case "PTZAction":
+                        lock (PtzLog) PtzLog.Add(cmd.IntParameter1 + ":" + cmd.StrParameter2);
+                        return null;
+                    case "SetPreset":
+                        RemovePreset(presets, int.Parse(cmd.StrParameter2));
+                        IPCPreset added = new IPCPreset();
+                        added.PresetID = int.Parse(cmd.StrParameter2);
+                        added.PresetName = cmd.StrParameter3;
+                        presets.Add(added);
+                        return null;
+                    case "DeletePreset":
+                        RemovePreset(presets, int.Parse(cmd.StrParameter2));
+                        return null;
+                    case "RecallPreset":
+                        lock (PtzLog) PtzLog.Add(cmd.IntParameter1 + ":preset " + cmd.StrParameter2);
+                        return null;
+                    default:
+                        return null;
+                }
             }
         }
 
