@@ -108,10 +108,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                      // NOT_PROPER_RECV_DATA with a null item.
                      try
                      {
-                        // A missing TMZn key sets flag to false, but the item is still built with
-                        // null entries in tmzs.
-                        item = new SummerInfoItem(tmz, sTime, ons, offs, tmzs);
-                        result = CatalogInfoCallCgiResult.OK;
+                        // A missing TMZn key sets flag to false, and the item is then not built.
+                        if (flag)
+                        {
+                           item = new SummerInfoItem(tmz, sTime, ons, offs, tmzs);
+                           result = CatalogInfoCallCgiResult.OK;
+                        }
                      }
                      catch (ArgumentException ex)
                      {
