@@ -443,7 +443,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             try
             {
                 string[] files;
-                files = Directory.GetFiles(path);
+                files = Directory.GetFiles(path, "*", sdCheck ? SearchOption.TopDirectoryOnly : SearchOption.AllDirectories);
 
                 //文字列比較
                 foreach (string caName in downloadFileNameList)
@@ -713,9 +713,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                                 break;
                             }
 
-                            // Every file that passes the size check is checked as text, including
-                            // video and audio files.
-                            bool result = x3nFileDataCheck(saveFileName[idx]);
+                            // Only information files that pass the size check are checked as text;
+                            // video and audio files are binary.
+                            bool result = extension != ImageInfoExtension || x3nFileDataCheck(saveFileName[idx]);
                             // A garbled file is deleted and retried after a short fixed wait,
                             // unlike connection failures.
                             if (result == false)
