@@ -322,12 +322,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.ImageWindowControl
             {
                 if (CheckScrollVisible())   // ～ gridheight - SCROLL_HEIGHT
                 {
-                    if (MemoGrid.ActualHeight - diff - SCROLL_HEIGHT < 0)
+                    if (MemoGrid.ActualHeight - diff > _maxHeight - SCROLL_HEIGHT)
                     {
-                        MemoGrid.Height = 0;
+                        MemoGrid.Height = Math.Max(0, _maxHeight - SCROLL_HEIGHT);
                         return;
                     }
-                    MemoGrid.Height = MemoGrid.ActualHeight - diff - SCROLL_HEIGHT;
+                    MemoGrid.Height = MemoGrid.ActualHeight - diff;
                 }
                 else                        // ～ gridheight
                 {
