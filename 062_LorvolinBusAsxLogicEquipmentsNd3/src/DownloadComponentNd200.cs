@@ -520,6 +520,23 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 // all of them are. An empty list returns 0.
                 foreach (string strFileName in downloadFileNameList)
                 {
+                    if (ConstantManager.Instance.GetAsInt("MultiDownloadFolder") != 0)
+                    {
+                        int tileindex = strFileName.LastIndexOf("_");
+                        tileindex = strFileName.LastIndexOf("_", tileindex - 1);
+                        tileindex = strFileName.LastIndexOf("_", tileindex - 1);
+                        string subFolderName = tileindex > 0 ? strFileName.Substring(0, tileindex) : this._equipment.HostName;
+                        string localName = tileindex > 0 ? strFileName.Substring(tileindex + 1) : strFileName;
+                        if (sdCheck)
+                        {
+                            localName = localName.Insert(localName.LastIndexOf("."), FilteringSD);
+                        }
+                        if (File.Exists(path + "/" + subFolderName + "/" + localName))
+                        {
+                            return 1;
+                        }
+                        continue;
+                    }
                     foreach (string strTemp in existFileName)
                     {
 						string checkName = strFileName;						
@@ -1343,6 +1360,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
 							APLog.Print("Nd300", APLog.LogLevel.DEBUG, "DownLoadComponentNv200.FtpDownloadThread() ★IOException ダウンロードエラー：" + ex);
 							getStatus = DownloadStatus.CardFull;
+							bool networkError = ex.InnerException is System.Net.Sockets.SocketException || ex.InnerException is WebException;
+							if (networkError)
+							{
+								getStatus = DownloadStatus.Error;
+								retryFlg = true;
+							}
 
 							if (writeStream != null)
 							{
@@ -1358,7 +1381,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 							DeleteFile(saveFileName[count2]);
 
 							// カードフルの場合はリトライしない
-							break;
+							if (!networkError)
+							{
+								break;
+							}
 						}
 						catch (Exception e)
 						{
