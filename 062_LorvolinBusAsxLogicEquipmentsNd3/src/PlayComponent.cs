@@ -901,6 +901,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 // mutex. Another process cannot read a half-updated entry or log on with the same
                 // equipment at the same moment.
                 WaitMutex(memMutex);
+                try
+                {
 
                 for (int i = 0; i < activeXList.Length; i++)
                 {
@@ -933,7 +935,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 // The UID, which is 0 if logon failed, is always written to this area's slot, so
                 // the slot reflects this process's current state.
                 SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, ((IndependEquipment)this._equipment).EquipmentId, areaNo, this._equipment.UID);
-                ReleaseMutex(memMutex);
+                }
+                finally
+                {
+                    ReleaseMutex(memMutex);
+                }
             }
             catch (Exception ex)
             {
