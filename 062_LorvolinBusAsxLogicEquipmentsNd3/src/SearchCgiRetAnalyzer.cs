@@ -234,13 +234,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
         public static int TimeZone2MinuteDifference(string timeZone)
         {
             // +9:00など何でも解析するように、わざと解析規則をゆるく設定している。
-            Regex timeZoneRegex = new Regex(@"(?<sign>[+-]?)(?<hour>[0-2]?[0-9])(?:[^0-9]?)(?<minute>[0-9]?[0-9])");
+            Regex timeZoneRegex = new Regex(@"(?<sign>[+-]?)(?<hour>[0-2]?[0-9])(?:(?:[^0-9]?)(?<minute>[0-9]?[0-9]))?");
             Match m = timeZoneRegex.Match(timeZone);
             if (m.Success)
             {
                 return (
                     int.Parse(m.Groups["hour"].Value) * 60
-                    + int.Parse(m.Groups["minute"].Value))
+                    + (m.Groups["minute"].Success ? int.Parse(m.Groups["minute"].Value) : 0))
                     * (m.Groups["sign"].Value == "-" ? -1 : 1);
             }
 
