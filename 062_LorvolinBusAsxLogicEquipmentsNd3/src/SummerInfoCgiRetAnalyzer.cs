@@ -106,10 +106,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             }
 
                             // 夏時間情報データオブジェクト取得
+                            if (retryFlag)
                             try
                             {
-                                // Built even when a TMZn key was missing, in which case later
-                                // entries of bnctimezones remain null.
+                                // Built only when every TMZn key was found, so no entry of
+                                // bnctimezones is null.
                                 summerInfoItem = new SummerInfoItem(
                                     preTimeZone,  // 事前切換タイムゾーン値
                                     altTime,      // 事前切換日時
