@@ -34,9 +34,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 {
                     // このテーブルの先頭に( がきているはず。
                     int startIdx = cgi.IndexOf("(", camtblIdx);
-                    // If no "(" follows, startIdx is -1 and IndexOf with a negative start throws
-                    // ArgumentOutOfRangeException.
-                    int endIdx = cgi.IndexOf(");", startIdx);
+                    // If no "(" follows, startIdx is -1 and the search for ");" is skipped.
+                    int endIdx = startIdx < 0 ? -1 : cgi.IndexOf(");", startIdx);
 
                     // ( の位置の方が前の場合は解析開始
                     if (startIdx < endIdx)
