@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
          CommandInfo cmd;
          PermissionController.Instance.QueryCommand("CameraInfo", null, out cmd);
          // Without CameraInfo permission the map stays empty and no error is raised.
-         if (cmd.CommandStatus == CommandStatus.Permitted)
+         if (cmd != null && cmd.CommandStatus == CommandStatus.Permitted)
          {
             Collection<CameraModel> cameraModels = new Collection<CameraModel>();
             int ret = ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(ref cameraModels);
