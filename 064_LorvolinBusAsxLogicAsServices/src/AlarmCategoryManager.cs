@@ -122,9 +122,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                 XmlNodeList childList = element.ChildNodes;
                 for (int childLoopCount = 0; childLoopCount < childList.Count; ++childLoopCount)
                 {
-                    // Every child node is cast to XmlElement, so a comment or whitespace node
-                    // inside a category element makes this cast throw.
-                    XmlElement childElement = (XmlElement)childList.Item(childLoopCount);
+                    // Only element nodes are processed; comment or whitespace nodes inside a
+                    // category element are skipped.
+                    XmlElement childElement = childList.Item(childLoopCount) as XmlElement;
+                    if (childElement == null)
+                    {
+                        continue;
+                    }
 
                     // type要素の属性値を取得する
                     string name = childElement.GetAttribute(ATTRIBUTE_NAME);
@@ -162,7 +166,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                     }
 
                     // 変換した分類名を格納する
-                    categoryData.Add(childLoopCount, rangeData);
+                    categoryData.Add(categoryData.GetValue().Count, rangeData);
                 }
 
                 // 分類テーブルに分類値・分類名テーブルを追加する。
