@@ -202,7 +202,20 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             _macAddr = macAddress;
             _camNo = DateToBCD(camCH);
 
-            DateTime dtNow = DateTime.Now;
+            DateTime dtNow = new DateTime(DateTime.UtcNow.Ticks).AddMinutes(equipmentModel.TimeZone);
+            bool summertimeflag = false;
+            if (equipmentModel.TimeZoneArea != null && equipmentModel.TimeZoneArea != "")
+            {
+                //TimeZoneInfoクラスにてサマータイム指定地域のタイムゾーン情報を取得
+                TimeZoneInfo resultTimeZone = TimeZoneInfo.FindSystemTimeZoneById(equipmentModel.TimeZoneArea);
+
+                //指定地域が現在日時でサマータイム期間中であればtrueを返す
+                summertimeflag = resultTimeZone.IsDaylightSavingTime(dtNow);
+            }
+            if (summertimeflag == true)
+            {
+                dtNow = dtNow.AddHours(1);
+            }
             TimeSpan dtSpan;
             dtSpan = dtNow.AddMinutes((equipmentModel.TimeZone * -1)) - dtNow;
             int int_year;
@@ -226,17 +239,6 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
 
             _tmzHour = DateToBCD(Math.Abs(dtSpan.Hours));
             _tmzMin = DateToBCD(Math.Abs(dtSpan.Minutes));
-
-            bool summertimeflag = false;
-
-            if (equipmentModel.TimeZoneArea != null && equipmentModel.TimeZoneArea != "")
-            {
-                //TimeZoneInfoクラスにてサマータイム指定地域のタイムゾーン情報を取得
-                TimeZoneInfo resultTimeZone = TimeZoneInfo.FindSystemTimeZoneById(equipmentModel.TimeZoneArea);
-
-                //指定地域が現在日時でサマータイム期間中であればtrueを返す
-                summertimeflag = resultTimeZone.IsDaylightSavingTime(dtNow);
-            }
 
             if (summertimeflag == true)
             {
