@@ -864,10 +864,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
                             {
                                 data.scItemDB.MainItem = searchConditon[i].MainItem;
                                 data.scItemDB.SubItem = (Byte)searchConditon[i].SubItem;
-                                // Values are stored as their ToString text and read back through
+                                // Values are stored as InvariantCulture text and read back through
                                 // the parsing in GetPOSSearchConditionListInfo, so the text form
                                 // must survive that round trip.
-                                data.scItemDB.Value = searchConditon[i].Value != null ? searchConditon[i].Value.ToString() : null;
+                                data.scItemDB.Value = searchConditon[i].Value != null ? Convert.ToString(searchConditon[i].Value, System.Globalization.CultureInfo.InvariantCulture) : null;
                             }
                             else
                             {
@@ -887,7 +887,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
                             insertsci.ListOfOrder = i + 1;
                             insertsci.MainItem = searchConditon[i].MainItem;
                             insertsci.SubItem = (Byte)searchConditon[i].SubItem;
-                            insertsci.Value = searchConditon[i].Value != null ? searchConditon[i].Value.ToString() : null;
+                            insertsci.Value = searchConditon[i].Value != null ? Convert.ToString(searchConditon[i].Value, System.Globalization.CultureInfo.InvariantCulture) : null;
 
                             dbPos.tSearchConditionItem.InsertOnSubmit(insertsci);
                         }
@@ -923,7 +923,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
                             insertsci.ListOfOrder = No;
                             insertsci.MainItem = scItem.MainItem;
                             insertsci.SubItem = (Byte)scItem.SubItem;
-                            insertsci.Value = scItem.Value != null ? scItem.Value.ToString() : null;
+                            insertsci.Value = scItem.Value != null ? Convert.ToString(scItem.Value, System.Globalization.CultureInfo.InvariantCulture) : null;
 
                             dbPos.tSearchConditionItem.InsertOnSubmit(insertsci);
                             No++;
