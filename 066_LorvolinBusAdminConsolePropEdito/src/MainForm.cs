@@ -740,7 +740,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 
                         fileIoObj.TORSAVOMode = true;
 
-                        SaveAsFile( MainApp.PropRec, fileIoObj );
+                        if ( !SaveAsFile( MainApp.PropRec, fileIoObj ) )
+                        {
+                            return false;
+                        }
                     }
                     else if ( DialogResult.Cancel == ret )
                     {
@@ -913,19 +916,35 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             {
                 objType = typeof( RecPropertiesNd4V59x );
             }
-            else if ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V10_0_029 )
+            else if ( ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V10_0_029 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V10_500 ) )
             {
                 objType = typeof( RecPropertiesHd600v10x );
             }
-            else if ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_0_015 )
+            else if ( ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_0_015 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_500 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_502 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_0_017 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_1 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_213 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_218 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD600V22_228 ) )
             {
                 objType = typeof( RecPropertiesHd600v22x );
             }
-            else if ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V10_0_029 )
+            else if ( ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V10_0_029 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V10_500 ) )
             {
                 objType = typeof( RecPropertiesHd700v10x );
             }
-            else if ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_0_016 )
+            else if ( ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_0_016 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_500 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_502 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_0_018 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_1 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_213 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_218 ) ||
+                      ( MainApp.DevInfo.IdxModelVer == (int)ModelVersionIds.HD700V22_228 ) )
             {
                 objType = typeof( RecPropertiesHd700v22x );
             }
