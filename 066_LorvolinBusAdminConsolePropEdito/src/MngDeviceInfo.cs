@@ -629,8 +629,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             vndn400.Add((int)VersionCode.Ver58x, (int)ModelVerCode.Nd4V58x);
             vndn400.Add((int)VersionCode.Ver59x, (int)ModelVerCode.Nd4V59x);
             Hashtable vndn300 = new Hashtable();
-            // ND300 maps to Nd3 (30) and ND200 maps to Nd2 (31). SetThisProperties does not call
-            // this path for either model.
+            // ND300 maps to Nd3 (30) and ND200 maps to Nd2 (31). SetThisProperties names their
+            // version through this table.
             vndn300.Add((int)VersionCode.VerNone, (int)ModelVerCode.Nd3);
             Hashtable vndn200 = new Hashtable();
             vndn200.Add((int)VersionCode.VerNone, (int)ModelVerCode.Nd2);
@@ -1149,6 +1149,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             else
             {
                 // バージョンストリング取得モデルが上記以外の機種だった場合を考慮
+                int verIdx = GetModelVerIndex(model, version);
+                if (-1 != verIdx)
+                {
+                    version = verIdx;
+                }
                 foreach (ModelVerCode modelVer in Enum.GetValues(typeof(ModelVerCode)))
                 {
                     if (version == (int)modelVer)
