@@ -270,6 +270,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// <param name="e">イベント引数</param>
         private void comboTerminalCommand_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // 入力内容エラーチェック（エラー時は選択を元に戻す）
+            if (this.comboTerminalCommand.GetInternalVal() != this.TerminalCommandNo && !CheckProperties())
+            {
+                this.comboTerminalCommand.SelectedIndexChanged -= new System.EventHandler(this.comboTerminalCommand_SelectedIndexChanged);
+                this.comboTerminalCommand.SetInternalVal(this.TerminalCommandNo);
+                this.comboTerminalCommand.SelectedIndexChanged += new System.EventHandler(this.comboTerminalCommand_SelectedIndexChanged);
+                return;
+            }
+
             // 現在選択されている内容を一時保存
             SaveProperties(this.TerminalCommandNo);
 
