@@ -163,7 +163,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 						throw new AdminConsoleException( (int)ErrorTable.ProgramError, m_controls[i].TxtPreset );
 					} else {
 						// 録画カメラ
-						code = this.PropRec.CheckValue( (int)RecData.AlarmInfoCamera, m_controls[i].ComboRecCam.GetInternalVal() );
+						code = this.PropRec.CheckValue( (int)RecData.AlarmInfoRecCam, m_controls[i].ComboRecCam.GetInternalVal() );
 						if(code != (int)ErrorTable.NoError) {
 							throw new AdminConsoleException( code, m_controls[i].ComboRecCam );
 						}
