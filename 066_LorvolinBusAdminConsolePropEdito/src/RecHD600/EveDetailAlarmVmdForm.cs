@@ -311,6 +311,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// <param name="e"></param>
         private void comboCamera_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (comboCamera.GetInternalVal() != CameraNo && !this.CheckProperties())
+            {
+                comboCamera.SetInternalVal(CameraNo);
+                return;
+            }
             //描画前に値を保存
             this.SaveProperties(CameraNo);
             // Saving must happen before this line, while CameraNo still names the camera whose
@@ -334,9 +339,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             comboMonitor2Action.SetInternalVal(tmpInt);
 
-            // Row values are reloaded for the new camera without validation, so unchecked input
-            // from the previous camera may already sit in the working copy when saved on the
-            // switch.
+            // Row values are reloaded for the new camera; input for the previous camera was
+            // checked before it was saved on the switch.
             for (int i = 0; i < m_alarmCount; i++)
             {
                 //カメラ番号が変わったら初期値を変更する
