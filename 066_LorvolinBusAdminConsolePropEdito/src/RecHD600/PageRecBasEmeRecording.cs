@@ -227,7 +227,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int nValue2 = 0;
             int[] aryOption = null;
             int nLength = 0;
-            err = MainApp.PropRec.GetArrayLength((int)StreamCompressionNXProp.ArrayOption, ref nLength);
+            err = MainApp.PropRec.GetArrayLength((int)StreamCompressionProp.EmergencyArray, ref nLength);
             for (int i = 0; i < nLength; i++)
             {
                 MainApp.PropRec.GetValue((int)StreamCompressionProp.EmergencyRate, i, ref nValue2);                                          //配列の値を取得
