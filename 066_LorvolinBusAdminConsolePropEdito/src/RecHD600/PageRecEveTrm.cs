@@ -139,8 +139,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // コンボボックス初期化
             CommonForm.AddComboBoxItems(71, this.comboOperationMode);      // 動作モード
-            // The operation mode gets a default selection here only; nothing on this page reads a
-            // stored value for it.
+            // SetComboBoxDefaultIndex selects the stored operation mode (it reads it with GetValue).
             CommonForm.SetComboBoxDefaultIndex(71, this.comboOperationMode);
 
             CommonForm.AddComboBoxItems(69, this.comboOutputTrm);          // 出力端子
