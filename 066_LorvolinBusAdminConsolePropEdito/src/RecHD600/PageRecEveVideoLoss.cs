@@ -234,10 +234,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         // 閲覧カメラ番号部分以外のプリセットは念のため空文字で初期化
                         MainApp.PropRec.SetValue(RplRecEntryMatrix.MATRIX_PARAM_ALARM_VIDEOLOSS_PRESET, i, j, string.Empty);
                     }
-                    // Every preset cell of row i is first blanked, then only the diagonal cell (i,
-                    // i) gets the text; with 4 rows and i = 2, cells (2,0), (2,1) and (2,3) become
-                    // empty and (2,2) holds the entry.
-                    MainApp.PropRec.SetValue(RplRecEntryMatrix.MATRIX_PARAM_ALARM_VIDEOLOSS_PRESET, i, i, this.m_almSetting[i].TxtPreset.Text);
+                    // Every preset cell of row i is first blanked, then only the cell at the
+                    // selected record camera's column gets the text (the diagonal cell (i, i)
+                    // when no record camera is selected).
+                    int recCol = this.m_almSetting[i].ComboRecCam.GetInternalVal();
+                    MainApp.PropRec.SetValue(RplRecEntryMatrix.MATRIX_PARAM_ALARM_VIDEOLOSS_PRESET, i, (0 < recCol) ? recCol - 1 : i, this.m_almSetting[i].TxtPreset.Text);
                 }
             }
 
