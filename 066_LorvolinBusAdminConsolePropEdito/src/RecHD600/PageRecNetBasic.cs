@@ -183,11 +183,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             bool pcPortUseValue = false;
             // CL-PCポート DHCP
             MainApp.PropRec.GetValue((int)RecHD600Property.PropIdx.FullDuplex, ref pcPortUseValue);
-            // Both buttons are set explicitly so that exactly one is checked. The designer starts
-            // On as checked, so setting On to false raises CheckedChanged, and the DHCP handler
-            // then runs during Load. Setting it to true raises no event.
+            // Both buttons are set explicitly so that exactly one is checked. The DHCP handler is
+            // detached while they are set, so it does not run during Load.
+            this.radioClPcPortDhcpOn.CheckedChanged -= new System.EventHandler(this.radioCameraPortDhcpOn_CheckedChanged);
             this.radioClPcPortDhcpOn.Checked = pcPortUseValue;
             this.radioClPcPortDhcpOff.Checked = !pcPortUseValue;
+            this.radioClPcPortDhcpOn.CheckedChanged += new System.EventHandler(this.radioCameraPortDhcpOn_CheckedChanged);
 
             // Stays null until GetOption fills it, so the loop below depends on GetOption
             // returning an array.
