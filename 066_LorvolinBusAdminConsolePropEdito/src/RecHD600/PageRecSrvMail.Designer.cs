@@ -232,7 +232,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             this.txtPassword.EnableCopyPaste = true;
             this.txtPassword.LimitedMode = true;
             this.txtPassword.Location = new System.Drawing.Point(295, 6);
-            this.txtPassword.MaxLength = 5;
+            this.txtPassword.MaxLength = 32767;
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.ShortcutsEnabled = false;
             this.txtPassword.Size = new System.Drawing.Size(284, 20);
