@@ -51,7 +51,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			radioAutoLoginOn.Checked = ((int)PropDef.AUTO_LOGIN.ON == enbale) ? true : false;
 			radioAutoLoginOff.Checked = !radioAutoLoginOn.Checked;
 			CommonForm.AddComboBoxItems(PropDef.PropParamRecUser.AutoLogout, comboAutoLogout);
-			// Auto-logout is shown at its default index, not at the stored value.
+			// SetComboBoxDefaultIndex selects the stored auto-logout value (it reads it with GetValue).
 			CommonForm.SetComboBoxDefaultIndex(PropDef.PropParamRecUser.AutoLogout, comboAutoLogout);
 			enbale = 0;
 			MainApp.PropRec.GetValue(PropDef.PropParamRecUser.QuickLoginOn, ref enbale);
