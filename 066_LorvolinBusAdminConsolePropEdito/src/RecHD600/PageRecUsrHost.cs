@@ -433,7 +433,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 if (LVI.Selected)
                 {
                     // This stores the row position (Index), not the Tag. The shifting code below
-                    // uses it directly as a record slot number.
+                    // maps each row position to its record slot number through the row's Tag.
                     nTblNums[nCnt] = LVI.Index;
                     nCnt++;
                 }
@@ -453,36 +453,38 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 {                   
                     // 削除行下の行を削除行上の行にコピーし、詰めていく
                     nDelNum = nStructNum + 1;                    
-                    // Once the source slot equals the slot count, no record exists beyond it, so
-                    // copying stops. Erase below then clears the last slot (nDelNum - 1).
-                    if( nDelNum == m_nMaxHostCnt)       // 64行目削除時1週目=gamen63-64、2週目以降は対応表と不一致
+                    // Once the source row reaches the slot count or the row count, no record exists
+                    // beyond it, so copying stops. Erase below then clears the slot of the last row (nDelNum - 1).
+                    if( nDelNum == m_nMaxHostCnt || nDelNum >= lstVwSetHost.Items.Count)       // 64行目削除時1週目=gamen63-64、2週目以降は対応表と不一致
                     {
                         break;
                     }
+                    int nSrcSlot = (int)lstVwSetHost.Items[nDelNum].Tag;
+                    int nDstSlot = (int)lstVwSetHost.Items[nStructNum].Tag;
 
                     // All fields of the record below are read first and then written one slot up,
                     // so the whole record moves together.
                     string sHostIp = null;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nDelNum, ref sHostIp );    
+                    MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nSrcSlot, ref sHostIp );    
                     int nLavel = 0;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.Level, nDelNum, ref nLavel);
+                    MainApp.PropRec.GetValue((int)HDD600PropName.Level, nSrcSlot, ref nLavel);
                     int nPriority = 0;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.Priority, nDelNum, ref nPriority);
+                    MainApp.PropRec.GetValue((int)HDD600PropName.Priority, nSrcSlot, ref nPriority);
                     int nStartMonitor = 0;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.StartMonitor, nDelNum, ref nStartMonitor);
+                    MainApp.PropRec.GetValue((int)HDD600PropName.StartMonitor, nSrcSlot, ref nStartMonitor);
 
-                    MainApp.PropRec.SetValue((int)HDD600PropName.HostIp, nStructNum, sHostIp);
-                    MainApp.PropRec.SetValue((int)HDD600PropName.Level, nStructNum, nLavel);
-                    MainApp.PropRec.SetValue((int)HDD600PropName.Priority, nStructNum, nPriority);
-                    MainApp.PropRec.SetValue((int)HDD600PropName.StartMonitor, nStructNum, nStartMonitor);
+                    MainApp.PropRec.SetValue((int)HDD600PropName.HostIp, nDstSlot, sHostIp);
+                    MainApp.PropRec.SetValue((int)HDD600PropName.Level, nDstSlot, nLavel);
+                    MainApp.PropRec.SetValue((int)HDD600PropName.Priority, nDstSlot, nPriority);
+                    MainApp.PropRec.SetValue((int)HDD600PropName.StartMonitor, nDstSlot, nStartMonitor);
 
                     // Every camera-part code of the record moves up along with it.
                     for (int nCamPart = 0; nCamPart < m_nMaxCamPart; nCamPart++)
                     {
                         int nCamPrtCode = 0;
-                        MainApp.PropRec.GetValue((int)HDD600PropName.CamPartCode, nDelNum, nCamPart, ref nCamPrtCode);
+                        MainApp.PropRec.GetValue((int)HDD600PropName.CamPartCode, nSrcSlot, nCamPart, ref nCamPrtCode);
 
-                        MainApp.PropRec.SetValue((int)HDD600PropName.CamPartCode, nStructNum, nCamPart, nCamPrtCode );
+                        MainApp.PropRec.SetValue((int)HDD600PropName.CamPartCode, nDstSlot, nCamPart, nCamPrtCode );
                     }
                     // The destination advances one slot per copy. The next source slot is set from
                     // this value at the top of the loop.
@@ -490,7 +492,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 }
                 // After the copying finishes, the slot just above the last source holds a
                 // duplicate, and its active flag is erased.
-                MainApp.PropRec.Erase((int)HDD600PropName.HostActiveFlag, nDelNum - 1);     // 最終行を消す
+                MainApp.PropRec.Erase((int)HDD600PropName.HostActiveFlag, (int)lstVwSetHost.Items[nDelNum - 1].Tag);     // 最終行を消す
                 nfor_delcnt++;
             }
             // Marks the store as modified. The add and edit handlers do not set this flag in this
