@@ -203,9 +203,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 UsrUserForm formDlg = new UsrUserForm(false);
 
-                // Here the table index is derived from the Tag minus the admin count, and the
+                // Here the table index is derived from the Tag minus one, and the
                 // title from Tag + 1.
-                int iTblNum = (int)item.Tag - m_nAdminCnt;
+                int iTblNum = (int)item.Tag - 1;
 
                 // ダイアログのタイトル設定
                 formDlg.Text = string.Format("No.{0}", ((int)item.Tag + 1).ToString());
