@@ -340,8 +340,8 @@ public class UsrAdminForm : UsrBasicForm
             if(!Empty )
             {
                 MainApp.PropRec.GetValue( 349, i, ref strAdmname );
-                // Every occupied slot is compared, including the one being edited. This means the
-                // current name always counts as a duplicate of itself.
+                // Every occupied user slot is compared. The administrator is not in the user
+                // table, so only a user of the same name counts as a duplicate.
                 if( txtAdminName.Text == strAdmname )
                 {
                     return false;
