@@ -435,7 +435,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Compares the entered name against every non-empty user slot except the one being
             // edited, and then against the separate value 339. Any match counts as a duplicate,
             // and the comparison is case-sensitive.
-            for (int i = 0; i < m_userSetting.Length; i++)
+            int userCount = 0;
+            MainApp.PropRec.GetArrayLength(360, ref userCount);
+            for (int i = 0; i < userCount; i++)
             {
                 MainApp.PropRec.IsEmpty(360, i, ref checkempty);
                 if (checkempty == true || i == m_UserIndex)
