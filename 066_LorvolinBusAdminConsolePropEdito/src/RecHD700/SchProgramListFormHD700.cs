@@ -364,7 +364,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             {
                 comboMaxRecRate.SetInternalVal(iValue);
             }
-            else
+            else if (0 < comboMaxRecRate.Items.Count)
             {
                 comboMaxRecRate.SelectedIndex = 0;
             }
