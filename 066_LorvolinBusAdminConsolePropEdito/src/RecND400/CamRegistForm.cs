@@ -761,11 +761,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //1ページ分のカメラ項目を切替える
             for (int i = pageBegin, j = 0; i < pageEnd; i++, j++)
             {
-                // A row is validated only when address, user and password are all filled; a row
-                // with any of these empty is accepted unchecked.
-                if (!(m_FormItemInfos[j].TxtAddr.Text == "")
-                    && !(m_FormItemInfos[j].TxtUser.Text == "")
-                    && !(m_FormItemInfos[j].TxtPass.Text == ""))
+                // A row is validated when its address is filled, whether or not user and password
+                // are; a row with no address is accepted unchecked.
+                if (!(m_FormItemInfos[j].TxtAddr.Text == ""))
                 {
                     //NDカメラメーカチェック
                     iRet = MainApp.PropRec.CheckValue(
