@@ -152,9 +152,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         /// <returns>処理結果</returns>
         public override bool SaveProperties()
         {
-            // The result of the base save is ignored, so this page goes on to check and save the
-            // aspect ratio even when the base part fails.
-            base.SaveProperties();
+            // When the base part fails, this page stops without checking or saving the aspect ratio.
+            if (!base.SaveProperties())
+            {
+                return false;
+            }
 
             int ret = 0;
             // アスペクト比
