@@ -895,6 +895,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // The chosen format is written to the store at once, not only on save, because the
             // adjust-hour combo is rebuilt from property 25 right after and is meant to follow the
             // current 12/24-hour choice.
+            int curFormat = 0;
+            MainApp.PropRec.GetValue(22, ref curFormat);    // Prop.h REC_TBL_RECBAS__TIME_DSP
+            if (timeFormat != curFormat)
+            {
+                MainApp.PropRec.IsChanged = true;
+            }
             MainApp.PropRec.SetValue(22, timeFormat);   // Prop.h REC_TBL_RECBAS__TIME_DSP
 
             // Nothing to rebuild while the adjust-hour combo is still empty; Load fills the combos
