@@ -411,7 +411,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void lstVwSetCam_SelectedIndexChanged(object sender, EventArgs e)
         {
             var listView = (ListView)sender;
-            // Editing is allowed only while exactly one row is selected.
+            // Editing is allowed only while exactly one row is selected, or while the list is empty.
             if(1 == listView.SelectedItems.Count)
             {
                 this.btnEdit.Enabled = true;
@@ -512,6 +512,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // Shows listed cameras over total slots, e.g. 5 registered of 64 slots gives "5 / 64".
             this.labelListNum.Text = string.Format("{0:d} / {1:d}", this.lstVwSetCam.Items.Count, this.m_nMaxNWCamCnt);
+            if (0 == this.lstVwSetCam.Items.Count)
+            {
+                this.btnEdit.Enabled = true;
+            }
         }
         #endregion
     }
