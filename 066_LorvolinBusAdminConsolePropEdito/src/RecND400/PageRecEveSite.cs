@@ -250,10 +250,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 throw new PropEditorException((int)ErrorNo.SysNeedRecEditor);
             }
 
-            // Integer division, so only whole 16-camera pages get a link. For example, 40 cameras
-            // gives page 2 and only "1 - 16" and "17 - 32" are shown. Fewer than 16 cameras gives
+            // Rounded up, so a last partial 16-camera page also gets a link. For example, 40 cameras
+            // gives page 3 and "1 - 16", "17 - 32" and "33 - 48" are shown. No cameras gives
             // page 0, which hides every link.
-            int page = camNum / (int)NumDefines.NumOfPage;
+            int page = (camNum + (int)NumDefines.NumOfPage - 1) / (int)NumDefines.NumOfPage;
 
             //ページリンク数の作成
             for (int i = 0; i < m_pageLinks.Length; i++)
