@@ -165,10 +165,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // The V32 hour-meter check and the base settings are saved after property 476; a
-            // failed V32 check still returns true here, because this result is ignored.
-            base.SaveProperties();
-
-            return true;
+            // failed V32 check returns false here, because this result is passed on.
+            return base.SaveProperties();
         }
 
         /// <summary>
