@@ -235,7 +235,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // set data
-            MainApp.PropRec.SetValue(309, Index, dlg.Address);
+            if (dlg.Address != inVal)
+            {
+                MainApp.PropRec.SetValue(309, Index, dlg.Address);
+                MainApp.PropRec.IsChanged = true;
+            }
 
             dlg.Dispose();
 
