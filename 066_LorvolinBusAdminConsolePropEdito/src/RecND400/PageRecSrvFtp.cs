@@ -896,6 +896,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 						MainApp.PropRec.SetValue(228, ((i * (int)NumDefines.NumOfPage) + index), chkboxCamChAll.Checked);
 					}
 				}
+				// 送信対象カメラ カレントを変更
+				MainApp.PropRec.IsChanged = true;
 				for (int index = 0; index < m_camChSetting.Length; index++)
 				{
 					// 表示ページのCheckBoxを全部切り替え
