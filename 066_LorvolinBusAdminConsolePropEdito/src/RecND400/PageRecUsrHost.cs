@@ -99,8 +99,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
 			int i;
-			// Every element starts at zero and is never filled from stored values, so the
-			// comparison below writes every part value that is not zero.
+			// Filled from the stored values when the slot is loaded, so the comparison below
+			// writes only the part values that changed.
 			int[] iPastData			= new int[m_nMaxCamPart];
 			UsrHostForm dlgEditSet	= new UsrHostForm();
 
@@ -128,6 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				// m_nMaxCamPart is read in Load, so the size of the CamPart array has to be at
 				// least that count.
 				MainApp.PropRec.GetValue(369, i, m, ref dlgEditSet.CamPart[m]);
+				iPastData[m]			= dlgEditSet.CamPart[m];
 			}
 
 			if(DialogResult.Cancel == dlgEditSet.ShowDialog())
