@@ -752,7 +752,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     MainApp.PropRec.SetValue(PropEditorRecCtrl.ListRecAN400.START_MONITOR, workSeq, monitorValue);
 
                     // カメラ許可
-                    for(int j = 0; j < m_nMaxUserCnt; j++)
+                    for(int j = 0; j < m_nMaxCamTblCnt; j++)
                     {
                         // ユーザー番号を基にしたカメラ許可を取得
                         int wkValue = 0;
