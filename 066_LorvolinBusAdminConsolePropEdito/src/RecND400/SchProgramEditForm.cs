@@ -307,7 +307,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.UpdateSchRecIO();
 
             // ライブ音声の設定可否を制御
-            this.CtrlEnableLiveAudio(m_valSchRec.LiveRate, m_valSchRec.SDMemRate);
+            this.CtrlEnableLiveAudio(m_valSchRec.LiveRate, comboSdRec.GetInternalVal());
 
             // 音声設定
             this.CtrlEnableAudio(m_valSchRec);
