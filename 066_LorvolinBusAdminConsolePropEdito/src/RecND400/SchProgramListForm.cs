@@ -377,16 +377,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     values[camIdx].CamModel = iValue;
                     bool bUnknownModel = false;
                     // 999999 marks an unknown camera model. During a copy, such a slot keeps its
-                    // baseline object instead of taking the other program's values.
+                    // baseline values instead of taking the other program's values.
                     if (999999 == iValue)
                     {
                         bUnknownModel = true;
                         if (isCopy)
                         {
-                            // This slot shares its object with m_pgInfoBase. Any change to it also
-                            // changes the baseline, and such a change is then never detected as a
-                            // difference.
-                            values[camIdx] = m_pgInfoBase[camIdx];
+                            // This slot gets its own copy of the m_pgInfoBase values, so a change
+                            // to it leaves the baseline untouched and is detected as a difference.
+                            values[camIdx] = CopyProgramSetInfo(m_pgInfoBase[camIdx]);
                             continue;
                         }
                     }
@@ -625,6 +624,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     }
                 }
             }
+        }
+
+        private static ProgramSetInfo CopyProgramSetInfo(ProgramSetInfo src)
+        {
+            ProgramSetInfo dst = new ProgramSetInfo();
+            dst.IsDisplay = src.IsDisplay;
+            dst.CamModel = src.CamModel;
+            dst.CamCompress = src.CamCompress;
+            dst.CamCompressUnknownModel = src.CamCompressUnknownModel;
+            dst.LiveRate = src.LiveRate;
+            dst.LiveAudio = src.LiveAudio;
+            dst.ManualRate = src.ManualRate;
+            dst.ScheduleRate = src.ScheduleRate;
+            dst.EvtPreRate = src.EvtPreRate;
+            dst.EvtPreTime = src.EvtPreTime;
+            dst.EvtPostRate = src.EvtPostRate;
+            dst.EvtPostTime = src.EvtPostTime;
+            dst.AudioRec = src.AudioRec;
+            dst.SdRate = src.SdRate;
+            return dst;
         }
 
         #endregion
