@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.Text = string.Format("No.{0}",  m_index + 1);
 
             // プロパティの値を配置
-            CommonControl.SetTextProperty(245, txtToAdr);
+            CommonControl.SetTextProperty(241, txtToAdr);
 
             // 初期値、既存値設定
             if (m_ToAdr != null)
