@@ -638,8 +638,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 
             bool IsEmpty = false;
 
+            int hostNum = 0;
+            MainApp.PropRec.GetArrayLength(PropIndex.HOST_USE, ref hostNum);
+
             //---- テキストformより取得したIPアドレスと登録済みのIPアドレスを照合
-            for (int i = 0; i < m_hostSetting.Length; i++)
+            for (int i = 0; i < hostNum; i++)
             {
                 // Host slots with no registration are skipped.
                 MainApp.PropRec.IsEmpty(PropIndex.HOST_USE, i, ref IsEmpty);
