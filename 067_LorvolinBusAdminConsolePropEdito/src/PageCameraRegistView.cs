@@ -612,7 +612,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
       }
 
       int saveIndex = cmb.GetInternalVal();
+      _isInitialize = true;
       cmb.SetInternalVal(valueAll);
+      _isInitialize = false;
 
       ViewItemData viewData;
       for (int i = (int)ViewItemIndex.Channel; i <= Define.RecCamNum; i++)
