@@ -318,7 +318,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 if (iValue == 4)
                 {
                     // Only in this mode does the loop below also ask the host about camera 2.
-                    almInCount = 2;
+                    almInCount = this.m_dicViewItem.Count;
                 }
                 else
                 {
@@ -326,9 +326,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // early and these forced values send no request to the host. In these modes
                     // camera 1 is forced on and camera 2 off.
                     this.m_dicViewItem[0].AlmIn.Enabled = false;
-                    this.m_dicViewItem[1].AlmIn.Enabled = false;
+                    if (this.m_dicViewItem.ContainsKey(1))
+                        this.m_dicViewItem[1].AlmIn.Enabled = false;
                     this.m_dicViewItem[0].AlmIn.Checked = true;
-                    this.m_dicViewItem[1].AlmIn.Checked = false;
+                    if (this.m_dicViewItem.ContainsKey(1))
+                        this.m_dicViewItem[1].AlmIn.Checked = false;
                 }
 
                 // アラーム入力チェックON/OFF判定
