@@ -898,6 +898,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 wkControl = (PageBaseView)Activator.CreateInstance(wkPageData.PageType);
 
                 //設定項目の１ページ
+                wkPageData.PageView = wkControl;
                 _setupMainView.SetSettingTab(wkStr, wkControl);
                 // Each call builds a fresh data set from the current _recProp, so the page shows
                 // any edits already saved from other tabs.
@@ -1273,10 +1274,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 //要求が来たら作る
                 foreach (KeyValuePair<int, PropTabPage> item in _propTabData)
                 {
-                    // Matches by control type, so pages that share a type get each matching
-                    // builder applied in turn. The four schedule pages are all ScheduleCtrl, so
-                    // the last registered matching builder is the one that shows.
-                    if (item.Value.PageType == wkView.GetType())
+                    // Matches the page's own control when one has been recorded, so pages that
+                    // share a type, such as the four ScheduleCtrl pages, each get their own
+                    // builder; otherwise it matches by control type.
+                    if (item.Value.PageView != null ? item.Value.PageView == wkView : item.Value.PageType == wkView.GetType())
                     {
                         wkView.SetPageData(item.Value.MakeDS(_recProp));
                     }
