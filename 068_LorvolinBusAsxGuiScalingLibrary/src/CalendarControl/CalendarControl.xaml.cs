@@ -87,16 +87,16 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
 
         public DateTime MinDate
         {
-            // DisplayDateStart is nullable; reading it before MinDate has been set throws, because
-            // .Value is taken without a check.
-            get { return this.MonthCalendar.DisplayDateStart.Value.Date; }
+            // DisplayDateStart is nullable; reading it before MinDate has been set returns
+            // DateTime.MinValue.
+            get { return (this.MonthCalendar.DisplayDateStart ?? DateTime.MinValue).Date; }
             set { this.MonthCalendar.DisplayDateStart = value; }
         }
 
         public DateTime MaxDate
         {
-            // Same rule as MinDate: DisplayDateEnd must have been set first or .Value throws.
-            get { return this.MonthCalendar.DisplayDateEnd.Value.Date; }
+            // Same rule as MinDate: before DisplayDateEnd is set, DateTime.MaxValue is returned.
+            get { return (this.MonthCalendar.DisplayDateEnd ?? DateTime.MaxValue).Date; }
             set { this.MonthCalendar.DisplayDateEnd = value; }
         }
 
@@ -207,9 +207,8 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
 
                 if (this.MonthCalendar.SelectionMode == CalendarSelectionMode.SingleDate)
                 {
-                    // Throws when no date is selected, since SelectedDate is nullable and .Value
-                    // is taken directly.
-                    selectionStart = this.MonthCalendar.SelectedDate.Value.Date;
+                    // When no date is selected, the current date is returned.
+                    selectionStart = this.MonthCalendar.SelectedDate.GetValueOrDefault(selectionStart).Date;
                 }
                 else
                 {
@@ -224,6 +223,10 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
                 if (this.MonthCalendar.SelectionMode == CalendarSelectionMode.SingleDate)
                 {
                     this.MonthCalendar.SelectedDate = value;
+                }
+                else if (this.MonthCalendar.SelectedDates.Count == 0)
+                {
+                    this.MonthCalendar.SelectedDates.Add(value);
                 }
                 else
                 {
@@ -243,7 +246,7 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
 
                 if (this.MonthCalendar.SelectionMode == CalendarSelectionMode.SingleDate)
                 {
-                    selectionEnd = this.MonthCalendar.SelectedDate.Value.Date;
+                    selectionEnd = this.MonthCalendar.SelectedDate.GetValueOrDefault(selectionEnd).Date;
                 }
                 else
                 {
@@ -259,6 +262,10 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
                 if (this.MonthCalendar.SelectionMode == CalendarSelectionMode.SingleDate)
                 {
                     this.MonthCalendar.SelectedDate = value;
+                }
+                else if (this.MonthCalendar.SelectedDates.Count == 0)
+                {
+                    this.MonthCalendar.SelectedDates.Add(value);
                 }
                 else
                 {
