@@ -207,9 +207,9 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl
 
         public bool Checked
         {
-            // The cast throws when the box is indeterminate (IsChecked null); use CheckState to
-            // read that state.
-            get { return (bool)this.Checkbox.IsChecked; }
+            // As with a WinForms check box, an indeterminate box (IsChecked null) reads as true;
+            // use CheckState to tell that state apart.
+            get { return this.Checkbox.IsChecked != false; }
             set
             {
                 this.Checkbox.IsChecked = value;
@@ -311,7 +311,7 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl
 
                 WinFormsDrawing.Font font = new WinFormsDrawing.Font(
                     this.Textblock.FontFamily.ToString(),
-                    (float)this.Textblock.FontSize,
+                    (float)(this.Textblock.FontSize / 1.25),
                     style);
 
                 return font;
@@ -338,8 +338,8 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl
                 }
 
                 this.Textblock.FontFamily = new System.Windows.Media.FontFamily(value.FontFamily.Name);
-                // Size is scaled on set but the getter returns FontSize unscaled, so a 10 pt font
-                // reads back as 12.5 and each get/set round trip grows it by 1.25.
+                // Size is scaled on set and the getter divides the scaling back out, so a 10 pt
+                // font reads back as 10.
                 this.Textblock.FontSize = value.Size * 1.25; // account for scaling factor of 1.25:1
             }
         }
