@@ -428,13 +428,13 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
                                 if (item.IsChecked) { add = true; }
                                 break;
                             case 1:
-                                if (item.Column1 != null && item.Column1.CompareTo(i.Column1) < 0) { add = true; }
+                                if (item.Column1 != null && (i.Column1 == null || item.Column1.CompareTo(i.Column1) < 0)) { add = true; }
                                 break;
                             case 2:
-                                if (item.Column2 != null && item.Column2.CompareTo(i.Column2) < 0) { add = true; }
+                                if (item.Column2 != null && (i.Column2 == null || item.Column2.CompareTo(i.Column2) < 0)) { add = true; }
                                 break;
                             case 3:
-                                if (item.Column3 != null && item.Column3.CompareTo(i.Column3) < 0) { add = true; }
+                                if (item.Column3 != null && (i.Column3 == null || item.Column3.CompareTo(i.Column3) < 0)) { add = true; }
                                 break;
                             default:
                                 break;
