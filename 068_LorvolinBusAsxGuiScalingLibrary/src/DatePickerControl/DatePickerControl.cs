@@ -87,6 +87,10 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl
 		{
 			// The log entry carries the name of the method that is running, found by reflection.
 			OutputLogEvent(System.Reflection.MethodBase.GetCurrentMethod().Name, null);
+			if (string.IsNullOrEmpty(_dateFormat))
+			{
+				return;
+			}
 			// カレントカルチャを複製する
             System.Globalization.CultureInfo culture = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
 
