@@ -232,10 +232,11 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
         public void ClearEventTreeNodes()
         {
             EventSelectList.BeginInit();
-            // The list is cleared in place; the TreeView gets no collection-change notice, so what
-            // it shows depends on it re-reading the items during EndInit.
+            // The list is cleared in place; the TreeView gets no collection-change notice, so its
+            // items are refreshed explicitly after EndInit.
             _node.Clear();
             EventSelectList.EndInit();
+            EventSelectList.Items.Refresh();
 
 
         }
@@ -260,6 +261,7 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
             _node.Add(value);
 
             EventSelectList.BeginInit();
+            this.EventSelectList.ItemsSource = null;
             this.EventSelectList.ItemsSource = _node;
             EventSelectList.EndInit();
         }
