@@ -53,10 +53,10 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
             {
                 foreach (Control cl in this.Parent.Controls)
                 {
-                    // Siblings are found by parent container, not by GroupName. Only a sibling
+                    // Siblings are found by parent container and matching GroupName. Only a sibling
                     // that was checked raises Unchecked, and its CheckedChanged fires before this
                     // one's.
-                    if (cl is sRadioButton && cl !=this)
+                    if (cl is sRadioButton && cl !=this && string.Equals(((sRadioButton)cl).GroupName, this.GroupName))
                     {
                         ((sRadioButton)cl).Checked = false;
                     }
