@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             int subY = coordinatesY - 16;
 
             //!< ラジアン値→180分法の値
-            angle = (int)(Math.Atan2(subY, subX) * 180 / Math.PI + 180);
+            angle = (int)((Math.Atan2(subY, subX) * 180 / Math.PI + 360) % 360);
 
             // Panカメラ方向の決定
             if (angle <= 22 || 338 <= angle)
