@@ -185,12 +185,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
 
             LogOnResult ret = 0;
             int ProcNo = 0;
+            bool mutexHeld = false;
 
             try
             {
                 // A timeout of -1 waits without limit. The whole read-modify-write of the shared
                 // table below depends on holding this mutex.
                 WaitMutex(memMutex, -1);
+                mutexHeld = true;
 
                 uid = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
 
@@ -292,11 +294,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 // Offset of this area's flag. Example: area 6 gives 6 * 12 + 10 = 82.
                 int shareStart = (areaNo * 12) + 10;
                 SharedMemoryComponent.WriteMemoryMap(shareMemName, bufServer, shareStart, bufServer.Length);
-                // If an exception occurs before this line, the mutex is not released here.
+                // If an exception occurs before this line, the mutex is released in the catch block.
+                mutexHeld = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
+                if (mutexHeld)
+                {
+                    mutexHeld = false;
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("VI", APLog.LogLevel.ALL, "LiveComponent.RecorderLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }
@@ -823,7 +831,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 if (_equipment.DisplayImage[activeX[xCnt].CameraId] == 1)
                 {
                     int allocId = ASDBRemoteObjectManager.Instance.ASDB.GetAllocID(activeX[xCnt].CameraId);
-                    if (((VIVideo)activeX[xCnt]).StartLive(0, 0, allocId) != 0)
+                    if (((VIVideo)activeX[xCnt].UserControl).StartLive(0, 0, allocId) != 0)
                     {
                         //ServerSide pluginがない場合
                         ErrorDilaySend(NetworkErrorStatus.VideoDrawError, LogOnResult.NetworkError, activeX[xCnt].CameraId, false);
