@@ -647,9 +647,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                     viapi.Port = (ushort)connection.Port;
                     viapi.UserName = connection.UserId;
                     viapi.Password = FW.Common.SecureStringConverter.Decode(connection.Password);
-                    // Open returning 0 is the only path that reads cameras; any other result still
-                    // reaches the Success return with an empty list, so callers cannot tell a
-                    // failed open from a server with no cameras.
+                    // Open returning 0 is the only path that reads cameras; any other result is
+                    // returned as ConnectError.
                     if (viapi.Open() == 0)
                     {
                         int Num_cam = 0;
@@ -775,6 +774,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                         viapi.Close();	//情報取得終わり
                         viapi.Dispose();
                         viapi = null;
+                    }
+                    else
+                    {
+                        APLog.Print("VI", APLog.LogLevel.Debug, "CatalogInfoComponent.GetHdrInfo() Open failed");
+                        return new HdrInfoData(CatalogInfoCallCgiResult.ConnectError, null);
                     }
 
                     return new HdrInfoData(CatalogInfoCallCgiResult.Success, info);
