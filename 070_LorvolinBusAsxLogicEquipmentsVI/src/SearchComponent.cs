@@ -202,9 +202,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             }
             set
             {
-                // Any value other than -1 is accepted, including zero and negatives. Only
-                // SearchNumberUnlimited itself reaches the throw branch.
-                if ((value > 0) || (value != SearchNumberUnlimited))
+                // Positive values and SearchNumberUnlimited are accepted. Zero and other
+                // negatives reach the throw branch.
+                if ((value > 0) || (value == SearchNumberUnlimited))
                 {
                     this._maxSearchNum = value;
                 }
@@ -388,8 +388,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                             this._viAPI.Dispose();
 
 
-                            this.OnComplete();
                             this._Opened = false;
+                            this.OnComplete();
                             return;
                         }
                         // Short pause between per-camera requests to the recorder.
@@ -416,8 +416,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 // Reached after all cameras were searched, or straight away when the start time is
                 // not before the end time. Both cases report Lisked.
                 this._outerStatus = SearchProcessStatus.Lisked;
-                this.OnComplete();
                 this._Opened = false;
+                this.OnComplete();
 
                 return;
             }
@@ -533,7 +533,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                         ap.TimeMode = int.Parse(temp1);
 
                         apc.Add(ap);
-                        endPos = nextPos + 2;
+                        endPos = (nextPos >= 0) ? nextPos + 2 : _result.Length;
                         nextPos = _result.IndexOf("\r\n", endPos);
                         if (nextPos >= 0)
                         {
@@ -692,7 +692,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 ap.TimeMode = Convert.ToInt32(flg); 
 
                 apc.Add(ap);
-                endPos = nextPos + 2;
+                endPos = (nextPos >= 0) ? nextPos + 2 : source.Length;
                 nextPos = source.IndexOf("\r\n", endPos);
                 if (nextPos >= 0)
                 {
