@@ -359,7 +359,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             {
                 if (mutex != null)
                 {
-                    // A zero timeout makes this a non-blocking try. It returns false for a null
+                    // A zero timeout makes this a non-blocking try. It returns true for a null
                     // mutex, and true after an AbandonedMutexException: in .NET the mutex is in
                     // fact acquired when that exception is thrown.
                     return mutex.WaitOne(timeout, false);
@@ -371,7 +371,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 return true;
             }
 
-            return false;
+            return true;
         }
 
         /// <summary>
@@ -814,8 +814,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 catch (Exception ex)
                 {
                     // Any exception also releases the mutex, because it may be held at that point.
-                    // ReleaseMutex when it is not held throws a non-abandoned exception, and that
-                    // is not caught here.
+                    // ReleaseMutex when it is not held throws an ApplicationException, which is
+                    // logged and ignored here.
                     APLog.Print("VI", APLog.LogLevel.DEBUG, "StatusComponent.SendStatusThread() ★Exception ex=" + ex.ToString());
                     try
                     {
@@ -828,6 +828,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                         // A disposed mutex means the owner has shut down, so the thread returns
                         // instead of rethrowing.
                         return;
+                    }
+                    catch (ApplicationException aex)
+                    {
+                        APLog.Print("VI", APLog.LogLevel.DEBUG, "StatusComponent.SendStatusThread() ReleaseMutex ex=" + aex.ToString());
                     }
                     // If ThrowException returns without throwing, the loop goes on to the next
                     // pass.
