@@ -702,8 +702,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             //カメラ情報の取得
             int result = ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, ref cameraList);
             // A result of 1 is treated as failure and leaves all three camera collections empty.
-            // Dictionary.Add throws on a repeated CameraId, so calling this twice on the same
-            // instance fails.
+            // The collections are cleared first, so a repeated call on the same instance rebuilds
+            // them.
+            _displayImage.Clear();
+            _imageFormat.Clear();
+            this._cameraList.Clear();
             if (result != 1)
             {
                 for (int i = 0; i < cameraList.Count; ++i)
