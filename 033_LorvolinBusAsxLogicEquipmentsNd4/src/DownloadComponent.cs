@@ -747,7 +747,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
                             //カメラ情報ファイルデータチェック
                             //2014Z400-
-                            if (!x3nFileDataCheck(saveFileName[j]))
+                            if (extension == ImageInfoExtension && !x3nFileDataCheck(saveFileName[j]))
                             {
                                 resultStatus = DownloadStatus.InfoFileDataError;
                                 File.Delete(saveFileName[j]);
