@@ -1013,7 +1013,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                             //ブラウザで再度開いた際に「セッションが開始するまで１０秒以上かかりました」みたいなエラーが表示される。
                             //FTPで録画機に生成途中のファイルを要求するとその様なデータが取得されている。
                             //このタイミングでダウンロードした場合、それらの記述が存在するかチェック
-                            if (!x3nFileDataCheck(saveFileName[i_file]))
+                            if (getFileExtension == ImageInfoExtension && !x3nFileDataCheck(saveFileName[i_file]))
                             {
                                 //エラーとしてダウンロード済みファイルを削除
                                 //録画機から消えているファイルを再度ダウンロードすると、
