@@ -585,7 +585,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
                             }
                             else {
                                 //ノイズ判定、エラー時リトライ
-                                if (!x3nFileDataCheck(saveFileName[i])) {
+                                if (fileSubString == ImageInfoExtension && !x3nFileDataCheck(saveFileName[i])) {
                                     downloadStatus = DownloadStatus.FaiedNoise;
                                     File.Delete(saveFileName[i]);
                                 }else {
