@@ -842,7 +842,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                             // Content that fails the character check is deleted and the loop goes
                             // on to retry, with a 2 s wait instead of the normal retry interval.
-                            if (!x3nFileDataCheck(saveFileName[idx]))
+                            if (fileExtension == ImageInfoExtension && !x3nFileDataCheck(saveFileName[idx]))
                             {
                                 downloadStatus = DownloadStatus.DOWNLOAD_DEVICE_INIT;
                                 File.Delete(saveFileName[idx]);
