@@ -867,9 +867,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 								break;
 							}
 
-							// Every downloaded file here goes through the printable-text check. A
-							// failure deletes it and retries after 2 s.
-							if (this.x3nFileDataCheck(saveFileName[count2]))
+							// Information files go through the printable-text check; video and audio
+							// files are binary. A failure deletes it and retries after 2 s.
+							if (extensionCheck != ImageInfoExtension || this.x3nFileDataCheck(saveFileName[count2]))
 							{
 								getStatus = DownloadStatus.NormalEnded;
 							
