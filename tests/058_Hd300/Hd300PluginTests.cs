@@ -228,9 +228,12 @@ namespace Lorvolin.Bus.Tests.Hd300
                 }
                 Assert.True(downloaded.WaitOne(0), "download did not finish");
                 Assert.Equal(DownloadStatus.Succeeded, progress.Last().ResultDownloadFilesStatus);
-                byte[] body = File.ReadAllBytes(Directory.GetFiles(folder, "*.h3r", SearchOption.AllDirectories).Single());
+                string clip = Directory.GetFiles(folder, "*.h3r", SearchOption.AllDirectories).Single();
+                byte[] body = File.ReadAllBytes(clip);
                 Assert.StartsWith("H3R HD300 REC0580001 ch1", Encoding.ASCII.GetString(body, 0, 30));
                 Assert.Equal(240 * 256, body.Length - Array.IndexOf(body, (byte)'\n') - 1);
+                // the clip sits in the recorder's subfolder (MultiDownloadFolder), which the check searches without the SD flag
+                Assert.Equal(1, download.CheckFileNameINFolder(new Collection<string> { Path.GetFileName(clip) }, folder, false));
             }
             finally
             {

@@ -3,10 +3,12 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Tests.Equipments;
 using Xunit;
 
@@ -79,6 +81,14 @@ namespace Lorvolin.Bus.Tests.NetworkMic
             HdrInfoData entry = catalog.GetHdrInfo(m_fx.Connection(NetworkMicFixture.Password), "NETWORK_MIC", "IND_NETWORK_MIC", "IND_NETWORK_MIC", null, "Hall", false, null);
             Assert.Equal("Hall", entry.Items.Single().CameraTitle);
             Assert.NotEqual(CatalogInfoCallCgiResult.Success, catalog.GetNetworkMicInfo(m_fx.Connection("not-" + NetworkMicFixture.Password), null, false, null).Result);
+        }
+
+        /// <summary>With no user logged on the permission query gives no command info: no camera has a microphone.</summary>
+        [Fact]
+        public void NetworkMicCamerasWithoutALoggedOnUserAreNone()
+        {
+            PermissionController.Instance.UnloadUserInfo();
+            Assert.False(MicInfoManager.Instance.CheckNetworkMic(1));
         }
     }
 }
