@@ -509,6 +509,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 //ダウンロードファイルリストから比較
                 foreach (string ch in downloadFileNameList)
                 {
+                    if ((ConstantManager.Instance.GetAsInt("MultiDownloadFolder")) != 0)
+                    {
+                        // Saved under path/<name prefix>/ without the prefix, as StartDownloadFiles saves it.
+                        int delimiter = ch.LastIndexOf("_");
+                        delimiter = ch.LastIndexOf("_", delimiter - 1);
+                        delimiter = ch.LastIndexOf("_", delimiter - 1);
+                        string deviceIDfolder = (delimiter > 0) ? ch.Substring(0, delimiter) : _equipment.HostName;
+                        string deviceFileName = (delimiter > 0) ? ch.Substring(delimiter + 1) : ch;
+                        if (sdCheck)
+                        {
+                            deviceFileName = deviceFileName.Insert(deviceFileName.LastIndexOf("."), FilteringSD);
+                        }
+                        if (File.Exists(path + "/" + deviceIDfolder + "/" + deviceFileName))
+                        {
+                            return (1);
+                        }
+                        continue;
+                    }
                     foreach (string file in downloadFileName)
                     {
                         //SDチェック
@@ -1332,10 +1350,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                         {
                             // A local I/O error, such as a full disk or a locked file, is not
                             // retried. The partial file is removed and the status reports an I/O
-                            // error.
+                            // error. A network read failure (inner socket or web error) is an
+                            // ordinary download error and is retried.
                             APLog.Print(Nd300Component.CONDITION, APLog.LogLevel.LOG_VERBOSE, "DownLoadComponentNv200.FtpDownloadThread() ★IOException ダウンロードエラー：" + ex);
 
                             downloadStatus = DownloadStatus.DOWNLOAD_ERROR_INPUTIO;
+                            bool networkError = ex.InnerException is System.Net.Sockets.SocketException || ex.InnerException is WebException;
+                            if (networkError)
+                            {
+                                downloadStatus = DownloadStatus.DOWNLOAD_ERROR;
+                            }
 
                             if (fs != null)
                             {
@@ -1349,7 +1373,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             }
 
                             DeleteFile(saveFileName[idx]);
-                            break;
+                            if (!networkError)
+                            {
+                                break;
+                            }
                         }
                         catch (Exception ex)
                         {
