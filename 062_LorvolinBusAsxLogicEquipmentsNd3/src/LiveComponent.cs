@@ -91,6 +91,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 // The return value is ignored: an abandoned mutex is logged and the code carries
                 // on as if the lock were held. A null mutex means no cross-process locking at all.
                 WaitMutex(memMutex);
+                try
+                {
 
                 // The search flag passed to EquipmentIDSearch depends on whether the channel shows
                 // the camera image (DisplayImage 2), so each channel is tried until any one of
@@ -132,10 +134,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     int iSharedMemoryAreaNo = areaNoToShareMemAreaNo(iProcNo, (int)activeXObj.Tag);
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, iSharedMemoryAreaNo, _equipment.UID);
                 }
-
-                // This release is skipped when anything above throws, so the mutex stays held by
-                // this thread until ThrowException or the caller's handling deals with it.
-                ReleaseMutex(memMutex);
+                }
+                finally
+                {
+                    // Released also when anything above throws, so no other process waits forever.
+                    ReleaseMutex(memMutex);
+                }
             }
             catch (Exception ex)
             {
@@ -174,11 +178,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                         // The entry is cleared before the re-search so that this area's own UID
                         // does not count as "still in use".
                         WaitMutex(memMutex);
+                        long iCheckUID;
+                        try
+                        {
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, iUID);
 
-                        long iCheckUID = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
-
-                        ReleaseMutex(memMutex);
+                        iCheckUID = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                        }
+                        finally
+                        {
+                            ReleaseMutex(memMutex);
+                        }
 
                         // Only when no area anywhere still holds a UID is the UID released on
                         // logoff. Otherwise the connection is dropped but the UID is kept for the
@@ -202,6 +212,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                         // is cleared only when more than one area still references the equipment,
                         // so the last holder's entry is left in place.
                         WaitMutex(memMutex);
+                        try
+                        {
 
                         // 自プロセスの表示数が1以上の場合、UID破棄を行わない。（てとすの場合があるので）
                         int iCheckProcNo = SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId);
@@ -211,8 +223,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             iUID = 0;
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, iUID);
                         }
-
-                        ReleaseMutex(memMutex);
+                        }
+                        finally
+                        {
+                            ReleaseMutex(memMutex);
+                        }
                         break;
                 }
             }
