@@ -971,6 +971,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                         {
                             //他にログインしている画面がなければ、ＵＩＤを初期化する。
                             WaitMutex(memMutex);
+                            try
+                            {
                             // A logon-lost status only zeroes this area's slot, and only when more
                             // than one entry references the equipment. With a single entry the
                             // slot is left as is and no logoff is attempted.
@@ -979,7 +981,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                                 uId = 0;
                                 SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, ((IndependEquipment)this._equipment).EquipmentId, areaNo, uId);
                             }
-                            ReleaseMutex(memMutex);
+                            }
+                            finally
+                            {
+                                ReleaseMutex(memMutex);
+                            }
 
                         }
                         break;
@@ -987,6 +993,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     default:
                         {
                             WaitMutex(memMutex);
+                            long ret;
+                            try
+                            {
 
                             // This area's slot is cleared first, so the search that follows counts
                             // only other users of the same equipment.
@@ -994,9 +1003,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                             //同じＩＤで他のプロセスを利用している場合は、ログオフしない
                             //機器ＩＤを検索して該当するＵＩＤが存在するか探し返却値を判定
-                            long ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, ((IndependEquipment)this._equipment).EquipmentId);
-
-                            ReleaseMutex(memMutex);
+                            ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, ((IndependEquipment)this._equipment).EquipmentId);
+                            }
+                            finally
+                            {
+                                ReleaseMutex(memMutex);
+                            }
 
                             // Only the last user performs a full logoff. If any other process
                             // still holds a UID, the logoff keeps the UID so their session stays
