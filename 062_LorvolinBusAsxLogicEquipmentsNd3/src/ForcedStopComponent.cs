@@ -41,6 +41,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     case NetworkErrorStatus.IllegalRestart:    // リスタート
                     case NetworkErrorStatus.IllegalReboot:     // 再起動
                         WaitMutex(memMutex);
+                        try
+                        {
                         // The flag is cleared only when more than one entry for this equipment is
                         // found, so a sole remaining user keeps its entry.
                         if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
@@ -48,14 +50,25 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             value = 0;
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, value);
                         }
-                        ReleaseMutex(memMutex);
+                        }
+                        finally
+                        {
+                            ReleaseMutex(memMutex);
+                        }
                         break;
                     default:
                         WaitMutex(memMutex);
                         // The count is read under the mutex, but the logoff runs after release so
                         // the device call does not hold other processes waiting.
-                        long count = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
-                        ReleaseMutex(memMutex);
+                        long count;
+                        try
+                        {
+                            count = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                        }
+                        finally
+                        {
+                            ReleaseMutex(memMutex);
+                        }
                         // A count of zero or less means no other process uses this equipment, so
                         // the full logoff may release the UID.
                         if (count <= 0) 
