@@ -185,6 +185,8 @@ namespace Lorvolin.Bus.Tests.Nd300
                 byte[] body = File.ReadAllBytes(Directory.GetFiles(folder, "*.n3r", SearchOption.AllDirectories).Single());
                 Assert.StartsWith("N3R ND300 REC0300001 ch1", Encoding.ASCII.GetString(body, 0, 30));
                 Assert.Equal(240 * 256, body.Length - Array.IndexOf(body, (byte)'\n') - 1);
+                // the same span asked again: the clip saved in the recorder's folder (MultiDownloadFolder 1) is found
+                Assert.Equal(1, download.CheckFileNameINFolder(names, folder, false));
             }
             finally
             {
