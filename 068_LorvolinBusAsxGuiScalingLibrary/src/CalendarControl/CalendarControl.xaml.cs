@@ -210,10 +210,10 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
                     // When no date is selected, the current date is returned.
                     selectionStart = this.MonthCalendar.SelectedDate.GetValueOrDefault(selectionStart).Date;
                 }
-                else
+                else if (this.MonthCalendar.SelectedDates.Count > 0)
                 {
                     // In range mode the first entry of SelectedDates is taken as the start; with
-                    // an empty selection the index throws.
+                    // an empty selection the current date is returned.
                     selectionStart = this.MonthCalendar.SelectedDates[0];
                 }
                 return selectionStart;
@@ -248,10 +248,10 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
                 {
                     selectionEnd = this.MonthCalendar.SelectedDate.GetValueOrDefault(selectionEnd).Date;
                 }
-                else
+                else if (this.MonthCalendar.SelectedDates.Count > 0)
                 {
                     // The last entry is taken as the end of the range; with no selected dates
-                    // Count - 1 is -1 and the index throws.
+                    // the current date is returned.
                     selectionEnd =
                         this.MonthCalendar.SelectedDates[this.MonthCalendar.SelectedDates.Count - 1];
                 }
