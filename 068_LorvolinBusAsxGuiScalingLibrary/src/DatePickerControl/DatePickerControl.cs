@@ -246,8 +246,8 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl
 		{
 			get
 			{
-				// Throws InvalidOperationException until a start date has been set.
-				return CalendarDatePicker.DisplayDateStart.Value.Date;
+				// Until a start date has been set, DateTime.MinValue is returned.
+				return (CalendarDatePicker.DisplayDateStart ?? DateTime.MinValue).Date;
 			}
 			set
 			{
@@ -261,8 +261,8 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl
 		{
 			get
 			{
-				// Throws InvalidOperationException until an end date has been set.
-				return CalendarDatePicker.DisplayDateEnd.Value.Date;
+				// Until an end date has been set, DateTime.MaxValue is returned.
+				return (CalendarDatePicker.DisplayDateEnd ?? DateTime.MaxValue).Date;
 			}
 			set
 			{
