@@ -137,6 +137,21 @@ namespace Lorvolin.Bus.Tests.Service
         }
 
         [Fact]
+        public void VIAlarmIsLoggedAtTheGmtOfItsReceipt()
+        {
+            // A VI recorder's alarm carries no time: it is stamped at receipt in the device's time
+            // zone (+09:00 here, the server's is another), so the log must hold the GMT of now.
+            RemoteObjectManager.Instance.RegisterRemoteObject("ASDBRemoteObject");
+            Exec("asdb.db", "update T_MCAMERA set ALLOC_ID = 7 where CAMERA_ID = 90121");
+            LorvolinAlarmReceiver receiver = new LorvolinAlarmReceiver("ASM300AlarmServices");
+            receiver.Initialize(new string[0]);
+
+            Assert.True(receiver.Receive(Encoding.ASCII.GetBytes("cmd=VMD, cameraID=7, macAddr=" + Mac)));
+            DateTime logged = Convert.ToDateTime(Assert.Single(Query("asloginfo.db", "select INC_DATETIME from T_TLOG_INFO where EQUIPMENT_ID = 9012"))[0]);
+            Assert.InRange(logged, DateTime.UtcNow.AddMinutes(-2), DateTime.UtcNow.AddMinutes(1));
+        }
+
+        [Fact]
         public void MessageWithABadExtendedPartIsRefused()
         {
             LorvolinAlarmReceiver receiver = new LorvolinAlarmReceiver("ASM300AlarmServices");
