@@ -285,6 +285,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// </summary>
         private void comboTerminalCommand_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // 入力内容エラーチェック（エラー時は選択を元に戻す）
+            if (this.comboTerminalCommand.GetInternalVal() != this.TerminalCommandNo && !this.CheckProperties())
+            {
+                this.comboTerminalCommand.SelectedIndexChanged -= new System.EventHandler(this.comboTerminalCommand_SelectedIndexChanged);
+                this.comboTerminalCommand.SetInternalVal(this.TerminalCommandNo);
+                this.comboTerminalCommand.SelectedIndexChanged += new System.EventHandler(this.comboTerminalCommand_SelectedIndexChanged);
+                return;
+            }
+
             //プロパティを保存
             this.SaveProperties(this.TerminalCommandNo);
 
