@@ -212,10 +212,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 		}
 
 		private void comboVideoloss_SelectedIndexChanged( object sender, EventArgs e ) {
+			// The rows of the input the user leaves are checked first; on an error the selection
+			// goes back to that input.
+			if(this.comboVideoloss.GetInternalVal() != this.VideolossNo && !this.CheckProperties()) {
+				this.comboVideoloss.SelectedIndexChanged -= new System.EventHandler( this.comboVideoloss_SelectedIndexChanged );
+				this.comboVideoloss.SetInternalVal( this.VideolossNo );
+				this.comboVideoloss.SelectedIndexChanged += new System.EventHandler( this.comboVideoloss_SelectedIndexChanged );
+				return;
+			}
 			// Store the rows on screen under the old input number before switching. Swapping the
-			// order would write the previous input's values onto the newly chosen one. Edits made
-			// to an input the user leaves are therefore kept in the working copy even though they
-			// were never checked.
+			// order would write the previous input's values onto the newly chosen one.
 			this.SaveProperties( this.VideolossNo );
 			// From here on VideolossNo names the newly selected input, and the controls are
 			// reloaded from the copy.
