@@ -18,7 +18,8 @@ namespace Lorvolin.Bus.Tests.PropEditor
     /// their texts; the event common, terminal and site pages' lists), and closing the editor with "Yes" writes them into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
     /// program takes the 1280x720 size (2) in its program list, which sets the maximum rate from the
     /// video system, and closing writes it; a page refuses host authentication with no host; the host address check (the host form's) takes 192.168.0.10 and 192.168.*.*, refuses octet 256; the ND400 basic page's
-    /// choices carry their own texts.
+    /// choices carry their own texts; a video loss preset stays with its record camera, a host delete
+    /// removes the selected host, and the ND400 host form checks every host for a duplicate.
     /// </summary>
     public class Hd600EditorTests : IDisposable
     {
@@ -277,6 +278,82 @@ namespace Lorvolin.Bus.Tests.PropEditor
             int kind = (int)RecProperties.PropRecKind.UsrHostIpAdr;
             Assert.Equal(new[] { 0, 0 }, new[] { MainApp.PropRec.CheckValue(kind, "192.168.0.10"), MainApp.PropRec.CheckValue(kind, "192.168.*.*") });
             Assert.NotEqual(0, MainApp.PropRec.CheckValue(kind, "192.168.0.256"));
+        }
+
+        /// <summary>A video loss row recording camera 3 keeps its preset when the page is saved.</summary>
+        [Fact]
+        public void VideoLossPresetStaysWithTheRecordCamera()
+        {
+            RecPropertiesHd600v22x props = new RecPropertiesHd600v22x();
+            props.InitFuncs(false);
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.EveVideoCamCh, 0, 3));
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.EveVideoCamPresetDisp, 0, 2, "5"));
+            string file = Path.Combine(m_dir, "hd600.bin");
+            Assert.True(new DataFileCtrlHd600v22x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD600v22x", file }, false));
+
+            Assert.True(ShowPage<Hd600.PageRecEveVideoLoss>().SaveProperties());
+            string preset = null;
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveVideoCamPresetDisp, 0, 2, ref preset);
+            Assert.Equal("5", preset);
+        }
+
+        /// <summary>Hosts in slots 1 and 3 (slot 2 free): deleting the second row deletes slot 3's host.</summary>
+        [Fact]
+        public void Hd600HostDeleteRemovesTheSelectedHost()
+        {
+            RecPropertiesHd600v22x props = new RecPropertiesHd600v22x();
+            props.InitFuncs(false);
+            foreach (int slot in new[] { 0, 2 })
+            {
+                Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, slot, "192.168.0." + (10 + slot)));
+                Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrHostRegFlg, slot, true));
+            }
+            string file = Path.Combine(m_dir, "hd600.bin");
+            Assert.True(new DataFileCtrlHd600v22x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD600v22x", file }, false));
+
+            Hd600.PageRecUsrHost page = ShowPage<Hd600.PageRecUsrHost>();
+            ListView hosts = Find<ListView>(page, "lstVwSetHost");
+            Assert.Equal(2, hosts.Items.Count);
+            hosts.Items[1].Selected = true;
+            Timer yes = Answer(DialogResult.Yes);
+            Find<Button>(page, "btnDel").PerformClick();
+            yes.Stop();
+
+            Assert.Equal(new[] { "192.168.0.10" }, hosts.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+        }
+
+        /// <summary>ND400 (32 hosts, 64 cameras): the host form refuses the address of host 21 and takes a new one.</summary>
+        [Fact]
+        public void Nd400HostFormChecksEveryHostForADuplicate()
+        {
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, 20, "192.168.0.20"));
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrHostRegFlg, 20, true));
+            Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, 0, 1)); // the new host's monitor (0 is no choice)
+            string file = Path.Combine(m_dir, "nd4.bin");
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "Nd4V55x", file }, false));
+
+            using (UsrHostForm form = new UsrHostForm { HostIndex = 0 })
+            {
+                form.Show();
+                Application.DoEvents();
+                DialogResult[] results = new DialogResult[2];
+                for (int n = 0; n < 2; n++)
+                {
+                    string[] octets = { "192", "168", "0", (20 + n).ToString() };
+                    for (int i = 0; i < 4; i++) Find<TextBox>(form, "txtHostAdr" + (i + 1)).Text = octets[i];
+                    form.DialogResult = DialogResult.None;
+                    Timer ok = Answer(DialogResult.OK, form);
+                    Find<Button>(form, "btnSave").PerformClick();
+                    ok.Stop();
+                    results[n] = form.DialogResult;
+                }
+                Assert.Equal(new[] { DialogResult.None, DialogResult.OK }, results);
+            }
         }
 
         [Fact]
