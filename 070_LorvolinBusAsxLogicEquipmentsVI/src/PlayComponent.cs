@@ -1249,9 +1249,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         {
             int uid = 0;
             LogOnResult ret = LogOnResult.Abort;
+            bool locked = false;
             try
             {
-                WaitMutex(memMutex, -1);
+                locked = WaitMutex(memMutex, -1);
 
                 // UID確認
                 uid = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
@@ -1271,10 +1272,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                 
                 SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, _equipment.UID);
 
+                locked = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
+                if (locked)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("VI", APLog.LogLevel.Notice, "PlayComponent.RecorderLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }
