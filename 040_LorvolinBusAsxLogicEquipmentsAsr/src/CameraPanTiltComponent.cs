@@ -213,12 +213,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             // (26,16) becomes x=10, y=0.
             int x = coordinatesX - 16;
             int y = coordinatesY - 16;
-            // Atan2 returns -180..180 degrees, and adding 180 moves the result into 0..360. The
-            // angle 0 is measured toward -x, so (x=10,y=0) gives 180 and falls in the 158..202
-            // band. The bands are each 45 degrees wide and centred every 45 degrees. Truncating to
-            // an integer puts band edges such as 22 or 68 on the inclusive side of the straight
-            // directions.
-            pt = (int)(Math.Atan2(y, x) * (180 / Math.PI) + 180);
+            // Atan2 returns -180..180 degrees, and adding 360 modulo 360 moves the result into
+            // 0..360. The angle 0 is measured toward +x, so (x=10,y=0) gives 0 and falls in the
+            // Right band. The bands are each 45 degrees wide and centred every 45 degrees.
+            // Truncating to an integer puts band edges such as 22 or 68 on the inclusive side of
+            // the straight directions.
+            pt = (int)((Math.Atan2(y, x) * (180 / Math.PI) + 360) % 360);
             if (pt <= 22 || pt >= 338)
             {
                 // Angles at or below 22 and at or above 338 wrap around the 0/360 seam, so they
