@@ -60,9 +60,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 // The password is decoded from its secure form only at the point it is handed to
                 // the event API.
                 evAPI.Password = SecureStringConverter.Decode(connection.Password);
-                // If Open does not return 0 nothing is read and an empty list is still reported as
-                // Success, so callers cannot tell a failed connection from a recorder with no
-                // cameras.
+                // If Open does not return 0 nothing is read and the failed connection is reported.
                 if ( evAPI.Open() == 0 )
                 {
                     int numCam = 0;
@@ -213,6 +211,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                              );
                         }
                     }
+                }
+                else
+                {
+                    return new HdrInfoData(CatalogInfoCallCgiResult.IllegalResult, null, false);
                 }
 
                 // Only WebException is caught; any other exception from the event API propagates
