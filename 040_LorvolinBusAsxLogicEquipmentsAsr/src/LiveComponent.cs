@@ -170,11 +170,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             int EquipmentId = 0;
             LogOnResult result = 0;
             int imgCount = 0;
+            bool mutexHeld = false;
 
             try
             {
                 //ミューテックス獲得
-                WaitMutex(memMutex, -1);
+                mutexHeld = WaitMutex(memMutex, -1);
 
                 //UIDを設備IDから検索(ファイル名遷移なしのバージョン)
                 uid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
@@ -287,12 +288,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
                 SharedMemoryComponent.WriteMemoryMap(shareMemName, waitFlg, WaitPos, waitFlg.Length);
 
-                // The mutex is released only on the normal path. When an exception is thrown
-                // above, it stays held, and the next caller's WaitMutex(-1) blocks.
+                // When an exception is thrown above, the mutex is released in the catch block.
+                mutexHeld = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
+                if (mutexHeld)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("Asr500", APLog.LogLevel.DEBUG, "LiveComponent.RecorderLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }

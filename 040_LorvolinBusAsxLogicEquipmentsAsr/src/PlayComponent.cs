@@ -1086,12 +1086,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             // 共有メモリーから機器IDを検索（他画面、他機器のプロセスによって、ログオン済かどうかを判断するため）
             long findEquipIDProcess = 0;
             LogOnResult logonRet = default(LogOnResult);
+            bool locked = false;
 
             try
             {
                 // The search and the registration that follows run under one lock. Two viewer
                 // processes therefore cannot both find the equipment unregistered and both log on.
-                WaitMutex(memMutex, Timeout.Infinite);
+                locked = WaitMutex(memMutex, Timeout.Infinite);
                 findEquipIDProcess = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
                 // A result of zero or less means no other process or area has this equipment ID
                 // registered. A fresh logon is made with the UID reset to 0. Otherwise the UID
@@ -1108,10 +1109,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 }
                 //ログオン結果成功時もしくは、ログオン済のステータスの場合は、共有メモリーに登録し返却する。
                 SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, _equipment.UID);
+                locked = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
+                if (locked)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("Asr500", APLog.LogLevel.TRACE, "PlayComponent.RecorderLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }
