@@ -247,6 +247,50 @@ namespace Lorvolin.Bus.Tests.VI
             Assert.Equal(HealthCheckStatus.Complete, health.ExecuteHealthCheck(1));
         }
 
+        /// <summary>
+        /// A search started from the completion of the one before it (as a list refreshed on completion)
+        /// runs and completes too.
+        /// </summary>
+        [Fact]
+        public void VISearchStartedOnCompletionRuns()
+        {
+            ISearch search = new SearchComponent(EquipmentManager.Instance.Equipments[m_fx.RecorderId]);
+            SearchTargetEquipmentInfo target = new SearchTargetEquipmentInfo();
+            target.EquipmentId = m_fx.RecorderId;
+            target.TargetCameraIdList.Add(EquipmentManager.GetChildCameraKeyCollection(m_fx.RecorderId).First().CameraId);
+            SearchCondition condition = new SearchCondition();
+            condition.StartTime = new AsDateTime(VIFixture.Day);
+            condition.EndTime = new AsDateTime(VIFixture.Day.AddDays(1).AddSeconds(-1));
+            condition.ScheduleSearch = SearchEventExistence.On;
+            int completions = 0;
+            ManualResetEvent second = new ManualResetEvent(false);
+            search.SearchComplete += (s, e) =>
+            {
+                if (Interlocked.Increment(ref completions) == 1) { search.Execute(target, condition); } else { second.Set(); }
+            };
+            search.Execute(target, condition);
+            Assert.True(second.WaitOne(30000), "the search started on completion did not run");
+        }
+
+        /// <summary>
+        /// The live view's stick (x and y around the centre 16, right and down larger) pushed right pans the
+        /// server's camera right.
+        /// </summary>
+        [Fact]
+        public void VIStickPushedRightPansTheCameraRight()
+        {
+            lock (m_fx.Server.PtzLog) { m_fx.Server.PtzLog.Clear(); }
+            ICameraPanTilt panTilt = (ICameraPanTilt)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "CameraPanTilt").Command;
+            panTilt.Start(1, 32, 16, 0);
+            panTilt.End(1);
+            string[] seen = new string[0];
+            for (Stopwatch wait = Stopwatch.StartNew(); seen.Length < 2 && wait.ElapsedMilliseconds < 30000; Thread.Sleep(100))
+            {
+                lock (m_fx.Server.PtzLog) { seen = m_fx.Server.PtzLog.Distinct().OrderBy(a => a, StringComparer.Ordinal).ToArray(); }
+            }
+            Assert.Equal(new[] { VIFixture.ServerCamera + ":cmdPanRight", VIFixture.ServerCamera + ":cmdPanRightStop" }, seen);
+        }
+
         /// <summary>A wrong password is refused: the log-on fails without a UID.</summary>
         [Fact]
         public void VILogOnWithAWrongPasswordFails()
@@ -255,6 +299,16 @@ namespace Lorvolin.Bus.Tests.VI
 
             Assert.Equal(LogOnResult.UIDNG, refused.RecorderLogOn(LogOnCondition.Normal));
             Assert.True(string.IsNullOrEmpty(refused.Uid));
+        }
+
+        /// <summary>A video server that refuses the log-on is reported by CatalogInfo as not connected, not as one without cameras.</summary>
+        [Fact]
+        public void VICatalogInfoWithAWrongPasswordIsAConnectError()
+        {
+            ICatalogInfo catalog = (ICatalogInfo)EquipmentManager.Instance.GetEquipmentType("VI", "1.00").NewTypeCommand("CatalogInfo");
+            HttpConnection connection = new HttpConnection(VIFixture.Ip, m_fx.Server.Port, null, 0, false, "admin",
+                SecureStringConverter.Encode("not-" + VIFixture.Password), false, HttpConnection.AuthenticationType.None);
+            Assert.Equal(CatalogInfoCallCgiResult.ConnectError, catalog.GetHdrInfo(connection, "VI", "VI", "VI", null, "", false, "").Result);
         }
 
         /// <summary>
