@@ -142,6 +142,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             try
             {
                 WaitMutex(memMutex);
+                try
+                {
 
                 // Another area (of any process) of the same equipment that already holds a UID
                 // above zero lends it; a UID of 0 or less counts as not logged on.
@@ -168,8 +170,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 {
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNoToShareMemAreaNo(MemAreaNo, (int)activeX.Tag), _equipment.UID);
                 }
-
-                ReleaseMutex(memMutex);
+                }
+                finally
+                {
+                    ReleaseMutex(memMutex);
+                }
             }
             #region Catch
 
@@ -222,9 +227,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     // UIDクリアのみの処理
                     //-----------------
                     WaitMutex(memMutex);
+                    long procUid;
+                    try
+                    {
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, 0);
-                    long procUid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
-                    ReleaseMutex(memMutex);
+                    procUid = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                    }
+                    finally
+                    {
+                        ReleaseMutex(memMutex);
+                    }
 
                     //カメラログオフ実処理
                     if (procUid <= 0)
@@ -242,6 +254,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     // 共有メモリOFFのみの処理
                     //-----------------
                     WaitMutex(memMutex);
+                    try
+                    {
 
                     // The area is cleared only while at least one other area still holds a UID. With
                     // one holder or none, it is left as it is on this path. No recorder logoff is
@@ -250,8 +264,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     {
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, 0);
                     }
-
-                    ReleaseMutex(memMutex);
+                    }
+                    finally
+                    {
+                        ReleaseMutex(memMutex);
+                    }
                 }
             }
             #region Catch
