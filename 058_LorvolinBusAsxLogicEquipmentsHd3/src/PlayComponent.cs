@@ -1929,6 +1929,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 //後からでてきた方がログオンしなおしてしまっていた。
                 //Mutexを排他することで、ログオン状況をチェックするのを排他にした。
                 WaitMutex(memMutex);
+                try
+                {
 
                 // Another area of the same recorder that holds a UID above zero lends it; a UID
                 // of 0 or less means the area holds no login.
@@ -1966,7 +1968,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
                 // The mutex is released only after all three fields of the slot are written, so
                 // other applications never see a slot that is half updated.
-                ReleaseMutex(memMutex);
+                }
+                finally
+                {
+                    ReleaseMutex(memMutex);
+                }
 
             }
             catch (Exception ex)
@@ -2001,6 +2007,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     case NetworkErrorStatus.GOTODATE_RETRY_ERROR:
 
                         WaitMutex(memMutex);
+                        try
+                        {
 
                         //他のエリアでも同じ機器のUIDを使用している場合、自エリアのみ初期化する
                         if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId) > 1)
@@ -2010,7 +2018,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
                         // With a single matching slot (loopCount ≤ 1), nothing is written in the
                         // error branch, and the slot keeps its UID.
-                        ReleaseMutex(memMutex);
+                        }
+                        finally
+                        {
+                            ReleaseMutex(memMutex);
+                        }
                         break;
 
                     default:
@@ -2020,12 +2032,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         // scan would always find this application's own UID and the login would
                         // never be released.
                         WaitMutex(memMutex);
+                        long existReg;
+                        try
+                        {
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId, areaNo, 0);
-                        long existReg = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId);
+                        existReg = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId);
 
                         // The mutex is released before the network logoff, so other applications
                         // are not blocked while the recorder answers.
-                        ReleaseMutex(memMutex);
+                        }
+                        finally
+                        {
+                            ReleaseMutex(memMutex);
+                        }
 
                         //他に使用しているエリアが無い場合、ログオフする
                         if (existReg <= 0)
