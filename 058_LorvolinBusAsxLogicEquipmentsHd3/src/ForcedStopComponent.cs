@@ -73,13 +73,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 {
                     // 共有メモリの排他Mutex取得
                     WaitMutex(memMutex);
+                    long dataUseEqId;
+                    try
+                    {
 
                     //　エリアNo.が解放機器が使ったエリアの「ログオフ許可」を「0」にしてから、同じ機器の他のエリアを探す。
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, this._equipment.EquipmentId, areaNo, 0);
-                    long dataUseEqId = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, this._equipment.EquipmentId);
-
-                    // 共有メモリの排他Mutex解放
-                    ReleaseMutex(memMutex);
+                    dataUseEqId = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, this._equipment.EquipmentId);
+                    }
+                    finally
+                    {
+                        // 共有メモリの排他Mutex解放
+                        ReleaseMutex(memMutex);
+                    }
 
                     // When another slot still holds a logoff permission for this equipment, only
                     // status polling stops and the UID is kept. Otherwise a full logoff releases
@@ -97,15 +103,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 {
                     // 共有メモリの排他Mutex取得
                     WaitMutex(memMutex);
+                    try
+                    {
 
                     // 「該当機器の数」が「２」以上の場合、解放機器が使ったエリアの「ログオフ許可」を「0」にする。
                     if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemPtr, this._equipment.EquipmentId) > 1)
                     {
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, this._equipment.EquipmentId, areaNo, 0);
                     }
-
-                    // 共有メモリの排他Mutex解放
-                    ReleaseMutex(memMutex);
+                    }
+                    finally
+                    {
+                        // 共有メモリの排他Mutex解放
+                        ReleaseMutex(memMutex);
+                    }
                 }
             }
             catch (Exception ex)
