@@ -303,8 +303,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
         /// <returns>内部エラー(-1)　存在しない(0)　存在する(1)</returns>
         public int CheckFileNameINFolder(Collection<string> downloadFileNameList, string path, bool sdCheck)
         {
-            // Returns 1 as soon as any listed name already exists directly in path, 0 if none do,
-            // and -1 if the folder cannot be listed. Subfolders are not searched.
+            // Returns 1 as soon as any listed name already exists where StartDownloadFiles saves it
+            // (directly in path, or in its subfolder with MultiDownloadFolder), 0 if none do,
+            // and -1 if the folder cannot be listed.
             APLog.Print("Nd400",  APLog.LogLevel.DEBUG, "DownLoadComponent.CheckFileNameinFolder()");
 
             if (downloadFileNameList == null || string.IsNullOrEmpty(path))
@@ -317,6 +318,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 string[] filePath = Directory.GetFiles(path);
                 foreach (string name in downloadFileNameList)
                 {
+                    if (ConstantManager.Instance.GetAsInt("MultiDownloadFolder") != 0)
+                    {
+                        // Saved under path/<host part>/ without the host part, as StartDownloadFiles saves it.
+                        int underLine = name.LastIndexOf("_");
+                        if (underLine > 0) underLine = name.LastIndexOf("_", underLine - 1);
+                        if (underLine > 0) underLine = name.LastIndexOf("_", underLine - 1);
+                        string folderName = (underLine > 0) ? name.Substring(0, underLine) : this._equipment.HostName;
+                        string _name = (underLine > 0) ? name.Substring(underLine + 1) : name;
+                        if (sdCheck)
+                        {
+                            _name = _name.Insert(_name.LastIndexOf("."), FilteringSD);
+                        }
+                        if (File.Exists(path + "/" + folderName + "/" + _name))
+                        {
+                            return 1;
+                        }
+                        continue;
+                    }
                     foreach (string compName in filePath)
                     {
                         String compareName = name;
