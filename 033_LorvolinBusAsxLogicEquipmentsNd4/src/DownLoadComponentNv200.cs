@@ -531,8 +531,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
             // If the parameters are null, throw an exception
             if (downloadFileNameList == null || string.IsNullOrEmpty(path))
             {
-                // Only the top level of path is listed, so files in the per-recorder subfolders
-                // are not found here. sdCheck plays no part in the result.
+                // With MultiDownloadFolder the per-recorder subfolder is looked in, as
+                // StartDownloadFiles saves there. sdCheck plays no part in the result.
                 throw new ArgumentNullException("CheckFileNameINFolder ParameterErr");
             }
 
@@ -546,6 +546,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // half-finished downloads do not count as existing.
                 foreach (string name in downloadFileNameList)
                 {
+                    if (ConstantManager.Instance.GetAsInt("MultiDownloadFolder") != 0)
+                    {
+                        // Saved under path/<host part>/ without the host part, as StartDownloadFiles saves it.
+                        int secondIndexOf = name.LastIndexOf("_");
+                        if (secondIndexOf > 0) secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
+                        if (secondIndexOf > 0) secondIndexOf = name.LastIndexOf("_", secondIndexOf - 1);
+                        string subFolder = (secondIndexOf > 0) ? name.Substring(0, secondIndexOf) : _equipment.HostName;
+                        string strDownloadFileName = (secondIndexOf > 0) ? name.Substring(secondIndexOf + 1) : name;
+                        if (File.Exists(path + "/" + subFolder + "/" + strDownloadFileName))
+                        {
+                            return 1;
+                        }
+                        continue;
+                    }
                     foreach (string strFileName in Files)
                     {
                         string chkName = name;
