@@ -318,6 +318,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
             try {
                 var files = Directory.GetFiles(path);
                 foreach (string infoFile in downloadFileNameList) {
+                    if (ConstantManager.Instance.GetAsInt("MultiDownloadFolder") != 0) {
+                        // Saved under path/<host prefix>/ with the short name, as StartDownloadFiles saves it.
+                        int idx = infoFile.LastIndexOf("_");
+                        if (idx > 0) idx = infoFile.LastIndexOf("_", idx - 1);
+                        if (idx > 0) idx = infoFile.LastIndexOf("_", idx - 1);
+                        string subfolder = (idx > 0) ? infoFile.Substring(0, idx) : _equipment.HostName;
+                        string fileName = (idx > 0) ? infoFile.Substring(idx + 1) : infoFile;
+                        if (File.Exists(path + "/" + subfolder + "/" + fileName)) {
+                            return 1;
+                        }
+                        continue;
+                    }
                     foreach (string file in files) {
                         if (Path.GetFileName(file)
                             .Equals(infoFile)) {
