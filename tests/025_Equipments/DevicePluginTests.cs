@@ -237,6 +237,8 @@ namespace Lorvolin.Bus.Tests.Equipments
             byte[] body = File.ReadAllBytes(clip);
             Assert.StartsWith("N3R ND400 REC0250001 ch1", Encoding.ASCII.GetString(body, 0, 30));
             Assert.Equal(240 * 256, body.Length - Array.IndexOf(body, (byte)'\n') - 1);
+            // the clip sits in the recorder's subfolder (MultiDownloadFolder), where the existence check looks too
+            Assert.Equal(1, download.CheckFileNameINFolder(names, folder, false));
 
             // snapshot of channel 2 (a per-catalogue command)
             ICameraImage image = (ICameraImage)EquipmentManager.Instance.GetEquipmentType("ND400", "2.00").NewTypeCommand("CameraImage");
