@@ -945,12 +945,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             while (loop < targetEndIndex)
             {
-                // A row with no address, no user or no password is skipped entirely. None of its
-                // other fields are checked, including pairing.
-                if (this.m_FormItemInfos[formLoop].TxtAddr.Text == "" || 
-                    this.m_FormItemInfos[formLoop].TxtUser.Text == "" ||
-                    this.m_FormItemInfos[formLoop].TxtPass.Text == ""
-                    )
+                // A row with no address is skipped entirely. None of its other fields are checked,
+                // including pairing.
+                if (this.m_FormItemInfos[formLoop].TxtAddr.Text == "")
                 {
                     loop++;
                     formLoop++;
