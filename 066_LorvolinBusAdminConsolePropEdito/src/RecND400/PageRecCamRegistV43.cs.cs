@@ -343,8 +343,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
 			ListView temp = (ListView)sender;
 
-			// Edit is enabled only with exactly one row selected; MultiSelect is off, so this is
-			// on or off with the selection.
+			// Edit is enabled only with exactly one row selected, or while the list is empty;
+			// MultiSelect is off, so this is on or off with the selection.
 			if (1 == temp.SelectedItems.Count)
 			{
 				btnEdit.Enabled = true;
@@ -468,6 +468,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
             // Shows shown-cameras over slots, e.g. 3 registered of 64 slots gives "3 / 64".
             labelListNum.Text = string.Format("{0:d} / {1:d}", lstVwSetCam.Items.Count, m_nMaxNWCamCnt);
+            if (0 == lstVwSetCam.Items.Count)
+            {
+                btnEdit.Enabled = true;
+            }
         }
 
 		/// <summary>
