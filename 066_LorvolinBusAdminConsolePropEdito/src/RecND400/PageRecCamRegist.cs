@@ -288,7 +288,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         }
 
         /// <summary>
-        /// Edit is enabled only while exactly one row is selected.
+        /// Edit is enabled only while exactly one row is selected, or while the list is empty.
         /// </summary>
         private void lstVwSetCam_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -391,6 +391,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // Shows listed cameras against total slots, for example "3 / 64".
             labelListNum.Text = string.Format(null, "{0:d} / {1:d}", lstVwSetCam.Items.Count, m_nMaxNWCamCnt);
+            if (0 == lstVwSetCam.Items.Count)
+            {
+                btnEdit.Enabled = true;
+            }
         }
         #endregion
 
