@@ -108,9 +108,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // The base page's settings are saved only after this page's value passes its check.
-            base.SaveProperties();
-
-            return true;
+            return base.SaveProperties();
         }
 
         /// <summary>
