@@ -135,6 +135,44 @@ namespace Lorvolin.Bus.Tests.PropEditor
                 EditCameraTitle<PageRecCamRegistV32, CamRegistFormV32>(() => new RecPropertiesNd4V32x(), new DataFileNd4V32x(), "Nd4V32x"));
         }
 
+        /// <summary>
+        /// Deleting the first of two users moves the second into its slot with its permission for
+        /// every camera, the 64th too (the list has only 33 rows).
+        /// </summary>
+        [Fact]
+        public void Nd400DeletingAUserMovesTheNextUsersPermissionsForEveryCamera()
+        {
+            RecProperties props = new RecPropertiesNd4V30x();
+            props.InitFuncs(false);
+            for (int user = 0; user < 2; user++)
+            {
+                Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrUserRegFlg, user, true));
+                Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrUserName, user, "user" + user));
+                Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrUserCamPart, user, 63, 1 - user));
+            }
+            string file = Path.Combine(m_dir, "nd4.bin");
+            Assert.True(new DataFileNd4V30x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "0", "en", "0", Asm, "Nd4V30x", file }, false));
+
+            PageRecUsrUser page = ShowPage<PageRecUsrUser>();
+            ((ListView)page.Controls.Find("lstVwSetUsr", true).Single()).Items[1].Selected = true;
+            // The delete question is answered Yes from its own modal loop.
+            Timer yes = OnDialog<Form>(f =>
+            {
+                Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes");
+                if (null != b) b.PerformClick();
+            });
+            ((Button)page.Controls.Find("btnDel", true).Single()).PerformClick();
+            yes.Stop();
+
+            string name = null;
+            int part = -1;
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrUserName, 0, ref name);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrUserCamPart, 0, 63, ref part);
+            Assert.Equal("user1", name);
+            Assert.Equal(0, part);
+        }
+
         [Fact]
         public void Hd700DayProgramListIsHd700s()
         {
