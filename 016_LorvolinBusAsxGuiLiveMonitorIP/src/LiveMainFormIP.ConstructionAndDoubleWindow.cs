@@ -604,45 +604,45 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             int PortEndNumber = 0;
             // Stays false unless this monitor's weighted split count is above 16. Only then is the
             // range divided further among the four processes.
-            bool flag = false;   // DLLへ渡さない場合も考慮して
+            bool dividesPortRange = false;   // DLLへ渡さない場合も考慮して
             switch (LiveMonitorIdx)
             {
                 case 0:
                     PortStartNumber = LiveStartPortNumber;
                     PortEndNumber = LiveEndPortNumber;
                     if (MonitorDivArea01 > 16)
-                        flag = true;
+                        dividesPortRange = true;
                     break;
                 case 1:
                     PortStartNumber = Live1StartPortNumber;
                     PortEndNumber = Live1EndPortNumber;
                     if (MonitorDivArea02 > 16)
-                        flag = true;
+                        dividesPortRange = true;
                     break;
                 case 2:
                     PortStartNumber = Live2StartPortNumber;
                     PortEndNumber = Live2EndPortNumber;
                     if (MonitorDivArea03 > 16)
-                        flag = true;
+                        dividesPortRange = true;
                     break;
                 case 3:
                     PortStartNumber = Live3StartPortNumber;
                     PortEndNumber = Live3EndPortNumber;
                     if (MonitorDivArea04 > 16)
-                        flag = true;
+                        dividesPortRange = true;
                     break;
                 default:
                     PortStartNumber = OpeStartPortNumber;
                     PortEndNumber = OpeEndPortNumber;
                     if (MonitorDivArea00 > 16)
-                        flag = true;
+                        dividesPortRange = true;
                     break;
             }
 
 
             // 自分自身のモニタの分割数が１６分割以上ならば、４等分する
             // FWも１６分割未満では対応しないようにしましたが、１６分割以上では対応するようにしたためです
-            if (flag)
+            if (dividesPortRange)
             {
                 // Each monitor of 16 or more splits shares its range among four processes, picked
                 // by the process index. For example, ports 10000 to 10398 give a quarter of 99,

@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private bool InitSameCameraInfoForSequenceSpeedup(ImageAreaUC.ImageInfo imageInfo, int areaNo)
         {
             APLog.Print("ImageAreaUC", APLog.LogLevel.Debug, "InitSameCameraInfoForSequenceSpeedup() area=" + areaNo.ToString("d"));
-            bool flag = false;
+            bool shownInAreaNo = false;
             for (int index = 0; index < this._area.Length; ++index)
             {
                 // Empty tiles have all three keys at 0. So when imageInfo is also all zero, every
@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 {
                     if (index == areaNo)
                     {
-                        flag = true;
+                        shownInAreaNo = true;
                     }
                     else
                     {
@@ -58,7 +58,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     }
                 }
             }
-            return flag;
+            return shownInAreaNo;
         }
         /// <summary>
         /// Resets the camera data of every tile. Video controls and info bars are left as they are,

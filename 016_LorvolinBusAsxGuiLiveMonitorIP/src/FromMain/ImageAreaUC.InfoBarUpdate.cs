@@ -56,7 +56,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             ImageInformationBar infoBar;      // 情報バーUC
             IVideoActiveX FullVideoUC;        // 全画面UC
             StatusInfoData list = new StatusInfoData();
-            bool flag = false;
+            bool selectedPaneFound = false;
             int cameraId = 0;
             bool firstRecInfo = true;
             bool checkFlag = false;
@@ -119,27 +119,27 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                     if (FullVideoUC.UserControl != null)
                                     {
                                         // Only the pane showing the selected area's equipment
-                                        // contributes to the recorder notice. flag and cameraId
+                                        // contributes to the recorder notice. selectedPaneFound and cameraId
                                         // record that such a pane was found.
                                         if (this.SelectAreaInfo.equipmentID == FullVideoUC.EquipmentId)
                                         {
-                                            flag = true;
+                                            selectedPaneFound = true;
                                             cameraId = FullVideoUC.EquipmentId;
                                             QueryCommandParameter qc = new QueryCommandParameter();
                                             qc.EquipmentId = _area[(int)pnlCtrl.Tag].imageInfo.equipmentID;
                                             CommandInfo ci = CommandManager.Instance.QueryCommand(COMMANDNAME_STATUS, qc);
                                             // Play and audio state are gathered only when the
                                             // Status query succeeds. Otherwise this pane adds
-                                            // nothing to the list, although flag is already set.
+                                            // nothing to the list, although selectedPaneFound is already set.
                                             if (ci.CommandStatus == CommandStatus.CMD_EXEC_SUCCEED)
                                             {
-                                                int num = ((IStatus)ci.Command).GetMaxCameraCount();
-                                                if ((list.AudioCameraChannel != null) && (num > list.AudioCameraChannel.Count))
+                                                int maxCameraCount = ((IStatus)ci.Command).GetMaxCameraCount();
+                                                if ((list.AudioCameraChannel != null) && (maxCameraCount > list.AudioCameraChannel.Count))
                                                 {
-                                                    // Channel keys are 1-based. With Count 0 and num 4
+                                                    // Channel keys are 1-based. With Count 0 and maxCameraCount 4
                                                     // this adds keys 1, 2, 3 and 4. Existing keys are
                                                     // kept.
-                                                    for (int i = list.AudioCameraChannel.Count + 1; i <= num; i++)
+                                                    for (int i = list.AudioCameraChannel.Count + 1; i <= maxCameraCount; i++)
                                                     {
                                                         list.AudioCameraChannel.Add(i, 0);
                                                         list.LiveAudioChannel.Add(i, 0);
@@ -500,7 +500,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                         // querying the recorder.
                                         if (this.SelectAreaInfo.equipmentID == FullVideoUC.EquipmentId)
                                         {
-                                            flag = true;
+                                            selectedPaneFound = true;
                                             cameraId = FullVideoUC.EquipmentId;
 
                                             list.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
@@ -688,15 +688,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                         ISDStatus status = (ISDStatus)ci2.Command;
 
                                         // SD状態テスト
-                                        bool flag1 = false;
+                                        bool sdRecording = false;
                                         bool error = false;
-                                        bool flag2 = false;
-                                        bool flag3 = false;
+                                        bool sdEnable = false;
+                                        bool stream2 = false;
 
                                         // 必要な情報をセットする
-                                        checkSD(FullVideoUC.EquipmentId, ref flag2, ref flag3);
+                                        checkSD(FullVideoUC.EquipmentId, ref sdEnable, ref stream2);
 
-                                        if (flag2 == true)
+                                        if (sdEnable == true)
                                         {
                                             // The values stored on the previous call are read
                                             // before the SetSDStatus calls below overwrite them.
@@ -704,20 +704,20 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                             // state with these earlier values.
                                             int sdStatus1 = status.GetSDStatus(1); // 前回1のデータが取得できているか
                                             int sdStatus2 = status.GetSDStatus(2); // 前回2のデータが取得できているか
-                                            if (flag3 == false)
+                                            if (stream2 == false)
                                             {
                                                 if (FullVideoUC.SDRecordingState1 == SD_REC_OTHER_ERROR)
                                                 {
-                                                    flag1 = false;
+                                                    sdRecording = false;
                                                     error = true;
                                                 }
                                                 else if (FullVideoUC.SDRecordingState1 == SD_REC_HEADER_INFO_ERROR)
                                                 {
-                                                    flag1 = false;
+                                                    sdRecording = false;
                                                 }
                                                 else if ((FullVideoUC.SDRecordingState1 & SD_REC_ON_STATE_FLAG) != 0x00)
                                                 {
-                                                    flag1 = true;
+                                                    sdRecording = true;
                                                 }
 
                                                 // 状態を保持
@@ -731,16 +731,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                             {
                                                 if ((FullVideoUC.SDRecordingState1 == SD_REC_OTHER_ERROR) || (FullVideoUC.SDRecordingState2 == SD_REC_OTHER_ERROR))
                                                 {
-                                                    flag1 = false;
+                                                    sdRecording = false;
                                                     error = true;
                                                 }
                                                 else if ((FullVideoUC.SDRecordingState1 == SD_REC_HEADER_INFO_ERROR) || (FullVideoUC.SDRecordingState2 == SD_REC_HEADER_INFO_ERROR))
                                                 {
-                                                    flag1 = false;
+                                                    sdRecording = false;
                                                 }
                                                 else if (((FullVideoUC.SDRecordingState1 & SD_REC_ON_STATE_FLAG) != 0x00) || ((FullVideoUC.SDRecordingState2 & SD_REC_ON_STATE_FLAG) != 0x00))
                                                 {
-                                                    flag1 = true;
+                                                    sdRecording = true;
                                                 }
 
                                                 // 状態を保持
@@ -753,7 +753,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                             {
                                                 bool isError = false;
 
-                                                if (flag3 == false)
+                                                if (stream2 == false)
                                                 {
                                                     if (sdStatus1 == SD_REC_OTHER_ERROR)
                                                     {
@@ -793,7 +793,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                     SDStreamError(eventData);
                                                 }
                                             }
-                                            else if (flag1 == true)
+                                            else if (sdRecording == true)
                                             {
                                                 // SD録画中はLIVEアイコンでもRECONを表示する（一部レコーダは変換のエラーであったりするため。）
                                                 infoBar.IconImage = ImageInformationBar.IconImageType.RecOn;
@@ -826,7 +826,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             // The notice is sent once, after all panes. It carries the list accumulated during the
             // loop and the equipment id of the last pane that matched the selection.
-            if (flag)
+            if (selectedPaneFound)
             {
                 QueryCommandParameter qc3 = new QueryCommandParameter();
                 qc3.EquipmentId = cameraId;

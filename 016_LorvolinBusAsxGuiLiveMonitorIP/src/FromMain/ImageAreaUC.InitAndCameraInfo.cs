@@ -128,14 +128,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     if (this._playBackTime != null)
                     {
                         // master Iniファイルからアプリを起動し、Streamタイプ変更したときのバグ対応
-                        bool flag = false;
+                        bool playStream2 = false;
                         // The third argument of GoToPlay is true only in a multi-tile layout with
                         // PlayStreamMode 1. A single tile, or any other stream mode, passes false.
                         if (this.AreaMode != AreaModeType.OneMode && SettingData.Instance.PlayStreamMode == 1) 
                         {
-                            flag = true;
+                            playStream2 = true;
                         }
-                        this.GoToPlay(this._playBackTime, SdSearchStatus.None, flag);
+                        this.GoToPlay(this._playBackTime, SdSearchStatus.None, playStream2);
                     }
                     else
                     {
