@@ -1183,11 +1183,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     }
 
                     // AutoTrackingStart要求
-                    bool flg = uiaImageArea.OperatesCameraAutoStart(childNo);
 
                     // A true result means the request was refused. The error box is shown from a
                     // timer after 100 ms, so it opens outside this message handler.
-                    if (!flg)
+                    if (!uiaImageArea.OperatesCameraAutoStart(childNo))
                     {
                         break;
                     }
@@ -1219,10 +1218,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     }
 
                     // オートプリセット要求
-                    bool flg2 = uiaImageArea.OperatesCameraAutoPresetSequence(childNo);
                     // The result works the same way as auto start: true means refused, and the
                     // message is shown through the timer.
-                    if (!flg2)
+                    if (!uiaImageArea.OperatesCameraAutoPresetSequence(childNo))
                     {
                         break;
                     }
