@@ -844,8 +844,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             // The select frame is drawn only when the selected area lies in this
                             // window. Otherwise the frame is marked through AroundFrameInfoSet,
                             // and when that returns -1 the surrounding frame is cleared.
-                            int tmp = FullAreaNoToChildLayoutNo(modeType, selectImageNo);
-                            if (tmp >= 0)
+                            int selectChildNo = FullAreaNoToChildLayoutNo(modeType, selectImageNo);
+                            if (selectChildNo >= 0)
                             {
                                 // 開始依頼のフォーカスは常につける
                                 m_focusProc = true;
@@ -856,7 +856,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     // rebuilt and will repaint anyway.
                                     uiaImageArea.SelectFrame_NoRefresh = true;
                                     uiaImageArea.SetAroundFrame(-1, -1, 0, false, 0);
-                                    APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.WndProc.WMP_IMAGE_INFO_SET(selectframe=true), child=" + tmp);
+                                    APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.WndProc.WMP_IMAGE_INFO_SET(selectframe=true), child=" + selectChildNo);
                                 }
                                 else
                                 {
@@ -872,7 +872,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 {
                                     uiaImageArea.SetAroundFrame(-1, -1, 0, false, 0);
                                 }
-                                APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.WndProc.WMP_IMAGE_INFO_SET(selectframe=false), child=" + tmp);
+                                APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.WndProc.WMP_IMAGE_INFO_SET(selectframe=false), child=" + selectChildNo);
                             }
                         }
                         else
