@@ -723,7 +723,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             // 1600) = 14, so viewWidth becomes 46 and posX grows by 7.
                             viewCenter = (int)((double)viewWidth * (double)(ctrlVideo.ViewWidth - ctrlVideo.ViewHeight) / ctrlVideo.ViewWidth);
                             viewWidth += viewCenter;
-                            posX += (int)(viewCenter / 2);
+                            posX += viewCenter / 2;
                         }
                         else
                         {
@@ -731,7 +731,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             // so a square view uses the plain 32-by-32 grid.
                             viewCenter = (int)((double)viewHeight * (double)(ctrlVideo.ViewHeight - ctrlVideo.ViewWidth) / ctrlVideo.ViewHeight);
                             viewHeight += viewCenter;
-                            posY += (int)(viewCenter / 2);
+                            posY += viewCenter / 2;
                         }
 
                         // With the 1600×900 example, X = 0 gives 39 / 46 ≈ 0.848 and X = 32 gives
