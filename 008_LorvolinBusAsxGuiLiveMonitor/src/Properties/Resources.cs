@@ -3,8 +3,8 @@ using System.Drawing;
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitor.Properties
 {
     /// <summary>
-    /// Images of the live monitor's information bar. The images are not in the first commit: each
-    /// is a blank placeholder of the picture box's size.
+    /// Images of the live monitor's information bar. Each image is a blank placeholder
+    /// of the picture box's size.
     /// </summary>
     internal static class Resources
     {
