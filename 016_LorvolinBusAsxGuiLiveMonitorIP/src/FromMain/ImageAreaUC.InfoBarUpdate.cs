@@ -147,14 +147,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                 }
 
                                                 // ALL時には常にマルチ画面情報を取得
-                                                int test = 0;
+                                                int panePlayStatus = 0;
                                                 if (FullVideoUC.GetType() == typeof(VIVideo))
                                                 {
-                                                    test = ((VIVideo)FullVideoUC).PlayStatus;
+                                                    panePlayStatus = ((VIVideo)FullVideoUC).PlayStatus;
                                                 }
                                                 else
                                                 {
-                                                    test = ((EvVideo)FullVideoUC).PlayStatus;
+                                                    panePlayStatus = ((EvVideo)FullVideoUC).PlayStatus;
                                                 }
                                                 // Play state is reported when the current mode is
                                                 // live. In ALL mode it is reported only when this
@@ -163,10 +163,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                 // buffering flag is set.
                                                 if ((list.PlayMode == (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE)
                                                     || ((list.PlayMode == (int)ASDBEnum.PlayMode.PLAY_MODE_ALL)
-                                                         && ((test == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAY)
-                                                             || (test == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAYNA_LEFT)
-                                                             || (test == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAYNA_RIGHT)
-                                                             || (test == (int)ASDBEnum.PlayMode.PLAY_MODE_STOP_POSITION))))
+                                                         && ((panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAY)
+                                                             || (panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAYNA_LEFT)
+                                                             || (panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAYNA_RIGHT)
+                                                             || (panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_STOP_POSITION))))
                                                 {
                                                     // アラームから移動
                                                     if (_playState == PlayStateType.PLAY_STATE_LIVE)
@@ -253,14 +253,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                         // LIVE以外はLIVE以外の状態からは設定しない
                                                         if (FullVideoUC.GetType() == typeof(VIVideo))
                                                         {
-                                                            test = ((VIVideo)FullVideoUC).PlayStatus;
+                                                            panePlayStatus = ((VIVideo)FullVideoUC).PlayStatus;
                                                         }
                                                         else
                                                         {
-                                                            test = ((EvVideo)FullVideoUC).PlayStatus;
+                                                            panePlayStatus = ((EvVideo)FullVideoUC).PlayStatus;
                                                         }
 
-                                                        if (test == (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE)
+                                                        if (panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE)
                                                         {
                                                             list.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
                                                             list.PlaySpeed = (int)ASDBEnum.Speed.PLAY_SPEED_NORMAL;
