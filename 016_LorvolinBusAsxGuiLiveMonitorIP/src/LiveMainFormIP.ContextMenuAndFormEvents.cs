@@ -957,7 +957,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             // Group and sequence check marks are cleared first, so only the clicked group stays
             // checked.
-            ClearsCheckingOfGroupMnue();
+            ClearsCheckingOfGroupMenu();
 
             ClearsCheckingOfGroupSequence();
 

@@ -89,7 +89,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// <summary>
         /// グループメニューの全チェックを解除
         /// </summary>
-        private void ClearsCheckingOfGroupMnue()
+        private void ClearsCheckingOfGroupMenu()
         {
             APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.ClearsCheckingOfGroupMnue()");
 

@@ -560,7 +560,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     else
                     {
                         DisplayPartialStatusBar(false);
-                        uiaImageArea.GetCameraPlaySatus(uiaImageArea.SelectPositon, out sPlayMode, out sPlaySpeed);
+                        uiaImageArea.GetCameraPlayStatus(uiaImageArea.SelectPositon, out sPlayMode, out sPlaySpeed);
                         switch (sPlayMode)
                         {
                             case 0:

@@ -306,7 +306,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                                 // Clears the group and sequence check marks so no stale selection
                                 // stays checked after all video is turned off.
-                                ClearsCheckingOfGroupMnue();
+                                ClearsCheckingOfGroupMenu();
 
                                 ClearsCheckingOfGroupSequence();
 
@@ -628,7 +628,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                                // Group and sequence checks are cleared first, so only the notified
                                // sequence remains checked.
-                               ClearsCheckingOfGroupMnue();
+                               ClearsCheckingOfGroupMenu();
 
                                ClearsCheckingOfGroupSequence();
 
@@ -733,7 +733,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 mnuSequenceStartStopToolStripMenuItem.Text = LocRM.GetString("LIV_MNU_SEQUENCESTOP");
                 mnuSequenceStartStopToolStripMenuItem.Enabled = false;
 
-                ClearsCheckingOfGroupMnue();
+                ClearsCheckingOfGroupMenu();
 
                 ClearsCheckingOfGroupSequence();
 

@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                         // Both menus' checks are cleared before the target is checked, so at most
                         // one group entry ends up checked.
-                        ClearsCheckingOfGroupMnue();    // 消音にチェックが付いている場合クリアする
+                        ClearsCheckingOfGroupMenu();    // 消音にチェックが付いている場合クリアする
                         ClearsCheckingOfGroupSequence(); // シーケンスにチェックが付いている場合クリアする
 
 
@@ -163,7 +163,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                         OperationLogWriter.Write("OPE_LOG_LIVE_CHANGE_SEQUENCE", 0, 0, OPELOG_FORM_LIVE);
 
-                        ClearsCheckingOfGroupMnue();    // 消音にチェックが付いている場合クリアする
+                        ClearsCheckingOfGroupMenu();    // 消音にチェックが付いている場合クリアする
                         ClearsCheckingOfGroupSequence(); // シーケンスにチェックが付いている場合クリアする
 
                         SequenceListMenuItem mnuItem = null;

@@ -580,7 +580,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     }
                 } else {
                     int x, y;
-                    ChageCameraTextPositionType(_cameraTextPosition, out x, out y);
+                    ChangeCameraTextPositionType(_cameraTextPosition, out x, out y);
                     video.SetTitle(1, _area[cellNo].imageInfo.cameraName, x, y, (int)_cameraTextPosition, this.Font.Name, _cameraTextSize, 16777215, 0, 0);
                 }
             }

@@ -211,7 +211,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     this._imageCount = 1;
                     break;
             }
-            this.AdjustsSelectFaramPosition();
+            this.AdjustsSelectFramePosition();
             this.DeleteAllImageArea();
             this.ClearInfoBar();
             this.CalculateAreaSizeAndPosition();

@@ -779,7 +779,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // カメラ番号からエリア番号を検索する (検索必要)
                 for (int i = 0; i < areaNo.Length; i++)
                 {
-                    DrawFaram(_area[areaNo[i]].locationX,
+                    DrawFrame(_area[areaNo[i]].locationX,
                         _area[areaNo[i]].locationY,
                         _area[areaNo[i]].width,
                         _area[areaNo[i]].height,
@@ -868,7 +868,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // pane border, and it is not drawn in single-pane mode.
                     if (_areaMode != AreaModeType.OneMode)
                     {
-                        DrawFaram(_area[_selectPositon].locationX + 2,
+                        DrawFrame(_area[_selectPositon].locationX + 2,
                             _area[_selectPositon].locationY + 2,
                             _area[_selectPositon].width - 4,
                             _area[_selectPositon].height - 4,
@@ -887,7 +887,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     if (_alarmFrame[i].effect)
                     {   // アラームケアする
                         //_alarmFrame[i].color など　ARGBの順で記録している
-                        DrawFaram(_area[i].locationX + 2,
+                        DrawFrame(_area[i].locationX + 2,
                             _area[i].locationY + 2,
                             _area[i].width - 4,
                             _area[i].height - 4,

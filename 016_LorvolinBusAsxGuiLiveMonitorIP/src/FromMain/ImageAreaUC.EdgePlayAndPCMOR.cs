@@ -787,7 +787,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             string dispText = "";
 
             // The position enum is turned into row and column before the text is placed.
-            ChageCameraTextPositionType((CameraTextPositionType)txtPosition, out txtPosY, out txtPosX);
+            ChangeCameraTextPositionType((CameraTextPositionType)txtPosition, out txtPosY, out txtPosX);
             dispText = PCMORComponent.Instance.GetDispText(txtType, culture);
 
             foreach (var area in _area)

@@ -28,7 +28,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <param name="height"></param>
         /// <param name="lineWidth"></param>
         /// <param name="lineColor"></param>
-		private void DrawFaram(int x, int y, int width, int height, int lineWidth, uint lineColor)
+		private void DrawFrame(int x, int y, int width, int height, int lineWidth, uint lineColor)
 		{ 
 			APLog.Print("ImageAreaUC", APLog.LogLevel.DEBUG, "DrawFaram()");
 
@@ -263,7 +263,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 		/// <summary>
         /// 画面追加の際の追加分の選択枠表示位置調整処理
 		/// </summary>
-        private void AdjustsSelectFaramPosition()
+        private void AdjustsSelectFramePosition()
         {
             APLog.Print("ImageAreaUC", APLog.LogLevel.DEBUG, "AdjustsSelectFaramPosition()");
             int oldSelectPositon, newSelectPositon;

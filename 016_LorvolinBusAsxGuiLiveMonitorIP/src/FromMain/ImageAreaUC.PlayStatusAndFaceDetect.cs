@@ -834,7 +834,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         {
                             int posX = 0;
                             int posY = 0;
-                            ChageCameraTextPositionType(_dispVisibilityEnhancementPos, out posX, out posY);
+                            ChangeCameraTextPositionType(_dispVisibilityEnhancementPos, out posX, out posY);
                             iVideoAX.SetTitle(3, _enhancementText, posX, posY, (int)_dispVisibilityEnhancementPos, _enhancementFont, 16, 16777215, 0, 0);
                         }
                         APLog.Print("ImageAreaUC", APLog.LogLevel.TRACE, "SetVisibilityEnhancement() EnhancementStart:VisibilityEnhancementMode ON");

@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                     // Free keeps 0,0. The other positions assume a 640x480 frame:
                                     // for example, TopRight is x=634 and Bottom is y=480, with the
                                     // alignment carried in the position-type argument.
-                                    ChageCameraTextPositionType(_cameraTextPosition, out cameraPositionX,
+                                    ChangeCameraTextPositionType(_cameraTextPosition, out cameraPositionX,
                                                                 out cameraPositionY);
 
                                     ax.SetTitle(1, _area[areaNo].imageInfo.cameraName,
@@ -318,7 +318,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <param name="cameraPosition">カメラ名表示位置区分</param> 
         /// <param name="x">位置設定Ｘ</param> 
         /// <param name="y">位置設定Ｙ</param> 
-        private void ChageCameraTextPositionType(CameraTextPositionType cameraPosition, out int x, out int y)
+        private void ChangeCameraTextPositionType(CameraTextPositionType cameraPosition, out int x, out int y)
         {
             APLog.Print("ImageAreaUC", APLog.LogLevel.DEBUG, "ChageCameraTextPositionType()");
             x = 0;

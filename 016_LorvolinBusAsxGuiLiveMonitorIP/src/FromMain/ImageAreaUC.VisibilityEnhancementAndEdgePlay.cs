@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     {
                         int posX, posY;
                         // Converts the stored position type into pixel coordinates for the title.
-                        ChageCameraTextPositionType(_dispVisibilityEnhancementPos, out posX, out posY);
+                        ChangeCameraTextPositionType(_dispVisibilityEnhancementPos, out posX, out posY);
 
                         ax.SetTitle((int)VideoTitle.TitlePosType.POS_2D_VISIBILITYENHANCEMENT, _enhancementText,
                                                  posX,
@@ -491,7 +491,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// The area argument is ignored; the status and speed are always the values stored for this
         /// control.
         /// </summary>
-        public void GetCameraPlaySatus(int area, out int playStatus, out int playSpeed)
+        public void GetCameraPlayStatus(int area, out int playStatus, out int playSpeed)
         {
             playStatus = playSpeed = 0;
             playStatus = _camPlayStatus;

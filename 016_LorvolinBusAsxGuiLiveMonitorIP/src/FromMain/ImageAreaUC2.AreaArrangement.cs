@@ -507,7 +507,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     //見出しを位置設定に従い設定する
                     int titlePosX = 0;
                     int titlePosY = 0;
-                    ChageCameraTextPositionType(_cameraTextPosition, out titlePosX, out titlePosY);
+                    ChangeCameraTextPositionType(_cameraTextPosition, out titlePosX, out titlePosY);
 
                     // In position mode only title line 1 is set, with the cell's camera name, and
                     // the position enum is also passed on as the alignment.
@@ -643,7 +643,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                         //見出しを位置設定に従い設定する
                                         int titlePosX = 0;
                                         int titlePosY = 0;
-                                        ChageCameraTextPositionType(_cameraTextPosition, out titlePosX, out titlePosY);
+                                        ChangeCameraTextPositionType(_cameraTextPosition, out titlePosX, out titlePosY);
 
                                         ((IVideoActiveX)ctlVideo).SetTitle(1, _area[areaNo].imageInfo.cameraName, titlePosX, titlePosY, (int)_cameraTextPosition, this.Font.Name, _cameraTextSize, 16777215, 0, 0);
                                     }
@@ -737,7 +737,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <param name="cameraPosition">カメラ名見出し位置</param>
         /// <param name="x">x軸</param>
         /// <param name="y">y座標</param>
-        private void ChageCameraTextPositionType(CameraTextPositionType cameraPosition, out int x, out int y)
+        private void ChangeCameraTextPositionType(CameraTextPositionType cameraPosition, out int x, out int y)
         {
             APLog.Print("ImageAreaUC2", APLog.LogLevel.DEBUG, "ChageCameraTextPositionType()");
 

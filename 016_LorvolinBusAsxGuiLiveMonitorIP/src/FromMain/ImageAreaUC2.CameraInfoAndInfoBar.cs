@@ -448,7 +448,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     break;
             }
             //選択枠位置調整
-            this.AdjustsSelectFaramPosition();
+            this.AdjustsSelectFramePosition();
 
             DeleteAllImageArea();
             CalculateAreaSizeAndPosition();

@@ -219,7 +219,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <summary>
         /// 表示エリアの枠線を描画する
         /// </summary>
-        private void DrawFaram(int x, int y, int width, int height, int lineWidth, uint lineColor)
+        private void DrawFrame(int x, int y, int width, int height, int lineWidth, uint lineColor)
         {
             APLog.Print("ImageAreaUC2", APLog.LogLevel.DEBUG, "DrawFaram()");
             Rectangle rect = new Rectangle();
@@ -247,7 +247,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <summary>
         /// 画面追加の際の追加分の選択枠表示位置調整処理
         /// </summary>
-        private void AdjustsSelectFaramPosition()
+        private void AdjustsSelectFramePosition()
         {
             APLog.Print("ImageAreaUC2", APLog.LogLevel.DEBUG, "AdjustsSelectFaramPosition()");
             int newSelectPositon = _selectPositon;

@@ -580,7 +580,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // painted on top.
                 foreach (int areaNo in DisplayArea)
                 {
-                    this.DrawFaram(this._area[areaNo].locationX, this._area[areaNo].locationY, this._area[areaNo].width, this._area[areaNo].height, 2, this.COLOR_OUTLINE);
+                    this.DrawFrame(this._area[areaNo].locationX, this._area[areaNo].locationY, this._area[areaNo].width, this._area[areaNo].height, 2, this.COLOR_OUTLINE);
                 }
                 if (DisplayArea != null)
                 {
@@ -650,7 +650,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // Oneモードは除外
                     if (this._selectFrame)
                     {
-                        this.DrawFaram(this._area[this._selectPositon].locationX, this._area[this._selectPositon].locationY, this._area[this._selectPositon].width, this._area[this._selectPositon].height, 2, COLOR_SELECTLINE);
+                        this.DrawFrame(this._area[this._selectPositon].locationX, this._area[this._selectPositon].locationY, this._area[this._selectPositon].width, this._area[this._selectPositon].height, 2, COLOR_SELECTLINE);
                     }
                 }
             }
@@ -663,7 +663,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 if (this._alarmFrame[i].effect)
                 {
-                    this.DrawFaram(this._area[i].locationX, this._area[i].locationY, this._area[i].width, this._area[i].height, 2, this._alarmFrame[i].color);      // AVMD枠線描画
+                    this.DrawFrame(this._area[i].locationX, this._area[i].locationY, this._area[i].width, this._area[i].height, 2, this._alarmFrame[i].color);      // AVMD枠線描画
                     // 解析映像方式がAVMD検出の場合、AVMD枠を表示
                     if (this._imageDisplayMethod == 0)
                     {
