@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         // wParam and lParam are filled by reference. wParam chooses the state icon
                         // and lParam chooses the step icon.
-                        uiaImageArea.GetCameraPlaySatus(uiaImageArea.SelectPositon, ref wParam, ref lParam);
+                        uiaImageArea.GetCameraPlayStatus(uiaImageArea.SelectPositon, ref wParam, ref lParam);
 
                         if (_hWnd != 0)
                         {

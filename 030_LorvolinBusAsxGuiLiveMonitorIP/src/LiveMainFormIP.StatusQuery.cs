@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 else
                 {
                     DisplayPartialStatusBar(false);
-                    this.uiaImageArea.GetCameraPlaySatus(this.uiaImageArea.SelectPositon, ref playMode, ref playSpeed);
+                    this.uiaImageArea.GetCameraPlayStatus(this.uiaImageArea.SelectPositon, ref playMode, ref playSpeed);
                     switch (playMode)
                     {
                         case 0://停止

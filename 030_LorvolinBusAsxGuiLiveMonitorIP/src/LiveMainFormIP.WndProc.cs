@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         mnuSequenceStartStopToolStripMenuItem.Enabled = false;
 
                         // グループメニューのチェック解除
-                        ClearsCheckingOfGroupMnue();
+                        ClearsCheckingOfGroupMenu();
 
                         // シーケンスメニューのチェック解除
                         ClearsCheckingOfGroupSequence();
@@ -172,7 +172,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // モードチェンジ
 
                         // グループメニューのチェック解除
-                        ClearsCheckingOfGroupMnue();
+                        ClearsCheckingOfGroupMenu();
 
                         // シーケンスメニューのチェック解除
                         ClearsCheckingOfGroupSequence();
@@ -383,7 +383,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         mnuSequenceStartStopToolStripMenuItem.Enabled = false;
 
                         // グループメニューのチェック解除
-                        ClearsCheckingOfGroupMnue();
+                        ClearsCheckingOfGroupMenu();
 
                         // シーケンスメニューのチェック解除
                         ClearsCheckingOfGroupSequence();
