@@ -276,7 +276,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// <summary>
         /// Lets Enabled be set from a worker thread by marshalling the call back to the UI thread.
         /// </summary>
-        private delegate void DelegateSetEnabled(bool enbaled);
+        private delegate void DelegateSetEnabled(bool enabled);
         #endregion
     }
 

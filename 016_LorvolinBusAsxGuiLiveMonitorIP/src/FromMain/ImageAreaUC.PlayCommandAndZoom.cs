@@ -256,18 +256,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             if (_playState == PlayStateType.Play || _playState == PlayStateType.PlaySD)
             {
                 //選択エリアの装置情報取得
-                IVideoActiveX iVideoAcriveX;
-                iVideoAcriveX = GetIVideoActiveXOfSpecifiedArea(_selectPositon);
+                IVideoActiveX iVideoActiveX;
+                iVideoActiveX = GetIVideoActiveXOfSpecifiedArea(_selectPositon);
 
                 //選択エリアにカメラが設定されているかを判定
-                if (iVideoAcriveX != null && iVideoAcriveX.EquipmentId != 0)
+                if (iVideoActiveX != null && iVideoActiveX.EquipmentId != 0)
                 {
-                    CommandInfo cmdInfo = EquipmentManager.Instance.QueryCommand(iVideoAcriveX.EquipmentId, COMMANDNAME_TEXT);
+                    CommandInfo cmdInfo = EquipmentManager.Instance.QueryCommand(iVideoActiveX.EquipmentId, COMMANDNAME_TEXT);
                     if (cmdInfo.CommandStatus == CommandStatus.OK)
                     {
                         // The result and the text come straight from IText. Every other path,
                         // including a state that is not Play or PlaySD, returns ArgumentError.
-                        return ((IText)cmdInfo.Command).GetText(iVideoAcriveX, out inputText);
+                        return ((IText)cmdInfo.Command).GetText(iVideoActiveX, out inputText);
                     }
                 }
             }
@@ -286,18 +286,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             APLog.Print(this.GetType().Name, LogLevel.DEBUG, "SetSelectAreaCameraText()");
 
             //選択エリアの装置情報取得
-            IVideoActiveX iVideoAcriveX;
+            IVideoActiveX iVideoActiveX;
             // This method does not check the play state, unlike GetSelectAreaCameraText, which
             // only reads during Play or PlaySD.
-            iVideoAcriveX = GetIVideoActiveXOfSpecifiedArea(_selectPositon);
+            iVideoActiveX = GetIVideoActiveXOfSpecifiedArea(_selectPositon);
 
             //選択エリアにカメラが設定されているかを判定
-            if (iVideoAcriveX != null && iVideoAcriveX.EquipmentId != 0)
+            if (iVideoActiveX != null && iVideoActiveX.EquipmentId != 0)
             {
-                CommandInfo cmdInfo = EquipmentManager.Instance.QueryCommand(iVideoAcriveX.EquipmentId, COMMANDNAME_TEXT);
+                CommandInfo cmdInfo = EquipmentManager.Instance.QueryCommand(iVideoActiveX.EquipmentId, COMMANDNAME_TEXT);
                 if (cmdInfo.CommandStatus == CommandStatus.OK)
                 {
-                    ((IText)cmdInfo.Command).SetText(iVideoAcriveX, inputText);
+                    ((IText)cmdInfo.Command).SetText(iVideoActiveX, inputText);
                 }
             }
         }
@@ -521,10 +521,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         {
                             foreach (object childCtr in ctr.Controls)
                             {
-                                IVideoActiveX iVideoAcriveX = childCtr as IVideoActiveX;
-                                if (iVideoAcriveX != null && iVideoAcriveX.EquipmentId == _area[areaNo].imageInfo.equipmentID && iVideoAcriveX.CameraId == _area[areaNo].imageInfo.cameraID)
+                                IVideoActiveX iVideoActiveX = childCtr as IVideoActiveX;
+                                if (iVideoActiveX != null && iVideoActiveX.EquipmentId == _area[areaNo].imageInfo.equipmentID && iVideoActiveX.CameraId == _area[areaNo].imageInfo.cameraID)
                                 {
-                                    if (iVideoAcriveX.UserControl != null)
+                                    if (iVideoActiveX.UserControl != null)
                                     {
                                         // PTZオープナ状態取得
                                         CommandInfo cmdInfoPanTilt = EquipmentManager.Instance.QueryCommand(_area[areaNo].imageInfo.equipmentID, COMMANDNAME_CAMERAPANTILT);
@@ -691,19 +691,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             int ret;
             int ssx, ssy, width, height;
             int decodeSizeX, decodeSizeY;
-            IVideoActiveX iVideoAcriveX;
+            IVideoActiveX iVideoActiveX;
 
             //選択エリアの装置情報取得
-            iVideoAcriveX = GetIVideoActiveXOfSpecifiedArea(areaNo);
-            if (iVideoAcriveX != null)
+            iVideoActiveX = GetIVideoActiveXOfSpecifiedArea(areaNo);
+            if (iVideoActiveX != null)
             {
                 //エリアの取得
-                ret = iVideoAcriveX.GetViewPosition(out ssx, out ssy, out width, out height);
+                ret = iVideoActiveX.GetViewPosition(out ssx, out ssy, out width, out height);
                 APLog.Print(this.GetType().Name, LogLevel.DEBUG, "GetViewPosition() =" + ret + ", ssx=" + ssx + ", ssy=" + ssy + ", width=" + width + ", height=" + height);
 
                 //デコード画像サイズから拡大倍率を取得
-                decodeSizeX = iVideoAcriveX.ImageDecodeWidth / iVideoAcriveX.EleZoomMax;
-                decodeSizeY = iVideoAcriveX.ImageDecodeHeight / iVideoAcriveX.EleZoomMax;
+                decodeSizeX = iVideoActiveX.ImageDecodeWidth / iVideoActiveX.EleZoomMax;
+                decodeSizeY = iVideoActiveX.ImageDecodeHeight / iVideoActiveX.EleZoomMax;
 
                 //変更後の表示エリアサイズ
                 double newWidth = 0;
@@ -714,7 +714,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // The height-to-width ratio of the decoded image, for example 1080/1920 = 0.5625.
                 // The new height is derived from the new width using this ratio, so the view keeps
                 // the image's proportions.
-                aspectRatio = (double)iVideoAcriveX.ImageDecodeHeight / iVideoAcriveX.ImageDecodeWidth;
+                aspectRatio = (double)iVideoActiveX.ImageDecodeHeight / iVideoActiveX.ImageDecodeWidth;
 
                 //拡大（上方向）スクロールの場合
                 if (delta > 0)
@@ -750,33 +750,33 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     }
 
                     //表示エリアサイズがデコードサイズを超過しないことを確保
-                    if (newWidth > iVideoAcriveX.ImageDecodeWidth)
+                    if (newWidth > iVideoActiveX.ImageDecodeWidth)
                     {
-                        newWidth = iVideoAcriveX.ImageDecodeWidth;
+                        newWidth = iVideoActiveX.ImageDecodeWidth;
                     }
-                    if (newHeight > iVideoAcriveX.ImageDecodeHeight)
+                    if (newHeight > iVideoActiveX.ImageDecodeHeight)
                     {
-                        newHeight = iVideoAcriveX.ImageDecodeHeight;
+                        newHeight = iVideoActiveX.ImageDecodeHeight;
                     }
 
                     //表示エリアの指定
-                    ret = iVideoAcriveX.SetEleZoomView((int)Math.Round(newPosX), (int)Math.Round(newPosY), (int)Math.Round(newWidth), (int)Math.Round(newHeight));
+                    ret = iVideoActiveX.SetEleZoomView((int)Math.Round(newPosX), (int)Math.Round(newPosY), (int)Math.Round(newWidth), (int)Math.Round(newHeight));
                     APLog.Print(this.GetType().Name, LogLevel.DEBUG, "SetEleZoomView() =" + ret + ", rectPosX=" + newPosX + ", rectPosY=" + newPosY + ", rectWidt=" + newWidth + ", rectHeight=" + newHeight);
 
                     // The position is read again after setting it, because the control may adjust
                     // the requested rectangle. The face frame is shown again only once the view
                     // exactly covers the full decoded image.
-                    ret = iVideoAcriveX.GetViewPosition(out ssx, out ssy, out width, out height);
-                    if (width == iVideoAcriveX.ImageDecodeWidth && height == iVideoAcriveX.ImageDecodeHeight)
+                    ret = iVideoActiveX.GetViewPosition(out ssx, out ssy, out width, out height);
+                    if (width == iVideoActiveX.ImageDecodeWidth && height == iVideoActiveX.ImageDecodeHeight)
                     {
                         //===========================================================================
                         // 全体表示に戻った場合
                         // 顔検知条件を満たさない場合は顔枠プロパティを設定し、
                         // 満たす場合は顔枠を描画する
                         //===========================================================================
-                        if (!CheckFaceDetectCondition(iVideoAcriveX.EquipmentId))
+                        if (!CheckFaceDetectCondition(iVideoActiveX.EquipmentId))
                         {
-                            SetFaceFrameProperty(iVideoAcriveX);
+                            SetFaceFrameProperty(iVideoActiveX);
                         }
                         else
                         {
@@ -787,7 +787,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     {
                         // Face frames are hidden whenever the view is zoomed in, because they
                         // would not match the cropped view.
-                        iVideoAcriveX.FaceFrameValid = 0;
+                        iVideoActiveX.FaceFrameValid = 0;
                     }
                 }
             }
@@ -808,22 +808,22 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if (this.Sequence == false && ConstantManager.Lineup == LineupCode.F300)
                 {
                     //選択エリアの装置情報取得
-                    IVideoActiveX iVideoAcriveX;
-                    iVideoAcriveX = GetIVideoActiveXOfSpecifiedArea(0);
-                    if (iVideoAcriveX != null)
+                    IVideoActiveX iVideoActiveX;
+                    iVideoActiveX = GetIVideoActiveXOfSpecifiedArea(0);
+                    if (iVideoActiveX != null)
                     {
                         int ret;
                         int ssx, ssy, width, height;
                         //エリアの取得
-                        ret = iVideoAcriveX.GetViewPosition(out ssx, out ssy, out width, out height);
+                        ret = iVideoActiveX.GetViewPosition(out ssx, out ssy, out width, out height);
                         APLog.Print(this.GetType().Name, LogLevel.DEBUG, "GetViewPosition() =" + ret + ", ssx=" + ssx + ", ssy=" + ssy + ", width=" + width + ", height=" + height);
 
                         //表示エリアサイズの取得
-                        int viewWidth = iVideoAcriveX.ViewWidth;
-                        int viewHeith = iVideoAcriveX.ViewHeight;
+                        int viewWidth = iVideoActiveX.ViewWidth;
+                        int viewHeight = iVideoActiveX.ViewHeight;
 
                         //clickされた位置から表示エリアの座標を算出
-                        int ctrTopYPos = (int)(ssy + Math.Round((posY - (double)viewHeith / 2) / viewHeith * height));
+                        int ctrTopYPos = (int)(ssy + Math.Round((posY - (double)viewHeight / 2) / viewHeight * height));
                         if (ctrTopYPos <= 0)
                         {
                             ctrTopYPos = 0;
@@ -836,7 +836,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                         // The size is kept as it is, so only the origin moves. The right and
                         // bottom edges are not clamped here.
-                        ret = iVideoAcriveX.SetEleZoomView(ctrLeftXPos, ctrTopYPos, width, height);
+                        ret = iVideoActiveX.SetEleZoomView(ctrLeftXPos, ctrTopYPos, width, height);
                         APLog.Print(this.GetType().Name, LogLevel.DEBUG, "SetViewPosition() =" + ret + ", ctrLeftMarginn=" + ctrLeftXPos + ", ctrTopMargin=" + ctrTopYPos + ", width=" + width + ", height=" + height);
                     }
                 }
@@ -856,9 +856,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             APLog.Print(this.GetType().Name, LogLevel.DEBUG, "CroppingAreaCreate()");
 
             //選択エリアの装置情報取得
-            IVideoActiveX iVideoAcriveX;
-            iVideoAcriveX = GetIVideoActiveXOfSpecifiedArea(_selectPositon);
-            if (iVideoAcriveX != null)
+            IVideoActiveX iVideoActiveX;
+            iVideoActiveX = GetIVideoActiveXOfSpecifiedArea(_selectPositon);
+            if (iVideoActiveX != null)
             {
                 // The previous mode is read before it is overwritten. The move between -1 and any
                 // other value decides whether the area layout has to be rebuilt.
@@ -884,9 +884,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // xxx END: M-2014-037
 
                     //モーション・顔枠表示と魚眼デコードを一時的に抑制する
-                    iVideoAcriveX.AvmdFrameValid = 0;
-                    iVideoAcriveX.FaceFrameValid = 0;
-                    iVideoAcriveX.FishEyeDecodeEnabled = 0;
+                    iVideoActiveX.AvmdFrameValid = 0;
+                    iVideoActiveX.FaceFrameValid = 0;
+                    iVideoActiveX.FishEyeDecodeEnabled = 0;
 
                     if (nBeforeMode == -1 )
                     {
@@ -904,7 +904,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                     {
                         //クロッピング処理
-                        Logic.Equipments.Common.CroppingComponent.Instance.CreateCroppingArea(iVideoAcriveX, croppingAreaInfo);
+                        Logic.Equipments.Common.CroppingComponent.Instance.CreateCroppingArea(iVideoActiveX, croppingAreaInfo);
                     }
                 }
                 //クロッピング未使用
@@ -925,7 +925,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     }
              
                     // M-2014-046 クロッピング解除
-                    Logic.Equipments.Common.CroppingComponent.Instance.ClearCroppingMode(iVideoAcriveX, _parentimageCount);
+                    Logic.Equipments.Common.CroppingComponent.Instance.ClearCroppingMode(iVideoActiveX, _parentimageCount);
 
                     // xxx BEGIN: M-2014-037
                     // 顔認証のライセンスと権限がある場合
@@ -933,19 +933,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         PermissionController.Instance.QueryCommandCategory("faceOperation"))
                     {
                         // 一時停止中の判定に該当する場合は顔検知を行う
-                        if (CheckPlayStatusPausing(iVideoAcriveX.EquipmentId))
+                        if (CheckPlayStatusPausing(iVideoActiveX.EquipmentId))
                         {
                             FaceDetect();
                         }
                         else
                         {
                             // メンバ変数faceFrameValidからプロパティに設定する
-                            iVideoAcriveX.FaceFrameValid = _faceFrameValid;
+                            iVideoActiveX.FaceFrameValid = _faceFrameValid;
                         }
                     }
 
-                    iVideoAcriveX.AvmdFrameValid = _avmdFrameValid;
-                    iVideoAcriveX.FishEyeDecodeEnabled = _fishEyeDecodeEnable;
+                    iVideoActiveX.AvmdFrameValid = _avmdFrameValid;
+                    iVideoActiveX.FishEyeDecodeEnabled = _fishEyeDecodeEnable;
                 }
 
                 // This runs on every path, so the control is never left hidden after either resize
