@@ -557,8 +557,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 OperationDataModel.EquipmentModel eqModel;
                 DragDropEffects effects;
-                bool result = DragDropMemoryMap.ReadMemoryMap(out eqModel, out effects);
-                if (!result)
+                if (!DragDropMemoryMap.ReadMemoryMap(out eqModel, out effects))
                 {
                     APLog.Print("MainForm_4K", APLog.LogLevel.LOG_INFO, "ImageAreaUC.Area_QueryContinueDrag() No Data. Drag Cancel.");
                     e.Action = DragAction.Cancel;

@@ -572,8 +572,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         {
 
                             // 魚眼デコードモード、魚眼トリミングミングサイズ情報設定
-                            bool setRet = this.SetFishEyeCropSize(areaNo, fisheyeMode);
-                            if (!setRet)
+                            if (!this.SetFishEyeCropSize(areaNo, fisheyeMode))
                                 return;
 
                             // 魚眼デコードモード、魚眼トリミングパン・チルト座標情報設定
