@@ -1,4 +1,4 @@
-// Stand-in for the CU950 hardware controller panel (the device of J24). The panel connects over
+// Stand-in for the CU950 hardware controller panel. The panel connects over
 // TCP to the listener that 023 Cu950TcpTransport opens on the PC (port Cu950PortNumber in
 // aplxml\constants.xml) and exchanges ASCII frames wrapped in STX (0x02) and ETX (0x03): it sends
 // key frames ("A" + key + "+" on press, "-" on release; "B" + direction + pan and tilt in two hex
