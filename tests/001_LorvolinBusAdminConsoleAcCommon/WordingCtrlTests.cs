@@ -7,7 +7,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AcCommon
 {
     /// <summary>
-    /// J47: UTF-16 tab-separated wording files read by WordingCtrl.
+    /// UTF-16 tab-separated wording files read by WordingCtrl.
     /// </summary>
     public class WordingCtrlTests : IDisposable
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Account
 {
     /// <summary>
-    /// J4: after log-on the programs ask PermissionController which command categories, commands
+    /// After log-on the programs ask PermissionController which command categories, commands
     /// and cameras the user may use; the user's rows come as an AccountDataSet from the log-on
     /// provider (here one filled by the test, as the AsDB loader fills it).
     /// </summary>

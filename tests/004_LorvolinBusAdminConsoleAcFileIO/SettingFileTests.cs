@@ -10,7 +10,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AcFileIO
 {
     /// <summary>
-    /// J44: recorder .bin setting files written from properties, read back, validated, and refused
+    /// Recorder .bin setting files written from properties, read back, validated, and refused
     /// when the checksum is broken.
     /// </summary>
     public class SettingFileTests : IDisposable

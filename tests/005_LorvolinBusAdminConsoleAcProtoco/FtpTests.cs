@@ -11,7 +11,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AcProtocol
 {
     /// <summary>
-    /// J45: FTP upload and download through ProtocolFtpExt against a vsftpd started on 127.0.0.1
+    /// FTP upload and download through ProtocolFtpExt against a vsftpd started on 127.0.0.1
     /// (anonymous login, writable "up" folder).
     /// </summary>
     public class FtpTests : IDisposable

@@ -8,7 +8,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AcProtocol
 {
     /// <summary>
-    /// J45: CGI requests through ProtocolHttp against a local HttpListener that asks for basic
+    /// CGI requests through ProtocolHttp against a local HttpListener that asks for basic
     /// authentication.
     /// </summary>
     public class HttpTests : IDisposable

@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AcProtocol
 {
     /// <summary>
-    /// J45: Telnet log-in and one command through ProtocolTelnet against a local listener that
+    /// Telnet log-in and one command through ProtocolTelnet against a local listener that
     /// plays the recorder's shell.
     /// </summary>
     public class TelnetTests

@@ -12,7 +12,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.PSSSDK
 {
     /// <summary>
-    /// J46 on a virtual network: detection and IP setup skip loopback cards, so the test makes a
+    /// On a virtual network: detection and IP setup skip loopback cards, so the test makes a
     /// veth pair (root, iproute2): its card here on 192.168.77.1/24, the other end in a network
     /// namespace of its own where the device stand-in serves two cameras on that network.
     /// </summary>

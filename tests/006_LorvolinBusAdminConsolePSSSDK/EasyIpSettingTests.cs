@@ -7,7 +7,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.PSSSDK
 {
     /// <summary>
-    /// J46: the rules IP setup and automatic assignment check before any packet is sent. No network
+    /// The rules IP setup and automatic assignment check before any packet is sent. No network
     /// card is chosen, so a call that passes them stops at the card check and sends nothing.
     /// </summary>
     public class EasyIpSettingTests

@@ -13,7 +13,7 @@ using F = Lorvolin.Bus.Tests.AdminConsole.DeviceStandInFixture;
 namespace Lorvolin.Bus.Tests.AdminConsole
 {
     /// <summary>
-    /// J45: device control over HTTP CGI through the camera and recorder classes of 007, against
+    /// Device control over HTTP CGI through the camera and recorder classes of 007, against
     /// the device stand-in.
     /// </summary>
     public class DeviceJobsTests : IClassFixture<DeviceStandInFixture>

@@ -12,7 +12,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.LiveMonitor
 {
     /// <summary>
-    /// J25/J26: the live monitor (asm200live) hosts "LiveMonitorRemoteObject" from
+    /// The live monitor (asm200live) hosts "LiveMonitorRemoteObject" from
     /// aplxml\remoteobjects.xml; the main application gets it through RemoteObjectManager and
     /// passes alarms to it and closes it.
     /// </summary>

@@ -22,7 +22,7 @@ using DownloadForm = asm200ope::Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain.DownloadF
 namespace Lorvolin.Bus.Tests.MainAP
 {
     /// <summary>
-    /// J19 from the operation application: the download window takes the recorder's clips of the
+    /// From the operation application: the download window takes the recorder's clips of the
     /// chosen span (as the file output hands them over: the recorder, its download command, the
     /// clip names) and fetches them from the stand-in recorder of DevicePluginFixture into the
     /// folder, counting each fetched clip.

@@ -16,7 +16,7 @@ using HeatmapManager = asm200ope::Lorvolin.Bus.Asx.Gui.MainAP.HeatmapManager;
 namespace Lorvolin.Bus.Tests.MainAP
 {
     /// <summary>
-    /// J48 start from the operation application: after the log-on, HeatmapManager writes the
+    /// Start from the operation application: after the log-on, HeatmapManager writes the
     /// heatmap cameras the user may see (the two people-counting models) to the file the heatmap
     /// application (044) reads as its camera master.
     /// </summary>

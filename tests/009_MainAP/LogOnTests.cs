@@ -12,7 +12,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.MainAP
 {
     /// <summary>
-    /// J16: the operation application's log-on form (LogOnForm, its OK button) against the
+    /// The operation application's log-on form (LogOnForm, its OK button) against the
     /// template databases the build makes in backup\, placed where SQLiteDBConnection opens them
     /// (as the installer places them). The operation log goes to the ASDB remote object, hosted
     /// here as the ASDB service hosts it. The form's message boxes are answered by closing them,

@@ -21,7 +21,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.MainAP
 {
     /// <summary>
-    /// J23 report entry: the report entry form this program builds (the console's source, handed
+    /// Report entry: the report entry form this program builds (the console's source, handed
     /// its main window as IReportEntryOwner) lists the alarm log of a registered recorder through
     /// the ASDB remote object on the template databases, as its "all" button does, and saves the
     /// list as CSV, as its file output does. The recorder is read into EquipmentManager as the

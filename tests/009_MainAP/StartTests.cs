@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.MainAP
 {
     /// <summary>
-    /// J16: the operation application's start (Program.Main): the licence it reads and the
+    /// The operation application's start (Program.Main): the licence it reads and the
     /// MainAPRemoteObject it hosts for the viewers and the service host.
     /// </summary>
     public class StartTests

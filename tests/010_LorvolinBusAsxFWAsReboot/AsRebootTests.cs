@@ -10,7 +10,7 @@ namespace Lorvolin.Bus.Tests.AsReboot
     public class AsRebootTests
     {
         /// <summary>
-        /// J1: asm300rst.exe waits while the named program runs and starts it again from its own
+        /// asm300rst.exe waits while the named program runs and starts it again from its own
         /// folder once it has ended. The target is a native program (a copy of yes), since under
         /// Mono every managed program's process name is the runtime's.
         /// </summary>

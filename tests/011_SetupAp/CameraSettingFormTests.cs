@@ -18,7 +18,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.SetupAp
 {
     /// <summary>
-    /// The equipment page's camera setting form (J6) for an ND400 recorder with three cameras,
+    /// The equipment page's camera setting form for an ND400 recorder with three cameras,
     /// registered through the ASDB remote object; the administrator is logged on as the setup
     /// program does after its log-on form.
     /// </summary>

@@ -96,7 +96,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
     }
 
     /// <summary>
-    /// Equipment registration (J6) as the setup program's equipment page does it: the registration
+    /// Equipment registration as the setup program's equipment page does it: the registration
     /// form reads the device's information ("Get information"), stores it ("Set"), and the page
     /// lists it.
     /// </summary>
@@ -204,7 +204,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J6: an ND400 recorder is registered with the cameras of its camera list, and the page
+        /// An ND400 recorder is registered with the cameras of its camera list, and the page
         /// reads it back (every text column the list reads is filled).
         /// </summary>
         [Fact]
@@ -215,7 +215,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J6: an independent camera is registered as its own one-camera equipment, reached at the
+        /// An independent camera is registered as its own one-camera equipment, reached at the
         /// address typed, and listed on the camera tab.
         /// </summary>
         [Fact]
@@ -226,7 +226,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J11: a face-matching server (the face server stand-in, on this machine) is registered from
+        /// A face-matching server (the face server stand-in, on this machine) is registered from
         /// the face matching page's registration form: "Get information" (asked first for the device
         /// information page, then the server's cameras and nodes) and "Set"; the page lists it. The
         /// address of another device (the recorder) is refused as no face-matching server, and its

@@ -74,7 +74,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J3/J4: the template database's administrator logs on with the initial password, which
+        /// The template database's administrator logs on with the initial password, which
         /// the log-on has changed first (its notice accepted, the change form filled in: with the
         /// shipped password strength on, the new password needs upper and lower case and a digit);
         /// the new password is stored, and the main form then opens on the System category.
@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J5/J10 on the shipped template: the System page "Text on the picture" opens (its read takes
+        /// On the shipped template: the System page "Text on the picture" opens (its read takes
         /// the defaults from aplxml\constants.xml) showing the text off at the first position, and its
         /// Set stores the choice, which the page shows when opened again, with the template's font size
         /// as the viewers read it; the Monitor page "Live" opens with the template's sequence interval
@@ -272,7 +272,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J14 backup, as the maintenance page's Save button runs it: the file chosen in the save
+        /// Backup, as the maintenance page's Save button runs it: the file chosen in the save
         /// dialog gets the setting database (the settings are stored first, then SqlMaintenance
         /// exports the databases, with its licence lookup over the IPC channel, and the page's
         /// progress handler copies them to the file), and the page reports success.
@@ -333,7 +333,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// J14 logs: the maintenance log page lists the system error log with the text of each
+        /// Logs: the maintenance log page lists the system error log with the text of each
         /// entry, read from the log texts the operation application (asm200ope) carries.
         /// </summary>
         [Fact]
@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.Tests.SetupAp
         }
 
         /// <summary>
-        /// Controller numbering CSV (J13): one line per list row, its columns joined by commas in
+        /// Controller numbering CSV: one line per list row, its columns joined by commas in
         /// list order, with no separator before the first column or after the last.
         /// </summary>
         [Fact]

@@ -19,7 +19,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Service
 {
     /// <summary>
-    /// J37/J38: the service host (asm300sv) runs the executors of aplxml\services.xml; the alarm
+    /// The service host (asm300sv) runs the executors of aplxml\services.xml; the alarm
     /// receiver parses a device's message, logs an error as a hardware error and an alarm as an
     /// alarm, and refuses a malformed one or one of an unknown category; the auto deleter removes
     /// the operation logs past their kept days.

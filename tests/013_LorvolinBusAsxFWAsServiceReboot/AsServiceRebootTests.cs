@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.Tests.AsServiceReboot
     public class AsServiceRebootTests
     {
         /// <summary>
-        /// J2: asm300svRst.exe reads its settings and reaches the restart of the named service
+        /// asm300svRst.exe reads its settings and reaches the restart of the named service
         /// (logged). There is no service manager under Mono, so the restart itself is not run here.
         /// </summary>
         [Fact]

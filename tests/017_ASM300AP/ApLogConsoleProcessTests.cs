@@ -11,7 +11,7 @@ namespace Lorvolin.Bus.Tests.ASM300AP
     public class ApLogConsoleProcessTests
     {
         /// <summary>
-        /// J31: the console's first log line. In a process whose program path names asm300ope,
+        /// The console's first log line. In a process whose program path names asm300ope,
         /// APLog.Print's level lookup stores the level through the registry remote object, whose
         /// loading logs again; that nested Print must not start the store again (it recursed
         /// until the stack overflowed).

@@ -10,7 +10,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.ASM300AP
 {
     /// <summary>
-    /// J31, the console's start (017 App.Application_Startup): with the ASDB and registry remote
+    /// The console's start (017 App.Application_Startup): with the ASDB and registry remote
     /// objects up, it reads its settings and the monitors' maintenance data through
     /// RegistryAssistant with no try around them, so every key and value name it reads must stand
     /// in aplxml\RegistryLib.xml (a missing one throws and the console never opens).

@@ -8,7 +8,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.TimeLine
 {
     /// <summary>
-    /// J39 retention: once a day the timeline service (018 recInfoDeleteCycle / recInfoAutoDelete)
+    /// Retention: once a day the timeline service (018 recInfoDeleteCycle / recInfoAutoDelete)
     /// deletes the recording periods of astldb.db that ended before 02:00 today minus the retention
     /// days, through 053's TimeLineInfo.DeleteSpecificTimeLineInfo.
     /// </summary>

@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Tests.DownloadQueue
     }
 
     /// <summary>
-    /// J22 / J19, camera SD download: the SD log list as the SD log windows read it
+    /// Camera SD download: the SD log list as the SD log windows read it
     /// (SDMemoryCardOperation, GetLogFileList of the 1st and 2nd log), and the chosen image queued in
     /// the download queue (019) as the console's SD window queues it (017 DownloadCommonControl:
     /// the file's path on the card, its own name to save, no SD download list).

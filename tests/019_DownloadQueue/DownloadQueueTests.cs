@@ -26,7 +26,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.DownloadQueue
 {
     /// <summary>
-    /// J36, the download queue (019 ASMDownloadQueue): jobs arrive over the WcfDownloadQueue
+    /// The download queue (019 ASMDownloadQueue): jobs arrive over the WcfDownloadQueue
     /// contract and DownloadQueueModel runs them one at a time through the device plug-ins.
     /// MainWindow (WPF) can't be made here, so the test does what its handlers do: the host is
     /// opened as DownloadQueueServerWcfCtrl opens it and each call is run on one thread (the test

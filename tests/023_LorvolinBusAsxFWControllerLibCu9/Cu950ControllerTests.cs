@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.ControllerLibCu950
 {
     /// <summary>
-    /// J24: the main application starts Cu950Controller, which listens on Cu950PortNumber; the
+    /// The main application starts Cu950Controller, which listens on Cu950PortNumber; the
     /// controller panel (its stand-in) connects from this machine and its key, joystick and
     /// numeric frames become the controller's events, while the panel's display shows the number
     /// being entered.

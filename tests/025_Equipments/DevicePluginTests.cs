@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.Tests.Equipments
         }
 
         /// <summary>
-        /// J50: the recorder plug-in made by EquipmentManager logs on with the key and the encrypted
+        /// The recorder plug-in made by EquipmentManager logs on with the key and the encrypted
         /// account, searches the recorded clips of the day, downloads one over FTP, takes a JPEG
         /// snapshot of a channel and starts a live area on the session it holds, and on that session a
         /// single-area play and an HD600 live start (their log-ons answer ALREADY_UID_ERR).

@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AcForms
 {
     /// <summary>
-    /// J44: a recorder setup file written by the library is converted to CSV; a corrupted one is
+    /// A recorder setup file written by the library is converted to CSV; a corrupted one is
     /// refused.
     /// </summary>
     public class BinaryConvertTests : IDisposable

@@ -15,7 +15,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.ASDBService
 {
     /// <summary>
-    /// J40: the ASDB service (034), started through its OnStart as the service host starts it,
+    /// The ASDB service (034), started through its OnStart as the service host starts it,
     /// answers the programs' ASDB remote object calls and a timeline client's IWcfAsDb calls
     /// (endpoint from ASDBService.exe.config beside the assemblies).
     /// </summary>

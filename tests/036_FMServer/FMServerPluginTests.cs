@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Tests.Equipments
         }
 
         /// <summary>
-        /// J50: a round of the health check (HealthCheckManager asks each server's "HealthCheck"
+        /// A round of the health check (HealthCheckManager asks each server's "HealthCheck"
         /// command). The check asks a server only under the FaceMatching licence option; no key is
         /// registered here, so both report Ok and the stopped server is not asked (it would be NG).
         /// </summary>
@@ -124,7 +124,7 @@ namespace Lorvolin.Bus.Tests.Equipments
         }
 
         /// <summary>
-        /// J50 (the setup's "info from the device"): the catalog info of the face-matching server
+        /// The setup's "info from the device": the catalog info of the face-matching server
         /// lists its cameras (transcoder GUID as address, node as port) and its nodes with the
         /// server's interface version; a server that does not answer is a connection error.
         /// </summary>

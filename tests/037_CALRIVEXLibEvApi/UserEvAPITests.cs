@@ -8,7 +8,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.CALRIVEXLibEvApi
 {
     /// <summary>
-    /// J39/J50 with a recorder reached through evAPI: UserEvAPI logs on through the evAPI stand-in
+    /// With a recorder reached through evAPI: UserEvAPI logs on through the evAPI stand-in
     /// (libevAPI.so, recorder data from EVAPI_STANDIN_DATA), searches as the timeline service does
     /// and downloads as the download component does.
     /// </summary>

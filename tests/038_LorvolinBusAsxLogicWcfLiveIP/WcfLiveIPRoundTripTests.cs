@@ -12,7 +12,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.WcfLiveIP
 {
     /// <summary>
-    /// J27/J28 transport: the viewer (016 ServerWcfCtrl) hosts ServerImpl over net.tcp, the console
+    /// Transport: the viewer (016 ServerWcfCtrl) hosts ServerImpl over net.tcp, the console
     /// (017 ClientWcfCtrl) connects a duplex channel, sends a notice and gets a callback back.
     /// </summary>
     public class WcfLiveIPRoundTripTests

@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.Tests.Equipments
         }
 
         /// <summary>
-        /// J50/J23: the decoder plug-in made by EquipmentManager splits its screen in four, shows a
+        /// The decoder plug-in made by EquipmentManager splits its screen in four, shows a
         /// camera in area 2 and reports both in its status; the face-matching server is loaded with
         /// its connection from the database.
         /// </summary>

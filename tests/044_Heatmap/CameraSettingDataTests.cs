@@ -7,7 +7,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Heatmap
 {
     /// <summary>
-    /// J48 start: the main application's HeatmapManager writes the cameras with HeatmapFile.Write
+    /// Heatmap start: the main application's HeatmapManager writes the cameras with HeatmapFile.Write
     /// (passwords encrypted) just before it starts DataVisualizer, which reads them as its camera master.
     /// </summary>
     public class CameraSettingDataTests : IDisposable

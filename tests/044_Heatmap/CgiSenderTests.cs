@@ -6,7 +6,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Heatmap
 {
     /// <summary>
-    /// J48 analytics download: the camera's setdata reply gives its time zone and summer-time rule,
+    /// Analytics download: the camera's setdata reply gives its time zone and summer-time rule,
     /// which CgiSender turns into minutes and a summer-time decision for each data slot.
     /// </summary>
     public class CgiSenderTests

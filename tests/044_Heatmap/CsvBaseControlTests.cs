@@ -8,7 +8,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Heatmap
 {
     /// <summary>
-    /// J48 CSV output: CsvBaseControl writes a table as Shift_JIS CSV (captions first) and reads it back.
+    /// CSV output: CsvBaseControl writes a table as Shift_JIS CSV (captions first) and reads it back.
     /// </summary>
     public class CsvBaseControlTests : IDisposable
     {

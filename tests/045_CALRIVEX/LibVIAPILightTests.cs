@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.CALRIVEX
 {
     /// <summary>
-    /// J39/J50 with a video-management server: LibVIAPILight logs on to the server stand-in,
+    /// With a video-management server: LibVIAPILight logs on to the server stand-in,
     /// searches a camera's recordings and downloads them. The server keeps times in its own zone
     /// (UTC+9 here); the library works in UTC.
     /// </summary>

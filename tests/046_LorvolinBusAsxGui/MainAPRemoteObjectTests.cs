@@ -12,7 +12,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Gui
 {
     /// <summary>
-    /// J21/J38: the console registers "MainAPRemoteObject" from aplxml\remoteobjects.xml (tcp on
+    /// The console registers "MainAPRemoteObject" from aplxml\remoteobjects.xml (tcp on
     /// localhost); the service and the live viewers get it through RemoteObjectManager and call it;
     /// each notification is raised on the console's event managers.
     /// </summary>

@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Tests.FaceRegistration
     }
 
     /// <summary>
-    /// J49: registration and search of registered faces with the face-search server, through 048's
+    /// Registration and search of registered faces with the face-search server, through 048's
     /// JsonUtil, CommonUtil, ParameterInfo and RegEye. The registration body has the shape of
     /// JsonUtil.CreateJsonForRegistImg3: RegImageCond/RegFaces carry WPF images (BitmapImage), which
     /// Mono can't load, so the body is written here in the same form.

@@ -9,7 +9,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.N3rConverter
 {
     /// <summary>
-    /// J41: with the shipped conf files, Start hands the listed .n3r file to the conversion control
+    /// With the shipped conf files, Start hands the listed .n3r file to the conversion control
     /// (stand-in), and the finished output is renamed after the source in the output folder and
     /// the control calls are logged.
     /// </summary>

@@ -7,7 +7,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AcDeviceManager
 {
     /// <summary>
-    /// J46 (AcDeviceManager): free addresses, ping, IP change requests and the device web page.
+    /// AcDeviceManager: free addresses, ping, IP change requests and the device web page.
     /// Every address used is 127.0.0.x. BOOTP IP changes are only queued, never started: the
     /// BOOTP socket is bound to a network card, and loopback is never one.
     /// </summary>

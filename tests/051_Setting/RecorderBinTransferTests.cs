@@ -16,7 +16,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.Setting
 {
     /// <summary>
-    /// The recording setup's transfer (017 console, J34): the registration reads a recorder's serial
+    /// The recording setup's transfer (017 console): the registration reads a recorder's serial
     /// number and camera licence count, then fetches its setting file over its log-on session (051
     /// EquipmentCatalogListSetting), writes the console's
     /// language into it, and the send-config sends it back and has the recorder load it

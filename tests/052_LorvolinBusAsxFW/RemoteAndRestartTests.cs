@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.Tests.FW
         }
 
         /// <summary>
-        /// J1: a critical error (by its innermost exception, aplxml\Exceptions.xml) starts
+        /// A critical error (by its innermost exception, aplxml\Exceptions.xml) starts
         /// asm300rst.exe from the program folder with this program's file name.
         /// </summary>
         [Fact]

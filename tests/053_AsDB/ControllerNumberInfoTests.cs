@@ -12,8 +12,8 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.AsDB
 {
     /// <summary>
-    /// The CU-950 camera key (J24): a camera numbered in the setup application's controller
-    /// numbering (J13) is found by that number, as the full-screen views' and the console's camera
+    /// The CU-950 camera key: a camera numbered in the setup application's controller
+    /// numbering is found by that number, as the full-screen views' and the console's camera
     /// keys look it up (ControllerNumberInfo, and the ASDB remote object over it).
     /// </summary>
     [Collection("AsDB databases")]

@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Tests.Equipments
         }
 
         /// <summary>
-        /// J50: the fish-eye camera made by EquipmentManager logs on (digest, H.264 stream 1) and gets a
+        /// The fish-eye camera made by EquipmentManager logs on (digest, H.264 stream 1) and gets a
         /// UID, then switches its AUX output on and opens the iris through the commands of Equipments.xml.
         /// </summary>
         [Fact]

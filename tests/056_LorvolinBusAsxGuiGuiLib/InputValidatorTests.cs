@@ -4,7 +4,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.GuiLib
 {
     /// <summary>
-    /// The setting screens (J5-J13) check typed input with the CheckInputString validators:
+    /// The setting screens check typed input with the CheckInputString validators:
     /// length first, then the characters or range each kind of field allows.
     /// </summary>
     public class InputValidatorTests

@@ -156,7 +156,7 @@ namespace Lorvolin.Bus.Tests.Hd300
         }
 
         /// <summary>
-        /// J50: the HD300 plug-in made by EquipmentManager logs on with the key and the encrypted account,
+        /// The HD300 plug-in made by EquipmentManager logs on with the key and the encrypted account,
         /// polls the recorder status with the session the live monitor shares, searches the day's clips
         /// (both channels) and downloads a clip of channel 1 over FTP; then it logs off.
         /// </summary>
@@ -244,7 +244,7 @@ namespace Lorvolin.Bus.Tests.Hd300
         }
 
         /// <summary>
-        /// J50: the recorder log lists are read in a session of their own (log-on, lists, log-off); the network
+        /// The recorder log lists are read in a session of their own (log-on, lists, log-off); the network
         /// log's protocol and message codes are named from aplxml\LogNoList.xml, a refused log-on's link error
         /// with the recorder's error code.
         /// </summary>
@@ -290,7 +290,7 @@ namespace Lorvolin.Bus.Tests.Hd300
         }
 
         /// <summary>
-        /// J19 on an HD300 camera: the camera commands Equipments.xml lists act on the head of the recorder's channel 1
+        /// On an HD300 camera: the camera commands Equipments.xml lists act on the head of the recorder's channel 1
         /// in the stand-in, in the session the live holds: a pan/tilt step up and its stop, then the recall of the
         /// preset stored on the camera (the preset set finds the session held and sends in it).
         /// </summary>

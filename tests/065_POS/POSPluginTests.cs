@@ -78,7 +78,7 @@ namespace Lorvolin.Bus.Tests.Equipments
         }
 
         /// <summary>
-        /// J7/J50: the POS plug-in made by EquipmentManager holds the connection of its database row;
+        /// The POS plug-in made by EquipmentManager holds the connection of its database row;
         /// asked for the POS terminal list (the setup's "POS info from the device"), it reads the POS
         /// database on that host and, as there is none, reports the database access error.
         /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
-    /// J43: PropEditor started as 017 starts it opens an ND400 v5.5 .bin, a page writes an edited
+    /// PropEditor started as 017 starts it opens an ND400 v5.5 .bin, a page writes an edited
     /// value into the open properties, and the file written from them reads back with the change;
     /// a page refuses a value its check rejects.
     /// </summary>

@@ -13,7 +13,7 @@ using Hd700 = Lorvolin.Bus.AdminConsole.PropEditor.RecHD700;
 namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
-    /// J43: PropEditor started by the console (ASM client id) opens an HD600 v2.2 file written by
+    /// PropEditor started by the console (ASM client id) opens an HD600 v2.2 file written by
     /// 004's HD600 writer, pages take edits (the image size, live resolution and quality lists with
     /// their texts; the event common, terminal and site pages' lists), and closing the editor with "Yes" writes them into the file the console reads back; on an HD700 v2.2 file the schedule page opens and a
     /// program takes the 1280x720 size (2) in its program list, which sets the maximum rate from the

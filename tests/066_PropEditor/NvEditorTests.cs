@@ -12,7 +12,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
-    /// J43: PropEditor started as 017 starts it for an NV300 V1.7 recorder opens the file in the NV
+    /// PropEditor started as 017 starts it for an NV300 V1.7 recorder opens the file in the NV
     /// editor, titled with its wording file's tool title; on the network NTP page a server address the check rejects keeps the page open, a
     /// valid one is taken, and closing with Yes writes it to the file, read back by 004's reader.
     /// </summary>
@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.Tests.PropEditor
         }
 
         /// <summary>
-        /// Issue 58: the maintenance page's automatic time setting offers its text table's keys (0, 1),
+        /// The maintenance page's automatic time setting offers its text table's keys (0, 1),
         /// and the chosen one is saved; the Users > User page, left untouched, leaves the users' start
         /// monitors (0 in a new file; the model sets slots beyond the page's lists to 33) and the
         /// admin's registration alone.

@@ -13,7 +13,7 @@ using Nd400 = Lorvolin.Bus.AdminConsole.PropEditor.RecND400;
 namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
-    /// J43: the option lists built from SharedEnum and CalenderCfg offer the keys of their text
+    /// The option lists built from SharedEnum and CalenderCfg offer the keys of their text
     /// tables: HD600's display lists show a text for every entry and a page saved untouched keeps
     /// the file's values; ND400's special day date list is "none" (99) and the day kinds 1-9.
     /// </summary>

@@ -13,7 +13,7 @@ using Hd600 = Lorvolin.Bus.AdminConsole.PropEditor.RecHD600;
 namespace Lorvolin.Bus.Tests.PropEditor
 {
     /// <summary>
-    /// J43/J44: the wording files shipped in Datas load for a language, and BinaryConvert writes
+    /// The wording files shipped in Datas load for a language, and BinaryConvert writes
     /// their words into the CSV header when asked for that language; the editor's HD600 user host,
     /// user and administrator forms open with their words (labels and camera numbers).
     /// </summary>

@@ -6,7 +6,7 @@ using Xunit;
 namespace Lorvolin.Bus.Tests.SQLServerSetup
 {
     /// <summary>
-    /// J42: SQLServerSetup starts the installer named in Component\resource2012.txt with the file's
+    /// SQLServerSetup starts the installer named in Component\resource2012.txt with the file's
     /// parameters plus the service account and sa password it adds. Runs the program from an
     /// installed-like folder with the installer stand-in, which records what it was given.
     /// </summary>
