@@ -80,10 +80,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 		/// </summary>
 		private static string ClearHtmlTag(string html)
 		{
-			System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("<(no)?script.*?script>", System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-			System.Text.RegularExpressions.Regex regex2 = new System.Text.RegularExpressions.Regex("<.*?>", System.Text.RegularExpressions.RegexOptions.Singleline);
-			string text = regex.Replace(html, "");
-			return regex2.Replace(text, "");
+			System.Text.RegularExpressions.Regex regexScript = new System.Text.RegularExpressions.Regex("<(no)?script.*?script>", System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+			System.Text.RegularExpressions.Regex regexTag = new System.Text.RegularExpressions.Regex("<.*?>", System.Text.RegularExpressions.RegexOptions.Singleline);
+			string withoutScripts = regexScript.Replace(html, "");
+			return regexTag.Replace(withoutScripts, "");
 		}
 
 		/// <summary>
@@ -94,22 +94,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 		private static System.Collections.Generic.Dictionary<string, string> SplitString(string cgiRetStr)
 		{
 			System.Collections.Generic.Dictionary<string, string> dictionary = new System.Collections.Generic.Dictionary<string, string>();
-			string[] separator = new string[]
+			string[] newLine = new string[]
 			{
 				"\n",
 				"\r\n"
 			};
-			string[] separator2 = new string[]
+			string[] keyValueSeparator = new string[]
 			{
 				"="
 			};
-			string[] array = cgiRetStr.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-			foreach (string text in array)
+			string[] lines = cgiRetStr.Split(newLine, StringSplitOptions.RemoveEmptyEntries);
+			foreach (string line in lines)
 			{
-				string[] array2 = text.Split(separator2, StringSplitOptions.RemoveEmptyEntries);
-				if (array2.Length >= 2)
+				string[] keyAndValue = line.Split(keyValueSeparator, StringSplitOptions.RemoveEmptyEntries);
+				if (keyAndValue.Length >= 2)
 				{
-					dictionary.Add(array2[0].Trim(), array2[1].Trim());
+					dictionary.Add(keyAndValue[0].Trim(), keyAndValue[1].Trim());
 				}
 			}
 			return dictionary;
