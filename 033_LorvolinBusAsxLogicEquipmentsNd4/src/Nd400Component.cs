@@ -646,39 +646,39 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				break;
 			case 9010:
 			{
-				int num = 0;
+				int learningTime = 0;
 				// A per-camera learning value is used only when the setting software supplies it
 				// and the feature is on for this camera. A result of 0 falls back to the global
 				// learning time.
 				if (PCMORComponent.Instance.PCMORLearningTimefromSettingSoftware == 1 && PCMORComponent.Instance.GetPCMOREnable(webMediaActiveX.CameraId))
 				{
-					num = PCMORComponent.Instance.GetPCMORNormalLearn(webMediaActiveX.CameraId);
+					learningTime = PCMORComponent.Instance.GetPCMORNormalLearn(webMediaActiveX.CameraId);
 				}
-				if (num == 0)
+				if (learningTime == 0)
 				{
 					webMediaActiveX.PCMORLinestep = PCMORComponent.Instance.PcMorAfterLearningTime;
 				}
 				else
 				{
-					webMediaActiveX.PCMORLinestep = num;
+					webMediaActiveX.PCMORLinestep = learningTime;
 				}
 				FireNetworkErrorEvent(NetworkErrorStatus.PC_MOR_FINISH_STUDY, LogOnResult.OK, webMediaActiveX.CameraId, message: false);
 				break;
 			}
 			case 9011:
 			{
-				int num = 0;
+				int learningTime = 0;
 				if (PCMORComponent.Instance.PCMORLearningTimefromSettingSoftware == 1 && PCMORComponent.Instance.GetPCMOREnable(webMediaActiveX.CameraId))
 				{
-					num = PCMORComponent.Instance.GetPCMORInitialLearn(webMediaActiveX.CameraId);
+					learningTime = PCMORComponent.Instance.GetPCMORInitialLearn(webMediaActiveX.CameraId);
 				}
-				if (num == 0)
+				if (learningTime == 0)
 				{
 					webMediaActiveX.PCMORLinestep = PCMORComponent.Instance.PcMorBeforeLearningTime;
 				}
 				else
 				{
-					webMediaActiveX.PCMORLinestep = num;
+					webMediaActiveX.PCMORLinestep = learningTime;
 				}
 				FireNetworkErrorEvent(NetworkErrorStatus.PC_MOR_INITIALIZE_STUDY, LogOnResult.OK, webMediaActiveX.CameraId, message: false);
 				break;
@@ -829,9 +829,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			if (_activexVideoLossErrorTime.ContainsKey(cameraId))
 			{
 				TimeSpan timeSpan = DateTime.Now - _activexVideoLossErrorTime[cameraId];
-				long num = ConstantManager.Instance.GetAsInt("VideoLossInterval") * 3;
-				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.CheckFirstVideoLossError() 計算時刻=" + num.ToString(CultureInfo.CurrentCulture) + ", 発生時刻差=" + timeSpan.TotalSeconds.ToString(CultureInfo.CurrentCulture));
-				if (timeSpan.TotalSeconds <= (double)num)
+				long intervalSeconds = ConstantManager.Instance.GetAsInt("VideoLossInterval") * 3;
+				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.CheckFirstVideoLossError() 計算時刻=" + intervalSeconds.ToString(CultureInfo.CurrentCulture) + ", 発生時刻差=" + timeSpan.TotalSeconds.ToString(CultureInfo.CurrentCulture));
+				if (timeSpan.TotalSeconds <= (double)intervalSeconds)
 				{
 					result = false;
 				}
@@ -863,32 +863,32 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		public void FireNetworkErrorEvent(NetworkErrorStatus networkErrorInfo, LogOnResult result, int cameraId, bool message)
 		{
-			string result2 = "";
-			string text = "";
+			string messageId = "";
+			string sysMessageId = "";
 			if (message)
 			{
-				result2 = SetMessageId(result, out text);
+				messageId = SetMessageId(result, out sysMessageId);
 			}
 			AsDateTime asDateTime = AsDateTime.FromNow();
-			APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.FireNetworkErrorEvent() ネットワーク障害ログ出力" + result2);
+			APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.FireNetworkErrorEvent() ネットワーク障害ログ出力" + messageId);
 			// Reduced-drawing is shown to the operator but never written to either log. Thinning
 			// and smooth-fast-play go to the system log using their SYS id, and every other id
 			// goes to the network error log.
-			if (result2 != "" && result2 != "NW_LOG_CAMERA_RESOLUTION_CHANGE_REDUCE_DRAWING")
+			if (messageId != "" && messageId != "NW_LOG_CAMERA_RESOLUTION_CHANGE_REDUCE_DRAWING")
 			{
-				switch (result2)
+				switch (messageId)
 				{
 				case "NW_LOG_THINNING_START":
 				case "NW_LOG_THINNING_END":
 				case "NW_LOG_SMOOTH_FAST_PLAY_SUPPRESSION":
-					ASDBRemoteObjectWrapper.AddSystemErrorLog(text, base.EquipmentId, cameraId, 0);
+					ASDBRemoteObjectWrapper.AddSystemErrorLog(sysMessageId, base.EquipmentId, cameraId, 0);
 					break;
 				default:
-					ASDBRemoteObjectWrapper.AddNetworkErrorLog(asDateTime.Gmt, result2, base.EquipmentId, cameraId, asDateTime.Summertime, asDateTime.TimeZone);
+					ASDBRemoteObjectWrapper.AddNetworkErrorLog(asDateTime.Gmt, messageId, base.EquipmentId, cameraId, asDateTime.Summertime, asDateTime.TimeZone);
 					break;
 				}
 			}
-			NetworkErrorEventArgs e = new NetworkErrorEventArgs(base.EquipmentId, cameraId, result2, networkErrorInfo, asDateTime, false);
+			NetworkErrorEventArgs e = new NetworkErrorEventArgs(base.EquipmentId, cameraId, messageId, networkErrorInfo, asDateTime, false);
 			ErrorEventManager.Instance.FireNetworkErrorEvent(e);
 		}
 
@@ -905,18 +905,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			// is set to empty.
 			if (string.IsNullOrEmpty(_uid) && !_status.IsAlive)
 			{
-				string empty = string.Empty;
+				string uid = string.Empty;
 				LogOnResult result;
 				if (ConvertHostNameToIpAddress() == true)
 				{
-					result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, false, ref empty);
+					result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, false, ref uid);
 				}
 				else
 				{
 					APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.RecorderLogOn() ★ホスト名変換失敗");
 					result = LogOnResult.RESPONSE_ERR;
 				}
-				_uid = empty;
+				_uid = uid;
 				return result;
 			}
 			return LogOnResult.ALREADY_UID_ERR;
@@ -1092,93 +1092,93 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		private static string SetMessageId(LogOnResult result, out string sysMessageID)
 		{
-			string result2 = "";
+			string messageId = "";
 			sysMessageID = "";
 			switch (result)
 			{
 			case LogOnResult.OK:
-				result2 = "";
+				messageId = "";
 				break;
 			case LogOnResult.EXCESS_ERR:
-				result2 = "NW_LOG_EXCESS_ERR";
+				messageId = "NW_LOG_EXCESS_ERR";
 				break;
 			case LogOnResult.USER_ERR:
-				result2 = "NW_LOG_USER_ERR";
+				messageId = "NW_LOG_USER_ERR";
 				break;
 			case LogOnResult.HOST_ERR:
-				result2 = "NW_LOG_HOST_ERR";
+				messageId = "NW_LOG_HOST_ERR";
 				break;
 			case LogOnResult.NWIMPOSSIBLE_ERR:
-				result2 = "NW_LOG_NWIMPOSSIBLE_ERR";
+				messageId = "NW_LOG_NWIMPOSSIBLE_ERR";
 				break;
 			case LogOnResult.CONFIG_ERR:
-				result2 = "NW_LOG_CONFIG_ERR";
+				messageId = "NW_LOG_CONFIG_ERR";
 				break;
 			case LogOnResult.MEASUREMENT_ERR:
-				result2 = "NW_LOG_MEASUREMENT_ERR";
+				messageId = "NW_LOG_MEASUREMENT_ERR";
 				break;
 			case LogOnResult.CONFIGUSER_ERR:
-				result2 = "NW_LOG_CONFIGUSER_ERR";
+				messageId = "NW_LOG_CONFIGUSER_ERR";
 				break;
 			case LogOnResult.REBOOTING_ERR:
-				result2 = "NW_LOG_REBOOTING_ERR";
+				messageId = "NW_LOG_REBOOTING_ERR";
 				break;
 			case LogOnResult.SLEEP_ERR:
-				result2 = "NW_LOG_SLEEP_ERR";
+				messageId = "NW_LOG_SLEEP_ERR";
 				break;
 			case LogOnResult.PLAYONLY_ERR:
-				result2 = "NW_LOG_PLAYONLY_ERR";
+				messageId = "NW_LOG_PLAYONLY_ERR";
 				break;
 			case LogOnResult.NODISK_ERR:
-				result2 = "NW_LOG_NODISK_ERR";
+				messageId = "NW_LOG_NODISK_ERR";
 				break;
 			case LogOnResult.IPEASYSETTING_ERR:
-				result2 = "NW_LOG_IPEASYSETTING_ERR";
+				messageId = "NW_LOG_IPEASYSETTING_ERR";
 				break;
 			case LogOnResult.CHANGESETTING_ERR:
-				result2 = "NW_LOG_CHANGESETTING_ERR";
+				messageId = "NW_LOG_CHANGESETTING_ERR";
 				break;
 			case LogOnResult.BLACKOUT_ERR:
-				result2 = "NW_LOG_BLACKOUT_ERR";
+				messageId = "NW_LOG_BLACKOUT_ERR";
 				break;
 			case LogOnResult.UID_NG_ERR:
-				result2 = "NW_LOG_UID_NG";
+				messageId = "NW_LOG_UID_NG";
 				break;
 			case LogOnResult.NORESPONSE_ERR:
-				result2 = "NW_LOG_NORESPONSE";
+				messageId = "NW_LOG_NORESPONSE";
 				break;
 			case LogOnResult.ACTIVEX_VIDEO_LOSS_ERR:
-				result2 = "NW_LOG_ACTIVEX_VIDEO_LOSS_ERR";
+				messageId = "NW_LOG_ACTIVEX_VIDEO_LOSS_ERR";
 				break;
 			case LogOnResult.FISHEYE_STREAM_ERROR:
-				result2 = "NW_LOG_UID_NG";
+				messageId = "NW_LOG_UID_NG";
 				break;
 			case LogOnResult.RESPONSE_ERR:
-				result2 = "";
+				messageId = "";
 				break;
 			case LogOnResult.RESOLUTION_CHANGE:
-				result2 = "";
+				messageId = "";
 				break;
 			case LogOnResult.REDUCE_DRAWING:
-				result2 = "NW_LOG_CAMERA_RESOLUTION_CHANGE_REDUCE_DRAWING";
+				messageId = "NW_LOG_CAMERA_RESOLUTION_CHANGE_REDUCE_DRAWING";
 				break;
 			case LogOnResult.THINNING_START:
-				result2 = "NW_LOG_THINNING_START";
+				messageId = "NW_LOG_THINNING_START";
 				sysMessageID = "SYS_LOG_THINNING_START";
 				break;
 			case LogOnResult.THINNING_END:
-				result2 = "NW_LOG_THINNING_END";
+				messageId = "NW_LOG_THINNING_END";
 				sysMessageID = "SYS_LOG_THINNING_END";
 				break;
 			case LogOnResult.SMOOTH_FAST_PLAY_SUPPRESSION:
-				result2 = "NW_LOG_SMOOTH_FAST_PLAY_SUPPRESSION";
+				messageId = "NW_LOG_SMOOTH_FAST_PLAY_SUPPRESSION";
 				sysMessageID = "SYS_LOG_SMOOTH_FAST_PLAY_SUPPRESSION";
 				break;
 			default:
-				result2 = "NW_LOG_UID_NG";
+				messageId = "NW_LOG_UID_NG";
 				break;
 			}
-			return result2;
+			return messageId;
 		}
 
 		/// <summary>
@@ -1189,7 +1189,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		public void SetFishEyeCrop(WebMediaActiveX activeX, bool getCropPos, bool vmdAreaMaxIni)
 		{
 			APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCrop() getCropPos=" + getCropPos + ", vmdAreaMaxIni=" + vmdAreaMaxIni);
-			bool flag = false;
+			bool cropPos = false;
 			if (vmdAreaMaxIni)
 			{
 				// Clears the motion-detection area maximum before the crop sizes are rebuilt. Only
@@ -1203,33 +1203,33 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				activeX.FisyEyeCropMoveMode = 0;
 				for (int i = 1; i <= 4; i++)
 				{
-					flag = SetFishEyeCropForRegistry(activeX, i, getCropPos);
-					if (!flag)
+					cropPos = SetFishEyeCropForRegistry(activeX, i, getCropPos);
+					if (!cropPos)
 					{
-						flag = SetFishEyeCropForPitching(activeX, i);
+						cropPos = SetFishEyeCropForPitching(activeX, i);
 					}
-					if (!flag)
+					if (!cropPos)
 					{
-						flag = SetFishEyeCropForDefault(activeX, i);
+						cropPos = SetFishEyeCropForDefault(activeX, i);
 					}
 				}
-				// flag only reflects crop 4, the last one in the loop. Dewarped decoding is used
+				// cropPos only reflects crop 4, the last one in the loop. Dewarped decoding is used
 				// only when the decoded width is unknown (0 or less) or wider than 640, and
 				// VMREnable is not 2. Otherwise the code falls back to the plain fisheye mode 0.
-				if (flag && (activeX.FishEyeImageDecodeWidth <= 0 || activeX.FishEyeImageDecodeWidth > 640) && activeX.VMREnable != 2)
+				if (cropPos && (activeX.FishEyeImageDecodeWidth <= 0 || activeX.FishEyeImageDecodeWidth > 640) && activeX.VMREnable != 2)
 				{
 					int fishCropType = activeX.FishCropType;
-					int num = 0;
-					int value = 0;
-					double num2 = 0.0;
+					int panoramaAngle = 0;
+					int wPanoramaUpsideDown = 0;
+					double wPanoramaAngle = 0.0;
 					int fishEyeInstallationStyle = activeX.FishEyeInstallationStyle;
-					double num3 = 0.0;
+					double setValue = 0.0;
 					PanoramaInfo fishEyePanoramaInfo = activeX.GetFishEyePanoramaInfo();
 					if (fishEyePanoramaInfo != null)
 					{
-						num = fishEyePanoramaInfo.PanoramaAngle;
-						value = fishEyePanoramaInfo.WPanoramaUpsideDown;
-						num2 = fishEyePanoramaInfo.WPanoramaAngle;
+						panoramaAngle = fishEyePanoramaInfo.PanoramaAngle;
+						wPanoramaUpsideDown = fishEyePanoramaInfo.WPanoramaUpsideDown;
+						wPanoramaAngle = fishEyePanoramaInfo.WPanoramaAngle;
 					}
 					// Uses the decode rate cap for the current crop type. The fallback branch uses
 					// the cap for type 0 instead.
@@ -1260,39 +1260,39 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 						// Panorama start angle: degrees from the camera, converted to radians and
 						// clamped to ±π. Example: 200° gives 3.49 rad, which is clamped to
 						// 3.14159.
-						num3 = (double)num * DEGREE_TO_RAD;
-						num3 = FishEyeLimitAngle(num3, FISHEYE_PANORAMA_START_ANGLE_MIN, FISHEYE_PANORAMA_START_ANGLE_MAX);
-						activeX.FishEyePanoramaStartAngle = num3;
-						num3 = (double)FishEyeCameraManager.Instance.GetAsInt("FishEyeCorrection_VerticalPosition_Panorama") * DEGREE_TO_RAD;
+						setValue = (double)panoramaAngle * DEGREE_TO_RAD;
+						setValue = FishEyeLimitAngle(setValue, FISHEYE_PANORAMA_START_ANGLE_MIN, FISHEYE_PANORAMA_START_ANGLE_MAX);
+						activeX.FishEyePanoramaStartAngle = setValue;
+						setValue = (double)FishEyeCameraManager.Instance.GetAsInt("FishEyeCorrection_VerticalPosition_Panorama") * DEGREE_TO_RAD;
 						// Vertical panorama offset is limited to ±20°, which is about ±0.349 rad.
-						num3 = FishEyeLimitAngle(num3, FISHEYE_PANORAMA_UPDOWN_MIN, FISHEYE_PANORAMA_UPDOWN_MAX);
-						activeX.FishEyePanoramaCropPosUpDown = num3;
+						setValue = FishEyeLimitAngle(setValue, FISHEYE_PANORAMA_UPDOWN_MIN, FISHEYE_PANORAMA_UPDOWN_MAX);
+						activeX.FishEyePanoramaCropPosUpDown = setValue;
 						activeX.FishEyeDecodeMode = 9;
 						APLog.Print("FishEyeCamera", APLog.LogLevel.TRACE, "Nx400Component.SetFishEyeCrop() パノラマ(歪補正)");
 						break;
 					case 4:
 					{
 						activeX.VmdEnable = 1;
-						activeX.FishEyeDoublePanoramaUpsideDown = value;
-						int fishEyeInstallationStyle2 = activeX.FishEyeInstallationStyle;
+						activeX.FishEyeDoublePanoramaUpsideDown = wPanoramaUpsideDown;
+						int installationStyle = activeX.FishEyeInstallationStyle;
 						// The double panorama only handles styles 0 and 180, so any other style is
 						// treated as 0.
-						switch (fishEyeInstallationStyle2)
+						switch (installationStyle)
 						{
 						case 180:
 						case 0:
 							break;
 						default:
-							fishEyeInstallationStyle2 = 0;
+							installationStyle = 0;
 							break;
 						}
 						// When upside-down is set, the style is flipped between 0 and 180.
 						// Otherwise the normalised style is used as it is.
-						if (value == 0)
+						if (wPanoramaUpsideDown == 0)
 						{
-							activeX.FishEyeInstallationStyle2 = fishEyeInstallationStyle2;
+							activeX.FishEyeInstallationStyle2 = installationStyle;
 						}
-						else if (fishEyeInstallationStyle2 == 0)
+						else if (installationStyle == 0)
 						{
 							activeX.FishEyeInstallationStyle2 = 180;
 						}
@@ -1300,16 +1300,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 						{
 							activeX.FishEyeInstallationStyle2 = 0;
 						}
-						num3 = (double)FishEyeCameraManager.Instance.GetAsInt("FishEyeCorrection_VerticalPosition_WPanorama") * DEGREE_TO_RAD;
+						setValue = (double)FishEyeCameraManager.Instance.GetAsInt("FishEyeCorrection_VerticalPosition_WPanorama") * DEGREE_TO_RAD;
 						// Vertical offset for the double panorama is limited to 10° to 80° (0.1745
 						// to 1.396 rad).
-						num3 = FishEyeLimitAngle(num3, FISHEYE_WPANORAMA_UPDOWN_MIN, FISHEYE_WPANORAMA_UPDOWN_MAX);
-						activeX.FishEyeDoublePanoramaCropPosUpDown = num3;
+						setValue = FishEyeLimitAngle(setValue, FISHEYE_WPANORAMA_UPDOWN_MIN, FISHEYE_WPANORAMA_UPDOWN_MAX);
+						activeX.FishEyeDoublePanoramaCropPosUpDown = setValue;
 						// WPanoramaAngle is used as already in radians, with no degree conversion,
 						// and clamped to [0, 2π]. A missing panorama info gives 0.
-						num3 = num2;
-						num3 = FishEyeLimitAngle(num3, FISHEYE_WPANORAMA_START_ANGLE_MIN, FISHEYE_WPANORAMA_START_ANGLE_MAX);
-						activeX.FishEyeDoublePanoramaStartAngle = num3;
+						setValue = wPanoramaAngle;
+						setValue = FishEyeLimitAngle(setValue, FISHEYE_WPANORAMA_START_ANGLE_MIN, FISHEYE_WPANORAMA_START_ANGLE_MAX);
+						activeX.FishEyeDoublePanoramaStartAngle = setValue;
 						activeX.FishEyeDecodeMode = 10;
 						APLog.Print("FishEyeCamera", APLog.LogLevel.TRACE, "Nx400Component.SetFishEyeCrop() ダブルパノラマ(歪補正)");
 						break;
@@ -1320,7 +1320,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				{
 					activeX.FishEyeDecodeMode = 0;
 					activeX.SetFishEyeDecodeMaxRateForType(0);
-					APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCrop() 魚眼 result=" + flag + ", FishEyeImageDecodeWidth=" + activeX.FishEyeImageDecodeWidth);
+					APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCrop() 魚眼 result=" + cropPos + ", FishEyeImageDecodeWidth=" + activeX.FishEyeImageDecodeWidth);
 				}
 			}
 		}
@@ -1340,22 +1340,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			// by it would place every crop at the origin, so the step reports failure instead.
 			if (viewWidth > 0 && viewHeight > 0)
 			{
-				int num = (int)(fishEyePtzInfo.Pan * (double)activeX.ViewWidth);
-				int num2 = (int)(fishEyePtzInfo.Tilt * (double)activeX.ViewHeight);
+				int x = (int)(fishEyePtzInfo.Pan * (double)activeX.ViewWidth);
+				int y = (int)(fishEyePtzInfo.Tilt * (double)activeX.ViewHeight);
 				double zoom = fishEyePtzInfo.Zoom;
 				// When getCropPos is set, the position the control already holds replaces the
 				// stored fraction and only the stored zoom is applied again. The 7120 notice takes
 				// this path.
 				if (getCropPos)
 				{
-					num = activeX.GetFishEyeCropPos(cropNumber, 0, 0);
-					num2 = activeX.GetFishEyeCropPos(cropNumber, 1, 0);
-					APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCropForRegistry() GetFishEyeCropPos xy=(" + num + ", " + num2 + ")");
+					x = activeX.GetFishEyeCropPos(cropNumber, 0, 0);
+					y = activeX.GetFishEyeCropPos(cropNumber, 1, 0);
+					APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCropForRegistry() GetFishEyeCropPos xy=(" + x + ", " + y + ")");
 				}
-				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCropForRegistry() cropNo=" + cropNumber + ", xyz=(" + num + ", " + num2 + ", " + zoom + "), view=(" + viewWidth + ", " + viewHeight + "), mode=魚眼上指定");
+				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCropForRegistry() cropNo=" + cropNumber + ", xyz=(" + x + ", " + y + ", " + zoom + "), view=(" + viewWidth + ", " + viewHeight + "), mode=魚眼上指定");
 				// Both calls must return 0. A position that applies while the zoom fails still
 				// counts as a failure, so the next fallback source is tried.
-				if (activeX.SetFishEyeCropPos(cropNumber, num, num2, 0) == 0 && activeX.SetFishEyeZoomRatio(cropNumber, zoom) == 0)
+				if (activeX.SetFishEyeCropPos(cropNumber, x, y, 0) == 0 && activeX.SetFishEyeZoomRatio(cropNumber, zoom) == 0)
 				{
 					return true;
 				}
@@ -1392,9 +1392,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		private bool SetFishEyeCropForDefault(IVideoActiveX activeX, int cropNumber)
 		{
-			int num = 0;
-			int num2 = 0;
-			double num3 = 0.0;
+			int x = 0;
+			int y = 0;
+			double ratio = 0.0;
 			int viewWidth = activeX.ViewWidth;
 			int viewHeight = activeX.ViewHeight;
 			if (viewWidth > 0 && viewHeight > 0)
@@ -1404,31 +1404,31 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				switch (cropNumber)
 				{
 				case 1:
-					num = (int)(0.5 * (double)viewWidth);
-					num2 = (int)(0.25 * (double)viewHeight);
-					num3 = 1.0;
+					x = (int)(0.5 * (double)viewWidth);
+					y = (int)(0.25 * (double)viewHeight);
+					ratio = 1.0;
 					break;
 				case 2:
 					// A square view uses 0.7 and 0.3 of the width for the side crops, any other
 					// view uses 0.6875 and 0.3125. Example: a 1280x720 view puts crop 2 at (880,
 					// 360), while a 720x720 view puts it at (504, 360).
-					num = ((viewWidth != viewHeight) ? ((int)(0.6875 * (double)viewWidth)) : ((int)(0.7 * (double)viewWidth)));
-					num2 = (int)(0.5 * (double)viewHeight);
-					num3 = 1.0;
+					x = ((viewWidth != viewHeight) ? ((int)(0.6875 * (double)viewWidth)) : ((int)(0.7 * (double)viewWidth)));
+					y = (int)(0.5 * (double)viewHeight);
+					ratio = 1.0;
 					break;
 				case 3:
-					num = (int)(0.5 * (double)viewWidth);
-					num2 = (int)(0.75 * (double)viewHeight);
-					num3 = 1.0;
+					x = (int)(0.5 * (double)viewWidth);
+					y = (int)(0.75 * (double)viewHeight);
+					ratio = 1.0;
 					break;
 				case 4:
-					num = ((viewWidth != viewHeight) ? ((int)(0.3125 * (double)viewWidth)) : ((int)(0.3 * (double)viewWidth)));
-					num2 = (int)(0.5 * (double)viewHeight);
-					num3 = 1.0;
+					x = ((viewWidth != viewHeight) ? ((int)(0.3125 * (double)viewWidth)) : ((int)(0.3 * (double)viewWidth)));
+					y = (int)(0.5 * (double)viewHeight);
+					ratio = 1.0;
 					break;
 				}
-				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCropForDefault() cropNo=" + cropNumber + ", xyz=(" + num + ", " + num2 + ", " + num3 + "), view=(" + viewWidth + ", " + viewHeight + "), mode=魚眼上指定");
-				if (activeX.SetFishEyeCropPos(cropNumber, num, num2, 0) == 0 && activeX.SetFishEyeZoomRatio(cropNumber, num3) == 0)
+				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.SetFishEyeCropForDefault() cropNo=" + cropNumber + ", xyz=(" + x + ", " + y + ", " + ratio + "), view=(" + viewWidth + ", " + viewHeight + "), mode=魚眼上指定");
+				if (activeX.SetFishEyeCropPos(cropNumber, x, y, 0) == 0 && activeX.SetFishEyeZoomRatio(cropNumber, ratio) == 0)
 				{
 					return true;
 				}
@@ -1448,15 +1448,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 		/// </summary>
 		private double FishEyeLimitAngle(double value, double min, double max)
 		{
-			double num = Math.Truncate(min * 100000.0) / 100000.0;
-			double num2 = Math.Truncate(max * 100000.0) / 100000.0;
-			if (value < num)
+			double fishEyeMin = Math.Truncate(min * 100000.0) / 100000.0;
+			double fishEyeMax = Math.Truncate(max * 100000.0) / 100000.0;
+			if (value < fishEyeMin)
 			{
-				value = num;
+				value = fishEyeMin;
 			}
-			if (value > num2)
+			if (value > fishEyeMax)
 			{
-				value = num2;
+				value = fishEyeMax;
 			}
 			return value;
 		}
