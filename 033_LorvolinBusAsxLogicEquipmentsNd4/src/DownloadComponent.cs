@@ -172,24 +172,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 // Out-of-range settings (below 1 or above 30 minutes) fall back to 30-minute
                 // slices.
                 if (interval < 1 || interval > 30) interval = 30;
-                // Number of full slices. The loop runs num+1 times so the remainder gets its own
-                // slice. Example: 25 minutes at interval 10 gives num 2, so j runs 0..2.
-                int num = min / interval;
+                // Number of full slices. The loop runs fullSlices+1 times so the remainder gets its own
+                // slice. Example: 25 minutes at interval 10 gives fullSlices 2, so j runs 0..2.
+                int fullSlices = min / interval;
                 _maxInfoDownLoadTime = interval.ToString("00") + "00";
 
                 for (int i = 0; i < chNo.Length; i++)
                 {
-                    for (int j = 0; j <= num; j++)
+                    for (int j = 0; j <= fullSlices; j++)
                     {
                         _downloadStartTime = startDt.AddMinutes(interval * j);
                         string str = startDt.AddMinutes(interval * j).ToString("yyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
                         string secondstr;
-                        if (j == num)
+                        if (j == fullSlices)
                         {
                                 // The last slice covers what is left. Example: 2530 - 2*10*100 =
                                 // 530, written as "0530" (5 min 30 s).
-                                _endTime = (int.Parse(minutes, null) - (num * interval * 100));
-                                secondstr = ((int.Parse(minutes, null) - (num * interval * 100))).ToString("0000", null);
+                                _endTime = (int.Parse(minutes, null) - (fullSlices * interval * 100));
+                                secondstr = ((int.Parse(minutes, null) - (fullSlices * interval * 100))).ToString("0000", null);
                         }
                         else
                         {
@@ -258,19 +258,19 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 
             int interval = ConstantManager.Instance.GetAsInt("FTPDownloadTime");
             if (interval < 1 || interval > 30) interval = 10;
-            int num = min / interval;
+            int fullSlices = min / interval;
             _maxDownLoadTime = interval.ToString("00") + "00";
             for (int i = 0; i < chNo.Length; i++)
             {
-                for (int j = 0; j <= num; j++)
+                for (int j = 0; j <= fullSlices; j++)
                 {
                     string str = startDt.AddMinutes(interval * j).ToString("yyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
                     string secondstr;
-                    if (j == num)
+                    if (j == fullSlices)
                     {
                         // Remainder slice as in the info variant. Example: 43 min 0 s at interval
                         // 10 gives 4300 - 4000 = "0300".
-                        secondstr = ((int.Parse(minutes, null) - (num * interval * 100))).ToString("0000", null);
+                        secondstr = ((int.Parse(minutes, null) - (fullSlices * interval * 100))).ToString("0000", null);
                     }
                     else
                     {

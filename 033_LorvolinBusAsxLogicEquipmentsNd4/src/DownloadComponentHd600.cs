@@ -669,8 +669,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
                             if (!string.IsNullOrEmpty(logId)) {
                                 // エラーログの記録
                                 bool outputFlg = false;
-                                for (int num = 0; num < errorCodeList.Count; num++) {
-                                    if (logId == errorCodeList[num]) {
+                                for (int codeIndex = 0; codeIndex < errorCodeList.Count; codeIndex++) {
+                                    if (logId == errorCodeList[codeIndex]) {
                                         outputFlg = true;
                                         break;
                                     }
@@ -980,8 +980,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400 {
                             if (!string.IsNullOrEmpty(logId)) {
                                 // エラーログの記録
                                 bool outputFlg = false;
-                                for (int num = 0; num < errorCodeList.Count; num++) {
-                                    if (logId == errorCodeList[num]) {
+                                for (int codeIndex = 0; codeIndex < errorCodeList.Count; codeIndex++) {
+                                    if (logId == errorCodeList[codeIndex]) {
                                         outputFlg = true;
                                         break;
                                     }
