@@ -807,7 +807,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
         /// <param name="activeX"></param>
         public void SetFishEyeCrop(EvVideo activeX)
         {
-            Boolean flag = false;
+            Boolean cropPos = false;
 
             // The VMD area count is reset before the crops are placed.
             activeX.VMDAreaMax = 0;
@@ -816,26 +816,26 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 //魚眼上レジストリから指定位置移動
                 for (Int32 i = 1; i <= 4; i++)
                 {
-                    flag = SetFishEyeCropForRegistry(activeX, i);
-                    if (!flag)
+                    cropPos = SetFishEyeCropForRegistry(activeX, i);
+                    if (!cropPos)
                     {
                         //魚眼上プリセットから指定位置移動
-                        flag = SetFishEyeCropForPitching(activeX, i);
+                        cropPos = SetFishEyeCropForPitching(activeX, i);
                     }
-                    if (!flag)
+                    if (!cropPos)
                     {
                         //デフォルト位置へ移動
-                        flag = SetFishEyeCropForDefault(activeX, i);
+                        cropPos = SetFishEyeCropForDefault(activeX, i);
                     }
                 }
                 // If the last area could not be placed, or the decode width is between 1 and 640,
                 // plain fisheye decoding is used and the crop type is ignored.
-                if (flag == false
+                if (cropPos == false
                     || (activeX.FishEyeImageDecodeWidth > 0 && activeX.FishEyeImageDecodeWidth <= 640))
                 {
                     //classicの場合は設定値1～4が320固定なので、通常の設定では不可
                     activeX.FishEyeDecodeMode = 0;//デコードモード「魚眼」
-                    APLog.Print("ASR500", APLog.LogLevel.NotImportant, "ASR500Component.SetFishEyeCrop() 魚眼 result=" + flag.ToString()
+                    APLog.Print("ASR500", APLog.LogLevel.NotImportant, "ASR500Component.SetFishEyeCrop() 魚眼 result=" + cropPos.ToString()
                         + ", FishEyeImageDecodeWidth=" + activeX.FishEyeImageDecodeWidth.ToString());
                     return;
                 }

@@ -418,10 +418,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             this._saveFileName = new string[downloadFileNameList.Count];
             this._downloadFileName = new string[downloadFileNameList.Count];
 
-            int num = 0;
+            int fileIndex = 0;
             foreach (string downloadFileName in downloadFileNameList)
             {
-                this._saveFileName[num] = path + "\\" + downloadFileName;
+                this._saveFileName[fileIndex] = path + "\\" + downloadFileName;
                 string tmpFileName = "";
                 // Walks back three underscores so only channel_start_length.avi is kept, dropping
                 // the host part, which may itself contain underscores.
@@ -438,8 +438,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 }
                 // Inserts "_00_00" before the extension, e.g. "01_240101120000_1000.avi" becomes
                 // "01_240101120000_1000_00_00.avi".
-                this._downloadFileName[num] = tmpFileName.Insert(tmpFileName.LastIndexOf("."), DownloadFiltering);
-                num++;
+                this._downloadFileName[fileIndex] = tmpFileName.Insert(tmpFileName.LastIndexOf("."), DownloadFiltering);
+                fileIndex++;
             }
 
             this._path = path;

@@ -292,16 +292,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             if (!string.IsNullOrEmpty(frameDate))
             {
                 DateTime tempdt = AsDateTime.GetDateTimeFromString(frameDate, true);
-                bool flag = false;
+                bool summerTime = false;
                 // Same conversion as ChangeAsDateTime with zone 0: mode 1 sets summer time and
                 // adds one hour.
                 if (timeMode == 1)
                 {
-                    flag = true;
+                    summerTime = true;
                     // nativeExceptionの発生を回避する。
                     tempdt = tempdt.AddHours(1);
                 }
-                dt = AsDateTime.FromLocalTime(tempdt, 0, flag);
+                dt = AsDateTime.FromLocalTime(tempdt, 0, summerTime);
             }
 
             return dt;
