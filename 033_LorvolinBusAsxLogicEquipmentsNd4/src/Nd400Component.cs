@@ -829,9 +829,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			if (_activexVideoLossErrorTime.ContainsKey(cameraId))
 			{
 				TimeSpan timeSpan = DateTime.Now - _activexVideoLossErrorTime[cameraId];
-				long intervalSeconds = ConstantManager.Instance.GetAsInt("VideoLossInterval") * 3;
-				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.CheckFirstVideoLossError() 計算時刻=" + intervalSeconds.ToString(CultureInfo.CurrentCulture) + ", 発生時刻差=" + timeSpan.TotalSeconds.ToString(CultureInfo.CurrentCulture));
-				if (timeSpan.TotalSeconds <= (double)intervalSeconds)
+				long checkTime = ConstantManager.Instance.GetAsInt("VideoLossInterval") * 3;
+				APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.CheckFirstVideoLossError() 計算時刻=" + checkTime.ToString(CultureInfo.CurrentCulture) + ", 発生時刻差=" + timeSpan.TotalSeconds.ToString(CultureInfo.CurrentCulture));
+				if (timeSpan.TotalSeconds <= (double)checkTime)
 				{
 					result = false;
 				}
