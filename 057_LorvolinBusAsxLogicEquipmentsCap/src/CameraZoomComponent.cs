@@ -152,13 +152,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 					_cgiName = "Zoom_Reset_Cgi_CapabilityCamera";
 				}
 				// Reset is sent once, with no timer.
-				int num = 0;
-				ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out num);
-				if (num != 0 && _error == 0)
+				int error = 0;
+				ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out error);
+				if (error != 0 && _error == 0)
 				{
-					_equipment.Certificate_Error(num);
+					_equipment.Certificate_Error(error);
 				}
-				_error = num;
+				_error = error;
 			}
 		}
 
@@ -185,13 +185,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 		private void TimerStart()
 		{
 			APLog.Print("CapabilityCamera", APLog.LogLevel.Always, "CameraZoomComponent.TimerStart() cgi=" + _cgiName);
-			int num = 0;
-			ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out num);
-			if (num != 0 && _error == 0)
+			int error = 0;
+			ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out error);
+			if (error != 0 && _error == 0)
 			{
-				_equipment.Certificate_Error(num);
+				_equipment.Certificate_Error(error);
 			}
-			_error = num;
+			_error = error;
 			lock (this)
 			{
 				_timer = new System.Timers.Timer();
@@ -213,13 +213,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
 				if (_timer != null)
 				{
 					APLog.Print("CapabilityCamera", APLog.LogLevel.Always, "CameraZoomComponent.ZoomClock() cgi=" + _cgiName);
-					int num = 0;
-					ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out num);
-					if (num != 0 && _error == 0)
+					int error = 0;
+					ControlCgiSender.PostEquipmentCgi(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, _cgiName, _args, _equipment.SslFlag, _equipment.Authentication, out error);
+					if (error != 0 && _error == 0)
 					{
-						_equipment.Certificate_Error(num);
+						_equipment.Certificate_Error(error);
 					}
-					_error = num;
+					_error = error;
 					_timer.Enabled = true;
 				}
 			}
