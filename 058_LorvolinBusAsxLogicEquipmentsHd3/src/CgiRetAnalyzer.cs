@@ -44,10 +44,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                   string[][] ons = new string[10][];
                   string[][] offs = new string[10][];
 
-                  bool flag = true;
+                  bool allKeysFound = true;
                   // Ten numbered sets are read, with suffixes 1 through 10, such as ON_YY1 to
                   // OFF_M10. The first missing key stops the whole scan.
-                  for (int i = 0; i < 10 && flag != false; i++)
+                  for (int i = 0; i < 10 && allKeysFound != false; i++)
                   {
                      // The "on" arrays are sized from offKeys. That works because both key lists
                      // have five entries.
@@ -60,7 +60,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         {
                            APLog.Print("Hd300", APLog.LogLevel.ERROR_3, onKey + "不正(null)");
 
-                           flag = false;
+                           allKeysFound = false;
                            break;
                         }
 
@@ -76,7 +76,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         {
                            APLog.Print("Hd300", APLog.LogLevel.ERROR_3, offKey + "不正(null)");
 
-                           flag = false;
+                           allKeysFound = false;
                            break;
                         }
 
@@ -84,7 +84,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                      }
                   }
 
-                  if (flag)
+                  if (allKeysFound)
                   {
                      // 128 numbered TMZ values are read, from TMZ1 to TMZ128, separately from the
                      // plain TMZ value above.
@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         {
                            APLog.Print("Hd300", APLog.LogLevel.ERROR_3, tmzKey + "不正(null)");
 
-                           flag = false;
+                           allKeysFound = false;
                            break;
                         }
 
@@ -108,8 +108,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                      // NOT_PROPER_RECV_DATA with a null item.
                      try
                      {
-                        // A missing TMZn key sets flag to false, and the item is then not built.
-                        if (flag)
+                        // A missing TMZn key sets allKeysFound to false, and the item is then not built.
+                        if (allKeysFound)
                         {
                            item = new SummerInfoItem(tmz, sTime, ons, offs, tmzs);
                            result = CatalogInfoCallCgiResult.OK;
