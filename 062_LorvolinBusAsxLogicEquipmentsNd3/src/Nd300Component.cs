@@ -289,7 +289,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 		/// <param name="cameraId"></param>
 		private bool CheckFirstVideoLossError(int cameraId)
 		{
-			bool flag = true;
+			bool result = true;
 
 			// The first loss for a camera only records the time and returns true, so the first
 			// event is always logged.
@@ -303,10 +303,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
 				// Example: with VideoLossInterval 10 the window is 30 seconds, so a second loss 20
 				// seconds after the last one returns false and no message id is logged. The stored
-				// time is refreshed on every call, so steady losses keep the flag false.
+				// time is refreshed on every call, so steady losses keep the result false.
 				if (ts.TotalSeconds <= checkTime)//発生時刻差が計算時刻よりも小さい（過去の映像ロスが直近）であるならば、ログとひも付けるメッセージIdは空、そうでないならば出力
 				{
-					flag = false;
+					result = false;
 				}
 				this._activexVideoLossErrorTime[cameraId] = DateTime.Now;
 			}
@@ -315,7 +315,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 				//映像ロスのコールバックがきた可能性があるので記録する
 				this._activexVideoLossErrorTime.Add(cameraId, DateTime.Now);
 			}
-			return flag;
+			return result;
 		}
 
 
