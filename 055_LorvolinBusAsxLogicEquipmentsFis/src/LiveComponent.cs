@@ -97,15 +97,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				throw new ArgumentNullException("activeX");
 			}
 
-			for (int num = 0; num < activeX.Length; ++num)
+			for (int index = 0; index < activeX.Length; ++index)
 			{
-				activeX[num].Status = VideoActiveXStatus.STARTUP;
+				activeX[index].Status = VideoActiveXStatus.STARTUP;
 
 				//エンコーダ情報
-				EncoderChInfo encoderInfo = _equipment.EncoderChDictionary[activeX[num].ChannelNo];
+				EncoderChInfo encoderInfo = _equipment.EncoderChDictionary[activeX[index].ChannelNo];
 
 				//ネットワークマイク情報
-				NetworkMic.MicComponent micComponent = _equipment.MicInfo[activeX[num].ChannelNo];
+				NetworkMic.MicComponent micComponent = _equipment.MicInfo[activeX[index].ChannelNo];
 
 
 				_equipment.StopLogOnRetry(encoderInfo);
@@ -134,13 +134,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 								encoderInfo.StreamType = tempScrID3 + 1;
 								break;
 							case CONST_CELMS.Screen5:
-								if (activeX[num].LayoutType == AreaLayoutType.Single)
+								if (activeX[index].LayoutType == AreaLayoutType.Single)
 								{
 									int tempScrID4 = 0;
 									tempScrID4 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_5s);
 									encoderInfo.StreamType = tempScrID4 + 1;
 								}
-								else if (activeX[num].LayoutType == AreaLayoutType.Line)
+								else if (activeX[index].LayoutType == AreaLayoutType.Line)
 								{
 									int tempScrID5 = 0;
 									tempScrID5 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_5l);
@@ -148,13 +148,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 								}
 								break;
 							case CONST_CELMS.Screen6:
-								if (activeX[num].LayoutType == AreaLayoutType.Single)
+								if (activeX[index].LayoutType == AreaLayoutType.Single)
 								{
 									int tempScrID6 = 0;
 									tempScrID6 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_6s);
 									encoderInfo.StreamType = tempScrID6 + 1;
 								}
-								else if (activeX[num].LayoutType == AreaLayoutType.Line)
+								else if (activeX[index].LayoutType == AreaLayoutType.Line)
 								{
 									int tempScrID7 = 0;
 									tempScrID7 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_6l);
@@ -197,13 +197,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 								encoderInfo.StreamType = tempScrID14 + 1;
 								break;
                             case CONST_CELMS.Screen3:
-                                if (activeX[num].LayoutType == AreaLayoutType.Single)
+                                if (activeX[index].LayoutType == AreaLayoutType.Single)
                                 {
                                     int tempScrID15 = 0;
                                     tempScrID15 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_3s);
                                     encoderInfo.StreamType = tempScrID15 + 1;
                                 }
-                                else if (activeX[num].LayoutType == AreaLayoutType.Line)
+                                else if (activeX[index].LayoutType == AreaLayoutType.Line)
                                 {
                                     int tempScrID16 = 0;
                                     tempScrID16 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_3l);
@@ -213,14 +213,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                             case CONST_CELMS.Screen7:
                             {
                                 int tempScrID17 = 0;
-                                if (activeX[num].LayoutType == AreaLayoutType.Single)
+                                if (activeX[index].LayoutType == AreaLayoutType.Single)
                                 {
                                     tempScrID17 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_7s);
                                     encoderInfo.StreamType = tempScrID17 + 1;
                                 }
-                                else if (activeX[num].LayoutType == AreaLayoutType.Line)
+                                else if (activeX[index].LayoutType == AreaLayoutType.Line)
                                 {
-                                    if (activeX[num].QuoridorType == AreaQuoridorType.Vertical)
+                                    if (activeX[index].QuoridorType == AreaQuoridorType.Vertical)
                                     {
                                         int tempScrID19 = 0;
                                         tempScrID19 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_7v);
@@ -236,13 +236,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                                 break;
                             }
                             case CONST_CELMS.Screen10:
-                                if (activeX[num].LayoutType == AreaLayoutType.Single)
+                                if (activeX[index].LayoutType == AreaLayoutType.Single)
                                 {
                                     int tempScrID21 = 0;
                                     tempScrID21 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_10s);
                                     encoderInfo.StreamType = tempScrID21 + 1;
                                 }
-                                else if (activeX[num].LayoutType == AreaLayoutType.Line)
+                                else if (activeX[index].LayoutType == AreaLayoutType.Line)
                                 {
                                     int tempScrID20 = 0;
                                     tempScrID20 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_10l);
@@ -250,13 +250,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                                 }
                                 break;
                             case CONST_CELMS.Screen13:
-                                if (activeX[num].LayoutType == AreaLayoutType.Single)
+                                if (activeX[index].LayoutType == AreaLayoutType.Single)
                                 {
                                     int tempScrID23 = 0;
                                     tempScrID23 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_13s);
                                     encoderInfo.StreamType = tempScrID23 + 1;
                                 }
-                                else if (activeX[num].LayoutType == AreaLayoutType.Line)
+                                else if (activeX[index].LayoutType == AreaLayoutType.Line)
                                 {
                                     int tempScrID24 = 0;
                                     tempScrID24 = ConstantManager.Instance.GetAsInt(CONST_CELMS.FishEye_Stream_auto_13l);
@@ -269,7 +269,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 					}
 					catch
 					{
-						switch ((int)activeX[num].RateType)
+						switch ((int)activeX[index].RateType)
 						{
 							case (int)SizeRateType.R4_3:
 								encoderInfo.StreamType = 2;
@@ -280,7 +280,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 								encoderInfo.StreamType = 3;
 								break;
 						}
-						APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LiveComponent.StartLive() Stream auto setting was not found in XML. RateType : " + activeX[num].RateType + ", StreamType : " + encoderInfo.StreamType);
+						APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LiveComponent.StartLive() Stream auto setting was not found in XML. RateType : " + activeX[index].RateType + ", StreamType : " + encoderInfo.StreamType);
 					}
 
 					if (encoderInfo.StreamType != 2 && encoderInfo.StreamType != 3)
@@ -290,28 +290,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				}
 
 				//ユーザ設定のストリーム値を優先する
-				if (activeX[num].StreamType != 0)
+				if (activeX[index].StreamType != 0)
 				{
-					encoderInfo.StreamType = activeX[num].StreamType;
+					encoderInfo.StreamType = activeX[index].StreamType;
 				}
 
-				activeX[num].ExecStreamType = encoderInfo.StreamType;  // StreamType取得用
+				activeX[index].ExecStreamType = encoderInfo.StreamType;  // StreamType取得用
 				encoderInfo.ScreenNumber = screenNumber;
 
 				if (ConstantManager.Instance.GetAsInt(CONST_CELMS.MulticastAutoStart) != 1)
 				{
-					_equipment.LogOn(encoderInfo, activeX[num].LayoutType, activeX[num].QuoridorType);
+					_equipment.LogOn(encoderInfo, activeX[index].LayoutType, activeX[index].QuoridorType);
 					_equipment.InternetModeSet(encoderInfo);
 				}
 				else
 				{
-					_equipment.LogOnAutoStart(encoderInfo, activeX[num].LayoutType, activeX[num].QuoridorType);
+					_equipment.LogOnAutoStart(encoderInfo, activeX[index].LayoutType, activeX[index].QuoridorType);
 				}
 
 				if (encoderInfo.LogOnInfo.Result == LogOnResult.Ok)
 				{
 					APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LiveComponent.StartLive() Ch=" + encoderInfo.ChNumber);
-					AxWebMedia webMedia = (AxWebMedia)activeX[num].AxHost;
+					AxWebMedia webMedia = (AxWebMedia)activeX[index].AxHost;
 
 					//　相互監視対応
 					if ((_equipment.EquipmentType.GetInfo("IndependenceType") == "True") && (shareMemName != SharedMemoryName.NONE))
@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 						if (_equipment.AudioSetting && ((WebMediaActiveX)webMedia).AudioPossibleScreen)
 						{
 							//アイコン表示対応
-							if (activeX[num].AudioIconDisplayMonitor)
+							if (activeX[index].AudioIconDisplayMonitor)
 							{
 								switch (encoderInfo.LogOnInfo.Delivery)
 								{
@@ -407,48 +407,48 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                                 this.SetWebVideoMulticast(
                                     webMedia,
                                     encoderInfo,
-                                    activeX[num].MuteLevel,
-                                    activeX[num].VolumeLevel,
-                                    activeX[num].ChannelNo,
-                                    activeX[num].StreamType);
+                                    activeX[index].MuteLevel,
+                                    activeX[index].VolumeLevel,
+                                    activeX[index].ChannelNo,
+                                    activeX[index].StreamType);
                             }
                             else
                             {
                                 this.SetWebVideoMulticastAutoStart(
                                     webMedia,
                                     encoderInfo,
-                                    activeX[num].MuteLevel,
-                                    activeX[num].VolumeLevel,
-                                    activeX[num].ChannelNo,
-                                    activeX[num].StreamType);
+                                    activeX[index].MuteLevel,
+                                    activeX[index].VolumeLevel,
+                                    activeX[index].ChannelNo,
+                                    activeX[index].StreamType);
                             }
 							break;
 						case Delivery.AutoUnicast:
 							this.SetWebVideoAutoUnicast(
 								webMedia,
 								encoderInfo,
-								activeX[num].MuteLevel,
-								activeX[num].VolumeLevel,
-								activeX[num].ChannelNo,
-								activeX[num].StreamType);
+								activeX[index].MuteLevel,
+								activeX[index].VolumeLevel,
+								activeX[index].ChannelNo,
+								activeX[index].StreamType);
 							break;
 						case Delivery.ManualUnicast:
 							this.SetWebVideoManualUnicast(
 								webMedia,
 								encoderInfo,
-								activeX[num].MuteLevel,
-								activeX[num].VolumeLevel,
-								activeX[num].ChannelNo,
-								activeX[num].StreamType);
+								activeX[index].MuteLevel,
+								activeX[index].VolumeLevel,
+								activeX[index].ChannelNo,
+								activeX[index].StreamType);
 							break;
 						case Delivery.DualJpeg:
 							this.SetWebVideoDualJPEG(
 								webMedia,
 								screenNumber,
 								encoderInfo,
-								activeX[num].MuteLevel,
-								activeX[num].VolumeLevel,
-                                activeX[num].ChannelNo);
+								activeX[index].MuteLevel,
+								activeX[index].VolumeLevel,
+                                activeX[index].ChannelNo);
 							break;
 					}
 
@@ -460,14 +460,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 					//　ドットバイドットモードON
 					if ((activeX[0].DotByDotMode == (Int32)CONST_CELMS.DISP_MODE_DOTBYDOT) && (ConstantManager.Instance.GetAsInt(CONST_CELMS.DotByDot_PanelNumber) >= screenNumber))
 					{
-						webMedia.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.Enable, activeX[num].LayoutType, activeX[num].QuoridorType, imageFormat);
-						webMedia.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.Enable, activeX[num].LayoutType, activeX[num].QuoridorType, imageFormat);
+						webMedia.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.Enable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
+						webMedia.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.Enable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
 						webMedia.DotByDotView((Int32)CONST_CELMS.DISP_MODE_DOTBYDOT);
 					}
 					else
 					{
-						webMedia.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.Disable, activeX[num].LayoutType, activeX[num].QuoridorType, imageFormat);
-						webMedia.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.Disable, activeX[num].LayoutType, activeX[num].QuoridorType, imageFormat);
+						webMedia.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.Disable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
+						webMedia.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.Disable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
 						webMedia.DotByDotView((Int32)CONST_CELMS.DISP_MODE_NOT_DOTBYDOT);
 						webMedia.EleZoom = 1;
 					}
@@ -483,24 +483,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 					}
 
 					//デコード区切り設定 
-					if (activeX[num].FishEyeDecodeEnabled == (int)FishEyeDecode.DECODE_FLAG_CHECKED)
+					if (activeX[index].FishEyeDecodeEnabled == (int)FishEyeDecode.DECODE_FLAG_CHECKED)
 					{// チェックあり
 						if (webMedia.ImageFitToControl == 0)
 						{
 							webMedia.ImageFitToControl = 2;
 						}
 
-						SetFishEyeCrop(activeX[num], encoderInfo);
+						SetFishEyeCrop(activeX[index], encoderInfo);
 					}
 					else
 					{// チェックなし
-						activeX[num].ClearFishEyeDecodeMaxRate();
+						activeX[index].ClearFishEyeDecodeMaxRate();
 					}
 
 					// PC-MOR時の動的処理は行わないように修正
 					if (!activeX[0].PcMorEnable)
 					{
-						webMedia.MPEG4DecMode = FrameRateCalculation.GetMpeg4DecModeForCamera(screenNumber, encoderInfo.LogOnInfo.Resolution, activeX[num].LayoutType, activeX[num].QuoridorType);
+						webMedia.MPEG4DecMode = FrameRateCalculation.GetMpeg4DecModeForCamera(screenNumber, encoderInfo.LogOnInfo.Resolution, activeX[index].LayoutType, activeX[index].QuoridorType);
 					}
 					else
 					{
@@ -528,7 +528,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 						_equipment.ChangeStreamModeSet(encoderInfo, screenNumber, changeResolution);
 					}
 
-					webMedia.H264DecoderType = DecodeSizeCalculation.GetH264DecoderType(_equipment.DispCatalogName, screenNumber, activeX[num].LayoutType);
+					webMedia.H264DecoderType = DecodeSizeCalculation.GetH264DecoderType(_equipment.DispCatalogName, screenNumber, activeX[index].LayoutType);
 					webMedia.HEVCDecoderType = DecodeSizeCalculation.GetH265DecoderType(_equipment.DispCatalogName);
 					webMedia.DecodeBufferCount = DecodeSizeCalculation.GetDecodeBufferCount(screenNumber, (int)webMedia.MPEG4FluctionCtrl, webMedia.H264DecoderType, _equipment.InternetModeSetting);
 					webMedia.ReceiveWaitTime = DecodeSizeCalculation.GetReceiveWaitTime(screenNumber, (int)webMedia.MPEG4FluctionCtrl, webMedia.H264DecoderType, _equipment.InternetModeSetting);
@@ -545,7 +545,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 					{
 						if (_equipment.AudioSetting && ((WebMediaActiveX)webMedia).AudioPossibleScreen && micComponent.CheckNetworkMicLinkageCamera())
 						{
-							activeX[num].UsedNetworkMic = true;
+							activeX[index].UsedNetworkMic = true;
 
 							micComponent.SendLogOnCgi();
 
@@ -555,9 +555,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 
 							//ネットワークマイク用の異音抽出を初期化処理
 
-							ExtractionAudioManager.Instance.ClearExtractionAudio(activeX[num]);
+							ExtractionAudioManager.Instance.ClearExtractionAudio(activeX[index]);
 
-							ExtractionAudioManager.Instance.SetPrevNoiseReduction(activeX[num], activeX[num].CameraId);
+							ExtractionAudioManager.Instance.SetPrevNoiseReduction(activeX[index], activeX[index].CameraId);
 						}
 					}
 
@@ -624,7 +624,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                         if ((activeX[0].Monitor == (Int32)CONST_CELMS.MonitorMode_NotMonitor) || (ConstantManager.Instance.GetAsInt(CONST_CELMS.LiveMonitorPTZEnable) != 0) )
                         {
                             //静止SSTの実行中でない && 魚眼カメラ操作が可能か？ 
-                            if (activeX[0].Sequence == false && _equipment.EncoderChDictionary[activeX[num].ChannelNo].LogOnInfo.FishEyePTZEnabled == FishEyePTZEnabledType.On)
+                            if (activeX[0].Sequence == false && _equipment.EncoderChDictionary[activeX[index].ChannelNo].LogOnInfo.FishEyePTZEnabled == FishEyePTZEnabledType.On)
                             {
                                 //ラインナップコードを取得して、機器の種類を調べる
                                 if ((ConstantManager.Lineup == Lineup.Camera) ||
@@ -707,13 +707,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				throw new ArgumentNullException("activeX");
 			}
 
-			for (int num = 0; num < activeX.Length; ++num)
+			for (int index = 0; index < activeX.Length; ++index)
 			{
 				//エンコーダ情報
-				EncoderChInfo encoderInfo = _equipment.EncoderChDictionary[activeX[num].ChannelNo];
+				EncoderChInfo encoderInfo = _equipment.EncoderChDictionary[activeX[index].ChannelNo];
 
 				APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LiveComponent.StopLive() Ch=" + encoderInfo.ChNumber);
-				encoderInfo.LayoutType = activeX[num].LayoutType;
+				encoderInfo.LayoutType = activeX[index].LayoutType;
 
 				if (networkErrorStatus != NetworkErrorStatus.StartOnError)
 				{
@@ -747,10 +747,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				}
 
 				//ステータスをLIVE中止中にする
-				activeX[num].Status = VideoActiveXStatus.STOP;
+				activeX[index].Status = VideoActiveXStatus.STOP;
 
 				//活線削除アイコン対応：エリアクリア検出
-				AxWebMedia webMedia = (AxWebMedia)activeX[num].AxHost;
+				AxWebMedia webMedia = (AxWebMedia)activeX[index].AxHost;
 
 				webMedia.StopSend();
 
@@ -770,7 +770,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				{
 					webMedia.H264DecoderType = 1;		// ★ウエハークラッシュ対応★
 				}
-				activeX[num].ClearFishEyeDecodeMaxRate();
+				activeX[index].ClearFishEyeDecodeMaxRate();
 				// ---------------------------------------------------------------------- ＨＷデコード解除を行う
 
 				//ライブ停止
@@ -788,7 +788,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 				if (_equipment.AudioSetting && ((WebMediaActiveX)webMedia).AudioPossibleScreen)
 				{
 					//マルチライブの場合はchNoをみておく
-					if (activeX[num].ChannelNo == 1 && activeX[num].AudioIconDisplayMonitor)
+					if (activeX[index].ChannelNo == 1 && activeX[index].AudioIconDisplayMonitor)
 					{
 						_equipment.StopAudioStatus(encoderInfo);
 					}
@@ -1995,17 +1995,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 					throw new ArgumentNullException("activeX");
 				}
 
-				for (int num = 0; num < activeX.Length; ++num)
+				for (int index = 0; index < activeX.Length; ++index)
 				{
-					if (_equipment.EquipmentId != activeX[num].EquipmentId)
+					if (_equipment.EquipmentId != activeX[index].EquipmentId)
 					{
 						throw new ArgumentException("機器IDと一致しないActiveXが渡されました。");
 					}
 
-					if (activeX[num].CameraId == cameraId)
+					if (activeX[index].CameraId == cameraId)
 					{
 						APLog.PrintEx("LiveComponent", APLog.LogLevel.Debug, "IDが一致した。");
-						AxWEBMEDIALib.AxWebMedia webMedia = (AxWEBMEDIALib.AxWebMedia)activeX[num].AxHost;
+						AxWEBMEDIALib.AxWebMedia webMedia = (AxWEBMEDIALib.AxWebMedia)activeX[index].AxHost;
 
 						((AxWebMedia)(WebMediaActiveX)webMedia).SetAESPassword(cipherKey); // -------------- 設定
 						((AxWebMedia)(WebMediaActiveX)webMedia).CancelAESPassword(); // ------------------── 再接続中止(再設定時は強制的に再接続を中止する)
