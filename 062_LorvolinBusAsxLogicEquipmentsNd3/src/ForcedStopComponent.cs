@@ -186,9 +186,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 						// Must be captured before StopLive/StopPlay, since FrameDate may stop
 						// being valid once playback ends.
 						activeX[i].LastTimePlay = activeX[i].FrameDate; //StopPlay/StopLiveする前に更新終了時刻セット
-						AxWebMedia obj = (AxWebMedia)activeX[i].AxHost;
-						obj.StopLive();
-						obj.StopPlay();
+						AxWebMedia webMedia = (AxWebMedia)activeX[i].AxHost;
+						webMedia.StopLive();
+						webMedia.StopPlay();
 						activeX[i].Status = VideoActiveXStatus.Stop;
 						areano = this.areaNoToShareMemAreaNo(procNo, (int)activeX[i].Tag);
 						//★強制停止時はログオフしない仕様だが、録画タイミング変更対応として2020/1/17に強制対応
@@ -198,7 +198,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 	                	try
 	                   {
 	                        //停止後にClearImageが呼ばれてないと転送中の画像が出続けてしまっているので呼ぶ
-	                        obj.ClearImage();
+	                        webMedia.ClearImage();
 	                    }
 	                    catch (Exception ex)
 	                    {
@@ -236,14 +236,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 					}else{																							//メインカメラの場合
 						// 通信が停止したままになるケースがあるので、ここではStopLive()をコールすることはできません。
 						// 強制的に切断してやる仕組みがActiveXに無いので、~Media_StopLiveCompel()をコールすることで通信を切断します。
-						AxWebMedia obj = (AxWebMedia)activeX[i].AxHost;
+						AxWebMedia webMedia = (AxWebMedia)activeX[i].AxHost;
 						//StopLiveCompel前に更新終了時刻セット
 						if(activeX[i].FrameDate != null){
 							activeX[i].LastTimePlay = activeX[i].FrameDate;
 						}
 						int before = Environment.TickCount;
 						APLog.Print(Nd300Component.APLOG_SYSTEM_NAME, APLog.LogLevel.Info, "ForcedStopComponent.ForcedStop() StopLiveCompel Start");
-						obj.StopLiveCompel();
+						webMedia.StopLiveCompel();
 						int after = Environment.TickCount;
 						after -= before;
 						APLog.Print(Nd300Component.APLOG_SYSTEM_NAME, APLog.LogLevel.Info, "ForcedStopComponent.ForcedStop() StopLiveCompel End time=" + after);
@@ -259,7 +259,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 						try
 						{
 							// ClearImageは止まっている場合はあまり効果がないが、念のため
-							obj.ClearImage();
+							webMedia.ClearImage();
 						}
 						catch (Exception ex)
 						{
@@ -358,14 +358,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 					}else{																							//メインカメラの場合
 						int before = Environment.TickCount;
 						APLog.Print(Nd300Component.APLOG_SYSTEM_NAME, APLog.LogLevel.Info, "ForcedStopComponent.ForcedStop() StopLive&Play Start");
-						AxWebMedia obj = (AxWebMedia)activeX[i].AxHost;
-						obj.StopLive();
-						obj.StopPlay();
+						AxWebMedia webMedia = (AxWebMedia)activeX[i].AxHost;
+						webMedia.StopLive();
+						webMedia.StopPlay();
 						activeX[i].Status = VideoActiveXStatus.Stop;
 						try
 						{
 							// ClearImageを呼んでおかないと動画ブロックで処理中の映像がしばらく出てしまう。
-							obj.ClearImage();
+							webMedia.ClearImage();
 						}
 						catch (Exception ex)
 						{
@@ -399,10 +399,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 					}else{																							//メインカメラの場合
 						// 通信が停止したままになるケースがあるので、ここではStopLive()をコールすることはできません。
 						// 強制的に切断してやる仕組みがActiveXに無いので、~Media_StopLiveCompel()をコールすることで通信を切断します。
-						AxWebMedia obj = (AxWebMedia)activeX[i].AxHost;
+						AxWebMedia webMedia = (AxWebMedia)activeX[i].AxHost;
 						int before = Environment.TickCount;
 						APLog.Print(Nd300Component.APLOG_SYSTEM_NAME, APLog.LogLevel.Info, "ForcedStopComponent.ForcedStop() StopLiveCompel Start");
-						obj.StopLiveCompel();
+						webMedia.StopLiveCompel();
 						int after = Environment.TickCount;
 						after -= before;
 						APLog.Print(Nd300Component.APLOG_SYSTEM_NAME, APLog.LogLevel.Info, "ForcedStopComponent.ForcedStop() StopLiveCompel End time=" + after);
@@ -413,7 +413,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 						try
 						{
 							// ClearImageは止まっている場合はあまり効果がないが、念のため
-							obj.ClearImage();
+							webMedia.ClearImage();
 						}
 						catch (Exception ex)
 						{
