@@ -618,7 +618,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         else
         {
           // カメラに通信を行うことなくログオン結果を取得する
-          object info = (object)MultiAutoLogOnInfoManager.Instance.GetValue(_equipmentId.ToString(), encoderChInfo.StreamType.ToString(), encoderChInfo.CameraId.ToString());
+          object info = MultiAutoLogOnInfoManager.Instance.GetValue(_equipmentId.ToString(), encoderChInfo.StreamType.ToString(), encoderChInfo.CameraId.ToString());
           encoderChInfo.LogOnInfo = (LogOnInfo)info;
           // クローン作成をしないと管理テーブルのデータを書き換えるため
           encoderChInfo.LogOnInfo = (LogOnInfo)encoderChInfo.LogOnInfo.Clone();
