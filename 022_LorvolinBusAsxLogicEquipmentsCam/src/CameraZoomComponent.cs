@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             APLog.Print("CameraH265", APLog.LogLevel.Debug, "CameraZoomComponent.CameraZoomComponent()");
 
             // 機器クラスのキャスト
-            _equipment = (CameraH265Component)(object)equipment;
+            _equipment = (CameraH265Component)equipment;
 
         }
 
