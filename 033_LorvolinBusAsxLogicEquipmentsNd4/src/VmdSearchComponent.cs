@@ -546,16 +546,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				// Compares an int with a double. The match is exact only when 30*rate is a whole
 				// number; for example, rate 1.5 gives -45. A coordinate equal to minus the offset
 				// is clamped to 0.
-				if (coordinatesNo[1] == -30 * rate)  coordinatesNo[1] = (int)0;
-				if (coordinatesNo[3] == -30 * rate)  coordinatesNo[3] = (int)0;
+				if (coordinatesNo[1] == -30 * rate)  coordinatesNo[1] = 0;
+				if (coordinatesNo[3] == -30 * rate)  coordinatesNo[3] = 0;
 			}
 			else if (vButton.ImageDecodeWidth == vButton.ImageDecodeHeight)
 			{
 				searchMode = 2;
 				// For a 1:1 frame the horizontal offset is 40*rate. Only an x value equal to its
 				// negative is reset to 0.
-				if (coordinatesNo[0] == -40 * rate) coordinatesNo[0] = (int)0;
-				if (coordinatesNo[2] == -40 * rate) coordinatesNo[2] = (int)0;
+				if (coordinatesNo[0] == -40 * rate) coordinatesNo[0] = 0;
+				if (coordinatesNo[2] == -40 * rate) coordinatesNo[2] = 0;
 			}
 			else
 			{
@@ -723,7 +723,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			axWebMedia.RecorderType = (short)RecorderType.ND400;
 			axWebMedia.VmdEnable = (short)VmdEnableType.ENABLE;		//VMD mode enable
 			axWebMedia.SetVMDScaleMAX((short)MsecScaleType.MSEC_SCALE_500MS_TYPE,
-									  (int)0,
+									  0,
 									  (int)(320 * rate),	//greater Max WIDTH	16:9->320 1:1-> 320  4:3->320	max:320
 									  (int)(240 * rate));	//greater Max HEIGHT 16:9->180 1:1-> 240  4:3->240	max:240
 			axWebMedia.SetVMDScaleNum(0, 0);
