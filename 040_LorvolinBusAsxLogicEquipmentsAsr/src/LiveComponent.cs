@@ -533,7 +533,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
         private void ErrorDilaySendThread()
         {
             //ネットワーク故障検知の前にダビング機器エラー情報を送信したいため
-            Thread.Sleep((int)3000);
+            Thread.Sleep(3000);
 
             //スレッド引数にて、エラーイベントを渡さないのは、この処理は原因対応といえどもダビング機器エラーのため
             //クラス変数にて見る事とする。
