@@ -1298,12 +1298,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				// camera, the last one determines the settings.
 				foreach (DataModel.OperationDataModel.CameraModel cameraModel in cameraList)
 				{
-					_hostName = (string)cameraModel.IPAddress;
-					_convertedHostName = (string)cameraModel.IPAddress;
-					_httpPort = (int)cameraModel.HttpPortNo;
-					_userName = (string)equipmentModel.EquipmentLoginId;
+					_hostName = cameraModel.IPAddress;
+					_convertedHostName = cameraModel.IPAddress;
+					_httpPort = cameraModel.HttpPortNo;
+					_userName = equipmentModel.EquipmentLoginId;
 					_password = SecureStringConverter.Encode(equipmentModel.EquipmentLoginPass);
-					_imageFormat = (int)cameraModel.CompressType;
+					_imageFormat = cameraModel.CompressType;
 					_jpegFrameRate = (float)cameraModel.FrameRate;
 					_jpegResolution = (ResolutionType)(byte)cameraModel.ResolutionType;
 					_cameraId = (int)cameraModel.CameraId;
@@ -1329,8 +1329,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				// The camera ID here is the ID passed to Load itself, while the base class was
 				// loaded with the parent recorder's ID.
 				_cameraId = cameraId;
-				_hostName = (string)camera.IPAddress;
-				_convertedHostName = (string)camera.IPAddress;
+				_hostName = camera.IPAddress;
+				_convertedHostName = camera.IPAddress;
 				_httpPort = (int)camera.HttpPortNo;
 				_userName = camera.CameraLogId;
 				_password = SecureStringConverter.Encode(camera.CameraLogPass);
