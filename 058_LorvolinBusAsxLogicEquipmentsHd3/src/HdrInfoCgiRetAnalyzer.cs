@@ -64,7 +64,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 }
                 
             }
-            return (object) new HdrInfoData(resultCode, colHdrinfoItem);
+            return new HdrInfoData(resultCode, colHdrinfoItem);
         }
 
         /// <summary>
