@@ -948,7 +948,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                                 for (int captionCount = 0; captionCount < saveReturnLogCode.Count; captionCount++)
                                 {
-                                    if (saveReturnLogIDCode == (string)saveReturnLogCode[captionCount])
+                                    if (saveReturnLogIDCode == saveReturnLogCode[captionCount])
                                     {
                                         IsAdded = true;
                                         break;
@@ -1320,7 +1320,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                                 for (int captionCount = 0; captionCount < saveReturnLogCode.Count; captionCount++)
                                 {
-                                    if (saveReturnLogIDCode == (string)saveReturnLogCode[captionCount])
+                                    if (saveReturnLogIDCode == saveReturnLogCode[captionCount])
                                     {
                                         IsAdded = true;
                                         break;

@@ -84,7 +84,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             // Browser automation failures are logged at TRACE level and returned as -99.
             try
             {
-                object url2 = (object)url;
+                object url2 = url;
                 SHDocVw.InternetExplorerClass iCls = new InternetExplorerClass();
                 iCls.Visible = true;
                 // Navigate2 takes every argument by ref as an object, which is why the URL and the
