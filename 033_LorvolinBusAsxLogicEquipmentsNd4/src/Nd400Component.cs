@@ -538,8 +538,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 			case -100:
 				FireNetworkErrorEvent(NetworkErrorStatus.THINNING_START, LogOnResult.THINNING_START, webMediaActiveX.CameraId, true);
 				break;
-			case 901:
-			case 902:
+			case RESOLUTION_CHANGE:
+			case RESOLUTION_CHANGE_FROM_FISHEYE:
 			{
 				NetworkErrorStatus networkErrorStatus = NetworkErrorStatus.RESOLUTION_CHANGE;
 				LogOnResult logOnResult = LogOnResult.RESOLUTION_CHANGE;
@@ -570,81 +570,81 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				FireNetworkErrorEvent(networkErrorStatus, logOnResult, webMediaActiveX.CameraId, message);
 				break;
 			}
-			case 2013:
+			case ERR_HTTP_START:
 				// Stops the control from keeping the last frame before clearing, so the view goes
 				// blank.
 				webMediaActiveX.LeaveImageEnable = 0;
 				webMediaActiveX.ClearVideoImage();
 				break;
-			case 2021:
+			case ERR_VIDEO_LOSS:
 			{
 				bool first = CheckFirstVideoLossError(webMediaActiveX.CameraId);
 				FireNetworkErrorEvent(NetworkErrorStatus.VIDEO_LOSS, LogOnResult.ACTIVEX_VIDEO_LOSS_ERR, webMediaActiveX.CameraId, first);
 				break;
 			}
-			case 2601:
-			case 2602:
-			case 2603:
+			case ERR_VOICE_FORMAT_CHANGE_G726:
+			case ERR_VOICE_FORMAT_CHANGE_AAC:
+			case ERR_VOICE_FORMAT_CHANGE_MCDA:
 				FireNetworkErrorEvent(NetworkErrorStatus.AUDIO_CODEC_CHANGE, LogOnResult.OK, webMediaActiveX.CameraId, false);
 				break;
-			case 5001:
-			case 5002:
-			case 5003:
-			case 5004:
+			case DECODE_ERR_5001:
+			case DECODE_ERR_5002:
+			case DECODE_ERR_5003:
+			case DECODE_ERR_5004:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Decode Err:" + e.errCode);
 				break;
-			case 5106:
+			case BUFFER_UNDERFLOW:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "Buffer underflow in ActiveX");
 				break;
-			case 5107:
+			case CHANGE_QSVtoIPP:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "QSVからIPPへデコーダーの切り替わりが発生");
 				break;
-			case 7100:
+			case ERR_FISHEYE_7100:
 				break;
-			case 7101:
-			case 7102:
-			case 7108:
-			case 7110:
-			case 7111:
+			case ERR_FISHEYE_7101:
+			case ERR_FISHEYE_7102:
+			case ERR_FISHEYE_7108:
+			case ERR_FISHEYE_7110:
+			case ERR_FISHEYE_7111:
 				SetFishEyeCrop(webMediaActiveX, getCropPos: false, vmdAreaMaxIni: true);
 				FireNetworkErrorEvent(NetworkErrorStatus.FISHEYE_STREAM_ERROR, LogOnResult.FISHEYE_STREAM_ERROR, webMediaActiveX.CameraId, false);
 				break;
-			case 7120:
+			case ERR_FISHEYE_7120:
 				SetFishEyeCrop(webMediaActiveX, getCropPos: true, vmdAreaMaxIni: false);
 				FireNetworkErrorEvent(NetworkErrorStatus.FISHEYE_STREAM_ERROR, LogOnResult.FISHEYE_STREAM_ERROR, webMediaActiveX.CameraId, false);
 				break;
-			case 7151:
+			case ERR_FISHEYE_7151:
 				// Resets the crop type to 0, plain fisheye, before re-applying the crop.
 				webMediaActiveX.FishCropType = 0;
 				SetFishEyeCrop(webMediaActiveX, getCropPos: false, vmdAreaMaxIni: true);
 				FireNetworkErrorEvent(NetworkErrorStatus.FISHEYE_STREAM_ERROR, LogOnResult.FISHEYE_STREAM_ERROR, webMediaActiveX.CameraId, false);
 				break;
-			case 7600:
+			case ERR_FISHEYE_7600:
 				FireNetworkErrorEvent(NetworkErrorStatus.NOT_DECODE_MODE, LogOnResult.OK, webMediaActiveX.CameraId, false);
 				break;
-			case 7601:
+			case ERR_FISHEYE_7601:
 				webMediaActiveX.SetMaxDrawRate(0);
 				FireNetworkErrorEvent(NetworkErrorStatus.VMR_RESIZING, LogOnResult.OK, webMediaActiveX.CameraId, false);
 				break;
-			case 9021:
+			case ERR_ELE_ZOOM_9021:
 				break;
-			case 9022:
+			case ERR_ELE_ZOOM_9022:
 				webMediaActiveX.SetMaxDrawRate(0);
 				break;
-			case 8001:
+			case ERR_NETWORK_MIC_8001:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "Nd400Component.activeX_Err() ip=" + _hostName + ", err=" + e.errCode);
 				break;
-			case 8051:
+			case ERR_NETWORK_MIC_8051:
 				if (ConstantManager.Instance.GetAsInt("BFDecodeErrorEnable") != 0)
 				{
 					MicInfo[webMediaActiveX.CameraId].FireHardwareErrorEvent("NW_LOG_NETWORK_MIC_INVALID_SOUND");
 				}
 				break;
-			case 8100:
+			case ERR_NETWORK_MIC_8100:
 				// Reported with camera id 0, so it is not tied to the notifying camera.
 				FireNetworkErrorEvent(NetworkErrorStatus.NW_MIC_AUD_MUTING_WARNING, LogOnResult.NW_MIC_AUD_MUTING, 0, message: false);
 				break;
-			case 9010:
+			case PC_MOR_FINISH_STUDY:
 			{
 				int learningTime = 0;
 				// A per-camera learning value is used only when the setting software supplies it
@@ -665,7 +665,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				FireNetworkErrorEvent(NetworkErrorStatus.PC_MOR_FINISH_STUDY, LogOnResult.OK, webMediaActiveX.CameraId, message: false);
 				break;
 			}
-			case 9011:
+			case PC_MOR_INITIALIZE_STUDY:
 			{
 				int learningTime = 0;
 				if (PCMORComponent.Instance.PCMORLearningTimefromSettingSoftware == 1 && PCMORComponent.Instance.GetPCMOREnable(webMediaActiveX.CameraId))
@@ -683,134 +683,134 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				FireNetworkErrorEvent(NetworkErrorStatus.PC_MOR_INITIALIZE_STUDY, LogOnResult.OK, webMediaActiveX.CameraId, message: false);
 				break;
 			}
-			case 13000:
+			case ACTIVEX_STATE_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13000: Status error (Not INITIALIZE) ,  IP =" + _hostName);
 				FireNetworkErrorEvent(NetworkErrorStatus.ACTIVEX_STATE_ERROR, LogOnResult.ACTIVEX_STATE_ERR, webMediaActiveX.CameraId, message: false);
 				break;
-			case 13001:
+			case ACTIVEX_CREATE_PIN_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13001: CreatePin error ,  IP =" + _hostName);
 				break;
-			case 13002:
+			case ACTIVEX_FILTER_SET_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13002: FilterSet error ,  IP =" + _hostName);
 				break;
-			case 13003:
+			case ACTIVEX_FILTER_CONF_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13003: FilterConf error ,  IP =" + _hostName);
 				break;
-			case 13004:
+			case ACTIVEX_FILTER_CONNECT_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13004: FilterConnect error ,  IP =" + _hostName);
 				break;
-			case 13005:
+			case ACTIVEX_FILTER_RUN_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13005: FilterRun error ,  IP =" + _hostName);
 				break;
-			case 13006:
+			case ACTIVEX_MEDIA_CONTROL_RUN_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13006: m_pMediaControl->Run error ,  IP =" + _hostName);
 				break;
-			case 13200:
+			case ACTIVEX_FILTER_STOP_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13200: FilterStop error ,  IP =" + _hostName);
 				break;
-			case 13201:
+			case ACTIVEX_MEDIA_CONTROL_STOP_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13201: m_pMediaControl->Stop error ,  IP =" + _hostName);
 				break;
-			case 13202:
+			case ACTIVEX_FILTER_RELEASE_ERR:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13202: FilterRelease error ,  IP =" + _hostName);
 				break;
-			case 13203:
+			case ACTIVEX_DISCONNECT_ERR_13203:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13203: Disconnect error E_FAIL (RTPReceiverOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13204:
+			case ACTIVEX_DISCONNECT_ERR_13204:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13204: Disconnect error E_FAIL (RTSPReceiverOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13205:
+			case ACTIVEX_DISCONNECT_ERR_13205:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13205: Disconnect error E_FAIL (H264RPHInputPin1) ,  IP =" + _hostName);
 				break;
-			case 13206:
+			case ACTIVEX_DISCONNECT_ERR_13206:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13206: Disconnect error E_FAIL (H264RPHOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13207:
+			case ACTIVEX_DISCONNECT_ERR_13207:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13207: Disconnect error E_FAIL (H264DecInputPin) ,  IP =" + _hostName);
 				break;
-			case 13208:
+			case ACTIVEX_DISCONNECT_ERR_13208:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13208: Disconnect error E_FAIL (H264DecOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13209:
+			case ACTIVEX_DISCONNECT_ERR_13209:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13209: Disconnect error E_FAIL (H265DecInputPin) ,  IP =" + _hostName);
 				break;
-			case 13210:
+			case ACTIVEX_DISCONNECT_ERR_13210:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13210: Disconnect error E_FAIL (H265DecOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13211:
+			case ACTIVEX_DISCONNECT_ERR_13211:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13211: Disconnect error E_FAIL (PlaybackInputPin) ,  IP =" + _hostName);
 				break;
-			case 13212:
+			case ACTIVEX_DISCONNECT_ERR_13212:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13212: Disconnect error E_FAIL (PlaybackOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13213:
+			case ACTIVEX_DISCONNECT_ERR_13213:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13213: Disconnect error E_FAIL (SampleGrabberInputPin) ,  IP =" + _hostName);
 				break;
-			case 13214:
+			case ACTIVEX_DISCONNECT_ERR_13214:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13214: Disconnect error E_FAIL (SampleGrabberOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13215:
+			case ACTIVEX_DISCONNECT_ERR_13215:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13215: Disconnect error E_FAIL (RenderInputPin) ,  IP =" + _hostName);
 				break;
-			case 13216:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13216:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13216: Disconnect error Not Stopped (RTPReceiverOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13217:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13217:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13217: Disconnect error Not Stopped (RTSPReceiverOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13218:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13218:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13218: Disconnect error Not Stopped (H264RPHInputPin1) ,  IP =" + _hostName);
 				break;
-			case 13219:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13219:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13219: Disconnect error Not Stopped (H264RPHOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13220:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13220:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13220: Disconnect error Not Stopped (H264DecInputPin) ,  IP =" + _hostName);
 				break;
-			case 13221:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13221:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13221: Disconnect error Not Stopped (H264DecOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13222:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13222:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13222: Disconnect error Not Stopped (H265DecInputPin) ,  IP =" + _hostName);
 				break;
-			case 13223:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13223:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13223: Disconnect error Not Stopped (H265DecOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13224:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13224:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13224: Disconnect error Not Stopped (PlaybackInputPin) ,  IP =" + _hostName);
 				break;
-			case 13225:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13225:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13225: Disconnect error Not Stopped (PlaybackOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13226:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13226:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13226: Disconnect error Not Stopped (SampleGrabberInputPin) ,  IP =" + _hostName);
 				break;
-			case 13227:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13227:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13227: Disconnect error Not Stopped (SampleGrabberOutputPin) ,  IP =" + _hostName);
 				break;
-			case 13228:
+			case ACTIVEX_DISCONNECT_ERR_NOT_STOP_13228:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13228: Disconnect error Not Stopped (RenderInputPin) ,  IP =" + _hostName);
 				break;
-			case 13300:
+			case ACTIVEX_REMOVE_FILTER_ERR_13300:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13300: RemoveFilter error (RTPReceiver) ,  IP =" + _hostName);
 				break;
-			case 13301:
+			case ACTIVEX_REMOVE_FILTER_ERR_13301:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13301: RemoveFilter error (RTSPReceiver) ,  IP =" + _hostName);
 				break;
-			case 13302:
+			case ACTIVEX_REMOVE_FILTER_ERR_13302:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13302: RemoveFilter error (H264RTPRPH) ,  IP =" + _hostName);
 				break;
-			case 13303:
+			case ACTIVEX_REMOVE_FILTER_ERR_13303:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13303: RemoveFilter error (H264DecodeFilter) ,  IP =" + _hostName);
 				break;
-			case 13304:
+			case ACTIVEX_REMOVE_FILTER_ERR_13304:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13304: RemoveFilter error (H265DecodeFilter) ,  IP =" + _hostName);
 				break;
-			case 13305:
+			case ACTIVEX_REMOVE_FILTER_ERR_13305:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13305: RemoveFilter error (Playback) ,  IP =" + _hostName);
 				break;
-			case 13306:
+			case ACTIVEX_REMOVE_FILTER_ERR_13306:
 				APLog.Print("Nd400", APLog.LogLevel.STANDARD, "ActiveX Notify = 13306: RemoveFilter error (SampleGrabber) ,  IP =" + _hostName);
 				break;
 			}
