@@ -931,18 +931,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				{
 					if (!_status.IsAlive)
 					{
-						string empty = string.Empty;
+						string uid = string.Empty;
 						LogOnResult result;
 						if (ConvertHostNameToIpAddress() == true)
 						{
-							result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, false, ref empty);
+							result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, false, ref uid);
 						}
 						else
 						{
 							APLog.Print("Nd400", APLog.LogLevel.TRACE, "Nd400Component.RetryContinueRecorderLogOn() ★ホスト名変換失敗");
 							result = LogOnResult.RESPONSE_ERR;
 						}
-						_uid = empty;
+						_uid = uid;
 						return result;
 					}
 					// A missing UID while status is still alive returns FISHEYE_STREAM_ERROR,
@@ -1062,18 +1062,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				// therefore fails here.
 				_displayImage.Add(collection[i].CameraId, collection[i].GetTarget);
 				_imageFormat.Add(collection[i].CameraId, collection[i].CompressType);
-				int value;
+				int audioBitrate;
 				// Only a bitrate of 16 maps to 1. Every other value, including unknown ones, maps
 				// to 0.
 				if (collection[i].AudioBitrate == 16)
 				{
-					value = 1;
+					audioBitrate = 1;
 				}
 				else
 				{
-					value = 0;
+					audioBitrate = 0;
 				}
-				_audioBitrate.Add(collection[i].CameraId, value);
+				_audioBitrate.Add(collection[i].CameraId, audioBitrate);
 				_audioInterval.Add(collection[i].CameraId, collection[i].AudionInterval);
 				_cameraDispCatalogName.Add(collection[i].CameraId, collection[i].DispCatalogName);
 				// The base catalog name is filled from BaseCatalogName, separate from the display
