@@ -711,8 +711,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             // 10 seconds.
                             LogOnResult result;
 
-                            bool result2 = _equipment.ConvertHostNameToIpAddress();
-                            if (result2.Equals(true))
+                            if (_equipment.ConvertHostNameToIpAddress().Equals(true))
                             {
                                 result = RecorderLogOnCgiSender.AcquireRecorderUId(_equipment.HostName, _equipment.HttpPort, _equipment.UserName, _equipment.Password,  _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, ref _uid);
                             }
