@@ -33,8 +33,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 				// names.
 				for (int i = 1; i <= 4; i++)
 				{
-					HdrInfoItem value = new HdrInfoItem((short)i, dispCatalogName, catalogName, camName);
-					collection.Add(value);
+					collection.Add(new HdrInfoItem((short)i, dispCatalogName, catalogName, camName));
 				}
 			}
 			return new HdrInfoData(CatalogInfoCallCgiResult.Success, collection);
