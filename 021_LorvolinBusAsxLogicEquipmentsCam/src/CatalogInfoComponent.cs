@@ -14,7 +14,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 	public class CatalogInfoComponent : ICatalogInfo, ICommand
 	{
 		/// <summary>
-		/// The HDR loop below uses the literal 4 for this count.
+		/// The number of channels the HDR loop below reports.
 		/// </summary>
 		private const int Camera4K2KCount = 4;
 
@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 			{
 				// Channel numbers run from 1 to 4, giving four items that all share the same
 				// names.
-				for (int i = 1; i <= 4; i++)
+				for (int i = 1; i <= Camera4K2KCount; i++)
 				{
 					collection.Add(new HdrInfoItem((short)i, dispCatalogName, catalogName, camName));
 				}
