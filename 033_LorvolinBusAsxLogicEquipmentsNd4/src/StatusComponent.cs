@@ -727,11 +727,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 							//装置名にIPアドレスの情報しか持たず、DNSから名前検索できない場合は
 							//プレフィックスを取得できないのでDNSから名前検索をする
 							//IPアドレスが採択された状態にしておく（プレフィックス有りならTrueで帰ってくる）
-							bool resultAdress = _equipment.ConvertHostNameToIpAddress();
+							bool resultAddress = _equipment.ConvertHostNameToIpAddress();
 							LogOnResult result;
 							
 							// 何らかの都合でリトライログインができない状態の場合 = ホスト名変換失敗
-							if (resultAdress.Equals(true))
+							if (resultAddress.Equals(true))
 							{
 								result = RecorderLogOnCgiSender.AcquireRecorderUId(_equipment.HostName,
 									_equipment.HttpPort, _equipment.UserName, _equipment.Password,
