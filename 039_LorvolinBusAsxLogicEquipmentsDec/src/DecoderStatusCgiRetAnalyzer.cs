@@ -131,11 +131,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
         /// <returns></returns>
         private static string ClearHtmlTag(string html)
         {
-            Regex re1 = new Regex(@"<(no)?script.*?script>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            Regex re2 = new Regex("<.*?>", RegexOptions.Singleline);
+            Regex regexScript = new Regex(@"<(no)?script.*?script>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            Regex regexTag = new Regex("<.*?>", RegexOptions.Singleline);
 
-            string s = re1.Replace(html, "");
-            s = re2.Replace(s, "");
+            string s = regexScript.Replace(html, "");
+            s = regexTag.Replace(s, "");
 
             return s;
         }
