@@ -105,12 +105,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
         {
             // Script and noscript blocks are removed before all other tags, so their contents do
             // not survive as text lines.
-            Regex reg2 = new Regex("<(no)?script.*?script>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            Regex reg1 = new Regex("<.*?>", RegexOptions.Singleline);
+            Regex regexScript = new Regex("<(no)?script.*?script>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            Regex regexTag = new Regex("<.*?>", RegexOptions.Singleline);
             string res;
 
-            res = reg2.Replace(html, "");
-            res = reg1.Replace(res, "");
+            res = regexScript.Replace(html, "");
+            res = regexTag.Replace(res, "");
 
             return res;
         }
