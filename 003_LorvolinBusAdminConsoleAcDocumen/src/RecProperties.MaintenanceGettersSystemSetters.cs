@@ -447,8 +447,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The flag is kept as a byte, 1 for true and 0 for false, so getters that test for 1
             // read it back unchanged.
-            bool baseValue = true;
-            byte valueB = (byte)((value == baseValue) ? 1 : 0);
+            byte valueB = (byte)(value ? 1 : 0);
             m_sysRecStatus = valueB;
             return (int)AcErrorCode.ParseSucceeded;
         }
@@ -998,8 +997,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 or 0; a reader must compare with 1, not test for non-zero, to stay
             // consistent with other flags here.
-            bool baseValue = true;
-            byte valueB = (byte)((value == baseValue) ? 1 : 0);
+            byte valueB = (byte)(value ? 1 : 0);
             m_eveSiteAlmMode = valueB;
             return (int)AcErrorCode.ParseSucceeded;
         }
@@ -1456,8 +1454,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false; no other value is ever written by this
             // setter.
-            bool baseValue = true;
-            byte valueB = (byte)((value == baseValue) ? 1 : 0);
+            byte valueB = (byte)(value ? 1 : 0);
             m_srvNtpMode = valueB;
             return (int)AcErrorCode.ParseSucceeded;
         }
@@ -1632,8 +1629,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            bool baseValue = true;
-            byte valueB = (byte)((value == baseValue) ? 1 : 0);
+            byte valueB = (byte)(value ? 1 : 0);
             m_srvFtpAlter = valueB;
             return (int)AcErrorCode.ParseSucceeded;
         }
@@ -1645,8 +1641,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            bool baseValue = true;
-            byte valueB = (byte)((value == baseValue) ? 1 : 0);
+            byte valueB = (byte)(value ? 1 : 0);
             m_srvMailPicAttach = valueB;
             return (int)AcErrorCode.ParseSucceeded;
         }
@@ -1752,8 +1747,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            bool baseValue = true;
-            byte valueB = (byte)((value == baseValue) ? 1 : 0);
+            byte valueB = (byte)(value ? 1 : 0);
             m_srvProxyFlag = valueB;
             return (int)AcErrorCode.ParseSucceeded;
         }
@@ -1796,8 +1790,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            bool baseValue = true;
-            byte valueB = (byte)((value == baseValue) ? 1 : 0);
+            byte valueB = (byte)(value ? 1 : 0);
             m_netNwLinkCheck = valueB;
             return (int)AcErrorCode.ParseSucceeded;
         }

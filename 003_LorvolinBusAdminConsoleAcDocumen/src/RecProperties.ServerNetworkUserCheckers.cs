@@ -101,8 +101,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected virtual int ChkValSrvNtp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(214, option);
 		}
 
@@ -223,8 +222,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvFtpIntCamCh([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(228, option);
 		}
 
@@ -255,15 +253,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvFtpAlter([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(233, option);
 		}
 
 		protected virtual int ChkValSrvMailAttachedPic([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(234, option);
 		}
 
@@ -370,15 +366,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvMailErrMail([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(242, option);
 		}
 
 		protected virtual int ChkValSrvMailAlmMail([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(243, option);
 		}
 
@@ -400,15 +394,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvMailPopBefSmtp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(246, option);
 		}
 
 		protected virtual int ChkValSrvProxy([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(247, option);
 		}
 
@@ -463,8 +455,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetNwLinkCheck([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(251, option);
 		}
 
@@ -494,8 +485,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4CamDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(256, option);
 		}
 
@@ -516,8 +506,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4PcDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(260, option);
 		}
 
@@ -538,8 +527,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4NetDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(264, option);
 		}
 
@@ -560,8 +548,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4MntDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(268, option);
 		}
 
@@ -744,8 +731,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetPortForwarding([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(281, option);
 		}
 
@@ -756,8 +742,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6CamAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(284, option);
 		}
 
@@ -791,8 +776,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6PcAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(288, option);
 		}
 
@@ -823,8 +807,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6MntAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(292, option);
 		}
 
@@ -865,8 +848,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetDdns([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(298, option);
 		}
 
@@ -1050,8 +1032,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrBaseAuthUser([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(332, option);
 		}
 
@@ -1062,8 +1043,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected virtual int ChkValUsrBaseAuthHost([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			int status = CheckOption(333, option);
 			if (0 != status)
 			{
@@ -1161,15 +1141,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrAdminCamDisp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(345, option);
 		}
 
 		protected virtual int ChkValUsrAdminCamCtrl([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(346, option);
 		}
 
@@ -1212,8 +1190,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrUserRegFlg([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(353, option);
 		}
 
@@ -1239,15 +1216,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrUserCamDisp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(358, option);
 		}
 
 		protected virtual int ChkValUsrUserCamCtrl([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(359, option);
 		}
 
@@ -1258,8 +1233,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrHostRegFlg([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(365, option);
 		}
 
@@ -1285,29 +1259,25 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrHostCamDisp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(370, option);
 		}
 
 		protected virtual int ChkValUsrHostCamCtrl([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(371, option);
 		}
 
 		protected virtual int ChkValUsrLevelSetup([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(374, option);
 		}
 
 		protected virtual int ChkValUsrLevelSetupSimple([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			bool trueValue = true;
-			int option = ((trueValue == value) ? 1 : 0);
+			int option = (value ? 1 : 0);
 			return CheckOption(375, option);
 		}
 	}

@@ -101,8 +101,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -116,8 +115,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -131,8 +129,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -146,8 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -161,8 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -176,8 +171,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -191,8 +185,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = ( selectValue == value ) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -206,8 +199,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -221,8 +213,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -236,8 +227,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -251,8 +241,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -266,8 +255,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -281,8 +269,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -418,8 +405,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0, checked against option set 418.
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(418, selectedIdx);
         }
 
@@ -434,8 +420,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0, checked against option set 419.
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(419, selectedIdx);
         }
 
@@ -450,8 +435,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0, checked against option set 420.
-            bool selectValue = true;
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(420, selectedIdx);
         }
 

@@ -196,8 +196,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // VC3.0 # event/%s/camera/%s/presetDisp
         //--------------------------------------
         {
-            bool ret_null_was_nilp = true;
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_eveAlarmSite[siteIndex].Preset[camIndex] = 0;
             }
@@ -342,8 +341,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // VC3.0 # event/videoLoss/%s/camera/%s/presetDisp
         //--------------------------------------
         {
-            bool ret_null_was_nilp = true;
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_eveAlarmVideo[videoLossIndex].Preset[camIndex] = 0;
             }
@@ -448,8 +446,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // VC3.0 # event/vmd/%s/camera/%s/presetDisp
         //--------------------------------------
         {
-            bool ret_null_was_nilp = true;
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_eveAlarmVmd[vmdIndex].Preset[camIndex] = 0;
             }
@@ -610,8 +607,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSchTimeEvent(int index, int index2, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_schTimeTable[index, index2].EventMode = num;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
@@ -619,8 +615,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         protected override int SetValSchTimeFtpIntSend(int index, int index2, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_schTimeTable[index, index2].FtpIntSend = num;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
@@ -628,8 +623,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         protected override int SetValSchTimeFtpAlmSend(int index, int index2, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_schTimeTable[index, index2].FtpAlmSend = num;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
@@ -637,8 +631,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         protected override int SetValSchTimeAlmPopup(int index, int index2, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_schTimeTable[index, index2].AlmPopup = num;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
@@ -646,8 +639,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         protected override int SetValSchTimePanpSend(int index, int index2, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_schTimeTable[index, index2].PANPSend = num;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
@@ -656,8 +648,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchTimeAlmMailSend(int index, int index2, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_schTimeTable[index, index2].AlmMail = num;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
@@ -930,8 +921,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // VC3.0 # display/monitor_1/seq/%s/presetDisp
         //--------------------------------------
         {
-            bool ret_null_was_nilp = true;
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_DispMon1LiveSequence[stepNo].Preset = 0;
             }
@@ -1024,8 +1014,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // VC3.0 # display/monitor_2/seq/%s/presetDisp
         //--------------------------------------
         {
-            bool ret_null_was_nilp = true;
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_DispMon2LiveSequence[stepNo].Preset = 0;
             }
@@ -1114,8 +1103,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // VC3.0 # display/network/seq/1/%s/presetDisp
         //--------------------------------------
         {
-            bool ret_null_was_nilp = true;
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_DispNetLiveSeqScrn1[stepNo].Preset = 0;
             }
@@ -1239,8 +1227,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValCamStepPresetDis1seq(int index, string value)
         {
-            bool ret_null_was_nilp = true;
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_cam1Sequence[index].Address = 0;
             }
@@ -1272,8 +1259,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSrvFtpIntCamCh(int index, bool value)
         {
-            bool ret_true = true;
-            byte num = (byte)(((value == ret_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_srvFtpIntCam[index] = num;
             return 0;
         }
@@ -1309,16 +1295,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         protected override int SetValSrvMailErrMail(int index, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             // true is stored as 1 and false as 0 for this recipient's error mail flag.
             m_srvMailToAddress[index].ErrorMail = num;
             return 0;
         }
         protected override int SetValSrvMailAlmMail(int index, bool value)
         {
-            bool ret_true_was_true = true;
-            byte num = (byte)(((value == ret_true_was_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             // true is stored as 1 and false as 0 for this recipient's alarm mail flag.
             m_srvMailToAddress[index].AlarmMail = num;
             return 0;
@@ -1428,8 +1412,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValNetIpv4CamDhcp(bool value)
         {
             // Only the first IPv4 entry receives the DHCP flag: 1 for true, 0 for false.
-            bool ret_true = true;
-            byte num = (byte)(((value == ret_true) ? 1 : 0));
+            byte num = (byte)((value ? 1 : 0));
             m_netV4Ip[0].Dhcp = num;
             return 0;
         }

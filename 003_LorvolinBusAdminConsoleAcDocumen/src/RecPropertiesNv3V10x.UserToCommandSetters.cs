@@ -17,8 +17,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Any true value is stored as 0x01 and false as 0x00, so the byte field only ever
             // holds one of these two values from here.
-            bool flag = true;
-            byte data = (byte)((value == flag) ? 0x01 : 0x00);
+            byte data = (byte)(value ? 0x01 : 0x00);
             // The index is not checked, so a value outside the admin table's bounds throws
             // IndexOutOfRangeException instead of returning a nonzero code.
             m_sNv3USSLAddAdmin[index].Regist = data;
@@ -287,8 +286,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0=正常終了</returns>
         protected virtual int SetValMAINTPasswordRequiredNv3([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            bool flag = true;
-            byte data = (byte)((value == flag) ? 0x01 : 0x00);
+            byte data = (byte)(value ? 0x01 : 0x00);
             // Normalized to 0x01 or 0x00, unlike the int-based maintenance setters, which store
             // the caller's byte as is.
             m_bNv3MNTPasswordRequired = data;
@@ -303,8 +301,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0=正常終了</returns>
         protected virtual int SetValMAINTAutoSetTimeNv3([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            bool flag = true;
-            byte data = (byte)((value == flag) ? 0x01 : 0x00);
+            byte data = (byte)(value ? 0x01 : 0x00);
             // Normalized to 0x01 or 0x00 in the same way as the password option.
             m_bNv3MNTAutoSetTime = data;
 

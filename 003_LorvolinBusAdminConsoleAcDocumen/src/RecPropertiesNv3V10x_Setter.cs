@@ -662,8 +662,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonDispDimNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPDispDim = (byte)rf;
 
@@ -675,8 +674,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonDispOffNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPDispOff = (byte)rf;
 
@@ -688,8 +686,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonEventDimClearNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPEventDimClear = (byte)rf;
 
@@ -701,8 +698,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonErrorDimClearNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPErrorDimClear = (byte)rf;
 
@@ -723,8 +719,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonAutoHiddenNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPAutoHidden = (byte)rf;
 
@@ -736,8 +731,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonHighResolutionNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPHighResolution = (byte)rf;
 
@@ -749,8 +743,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonFitModeMoniNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPFitModeMoni = (byte)rf;
 
@@ -762,8 +755,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonFitModeNetNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPFitModeNet = (byte)rf;
 
@@ -775,8 +767,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonSubDetectNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPSubDetect = (byte)rf;
 
@@ -788,8 +779,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonLiveOffNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPLiveOff = (byte)rf;
 
@@ -801,8 +791,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonSubTitleOffNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3DISPSubTitleOff = (byte)rf;
 
@@ -814,8 +803,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonScreenSelNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			// The per-screen flag becomes 1 or 0. An index outside the array throws.
 			m_bNv3DISPScreenSel[index] = (byte)rf;
@@ -852,8 +840,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwBaseFTPAlterNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3NSNBFTPAlter = (byte)rf;
 
@@ -919,8 +906,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwBaseIpAdr4DhcpModeNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 			// Writes the flag straight into the element of the per-port address array. Any index
 			// outside the array's bounds throws IndexOutOfRangeException before anything is
 			// written.
@@ -933,8 +919,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwBaseIpAdr6ModeNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 			// Only 1 or 0 is ever stored in AutoMode.
 			m_sNv3NSNBIPv6Add.AutoMode = (byte)rf;
 			return (0);
@@ -1029,8 +1014,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwDdnsTr069EnableNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3NSNDdTr069Enable = (byte)rf;
 
@@ -1042,8 +1026,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwDdnsViewNetEnableNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3NSNDdViewNetEnable = (byte)rf;
 
@@ -1055,8 +1038,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwDdnsUpdateEnableNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3NSNDdUpdateEnable = (byte)rf;
 
@@ -1315,8 +1297,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwNtpModeNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			// Converted to 1 or 0 before storing.
 			m_bNv3NSNTPMode = (byte)rf;
@@ -1514,8 +1495,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseAutoLoginNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			// Stored as a 1 or 0 byte flag.
 			m_bNv3USUBAutoLogin = (byte)rf;
@@ -1528,8 +1508,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseEasyLoginNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3USUBEasyLogin = (byte)rf;
 
@@ -1552,8 +1531,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseNWUserNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3USUBNWUser = (byte)rf;
 
@@ -1565,8 +1543,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseNWHostNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_bNv3USUBNWHost = (byte)rf;
 
@@ -1581,8 +1558,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelLiveCtrlNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			// Index 0 is the all-levels entry and 1 onward are individual levels, per the summary.
 			// The flag is stored as 1 or 0.
@@ -1596,8 +1572,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelCamCtrlNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_sNv3USSLLevel[index].CamCtrl = (byte)rf;
 
@@ -1609,8 +1584,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelPlaySrchNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_sNv3USSLLevel[index].PlaySrch = (byte)rf;
 
@@ -1622,8 +1596,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelCopyNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_sNv3USSLLevel[index].Copy = (byte)rf;
 
@@ -1635,8 +1608,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelAlarmResetNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_sNv3USSLLevel[index].AlarmReset = (byte)rf;
 
@@ -1648,8 +1620,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelErrorResetNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_sNv3USSLLevel[index].ErrorReset = (byte)rf;
 
@@ -1661,8 +1632,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelSetupRWNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			m_sNv3USSLLevel[index].Setup = (byte)rf;
 
@@ -1677,8 +1647,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRCamPratitionCamDispNv3
 			(int index, int index2, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 
 			// The first index is the camera and the second the level. Both must lie within the
 			// two-dimensional array.

@@ -313,8 +313,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSysBasAutoLock(bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_sysFrontLock = setting;
             return 0;
         }
@@ -487,8 +486,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValEveSiteCamPresetDisp(int index, string value)
         {
-            bool flag = true;
-            if (flag == string.IsNullOrEmpty(value))
+            if (string.IsNullOrEmpty(value))
             {
                 this.m_eveSiteAlm[index].Preset = 0;
             }
@@ -523,8 +521,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValEveCmdCamPresetDisp(int index, string value)
         {
-            bool flag = true;
-            if (flag == string.IsNullOrEmpty(value))
+            if (string.IsNullOrEmpty(value))
             {
                 this.m_eveCmdAlm[index].Preset = 0;
             }
@@ -584,48 +581,42 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchTimeEvent(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schTimeTable[index, index2].EventMode = setting;
             return 0;
         }
 
         protected override int SetValSchTimeFtpIntSend(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schTimeTable[index, index2].FtpIntSend = setting;
             return 0;
         }
 
         protected override int SetValSchTimeFtpAlmSend(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schTimeTable[index, index2].FtpAlmSend = setting;
             return 0;
         }
 
         protected override int SetValSchTimeAlmPopup(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schTimeTable[index, index2].AlmPopup = setting;
             return 0;
         }
 
         protected override int SetValSchTimePanpSend(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schTimeTable[index, index2].PANPSend = setting;
             return 0;
         }
 
         protected override int SetValSchTimeAlmMailSend(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schTimeTable[index, index2].AlmMail = setting;
             return 0;
         }
@@ -638,8 +629,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchCamLiveAudio(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schRecCam[index, index2].LiveAudio = setting;
             return 0;
         }
@@ -686,8 +676,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchCamAudio(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_schRecCam[index, index2].Audio = setting;
             return 0;
         }
@@ -854,8 +843,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSrvFtpIntCamCh(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_srvFtpIntCam[index] = setting;
             return 0;
         }
@@ -898,16 +886,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSrvMailErrMail(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_srvMailToAddress[index].ErrorMail = setting;
             return 0;
         }
 
         protected override int SetValSrvMailAlmMail(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_srvMailToAddress[index].AlarmMail = setting;
             return 0;
         }
@@ -918,8 +904,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValNetIpv4CamDhcp(bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_netV4Ip[0].Dhcp = setting;
             return 0;
         }
@@ -980,8 +965,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValNetIpv4PcDhcp(bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_netV4Ip[1].Dhcp = setting;
             return 0;
         }
@@ -1028,8 +1012,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValNetIpv4MntDhcp(bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_netV4Ip[2].Dhcp = setting;
             return 0;
         }
@@ -1076,8 +1059,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValNetPortForwarding(bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_netPortFwMode = setting;
             return 0;
         }
@@ -1125,16 +1107,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrAdminCamDisp(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athAdmin.PartitionCam[index].Display = setting;
             return 0;
         }
 
         protected override int SetValUsrAdminCamCtrl(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athAdmin.PartitionCam[index].Ctrl = setting;
             return 0;
         }
@@ -1153,8 +1133,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrUserChgPass(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athUser[index].PassChgFlg = setting;
             return 0;
         }
@@ -1171,8 +1150,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrUserRegFlg(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athUser[index].Regist = setting;
             return 0;
         }
@@ -1224,16 +1202,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrUserCamDisp(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athUser[index].PartitionCam[index2].Display = setting;
             return 0;
         }
 
         protected override int SetValUsrUserCamCtrl(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athUser[index].PartitionCam[index2].Ctrl = setting;
             return 0;
         }
@@ -1249,8 +1225,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrHostRegFlg(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athHost[index].Regist = setting;
             return 0;
         }
@@ -1299,32 +1274,28 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrHostCamDisp(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athHost[index].PartitionCam[index2].Display = setting;
             return 0;
         }
 
         protected override int SetValUsrHostCamCtrl(int index, int index2, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athHost[index].PartitionCam[index2].Ctrl = setting;
             return 0;
         }
 
         protected override int SetValUsrLevelSetup(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athLevel[index].Setup = setting;
             return 0;
         }
 
         protected override int SetValUsrLevelSetupSimple(int index, bool value)
         {
-            bool on = true;
-            byte setting = (byte)((value == on) ? 1 : 0);
+            byte setting = (byte)(value ? 1 : 0);
             this.m_athLevel[index].SimpleSetup = setting;
             return 0;
         }
