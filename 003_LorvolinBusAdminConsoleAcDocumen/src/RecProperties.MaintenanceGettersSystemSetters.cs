@@ -271,8 +271,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Only a stored 1 reads as true; 0, 2 or any other byte reads as false, which matches
             // the setters in this class that store only 1 or 0.
-            bool b = (1 == m_NetDdnsTr069Enable);
-            value = b;
+            value = (1 == m_NetDdnsTr069Enable);
             return (int)AcErrorCode.ParseSucceeded;
         }
         /// <summary>
@@ -281,8 +280,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetValNetDdnsViewNetEnable(ref bool value)
         {
             // Only a stored 1 reads as true; any other stored value reads as false.
-            bool b = (1 == m_NetDdnsViewNetEnable);
-            value = b;
+            value = (1 == m_NetDdnsViewNetEnable);
             return (int)AcErrorCode.ParseSucceeded;
         }
 
@@ -292,8 +290,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetValNetDdnsUpdateEnable(ref bool value)
         {
             // Only a stored 1 reads as true; any other stored value reads as false.
-            bool b = (1 == m_NetDdnsUpdateEnable);
-            value = b;
+            value = (1 == m_NetDdnsUpdateEnable);
             return (int)AcErrorCode.ParseSucceeded;
         }
         /// <summary>
@@ -447,8 +444,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The flag is kept as a byte, 1 for true and 0 for false, so getters that test for 1
             // read it back unchanged.
-            byte valueB = (byte)(value ? 1 : 0);
-            m_sysRecStatus = valueB;
+            m_sysRecStatus = (byte)(value ? 1 : 0);
             return (int)AcErrorCode.ParseSucceeded;
         }
 
@@ -997,8 +993,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 or 0; a reader must compare with 1, not test for non-zero, to stay
             // consistent with other flags here.
-            byte valueB = (byte)(value ? 1 : 0);
-            m_eveSiteAlmMode = valueB;
+            m_eveSiteAlmMode = (byte)(value ? 1 : 0);
             return (int)AcErrorCode.ParseSucceeded;
         }
 
@@ -1454,8 +1449,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false; no other value is ever written by this
             // setter.
-            byte valueB = (byte)(value ? 1 : 0);
-            m_srvNtpMode = valueB;
+            m_srvNtpMode = (byte)(value ? 1 : 0);
             return (int)AcErrorCode.ParseSucceeded;
         }
 
@@ -1629,8 +1623,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            byte valueB = (byte)(value ? 1 : 0);
-            m_srvFtpAlter = valueB;
+            m_srvFtpAlter = (byte)(value ? 1 : 0);
             return (int)AcErrorCode.ParseSucceeded;
         }
 
@@ -1641,8 +1634,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            byte valueB = (byte)(value ? 1 : 0);
-            m_srvMailPicAttach = valueB;
+            m_srvMailPicAttach = (byte)(value ? 1 : 0);
             return (int)AcErrorCode.ParseSucceeded;
         }
 
@@ -1747,8 +1739,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            byte valueB = (byte)(value ? 1 : 0);
-            m_srvProxyFlag = valueB;
+            m_srvProxyFlag = (byte)(value ? 1 : 0);
             return (int)AcErrorCode.ParseSucceeded;
         }
 
@@ -1790,8 +1781,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as byte 1 for true and 0 for false, the same encoding the other flag setters
             // in this class use.
-            byte valueB = (byte)(value ? 1 : 0);
-            m_netNwLinkCheck = valueB;
+            m_netNwLinkCheck = (byte)(value ? 1 : 0);
             return (int)AcErrorCode.ParseSucceeded;
         }
 

@@ -200,8 +200,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             bool trueFlg = (bool)true;
             // Stored as 1 for true and 0 for false, not as a .NET bool.
-            byte bData = (byte)(value == trueFlg ? 1 : 0);
-            m_netDdnsMode = bData;
+            m_netDdnsMode = (byte)(value == trueFlg ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -453,8 +452,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             bool trueFlg = (bool)true;
             // Stored as 1 for true and 0 for false.
-            byte bData = (byte)(value == trueFlg ? 1 : 0);
-            m_athUserAuth = bData;
+            m_athUserAuth = (byte)(value == trueFlg ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -471,8 +469,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             bool trueFlg = (bool)true;
             // Stored as 1 for true and 0 for false.
-            byte bData = (byte)(value == trueFlg ? 1 : 0);
-            m_athHostAuth = bData;
+            m_athHostAuth = (byte)(value == trueFlg ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
         #endregion 認証設定-基本認証設定
@@ -1614,8 +1611,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as 1 for true and 0 for false.
             bool trueFlg = (bool)true;
-            byte bData = (byte)(value == trueFlg ? 1 : 0);
-            m_NetDdnsTr069Enable = bData;
+            m_NetDdnsTr069Enable = (byte)(value == trueFlg ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -1632,8 +1628,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as 1 for true and 0 for false.
             bool trueFlg = (bool)true;
-            byte bData = (byte)(value == trueFlg ? 1 : 0);
-            m_NetDdnsViewNetEnable = bData;
+            m_NetDdnsViewNetEnable = (byte)(value == trueFlg ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -1650,8 +1645,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stored as 1 for true and 0 for false.
             bool trueFlg = (bool)true;
-            byte bData = (byte)(value == trueFlg ? 1 : 0);
-            m_NetDdnsUpdateEnable = bData;
+            m_NetDdnsUpdateEnable = (byte)(value == trueFlg ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 

@@ -289,8 +289,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					// The discard reads SharedInstance.ChkParam only for the side effect of that
 					// getter. The call after it is static.
 					_ = SharedInstance.ChkParam;
-					int code = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
-					result = code;
+					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
 				}
 			}
 			return result;
@@ -431,8 +430,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				else
 				{
 					_ = SharedInstance.ChkParam;
-					int code = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
-					result = code;
+					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
 				}
 			}
 			return result;
@@ -990,8 +988,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				else
 				{
 					_ = SharedInstance.ChkParam;
-					int code = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
-					result = code;
+					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
 				}
 			}
 			return result;

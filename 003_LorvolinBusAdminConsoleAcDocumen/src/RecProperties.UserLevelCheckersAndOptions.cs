@@ -1877,8 +1877,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             for (i = 0; i < propOptions.Length; ++i)
             {
-                int no = i + 1;
-                propOptions[i] = no;
+                propOptions[i] = i + 1;
             }
 
             return 0;

@@ -1881,8 +1881,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理結果</returns>
         protected override int GetValUsrLevelManualRec(int index, ref bool value)
         {
-            bool bTmp = (1 == m_athLevel[index].ManualRec) ? true : false;
-            value = bTmp;
+            value = (1 == m_athLevel[index].ManualRec) ? true : false;
             return Result.SUCCESS;
         }
 

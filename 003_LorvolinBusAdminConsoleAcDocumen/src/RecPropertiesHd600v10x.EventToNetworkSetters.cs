@@ -607,40 +607,35 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSchTimeEvent(int index, int index2, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
-            m_schTimeTable[index, index2].EventMode = num;
+            m_schTimeTable[index, index2].EventMode = (byte)((value ? 1 : 0));
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeFtpIntSend(int index, int index2, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
-            m_schTimeTable[index, index2].FtpIntSend = num;
+            m_schTimeTable[index, index2].FtpIntSend = (byte)((value ? 1 : 0));
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeFtpAlmSend(int index, int index2, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
-            m_schTimeTable[index, index2].FtpAlmSend = num;
+            m_schTimeTable[index, index2].FtpAlmSend = (byte)((value ? 1 : 0));
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeAlmPopup(int index, int index2, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
-            m_schTimeTable[index, index2].AlmPopup = num;
+            m_schTimeTable[index, index2].AlmPopup = (byte)((value ? 1 : 0));
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimePanpSend(int index, int index2, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
-            m_schTimeTable[index, index2].PANPSend = num;
+            m_schTimeTable[index, index2].PANPSend = (byte)((value ? 1 : 0));
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
@@ -648,8 +643,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchTimeAlmMailSend(int index, int index2, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
-            m_schTimeTable[index, index2].AlmMail = num;
+            m_schTimeTable[index, index2].AlmMail = (byte)((value ? 1 : 0));
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
@@ -1259,8 +1253,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSrvFtpIntCamCh(int index, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
-            m_srvFtpIntCam[index] = num;
+            m_srvFtpIntCam[index] = (byte)((value ? 1 : 0));
             return 0;
         }
         protected override int SetValSrvMailSmtpPortNum(int value)
@@ -1412,8 +1405,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValNetIpv4CamDhcp(bool value)
         {
             // Only the first IPv4 entry receives the DHCP flag: 1 for true, 0 for false.
-            byte num = (byte)((value ? 1 : 0));
-            m_netV4Ip[0].Dhcp = num;
+            m_netV4Ip[0].Dhcp = (byte)((value ? 1 : 0));
             return 0;
         }
     }

@@ -47,8 +47,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Slot 1 of m_netV4Ip holds the PC-side interface, slot 0 the camera side and slot 2
             // the maintenance side; the bool is stored as 1 or 0.
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_netV4Ip[1].Dhcp = flag2;
+            m_netV4Ip[1].Dhcp = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -85,8 +84,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValNetIpv4MntDhcp( [MarshalAs(UnmanagedType.U1)] bool value)
         {
             // Slot 2 holds the maintenance interface; the bool is stored as 1 or 0.
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_netV4Ip[2].Dhcp = flag2;
+            m_netV4Ip[2].Dhcp = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -122,8 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValNetPortForwarding( [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_netPortFwMode = flag2;
+            m_netPortFwMode = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -227,15 +224,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValUsrAdminCamDisp( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athAdmin.PartitionCam[ index].Display = flag2;
+            m_athAdmin.PartitionCam[ index].Display = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrAdminCamCtrl( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athAdmin.PartitionCam[ index].Ctrl = flag2;
+            m_athAdmin.PartitionCam[ index].Ctrl = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -254,8 +249,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValUsrUserChgPass( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athUser[ index].PassChgFlg = flag2;
+            m_athUser[ index].PassChgFlg = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -269,8 +263,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValUsrUserRegFlg( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athUser[ index].Regist = flag2;
+            m_athUser[ index].Regist = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -317,15 +310,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValUsrUserCamDisp( int index, int index2, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athUser[ index].PartitionCam[ index2].Display = flag2;
+            m_athUser[ index].PartitionCam[ index2].Display = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrUserCamCtrl( int index, int index2, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athUser[ index].PartitionCam[ index2].Ctrl = flag2;
+            m_athUser[ index].PartitionCam[ index2].Ctrl = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -338,8 +329,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValUsrHostRegFlg( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athHost[ index].Regist = flag2;
+            m_athHost[ index].Regist = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
@@ -385,141 +375,121 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValUsrHostCamDisp( int index, int index2, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athHost[ index].PartitionCam[ index2].Display = flag2;
+            m_athHost[ index].PartitionCam[ index2].Display = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrHostCamCtrl( int index, int index2, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athHost[ index].PartitionCam[ index2].Ctrl = flag2;
+            m_athHost[ index].PartitionCam[ index2].Ctrl = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         // ユーザレベル
         protected override int SetValUsrLevelSetup( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].Setup = flag2;
+            m_athLevel[ index].Setup = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         protected override int SetValUsrLevelSetupSimple( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].SimpleSetup = flag2;
+            m_athLevel[ index].SimpleSetup = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelSetupCam( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].CamSetup = flag2;
+            m_athLevel[ index].CamSetup = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelSetupServer( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].ServerSetup = flag2;
+            m_athLevel[ index].ServerSetup = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelSetupNet( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].NwSetup = flag2;
+            m_athLevel[ index].NwSetup = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelSetupUser( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].UserSetup = flag2;
+            m_athLevel[ index].UserSetup = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelSetupMaint( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].Maintenance = flag2;
+            m_athLevel[ index].Maintenance = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelCamCtrl( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].CamCtrl = flag2;
+            m_athLevel[ index].CamCtrl = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelErrorLog( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].ErrorLog = flag2;
+            m_athLevel[ index].ErrorLog = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelAccessLog( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].AccessLog = flag2;
+            m_athLevel[ index].AccessLog = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelEventLog( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].EventLog = flag2;
+            m_athLevel[ index].EventLog = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelNetworkLog( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].NWLog = flag2;
+            m_athLevel[ index].NWLog = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelAlarmReset( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].AlarmReset = flag2;
+            m_athLevel[ index].AlarmReset = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelErrorReset( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].ErrorReset = flag2;
+            m_athLevel[ index].ErrorReset = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelAlarmSpnd( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].AlarmSpnd = flag2;
+            m_athLevel[ index].AlarmSpnd = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelManualRec( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].ManualRec = flag2;
+            m_athLevel[ index].ManualRec = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         
         protected override int SetValUsrLevelPlay( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].Play = flag2;
+            m_athLevel[ index].Play = (value ? (byte)1 : (byte) 0);
             return 0;
         }  
         
         protected override int SetValUsrLevelCopy( int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            byte flag2 = (value ? (byte)1 : (byte) 0);
-            m_athLevel[ index].Copy = flag2;
+            m_athLevel[ index].Copy = (value ? (byte)1 : (byte) 0);
             return 0;
         }
         

@@ -188,8 +188,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual Int32 GetValMONISpotSpotEventNv3(Int32 index, ref bool value)
         {
             // Any byte other than 1 reads as false.
-            bool b = ((byte)1 == m_bNv3MNSPTSpotEvent[index]);
-            value = b;
+            value = ((byte)1 == m_bNv3MNSPTSpotEvent[index]);
             return SaCamCmnCom.cERR_OK;
         }
 

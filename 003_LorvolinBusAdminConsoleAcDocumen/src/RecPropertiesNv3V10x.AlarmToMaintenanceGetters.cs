@@ -291,8 +291,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // Flags are turned into booleans by comparing with 0x01 only; every other stored
             // value, not just zero, yields false. The same rule holds for every bool getter in
             // this class.
-            bool temp = (0x01 == this.m_bNv3DISPSecretView);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPSecretView);
 
             // 取得成功
             return (0);
@@ -319,8 +318,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonDispDimNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPDispDim);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPDispDim);
 
             // 取得成功
             return (0);
@@ -333,8 +331,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonDispOffNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPDispOff);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPDispOff);
 
             // 取得成功
             return (0);
@@ -347,8 +344,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonEventDimClearNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPEventDimClear);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPEventDimClear);
 
             // 取得成功
             return (0);
@@ -361,8 +357,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonErrorDimClearNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPErrorDimClear);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPErrorDimClear);
 
             // 取得成功
             return (0);
@@ -388,8 +383,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonAutoHiddenNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPAutoHidden);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPAutoHidden);
 
             // 取得成功
             return (0);
@@ -402,8 +396,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonHighResolutionNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPHighResolution);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPHighResolution);
 
             // 取得成功
             return (0);
@@ -416,8 +409,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonFitModeMoniNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPFitModeMoni);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPFitModeMoni);
 
             // 取得成功
             return (0);
@@ -430,8 +422,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonFitModeNetNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPFitModeNet);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPFitModeNet);
 
             // 取得成功
             return (0);
@@ -444,8 +435,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonSubDetectNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPSubDetect);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPSubDetect);
 
             // 取得成功
             return (0);
@@ -458,8 +448,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonLiveOffNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPLiveOff);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPLiveOff);
 
             // 取得成功
             return (0);
@@ -472,8 +461,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValDISPCommonSubTitleOffNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3DISPSubTitleOff);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPSubTitleOff);
 
             // 取得成功
             return (0);
@@ -489,8 +477,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The index selects one split setting; each entry is true only when it holds exactly
             // 0x01.
-            bool temp = (0x01 == this.m_bNv3DISPScreenSel[index]);
-            value = temp;
+            value = (0x01 == this.m_bNv3DISPScreenSel[index]);
 
             // 取得成功
             return (0);
@@ -532,8 +519,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValNWNwBaseFTPAlterNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3NSNBFTPAlter);
-            value = temp;
+            value = (0x01 == this.m_bNv3NSNBFTPAlter);
 
             // 取得成功
             return (0);
@@ -624,8 +610,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Only exactly 0x01 counts as DHCP on; 0x00, 0x02 or 0xFF all give false, so a flag
             // stored with any other "on" value reads as off.
-            bool temp = (0x01 == this.m_sNv3NSNBIPv4Add[index].Dhcp);
-            value = temp;
+            value = (0x01 == this.m_sNv3NSNBIPv4Add[index].Dhcp);
 
             // 取得成功
             return (0);
@@ -638,8 +623,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValNWNwBaseIpAdr6ModeNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_sNv3NSNBIPv6Add.AutoMode);
-            value = temp;
+            value = (0x01 == this.m_sNv3NSNBIPv6Add.AutoMode);
 
             // 取得成功
             return (0);
@@ -765,8 +749,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValNWNwDdnsTr069EnableNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3NSNDdTr069Enable);
-            value = temp;
+            value = (0x01 == this.m_bNv3NSNDdTr069Enable);
 
             // 取得成功
             return (0);
@@ -779,8 +762,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValNWNwDdnsViewNetEnableNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3NSNDdViewNetEnable);
-            value = temp;
+            value = (0x01 == this.m_bNv3NSNDdViewNetEnable);
 
             // 取得成功
             return (0);
@@ -793,8 +775,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValNWNwDdnsUpdateEnableNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3NSNDdUpdateEnable);
-            value = temp;
+            value = (0x01 == this.m_bNv3NSNDdUpdateEnable);
 
             // 取得成功
             return (0);
@@ -1141,8 +1122,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetValNWNwNtpModeNv3(ref bool value)
         {
             // NTP mode is true only for exactly 0x01.
-            bool temp = (0x01 == this.m_bNv3NSNTPMode);
-            value = temp;
+            value = (0x01 == this.m_bNv3NSNTPMode);
 
             // 取得成功
             return (0);
@@ -1397,8 +1377,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetValUSRUsrBaseAutoLoginNv3(ref bool value)
         {
             // Auto login is true only for exactly 0x01.
-            bool temp = (0x01 == this.m_bNv3USUBAutoLogin);
-            value = temp;
+            value = (0x01 == this.m_bNv3USUBAutoLogin);
 
             // 取得成功
             return (0);
@@ -1411,8 +1390,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRUsrBaseEasyLoginNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3USUBEasyLogin);
-            value = temp;
+            value = (0x01 == this.m_bNv3USUBEasyLogin);
 
             // 取得成功
             return (0);
@@ -1438,8 +1416,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRUsrBaseNWUserNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3USUBNWUser);
-            value = temp;
+            value = (0x01 == this.m_bNv3USUBNWUser);
 
             // 取得成功
             return (0);
@@ -1452,8 +1429,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRUsrBaseNWHostNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3USUBNWHost);
-            value = temp;
+            value = (0x01 == this.m_bNv3USUBNWHost);
 
             // 取得成功
             return (0);
@@ -1470,8 +1446,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The index selects one setting level; each right of that level is read by its own
             // getter using the same index.
-            bool temp = (0x01 == this.m_sNv3USSLLevel[index].LiveCtrl);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLLevel[index].LiveCtrl);
 
             // 取得成功
             return (0);
@@ -1485,8 +1460,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRLevelCamCtrlNv3(int index, ref bool value)
         {
-            bool temp = (0x01 == this.m_sNv3USSLLevel[index].CamCtrl);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLLevel[index].CamCtrl);
 
             // 取得成功
             return (0);
@@ -1500,8 +1474,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRLevelPlaySrchNv3(int index, ref bool value)
         {
-            bool temp = (0x01 == this.m_sNv3USSLLevel[index].PlaySrch);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLLevel[index].PlaySrch);
 
             // 取得成功
             return (0);
@@ -1515,8 +1488,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRLevelCopyNv3(int index, ref bool value)
         {
-            bool temp = (0x01 == this.m_sNv3USSLLevel[index].Copy);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLLevel[index].Copy);
 
             // 取得成功
             return (0);
@@ -1530,8 +1502,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRLevelAlarmResetNv3(int index, ref bool value)
         {
-            bool temp = (0x01 == this.m_sNv3USSLLevel[index].AlarmReset);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLLevel[index].AlarmReset);
 
             // 取得成功
             return (0);
@@ -1545,8 +1516,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRLevelErrorResetNv3(int index, ref bool value)
         {
-            bool temp = (0x01 == this.m_sNv3USSLLevel[index].ErrorReset);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLLevel[index].ErrorReset);
 
             // 取得成功
             return (0);
@@ -1560,8 +1530,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValUSRLevelSetupRWNv3(int index, ref bool value)
         {
-            bool temp = (0x01 == this.m_sNv3USSLLevel[index].Setup);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLLevel[index].Setup);
 
             // 取得成功
             return (0);
@@ -1578,8 +1547,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The first index and the second index select one cell of the camera partition table;
             // the cell is true only when it holds exactly 0x01.
-            bool temp = (0x01 == this.m_bNv3USSLCamPratitionDisp[index, index2]);
-            value = temp;
+            value = (0x01 == this.m_bNv3USSLCamPratitionDisp[index, index2]);
 
             // 取得成功
             return (0);
@@ -1625,8 +1593,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Registration reads as true only for exactly 0x01, so an entry with any other value
             // counts as unregistered.
-            bool temp = (0x01 == this.m_sNv3USSLAddAdmin[index].Regist);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLAddAdmin[index].Regist);
 
             // 取得成功
             return (0);
@@ -1697,8 +1664,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetValUSRAddUserRegNv3(int index, ref bool value)
         {
             // Only 0x01 marks the user entry as registered; all other values read as false.
-            bool temp = (0x01 == this.m_sNv3USSLAddUser[index].Regist);
-            value = temp;
+            value = (0x01 == this.m_sNv3USSLAddUser[index].Regist);
 
             // 取得成功
             return (0);
@@ -1781,8 +1747,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetValUSRAddHostRegNv3(int index, ref bool value)
         {
             // Only 0x01 marks the host entry as registered; all other values read as false.
-            bool temp = (0x01 == this.m_sNvNv3USSLHost[index].Regist);
-            value = temp;
+            value = (0x01 == this.m_sNvNv3USSLHost[index].Regist);
 
             // 取得成功
             return (0);
@@ -1891,8 +1856,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValMAINTPasswordRequiredNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3MNTPasswordRequired);
-            value = temp;
+            value = (0x01 == this.m_bNv3MNTPasswordRequired);
 
             // 取得成功
             return (0);
@@ -1905,8 +1869,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:成功 0以外:失敗</returns>
         protected virtual int GetValMAINTAutoSetTimeNv3(ref bool value)
         {
-            bool temp = (0x01 == this.m_bNv3MNTAutoSetTime);
-            value = temp;
+            value = (0x01 == this.m_bNv3MNTAutoSetTime);
 
             // 取得成功
             return (0);

@@ -760,8 +760,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int SetValSysDateTimeAdjModeNv3([MarshalAs(UnmanagedType.U1)] bool value)
         {
             // The flag is stored as a byte: true becomes 1 and false becomes 0.
-            byte auto_adjust = (byte)(value ? 1 : 0);
-            m_bNv3AutoTimeAdj = auto_adjust;
+            m_bNv3AutoTimeAdj = (byte)(value ? 1 : 0);
             return (int)RecProperties.AppErrDef.DOC_NO_ERR;
         }
 

@@ -93,8 +93,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool flag = true;
             // Same normalization as for administrators, so the stored registration flag is always
             // exactly 0x01 or 0x00.
-            byte data = (byte)((value == flag) ? 0x01 : 0x00);
-            m_sNv3USSLAddUser[index].Regist = data;
+            m_sNv3USSLAddUser[index].Regist = (byte)((value == flag) ? 0x01 : 0x00);
 
             return 0;
         }

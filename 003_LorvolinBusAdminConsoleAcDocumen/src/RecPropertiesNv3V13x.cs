@@ -365,8 +365,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			// A true value is stored as 1 and a false value as 0. The getter treats only 1 as
 			// true.
-			byte bValue = (value == true) ? (byte)1 : (byte)0;
-			m_sNv3EVTFaceAlmAlmNo[index].AlmOut = bValue;
+			m_sNv3EVTFaceAlmAlmNo[index].AlmOut = (value == true) ? (byte)1 : (byte)0;
 
 			return 0;
 		}
@@ -378,8 +377,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		 */
 		protected virtual int SetValFACEAlmAlmNoAlmInNv3(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte bValue = (value == true) ? (byte)1 : (byte)0;
-			m_sNv3EVTFaceAlmAlmNo[index].AlmIn = bValue;
+			m_sNv3EVTFaceAlmAlmNo[index].AlmIn = (value == true) ? (byte)1 : (byte)0;
 
 			return 0;
 		}
@@ -404,8 +402,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		 */
 		protected virtual int SetValFACEAlmTokNoAlmOutNv3(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte bValue = (value == true) ? (byte)1 : (byte)0;
-			m_sNv3EVTFaceAlmTokNo[index].AlmOut = bValue;
+			m_sNv3EVTFaceAlmTokNo[index].AlmOut = (value == true) ? (byte)1 : (byte)0;
 
 			return 0;
 		}
@@ -417,8 +414,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		 */
 		protected virtual int SetValFACEAlmTokNoAlmInNv3(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte bValue = (value == true) ? (byte)1 : (byte)0;
-			m_sNv3EVTFaceAlmTokNo[index].AlmIn = bValue;
+			m_sNv3EVTFaceAlmTokNo[index].AlmIn = (value == true) ? (byte)1 : (byte)0;
 
 			return 0;
 		}
@@ -532,8 +528,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int GetValFACEAlmAlmNoAlmOutNv3(int index, ref bool value)
 		{
 			// Any byte other than 1, for example 2, reads back as false.
-			bool bValue = (0x01 == m_sNv3EVTFaceAlmAlmNo[index].AlmOut) ? true : false;
-			value = bValue;
+			value = (0x01 == m_sNv3EVTFaceAlmAlmNo[index].AlmOut) ? true : false;
 
 			return 0;
 		}
@@ -545,8 +540,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		 */
 		protected virtual int GetValFACEAlmAlmNoAlmInNv3(int index, ref bool value)
 		{
-			bool bValue = (0x01 == m_sNv3EVTFaceAlmAlmNo[index].AlmIn) ? true : false;
-			value = bValue;
+			value = (0x01 == m_sNv3EVTFaceAlmAlmNo[index].AlmIn) ? true : false;
 
 			return 0;
 		}
@@ -571,8 +565,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		 */
 		protected virtual int GetValFACEAlmTokNoAlmOutNv3(int index, ref bool value)
 		{
-			bool bValue = (0x01 == m_sNv3EVTFaceAlmTokNo[index].AlmOut) ? true : false;
-			value = bValue;
+			value = (0x01 == m_sNv3EVTFaceAlmTokNo[index].AlmOut) ? true : false;
 
 			return 0;
 		}
@@ -584,8 +577,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		 */
 		protected virtual int GetValFACEAlmTokNoAlmInNv3(int index, ref bool value)
 		{
-			bool bValue = (0x01 == m_sNv3EVTFaceAlmTokNo[index].AlmIn) ? true : false;
-			value = bValue;
+			value = (0x01 == m_sNv3EVTFaceAlmTokNo[index].AlmIn) ? true : false;
 
 			return 0;
 		}

@@ -47,15 +47,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Only a stored value of exactly 1 reads as true. Any other nonzero byte reads as
             // false.
-            bool flag = 1 == (int)this.m_athUser[index].PartitionCam[index2].Display;
-            value = flag;
+            value = 1 == (int)this.m_athUser[index].PartitionCam[index2].Display;
             return 0;
         }
 
         protected override int GetValUsrUserCamCtrl(int index, int index2, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athUser[index].PartitionCam[index2].Ctrl;
-            value = flag;
+            value = 1 == (int)this.m_athUser[index].PartitionCam[index2].Ctrl;
             return 0;
         }
 
@@ -67,8 +65,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int GetValUsrHostRegFlg(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athHost[index].Regist;
-            value = flag;
+            value = 1 == (int)this.m_athHost[index].Regist;
             return 0;
         }
 
@@ -110,15 +107,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int GetValUsrHostCamDisp(int index, int index2, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athHost[index].PartitionCam[index2].Display;
-            value = flag;
+            value = 1 == (int)this.m_athHost[index].PartitionCam[index2].Display;
             return 0;
         }
 
         protected override int GetValUsrHostCamCtrl(int index, int index2, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athHost[index].PartitionCam[index2].Ctrl;
-            value = flag;
+            value = 1 == (int)this.m_athHost[index].PartitionCam[index2].Ctrl;
             return 0;
         }
 
@@ -128,127 +123,109 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int GetValUsrLevelSetup(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].Setup;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].Setup;
             return 0;
         }
 
         protected override int GetValUsrLevelSetupSimple(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].SimpleSetup;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].SimpleSetup;
             return 0;
         }
 
         protected override int GetValUsrLevelSetupCam(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].CamSetup;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].CamSetup;
             return 0;
         }
 
         protected override int GetValUsrLevelSetupServer(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].ServerSetup;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].ServerSetup;
             return 0;
         }
 
         protected override int GetValUsrLevelSetupNet(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].NwSetup;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].NwSetup;
             return 0;
         }
 
         protected override int GetValUsrLevelSetupUser(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].UserSetup;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].UserSetup;
             return 0;
         }
 
         protected override int GetValUsrLevelSetupMaint(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].Maintenance;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].Maintenance;
             return 0;
         }
 
         protected override int GetValUsrLevelCamCtrl(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].CamCtrl;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].CamCtrl;
             return 0;
         }
 
         protected override int GetValUsrLevelErrorLog(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].ErrorLog;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].ErrorLog;
             return 0;
         }
 
         protected override int GetValUsrLevelAccessLog(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].AccessLog;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].AccessLog;
             return 0;
         }
 
         protected override int GetValUsrLevelEventLog(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].EventLog;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].EventLog;
             return 0;
         }
 
         protected override int GetValUsrLevelNetworkLog(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].NWLog;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].NWLog;
             return 0;
         }
 
         protected override int GetValUsrLevelAlarmReset(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].AlarmReset;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].AlarmReset;
             return 0;
         }
 
         protected override int GetValUsrLevelErrorReset(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].ErrorReset;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].ErrorReset;
             return 0;
         }
 
         protected override int GetValUsrLevelAlarmSpnd(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].AlarmSpnd;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].AlarmSpnd;
             return 0;
         }
 
         protected override int GetValUsrLevelManualRec(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].ManualRec;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].ManualRec;
             return 0;
         }
 
         protected override int GetValUsrLevelPlay(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].Play;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].Play;
             return 0;
         }
 
         protected override int GetValUsrLevelCopy(int index, ref bool value)
         {
-            bool flag = 1 == (int)this.m_athLevel[index].Copy;
-            value = flag;
+            value = 1 == (int)this.m_athLevel[index].Copy;
             return 0;
         }
 
@@ -313,8 +290,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSysBasAutoLock(bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_sysFrontLock = setting;
+            this.m_sysFrontLock = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -581,43 +557,37 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchTimeEvent(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schTimeTable[index, index2].EventMode = setting;
+            this.m_schTimeTable[index, index2].EventMode = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValSchTimeFtpIntSend(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schTimeTable[index, index2].FtpIntSend = setting;
+            this.m_schTimeTable[index, index2].FtpIntSend = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValSchTimeFtpAlmSend(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schTimeTable[index, index2].FtpAlmSend = setting;
+            this.m_schTimeTable[index, index2].FtpAlmSend = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValSchTimeAlmPopup(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schTimeTable[index, index2].AlmPopup = setting;
+            this.m_schTimeTable[index, index2].AlmPopup = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValSchTimePanpSend(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schTimeTable[index, index2].PANPSend = setting;
+            this.m_schTimeTable[index, index2].PANPSend = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValSchTimeAlmMailSend(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schTimeTable[index, index2].AlmMail = setting;
+            this.m_schTimeTable[index, index2].AlmMail = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -629,8 +599,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchCamLiveAudio(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schRecCam[index, index2].LiveAudio = setting;
+            this.m_schRecCam[index, index2].LiveAudio = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -676,8 +645,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSchCamAudio(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_schRecCam[index, index2].Audio = setting;
+            this.m_schRecCam[index, index2].Audio = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -843,8 +811,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSrvFtpIntCamCh(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_srvFtpIntCam[index] = setting;
+            this.m_srvFtpIntCam[index] = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -886,15 +853,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValSrvMailErrMail(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_srvMailToAddress[index].ErrorMail = setting;
+            this.m_srvMailToAddress[index].ErrorMail = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValSrvMailAlmMail(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_srvMailToAddress[index].AlarmMail = setting;
+            this.m_srvMailToAddress[index].AlarmMail = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -904,8 +869,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValNetIpv4CamDhcp(bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_netV4Ip[0].Dhcp = setting;
+            this.m_netV4Ip[0].Dhcp = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -965,8 +929,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValNetIpv4PcDhcp(bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_netV4Ip[1].Dhcp = setting;
+            this.m_netV4Ip[1].Dhcp = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1012,8 +975,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValNetIpv4MntDhcp(bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_netV4Ip[2].Dhcp = setting;
+            this.m_netV4Ip[2].Dhcp = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1059,8 +1021,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValNetPortForwarding(bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_netPortFwMode = setting;
+            this.m_netPortFwMode = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1107,15 +1068,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrAdminCamDisp(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athAdmin.PartitionCam[index].Display = setting;
+            this.m_athAdmin.PartitionCam[index].Display = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValUsrAdminCamCtrl(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athAdmin.PartitionCam[index].Ctrl = setting;
+            this.m_athAdmin.PartitionCam[index].Ctrl = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1133,8 +1092,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrUserChgPass(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athUser[index].PassChgFlg = setting;
+            this.m_athUser[index].PassChgFlg = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1150,8 +1108,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrUserRegFlg(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athUser[index].Regist = setting;
+            this.m_athUser[index].Regist = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1202,15 +1159,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrUserCamDisp(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athUser[index].PartitionCam[index2].Display = setting;
+            this.m_athUser[index].PartitionCam[index2].Display = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValUsrUserCamCtrl(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athUser[index].PartitionCam[index2].Ctrl = setting;
+            this.m_athUser[index].PartitionCam[index2].Ctrl = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1225,8 +1180,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrHostRegFlg(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athHost[index].Regist = setting;
+            this.m_athHost[index].Regist = (byte)(value ? 1 : 0);
             return 0;
         }
 
@@ -1274,29 +1228,25 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
         protected override int SetValUsrHostCamDisp(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athHost[index].PartitionCam[index2].Display = setting;
+            this.m_athHost[index].PartitionCam[index2].Display = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValUsrHostCamCtrl(int index, int index2, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athHost[index].PartitionCam[index2].Ctrl = setting;
+            this.m_athHost[index].PartitionCam[index2].Ctrl = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValUsrLevelSetup(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athLevel[index].Setup = setting;
+            this.m_athLevel[index].Setup = (byte)(value ? 1 : 0);
             return 0;
         }
 
         protected override int SetValUsrLevelSetupSimple(int index, bool value)
         {
-            byte setting = (byte)(value ? 1 : 0);
-            this.m_athLevel[index].SimpleSetup = setting;
+            this.m_athLevel[index].SimpleSetup = (byte)(value ? 1 : 0);
             return 0;
         }
     }
