@@ -557,7 +557,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Stays true and is compared with ContainsKey below, so that test is true exactly when
             // key 25 is already in the cache.
-            bool ks = true;
             // The format is stored before the cache is touched, so it is kept even when
             // m_tblStrings is null and no labels are rebuilt; only the low 8 bits survive, so 268
             // is stored as 12.
@@ -636,7 +635,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 // Hashtable.Add throws ArgumentException on a key that is already present, so an
                 // existing entry under 25 is overwritten through the indexer and only a missing
                 // one is added.
-                if (ks == m_tblStrings.ContainsKey(25))
+                if (m_tblStrings.ContainsKey(25))
                 {
                     m_tblStrings[25] = ht;
                 }

@@ -198,9 +198,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int SetValNetDdns(
             [MarshalAs(UnmanagedType.U1)]bool value)//in:DDNS使用
         {
-            bool trueFlg = (bool)true;
             // Stored as 1 for true and 0 for false, not as a .NET bool.
-            m_netDdnsMode = (byte)(value == trueFlg ? 1 : 0);
+            m_netDdnsMode = (byte)(value ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -450,9 +449,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int SetValUsrBaseAuthUser(
             [MarshalAs(UnmanagedType.U1)]bool value)//in:ﾕｰｻﾞ認証利用する設定
         {
-            bool trueFlg = (bool)true;
             // Stored as 1 for true and 0 for false.
-            m_athUserAuth = (byte)(value == trueFlg ? 1 : 0);
+            m_athUserAuth = (byte)(value ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -467,9 +465,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int SetValUsrBaseAuthHost(
             [MarshalAs(UnmanagedType.U1)]bool value)//in:ﾎｽﾄ認証利用する設定
         {
-            bool trueFlg = (bool)true;
             // Stored as 1 for true and 0 for false.
-            m_athHostAuth = (byte)(value == trueFlg ? 1 : 0);
+            m_athHostAuth = (byte)(value ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
         #endregion 認証設定-基本認証設定
@@ -1610,8 +1607,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             [MarshalAs(UnmanagedType.U1)]bool value)//in:DDNS利用(遠隔管理対応機器)
         {
             // Stored as 1 for true and 0 for false.
-            bool trueFlg = (bool)true;
-            m_NetDdnsTr069Enable = (byte)(value == trueFlg ? 1 : 0);
+            m_NetDdnsTr069Enable = (byte)(value ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -1627,8 +1623,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             [MarshalAs(UnmanagedType.U1)]bool value)//in:DDNS利用(ViewNET DDNS)
         {
             // Stored as 1 for true and 0 for false.
-            bool trueFlg = (bool)true;
-            m_NetDdnsViewNetEnable = (byte)(value == trueFlg ? 1 : 0);
+            m_NetDdnsViewNetEnable = (byte)(value ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -1644,8 +1639,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             [MarshalAs(UnmanagedType.U1)]bool value)//in:DDNS利用(動的DNS)
         {
             // Stored as 1 for true and 0 for false.
-            bool trueFlg = (bool)true;
-            m_NetDdnsUpdateEnable = (byte)(value == trueFlg ? 1 : 0);
+            m_NetDdnsUpdateEnable = (byte)(value ? 1 : 0);
             return (int)ErrAcCommon.RC_ERR_NONE;
         }
 
@@ -1929,9 +1923,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             int propertyKind, //in:データ種類
             [MarshalAs(UnmanagedType.U1)]bool value)//in:チェックするプロパティ
         {
-            bool trueFlg = (bool)true;
             // true is checked as 1 and false as 0 against the property's allowed option values.
-            int itemValue = (trueFlg == value ? 1 : 0);
+            int itemValue = (value ? 1 : 0);
             return CheckOption(propertyKind, itemValue);
         }
 
@@ -1951,7 +1944,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // value is read through .Length without a null test, so callers must pass a non-null
             // string.
-            bool trueFlg = (bool)true;
 
             // 妥当性チェック対象プロパティを取得
             TextProperty valProperty= null;
@@ -2005,7 +1997,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     tChrs);
 
                 // 分別数の違いを確認
-                if (trueFlg == valProperty.LimitedMode)
+                if (valProperty.LimitedMode)
                 {
                     // 文字列内容の全文字が指定種類文字の場合
                     if (col.Count != value.Length)
@@ -2144,7 +2136,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             int recCam, //in:カメラ制御可否
             String value)//in:データ
         {
-            bool trueFlg = (bool)true;
             int code = ChkStrings(propertyKind, value);
             // RC_ERR_OK from ChkStrings means an empty optional field. It is turned into
             // RC_ERR_NONE here so callers see plain success.
@@ -2161,7 +2152,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             int itemPreset;
             // After ChkStrings, an empty string still treated as a preset becomes 0, meaning no
             // preset.
-            if (trueFlg == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 itemPreset = 0;
             }

@@ -14,7 +14,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected virtual int ChkValCamStepPreset1seq(int screenIndex, string value)
 		{
-			bool trueValue = true;
 			int status = ChkStrings(207, value);
 			int result;
 			if (46 == status)
@@ -32,7 +31,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					// Convert.ToInt32 throws if the text is not a whole number within the Int32
 					// range. This relies on ChkStrings(207) having already passed the value with
 					// status 0.
-					int number = ((trueValue == string.IsNullOrEmpty(value)) ? 0 : Convert.ToInt32(value, null));
+					int number = ((string.IsNullOrEmpty(value)) ? 0 : Convert.ToInt32(value, null));
 					if (0 == screenIndex && 0 != number)
 					{
 						result = 13;
@@ -51,7 +50,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected virtual int ChkValCamStepPresetDis1seq(int screenIndex, string value)
 		{
-			bool trueValue = true;
 			int status = ChkStrings(208, value);
 			int result;
 			if (46 == status)
@@ -66,7 +64,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				}
 				else
 				{
-					int number = ((trueValue == string.IsNullOrEmpty(value)) ? 0 : Convert.ToInt32(value, null));
+					int number = ((string.IsNullOrEmpty(value)) ? 0 : Convert.ToInt32(value, null));
 					if (0 == screenIndex && 0 != number)
 					{
 						result = 13;
@@ -892,14 +890,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected virtual int ChkValNetDdnsHostName(string value)
 		{
-			bool trueValue = true;
 			int status = ChkStrings(302, value);
 			if (46 == status)
 			{
 				return 0;
 			}
 			int result;
-			if (trueValue == Regex.IsMatch(value, "^[0-9.-]"))
+			if (Regex.IsMatch(value, "^[0-9.-]"))
 			{
 				result = 43;
 			}

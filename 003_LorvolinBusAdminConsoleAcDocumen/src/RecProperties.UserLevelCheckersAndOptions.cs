@@ -19,10 +19,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] 
             bool value
         ){
-            bool selectValue = true;
             // The bool becomes an option index: true gives 1 and false gives 0. That index, not
             // the bool itself, is checked against option set 376.
-            int selectedIdx = ( selectValue == value ) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(376, selectedIdx);
         }
 
@@ -36,9 +35,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
             // true maps to index 1 and false to index 0 before the check against option set 377.
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(377, selectedIdx);
         }
 
@@ -52,9 +50,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
             // true maps to index 1 and false to index 0 before the check against option set 378.
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(378, selectedIdx);
         }
 
@@ -68,9 +65,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
             // true maps to index 1 and false to index 0 before the check against option set 379.
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(379, selectedIdx);
         }
 
@@ -84,10 +80,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            bool selectValue = true;
             // true maps to index 1 and false to index 0, checked against option set 374. Many of
             // the rights checks below share this same set.
-            int selectedIdx = (selectValue == value) ? 1 : 0;
+            int selectedIdx = value ? 1 : 0;
             return CheckOption(374, selectedIdx);
         }
 
@@ -499,7 +494,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         protected virtual int ChkValNetDdnsUpdateHostName(string value)
         {
-            bool x = true;
             int t = (this.ChkStrings(431, value));
 
             // A result of 46 from ChkStrings counts as success (0) before the pattern test runs.
@@ -509,7 +503,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // A host name whose first character is a digit, a dot or a hyphen is rejected with
             // 0x2B. The pattern is anchored only at the start, so the characters after the first
             // are not checked here.
-            if (x == System.Text.RegularExpressions.Regex.IsMatch(value, @"^[0-9.-]"))
+            if (System.Text.RegularExpressions.Regex.IsMatch(value, @"^[0-9.-]"))
             {
                 return 0x2B;
             }

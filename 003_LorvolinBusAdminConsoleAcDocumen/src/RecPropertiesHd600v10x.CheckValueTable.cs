@@ -14,7 +14,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override void CreateCheckValueTable()
         {
-            bool t = true;
             // The base table is filled first, so every Add below must use a tag the base did not
             // register; Dictionary-style Add throws on a duplicate key, which is why the
             // special-day tag alone is checked before it is set.
@@ -114,7 +113,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // The special-day validator may already be registered by the base class, so it is
             // replaced when present and added otherwise, and the ChkValInt_Cond version for this
             // model wins in both cases.
-            if (t == m_fChkValue.ContainsKey((int)EN_PROP_TAG.PROP_TAG_SCH_SPECIAL_DAY))
+            if (m_fChkValue.ContainsKey((int)EN_PROP_TAG.PROP_TAG_SCH_SPECIAL_DAY))
             {
                 // Assigning through the indexer overwrites the base entry, and this model's
                 // conditional check is used in its place.

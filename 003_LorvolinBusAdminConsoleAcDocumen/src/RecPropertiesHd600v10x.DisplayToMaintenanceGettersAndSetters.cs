@@ -2244,9 +2244,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理結果</returns>
         protected override int SetValSysBasAutoLock(bool value)
         {
-            bool bTmp = true;
             // true is stored as 1 and false as 0.
-            byte nTmp = (byte)((value == bTmp) ? 1 : 0);
+            byte nTmp = (byte)(value ? 1 : 0);
 
             m_sysFrontLock = nTmp;
             return Result.SUCCESS;

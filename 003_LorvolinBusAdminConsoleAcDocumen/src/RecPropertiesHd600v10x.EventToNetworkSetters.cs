@@ -53,9 +53,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // VC3.0 # event/%s/camera/%s/presetDisp
         //--------------------------------------
         {
-            bool ret_null_was_nilp = true;
             // The comparison is true exactly when the string is null or empty.
-            if (ret_null_was_nilp == String.IsNullOrEmpty(value))
+            if (String.IsNullOrEmpty(value))
             {
                 m_eveAlarmTrmCmd[trmIndex].Preset[camIndex] = 0;
             }

@@ -1879,12 +1879,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // The local only names the true result of IsNullOrEmpty. The test reads as: the
             // address is null or empty.
-            bool ARRAY_STRING_CAM_MODEL_EMPTY = true;
 
             // A camera is empty when its model is 0 or its address is null or empty. The model is
             // tested first, so a camera with a model but no address is still empty.
             if ((0 == NetworkCameras[index].CamModel) ||
-                (ARRAY_STRING_CAM_MODEL_EMPTY == string.IsNullOrEmpty(NetworkCameras[index].Address)))
+                (string.IsNullOrEmpty(NetworkCameras[index].Address)))
             {
                 empty = true;
             }
@@ -2096,7 +2095,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // Clears one VMD area to the zero rectangle. It then writes a flag for the whole VMD
             // entry: 1 if any of its areas equals the option value for setting 100, and 0 if none
             // does.
-            bool NO_HIT = true;
 
             int NO_HIT_INDEX;
             int arrayCount;
@@ -2134,7 +2132,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
                     // Rectangle equality compares X, Y, Width and Height. The first match is
                     // enough to set the flag, so the scan stops there.
-                    if (NO_HIT == eveVmdArrayInitValue.Equals(eveVmdArrayTempValue))
+                    if (eveVmdArrayInitValue.Equals(eveVmdArrayTempValue))
                     {
                         NO_HIT_INDEX = 1;
                         break;

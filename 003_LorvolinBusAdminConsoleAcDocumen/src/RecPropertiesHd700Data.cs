@@ -203,7 +203,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected override int SetValCmnTelevisionEncodingType(int value)
 		{
-			bool bCmnAddFlg = true;
 
 			// 個別のデータのセット
 			base.SetValCmnTelevisionEncodingType(value);
@@ -232,7 +231,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					tbl.Add( 5, m_wordCtrl.GetWord(2241524) );
 				}	/*if (1 == value)*/
 
-				if (bCmnAddFlg == m_tblStrings.ContainsKey( 131 ))
+				if (m_tblStrings.ContainsKey( 131 ))
 				{
 					m_tblStrings[131] = tbl;
 				}

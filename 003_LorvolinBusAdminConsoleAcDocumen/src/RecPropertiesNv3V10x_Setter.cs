@@ -633,11 +633,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPLiveMoniSecretViewNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			bool rt = true;
 			// The bool is stored as a byte flag that is only ever 1 for true and 0 for false, so
 			// readers of this field can test it against 1. Every bool setter in this file uses the
 			// same mapping.
-			byte rf = (byte)(value == rt ? 1 : 0);
+			byte rf = (byte)(value ? 1 : 0);
 			
 			m_bNv3DISPSecretView = (byte)rf;
 

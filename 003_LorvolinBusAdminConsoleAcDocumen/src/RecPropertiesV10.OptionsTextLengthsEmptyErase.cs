@@ -1207,7 +1207,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // カメラ一覧
         protected override int EraseCamNetworkTbl(int index)
         {
-            bool addressEmpty = true;
 
             // Setting the model to 0 and the address to empty makes the row empty under the camera
             // empty check, whichever of the two is tested.
@@ -1222,7 +1221,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             NetworkCameras[index].HttpPort   = 80;
 
             // タイトルは一応初期値を代入
-            if (addressEmpty == string.IsNullOrEmpty(NetworkCameras[index].Title)) {
+            if (string.IsNullOrEmpty(NetworkCameras[index].Title)) {
                 // When the title is null or empty it gets the one-based row number, for example
                 // index 0 gives "1" and index 15 gives "16"; a title that is already set is kept.
                 NetworkCameras[index].Title  = (index+1).ToString();

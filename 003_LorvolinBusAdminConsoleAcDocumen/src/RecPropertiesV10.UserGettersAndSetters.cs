@@ -774,9 +774,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValCamStepPresetDis1seq(int index, string value)
         {
-            bool flag = true;
 
-            if (flag == string.IsNullOrEmpty(value))
+            if (string.IsNullOrEmpty(value))
                 this.m_cam1Sequence[index].Address = 0;
 
             else

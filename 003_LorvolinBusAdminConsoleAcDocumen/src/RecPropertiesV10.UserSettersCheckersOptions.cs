@@ -28,9 +28,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // The flag is stored as a byte, 1 for true and 0 for false. The same mapping is used
             // by every access-level setter below. Index is not range-checked here, so an
             // out-of-range index fails on the m_athLevel access and no error code is returned.
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Only the CamSetup byte of the selected access level changes. The other permission
             // bytes of that level keep their values.
             m_athLevel[index].CamSetup = btwk;
@@ -46,9 +45,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelSetupServer(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only ServerSetup for this level, using the same 1/0 encoding as the other
             // access-level setters.
             m_athLevel[index].ServerSetup = btwk;
@@ -64,9 +62,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelSetupNet(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only NwSetup for this level, using the same 1/0 encoding.
             m_athLevel[index].NwSetup = btwk;
 
@@ -81,9 +78,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelSetupUser(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only UserSetup for this level, using the same 1/0 encoding.
             m_athLevel[index].UserSetup = btwk;
 
@@ -98,9 +94,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelSetupMaint(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only Maintenance for this level, using the same 1/0 encoding.
             m_athLevel[index].Maintenance = btwk;
 
@@ -115,9 +110,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelCamCtrl(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only CamCtrl for this level, using the same 1/0 encoding.
             m_athLevel[index].CamCtrl = btwk;
 
@@ -132,9 +126,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelErrorLog(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only ErrorLog for this level, using the same 1/0 encoding.
             m_athLevel[index].ErrorLog = btwk;
 
@@ -149,9 +142,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelAccessLog(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only AccessLog for this level, using the same 1/0 encoding.
             m_athLevel[index].AccessLog = btwk;
 
@@ -166,9 +158,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelEventLog(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only EventLog for this level, using the same 1/0 encoding.
             m_athLevel[index].EventLog = btwk;
 
@@ -183,9 +174,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelNetworkLog(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only NWLog for this level, using the same 1/0 encoding.
             m_athLevel[index].NWLog = btwk;
 
@@ -200,9 +190,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelAlarmReset(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only AlarmReset for this level, using the same 1/0 encoding.
             m_athLevel[index].AlarmReset = btwk;
 
@@ -217,9 +206,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelErrorReset(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only ErrorReset for this level, using the same 1/0 encoding.
             m_athLevel[index].ErrorReset = btwk;
 
@@ -234,9 +222,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelAlarmSpnd(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only AlarmSpnd for this level, using the same 1/0 encoding.
             m_athLevel[index].AlarmSpnd = btwk;
 
@@ -251,9 +238,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelManualRec(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only ManualRec for this level, using the same 1/0 encoding.
             m_athLevel[index].ManualRec = btwk;
 
@@ -268,9 +254,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelPlay(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only Play for this level, using the same 1/0 encoding.
             m_athLevel[index].Play = btwk;
 
@@ -285,9 +270,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:正常、0以外:失敗</returns>
         protected override int SetValUsrLevelCopy(int index, bool value)
         {
-            bool bwk = true;
             byte btwk;
-            btwk = (byte)((value == bwk) ? 1 : 0);
+            btwk = (byte)(value ? 1 : 0);
             // Sets only Copy for this level, using the same 1/0 encoding.
             m_athLevel[index].Copy = btwk;
 
@@ -731,7 +715,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         internal static int ChkHostIpAdr(Func<int, string, int> chkStrings, string value)
         {
             // flagA is the constant true that the all-zero test at the end is compared against.
-            bool flagA = true;
             // Accepted forms are four dot-separated fields where "*" may stand for a whole field.
             // A "*" in the second field requires "*" in the third, and a "*" in the third requires
             // "*" in the fourth. For example, "192.168.*.*" passes the pattern rules, while
@@ -819,7 +802,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     break;
                 }
             }
-            return ((flagA == flag) ? (int)ErrCodeProperty.PRMCHK_FIELDKIND : ((int)ErrCodeProperty.PRMCHK_OK));
+            return (flag ? (int)ErrCodeProperty.PRMCHK_FIELDKIND : ((int)ErrCodeProperty.PRMCHK_OK));
         }
 
         /// <summary>
