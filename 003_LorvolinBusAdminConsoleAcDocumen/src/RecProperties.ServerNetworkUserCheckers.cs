@@ -357,8 +357,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				return status;
 			}
 			_ = SharedInstance.ChkParam;
-			int code = ((CheckParam.MailAddrFormat(value) != 8) ? 5 : 0);
-			return code;
+			return ((CheckParam.MailAddrFormat(value) != 8) ? 5 : 0);
 		}
 
 		protected virtual int ChkValSrvMailErrMail([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -385,8 +384,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				return status;
 			}
 			_ = SharedInstance.ChkParam;
-			int code = ((CheckParam.MailAddrFormat(value) != 8) ? 5 : 0);
-			return code;
+			return ((CheckParam.MailAddrFormat(value) != 8) ? 5 : 0);
 		}
 
 		protected virtual int ChkValSrvMailPopBefSmtp([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -1094,8 +1092,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			SharedInstance.ChkParam.AddReservedUser("nd400");
 			SharedInstance.ChkParam.RemoveReservedUser("nd200");
 			SharedInstance.ChkParam.RemoveReservedUser("nd300");
-			int code = ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? 45 : 0);
-			return code;
+			return ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? 45 : 0);
 		}
 
 		protected virtual int ChkValUsrAdminPassword(string value)
@@ -1163,8 +1160,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			SharedInstance.ChkParam.AddReservedUser("nd400");
 			SharedInstance.ChkParam.RemoveReservedUser("nd200");
 			SharedInstance.ChkParam.RemoveReservedUser("nd300");
-			int code = ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? 45 : 0);
-			return code;
+			return ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? 45 : 0);
 		}
 
 		protected virtual int ChkValUsrUserPassword(string value)
