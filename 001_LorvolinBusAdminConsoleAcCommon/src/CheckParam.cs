@@ -747,13 +747,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         //
         public static int MailAddrFormat( string addr )
         {
-            bool o = true;
             int rt = (int)ChkRet.RetFormatOther;
 
             //
             //  Mail Address
             //
-            if( o == Regex.IsMatch( addr, @"^[0-9A-Za-z\._\-@]+$" ) )
+            if( Regex.IsMatch( addr, @"^[0-9A-Za-z\._\-@]+$" ) )
             {
                 // This allows zero or one '@'. With one '@', it must not be the first or last
                 // character. A string with no '@' still returns RetFormatMail. For example, "a@b"
@@ -816,7 +815,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             bool ignoreCheckReservedUser
         )
         {
-            bool nt = true;
             //  
             if( ! CheckRegistUserName( userName, 5, 14 ) )
             {
@@ -825,7 +823,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             //  
             //  ハードによるチェック除外 //
             //
-            if( nt == ignoreCheckReservedUser )
+            if( ignoreCheckReservedUser )
 			{
 				return true;
 			}
@@ -863,9 +861,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         //
         public bool CheckRegistUserName( string userName, int minLength, int maxLength)
         {
-            bool nt = true;
             //  
-            if( nt == String.IsNullOrEmpty( userName ) )
+            if( String.IsNullOrEmpty( userName ) )
             {
                 return false;
             }
@@ -926,10 +923,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 	        string userName
         )
         {
-            bool nt = true;
             // Only a null or empty string is rejected. Every other string returns true, whatever
             // characters it contains.
-            if( nt == String.IsNullOrEmpty(value: userName ) )
+            if( String.IsNullOrEmpty(value: userName ) )
 			{
 				return false;
 			}
@@ -977,10 +973,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 	        string domainName
         )
         {
-            bool nt = true;
 
             // An empty or null domain returns true, so the field is treated as optional.
-            if( nt == String.IsNullOrEmpty( value: domainName ) )
+            if( String.IsNullOrEmpty( value: domainName ) )
 			{
 				return true;
 			}
@@ -1066,8 +1061,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             string strText
             )
         {
-            bool nt = true;
-            if (nt == String.IsNullOrEmpty(value: strText))
+            if (String.IsNullOrEmpty(value: strText))
             {
                 return false;
             }

@@ -317,10 +317,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         /// </summary>
         public static void Lock([MarshalAs(UnmanagedType.U1)] bool bLock)
         {
-            bool bLocked = true;
 
             // Compares against true, so any bLock other than true falls through to release.
-            if (bLocked == bLock)
+            if (bLock)
             {
                 s_lock.WaitOne();
             }
