@@ -376,7 +376,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Parses the version from the second '_' block of the file name, ignoring anything
             // from '(' onward. No extension or device check is made. DeviceType and ModelNo are
             // always -1.
-            bool bRet = true;
             string fileName = Path.GetFileName(this.m_versionUpFileName);
             string version;
             string[] fileNameParts = fileName.Split(new char[]
@@ -422,7 +421,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         // Only one character is taken as the major, so a two-digit major such as
                         // "10.1" reads as major 1.
                         string majorStr = version.Substring(0, 1);
-                        if (bRet == char.IsDigit(majorStr[0]))
+                        if (char.IsDigit(majorStr[0]))
                         {
                             major = Convert.ToInt32(majorStr);
                         }
@@ -823,7 +822,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // Integer form of SplitVersion. Parts without digits give 0 instead of throwing, and
             // both outputs are reset to 0 before parsing.
-            bool bRet = true;
             string strMinor = null;      // 文字列表記のマイナーNo.
             int converMinor   = 0;
             string strConvMinor = null;
@@ -853,7 +851,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // major 4 and minor 19. "4.*" has no digits and gives minor 0.
                 if (10 > converMinor
                     && 2 <= strMinor.Length
-                    && bRet == char.IsDigit(strMinor[0])
+                    && char.IsDigit(strMinor[0])
                     && false == char.IsDigit(strMinor[1]))
                 {
                     nMinor = Convert.ToInt32(strMinor[0] + "9");   // 1.*表示などを1.9に直す。
@@ -926,7 +924,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // Integer form of SplitVersionMno, with the same d9 rule for a digit followed by a
             // non-digit. A large joined minor can overflow Convert.ToInt32.
-            bool bRet = true;
             string strMinor = null;      // 文字列表記のマイナーNo.
             int converMinor = 0;
             string strConvMinor = null;
@@ -954,7 +951,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                 if (10 > converMinor
                     && 2 <= strMinor.Length
-                    && bRet == char.IsDigit(strMinor[0])
+                    && char.IsDigit(strMinor[0])
                     && false == char.IsDigit(strMinor[1]))
                 {
                     nMinor = Convert.ToInt32(strMinor[0] + "9");   // 1.*表示などを1.9に直す。
@@ -980,7 +977,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Checks a base-system file name. The extension must be .img, .tgz or .bin. The first
             // '_' block must be known to DeviceInfoBasic.ChangeModelNo, which also returns the
             // device kind and model.
-            bool bRet = true;
 
             string version;
             string[] fileNameParts;
@@ -1075,7 +1071,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     {
                         int major = 0;
                         string majorStr = version.Substring(0, 1);
-                        if (bRet == char.IsDigit(majorStr[0]))
+                        if (char.IsDigit(majorStr[0]))
                         {
                             major = Convert.ToInt32(majorStr);
                         }

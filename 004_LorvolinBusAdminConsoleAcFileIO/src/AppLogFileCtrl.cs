@@ -245,8 +245,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
         public void SetData(eDataTypes dtTyp, object dat)
         {
-            bool bRet = true;
-            if (bRet == m_Datas.ContainsKey(dtTyp))
+            if (m_Datas.ContainsKey(dtTyp))
             {
                 m_Datas[dtTyp] = dat;
             }
@@ -269,7 +268,6 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         [return: MarshalAsAttribute(UnmanagedType.U1)]
         public bool Save(eLogFormat fmt, string strKeyword, string strLogPath)
         {
-            bool bRet = true;
             if (false == System.IO.Directory.Exists(strLogPath))
             {
                 try
@@ -286,7 +284,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 }
             }
             DateTime? dtnull = new DateTime?();
-            if (bRet == m_Datas.ContainsKey(eDataTypes.DtStart))
+            if (m_Datas.ContainsKey(eDataTypes.DtStart))
             {
                 dtnull = (DateTime)m_Datas[eDataTypes.DtStart];
             }
