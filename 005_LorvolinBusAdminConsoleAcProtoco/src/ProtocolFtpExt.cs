@@ -587,7 +587,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <returns>詳細は<see cref="HttpStateCode"/>参照</returns>
         public Int32 SetBinaryMode( bool bBinaryMode)
         {
-            bool bBinary = true;
             String command = null;
 
             #region Method Text 01
@@ -598,7 +597,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             try
             {
                 // ASCIIで転送するなら"TYPE A"となり、バイナリなら"TYPE I"となる
-                if (bBinary == bBinaryMode)
+                if (bBinaryMode)
                 {
                     command = "TYPE I";
                     // サーバに転送モードを設定するコマンド"TYPE"を送る
@@ -944,7 +943,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <returns>詳細は<see cref="FtpStateCode"/>参照</returns>
         public Int32 UploadFile(string strPcFileName, string strFtpFileName, bool bResume)
         {
-            bool bBinaryType = true;
 
             #region Method Text 01
             m_strLastOsErr = string.Empty;
@@ -960,7 +958,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 return sockCreate;
             }
 
-            if (bBinaryType == m_bBinary)
+            if (m_bBinary)
             {
                 sockCreate = SetBinaryMode(true);
                 if ((Int32)FtpStateCode.SUCCESS != sockCreate)

@@ -658,14 +658,13 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         [return: MarshalAs(UnmanagedType.U1)]
         public bool IsConnected()
 		{
-            bool bRet = true;
 
             TcpClient cSoc = this._socket;
             if (null == cSoc)
             {
                 return (false);
             }
-            if (bRet == cSoc.Connected && StateTelnet.CmdReady == this._telsts || StateTelnet.CmdProgress == this._telsts)
+            if (cSoc.Connected && StateTelnet.CmdReady == this._telsts || StateTelnet.CmdProgress == this._telsts)
             {
                 return (true);
             }
@@ -1203,13 +1202,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 		/// </summary>
 		private void Lock([MarshalAs(UnmanagedType.U1)] bool bLock, LockType lockType)
 		{
-			bool bHand = true;
 			if ((uint)lockType > (uint)LockType.RecvPacket) 
 			{
 				return;
 			}
 
-			if (bHand == bLock) 
+			if (bLock) 
 			{
 				this._lockEventTable[(int)lockType].WaitOne();
 				this._lockEventTable[(int)lockType].Reset();
