@@ -1287,16 +1287,15 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         protected override int SetValSrvMailErrMail(int index, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
             // true is stored as 1 and false as 0 for this recipient's error mail flag.
-            m_srvMailToAddress[index].ErrorMail = num;
+            m_srvMailToAddress[index].ErrorMail = (byte)((value ? 1 : 0));
             return 0;
         }
         protected override int SetValSrvMailAlmMail(int index, bool value)
         {
-            byte num = (byte)((value ? 1 : 0));
             // true is stored as 1 and false as 0 for this recipient's alarm mail flag.
-            m_srvMailToAddress[index].AlarmMail = num;
+            m_srvMailToAddress[index].AlarmMail = (byte)((value ? 1 : 0));
+
             return 0;
         }
         protected virtual int SetValNetCamCtrlComp(int index, int value)

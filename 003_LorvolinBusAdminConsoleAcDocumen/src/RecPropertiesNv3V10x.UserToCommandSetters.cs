@@ -90,10 +90,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0=正常終了</returns>
         protected virtual int SetValUSRAddUserRegNv3(int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            bool flag = true;
             // Same normalization as for administrators, so the stored registration flag is always
             // exactly 0x01 or 0x00.
-            m_sNv3USSLAddUser[index].Regist = (byte)((value == flag) ? 0x01 : 0x00);
+            m_sNv3USSLAddUser[index].Regist = (byte)(value ? 0x01 : 0x00);
 
             return 0;
         }
@@ -174,8 +173,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0=正常終了</returns>
         protected virtual int SetValUSRAddHostRegNv3(int index, [MarshalAs(UnmanagedType.U1)] bool value)
         {
-            bool flag = true;
-            byte data = (byte)((value == flag) ? 0x01 : 0x00);
+            byte data = (byte)(value ? 0x01 : 0x00);
             // The host registration flag is normalized to exactly 0x01 or 0x00.
             m_sNvNv3USSLHost[index].Regist = data;
 
@@ -1464,6 +1462,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
 
             value = flag;
+
 
             return 0;
         }

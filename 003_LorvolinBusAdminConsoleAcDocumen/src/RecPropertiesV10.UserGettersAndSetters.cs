@@ -426,10 +426,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValEveTermTrmPresetDisp(int index, string value)
         {
-            bool flag = true;
+            if (string.IsNullOrEmpty(value))
 
-            // Comparing with flag is the same as testing IsNullOrEmpty directly.
-            if (flag == string.IsNullOrEmpty(value))
                 this.m_eveTrmAlm[index].Preset = 0;
 
             else
