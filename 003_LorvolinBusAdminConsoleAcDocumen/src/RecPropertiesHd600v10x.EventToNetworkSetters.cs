@@ -669,9 +669,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSchCamEvtPreRate(int index, int index2, int value)
         {
-            byte num = (byte)value;
-            m_schRecCam[index, index2].EventPreRecRate = num;
-            m_schRecCam[index, index2].EventPostRecRate = num;
+            byte rate = (byte)value;
+            m_schRecCam[index, index2].EventPreRecRate = rate;
+            m_schRecCam[index, index2].EventPostRecRate = rate;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
@@ -711,9 +711,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected override int SetValSchCamEvtPostRate(int index, int index2, int value)
         {
-            byte num = (byte)value;
-            m_schRecCam[index, index2].EventPostRecRate = num;
-            m_schRecCam[index, index2].EventPreRecRate = num;
+            byte rate = (byte)value;
+            m_schRecCam[index, index2].EventPostRecRate = rate;
+            m_schRecCam[index, index2].EventPreRecRate = rate;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
@@ -764,9 +764,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int SetValSchCamEvtPreQuality(int programIdex, int camIndex, int value)
         {
-            byte num = (byte)value;
-            m_schRecCam[programIdex, camIndex].EventPreQuality = num;
-            m_schRecCam[programIdex, camIndex].EventPostQuality = num;
+            byte quality = (byte)value;
+            m_schRecCam[programIdex, camIndex].EventPreQuality = quality;
+            m_schRecCam[programIdex, camIndex].EventPostQuality = quality;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
             return 0;
         }
@@ -776,9 +776,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int SetValSchCamEvtPostQuality(int programIdex, int camIndex, int value)
         {
-            byte num = (byte)value;
-            m_schRecCam[programIdex, camIndex].EventPostQuality = num;
-            m_schRecCam[programIdex, camIndex].EventPreQuality = num;
+            byte quality = (byte)value;
+            m_schRecCam[programIdex, camIndex].EventPostQuality = quality;
+            m_schRecCam[programIdex, camIndex].EventPreQuality = quality;
             SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
             return 0;
         }

@@ -1451,17 +1451,18 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0=正常終了</returns>
         protected virtual int GetValSysDateTimeAdjModeNv3(ref bool value)
         {
-            bool flag = false;
+            bool isAutomatic = false;
 
             // Only exactly 1 counts as automatic. 0 and any other value such as 2 read as false,
             // so this getter does not invert the byte setters that store 0x01/0x00 unless the
             // field holds 1 or 0.
             if (1 == m_bNv3AutoTimeAdj)
             {
-                flag = true;
+                isAutomatic = true;
             }
 
-            value = flag;
+            value = isAutomatic;
+
 
 
             return 0;

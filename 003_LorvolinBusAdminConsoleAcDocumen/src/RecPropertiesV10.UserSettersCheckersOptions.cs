@@ -782,9 +782,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 return (int)ErrCodeProperty.PRMCHK_FIELDKIND;
             }
-            // flag stays true only when every field parses as the byte 0. Any "*", any nonzero
+            // isAllZero stays true only when every field parses as the byte 0. Any "*", any nonzero
             // value, or a field Convert.ToByte cannot parse clears it and stops the loop.
-            bool flag = true;
+            bool isAllZero = true;
             foreach (string dst in strIp)
             {
                 try
@@ -792,17 +792,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     if ((("*" == dst))
                         || (0 != Convert.ToByte(dst)))
                     {
-                        flag = false;
+                        isAllZero = false;
                         break;
                     }
                 }
                 catch (Exception)
                 {
-                    flag = false;
+                    isAllZero = false;
                     break;
                 }
             }
-            return (flag ? (int)ErrCodeProperty.PRMCHK_FIELDKIND : ((int)ErrCodeProperty.PRMCHK_OK));
+            return (isAllZero ? (int)ErrCodeProperty.PRMCHK_FIELDKIND : ((int)ErrCodeProperty.PRMCHK_OK));
         }
 
         /// <summary>
