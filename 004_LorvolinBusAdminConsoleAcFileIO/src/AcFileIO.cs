@@ -461,7 +461,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             string splitStr;
             string minorStr = null;
             int ver = 0;
-            int num;
+            int charIndex;
             string buf;
             string[] partVerStrArr = null;  // バージョン文字列パーツ配列
             char partSplitter = '\0';       // バージョン文字列パーツ区切り文字
@@ -514,11 +514,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 int len = versionStr.Length;
 
                 // 最初の数字以外の文字を区切り文字とする
-                for (num = 0; num < len; num++)
+                for (charIndex = 0; charIndex < len; charIndex++)
                 {
-                    if (versionStr[num] < '0' || versionStr[num] > '9')
+                    if (versionStr[charIndex] < '0' || versionStr[charIndex] > '9')
                     {
-                        partSplitter = versionStr[num];
+                        partSplitter = versionStr[charIndex];
                         break;
                     }
                 }
@@ -539,11 +539,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             if (!string.IsNullOrEmpty(verStr))
             {
                 int len = verStr.Length;
-                for (num = 0; num < len; num++)
+                for (charIndex = 0; charIndex < len; charIndex++)
                 {
-                    if (char.IsDigit(verStr[num]))
+                    if (char.IsDigit(verStr[charIndex]))
                     {
-                        verStr = verStr.Substring(num);
+                        verStr = verStr.Substring(charIndex);
                         ver = Convert.ToInt32(RemoveCharExceptForNumeric(verStr));
                         break;
                     }

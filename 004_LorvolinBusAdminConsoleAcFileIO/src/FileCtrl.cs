@@ -65,26 +65,26 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// <param name="strPathFile">ファイル名（フルパス）</param>
 		public int Save(byte[] byteArry, string strPathFile)
 		{
-			int num;
+			int retCode;
 			try
 			{
 				BinaryWriter binaryWriter = new BinaryWriter(File.Open(strPathFile, FileMode.Create));
 				binaryWriter.Write(byteArry);
 				binaryWriter.Close();
 				// Class 3000 and detail 3000, the success code.
-				num = 196611000;
+				retCode = 196611000;
 			}
 			catch (ArgumentException argumentException)
 			{
 				// 196870144 is class 3004 with detail 0. ORing in DoException's detail fills the
 				// low half, so UnauthorizedAccessException gives class 3004 and detail 3003.
-				num = DoException(argumentException) | 196870144;
+				retCode = DoException(argumentException) | 196870144;
 			}
 			catch (Exception exception)
 			{
-				num = DoException(exception) | 196870144;
+				retCode = DoException(exception) | 196870144;
 			}
-			return num;
+			return retCode;
 		}
 
 		/// <summary>
@@ -115,23 +115,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		/// <param name="strPathFile">ファイル名（フルパス）</param>
 		public int Save(string strTextBuf, string strPathFile)
 		{
-			int num;
+			int retCode;
 			try
 			{
 				StreamWriter streamWriter = new StreamWriter(strPathFile);
 				streamWriter.Write(strTextBuf);
 				streamWriter.Close();
-				num = 196611000;
+				retCode = 196611000;
 			}
 			catch (UnauthorizedAccessException unauthorizedAccessException)
 			{
-				num = DoException(unauthorizedAccessException) | 196870144;
+				retCode = DoException(unauthorizedAccessException) | 196870144;
 			}
 			catch (Exception exception)
 			{
-				num = DoException(exception) | 196870144;
+				retCode = DoException(exception) | 196870144;
 			}
-			return num;
+			return retCode;
 		}
 
 		/// <summary>
@@ -173,82 +173,82 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 			{
 				return 3002;
 			}
-			int num = 0;
+			int detailCode = 0;
 			Type type = err.GetType();
 			// Types are compared exactly, so derived exceptions such as FileNotFoundException skip
 			// these branches. They are still logged but return detail 0.
 			if (typeof(UnauthorizedAccessException) == type)
 			{
-				string str = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str);
+					SharedInstance.AppLog.Write(errText);
 				}
-				num = 3003;
+				detailCode = 3003;
 			}
 			else if (typeof(ArgumentNullException) == type)
 			{
-				string str1 = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str1);
+					SharedInstance.AppLog.Write(errText);
 				}
-				num = 3004;
+				detailCode = 3004;
 			}
 			else if (typeof(ArgumentException) == type)
 			{
-				string str2 = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str2);
+					SharedInstance.AppLog.Write(errText);
 				}
-				num = 3005;
+				detailCode = 3005;
 			}
 			else if (typeof(DirectoryNotFoundException) == type)
 			{
-				string str3 = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str3);
+					SharedInstance.AppLog.Write(errText);
 				}
-				num = 3006;
+				detailCode = 3006;
 			}
 			else if (typeof(PathTooLongException) == type)
 			{
-				string str4 = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str4);
+					SharedInstance.AppLog.Write(errText);
 				}
-				num = 3007;
+				detailCode = 3007;
 			}
 			else if (typeof(IOException) == type)
 			{
-				string str5 = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str5);
+					SharedInstance.AppLog.Write(errText);
 				}
-				num = 3008;
+				detailCode = 3008;
 			}
 			else if (typeof(System.Security.SecurityException) == type)
 			{
-				string str6 = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str6);
+					SharedInstance.AppLog.Write(errText);
 				}
-				num = 3009;
+				detailCode = 3009;
 			}
 			else
 			{
-				string str7 = err.ToString();
+				string errText = err.ToString();
 				if (null != SharedInstance.AppLog)
 				{
-					SharedInstance.AppLog.Write(str7);
+					SharedInstance.AppLog.Write(errText);
 				}
 			}
-			return num;
+			return detailCode;
 		}
 	}
 }

@@ -50,17 +50,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             void* pIni11;
             void* pIni13;
             void* pIni3;
-            ushort num;
+            ushort fileChkSum;
             // The checksum covers bytes 0..301911 and is stored as a ushort at 301912; with the
             // 4-byte tail this gives the full size of 301916 returned by GeFileSizeNx4, so the
             // summed range and the stored offset must move together if the layout grows.
             ushort bhChkSum = SETUP_SumValue((byte*)pDat, 301912u);
-            num = *(ushort*)((byte*)pDat + 301912);
+            fileChkSum = *(ushort*)((byte*)pDat + 301912);
             // A mismatch stops the load before any property is written, so propRec is left
             // untouched by a corrupt file; 3027 is returned to the caller instead of 3000.
-            if (bhChkSum != num)
+            if (bhChkSum != fileChkSum)
             {
-                AppLog.Write(string.Format("CheckSum Error!:{0:D} [Sum:0x{1:X04}][File:0x{2:X04}]", 74, bhChkSum, num));
+                AppLog.Write(string.Format("CheckSum Error!:{0:D} [Sum:0x{1:X04}][File:0x{2:X04}]", 74, bhChkSum, fileChkSum));
                 return 3027;
             }
             // Header fields sit in bytes 0..15: the version is a ushort at 4, a ushort at 6 is the
@@ -837,17 +837,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// </summary>
         protected override unsafe int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
         {
-            int num = CheckVerBin(*(ushort*)(pFileBuf + 4));
-            if (3000 != num)
+            int retCode = CheckVerBin(*(ushort*)(pFileBuf + 4));
+            if (3000 != retCode)
             {
                 AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 2681, *(ushort*)(pFileBuf + 4)));
-                return num;
+                return retCode;
             }
-            num = CheckSizeBin(dwFileLen);
-            if (3000 != num)
+            retCode = CheckSizeBin(dwFileLen);
+            if (3000 != retCode)
             {
                 AppLog.Write("Size Error!:" + 2688);
-                return num;
+                return retCode;
             }
             return 3000;
         }
@@ -875,52 +875,52 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// </summary>
         protected override unsafe int ValidSetupFileBinCsv(byte* pFileBuf, int dwFileLen)
         {
-            int num;
-            ushort num2 = *(ushort*)(pFileBuf + 4);
-            if (GetSoftwareVersion() <= num2)
+            int retCode;
+            ushort fileVersion = *(ushort*)(pFileBuf + 4);
+            if (GetSoftwareVersion() <= fileVersion)
             {
-                num = CheckVerBinAll(num2);
-                if (3000 != num)
+                retCode = CheckVerBinAll(fileVersion);
+                if (3000 != retCode)
                 {
                     AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 2711, *(ushort*)(pFileBuf + 4)));
-                    return num;
+                    return retCode;
                 }
-                num = CheckSizeBinAll(dwFileLen);
-                if (3000 != num)
+                retCode = CheckSizeBinAll(dwFileLen);
+                if (3000 != retCode)
                 {
                     AppLog.Write("Size Error!:" + 2718);
-                    return num;
+                    return retCode;
                 }
             }
             return 3000;
         }
         protected virtual int CheckVerBinAll(ushort fileVersion)
         {
-            int num;
+            int retCode;
             // Only exactly 65526 passes; any other value returns 3028.
             if (65526 == fileVersion)
             {
-                num = 3000;
+                retCode = 3000;
             }
             else
             {
-                num = 3028;
+                retCode = 3028;
             }
-            return num;
+            return retCode;
         }
         protected virtual int CheckSizeBinAll(int len)
         {
-            int num;
+            int retCode;
             // Only the exact length 301916 passes; shorter or longer files return 3026.
             if (301916 == len)
             {
-                num = 3000;
+                retCode = 3000;
             }
             else
             {
-                num = 3026;
+                retCode = 3026;
             }
-            return num;
+            return retCode;
         }
         #endregion
     }
