@@ -18,14 +18,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // before comparison. The buffer must hold at least 6 bytes. The version is checked
             // before the size, so a wrong version is reported even when the size is also wrong.
             int ret = CheckVerBin(Endian(*(ushort*)(pFileBuf + 4)));
-            if (ret != 3000)
+            if (ret != AppErr.ERR_SETUP_FILE_NORMAL)
             {
                 return ret;
             }
             ret = CheckSizeBin(dwFileLen);
-            if (ret == 3000)
+            if (ret == AppErr.ERR_SETUP_FILE_NORMAL)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return ret;
         }
@@ -39,11 +39,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // A file is accepted if it has this level's own version value or any value the base
             // class accepts. Each newer class therefore also accepts older formats.
-            if (fileVersion != 65527 && base.CheckVerBin(fileVersion) != 3000)
+            if (fileVersion != 65527 && base.CheckVerBin(fileVersion) != AppErr.ERR_SETUP_FILE_NORMAL)
             {
-                return 3028;
+                return AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         /// <summary>
@@ -56,11 +56,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Size follows the same chain as the version. This level's exact length is accepted,
             // or any length the base accepts. Version and size are checked separately, so one
             // format's version can pass alongside another format's size.
-            if (len != 97776 && base.CheckSizeBin(len) != 3000)
+            if (len != 97776 && base.CheckSizeBin(len) != AppErr.ERR_SETUP_FILE_NORMAL)
             {
-                return 3026;
+                return AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         /// <summary>
@@ -92,14 +92,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Same layout as the base: the 16-bit version at offset 4 is checked first, then the
             // total length.
             int ret = CheckVerBin(Endian(*(ushort*)(pFileBuf + 4)));
-            if (ret != 3000)
+            if (ret != AppErr.ERR_SETUP_FILE_NORMAL)
             {
                 return ret;
             }
             ret = CheckSizeBin(dwFileLen);
-            if (ret == 3000)
+            if (ret == AppErr.ERR_SETUP_FILE_NORMAL)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return ret;
         }
@@ -112,11 +112,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         protected override int CheckVerBin(ushort fileVersion)
         {
             // This level adds 65526 and still accepts everything V4.1x accepts, including 65527.
-            if (fileVersion != 65526 && (base.CheckVerBin(fileVersion) != 3000))
+            if (fileVersion != 65526 && (base.CheckVerBin(fileVersion) != AppErr.ERR_SETUP_FILE_NORMAL))
             {
-                return 3028;
+                return AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         /// <summary>
@@ -128,11 +128,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // This level adds 97844, and the V4.1x length 97776 is still accepted through the
             // base.
-            if (len != 97844 && (base.CheckSizeBin(len) != 3000))
+            if (len != 97844 && (base.CheckSizeBin(len) != AppErr.ERR_SETUP_FILE_NORMAL))
             {
-                return 3026;
+                return AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         /// <summary>
@@ -163,14 +163,14 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // The order is the same as in the other levels: version at offset 4 first, then size.
             int ret = CheckVerBin(Endian(*(ushort*)(pFileBuf + 4)));
-            if (ret != 3000)
+            if (ret != AppErr.ERR_SETUP_FILE_NORMAL)
             {
                 return ret;
             }
             ret = CheckSizeBin(dwFileLen);
-            if (ret == 3000)
+            if (ret == AppErr.ERR_SETUP_FILE_NORMAL)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return ret;
         }
@@ -184,11 +184,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // This level adds 65525 to the accepted values, on top of 65526 and 65527 from the
             // base classes.
-            if (fileVersion != 65525 && (base.CheckVerBin(fileVersion) != 3000))
+            if (fileVersion != 65525 && (base.CheckVerBin(fileVersion) != AppErr.ERR_SETUP_FILE_NORMAL))
             {
-                return 3028;
+                return AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         /// <summary>
@@ -199,11 +199,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         protected override int CheckSizeBin(int len)
         {
             // This level adds 97852, on top of 97844 and 97776 from the base classes.
-            if (len != 97852 && (base.CheckSizeBin(len) != 3000))
+            if (len != 97852 && (base.CheckSizeBin(len) != AppErr.ERR_SETUP_FILE_NORMAL))
             {
-                return 3026;
+                return AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         /// <summary>

@@ -173,7 +173,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
     protected override int SaveBin(Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty deviceProperty, string strFileName)
     {
-      return (3000);
+      return AppErr.ERR_SETUP_FILE_NORMAL;
     }
 
 		protected override unsafe int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
@@ -184,17 +184,17 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
       // constant. Files with any other value are rejected before the size is checked.
       if (*(UInt16*)(pFileBuf + 6) != Endian((UInt16)508))
 			{
-				return (3028);
+				return AppErr.ERR_SETUP_FILE_UNMATCH_VER;
 			}
 
       // Only a file of exactly this many bytes passes.
       if (113512 == dwFileLen)
 			{
-				retCode = 3000;
+				retCode = AppErr.ERR_SETUP_FILE_NORMAL;
 			}
 			else
 			{
-				retCode = 3028;
+				retCode = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
 			}
 
 			return (retCode);
@@ -206,11 +206,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
       if (4 == len)
       {
-        retCode = 3000;
+        retCode = AppErr.ERR_SETUP_FILE_NORMAL;
       }
       else
       {
-        retCode = 3026;
+        retCode = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
       }
 
       return (retCode);

@@ -238,7 +238,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
       }
 
-      retCode = 3000;
+      retCode = AppErr.ERR_SETUP_FILE_NORMAL;
 
       return (retCode);
     }
@@ -306,7 +306,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         }
       }
 
-      retCode = 3000;
+      retCode = AppErr.ERR_SETUP_FILE_NORMAL;
 
       return (retCode);
     }
@@ -319,18 +319,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
       // the size, so a file with the wrong version returns the version error even when its size is
       // also wrong.
       retCode = this.CheckVerBin(Endian(*(UInt16*)(pFileBuf + 4)));
-      if (3000 != retCode)
+      if (AppErr.ERR_SETUP_FILE_NORMAL != retCode)
       {
         return (retCode);
       }
 
       retCode = this.CheckSizeBin(dwFileLen);
-      if (3000 != retCode)
+      if (AppErr.ERR_SETUP_FILE_NORMAL != retCode)
       {
         return (retCode);
       }
 
-      retCode = 3000;
+      retCode = AppErr.ERR_SETUP_FILE_NORMAL;
 
       return (retCode);
     }
@@ -342,11 +342,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
       // Only version 0xFFFE is accepted.
       if (0xFFFE == fileVersion)
       {
-        retCode = 3000;
+        retCode = AppErr.ERR_SETUP_FILE_NORMAL;
       }
       else
       {
-        retCode = 3028;
+        retCode = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
       }
 
       return (retCode);
@@ -359,11 +359,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
       // Only a file of exactly this many bytes passes. Any other length returns 3026.
       if (25040 == len)
       {
-        retCode = 3000;
+        retCode = AppErr.ERR_SETUP_FILE_NORMAL;
       }
       else
       {
-        retCode = 3026;
+        retCode = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
       }
 
       return (retCode);

@@ -11,24 +11,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     {
         protected override int CheckVerBin(ushort fileVersion)
         {
-            var errFileVersionWv520 = (3000 + 28);
+            var errFileVersionWv520 = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             // The stamp is the big-endian ushort at byte offset 4, made host order by Endian
             // before it reaches here.
             if (0xfffd == fileVersion)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return errFileVersionWv520;
         }
 
         protected override int CheckSizeBin(int len)
         {
-            var errFileSizeWv520 = (3000 + 26);
+            var errFileSizeWv520 = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             // Exact byte count required; any other length, including an empty file, fails with
             // 3026.
             if (103268 == len)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return errFileSizeWv520;
         }
@@ -38,18 +38,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // The version is checked before the size, so a file wrong in both reports only the
             // version error 3028.
             var retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
-            if (3000 != retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retVal)
             {
                 AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", ((ushort)165 + (ushort)0), this.Endian(*(((ushort*)(pFileBuf + 4))))));
                 return retVal;
             }
             retVal = this.CheckSizeBin(dwFileLen);
-            if (3000 != retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retVal)
             {
                 AppLog.Write("Size Error!:" + ((ushort)172 + (ushort)0));
                 return retVal;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected override uint GetSoftwareVersion()

@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// </summary>
         protected override int LoadBin(string fileName, RecProperties propRec)
         {
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         /// <summary>
@@ -90,48 +90,48 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// </summary>
         protected override int SaveBin(RecProperties PropRec, string strFileName)
         {
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
         {
             // Unlike sibling classes, a failure here returns its code without writing to the log.
             int retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
-            if (3000 != retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retVal)
             {
                 return retVal;
             }
 
             retVal = this.CheckSizeBin(dwFileLen);
-            if (3000 == retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL == retVal)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return retVal;
         }
 
         protected override int CheckVerBin(ushort fileVersion)
         {
-            var errFileVersionWv520 = (3000 + 28);
+            var errFileVersionWv520 = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             // Either 0xfffb or any stamp the base class accepts will pass.
             if ((0xfffb != fileVersion)
-                && (3000 != base.CheckVerBin(fileVersion)))
+                && (AppErr.ERR_SETUP_FILE_NORMAL != base.CheckVerBin(fileVersion)))
             {
                 return errFileVersionWv520;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected override int CheckSizeBin(int len)
         {
-            var errFileSizeWv520 = (3000 + 26);
+            var errFileSizeWv520 = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             // 35168 or any length the base class accepts will pass.
             if ((35168 != len)
-                && (3000 != base.CheckSizeBin(len)))
+                && (AppErr.ERR_SETUP_FILE_NORMAL != base.CheckSizeBin(len)))
             {
                 return errFileSizeWv520;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
     }
 }

@@ -73,7 +73,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // The log line holds the code 106 along with both sums in four-digit hex, so a
                 // mismatch can be traced from the log alone.
                 AppLog.Write(string.Format(null, "CheckSum Error!:{0:D} [Sum:0x{1:X04}][File:0x{2:X04}]", 106, calcSum, fileSum));
-                return 3027;
+                return AppErr.ERR_SETUP_FILE_CHECKSUM;
             }
             else
             {
@@ -750,7 +750,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // 3000 is the success code. Every field above is written before it is returned,
                 // and no size check is made here, so the caller must pass a buffer holding at
                 // least 103258 bytes.
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
         }
         /// <summary>

@@ -10,22 +10,22 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     {
         protected override int CheckSizeBin(int len)
         {
-            var errFileSizeWv520 = (3000 + 26);
+            var errFileSizeWv520 = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             if (103256 == len)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return errFileSizeWv520;
         }
 
         protected override int CheckVerBin(ushort fileVersion)
         {
-            var errFileVersionWv520 = (3000 + 28);
+            var errFileVersionWv520 = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             // The Nv30 first release stamp is 0xfffe, while Nv25 starts at 0xfffd, so the two
             // chains overlap from the second release onward.
             if (0xfffe == fileVersion)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return errFileVersionWv520;
         }
@@ -34,18 +34,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             // Checks the version first and returns 3028 before the size is looked at.
             var retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
-            if (3000 != retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retVal)
             {
                 AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 122, this.Endian(*(((ushort*)(pFileBuf + 4))))));
                 return retVal;
             }
             retVal = this.CheckSizeBin(dwFileLen);
-            if (3000 != retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retVal)
             {
                 AppLog.Write("Size Error!:" + 129);
                 return retVal;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected override uint GetSoftwareVersion()

@@ -10,24 +10,24 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     {
         protected override int CheckSizeBin(int len)
         {
-            var errFileSizeWv520 = (3000 + 26);
+            var errFileSizeWv520 = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             // Accepted sizes are now 133832, 103300 and 103256.
-            if (133832 != len && 3000 != base.CheckSizeBin(len))
+            if (133832 != len && AppErr.ERR_SETUP_FILE_NORMAL != base.CheckSizeBin(len))
             {
                 return errFileSizeWv520;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected override int CheckVerBin(ushort fileVersion)
         {
-            var errFileVersionWv520 = (3000 + 28);
+            var errFileVersionWv520 = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             // Accepted stamps are now 0xfffc through 0xfffe.
-            if (0xfffc != fileVersion && 3000 != base.CheckVerBin(fileVersion))
+            if (0xfffc != fileVersion && AppErr.ERR_SETUP_FILE_NORMAL != base.CheckVerBin(fileVersion))
             {
                 return errFileVersionWv520;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected override int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
@@ -35,18 +35,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Each class logs its own tag number, which shows in the log which level rejected the
             // file.
             var retVal = this.CheckVerBin(this.Endian(*(((ushort*)(pFileBuf + 4)))));
-            if (3000 != retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retVal)
             {
                 AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 734, this.Endian(*(((ushort*)(pFileBuf + 4))))));
                 return retVal;
             }
             retVal = this.CheckSizeBin(dwFileLen);
-            if (3000 != retVal)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retVal)
             {
                 AppLog.Write("Size Error!:" + 741);
                 return retVal;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected override uint GetSoftwareVersion()

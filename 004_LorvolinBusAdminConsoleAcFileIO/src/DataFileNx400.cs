@@ -46,7 +46,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         {
             byte[] data = null;
             int ret = ReadBinFile(fileName, ref data);
-            if (3000 == ret)
+            if (AppErr.ERR_SETUP_FILE_NORMAL == ret)
             {
                 for (int i = 0; i < data.Length; i++)
                 {
@@ -62,12 +62,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
         protected virtual int LoadBinNx(void* pDat, int nFileSize, RecProperties propRec)
         {
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected virtual int SaveBinNx(void* pDat, int nFileSize, RecProperties propRec)
         {
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
 
         protected int ReverseBits(int nValue)
@@ -191,23 +191,23 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
         protected override int CheckVerBin(ushort fileVersion)
         {
-            var errFileVersionWv520 = (3000 + 28);
+            var errFileVersionWv520 = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             // Only an exact match with the subclass's software version is accepted, with no older
             // stamps.
             if (GetSoftwareVersion() == fileVersion)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return errFileVersionWv520;
         }
 
         protected override int CheckSizeBin(int len)
         {
-            var errFileSizeWv520 = (3000 + 26);
+            var errFileSizeWv520 = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             // Only an exact match with the subclass's file size is accepted.
             if (GeFileSizeNx4() == len)
             {
-                return 3000;
+                return AppErr.ERR_SETUP_FILE_NORMAL;
             }
             return errFileSizeWv520;
         }

@@ -61,7 +61,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             if (bhChkSum != fileChkSum)
             {
                 AppLog.Write(string.Format("CheckSum Error!:{0:D} [Sum:0x{1:X04}][File:0x{2:X04}]", 74, bhChkSum, fileChkSum));
-                return 3027;
+                return AppErr.ERR_SETUP_FILE_CHECKSUM;
             }
             // Header fields sit in bytes 0..15: the version is a ushort at 4, a ushort at 6 is the
             // value SetupVerBin derives from the version, and single bytes at 8..12 follow.
@@ -829,7 +829,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             propRec.SetValue(692, *((byte*)pDat + 301910));
             propRec.SetValue(693, *((byte*)pDat + 301911));
             // 3000 is the success code shared by every method in this class.
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
         /// <summary>
         /// Checks the version before the size, so a file of the wrong generation reports the
@@ -838,18 +838,18 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         protected override unsafe int ValidSetupFileBin(byte* pFileBuf, int dwFileLen)
         {
             int retCode = CheckVerBin(*(ushort*)(pFileBuf + 4));
-            if (3000 != retCode)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retCode)
             {
                 AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 2681, *(ushort*)(pFileBuf + 4)));
                 return retCode;
             }
             retCode = CheckSizeBin(dwFileLen);
-            if (3000 != retCode)
+            if (AppErr.ERR_SETUP_FILE_NORMAL != retCode)
             {
                 AppLog.Write("Size Error!:" + 2688);
                 return retCode;
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
         protected override ushort GetSoftwareVersion()
         {
@@ -867,7 +867,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             ushort softwareVersion = GetSoftwareVersion();
             *(ushort*)((byte*)pDat + 4) = softwareVersion;
             *(short*)((byte*)pDat + 6) = (short)((softwareVersion & 0xFF) + (softwareVersion >> 8));
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
         /// <summary>
         /// Files whose version is below GetSoftwareVersion are passed through with 3000 and no size
@@ -880,19 +880,19 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             if (GetSoftwareVersion() <= fileVersion)
             {
                 retCode = CheckVerBinAll(fileVersion);
-                if (3000 != retCode)
+                if (AppErr.ERR_SETUP_FILE_NORMAL != retCode)
                 {
                     AppLog.Write(string.Format("File Version Error!::{0:D} 0x{1:X2}", 2711, *(ushort*)(pFileBuf + 4)));
                     return retCode;
                 }
                 retCode = CheckSizeBinAll(dwFileLen);
-                if (3000 != retCode)
+                if (AppErr.ERR_SETUP_FILE_NORMAL != retCode)
                 {
                     AppLog.Write("Size Error!:" + 2718);
                     return retCode;
                 }
             }
-            return 3000;
+            return AppErr.ERR_SETUP_FILE_NORMAL;
         }
         protected virtual int CheckVerBinAll(ushort fileVersion)
         {
@@ -900,11 +900,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Only exactly 65526 passes; any other value returns 3028.
             if (65526 == fileVersion)
             {
-                retCode = 3000;
+                retCode = AppErr.ERR_SETUP_FILE_NORMAL;
             }
             else
             {
-                retCode = 3028;
+                retCode = AppErr.ERR_SETUP_FILE_UNMATCH_VER;
             }
             return retCode;
         }
@@ -914,11 +914,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // Only the exact length 301916 passes; shorter or longer files return 3026.
             if (301916 == len)
             {
-                retCode = 3000;
+                retCode = AppErr.ERR_SETUP_FILE_NORMAL;
             }
             else
             {
-                retCode = 3026;
+                retCode = AppErr.ERR_SETUP_FILE_SIZE_INVALID;
             }
             return retCode;
         }
