@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // exception. Callers must handle both.
             if (false == bFound)
             {
-                return MakeDllRetCode(3001, 3033);
+                return MakeDllRetCode((int)eErrClasses.GZip, (int)eErrDetails.ErrNotFoundVersionFile);
             }
 
             // 最初の改行位置以降をバージョン文字列として取り出す。
@@ -214,7 +214,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 {
                     // A single-line file is treated as malformed, even if that line holds a
                     // version.
-                    throw new AdminConsoleException(MakeDllRetCode(3001, 3034));
+                    throw new AdminConsoleException(MakeDllRetCode((int)eErrClasses.GZip, (int)eErrDetails.ErrNotSupportVersinoFileFormat));
                 }
             }
 
@@ -252,7 +252,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             }
 
             // Success leaves fileVersion holding the cleaned text, for example "4.51".
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // SplitVersion for the single-part and wildcard cases.
             SplitVersion(strVerionTemp, ref major, ref minor);
             
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             major = (0 < strNumMajor.Length) ? Convert.ToInt32(strNumMajor) : 0;
             minor = (0 < strNumMinor.Length) ? Convert.ToInt32(strNumMinor) : 0;
 
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             }
             else
             {
-                return MakeDllRetCode(3005, 3002);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrBadParmeter);
             }
             
             return nRet;
@@ -386,7 +386,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // kept in line with the other name checks.
             if (1 > fileNameParts.Length)
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
             version = string.Empty;
             if (1 < fileNameParts.Length)
@@ -444,7 +444,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // The -1 device kind and model mark "not taken from a file name". unchecked lets the
             // constant -1 be cast to the enum.
             result = new ResultCheckFirmwareFileName(unchecked((eSaDeviceKinds)(-1)), -1, version, fileNameParts);
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             //C#の場合、配列の添え字チェックがあるので、あらかじめチェック
             if (3 > buf.Length)
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
 
             // "VER4.51" gives "4.51". A 'V' followed by neither 'E' nor "ER" drops only the 'V'.
@@ -489,7 +489,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     }
                     else
                     {
-                        return MakeDllRetCode(3005, 3013);
+                        return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
                     }
                 }
                 else
@@ -504,7 +504,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 int index = buf.IndexOf("_V");
                 if (index == -1)
                 {
-                    return MakeDllRetCode(3005, 3013);
+                    return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
                 }
                 versionStr = buf.Substring(index + 2, buf.Length - 2 - index);
             }
@@ -529,7 +529,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                 if (2 > partVerStrArr.Length)
                 {
-                    return MakeDllRetCode(3005, 3013);
+                    return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
                 }
             }
 
@@ -567,7 +567,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             versionStr = versionStr.Replace("..", ".");
             result = new ResultCheckFirmwareFileName(unchecked((eSaDeviceKinds)(-1)), -1, versionStr, partVerStrArr);
 
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 }
                 else
                 {
-                    return MakeDllRetCode(3007, 3035);
+                    return MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrNotSupportVersionUpExtendUnit);
                 }
 
                 int nMajorSystem = 0;
@@ -630,15 +630,15 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 if (nMajorModel > nMajorSystem ||
                     (nMajorModel == nMajorSystem && nMinorModel > nMinorSystem))
                 {
-                    return MakeDllRetCode(3007, 3036);
+                    return MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrNotSupportVersionUpExtendUnitNotEnoughSystemVersion);
                 }
             }
             else
             {
-                return MakeDllRetCode(3007, 3035);
+                return MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrNotSupportVersionUpExtendUnit);
             }
 
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -653,12 +653,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // separately. Both checks come before any decompression.
             if (bRet == string.IsNullOrEmpty(systemVersionUpFileName))
             {
-                return MakeDllRetCode(3007, 3002);
+                return MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrBadParmeter);
             }
 
             if (!File.Exists(systemVersionUpFileName))
             {
-                return MakeDllRetCode(3007, 3021);
+                return MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrFileNotFound);
             }
 
             // This decompression tests whether the named file is a valid archive. The version
@@ -668,7 +668,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                  = wSystemGZip.Decompress(systemVersionUpFileName);
             if (!FileCtrl.IsSuccess(nRetCode))
             {
-                return MakeDllRetCode(3007, FileCtrl.GetDllErrDetail(nRetCode));
+                return MakeDllRetCode((int)eErrClasses.ErrFileFormat, FileCtrl.GetDllErrDetail(nRetCode));
             }
 
             string systemVer = string.Empty;                     // システムVer文字列(xxx.x)
@@ -702,7 +702,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // If no listed model has a version file in the package, the answer is "not supported".
             if (ModelRecorder.MODEL_INVALID == modelNo)
             {
-                return MakeDllRetCode(3007, 3035);
+                return MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrNotSupportVersionUpExtendUnit);
             }
 
             // 増設機器バージョン／モデルNOチェック
@@ -711,11 +711,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                                               systemVer);
             if (!IsSuccess(nRetCode))
             {
-                return MakeDllRetCode(3007, 3035);
+                return MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrNotSupportVersionUpExtendUnit);
             }
             else
             {
-                return MakeDllRetCode(3000, 3000);
+                return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
             }
         }
 
@@ -988,7 +988,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // The comparison ignores case, so ".IMG" is accepted.
             if (string.Compare(extension, ".img", true, System.Globalization.CultureInfo.CurrentCulture) != 0 && string.Compare(extension, ".tgz", true, System.Globalization.CultureInfo.CurrentCulture) != 0 && string.Compare(extension, ".bin", true, System.Globalization.CultureInfo.CurrentCulture) != 0)
             {
-                return MakeDllRetCode(3005, 3012);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileExtension);
             }
             string fileName = Path.GetFileName(this.m_versionUpFileName);
             fileNameParts = fileName.Split(new char[]
@@ -997,13 +997,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             });
             if (1 > fileNameParts.Length)
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
             deviceKind = -1;
             modelNo = -1;
             if (!DeviceInfoBasic.ChangeModelNo(fileNameParts[0], ref deviceKind, ref modelNo))
             {
-                return MakeDllRetCode(3005, 3015);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrNotSupportModel);
             }
             version = string.Empty;
             // Device kinds 0 and 1 skip the HD300 handling and take the version from the second
@@ -1018,7 +1018,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         // rejected as an unknown model.
                         if (3 != deviceKind)
                         {
-                            return MakeDllRetCode(3005, 3015);
+                            return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrNotSupportModel);
                         }
 
                         #region HD300系
@@ -1086,7 +1086,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 version = parsedVersion;
             }
             result = new ResultCheckFirmwareFileName((eSaDeviceKinds)deviceKind, modelNo, version, fileNameParts);
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -1103,7 +1103,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             // the device kind and model are -1.
             if (string.Compare(extension, ".tgz", true, System.Globalization.CultureInfo.CurrentCulture) != 0)
             {
-                return MakeDllRetCode(3005, 3012);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileExtension);
             }
             fileName = Path.GetFileName(this.m_versionUpFileName);
             fileNameParts = fileName.Split(new char[]
@@ -1112,10 +1112,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             });
             if (1 > fileNameParts.Length)
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
             result = new ResultCheckFirmwareFileName(unchecked((eSaDeviceKinds)(-1)), -1, string.Empty, fileNameParts);
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>
@@ -1133,7 +1133,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             Regex regex = new Regex("^[mdus][a-zA-Z0-9]+\\.img$", RegexOptions.IgnoreCase);
             if (!regex.IsMatch(Path.GetFileName(this.m_versionUpFileName)))
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
             string fileName = Path.GetFileName(this.m_versionUpFileName);
             fileNameParts = fileName.Split(new char[]
@@ -1142,7 +1142,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             });
             if (1 > fileNameParts.Length)
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
             // The literal "mdus" must also appear. For "mdus451.img", the text between it and the
             // first dot is "451".
@@ -1150,13 +1150,13 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             nPosition = fileName.IndexOf(value, StringComparison.CurrentCultureIgnoreCase);
             if (0 > nPosition)
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
             nPosition += value.Length;
             dotPosition = fileName.IndexOf(".", nPosition, StringComparison.CurrentCultureIgnoreCase);
             if (0 > dotPosition)
             {
-                return MakeDllRetCode(3005, 3013);
+                return MakeDllRetCode((int)eErrClasses.ErrVersionUpFileName, (int)eErrDetails.ErrFileNameFormat);
             }
             string SplitString = fileName.Substring(nPosition, dotPosition - nPosition);
             string major = string.Empty;
@@ -1166,7 +1166,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             this.SplitVersion(SplitString, ref major, ref minor); 
             SplitString = string.Format("{0}.{1}", major, minor);
             result = new ResultCheckFirmwareFileName(unchecked((eSaDeviceKinds)(-1)), -1, SplitString, fileNameParts);
-            return MakeDllRetCode(3000, 3000);
+            return MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
         }
 
         /// <summary>

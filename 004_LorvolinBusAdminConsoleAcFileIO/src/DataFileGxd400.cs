@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
     public virtual int IsValidSetupFile(string fileName)
     {
-      return (MakeDllRetCode(3007, 3001));
+      return (MakeDllRetCode((int)eErrClasses.ErrFileFormat, (int)eErrDetails.ErrUnknown));
     }
 
     protected virtual int LoadBin(string fileName, Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty deviceProperty)

@@ -171,7 +171,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		{
 			if (null == err)
 			{
-				return 3002;
+				return (int)eErrDetails.ErrBadParmeter;
 			}
 			int detailCode = 0;
 			Type type = err.GetType();
@@ -184,7 +184,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				{
 					SharedInstance.AppLog.Write(errText);
 				}
-				detailCode = 3003;
+				detailCode = (int)eErrDetails.ErrUnauthorizedAccess;
 			}
 			else if (typeof(ArgumentNullException) == type)
 			{
@@ -193,7 +193,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				{
 					SharedInstance.AppLog.Write(errText);
 				}
-				detailCode = 3004;
+				detailCode = (int)eErrDetails.ErrArgumentNull;
 			}
 			else if (typeof(ArgumentException) == type)
 			{
@@ -202,7 +202,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				{
 					SharedInstance.AppLog.Write(errText);
 				}
-				detailCode = 3005;
+				detailCode = (int)eErrDetails.ErrArgument;
 			}
 			else if (typeof(DirectoryNotFoundException) == type)
 			{
@@ -211,7 +211,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				{
 					SharedInstance.AppLog.Write(errText);
 				}
-				detailCode = 3006;
+				detailCode = (int)eErrDetails.ErrDirectoryNotFound;
 			}
 			else if (typeof(PathTooLongException) == type)
 			{
@@ -220,7 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				{
 					SharedInstance.AppLog.Write(errText);
 				}
-				detailCode = 3007;
+				detailCode = (int)eErrDetails.ErrPathTooLong;
 			}
 			else if (typeof(IOException) == type)
 			{
@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				{
 					SharedInstance.AppLog.Write(errText);
 				}
-				detailCode = 3008;
+				detailCode = (int)eErrDetails.ErrIO;
 			}
 			else if (typeof(System.Security.SecurityException) == type)
 			{
@@ -238,7 +238,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 				{
 					SharedInstance.AppLog.Write(errText);
 				}
-				detailCode = 3009;
+				detailCode = (int)eErrDetails.ErrSecurity;
 			}
 			else
 			{
