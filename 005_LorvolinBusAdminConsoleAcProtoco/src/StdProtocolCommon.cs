@@ -1450,12 +1450,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         {
             get
             {
-                object obj = m_Response;
-                if (null != obj)
+                object response = m_Response;
+                if (null != response)
                 {
                     // Exact type match; returns null when the stored response is a string or an
                     // image.
-                    if (typeof(byte[]) == obj.GetType())
+                    if (typeof(byte[]) == response.GetType())
                     {
                         return (byte[])m_Response;
                     }
@@ -1471,10 +1471,10 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         {
             get
             {
-                object obj = m_Response;
-                if (null != obj)
+                object response = m_Response;
+                if (null != response)
                 {
-                    if (typeof(string) == obj.GetType())
+                    if (typeof(string) == response.GetType())
                     {
                         return (string)m_Response;
                     }
@@ -1490,12 +1490,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         {
             get
             {
-                object obj = m_Response;
-                if (null != obj)
+                object response = m_Response;
+                if (null != response)
                 {
                     // Only an exact Bitmap matches; other Image subclasses stored in the result
                     // return null.
-                    if (typeof(Bitmap) == obj.GetType())
+                    if (typeof(Bitmap) == response.GetType())
                     {
                         return (Bitmap)m_Response;
                     }
