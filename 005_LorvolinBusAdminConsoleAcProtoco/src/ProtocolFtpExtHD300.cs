@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			m_strLastOsErr = string.Empty;
 
 			// When Module1.es is zero, no receive is attempted and an empty reply is returned.
-			if (0 == (int)Module1.es)
+			if (0 == Module1.es)
 				return string.Empty;
 
 			try
