@@ -10,7 +10,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <summary>
         /// 受信スイッチ（0 以外で ProtocolFtpExtHD300.ReadLine が受信する）。プロジェクト内に 0 にする処理はない。
         /// </summary>
-        public static int es = 1;
+        public static int ReceiveSwitch = 1;
 
         public static void* @new(uint size)
         {
