@@ -636,9 +636,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			// The bool is stored as a byte flag that is only ever 1 for true and 0 for false, so
 			// readers of this field can test it against 1. Every bool setter in this file uses the
 			// same mapping.
-			byte rf = (byte)(value ? 1 : 0);
-			
-			m_bNv3DISPSecretView = (byte)rf;
+			m_bNv3DISPSecretView = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -661,9 +659,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonDispDimNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPDispDim = (byte)rf;
+			m_bNv3DISPDispDim = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -673,9 +669,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonDispOffNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPDispOff = (byte)rf;
+			m_bNv3DISPDispOff = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -685,9 +679,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonEventDimClearNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPEventDimClear = (byte)rf;
+			m_bNv3DISPEventDimClear = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -697,9 +689,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonErrorDimClearNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPErrorDimClear = (byte)rf;
+			m_bNv3DISPErrorDimClear = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -718,9 +708,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonAutoHiddenNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPAutoHidden = (byte)rf;
+			m_bNv3DISPAutoHidden = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -730,9 +718,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonHighResolutionNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPHighResolution = (byte)rf;
+			m_bNv3DISPHighResolution = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -742,9 +728,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonFitModeMoniNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPFitModeMoni = (byte)rf;
+			m_bNv3DISPFitModeMoni = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -754,9 +738,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonFitModeNetNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPFitModeNet = (byte)rf;
+			m_bNv3DISPFitModeNet = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -766,9 +748,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonSubDetectNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPSubDetect = (byte)rf;
+			m_bNv3DISPSubDetect = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -778,9 +758,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonLiveOffNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPLiveOff = (byte)rf;
+			m_bNv3DISPLiveOff = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -790,9 +768,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonSubTitleOffNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3DISPSubTitleOff = (byte)rf;
+			m_bNv3DISPSubTitleOff = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -802,10 +778,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPCommonScreenSelNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
 			// The per-screen flag becomes 1 or 0. An index outside the array throws.
-			m_bNv3DISPScreenSel[index] = (byte)rf;
+			m_bNv3DISPScreenSel[index] = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -839,9 +813,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwBaseFTPAlterNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3NSNBFTPAlter = (byte)rf;
+			m_bNv3NSNBFTPAlter = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -905,11 +877,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwBaseIpAdr4DhcpModeNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
 			// Writes the flag straight into the element of the per-port address array. Any index
 			// outside the array's bounds throws IndexOutOfRangeException before anything is
 			// written.
-			m_sNv3NSNBIPv4Add[index].Dhcp = (byte)rf;
+			m_sNv3NSNBIPv4Add[index].Dhcp = (byte)(value ? 1 : 0);
 			return (0);
 		}
 		/// <summary>
@@ -918,9 +889,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwBaseIpAdr6ModeNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
 			// Only 1 or 0 is ever stored in AutoMode.
-			m_sNv3NSNBIPv6Add.AutoMode = (byte)rf;
+			m_sNv3NSNBIPv6Add.AutoMode = (byte)(value ? 1 : 0);
 			return (0);
 		}
 		/// <summary>
@@ -1013,9 +983,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwDdnsTr069EnableNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3NSNDdTr069Enable = (byte)rf;
+			m_bNv3NSNDdTr069Enable = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1025,9 +993,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwDdnsViewNetEnableNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3NSNDdViewNetEnable = (byte)rf;
+			m_bNv3NSNDdViewNetEnable = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1037,9 +1003,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwDdnsUpdateEnableNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3NSNDdUpdateEnable = (byte)rf;
+			m_bNv3NSNDdUpdateEnable = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1296,10 +1260,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValNWNwNtpModeNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
 			// Converted to 1 or 0 before storing.
-			m_bNv3NSNTPMode = (byte)rf;
+			m_bNv3NSNTPMode = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1494,10 +1456,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseAutoLoginNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
 			// Stored as a 1 or 0 byte flag.
-			m_bNv3USUBAutoLogin = (byte)rf;
+			m_bNv3USUBAutoLogin = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1507,9 +1467,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseEasyLoginNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3USUBEasyLogin = (byte)rf;
+			m_bNv3USUBEasyLogin = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1530,9 +1488,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseNWUserNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3USUBNWUser = (byte)rf;
+			m_bNv3USUBNWUser = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1542,9 +1498,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRUsrBaseNWHostNv3
 			([MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_bNv3USUBNWHost = (byte)rf;
+			m_bNv3USUBNWHost = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1557,11 +1511,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelLiveCtrlNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
 			// Index 0 is the all-levels entry and 1 onward are individual levels, per the summary.
 			// The flag is stored as 1 or 0.
-			m_sNv3USSLLevel[index].LiveCtrl = (byte)rf;
+			m_sNv3USSLLevel[index].LiveCtrl = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1571,9 +1523,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelCamCtrlNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_sNv3USSLLevel[index].CamCtrl = (byte)rf;
+			m_sNv3USSLLevel[index].CamCtrl = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1583,9 +1533,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelPlaySrchNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_sNv3USSLLevel[index].PlaySrch = (byte)rf;
+			m_sNv3USSLLevel[index].PlaySrch = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1595,9 +1543,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelCopyNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_sNv3USSLLevel[index].Copy = (byte)rf;
+			m_sNv3USSLLevel[index].Copy = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1607,9 +1553,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelAlarmResetNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_sNv3USSLLevel[index].AlarmReset = (byte)rf;
+			m_sNv3USSLLevel[index].AlarmReset = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1619,9 +1563,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelErrorResetNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_sNv3USSLLevel[index].ErrorReset = (byte)rf;
+			m_sNv3USSLLevel[index].ErrorReset = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1631,9 +1573,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRLevelSetupRWNv3
 			(int index, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
-			m_sNv3USSLLevel[index].Setup = (byte)rf;
+			m_sNv3USSLLevel[index].Setup = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
@@ -1646,11 +1586,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValUSRCamPratitionCamDispNv3
 			(int index, int index2, [MarshalAs(UnmanagedType.U1)]bool value)
 		{
-			byte rf = (byte)(value ? 1 : 0);
-
 			// The first index is the camera and the second the level. Both must lie within the
 			// two-dimensional array.
-			m_bNv3USSLCamPratitionDisp[index, index2] = (byte)rf;
+			m_bNv3USSLCamPratitionDisp[index, index2] = (byte)(value ? 1 : 0);
 
 			return (0);
 		}
