@@ -223,11 +223,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSysBasRecording([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
             // The bool is turned into 1 or 0 so that it can be checked against the option table
             // like the integer settings.
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(9, swValue);
         }
@@ -239,9 +238,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSysBasAutoLock([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(10, swValue);
         }
@@ -317,9 +315,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSysBasAutoCopy([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(17, swValue);
         }
@@ -331,9 +328,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSysBasPowerCtrl([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(18, swValue);
         }
@@ -583,9 +579,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValRecBasRecType([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(45, swValue);
         }
@@ -597,9 +592,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValRecBasPowerManRec([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(46, swValue);
         }
@@ -928,8 +922,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValEveSiteAlmMode([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(74, swValue);
         }
@@ -1372,9 +1365,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimeEvent([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(117, swValue);
         }
@@ -1386,9 +1378,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimeAlarmMode([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(118, swValue);
         }
@@ -1400,9 +1391,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimeFtpIntSend([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(119, swValue);
         }
@@ -1414,9 +1404,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimeFtpAlmSend([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(120, swValue);
         }
@@ -1428,9 +1417,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimeAlmPopup([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(121, swValue);
         }
@@ -1442,9 +1430,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimePanpSend([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(122, swValue);
         }
@@ -1456,9 +1443,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimeAlmMailSend([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(123, swValue);
         }
@@ -1470,9 +1456,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimeErrMailSend([MarshalAs(UnmanagedType.U1)] bool value)
         {
-            const bool TRUE = true;
 
-            int swValue = (TRUE == value) ? 1 : 0;
+            int swValue = value ? 1 : 0;
 
             return CheckOption(124, swValue);
         }

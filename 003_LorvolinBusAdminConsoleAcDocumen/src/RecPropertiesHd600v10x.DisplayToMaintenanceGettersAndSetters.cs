@@ -1146,14 +1146,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool bDisp  = false;
             bool bCtrl  = false;
             bool bDispT = true;
-            bool bCtrlT = true;
 
             GetValUsrAdminCamDisp(index, ref bDisp);
             GetValUsrAdminCamCtrl(index, ref bCtrl);
 
             // Mapping: display and control both allowed gives 0; display allowed without control
             // gives 1; display not allowed gives 2, whatever the control flag holds.
-            if ((bDisp == bDispT) && (bCtrl == bCtrlT))
+            if ((bDisp == bDispT) && bCtrl)
             {
                 value = 0;
             }
@@ -1391,14 +1390,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool bDisp  = false;
             bool bCtrl  = false;
             bool bDispT = true;
-            bool bCtrlT = true;
 
             GetValUsrUserCamDisp(index, index2, ref bDisp);
             GetValUsrUserCamCtrl(index, index2, ref bCtrl);
 
             // Same mapping as the administrator version: 0 when both are allowed, 1 when only
             // display is allowed, 2 when display is refused.
-            if ((bDisp == bDispT) && (bCtrl == bCtrlT))
+            if ((bDisp == bDispT) && bCtrl)
             {
                 value = 0;
             }
@@ -1536,14 +1534,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool bDisp  = false;
             bool bCtrl  = false;
             bool bDispT = true;
-            bool bCtrlT = true;
 
             GetValUsrHostCamDisp(index, index2, ref bDisp);
             GetValUsrHostCamCtrl(index, index2, ref bCtrl);
 
             // Same mapping as the administrator version: 0 when both are allowed, 1 when only
             // display is allowed, 2 when display is refused.
-            if ((bDisp == bDispT) && (bCtrl == bCtrlT))
+            if ((bDisp == bDispT) && bCtrl)
             {
                 value = 0;
             }

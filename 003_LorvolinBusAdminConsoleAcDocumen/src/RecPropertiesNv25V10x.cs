@@ -151,9 +151,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>エラーコード</returns>
         protected virtual Int32 SetValMONISpotSpotEventNv3(Int32 index, bool value)
         {
-            bool b = true;
             // Stored as 1 for true and 0 for false; the getter treats only 1 as true.
-            m_bNv3MNSPTSpotEvent[index] = (value==b ? (byte)1 : (byte)0);
+            m_bNv3MNSPTSpotEvent[index] = (value ? (byte)1 : (byte)0);
             return SaCamCmnCom.cERR_OK;
         }
 

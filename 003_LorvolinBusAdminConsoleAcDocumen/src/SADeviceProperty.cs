@@ -547,7 +547,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
         /// <exception cref="System.InvalidCastException"></exception>
         public virtual void SetValue(int propertyType, int index, object propertyValue)
         {
-            const bool tr = true;
 
             if (propertyType >= m_PropertyValue.Length)
             {
@@ -608,7 +607,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
                 }
 
                 //初期化プロセスが完了している場合に判定処理を実施する
-                if (tr == m_bInitialized)
+                if (m_bInitialized)
                 {
                     AdjustProperties(propertyType, index);
                 }
@@ -629,7 +628,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
         /// <exception cref="System.InvalidCastException"></exception>
         public virtual void SetValue(int propertyType, object propertyValue)
         {
-            const bool tr = true;
 
             var values = m_PropertyValue;
             if (propertyType >= values.Length)
@@ -640,7 +638,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
             values[propertyType] = propertyValue;
 
             //初期化プロセスが完了している場合に判定処理を実施する
-            if (tr == m_bInitialized)
+            if (m_bInitialized)
             {
                 AdjustProperties(propertyType);
             }
@@ -1626,8 +1624,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
         /// <param name="strMinor">Secndary version</param>
         public static void SplitVer(string strVer, ref string strMajor, ref string strMinor)
         {
-            const bool tr = true;
-            if (tr == string.IsNullOrEmpty(strVer))
+            if (string.IsNullOrEmpty(strVer))
             {
                 return;
             }
@@ -1898,8 +1895,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
         /// <returns>数値文字列を返す</returns>
         protected static string RemoveCharExceptForNumeric(string strText)
         {
-            const bool tr = true;
-            if (tr == string.IsNullOrEmpty(strText))
+            if (string.IsNullOrEmpty(strText))
             {
                 return string.Empty;
             }
