@@ -801,8 +801,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 dat = GetStringUtf8((byte*)pIni11 - 64, 64);
                 propRec.SetValue(675, idx, dat);
-                bool num2 = 1 == *(byte*)pIni11;
-                propRec.SetValue(676, idx, num2);
+                propRec.SetValue(676, idx, 1 == *(byte*)pIni11);
+
                 propRec.SetValue(677, idx, ((byte*)pIni11)[1]);
                 propRec.SetValue(678, idx, ((byte*)pIni11)[2]);
                 idx++;
