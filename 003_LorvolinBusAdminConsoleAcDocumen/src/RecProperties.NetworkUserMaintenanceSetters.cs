@@ -1924,8 +1924,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             [MarshalAs(UnmanagedType.U1)]bool value)//in:チェックするプロパティ
         {
             // true is checked as 1 and false as 0 against the property's allowed option values.
-            int itemValue = (value ? 1 : 0);
-            return CheckOption(propertyKind, itemValue);
+            return CheckOption(propertyKind, value ? 1 : 0);
         }
 
         ///

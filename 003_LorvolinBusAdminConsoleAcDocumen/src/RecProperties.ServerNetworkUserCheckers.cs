@@ -99,8 +99,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected virtual int ChkValSrvNtp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(214, option);
+			return CheckOption(214, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValSrvNtpServerAddress(string value)
@@ -220,8 +219,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvFtpIntCamCh([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(228, option);
+			return CheckOption(228, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValSrvFtpAlmSrvDir(string value)
@@ -251,14 +249,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvFtpAlter([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(233, option);
+			return CheckOption(233, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValSrvMailAttachedPic([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(234, option);
+			return CheckOption(234, value ? 1 : 0);
 		}
 
 		/// <summary>
@@ -362,14 +358,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvMailErrMail([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(242, option);
+			return CheckOption(242, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValSrvMailAlmMail([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(243, option);
+			return CheckOption(243, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValSrvMailFromAddress(string value)
@@ -389,14 +383,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValSrvMailPopBefSmtp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(246, option);
+			return CheckOption(246, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValSrvProxy([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(247, option);
+			return CheckOption(247, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValSrvProxySrvAddress(string value)
@@ -449,8 +441,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetNwLinkCheck([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(251, option);
+			return CheckOption(251, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetNetCtrl(int value)
@@ -479,8 +470,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4CamDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(256, option);
+			return CheckOption(256, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetIpv4CamIpAdr(string[] value)
@@ -500,8 +490,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4PcDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(260, option);
+			return CheckOption(260, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetIpv4PcIpAdr(string[] value)
@@ -521,8 +510,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4NetDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(264, option);
+			return CheckOption(264, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetIpv4NetIpAdr(string[] value)
@@ -542,8 +530,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv4MntDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(268, option);
+			return CheckOption(268, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetIpv4MntIpAdr(string[] value)
@@ -725,8 +712,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetPortForwarding([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(281, option);
+			return CheckOption(281, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetPortNumCam(string value)
@@ -736,8 +722,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6CamAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(284, option);
+			return CheckOption(284, value ? 1 : 0);
 		}
 
 		/// <summary>
@@ -770,8 +755,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6PcAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(288, option);
+			return CheckOption(288, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetIpv6PcIpAdr(string value)
@@ -801,8 +785,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6MntAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(292, option);
+			return CheckOption(292, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetIpv6MntIpAdr(string value)
@@ -842,8 +825,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetDdns([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(298, option);
+			return CheckOption(298, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValNetDdnsUserName(string value)
@@ -1024,8 +1006,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrBaseAuthUser([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(332, option);
+			return CheckOption(332, value ? 1 : 0);
 		}
 
 		/// <summary>
@@ -1132,14 +1113,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrAdminCamDisp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(345, option);
+			return CheckOption(345, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrAdminCamCtrl([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(346, option);
+			return CheckOption(346, value ? 1 : 0);
 		}
 
 		/// <summary>
@@ -1180,8 +1159,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrUserRegFlg([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(353, option);
+			return CheckOption(353, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrUserLevel(int value)
@@ -1206,14 +1184,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrUserCamDisp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(358, option);
+			return CheckOption(358, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrUserCamCtrl([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(359, option);
+			return CheckOption(359, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrHostIpAdr(string value)
@@ -1223,8 +1199,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrHostRegFlg([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(365, option);
+			return CheckOption(365, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrHostLevel(int value)
@@ -1249,26 +1224,22 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrHostCamDisp([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(370, option);
+			return CheckOption(370, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrHostCamCtrl([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(371, option);
+			return CheckOption(371, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrLevelSetup([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(374, option);
+			return CheckOption(374, value ? 1 : 0);
 		}
 
 		protected virtual int ChkValUsrLevelSetupSimple([MarshalAs(UnmanagedType.U1)] [In] bool value)
 		{
-			int option = (value ? 1 : 0);
-			return CheckOption(375, option);
+			return CheckOption(375, value ? 1 : 0);
 		}
 	}
 }

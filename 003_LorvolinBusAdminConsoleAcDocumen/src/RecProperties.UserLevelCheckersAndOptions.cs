@@ -21,8 +21,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         ){
             // The bool becomes an option index: true gives 1 and false gives 0. That index, not
             // the bool itself, is checked against option set 376.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(376, selectedIdx);
+            return CheckOption(376, value ? 1 : 0);
         }
 
         /// <summary>
@@ -36,8 +35,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0 before the check against option set 377.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(377, selectedIdx);
+            return CheckOption(377, value ? 1 : 0);
         }
 
         /// <summary>
@@ -51,8 +49,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0 before the check against option set 378.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(378, selectedIdx);
+            return CheckOption(378, value ? 1 : 0);
         }
 
         /// <summary>
@@ -66,8 +63,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0 before the check against option set 379.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(379, selectedIdx);
+            return CheckOption(379, value ? 1 : 0);
         }
 
         /// <summary>
@@ -82,8 +78,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // true maps to index 1 and false to index 0, checked against option set 374. Many of
             // the rights checks below share this same set.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -96,8 +91,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -110,8 +104,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -124,8 +117,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -138,8 +130,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -152,8 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -166,8 +156,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -180,8 +169,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -194,8 +182,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -208,8 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -222,8 +208,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -236,8 +221,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -250,8 +234,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -264,8 +247,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             bool value
         )
         {
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(374, selectedIdx);
+            return CheckOption(374, value ? 1 : 0);
         }
 
         /// <summary>
@@ -400,8 +382,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0, checked against option set 418.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(418, selectedIdx);
+            return CheckOption(418, value ? 1 : 0);
         }
 
         /// <summary>
@@ -415,8 +396,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0, checked against option set 419.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(419, selectedIdx);
+            return CheckOption(419, value ? 1 : 0);
         }
 
         /// <summary>
@@ -430,8 +410,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         )
         {
             // true maps to index 1 and false to index 0, checked against option set 420.
-            int selectedIdx = value ? 1 : 0;
-            return CheckOption(420, selectedIdx);
+            return CheckOption(420, value ? 1 : 0);
         }
 
         /// <summary>
