@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(207, value);
 			int result;
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				result = 0;
 			}
@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(208, value);
 			int result;
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				result = 0;
 			}
@@ -140,7 +140,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(221, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(222, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -175,7 +175,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(224, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -200,7 +200,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int result;
 			int status = ChkStrings(226, Convert.ToString(value, null));
-			if (46 != status && 0 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status && 0 != status)
 			{
 				result = status;
 			}
@@ -226,7 +226,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(230, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -268,7 +268,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			int[] arrPortProto = new int[0];
 			int status = ChkStrings(235, value);
 			int result;
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				result = 0;
 			}
@@ -311,7 +311,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(239, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -326,7 +326,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(240, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -344,7 +344,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int ChkValSrvMailToAddress(string value)
 		{
 			int status = ChkStrings(241, value);
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				return 0;
 			}
@@ -369,7 +369,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int ChkValSrvMailFromAddress(string value)
 		{
 			int status = ChkStrings(245, value);
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				return 0;
 			}
@@ -405,7 +405,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			int[] arrPortProto = new int[0];
 			int status = ChkStrings(75, value);
 			int result;
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				result = 0;
 			}
@@ -428,7 +428,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(250, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -694,7 +694,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			}
 			int status = ChkStrings(279, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -737,7 +737,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(286, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -767,7 +767,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(290, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -797,7 +797,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(294, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -832,7 +832,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(299, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -847,7 +847,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(300, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -871,7 +871,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int ChkValNetDdnsHostName(string value)
 		{
 			int status = ChkStrings(302, value);
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				return 0;
 			}
@@ -891,7 +891,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(303, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -906,7 +906,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(304, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -921,7 +921,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(305, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -936,7 +936,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(306, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -952,7 +952,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			int[] arrPortProto = new int[0];
 			int status = ChkStrings(307, value);
 			int result;
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				result = 0;
 			}
@@ -1062,7 +1062,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int ChkValUsrAdminName(string value)
 		{
 			int status = ChkStrings(339, value);
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				return 0;
 			}
@@ -1080,7 +1080,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(340, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}
@@ -1128,7 +1128,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int ChkValUsrUserName(string value)
 		{
 			int status = ChkStrings(349, value);
-			if (46 == status)
+			if ((int)ErrAcCommon.RC_ERR_OK == status)
 			{
 				return 0;
 			}
@@ -1146,7 +1146,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int status = ChkStrings(350, value);
 			int result;
-			if (46 != status)
+			if ((int)ErrAcCommon.RC_ERR_OK != status)
 			{
 				result = status;
 			}

@@ -430,14 +430,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // ChkStrings result 46 is mapped to 0, so that result is treated as acceptable for
             // this URL. Every other result passes through unchanged.
             int t = ChkStrings(423, value);
-            return (46 == t) ? 0 : t;
+            return ((int)ErrAcCommon.RC_ERR_OK == t) ? 0 : t;
         }
         protected virtual int ChkValNetDdnsTr069ServiceURL(string value)
         {
             // As with the recorder URL, a ChkStrings result of 46 becomes 0 and every other result
             // is returned as is.
             int t = ChkStrings(424, value);
-            return (46 == t) ? 0 : t;
+            return ((int)ErrAcCommon.RC_ERR_OK == t) ? 0 : t;
         }
 
         protected virtual int ChkValNetDdnsViewNetAccessInterval(int value)
@@ -453,14 +453,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // A ChkStrings result of 46 is reported as 0. Every other result is returned
             // unchanged.
             int t = ChkStrings(427, value);
-            return (46 == t) ? 0 : t;
+            return ((int)ErrAcCommon.RC_ERR_OK == t) ? 0 : t;
         }
         protected virtual int ChkValNetDdnsViewNetServiceURL(string value)
         {
             // A ChkStrings result of 46 is reported as 0. Every other result is returned
             // unchanged.
             int t = ChkStrings(428, value);
-            return (46 == t) ? 0 : t;
+            return ((int)ErrAcCommon.RC_ERR_OK == t) ? 0 : t;
         }
 
         protected virtual int ChkValNetDdnsUpdateAccessInterval(int value)
@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // A result of 46 from ChkStrings counts as success (0) before the pattern test runs.
             // The leading-character test is applied only to values that ChkStrings did not already
             // report as 46.
-            if (46 == t) { return 0; }
+            if ((int)ErrAcCommon.RC_ERR_OK == t) { return 0; }
             // A host name whose first character is a digit, a dot or a hyphen is rejected with
             // 0x2B. The pattern is anchored only at the start, so the characters after the first
             // are not checked here.

@@ -1068,7 +1068,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // A result of 46 from ChkStrings is turned into 0, meaning accepted. Every other
             // result, including 0, is passed back unchanged.
             int ret = ChkStrings(920, value); //('&' & DQT は登録不可)
-            if (46 != ret)
+            if ((int)ErrAcCommon.RC_ERR_OK != ret)
             {
                 return ret;
             }
