@@ -33,7 +33,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     public enum ErrAcCommon
     {
         RC_ERR_NONE = 0,
-        // ChkStrings' empty optional field: the string checks of RecProperties.13/.14 compare it as 46.
+        // ChkStrings' empty optional field: the string checks in RecProperties.ServerNetworkUserCheckers.cs and RecProperties.UserLevelCheckersAndOptions.cs compare against it.
         RC_ERR_OK = 46,
         RC_ERR_UNKNOWN = 2,
         RC_ERR_NODEF,
