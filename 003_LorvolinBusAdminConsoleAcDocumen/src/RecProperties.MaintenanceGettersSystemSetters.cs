@@ -413,7 +413,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Checking reports the same unsupported code as setting, so a caller cannot validate a
             // value this model will not store.
-            return 49;
+            return (int)PropRecRet.RetNotAvailable;
         }
 
         /// <summary>

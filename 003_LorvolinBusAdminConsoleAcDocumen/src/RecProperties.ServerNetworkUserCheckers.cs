@@ -283,7 +283,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					// The discard reads SharedInstance.ChkParam only for the side effect of that
 					// getter. The call after it is static.
 					_ = SharedInstance.ChkParam;
-					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
+					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
 				}
 			}
 			return result;
@@ -353,7 +353,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				return status;
 			}
 			_ = SharedInstance.ChkParam;
-			return ((CheckParam.MailAddrFormat(value) != 8) ? 5 : 0);
+			return ((CheckParam.MailAddrFormat(value) != 8) ? (int)PropRecRet.RetErrFormat : 0);
 		}
 
 		protected virtual int ChkValSrvMailErrMail([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -378,7 +378,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				return status;
 			}
 			_ = SharedInstance.ChkParam;
-			return ((CheckParam.MailAddrFormat(value) != 8) ? 5 : 0);
+			return ((CheckParam.MailAddrFormat(value) != 8) ? (int)PropRecRet.RetErrFormat : 0);
 		}
 
 		protected virtual int ChkValSrvMailPopBefSmtp([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -418,7 +418,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				else
 				{
 					_ = SharedInstance.ChkParam;
-					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
+					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
 				}
 			}
 			return result;
@@ -460,12 +460,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected virtual int ChkValNetHttpProt(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetFtpProt(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv4CamDhcp([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -565,7 +565,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				// sets 0x01000000, entry 1 sets 0x02000000 and entry 2 sets 0x08000000, so one
 				// shared return value of 18 can still be traced back to its interface.
 				m_errIpCheck = (check0 | 16777216);
-				return 18;
+				return (int)PropRecRet.RetErrIpAddress;
 			}
 			int ip1 = ConvertIp.ToInt(value[1].IpAddress);
 			int mask1 = ConvertIp.ToInt(value[1].NetMask);
@@ -574,7 +574,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			if (0 != check1)
 			{
 				m_errIpCheck = check1 | 33554432;
-				return 18;
+				return (int)PropRecRet.RetErrIpAddress;
 			}
 			int ip2 = ConvertIp.ToInt(value[2].IpAddress);
 			int mask2 = ConvertIp.ToInt(value[2].NetMask);
@@ -583,7 +583,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			if (0 != check2)
 			{
 				m_errIpCheck = check2 | 134217728;
-				return 18;
+				return (int)PropRecRet.RetErrIpAddress;
 			}
 			// The gateway is taken from entry 1 only. Gateways in entries 0 and 2 are ignored
 			// here.
@@ -599,7 +599,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					_ = SharedInstance.ChkParam;
 					if (0 != CheckParam.IpValid(ip2, mask2, gateway, 48))
 					{
-						return 42;
+						return (int)PropRecRet.RetErrGateway;
 					}
 				}
 			}
@@ -609,7 +609,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			{
 				return 0;
 			}
-			return 41;
+			return (int)PropRecRet.RetErrSameAddress;
 		}
 
 		/// <summary>
@@ -628,7 +628,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				// uses. A caller decoding m_errIpCheck can therefore tell which check set it.
 				// Entry 2 keeps the same 0x08000000 bit in both checks.
 				m_errIpCheck = (check0 | 67108864);
-				return 18;
+				return (int)PropRecRet.RetErrIpAddress;
 			}
 			int ip2 = ConvertIp.ToInt(value[2].IpAddress);
 			int mask2 = ConvertIp.ToInt(value[2].NetMask);
@@ -637,7 +637,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			if (0 != check2)
 			{
 				m_errIpCheck = check2 | 134217728;
-				return 18;
+				return (int)PropRecRet.RetErrIpAddress;
 			}
 			int gateway = ConvertIp.ToInt(value[0].GateWay);
 			_ = SharedInstance.ChkParam;
@@ -647,7 +647,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				_ = SharedInstance.ChkParam;
 				if (0 != CheckParam.IpValid(ip2, mask2, gateway, 48))
 				{
-					return 42;
+					return (int)PropRecRet.RetErrGateway;
 				}
 			}
 			// The two addresses and the gateway must all be different, or 41 is returned.
@@ -655,7 +655,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			{
 				return 0;
 			}
-			return 41;
+			return (int)PropRecRet.RetErrSameAddress;
 		}
 
 		protected virtual int ChkValNetLineSpeed(int value)
@@ -675,12 +675,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetDnsPrimary(IPv4AddrIO[] condition, int condition2, string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetDnsSecondary(IPv4AddrIO[] condition, int condition2, string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		/// <summary>
@@ -707,7 +707,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetInternetMode(int value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetPortForwarding([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -717,7 +717,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetPortNumCam(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv6CamAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -750,7 +750,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6CamGateway(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv6PcAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -760,7 +760,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6PcIpAdr(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv6PcPrefix(string value)
@@ -780,7 +780,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6PcGateway(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv6MntAuto([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -790,7 +790,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6MntIpAdr(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv6MntPrefix(string value)
@@ -810,17 +810,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValNetIpv6MntGateway(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv6Port2(IPv6Address[] value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetIpv6Port1(IPv6Address[] value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValNetDdns([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -965,7 +965,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				else
 				{
 					_ = SharedInstance.ChkParam;
-					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? 14 : 0);
+					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
 				}
 			}
 			return result;
@@ -1050,7 +1050,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					return 0;
 				}
 			}
-			return 44;
+			return (int)PropRecRet.RetErrNoHost;
 		}
 
 		/// <summary>
@@ -1073,7 +1073,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			SharedInstance.ChkParam.AddReservedUser("nd400");
 			SharedInstance.ChkParam.RemoveReservedUser("nd200");
 			SharedInstance.ChkParam.RemoveReservedUser("nd300");
-			return ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? 45 : 0);
+			return ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? (int)PropRecRet.RetErrReservedUser : 0);
 		}
 
 		protected virtual int ChkValUsrAdminPassword(string value)
@@ -1139,7 +1139,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			SharedInstance.ChkParam.AddReservedUser("nd400");
 			SharedInstance.ChkParam.RemoveReservedUser("nd200");
 			SharedInstance.ChkParam.RemoveReservedUser("nd300");
-			return ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? 45 : 0);
+			return ((0 != SharedInstance.ChkParam.ReservedUser(value)) ? (int)PropRecRet.RetErrReservedUser : 0);
 		}
 
 		protected virtual int ChkValUsrUserPassword(string value)
@@ -1194,7 +1194,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 		protected virtual int ChkValUsrHostIpAdr(string value)
 		{
-			return 49;
+			return (int)PropRecRet.RetNotAvailable;
 		}
 
 		protected virtual int ChkValUsrHostRegFlg([MarshalAs(UnmanagedType.U1)] [In] bool value)

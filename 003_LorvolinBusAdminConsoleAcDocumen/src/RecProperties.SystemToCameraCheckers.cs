@@ -935,7 +935,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int ChkValEveSiteAlmPort(string value)
         {
             // This always returns 49 whatever the input is.
-            return 49;
+            return (int)PropRecRet.RetNotAvailable;
         }
 
         /// <summary>

@@ -357,7 +357,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         protected virtual int ChkValSysBasAspectRatio(int value)
         {
-            return 49;
+            return (int)PropRecRet.RetNotAvailable;
         }
         
         /// <summary>

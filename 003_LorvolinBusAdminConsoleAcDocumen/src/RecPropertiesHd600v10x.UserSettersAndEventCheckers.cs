@@ -683,7 +683,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     return ret;
                 }
                 if ( option2 == value || option1 == value || option0 == value) {
-                    return 47;
+                    return (int)PropRecRet.RetErrCondition;
                 }
             }
             return 0;
@@ -715,7 +715,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     return ret;
                 }
                 if ( option2 == value || option1 == value || option0 == value) {
-                    return 47;
+                    return (int)PropRecRet.RetErrCondition;
                 }
             }
             return 0;
@@ -746,7 +746,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     return ret;
                 }
                 if ( option2 == value || option1 == value || option0 == value) {
-                    return 47;
+                    return (int)PropRecRet.RetErrCondition;
                 }
             }
             return 0;
@@ -777,7 +777,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     return ret;
                 }
                 if ( option2 == value || option1 == value || option0 == value) {
-                    return 47;
+                    return (int)PropRecRet.RetErrCondition;
                 }
             }
             return 0;
@@ -961,7 +961,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 }
                 
                 if ( !option.Contains( value)) {
-                    return 48;      // 設定可能な領域を超えています
+                    return (int)PropRecRet.RetErrVmdAreaRectangle;      // 設定可能な領域を超えています
                 }
             }
             return 0;
