@@ -283,7 +283,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					// The discard reads SharedInstance.ChkParam only for the side effect of that
 					// getter. The call after it is static.
 					_ = SharedInstance.ChkParam;
-					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
+					result = (((int)CheckParam.ChkRet.RetPortNum == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
 				}
 			}
 			return result;
@@ -353,7 +353,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				return status;
 			}
 			_ = SharedInstance.ChkParam;
-			return ((CheckParam.MailAddrFormat(value) != 8) ? (int)PropRecRet.RetErrFormat : 0);
+			return ((CheckParam.MailAddrFormat(value) != (int)CheckParam.ChkRet.RetFormatMail) ? (int)PropRecRet.RetErrFormat : 0);
 		}
 
 		protected virtual int ChkValSrvMailErrMail([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -378,7 +378,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				return status;
 			}
 			_ = SharedInstance.ChkParam;
-			return ((CheckParam.MailAddrFormat(value) != 8) ? (int)PropRecRet.RetErrFormat : 0);
+			return ((CheckParam.MailAddrFormat(value) != (int)CheckParam.ChkRet.RetFormatMail) ? (int)PropRecRet.RetErrFormat : 0);
 		}
 
 		protected virtual int ChkValSrvMailPopBefSmtp([MarshalAs(UnmanagedType.U1)] [In] bool value)
@@ -418,7 +418,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				else
 				{
 					_ = SharedInstance.ChkParam;
-					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
+					result = (((int)CheckParam.ChkRet.RetPortNum == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
 				}
 			}
 			return result;
@@ -965,7 +965,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				else
 				{
 					_ = SharedInstance.ChkParam;
-					result = ((4 == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
+					result = (((int)CheckParam.ChkRet.RetPortNum == CheckParam.ProtocolPortNum(Convert.ToInt32(value, null), arrPortProto)) ? (int)PropRecRet.RetErrReservedPort : 0);
 				}
 			}
 			return result;

@@ -1815,7 +1815,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 // Convert.ToInt32 needs the text to be a number; text that ChkStrings accepted but
                 // Int32 can't hold throws here.
-                if (4 == AcCommon.CheckParam.ProtocolPortNum(Convert.ToInt32(value), validData))
+                if ((int)AcCommon.CheckParam.ChkRet.RetPortNum == AcCommon.CheckParam.ProtocolPortNum(Convert.ToInt32(value), validData))
                 {
                     ret = RecPropertyCheckError.ChkIPPortInside;
                 }
