@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                 pbTmp = buf + 1;
 
                 // 16個づつ標準出力する
-                dwTmpCount = (uint)(((bufLength-(int)1) >> 4) + 1);
+                dwTmpCount = (uint)(((bufLength-1) >> 4) + 1);
                 do {
                     strDump += String.Format("{0:x2} {1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2} {7:x2}   {8:x2} {9:x2} {10:x2} {11:x2} {12:x2} {13:x2} {14:x2} {15:x2}\r\n",
                         ByteAt(buf, bufLength, pbTmp - 1), ByteAt(buf, bufLength, pbTmp), ByteAt(buf, bufLength, pbTmp + 1), ByteAt(buf, bufLength, pbTmp + 2),
