@@ -601,9 +601,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected virtual int SetValDISPMainMoniCamTitleCamDispTitleNv3
 			(int index, string value)
 		{
-			// The string is stored as given, so null is kept. The cast to string changes nothing.
+			// The string is stored as given, so null is kept.
 			m_strNv3DispTitle[index] =
-				(string)value;
+				value;
 			return (0);
 		}
 		#endregion
@@ -1196,7 +1196,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			// The index selects a destination slot. An out-of-range index throws.
 			m_sNv3NSNMDestMail[index].MailAddress =
-				(string)value;
+				value;
+
 			return (0);
 		}
 		/// <summary>
