@@ -521,7 +521,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				
 				// Not display echo back.
 				lRet = STATUS_SUCCESS;
-				lRet = SetOption(OptionTelnet.LineMode, (bool)false);
+				lRet = SetOption(OptionTelnet.LineMode, false);
                 if (STATUS_SUCCESS != lRet)
                 {
                     throw (new AdminConsoleException(lRet));
