@@ -42,7 +42,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     /// <summary>
     /// C++ の new に相当するアンマネージドメモリの確保
     /// </summary>
-    internal static unsafe class Module1
+    internal static unsafe class UnmanagedMemory
     {
         public static void* @new(uint size)
         {
