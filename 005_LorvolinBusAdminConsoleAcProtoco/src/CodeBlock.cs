@@ -72,9 +72,9 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             {
                 if (pCodeBlock != null)
                 {
-                    // Frees through Module1.delete and nulls the pointer, so disposing twice never
+                    // Frees through ModuleCommon.delete and nulls the pointer, so disposing twice never
                     // frees the block twice.
-                    Module1.delete(pCodeBlock);
+                    ModuleCommon.delete(pCodeBlock);
                 }
                 this.m_pCodeBlock = null;
             }

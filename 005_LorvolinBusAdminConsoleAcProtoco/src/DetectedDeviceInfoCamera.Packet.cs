@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 {
                     break;
                 }
-                byte* pCopy = (byte*)Module1.@new((uint)nLen);
+                byte* pCopy = (byte*)ModuleCommon.@new((uint)nLen);
                 for (int i = 0; i < nLen; i++)
                 {
                     pCopy[i] = pBlock[nPos + i];

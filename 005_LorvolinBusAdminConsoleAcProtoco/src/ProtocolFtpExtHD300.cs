@@ -64,8 +64,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
 			m_strLastOsErr = string.Empty;
 
-			// When Module1.ReceiveSwitch is zero, no receive is attempted and an empty reply is returned.
-			if (0 == Module1.ReceiveSwitch)
+			// When ModuleCommon.ReceiveSwitch is zero, no receive is attempted and an empty reply is returned.
+			if (0 == ModuleCommon.ReceiveSwitch)
 				return string.Empty;
 
 			try
