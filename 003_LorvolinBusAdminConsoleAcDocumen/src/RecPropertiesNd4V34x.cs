@@ -324,7 +324,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             List<int> lstItem = new List<int>();
             // On success this reads Length, so the base must return a non-null array. An empty
             // array is allowed and yields only the 25 values appended below.
-            int len = (int)propOptions.Length;
+            int len = propOptions.Length;
             for (int Ix = 0; Ix < len; Ix++)
             {
                 lstItem.Add(propOptions[Ix]);
@@ -378,7 +378,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // The base options are copied first, so the new common codes always come after the
             // base codes, in ascending order from 280 to 304.
             List<int> lstItem = new List<int>();
-            int len = (int)propOptions.Length;
+            int len = propOptions.Length;
             for (int Ix = 0; Ix < len; Ix++)
             {
                 lstItem.Add(propOptions[Ix]);
