@@ -10,10 +10,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             bool flag = true;
             int errorCode;
-            Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http2 = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
+            Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
             if (bHttps == flag)
             {
-                http2.HostAddressHttps = Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
+                http.HostAddressHttps = Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
             }
             Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolFtpExt ext = null;
             CamNetworkInfo info = null;
@@ -24,69 +24,69 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 string str3;
                 Lorvolin.Bus.AdminConsole.AcRecCamCtrl.LogInfoHttp.CGIResults results;
                 StGetInfo info2 = getInfo;
-                string str5 = null;
-                str5 = System.IO.Path.Combine(strSaveRootPath, CreateSaveLogFolderName(info2.name, iPAddr, info2.ver));
-                str5 = System.IO.Path.Combine(str5, "Logs");
-                if (!System.IO.Directory.Exists(str5))
+                string logFolder = null;
+                logFolder = System.IO.Path.Combine(strSaveRootPath, CreateSaveLogFolderName(info2.name, iPAddr, info2.ver));
+                logFolder = System.IO.Path.Combine(logFolder, "Logs");
+                if (!System.IO.Directory.Exists(logFolder))
                 {
-                    System.IO.Directory.CreateDirectory(str5);
+                    System.IO.Directory.CreateDirectory(logFolder);
                 }
                 Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl ctrl = new Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl();
-                http2.TimeoutSend = 60000;
-                http2.TimeoutRecv = http2.TimeoutSend;
-                http2.RetryCnt = 3;
-                http2.RetryInterval = 3000;
-                foreach (DeviceLogInfo info3 in m_LogInfoList)
+                http.TimeoutSend = 60000;
+                http.TimeoutRecv = http.TimeoutSend;
+                http.RetryCnt = 3;
+                http.RetryInterval = 3000;
+                foreach (DeviceLogInfo logInfo in m_LogInfoList)
                 {
                     // Download HTTP log.
-                    if (info3.UriScheme == UriSchemes.Http)
+                    if (logInfo.UriScheme == UriSchemes.Http)
                     {
-                        LogInfoHttp http3 = (LogInfoHttp)info3;
-                        string path = System.IO.Path.Combine(str5, LogSaveRootFolder(UriSchemes.Http));
+                        LogInfoHttp httpLog = (LogInfoHttp)logInfo;
+                        string path = System.IO.Path.Combine(logFolder, LogSaveRootFolder(UriSchemes.Http));
                         if (!System.IO.Directory.Exists(path))
                         {
                             System.IO.Directory.CreateDirectory(path);
                         }
-                        if (LogInfoHttp.CGITypes.Range1 == http3.CGIType)
+                        if (LogInfoHttp.CGITypes.Range1 == httpLog.CGIType)
                         {
-                            bool flag10 = false;
+                            bool stopAfterSave = false;
                             // Each index j from RangeFrom up to, but not including, RangeTo is put
                             // into the CGI text, one request per index, until the range ends or a
                             // result check says to stop.
-                            for (int j = http3.RangeFrom; j < http3.RangeTo; j++)
+                            for (int j = httpLog.RangeFrom; j < httpLog.RangeTo; j++)
                             {
                                 Lorvolin.Bus.AdminConsole.AcProtocol.WebResult result;
-                                bool flag11 = true;
-                                str2 = string.Format(null, http3.CGIText, j);
-                                result = http2.HttpGet(str2, http3.CGIResponseType, bHttps);
-                                if (null != http3.CheckCGIResult)
+                                bool isResultOk = true;
+                                str2 = string.Format(null, httpLog.CGIText, j);
+                                result = http.HttpGet(str2, httpLog.CGIResponseType, bHttps);
+                                if (null != httpLog.CheckCGIResult)
                                 {
-                                    results = http3.CheckCGIResult(http2, result);
+                                    results = httpLog.CheckCGIResult(http, result);
                                     if (LogInfoHttp.CGIResults.Error == results)
                                     {
-                                        flag11 = false;
+                                        isResultOk = false;
                                     }
                                     else if ((LogInfoHttp.CGIResults.EmptyContents == results) || (LogInfoHttp.CGIResults.EndRange == results))
                                     {
                                         // On empty contents or end of range this response is still
                                         // saved below, and the loop breaks only after saving it.
-                                        flag10 = flag;
+                                        stopAfterSave = flag;
                                     }
                                 }
                                 else
                                 {
                                     // With no result checker, the HTTP status alone decides
                                     // success.
-                                    flag11 = http2.IsSuccess(result.StatusCode);
+                                    isResultOk = http.IsSuccess(result.StatusCode);
                                 }
-                                if (!flag11)
+                                if (!isResultOk)
                                 {
-                                    throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)http3.ErrorClass, result.StatusCode));
+                                    throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, result.StatusCode));
                                 }
                                 // Saved file names are numbered from one: request index j is
                                 // written as file j + 1, so RangeFrom 0 gives file 1.
-                                int num26 = j + 1;
-                                str3 = string.Format(null, http3.SaveFileName, num26);
+                                int fileNumber = j + 1;
+                                str3 = string.Format(null, httpLog.SaveFileName, fileNumber);
                                 // A text response wins over a byte response. If both are empty,
                                 // nothing is written and this is not an error.
                                 if (!string.IsNullOrEmpty(result.ResponseString))
@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     errorCode = ctrl.Save(result.ResponseString, System.IO.Path.Combine(path, str3));
                                     if (!Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.IsSuccess(errorCode))
                                     {
-                                        throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)http3.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
+                                        throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
                                     }
                                 }
                                 else if (null != result.ResponseByteArray)
@@ -102,12 +102,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     errorCode = ctrl.Save(result.ResponseByteArray, System.IO.Path.Combine(path, str3));
                                     if (!Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.IsSuccess(errorCode))
                                     {
-                                        throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)http3.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
+                                        throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
                                     }
                                 }
                                 // The stop flag is checked after the save so the last, short page
                                 // is kept.
-                                if (flag == flag10)
+                                if (flag == stopAfterSave)
                                 {
                                     break;
                                 }
@@ -116,25 +116,25 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         else
                         {
                             // The non-range form sends CGIText as is, with no index put in.
-                            Lorvolin.Bus.AdminConsole.AcProtocol.WebResult result2 = http2.HttpGet(http3.CGIText, http3.CGIResponseType, bHttps);
-                            if (!http2.IsSuccess(result2.StatusCode))
+                            Lorvolin.Bus.AdminConsole.AcProtocol.WebResult result2 = http.HttpGet(httpLog.CGIText, httpLog.CGIResponseType, bHttps);
+                            if (!http.IsSuccess(result2.StatusCode))
                             {
-                                throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)http3.ErrorClass, result2.StatusCode));
+                                throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, result2.StatusCode));
                             }
                             if (!string.IsNullOrEmpty(result2.ResponseString))
                             {
-                                errorCode = ctrl.Save(result2.ResponseString, System.IO.Path.Combine(path, http3.SaveFileName));
+                                errorCode = ctrl.Save(result2.ResponseString, System.IO.Path.Combine(path, httpLog.SaveFileName));
                                 if (!Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.IsSuccess(errorCode))
                                 {
-                                    throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)http3.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
+                                    throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
                                 }
                             }
                             else if (null != result2.ResponseByteArray)
                             {
-                                errorCode = ctrl.Save(result2.ResponseByteArray, System.IO.Path.Combine(path, http3.SaveFileName));
+                                errorCode = ctrl.Save(result2.ResponseByteArray, System.IO.Path.Combine(path, httpLog.SaveFileName));
                                 if (!Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.IsSuccess(errorCode))
                                 {
-                                    throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)http3.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
+                                    throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
                                 }
                             }
                         }
@@ -142,25 +142,25 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         continue;
                     }
                     // Download TELNET log.
-                    if (info3.UriScheme == UriSchemes.Telnet)
+                    if (logInfo.UriScheme == UriSchemes.Telnet)
                     {
-                        LogInfoTelnet telnet = (LogInfoTelnet)info3;
+                        LogInfoTelnet telnet = (LogInfoTelnet)logInfo;
                         // The telnet port is opened on the device before connecting. The finally
                         // block closes it whenever the port state says it is open, including after
                         // a later failure.
-                        errorCode = OpenPort(UriSchemes.Telnet, http2, string.Empty, bHttps);
+                        errorCode = OpenPort(UriSchemes.Telnet, http, string.Empty, bHttps);
                         if (!IsSuccess(errorCode))
                         {
                             throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(errorCode);
                         }
-                        string str7 = System.IO.Path.Combine(str5, LogSaveRootFolder(UriSchemes.Telnet));
-                        if (!System.IO.Directory.Exists(str7))
+                        string telnetFolder = System.IO.Path.Combine(logFolder, LogSaveRootFolder(UriSchemes.Telnet));
+                        if (!System.IO.Directory.Exists(telnetFolder))
                         {
-                            System.IO.Directory.CreateDirectory(str7);
+                            System.IO.Directory.CreateDirectory(telnetFolder);
                         }
-                        Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet telnet2 = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet();
-                        errorCode = telnet2.Connect(iPAddr, telnetPortNo, 15000, strUserName, strPassword);
-                        if (!telnet2.IsSuccess(errorCode))
+                        Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet telnetClient = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet();
+                        errorCode = telnetClient.Connect(iPAddr, telnetPortNo, 15000, strUserName, strPassword);
+                        if (!telnetClient.IsSuccess(errorCode))
                         {
                             throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(errorCode);
                         }
@@ -170,15 +170,15 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // The terminal size is sent as 240 columns by 24 rows so long command
                         // output is not wrapped or cut by the device shell.
                         System.Drawing.Size networkSize = new System.Drawing.Size(240, 0x18);
-                        telnet2.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.ScreenCharacters, networkSize);
-                        telnet2.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.CharCode, telnet.Charset);
+                        telnetClient.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.ScreenCharacters, networkSize);
+                        telnetClient.SetOption(Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolTelnet.OptionTelnet.CharCode, telnet.Charset);
                         foreach (TelnetUnixCommandInformation information in telnet.GetCommand())
                         {
                             // Each command runs in order and waits its own time after sending. Its
                             // output is added to one buffer, separated by CRLF, and the whole
                             // buffer is saved once after the last command.
-                            errorCode = telnet2.SendCommand(information.Command, information.ExecuteAfterWaitTime, ref str3);
-                            if (flag != telnet2.IsSuccess(errorCode))
+                            errorCode = telnetClient.SendCommand(information.Command, information.ExecuteAfterWaitTime, ref str3);
+                            if (flag != telnetClient.IsSuccess(errorCode))
                             {
                                 throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(errorCode);
                             }
@@ -186,7 +186,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // break.
                             str2 = str2 + "\r\n" + str3;
                         }
-                        str = System.IO.Path.Combine(str7, telnet.SaveFolderName);
+                        str = System.IO.Path.Combine(telnetFolder, telnet.SaveFolderName);
                         str = System.IO.Path.Combine(str, telnet.SaveFileName);
                         errorCode = ctrl.Save(str2, str);
                         if (!Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.IsSuccess(errorCode))
@@ -195,29 +195,29 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         }
                         // Disconnect is reached only on success. An exception skips it, and the
                         // telnet session is not closed in the finally block.
-                        telnet2.Disconnect();
+                        telnetClient.Disconnect();
                         continue;
                     }
 
                     // Download FTP log.
-                    if (info3.UriScheme == UriSchemes.Ftp)
+                    if (logInfo.UriScheme == UriSchemes.Ftp)
                     {
-                        LogInfoFtp ftp = (LogInfoFtp)info3;
-                        string path = System.IO.Path.Combine(str5, LogSaveRootFolder(UriSchemes.Ftp));
+                        LogInfoFtp ftp = (LogInfoFtp)logInfo;
+                        string path = System.IO.Path.Combine(logFolder, LogSaveRootFolder(UriSchemes.Ftp));
                         // CreateDirectory does nothing if the folder already exists, so no
                         // existence check is needed here.
                         System.IO.Directory.CreateDirectory(path);
                         info = new CamNetworkInfo();
                         // Network info is read first to learn whether FTP is already reachable, so
                         // the port is opened only when needed.
-                        errorCode = info.DownloadNetworkInfo(http2, bHttps);
+                        errorCode = info.DownloadNetworkInfo(http, bHttps);
                         if (!IsSuccess(errorCode))
                         {
                             throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode(0x1b87, errorCode));
                         }
                         if (!info.CanAccessFtp)
                         {
-                            errorCode = OpenPort(UriSchemes.Ftp, http2, string.Empty, bHttps);
+                            errorCode = OpenPort(UriSchemes.Ftp, http, string.Empty, bHttps);
                             if (!IsSuccess(errorCode))
                             {
                                 throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode(0x1393, errorCode));
@@ -264,7 +264,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         }
                         else
                         {
-                            string savePath = System.IO.Path.Combine(str5, LogSaveRootFolder(UriSchemes.Ftp));
+                            string savePath = System.IO.Path.Combine(logFolder, LogSaveRootFolder(UriSchemes.Ftp));
                             savePath = System.IO.Path.Combine(savePath, ftp.SaveFolderName);
                             if (!System.IO.Directory.Exists(savePath))
                             {
@@ -285,24 +285,21 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // Reached only if every log entry finished without throwing.
                 errorCode = MakeDllRetCode(0x1388, 0x1388);
             }
-            catch (Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException exception2)
+            catch (Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException exception)
             {
-                Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException exception = exception2;
                 Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 errorCode = exception.ErrorCode;
             }
-            catch (System.IO.PathTooLongException exception3)
+            catch (System.IO.PathTooLongException exception)
             {
-                System.IO.PathTooLongException exception4 = exception3;
-                Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception4.ToString());
+                Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 // Path-too-long gets its own detail code because the save path is built from the
                 // device name, address and version, and can go over the Windows limit.
                 errorCode = MakeDllRetCode(0x1390, 0x13a2);
             }
-            catch (Exception exception5)
+            catch (Exception exception)
             {
-                Exception exception6 = exception5;
-                Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception6.ToString());
+                Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 errorCode = MakeDllRetCode(0x1390, 0x138a);
             }
             finally
@@ -317,10 +314,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // even when the download worked.
                 if ((null != info) && ((flag == m_IsExecOpenFtpPort) && (flag == IsOpenedPort(UriSchemes.Ftp))))
                 {
-                    int num30 = ClosePort(UriSchemes.Ftp, http2, string.Empty, bHttps);
-                    if (!IsSuccess(num30))
+                    int closeResult = ClosePort(UriSchemes.Ftp, http, string.Empty, bHttps);
+                    if (!IsSuccess(closeResult))
                     {
-                        errorCode = MakeDllRetCode(0x1394, num30);
+                        errorCode = MakeDllRetCode(0x1394, closeResult);
                     }
                     m_IsExecOpenFtpPort = false;
                 }
@@ -328,10 +325,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // it is open.
                 if (flag == IsOpenedPort(UriSchemes.Telnet))
                 {
-                    int num31 = ClosePort(UriSchemes.Telnet, http2, string.Empty, bHttps);
-                    if (!IsSuccess(num31))
+                    int closeResult = ClosePort(UriSchemes.Telnet, http, string.Empty, bHttps);
+                    if (!IsSuccess(closeResult))
                     {
-                        errorCode = MakeDllRetCode(0x139e, num31);
+                        errorCode = MakeDllRetCode(0x139e, closeResult);
                     }
                 }
             }
@@ -347,26 +344,26 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             bool flag = true;
             int retCode = MakeDllRetCode(0x1388, 0x1388);
-            int num4 = -1;
-            string str = null;
-            CGIText cGIText2 = null;
+            int errorClass = -1;
+            string responseText = null;
+            CGIText cgiText = null;
             if (UriSchemes.Ftp == typ)
             {
-                cGIText2 = CreateCGIText(eCGIKinds.CamCgiOpenClosePortFtp, 1);
-                num4 = 0x1393;
+                cgiText = CreateCGIText(eCGIKinds.CamCgiOpenClosePortFtp, 1);
+                errorClass = 0x1393;
             }
             else if (UriSchemes.Telnet == typ)
             {
-                cGIText2 = CreateCGIText(eCGIKinds.CamCgiOpenClosePortTelnet, 1);
-                num4 = 0x139d;
+                cgiText = CreateCGIText(eCGIKinds.CamCgiOpenClosePortTelnet, 1);
+                errorClass = 0x139d;
             }
-            if (null != cGIText2)
+            if (null != cgiText)
             {
                 int statusCode = -1;
-                int num6 = http.HttpPost(cGIText2.CGIName, cGIText2.CGIParm, ref statusCode, ref str, bHttps);
-                if (!http.IsSuccess(num6))
+                int postResult = http.HttpPost(cgiText.CGIName, cgiText.CGIParm, ref statusCode, ref responseText, bHttps);
+                if (!http.IsSuccess(postResult))
                 {
-                    retCode = MakeDllRetCode(num4, num6);
+                    retCode = MakeDllRetCode(errorClass, postResult);
                 }
             }
             if (flag == IsSuccess(retCode))
@@ -388,26 +385,26 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             bool flag = true;
             int retCode = MakeDllRetCode(0x1388, 0x1388);
-            int num4 = -1;
-            string str = null;
-            CGIText cGIText2 = null;
+            int errorClass = -1;
+            string responseText = null;
+            CGIText cgiText = null;
             if (UriSchemes.Ftp == typ)
             {
-                cGIText2 = CreateCGIText(eCGIKinds.CamCgiOpenClosePortFtp, 0);
-                num4 = 0x139d;
+                cgiText = CreateCGIText(eCGIKinds.CamCgiOpenClosePortFtp, 0);
+                errorClass = 0x139d;
             }
             else if (UriSchemes.Telnet == typ)
             {
-                cGIText2 = CreateCGIText(eCGIKinds.CamCgiOpenClosePortTelnet, 0);
-                num4 = 0x139e;
+                cgiText = CreateCGIText(eCGIKinds.CamCgiOpenClosePortTelnet, 0);
+                errorClass = 0x139e;
             }
-            if (null != cGIText2)
+            if (null != cgiText)
             {
                 int statusCode = -1;
-                int num6 = http.HttpPost(cGIText2.CGIName, cGIText2.CGIParm, ref statusCode, ref str, bHttps);
-                if (!http.IsSuccess(num6))
+                int postResult = http.HttpPost(cgiText.CGIName, cgiText.CGIParm, ref statusCode, ref responseText, bHttps);
+                if (!http.IsSuccess(postResult))
                 {
-                    retCode = MakeDllRetCode(num4, num6);
+                    retCode = MakeDllRetCode(errorClass, postResult);
                 }
             }
             if (flag == IsSuccess(retCode))
@@ -470,9 +467,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 pathName = string.Format(null, "{0}.jpg", getInfo.name);
                 pathName = System.IO.Path.Combine(rootSavePath, pathName);
             }
-            int num2 = camera.JpegImageSize;
+            int imageSize = camera.JpegImageSize;
             // Only 320, 640 and 1280 widths are requested. Any other setting falls back to 320.
-            switch (num2)
+            switch (imageSize)
             {
                 case 320:
                 case 640:
@@ -480,14 +477,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     break;
 
                 default:
-                    if (0x500 != num2)
+                    if (0x500 != imageSize)
                     {
-                        num2 = 320;
+                        imageSize = 320;
                     }
                     break;
             }
             int nChNo = camera.ChNoDesignation;
-            retCode = GetSnapshotCameraImageRetry(iPAddr, nHttpPortNo, strUserName, strPassword, num2, ref imageBitmap, nChNo, bHttps);
+            retCode = GetSnapshotCameraImageRetry(iPAddr, nHttpPortNo, strUserName, strPassword, imageSize, ref imageBitmap, nChNo, bHttps);
             if (!IsSuccess(retCode))
             {
                 if (backflag == flag)
@@ -535,7 +532,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// </summary>
         public int GetSnapshotCameraImage(System.Net.IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, int nSize, ref System.Drawing.Bitmap imageBitmap, [MarshalAs(UnmanagedType.U1)] bool bHttps, int nChNo)
         {
-            int num;
             bool flag = true;
             int retCode = -1;
             DateTime now = DateTime.Now;
@@ -560,22 +556,21 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     http.HostAddressHttps = Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
                 }
                 System.Drawing.Image src = null;
-                int num5 = 0;
-                retCode = http.HttpGet(resourceName, ref num5, ref src, bHttps);
+                int statusCode = 0;
+                retCode = http.HttpGet(resourceName, ref statusCode, ref src, bHttps);
                 if (flag == http.IsSuccess(retCode))
                 {
                     // The image is copied into a new Bitmap so the result does not depend on the
                     // decoded source object.
                     imageBitmap = new System.Drawing.Bitmap(src);
                     src.Dispose();
-                    num = http.EncryptState;
                     // The encryption state of the last successful fetch is kept for later use.
-                    m_nEncryptState = num;
+                    m_nEncryptState = http.EncryptState;
                     retCode = MakeDllRetCode(0x1388, 0x1388);
                 }
                 else
                 {
-                    retCode = MakeDllRetCode(0x1b80, num5);
+                    retCode = MakeDllRetCode(0x1b80, statusCode);
                 }
             }
             catch (Exception exception)
@@ -585,19 +580,19 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                string str;
+                string resultText;
                 if (flag == IsSuccess(retCode))
                 {
-                    str = "OK";
+                    resultText = "OK";
                 }
                 else
                 {
-                    str = "NG";
+                    resultText = "NG";
                 }
                 // Elapsed time and OK or NG are written to debug output only, never to the
                 // application log.
-                TimeSpan span = (TimeSpan)(DateTime.Now - now);
-                System.Diagnostics.Debug.WriteLine(string.Format("【所要時間】カメラサムネイル取得: {0}秒 IPv4Address:{1} 結果:{2}", span.TotalSeconds, Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes()), str));
+                TimeSpan span = DateTime.Now - now;
+                System.Diagnostics.Debug.WriteLine(string.Format("【所要時間】カメラサムネイル取得: {0}秒 IPv4Address:{1} 結果:{2}", span.TotalSeconds, Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes()), resultText));
             }
             return retCode;
         }
