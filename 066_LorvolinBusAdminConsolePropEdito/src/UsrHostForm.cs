@@ -409,7 +409,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 			}
 
 			//---- 現在のページを保存
-			SevePage();
+			SavePage();
 
 			LinkLabel Link = (LinkLabel)sender;
 			// Tag holds the page index assigned in the constructor, from 0 to 3.
@@ -473,7 +473,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 		/// <summary>
 		/// GUI上に設定された値を設定用の配列に反映
 		/// </summary>
-		private void SevePage()
+		private void SavePage()
 		{
 			// The offset uses m_HostPageNo as it is now. The link handler therefore saves before
 			// changing the page number, so the values land in the old page's slots.
@@ -621,7 +621,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             m_StartMonitor = comboStartMonitor.GetInternalVal();
 
             //---- 現在のページを保存
-            SevePage();
+            SavePage();
 
             this.DialogResult = DialogResult.OK;
         }

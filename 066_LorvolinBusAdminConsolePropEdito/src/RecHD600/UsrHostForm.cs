@@ -412,8 +412,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				return;
 			
 			// Values are copied from the combos into m_camPart before the page number changes,
-			// because SevePage writes at the current page's offset.
-			SevePage();
+			// because SavePage writes at the current page's offset.
+			SavePage();
 
 			LinkLabel tmpLabel = (LinkLabel)sender;
 			this.m_HostPageNo = (int)tmpLabel.Tag;
@@ -475,7 +475,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		/// <summary>
 		/// ページを保存する
 		/// </summary>
-		private void SevePage()
+		private void SavePage()
 		{
 			int startIndex = m_HostPageNo * m_hostSetting.Length;
 
@@ -602,7 +602,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 			// The visible page is saved last so its edits are in CamPart; earlier pages were saved
 			// when the user left them.
-			SevePage();
+			SavePage();
 
 			// Setting DialogResult closes the modal dialog; the caller reads the values through
 			// the public properties.

@@ -125,7 +125,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int[] nos = null;
 
             // Sixteen slots give a 4x4 grid. Changing this size changes the page size used by
-            // DisplayPage, SevePage, ChangeItemPage and the page count.
+            // DisplayPage, SavePage, ChangeItemPage and the page count.
             m_userSetting = new UserAdminSetInfo[16];
 
             CommonControl.SetTextProperty(349, this.txtAdminName);
@@ -255,7 +255,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 return;
             }
-            SevePage();
+            SavePage();
 
             LinkLabel label = (LinkLabel)sender;
             m_UserPageNo = (int)label.Tag;
@@ -314,7 +314,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// <summary>
         /// ページ保存処理
         /// </summary>
-        private void SevePage()
+        private void SavePage()
         {
             int start = m_UserPageNo * m_userSetting.Length;
 
@@ -417,7 +417,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             this.m_ChangePass = txtChangePass.Text;
             // Flushes the visible page into m_camPart, because edits are otherwise stored only
             // when the page changes.
-            SevePage();
+            SavePage();
             // ダイアログを閉じる
             this.DialogResult = DialogResult.OK;
         }
