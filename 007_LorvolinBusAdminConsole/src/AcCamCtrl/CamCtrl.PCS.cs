@@ -448,7 +448,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 					ss = 0;
 				}
 
-				int num;
+				int sceneCount;
 				int iNumberOfScene_Total = 0;
 
 				//-------------------------------------------------------------------
@@ -461,7 +461,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 					for (int cnt = 0; cnt < numDataList.Count; cnt++)
 					{
 						numDataByte = (byte[])numDataList[cnt];
-						if (!int.TryParse(numDataByte[0].ToString(), out num))
+						if (!int.TryParse(numDataByte[0].ToString(), out sceneCount))
 						{
 							iNumberOfScene_Total = 0;
 						}
@@ -469,7 +469,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 						{
 							// The scene counts of all entries are summed. For example, counts 3
 							// and 4 give a total of 7.
-							iNumberOfScene_Total = iNumberOfScene_Total + num;
+							iNumberOfScene_Total = iNumberOfScene_Total + sceneCount;
 						}
 
 
@@ -499,7 +499,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 				}
 				else
 				{
-					num = 0;
+					sceneCount = 0;
 
 					ida = 0;
 					iTotalE = 0;
@@ -810,7 +810,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 					ss = 0;
 				}
 
-				int num;
+				int sceneCount;
 				int iNumberOfScene_Total = 0;
 
 				//-------------------------------------------------------------------
@@ -821,13 +821,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 					for (int cnt = 0; cnt < numDataList.Count; cnt++)
 					{
 						numDataByte = (byte[])numDataList[cnt];
-						if (!int.TryParse(numDataByte[0].ToString(), out num))
+						if (!int.TryParse(numDataByte[0].ToString(), out sceneCount))
 						{
 							iNumberOfScene_Total = 0;
 						}
 						else
 						{
-							iNumberOfScene_Total = iNumberOfScene_Total + num;
+							iNumberOfScene_Total = iNumberOfScene_Total + sceneCount;
 						}
 
 
@@ -855,7 +855,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 				}
 				else
 				{
-					num = 0;
+					sceneCount = 0;
 
 					ida = 0;
 					iTotalE = 0;

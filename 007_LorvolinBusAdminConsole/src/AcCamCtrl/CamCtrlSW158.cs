@@ -462,13 +462,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     {               // 1byte:8bit
                                         /* 1bit毎に取り出して値のbitで認識する */
                                         string BitPosCheck1 = strWork1.Substring(jix + m, 1);
-                                        int num;
+                                        int digit;
                                         // A character that is not a digit adds nothing to the
                                         // byte. A digit above 1 is shifted like a bit and can
                                         // overflow into the next bit positions.
-                                        if (int.TryParse(BitPosCheck1,out num))
+                                        if (int.TryParse(BitPosCheck1,out digit))
                                         {
-                                            bitpos = (UInt16)((num << bnum) + bitpos);
+                                            bitpos = (UInt16)((digit << bnum) + bitpos);
                                         }
                                         bnum = (UInt16)(bnum - 1);
                                     }

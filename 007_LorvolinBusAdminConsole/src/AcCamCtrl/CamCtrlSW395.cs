@@ -1581,7 +1581,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // preset table and 0x8B the auto-pan table. That makes 140 phases in all. Any phase of
             // 0x8C or above returns false and leaves Addr and Size unchanged. The tables must be
             // filled by CamEvrAddrSizeSet before this is called.
-            int num;
+            int tableRow;
 
             // 取得フェーズ変数に応じたアドレスとサイズを設定する
             if (GetCamEvrProcCnt < 0x040)
@@ -1595,29 +1595,29 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 // Each range is rebased to index its own table. For example, phase 0x45 reads
                 // CAM_VMD_395_DAT row 5, which is address 0x2EF0.
-                num = GetCamEvrProcCnt - 0x040;
-                Addr = SaCamStdafx2.__hex_box((short)CAM_VMD_395_DAT[num, 0x00]);
-                Size = SaCamStdafx2.__hex_box((sbyte)CAM_VMD_395_DAT[num, 0x01]);
+                tableRow = GetCamEvrProcCnt - 0x040;
+                Addr = SaCamStdafx2.__hex_box((short)CAM_VMD_395_DAT[tableRow, 0x00]);
+                Size = SaCamStdafx2.__hex_box((sbyte)CAM_VMD_395_DAT[tableRow, 0x01]);
             }
             else if (GetCamEvrProcCnt < 0x08A)
             {
                 // The privacy range holds 10 rows, covering 0x80 to 0x89, to match the table below
                 // it.
-                num = GetCamEvrProcCnt - 0x080;
-                Addr = SaCamStdafx2.__hex_box((short)CAM_PRIVACY_395_DAT[num, 0x00]);
-                Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRIVACY_395_DAT[num, 0x01]);
+                tableRow = GetCamEvrProcCnt - 0x080;
+                Addr = SaCamStdafx2.__hex_box((short)CAM_PRIVACY_395_DAT[tableRow, 0x00]);
+                Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRIVACY_395_DAT[tableRow, 0x01]);
             }
             else if (GetCamEvrProcCnt < 0x08B)
             {
-                num = GetCamEvrProcCnt - 0x08A;
-                Addr = SaCamStdafx2.__hex_box((short)CAM_PRISET_395_DAT[num, 0x00]);
-                Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRISET_395_DAT[num, 0x01]);
+                tableRow = GetCamEvrProcCnt - 0x08A;
+                Addr = SaCamStdafx2.__hex_box((short)CAM_PRISET_395_DAT[tableRow, 0x00]);
+                Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRISET_395_DAT[tableRow, 0x01]);
             }
             else if (GetCamEvrProcCnt < 0x08C)
             {
-                num = GetCamEvrProcCnt - 0x08B;
-                Addr = SaCamStdafx2.__hex_box((short)CAM_AUTOPAN_395_DAT[num, 0x00]);
-                Size = SaCamStdafx2.__hex_box((sbyte)CAM_AUTOPAN_395_DAT[num, 0x01]);
+                tableRow = GetCamEvrProcCnt - 0x08B;
+                Addr = SaCamStdafx2.__hex_box((short)CAM_AUTOPAN_395_DAT[tableRow, 0x00]);
+                Size = SaCamStdafx2.__hex_box((sbyte)CAM_AUTOPAN_395_DAT[tableRow, 0x01]);
             }
             else
             {

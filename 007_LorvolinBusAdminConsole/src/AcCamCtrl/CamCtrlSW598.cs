@@ -432,22 +432,22 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 
 			// レスポンスを取得
 			string strResponseData = string.Copy(response.ResponseString);
-			int num = 0;
+			int searchPos = 0;
 			Encoding utf8 = Encoding.UTF8;
 
 			// Addressデータ 取得処理
 
-			num = strResponseData.IndexOf( "var sAddress" , 0 ) ;
+			searchPos = strResponseData.IndexOf( "var sAddress" , 0 ) ;
 			// 16 is the length of "var sAddress" (12) plus 4 characters before the hex digits, and
 			// the value ends at the next double quote. This only works if the response keeps that
 			// exact spacing and quoting.
-			int start_data = num + 16;
+			int start_data = searchPos + 16;
 			int data_len = strResponseData.IndexOf('\"', start_data) - start_data;
 			// Parsing as Int16 with AllowHexSpecifier accepts the full range 0000-FFFF: for
 			// example, "8020" parses as -32736 and the cast gives back 0x8020. Parsing directly as
 			// UInt16 would not go through this route.
-			UInt16 num3 = (UInt16)Int16.Parse(strResponseData.Substring(start_data, data_len), NumberStyles.AllowHexSpecifier);
-			byte[] dataAdd = BitConverter.GetBytes(num3);
+			UInt16 u16address = (UInt16)Int16.Parse(strResponseData.Substring(start_data, data_len), NumberStyles.AllowHexSpecifier);
+			byte[] dataAdd = BitConverter.GetBytes(u16address);
 			byte[] bytes = new byte[dataAdd.Length];
 			// BitConverter gives the bytes in machine order, which is low byte first on the usual
 			// little-endian hosts. Reversing them stores the address high byte first, so 0x2230
@@ -456,32 +456,32 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 			addData = bytes;
 
 			// Sizeデータ 取得処理
-			num = strResponseData.IndexOf( "var sSize" , num+1 ) ;
+			searchPos = strResponseData.IndexOf( "var sSize" , searchPos+1 ) ;
 			// 13 is the length of "var sSize" (9) plus the same 4 characters. The size bytes are
 			// not reversed, so unlike the address they stay in BitConverter order.
-			int	start_data_size = num + 13;
+			int	start_data_size = searchPos + 13;
 			int	data_size_len = strResponseData.IndexOf('\"', start_data_size) - start_data_size;
 			UInt16 u16size = (UInt16)Int16.Parse(strResponseData.Substring( start_data_size , data_size_len ), NumberStyles.AllowHexSpecifier ) ;
 			byte[] dataSize = BitConverter.GetBytes( u16size ) ;
 			sizeData = dataSize ;
 
 			// Ｓｔｈ．Ｄａｔｅｒ	取得処理
-			num = strResponseData.IndexOf("var sData", num + 1);
+			searchPos = strResponseData.IndexOf("var sData", searchPos + 1);
 			// The offset 13 works the same way for "var sData". The text between the quotes is
 			// passed on as UTF-8 bytes, not decoded from hex.
-			num = num +13;
-			int end_data = strResponseData.IndexOf('\"', num) - num;
-			string str = strResponseData.Substring(num, end_data);
-			byte[] buffer3 = new byte[utf8.GetByteCount(str)];
-			buffer3 = utf8.GetBytes(str);
-			resData = buffer3;
+			searchPos = searchPos +13;
+			int end_data = strResponseData.IndexOf('\"', searchPos) - searchPos;
+			string str = strResponseData.Substring(searchPos, end_data);
+			byte[] dataBytes = new byte[utf8.GetByteCount(str)];
+			dataBytes = utf8.GetBytes(str);
+			resData = dataBytes;
 
 			// 件数取得
 
-			object[] objArray1 = new object[0];
+			object[] emptyArgs = new object[0];
 			// This is always the constant 1 parsed from the string "1". This model does not report
 			// a record count, so every step is treated as one record.
-			UInt16 u16num = (UInt16)Int16.Parse(string.Format("1", objArray1), NumberStyles.AllowHexSpecifier);
+			UInt16 u16num = (UInt16)Int16.Parse(string.Format("1", emptyArgs), NumberStyles.AllowHexSpecifier);
 			byte[] dataNum = BitConverter.GetBytes(u16num);
 
 			//このモジュールの場合は件数の取得はできないので、強制的に１件にします

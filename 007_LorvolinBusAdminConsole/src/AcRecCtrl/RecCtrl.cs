@@ -2369,7 +2369,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 return null;
             }
 
-            int num;
+            int splitPos;
             string cgiName = m_CgiNameTable[(int)kind];
 
             CGIText ret = new CGIText();
@@ -2377,9 +2377,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             // "/cgi-bin/ftpservercontrol.cgi?SERVER=ON" gives CGIName
             // "/cgi-bin/ftpservercontrol.cgi" and CGIParm "SERVER=ON". Only the part containing
             // {0} receives val.
-            num = cgiName.IndexOf("?");
+            splitPos = cgiName.IndexOf("?");
 
-            if (0 > num)
+            if (0 > splitPos)
             {
                 // Without a "?", the whole entry is formatted into CGIName and CGIParm keeps its
                 // default. The POST in OpenPort and ClosePort then sends that default as the body.
@@ -2387,9 +2387,9 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             }
             else
             {
-                ret.CGIName = cgiName.Substring(0, num);
-                num += 1;
-                ret.CGIParm = string.Format(cgiName.Substring(num, cgiName.Length - num), val);
+                ret.CGIName = cgiName.Substring(0, splitPos);
+                splitPos += 1;
+                ret.CGIParm = string.Format(cgiName.Substring(splitPos, cgiName.Length - splitPos), val);
             }
 
             return ret;
