@@ -52,45 +52,45 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             // text does not appear twice.
             e.Graphics.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
             Size textSize = TextRenderer.MeasureText(this.Text, this.Font);
-            int x = (int)0;
+            int x = 0;
             Point point = this.ClientRectangle.Location; //文字繪製座標位置
             // Vertical centring example: Height 20, font height 12 gives y = 10 - 6 = 4.
             switch (this.TextAlign)
             {
                 case ContentAlignment.MiddleLeft:
-                    point = new Point(this.Margin.Left, (int)(this.Height) / 2 - this.Font.Height / 2);
+                    point = new Point(this.Margin.Left, this.Height / 2 - this.Font.Height / 2);
                     break;
                 case ContentAlignment.MiddleCenter:
                     // Example: Width 100, text width 40 gives x = 30; a text wider than the label
                     // gives a negative x.
-                    x = (int)(this.Width - textSize.Width) / 2;
-                    point = new Point(x, (int)(this.Height) / 2 - this.Font.Height / 2);
+                    x = (this.Width - textSize.Width) / 2;
+                    point = new Point(x, this.Height / 2 - this.Font.Height / 2);
                     break;
                 case ContentAlignment.MiddleRight:
-                    x = (int)this.Width - textSize.Width - this.Margin.Right;
-                    point = new Point(x, (int)(this.Height) / 2 - this.Font.Height / 2);
+                    x = this.Width - textSize.Width - this.Margin.Right;
+                    point = new Point(x, this.Height / 2 - this.Font.Height / 2);
                     break;
                 case ContentAlignment.TopLeft:
                     point = new Point(this.Margin.Left, this.Margin.Top);
                     break;
                 case ContentAlignment.TopCenter:
-                    x = (int)(this.Width - textSize.Width) / 2 + this.Margin.Left;
+                    x = (this.Width - textSize.Width) / 2 + this.Margin.Left;
                     point = new Point(x, this.Margin.Top);
                     break;
                 case ContentAlignment.TopRight:
-                    x = (int)this.Width - textSize.Width - this.Margin.Right;
+                    x = this.Width - textSize.Width - this.Margin.Right;
                     point = new Point(x, this.Margin.Top);
                     break;
                 case ContentAlignment.BottomLeft:
-                    point = new Point(this.Margin.Left, (int)this.Height - this.Margin.Bottom - this.Font.Height);
+                    point = new Point(this.Margin.Left, this.Height - this.Margin.Bottom - this.Font.Height);
                     break;
                 case ContentAlignment.BottomCenter:
-                    x = (int)(this.Width - textSize.Width) / 2 + this.Margin.Left;
-                    point = new Point(x, (int)this.Height - this.Margin.Bottom - this.Font.Height);
+                    x = (this.Width - textSize.Width) / 2 + this.Margin.Left;
+                    point = new Point(x, this.Height - this.Margin.Bottom - this.Font.Height);
                     break;
                 case ContentAlignment.BottomRight:
-                    x = (int)this.Width - textSize.Width - this.Margin.Right;
-                    point = new Point(x, (int)this.Height - this.Margin.Bottom - this.Font.Height);
+                    x = this.Width - textSize.Width - this.Margin.Right;
+                    point = new Point(x, this.Height - this.Margin.Bottom - this.Font.Height);
                     break;
             }
             // The layout box keeps the full client size from the offset point, so text wraps at
