@@ -2211,19 +2211,19 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         //NIC情報_20131030
         private void btnNIC_Click(object sender, EventArgs e)
         {
-            string str1;
-            string str2;
+            string errorMessage;
+            string errorTitle;
             NetworkInterfaceInfo[] niInfo = null;
 
             // エラーメッセージ取得
-            str1 = CmnForm.GetWord((int)eErrMsg.msgErrNICnotFound);
-            str2 = CmnForm.GetWord((int)eErrMsg.lblTitleError);
+            errorMessage = CmnForm.GetWord((int)eErrMsg.msgErrNICnotFound);
+            errorTitle = CmnForm.GetWord((int)eErrMsg.lblTitleError);
             int rtn = Network.GetNetworkCardInfo(ref niInfo);
             // GetNetworkCardInfo returns 200 on success. Any other value shows the "adapter not
             // found" message and keeps the current selection.
             if (200 != rtn)
             {
-                MessageBox.Show(str1, str2);
+                MessageBox.Show(errorMessage, errorTitle);
                 return;
             }
             //ダイアログ表示
