@@ -292,7 +292,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // 16 and the newline at 22, the length is 22 - (2 + 16) = 4, so characters
                         // 16 to 19 are taken. If there is no newline (the last line), the value
                         // runs up to the next double quote instead.
-                        iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                        iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                         if (iLen < 0)
                         {
                             iLen = strSetData.IndexOf("\"", iStart) - iStart;
@@ -379,7 +379,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         if (iPreIndex >= 0)
                         {
                             iStart = iPreIndex + SET_FOG_TBL[i].Length + 2;
-                            iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                            iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                             // When there is no newline after the tag, the value runs up to the
                             // next double quote instead. If there is no quote either, the length
                             // stays negative, Substring throws, and the general catch handles it.
@@ -560,7 +560,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         if (iPreIndex >= 0)
                         {
                             iStart = iPreIndex + SET_FOG_TBL[i].Length + 2;
-                            iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                            iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                             if (iLen < 0)
                             {
                                 iLen = strSetData.IndexOf("\"", iStart) - iStart;
@@ -693,7 +693,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // before the next newline. If there is no newline (the last line), it
                         // ends at the next double quote.
                         iStart = iPreIndex + SET_FOCUSDISTANCE_TBL[i].Length + 2;
-                        iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                        iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                         if (iLen < 0)
                         {
                             iLen = strSetData.IndexOf("\"", iStart) - iStart;
@@ -848,7 +848,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // Two characters are skipped after the tag. When there is no newline,
                             // the value ends at the next double quote.
                             iStart = iPreIndex + SET_FOG_316L_TBL[i].Length + 2;
-                            iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                            iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                             if (iLen < 0)
                             {
                                 iLen = strSetData.IndexOf("\"", iStart) - iStart;
@@ -1019,7 +1019,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // The other HLC tags skip two characters after the tag. When there is
                             // no newline, the value ends at the next double quote.
                             iStart = iPreIndex + SET_HLC_TBL[i].Length + 2;
-                            iLen = (int)(strSetData.IndexOf("\n", iStart) - (2 + iStart));
+                            iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                             if (iLen < 0)
                             {
                                 iLen = strSetData.IndexOf("\"", iStart) - iStart;
