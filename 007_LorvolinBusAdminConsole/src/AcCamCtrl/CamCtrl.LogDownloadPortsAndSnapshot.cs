@@ -283,7 +283,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
                 }
                 // Reached only if every log entry finished without throwing.
-                errorCode = MakeDllRetCode(0x1388, 0x1388);
+                errorCode = MakeDllRetCode(DLL_OK, DLL_OK);
             }
             catch (Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException exception)
             {
@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         public override int OpenPort(UriSchemes typ, Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http, string uid, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
             bool flag = true;
-            int retCode = MakeDllRetCode(0x1388, 0x1388);
+            int retCode = MakeDllRetCode(DLL_OK, DLL_OK);
             int errorClass = -1;
             string responseText = null;
             CGIText cgiText = null;
@@ -384,7 +384,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         public override int ClosePort(UriSchemes typ, Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http, string uid, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
             bool flag = true;
-            int retCode = MakeDllRetCode(0x1388, 0x1388);
+            int retCode = MakeDllRetCode(DLL_OK, DLL_OK);
             int errorClass = -1;
             string responseText = null;
             CGIText cgiText = null;
@@ -509,7 +509,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     camera.CGISendResponseCodeBack = camera.CGISendResponseCode;
                 }
                 camera.BitmapData = imageBitmap;
-                retCode = MakeDllRetCode(0x1388, 0x1388);
+                retCode = MakeDllRetCode(DLL_OK, DLL_OK);
             }
             catch (ArgumentNullException exception3)
             {
@@ -566,7 +566,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     src.Dispose();
                     // The encryption state of the last successful fetch is kept for later use.
                     m_nEncryptState = http.EncryptState;
-                    retCode = MakeDllRetCode(0x1388, 0x1388);
+                    retCode = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
                 else
                 {
