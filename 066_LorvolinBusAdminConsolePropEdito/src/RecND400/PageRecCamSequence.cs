@@ -451,17 +451,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				int				selVal		= 0;
 
 				// 画面取得
-				MainApp.PropRec.GetValue( 206, m_Page * (int)m_1seqSetting.Length + i, ref selVal );
+				MainApp.PropRec.GetValue( 206, m_Page * m_1seqSetting.Length + i, ref selVal );
 				m_1seqSetting[i].ComboScreen.SetInternalVal( selVal );
 
 				// プリセット取得
 				string				strPreset	= null;
-				MainApp.PropRec.GetValue( 208, m_Page * (int)m_1seqSetting.Length + i, ref strPreset );
+				MainApp.PropRec.GetValue( 208, m_Page * m_1seqSetting.Length + i, ref strPreset );
 				m_1seqSetting[i].TxtPreset.Text = strPreset.ToString();
 
 				// 間隔取得
 				int				intervalVal	= 0;
-				MainApp.PropRec.GetValue( 209, m_Page * (int)m_1seqSetting.Length + i, ref intervalVal );
+				MainApp.PropRec.GetValue( 209, m_Page * m_1seqSetting.Length + i, ref intervalVal );
 				m_1seqSetting[i].ComboInterval.SetInternalVal( intervalVal );
 			}
 		}
@@ -558,28 +558,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			for ( int i = 0; i < m_1seqSetting.Length; i++ )
 			{
 				// 画面
-				MainApp.PropRec.GetValue( 206, m_Page * (int)m_1seqSetting.Length + i, ref selVal );
+				MainApp.PropRec.GetValue( 206, m_Page * m_1seqSetting.Length + i, ref selVal );
 				// A value is written back, and IsChanged is set, only when the control differs
 				// from the stored value. This way, unchanged pages leave the changed flag alone.
 				if( m_1seqSetting[i].ComboScreen.GetInternalVal() != selVal )
 				{
-					MainApp.PropRec.SetValue( 206, m_Page * (int)m_1seqSetting.Length + i, m_1seqSetting[i].ComboScreen.GetInternalVal() );
+					MainApp.PropRec.SetValue( 206, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].ComboScreen.GetInternalVal() );
 					MainApp.PropRec.IsChanged = true;
 				}
 				// プリセット
-				MainApp.PropRec.GetValue( 208, m_Page * (int)m_1seqSetting.Length + i, ref strPreset );
+				MainApp.PropRec.GetValue( 208, m_Page * m_1seqSetting.Length + i, ref strPreset );
 				// The preset is compared as text, so any difference in the string, case included,
 				// counts as a change.
 				if( m_1seqSetting[i].TxtPreset.Text != strPreset )
 				{
-					MainApp.PropRec.SetValue( 208, m_Page * (int)m_1seqSetting.Length + i, m_1seqSetting[i].TxtPreset.Text );
+					MainApp.PropRec.SetValue( 208, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].TxtPreset.Text );
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 間隔
-				MainApp.PropRec.GetValue( 209, m_Page * (int)m_1seqSetting.Length + i, ref selVal );
+				MainApp.PropRec.GetValue( 209, m_Page * m_1seqSetting.Length + i, ref selVal );
 				if( m_1seqSetting[i].ComboInterval.GetInternalVal() != selVal )
 				{
-					MainApp.PropRec.SetValue( 209, m_Page * (int)m_1seqSetting.Length + i, m_1seqSetting[i].ComboInterval.GetInternalVal() );
+					MainApp.PropRec.SetValue( 209, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].ComboInterval.GetInternalVal() );
 					MainApp.PropRec.IsChanged = true;
 				}
 			}
