@@ -23,9 +23,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 string str2;
                 string str3;
                 Lorvolin.Bus.AdminConsole.AcRecCamCtrl.LogInfoHttp.CGIResults results;
-                StGetInfo info2 = getInfo;
                 string logFolder = null;
-                logFolder = System.IO.Path.Combine(strSaveRootPath, CreateSaveLogFolderName(info2.name, iPAddr, info2.ver));
+                logFolder = System.IO.Path.Combine(strSaveRootPath, CreateSaveLogFolderName(getInfo.name, iPAddr, getInfo.ver));
                 logFolder = System.IO.Path.Combine(logFolder, "Logs");
                 if (!System.IO.Directory.Exists(logFolder))
                 {
@@ -458,8 +457,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             bool flag = true;
             int retCode = -1;
-            Exception exception = null;
-            ArgumentNullException exception2 = null;
             System.Drawing.Bitmap imageBitmap = null;
             string pathName = string.Empty;
             if (!string.IsNullOrEmpty(rootSavePath))
@@ -511,15 +508,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 camera.BitmapData = imageBitmap;
                 retCode = MakeDllRetCode(DLL_OK, DLL_OK);
             }
-            catch (ArgumentNullException exception3)
+            catch (ArgumentNullException exception)
             {
-                exception2 = exception3;
-                Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception2.ToString());
+                Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 retCode = MakeDllRetCode(0x1b80, 0x138a);
             }
-            catch (Exception exception4)
+            catch (Exception exception)
             {
-                exception = exception4;
                 Lorvolin.Bus.AdminConsole.AcCommon.SharedInstance.AppLog.Write(exception.ToString());
                 retCode = MakeDllRetCode(0x1b80, 0x138a);
             }
