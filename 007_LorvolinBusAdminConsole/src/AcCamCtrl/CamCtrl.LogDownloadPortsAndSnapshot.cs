@@ -15,8 +15,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 http.HostAddressHttps = Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
             }
-            Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolFtpExt ext = null;
-            CamNetworkInfo info = null;
+            Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolFtpExt ftpClient = null;
+            CamNetworkInfo networkInfo = null;
             try
             {
                 string str;
@@ -115,22 +115,22 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         else
                         {
                             // The non-range form sends CGIText as is, with no index put in.
-                            Lorvolin.Bus.AdminConsole.AcProtocol.WebResult result2 = http.HttpGet(httpLog.CGIText, httpLog.CGIResponseType, bHttps);
-                            if (!http.IsSuccess(result2.StatusCode))
+                            Lorvolin.Bus.AdminConsole.AcProtocol.WebResult singleResult = http.HttpGet(httpLog.CGIText, httpLog.CGIResponseType, bHttps);
+                            if (!http.IsSuccess(singleResult.StatusCode))
                             {
-                                throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, result2.StatusCode));
+                                throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, singleResult.StatusCode));
                             }
-                            if (!string.IsNullOrEmpty(result2.ResponseString))
+                            if (!string.IsNullOrEmpty(singleResult.ResponseString))
                             {
-                                errorCode = ctrl.Save(result2.ResponseString, System.IO.Path.Combine(path, httpLog.SaveFileName));
+                                errorCode = ctrl.Save(singleResult.ResponseString, System.IO.Path.Combine(path, httpLog.SaveFileName));
                                 if (!Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.IsSuccess(errorCode))
                                 {
                                     throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
                                 }
                             }
-                            else if (null != result2.ResponseByteArray)
+                            else if (null != singleResult.ResponseByteArray)
                             {
-                                errorCode = ctrl.Save(result2.ResponseByteArray, System.IO.Path.Combine(path, httpLog.SaveFileName));
+                                errorCode = ctrl.Save(singleResult.ResponseByteArray, System.IO.Path.Combine(path, httpLog.SaveFileName));
                                 if (!Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.IsSuccess(errorCode))
                                 {
                                     throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode((int)httpLog.ErrorClass, Lorvolin.Bus.AdminConsole.AcFileIO.FileCtrl.GetDllErrDetail(errorCode)));
@@ -206,15 +206,15 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // CreateDirectory does nothing if the folder already exists, so no
                         // existence check is needed here.
                         System.IO.Directory.CreateDirectory(path);
-                        info = new CamNetworkInfo();
+                        networkInfo = new CamNetworkInfo();
                         // Network info is read first to learn whether FTP is already reachable, so
                         // the port is opened only when needed.
-                        errorCode = info.DownloadNetworkInfo(http, bHttps);
+                        errorCode = networkInfo.DownloadNetworkInfo(http, bHttps);
                         if (!IsSuccess(errorCode))
                         {
                             throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode(0x1b87, errorCode));
                         }
-                        if (!info.CanAccessFtp)
+                        if (!networkInfo.CanAccessFtp)
                         {
                             errorCode = OpenPort(UriSchemes.Ftp, http, string.Empty, bHttps);
                             if (!IsSuccess(errorCode))
@@ -226,9 +226,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // already open is left as it was.
                             m_IsExecOpenFtpPort = true;
                         }
-                        ext = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolFtpExt(iPAddr, strUserName, strPassword);
-                        errorCode = ext.Connect();
-                        if (!ext.IsSuccess(errorCode))
+                        ftpClient = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolFtpExt(iPAddr, strUserName, strPassword);
+                        errorCode = ftpClient.Connect();
+                        if (!ftpClient.IsSuccess(errorCode))
                         {
                             throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(MakeDllRetCode(0x1391, errorCode));
                         }
@@ -238,8 +238,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // An empty or "." drive name means stay in the login directory.
                         if (!(string.IsNullOrEmpty(ftp.DriveName) || ("." == ftp.DriveName)))
                         {
-                            errorCode = ext.ChangeDirectory(ftp.DriveName);
-                            if (!ext.IsSuccess(errorCode))
+                            errorCode = ftpClient.ChangeDirectory(ftp.DriveName);
+                            if (!ftpClient.IsSuccess(errorCode))
                             {
                                 if (0x226 != errorCode)
                                 {
@@ -247,13 +247,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 }
                                 // The drive is not there, so this log entry is skipped quietly
                                 // after the session is closed.
-                                ext.Disconnect();
+                                ftpClient.Disconnect();
                                 continue;
                             }
                         }
                         if (LogInfoFtp.UnitTypes.Folder == ftp.UnitType)
                         {
-                            errorCode = DownloadFtpFolder(ext, ftp.FolderName, System.IO.Path.Combine(path, ftp.SaveFolderName), expectedCodesOfFileNotFound);
+                            errorCode = DownloadFtpFolder(ftpClient, ftp.FolderName, System.IO.Path.Combine(path, ftp.SaveFolderName), expectedCodesOfFileNotFound);
                             // The folder result is a combined return code, so its detail part is
                             // compared with 0x226.
                             if (!(IsSuccess(errorCode) || (0x226 == GetDllErrDetail(errorCode))))
@@ -272,13 +272,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // The remote path always uses "/" as the separator, whatever the local
                             // path style.
                             string remoteFileName = string.Format("{0}/{1}", ftp.FolderName, ftp.FileName);
-                            errorCode = ext.DownloadFile(remoteFileName, System.IO.Path.Combine(savePath, ftp.FileName));
-                            if (!ext.IsSuccess(errorCode) && (0x226 != GetDllErrDetail(errorCode)))
+                            errorCode = ftpClient.DownloadFile(remoteFileName, System.IO.Path.Combine(savePath, ftp.FileName));
+                            if (!ftpClient.IsSuccess(errorCode) && (0x226 != GetDllErrDetail(errorCode)))
                             {
                                 throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(errorCode);
                             }
                         }
-                        ext.Disconnect();
+                        ftpClient.Disconnect();
                     }
                 }
                 // Reached only if every log entry finished without throwing.
@@ -305,13 +305,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 // The FTP session may still be open if an exception came between Connect and
                 // Disconnect.
-                if ((null != ext) && flag == ext.IsConnected)
+                if ((null != ftpClient) && flag == ftpClient.IsConnected)
                 {
-                    ext.Disconnect();
+                    ftpClient.Disconnect();
                 }
                 // A failed close replaces the earlier result code, so a close error is reported
                 // even when the download worked.
-                if ((null != info) && ((flag == m_IsExecOpenFtpPort) && (flag == IsOpenedPort(UriSchemes.Ftp))))
+                if ((null != networkInfo) && ((flag == m_IsExecOpenFtpPort) && (flag == IsOpenedPort(UriSchemes.Ftp))))
                 {
                     int closeResult = ClosePort(UriSchemes.Ftp, http, string.Empty, bHttps);
                     if (!IsSuccess(closeResult))
