@@ -107,9 +107,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			btnCancel.Text    = MainApp.WordCtrl.GetWord( (int)WordIds.Cancel );
 
 			// 音声 On / Off
-			radioAudioOn.Text = MainApp.PropRec.GetString( 57, 1 );
+			radioAudioOn.Text = MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.EmeCamRecAudio, 1 );
 			// Property 57 labels: key 1 is On, key 0 is Off.
-			radioAudioOff.Text = MainApp.PropRec.GetString( 57, 0 );
+			radioAudioOff.Text = MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.EmeCamRecAudio, 0 );
 		}
 
 		//-----------------------------------------------------------------------------------
@@ -122,8 +122,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			//配列番号+1、SDカードレコーダモデル、カメラ圧縮方式
 			this.Text = string.Format( "No.{0}  {1}  {2}",
 									( m_selectNo + 1 ),
-									MainApp.PropRec.GetString( 192, Model ),
-									MainApp.PropRec.GetString( 193, Compress ) );
+									MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.CamNetModel, Model ),
+									MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.CamNetCompress, Compress ) );
 
 			// Reused for both lists; the second GetOption overwrites the rate options.
 			int[] nOpts = null;
@@ -175,9 +175,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// SDメモリーバックアップのプロパティを設定
 			if ( false == comboSdRec.SetInternalVal( m_sdBackup ) ) {
 				if ( CamCompressUnknownModel == 6 ) {
-					comboSdRec.Add( m_sdBackup, MainApp.PropRec.GetString( 439, m_sdBackup ) );
+					comboSdRec.Add( m_sdBackup, MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.EmeCamRecSdH264, m_sdBackup ) );
 				} else {
-					comboSdRec.Add( m_sdBackup, MainApp.PropRec.GetString( 58, m_sdBackup ) );
+					comboSdRec.Add( m_sdBackup, MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.EmeCamRecSd, m_sdBackup ) );
 				}
 				comboSdRec.SetInternalVal( m_sdBackup );
 			}
@@ -272,7 +272,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 
 			// 録画レートのチェック
-			nErrCode = MainApp.PropRec.CheckValue( 56, m_compress, rec.RecRate );
+			nErrCode = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.EmeCamRecRate, m_compress, rec.RecRate );
 			// The rate is checked against compression alone, while the audio and SD checks take
 			// the whole record and the slot. A later failure leaves m_recRate already updated.
 			if( nErrCode != 0 )
@@ -284,7 +284,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			m_recRate = rec.RecRate;
 
 			// 音声のチェック
-			nErrCode = MainApp.PropRec.CheckValue( 57, m_selectNo, rec );
+			nErrCode = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.EmeCamRecAudio, m_selectNo, rec );
 			if( nErrCode != 0 )
 			{
 				CommonControl.Error( this, radioAudioOn, nErrCode );
@@ -298,12 +298,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				//圧縮方式が「H.264」単独またはH.264デュアルストリーム時は「Mbps」で表示
 				if ( ( Compress == 6 ) || ( Compress == 7 ) ) {
 					// The property ID must match the field filled earlier, SDMemRateH264 for 439.
-					nErrCode = MainApp.PropRec.CheckValue( 439, m_selectNo, rec );
+					nErrCode = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.EmeCamRecSdH264, m_selectNo, rec );
 				} else {
-					nErrCode = MainApp.PropRec.CheckValue( 58, m_selectNo, rec );
+					nErrCode = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.EmeCamRecSd, m_selectNo, rec );
 				}
 			} else {
-				nErrCode = MainApp.PropRec.CheckValue( 58, m_selectNo, rec );
+				nErrCode = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.EmeCamRecSd, m_selectNo, rec );
 			}
 
 			if( nErrCode != 0 )

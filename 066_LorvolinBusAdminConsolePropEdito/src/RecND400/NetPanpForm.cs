@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Windows.Forms.VisualStyles;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -88,7 +89,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
            int nCheck = 0;
 
             //------ 送信先メールアドレス ------
-            nCheck = MainApp.PropRec.CheckValue(309, txtToAdr.Text);
+            nCheck = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetPanpAddress, txtToAdr.Text);
             // Any nonzero result is passed to the error display and the dialog stays open with the
             // address unchanged.
             if (nCheck != 0)

@@ -3,6 +3,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+    using Lorvolin.Bus.AdminConsole.AcDocument;
 
     /// <summary>
     /// 設定ツール REC  ND400 基本日時設定クラス
@@ -158,10 +159,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.btnDel.Text = MainApp.WordCtrl.GetWord((int)WordIds.Del);
 
             // 文字列取得
-            radioTimeFormat12H.Text = MainApp.PropRec.GetString(22, 12);
-            radioTimeFormat24H.Text = MainApp.PropRec.GetString(22, 24);
-            radioSummerTimeOut.Text = MainApp.PropRec.GetString(26, 0);
-            radioSummerTimeAuto.Text = MainApp.PropRec.GetString(26, 2);
+            radioTimeFormat12H.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SysDateTimeFormat, 12);
+            radioTimeFormat24H.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SysDateTimeFormat, 24);
+            radioSummerTimeOut.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SysDateSummerTimeSw, 0);
+            radioSummerTimeAuto.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SysDateSummerTimeSw, 2);
 
             // タグ設定
             radioTimeFormat12H.Tag = 12;
@@ -251,7 +252,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //------------------------------
             // 時刻表示形式
             int timeFormat = 0;
-            MainApp.PropRec.GetValue(22, ref timeFormat);   // Prop.h REC_TBL_RECBAS__TIME_DSP
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateTimeFormat, ref timeFormat);   // Prop.h REC_TBL_RECBAS__TIME_DSP
             // Any stored value other than 12 or 24 leaves the designer default, with 12h checked.
             if (12 == timeFormat)
             {
@@ -266,7 +267,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // サマータイム切替
             int sumTime = 0;
-            MainApp.PropRec.GetValue(26, ref sumTime);  // Prop.h REC_TBL_RECBAS__SUMMERTIME
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateSummerTimeSw, ref sumTime);  // Prop.h REC_TBL_RECBAS__SUMMERTIME
             // Any stored value other than 0 or 2 leaves the designer default, with Out checked.
             if (0 == sumTime)
             {
@@ -281,26 +282,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 日付表示形式
             int val = 0;
-            MainApp.PropRec.GetValue(20, ref val);  // Prop.h REC_TBL_RECBAS__DATE_FORM
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateDateFormat, ref val);  // Prop.h REC_TBL_RECBAS__DATE_FORM
             comboDateFormat.SetInternalVal(val);
 
             // タイムゾーン
             val = 0;
-            MainApp.PropRec.GetValue(23, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ZONE
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateTimeZone, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ZONE
             comboTimeZone.SetInternalVal(val);
 
             // 自動時刻合わせ
             val = 0;
-            MainApp.PropRec.GetValue(24, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_AVRL
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateTimeAdjMode, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_AVRL
             comboAutoAdjustTime.SetInternalVal(val);
 
             // 動作時刻
             val = 0;
-            MainApp.PropRec.GetValue(25, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_TIMING
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateMasterHour, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_TIMING
             comboAdjustHour.SetInternalVal(val);
 
             // サマータイム切替設定数の取得
-            MainApp.PropRec.GetArrayLength(41, ref m_cntSummerTime);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.SysDateSummerTimeTblDisp, ref m_cntSummerTime);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
 
             // サマータイム切替設定リスト書き込み
             WriteSummerTimeList();
@@ -478,7 +479,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // IsChanged is set once for each erased slot, so deleting any entry marks the
                 // properties as changed.
-                MainApp.PropRec.Erase(41, (int)idx);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
+                MainApp.PropRec.Erase((int)RecProperties.PropRecKind.SysDateSummerTimeTblDisp, (int)idx);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -504,7 +505,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //------------------------------
             // 日付表示形式
             int dateForm = comboDateFormat.GetInternalVal();
-            result = MainApp.PropRec.CheckValue(20, dateForm);  // Prop.h REC_TBL_RECBAS__DATE_FORM
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateDateFormat, dateForm);  // Prop.h REC_TBL_RECBAS__DATE_FORM
             if (result != 0)
             {
                 CommonControl.Error(this, comboDateFormat, result);
@@ -523,7 +524,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 timeFormat = (int)radioTimeFormat24H.Tag;
             }
-            result = MainApp.PropRec.CheckValue(22, timeFormat);    // Prop.h REC_TBL_RECBAS__TIME_DSP
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateTimeFormat, timeFormat);    // Prop.h REC_TBL_RECBAS__TIME_DSP
             if (result != 0)
             {
                 // Errors for the time format always point at the 24h button, whichever button is
@@ -534,7 +535,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // タイムゾーン
             int timeZone = comboTimeZone.GetInternalVal();
-            result = MainApp.PropRec.CheckValue(23, timeZone);  // Prop.h REC_TBL_RECBAS__TIME_ZONE
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateTimeZone, timeZone);  // Prop.h REC_TBL_RECBAS__TIME_ZONE
             if (result != 0)
             {
                 CommonControl.Error(this, comboTimeZone, result);
@@ -543,7 +544,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 自動時刻合わせ
             int adjustTime = comboAutoAdjustTime.GetInternalVal();
-            result = MainApp.PropRec.CheckValue(24, adjustTime);    // Prop.h REC_TBL_RECBAS__TIME_ADJUST_AVRL
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateTimeAdjMode, adjustTime);    // Prop.h REC_TBL_RECBAS__TIME_ADJUST_AVRL
             if (result != 0)
             {
                 CommonControl.Error(this, comboAutoAdjustTime, result);
@@ -552,7 +553,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 動作時刻
             int adjustHour = comboAdjustHour.GetInternalVal();
-            result = MainApp.PropRec.CheckValue(25, adjustHour);    // Prop.h REC_TBL_RECBAS__TIME_ADJUST_TIMING
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateMasterHour, adjustHour);    // Prop.h REC_TBL_RECBAS__TIME_ADJUST_TIMING
             if (result != 0)
             {
                 CommonControl.Error(this, comboAdjustHour, result);
@@ -570,7 +571,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 summerTime = (int)radioSummerTimeAuto.Tag;
             }
-            result = MainApp.PropRec.CheckValue(26, summerTime);    // Prop.h REC_TBL_RECBAS__SUMMERTIME
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateSummerTimeSw, summerTime);    // Prop.h REC_TBL_RECBAS__SUMMERTIME
             if (result != 0)
             {
                 CommonControl.Error(this, radioSummerTimeOut, result);
@@ -584,55 +585,55 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int val = 0;
             // Values are written only when they differ from the stored ones, so IsChanged is set
             // only for real changes.
-            MainApp.PropRec.GetValue(20, ref val);  // Prop.h REC_TBL_RECBAS__DATE_FORM
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateDateFormat, ref val);  // Prop.h REC_TBL_RECBAS__DATE_FORM
             if (dateForm != val)
             {
-                MainApp.PropRec.SetValue(20, dateForm);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateDateFormat, dateForm);
                 MainApp.PropRec.IsChanged = true;
             }
 
             // 時刻表示形式
             val = 0;
-            MainApp.PropRec.GetValue(22, ref val);  // Prop.h REC_TBL_RECBAS__TIME_DSP
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateTimeFormat, ref val);  // Prop.h REC_TBL_RECBAS__TIME_DSP
             if (timeFormat != val)
             {
-                MainApp.PropRec.SetValue(22, timeFormat);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateTimeFormat, timeFormat);
                 MainApp.PropRec.IsChanged = true;
             }
 
             // タイムゾーン
             val = 0;
-            MainApp.PropRec.GetValue(23, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ZONE
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateTimeZone, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ZONE
             if (timeZone != val)
             {
-                MainApp.PropRec.SetValue(23, timeZone);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateTimeZone, timeZone);
                 MainApp.PropRec.IsChanged = true;
             }
 
             // 自動時刻合わせ
             val = 0;
-            MainApp.PropRec.GetValue(24, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_AVRL
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateTimeAdjMode, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_AVRL
             if (adjustTime != val)
             {
-                MainApp.PropRec.SetValue(24, adjustTime);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateTimeAdjMode, adjustTime);
                 MainApp.PropRec.IsChanged = true;
             }
 
             // 動作時刻
             val = 0;
-            MainApp.PropRec.GetValue(25, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_TIMING
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateMasterHour, ref val);  // Prop.h REC_TBL_RECBAS__TIME_ADJUST_TIMING
             if (adjustHour != val)
             {
-                MainApp.PropRec.SetValue(25, adjustHour);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateMasterHour, adjustHour);
                 MainApp.PropRec.IsChanged = true;
             }
 
             // サマータイム切替
             val = 0;
-            MainApp.PropRec.GetValue(26, ref val);  // Prop.h REC_TBL_RECBAS__SUMMERTIME
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateSummerTimeSw, ref val);  // Prop.h REC_TBL_RECBAS__SUMMERTIME
             if (summerTime != val)
             {
-                MainApp.PropRec.SetValue(26, summerTime);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateSummerTimeSw, summerTime);
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -657,7 +658,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 bool isEmpty = true;
                 // isEmpty starts as true, so a slot counts as empty unless IsEmpty reports
                 // otherwise.
-                MainApp.PropRec.IsEmpty(41, i, ref isEmpty);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
+                MainApp.PropRec.IsEmpty((int)RecProperties.PropRecKind.SysDateSummerTimeTblDisp, i, ref isEmpty);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
 
                 if (!isEmpty)
                 {
@@ -725,11 +726,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // Each part of the start time is its own indexed property, 27 to 31, all at the same
             // slot index.
-            MainApp.PropRec.GetValue(27, index, ref year);
-            MainApp.PropRec.GetValue(28, index, ref month);
-            MainApp.PropRec.GetValue(29, index, ref day);
-            MainApp.PropRec.GetValue(30, index, ref hour);
-            MainApp.PropRec.GetValue(31, index, ref minute);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateInYear, index, ref year);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateInMonth, index, ref month);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateInDay, index, ref day);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateInHour, index, ref hour);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateInMinute, index, ref minute);
         }
 
         /// <summary>
@@ -744,11 +745,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         protected void GetOutTime(int index, ref int year, ref int month, ref int day, ref int hour, ref int minute)
         {
             // The end time uses properties 32 to 36, in the same order as the start time.
-            MainApp.PropRec.GetValue(32, index, ref year);
-            MainApp.PropRec.GetValue(33, index, ref month);
-            MainApp.PropRec.GetValue(34, index, ref day);
-            MainApp.PropRec.GetValue(35, index, ref hour);
-            MainApp.PropRec.GetValue(36, index, ref minute);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateOutYear, index, ref year);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateOutMonth, index, ref month);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateOutDay, index, ref day);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateOutHour, index, ref hour);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateOutMinute, index, ref minute);
         }
 
         /// <summary>
@@ -775,27 +776,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             GetInTime(index, ref curYear, ref curMonth, ref curDay, ref curHour, ref curMinute);
             if (year != curYear)
             {
-                MainApp.PropRec.SetValue(27, index, year);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateInYear, index, year);
                 MainApp.PropRec.IsChanged = true;
             }
             if (month != curMonth)
             {
-                MainApp.PropRec.SetValue(28, index, month);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateInMonth, index, month);
                 MainApp.PropRec.IsChanged = true;
             }
             if (day != curDay)
             {
-                MainApp.PropRec.SetValue(29, index, day);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateInDay, index, day);
                 MainApp.PropRec.IsChanged = true;
             }
             if (hour != curHour)
             {
-                MainApp.PropRec.SetValue(30, index, hour);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateInHour, index, hour);
                 MainApp.PropRec.IsChanged = true;
             }
             if (minute != curMinute)
             {
-                MainApp.PropRec.SetValue(31, index, minute);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateInMinute, index, minute);
                 MainApp.PropRec.IsChanged = true;
             }
         }
@@ -823,27 +824,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             GetOutTime(index, ref curYear, ref curMonth, ref curDay, ref curHour, ref curMinute);
             if (year != curYear)
             {
-                MainApp.PropRec.SetValue(32, index, year);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateOutYear, index, year);
                 MainApp.PropRec.IsChanged = true;
             }
             if (month != curMonth)
             {
-                MainApp.PropRec.SetValue(33, index, month);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateOutMonth, index, month);
                 MainApp.PropRec.IsChanged = true;
             }
             if (day != curDay)
             {
-                MainApp.PropRec.SetValue(34, index, day);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateOutDay, index, day);
                 MainApp.PropRec.IsChanged = true;
             }
             if (hour != curHour)
             {
-                MainApp.PropRec.SetValue(35, index, hour);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateOutHour, index, hour);
                 MainApp.PropRec.IsChanged = true;
             }
             if (minute != curMinute)
             {
-                MainApp.PropRec.SetValue(36, index, minute);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateOutMinute, index, minute);
                 MainApp.PropRec.IsChanged = true;
             }
         }
@@ -896,12 +897,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // adjust-hour combo is rebuilt from property 25 right after and is meant to follow the
             // current 12/24-hour choice.
             int curFormat = 0;
-            MainApp.PropRec.GetValue(22, ref curFormat);    // Prop.h REC_TBL_RECBAS__TIME_DSP
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysDateTimeFormat, ref curFormat);    // Prop.h REC_TBL_RECBAS__TIME_DSP
             if (timeFormat != curFormat)
             {
                 MainApp.PropRec.IsChanged = true;
             }
-            MainApp.PropRec.SetValue(22, timeFormat);   // Prop.h REC_TBL_RECBAS__TIME_DSP
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysDateTimeFormat, timeFormat);   // Prop.h REC_TBL_RECBAS__TIME_DSP
 
             // Nothing to rebuild while the adjust-hour combo is still empty; Load fills the combos
             // before it sets the radio buttons, so this handler finds items there.

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -276,12 +277,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
 
                 value = 0;
-                MainApp.PropRec.GetValue(191, j, ref value);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetModelCompress, j, ref value);
                 // A negative ModelComp means no model choice; the model and camera interface are
                 // then left as stored.
                 if (0 <= camRegistForm.RegistCamInfos[j].ModelComp && value.CompareTo(camRegistForm.RegistCamInfos[j].ModelComp) != 0)
                 {
-                    MainApp.PropRec.SetValue(191, j, camRegistForm.RegistCamInfos[j].ModelComp);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.CamNetModelCompress, j, camRegistForm.RegistCamInfos[j].ModelComp);
                     // The camera interface is derived from ModelComp and saved with it, so the two
                     // stay in step.
                     int nTmp = MainApp.PropRec.ConvertCamIfNo(camRegistForm.RegistCamInfos[j].ModelComp);

@@ -4,6 +4,7 @@ using Lorvolin.Bus.AdminConsole;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using System.Text;
 using System.Drawing;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -190,13 +191,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
 				//カメラの情報２
 				//型式の設定
-				MainApp.PropRec.GetValue(191, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetModelCompress, intRow, ref nCamIndex);
 				// The model is written only when ModelComp is 0 or more and differs from the
 				// stored value; a negative ModelComp leaves the stored model, and its interface
 				// type, untouched.
 				if (-1 < prgCamRegistForm.RegistCamInfos[intRow].ModelComp && nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].ModelComp) != 0)
 				{
-					MainApp.PropRec.SetValue(191, intRow, prgCamRegistForm.RegistCamInfos[intRow].ModelComp);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.CamNetModelCompress, intRow, prgCamRegistForm.RegistCamInfos[intRow].ModelComp);
 					//対象IFタイプも設定する必要がある
 					nCamIfNo = MainApp.PropRec.ConvertCamIfNo(prgCamRegistForm.RegistCamInfos[intRow].ModelComp);
 					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_IF_TYPE, intRow, nCamIfNo);
@@ -329,7 +330,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void PageRecCamRegist_Load(object sender, System.EventArgs e)
         {
 			//登録カメラ数
-			MainApp.PropRec.GetArrayLength(201, ref m_nMaxNWCamCnt);
+			MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.CamNetworkTbl, ref m_nMaxNWCamCnt);
 
             this.WritNWCamList();
         }
@@ -372,7 +373,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// slot 4 shows as 5.
 			for (int i = 0; i < m_nMaxNWCamCnt; i++)
 			{
-				MainApp.PropRec.IsEmpty(201, i, ref bIsEmpty);
+				MainApp.PropRec.IsEmpty((int)RecProperties.PropRecKind.CamNetworkTbl, i, ref bIsEmpty);
 				if (bIsEmpty != false)
 				{
 					continue;
@@ -396,7 +397,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				// 設定値から文字列へ変換
 				nIndex = 0;
 				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.VENDOR, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString(437, nIndex));
+				li.SubItems.Add(MainApp.PropRec.GetString((int)RecProperties.PropRecKind.CamNetMakerV32, nIndex));
 
 				//モデル名
 				// 設定値から文字列へ変換

@@ -88,8 +88,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			labelFourInterval.Text			= MainApp.WordCtrl.GetWord( (int)WordIds.FourInterval ); // Dwell time
 			labelFourStepNo.Text			= MainApp.WordCtrl.GetWord( (int)WordIds.FourStepNo ); // 11 (CAMERA 41)
 			// シーケンス方式ラジオボタン
-			radioSpotLiveSequence.Text		= MainApp.PropRec.GetString( 205, 0 );// 1画
-			radio4ScreensLiveSequence.Text	= MainApp.PropRec.GetString( 205, 1 );// 4画
+			radioSpotLiveSequence.Text		= MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.CamSequenceMode, 0 );// 1画
+			radio4ScreensLiveSequence.Text	= MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.CamSequenceMode, 1 );// 4画
 
             // 各ページへ移動するためのリンクラベルを配列に登録
 			m_pageLinks1seq = new LinkLabel[] { linkLabelPage1,	// ページ１
@@ -248,7 +248,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			int iNumOfGroup		= 0;
 			// A nonzero return aborts the load with an exception. Otherwise iNumOfGroup holds the
 			// group count used for paging.
-			iMaxNumOfEntry		= MainApp.PropRec.GetArrayLength( 210, ref iNumOfGroup );
+			iMaxNumOfEntry		= MainApp.PropRec.GetArrayLength( (int)RecProperties.PropRecKind.CamStep1seqTbl, ref iNumOfGroup );
 			if ( iMaxNumOfEntry != 0 )
 				throw new PropEditorException( 4 );
 
@@ -305,7 +305,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// プロパティ最大値：プリセット文字列
 			TextProperty		txtPty4 = new TextProperty();
 			// A nonzero status here also aborts the load before the four-screen grid is built.
-			if ( MainApp.PropRec.GetTextProperty( 208, ref txtPty4 ) != 0 )
+			if ( MainApp.PropRec.GetTextProperty( (int)RecProperties.PropRecKind.CamStepPresetDis1seq, ref txtPty4 ) != 0 )
 				throw new PropEditorException( 4 );
 			
 			// 列毎にパネルを作成
@@ -352,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// ----------------------
 			int value			= 0;
 			int modeNo			= 0;
-			MainApp.PropRec.GetValue( 205, ref value );
+			MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamSequenceMode, ref value );
 			modeNo				= value;
 			// Only 0 selects single-screen mode. Any other stored value checks the four-screen
 			// button.
@@ -451,17 +451,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				int				selVal		= 0;
 
 				// 画面取得
-				MainApp.PropRec.GetValue( 206, m_Page * m_1seqSetting.Length + i, ref selVal );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepScreen1seq, m_Page * m_1seqSetting.Length + i, ref selVal );
 				m_1seqSetting[i].ComboScreen.SetInternalVal( selVal );
 
 				// プリセット取得
 				string				strPreset	= null;
-				MainApp.PropRec.GetValue( 208, m_Page * m_1seqSetting.Length + i, ref strPreset );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepPresetDis1seq, m_Page * m_1seqSetting.Length + i, ref strPreset );
 				m_1seqSetting[i].TxtPreset.Text = strPreset.ToString();
 
 				// 間隔取得
 				int				intervalVal	= 0;
-				MainApp.PropRec.GetValue( 209, m_Page * m_1seqSetting.Length + i, ref intervalVal );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepInterval1seq, m_Page * m_1seqSetting.Length + i, ref intervalVal );
 				m_1seqSetting[i].ComboInterval.SetInternalVal( intervalVal );
 			}
 		}
@@ -477,7 +477,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			for ( int i = 0; i < m_4seqSetting.Length; i++, idx ++ )
 			{
 				// 間隔取得
-				MainApp.PropRec.GetValue( 212, idx, ref selVal );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepInterval4seq, idx, ref selVal );
 				m_4seqSetting[i].ComboInterval.SetInternalVal( selVal );
 			}
 			
@@ -499,21 +499,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				for ( int k = 0; k < m_1seqSetting.Length; k++ )
 				{
 					// 画面
-					ErrorId = MainApp.PropRec.CheckValue( 206, m_1seqSetting[k].ComboScreen.GetInternalVal() );
+					ErrorId = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.CamStepScreen1seq, m_1seqSetting[k].ComboScreen.GetInternalVal() );
 					if ( ErrorId != 0 )
 					{
 						CommonControl.Error( this, m_1seqSetting[k].ComboScreen, ErrorId );
 						return false;
 					}
 					// プリセット
-					ErrorId = MainApp.PropRec.CheckValue( 208, m_1seqSetting[k].ComboScreen.GetInternalVal(), m_1seqSetting[k].TxtPreset.Text );
+					ErrorId = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.CamStepPresetDis1seq, m_1seqSetting[k].ComboScreen.GetInternalVal(), m_1seqSetting[k].TxtPreset.Text );
 					if ( ErrorId != 0 )
 					{
 						CommonControl.Error( this, m_1seqSetting[k].TxtPreset, ErrorId );
 						return false;
 					}
 					// 間隔
-					ErrorId = MainApp.PropRec.CheckValue( 209, m_1seqSetting[k].ComboInterval.GetInternalVal() );
+					ErrorId = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.CamStepInterval1seq, m_1seqSetting[k].ComboInterval.GetInternalVal() );
 					if ( ErrorId != 0 )
 					{
 						CommonControl.Error( this, m_1seqSetting[k].ComboInterval, ErrorId );
@@ -535,7 +535,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			for ( int j = 0; j < m_4seqSetting.Length; j++ )
 			{
 				// 間隔
-				ErrorId = MainApp.PropRec.CheckValue( 212, m_4seqSetting[j].ComboInterval.GetInternalVal() );
+				ErrorId = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.CamStepInterval4seq, m_4seqSetting[j].ComboInterval.GetInternalVal() );
 				if ( ErrorId != 0 )
 				{
 					CommonControl.Error( this, m_4seqSetting[j].ComboInterval, ErrorId );
@@ -558,28 +558,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			for ( int i = 0; i < m_1seqSetting.Length; i++ )
 			{
 				// 画面
-				MainApp.PropRec.GetValue( 206, m_Page * m_1seqSetting.Length + i, ref selVal );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepScreen1seq, m_Page * m_1seqSetting.Length + i, ref selVal );
 				// A value is written back, and IsChanged is set, only when the control differs
 				// from the stored value. This way, unchanged pages leave the changed flag alone.
 				if( m_1seqSetting[i].ComboScreen.GetInternalVal() != selVal )
 				{
-					MainApp.PropRec.SetValue( 206, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].ComboScreen.GetInternalVal() );
+					MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.CamStepScreen1seq, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].ComboScreen.GetInternalVal() );
 					MainApp.PropRec.IsChanged = true;
 				}
 				// プリセット
-				MainApp.PropRec.GetValue( 208, m_Page * m_1seqSetting.Length + i, ref strPreset );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepPresetDis1seq, m_Page * m_1seqSetting.Length + i, ref strPreset );
 				// The preset is compared as text, so any difference in the string, case included,
 				// counts as a change.
 				if( m_1seqSetting[i].TxtPreset.Text != strPreset )
 				{
-					MainApp.PropRec.SetValue( 208, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].TxtPreset.Text );
+					MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.CamStepPresetDis1seq, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].TxtPreset.Text );
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 間隔
-				MainApp.PropRec.GetValue( 209, m_Page * m_1seqSetting.Length + i, ref selVal );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepInterval1seq, m_Page * m_1seqSetting.Length + i, ref selVal );
 				if( m_1seqSetting[i].ComboInterval.GetInternalVal() != selVal )
 				{
-					MainApp.PropRec.SetValue( 209, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].ComboInterval.GetInternalVal() );
+					MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.CamStepInterval1seq, m_Page * m_1seqSetting.Length + i, m_1seqSetting[i].ComboInterval.GetInternalVal() );
 					MainApp.PropRec.IsChanged = true;
 				}
 			}
@@ -595,12 +595,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			for ( int i = 0; i < m_4seqSetting.Length; i++ )
 			{
 				// 間隔
-				MainApp.PropRec.GetValue( 212, i, ref selVal );
+				MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.CamStepInterval4seq, i, ref selVal );
 				// The same rule as for single-screen mode applies: only differing intervals are
 				// written and flag a change.
 				if( m_4seqSetting[i].ComboInterval.GetInternalVal() != selVal )
 				{
-					MainApp.PropRec.SetValue( 212, i, m_4seqSetting[i].ComboInterval.GetInternalVal() );
+					MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.CamStepInterval4seq, i, m_4seqSetting[i].ComboInterval.GetInternalVal() );
 					MainApp.PropRec.IsChanged = true;
 				}
 			}
@@ -622,7 +622,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				// 1画ライブシーケンスを選択したので、EditProperty へ設定
 
 				// シーケンス方式を保存
-				ErrorId = MainApp.PropRec.CheckValue( 205, 0 );
+				ErrorId = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.CamSequenceMode, 0 );
 				if ( ErrorId != 0 )
 				{
 					CommonControl.Error( this, radioSpotLiveSequence, ErrorId );
@@ -630,7 +630,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				}
 				// The mode value 0 is written before the step values are checked. A failed step
 				// check then returns false, leaving the mode already set.
-				MainApp.PropRec.SetValue( 205, 0 );
+				MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.CamSequenceMode, 0 );
 
 				// 1画ライブシーケンスが正常かチェック
 				if ( !CheckProperties1() )
@@ -643,7 +643,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			else
 			{
 				// シーケンス方式を保存
-				ErrorId = MainApp.PropRec.CheckValue( 205, 0 );
+				ErrorId = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.CamSequenceMode, 0 );
 				if ( ErrorId != 0 )
 				{
 					CommonControl.Error( this, radio4ScreensLiveSequence, ErrorId );
@@ -651,7 +651,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				}
 				// Four-screen mode is stored as 1, matching the read in Load, where any nonzero
 				// value means four screens.
-				MainApp.PropRec.SetValue( 205, 1 );
+				MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.CamSequenceMode, 1 );
 
 				// 4画ライブシーケンスが正常かチェック
 				if ( !CheckProperties4() )

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Drawing;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -174,7 +175,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // Get a array limit of alarm settings
             int iArrayLimit = 0;
-            MainApp.PropRec.GetArrayLength(107, ref iArrayLimit);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.EveCmdCamTbl, ref iArrayLimit);
 
             // Alarm setting item page
             int iPage = iArrayLimit / (int)NumDefines.NumOfPage;
@@ -278,7 +279,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for( int i = 0; i < m_almCmdSetting.Length; i++ )
             {
                 iRet = MainApp.PropRec.CheckValue(
-                    103,
+                    (int)RecProperties.PropRecKind.EveCmdCamCh,
                     m_almCmdSetting[i].ComboRecCam.GetInternalVal() );
                 if( iRet != 0 )
                 {
@@ -289,7 +290,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // The preset is checked together with the chosen camera, so whether a preset is
                 // valid depends on the camera in the same row.
                 iRet = MainApp.PropRec.CheckValue(
-                    105,
+                    (int)RecProperties.PropRecKind.EveCmdCamPresetDisp,
                     m_almCmdSetting[i].ComboRecCam.GetInternalVal(), m_almCmdSetting[i].TxtPreset.Text );
                 if( iRet != 0 )
                 {
@@ -298,7 +299,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
 
                 iRet = MainApp.PropRec.CheckValue(
-                    106,
+                    (int)RecProperties.PropRecKind.EveCmdCamOutput,
                     m_almCmdSetting[i].ComboOutTrm.GetInternalVal() );
                 if( iRet != 0 )
                 {
@@ -318,11 +319,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for( int i = 0; i < m_almCmdSetting.Length; i++ )
             {
                 int iOldVal = 0;
-                MainApp.PropRec.GetValue( 103,
+                MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.EveCmdCamCh,
                       (m_pageNo * m_almCmdSetting.Length) + i, ref iOldVal );
                 if( m_almCmdSetting[i].ComboRecCam.GetInternalVal() != iOldVal )
                 {
-                    MainApp.PropRec.SetValue( 103,
+                    MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.EveCmdCamCh,
                       (m_pageNo * m_almCmdSetting.Length) + i, m_almCmdSetting[i].ComboRecCam.GetInternalVal());
                     // IsChanged is only set when a value differs from the stored one, so a page
                     // switch with no edits leaves the flag as it was.
@@ -330,21 +331,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
 
                 string strOldVal = null;
-                MainApp.PropRec.GetValue( 105,
+                MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.EveCmdCamPresetDisp,
                       (m_pageNo * m_almCmdSetting.Length) + i, ref strOldVal);
                 if( m_almCmdSetting[i].TxtPreset.Text != strOldVal )
                 {
-                    MainApp.PropRec.SetValue( 105,
+                    MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.EveCmdCamPresetDisp,
                       (m_pageNo * m_almCmdSetting.Length) + i, m_almCmdSetting[i].TxtPreset.Text );
                     MainApp.PropRec.IsChanged = true;
                 }
                 // iOldVal is reused here. GetValue overwrites it with the output terminal value
                 // before the comparison.
-                MainApp.PropRec.GetValue( 106,
+                MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.EveCmdCamOutput,
                       (m_pageNo * m_almCmdSetting.Length) + i, ref iOldVal );
                 if( m_almCmdSetting[i].ComboOutTrm.GetInternalVal() != iOldVal )
                 {
-                    MainApp.PropRec.SetValue( 106,
+                    MainApp.PropRec.SetValue( (int)RecProperties.PropRecKind.EveCmdCamOutput,
                       (m_pageNo * m_almCmdSetting.Length) + i, m_almCmdSetting[i].ComboOutTrm.GetInternalVal());
                     MainApp.PropRec.IsChanged = true;
                 }
@@ -356,17 +357,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for( int i = 0; i < m_almCmdSetting.Length; i++ )
             {
                 int iVal = 0;
-                MainApp.PropRec.GetValue( 103,
+                MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.EveCmdCamCh,
                       (m_pageNo * m_almCmdSetting.Length) + i, ref iVal );
                 m_almCmdSetting[i].ComboRecCam.SetInternalVal( iVal );
 
                 string strVal = null;
-                MainApp.PropRec.GetValue( 105,
+                MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.EveCmdCamPresetDisp,
                       (m_pageNo * m_almCmdSetting.Length) + i, ref strVal );
                 m_almCmdSetting[i].TxtPreset.Text = strVal;
 
                 int iOutVal = 0;
-                MainApp.PropRec.GetValue( 106,
+                MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.EveCmdCamOutput,
                       (m_pageNo * m_almCmdSetting.Length) + i, ref iOutVal );
                 m_almCmdSetting[i].ComboOutTrm.SetInternalVal( iOutVal );
             }

@@ -4,6 +4,7 @@ using System.Drawing;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -148,7 +149,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             labelAlarmIndex, comboRecCamCmd, txtPresetStr, comboOutputTrmNo);
 
                     int intVal = 0;
-                    MainApp.PropRec.GetValue(65,
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmCh,
                             indexP * (int)NumDefines.RowNum + index,
                             ref intVal);
                     // SetInternalVal selects the combo entry whose internal value matches the
@@ -156,13 +157,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     m_almTrmSetting[indexP * (int)NumDefines.RowNum + index].ComboRecCam.SetInternalVal(intVal);
 
                     string strVal = null;
-                    MainApp.PropRec.GetValue(68,
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp,
                             indexP * (int)NumDefines.RowNum + index,
                             ref strVal);
                     m_almTrmSetting[indexP * (int)NumDefines.RowNum + index].TxtPreset.Text = strVal;
 
                     intVal = 0;
-                    MainApp.PropRec.GetValue(69,
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmOutput,
                             indexP * (int)NumDefines.RowNum + index,
                             ref intVal);
                     m_almTrmSetting[indexP * (int)NumDefines.RowNum + index].ComboOutTrm.SetInternalVal(intVal);
@@ -194,7 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 「録画カメラ」
             for (int i = 0; i < m_almTrmSetting.Length; i++)
             {
-                serror = MainApp.PropRec.CheckValue(65, m_almTrmSetting[i].ComboRecCam.GetInternalVal());
+                serror = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmCh, m_almTrmSetting[i].ComboRecCam.GetInternalVal());
                 if (serror != 0)
                 {
                     CommonControl.Error(this, m_almTrmSetting[i].ComboRecCam, serror);
@@ -205,7 +206,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // The preset text is checked together with the camera chosen in the same row, so a
                 // preset can be rejected for one camera and accepted for another.
-                serror = MainApp.PropRec.CheckValue(68, m_almTrmSetting[i].ComboRecCam.GetInternalVal(),
+                serror = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, m_almTrmSetting[i].ComboRecCam.GetInternalVal(),
                         m_almTrmSetting[i].TxtPreset.Text);
                 if (serror != 0)
                 {
@@ -213,7 +214,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     return false;
                 }
 
-                serror = MainApp.PropRec.CheckValue(69, m_almTrmSetting[i].ComboOutTrm.GetInternalVal());
+                serror = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmOutput, m_almTrmSetting[i].ComboOutTrm.GetInternalVal());
                 if (serror != 0)
                 {
                     CommonControl.Error(this, m_almTrmSetting[i].ComboOutTrm, serror);
@@ -226,34 +227,34 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for (int i = 0; i < m_almTrmSetting.Length; i++)
             {
                 int intVal = 0;
-                MainApp.PropRec.GetValue(65, i, ref intVal);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmCh, i, ref intVal);
 
                 if (m_almTrmSetting[i].ComboRecCam.GetInternalVal() != intVal)
                 {
-                    MainApp.PropRec.SetValue(65, i, m_almTrmSetting[i].ComboRecCam.GetInternalVal());
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmCh, i, m_almTrmSetting[i].ComboRecCam.GetInternalVal());
                     // IsChanged is set only when a value differs from the stored one, so saving an
                     // untouched page leaves the flag as it was.
                     MainApp.PropRec.IsChanged = true;
                 }
 
                 string strVal = null;
-                MainApp.PropRec.GetValue(68, i, ref strVal);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, i, ref strVal);
 
                 // The text box string is compared to the stored string; a null stored value
                 // differs from an empty text box, so that case is also written back.
                 if (m_almTrmSetting[i].TxtPreset.Text != strVal)
                 {
-                    MainApp.PropRec.SetValue(68, i, m_almTrmSetting[i].TxtPreset.Text);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, i, m_almTrmSetting[i].TxtPreset.Text);
                     MainApp.PropRec.IsChanged = true;
                 }
 
                 // intVal is reused without a reset here; it still holds the camera value read
                 // above when property 69 is read into it.
-                MainApp.PropRec.GetValue(69, i, ref intVal);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmOutput, i, ref intVal);
 
                 if (m_almTrmSetting[i].ComboOutTrm.GetInternalVal() != intVal)
                 {
-                    MainApp.PropRec.SetValue(69, i, m_almTrmSetting[i].ComboOutTrm.GetInternalVal());
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmOutput, i, m_almTrmSetting[i].ComboOutTrm.GetInternalVal());
                     MainApp.PropRec.IsChanged = true;
                 }
             }

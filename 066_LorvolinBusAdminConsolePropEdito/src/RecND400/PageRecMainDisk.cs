@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -81,10 +82,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             labelDiskHourMeter.Text = MainApp.WordCtrl.GetWord((int)WordIds.DiskHourMeter);
             labelDiskDel.Text = MainApp.WordCtrl.GetWord((int)WordIds.DiskDel);
             labelDiskDelAuto.Text = MainApp.WordCtrl.GetWord((int)WordIds.DiskDelAuto);
-            radioDiskEndEventContinue.Text = MainApp.PropRec.GetString(396, 0);
-            radioDiskEndEventStop.Text = MainApp.PropRec.GetString(396, 1);
-            radioDiskEndCopyContinue.Text = MainApp.PropRec.GetString(397, 0);
-            radioDiskEndCopyStop.Text = MainApp.PropRec.GetString(397, 1);
+            radioDiskEndEventContinue.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndEvent, 0);
+            radioDiskEndEventStop.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndEvent, 1);
+            radioDiskEndCopyContinue.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndCopy, 0);
+            radioDiskEndCopyStop.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndCopy, 1);
         }
         #endregion
         #region View methods
@@ -100,11 +101,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 // Continue maps to 0 and Stop to 1 for property 396, the same codes Load reads
                 // back and the radio captions are taken from.
-                rtn = MainApp.PropRec.CheckValue(396, 0);
+                rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskEndEvent, 0);
             }
             else
             {
-                rtn = MainApp.PropRec.CheckValue(396, 1);
+                rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskEndEvent, 1);
             }
             if (rtn != 0)
             {
@@ -116,11 +117,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // Property 397 follows the same 0 = Continue, 1 = Stop rule as 396.
             if (radioDiskEndCopyContinue.Checked)
             {
-                rtn = MainApp.PropRec.CheckValue(397, 0);
+                rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskEndCopy, 0);
             }
             else
             {
-                rtn = MainApp.PropRec.CheckValue(397, 1);
+                rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskEndCopy, 1);
             }
             if (rtn != 0)
             {
@@ -129,31 +130,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
             // The combos hand over their internal values rather than display indexes, so the check
             // and the write use the same codes that GetOption supplied in Load.
-            rtn = MainApp.PropRec.CheckValue(399, comboDiskRestNormal.GetInternalVal());
+            rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskRestNomal, comboDiskRestNormal.GetInternalVal());
             if (rtn != 0)
             {
                 CommonControl.Error(this, comboDiskRestNormal, rtn);
                 return false;
             }
-            rtn = MainApp.PropRec.CheckValue(400, comboDiskRestEvent.GetInternalVal());
+            rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskRestEvent, comboDiskRestEvent.GetInternalVal());
             if (rtn != 0)
             {
                 CommonControl.Error(this, comboDiskRestEvent, rtn);
                 return false;
             }
-            rtn = MainApp.PropRec.CheckValue(401, comboDiskRestCopy.GetInternalVal());
+            rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskRestCopy, comboDiskRestCopy.GetInternalVal());
             if (rtn != 0)
             {
                 CommonControl.Error(this, comboDiskRestCopy, rtn);
                 return false;
             }
-            rtn = MainApp.PropRec.CheckValue(403, comboDiskHourMeter.GetInternalVal());
+            rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskHourMeter, comboDiskHourMeter.GetInternalVal());
             if (rtn != 0)
             {
                 CommonControl.Error(this, comboDiskHourMeter, rtn);
                 return false;
             }
-            rtn = MainApp.PropRec.CheckValue(405, comboDiskDelAuto.GetInternalVal());
+            rtn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskDelAuto, comboDiskDelAuto.GetInternalVal());
             if (rtn != 0)
             {
                 CommonControl.Error(this, comboDiskDelAuto, rtn);
@@ -164,14 +165,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // the comparison, so the previous item's value never carries over.
             int setVal = 0;
             // 終端設定から終端(ｲﾍﾞﾝﾄ)(終わり)へ
-            MainApp.PropRec.GetValue(396, ref setVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskEndEvent, ref setVal);
             if (radioDiskEndEventContinue.Checked)
             {
                 // A stored value other than 0 or 1 counts as a change either way and is normalised
                 // to the selected option.
                 if (setVal != 0)
                 {
-                    MainApp.PropRec.SetValue(396, 0);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskEndEvent, 0);
                     // IsChanged is only ever set to true here, never cleared, so a flag raised
                     // elsewhere is kept.
                     MainApp.PropRec.IsChanged = true;
@@ -181,17 +182,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 if (1 != setVal)
                 {
-                    MainApp.PropRec.SetValue(396, 1);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskEndEvent, 1);
                     MainApp.PropRec.IsChanged = true;
                 }
             }
             // 終端設定から終端(ｺﾋﾟｰ)(終わり)へ
-            MainApp.PropRec.GetValue(397, ref setVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskEndCopy, ref setVal);
             if (radioDiskEndCopyContinue.Checked)
             {
                 if (setVal != 0)
                 {
-                    MainApp.PropRec.SetValue(397, 0);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskEndCopy, 0);
                     MainApp.PropRec.IsChanged = true;
                 }
             }
@@ -199,45 +200,45 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 if (1 != setVal)
                 {
-                    MainApp.PropRec.SetValue(397, 1);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskEndCopy, 1);
                     MainApp.PropRec.IsChanged = true;
                 }
             }
             // 残容量警告から残容量(通常)(分)へ
-            MainApp.PropRec.GetValue(399, ref setVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestNomal, ref setVal);
             // GetInternalVal is called again rather than cached. The combo cannot change between
             // the check and the write while this method runs, so both calls return the same value.
             if (comboDiskRestNormal.GetInternalVal() != setVal)
             {
-                MainApp.PropRec.SetValue(399, comboDiskRestNormal.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskRestNomal, comboDiskRestNormal.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
             // 残容量警告から残容量(ｲﾍﾞﾝﾄ)(分)へ
-            MainApp.PropRec.GetValue(400, ref setVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestEvent, ref setVal);
             if (comboDiskRestEvent.GetInternalVal() != setVal)
             {
-                MainApp.PropRec.SetValue(400, comboDiskRestEvent.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskRestEvent, comboDiskRestEvent.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
             // 残容量警告から残容量(ｺﾋﾟｰ)(分)へ
-            MainApp.PropRec.GetValue(401, ref setVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestCopy, ref setVal);
             if (comboDiskRestCopy.GetInternalVal() != setVal)
             {
-                MainApp.PropRec.SetValue(401, comboDiskRestCopy.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskRestCopy, comboDiskRestCopy.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
             // アワーﾒｰﾀｰ警告から時間
-            MainApp.PropRec.GetValue(403, ref setVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskHourMeter, ref setVal);
             if (comboDiskHourMeter.GetInternalVal() != setVal)
             {
-                MainApp.PropRec.SetValue(403, comboDiskHourMeter.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskHourMeter, comboDiskHourMeter.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
             // データ消去から自動ﾃﾞｨｽｸ自動消去へ
-            MainApp.PropRec.GetValue(405, ref setVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskDelAuto, ref setVal);
             if (comboDiskDelAuto.GetInternalVal() != setVal)
             {
-                MainApp.PropRec.SetValue(405, comboDiskDelAuto.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskDelAuto, comboDiskDelAuto.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -300,11 +301,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int val = 0;
             // Property 395, the normal area's end mode, is shown read-only as a label.
             // SaveProperties never writes it.
-            MainApp.PropRec.GetValue(395, ref val);
-            labelNormalVal.Text = MainApp.PropRec.GetString(395, val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskEndNomal, ref val);
+            labelNormalVal.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndNomal, val);
             // 終端設定
             val = 0;
-            MainApp.PropRec.GetValue(396, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskEndEvent, ref val);
             // A value other than 0 or 1 changes neither radio button, so the designer default of
             // Continue stays checked. SaveProperties will then write 0 for that property.
             if (val == 0)
@@ -320,7 +321,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 radioDiskEndEventStop.Checked = true;
             }
             val = 0;
-            MainApp.PropRec.GetValue(397, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskEndCopy, ref val);
             if (val == 0)
             {
                 radioDiskEndCopyContinue.Checked = true;
@@ -333,23 +334,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
             // 残容量警告
             val = 0;
-            MainApp.PropRec.GetValue(399, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestNomal, ref val);
             // If the stored value is not among the options loaded above, what gets selected
             // depends on ComboBoxExt.
             comboDiskRestNormal.SetInternalVal(val);
             val = 0;
-            MainApp.PropRec.GetValue(400, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestEvent, ref val);
             comboDiskRestEvent.SetInternalVal(val);
             val = 0;
-            MainApp.PropRec.GetValue(401, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestCopy, ref val);
             comboDiskRestCopy.SetInternalVal(val);
             // アワーメータ警告
             val = 0;
-            MainApp.PropRec.GetValue(403, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskHourMeter, ref val);
             comboDiskHourMeter.SetInternalVal(val);
             // データ消去
             val = 0;
-            MainApp.PropRec.GetValue(405, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskDelAuto, ref val);
             comboDiskDelAuto.SetInternalVal(val);
         }
         #endregion

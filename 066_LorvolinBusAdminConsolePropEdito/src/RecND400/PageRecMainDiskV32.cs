@@ -1,6 +1,7 @@
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -89,7 +90,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int ret = 0;
 
             // アワーメーター
-            ret = MainApp.PropRec.CheckValue(436, comboDiskHourMeterV32.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskHourMeterV32, comboDiskHourMeterV32.GetInternalVal());
             // Any nonzero result from CheckValue is an error code; the page reports it on the
             // combo box and stops before saving anything.
             if (ret != 0)
@@ -98,12 +99,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return false;
             }
             int dispVal = 0;
-            MainApp.PropRec.GetValue(436, ref dispVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskHourMeterV32, ref dispVal);
             // Property 436 is written, and IsChanged raised, only when the selection differs from
             // the stored value.
             if (comboDiskHourMeterV32.GetInternalVal() != dispVal)
             {
-                MainApp.PropRec.SetValue(436, comboDiskHourMeterV32.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskHourMeterV32, comboDiskHourMeterV32.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -131,7 +132,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 初期表示を行う
             int dispVal = 0;
-            MainApp.PropRec.GetValue(436, ref dispVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskHourMeterV32, ref dispVal);
             // The stored value is selected only after the list is filled, so that it can match an
             // entry.
             comboDiskHourMeterV32.SetInternalVal(dispVal);

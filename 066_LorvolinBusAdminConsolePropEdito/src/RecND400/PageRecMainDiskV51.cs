@@ -1,6 +1,7 @@
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -146,7 +147,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int ret = 0;
 
             // ディスク挿入時フォーマットモード
-            ret = MainApp.PropRec.CheckValue(476, comboDiskDiskFormatModeV51.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskFormatMode, comboDiskDiskFormatModeV51.GetInternalVal());
             // A nonzero CheckValue result stops the save here, so neither the V32 nor the base
             // settings are saved.
             if (ret != 0)
@@ -155,12 +156,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return false;
             }
             int dispVal = 0;
-            MainApp.PropRec.GetValue(476, ref dispVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskFormatMode, ref dispVal);
             // Property 476 is written, and IsChanged raised, only when the selection differs from
             // the stored value.
             if (comboDiskDiskFormatModeV51.GetInternalVal() != dispVal)
             {
-                MainApp.PropRec.SetValue(476, comboDiskDiskFormatModeV51.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskFormatMode, comboDiskDiskFormatModeV51.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -189,7 +190,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 初期表示を行う
             int dispVal = 0;
-            MainApp.PropRec.GetValue(476, ref dispVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskFormatMode, ref dispVal);
             // The stored value is set only after the list is filled, so that it can match an
             // entry.
             comboDiskDiskFormatModeV51.SetInternalVal(dispVal);

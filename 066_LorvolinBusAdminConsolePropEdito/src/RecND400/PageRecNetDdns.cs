@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -41,8 +42,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // The radio captions come from the option strings of property 298, where 1 is the On
             // text and 0 the Off text.
-            radioDdnsOn.Text = MainApp.PropRec.GetString(298, 1);
-            radioDdnsOff.Text = MainApp.PropRec.GetString(298, 0);
+            radioDdnsOn.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.NetDdns, 1);
+            radioDdnsOff.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.NetDdns, 0);
         }
 
         /// <summary>
@@ -63,15 +64,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //---------------------------------------
             string txt = null;
             // ユーザー名
-            MainApp.PropRec.GetValue(299, ref txt);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUserName, ref txt);
             txtUserName.Text = txt;
             // パスワード
             string passwordTxt = null;
-            MainApp.PropRec.GetValue(300, ref passwordTxt);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsPassword, ref passwordTxt);
             txtPassword.Text = passwordTxt;
             // ホスト名
             string hostNameTxt = null;
-            MainApp.PropRec.GetValue(302, ref hostNameTxt);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsHostName, ref hostNameTxt);
             txtHostName.Text = hostNameTxt;
 
             // アクセス間隔の値
@@ -86,14 +87,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 this.comboDdnsInterval.Add( addrFlag[i], MainApp.PropRec.GetString(idxPropData, addrFlag[i]));
             }
             int valDdnsInterval = 0;
-            MainApp.PropRec.GetValue(301, ref valDdnsInterval);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, ref valDdnsInterval);
             // The stored interval selects the entry by its internal code, so the list must be
             // filled before this call.
             comboDdnsInterval.SetInternalVal(valDdnsInterval);
 
             // DDNS（Value:298)
             bool iDdns = false;
-            MainApp.PropRec.GetValue(298, ref iDdns);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdns, ref iDdns);
             // On and Off are set as opposites so exactly one radio is checked, overriding the
             // designer default of On.
             radioDdnsOn.Checked = iDdns;
@@ -118,7 +119,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 値の範囲チェック
             //----------------------------------
             // DDNS（Value:298)
-            err = MainApp.PropRec.CheckValue( 298, radioDdnsOn.Checked );
+            err = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.NetDdns, radioDdnsOn.Checked );
             // A nonzero code is the device rule violation, passed on to CommonControl.Error for
             // display against that control.
             if ( err != 0 )
@@ -128,21 +129,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // ホスト名
-            err = MainApp.PropRec.CheckValue( 302, txtHostName.Text );
+            err = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.NetDdnsHostName, txtHostName.Text );
             if ( err != 0 )
             {
                 CommonControl.Error(this, txtHostName, err );
                 return false;
             }
             // ユーザー名
-            err = MainApp.PropRec.CheckValue(299, txtUserName.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetDdnsUserName, txtUserName.Text);
             if (err != 0)
             {
                 CommonControl.Error(this, txtUserName, err);
                 return false;
             }
             // パスワード
-            err = MainApp.PropRec.CheckValue(300, txtPassword.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetDdnsPassword, txtPassword.Text);
             if (err != 0)
             {
                 CommonControl.Error(this, txtPassword, err);
@@ -150,7 +151,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // アクセス間隔（Value:301)
-            err = MainApp.PropRec.CheckValue( 301, this.comboDdnsInterval.GetInternalVal() );
+            err = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.NetDdnsInterrval, this.comboDdnsInterval.GetInternalVal() );
             if ( err != 0 )
             {
                 CommonControl.Error(this, comboDdnsInterval, err);
@@ -162,46 +163,46 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //--------------------------------------
             string bkupTxt = null;
             // ユーザー名
-            MainApp.PropRec.GetValue(299, ref bkupTxt);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUserName, ref bkupTxt);
             // Each stored value is read back and compared, so IsChanged is set only when at least
             // one value actually differs.
             if (txtUserName.Text != bkupTxt)
             {
-                MainApp.PropRec.SetValue(299, txtUserName.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsUserName, txtUserName.Text);
                 MainApp.PropRec.IsChanged = true;
             }
             // パスワード
-            MainApp.PropRec.GetValue(300, ref bkupTxt);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsPassword, ref bkupTxt);
             if (txtPassword.Text != bkupTxt)
             {
-                MainApp.PropRec.SetValue(300, txtPassword.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsPassword, txtPassword.Text);
                 MainApp.PropRec.IsChanged = true;
             }
             // ホスト名
-            MainApp.PropRec.GetValue(302, ref bkupTxt);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsHostName, ref bkupTxt);
             if (txtHostName.Text != bkupTxt)
             {
-                MainApp.PropRec.SetValue(302, txtHostName.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsHostName, txtHostName.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 
             // アクセス間隔（Value:301)
             int bk301 = 0;
-            MainApp.PropRec.GetValue(301, ref bk301);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, ref bk301);
             // Comparison uses the internal code, not the shown text, matching what CheckValue
             // validated.
             if (comboDdnsInterval.GetInternalVal() != bk301 )
             {
-                MainApp.PropRec.SetValue(301, comboDdnsInterval.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, comboDdnsInterval.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
             bool bkDdns = false;
-            MainApp.PropRec.GetValue(298, ref bkDdns);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdns, ref bkDdns);
             // The DDNS flag is stored as the On radio state; Off needs no separate value because
             // the two radios are exclusive.
             if (radioDdnsOn.Checked != bkDdns)
             {
-                MainApp.PropRec.SetValue(298, radioDdnsOn.Checked);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdns, radioDdnsOn.Checked);
                 MainApp.PropRec.IsChanged = true;
             }
             return true;

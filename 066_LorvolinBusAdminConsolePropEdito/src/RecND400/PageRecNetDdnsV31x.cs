@@ -8,6 +8,7 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditorNV;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -454,24 +455,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             CommonControl.SetTextProperty(431, this.txtUpdateHostName);
 
             string sTmp = null;
-            MainApp.PropRec.GetValue(431, ref sTmp);  //カスタムサーバへアクセスするためのホスト名
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, ref sTmp);  //カスタムサーバへアクセスするためのホスト名
             this.txtUpdateHostName.Text = sTmp;
 
             //本機のURL
             sTmp = null;
-            MainApp.PropRec.GetValue(423, ref sTmp);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsTr069RecorderURL, ref sTmp);
             this.lblTr069RecorderURL.Text = sTmp;
             //サービスへのリンク
             sTmp = null;
-            MainApp.PropRec.GetValue(424, ref sTmp);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsTr069ServiceURL, ref sTmp);
             this.lblTr069ServiceURL.Text = sTmp;
             //本機のURL
             sTmp = null;
-            MainApp.PropRec.GetValue(427, ref sTmp);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetRecorderURL, ref sTmp);
             this.lblViewNetRecorderURL.Text = sTmp;
             //サービスへのリンク
             sTmp = null;
-            MainApp.PropRec.GetValue(428, ref sTmp);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetServiceURL, ref sTmp);
             this.lblViewNetServiceURL.Text = sTmp;
 
             //DDNS サービス有効
@@ -481,9 +482,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // These flags decide whether options at positions 1 and 2 of the 417 list are offered.
             // Both default to false if GetValue leaves them unset.
             bool IsDdnsEnableTw = false;
-            MainApp.PropRec.GetValue(418, ref IsDdnsEnableTw);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsTr069Enable, ref IsDdnsEnableTw);
             bool IsDdnsEnableUs = false;
-            MainApp.PropRec.GetValue(419, ref IsDdnsEnableUs);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetEnable, ref IsDdnsEnableUs);
             
             iAddress = 417;
             MainApp.PropRec.GetOption(iAddress, ref iItems);
@@ -515,7 +516,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
             }
             int iTmp = 0;
-            MainApp.PropRec.GetValue(417, ref iTmp);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsMode, ref iTmp);
             // The current value is selected only after the list is filled. If the stored value
             // belongs to a position that was filtered out, it has no matching entry in the list.
             comboMode.SetInternalVal(iTmp);
@@ -578,7 +579,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             if (iMode == 4)
             {
                 //入力チェック
-                iReturn = MainApp.PropRec.CheckValue(431, this.txtUpdateHostName.Text);
+                iReturn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, this.txtUpdateHostName.Text);
                 if (iReturn != 0)
                 {
                     CommonControl.Error(this, this.txtUpdateHostName, iReturn);
@@ -591,29 +592,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         // Each setting is compared with its stored value and written only if it differs. IsChanged
         // is raised only then.
         int iVal = 0;
-        MainApp.PropRec.GetValue(417, ref iVal);
+        MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsMode, ref iVal);
         if (comboMode.GetInternalVal() != iVal)
         {
-            MainApp.PropRec.SetValue(417, comboMode.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsMode, comboMode.GetInternalVal());
             MainApp.PropRec.IsChanged = true;
             // Flag 298 follows the mode: false for mode 0, true for any other mode. It is written
             // only when the mode changes, so it is not resynced if it already disagrees with 417.
             if(comboMode.GetInternalVal() == 0)
             {
-                MainApp.PropRec.SetValue(298, false);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdns, false);
             }
             else
             {
-                MainApp.PropRec.SetValue(298, true);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdns, true);
             }
         }
 
 
         // iVal is overwritten by GetValue here. It no longer holds the mode.
-        MainApp.PropRec.GetValue(425, ref iVal);
+        MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetAccessInterval, ref iVal);
         if (comboViewNetInterval.GetInternalVal() != iVal)
         {
-            MainApp.PropRec.SetValue(425, comboViewNetInterval.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsViewNetAccessInterval, comboViewNetInterval.GetInternalVal());
             MainApp.PropRec.IsChanged = true;
 
             // Maps minutes to the index stored in 301, for example 10→0, 60→2, 1440→4. A value
@@ -621,27 +622,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             switch (comboViewNetInterval.GetInternalVal())
             {
                 case 10:
-                    MainApp.PropRec.SetValue(301, 0);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 0);
                     break;
                 case 30:
-                    MainApp.PropRec.SetValue(301, 1);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 1);
                     break;
                 case 60:
-                    MainApp.PropRec.SetValue(301, 2);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 2);
                     break;
                 case 360:
-                    MainApp.PropRec.SetValue(301, 3);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 3);
                     break;
                 case 1440:
-                    MainApp.PropRec.SetValue(301, 4);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 4);
                     break;
             }
         }
 
-        MainApp.PropRec.GetValue(429, ref iVal);
+        MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateAccessInterval, ref iVal);
         if (comboUpdateInterval.GetInternalVal() != iVal)
         {
-            MainApp.PropRec.SetValue(429, comboUpdateInterval.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsUpdateAccessInterval, comboUpdateInterval.GetInternalVal());
             MainApp.PropRec.IsChanged = true;
 
             // This mapping writes the same property 301 as the viewnet interval above. If both
@@ -650,34 +651,34 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             switch (comboUpdateInterval.GetInternalVal())
             {
                 case 10:
-                    MainApp.PropRec.SetValue(301, 0);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 0);
                     break;
                 case 30:
-                    MainApp.PropRec.SetValue(301, 1);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 1);
                     break;
                 case 60:
-                    MainApp.PropRec.SetValue(301, 2);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 2);
                     break;
                 case 360:
-                    MainApp.PropRec.SetValue(301, 3);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 3);
                     break;
                 case 1440:
-                    MainApp.PropRec.SetValue(301, 4);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 4);
                     break;
             }
         }
 
         string sVal = null;
-        MainApp.PropRec.GetValue(431, ref sVal);
+        MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, ref sVal);
 
         if(this.txtUpdateHostName.Text != sVal)
         {
-            MainApp.PropRec.SetValue(431, this.txtUpdateHostName.Text);
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, this.txtUpdateHostName.Text);
             MainApp.PropRec.IsChanged = true;
 
             // Property 302 mirrors the host name and is written only when 431 changes. A 302 that
             // already differs from 431 is left as it is.
-            MainApp.PropRec.SetValue(302, this.txtUpdateHostName.Text);
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsHostName, this.txtUpdateHostName.Text);
         }
 
             return (true);

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -137,7 +138,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             CommonControl.SetTextProperty(307, txtPortNum);
             // Port 307 is stored as an integer and shown as its decimal text.
             int zero = 0;
-            MainApp.PropRec.GetValue(307, ref zero);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpPort, ref zero);
             txtPortNum.Text = zero.ToString();
 
             // combo box
@@ -157,11 +158,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // get data
             int value = 0;
-            MainApp.PropRec.GetValue(308, ref value);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpRetryCnt, ref value);
             comboRetryTimes.SetInternalVal(value);
 
             // array size
-            MainApp.PropRec.GetArrayLength(310, ref m_cntNetAddress);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.NetPanpAddressTbl, ref m_cntNetAddress);
 
             // Write to ADR List
             WriteToAdrList();
@@ -188,12 +189,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             string inVal = null;
 
             // get data
-            MainApp.PropRec.GetValue(309, seqNo, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpAddress, seqNo, ref inVal);
 
             // set data
             if (dlg.Address != inVal)
             {
-                MainApp.PropRec.SetValue(309, seqNo, dlg.Address);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetPanpAddress, seqNo, dlg.Address);
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -225,7 +226,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             string inVal = null;
 
-            MainApp.PropRec.GetValue(309, Index, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpAddress, Index, ref inVal);
             dlg.Address = inVal;
 
             if (DialogResult.Cancel == dlg.ShowDialog())
@@ -237,7 +238,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // set data
             if (dlg.Address != inVal)
             {
-                MainApp.PropRec.SetValue(309, Index, dlg.Address);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetPanpAddress, Index, dlg.Address);
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -297,7 +298,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 item = lstVwToAdr.SelectedItems[i - 1];
                 Index = (int)item.Tag;
-                MainApp.PropRec.Erase(310, Index);
+                MainApp.PropRec.Erase((int)RecProperties.PropRecKind.NetPanpAddressTbl, Index);
                 i--;
             }
 
@@ -327,7 +328,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // the non-empty slots.
                 isEmpty = true;
                 // check for empty line
-                MainApp.PropRec.IsEmpty(310, i, ref isEmpty);
+                MainApp.PropRec.IsEmpty((int)RecProperties.PropRecKind.NetPanpAddressTbl, i, ref isEmpty);
 
                 // if set, fill the row
                 if (!isEmpty)
@@ -342,7 +343,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     string val = null;
 
                     // get data
-                    MainApp.PropRec.GetValue(309, i, ref val);
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpAddress, i, ref val);
 
                     // add address
                     item.SubItems.Add(val);
@@ -402,7 +403,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int com = 0;
 
             // check char count Port Num
-            com = MainApp.PropRec.CheckValue(307, txtPortNum.Text);
+            com = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetPanpPort, txtPortNum.Text);
 
             if (com != 0)
             {
@@ -411,7 +412,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // check char count Retry Times
-            com = MainApp.PropRec.CheckValue(308, comboRetryTimes.GetInternalVal());
+            com = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetPanpRetryCnt, comboRetryTimes.GetInternalVal());
 
             if (com != 0)
             {
@@ -421,24 +422,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // setvalue Port Num
             int zero = 0;
-            MainApp.PropRec.GetValue(307, ref zero);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpPort, ref zero);
 
             // int.Parse relies on CheckValue having already accepted the text as a valid port
             // number.
             if (int.Parse(txtPortNum.Text) != zero)
             {
-                MainApp.PropRec.SetValue(307, int.Parse(txtPortNum.Text));
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetPanpPort, int.Parse(txtPortNum.Text));
                 MainApp.PropRec.IsChanged = true;
             }
 
             // setvalue Retry Times
-            MainApp.PropRec.GetValue(308, ref zero);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpRetryCnt, ref zero);
 
             // IsChanged is raised only when a value actually differs, so saving with no edits
             // leaves the record unmodified.
             if (comboRetryTimes.GetInternalVal() != zero)
             {
-                MainApp.PropRec.SetValue(308, (comboRetryTimes.GetInternalVal()));
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetPanpRetryCnt, (comboRetryTimes.GetInternalVal()));
                 MainApp.PropRec.IsChanged = true;
             }
 

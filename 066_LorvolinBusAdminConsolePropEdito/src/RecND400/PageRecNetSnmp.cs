@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -76,19 +77,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // get data
             string inVal = null;
             // コミュニティー名
-            MainApp.PropRec.GetValue(303, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpCommunity, ref inVal);
             txtCommunity.Text = inVal;
             // 連絡先
             inVal = null;
-            MainApp.PropRec.GetValue(304, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpContact, ref inVal);
             txtContact.Text = inVal;
             // 機器名
             inVal = null;
-            MainApp.PropRec.GetValue(305, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpSystemName, ref inVal);
             txtSystemName.Text = inVal;
             // 機器の物理的位置
             inVal = null;
-            MainApp.PropRec.GetValue(306, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpLocation, ref inVal);
             txtLocation.Text = inVal;
         }
 
@@ -102,7 +103,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             string inVal = null;
 
             // コミュニティー名
-            com = MainApp.PropRec.CheckValue(303, txtCommunity.Text);
+            com = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetSnmpCommunity, txtCommunity.Text);
 
             if (com != 0)
             {
@@ -111,7 +112,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // 連絡先
-            com = MainApp.PropRec.CheckValue(304, txtContact.Text);
+            com = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetSnmpContact, txtContact.Text);
 
             if (com != 0)
             {
@@ -119,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return false;
             }
             // 機器名
-            com = MainApp.PropRec.CheckValue(305, txtSystemName.Text);
+            com = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetSnmpSystemName, txtSystemName.Text);
 
             if (com != 0)
             {
@@ -127,7 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return false;
             }
             // 機器の物理的位置
-            com = MainApp.PropRec.CheckValue(306, txtLocation.Text);
+            com = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetSnmpLocation, txtLocation.Text);
 
             if (com != 0)
             {
@@ -138,38 +139,38 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // setvalue
             
             // コミュニティー名
-            MainApp.PropRec.GetValue(303, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpCommunity, ref inVal);
 
             // A field is written and IsChanged raised only when its text differs from the stored
             // value.
             if (txtCommunity.Text != inVal)
             {
-                MainApp.PropRec.SetValue(303, txtCommunity.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetSnmpCommunity, txtCommunity.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 
             // 連絡先
-            MainApp.PropRec.GetValue(304, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpContact, ref inVal);
 
             if (txtContact.Text != inVal)
             {
-                MainApp.PropRec.SetValue(304, txtContact.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetSnmpContact, txtContact.Text);
                 MainApp.PropRec.IsChanged = true;
             }
             // 機器名
-            MainApp.PropRec.GetValue(305, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpSystemName, ref inVal);
 
             if (txtSystemName.Text != inVal)
             {
-                MainApp.PropRec.SetValue(305, txtSystemName.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetSnmpSystemName, txtSystemName.Text);
                 MainApp.PropRec.IsChanged = true;
             }
             // 機器の物理的位置
-            MainApp.PropRec.GetValue(306, ref inVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetSnmpLocation, ref inVal);
 
             if (txtLocation.Text != inVal)
             {
-                MainApp.PropRec.SetValue(306, txtLocation.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetSnmpLocation, txtLocation.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 

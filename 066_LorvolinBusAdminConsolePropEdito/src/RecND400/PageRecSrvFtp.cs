@@ -249,19 +249,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			{
 				//--- FTP送信設定
 				// モード
-				radioActive.Text = MainApp.PropRec.GetString(223, 0);
-				radioPassive.Text = MainApp.PropRec.GetString(223, 1);
+				radioActive.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 0);
+				radioPassive.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 1);
 				//--- 送信設定
 				// 送信ファイル名
-				radioDateBase.Text = MainApp.PropRec.GetString(225, 0); // 日付名
-				radioSerialNum.Text = MainApp.PropRec.GetString(225, 1);// 番号名
+				radioDateBase.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpIntSendFile, 0); // 日付名
+				radioSerialNum.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpIntSendFile, 1);// 番号名
 				// 送信間隔
-				radioSecond.Text = MainApp.PropRec.GetString(227, 0);
-				radioMinute.Text = MainApp.PropRec.GetString(227, 1);
+				radioSecond.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, 0);
+				radioMinute.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, 1);
 				//--- アラーム送信
 				// 改ざん検出
-				radioAlmErrOn.Text = MainApp.PropRec.GetString(233, 1);      // 有効
-				radioAlmErrOff.Text = MainApp.PropRec.GetString(233, 0);     // 無効
+				radioAlmErrOn.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpAlter, 1);      // 有効
+				radioAlmErrOff.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpAlter, 0);     // 無効
 			}
 
 			// 送信カメラCHページ番号ラベル設定
@@ -296,21 +296,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			//--- FTP送信設定
 			//
 			// FTPサーバ
-			nRetc = MainApp.PropRec.CheckValue(220, txtNtpSrvAdr.Text);
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, txtNtpSrvAdr.Text);
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, txtNtpSrvAdr, nRetc);
 				return false;
 			}
 			// ユーザ名
-			nRetc = MainApp.PropRec.CheckValue(221, txtUserName.Text);
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpUserName, txtUserName.Text);
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, txtUserName, nRetc);
 				return false;
 			}
 			// パスワード
-			nRetc = MainApp.PropRec.CheckValue(222, txtPassword.Text);
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpPassword, txtPassword.Text);
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, txtPassword, nRetc);
@@ -319,11 +319,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// モード
 			if (radioActive.Checked)
 			{
-				nRetc = MainApp.PropRec.CheckValue(223, 0);
+				nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 0);
 			}
 			else
 			{
-				nRetc = MainApp.PropRec.CheckValue(223, 1);
+				nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 1);
 			}
 			if (nRetc != 0)
 			{
@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			//--- 送信設定
 			//
 			// サーバディレクトリ
-			nRetc = MainApp.PropRec.CheckValue(224, txtSrvDirReg.Text);
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpIntSrvDir, txtSrvDirReg.Text);
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, txtSrvDirReg, nRetc);
@@ -344,11 +344,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// 送信ファイル名
 			if (radioDateBase.Checked)
 			{
-				nRetc = MainApp.PropRec.CheckValue(225, 0);
+				nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpIntSendFile, 0);
 			}
 			else
 			{
-				nRetc = MainApp.PropRec.CheckValue(225, 1);
+				nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpIntSendFile, 1);
 			}
 			if (nRetc != 0)
 			{
@@ -362,12 +362,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			if (radioSecond.Checked)
 			{
 				nInterval = 0;
-				nRetc = MainApp.PropRec.CheckValue(227, 0);
+				nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, 0);
 			}
 			else
 			{
 				nInterval = 1;
-				nRetc = MainApp.PropRec.CheckValue(227, 1);
+				nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, 1);
 			}
 			if (nRetc != 0)
 			{
@@ -387,7 +387,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				CommonControl.Error(this, txtSendInterval, nRetc);
 				return false;
 			}
-			nRetc = MainApp.PropRec.CheckValue(226, nInterval, interval);
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpIntervalNum, nInterval, interval);
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, txtSendInterval, nRetc);
@@ -399,28 +399,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			//--- アラーム送信
 			//
 			// サーバディレクトリアラーム
-			nRetc = MainApp.PropRec.CheckValue(230, txtSrvDirAlm.Text);
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, txtSrvDirAlm.Text);
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, txtSrvDirAlm, nRetc);
 				return false;
 			}
 			// プレ送信時間
-			nRetc = MainApp.PropRec.CheckValue(231, comboPreSndTime.GetInternalVal());
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, comboPreSndTime.GetInternalVal());
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, comboPreSndTime, nRetc);
 				return false;
 			}
 			// ポスト送信時間
-			nRetc = MainApp.PropRec.CheckValue(232, comboPostSndTime.GetInternalVal());
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, comboPostSndTime.GetInternalVal());
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, comboPostSndTime, nRetc);
 				return false;
 			}
 			// 改ざん検出
-			nRetc = MainApp.PropRec.CheckValue(233, radioAlmErrOn.Checked);
+			nRetc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlter, radioAlmErrOn.Checked);
 			if (nRetc != 0)
 			{
 				CommonControl.Error(this, radioAlmErrOn, nRetc);
@@ -440,71 +440,71 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				string szCurVal = null;
 				//--- FTP送信設定
 				// FTPサーバ
-				MainApp.PropRec.GetValue(220, ref szCurVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, ref szCurVal);
 				if (txtNtpSrvAdr.Text != szCurVal)
 				{
-					MainApp.PropRec.SetValue(220, txtNtpSrvAdr.Text);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, txtNtpSrvAdr.Text);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// ユーザ名
-				MainApp.PropRec.GetValue(221, ref szCurVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpUserName, ref szCurVal);
 				if (txtUserName.Text != szCurVal)
 				{
-					MainApp.PropRec.SetValue(221, txtUserName.Text);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpUserName, txtUserName.Text);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// パスワード
-				MainApp.PropRec.GetValue(222, ref szCurVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpPassword, ref szCurVal);
 				if (txtPassword.Text != szCurVal)
 				{
-					MainApp.PropRec.SetValue(222, txtPassword.Text);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpPassword, txtPassword.Text);
 					MainApp.PropRec.IsChanged = true;
 				}
 				//--- 送信設定
 				// サーバディレクトリ
-				MainApp.PropRec.GetValue(224, ref szCurVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntSrvDir, ref szCurVal);
 				if (txtSrvDirReg.Text != szCurVal)
 				{
-					MainApp.PropRec.SetValue(224, txtSrvDirReg.Text);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpIntSrvDir, txtSrvDirReg.Text);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 送信間隔
 				interval = 0;
-				MainApp.PropRec.GetValue(226, ref interval);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntervalNum, ref interval);
 				// float.Parse cannot fail here, because TryParse already accepted the same text
 				// above.
 				if (float.Parse(txtSendInterval.Text) != interval)
 				{
-					MainApp.PropRec.SetValue(226, float.Parse(txtSendInterval.Text));
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpIntervalNum, float.Parse(txtSendInterval.Text));
 					MainApp.PropRec.IsChanged = true;
 				}
 				//--- アラーム送信
 				// サーバディレクトリアラーム
 				int nCurVal = 0;
-				MainApp.PropRec.GetValue(230, ref szCurVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, ref szCurVal);
 				if (txtSrvDirAlm.Text != szCurVal)
 				{
-					MainApp.PropRec.SetValue(230, txtSrvDirAlm.Text);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, txtSrvDirAlm.Text);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// プレ送信時間
-				MainApp.PropRec.GetValue(231, ref nCurVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, ref nCurVal);
 				if (comboPreSndTime.GetInternalVal() != nCurVal)
 				{
-					MainApp.PropRec.SetValue(231, comboPreSndTime.GetInternalVal());
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, comboPreSndTime.GetInternalVal());
 					MainApp.PropRec.IsChanged = true;
 				}
 				// ポスト送信時間
-				MainApp.PropRec.GetValue(232, ref nCurVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, ref nCurVal);
 				if (comboPostSndTime.GetInternalVal() != nCurVal)
 				{
-					MainApp.PropRec.SetValue(232, comboPostSndTime.GetInternalVal());
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, comboPostSndTime.GetInternalVal());
 					MainApp.PropRec.IsChanged = true;
 				}
 				// モード
 				int nCurType = 0;
 				int nCurrVal = 0;
-				MainApp.PropRec.GetValue(223, ref nCurrVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, ref nCurrVal);
 				if (radioActive.Checked)
 				{
 					nCurType = 0;
@@ -515,12 +515,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				}
 				if (nCurType != nCurrVal)
 				{
-					MainApp.PropRec.SetValue(223, nCurType);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, nCurType);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 送信ファイル名
 				int nBase = 0;
-				MainApp.PropRec.GetValue(225, ref nCurrVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntSendFile, ref nCurrVal);
 				if (radioDateBase.Checked)
 				{
 					nBase = 0;
@@ -531,12 +531,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				}
 				if (nBase != nCurrVal)
 				{
-					MainApp.PropRec.SetValue(225, nBase);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpIntSendFile, nBase);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 送信間隔
 				int nIndex = 0;
-				MainApp.PropRec.GetValue(227, ref nCurrVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, ref nCurrVal);
 				if (radioSecond.Checked)
 				{
 					nIndex = 0;
@@ -547,15 +547,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				}
 				if (nIndex != nCurrVal)
 				{
-					MainApp.PropRec.SetValue(227, nIndex);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, nIndex);
 					MainApp.PropRec.IsChanged = true;
 				}
 				// 改ざん検出
 				bool useAlmFuncVal = false;
-				MainApp.PropRec.GetValue(233, ref useAlmFuncVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlter, ref useAlmFuncVal);
 				if (radioAlmErrOn.Checked != useAlmFuncVal)
 				{
-					MainApp.PropRec.SetValue(233, radioAlmErrOn.Checked);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlter, radioAlmErrOn.Checked);
 					MainApp.PropRec.IsChanged = true;
 				}
 			}
@@ -616,7 +616,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
 			// 送信カメラCHページ表示
 			int nCamNum = 0;
-			MainApp.PropRec.GetArrayLength(229, ref nCamNum);
+			MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.SrvFtpIntCamTbl, ref nCamNum);
 			// Pages are whole blocks of 16 cameras, using integer division. For example, 64
 			// cameras give 4 pages and 40 give 2. A page link is shown only if its index is below
 			// this count.
@@ -662,19 +662,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			//--- FTP送信設定
 			// FTPサーバ
 			string ftpSrvAdr = null;
-			MainApp.PropRec.GetValue(220, ref ftpSrvAdr);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, ref ftpSrvAdr);
 			txtNtpSrvAdr.Text = ftpSrvAdr;
 			// ユーザ名
 			string ftpUserName = null;
-			MainApp.PropRec.GetValue(221, ref ftpUserName);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpUserName, ref ftpUserName);
 			txtUserName.Text = ftpUserName;
 			// パスワード
 			string ftpPassword = null;
-			MainApp.PropRec.GetValue(222, ref ftpPassword);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpPassword, ref ftpPassword);
 			txtPassword.Text = ftpPassword;
 			// モード
 			int nMode = 0;
-			MainApp.PropRec.GetValue(223, ref nMode);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, ref nMode);
 			// Any nonzero mode value selects passive.
 			if (nMode == 0)
 			{
@@ -689,11 +689,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			//--- 送信設定
 			// サーバディレクトリ
 			string ftpSrvDir = null;
-			MainApp.PropRec.GetValue(224, ref ftpSrvDir);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntSrvDir, ref ftpSrvDir);
 			txtSrvDirReg.Text = ftpSrvDir;
 			// 送信ファイル名
 			int nFileKind = 0;
-			MainApp.PropRec.GetValue(225, ref nFileKind);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntSendFile, ref nFileKind);
 			if (nFileKind == 0)
 			{
 				radioDateBase.Checked = true;
@@ -706,12 +706,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 			// 送信間隔
 			float fInterval = 0;
-			MainApp.PropRec.GetValue(226, ref fInterval);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntervalNum, ref fInterval);
 			// The interval is shown as a whole number; any fraction stored in property 226 is
 			// dropped from the display.
 			txtSendInterval.Text = ((int)(fInterval)).ToString();
 			int nFormat = 0;
-			MainApp.PropRec.GetValue(227, ref nFormat);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, ref nFormat);
 			if (nFormat == 0)
 			{
 				radioSecond.Checked = true;
@@ -725,19 +725,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			//--- アラーム送信
 			// サーバディレクトリ
 			string srvDirAlm = null;
-			MainApp.PropRec.GetValue(230, ref srvDirAlm);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, ref srvDirAlm);
 			txtSrvDirAlm.Text = srvDirAlm;
 			// プレ送信時間
 			int nPerAlm = 0;
-			MainApp.PropRec.GetValue(231, ref nPerAlm);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, ref nPerAlm);
 			comboPreSndTime.SetInternalVal(nPerAlm);
 			// ポスト送信時間
 			int nPosstAlm = 0;
-			MainApp.PropRec.GetValue(232, ref nPosstAlm);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, ref nPosstAlm);
 			comboPostSndTime.SetInternalVal(nPosstAlm);
 			// 改ざん検出
 			bool useAlarmFunc = true;
-			MainApp.PropRec.GetValue(233, ref useAlarmFunc);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlter, ref useAlarmFunc);
 			radioAlmErrOn.Checked = useAlarmFunc;
 			radioAlmErrOff.Checked = !(useAlarmFunc);
 
@@ -787,7 +787,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			for (int index = 0; index < m_camChSetting.Length; index++)
 			{
 				// 送信対象カメラ CheckValue設定値取り出し
-				retc = MainApp.PropRec.CheckValue(228, m_camChSetting[index].CheckValue.Checked);
+				retc = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpIntCamCh, m_camChSetting[index].CheckValue.Checked);
 				if (retc != 0)
 				{
 					CommonControl.Error(this, m_camChSetting[index].CheckValue, retc);
@@ -812,11 +812,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				// Property 228 is one flat list across all pages: page * 16 + slot. For example,
 				// page 2, slot 5 is entry 37. An entry is written only when it differs, so
 				// IsChanged is raised only by a real change.
-				MainApp.PropRec.GetValue(228, (m_pageNo * m_camChSetting.Length) + index, ref chkCheckedVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntCamCh, (m_pageNo * m_camChSetting.Length) + index, ref chkCheckedVal);
 				// 直前の値と異なる場合
 				if (m_camChSetting[index].CheckValue.Checked != chkCheckedVal)
 				{
-					MainApp.PropRec.SetValue(228, pageVal+index, m_camChSetting[index].CheckValue.Checked);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpIntCamCh, pageVal+index, m_camChSetting[index].CheckValue.Checked);
 					// 送信対象カメラ カレントを変更
 					MainApp.PropRec.IsChanged = true;
 				}
@@ -836,7 +836,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			{
 				// Uses the same flat index as SetItemChecked, so a page's boxes show what was
 				// stored for that page.
-				MainApp.PropRec.GetValue(228, nPageVal + index, ref chkCheckedVal);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntCamCh, nPageVal + index, ref chkCheckedVal);
 				m_camChSetting[index].CheckValue.Checked = chkCheckedVal;
 			}
 		}
@@ -893,7 +893,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 					for (int index = 0; index < m_camChSetting.Length; index++)
 					{
 						// 全ページ保持して初回ページにしておく
-						MainApp.PropRec.SetValue(228, ((i * (int)NumDefines.NumOfPage) + index), chkboxCamChAll.Checked);
+						MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpIntCamCh, ((i * (int)NumDefines.NumOfPage) + index), chkboxCamChAll.Checked);
 					}
 				}
 				// 送信対象カメラ カレントを変更

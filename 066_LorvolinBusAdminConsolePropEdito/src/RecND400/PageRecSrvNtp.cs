@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -46,10 +47,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             labelNtpSrvAdr.Text = MainApp.WordCtrl.GetWord((int)WordIds.NtpSrvAdr);
 
             //// 有効
-            radioTimeAdjustOn.Text = MainApp.PropRec.GetString(214, 1);
+            radioTimeAdjustOn.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvNtp, 1);
 
             //// 無効
-            radioTimeAdjustOff.Text = MainApp.PropRec.GetString(214, 0);
+            radioTimeAdjustOff.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvNtp, 0);
         }
 
         private void PageRecSrvNtp_Load(object sender, EventArgs e)
@@ -59,14 +60,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             CommonControl.SetTextProperty(215, txtNtpSrvAdr);
 
             bool b = false;
-            MainApp.PropRec.GetValue(214, ref b);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref b);
             // Both radios are set explicitly so that exactly one is checked, whatever the designer
             // default was.
             radioTimeAdjustOn.Checked = b;
             radioTimeAdjustOff.Checked = !b;
 
             string s = null;
-            MainApp.PropRec.GetValue(215, ref s);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref s);
             txtNtpSrvAdr.Text = s;
         }
 
@@ -80,7 +81,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int err = 0;
 
             // NTP自動時刻合わせオン/オフの有効範囲チェック
-            err = MainApp.PropRec.CheckValue(214, radioTimeAdjustOn.Checked);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvNtp, radioTimeAdjustOn.Checked);
             // A nonzero code from CheckValue is reported against the offending control and ends
             // the save. Both checks run before any SetValue, so a failed check leaves the stored
             // values unchanged.
@@ -91,7 +92,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // NTPサーバーアドレスの有効範囲チェック
-            err = MainApp.PropRec.CheckValue(215, txtNtpSrvAdr.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, txtNtpSrvAdr.Text);
             if (err != 0)
             {
                 CommonControl.Error(this, txtNtpSrvAdr, err);
@@ -102,18 +103,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             bool chkTimeOn = false;
             // A value is written, and IsChanged is set, only when it differs from the stored one.
             // Saving without edits therefore leaves the change flag as it was.
-            MainApp.PropRec.GetValue(214, ref chkTimeOn);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref chkTimeOn);
             if (radioTimeAdjustOn.Checked != chkTimeOn)
             {
-                MainApp.PropRec.SetValue(214, radioTimeAdjustOn.Checked);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvNtp, radioTimeAdjustOn.Checked);
                 MainApp.PropRec.IsChanged = true;
             }
 
             string chkSrvAdr = null;
-            MainApp.PropRec.GetValue(215, ref chkSrvAdr);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref chkSrvAdr);
             if (txtNtpSrvAdr.Text != chkSrvAdr)
             {
-                MainApp.PropRec.SetValue(215, txtNtpSrvAdr.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, txtNtpSrvAdr.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditor;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -34,8 +35,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.labelNtpSrvAdr2.Text = MainApp.WordCtrl.GetWord((int)WordIds.NtpSrvAdr2);
 
             // Radio captions come from the same property id 214, choice 1 for on and 0 for off.
-            this.radioTimeAdjustOn.Text     = MainApp.PropRec.GetString(214, 1);
-            this.radioTimeAdjustOff.Text    = MainApp.PropRec.GetString(214, 0);
+            this.radioTimeAdjustOn.Text     = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvNtp, 1);
+            this.radioTimeAdjustOff.Text    = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvNtp, 0);
         }
 
         /// <summary>
@@ -47,16 +48,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             CommonControl.SetTextProperty(438, this.txtNtpSrvAdr2);
 
             bool val = false;
-            MainApp.PropRec.GetValue(214, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref val);
             this.radioTimeAdjustOn.Checked = val;
             this.radioTimeAdjustOff.Checked = !val;
 
             string str = null;
-            MainApp.PropRec.GetValue(215, ref str);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref str);
             this.txtNtpSrvAdr.Text = str;
             // The same local is reused for 438; if GetValue leaves it untouched, the second box
             // shows the first address instead of an empty field.
-            MainApp.PropRec.GetValue(438, ref str);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddressSecondary, ref str);
             this.txtNtpSrvAdr2.Text = str;
         }
 
@@ -69,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int RetValue = 0;
 
             // check
-            RetValue = MainApp.PropRec.CheckValue(214, this.radioTimeAdjustOn.Checked);
+            RetValue = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvNtp, this.radioTimeAdjustOn.Checked);
             // Checks run in on-screen order and stop at the first non-zero code, so only one field
             // is flagged per save and nothing is stored while any value fails.
             if (RetValue != 0)
@@ -78,14 +79,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return false;
             }
 
-            RetValue = MainApp.PropRec.CheckValue(215, this.txtNtpSrvAdr.Text);
+            RetValue = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, this.txtNtpSrvAdr.Text);
             if (RetValue != 0)
             {
                 CommonControl.Error(this, this.txtNtpSrvAdr, RetValue);
                 return false;
             }
 
-            RetValue = MainApp.PropRec.CheckValue(438, this.txtNtpSrvAdr2.Text);
+            RetValue = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvNtpServerAddressSecondary, this.txtNtpSrvAdr2.Text);
             if (RetValue != 0)
             {
                 CommonControl.Error(this, this.txtNtpSrvAdr2, RetValue);
@@ -94,26 +95,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // store changed values
             bool val = false;
-            MainApp.PropRec.GetValue(214, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref val);
             if (this.radioTimeAdjustOn.Checked != val)
             {
-                MainApp.PropRec.SetValue(214, this.radioTimeAdjustOn.Checked);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvNtp, this.radioTimeAdjustOn.Checked);
                 MainApp.PropRec.IsChanged = true;
             }
 
             string str = null;
-            MainApp.PropRec.GetValue(215, ref str);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref str);
             if (this.txtNtpSrvAdr.Text != str)
             {
-                MainApp.PropRec.SetValue(215, this.txtNtpSrvAdr.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, this.txtNtpSrvAdr.Text);
                 MainApp.PropRec.IsChanged = true;
             }
             // str still holds the 215 value here; if GetValue for 438 does not overwrite it, the
             // comparison is made against the first address.
-            MainApp.PropRec.GetValue(438, ref str);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddressSecondary, ref str);
             if (this.txtNtpSrvAdr2.Text != str)
             {
-                MainApp.PropRec.SetValue(438, this.txtNtpSrvAdr2.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvNtpServerAddressSecondary, this.txtNtpSrvAdr2.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 

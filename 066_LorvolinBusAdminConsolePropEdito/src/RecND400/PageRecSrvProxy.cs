@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -57,9 +58,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             labelExceptAdr.Text = MainApp.WordCtrl.GetWord((int)WordIds.ExceptAdr);
 
             //// 有効
-            radioProxyOn.Text = MainApp.PropRec.GetString(247, 1);
+            radioProxyOn.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvProxy, 1);
             //// 無効
-            radioProxyOff.Text = MainApp.PropRec.GetString(247, 0);
+            radioProxyOff.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvProxy, 0);
         }
 
         private void PageRecSrvProxy_Load(object sender, EventArgs e)
@@ -71,24 +72,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             CommonControl.SetTextProperty(250, txtExceptAdr);
 
             bool b = false;
-            MainApp.PropRec.GetValue(247, ref b);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxy, ref b);
             // Both radios are set explicitly so that exactly one is checked regardless of the
             // designer default.
             radioProxyOn.Checked = b;
             radioProxyOff.Checked = !b;
 
             string s = null;
-            MainApp.PropRec.GetValue(248, ref s);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxySrvAddress, ref s);
             txtSrvAdr.Text = s;
 
             int i = 0;
-            MainApp.PropRec.GetValue(249, ref i);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxyPort, ref i);
             // The port is stored as an int and shown as its decimal text, for example 8080 becomes
             // "8080".
             txtPortNum.Text = i.ToString();
 
             string t = null;
-            MainApp.PropRec.GetValue(250, ref t);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxyExceptAdr, ref t);
             txtExceptAdr.Text = t;
         }
 
@@ -102,7 +103,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int err = 0;
 
             // プロキシオン/オフの有効範囲チェック
-            err = MainApp.PropRec.CheckValue(247, radioProxyOn.Checked);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvProxy, radioProxyOn.Checked);
             // All four checks run before any SetValue. A failure at any field shows the error on
             // that control and leaves every stored value unchanged.
             if (err != 0)
@@ -112,7 +113,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // プロキシサーバーアドレスの有効範囲チェック
-            err = MainApp.PropRec.CheckValue(248, txtSrvAdr.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvProxySrvAddress, txtSrvAdr.Text);
             if (err != 0)
             {
                 CommonControl.Error(this, txtSrvAdr, err);
@@ -120,7 +121,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // プロキシポート番号の有効範囲チェック
-            err = MainApp.PropRec.CheckValue(249, txtPortNum.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvProxyPort, txtPortNum.Text);
             // The port is checked as raw text here, before it is parsed for the comparison below.
             if (err != 0)
             {
@@ -129,7 +130,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // プロキシ除外リストの有効範囲チェック
-            err = MainApp.PropRec.CheckValue(250, txtExceptAdr.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvProxyExceptAdr, txtExceptAdr.Text);
             if (err != 0)
             {
                 CommonControl.Error(this, txtExceptAdr, err);
@@ -140,36 +141,36 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             bool chkProxy = false;
             // Each field is compared with its stored value, and only differing ones are written
             // and flagged through IsChanged.
-            MainApp.PropRec.GetValue(247, ref chkProxy);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxy, ref chkProxy);
             if (radioProxyOn.Checked != chkProxy)
             {
-                MainApp.PropRec.SetValue(247, radioProxyOn.Checked);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvProxy, radioProxyOn.Checked);
                 MainApp.PropRec.IsChanged = true;
             }
 
             string chkSrvAdr = null;
-            MainApp.PropRec.GetValue(248, ref chkSrvAdr);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxySrvAddress, ref chkSrvAdr);
             if (txtSrvAdr.Text != chkSrvAdr)
             {
-                MainApp.PropRec.SetValue(248, txtSrvAdr.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvProxySrvAddress, txtSrvAdr.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 
             int chkPortNum = 0;
-            MainApp.PropRec.GetValue(249, ref chkPortNum);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxyPort, ref chkPortNum);
             // The port text is compared as a number, so "08080" against a stored 8080 counts as
             // equal and is not written.
             if (int.Parse(txtPortNum.Text) != chkPortNum)
             {
-                MainApp.PropRec.SetValue(249, int.Parse(txtPortNum.Text));
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvProxyPort, int.Parse(txtPortNum.Text));
                 MainApp.PropRec.IsChanged = true;
             }
 
             // chkSrvAdr is reused here to hold the stored exclusion list from id 250.
-            MainApp.PropRec.GetValue(250, ref chkSrvAdr);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxyExceptAdr, ref chkSrvAdr);
             if (txtExceptAdr.Text != chkSrvAdr)
             {
-                MainApp.PropRec.SetValue(250, txtExceptAdr.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvProxyExceptAdr, txtExceptAdr.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -47,10 +48,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			labelUsrAuth.Text	= MainApp.WordCtrl.GetWord((int)WordIds.UsrAuth);
 			labelHostAuth.Text	= MainApp.WordCtrl.GetWord((int)WordIds.HostAuth);
 
-			radioUsrAuthOn.Text		= MainApp.PropRec.GetString( 332, 1 );
-			radioUsrAuthOff.Text	= MainApp.PropRec.GetString( 332, 0 );
-			radioHostAuthOn.Text	= MainApp.PropRec.GetString( 333, 1 );
-			radioHostAuthOff.Text	= MainApp.PropRec.GetString( 333, 0 );
+			radioUsrAuthOn.Text		= MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.UsrBaseAuthUser, 1 );
+			radioUsrAuthOff.Text	= MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.UsrBaseAuthUser, 0 );
+			radioHostAuthOn.Text	= MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.UsrBaseAuthHost, 1 );
+			radioHostAuthOff.Text	= MainApp.PropRec.GetString( (int)RecProperties.PropRecKind.UsrBaseAuthHost, 0 );
 		}
 
 		#endregion
@@ -61,13 +62,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 		{
 			bool bData = false;
 
-			MainApp.PropRec.GetValue(332, ref bData);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrBaseAuthUser, ref bData);
 			radioUsrAuthOn.Checked = bData;
 			radioUsrAuthOff.Checked = !bData;
 
 			// bData is reused here, so GetValue must overwrite it; otherwise the user setting
 			// would carry over into the host pair.
-			MainApp.PropRec.GetValue(333, ref bData);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, ref bData);
 			radioHostAuthOn.Checked = bData;
 			radioHostAuthOff.Checked = !bData;
 		}
@@ -80,13 +81,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 		{
 			int n;
 
-			n = MainApp.PropRec.CheckValue(332, radioUsrAuthOn.Checked);
+			n = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrBaseAuthUser, radioUsrAuthOn.Checked);
 			if (0 != n)
 			{
 				CommonControl.Error(this, this.radioUsrAuthOn, n);
 				return false;
 			}
-			n = MainApp.PropRec.CheckValue(333, radioHostAuthOn.Checked);
+			n = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, radioHostAuthOn.Checked);
 			if (0 != n)
 			{
 				CommonControl.Error(this, this.radioHostAuthOn, n);
@@ -97,17 +98,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
 			// Writes only when the stored value differs, so IsChanged stays false if the page is
 			// saved unchanged.
-			MainApp.PropRec.GetValue(332, ref bData);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrBaseAuthUser, ref bData);
 			if (radioUsrAuthOn.Checked != bData)
 			{
-				MainApp.PropRec.SetValue(332, radioUsrAuthOn.Checked);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrBaseAuthUser, radioUsrAuthOn.Checked);
 				MainApp.PropRec.IsChanged = true;
 			}
 
-			MainApp.PropRec.GetValue(333, ref bData);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, ref bData);
 			if (radioHostAuthOn.Checked != bData)
 			{
-				MainApp.PropRec.SetValue(333, radioHostAuthOn.Checked);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, radioHostAuthOn.Checked);
 				MainApp.PropRec.IsChanged = true;
 			}
 
@@ -128,7 +129,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// page can switch it off after it empties its list.
 			bool bData = false;
 
-			MainApp.PropRec.GetValue(333, ref bData);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, ref bData);
 
 			radioHostAuthOn.Checked = bData;
 			radioHostAuthOff.Checked = !bData;

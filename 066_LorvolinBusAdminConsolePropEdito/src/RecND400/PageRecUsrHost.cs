@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole;
 using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -112,22 +113,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			dlgEditSet.Text			= String.Format( "No.{0}", (i + 1) );
 			
 			string sData = null;
-			MainApp.PropRec.GetValue(362, i, ref sData);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, ref sData);
 			dlgEditSet.HostIpAdr		= sData;
 			int sz = 0;
-			MainApp.PropRec.GetValue(366, i, ref sz);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, i, ref sz);
 			dlgEditSet.Level			= sz;
 			sz = 0;
-			MainApp.PropRec.GetValue(367, i, ref sz);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostPriority, i, ref sz);
 			dlgEditSet.Priority		= sz;
 			sz = 0;
-			MainApp.PropRec.GetValue(368, i, ref sz);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, i, ref sz);
 			dlgEditSet.StartMonitor	= sz;
 			for(int m=0; m<m_nMaxCamPart; m++)
 			{
 				// m_nMaxCamPart is read in Load, so the size of the CamPart array has to be at
 				// least that count.
-				MainApp.PropRec.GetValue(369, i, m, ref dlgEditSet.CamPart[m]);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostCamPart, i, m, ref dlgEditSet.CamPart[m]);
 				iPastData[m]			= dlgEditSet.CamPart[m];
 			}
 
@@ -138,32 +139,32 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 
 			string hst = null;
-			MainApp.PropRec.GetValue(362, i, ref hst);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, ref hst);
 			if(dlgEditSet.HostIpAdr != hst)
 			{
-				MainApp.PropRec.SetValue(362, i, dlgEditSet.HostIpAdr);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, dlgEditSet.HostIpAdr);
 				MainApp.PropRec.IsChanged = true;
 			}
 			
 			int val = 0;
-			MainApp.PropRec.GetValue(366, i, ref val);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, i, ref val);
 			if(dlgEditSet.Level != val)
 			{
-				MainApp.PropRec.SetValue(366, i, dlgEditSet.Level);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostLevel, i, dlgEditSet.Level);
 				MainApp.PropRec.IsChanged = true;
 			}
 
-			MainApp.PropRec.GetValue(367, i, ref val);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostPriority, i, ref val);
 			if(dlgEditSet.Priority != val)
 			{
-				MainApp.PropRec.SetValue(367, i, dlgEditSet.Priority);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostPriority, i, dlgEditSet.Priority);
 				MainApp.PropRec.IsChanged = true;
 			}
 
-			MainApp.PropRec.GetValue(368, i, ref val);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, i, ref val);
 			if(dlgEditSet.StartMonitor != val)
 			{
-				MainApp.PropRec.SetValue(368, i, dlgEditSet.StartMonitor);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, i, dlgEditSet.StartMonitor);
 				MainApp.PropRec.IsChanged = true;
 			}
 
@@ -171,7 +172,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			{
 				if(iPastData[m] != dlgEditSet.CamPart[m])
 				{
-					MainApp.PropRec.SetValue(369, i, m, dlgEditSet.CamPart[m]);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostCamPart, i, m, dlgEditSet.CamPart[m]);
 					MainApp.PropRec.IsChanged = true;
 				}
 			}
@@ -179,7 +180,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
 			// Marks the slot as registered only after the dialog is confirmed; on cancel the slot
 			// stays empty and no property changes.
-			MainApp.PropRec.SetValue(365, i, true);
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostRegFlg, i, true);
 
 			DispHostList();
 			SetLineHighlight(i);
@@ -209,20 +210,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			dlgEditSet.Text			= String.Format( "No.{0}", (i + 1) );
 
 			string sData = null;
-			MainApp.PropRec.GetValue(362, i, ref sData);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, ref sData);
 			dlgEditSet.HostIpAdr		= sData;
 			int sz = 0;
-			MainApp.PropRec.GetValue(366, i, ref sz);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, i, ref sz);
 			dlgEditSet.Level			= sz;
 			sz = 0;
-			MainApp.PropRec.GetValue(367, i, ref sz);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostPriority, i, ref sz);
 			dlgEditSet.Priority		= sz;
 			sz = 0;
-			MainApp.PropRec.GetValue(368, i, ref sz);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, i, ref sz);
 			dlgEditSet.StartMonitor	= sz;
 			for(int m=0; m<m_nMaxCamPart; m++)
 			{
-				MainApp.PropRec.GetValue(369, i, m, ref dlgEditSet.CamPart[m]);
+				MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostCamPart, i, m, ref dlgEditSet.CamPart[m]);
 				// Keeps the loaded part values so that only changed parts are written back after
 				// the dialog.
 				iPastData[m]			= dlgEditSet.CamPart[m];
@@ -235,32 +236,32 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			}
 
 			string hst = null;
-			MainApp.PropRec.GetValue(362, i, ref hst);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, ref hst);
 			if(dlgEditSet.HostIpAdr != hst)
 			{
-				MainApp.PropRec.SetValue(362, i, dlgEditSet.HostIpAdr);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, dlgEditSet.HostIpAdr);
 				MainApp.PropRec.IsChanged = true;
 			}
 			
 			int val = 0;
-			MainApp.PropRec.GetValue(366, i, ref val);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, i, ref val);
 			if(dlgEditSet.Level != val)
 			{
-				MainApp.PropRec.SetValue(366, i, dlgEditSet.Level);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostLevel, i, dlgEditSet.Level);
 				MainApp.PropRec.IsChanged = true;
 			}
 
-			MainApp.PropRec.GetValue(367, i, ref val);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostPriority, i, ref val);
 			if(dlgEditSet.Priority != val)
 			{
-				MainApp.PropRec.SetValue(367, i, dlgEditSet.Priority);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostPriority, i, dlgEditSet.Priority);
 				MainApp.PropRec.IsChanged = true;
 			}
 
-			MainApp.PropRec.GetValue(368, i, ref val);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, i, ref val);
 			if(dlgEditSet.StartMonitor != val)
 			{
-				MainApp.PropRec.SetValue(368, i, dlgEditSet.StartMonitor);
+				MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, i, dlgEditSet.StartMonitor);
 				MainApp.PropRec.IsChanged = true;
 			}
 
@@ -268,7 +269,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			{
 				if(iPastData[m] != dlgEditSet.CamPart[m])
 				{
-					MainApp.PropRec.SetValue(369, i, m, dlgEditSet.CamPart[m]);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostCamPart, i, m, dlgEditSet.CamPart[m]);
 					MainApp.PropRec.IsChanged = true;
 				}
 			}
@@ -306,8 +307,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 		{
 			// Both limits must be read before DispHostList and before any button handler, since
 			// every loop is bounded by them.
-			MainApp.PropRec.GetArrayLength(372, ref m_nMaxHostCnt);
-			MainApp.PropRec.GetArrayLength(373, ref m_nMaxCamPart);
+			MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrHostTbl, ref m_nMaxHostCnt);
+			MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrHostCamTbl, ref m_nMaxCamPart);
 			DispHostList();
 			this.btnEdit.Enabled = false;
 			this.btnDel.Enabled	= false;
@@ -359,7 +360,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			for(int i=0; i<m_nMaxHostCnt; i++)
 			{
 				//　登録状態を取得
-				MainApp.PropRec.IsEmpty(372, i, ref bEmpty);
+				MainApp.PropRec.IsEmpty((int)RecProperties.PropRecKind.UsrHostTbl, i, ref bEmpty);
 				if(false == bEmpty)
 				{
 					ListViewItem lvi = new ListViewItem( String.Format( "{0:d}", (i+1) ) );
@@ -367,13 +368,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 					lstVwSetHost.Items.Add( lvi );
 
 					string data = null;
-					MainApp.PropRec.GetValue(362, i, ref data);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, ref data);
 					lvi.SubItems.Add( data );
 					int level = 0;
-					MainApp.PropRec.GetValue(366, i, ref level);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, i, ref level);
 					// The level column shows the display string for the stored level value, not
 					// the number.
-					lvi.SubItems.Add( MainApp.PropRec.GetString(366, level) );
+					lvi.SubItems.Add( MainApp.PropRec.GetString((int)RecProperties.PropRecKind.UsrHostLevel, level) );
 				}
 			}
 			// Example: 3 registered of 64 shows "3/ 64".
@@ -393,7 +394,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// When no host is left, host authentication (333) is switched off, which the other
 			// page picks up when it becomes visible again.
 			if (lstVwSetHost.Items.Count == 0){
-                MainApp.PropRec.SetValue(333, false);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrBaseAuthHost, false);
             }
 		}
 
@@ -476,37 +477,37 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 					int camPart;
 					int[] dataRel	= new int[m_nMaxCamPart];
 					//保存してある次アドレスからデータＧＥＴ
-					MainApp.PropRec.GetValue(362, canDelNumber, ref sData);
-					MainApp.PropRec.GetValue(366, canDelNumber, ref n);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, canDelNumber, ref sData);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, canDelNumber, ref n);
 					int level		= n;
 					n = 0;
-					MainApp.PropRec.GetValue(367, canDelNumber, ref n);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostPriority, canDelNumber, ref n);
 					int priority	= n;
 					n = 0;
-					MainApp.PropRec.GetValue(368, canDelNumber, ref n);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, canDelNumber, ref n);
 					int mtr			= n;
 					for(int m=0; m<m_nMaxCamPart; m++)
 					{
 						camPart = 0;
-						MainApp.PropRec.GetValue(369, canDelNumber, m, ref camPart);
+						MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostCamPart, canDelNumber, m, ref camPart);
 						dataRel[m]	= camPart;
 					}
 
 					//取得してきたデータを登録
-					MainApp.PropRec.SetValue(362, j, sData);
-					MainApp.PropRec.SetValue(366, j, level);
-					MainApp.PropRec.SetValue(367, j, priority);
-					MainApp.PropRec.SetValue(368, j, mtr);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, j, sData);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostLevel, j, level);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostPriority, j, priority);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, j, mtr);
 					for(int m=0; m<m_nMaxCamPart; m++)
 					{
-						MainApp.PropRec.SetValue(369, j, m, dataRel[m]);
+						MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostCamPart, j, m, dataRel[m]);
 					}
 					j++;
 				}
 
 				// canDelNumber has moved one past the last slot copied, so canDelNumber-1 is the
 				// slot left duplicated at the end.
-				MainApp.PropRec.Erase( 372, canDelNumber-1 );
+				MainApp.PropRec.Erase( (int)RecProperties.PropRecKind.UsrHostTbl, canDelNumber-1 );
 				cntDeleted++;
 			}
 			// Set once after all deletions, even though the loop writes slots without checking for

@@ -3,6 +3,7 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -464,7 +465,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     }
                 }
                 // 後から追加しているコントロールについては別処理とする
-				Ret = MainApp.PropRec.CheckValue(470, m_LevelAll[LevelCnt][m_IDIndex.Length].Checked);
+				Ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrLevelDownload, m_LevelAll[LevelCnt][m_IDIndex.Length].Checked);
 				// The download column 470 gets the same check as the other rights. Its checkbox
 				// sits at index m_IDIndex.Length, which is 18.
 				if (Ret != 0)
@@ -501,12 +502,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     }
                 }
                 // 後から追加しているコントロールについては別処理とする
-                MainApp.PropRec.GetValue(470, LevelCnt, ref StoreVal);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrLevelDownload, LevelCnt, ref StoreVal);
                 // Same compare-then-write rule for the download column, at index 18 of the level
                 // array.
                 if (m_LevelAll[LevelCnt][m_IDIndex.Length].Checked != StoreVal)
                 {
-                    MainApp.PropRec.SetValue(470, LevelCnt, m_LevelAll[LevelCnt][m_IDIndex.Length].Checked);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrLevelDownload, LevelCnt, m_LevelAll[LevelCnt][m_IDIndex.Length].Checked);
                     MainApp.PropRec.IsChanged = true;
                 }
             }
@@ -539,7 +540,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     m_LevelAll[LevelCnt][IdxCnt].Checked = StoreVal;
                 }
                 // 後から追加しているコントロールについては別処理とする
-                MainApp.PropRec.GetValue(470, LevelCnt, ref StoreVal);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrLevelDownload, LevelCnt, ref StoreVal);
                 // The download right is read from column 470 into the last checkbox of each level.
                 m_LevelAll[LevelCnt][m_IDIndex.Length].Checked = StoreVal;
             }

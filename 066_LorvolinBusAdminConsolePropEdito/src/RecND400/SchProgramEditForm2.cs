@@ -136,7 +136,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int[] values = null;
 
             // The dialog title is the display string of this program number.
-            this.Text = MainApp.PropRec.GetString(116, m_pgIndex);
+            this.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchTimeProgram, m_pgIndex);
 
             // 16 rows per page times 4 pages gives 64 channels, matching the four page links.
             int nCamChNum = (int)NumDefines.CamRowNum * 4;
@@ -151,9 +151,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 m_PgrSetInfo[iRow] = new Bus.AdminConsole.PropEditor.RecND400.ProgramSetInfo2();
                 // カメラ機種名
                 nTmpVal = 0;
-                MainApp.PropRec.GetValue(192, iRow, ref nTmpVal);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetModel, iRow, ref nTmpVal);
                 string strTmpVal = string.Empty;
-                strTmpVal = MainApp.PropRec.GetString(192, nTmpVal);
+                strTmpVal = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.CamNetModel, nTmpVal);
                 // A model value with no display string is treated as no camera: model and
                 // compression are reset to 0. The compression is read again on the next lines, so
                 // only the model reset remains.
@@ -168,52 +168,52 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
                 // 圧縮方式
                 nTmpVal = 0;
-                MainApp.PropRec.GetValue(193, iRow, ref nTmpVal);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetCompress, iRow, ref nTmpVal);
                 m_PgrSetInfo[iRow].CamCompress = nTmpVal;
                 // ライブレート
-                MainApp.PropRec.GetValue(132, m_pgIndex, iRow, ref nTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamLiveRate, m_pgIndex, iRow, ref nTmpRate);
                 m_PgrSetInfo[iRow].LiveRate = nTmpRate;
                 // ライブ音声
-                MainApp.PropRec.GetValue(133, m_pgIndex, iRow, ref bTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamLiveAudio, m_pgIndex, iRow, ref bTmpRate);
                 m_PgrSetInfo[iRow].LiveAudio = bTmpRate;
                 // 録画レート マニュアル
-                MainApp.PropRec.GetValue(135, m_pgIndex, iRow, ref nTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamManualRate, m_pgIndex, iRow, ref nTmpRate);
                 m_PgrSetInfo[iRow].ManualRate = nTmpRate;
                 // 録画レート スケジュール
-                MainApp.PropRec.GetValue(137, m_pgIndex, iRow, ref nTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamScheduleRate, m_pgIndex, iRow, ref nTmpRate);
                 m_PgrSetInfo[iRow].ScheduleRate = nTmpRate;
                 // 録画レート プリ録画
-                MainApp.PropRec.GetValue(138, m_pgIndex, iRow, ref nTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamEvtPreRate, m_pgIndex, iRow, ref nTmpRate);
                 m_PgrSetInfo[iRow].EvtPreRate = nTmpRate;
                 // プリ録画時間
-                MainApp.PropRec.GetValue(139, m_pgIndex, iRow, ref nTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamEvtPreTime, m_pgIndex, iRow, ref nTmpRate);
                 m_PgrSetInfo[iRow].EvtPreTime = nTmpRate;
                 // 録画レート ポスト録画
-                MainApp.PropRec.GetValue(141, m_pgIndex, iRow, ref nTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamEvtPostRate, m_pgIndex, iRow, ref nTmpRate);
                 m_PgrSetInfo[iRow].EvtPostRate = nTmpRate;
                 // ポスト録画時間
-                MainApp.PropRec.GetValue(142, m_pgIndex, iRow, ref nTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamEvtPostTime, m_pgIndex, iRow, ref nTmpRate);
                 m_PgrSetInfo[iRow].EvtPostTime = nTmpRate;
                 // 録音
-                MainApp.PropRec.GetValue(144, m_pgIndex, iRow, ref bTmpRate);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamAudio, m_pgIndex, iRow, ref bTmpRate);
                 m_PgrSetInfo[iRow].AudioRec = bTmpRate;
                 // SD
                 if (12 <= MainApp.DevInfo.IdxModelVer && MainApp.DevInfo.ModelString.Contains("ND400"))
                 {
                     if (m_PgrSetInfo[iRow].CamCompress == 6 || m_PgrSetInfo[iRow].CamCompress == 7)
                     {
-                        MainApp.PropRec.GetValue(440, m_pgIndex, iRow, ref nTmpRate);
+                        MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamSdH264, m_pgIndex, iRow, ref nTmpRate);
                         m_PgrSetInfo[iRow].SdRate = nTmpRate;
                     }
                     else
                     {
-                        MainApp.PropRec.GetValue(145, m_pgIndex, iRow, ref nTmpRate);
+                        MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamSd, m_pgIndex, iRow, ref nTmpRate);
                         m_PgrSetInfo[iRow].SdRate = nTmpRate;
                         
                         // カメラ未登録の場合
                         if (m_PgrSetInfo[iRow].CamModel == 999999)
                         {
-                            MainApp.PropRec.GetValue(440, m_pgIndex, iRow, ref nTmpRate);
+                            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamSdH264, m_pgIndex, iRow, ref nTmpRate);
                             // SD動作モード がH.264の場合
                             if (nTmpRate == 1)
                             {
@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
                 else
                 {
-                    MainApp.PropRec.GetValue(145, m_pgIndex, iRow, ref nTmpRate);
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamSd, m_pgIndex, iRow, ref nTmpRate);
                     m_PgrSetInfo[iRow].SdRate = nTmpRate;
                 }
             }
@@ -351,7 +351,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
             // SD bulk offers the kind 145 options plus value 1 labelled from kind 440. A row whose
             // list lacks a chosen value keeps its old one.
-            comboSdRecAll.Add(1, MainApp.PropRec.GetString(440, 1));
+            comboSdRecAll.Add(1, MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchCamSdH264, 1));
             comboSdRecAll.SetInternalVal(0);
             comboSdRecAll.SelectedIndexChanged += new EventHandler(comboSdRecAll_SelectedIndexChanged);
 
@@ -509,9 +509,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 int nTmpModel = 0;
                 // 品番
-                MainApp.PropRec.GetValue(192, chNo, ref nTmpModel);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetModel, chNo, ref nTmpModel);
                 string strTmpModel = string.Empty;
-                strTmpModel = MainApp.PropRec.GetString(192, nTmpModel);
+                strTmpModel = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.CamNetModel, nTmpModel);
                 if (string.IsNullOrEmpty(strTmpModel))
                 {
                     // 未登録
@@ -534,9 +534,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
                 // 圧縮方式
                 int nTmpComp = 0;
-                MainApp.PropRec.GetValue(193, chNo, ref nTmpComp);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetCompress, chNo, ref nTmpComp);
                 string strTmpComp = string.Empty;
-                strTmpComp = MainApp.PropRec.GetString(193, nTmpComp);
+                strTmpComp = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.CamNetCompress, nTmpComp);
                 m_FormItemInfos[ctNo].LabelComp.Text = strTmpComp;
                 m_PgrSetInfo[chNo].CamCompress = nTmpComp;
 
@@ -717,11 +717,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     // 440 or 145, depending on which kind it was loaded from.
                     if (m_PgrSetInfo[chNo].CamCompressUnknownModel == 6)
                     {
-                        strAddSDMode = MainApp.PropRec.GetString(440, m_PgrSetInfo[chNo].SdRate);
+                        strAddSDMode = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchCamSdH264, m_PgrSetInfo[chNo].SdRate);
                     }
                     else
                     {
-                        strAddSDMode = MainApp.PropRec.GetString(145, m_PgrSetInfo[chNo].SdRate);
+                        strAddSDMode = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchCamSd, m_PgrSetInfo[chNo].SdRate);
                     }
                     m_FormItemInfos[ctNo].ComboSdRec.Add(m_PgrSetInfo[chNo].SdRate, strAddSDMode);
                     m_FormItemInfos[ctNo].ComboSdRec.SetInternalVal(m_PgrSetInfo[chNo].SdRate);
@@ -848,10 +848,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     int tmpComp = 0;
                     // Compression is read from the device settings for validation, not from
                     // m_PgrSetInfo.
-                    MainApp.PropRec.GetValue(193, viewCh, ref tmpComp);
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetCompress, viewCh, ref tmpComp);
                     
                     // ライブ配信のチェック
-                    respn = MainApp.PropRec.CheckValue(132, tmpComp, m_FormItemInfos[ctNo].ComboLiveRate.GetInternalVal());
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamLiveRate, tmpComp, m_FormItemInfos[ctNo].ComboLiveRate.GetInternalVal());
                     // The first nonzero result reports an error on the matching combo and stops.
                     // Later rows and columns are not checked.
                     if (respn != 0)
@@ -860,56 +860,56 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                         return (false);
                     }
                     // ライブ音声のチェック
-                    respn = MainApp.PropRec.CheckValue(133, viewCh, recRates);
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamLiveAudio, viewCh, recRates);
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboLiveAudio, respn);
                         return (false);
                     }
                     // マニュアル録画のチェック
-                    respn = MainApp.PropRec.CheckValue(135, tmpComp, m_FormItemInfos[ctNo].ComboManRec.GetInternalVal());
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamManualRate, tmpComp, m_FormItemInfos[ctNo].ComboManRec.GetInternalVal());
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboManRec, respn);
                         return (false);
                     }
                     // スケジュール録画のチェック
-                    respn = MainApp.PropRec.CheckValue(137, tmpComp, m_FormItemInfos[ctNo].ComboSchRec.GetInternalVal());
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamScheduleRate, tmpComp, m_FormItemInfos[ctNo].ComboSchRec.GetInternalVal());
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboSchRec, respn);
                         return (false);
                     }
                     // プリ録画レートのチェック
-                    respn = MainApp.PropRec.CheckValue(138, tmpComp, m_FormItemInfos[ctNo].ComboPreRecRate.GetInternalVal());
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamEvtPreRate, tmpComp, m_FormItemInfos[ctNo].ComboPreRecRate.GetInternalVal());
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboPreRecRate, respn);
                         return (false);
                     }
                     // プリ録画時間のチェック
-                    respn = MainApp.PropRec.CheckValue(139, m_FormItemInfos[ctNo].ComboPreRecTime.GetInternalVal());
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamEvtPreTime, m_FormItemInfos[ctNo].ComboPreRecTime.GetInternalVal());
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboPreRecTime, respn);
                         return (false);
                     }
                     // ポスト録画レートのチェック
-                    respn = MainApp.PropRec.CheckValue(141, tmpComp, m_FormItemInfos[ctNo].ComboPostRecRate.GetInternalVal());
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamEvtPostRate, tmpComp, m_FormItemInfos[ctNo].ComboPostRecRate.GetInternalVal());
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboPostRecRate, respn);
                         return (false);
                     }
                     // ポスト録画時間のチェック
-                    respn = MainApp.PropRec.CheckValue(142, m_FormItemInfos[ctNo].ComboPostRecTime.GetInternalVal());
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamEvtPostTime, m_FormItemInfos[ctNo].ComboPostRecTime.GetInternalVal());
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboPostRecTime, respn);
                         return (false);
                     }
                     // 録音のチェック
-                    respn = MainApp.PropRec.CheckValue(144, viewCh, recRates);
+                    respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamAudio, viewCh, recRates);
                     if (respn != 0)
                     {
                         CommonControl.Error(this, m_FormItemInfos[ctNo].ComboRecAudio, respn);
@@ -920,16 +920,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     {
                         if (tmpComp == 6 || tmpComp == 7)
                         {
-                            respn = MainApp.PropRec.CheckValue(440, viewCh, recRates);
+                            respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamSdH264, viewCh, recRates);
                         }
                         else
                         {
-                            respn = MainApp.PropRec.CheckValue(145, viewCh, recRates);
+                            respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamSd, viewCh, recRates);
                         }
                     }
                     else
                     {
-                        respn = MainApp.PropRec.CheckValue(145, viewCh, recRates);
+                        respn = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchCamSd, viewCh, recRates);
                     }
                     if (respn != 0)
                     {
@@ -978,7 +978,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for (int ch = chNoFirst, ctNo = 0; ch < chNoLast; ch++, ctNo++)
             {
                 int nTmpComp = 0;
-                MainApp.PropRec.GetValue(193, (ctNo + chNoFirst), ref nTmpComp);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.CamNetCompress, (ctNo + chNoFirst), ref nTmpComp);
 
                 m_PgrSetInfo[ch].EvtPostRate = m_FormItemInfos[ctNo].ComboPostRecRate.GetInternalVal();
                 m_PgrSetInfo[ch].EvtPreRate = m_FormItemInfos[ctNo].ComboPreRecRate.GetInternalVal();
@@ -1429,29 +1429,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 if (m_PgrSetInfo[ch].CamModel != 999999)
                 {
-                    MainApp.PropRec.SetValue(132, m_pgIndex, ch, m_PgrSetInfo[ch].LiveRate);
-                    MainApp.PropRec.SetValue(133, m_pgIndex, ch, m_PgrSetInfo[ch].LiveAudio);
-                    MainApp.PropRec.SetValue(135, m_pgIndex, ch, m_PgrSetInfo[ch].ManualRate);
-                    MainApp.PropRec.SetValue(137, m_pgIndex, ch, m_PgrSetInfo[ch].ScheduleRate);
-                    MainApp.PropRec.SetValue(138, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPreRate);
-                    MainApp.PropRec.SetValue(139, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPreTime);
-                    MainApp.PropRec.SetValue(141, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPostRate);
-                    MainApp.PropRec.SetValue(142, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPostTime);
-                    MainApp.PropRec.SetValue(144, m_pgIndex, ch, m_PgrSetInfo[ch].AudioRec);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamLiveRate, m_pgIndex, ch, m_PgrSetInfo[ch].LiveRate);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamLiveAudio, m_pgIndex, ch, m_PgrSetInfo[ch].LiveAudio);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamManualRate, m_pgIndex, ch, m_PgrSetInfo[ch].ManualRate);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamScheduleRate, m_pgIndex, ch, m_PgrSetInfo[ch].ScheduleRate);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPreRate, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPreRate);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPreTime, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPreTime);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPostRate, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPostRate);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPostTime, m_pgIndex, ch, m_PgrSetInfo[ch].EvtPostTime);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamAudio, m_pgIndex, ch, m_PgrSetInfo[ch].AudioRec);
                     if (12 <= MainApp.DevInfo.IdxModelVer && MainApp.DevInfo.ModelString.Contains("ND400"))
                     {
                         if (m_PgrSetInfo[ch].CamCompress == 6 || m_PgrSetInfo[ch].CamCompress == 7)
                         {
-                            MainApp.PropRec.SetValue(440, m_pgIndex, ch, m_PgrSetInfo[ch].SdRate);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamSdH264, m_pgIndex, ch, m_PgrSetInfo[ch].SdRate);
                         }
                         else
                         {
-                            MainApp.PropRec.SetValue(145, m_pgIndex, ch, m_PgrSetInfo[ch].SdRate);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamSd, m_pgIndex, ch, m_PgrSetInfo[ch].SdRate);
                         }
                     }
                     else
                     {
-                        MainApp.PropRec.SetValue(145, m_pgIndex, ch, m_PgrSetInfo[ch].SdRate);
+                        MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamSd, m_pgIndex, ch, m_PgrSetInfo[ch].SdRate);
                     }
                 }
             }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using NV = Lorvolin.Bus.AdminConsole.PropEditorNV;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -234,7 +235,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void SchProgramListForm_Load(object sender, EventArgs e)
         {
             // タイトル設定
-            this.Text = MainApp.PropRec.GetString(116, m_pgIndex);
+            this.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchTimeProgram, m_pgIndex);
 
             // 画面表示時の状態を保存
             int[] arrOp = null;
@@ -416,7 +417,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     {
                         if (values[camIdx].CamCompress == 6 || values[camIdx].CamCompress == 7)
                         {
-                            MainApp.PropRec.GetValue(440, pgIndex, camIdx, ref iValue);
+                            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamSdH264, pgIndex, camIdx, ref iValue);
                         }
                         else
                         {
@@ -427,7 +428,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             if (bUnknownModel)
                             {
                                 int initialRate = 0;
-                                MainApp.PropRec.GetValue(440, pgIndex, camIdx, ref initialRate);
+                                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchCamSdH264, pgIndex, camIdx, ref initialRate);
                                 if (1 == initialRate)
                                 {
                                     iValue = initialRate;
@@ -501,11 +502,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                         // in GetRecordingRate, or the text is looked up in the wrong value table.
                         if (values[camIndex].CamCompress == 6 || values[camIndex].CamCompress == 7)
                         {
-                            lstVwItem.SubItems.Add(MainApp.PropRec.GetString(440, values[camIndex].SdRate));
+                            lstVwItem.SubItems.Add(MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchCamSdH264, values[camIndex].SdRate));
                         }
                         else if (values[camIndex].CamCompressUnknownModel == 6)
                         {
-                            lstVwItem.SubItems.Add(MainApp.PropRec.GetString(440, values[camIndex].SdRate));
+                            lstVwItem.SubItems.Add(MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchCamSdH264, values[camIndex].SdRate));
                         }
                         else
                         {
@@ -608,7 +609,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             // CamCompress alone. CamCompressUnknownModel is not consulted here.
                             if (m_pgInfo[iCamIdx].CamCompress == 6 || m_pgInfo[iCamIdx].CamCompress == 7)
                             {
-                                MainApp.PropRec.SetValue(440, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].SdRate);
+                                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SchCamSdH264, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].SdRate);
                             }
                             else
                             {

@@ -170,21 +170,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             DateIO dateIO = new DateIO();
             
             // Each value is checked on its own first, so the error points at the list that failed.
-            ret = MainApp.PropRec.CheckValue(149, comboMonth.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchSpecialMonth, comboMonth.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboMonth, ret);
                 return;
             }
 
-            ret = MainApp.PropRec.CheckValue(150, comboDay.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchSpecialDay, comboDay.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboDay, ret);
                 return;
             }
 
-            ret = MainApp.PropRec.CheckValue(152, comboDate.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchSpecialDate, comboDate.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboDate, ret);
@@ -196,7 +196,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // their own checks, and its error is shown on comboMonth.
             dateIO.TimeMonth = comboMonth.GetInternalVal();
             dateIO.TimeDay = comboDay.GetInternalVal();
-            ret = MainApp.PropRec.CheckValue(151, dateIO);
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchSpecialMonthDay, dateIO);
             if (ret != 0)
             {
                 CommonControl.Error(this, comboMonth, ret);

@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int recval = 0;
 
             // 2）行数
-            recval = MainApp.PropRec.GetArrayLength(128, ref this.m_nMaxLineCnt);
+            recval = MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.SchTimePeriodTblDisp, ref this.m_nMaxLineCnt);
             if (recval != 0)
             {
                 // 配列要素の取得に失敗した場合
@@ -528,7 +528,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // The title is looked up with the 1-based day number, just as the copy-day options are
             // queried with m_modeIndex+1, while stored values use the 0-based m_modeIndex.
-            this.Text = MainApp.PropRec.GetString(126, this.m_modeIndex+1);    
+            this.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchTimeDateTblDisp, this.m_modeIndex+1);    
          
         }
        
@@ -869,7 +869,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             //スケジュールテーブルのチェックはスケジュール一覧を基に行う。
-            recvalue = MainApp.PropRec.CheckValue(127, timeTblList);
+            recvalue = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimePeriodTbl, timeTblList);
             if (recvalue != 0)
             {
                 CommonControl.Error(this, m_timeTblCtrls[0].ComboTimeStartHour, recvalue);

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -156,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int retCode = 0;
             
             // 宛先メールアドレス
-            retCode = MainApp.PropRec.CheckValue(241, txtToAdr.Text);
+            retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailToAddress, txtToAdr.Text);
             // A non-zero code from CheckValue is an error code: the offending control gets the
             // error and the dialog stays open with nothing stored.
             if (retCode != 0)
@@ -165,14 +166,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return;
             }
             // 障害メール送信フラグ
-            retCode = MainApp.PropRec.CheckValue(242, chkboxWarning.Checked);
+            retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailErrMail, chkboxWarning.Checked);
             if (retCode != 0)
             {
                 CommonControl.Error(this, chkboxWarning, retCode);
                 return;
             }
             // アラームメール送信フラグ
-            retCode = MainApp.PropRec.CheckValue(243, chkboxAlarm.Checked);
+            retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailAlmMail, chkboxAlarm.Checked);
             if (retCode != 0)
             {
                 CommonControl.Error(this, chkboxAlarm, retCode);

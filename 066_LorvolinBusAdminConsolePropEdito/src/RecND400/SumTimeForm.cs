@@ -296,42 +296,42 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             dateTimeIn.TimeMinute = (ushort)this.comboMinIn.GetInternalVal();
 
             // タイマーインの年単体チェック
-            iRet = MainApp.PropRec.CheckValue(27, (int)dateTimeIn.TimeYear);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateInYear, (int)dateTimeIn.TimeYear);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, iRet);
                 return;
             }
             // タイマーインの月単体チェック
-            iRet = MainApp.PropRec.CheckValue(28, (int)dateTimeIn.TimeMonth);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateInMonth, (int)dateTimeIn.TimeMonth);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, iRet);
                 return;
             }
             // タイマーインの日単体チェック
-            iRet = MainApp.PropRec.CheckValue(29, (int)dateTimeIn.TimeDay);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateInDay, (int)dateTimeIn.TimeDay);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, iRet);
                 return;
             }
             // タイマーインの時単体チェック
-            iRet = MainApp.PropRec.CheckValue(30, (int)dateTimeIn.TimeHour);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateInHour, (int)dateTimeIn.TimeHour);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.comboHourIn, iRet);
                 return;
             }
             // タイマーインの分単体チェック
-            iRet = MainApp.PropRec.CheckValue(31, (int)dateTimeIn.TimeMinute);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateInMinute, (int)dateTimeIn.TimeMinute);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.comboMinIn, iRet);
                 return;
             }
             // サマータイムタイマーインの月の日数チェック
-            iRet = MainApp.PropRec.CheckValue(37, dateTimeIn);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateInDate, dateTimeIn);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, iRet);
@@ -347,42 +347,42 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             dateTimeOut.TimeMinute = (ushort)this.comboMinOut.GetInternalVal();
 
             // タイマーアウトの年単体チェック
-            iRet = MainApp.PropRec.CheckValue(32, (int)dateTimeOut.TimeYear);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateOutYear, (int)dateTimeOut.TimeYear);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, iRet);
                 return;
             }
             // タイマーアウトの月単体チェック
-            iRet = MainApp.PropRec.CheckValue(33, (int)dateTimeOut.TimeMonth);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateOutMonth, (int)dateTimeOut.TimeMonth);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, iRet);
                 return;
             }
             // タイマーアウトの日単体チェック
-            iRet = MainApp.PropRec.CheckValue(34, (int)dateTimeOut.TimeDay);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateOutDay, (int)dateTimeOut.TimeDay);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, iRet);
                 return;
             }
             // タイマーアウトの時単体チェック
-            iRet = MainApp.PropRec.CheckValue(35, (int)dateTimeOut.TimeHour);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateOutHour, (int)dateTimeOut.TimeHour);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.comboHourOut, iRet);
                 return;
             }
             // タイマーアウトの分単体チェック
-            iRet = MainApp.PropRec.CheckValue(36, (int)dateTimeOut.TimeMinute);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateOutMinute, (int)dateTimeOut.TimeMinute);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.comboMinOut, iRet);
                 return;
             }
             // サマータイムタイマーアウトの月の日数チェック
-            iRet = MainApp.PropRec.CheckValue(38, dateTimeOut);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateOutDate, dateTimeOut);
             if (iRet != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, iRet);
@@ -393,7 +393,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             SummerTime summerTime = new SummerTime();
             summerTime.SummerIn = dateTimeIn;
             summerTime.SummerOut = dateTimeOut;
-            iRet = MainApp.PropRec.CheckValue(39, summerTime);
+            iRet = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysDateInOutDate, summerTime);
             if (iRet != 0)
             {
                 // 整合性チェックエラーは起動時と同じむ設定開始日時にフォーカスを当てる

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -41,7 +42,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int camPartCnt = 0;
             // The array length of property 361 sizes m_camPart, so a length of zero gives an empty
             // array.
-            MainApp.PropRec.GetArrayLength(361, ref camPartCnt);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrUserCamTbl, ref camPartCnt);
             this.m_camPart = new int[camPartCnt];
 
             // 各管理者の設定ページジャンプボタン
@@ -157,7 +158,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 各管理者の設定ページジャンプボタン
             //---------------------------
             int maxMasterNum = 0;
-            MainApp.PropRec.GetArrayLength(348, ref maxMasterNum);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrAdminCamTbl, ref maxMasterNum);
             // This is integer division, so 64 entries give 4 pages and 40 give 2; any remainder
             // has no page. Below 16, every link is hidden.
             int PageCount = maxMasterNum / 16;
@@ -262,7 +263,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // Property 344 is indexed by page * 16 + slot. For example, page 2, slot 5 reads
                 // index 37.
                 MainApp.PropRec.GetValue(
-                     344, this.m_AdmineNo * m_userSetting.Length + j, ref index);
+                     (int)RecProperties.PropRecKind.UsrAdminCamPart, this.m_AdmineNo * m_userSetting.Length + j, ref index);
                 this.m_userSetting[j].ComboCamCtrl.SetInternalVal(index);
             }
         }
@@ -353,13 +354,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             string userName = null;
             int maxNum = 0;
             bool isEmpty = false;
-            MainApp.PropRec.GetArrayLength(360, ref maxNum);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrUserTbl, ref maxNum);
             for (int i = 0; i < maxNum; ++i)
             {
-                MainApp.PropRec.IsEmpty(360, i, ref isEmpty);
+                MainApp.PropRec.IsEmpty((int)RecProperties.PropRecKind.UsrUserTbl, i, ref isEmpty);
                 if (!isEmpty)
                 {
-                    MainApp.PropRec.GetValue(349, i, ref userName);
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrUserName, i, ref userName);
                     if (this.txtAdminName.Text == userName)
                     {
                         return false;

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 {
@@ -114,13 +115,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             string userName = null;
             int maxNum = 0;
             bool isEmpty = false;
-            MainApp.PropRec.GetArrayLength(360, ref maxNum);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrUserTbl, ref maxNum);
             for (int i = 0; i < maxNum; ++i)
             {
-                MainApp.PropRec.IsEmpty(360, i, ref isEmpty);
+                MainApp.PropRec.IsEmpty((int)RecProperties.PropRecKind.UsrUserTbl, i, ref isEmpty);
                 if (!isEmpty)
                 {
-                    MainApp.PropRec.GetValue(349, i, ref userName);
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrUserName, i, ref userName);
                     if (this.txtAdminName.Text == userName)
                     {
                         return false;
