@@ -3,6 +3,7 @@ using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditor;
 using System;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -79,7 +80,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // The step count comes from the length of the screen property array, so the screen,
             // preset and dwell time arrays are all indexed by this count; a zero length builds no
             // rows and later checks and saves do nothing.
-            int ret = MainApp.PropRec.GetArrayLength(173, ref m_stepCount);
+            int ret = MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.DispMon2LiveSeqScreen, ref m_stepCount);
             if (ret != 0)
             {
                 throw new AdminConsoleException(-1);
@@ -149,7 +150,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 string preset = string.Empty;
                 // The preset is loaded after the screen index is set, so a value read from the
                 // device is not cleared by the screen handler.
-                MainApp.PropRec.GetValue(175, i, ref preset);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.DispMon2LiveSeqPresetDisp, i, ref preset);
                 txtPreset.Text = preset;
                 // 間隔
                 SetComboBoxDefaultIndex(176, i, comboDwellTime);
@@ -180,7 +181,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     }
 
                     // 入力値のチェック
-                    retVal = MainApp.PropRec.CheckValue(173, m_controls[i].ComboScreen.GetInternalVal());
+                    retVal = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.DispMon2LiveSeqScreen, m_controls[i].ComboScreen.GetInternalVal());
                     if (retVal != 0)
                     {
                         // エラー発生
@@ -192,7 +193,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     {
                         // The preset is checked against the selected screen value, because the
                         // rule for a valid preset depends on the screen.
-                        retVal = MainApp.PropRec.CheckValue(175, m_controls[i].ComboScreen.GetInternalVal(), m_controls[i].TxtPreset.Text);
+                        retVal = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.DispMon2LiveSeqPresetDisp, m_controls[i].ComboScreen.GetInternalVal(), m_controls[i].TxtPreset.Text);
                         if (retVal != 0)
                         {
                             // エラー発生
@@ -220,13 +221,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             for (int i = 0; i < m_stepCount; i++)
             {
                 // 画面
-                MainApp.PropRec.SetValue(173, i, m_controls[i].ComboScreen.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon2LiveSeqScreen, i, m_controls[i].ComboScreen.GetInternalVal());
 
                 //プリセット
-                MainApp.PropRec.SetValue(175, i, m_controls[i].TxtPreset.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon2LiveSeqPresetDisp, i, m_controls[i].TxtPreset.Text);
 
                 //間隔
-                MainApp.PropRec.SetValue(176, i, m_controls[i].ComboDwellTime.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon2LiveSeqDwellTime, i, m_controls[i].ComboDwellTime.GetInternalVal());
             }
         }
 
@@ -284,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 bool enableVal = true;
 
                 // PRESETが有効か確認する
-                int ret = MainApp.PropRec.CheckValue(175, cbox.GetInternalVal(), "1");
+                int ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.DispMon2LiveSeqPresetDisp, cbox.GetInternalVal(), "1");
                 // The sample preset "1" is used as a probe: if the device rejects it for this
                 // screen value, no preset can be set, so the box is cleared and disabled.
                 if (ret != 0)

@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // The number of alarm entries sets how many table rows are built, and it sizes
             // m_controls. A non-zero result is treated as a failure. If the count is zero, no rows
             // are built, and the check and save loops do nothing.
-            int res = MainApp.PropRec.GetArrayLength(70, ref m_alarmCount);
+            int res = MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.EveTermTrmTbl, ref m_alarmCount);
             if (res != 0) { throw new AdminConsoleException(-1); }
 
             // Index i in this array is also the second index passed to GetValue and SetValue for

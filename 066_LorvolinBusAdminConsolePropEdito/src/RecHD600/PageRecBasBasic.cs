@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditorNV;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -79,16 +80,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // the entries the stored value selects.
             int val = 0;
             // The same val is reused for each property and overwritten on every read.
-            MainApp.PropRec.GetValue(12, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasLanguage, ref val);
             comboLanguage.SetInternalVal(val);
 
-            MainApp.PropRec.GetValue(13, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasGoToLastMode, ref val);
             comboGoToLast.SetInternalVal(val);
 
-            MainApp.PropRec.GetValue(14, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasErrorBuzzer, ref val);
             comboErrBuzzer.SetInternalVal(val);
 
-            MainApp.PropRec.GetValue(16, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasBlackOut, ref val);
             comboBlackOut.SetInternalVal(val);
         }
 
@@ -103,7 +104,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // Each check stops at the first nonzero result, so later selections are not checked
             // and nothing is stored unless all four pass.
-            ret = MainApp.PropRec.CheckValue(12, comboLanguage.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysBasLanguage, comboLanguage.GetInternalVal());
             if (ret != 0)
             {
                 // The error code from CheckValue is passed on with the failing combo, so the
@@ -111,19 +112,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 CommonControl.Error(this, comboLanguage, ret);
                 return false;
             }
-            ret = MainApp.PropRec.CheckValue(13, comboGoToLast.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysBasGoToLastMode, comboGoToLast.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboGoToLast, ret);
                 return false;
             }
-            ret = MainApp.PropRec.CheckValue(14, comboErrBuzzer.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysBasErrorBuzzer, comboErrBuzzer.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboErrBuzzer, ret);
                 return false;
             }
-            ret = MainApp.PropRec.CheckValue(16, comboBlackOut.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SysBasBlackOut, comboBlackOut.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboBlackOut, ret);
@@ -135,28 +136,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int val = 0;
             // The current stored value is read again and compared, so a setting is written only
             // when the selection differs from it.
-            MainApp.PropRec.GetValue(12, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasLanguage, ref val);
             if (comboLanguage.GetInternalVal() != val)
             {
-                MainApp.PropRec.SetValue(12, comboLanguage.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysBasLanguage, comboLanguage.GetInternalVal());
             }
 
-            MainApp.PropRec.GetValue(13, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasGoToLastMode, ref val);
             if (comboGoToLast.GetInternalVal() != val)
             {
-                MainApp.PropRec.SetValue(13, comboGoToLast.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysBasGoToLastMode, comboGoToLast.GetInternalVal());
             }
 
-            MainApp.PropRec.GetValue(14, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasErrorBuzzer, ref val);
             if (comboErrBuzzer.GetInternalVal() != val)
             {
-                MainApp.PropRec.SetValue(14, comboErrBuzzer.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysBasErrorBuzzer, comboErrBuzzer.GetInternalVal());
             }
 
-            MainApp.PropRec.GetValue(16, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SysBasBlackOut, ref val);
             if (comboBlackOut.GetInternalVal() != val)
             {
-                MainApp.PropRec.SetValue(16, comboBlackOut.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SysBasBlackOut, comboBlackOut.GetInternalVal());
             }
             // true is returned only after all four checks passed and any changed values were
             // written.

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -59,7 +60,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecDispCamTitle_Load(object sender, System.EventArgs e)
         {
             //カメラ台数を現在の設定から取得する
-            MainApp.PropRec.GetArrayLength(178, ref m_camCount);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.DispCamtitleDisplay, ref m_camCount);
 
             //コントロールの配列を確保する
             m_controls = new DisplayCameraTitleInfo[m_camCount];
@@ -110,9 +111,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // Property 178 holds the display title and 179 the embedded title, both indexed
                 // per camera from 0.
-                MainApp.PropRec.GetValue(178, c, ref strTitle);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.DispCamtitleDisplay, c, ref strTitle);
                 clonetxDisplay.Text = strTitle;
-                MainApp.PropRec.GetValue(179, c, ref strTitle);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.DispCamtitleEmbeddedRec, c, ref strTitle);
                 clonetxEmbedded.Text = strTitle;
             }
         }
@@ -132,12 +133,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // CheckValue returns 0 when the text is accepted. Any other value is an error
                     // code, and it is passed on with the offending box so that box can be
                     // reported.
-                    ret = MainApp.PropRec.CheckValue(178, this.m_controls[c].TxtDisplay.Text);
+                    ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.DispCamtitleDisplay, this.m_controls[c].TxtDisplay.Text);
                     if (ret != 0)
                     {
                         throw new AdminConsoleException(ret, this.m_controls[c].TxtDisplay);
                     }
-                    ret = MainApp.PropRec.CheckValue(179, this.m_controls[c].TxtEmbeddedRec.Text);
+                    ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.DispCamtitleEmbeddedRec, this.m_controls[c].TxtEmbeddedRec.Text);
                     if (ret != 0)
                     {
                         throw new AdminConsoleException(ret, this.m_controls[c].TxtEmbeddedRec);
@@ -147,8 +148,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 //設定値設定
                 for (int c = 0; c < m_camCount; c++)
                 {
-                    MainApp.PropRec.SetValue(178, c, this.m_controls[c].TxtDisplay.Text);
-                    MainApp.PropRec.SetValue(179, c, this.m_controls[c].TxtEmbeddedRec.Text);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispCamtitleDisplay, c, this.m_controls[c].TxtDisplay.Text);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispCamtitleEmbeddedRec, c, this.m_controls[c].TxtEmbeddedRec.Text);
                 }
 
                 return true;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditor.RecHD600;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -62,10 +63,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         public override bool SaveProperties()
         {
             /*カスケード*/
-            MainApp.PropRec.SetValue(180, this.comboCascade.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispCascade, this.comboCascade.GetInternalVal());
 
             /*カスケードシーケンス*/
-            MainApp.PropRec.SetValue(181, this.comboCascadeSequence.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispCascadeSequence, this.comboCascadeSequence.GetInternalVal());
 
             // This page always reports success. No check is made before the two values are
             // written, unlike the camera title page.

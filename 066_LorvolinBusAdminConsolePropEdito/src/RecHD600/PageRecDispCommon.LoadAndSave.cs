@@ -6,6 +6,7 @@ using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using DispScreen_HD6V10 = Lorvolin.Bus.AdminConsole.AcFileIO.DataFileHd600v10x.DispScreen;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
@@ -118,7 +119,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // the box, and nothing from the previous layout carries over.
                 pValue = 0;
                 // 値を取得して1ならCheck
-                MainApp.PropRec.GetValue(158, (int)hashEnu.Key, ref pValue);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.DispSetScreenEnable, (int)hashEnu.Key, ref pValue);
                 ((CheckBox)hashEnu.Value).Checked = (1 == pValue ? true : false);
             }
 
@@ -156,9 +157,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 /////////////////////////////////////////////////////////////
                 // 各種コンボの設定
                 /////////////////////////////////////////////////////////////
-                MainApp.PropRec.SetValue(154, comboTimeDateDisplayPosition.GetInternalVal());
-                MainApp.PropRec.SetValue(155, comboCameraTitleDisplayPosition.GetInternalVal());
-                MainApp.PropRec.SetValue(156, comboLineColorOnTheMultiScreen.GetInternalVal()); 
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispCamTimePosition, comboTimeDateDisplayPosition.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispCamTitlePosition, comboCameraTitleDisplayPosition.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispBoarderMode, comboLineColorOnTheMultiScreen.GetInternalVal()); 
 
                 /////////////////////////////////////////////////////////////
                 // マルチ画面設定チェックボックスの設定
@@ -177,7 +178,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     }
                     // The unchecked state is written explicitly as 0, so clearing a box is saved
                     // rather than keeping the old value.
-                    MainApp.PropRec.SetValue(158, (int)hashEnu.Key, pValue);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispSetScreenEnable, (int)hashEnu.Key, pValue);
                 }
 
                 /////////////////////////////////////////////////////////////
@@ -195,7 +196,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     {
                         // The slot index must follow the same array order used on load, or a saved
                         // camera lands in a different tile.
-                        MainApp.PropRec.SetValue(159, (int)hashEnu.Key, loopCnt, dispCombo[loopCnt].GetInternalVal()); // 設定値は記録画面の値
+                        MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispSetScreenCamDisp, (int)hashEnu.Key, loopCnt, dispCombo[loopCnt].GetInternalVal()); // 設定値は記録画面の値
                     }
                 }
 

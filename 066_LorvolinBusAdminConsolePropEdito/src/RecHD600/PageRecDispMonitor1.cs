@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -110,12 +111,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		{
 			// This always reports success. Each value is written under the key its combo was
 			// filled from in Load.
-			MainApp.PropRec.SetValue(160, this.comboTimeDateDisplay.GetInternalVal());
-			MainApp.PropRec.SetValue(161, this.comboCameraTitleDisplay.GetInternalVal());
-			MainApp.PropRec.SetValue(162, this.comboAlarmDisplay.GetInternalVal());
-			MainApp.PropRec.SetValue(163, this.comboLoginScreen.GetInternalVal());
-			MainApp.PropRec.SetValue(164, this.comboSecretView.GetInternalVal());
-			MainApp.PropRec.SetValue(169, this.comboSequenceTiming.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon1TimeDateDisplay, this.comboTimeDateDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon1CameraTitleDisplay, this.comboCameraTitleDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon1AlarmDisplay, this.comboAlarmDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon1LoginScreen, this.comboLoginScreen.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon1SecretView, this.comboSecretView.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon1SequenceTiming, this.comboSequenceTiming.GetInternalVal());
 			return true;
 		}
 

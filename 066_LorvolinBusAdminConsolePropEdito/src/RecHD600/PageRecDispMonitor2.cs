@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -79,10 +80,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		{
 			// Keys here must match the ones used in the Load handler, and each one is written on
 			// every save whether or not the user changed it.
-			MainApp.PropRec.SetValue(170, comboStatusDisplay.GetInternalVal());
-			MainApp.PropRec.SetValue(171, comboCameraTitleDisplay.GetInternalVal());
-			MainApp.PropRec.SetValue(172, comboLoginScreen.GetInternalVal());
-			MainApp.PropRec.SetValue(177, comboSequenceTiming.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon2StatusDisplay, comboStatusDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon2CameraTitleDisplay, comboCameraTitleDisplay.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon2LoginScreen, comboLoginScreen.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispMon2SequenceTiming, comboSequenceTiming.GetInternalVal());
 
 			// Always reports success; no value is checked before it is stored.
 			return true;

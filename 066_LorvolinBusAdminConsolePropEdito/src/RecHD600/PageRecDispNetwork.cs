@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		{
 			// Written on every save; the two live-sequence dialogs are not saved through this
 			// method.
-			MainApp.PropRec.SetValue(182, comboSequenceMethod.GetInternalVal());
+			MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.DispNetMethodSequence, comboSequenceMethod.GetInternalVal());
 
 			// Always returns true; no validation happens here.
 			return true;

@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int count = 0;
             // The row count comes from property 70. A nonzero result aborts loading before any
             // rows are built.
-            ret = MainApp.PropRec.GetArrayLength(70, ref count);
+            ret = MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.EveTermTrmTbl, ref count);
             if (ret != 0)
             {
                 throw new AdminConsoleException(-1);
@@ -216,12 +216,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // 出力端子
                 int intOutTrm = 0;
-                MainApp.PropRec.GetValue(69, i, ref intOutTrm);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmOutput, i, ref intOutTrm);
                 this.m_almSetting[i].ComboOutTrm.SetInternalVal(intOutTrm);
 
                 // 端子設定
                 int intTerminalSetting = 0;
-                MainApp.PropRec.GetValue(72, i, ref intTerminalSetting);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmTerminalSetup, i, ref intTerminalSetting);
                 this.m_almSetting[i].ComboTerminalSetup.SetInternalVal(intTerminalSetting);
 
                 // 表示スタイルを更新する
@@ -253,7 +253,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // -----------------------------------------------
                     if (m_almSetting[i].ComboRecCam.Enabled)
                     {
-                        ret = MainApp.PropRec.CheckValue(65, this.m_almSetting[i].ComboRecCam.GetInternalVal());
+                        ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmCh, this.m_almSetting[i].ComboRecCam.GetInternalVal());
                         if (ret != 0)
                         {
                             // エラーダイアログを表示
@@ -267,7 +267,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     {
                         // The preset is checked together with the selected camera value, so its
                         // validity depends on the camera chosen in the same row.
-                        ret = MainApp.PropRec.CheckValue(68, this.m_almSetting[i].ComboRecCam.GetInternalVal(), this.m_almSetting[i].TxtPreset.Text);
+                        ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, this.m_almSetting[i].ComboRecCam.GetInternalVal(), this.m_almSetting[i].TxtPreset.Text);
                         if (ret != 0)
                         {
                             // エラーダイアログを表示
@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                     // 出力端子のチェックを行う
                     // -----------------------------------------------
-                    ret = MainApp.PropRec.CheckValue(69, this.m_almSetting[i].ComboOutTrm.GetInternalVal());
+                    ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmOutput, this.m_almSetting[i].ComboOutTrm.GetInternalVal());
                     if (ret != 0)
                     {
                         // エラーダイアログを表示
@@ -286,7 +286,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                     // 端子設定のチェックを行う
                     // -----------------------------------------------
-                    ret = MainApp.PropRec.CheckValue(72, this.m_almSetting[i].ComboTerminalSetup.GetInternalVal());
+                    ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmTerminalSetup, this.m_almSetting[i].ComboTerminalSetup.GetInternalVal());
                     if (ret != 0)
                     {
                         // エラーダイアログを表示
@@ -305,7 +305,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // 動作モードはこのタイミングでセットする
-            MainApp.PropRec.SetValue(71, this.comboOperationMode.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmOperationMode, this.comboOperationMode.GetInternalVal());
 
             // 入力チェック通過後、プロパティ値を設定する
             // -------------------------------------------
@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         // leaves at most one flag set, which is the single-camera state
                         // UpdateViewStyle shows as editable. The loop bound reuses the terminal
                         // count as the camera count, as UpdateViewStyle does when reading flags.
-                        MainApp.PropRec.SetValue(66, i, j, 0);
+                        MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmRecCam, i, j, 0);
                     }
 
                     // 値が0以外の場合のみ録画カメラのフラグを立てる
@@ -331,7 +331,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     {
                         // The combo value is 1-based with 0 meaning no camera, so value 3 sets the
                         // flag at camera index 2. With 0 the row stays all cleared.
-                        MainApp.PropRec.SetValue(66, i, m_almSetting[i].ComboRecCam.GetInternalVal() - 1, 1);
+                        MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmRecCam, i, m_almSetting[i].ComboRecCam.GetInternalVal() - 1, 1);
 
                         // プリセットのセットを事前に行う
                         for (int j = 0; j < length; j++)
@@ -339,20 +339,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                             // Presets are cleared across the whole row so only the chosen camera
                             // keeps a preset string. This runs only when a camera is chosen, so
                             // choosing 0 leaves the old preset strings in place.
-                            MainApp.PropRec.SetValue(68, i, j, string.Empty);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, i, j, string.Empty);
                         }
 
                         // The preset goes to the same camera index as the flag, value minus one,
                         // so UpdateViewStyle can read it back via the flag index.
-                        MainApp.PropRec.SetValue(68, i, m_almSetting[i].ComboRecCam.GetInternalVal() - 1, this.m_almSetting[i].TxtPreset.Text);
+                        MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, i, m_almSetting[i].ComboRecCam.GetInternalVal() - 1, this.m_almSetting[i].TxtPreset.Text);
                     }
                 }
 
                 // 出力端子
-                MainApp.PropRec.SetValue(69, i, m_almSetting[i].ComboOutTrm.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmOutput, i, m_almSetting[i].ComboOutTrm.GetInternalVal());
 
                 // 端子設定
-                MainApp.PropRec.SetValue(72, i, m_almSetting[i].ComboTerminalSetup.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmTerminalSetup, i, m_almSetting[i].ComboTerminalSetup.GetInternalVal());
             }
 
             return true;
@@ -396,7 +396,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int arrayCount = 0;
             // The result code is checked and the terminal count is held in arrayCount; the name
             // count refers to the result code, not the number of terminals.
-            int count = MainApp.PropRec.GetArrayLength(70, ref arrayCount);
+            int count = MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.EveTermTrmTbl, ref arrayCount);
             if (count != 0)
             {
                 throw new AdminConsoleException(-1);
@@ -415,21 +415,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 int j = 0;
                 // Only indexes 0 and 1 of the second dimension are copied for this property.
                 propRec.GetValue(73, i, j, ref intHold);
-                MainApp.PropRec.SetValue(73, i, j, intHold);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmMonitorAction, i, j, intHold);
 
                 j = 1;
                 propRec.GetValue(73, i, j, ref intHold);
-                MainApp.PropRec.SetValue(73, i, j, intHold);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmMonitorAction, i, j, intHold);
 
                 for (j = 0; j < arrayCount; j++)
                 {
                     // 録画カメラ
                     propRec.GetValue(66, i, j, ref intHold);
-                    MainApp.PropRec.SetValue(66, i, j, intHold);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmRecCam, i, j, intHold);
 
                     // プリセット
                     propRec.GetValue(68, i, j, ref strHold);
-                    MainApp.PropRec.SetValue(68, i, j, strHold);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, i, j, strHold);
                 }
 
                 // 画面上のコンボを更新する
@@ -446,7 +446,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void UpdateViewStyle(int trmIndex)
         {
             int arrayCount = 0;
-            int count = MainApp.PropRec.GetArrayLength(70, ref arrayCount);
+            int count = MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.EveTermTrmTbl, ref arrayCount);
             if (count != 0)
             {
                 throw new AdminConsoleException(-1);
@@ -460,7 +460,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             for (int i = 0; i < arrayCount; i++)
             {
                 int recCamFlg = 0;
-                MainApp.PropRec.GetValue(66, trmIndex, i, ref recCamFlg);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmRecCam, trmIndex, i, ref recCamFlg);
 
                 if (1 == recCamFlg)
                 {
@@ -493,7 +493,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 string strPresetNo = null;
 
-                MainApp.PropRec.GetValue(68, trmIndex, recCamFlgIndexList[0], ref strPresetNo);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, trmIndex, recCamFlgIndexList[0], ref strPresetNo);
 
                 this.m_almSetting[trmIndex].TxtPreset.Text = strPresetNo;
                 this.m_almSetting[trmIndex].TxtPreset.Enabled = true;

@@ -1,5 +1,6 @@
 using System;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -55,8 +56,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // Radio captions come from the option strings of property 396, index 0 for CONTINUE
             // and 1 for STOP, matching the values saved in SaveProperties.
-            radioDiskEndEventContinue.Text = MainApp.PropRec.GetString(396, 0); // ENDEVENT
-            radioDiskEndEventStop.Text = MainApp.PropRec.GetString(396, 1); // ENDEVENT
+            radioDiskEndEventContinue.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndEvent, 0); // ENDEVENT
+            radioDiskEndEventStop.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndEvent, 1); // ENDEVENT
         }
 
         /// <summary>
@@ -71,11 +72,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 画面項目チェック
             if (radioDiskEndEventContinue.Checked)
             {
-                ret = MainApp.PropRec.CheckValue(396, 0);
+                ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskEndEvent, 0);
             }
             else
             {
-                ret = MainApp.PropRec.CheckValue(396, 1);
+                ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskEndEvent, 1);
             }
             // Any nonzero code stops the save; the error is reported against the control that
             // holds the rejected value.
@@ -84,25 +85,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 CommonControl.Error(this, radioDiskEndEventContinue, ret);
                 return false;
             }
-            ret = MainApp.PropRec.CheckValue(399, comboDiskRestNormal.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskRestNomal, comboDiskRestNormal.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboDiskRestNormal, ret);
                 return false;
             }
-            ret = MainApp.PropRec.CheckValue(400, comboDiskRestEvent.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskRestEvent, comboDiskRestEvent.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboDiskRestEvent, ret);
                 return false;
             }
-            ret = MainApp.PropRec.CheckValue(403, comboDiskHourMeter.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskHourMeter, comboDiskHourMeter.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboDiskHourMeter, ret);
                 return false;
             }
-            ret = MainApp.PropRec.CheckValue(405, comboDiskDelAuto.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.MntDiskDelAuto, comboDiskDelAuto.GetInternalVal());
             if (ret != 0)
             {
                 CommonControl.Error(this, comboDiskDelAuto, ret);
@@ -123,11 +124,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             // Property 395 is never written here; the normal-area end behaviour is only displayed
             // through labelNormalVal.
-            MainApp.PropRec.SetValue(396, value);
-            MainApp.PropRec.SetValue(399, comboDiskRestNormal.GetInternalVal());
-            MainApp.PropRec.SetValue(400, comboDiskRestEvent.GetInternalVal());
-            MainApp.PropRec.SetValue(403, comboDiskHourMeter.GetInternalVal());
-            MainApp.PropRec.SetValue(405, comboDiskDelAuto.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskEndEvent, value);
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskRestNomal, comboDiskRestNormal.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskRestEvent, comboDiskRestEvent.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskHourMeter, comboDiskHourMeter.GetInternalVal());
+            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.MntDiskDelAuto, comboDiskDelAuto.GetInternalVal());
 
             return true;
         }
@@ -182,14 +183,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int val = 0;
 
             // 395 NORMAL
-            MainApp.PropRec.GetValue(395, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskEndNomal, ref val);
             // The label shows the string for the current 395 value, e.g. a stored 0 shows
             // GetString(395, 0).
-            labelNormalVal.Text = MainApp.PropRec.GetString(395, val);
+            labelNormalVal.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.MntDiskEndNomal, val);
 
             // 396 ENDEVENT
             val = 0;
-            MainApp.PropRec.GetValue(396, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskEndEvent, ref val);
             // Values other than 0 or 1 leave the radios as the designer set them, with CONTINUE
             // checked.
             if (val == 0)
@@ -205,23 +206,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // 残容量警告
             val = 0;
-            MainApp.PropRec.GetValue(399, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestNomal, ref val);
             // The combos are filled above before their values are set, so SetInternalVal can find
             // the matching item.
             comboDiskRestNormal.SetInternalVal(val);
 
             val = 0;
-            MainApp.PropRec.GetValue(400, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskRestEvent, ref val);
             comboDiskRestEvent.SetInternalVal(val);
 
             // 403 アワーメーター警告
             val = 0;
-            MainApp.PropRec.GetValue(403, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskHourMeter, ref val);
             comboDiskHourMeter.SetInternalVal(val);
 
             // 405 ディスク自動消去
             val = 0;
-            MainApp.PropRec.GetValue(405, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.MntDiskDelAuto, ref val);
             comboDiskDelAuto.SetInternalVal(val);
         }
     }

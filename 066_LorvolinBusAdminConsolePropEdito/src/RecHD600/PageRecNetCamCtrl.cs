@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -79,7 +80,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // The channel count is the array length of property 316; m_Controls gets one slot per
             // channel, indexed the same way as the property store.
-            MainApp.PropRec.GetArrayLength(316, ref ResIndex);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.NetCamCtrlType, ref ResIndex);
             this.m_Controls = new Control[ResIndex][];
 
             {
@@ -148,7 +149,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                             ComboBoxExt tmpL5Cmb = this.comboComp.Clone();
                             tmpL5Pan.Controls.Add(tmpL5Cmb);
                             this.m_Controls[CamIndex][(int)ItemInfo.ComboComp] = tmpL5Cmb;
-                            MainApp.PropRec.GetValue(315, CamIndex, ref val);
+                            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetCamCtrlComp, CamIndex, ref val);
                             // The stored value is applied after the combo has been filled from the
                             // template, so it can pick one of the cloned items.
                             tmpL5Cmb.SetInternalVal(val);
@@ -161,7 +162,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         ComboBoxExt tmpL9Cmb = this.comboType.Clone();
                         tmpL9Pan.Controls.Add(tmpL9Cmb);
                         this.m_Controls[CamIndex][(int)ItemInfo.ComboType] = tmpL9Cmb;
-                        MainApp.PropRec.GetValue(316, k * (int)NumDefines.RowNum + j, ref val);
+                        MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetCamCtrlType, k * (int)NumDefines.RowNum + j, ref val);
                         tmpL9Cmb.SetInternalVal(val);
 
                         tmpPanelCamera.Controls.Add(tmpL9Pan);
@@ -196,7 +197,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // written in the second loop.
                     if (combo.Enabled)
                     {
-                        ret = MainApp.PropRec.CheckValue(315, i, combo.GetInternalVal());
+                        ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetCamCtrlComp, i, combo.GetInternalVal());
                         if (ret != 0)
                         {
                             throw new AdminConsoleException(ret, combo);
@@ -204,7 +205,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					}
 
 					combo = (ComboBoxExt)this.m_Controls[i][(int)ItemInfo.ComboType];
-					ret = MainApp.PropRec.CheckValue(316, i, combo.GetInternalVal());
+					ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetCamCtrlType, i, combo.GetInternalVal());
 					if (ret != 0)
 					{
 						throw new AdminConsoleException(ret, combo);
@@ -223,14 +224,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			for (int i = 0; i < allCameraNum; i++)
 			{
 				combo = (ComboBoxExt)m_Controls[i][(int)ItemInfo.ComboComp];
-				ret = MainApp.PropRec.SetValue(315, i, combo.GetInternalVal());
+				ret = MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetCamCtrlComp, i, combo.GetInternalVal());
 				if (ret != 0)
 				{
 					throw new AdminConsoleException(ret, combo);
 				}
 
 				combo = (ComboBoxExt)m_Controls[i][(int)ItemInfo.ComboType];
-				ret = MainApp.PropRec.SetValue(316, i, combo.GetInternalVal());
+				ret = MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetCamCtrlType, i, combo.GetInternalVal());
 				if (ret != 0)
 				{
 					throw new AdminConsoleException(ret, combo);

@@ -4,6 +4,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
     using System.Drawing;
     using System.Windows.Forms;
     using Lorvolin.Bus.AdminConsole.AcForms;
+    using Lorvolin.Bus.AdminConsole.AcDocument;
 
     /// <summary>
     /// Settings page for the recorder's DDNS mode; only the panel matching the selected mode is
@@ -489,23 +490,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // The value is reset to null before each read so that a read which leaves it unset
             // cannot carry the previous property's text into the next label.
             string value = null;
-            MainApp.PropRec.GetValue(431, ref value);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, ref value);
             this.txtUpdateHostName.Text = value;
 
             value = null;
-            MainApp.PropRec.GetValue(423, ref value);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsTr069RecorderURL, ref value);
             this.lblTr069RecorderURL.Text = value;
 
             value = null;
-            MainApp.PropRec.GetValue(424, ref value);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsTr069ServiceURL, ref value);
             this.lblTr069ServiceURL.Text = value;
 
             value = null;
-            MainApp.PropRec.GetValue(427, ref value);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetRecorderURL, ref value);
             this.lblViewNetRecorderURL.Text = value;
 
             value = null;
-            MainApp.PropRec.GetValue(428, ref value);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetServiceURL, ref value);
             this.lblViewNetServiceURL.Text = value;
 
             int[] ids = null;
@@ -513,9 +514,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             bool val = false;
 
             // These two flags decide whether the second and third mode options are offered at all.
-            MainApp.PropRec.GetValue(418, ref val);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsTr069Enable, ref val);
             bool val2 = false;
-            MainApp.PropRec.GetValue(419, ref val2);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetEnable, ref val2);
 
             // Add item to comboMode
             id = 417;
@@ -546,7 +547,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             int intVal = 0;
-            MainApp.PropRec.GetValue(417, ref intVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsMode, ref intVal);
             // This must come after the loop, because the stored value can only be selected once
             // its item exists in the list.
             this.comboMode.SetInternalVal(intVal);
@@ -561,7 +562,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             intVal = 0;
-            MainApp.PropRec.GetValue(425, ref intVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetAccessInterval, ref intVal);
             this.comboViewNetInterval.SetInternalVal(intVal);
 
             // Add item to comboUpdateInterval
@@ -573,7 +574,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             intVal = 0;
-            MainApp.PropRec.GetValue(429, ref intVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateAccessInterval, ref intVal);
             this.comboUpdateInterval.SetInternalVal(intVal);
         }
 
@@ -633,7 +634,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // other modes the text is still saved below without this check.
             if (modeVal == 4)
             {
-                ret = MainApp.PropRec.CheckValue(431, this.txtUpdateHostName.Text);
+                ret = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, this.txtUpdateHostName.Text);
                 // A nonzero result is an error code, passed to CommonControl.Error for display.
                 if (ret != 0)
                 {
@@ -646,30 +647,30 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // Mode
             intCurVal = 0;
-            MainApp.PropRec.GetValue(417, ref intCurVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsMode, ref intCurVal);
             // Comparing with the stored value first means IsChanged is set only on a real change.
             if (comboMode.GetInternalVal() != intCurVal)
             {
-                MainApp.PropRec.SetValue(417, comboMode.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsMode, comboMode.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
                 // Property 298 follows the mode: false for mode 0, true for any other mode. It is
                 // written only when the mode itself changes.
                 if (comboMode.GetInternalVal() == 0)
                 {
-                    MainApp.PropRec.SetValue(298, false);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdns, false);
                 }
                 else
                 {
-                    MainApp.PropRec.SetValue(298, true);
+                    MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdns, true);
                 }
             }
 
             // ViewNet Interval
             intCurVal = 0;
-            MainApp.PropRec.GetValue(425, ref intCurVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsViewNetAccessInterval, ref intCurVal);
             if (comboViewNetInterval.GetInternalVal() != intCurVal)
             {
-                MainApp.PropRec.SetValue(425, comboViewNetInterval.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsViewNetAccessInterval, comboViewNetInterval.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
                 // Maps the chosen interval value to an index in property 301, for example 10 to 0,
                 // 60 to 2 and 1440 to 4. Any other value leaves 301 untouched.
@@ -677,31 +678,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 {
                     case 10:
                         {
-                            MainApp.PropRec.SetValue(301, 0);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 0);
                         }
                         break;
 
                     case 30:
                         {
-                            MainApp.PropRec.SetValue(301, 1);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 1);
                         }
                         break;
 
                     case 60:
                         {
-                            MainApp.PropRec.SetValue(301, 2);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 2);
                         }
                         break;
 
                     case 360:
                         {
-                            MainApp.PropRec.SetValue(301, 3);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 3);
                         }
                         break;
 
                     case 1440:
                         {
-                            MainApp.PropRec.SetValue(301, 4);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 4);
                         }
                         break;
                 }
@@ -709,10 +710,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // Update Interval
             intCurVal = 0;
-            MainApp.PropRec.GetValue(429, ref intCurVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateAccessInterval, ref intCurVal);
             if (comboUpdateInterval.GetInternalVal() != intCurVal)
             {
-                MainApp.PropRec.SetValue(429, comboUpdateInterval.GetInternalVal());
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsUpdateAccessInterval, comboUpdateInterval.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
                 // Same mapping into the same property 301. This block runs after the ViewNet
                 // block, so when both intervals change in one save, the index from this combo is
@@ -721,31 +722,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 {
                     case 10:
                         {
-                            MainApp.PropRec.SetValue(301, 0);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 0);
                         }
                         break;
 
                     case 30:
                         {
-                            MainApp.PropRec.SetValue(301, 1);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 1);
                         }
                         break;
 
                     case 60:
                         {
-                            MainApp.PropRec.SetValue(301, 2);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 2);
                         }
                         break;
 
                     case 360:
                         {
-                            MainApp.PropRec.SetValue(301, 3);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 3);
                         }
                         break;
 
                     case 1440:
                         {
-                            MainApp.PropRec.SetValue(301, 4);
+                            MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsInterrval, 4);
                         }
                         break;
                 }
@@ -753,14 +754,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // Hostname
             string strCurVal = null;
-            MainApp.PropRec.GetValue(431, ref strCurVal);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, ref strCurVal);
             // Property 302 is written with the same text as 431, and only when the text differs
             // from the stored value.
             if (this.txtUpdateHostName.Text != strCurVal)
             {
-                MainApp.PropRec.SetValue(431, this.txtUpdateHostName.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, this.txtUpdateHostName.Text);
                 MainApp.PropRec.IsChanged = true;
-                MainApp.PropRec.SetValue(302, this.txtUpdateHostName.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.NetDdnsHostName, this.txtUpdateHostName.Text);
 
             }
 

@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             CommonControl.SetTextProperty(307, txtPortNum);
 
             int iVal = 0;
-            MainApp.PropRec.GetValue(307, ref iVal);
+            MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpPort, ref iVal);
             this.txtPortNum.Text = iVal.ToString();
 
             int[] iOpts = null;
@@ -84,12 +84,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // リトライ回数
             int iVal1 = 0;
-            MainApp.PropRec.GetValue(308, ref iVal1);
+            MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpRetryCnt, ref iVal1);
             this.comboRetryTimes.SetInternalVal(iVal1);
 
 
             // 要素数を取得
-            MainApp.PropRec.GetArrayLength(310, ref m_cntNetAddress);
+            MainApp.PropRec.GetArrayLength((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddressTbl, ref m_cntNetAddress);
             // 宛先メールアドレス一覧取得
             WriteToAdrList();
 
@@ -112,12 +112,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // 宛先メールアドレス
             string propStrFrom = null;
-            MainApp.PropRec.GetValue(309, index, ref propStrFrom);
+            MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddress, index, ref propStrFrom);
             // Only a changed address is written; the slot is read first so an unchanged value
             // leaves the store as it was.
             if (netPanpForm.Address != propStrFrom)
             {
-                MainApp.PropRec.SetValue(309, index, netPanpForm.Address);
+                MainApp.PropRec.SetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddress, index, netPanpForm.Address);
             }
             netPanpForm.Dispose();
 
@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // そのインデックス(表番号)に該当する既存データを読み出し
             // 宛先メールアドレス
             string PropStrFrom = null;
-            MainApp.PropRec.GetValue(309, index, ref PropStrFrom);
+            MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddress, index, ref PropStrFrom);
             netPanpForm.Address = PropStrFrom;
 
             if (System.Windows.Forms.DialogResult.Cancel == netPanpForm.ShowDialog())
@@ -160,7 +160,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             // 宛先メールアドレスに変化がなくても表番号は必要なので
             // String をリストに登録する。
-            MainApp.PropRec.SetValue(309,
+            MainApp.PropRec.SetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddress,
                                         index,
                                         netPanpForm.Address);
             netPanpForm.Dispose();
@@ -211,7 +211,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 lvPanp = this.lstVwToAdr.SelectedItems[i - 1];
                 index = (int)lvPanp.Tag;
 
-                MainApp.PropRec.Erase(310, index);
+                MainApp.PropRec.Erase((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddressTbl, index);
             }
 
             // 宛先メールアドレス一覧更新
@@ -234,7 +234,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             for (int i = 0; i < m_cntNetAddress; i++)
             {
                 bool bIsEmpty = true;
-                MainApp.PropRec.IsEmpty(310, i, ref bIsEmpty);
+                MainApp.PropRec.IsEmpty((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddressTbl, i, ref bIsEmpty);
                 if (false == bIsEmpty)
                 {
                     lvAddres = new System.Windows.Forms.ListViewItem(
@@ -244,7 +244,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                     // 宛先メールアドレス
                     string propStrFrom = null;
-                    MainApp.PropRec.GetValue(309, i, ref propStrFrom);
+                    MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpAddress, i, ref propStrFrom);
                     lvAddres.SubItems.Add(propStrFrom);
                 }
             }
@@ -294,7 +294,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int iRes = 0;
             // Both values are checked before anything is written, so a bad retry count leaves the
             // port number unsaved as well; a nonzero result is the error code shown to the user.
-            iRes = MainApp.PropRec.CheckValue(307,
+            iRes = MainApp.PropRec.CheckValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpPort,
                 this.txtPortNum.Text);
             if (iRes != 0)
             {
@@ -304,7 +304,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // リトライ回数
-            iRes = MainApp.PropRec.CheckValue(308,
+            iRes = MainApp.PropRec.CheckValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpRetryCnt,
                 this.comboRetryTimes.GetInternalVal());
             if (iRes != 0)
             {
@@ -318,20 +318,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int iVal = 0;
 
             // ポート番号
-            MainApp.PropRec.GetValue(307, ref iVal);
+            MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpPort, ref iVal);
             // CheckValue has already passed the text above, so it is parsed here as a number and
             // written only when it differs from the stored value.
             if (System.Int32.Parse(this.txtPortNum.Text) != iVal)
             {
-                MainApp.PropRec.SetValue(307,
+                MainApp.PropRec.SetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpPort,
                     System.Int32.Parse(this.txtPortNum.Text));
             }
 
             // リトライ回数
-            MainApp.PropRec.GetValue(308, ref iVal);
+            MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpRetryCnt, ref iVal);
             if (this.comboRetryTimes.GetInternalVal() != iVal)
             {
-                MainApp.PropRec.SetValue(308,
+                MainApp.PropRec.SetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpRetryCnt,
                     this.comboRetryTimes.GetInternalVal());
             }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Drawing;
 using Lorvolin.Bus.AdminConsole.PropEditor;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -124,22 +125,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             if (PropEditor.MainApp.PropRec != null)
             {
                 //操作モード
-                this.radioActive.Text = PropEditor.MainApp.PropRec.GetString(223, 0);
+                this.radioActive.Text = PropEditor.MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 0);
                 // For column 223, option 0 names active mode and option 1 names passive mode,
                 // matching the values SaveProperties writes.
-                this.radioPassive.Text = PropEditor.MainApp.PropRec.GetString(223, 1);
+                this.radioPassive.Text = PropEditor.MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 1);
 
                 //送信間隔
-                this.radioSecond.Text = PropEditor.MainApp.PropRec.GetString(227, 0);
+                this.radioSecond.Text = PropEditor.MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, 0);
                 // For column 227, option 0 names seconds and option 1 names minutes, matching how
                 // Load reads 227.
-                this.radioMinute.Text = PropEditor.MainApp.PropRec.GetString(227, 1);
+                this.radioMinute.Text = PropEditor.MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, 1);
 
                 //改ざん検出
-                this.radioAlmErrOn.Text = PropEditor.MainApp.PropRec.GetString(233, 1);
+                this.radioAlmErrOn.Text = PropEditor.MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpAlter, 1);
                 // For column 233, option 1 captions the ON button and option 0 the OFF button,
                 // because the column holds a bool where true is ON.
-                this.radioAlmErrOff.Text = PropEditor.MainApp.PropRec.GetString(233, 0);
+                this.radioAlmErrOff.Text = PropEditor.MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvFtpAlter, 0);
             }
         }
 
@@ -164,19 +165,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 
             // 入力チェック
-            result = MainApp.PropRec.CheckValue(220, txtNtpSrvAdr.Text);       // FTPサーバーアドレス
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, txtNtpSrvAdr.Text);       // FTPサーバーアドレス
             if (result != 0)
             {
                 CommonControl.Error(this, this.txtNtpSrvAdr, result);
                 return false;
             }
-            result = MainApp.PropRec.CheckValue(221, txtUserName.Text);        // ユーザー名
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpUserName, txtUserName.Text);        // ユーザー名
             if (result != 0)
             {
                 CommonControl.Error(this, this.txtUserName, result);
                 return false;
             }
-            result = MainApp.PropRec.CheckValue(222, txtPassword.Text);      // パスワード
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpPassword, txtPassword.Text);      // パスワード
             if (result != 0)
             {
                 CommonControl.Error(this, this.txtPassword, result);
@@ -185,11 +186,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Mode is checked as 0 for active and 1 for passive, the same encoding written below.
             if (this.radioActive.Checked)
             {
-                result = MainApp.PropRec.CheckValue(223, 0);                   //  0 アクティブモード
+                result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 0);                   //  0 アクティブモード
             }
             else
             {
-                result = MainApp.PropRec.CheckValue(223, 1);                   //  1 パッシブモード
+                result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, 1);                   //  1 パッシブモード
             }
             if (result != 0)
             {
@@ -197,21 +198,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return false;
             }
 
-            result = MainApp.PropRec.CheckValue(230, this.txtSrvDirAlm.Text);
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, this.txtSrvDirAlm.Text);
             if (result != 0)
             {
                 CommonControl.Error(this, this.txtSrvDirAlm, result);
                 return false;
             }
 
-            result = MainApp.PropRec.CheckValue(231, comboPreSndTime.GetInternalVal());
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, comboPreSndTime.GetInternalVal());
             if (result != 0)
             {
                 CommonControl.Error(this, this.comboPreSndTime, result);
                 return false;
             }
 
-            result = MainApp.PropRec.CheckValue(232, comboPostSndTime.GetInternalVal());
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, comboPostSndTime.GetInternalVal());
             if (result != 0)
             {
                 CommonControl.Error(this, this.comboPostSndTime, result);
@@ -219,7 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // Tamper detection is checked and stored as a bool, true for ON.
-            result = MainApp.PropRec.CheckValue(233, this.radioAlmErrOn.Checked);      //改ざん検出  0=AlmOFF, 1=AlmON
+            result = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvFtpAlter, this.radioAlmErrOn.Checked);      //改ざん検出  0=AlmOFF, 1=AlmON
             if (result != 0)
             {
                 CommonControl.Error(this, this.radioAlmErrOn, result);
@@ -230,26 +231,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Each value is written only when it differs from what PropRec holds. IsChanged is
             // raised only then, so saving an unchanged page leaves IsChanged as it was.
             string ntpSrvAdr = null;
-            PropEditor.MainApp.PropRec.GetValue(220, ref ntpSrvAdr);       //FTPサーバーアドレス
+            PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, ref ntpSrvAdr);       //FTPサーバーアドレス
             if (this.txtNtpSrvAdr.Text != ntpSrvAdr)
             {
-                PropEditor.MainApp.PropRec.SetValue(220, this.txtNtpSrvAdr.Text);
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, this.txtNtpSrvAdr.Text);
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
 
             string strValue = null;
-            PropEditor.MainApp.PropRec.GetValue(221, ref strValue);        //ユーザー名
+            PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpUserName, ref strValue);        //ユーザー名
             if (this.txtUserName.Text != strValue)
             {
-                PropEditor.MainApp.PropRec.SetValue(221, this.txtUserName.Text);
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpUserName, this.txtUserName.Text);
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
 
             string strValue1 = null;
-            PropEditor.MainApp.PropRec.GetValue(222, ref strValue1);      //パスワード
+            PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpPassword, ref strValue1);      //パスワード
             if (this.txtPassword.Text != strValue1)
             {
-                PropEditor.MainApp.PropRec.SetValue(222, this.txtPassword.Text);
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpPassword, this.txtPassword.Text);
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
 
@@ -259,23 +260,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int intValue = 0;
                                          //アラーム送信
             string strValue2 = null;
-            PropEditor.MainApp.PropRec.GetValue(230, ref strValue2);      //サーバーディレクトリ
+            PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, ref strValue2);      //サーバーディレクトリ
             if (this.txtSrvDirAlm.Text != strValue2)
             {
-                PropEditor.MainApp.PropRec.SetValue(230, this.txtSrvDirAlm.Text);
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, this.txtSrvDirAlm.Text);
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
-                     PropEditor.MainApp.PropRec.GetValue(231, ref intValue);       //  プレ送信時間
+                     PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, ref intValue);       //  プレ送信時間
             if (this.comboPreSndTime.GetInternalVal() != intValue)
             {
-                PropEditor.MainApp.PropRec.SetValue(231, this.comboPreSndTime.GetInternalVal());
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, this.comboPreSndTime.GetInternalVal());
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
 
-                PropEditor.MainApp.PropRec.GetValue(232, ref intValue);            // ポスト送信時間
+                PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, ref intValue);            // ポスト送信時間
             if (this.comboPostSndTime.GetInternalVal() != intValue)
             {
-                PropEditor.MainApp.PropRec.SetValue(232, this.comboPostSndTime.GetInternalVal());
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, this.comboPostSndTime.GetInternalVal());
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
 
@@ -291,19 +292,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 intMode = 1;    // パッシブモード
             }
 
-            PropEditor.MainApp.PropRec.GetValue(223, ref intValue);        //0 アクティブモード, 1 パッシブモード
+            PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, ref intValue);        //0 アクティブモード, 1 パッシブモード
             if (intMode != intValue)
             {
-                PropEditor.MainApp.PropRec.SetValue(223, intMode);
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, intMode);
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
 
                 bool boolValue = false;
-            PropEditor.MainApp.PropRec.GetValue(233, ref boolValue);       //改ざん検出  0=AlmOFF, 1=AlmON
+            PropEditor.MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlter, ref boolValue);       //改ざん検出  0=AlmOFF, 1=AlmON
             if (this.radioAlmErrOn.Checked != boolValue)
             {
                 // 一致しない場合
-                PropEditor.MainApp.PropRec.SetValue(233, this.radioAlmErrOn.Checked);
+                PropEditor.MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvFtpAlter, this.radioAlmErrOn.Checked);
                 PropEditor.MainApp.PropRec.IsChanged = true;
             }
 
@@ -356,21 +357,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 
             string strValue = null;
-            MainApp.PropRec.GetValue(220, ref strValue);       // FTPサーバーアドレス
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpServerAddress, ref strValue);       // FTPサーバーアドレス
             this.txtNtpSrvAdr.Text = strValue;
 
-                    MainApp.PropRec.GetValue(221, ref strValue);       //ユーザー名
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpUserName, ref strValue);       //ユーザー名
             this.txtUserName.Text = strValue;
 
                 string strValue1 = null;
-            MainApp.PropRec.GetValue(222, ref strValue1);      //パスワード
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpPassword, ref strValue1);      //パスワード
             this.txtPassword.Text = strValue1;
 
                     //保存した値が初期値
             int intValue = 0;
 
                     // 0 selects active, and any other stored value selects passive.
-                    MainApp.PropRec.GetValue(223, ref intValue);            // 0 アクティブモード, 1 パッシブモード
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpCtrlMode, ref intValue);            // 0 アクティブモード, 1 パッシブモード
             if (intValue == 0)
             {
                 this.radioActive.Checked = true;
@@ -384,7 +385,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 
                     // 0 selects seconds, and any other stored value selects minutes.
-                    MainApp.PropRec.GetValue(227, ref intValue);           //送信間隔 0 sec., 1 min.
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpIntervalUnit, ref intValue);           //送信間隔 0 sec., 1 min.
             if (intValue == 0)
             {
                 radioSecond.Checked = true;
@@ -398,19 +399,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 
                 string strValue2 = null;
-            MainApp.PropRec.GetValue(230, ref strValue2);      //サーバーディレクトリ
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, ref strValue2);      //サーバーディレクトリ
             this.txtSrvDirAlm.Text = strValue2;
 
-                    MainApp.PropRec.GetValue(231, ref intValue);       // プレ送信時間
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPreTime, ref intValue);       // プレ送信時間
             this.comboPreSndTime.SetInternalVal( intValue);
 
-                    MainApp.PropRec.GetValue(232, ref intValue);            // ポスト送信時間
+                    MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlmPostTime, ref intValue);            // ポスト送信時間
             this.comboPostSndTime.SetInternalVal( intValue);
 
                     // Starts as true, so if GetValue leaves it unset the page shows ON, which is
                     // the designer default.
                     bool boolValue = true;
-            MainApp.PropRec.GetValue(233, ref boolValue);      //改ざん検出  0=AlmOFF, 1=AlmON
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvFtpAlter, ref boolValue);      //改ざん検出  0=AlmOFF, 1=AlmON
             this.radioAlmErrOn.Checked = boolValue;
             this.radioAlmErrOff.Checked = !boolValue;
         }

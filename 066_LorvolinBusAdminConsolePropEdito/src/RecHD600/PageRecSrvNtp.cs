@@ -4,6 +4,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Lorvolin.Bus.AdminConsole.AcDocument;
 
     /// <summary>サーバー関連プロパティページ[NTP]</summary>
     public class PageRecSrvNtp : CommonPageSetup
@@ -22,8 +23,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             labelNtpSrvAdr.Text = MainApp.WordCtrl.GetWord((int)WordIds.NtpSrvAdr);
             // The same property id 214 is used for the switch here and in loading and saving.
             // Index 1 labels On and index 0 labels Off.
-            radioTimeAdjustOn.Text = MainApp.PropRec.GetString(214, 1);
-            radioTimeAdjustOff.Text = MainApp.PropRec.GetString(214, 0);
+            radioTimeAdjustOn.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvNtp, 1);
+            radioTimeAdjustOff.Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SrvNtp, 0);
         }
         #endregion
 
@@ -42,14 +43,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // If GetValue leaves the flag untouched, the page defaults to Off rather than the
             // designer's default of On.
             bool tmpPropValue = false;
-            MainApp.PropRec.GetValue(214, ref tmpPropValue);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref tmpPropValue);
             radioTimeAdjustOn.Checked = tmpPropValue;
             // Both radio buttons are set explicitly so exactly one is checked whatever value was
             // stored.
             radioTimeAdjustOff.Checked = !tmpPropValue;
 
             string tmpPropText = null;
-            MainApp.PropRec.GetValue(215, ref tmpPropText);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref tmpPropText);
             txtNtpSrvAdr.Text = tmpPropText;
         }
 
@@ -64,13 +65,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // open with the error shown on the control that failed.
             int errCode = 0;
 
-            errCode = MainApp.PropRec.CheckValue(214, radioTimeAdjustOn.Checked);
+            errCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvNtp, radioTimeAdjustOn.Checked);
             if (errCode != 0)
             {
                 CommonControl.Error(this, radioTimeAdjustOn, errCode);
                 return false;
             }
-            errCode = MainApp.PropRec.CheckValue(215, txtNtpSrvAdr.Text);
+            errCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, txtNtpSrvAdr.Text);
             if (errCode != 0)
             {
                 CommonControl.Error(this, txtNtpSrvAdr, errCode);
@@ -81,22 +82,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // IsChanged is set only by a real edit. Saving an unchanged page never marks the
             // properties as modified.
             bool tmpPropValue = false;
-            MainApp.PropRec.GetValue(214, ref tmpPropValue);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref tmpPropValue);
             if (radioTimeAdjustOn.Checked != tmpPropValue)
             {
                 // 保存処理
-                MainApp.PropRec.SetValue(214, radioTimeAdjustOn.Checked);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvNtp, radioTimeAdjustOn.Checked);
                 MainApp.PropRec.IsChanged = true;
             }
 
             string tmpPropText = null;
-            MainApp.PropRec.GetValue(215, ref tmpPropText);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, ref tmpPropText);
             // A null stored address differs from the empty text of a cleared box, so loading null
             // and saving back unchanged still counts as a change.
             if (txtNtpSrvAdr.Text != tmpPropText)
             {
                 // 保存処理
-                MainApp.PropRec.SetValue(215, txtNtpSrvAdr.Text);
+                MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.SrvNtpServerAddress, txtNtpSrvAdr.Text);
                 MainApp.PropRec.IsChanged = true;
             }
 

@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             //
             //  制限を超えている場合はエラーとする
             ///////////////////////////////////////////////////////////////////////////////////
-            intLen = MainApp.PropRec.GetArrayLength(128, ref m_nMaxLineCnt);
+            intLen = MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.SchTimePeriodTblDisp, ref m_nMaxLineCnt);
             // GetArrayLength returns nonzero when the line count for property 128 can't be
             // obtained, and the form then refuses to open with error 4 rather than building rows.
             if (intLen != 0)
@@ -405,7 +405,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             //////////////////////////////////////////////////////////////////////////////
             // フォームのタイトル設定
             //////////////////////////////////////////////////////////////////////////////
-            Text = MainApp.PropRec.GetString(126,
+            Text = MainApp.PropRec.GetString((int)RecProperties.PropRecKind.SchTimeDateTblDisp,
                                               (this.m_modeIndex + 1));
         }
 
@@ -511,7 +511,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 tmTbl.StopHour = (byte)this.m_timeTblCtrls[ii].ComboTimeEndHour.GetInternalVal();
                 tmTbl.StopMin = (byte)this.m_timeTblCtrls[ii].ComboTimeEndMinute.GetInternalVal();
                 // 開始時刻のチェック（個別の項目）
-                retCode = MainApp.PropRec.CheckValue(109,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeStartHour,
                                                      (Int32)tmTbl.StartHour);
 
                 // Each check stops at the first failing field, shows an error on that row's
@@ -526,7 +526,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // パネリンク用に通番を保持する
                 tmIO.TimeHour = tmTbl.StartHour;
 
-                retCode = MainApp.PropRec.CheckValue(110,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeStartMin,
                                                      (Int32)tmTbl.StartMin);
                 if (0 != retCode)
                 {	// 分（プロパティによるエラー、現在の値へ）
@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // パネリンク用に通番を保持する
                 tmIO.TimeMinute = tmTbl.StartMin;
 
-                retCode = MainApp.PropRec.CheckValue(113,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeStart,
                                                      tmIO);
 
                 if (0 != retCode)
@@ -550,7 +550,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 }
 
                 // 終了時刻のチェック（個別の項目）
-                retCode = MainApp.PropRec.CheckValue(111,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeEndHour,
                                                      (Int32)tmTbl.StopHour);
                 if (0 != retCode)
                 {	// 時（プロパティによるエラー、現在の値へ）
@@ -564,7 +564,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // The end minute is checked together with the end hour, because which minutes are
                 // allowed depends on the hour, as in the end-hour handler.
-                retCode = MainApp.PropRec.CheckValue(112,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeEndMin,
                                                      (Int32)tmTbl.StopHour, (Int32)tmTbl.StopMin);
                 if (0 != retCode)
                 {	// 分（プロパティによるエラー、現在の値へ）
@@ -576,7 +576,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // パネリンク用に通番を保持する
                 tmIO.TimeMinute = tmTbl.StopMin;
 
-                retCode = MainApp.PropRec.CheckValue(114,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeEnd,
                                                      tmIO);
                 if (0 != retCode)
                 {	// サーバ連携（プロパティによるエラー、現在の値へ）
@@ -588,7 +588,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // After each end of a row passes on its own, the start and end are checked
                 // together as one row.
-                retCode = MainApp.PropRec.CheckValue(115,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeStartEnd,
                                                      tmTbl);
                 if (0 != retCode)
                 {	// 開始終了サーバ連携（プロパティによるエラー、現在の値へ）
@@ -602,7 +602,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // 行ごとのスケジュール設定
                 // Program
-                retCode = MainApp.PropRec.CheckValue(116,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeProgram,
                                                      this.m_timeTblCtrls[ii].ComboPgm.GetInternalVal());
                 if (0 != retCode)
                 {	// プログラム（プロパティによるエラー、現在の値へ）
@@ -615,7 +615,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // Event
                 bBuf = ConvertIntToBool(this.m_timeTblCtrls[ii].ComboEvent.GetInternalVal());
-                retCode = MainApp.PropRec.CheckValue(117,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeEvent,
                                                      bBuf);
                 if (0 != retCode)
                 {	// アラーム動作（プロパティによるエラー、現在の値へ）
@@ -628,7 +628,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // AlarmMsg
                 bBuf = ConvertIntToBool(this.m_timeTblCtrls[ii].ComboAlmMsg.GetInternalVal());
-                retCode = MainApp.PropRec.CheckValue(121,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeAlmPopup,
                                                      bBuf);
                 if (0 != retCode)
                 {	// アラームメッセージ（プロパティによるエラー、現在の値へ）
@@ -641,7 +641,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // FtpAlarm
                 bBuf = ConvertIntToBool(this.m_timeTblCtrls[ii].ComboFtpAlm.GetInternalVal());
-                retCode = MainApp.PropRec.CheckValue(120,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeFtpAlmSend,
                                                      bBuf);
                 if (0 != retCode)
                 {	// FTPアラーム送信（プロパティによるエラー、現在の値へ）
@@ -654,7 +654,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // PanaAlarm
                 bBuf = ConvertIntToBool(this.m_timeTblCtrls[ii].ComboPanaAlm.GetInternalVal());
-                retCode = MainApp.PropRec.CheckValue(122,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimePanpSend,
                                                      bBuf);
                 if (0 != retCode)
                 {	// パナアラーム（プロパティによるエラー、現在の値へ）
@@ -667,7 +667,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // AlarmMail
                 bBuf = ConvertIntToBool(this.m_timeTblCtrls[ii].ComboAlmMail.GetInternalVal());
-                retCode = MainApp.PropRec.CheckValue(123,
+                retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimeAlmMailSend,
                                                      bBuf);
                 if (0 != retCode)
                 {	// メール通知（プロパティによるエラー、現在の値へ）
@@ -681,7 +681,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             // Only after every row passes on its own is the full set checked across rows, with any
             // error shown on the first row's start hour.
-            retCode = MainApp.PropRec.CheckValue(127,
+            retCode = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SchTimePeriodTbl,
                                                  tmTb);
             if (0 != retCode)
             {	// 時間帯全体（プロパティによるエラー、現在の値へ）
@@ -728,29 +728,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 // 時刻
                 Int32 intStartHour = 0;
-                MainApp.PropRec.GetValue(109, dayIndex, ii, ref intStartHour);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeStartHour, dayIndex, ii, ref intStartHour);
                 this.m_timeTblCtrls[ii].ComboTimeStartHour.SetInternalVal(intStartHour);
 
                 Int32 intStartMinute = 0;
-                MainApp.PropRec.GetValue(110, dayIndex, ii, ref intStartMinute);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeStartMin, dayIndex, ii, ref intStartMinute);
                 this.m_timeTblCtrls[ii].ComboTimeStartMinute.SetInternalVal(intStartMinute);
 
                 Int32 intEndHour = 0;
-                MainApp.PropRec.GetValue(111, dayIndex, ii, ref intEndHour);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeEndHour, dayIndex, ii, ref intEndHour);
                 this.m_timeTblCtrls[ii].ComboTimeEndHour.SetInternalVal(intEndHour);
 
                 Int32 intEndMinute = 0;
-                MainApp.PropRec.GetValue(112, dayIndex, ii, ref intEndMinute);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeEndMin, dayIndex, ii, ref intEndMinute);
                 this.m_timeTblCtrls[ii].ComboTimeEndMinute.SetInternalVal(intEndMinute);
 
                 // Program  
                 Int32 intPgm = 0;
-                MainApp.PropRec.GetValue(116, dayIndex, ii, ref intPgm);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeProgram, dayIndex, ii, ref intPgm);
                 this.m_timeTblCtrls[ii].ComboPgm.SetInternalVal(intPgm);
 
                 // Event
                 Boolean bEvent = false;
-                MainApp.PropRec.GetValue(117, dayIndex, ii, ref bEvent);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeEvent, dayIndex, ii, ref bEvent);
                 // Booleans are shown as 0 or 1 internal values, so the switch combos must offer
                 // exactly these values.
                 this.m_timeTblCtrls[ii].ComboEvent.SetInternalVal(Convert.ToInt32(bEvent));
@@ -758,20 +758,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // AlarmMsg
                 Boolean bAlarmMsg = false;
                 Boolean bFtpAlarm = false;
-                MainApp.PropRec.GetValue(121, dayIndex, ii, ref bAlarmMsg);
-                MainApp.PropRec.GetValue(120, dayIndex, ii, ref bFtpAlarm);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeAlmPopup, dayIndex, ii, ref bAlarmMsg);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeFtpAlmSend, dayIndex, ii, ref bFtpAlarm);
                 this.m_timeTblCtrls[ii].ComboFtpAlm.SetInternalVal(Convert.ToInt32(bFtpAlarm));
 
                 this.m_timeTblCtrls[ii].ComboAlmMsg.SetInternalVal(Convert.ToInt32(bAlarmMsg));
 
                 // PanaAlarm
                 Boolean bPanaAlarm = false;
-                MainApp.PropRec.GetValue(122, dayIndex, ii, ref bPanaAlarm);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimePanpSend, dayIndex, ii, ref bPanaAlarm);
                 this.m_timeTblCtrls[ii].ComboPanaAlm.SetInternalVal(Convert.ToInt32(bPanaAlarm));
 
                 // AlarmMail
                 Boolean bAlarmMail = false;
-                MainApp.PropRec.GetValue(123, dayIndex, ii, ref bAlarmMail);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SchTimeAlmMailSend, dayIndex, ii, ref bAlarmMail);
                 this.m_timeTblCtrls[ii].ComboAlmMail.SetInternalVal(Convert.ToInt32(bAlarmMail));
 
                 // Backupコピー用に状態を保持

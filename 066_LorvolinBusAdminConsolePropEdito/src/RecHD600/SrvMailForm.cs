@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -134,16 +135,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void btnSave_Click(object sender, EventArgs e)
         {
             int num = 0;
-            num = MainApp.PropRec.CheckValue(241, this.txtToAdr.Text);
+            num = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailToAddress, this.txtToAdr.Text);
             if (num != 0)
             {
                 CommonControl.Error(this, this.txtToAdr, num);
                 return;
             }
-            num = MainApp.PropRec.CheckValue(242, this.chkboxWarning.Checked);
+            num = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailErrMail, this.chkboxWarning.Checked);
             if (num == 0)
             {
-                num = MainApp.PropRec.CheckValue(243, this.chkboxAlarm.Checked);
+                num = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailAlmMail, this.chkboxAlarm.Checked);
                 if (num == 0)
                 {
                     // Fields change only after all three checks pass, so a failed save leaves the

@@ -52,7 +52,7 @@ public class UsrAdminForm : UsrBasicForm
 
         panelCamPartition.Visible = false;
         int count = 0;
-        MainApp.PropRec.GetArrayLength( 361, ref count );
+        MainApp.PropRec.GetArrayLength( (int)RecProperties.PropRecKind.UsrUserCamTbl, ref count );
         m_camPart = new int[count];
 
         m_pageLinks = new LinkLabel[]   {   linkLabelPage1,
@@ -159,7 +159,7 @@ public class UsrAdminForm : UsrBasicForm
         //管理者登録NO.
         //Page
         int adminCount = 0;
-        MainApp.PropRec.GetArrayLength( 348, ref adminCount );
+        MainApp.PropRec.GetArrayLength( (int)RecProperties.PropRecKind.UsrAdminCamTbl, ref adminCount );
         // Integer division drops a partial page. For example, 40 entries give 2 pages, and the
         // last 8 entries get no link. Only the first four links exist, so at most 4 pages can be
         // reached.
@@ -259,7 +259,7 @@ public class UsrAdminForm : UsrBasicForm
             int var = 0;
             // This uses the same paging formula as the labels: page * 16 + slot. The combos are
             // disabled, so this table only displays values.
-            MainApp.PropRec.GetValue( 344, m_AdmineNo * m_userSetting.Length + i, ref var );
+            MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.UsrAdminCamPart, m_AdmineNo * m_userSetting.Length + i, ref var );
             m_userSetting[i].ComboCamCtrl.SetInternalVal( var );
         }
     }
@@ -275,7 +275,7 @@ public class UsrAdminForm : UsrBasicForm
         // The checks run in a fixed order: name format, name uniqueness, password format,
         // confirmation match, start monitor. The first failure shows its message and stops the
         // save, and no member field changes until every check passes.
-        result = MainApp.PropRec.CheckValue( 339, txtAdminName.Text );
+        result = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.UsrAdminName, txtAdminName.Text );
 
         if( result != 0 )
         {
@@ -289,7 +289,7 @@ public class UsrAdminForm : UsrBasicForm
             return;
         }
 
-        result = MainApp.PropRec.CheckValue( 340, txtPassword.Text );
+        result = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.UsrAdminPassword, txtPassword.Text );
         if( result != 0 )
         {
             CommonControl.Error( this, txtPassword, result );
@@ -303,7 +303,7 @@ public class UsrAdminForm : UsrBasicForm
             return;
         }
 
-        result = MainApp.PropRec.CheckValue( 343, comboStartMonitor.GetInternalVal() );
+        result = MainApp.PropRec.CheckValue( (int)RecProperties.PropRecKind.UsrAdminStartMoni, comboStartMonitor.GetInternalVal() );
         if( result != 0 )
         {
             CommonControl.Error( this, comboStartMonitor, result );
@@ -331,15 +331,15 @@ public class UsrAdminForm : UsrBasicForm
         string strAdmname = null;
         int count = 0;
         bool Empty = false;
-        MainApp.PropRec.GetArrayLength( 360, ref count );
+        MainApp.PropRec.GetArrayLength( (int)RecProperties.PropRecKind.UsrUserTbl, ref count );
         // Empty slots are skipped, so the name of a deleted account can be reused. Matching is
         // exact and case-sensitive.
         for(int i = 0; i < count; ++i )
         {
-            MainApp.PropRec.IsEmpty( 360, i, ref Empty );
+            MainApp.PropRec.IsEmpty( (int)RecProperties.PropRecKind.UsrUserTbl, i, ref Empty );
             if(!Empty )
             {
-                MainApp.PropRec.GetValue( 349, i, ref strAdmname );
+                MainApp.PropRec.GetValue( (int)RecProperties.PropRecKind.UsrUserName, i, ref strAdmname );
                 // Every occupied user slot is compared. The administrator is not in the user
                 // table, so only a user of the same name counts as a duplicate.
                 if( txtAdminName.Text == strAdmname )

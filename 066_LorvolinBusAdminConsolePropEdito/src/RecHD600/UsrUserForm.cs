@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.PropEditor.RecHD600;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -84,7 +85,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             panelCamPartition.Visible = false;
             // Sizes the partition buffer from the same array length that the load checks, so every
             // page shares one backing array; each page covers 16 slots of it.
-            MainApp.PropRec.GetArrayLength(361, ref no);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrUserCamTbl, ref no);
             m_camPart = new int[no];
             m_pageLinks = new LinkLabel[] { linkLabelPage1,			// 1 
                                             linkLabelPage2,			// 2
@@ -204,7 +205,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int size = 0;
             // A nonzero return is treated as failure, and the dialog cannot build its pages
             // without the length.
-            if (MainApp.PropRec.GetArrayLength(361, ref size) != 0)
+            if (MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrUserCamTbl, ref size) != 0)
             {
                 throw new ArgumentException(
                     "AcDocument.RecPropertiesHd600.PropRecKind.UsrUserCamTbl: GetArrayLength.");
@@ -335,7 +336,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int err = 0;
             for (int i = 0; i < m_userSetting.Length; i++)
             {
-                err = MainApp.PropRec.CheckValue(357, m_userSetting[i].ComboCamCtrl.GetInternalVal());
+                err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrUserCamPart, m_userSetting[i].ComboCamCtrl.GetInternalVal());
                 if (err != 0)
                 {
                     CommonControl.Error(this, m_userSetting[i].ComboCamCtrl, err);
@@ -355,7 +356,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             int err = 0;
 
-            err = MainApp.PropRec.CheckValue(349, this.txtAdminName.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrUserName, this.txtAdminName.Text);
             if (err != 0)
             {
                 CommonControl.Error(this, this.txtAdminName, err);
@@ -368,7 +369,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return;
             }
 
-            err = MainApp.PropRec.CheckValue(350, this.txtPassword.Text);
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrUserPassword, this.txtPassword.Text);
             if (err != 0)
             {
                 CommonControl.Error(this, this.txtPassword, err);
@@ -384,19 +385,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 }
             }
 
-            err = MainApp.PropRec.CheckValue(354, comboLevel.GetInternalVal());
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrUserLevel, comboLevel.GetInternalVal());
             if (err != 0)
             {
                 CommonControl.Error(this, comboLevel, err);
                 return;
             }
-            err = MainApp.PropRec.CheckValue(355, comboPriority.GetInternalVal());
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrUserPriority, comboPriority.GetInternalVal());
             if (err != 0)
             {
                 CommonControl.Error(this, comboPriority, err);
                 return;
             }
-            err = MainApp.PropRec.CheckValue(356, comboStartMonitor.GetInternalVal());
+            err = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrUserStartMoni, comboStartMonitor.GetInternalVal());
             if (err != 0)
             {
                 CommonControl.Error(this, comboStartMonitor, err);
@@ -436,21 +437,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // edited, and then against the separate value 339. Any match counts as a duplicate,
             // and the comparison is case-sensitive.
             int userCount = 0;
-            MainApp.PropRec.GetArrayLength(360, ref userCount);
+            MainApp.PropRec.GetArrayLength((int)RecProperties.PropRecKind.UsrUserTbl, ref userCount);
             for (int i = 0; i < userCount; i++)
             {
-                MainApp.PropRec.IsEmpty(360, i, ref checkempty);
+                MainApp.PropRec.IsEmpty((int)RecProperties.PropRecKind.UsrUserTbl, i, ref checkempty);
                 if (checkempty == true || i == m_UserIndex)
                 {
                     continue;
                 }
-                MainApp.PropRec.GetValue(349, i, ref str);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrUserName, i, ref str);
                 if (this.txtAdminName.Text == str)
                 {
                     return false;
                 }
             }
-            MainApp.PropRec.GetValue(339, ref str);
+            MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrAdminName, ref str);
             if (this.txtAdminName.Text == str)
             {
                 return false;
