@@ -5,6 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Lorvolin.Bus.AdminConsole.AcForms;
+	using Lorvolin.Bus.AdminConsole.AcDocument;
 
 	/// <summary>
 	/// UsrHostForm の概要の説明です。
@@ -344,7 +345,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 			// IPアドレス
 			//-----------------------------------
 			string FormElm = null;
-			MainApp.PropRec.GetValue(362, m_HostIndex, ref FormElm);
+			MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, m_HostIndex, ref FormElm);
 			if (FormElm != null)
 			{
 				// The stored address is split on dots. Each part goes into the address box at the
@@ -522,7 +523,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                     this.txtHostAdr4.Text;        // ＩＰアドレス4
 
             //---- IPアドレスチェック
-            retErr = MainApp.PropRec.CheckValue(362, ipadr);
+            retErr = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.UsrHostIpAdr, ipadr);
 
             // エラーが発生した場合
             if (retErr != Err.OK)
@@ -659,7 +660,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                     continue;
                 }
 
-                MainApp.PropRec.GetValue(362, i, ref IPAddress);
+                MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, i, ref IPAddress);
 
                 if (valHostIP == IPAddress)
                 {
