@@ -206,7 +206,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             //---------------------------------------
             //IPアドレスのプロパティ設定
             //---------------------------------------
-            CommonControl.SetTextProperty(363, txtHostAdr1);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.UsrHostIpAdr1Oct, txtHostAdr1);
             CommonControl.SetTextProperty(PropIndex.HOST_ADR2, txtHostAdr2);
             CommonControl.SetTextProperty(PropIndex.HOST_ADR2, txtHostAdr3);
             CommonControl.SetTextProperty(PropIndex.HOST_ADR4, txtHostAdr4);

@@ -90,11 +90,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             m_controls = new DispMonLiveControls[m_stepCount];
 
             // コンボボックスアイテムを追加
-            AddComboBoxItems(173, comboScreen);
-            AddComboBoxItems(176, comboDwellTime);
+            AddComboBoxItems((int)RecProperties.PropRecKind.DispMon2LiveSeqScreen, comboScreen);
+            AddComboBoxItems((int)RecProperties.PropRecKind.DispMon2LiveSeqDwellTime, comboDwellTime);
 
             // テキストボックスのプロパティを設定
-            CommonControl.SetTextProperty(175, txtPreset);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.DispMon2LiveSeqPresetDisp, txtPreset);
             // The designer row panelStepList stays hidden and serves only as a template; each step
             // gets cloned panels and controls so the template is never edited or saved.
             for (int i = 0; i < m_stepCount; i++)
@@ -145,7 +145,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                                                                comboDwellTime);
 
                 // 画面
-                SetComboBoxDefaultIndex(173, i, comboScreenClone);
+                SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon2LiveSeqScreen, i, comboScreenClone);
                 // プリセット
                 string preset = string.Empty;
                 // The preset is loaded after the screen index is set, so a value read from the
@@ -153,7 +153,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.DispMon2LiveSeqPresetDisp, i, ref preset);
                 txtPreset.Text = preset;
                 // 間隔
-                SetComboBoxDefaultIndex(176, i, comboDwellTime);
+                SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon2LiveSeqDwellTime, i, comboDwellTime);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 {
@@ -211,7 +212,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         throw new AdminConsoleException(-1, this.m_controls[i].TxtPreset);
                     }
                     //録画カメラ
-                    ret = this.PropRec.CheckValue(76, this.m_controls[i].ComboRecCam.GetInternalVal());
+                    ret = this.PropRec.CheckValue((int)RecProperties.PropRecKind.EveSiteCamCh, this.m_controls[i].ComboRecCam.GetInternalVal());
                     if (ret != 0)
                     {
                         throw new AdminConsoleException(ret, this.m_controls[i].ComboRecCam);

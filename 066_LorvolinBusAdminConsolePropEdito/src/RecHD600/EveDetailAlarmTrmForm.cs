@@ -196,7 +196,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     }
 
                     // 録画対象カメラのレコーダー設定
-                    res = this.PropRec.CheckValue(65, m_controls[i].ComboRecCam.GetInternalVal());
+                    res = this.PropRec.CheckValue((int)RecProperties.PropRecKind.EveTermTrmCh, m_controls[i].ComboRecCam.GetInternalVal());
                     if (res != 0)
                     { throw new AdminConsoleException(res, m_controls[i].ComboRecCam); }
 

@@ -66,10 +66,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             m_controls = new DisplayCameraTitleInfo[m_camCount];
 
             //現在の設定からカメラタイトルを取得し、画面に表示する
-            CommonControl.SetTextProperty(178, this.txtDisplay);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.DispCamtitleDisplay, this.txtDisplay);
             // These two calls apply the settings of property 178 and property 179 to the template
             // boxes before they are cloned, so every copied box gets the same settings.
-            CommonControl.SetTextProperty(179, this.txtEmbeddedRec);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.DispCamtitleEmbeddedRec, this.txtEmbeddedRec);
 
             // This buffer is reused for both properties on every camera. Each GetValue call
             // overwrites it before it is read.

@@ -48,15 +48,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecDispCascade_Load(object sender, System.EventArgs e)
         {
             /*カスケード*/
-            CommonForm.AddComboBoxItems(180, this.comboCascade);
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispCascade, this.comboCascade);
             // The combo is filled first and only then given its default index, because a default
             // can only be chosen from items that already exist.
-            CommonForm.SetComboBoxDefaultIndex(180, this.comboCascade);
+            CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispCascade, this.comboCascade);
 
             /*カスケードシーケンス*/
-            CommonForm.AddComboBoxItems(181, this.comboCascadeSequence);
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispCascadeSequence, this.comboCascadeSequence);
             // Property 181 follows the same fill-then-select order as property 180.
-            CommonForm.SetComboBoxDefaultIndex(181, this.comboCascadeSequence);
+            CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispCascadeSequence, this.comboCascadeSequence);
         }
 
         /// <summary>プロパティ値を保存する処理（画面→PROP）</summary>

@@ -94,19 +94,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             /////////////////////////////////////////////////////////////
             // 各種コンボの設定
             /////////////////////////////////////////////////////////////
-            CommonForm.AddComboBoxItems(154, comboTimeDateDisplayPosition);
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispCamTimePosition, comboTimeDateDisplayPosition);
             // Items are added before the default index is set, because the index refers into the
             // list that was just filled.
-            CommonForm.SetComboBoxDefaultIndex(154, comboTimeDateDisplayPosition);
+            CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispCamTimePosition, comboTimeDateDisplayPosition);
 
-            CommonForm.AddComboBoxItems(155, comboCameraTitleDisplayPosition);
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispCamTitlePosition, comboCameraTitleDisplayPosition);
             // Setting 155 drives both the items and the default of the camera title position
             // combo.
-            CommonForm.SetComboBoxDefaultIndex(155, comboCameraTitleDisplayPosition);
+            CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispCamTitlePosition, comboCameraTitleDisplayPosition);
 
-            CommonForm.AddComboBoxItems(156, comboLineColorOnTheMultiScreen);
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispBoarderMode, comboLineColorOnTheMultiScreen);
             // Setting 156 drives both the items and the default of the line colour combo.
-            CommonForm.SetComboBoxDefaultIndex(156, comboLineColorOnTheMultiScreen);
+            CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispBoarderMode, comboLineColorOnTheMultiScreen);
 
             /////////////////////////////////////////////////////////////
             // マルチ画面設定チェックボックスの設定
@@ -127,7 +127,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // パターン設定画面　コンボボックスの設定
             /////////////////////////////////////////////////////////////
             ComboBoxExt cloneCombo = combo4ScreenACam1.Clone();
-            CommonForm.AddComboBoxItems(159, cloneCombo);
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispSetScreenCamDisp, cloneCombo);
             ComboBoxExt[] dispCombo = null;
 
             // フォーム上のコンボボックスに項目と初期Indexを設定する
@@ -140,7 +140,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     cloneCombo.CopyItems(dispCombo[loopCnt]); // UI側はkeySetだから配列順
                     // The default index is looked up per layout and slot, so the same camera list
                     // can show a different initial choice in each tile.
-                    CommonForm.SetComboBoxDefaultIndex(159, (int)hashEnu.Key, loopCnt, dispCombo[loopCnt]); // 設定値は記録画面の値
+                    CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispSetScreenCamDisp, (int)hashEnu.Key, loopCnt, dispCombo[loopCnt]); // 設定値は記録画面の値
                 }
             }
         }
@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // パターン設定画面　コンボボックスの設定
                 /////////////////////////////////////////////////////////////
                 ComboBoxExt cloneCombo = combo4ScreenACam1.Clone();
-                CommonForm.AddComboBoxItems(159, cloneCombo);
+                CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispSetScreenCamDisp, cloneCombo);
                 ComboBoxExt[] dispCombo = null;
                 // フォーム上のコンボボックスの値を取得する
                 hashEnu = (IDictionaryEnumerator)m_combHash.GetEnumerator();

@@ -93,18 +93,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		{
 			// Items are added before the default index is set. Each key must match the one
 			// SaveProperties writes back.
-			CommonForm.AddComboBoxItems(160, this.comboTimeDateDisplay);
-			CommonForm.SetComboBoxDefaultIndex(160, this.comboTimeDateDisplay);
-			CommonForm.AddComboBoxItems(161, this.comboCameraTitleDisplay);
-			CommonForm.SetComboBoxDefaultIndex(161, this.comboCameraTitleDisplay);
-			CommonForm.AddComboBoxItems(162, this.comboAlarmDisplay);
-			CommonForm.SetComboBoxDefaultIndex(162, this.comboAlarmDisplay);
-			CommonForm.AddComboBoxItems(163, this.comboLoginScreen);
-			CommonForm.SetComboBoxDefaultIndex(163, this.comboLoginScreen);
-			CommonForm.AddComboBoxItems(164, this.comboSecretView);
-			CommonForm.SetComboBoxDefaultIndex(164, this.comboSecretView);
-			CommonForm.AddComboBoxItems(169, this.comboSequenceTiming);
-			CommonForm.SetComboBoxDefaultIndex(169, this.comboSequenceTiming);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon1TimeDateDisplay, this.comboTimeDateDisplay);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon1TimeDateDisplay, this.comboTimeDateDisplay);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon1CameraTitleDisplay, this.comboCameraTitleDisplay);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon1CameraTitleDisplay, this.comboCameraTitleDisplay);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon1AlarmDisplay, this.comboAlarmDisplay);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon1AlarmDisplay, this.comboAlarmDisplay);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon1LoginScreen, this.comboLoginScreen);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon1LoginScreen, this.comboLoginScreen);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon1SecretView, this.comboSecretView);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon1SecretView, this.comboSecretView);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon1SequenceTiming, this.comboSequenceTiming);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon1SequenceTiming, this.comboSequenceTiming);
 		}
 
 		public override bool SaveProperties()

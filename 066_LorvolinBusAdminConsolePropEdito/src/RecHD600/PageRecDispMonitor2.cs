@@ -58,19 +58,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		private void PageRecDispMonitor2_Load(object sender, System.EventArgs e)
 		{
 			// ステータスバー表示位置
-			CommonForm.AddComboBoxItems(170, comboStatusDisplay);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon2StatusDisplay, comboStatusDisplay);
 			// The same key (170) fills the list, picks the default and is saved in SaveProperties;
 			// changing one without the others would store a value for a different setting.
-			CommonForm.SetComboBoxDefaultIndex(170, comboStatusDisplay);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon2StatusDisplay, comboStatusDisplay);
 			// カメラタイトル表示
-			CommonForm.AddComboBoxItems(171, comboCameraTitleDisplay);
-			CommonForm.SetComboBoxDefaultIndex(171, comboCameraTitleDisplay);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon2CameraTitleDisplay, comboCameraTitleDisplay);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon2CameraTitleDisplay, comboCameraTitleDisplay);
 			// ログイン待機画面
-			CommonForm.AddComboBoxItems(172, comboLoginScreen);
-			CommonForm.SetComboBoxDefaultIndex(172, comboLoginScreen);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon2LoginScreen, comboLoginScreen);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon2LoginScreen, comboLoginScreen);
 			// シーケンスタイミング
-			CommonForm.AddComboBoxItems(177, comboSequenceTiming);
-			CommonForm.SetComboBoxDefaultIndex(177, comboSequenceTiming);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispMon2SequenceTiming, comboSequenceTiming);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispMon2SequenceTiming, comboSequenceTiming);
 		}
 
 		/// <summary>

@@ -76,10 +76,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		private void PageRecDispNetwork_Load(object sender, EventArgs e)
 		{
 			// シーケンス方式
-			CommonForm.AddComboBoxItems(182, comboSequenceMethod);
+			CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.DispNetMethodSequence, comboSequenceMethod);
 			// Key 182 must be the same here and in SaveProperties, or the saved value belongs to
 			// another setting.
-			CommonForm.SetComboBoxDefaultIndex(182, comboSequenceMethod);
+			CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.DispNetMethodSequence, comboSequenceMethod);
 		}
 
 		/// <summary>

@@ -131,23 +131,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // 共通処理
             // -----------------------------------------------
             // プリセット
-            CommonControl.SetTextProperty(68, this.txtPreset);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, this.txtPreset);
 
             // 画面イベントの追加を行う
             // -----------------------------------------------
             LinkLabelLinkClickedEventHandler LinkClickedHandler = new LinkLabelLinkClickedEventHandler(this.OnClickedEveTrmDetail);
 
             // コンボボックス初期化
-            CommonForm.AddComboBoxItems(71, this.comboOperationMode);      // 動作モード
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.EveTermTrmOperationMode, this.comboOperationMode);      // 動作モード
             // SetComboBoxDefaultIndex selects the stored operation mode (it reads it with GetValue).
-            CommonForm.SetComboBoxDefaultIndex(71, this.comboOperationMode);
+            CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.EveTermTrmOperationMode, this.comboOperationMode);
 
-            CommonForm.AddComboBoxItems(69, this.comboOutputTrm);          // 出力端子
-            CommonForm.AddComboBoxItems(72, this.comboTerminalSetup);      // 端子設定
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.EveTermTrmOutput, this.comboOutputTrm);          // 出力端子
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.EveTermTrmTerminalSetup, this.comboTerminalSetup);      // 端子設定
 
             // The template camera combo keeps the full item list; UpdateViewStyle copies from it
             // into each row.
-            CommonForm.AddComboBoxItems(65, this.comboRecCam);             // 録画カメラ
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.EveTermTrmCh, this.comboRecCam);             // 録画カメラ
 
             // アラーム配列数分、パネルをクローンさせ、情報を展開する
             // -----------------------------------------------
@@ -414,21 +414,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // アラーム端子指定
                 int j = 0;
                 // Only indexes 0 and 1 of the second dimension are copied for this property.
-                propRec.GetValue(73, i, j, ref intHold);
+                propRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmMonitorAction, i, j, ref intHold);
                 MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmMonitorAction, i, j, intHold);
 
                 j = 1;
-                propRec.GetValue(73, i, j, ref intHold);
+                propRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmMonitorAction, i, j, ref intHold);
                 MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmMonitorAction, i, j, intHold);
 
                 for (j = 0; j < arrayCount; j++)
                 {
                     // 録画カメラ
-                    propRec.GetValue(66, i, j, ref intHold);
+                    propRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmRecCam, i, j, ref intHold);
                     MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmRecCam, i, j, intHold);
 
                     // プリセット
-                    propRec.GetValue(68, i, j, ref strHold);
+                    propRec.GetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, i, j, ref strHold);
                     MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, i, j, strHold);
                 }
 

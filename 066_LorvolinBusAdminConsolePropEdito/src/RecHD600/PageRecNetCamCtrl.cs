@@ -112,10 +112,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // The hidden template combos are refilled for the first channel of each column
                     // before cloning, so every clone in that column takes its item list and
                     // default index from channel i.
-                    CommonForm.AddComboBoxItems(315, i, comboComp);
-                    CommonForm.SetComboBoxDefaultIndex(315, i, comboComp);
-                    CommonForm.AddComboBoxItems(316, i, comboType);
-                    CommonForm.SetComboBoxDefaultIndex(316, i, comboType);
+                    CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.NetCamCtrlComp, i, comboComp);
+                    CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.NetCamCtrlComp, i, comboComp);
+                    CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.NetCamCtrlType, i, comboType);
+                    CommonForm.SetComboBoxDefaultIndex((int)RecProperties.PropRecKind.NetCamCtrlType, i, comboType);
 
                     // The template's Enabled state is copied into this column's clones;
                     // SaveProperties skips the range check for disabled cable-compensation combos.

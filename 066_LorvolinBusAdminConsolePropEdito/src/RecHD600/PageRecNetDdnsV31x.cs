@@ -485,7 +485,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // Applies the text settings of property 431 to the host name box before its text is
             // filled in.
-            PropEditor.CommonControl.SetTextProperty(431, this.txtUpdateHostName);
+            PropEditor.CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, this.txtUpdateHostName);
 
             // The value is reset to null before each read so that a read which leaves it unset
             // cannot carry the previous property's text into the next label.

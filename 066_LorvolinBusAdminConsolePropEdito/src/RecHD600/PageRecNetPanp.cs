@@ -63,7 +63,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // Property 307 is the port number; this prepares the text box input for it before the
             // stored value is shown.
-            CommonControl.SetTextProperty(307, txtPortNum);
+            CommonControl.SetTextProperty((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpPort, txtPortNum);
 
             int iVal = 0;
             MainApp.PropRec.GetValue((int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpPort, ref iVal);

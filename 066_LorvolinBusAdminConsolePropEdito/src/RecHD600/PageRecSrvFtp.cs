@@ -319,16 +319,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecSrvFtp_Load(object sender, EventArgs e)
         {
             // FTPサーバーアドレス設定
-            CommonControl.SetTextProperty(220, txtNtpSrvAdr);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpServerAddress, txtNtpSrvAdr);
 
             // ユーザー名設定
-            CommonControl.SetTextProperty(221, txtUserName);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpUserName, txtUserName);
 
             // パスワード設定
-            CommonControl.SetTextProperty(222, txtPassword);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpPassword, txtPassword);
 
             // サーバーディレクトリ
-            CommonControl.SetTextProperty(230, txtSrvDirAlm);       // アラーム送信 サーバーディレクトリ
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, txtSrvDirAlm);       // アラーム送信 サーバーディレクトリ
 
 
 

@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // This runs before the text is filled in so the box settings for property 215 already
             // apply when the stored address is shown.
-            CommonControl.SetTextProperty(215, txtNtpSrvAdr);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvNtpServerAddress, txtNtpSrvAdr);
 
             // If GetValue leaves the flag untouched, the page defaults to Off rather than the
             // designer's default of On.

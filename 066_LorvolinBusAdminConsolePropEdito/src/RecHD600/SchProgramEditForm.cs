@@ -115,38 +115,38 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             this.Text = string.Format("No.{0}", (CameraNo + 1));
 
             //各コンポーネントのデータ設定
-            AddComboBoxItems(PropRec, 134, comboManRecQuality);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamManualQuality, comboManRecQuality);
             // Each pair must run in this order: AddComboBoxItems fills the list first, then
             // SetComboBoxDefaultIndex selects the entry matching the stored value for this program
             // and camera.
-            SetComboBoxDefaultIndex(PropRec, 134, ProgramNo, CameraNo, comboManRecQuality);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamManualQuality, ProgramNo, CameraNo, comboManRecQuality);
 
             // Rate lists take Resolution as an extra argument, while quality and time lists do
             // not, so the rate choices offered depend on the resolution passed to the constructor.
-            AddComboBoxItems(PropRec, 135, Resolution, comboManRecRate);
-            SetComboBoxDefaultIndex(PropRec, 135, ProgramNo, CameraNo, comboManRecRate);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamManualRate, Resolution, comboManRecRate);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamManualRate, ProgramNo, CameraNo, comboManRecRate);
 
 
-            AddComboBoxItems(PropRec, 136, comboSchRecQuality);
-            SetComboBoxDefaultIndex(PropRec, 136, ProgramNo, CameraNo, comboSchRecQuality);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamScheduleQuality, comboSchRecQuality);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamScheduleQuality, ProgramNo, CameraNo, comboSchRecQuality);
 
-            AddComboBoxItems(PropRec, 137, Resolution, comboSchRecRate);
-            SetComboBoxDefaultIndex(PropRec, 137, ProgramNo, CameraNo, comboSchRecRate);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamScheduleRate, Resolution, comboSchRecRate);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamScheduleRate, ProgramNo, CameraNo, comboSchRecRate);
 
 
-            AddComboBoxItems(PropRec, 140, comboEventRecQuality);
-            SetComboBoxDefaultIndex(PropRec, 140, ProgramNo, CameraNo, comboEventRecQuality);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPreQuality, comboEventRecQuality);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPreQuality, ProgramNo, CameraNo, comboEventRecQuality);
 
-            AddComboBoxItems(PropRec, 141, Resolution, comboEventRecRate);
-            SetComboBoxDefaultIndex(PropRec, 141, ProgramNo, CameraNo, comboEventRecRate);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPostRate, Resolution, comboEventRecRate);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPostRate, ProgramNo, CameraNo, comboEventRecRate);
 
             // The pre-event time (139) is loaded after the event rate (141); the numbers need not
             // run in order, but each combo must use the same number here as in btnSave_Click.
-            AddComboBoxItems(PropRec, 139, comboEventPreRecTime);
-            SetComboBoxDefaultIndex(PropRec, 139, ProgramNo, CameraNo, comboEventPreRecTime);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPreTime, comboEventPreRecTime);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPreTime, ProgramNo, CameraNo, comboEventPreRecTime);
 
-            AddComboBoxItems(PropRec, 142, comboEventPostRecTime);
-            SetComboBoxDefaultIndex(PropRec, 142, ProgramNo, CameraNo, comboEventPostRecTime);
+            AddComboBoxItems(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPostTime, comboEventPostRecTime);
+            SetComboBoxDefaultIndex(PropRec, (int)RecProperties.PropRecKind.SchCamEvtPostTime, ProgramNo, CameraNo, comboEventPostRecTime);
         }
 
         #region コンポーネントのイベントハンドラ
@@ -155,18 +155,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void btnSave_Click(object sender, EventArgs e)
         {
             //選択されている値で各プロパティを上書きする
-            PropRec.SetValue(134, ProgramNo, CameraNo, comboManRecQuality.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamManualQuality, ProgramNo, CameraNo, comboManRecQuality.GetInternalVal());
             // The number passed to SetValue must match the one used to fill the same combo in
             // SchProgramEditForm_Load, or a value would be written to a different setting.
-            PropRec.SetValue(135, ProgramNo, CameraNo, comboManRecRate.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamManualRate, ProgramNo, CameraNo, comboManRecRate.GetInternalVal());
 
-            PropRec.SetValue(136, ProgramNo, CameraNo, comboSchRecQuality.GetInternalVal());
-            PropRec.SetValue(137, ProgramNo, CameraNo, comboSchRecRate.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamScheduleQuality, ProgramNo, CameraNo, comboSchRecQuality.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamScheduleRate, ProgramNo, CameraNo, comboSchRecRate.GetInternalVal());
 
-            PropRec.SetValue(140, ProgramNo, CameraNo, comboEventRecQuality.GetInternalVal());
-            PropRec.SetValue(141, ProgramNo, CameraNo, comboEventRecRate.GetInternalVal());
-            PropRec.SetValue(139, ProgramNo, CameraNo, comboEventPreRecTime.GetInternalVal());
-            PropRec.SetValue(142, ProgramNo, CameraNo, comboEventPostRecTime.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPreQuality, ProgramNo, CameraNo, comboEventRecQuality.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPostRate, ProgramNo, CameraNo, comboEventRecRate.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPreTime, ProgramNo, CameraNo, comboEventPreRecTime.GetInternalVal());
+            PropRec.SetValue((int)RecProperties.PropRecKind.SchCamEvtPostTime, ProgramNo, CameraNo, comboEventPostRecTime.GetInternalVal());
 
             // Setting DialogResult closes a modal dialog, so the form closes only after all eight
             // values are written.

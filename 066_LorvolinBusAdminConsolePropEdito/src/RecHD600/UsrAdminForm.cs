@@ -88,9 +88,9 @@ public class UsrAdminForm : UsrBasicForm
 
         //管理者名、パスワード、確認パスワードを入力ポート
         //コンボに表示する管理者レベル、編集優先度、モニタ起動優先度を取得
-        CommonControl.SetTextProperty( 339, txtAdminName );
-        CommonControl.SetTextProperty( 340, txtPassword );
-        CommonControl.SetTextProperty( 340, txtChangePass );
+        CommonControl.SetTextProperty( (int)RecProperties.PropRecKind.UsrAdminName, txtAdminName );
+        CommonControl.SetTextProperty( (int)RecProperties.PropRecKind.UsrAdminPassword, txtPassword );
+        CommonControl.SetTextProperty( (int)RecProperties.PropRecKind.UsrAdminPassword, txtChangePass );
 
         int[] keys = null;
         int wordId = 0;

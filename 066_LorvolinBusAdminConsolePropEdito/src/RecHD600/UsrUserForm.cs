@@ -129,9 +129,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // DisplayPage, SavePage, ChangeItemPage and the page count.
             m_userSetting = new UserAdminSetInfo[16];
 
-            CommonControl.SetTextProperty(349, this.txtAdminName);
-            CommonControl.SetTextProperty(350, this.txtPassword);
-            CommonControl.SetTextProperty(350, this.txtChangePass);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.UsrUserName, this.txtAdminName);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.UsrUserPassword, this.txtPassword);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.UsrUserPassword, this.txtChangePass);
 
             // オペレーションレベル
             num = 354;

@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             Text = "No." + (Convert.ToString(m_index + 1));
 
             // メールアドレスのテキストボックス
-                CommonControl.SetTextProperty(309, this.txtToAdr);
+                CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetPanpAddress, this.txtToAdr);
                 // A null address means a new entry, so saving starts disabled until something is
                 // typed.
                 if (m_Address != null)

@@ -910,7 +910,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 動作時刻 12／24時間形式対応
             int val = this.comboAdjustHour.GetInternalVal();
-            CommonForm.AddComboBoxItems(25, this.comboAdjustHour);
+            CommonForm.AddComboBoxItems((int)RecProperties.PropRecKind.SysDateMasterHour, this.comboAdjustHour);
             this.comboAdjustHour.SetInternalVal(val);
         }
 

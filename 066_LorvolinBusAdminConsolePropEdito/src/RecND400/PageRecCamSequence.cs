@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			m_1seqSetting = new SequenceSetInfo1seq[(int)NumDefines1seq.NumOfPage];
 
 			// プリセット文字列のプロパティを設定
-			CommonControl.SetTextProperty( 208, txtSpotPreset );
+			CommonControl.SetTextProperty( (int)RecProperties.PropRecKind.CamStepPresetDis1seq, txtSpotPreset );
 
 			// 画面、間隔ドロップダウンリスト
 			int[]			selVals		= null;

@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // The preset text box template is set up before cloning, so every row's copy gets the
             // same settings.
-            CommonControl.SetTextProperty(105, txtPreset);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.EveCmdCamPresetDisp, txtPreset);
 
             // コマンド録画カメラ
             iPropId = 103;

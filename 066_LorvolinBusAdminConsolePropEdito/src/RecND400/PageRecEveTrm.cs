@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             m_almTrmSetting = new AlarmSetInfo[(int)NumDefines.NumOfPage];
 
             // テキストﾎﾞｯｸｽ
-            CommonControl.SetTextProperty(68, this.txtPreset);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.EveTermTrmPresetDisp, this.txtPreset);
 
             // The camera choices are filled into the template combo before the rows are cloned
             // from it, so every row combo gets the same option list. vals must be non-null after

@@ -55,9 +55,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //---------------------------------------
             // テキスト入力制限
             //---------------------------------------
-            CommonControl.SetTextProperty(299, txtUserName);
-            CommonControl.SetTextProperty(300, txtPassword);
-            CommonControl.SetTextProperty(302, txtHostName);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetDdnsUserName, txtUserName);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetDdnsPassword, txtPassword);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetDdnsHostName, txtHostName);
 
             //---------------------------------------
             // 値の反映

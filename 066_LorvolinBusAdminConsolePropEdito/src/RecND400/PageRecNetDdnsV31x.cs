@@ -452,7 +452,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // Sets the input limits from property 431 before the stored host name is loaded into
             // the box, so the box holds to the same rules that CheckValue applies when saving.
-            CommonControl.SetTextProperty(431, this.txtUpdateHostName);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, this.txtUpdateHostName);
 
             string sTmp = null;
             MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDdnsUpdateHostName, ref sTmp);  //カスタムサーバへアクセスするためのホスト名

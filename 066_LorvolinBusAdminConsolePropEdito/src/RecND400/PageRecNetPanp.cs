@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void PageRecNetPanp_Load(object sender, EventArgs e)
         {
             // Port Number
-            CommonControl.SetTextProperty(307, txtPortNum);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetPanpPort, txtPortNum);
             // Port 307 is stored as an integer and shown as its decimal text.
             int zero = 0;
             MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetPanpPort, ref zero);

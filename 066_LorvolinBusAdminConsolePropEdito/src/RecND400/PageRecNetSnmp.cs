@@ -66,13 +66,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void PageRecNetSnmp_Load(object sender, EventArgs e)
         {
             // コミュニティー名
-            CommonControl.SetTextProperty(303, txtCommunity);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetSnmpCommunity, txtCommunity);
             // 連絡先
-            CommonControl.SetTextProperty(304, txtContact);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetSnmpContact, txtContact);
             // 機器名
-            CommonControl.SetTextProperty(305, txtSystemName);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetSnmpSystemName, txtSystemName);
             // 機器の物理的位置
-            CommonControl.SetTextProperty(306, txtLocation);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.NetSnmpLocation, txtLocation);
 
             // get data
             string inVal = null;

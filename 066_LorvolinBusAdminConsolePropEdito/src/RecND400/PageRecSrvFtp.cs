@@ -572,14 +572,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 		{
 			// プロパティ設定取り出し文字列表示設定
 			//--- FTP送信設定
-			CommonControl.SetTextProperty(220, this.txtNtpSrvAdr);	// FTPサーバ
-			CommonControl.SetTextProperty(221, this.txtUserName);		// ユーザ名
-			CommonControl.SetTextProperty(222, this.txtPassword);		// パスワード
+			CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpServerAddress, this.txtNtpSrvAdr);	// FTPサーバ
+			CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpUserName, this.txtUserName);		// ユーザ名
+			CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpPassword, this.txtPassword);		// パスワード
 			//---送信設定
-			CommonControl.SetTextProperty(224, this.txtSrvDirReg);	// サーバディレクトリ
-			CommonControl.SetTextProperty(226, this.txtSendInterval);		// 送信間隔
+			CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpIntSrvDir, this.txtSrvDirReg);	// サーバディレクトリ
+			CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpIntervalNum, this.txtSendInterval);		// 送信間隔
 			//--- アラーム送信
-			CommonControl.SetTextProperty(230, this.txtSrvDirAlm);		// サーバディレクトリアラーム
+			CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvFtpAlmSrvDir, this.txtSrvDirAlm);		// サーバディレクトリアラーム
 
 			// 送信カメラ Check設定
 			m_camChSetting = new PageRecSrvFtp.CameraChSetInfo[(int)NumDefines.NumOfPage];

@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // Applies the text-box settings tied to id 215 before the stored address is put into
             // the box.
-            CommonControl.SetTextProperty(215, txtNtpSrvAdr);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvNtpServerAddress, txtNtpSrvAdr);
 
             bool b = false;
             MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref b);

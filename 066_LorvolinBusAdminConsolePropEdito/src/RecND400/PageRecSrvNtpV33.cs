@@ -44,8 +44,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         /// </summary>
         private void PageRecSrvNtp_Load(object sender, EventArgs e)
         {
-            CommonControl.SetTextProperty(215, this.txtNtpSrvAdr);
-            CommonControl.SetTextProperty(438, this.txtNtpSrvAdr2);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvNtpServerAddress, this.txtNtpSrvAdr);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvNtpServerAddressSecondary, this.txtNtpSrvAdr2);
 
             bool val = false;
             MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvNtp, ref val);

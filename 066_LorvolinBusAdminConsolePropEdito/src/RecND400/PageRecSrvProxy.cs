@@ -67,9 +67,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // Applies the text-box settings for each id before the stored values are loaded into
             // the boxes.
-            CommonControl.SetTextProperty(248, txtSrvAdr);
-            CommonControl.SetTextProperty(249, txtPortNum);
-            CommonControl.SetTextProperty(250, txtExceptAdr);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvProxySrvAddress, txtSrvAdr);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvProxyPort, txtPortNum);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvProxyExceptAdr, txtExceptAdr);
 
             bool b = false;
             MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.SrvProxy, ref b);

@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.Text = string.Format("No.{0}",  m_index + 1);
 
             // プロパティの値を配置
-            CommonControl.SetTextProperty(241, txtToAdr);
+            CommonControl.SetTextProperty((int)RecProperties.PropRecKind.SrvMailToAddress, txtToAdr);
 
             // 初期値、既存値設定
             if (m_ToAdr != null)

@@ -1,6 +1,7 @@
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Drawing;
 using System.Windows.Forms;
+using Lorvolin.Bus.AdminConsole.AcDocument;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
     public partial class StaticRootForm : CommonForm {
@@ -82,10 +83,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
             m_recProperties = recProp;
 
             // Combobox
-            comboStaticRootOnOff.Add((int)SetupStaticRoot.On, m_recProperties.GetString(408, true));
+            comboStaticRootOnOff.Add((int)SetupStaticRoot.On, m_recProperties.GetString((int)RecProperties.PropRecKind.StaticRootOnOff, true));
             // Both choices are added to the template combo before the loop clones it for each row.
             // The internal values come from SetupStaticRoot.
-            comboStaticRootOnOff.Add((int)SetupStaticRoot.Off, m_recProperties.GetString(408, false));
+            comboStaticRootOnOff.Add((int)SetupStaticRoot.Off, m_recProperties.GetString((int)RecProperties.PropRecKind.StaticRootOnOff, false));
 
             // Label
             this.labelStaticRoot.Text = MainApp.GetWordString((int)WordIds.SetupStaticRoute);
@@ -96,7 +97,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
             // Create static root form.
             int staticRootCount = 0;
             // The array length of property 409 sets how many route rows are built.
-            m_recProperties.GetArrayLength(409, ref staticRootCount); // StaticIpRoute
+            m_recProperties.GetArrayLength((int)RecProperties.PropRecKind.StaticRootIPAdr, ref staticRootCount); // StaticIpRoute
             // There is one slot per route reported for property 409. With zero routes the array is
             // empty and the loop below adds no rows.
             m_staticRootItems = new Control[staticRootCount][];
@@ -235,14 +236,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
             int staticRootCount = 0;
             // The count is read again here. Row i is indexed into m_staticRootItems, so this count
             // must not exceed the one used to build the array in the constructor.
-            m_recProperties.GetArrayLength(409, ref staticRootCount); // StaticIpRoute
+            m_recProperties.GetArrayLength((int)RecProperties.PropRecKind.StaticRootIPAdr, ref staticRootCount); // StaticIpRoute
 
             bool  isEnable = false;
 
             for (int i = 0; i < staticRootCount; i++)
             {
                 // isEnable is reused across iterations. GetValue overwrites it for each index i.
-                m_recProperties.GetValue(408, i, ref isEnable); // StaticRootValid
+                m_recProperties.GetValue((int)RecProperties.PropRecKind.StaticRootOnOff, i, ref isEnable); // StaticRootValid
 
                 ((ComboBoxExt)m_staticRootItems[i][(int)StaticRootItem.ComboStaticRootOnOff]).SetInternalVal((int)(isEnable ? SetupStaticRoot.On : SetupStaticRoot.Off));
 
