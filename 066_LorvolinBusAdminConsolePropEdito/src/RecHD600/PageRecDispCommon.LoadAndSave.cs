@@ -25,12 +25,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             InitializeComponent();
 
             // ラベルテキストを設定します
-            labelTimeDateDisplayPosition.Text = MainApp.WordCtrl.GetWord(2254000);
-            labelCameraTitleDisplayPosition.Text = MainApp.WordCtrl.GetWord(2254050);
-            labelLineColorOnTheMultiScreen.Text = MainApp.WordCtrl.GetWord(2254100);
-            labelMultiScreenSetup.Text = MainApp.WordCtrl.GetWord(2254150);
-            labelUse.Text = MainApp.WordCtrl.GetWord(2254151);
-            labelPatternCameraSetup.Text = MainApp.WordCtrl.GetWord(2254152);
+            labelTimeDateDisplayPosition.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelTimeDateDisplayPosition);
+            labelCameraTitleDisplayPosition.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelCameraTitleDisplayPosition);
+            labelLineColorOnTheMultiScreen.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelLineColorOnTheMultiScreen);
+            labelMultiScreenSetup.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelMultiScreenSetup);
+            labelUse.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelUse);
+            labelPatternCameraSetup.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelPatternCameraSetup);
 
             // 表示/非表示処理の対象とする要素の組み合わせをチェックボックスとセットで登録する
             m_chkboxHash = new Dictionary<DispScreen_HD6V10, CheckBox>();

@@ -79,14 +79,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			this.InitializeComponent();
 			// This runs after InitializeComponent, so the looked-up words replace the designer's
 			// texts.
-			this.labelTimeDateDisplay.Text = MainApp.WordCtrl.GetWord(2254200);
-			this.labelCameraTitleDisplay.Text = MainApp.WordCtrl.GetWord(2254201);
-			this.labelAlarmDisplay.Text = MainApp.WordCtrl.GetWord(2254202);
-			this.labelLoginScreen.Text = MainApp.WordCtrl.GetWord(2254230);
-			this.labelSecretView.Text = MainApp.WordCtrl.GetWord(2254300);
-			this.labelLiveSequence.Text = MainApp.WordCtrl.GetWord(2254330);
-			this.labelSequenceTiming.Text = MainApp.WordCtrl.GetWord(2254400);
-			this.btnLiveSequence.Text = MainApp.WordCtrl.GetWord(3000009);
+			this.labelTimeDateDisplay.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelTimeDateDisplay);
+			this.labelCameraTitleDisplay.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelCameraTitleDisplay);
+			this.labelAlarmDisplay.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelAlarmDisplay);
+			this.labelLoginScreen.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelLoginScreen);
+			this.labelSecretView.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelSecretView);
+			this.labelLiveSequence.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelLiveSequence);
+			this.labelSequenceTiming.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelSequenceTiming);
+			this.btnLiveSequence.Text = MainApp.WordCtrl.GetWord((int)WordIds.ButtonSetup);
 		}
 
 		private void PageRecDispMonitor1_Load(object sender, EventArgs e)

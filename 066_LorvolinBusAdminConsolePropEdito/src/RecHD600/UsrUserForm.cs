@@ -72,16 +72,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 
 
-            labelAdminName.Text = MainApp.WordCtrl.GetWord(2282002);					// ユーザー名
-            labelPassword.Text = MainApp.WordCtrl.GetWord(2282003);						// パスワード 
-            labelChangePass.Text = MainApp.WordCtrl.GetWord(2282009);					// パスワード確認
-            labelLevel.Text = MainApp.WordCtrl.GetWord(2282004);						// オペレーションレベル
-            labelPriority.Text = MainApp.WordCtrl.GetWord(2282005);						// プライオリティ
-            labelStartMonitor.Text = MainApp.WordCtrl.GetWord(2282006);					// スタートモニタ
+            labelAdminName.Text = MainApp.WordCtrl.GetWord((int)WordIds.UserName);					// ユーザー名
+            labelPassword.Text = MainApp.WordCtrl.GetWord((int)WordIds.Password);						// パスワード 
+            labelChangePass.Text = MainApp.WordCtrl.GetWord((int)WordIds.Confirmation);					// パスワード確認
+            labelLevel.Text = MainApp.WordCtrl.GetWord((int)WordIds.Level);						// オペレーションレベル
+            labelPriority.Text = MainApp.WordCtrl.GetWord((int)WordIds.Priority);						// プライオリティ
+            labelStartMonitor.Text = MainApp.WordCtrl.GetWord((int)WordIds.StartMonitor);					// スタートモニタ
             btnSave.Text = MainApp.WordCtrl.GetWord((int)WordIds.Save);                 // 保存
             btnCancel.Text = MainApp.WordCtrl.GetWord((int)WordIds.Cancel);             // キャンセル
             labelCamNo.Text = MainApp.WordCtrl.GetWord((int)WordIds.CamNo);				// カメラ番号
-            labelCamPartition.Text = MainApp.WordCtrl.GetWord(2282007);					// カメラ・パーティション
+            labelCamPartition.Text = MainApp.WordCtrl.GetWord((int)WordIds.CamPartition);					// カメラ・パーティション
             panelCamPartition.Visible = false;
             // Sizes the partition buffer from the same array length that the load checks, so every
             // page shares one backing array; each page covers 16 slots of it.

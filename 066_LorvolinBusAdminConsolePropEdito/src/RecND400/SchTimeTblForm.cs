@@ -143,40 +143,40 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             InitializeComponent();
 
             //wordID:2241010　他曜日の設定をコピー                          
-            this.labelCopyOtherDay.Text = MainApp.WordCtrl.GetWord(2241010);
+            this.labelCopyOtherDay.Text = MainApp.WordCtrl.GetWord((int)WordIds.CopyOtherDay);
             //wordID:2241011　プログラム設定                             
-            this.labelPgSetting.Text = MainApp.WordCtrl.GetWord(2241011);
+            this.labelPgSetting.Text = MainApp.WordCtrl.GetWord((int)WordIds.PgSetting);
 
             //wordID:2241012　時間帯      
-            this.labelTitlePeriod.Text = MainApp.WordCtrl.GetWord(2241012);
+            this.labelTitlePeriod.Text = MainApp.WordCtrl.GetWord((int)WordIds.Period);
             //wordID:2241013　開始時刻	 
-            this.labelTitleStartTime.Text = MainApp.WordCtrl.GetWord(2241013);
+            this.labelTitleStartTime.Text = MainApp.WordCtrl.GetWord((int)WordIds.StartTime);
             //wordID:2241014　終了時刻	
-            this.labelTitleEndTime.Text = MainApp.WordCtrl.GetWord(2241014);
+            this.labelTitleEndTime.Text = MainApp.WordCtrl.GetWord((int)WordIds.EndTime);
             //wordID:2241015　プログラム	
-            this.labelTitlePg.Text = MainApp.WordCtrl.GetWord(2241015);
+            this.labelTitlePg.Text = MainApp.WordCtrl.GetWord((int)WordIds.Program);
             //wordID:2241016　イベント
-            this.labelTitleEvent.Text = MainApp.WordCtrl.GetWord(2241016);
+            this.labelTitleEvent.Text = MainApp.WordCtrl.GetWord((int)WordIds.AlarmMovement);
             //wordID:2241017　FTP定期送信	 
-            this.labelTitleFtpSendTimer.Text = MainApp.WordCtrl.GetWord(2241017);
+            this.labelTitleFtpSendTimer.Text = MainApp.WordCtrl.GetWord((int)WordIds.FtpSendTimer);
             //wordID:2241018　FTPアラーム送信 
-            this.labelTitleFtpSendAlarm.Text = MainApp.WordCtrl.GetWord(2241018);
+            this.labelTitleFtpSendAlarm.Text = MainApp.WordCtrl.GetWord((int)WordIds.FtpSendAlarm);
             //wordID:2241019　アラームメッセージ	
-            this.labelTitleAlarmMessage.Text = MainApp.WordCtrl.GetWord(2241019);
+            this.labelTitleAlarmMessage.Text = MainApp.WordCtrl.GetWord((int)WordIds.AlarmMessage);
             //wordID:2241020　独自アラーム通知
-            this.labelTitlePanaAlarmProtocol.Text = MainApp.WordCtrl.GetWord(2241020);
+            this.labelTitlePanaAlarmProtocol.Text = MainApp.WordCtrl.GetWord((int)WordIds.PanaAlarmProtocol);
             //wordID:2241021　アラームメール
-            this.labelTitleAlarmMail.Text = MainApp.WordCtrl.GetWord(2241021);
+            this.labelTitleAlarmMail.Text = MainApp.WordCtrl.GetWord((int)WordIds.AlarmMail);
 
             //wordID:3000007　コピー
-            this.btnCopy.Text = MainApp.WordCtrl.GetWord(3000007);
+            this.btnCopy.Text = MainApp.WordCtrl.GetWord((int)WordIds.Copy);
             //wordID:3000008　表示	                                  
-            this.btnPgDisplay.Text = MainApp.WordCtrl.GetWord(3000008);
+            this.btnPgDisplay.Text = MainApp.WordCtrl.GetWord((int)WordIds.PgDisplay);
 
             //wordID:3000003　設定保存	                            
-            this.btnSave.Text = MainApp.WordCtrl.GetWord(3000003);
+            this.btnSave.Text = MainApp.WordCtrl.GetWord((int)WordIds.Save);
             //wordID:110200041　  キャンセル                          
-            this.btnCancel.Text = MainApp.WordCtrl.GetWord(110200041);
+            this.btnCancel.Text = MainApp.WordCtrl.GetWord((int)WordIds.Cancel);
 
             // 雛形の行は表示しない
             panelSchTimeTbl.Visible = false;

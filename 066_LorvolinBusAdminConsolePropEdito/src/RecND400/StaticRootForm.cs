@@ -213,9 +213,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
 
             // Localized texts
             this.panelStaticRootFormTbl.Visible = false;
-            this.Text = MainApp.WordCtrl.GetWord(2271023);               // "スタティックルート";
-            btnCancel.Text = MainApp.WordCtrl.GetWord(110200041);        // "キャンセル"
-            labelNetworkSetup.Text = MainApp.WordCtrl.GetWord(110300007);// "ネットワーク設定"
+            this.Text = MainApp.WordCtrl.GetWord((int)WordIds.Title);               // "スタティックルート";
+            btnCancel.Text = MainApp.WordCtrl.GetWord((int)WordIds.Cancel);        // "キャンセル"
+            labelNetworkSetup.Text = MainApp.WordCtrl.GetWord((int)WordIds.SetupNetwork);// "ネットワーク設定"
 
         }
 
