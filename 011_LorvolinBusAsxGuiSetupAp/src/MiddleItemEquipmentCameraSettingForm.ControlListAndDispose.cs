@@ -86,67 +86,67 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
 	                // The header row is row 0, and the column indexes here must match the ones
 	                // used for the data rows below and for hiding columns.
-	                Label lblZentelix = (Label)this.GetTabeLayoutControl(tbl, 11, 0, ref font14);
+	                Label lblZentelix = (Label)this.GetTableLayoutControl(tbl, 11, 0, ref font14);
                     lblZentelix.Text = _resourceManager.GetString("EQP_CTL_ZENTELIX");
 
-                    Label lblLinkCamera = (Label)this.GetTabeLayoutControl(tbl, 13, 0, ref font15);
+                    Label lblLinkCamera = (Label)this.GetTableLayoutControl(tbl, 13, 0, ref font15);
                     lblLinkCamera.Text = _resourceManager.GetString("EQP_CTL_LINK_CAMERA");
 
-                    Label lblAvTimingRevision = (Label)this.GetTabeLayoutControl(tbl, 14, 0, ref font16);
+                    Label lblAvTimingRevision = (Label)this.GetTableLayoutControl(tbl, 14, 0, ref font16);
                     lblAvTimingRevision.Text = _resourceManager.GetString("EQP_CTL_AV_TIMING");
 
-                    Label lblPcMor = (Label)this.GetTabeLayoutControl(tbl, 15, 0, ref font19);
+                    Label lblPcMor = (Label)this.GetTableLayoutControl(tbl, 15, 0, ref font19);
                     lblPcMor.Text = _resourceManager.GetString("EQP_CTL_PC_MOR_TITLE");
-                    Label lblPcMorSetting = (Label)this.GetTabeLayoutControl(tbl, 16, 0, ref font20);
+                    Label lblPcMorSetting = (Label)this.GetTableLayoutControl(tbl, 16, 0, ref font20);
                     lblPcMorSetting.Text = _resourceManager.GetString("EQP_CTL_PC_MOR_SETTING_TITLE");
-                    Label lblPcMorInitialLearn = (Label)this.GetTabeLayoutControl(tbl, 17, 0, ref font23);
+                    Label lblPcMorInitialLearn = (Label)this.GetTableLayoutControl(tbl, 17, 0, ref font23);
                     lblPcMorInitialLearn.Text = _resourceManager.GetString("EQP_CTL_PC_MOR_INITIAL_LERAN_TITLE");
-                    Label lblPcMorNormalLearn = (Label)this.GetTabeLayoutControl(tbl, 18, 0, ref font24);
+                    Label lblPcMorNormalLearn = (Label)this.GetTableLayoutControl(tbl, 18, 0, ref font24);
                     lblPcMorNormalLearn.Text = _resourceManager.GetString("EQP_CTL_PC_MOR_NORMAL_LERAN_TITLE");
 
                     //2行目（1行目はヘッダーなので）から行数までループする
                     for (int row = 1; row < rowCount; row++)
                     {
                         //プリセット番号
-                        Label lblPresetNo = (Label)this.GetTabeLayoutControl(tbl, 0, row, ref font1);
+                        Label lblPresetNo = (Label)this.GetTableLayoutControl(tbl, 0, row, ref font1);
                         lblPresetNo.Text = cameraCount.ToString();
 
                         //カメラ名称
-                        cameraInfo.CameraName = (TextBox)this.GetTabeLayoutControl(tbl, 1, row, ref font2);
+                        cameraInfo.CameraName = (TextBox)this.GetTableLayoutControl(tbl, 1, row, ref font2);
 
                         //アクティブ情報表示画面用カタログ名
-                        cameraInfo.DispCatalogName = (Label)this.GetTabeLayoutControl(tbl, 2, row, ref font3);
+                        cameraInfo.DispCatalogName = (Label)this.GetTableLayoutControl(tbl, 2, row, ref font3);
 
                         //パンチルトタイプ
-                        cameraInfo.PanTiltType = (ComboBox)this.GetTabeLayoutControl(tbl, 3, row, ref font4);
+                        cameraInfo.PanTiltType = (ComboBox)this.GetTableLayoutControl(tbl, 3, row, ref font4);
 
                         //PTZ取得対象
-                        cameraInfo.GetTarget = (ComboBox)this.GetTabeLayoutControl(tbl, 4, row, ref font5);
+                        cameraInfo.GetTarget = (ComboBox)this.GetTableLayoutControl(tbl, 4, row, ref font5);
 
                         //圧縮方式
-                        cameraInfo.CompressType = (ComboBox)this.GetTabeLayoutControl(tbl, 5, row, ref font6);
+                        cameraInfo.CompressType = (ComboBox)this.GetTableLayoutControl(tbl, 5, row, ref font6);
 
                         //画像解像度
-                        cameraInfo.ResolutionType = (ComboBox)this.GetTabeLayoutControl(tbl, 6, row, ref font7);
+                        cameraInfo.ResolutionType = (ComboBox)this.GetTableLayoutControl(tbl, 6, row, ref font7);
 
                         //フレームレート
-                        cameraInfo.FrameRate = (ComboBox)this.GetTabeLayoutControl(tbl, 7, row, ref font8);
+                        cameraInfo.FrameRate = (ComboBox)this.GetTableLayoutControl(tbl, 7, row, ref font8);
 
                         //ストリーム方式
-                        cameraInfo.StreamType = (ComboBox)this.GetTabeLayoutControl(tbl, 8, row, ref font9);
+                        cameraInfo.StreamType = (ComboBox)this.GetTableLayoutControl(tbl, 8, row, ref font9);
 
                         //インターネットモード
-                        cameraInfo.InternetModeType = (ComboBox)this.GetTabeLayoutControl(tbl, 9, row, ref font10);
+                        cameraInfo.InternetModeType = (ComboBox)this.GetTableLayoutControl(tbl, 9, row, ref font10);
 
                         //自動追尾機能
-                        cameraInfo.AutoTracking = (ComboBox)this.GetTabeLayoutControl(tbl, 10, row, ref font11);
+                        cameraInfo.AutoTracking = (ComboBox)this.GetTableLayoutControl(tbl, 10, row, ref font11);
 
 
                         //連携機器設定
-                        cameraInfo.Zentelix = (ComboBox)this.GetTabeLayoutControl(tbl, 11, row, ref font12);
+                        cameraInfo.Zentelix = (ComboBox)this.GetTableLayoutControl(tbl, 11, row, ref font12);
 
                         //IPアドレス
-                        cameraInfo.IpAddress = (TextBox)this.GetTabeLayoutControl(tbl, 12, row, ref font13);
+                        cameraInfo.IpAddress = (TextBox)this.GetTableLayoutControl(tbl, 12, row, ref font13);
 
                         //リンクカメラ
                         cameraInfo.CameraNameCH1 = new TextBox();
@@ -155,16 +155,16 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                         cameraInfo.CameraNameCH2 = new TextBox();
                         cameraInfo.CameraNameCH3 = new TextBox();
                         cameraInfo.CameraNameCH4 = new TextBox();
-                        cameraInfo.LinkageCamera = (Label)this.GetTabeLayoutControl(tbl, 13, row, ref font17);
+                        cameraInfo.LinkageCamera = (Label)this.GetTableLayoutControl(tbl, 13, row, ref font17);
 
                         //音声映像タイミング補正
-                        cameraInfo.AvTimingRevision = (ComboBox)this.GetTabeLayoutControl(tbl, 14, row, ref font18);
+                        cameraInfo.AvTimingRevision = (ComboBox)this.GetTableLayoutControl(tbl, 14, row, ref font18);
 
                         //PCMOR
-                        cameraInfo.PcMor = (ComboBox)this.GetTabeLayoutControl(tbl, 15, row, ref font21);
-                        cameraInfo.PcMorSetting = (Button)this.GetTabeLayoutControl(tbl, 16, row, ref font22);
-                        cameraInfo.PcMorInitialLearn = (ComboBox)this.GetTabeLayoutControl(tbl, 17, row, ref font25);
-                        cameraInfo.PcMorNormalLearn = (ComboBox)this.GetTabeLayoutControl(tbl, 18, row, ref font26);
+                        cameraInfo.PcMor = (ComboBox)this.GetTableLayoutControl(tbl, 15, row, ref font21);
+                        cameraInfo.PcMorSetting = (Button)this.GetTableLayoutControl(tbl, 16, row, ref font22);
+                        cameraInfo.PcMorInitialLearn = (ComboBox)this.GetTableLayoutControl(tbl, 17, row, ref font25);
+                        cameraInfo.PcMorNormalLearn = (ComboBox)this.GetTableLayoutControl(tbl, 18, row, ref font26);
 
                         // The preset number is the key, so each preset is added only once as
                         // cameraCount increases.
@@ -251,7 +251,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         /// <param name="row">行</param>
         /// <param name="font">既知のフォント</param>
         /// <returns>取得したコントロール</returns>
-        private Control GetTabeLayoutControl(TableLayoutPanel tbl, int column, int row, ref Font font)
+        private Control GetTableLayoutControl(TableLayoutPanel tbl, int column, int row, ref Font font)
         {
             // GetControlFromPosition returns null for an empty cell, and the GetType call below
             // would then throw. So every cell addressed here must hold a control.
