@@ -596,7 +596,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 					// For example, column 1, row 2 sits at x = 110 + 15 + 16 = 141 and y = 2 * (10
 					// + 22) + 8 = 72.
 					chkBox.Location = new Point(j * chkboxCamCh.Width + chkboxCamCh.Location.X + j * (int)NumDefines.OffsetWidth,
-																			i * ((int)NumDefines.OffsetHeight + (int)chkboxCamCh.Height) + chkboxCamCh.Location.Y);
+																			i * ((int)NumDefines.OffsetHeight + chkboxCamCh.Height) + chkboxCamCh.Location.Y);
 					chkBox.Text = chkboxCamCh.Text;
 					chkBox.Size = chkboxCamCh.Size;
 					chkBox.ForeColor = chkboxCamCh.ForeColor;
