@@ -83,11 +83,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             if (targetDevInfos == null)
                 return;
 
-            int num = targetDevInfos.Length;
+            int deviceCount = targetDevInfos.Length;
             // The result array matches the input one-to-one by index. That is what lets the
             // copy-back loop below map each result to its input.
             DeviceInform[] defInfos = new DeviceInform[targetDevInfos.Length];
-            for (int idx = 0; idx < num; idx++)
+            for (int idx = 0; idx < deviceCount; idx++)
             {
                 defInfos[idx] = new DeviceInform();
 
@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             PingDevices(defInfos);
 
             //結果を反映する
-            for (int idx = 0; idx < num; idx++)
+            for (int idx = 0; idx < deviceCount; idx++)
             {
                 // Every Result is overwritten, including those for inputs whose addresses failed
                 // validation or were duplicates.

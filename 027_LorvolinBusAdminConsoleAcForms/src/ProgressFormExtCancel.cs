@@ -750,21 +750,21 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 				return (string)this.Invoke(new GetControlTextDelegate(this.GetControlText), new object[] {typ});
 			}
 
-			string text = string.Empty;
+			string controlText = string.Empty;
 			if (CmnDefine.eControls.CloseBtn == typ)
 			{
-				text = btnClose.Text;
+				controlText = btnClose.Text;
 			}
 			else if (CmnDefine.eControls.DateTimeStart == typ)
 			{
-				text = this.lblDateTimeStart.Text;
+				controlText = this.lblDateTimeStart.Text;
 			}
 			else if (CmnDefine.eControls.DateTimeFinish == typ)
 			{
-				text = this.lblDateTimeFinish.Text;
+				controlText = this.lblDateTimeFinish.Text;
 			}
 
-			return (text);
+			return (controlText);
 		}
 		// ------------------
 
