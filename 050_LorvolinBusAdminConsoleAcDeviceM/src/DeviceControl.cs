@@ -1476,9 +1476,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 throw new ArgumentNullException("devInfos");
             }
 
-            int num = devInfos.Length;
+            int deviceCount = devInfos.Length;
             TargetDeviceInfo[] tdi = new TargetDeviceInfo[devInfos.Length];
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < deviceCount; i++)
             {
                 tdi[i] = new TargetDeviceInfo();
                 tdi[i].DevType = devInfos[i].DeviceType;
