@@ -294,20 +294,20 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         // ログ検索ボタンを隠す
         private void rdoTermOn_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool isTermOn = false;
 
             // 絞込み
             if (rdoTermOn.Enabled)
             {
-                flag = true;
+                isTermOn = true;
             }
 
-            dtpStartMonth.Enabled = flag;
-            cboStartTime.Enabled = flag;
-            cboStartMinutes.Enabled = flag;
-            dtpEndMonth.Enabled = flag;
-            cboEndTime.Enabled = flag;
-            cboEndMinutes.Enabled = flag;
+            dtpStartMonth.Enabled = isTermOn;
+            cboStartTime.Enabled = isTermOn;
+            cboStartMinutes.Enabled = isTermOn;
+            dtpEndMonth.Enabled = isTermOn;
+            cboEndTime.Enabled = isTermOn;
+            cboEndMinutes.Enabled = isTermOn;
 
             //日付検証
             if (CheckDateTime())
@@ -316,7 +316,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 btnSaveTerm.Enabled = true;
             }
 
-            _checkRadio = flag;
+            _checkRadio = isTermOn;
         }
 
 
@@ -324,22 +324,22 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
         // ログ検索ボタンを活性にする
         private void rdoTermOff_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool isTermOff = false;
 
             // 絞込みなし
             if (rdoTermOff.Enabled)
             {
-                flag = true;
+                isTermOff = true;
             }
 
-            dtpStartMonth.Enabled = !flag;
-            cboStartTime.Enabled = !flag;
-            cboStartMinutes.Enabled = !flag;
-            dtpEndMonth.Enabled = !flag;
-            cboEndTime.Enabled = !flag;
-            cboEndMinutes.Enabled = !flag;
+            dtpStartMonth.Enabled = !isTermOff;
+            cboStartTime.Enabled = !isTermOff;
+            cboStartMinutes.Enabled = !isTermOff;
+            dtpEndMonth.Enabled = !isTermOff;
+            cboEndTime.Enabled = !isTermOff;
+            cboEndMinutes.Enabled = !isTermOff;
 
-            _checkRadio = !flag;
+            _checkRadio = !isTermOff;
             // Saving by range is only possible with the range turned on.
             btnSaveTerm.Enabled = false;
             btnSearch.Enabled = true;

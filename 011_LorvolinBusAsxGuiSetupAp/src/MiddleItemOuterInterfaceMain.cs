@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
 		private  bool CheckOuterInterfaceTextInfo()
 		{
-			bool flag = true;
+			bool isValid = true;
 			// Port entry is checked by CheckOuterInterfaceHttpPortNo with arguments 1 and 5; a
 			// failed check turns the box red until a later check passes.
 			CheckOuterInterfaceHttpPortNo checkOuterInterfaceHttpPortNo = new CheckOuterInterfaceHttpPortNo(txtOuterPortNo.Text, 1, 5);
@@ -95,11 +95,11 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 				{
 					txtOuterPortNo.BackColor = SystemColors.Window;
 				}
-				return flag;
+				return isValid;
 			}
-			flag = false;
+			isValid = false;
 			txtOuterPortNo.BackColor = System.Drawing.Color.Red;
-			return flag;
+			return isValid;
 		}
 
 		private  void btnOuterSet_Click(object sender, EventArgs e)
