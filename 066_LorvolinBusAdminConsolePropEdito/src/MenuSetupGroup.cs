@@ -54,20 +54,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
         private void btnMenus_Click(object sender, EventArgs e)
         {
             Button bt = (Button)sender;
-            int num = (int)bt.Tag;
+            int menuIndex = (int)bt.Tag;
             // Clicking the button that is already selected does nothing.
-            if (this.m_curMenuIndex != num)
+            if (this.m_curMenuIndex != menuIndex)
             {
                 // The highlight moves only if the main form accepts the switch; on refusal the
                 // previous button stays highlighted.
-                if (MainApp.MainForm.ChangeSelectMenu(num))
+                if (MainApp.MainForm.ChangeSelectMenu(menuIndex))
                 {
                     for (int i = 0; i < this.m_btnMenus.Length; i++)
                     {
                         this.m_btnMenus[i].BackColor = MainApp.NoSelectMenuColor;
                     }
                     bt.BackColor = MainApp.SelectMenuColor;
-                    this.m_curMenuIndex = num;
+                    this.m_curMenuIndex = menuIndex;
                 }
             }
         }

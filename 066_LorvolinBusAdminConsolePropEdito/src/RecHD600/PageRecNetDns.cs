@@ -147,10 +147,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int[] countList = null;
             // PPPoE on gives option set 1 and off gives 0, so the DNS choices offered depend on
             // the PPPoE setting.
-            int flag = ChangePcDhcpValue();
+            int optionSet = ChangePcDhcpValue();
             this.comboDns.Clear();
 
-            MainApp.PropRec.GetOption(PropKindNX.DnsEnable, flag, ref countList);
+            MainApp.PropRec.GetOption(PropKindNX.DnsEnable, optionSet, ref countList);
 
             for (int i = 0; i < countList.Length; i++)
             {

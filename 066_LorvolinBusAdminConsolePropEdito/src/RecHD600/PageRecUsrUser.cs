@@ -213,14 +213,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 formDlg.UserIndex = iTblNum;
 
                 // 追加を押して追加した状態か編集いずれかで取得した場合の処理
-                bool flag = false;
+                bool isEmpty = false;
 
                 // An empty entry has no stored name or camera access, so only level, priority and
                 // start screen are preloaded into the dialog.
-                MainApp.PropRec.IsEmpty((int)PropRecTblIds.UsrUserList_1to1999_User, formDlg.UserIndex, ref flag);
+                MainApp.PropRec.IsEmpty((int)PropRecTblIds.UsrUserList_1to1999_User, formDlg.UserIndex, ref isEmpty);
 
                 // ユーザー追加を行って本登録前にこの画面に来ていた場合（ユーザー追加で本番のデータはない）
-                if (true == flag)
+                if (true == isEmpty)
                 {
                     // レベル情報を取得し画面を更新
                     int nWkLevel = 0;
@@ -376,9 +376,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // workNum only advances past a used entry. Once an empty entry is met, every
                     // later pass tests that same entry, so the list shows the used entries from
                     // table index 0 up to the first empty one.
-                    bool flag = false;
-                    MainApp.PropRec.IsEmpty((int)PropRecTblIds.UsrUserList_1to1999_User, workNum, ref flag);
-                    if (false == flag)
+                    bool isEmpty = false;
+                    MainApp.PropRec.IsEmpty((int)PropRecTblIds.UsrUserList_1to1999_User, workNum, ref isEmpty);
+                    if (false == isEmpty)
                     {
                         ListViewItem item = new ListViewItem(
                             string.Format("{0}", i + 1));      // No.追加

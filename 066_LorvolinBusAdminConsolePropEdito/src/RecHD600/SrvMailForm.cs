@@ -134,18 +134,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            int num = 0;
-            num = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailToAddress, this.txtToAdr.Text);
-            if (num != 0)
+            int checkResult = 0;
+            checkResult = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailToAddress, this.txtToAdr.Text);
+            if (checkResult != 0)
             {
-                CommonControl.Error(this, this.txtToAdr, num);
+                CommonControl.Error(this, this.txtToAdr, checkResult);
                 return;
             }
-            num = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailErrMail, this.chkboxWarning.Checked);
-            if (num == 0)
+            checkResult = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailErrMail, this.chkboxWarning.Checked);
+            if (checkResult == 0)
             {
-                num = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailAlmMail, this.chkboxAlarm.Checked);
-                if (num == 0)
+                checkResult = MainApp.PropRec.CheckValue((int)RecProperties.PropRecKind.SrvMailAlmMail, this.chkboxAlarm.Checked);
+                if (checkResult == 0)
                 {
                     // Fields change only after all three checks pass, so a failed save leaves the
                     // previous values for the caller.
@@ -158,13 +158,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 }
                 else
                 {
-                    CommonControl.Error(this, this.chkboxAlarm, num );
+                    CommonControl.Error(this, this.chkboxAlarm, checkResult );
                 }
 
             }
             else
             {
-                CommonControl.Error(this, this.chkboxWarning, num);
+                CommonControl.Error(this, this.chkboxWarning, checkResult);
             }
         }
 

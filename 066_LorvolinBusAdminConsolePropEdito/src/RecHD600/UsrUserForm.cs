@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// </summary>
         protected override void UsrUserForm_Load(object sender, EventArgs e)
         {
-            int num = 0;
+            int propKind = 0;
             int[] nos = null;
 
             // Sixteen slots give a 4x4 grid. Changing this size changes the page size used by
@@ -134,35 +134,35 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             CommonControl.SetTextProperty((int)RecProperties.PropRecKind.UsrUserPassword, this.txtChangePass);
 
             // オペレーションレベル
-            num = 354;
-            MainApp.PropRec.GetOption(num, ref nos);
+            propKind = 354;
+            MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {
-                comboLevel.Add(nos[i], MainApp.PropRec.GetString(num, nos[i]));
+                comboLevel.Add(nos[i], MainApp.PropRec.GetString(propKind, nos[i]));
             }
 
             // プライオリティ
-            num = 355;
-            MainApp.PropRec.GetOption(num, ref nos);
+            propKind = 355;
+            MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {
-                comboPriority.Add(nos[i], MainApp.PropRec.GetString(num, nos[i]));
+                comboPriority.Add(nos[i], MainApp.PropRec.GetString(propKind, nos[i]));
             }
 
             // スタートモニター
-            num = 356;
-            MainApp.PropRec.GetOption(num, ref nos);
+            propKind = 356;
+            MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {
-                comboStartMonitor.Add(nos[i], MainApp.PropRec.GetString(num, nos[i]));
+                comboStartMonitor.Add(nos[i], MainApp.PropRec.GetString(propKind, nos[i]));
             }
 
             // カメラ・パーティション
-            num = 357;
-            MainApp.PropRec.GetOption(num, ref nos);
+            propKind = 357;
+            MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {
-                comboCamPartition.Add(nos[i], MainApp.PropRec.GetString(num, nos[i]));
+                comboCamPartition.Add(nos[i], MainApp.PropRec.GetString(propKind, nos[i]));
             }
             int dx, dy;
             Panel pnl; // パネル
