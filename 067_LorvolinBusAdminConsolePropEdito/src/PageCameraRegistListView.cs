@@ -101,16 +101,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // directly. A list left empty by a missing row throws here.
             for (int lp = 0; lp < Define.RecCamNum; lp++)
             {
-                int num = 0;
+                int slotNo = 0;
                 if (!string.IsNullOrEmpty(cameraIPAddress[lp]))
                 {
                     // The No column shows the slot number, not the row position, so gaps stay
                     // visible. With slots 0 and 2 filled, the rows read "1" and "3".
-                    num = lp + 1;
+                    slotNo = lp + 1;
                     // Columns are added in the order their rows appear, and the model sends them as
                     // No, address, compression, user, port (no password list), so the values follow
                     // that order.
-                    string[] lvItems = { num.ToString(), cameraIPAddress[lp], encodMode[lp], cameraUserName[lp], portNo[lp].ToString() };
+                    string[] lvItems = { slotNo.ToString(), cameraIPAddress[lp], encodMode[lp], cameraUserName[lp], portNo[lp].ToString() };
                     var item = new ListViewItem(lvItems);
                     lv_CamList.Items.Add(item);
                 }
