@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int propId = 0;
 
             // 399/400:残容量警告
-            propId = 399;
+            propId = (int)RecProperties.PropRecKind.MntDiskRestNomal;
             // GetOption fills values with the allowed internal values; each is added with its
             // display string so the combo can map between them.
             MainApp.PropRec.GetOption(propId, ref values);
@@ -153,7 +153,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     MainApp.PropRec.GetString(propId, values[i]));
             }
 
-            propId = 400;
+            propId = (int)RecProperties.PropRecKind.MntDiskRestEvent;
             MainApp.PropRec.GetOption(propId, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -162,7 +162,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // 403:アワーメーター警告
-            propId = 403;
+            propId = (int)RecProperties.PropRecKind.MntDiskHourMeter;
             MainApp.PropRec.GetOption(propId, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -171,7 +171,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // 405:ディスク自動消去
-            propId = 405;
+            propId = (int)RecProperties.PropRecKind.MntDiskDelAuto;
             MainApp.PropRec.GetOption(propId, ref values);
             for (int i = 0; i < values.Length; i++)
             {

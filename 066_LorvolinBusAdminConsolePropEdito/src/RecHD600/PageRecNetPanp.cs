@@ -72,7 +72,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int[] iOpts = null;
             int iPropId = 0;
 
-            iPropId = 308;
+            iPropId = (int)Lorvolin.Bus.AdminConsole.AcDocument.RecProperties.PropRecKind.NetPanpRetryCnt;
             MainApp.PropRec.GetOption(iPropId, ref iOpts);
 
             // Each option value becomes a combo entry whose display text comes from the property

@@ -183,7 +183,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             //  スケジュール設定>まとめて設定
             ///////////////////////////////////////////////////////////////////////////////////
             {
-                intPropID = 108;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeCopyDate;
                 // Copy sources are listed per day, keyed by m_modeIndex+1, so each day's list can
                 // differ.
                 MainApp.PropRec.GetOption(intPropID,
@@ -202,7 +202,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // the loop above. The call assumes the option array is not empty.
                 this.comboCopyOtherDay.SetInternalVal(intArray[0]);
 
-                intPropID = 116;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeProgram;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
@@ -213,21 +213,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // スケジューラ
             {
 
-                intPropID = 109;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeStartHour;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
                     this.comboStartHour.Add(intArray[ii], MainApp.PropRec.GetString(intPropID, intArray[ii]));
                 }
 
-                intPropID = 110;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeStartMin;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
                     this.comboStartMinute.Add(intArray[ii], MainApp.PropRec.GetString(intPropID, intArray[ii]));
                 }
 
-                intPropID = 111;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeEndHour;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
@@ -235,42 +235,42 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 }
 
                 // PGはL_TIME_SET_PGMと共用
-                intPropID = 116;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeProgram;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
                     this.comboPg.Add(intArray[ii], MainApp.PropRec.GetString(intPropID, intArray[ii]));
                 }
 
-                intPropID = 117;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeEvent;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
                     this.comboEvent.Add(intArray[ii], MainApp.PropRec.GetString(intPropID, intArray[ii]));
                 }
 
-                intPropID = 121;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeAlmPopup;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
                     this.comboAlarmMessage.Add(intArray[ii], MainApp.PropRec.GetString(intPropID, intArray[ii]));
                 }
 
-                intPropID = 120;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeFtpAlmSend;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
                     this.comboFtpSendAlarm.Add(intArray[ii], MainApp.PropRec.GetString(intPropID, intArray[ii]));
                 }
 
-                intPropID = 122;
+                intPropID = (int)RecProperties.PropRecKind.SchTimePanpSend;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
                     this.comboPanaAlarmProtocol.Add(intArray[ii], MainApp.PropRec.GetString(intPropID, intArray[ii]));
                 }
 
-                intPropID = 123;
+                intPropID = (int)RecProperties.PropRecKind.SchTimeAlmMailSend;
                 MainApp.PropRec.GetOption(intPropID, ref intArray);
                 for (Int32 ii = 0; ii < intArray.Length; ii++)
                 {
@@ -453,7 +453,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             cmbEndMinute.Clear();
             Int32[] optMinute = null;
             Int32 intPropID = 0;
-            intPropID = 112;
+            intPropID = (int)RecProperties.PropRecKind.SchTimeEndMin;
             // The end-minute choices depend on the selected end hour, so the list is rebuilt from
             // option 112 keyed by that hour each time the hour changes.
             MainApp.PropRec.GetOption(intPropID, comboSender.GetInternalVal(), ref optMinute);

@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             CommonControl.SetTextProperty((int)RecProperties.PropRecKind.UsrUserPassword, this.txtChangePass);
 
             // オペレーションレベル
-            propKind = 354;
+            propKind = (int)RecProperties.PropRecKind.UsrUserLevel;
             MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // プライオリティ
-            propKind = 355;
+            propKind = (int)RecProperties.PropRecKind.UsrUserPriority;
             MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {
@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // スタートモニター
-            propKind = 356;
+            propKind = (int)RecProperties.PropRecKind.UsrUserStartMoni;
             MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {
@@ -158,7 +158,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // カメラ・パーティション
-            propKind = 357;
+            propKind = (int)RecProperties.PropRecKind.UsrUserCamPart;
             MainApp.PropRec.GetOption(propKind, ref nos);
             for (int i = 0; i < nos.Length; i++)
             {

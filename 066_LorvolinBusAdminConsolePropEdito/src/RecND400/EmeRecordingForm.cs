@@ -129,7 +129,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			int[] nOpts = null;
 
 			//録画レート
-			int nPropId = 56;
+			int nPropId = (int)RecProperties.PropRecKind.EmeCamRecRate;
 			MainApp.PropRec.GetOption( nPropId, Compress, ref nOpts );
 
 			for ( int numi = 0 ; numi < nOpts.Length ; numi++ ) {

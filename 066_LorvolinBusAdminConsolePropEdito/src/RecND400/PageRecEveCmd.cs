@@ -123,7 +123,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             CommonControl.SetTextProperty((int)RecProperties.PropRecKind.EveCmdCamPresetDisp, txtPreset);
 
             // コマンド録画カメラ
-            iPropId = 103;
+            iPropId = (int)RecProperties.PropRecKind.EveCmdCamCh;
             MainApp.PropRec.GetOption( iPropId, ref iVal );
             for( int i = 0; i < iVal.Length; i++ )
             {
@@ -133,7 +133,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // コマンド出力端子
-            iPropId = 106;
+            iPropId = (int)RecProperties.PropRecKind.EveCmdCamOutput;
             MainApp.PropRec.GetOption( iPropId, ref iVal );
             for( int i = 0; i < iVal.Length; i++ )
             {

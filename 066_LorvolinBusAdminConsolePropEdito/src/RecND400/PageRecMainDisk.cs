@@ -260,7 +260,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //
             // コンボボックス・リストボックスの 選択項目の設定
             //
-            propId = 399;
+            propId = (int)RecProperties.PropRecKind.MntDiskRestNomal;
             // GetOption must return a non-null array. The loop reads vals.Length without a null
             // check.
             MainApp.PropRec.GetOption(propId, ref vals);
@@ -270,25 +270,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // property, for example value v shown as GetString(399, v).
                 comboDiskRestNormal.Add(vals[i], MainApp.PropRec.GetString(propId, vals[i]));
             }
-            propId = 400;
+            propId = (int)RecProperties.PropRecKind.MntDiskRestEvent;
             MainApp.PropRec.GetOption(propId, ref vals);
             for (int i = 0; i < vals.Length; i++)
             {
                 comboDiskRestEvent.Add(vals[i], MainApp.PropRec.GetString(propId, vals[i]));
             }
-            propId = 401;
+            propId = (int)RecProperties.PropRecKind.MntDiskRestCopy;
             MainApp.PropRec.GetOption(propId, ref vals);
             for (int i = 0; i < vals.Length; i++)
             {
                 comboDiskRestCopy.Add(vals[i], MainApp.PropRec.GetString(propId, vals[i]));
             }
-            propId = 403;
+            propId = (int)RecProperties.PropRecKind.MntDiskHourMeter;
             MainApp.PropRec.GetOption(propId, ref vals);
             for (int i = 0; i < vals.Length; i++)
             {
                 comboDiskHourMeter.Add(vals[i], MainApp.PropRec.GetString(propId, vals[i]));
             }
-            propId = 405;
+            propId = (int)RecProperties.PropRecKind.MntDiskDelAuto;
             MainApp.PropRec.GetOption(propId, ref vals);
             for (int i = 0; i < vals.Length; i++)
             {

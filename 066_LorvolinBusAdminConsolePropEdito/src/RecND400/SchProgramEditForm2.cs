@@ -231,14 +231,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // プリ録画時間
-            kind = 139;
+            kind = (int)RecProperties.PropRecKind.SchCamEvtPreTime;
             MainApp.PropRec.GetOption(kind, ref values);
             for (int i = 0; i < values.Length; i++)
             {
                 comboPreRecTime.Add(values[i], MainApp.PropRec.GetString(kind, values[i]));
             }
             // ポスト録画時間
-            kind = 142;
+            kind = (int)RecProperties.PropRecKind.SchCamEvtPostTime;
             MainApp.PropRec.GetOption(kind, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -260,7 +260,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 comboRecAudio.Add(values[i], MainApp.PropRec.GetString(kind, values[i]));
             }
             // ライブ配信レート一括設定
-            kind = 132;
+            kind = (int)RecProperties.PropRecKind.SchCamLiveRate;
             MainApp.PropRec.GetOption(kind, 1, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -280,7 +280,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboLiveAudioAll.SetInternalVal(0);
             comboLiveAudioAll.SelectedIndexChanged += new EventHandler(comboLiveAudioAll_SelectedIndexChanged);
             // マニュアル録画一括設定
-            kind = 135;
+            kind = (int)RecProperties.PropRecKind.SchCamManualRate;
             MainApp.PropRec.GetOption(kind, 1, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -292,7 +292,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboManRecAll.SetInternalVal(0);
             comboManRecAll.SelectedIndexChanged += new EventHandler(comboManRecAll_SelectedIndexChanged);
             // スケジュール録画一括設定
-            kind = 137;
+            kind = (int)RecProperties.PropRecKind.SchCamScheduleRate;
             MainApp.PropRec.GetOption(kind, 1, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -302,7 +302,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboSchRecAll.SetInternalVal(0);
             comboSchRecAll.SelectedIndexChanged += new EventHandler(comboSchRecAll_SelectedIndexChanged);
             // プリ録画レート一括設定
-            kind = 138;
+            kind = (int)RecProperties.PropRecKind.SchCamEvtPreRate;
             MainApp.PropRec.GetOption(kind, 1, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -319,7 +319,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboPreRecTimeAll.SelectedIndex = 0;
             comboPreRecTimeAll.SelectedIndexChanged += new EventHandler(comboPreRecTimeAll_SelectedIndexChanged);
             // ポスト録画レート一括設定
-            kind = 141;
+            kind = (int)RecProperties.PropRecKind.SchCamEvtPostRate;
             MainApp.PropRec.GetOption(kind, 1, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboRecAudioAll.SetInternalVal(0);
             comboRecAudioAll.SelectedIndexChanged += new EventHandler(comboRecAudioAll_SelectedIndexChanged);
             // SDメモリーバックアップ一括設定
-            kind = 145;
+            kind = (int)RecProperties.PropRecKind.SchCamSd;
             MainApp.PropRec.GetOption(kind, 49, 1, ref values);
             for (int i = 0; i < values.Length; i++)
             {
