@@ -313,7 +313,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboPreRecRateAll.SetInternalVal(0);
             comboPreRecRateAll.SelectedIndexChanged += new EventHandler(comboPreRecRateAll_SelectedIndexChanged);
             // プリ録画時間一括設定
-            SetupComboItemByOpt(139, comboPreRecTimeAll);
+            SetupComboItemByOpt((int)RecProperties.PropRecKind.SchCamEvtPreTime, comboPreRecTimeAll);
             // These combos are filled from the full option list, so they are selected by index
             // rather than by value.
             comboPreRecTimeAll.SelectedIndex = 0;
@@ -330,7 +330,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboPostRecRateAll.SelectedIndexChanged += new EventHandler(comboPostRecRateAll_SelectedIndexChanged);
 
             // ポスト録画時間一括設定
-            SetupComboItemByOpt(142, comboPostRecTimeAll);
+            SetupComboItemByOpt((int)RecProperties.PropRecKind.SchCamEvtPostTime, comboPostRecTimeAll);
             comboPostRecTimeAll.SelectedIndex = 0;
             comboPostRecTimeAll.SelectedIndexChanged += new EventHandler(comboPostRecTimeAll_SelectedIndexChanged);
             // 録音一括設定

@@ -247,9 +247,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400 {
 
                 ((ComboBoxExt)m_staticRootItems[i][(int)StaticRootItem.ComboStaticRootOnOff]).SetInternalVal((int)(isEnable ? SetupStaticRoot.On : SetupStaticRoot.Off));
 
-                this.SetIPv4Address(409, i, m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr1], m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr2], m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr3], m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr4]);
-                this.SetIPv4Address(410, i, m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr1], m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr2], m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr3], m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr4]);
-                this.SetIPv4Address(411, i, m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr1], m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr2], m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr3], m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr4]);
+                this.SetIPv4Address((int)RecProperties.PropRecKind.StaticRootIPAdr, i, m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr1], m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr2], m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr3], m_staticRootItems[i][(int)StaticRootItem.TxtNetIpAdr4]);
+                this.SetIPv4Address((int)RecProperties.PropRecKind.StaticRootNetMask, i, m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr1], m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr2], m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr3], m_staticRootItems[i][(int)StaticRootItem.TxtSubnetIpAdr4]);
+                this.SetIPv4Address((int)RecProperties.PropRecKind.StaticRootGateway, i, m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr1], m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr2], m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr3], m_staticRootItems[i][(int)StaticRootItem.TxtGatewayIpAdr4]);
             }
         }
 
