@@ -285,13 +285,13 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             for (n = 0; n < verint.Length; n++)
                             {
                                 //数字以外のバージョンの場合も不正ととする
-                                int num = 0;
-                                if (!int.TryParse(vers[n], out num) || num < verint[n])
+                                int versionPart = 0;
+                                if (!int.TryParse(vers[n], out versionPart) || versionPart < verint[n])
                                 {
                                     n = verint.Length;
                                     break;
                                 }
-                                if (num > verint[n] || n == verint.Length - 1)
+                                if (versionPart > verint[n] || n == verint.Length - 1)
                                     break;
                             }
                             if (n >= verint.Length)

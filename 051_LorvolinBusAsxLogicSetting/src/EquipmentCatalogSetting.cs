@@ -792,16 +792,16 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         // A camera name without the DG-, WV- or BB- prefix is accepted only if it
                         // starts with a ProductType entry plus a hyphen. Otherwise the run ends
                         // with the result CheckCatalogName recorded.
-                        bool flag = false;
+                        bool hasProductTypePrefix = false;
                         foreach(string productType in ProductType.Instance.ProductTypeCollection())
                         {
                             if (getInfoData.Item.DispCatalogName.StartsWith(productType + "-"))
                             {
-                                flag = true;
+                                hasProductTypePrefix = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!hasProductTypePrefix)
                         {
                             APLog.Print("EquipmentCatalogSetting", APLog.LogLevel.LOG_DEBUG, "workProgressDialog_DoWork ★DG,WV品番でない為Capability情報を取得せず終了");
                             return;

@@ -558,14 +558,14 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             WriteRanges(prop, KIND_NV3_SA_EVT_ST_HOUR, scheIndex, schedule.EventRecordRange);
             for (int i = 0; i < 6; i++)
             {
-                int flag;
-                if (schedule.ScheduleRecordingFlag.TryGetValue(i, out flag))
+                int diskSaveFlag;
+                if (schedule.ScheduleRecordingFlag.TryGetValue(i, out diskSaveFlag))
                 {
-                    prop.SetValue(KIND_NV3_SA_SCH_DISKSAVE, scheIndex, i / 3, i % 3, flag);
+                    prop.SetValue(KIND_NV3_SA_SCH_DISKSAVE, scheIndex, i / 3, i % 3, diskSaveFlag);
                 }
-                if (schedule.EventRecordingFlag.TryGetValue(i, out flag))
+                if (schedule.EventRecordingFlag.TryGetValue(i, out diskSaveFlag))
                 {
-                    prop.SetValue(KIND_NV3_SA_EVT_DISKSAVE, scheIndex, i / 3, i % 3, flag);
+                    prop.SetValue(KIND_NV3_SA_EVT_DISKSAVE, scheIndex, i / 3, i % 3, diskSaveFlag);
                 }
             }
 

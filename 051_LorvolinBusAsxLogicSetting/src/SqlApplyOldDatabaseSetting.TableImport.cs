@@ -117,8 +117,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
                         // 先頭から初めて最初に見つかるスペースまでが項目名。「DEFAULT_AREA_ID integer DEFAULT 0」みたいなこともある。
                         // ( が ) の数以上か確認（REFERENCES T_TUSER_ACTION(TUSAC_SEQ))みたいなのを処理したくない）
-                        int i0 = 0;
-                        int i1 = 0;
+                        int openBracketCount = 0;
+                        int closeBracketCount = 0;
                         int cur = 0;
                         // Counts '(' and ')' in the item, with each search starting one past the
                         // previous hit, so a bracket at index 0 is never counted. The item is kept
@@ -127,15 +127,15 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         // tail of a bracketed type is not taken as a column.
                         while ((cur = itemName.IndexOf("(", cur + 1)) >= 0)
                         {
-                            i0++;
+                            openBracketCount++;
                         }
                         cur = 0;
                         while ((cur = itemName.IndexOf(")", cur + 1)) >= 0)
                         {
-                            i1++;
+                            closeBracketCount++;
                         }
 
-                        if (i0 >= i1)
+                        if (openBracketCount >= closeBracketCount)
                         {
                             // The column name is the text before the first space, as in
                             // "DEFAULT_AREA_ID integer DEFAULT 0" giving DEFAULT_AREA_ID. Every

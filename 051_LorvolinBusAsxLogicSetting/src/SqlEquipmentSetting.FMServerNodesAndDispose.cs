@@ -12,12 +12,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         internal void UpdateFMServerCamera(SQLiteDBConnection dbConnect, SqlEquipmentSetting.FMSERVER_CAM_INFO fmsCamInfo)
 		{
             APLog.Print("TRACE", APLog.LogLevel.DEBUG, "SqlEquipmentSetting.DeleteCameraUsage()");
-            System.Data.SQLite.SQLiteCommand sQLiteCommand = new System.Data.SQLite.SQLiteCommand();
+            System.Data.SQLite.SQLiteCommand updateCommand = new System.Data.SQLite.SQLiteCommand();
             // EQUIPMENT_ID and GUID select the row, and camera, channel and node are the only
             // columns changed. If no row matches, the table is left untouched.
-            sQLiteCommand.CommandText = "UPDATE          T_MFMSERVER_CAMERA\r\nSET                  CAMERA_ID = @CAMERA_ID, CHANNEL_ID = @CHANNEL_ID, NODE_ID = @NODE_ID\r\nWHERE             (EQUIPMENT_ID = @EQUIPMENT_ID) AND (GUID = @GUID)";
-            sQLiteCommand.Connection = this.sqlConnection1;
-            sQLiteCommand.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[]
+            updateCommand.CommandText = "UPDATE          T_MFMSERVER_CAMERA\r\nSET                  CAMERA_ID = @CAMERA_ID, CHANNEL_ID = @CHANNEL_ID, NODE_ID = @NODE_ID\r\nWHERE             (EQUIPMENT_ID = @EQUIPMENT_ID) AND (GUID = @GUID)";
+            updateCommand.Connection = this.sqlConnection1;
+            updateCommand.Parameters.AddRange(new System.Data.SQLite.SQLiteParameter[]
 			{
 				new System.Data.SQLite.SQLiteParameter("@CAMERA_ID", System.Data.DbType.Int32, 4, "CAMERA_ID"),
 				new System.Data.SQLite.SQLiteParameter("@CHANNEL_ID", System.Data.DbType.Int16, 2, "CHANNEL_ID"),
@@ -25,24 +25,24 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 				new System.Data.SQLite.SQLiteParameter("@EQUIPMENT_ID", System.Data.DbType.Int32, 4, System.Data.ParameterDirection.Input, false, 0, 0, "EQUIPMENT_ID", System.Data.DataRowVersion.Original, null),
 				new System.Data.SQLite.SQLiteParameter("@GUID", System.Data.DbType.String, 255, System.Data.ParameterDirection.Input, false, 0, 0, "GUID", System.Data.DataRowVersion.Original, null)
 			});
-            System.Data.SQLite.SQLiteCommand[] array = new System.Data.SQLite.SQLiteCommand[]
+            System.Data.SQLite.SQLiteCommand[] commands = new System.Data.SQLite.SQLiteCommand[]
 			{
-				sQLiteCommand
+				updateCommand
 			};
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < commands.Length; i++)
 			{
 				// The equipment ID comes from this instance, not from fmsCamInfo, so only rows of
 				// the current equipment can match.
-				array[i].Parameters["@EQUIPMENT_ID"].Value = this._equipmentId;
-				array[i].Parameters["@GUID"].Value = fmsCamInfo.guid;
-				array[i].Parameters["@CAMERA_ID"].Value = fmsCamInfo.cameraID;
-				array[i].Parameters["@CHANNEL_ID"].Value = fmsCamInfo.channel;
-				array[i].Parameters["@NODE_ID"].Value = fmsCamInfo.nodeID;
+				commands[i].Parameters["@EQUIPMENT_ID"].Value = this._equipmentId;
+				commands[i].Parameters["@GUID"].Value = fmsCamInfo.guid;
+				commands[i].Parameters["@CAMERA_ID"].Value = fmsCamInfo.cameraID;
+				commands[i].Parameters["@CHANNEL_ID"].Value = fmsCamInfo.channel;
+				commands[i].Parameters["@NODE_ID"].Value = fmsCamInfo.nodeID;
 				// The using disposes each command once it has run, so the array's commands cannot
 				// be executed again.
-				using (System.Data.SQLite.SQLiteCommand sQLiteCommand2 = array[i])
+				using (System.Data.SQLite.SQLiteCommand commandToRun = commands[i])
 				{
-                    dbConnect.ExecCommand(sQLiteCommand2, 0, 1000);
+                    dbConnect.ExecCommand(commandToRun, 0, 1000);
 				}
 			}
 		}
@@ -55,16 +55,16 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             RetValue result = RetValue.NORMAL;
             this.sqlFMServerCameraGuidUsage.Parameters["@GUID"].Value = guid;
-            using (SQLiteDataReader sQLiteDataReader = dbConnect.ExecQuery(this.sqlFMServerCameraGuidUsage, 0, 1000))
+            using (SQLiteDataReader reader = dbConnect.ExecQuery(this.sqlFMServerCameraGuidUsage, 0, 1000))
             {
                 try
                 {
                     // The result of Read is not checked; with no row, reading USAGES throws and
                     // the catch turns that into NG_UNEXPECTED.
-                    sQLiteDataReader.Read();
+                    reader.Read();
                     // Any count above zero means the guid is already in use; the finally still
                     // closes the reader before NG_DUPLICATE is returned.
-                    if(Convert.ToInt32(sQLiteDataReader["USAGES"]) > 0)
+                    if(Convert.ToInt32(reader["USAGES"]) > 0)
                     {
                         return RetValue.NG_DUPLICATE;
                     }
@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
                 finally
                 {
-                    sQLiteDataReader.Close();
+                    reader.Close();
                 }
             }
             return result;
@@ -90,22 +90,22 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 {
                     throw new ArgumentNullException("dbConnect");
                 }
-                SQLiteDataReader sQLiteDataReader = connection.ExecQuery(this.sqlGetFMServerNode, 0, 1000);
+                SQLiteDataReader reader = connection.ExecQuery(this.sqlGetFMServerNode, 0, 1000);
                 try
                 {
-                    int num = 0;
-                    while (sQLiteDataReader.Read())
+                    int maxNodeId = 0;
+                    while (reader.Read())
                     {
-                        int num2 = Convert.ToInt32(sQLiteDataReader["FMSERVER_NODE_ID"]);
-                        if (num < num2)
+                        int nodeId = Convert.ToInt32(reader["FMSERVER_NODE_ID"]);
+                        if (maxNodeId < nodeId)
                         {
-                            num = num2;
+                            maxNodeId = nodeId;
                         }
                     }
                     // The next number is the highest node ID plus one, e.g. 3, 7, 5 gives 8. No
                     // rows, or only values of zero or below, give 1. A maximum of int.MaxValue
                     // wraps to int.MinValue in the default unchecked context.
-                    result = num + 1;
+                    result = maxNodeId + 1;
                 }
                 catch
                 {
@@ -113,9 +113,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
                 finally
                 {
-                    if (!sQLiteDataReader.IsClosed)
+                    if (!reader.IsClosed)
                     {
-                        sQLiteDataReader.Close();
+                        reader.Close();
                     }
                 }
             }
