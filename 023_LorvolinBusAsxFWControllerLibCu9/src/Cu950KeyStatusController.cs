@@ -432,11 +432,11 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                 Add(keyCode, KeyType.PushSwitch, DateTime.Now);
 
                 //チャンネルキーでなく送信間隔待ち中であればスルー
-                int num;
+                int keyNumber;
                 // Keys that parse as an integer skip the send interval, so a run of digits goes
                 // out in full. Other keys pressed within _pushSwitchInterval ms of the last sent
                 // press are not forwarded.
-                if (int.TryParse(keyCode, out num) != true && DateTime.Now <= _pushSwitchNextTime)
+                if (int.TryParse(keyCode, out keyNumber) != true && DateTime.Now <= _pushSwitchNextTime)
                 {
                     return false;
                 }
