@@ -141,12 +141,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 			// unparsable key ends the scan, so numbering must have no gaps.
 			for (int i = 0; i < MAX_CAMERACONNECTIONINFO; i++)
 			{
-				int num = i + 1;
+				int keyNumber = i + 1;
 
 				try
 				{
-					string dcategory = EquipmentManager.Instance.GetInfo(equipmentId, "CameraDisconnectHardwareErrorCategory" + num, null);
-					string dmessage = EquipmentManager.Instance.GetInfo(equipmentId, "CameraDisconnectHardwareErrorMessageId" + num, null);
+					string dcategory = EquipmentManager.Instance.GetInfo(equipmentId, "CameraDisconnectHardwareErrorCategory" + keyNumber, null);
+					string dmessage = EquipmentManager.Instance.GetInfo(equipmentId, "CameraDisconnectHardwareErrorMessageId" + keyNumber, null);
 
 					// The values are parsed as hexadecimal; for example, the setting "1A" compares
 					// equal to 26.
@@ -177,12 +177,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 			{
 				for (int i = 0; i < MAX_CAMERACONNECTIONINFO; i++)
 				{
-					int num = i + 1;
+					int keyNumber = i + 1;
 
 					try
 					{
-						string ccategory = EquipmentManager.Instance.GetInfo(equipmentId, "CameraConnectHardwareErrorCategory" + num, null);
-						string cmessage = EquipmentManager.Instance.GetInfo(equipmentId, "CameraConnectHardwareErrorMessageId" + num, null);
+						string ccategory = EquipmentManager.Instance.GetInfo(equipmentId, "CameraConnectHardwareErrorCategory" + keyNumber, null);
+						string cmessage = EquipmentManager.Instance.GetInfo(equipmentId, "CameraConnectHardwareErrorMessageId" + keyNumber, null);
 
 						int iCCategory = System.Convert.ToInt32(ccategory, 16);
 						int iCMessage = System.Convert.ToInt32(cmessage, 16);

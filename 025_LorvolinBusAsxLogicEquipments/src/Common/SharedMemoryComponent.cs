@@ -69,12 +69,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             {
                 foreach (KeyValuePair<int, long> part in row.Value.Parts.Where(p => p.Key >= 0 && p.Key < RowCount))
                 {
-                    short flag;
-                    row.Value.Flags.TryGetValue(part.Key, out flag);
+                    short partFlag;
+                    row.Value.Flags.TryGetValue(part.Key, out partFlag);
                     BitConverter.GetBytes(row.Key).CopyTo(rows, part.Key * RowSize);
                     BitConverter.GetBytes((int)part.Value).CopyTo(rows, part.Key * RowSize + 4);
                     BitConverter.GetBytes((short)row.Value.WaitFlag).CopyTo(rows, part.Key * RowSize + 8);
-                    BitConverter.GetBytes(flag).CopyTo(rows, part.Key * RowSize + 10);
+                    BitConverter.GetBytes(partFlag).CopyTo(rows, part.Key * RowSize + 10);
                 }
             }
             return rows;
@@ -240,9 +240,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                     string.Join(",", row.Value.Parts.Select(p => p.Key.ToString(CultureInfo.InvariantCulture) + "=" + p.Value.ToString(CultureInfo.InvariantCulture))),
                     string.Join(",", row.Value.Flags.Select(p => p.Key.ToString(CultureInfo.InvariantCulture) + "=" + p.Value.ToString(CultureInfo.InvariantCulture))));
             }
-            byte[] text = Encoding.UTF8.GetBytes(sb.ToString());
-            byte[] data = new byte[text.Length + 1];
-            Array.Copy(text, data, text.Length);
+            byte[] textBytes = Encoding.UTF8.GetBytes(sb.ToString());
+            byte[] data = new byte[textBytes.Length + 1];
+            Array.Copy(textBytes, data, textBytes.Length);
             if (shareMemName != SharedMemoryName.Undefined)
             {
                 SharedMemoryManager.WriteMemoryMap(shareMemName, data);
