@@ -1655,10 +1655,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            int lastSeparatorIndex = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスを返す
-            return strLocation.Substring(0, num);
+            return strLocation.Substring(0, lastSeparatorIndex);
 
 
 
@@ -1671,10 +1671,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            int lastSeparatorIndex = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにaplxmlを付加
-            return strLocation.Substring(0, num) + "\\aplxml";
+            return strLocation.Substring(0, lastSeparatorIndex) + "\\aplxml";
         }
 
         /// <summary>実行アセンブリの場所取得usrxml</summary>
@@ -1685,10 +1685,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            int lastSeparatorIndex = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにusrxmlを付加
-            return strLocation.Substring(0, num) + "\\usrxml";
+            return strLocation.Substring(0, lastSeparatorIndex) + "\\usrxml";
         }
 
         /// <summary>実行アセンブリの場所取得backup</summary>
@@ -1698,10 +1698,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            int lastSeparatorIndex = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにbackupを付加
-            return strLocation.Substring(0, num) + "\\backup";
+            return strLocation.Substring(0, lastSeparatorIndex) + "\\backup";
         }
 
         /// <summary>
@@ -1714,10 +1714,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string strLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //PCへのアプリデータインストール先の最後の\の位置を検索
-            int num = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            int lastSeparatorIndex = strLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             //ファイル名を除いたディレクトリパスにaplxmlを付加
-            return strLocation.Substring(0, num) + "\\aplxml";
+            return strLocation.Substring(0, lastSeparatorIndex) + "\\aplxml";
         }
 
         /// <summary>

@@ -537,8 +537,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             // Keeps at most MAX_NUMBER entries. For example, with 258 entries the 2 with the
             // oldest SaveTime are removed.
-            int num = list.Count - MAX_NUMBER;
-            if (num > 0)
+            int excessCount = list.Count - MAX_NUMBER;
+            if (excessCount > 0)
             {
                 List<KeyValuePair<int, FishEyeCropPosData>> KeyValueList = new List<KeyValuePair<int, FishEyeCropPosData>>(list);
                 // Sorts a copy, because a dictionary cannot be removed from while it is being
@@ -548,7 +548,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                     return kvp1.Value.SaveTime.CompareTo(kvp2.Value.SaveTime);
                 });
 
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < excessCount; i++)
                 {
                     APLog.Print(LOG_TAG, APLog.LogLevel.Debug, "CheckNumber() × id=" + KeyValueList[i].Key + ", time=" + KeyValueList[i].Value.SaveTime);
                     list.Remove(KeyValueList[i].Key);

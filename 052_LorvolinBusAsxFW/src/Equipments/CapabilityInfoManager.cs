@@ -1980,7 +1980,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                 float versionKey = 0;
                 if (SplitKey(pair.Key, out catalogKey, out versionKey))
                 {
-                    bool flag = true;
+                    bool isNewestSoFar = true;
                     foreach (KeyValuePair<string, CapabilityInfoItem> pair2 in xmlInfo)
                     {
                         string catalogKey2 = null;
@@ -2000,7 +2000,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                                 }
                                 else
                                 {
-                                    flag = false;
+                                    isNewestSoFar = false;
                                     APLog.Print("FW", APLog.LogLevel.Debug, 
                                         "CapabilityInfoManager.CheckDuplication() kvp.key=" + pair.Key
                                         + " バージョンがTEMPより古いのでTEMPに追加しない");
@@ -2009,7 +2009,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                             }
                         }
                     }
-                    if (flag)
+                    if (isNewestSoFar)
                     {
                         xmlInfo.Add(pair.Key, pair.Value);
                     }

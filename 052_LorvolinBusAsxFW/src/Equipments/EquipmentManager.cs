@@ -1083,16 +1083,16 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <returns>バージョンの配列</returns>
         private static int[] GetVersionNumber(string version)
         {
-            string[] array = version.Split('.');
+            string[] versionParts = version.Split('.');
             int major;
             // Only a string with exactly one dot, a numeric major part and a two-character minor
             // part is accepted; anything else returns null and the callers throw
             // ArgumentException. A null version throws here from Split.
-            if ((array.Length == 2) && (int.TryParse(array[0], out major)))
+            if ((versionParts.Length == 2) && (int.TryParse(versionParts[0], out major)))
             {
-                if (array[1].Length == 2)
+                if (versionParts[1].Length == 2)
                 {
-                    string vmPStr = (array[1]).ToUpper();
+                    string vmPStr = (versionParts[1]).ToUpper();
                     int vmP = (int)vmPStr[0];
                     int vmS = (int)vmPStr[1];
                     // Returns { major, char code of first minor letter, char code of second }.

@@ -400,7 +400,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <returns>true：補正可能なカメラである / false：補正可能なカメラでない</returns>
         public bool CheckDewarpEnableCamera(string key)
         {
-            bool flag = false;
+            bool isDewarpEnabled = false;
 
             // The check passes when any listed DewarpEnableCamera name occurs inside the key, and
             // the first match ends the search.
@@ -408,12 +408,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             {
                 if (key.Contains(instance))
                 {
-                    flag = true;
+                    isDewarpEnabled = true;
                     break;
                 }
             }
 
-            return flag;
+            return isDewarpEnabled;
         }
 
         /// <summary>

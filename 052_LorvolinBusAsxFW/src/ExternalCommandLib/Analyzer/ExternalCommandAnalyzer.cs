@@ -1583,12 +1583,12 @@ namespace Lorvolin.Bus.Asx.FW.ExternalCommandLib.Analyzer
                     break;
                 default:
                     {
-                        int num;
-                        int.TryParse(screenNo, out num);
+                        int screenNumber;
+                        int.TryParse(screenNo, out screenNumber);
                         // For a plain number the type equals the number, for example "9" gives 9.
                         // A value that is not a positive number gives 1, and the unchanged text is
                         // returned for the caller to parse.
-                        judgeScreenType = (num > 0) ? num : 1;
+                        judgeScreenType = (screenNumber > 0) ? screenNumber : 1;
                         break;
                     }
             }
