@@ -520,12 +520,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 								{
 									throw new Exception("空文字エラー:" + line);
 								}
-								int num;
-								if (false == int.TryParse(listInfo[i], out num))
+								int parsedId;
+								if (false == int.TryParse(listInfo[i], out parsedId))
 								{
 									throw new Exception("数値エラー:" + line);
 								}
-								id = num;
+								id = parsedId;
 								break;
 							case 1:
 								if (string.IsNullOrEmpty(listInfo[i]))
@@ -1365,12 +1365,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 									{
 										throw new Exception("空文字エラー:" + line);
 									}
-									int num;
-									if (false == int.TryParse(listInfo[i], out num))
+									int parsedId;
+									if (false == int.TryParse(listInfo[i], out parsedId))
 									{
 										throw new Exception("数値エラー:" + line);
 									}
-									id = num;
+									id = parsedId;
 									break;
 								case 1:
 									if (string.IsNullOrEmpty(listInfo[i]))

@@ -119,18 +119,18 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 				{
 					while (sQLiteDataReader.Read())
 					{
-						int num = Convert.ToInt32(sQLiteDataReader["CATEGORY_ID"], null);
+						int categoryId = Convert.ToInt32(sQLiteDataReader["CATEGORY_ID"], null);
 						string value = Convert.ToString(sQLiteDataReader["CATEGORY_NAME"], null);
-						int num2 = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_R"], null);
-						int num3 = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_G"], null);
-						int num4 = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_B"], null);
-						_categoryList.Add(num, value);
+						int red = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_R"], null);
+						int green = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_G"], null);
+						int blue = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_B"], null);
+						_categoryList.Add(categoryId, value);
 						// Colour components are stored in R, G, B order.
-						_colorList.Add(num, new int[3]
+						_colorList.Add(categoryId, new int[3]
 						{
-							num2,
-							num3,
-							num4
+							red,
+							green,
+							blue
 						});
 					}
 				}

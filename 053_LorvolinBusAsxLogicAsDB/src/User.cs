@@ -49,7 +49,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			startMonitorStatus = 0;
 			startGroupSeq = 0;
 			startSequenceSeq = 0;
-			int num = -9999;
+			int result = -9999;
 			if (string.IsNullOrEmpty(userId))
 			{
 				throw new ArgumentException("パラメータuserIdに設定された値が無効です。");
@@ -66,14 +66,14 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			_sqlUser.DataUserDataModel.UserId = userId;
 			_sqlUser.DataUserDataModel.Password = password;
 			SQLiteDBConnection.ExecTransCommand(_sqlUser.UserAuthenticationExecTrans, 0, 1000, true);
-			if ((num = _sqlUser.Result) == 0)
+			if ((result = _sqlUser.Result) == 0)
 			{
 				startMonitorStatus = _sqlUser.DataUserDataModel.StartMonitorStatus;
 				startGroupSeq = _sqlUser.DataUserDataModel.StartMonitorGroup;
 				startSequenceSeq = _sqlUser.DataUserDataModel.StartMonitorSequence;
 				adminFlag = _sqlUser.DataUserDataModel.AdminFlag;
 			}
-			return num;
+			return result;
 		}
 
 		public int UpdatePassword(string userId, string oldPassword, string newPassword)
