@@ -71,8 +71,8 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                     try
                     {
                         // 無駄な０を削除
-                        int num = int.Parse(word);
-                        strIpAdr += num.ToString();
+                        int octet = int.Parse(word);
+                        strIpAdr += octet.ToString();
                         // Appends a dot after every octet except the fourth.
                         if (count != strList.Length)
                         {
