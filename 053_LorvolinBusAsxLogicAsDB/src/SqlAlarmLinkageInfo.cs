@@ -36,29 +36,29 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			_dataAlarmLinkageInfo = new Collection<AlarmLinkageModel>();
 			_dataAlarmLinkageInfo.Clear();
 			// The same command object is reused, and its text is replaced on every run.
-			SQLiteCommand sQLiteCommand = sqlGetFMserverCameraInfo;
+			SQLiteCommand command = sqlGetFMserverCameraInfo;
 			stringBuilder.Append(" SELECT ");
 			stringBuilder.Append("ALARM_LINKAGE_ID, CAMERA_ID, ALARM_TYPE, GROUP_SEQ,IVMD_USER_DEFINED_ID ");
 			stringBuilder.Append("FROM T_MALARM_LINKAGE ");
 			stringBuilder.Append(" ORDER BY ALARM_LINKAGE_ID");
-			sQLiteCommand.CommandText = stringBuilder.ToString();
+			command.CommandText = stringBuilder.ToString();
 			if (dbConnect == null)
 			{
 				throw new ArgumentNullException("dbConnect");
 			}
 			// Each column goes through Convert.ToInt32, so every stored value must convert to a
 			// 32-bit integer.
-			SQLiteDataReader sQLiteDataReader = dbConnect.ExecQuery(sQLiteCommand, 0, 1000);
+			SQLiteDataReader reader = dbConnect.ExecQuery(command, 0, 1000);
 			try
 			{
-				while (sQLiteDataReader.Read())
+				while (reader.Read())
 				{
 					AlarmLinkageModel alarmLinkageModel = new AlarmLinkageModel();
-					alarmLinkageModel.AlarmLinkageID = Convert.ToInt32(sQLiteDataReader["ALARM_LINKAGE_ID"], null);
-					alarmLinkageModel.CameraID = Convert.ToInt32(sQLiteDataReader["CAMERA_ID"], null);
-					alarmLinkageModel.AlarmType = Convert.ToInt32(sQLiteDataReader["ALARM_TYPE"], null);
-					alarmLinkageModel.GroupSeq = Convert.ToInt32(sQLiteDataReader["GROUP_SEQ"], null);
-					alarmLinkageModel.IvmdUserDefinedId = Convert.ToInt32(sQLiteDataReader["IVMD_USER_DEFINED_ID"], null);
+					alarmLinkageModel.AlarmLinkageID = Convert.ToInt32(reader["ALARM_LINKAGE_ID"], null);
+					alarmLinkageModel.CameraID = Convert.ToInt32(reader["CAMERA_ID"], null);
+					alarmLinkageModel.AlarmType = Convert.ToInt32(reader["ALARM_TYPE"], null);
+					alarmLinkageModel.GroupSeq = Convert.ToInt32(reader["GROUP_SEQ"], null);
+					alarmLinkageModel.IvmdUserDefinedId = Convert.ToInt32(reader["IVMD_USER_DEFINED_ID"], null);
 					_dataAlarmLinkageInfo.Add(alarmLinkageModel);
 				}
 			}
@@ -68,7 +68,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			}
 			finally
 			{
-				sQLiteDataReader.Close();
+				reader.Close();
 			}
 		}
 

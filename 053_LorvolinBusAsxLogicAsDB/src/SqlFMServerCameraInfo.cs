@@ -58,35 +58,35 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			// A new collection is made per run so wrappers handed out earlier keep their rows.
 			_dataFMSCamInfo = new Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO>();
 			_dataFMSCamInfo.Clear();
-			SQLiteCommand sQLiteCommand = sqlGetFMserverCameraInfo;
-			sQLiteCommand.Parameters.Clear();
+			SQLiteCommand command = sqlGetFMserverCameraInfo;
+			command.Parameters.Clear();
 			stringBuilder.Append(" SELECT ");
 			stringBuilder.Append("CAMERA_ID, CHANNEL_ID, GUID ");
 			stringBuilder.Append("FROM T_MFMSERVER_CAMERA ");
 			if (_equipmentID != 0)
 			{
-				sQLiteCommand.Parameters.Add("@equipmentId", DbType.Int32).Value = _equipmentID;
+				command.Parameters.Add("@equipmentId", DbType.Int32).Value = _equipmentID;
 				// targetSql is still empty here, so this yields " WHERE ".
 				SetSQLConditionPhrase(ref targetSql);
 				stringBuilder.Append(targetSql);
 				stringBuilder.Append("EQUIPMENT_ID = @equipmentId");
 			}
 			stringBuilder.Append(" ORDER BY EQUIPMENT_ID,CHANNEL_ID");
-			sQLiteCommand.CommandText = stringBuilder.ToString();
+			command.CommandText = stringBuilder.ToString();
 			if (dbConnect == null)
 			{
 				throw new ArgumentNullException("dbConnect");
 			}
-			SQLiteDataReader sQLiteDataReader = dbConnect.ExecQuery(sQLiteCommand, 0, 1000);
+			SQLiteDataReader reader = dbConnect.ExecQuery(command, 0, 1000);
 			try
 			{
-				while (sQLiteDataReader.Read())
+				while (reader.Read())
 				{
-					FMServerCameraInfoModel.FMSERVER_CAMERA_INFO fMSERVER_CAMERA_INFO = default(FMServerCameraInfoModel.FMSERVER_CAMERA_INFO);
-					fMSERVER_CAMERA_INFO.CameraID = Convert.ToInt32(sQLiteDataReader["CAMERA_ID"], null);
-					fMSERVER_CAMERA_INFO.ChannelID = Convert.ToInt32(sQLiteDataReader["CHANNEL_ID"], null);
-					fMSERVER_CAMERA_INFO.GUID = Convert.ToString(sQLiteDataReader["GUID"], null);
-					_dataFMSCamInfo.Add(fMSERVER_CAMERA_INFO);
+					FMServerCameraInfoModel.FMSERVER_CAMERA_INFO cameraInfo = default(FMServerCameraInfoModel.FMSERVER_CAMERA_INFO);
+					cameraInfo.CameraID = Convert.ToInt32(reader["CAMERA_ID"], null);
+					cameraInfo.ChannelID = Convert.ToInt32(reader["CHANNEL_ID"], null);
+					cameraInfo.GUID = Convert.ToString(reader["GUID"], null);
+					_dataFMSCamInfo.Add(cameraInfo);
 				}
 			}
 			catch
@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			}
 			finally
 			{
-				sQLiteDataReader.Close();
+				reader.Close();
 			}
 		}
 
@@ -109,21 +109,21 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			{
 				throw new ArgumentNullException("dbConnect");
 			}
-			SQLiteDataReader sQLiteDataReader = null;
+			SQLiteDataReader reader = null;
 			try
 			{
-				sQLiteDataReader = dbConnect.ExecQuery(sqlGetCategoryInfo, 0, 1000);
+				reader = dbConnect.ExecQuery(sqlGetCategoryInfo, 0, 1000);
 				_categoryList = new SortedList<int, string>();
 				_colorList = new SortedList<int, int[]>();
-				if (sQLiteDataReader.HasRows)
+				if (reader.HasRows)
 				{
-					while (sQLiteDataReader.Read())
+					while (reader.Read())
 					{
-						int categoryId = Convert.ToInt32(sQLiteDataReader["CATEGORY_ID"], null);
-						string value = Convert.ToString(sQLiteDataReader["CATEGORY_NAME"], null);
-						int red = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_R"], null);
-						int green = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_G"], null);
-						int blue = Convert.ToInt32(sQLiteDataReader["CATEGORY_COLOR_B"], null);
+						int categoryId = Convert.ToInt32(reader["CATEGORY_ID"], null);
+						string value = Convert.ToString(reader["CATEGORY_NAME"], null);
+						int red = Convert.ToInt32(reader["CATEGORY_COLOR_R"], null);
+						int green = Convert.ToInt32(reader["CATEGORY_COLOR_G"], null);
+						int blue = Convert.ToInt32(reader["CATEGORY_COLOR_B"], null);
 						_categoryList.Add(categoryId, value);
 						// Colour components are stored in R, G, B order.
 						_colorList.Add(categoryId, new int[3]
@@ -137,7 +137,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 			}
 			finally
 			{
-				sQLiteDataReader?.Close();
+				reader?.Close();
 			}
 		}
 
