@@ -35,13 +35,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// Ten On/Off slots are used, and null means the slot has no usable date.
         /// </summary>
-        private DateTime?[] _summertimeOnDateTimes = new DateTime?[10];
-        private DateTime?[] _summertimeOffDateTimes = new DateTime?[10];
+        private DateTime?[] _summertimeOnDateTimes = new DateTime?[CatalogInfoHelper.MaxSummertimeNumber];
+        private DateTime?[] _summertimeOffDateTimes = new DateTime?[CatalogInfoHelper.MaxSummertimeNumber];
         /// <summary>
         /// Holds 128 per-camera offsets in minutes; slots whose source string is null or empty stay
         /// at 0.
         /// </summary>
-        private int[] _cameraTimeZones = new int[128];
+        private int[] _cameraTimeZones = new int[CatalogInfoHelper.MaxChannels];
         #endregion
 
         #region プロパティ
@@ -111,7 +111,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             //サマータイム状態
             this._summertimeType = CatalogInfoHelper.ToSummertimeType(summertime);
             //サマータイム切り替え時刻（On/Off）
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CatalogInfoHelper.MaxSummertimeNumber; i++)
             {
                 // Both source arrays need at least 10 entries, and each entry needs 5 parts, or an
                 // IndexOutOfRangeException is thrown.
@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                 this._summertimeOffDateTimes[i] = ToDateTime(summertimeOffData[i]);
             }
             //タイムゾーン（カメラ/Ch）
-            for (int i = 0; i < 128; i++)
+            for (int i = 0; i < CatalogInfoHelper.MaxChannels; i++)
             {
                 // cameraTimeZone needs at least 128 entries; a code that is not a number or is
                 // past the end of the table throws ArgumentException.
@@ -155,14 +155,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             //サマータイム状態
             this._summertimeType = CatalogInfoHelper.ToSummertimeType(summertime);
             //サマータイム切り替え時刻（On/Off）
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CatalogInfoHelper.MaxSummertimeNumber; i++)
             {
                 // Same conversion as the other constructor; only the time zone table differs.
                 this._summertimeOnDateTimes[i] = ToDateTime(summertimeOnData[i]);
                 this._summertimeOffDateTimes[i] = ToDateTime(summertimeOffData[i]);
             }
             //タイムゾーン（カメラ/Ch）
-            for (int i = 0; i < 128; i++)
+            for (int i = 0; i < CatalogInfoHelper.MaxChannels; i++)
             {
                 if (!string.IsNullOrEmpty(cameraTimeZone[i]))
                 {
@@ -192,7 +192,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             //サマータイム状態
             this._summertimeType = SummertimeType.Out;
             //サマータイム切り替え時刻（On/Off）
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < CatalogInfoHelper.MaxSummertimeNumber; i++)
             {
                 // The default item has no switch dates, an Out summer time state and every offset
                 // at 0.
@@ -200,7 +200,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                 this._summertimeOffDateTimes[i] = null;
             }
             //タイムゾーン（カメラ/Ch）
-            for (int i = 0; i < 128; i++)
+            for (int i = 0; i < CatalogInfoHelper.MaxChannels; i++)
             {
                 this._cameraTimeZones[i] = 0;
             }

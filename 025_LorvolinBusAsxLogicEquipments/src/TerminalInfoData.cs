@@ -60,9 +60,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             if (terminalInfoItems != null)
             {
                 //端子のON/OFF(64ch超過)
-                bool[] isExists = new bool[32];
-                ulong[] channelsFlags = new ulong[32];
-                ulong[] channelsFlagsOver64 = new ulong[32];
+                bool[] isExists = new bool[CatalogInfoHelper.MaxTerminalNumber];
+                ulong[] channelsFlags = new ulong[CatalogInfoHelper.MaxTerminalNumber];
+                ulong[] channelsFlagsOver64 = new ulong[CatalogInfoHelper.MaxTerminalNumber];
                 foreach (TerminalInfoItem item in terminalInfoItems)
                 {
                     // Terminal must be from 1 to 32, or the index throws IndexOutOfRangeException.
@@ -86,7 +86,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                 }
                 // Terminals are added in ascending number, and each present terminal appears once
                 // in both lists, even if one of its masks is 0.
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < CatalogInfoHelper.MaxTerminalNumber; i++)
                 {
                     if (isExists[i])
                     {
