@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 // A Result of 2 leaves the services stopped. Any other value, including a failed
                 // stop, an early return inside the try or an exception, restarts every service in
                 // this order.
-                if (this.Result != 2)
+                if (this.Result != Constants.ErrorCode)
                 {
                     startRet = this.StartWindowsService(ASMServiceType.ASM_Cooperation_Service.ServiceName());
                     if (startRet == 0)
