@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>  
         /// Registryを初期化します
         /// </summary>
-        private int IntializeRegistryValue()
+        private int InitializeRegistryValue()
         {
             APLog.Print(APLog.LogFilter.TRACE, APLog.LogLevel.L_TRACE, "DataBaseMaintenance.IntializeRegistryValue()");
             try

@@ -233,7 +233,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private void GetSettingRegValue()
         {
             APLog.Print(APLog.LogType.TRACE, APLog.LogLevel.INFO, "DataBaseMaintenance.GetSettingRegValue()");
-            GeRegValue(XML_SYSTEM_KEY_NAME);
+            GetRegValue(XML_SYSTEM_KEY_NAME);
         }
 
         /// <summary>
@@ -242,18 +242,18 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private void GetConstantRegValue()
         {
             APLog.Print(APLog.LogType.TRACE, APLog.LogLevel.INFO, "DataBaseMaintenance.GetConstantRegValue()");
-            GeRegValue(XML_SYSTEM_CONST_KEY_NAME);
+            GetRegValue(XML_SYSTEM_CONST_KEY_NAME);
         }
 
         /// <summary>
         /// システムの基本情報をレジストリから取得する
         /// </summary>
         /// <param name="xmlKeyName">レジストリのロケーションキー名称</param>
-        private void GeRegValue(string xmlKeyName)
+        private void GetRegValue(string xmlKeyName)
         {
             APLog.Print(APLog.LogType.TRACE, APLog.LogLevel.INFO, "DataBaseMaintenance.GetSettingRegValue()");
             // _key is a field and is replaced on every call. After this line it refers to
-            // xmlKeyName's key until the next GeRegValue or GetDataFilePath call.
+            // xmlKeyName's key until the next GetRegValue or GetDataFilePath call.
             _key = RegistryFolder.Instance.GetKey(xmlKeyName);
 
             // Both branches fill the same set of fields, so loading the defaults overwrites the

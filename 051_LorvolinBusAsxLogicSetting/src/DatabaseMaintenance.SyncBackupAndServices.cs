@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
                 // The registry reset result is stored in Result but not tested. The defaults below
                 // are written and saved either way.
-                Result = this.IntializeRegistryValue();
+                Result = this.InitializeRegistryValue();
 
                 // 設定画面お初期値のデコードモードを通常デコードに変更する：#1051
                 RegistryFolder.Instance.GetKey(XML_SYSTEM_KEY_NAME).SetIntValue("DecodeMode",

@@ -622,7 +622,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 				}
 				// The registry result overwrites Result, and the decode and diagnosis resets below
 				// run whatever it returned.
-				Result = IntializeRegistryValue();
+				Result = InitializeRegistryValue();
 				// Each value is reset to the default held under the constants key.
 				RegistryFolder.Instance.GetKey(XML_SYSTEM_KEY_NAME).SetIntValue
 					("DecodeMode", RegistryFolder.Instance.GetKey(XML_SYSTEM_CONST_KEY_NAME).GetIntValue("DecodeModeDefault"));
