@@ -649,14 +649,14 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
 
         /****************************************************************************/
-        /*  機　能　名：異常発生警報吹鳴回数情報更新(UpdateAlarmTroublBuzzerCount)　　*/
+        /*  機　能　名：異常発生警報吹鳴回数情報更新(UpdateAlarmTroubleBuzzerCount)　　*/
         /****************************************************************************/
         /// <summary>
         /// 異常発生警報吹鳴回数情報更新
         /// </summary>
         /// <param name="connection">データベース接続情報</param>
         /// <param name="tempConnection">テンぷデータベース接続情報</param>
-        private void UpdateAlarmTroublBuzzerCount(SQLiteDBConnection connection, SQLiteDBConnection tempConnection)
+        private void UpdateAlarmTroubleBuzzerCount(SQLiteDBConnection connection, SQLiteDBConnection tempConnection)
         {
             // Copies ALARM_SOUND_OUT_FLG and TROUBLE_SOUND_OUT_FLG as 0/1 counts into
             // sqlUpdateAlarmTroubleSound, but only when the backup gives no rows for

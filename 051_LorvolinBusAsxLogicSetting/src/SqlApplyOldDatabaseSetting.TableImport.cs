@@ -413,7 +413,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// Registryテーブルの作成（及び初期化）
         /// </summary>
         /// <param name="connection">データベース接続オブジェクト</param>
-        private void CreatRegistryTable(SQLiteDBConnection connection)
+        private void CreateRegistryTable(SQLiteDBConnection connection)
         {
             APLog.Print("SqlApplyOldDatabaseSetting", APLog.LogLevel.Info3, "CreatRegistryTable()");
 

@@ -404,7 +404,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
         /// <summary>カメラ接続/取得先更新</summary>
         /// <param name="ASDB_TEMPConnection">ASDB接続コネクション</param>
-        private void ChageAsDbTemp(SQLiteDBConnection ASDB_TEMPConnection)
+        private void ChangeAsDbTemp(SQLiteDBConnection ASDB_TEMPConnection)
         {
             // Runs its steps in order on the temporary database. No exception is caught here, so a
             // failed step stops the rest and reaches the caller.
@@ -615,10 +615,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <exception cref="SQLiteException">
         /// sql処理失敗
         /// </exception>
-        private void ChageAsDbTempForASM200Backup(SQLiteDBConnection ASDB_TEMPConnection)
+        private void ChangeAsDbTempForASM200Backup(SQLiteDBConnection ASDB_TEMPConnection)
         {
             // Sequences are trimmed first, then alarm logs.
-            ChangeSeqence(ASDB_TEMPConnection);
+            ChangeSequence(ASDB_TEMPConnection);
             ChangeAlarmLog(ASDB_TEMPConnection);
         }
 
@@ -628,7 +628,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// シーケンスが上限件数を超えていた場合、超過分を削除する
         /// </summary>
         /// <param name="ASDB_TEMPConnection">ASDB接続コネクション</param>
-        private void ChangeSeqence(SQLiteDBConnection ASDB_TEMPConnection)
+        private void ChangeSequence(SQLiteDBConnection ASDB_TEMPConnection)
         {
             // The cut-off ID for the delete is taken from the ascending order of SequenceSeq, not
             // from the order the rows are read.

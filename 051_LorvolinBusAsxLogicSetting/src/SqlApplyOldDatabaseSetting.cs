@@ -699,7 +699,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             // cleared before the default rows and the backup data are inserted.
                             // Swapping these steps would clear the rows just added.
                             DropRegistryTable(connection);
-                            CreatRegistryTable(connection);
+                            CreateRegistryTable(connection);
 
                             DeleteTableData(connection);
 
@@ -711,7 +711,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             if (caseAsmUpdate)
                             {
                                 // 【TV-A600（V7.0）】UUID廃止に伴う機器番号で参照するテーブルの更新処理
-                                UpdateAlarmTroublBuzzerCount(connection, ASDB_TEMPConnection);
+                                UpdateAlarmTroubleBuzzerCount(connection, ASDB_TEMPConnection);
                             }
 
                             _retValue = 7;
@@ -802,7 +802,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
                         // The backup is adjusted for ASM200 before the versions are compared. This
                         // runs only when the current database returned a row.
-                        ChageAsDbTempForASM200Backup(ASDB_TEMPConnection);
+                        ChangeAsDbTempForASM200Backup(ASDB_TEMPConnection);
 
                         // The versions are compared as numbers, e.g. "5.1" against "4.9" gives
                         // true.
