@@ -941,7 +941,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             foreach (MailSettingData mailData in _mailSettingList)
             {
-                int nextMailID =  GetNextMailLinakageID(dbConnect);
+                int nextMailID =  GetNextMailLinkageID(dbConnect);
                 this.AddMailLinkage.Parameters["@mailLinkageID"].Value = nextMailID;
                 this.AddMailLinkage.Parameters["@exdLinkageID"].Value  = _exdLinkageID;
                 this.AddMailLinkage.Parameters["@mailID"].Value = mailData.MailID;
@@ -976,7 +976,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// </summary>
         /// <param name="connection">処理に使用するコネクション</param>
         /// <returns>次のメール連携ID</returns>
-        private int GetNextMailLinakageID(SQLiteDBConnection connection)
+        private int GetNextMailLinkageID(SQLiteDBConnection connection)
         {
             APLog.Print("TRACE", APLog.LogLevel.Debug, "SqlExDeviceSetting.GetNextMailLinakageID()");
             Int32 newDeviceID = -1;

@@ -163,7 +163,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             APLog.Print("TRACE", APLog.LogLevel.DEBUG, "SqlSequenceSetting.SequenceListExecTrans()");
 
             // The ORDER BY yields sequences by name and the steps of each sequence by INS_COUNT,
-            // which MakeSequenseList depends on to group them.
+            // which MakeSequenceList depends on to group them.
             string sqlStr = "SELECT  " +
                                  "m.SEQUENCE_SEQ," +
                                  "m.SEQUENCE_NAME," +
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
                 if (reader.HasRows)
                 {
-                    MakeSequenseList(reader);
+                    MakeSequenceList(reader);
                 }
             }
         }
@@ -223,7 +223,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // シーケンスグループを追加する
             AddSequenceGroup(connection);
             // シーケンスグループの最大を取得
-            SetMaxSequenseSeq(connection);
+            SetMaxSequenceSeq(connection);
             // シーケンスグループ情報を追加する
             AddSequenceGroupInfo(connection);
 
@@ -409,7 +409,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// SQLiteDataReaderの情報をモデルに移し替える
         /// </summary>
         /// <param name="reader">readerから取得したデータテーブル</param>
-        private void MakeSequenseList(SQLiteDataReader reader)
+        private void MakeSequenceList(SQLiteDataReader reader)
         {
             APLog.Print("TRACE", APLog.LogLevel.DEBUG, "SqlSequenceSetting.MakeSequenseList()");
 
@@ -543,7 +543,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// シーケンスの最大値を取得する
         /// </summary>
         /// <param name="connection">DB接続コネクション</param>
-        private void SetMaxSequenseSeq(SQLiteDBConnection connection)
+        private void SetMaxSequenceSeq(SQLiteDBConnection connection)
         {
             APLog.Print("TRACE", APLog.LogLevel.DEBUG, "SqlSequenceSetting.SetMaxSequenseSeq()");
 

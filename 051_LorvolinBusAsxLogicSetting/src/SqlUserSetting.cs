@@ -1440,7 +1440,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             SQLiteCommand cmd = new SQLiteCommand(sql);
-            return MakeCameraPartColletion(connection.ExecQuery(cmd));
+            return MakeCameraPartCollection(connection.ExecQuery(cmd));
         }
 
         /// <summary>
@@ -1461,7 +1461,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
 
             SQLiteCommand cmd = new SQLiteCommand(sql);
-            return MakeCameraPartColletion(connection.ExecQuery(cmd));
+            return MakeCameraPartCollection(connection.ExecQuery(cmd));
         }
 
         /// <summary>
@@ -1613,7 +1613,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <param name="reader">カメラ利用権限＜機器利用範囲＞レコードセット</param>
         /// <returns>カメラ可用検索範囲機器情報</returns>
         /// <date>2011/08/31</date>
-        private static Collection<UserDataCameraPartition> MakeCameraPartColletion(SQLiteDataReader reader)
+        private static Collection<UserDataCameraPartition> MakeCameraPartCollection(SQLiteDataReader reader)
         {
 
             Collection<UserDataCameraPartition> ret = new Collection<UserDataCameraPartition>();
