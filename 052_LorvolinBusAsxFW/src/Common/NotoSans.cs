@@ -73,7 +73,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// </summary>
         private NotoSans()
         {
-            Initilize();
+            Initialize();
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// <summary>
         /// クラスの初期化を行う
         /// </summary>
-        private void Initilize()
+        private void Initialize()
         {      
             // 参照時に設定したfontがnullの場合、参照元のフォントをNotoSansに変更。
             try

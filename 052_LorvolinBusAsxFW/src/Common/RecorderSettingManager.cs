@@ -302,7 +302,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// <param name="modellist">モデル情報リスト</param>
         /// <param name="model">モデル文字列</param>
         /// <returns>解像度リスト</returns>
-        private List<resolutioninfo> GetResolurionList(List<modelinfolist> modellist, string model)
+        private List<resolutioninfo> GetResolutionList(List<modelinfolist> modellist, string model)
         {
             if (model.Length <= 0)
             {
@@ -333,7 +333,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// <param name="modellist">モデル情報リスト</param>
         /// <param name="model">モデル文字列</param>
         /// <returns>解像度リスト</returns>
-        private List<resolutioninfo> GetResolurionListContains(List<modelinfolist> modellist, string model)
+        private List<resolutioninfo> GetResolutionListContains(List<modelinfolist> modellist, string model)
         {
             if (model.Length <= 0)
             {
@@ -726,7 +726,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 return null;
             }
 
-            return GetResolurionList(camerain.modelinfolist, model);
+            return GetResolutionList(camerain.modelinfolist, model);
         }
         #endregion
 
@@ -803,10 +803,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
 
             // コンプレッションパラメータを取得するときと同様に比較(コンプレッション取得が先にあるのでその対応)
-            List<resolutioninfo> info = GetResolurionList(camerain.modelinfolist, model);
+            List<resolutioninfo> info = GetResolutionList(camerain.modelinfolist, model);
             if (info == null)
             {
-                info = GetResolurionListContains(camerain.modelinfolist, model);
+                info = GetResolutionListContains(camerain.modelinfolist, model);
                 if (info == null)
                 {
                     APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);

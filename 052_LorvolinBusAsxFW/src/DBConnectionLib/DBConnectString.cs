@@ -46,7 +46,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
 
                 if (elemKey.GetAttribute("name") == connectionName)
                 {
-                    SerializaConnectionDictionary(elemKey);
+                    SerializeConnectionDictionary(elemKey);
                     break;
                 }
             }
@@ -61,7 +61,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
         /// <summary>
         /// シリアライズした文字列をConnectionDictionaryに格納
         /// </summary>
-        private void SerializaConnectionDictionary(XmlElement elemKey)
+        private void SerializeConnectionDictionary(XmlElement elemKey)
         {
             //個々データをノードから取得
             if (elemKey.GetElementsByTagName("DataSource").Count > 0)

@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                 if (elemKey.GetAttribute("name") == connectionName)
                 {
                     //名前属性が指定された文字列と一致する場合のみ抽出する。
-                    SerializaConnectionDictionary(elemKey);
+                    SerializeConnectionDictionary(elemKey);
                     break;
                 }
                 i++;
@@ -76,7 +76,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
         /// コネクション情報のシリアライズ
         /// </summary>
         /// <param name="elemKey">接続先情報ファイルから抽出したコネクション情報</param>
-        private void SerializaConnectionDictionary(XmlElement elemKey)
+        private void SerializeConnectionDictionary(XmlElement elemKey)
         {
 
             // The presence of a DataSource child picks the key set. Without one, the entry is read

@@ -410,7 +410,7 @@ namespace Lorvolin.Bus.Asx.FW.POSTransaction
                 {
                     //検索条件のId
                     var id = int.Parse(xmlEle_SearchCondition.GetAttribute(@"Id"));
-                    var key = GetResorceKey(id);
+                    var key = GetResourceKey(id);
                     
                     //検索条件のリソースキー
                     var resource = xmlEle_SearchCondition.GetAttribute(@"ComboBoxResource").ToString();
@@ -487,7 +487,7 @@ namespace Lorvolin.Bus.Asx.FW.POSTransaction
         /// </summary>
         /// <param name="id">IDが入っている</param>
         /// <returns></returns>
-        private string GetResorceKey(int id)
+        private string GetResourceKey(int id)
         {
             // 検索条件コンボボックスのリソースキーを格納するための変数
             var resource = "";
