@@ -157,14 +157,14 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                         if (controllerGroupCount == 0)
                         {
                             this._sequenceListModel = SetSequenceIdData(sqlLocalControllerDataReader);
-                            copyCGM = CreatTempCameraGroup(sqlLocalControllerDataReader);
+                            copyCGM = CreateTempCameraGroup(sqlLocalControllerDataReader);
                         }
                         else if (controllerGroupCount != Convert.ToInt32(sqlLocalControllerDataReader["SEQUENCE_INFO_SEQ"]))
                         {
                             // When SEQUENCE_INFO_SEQ changes, the finished group is stored and a
                             // fresh grid is built from the current row's SCREEN_COUNT.
                             cgmCollection.Add(copyCGM);
-                            copyCGM = CreatTempCameraGroup(sqlLocalControllerDataReader);
+                            copyCGM = CreateTempCameraGroup(sqlLocalControllerDataReader);
                         }
 
                         copyCGM = AddCameraData(connection, copyCGM, sqlLocalControllerDataReader);
@@ -237,7 +237,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     {
                         if (controllerGroupCount)
                         {
-                            this._cameraGroupModel = CreatTempCameraGroup(sqlLocalControllerDataReader);
+                            this._cameraGroupModel = CreateTempCameraGroup(sqlLocalControllerDataReader);
                             controllerGroupCount = false;
                         }
 
@@ -390,7 +390,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// </summary>
         /// <param name="reader">カメラグループ情報</param>
         /// <returns>CameraGroupModel</returns>
-        private static CameraGroupModel CreatTempCameraGroup(SQLiteDataReader reader)
+        private static CameraGroupModel CreateTempCameraGroup(SQLiteDataReader reader)
         {
             CameraGroupModel copyCGM = new CameraGroupModel();
             copyCGM.CameraGroupData = new Collection<CameraGroupDataModel>();

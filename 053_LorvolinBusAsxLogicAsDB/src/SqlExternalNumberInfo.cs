@@ -147,7 +147,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                             // シーケンスセットの情報チェック
                             this._sequenceListModel = SetSequenceIdData(reader);
 
-                            cameraGroup = CreatTempCameraGroup(reader);
+                            cameraGroup = CreateTempCameraGroup(reader);
                         }
                         else
                         {
@@ -161,7 +161,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                                 // loop ends is added after the loop.
                                 cameraGroups.Add(cameraGroup);
 
-                                cameraGroup = CreatTempCameraGroup(reader);
+                                cameraGroup = CreateTempCameraGroup(reader);
                             }
                         }
 
@@ -243,7 +243,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                         // into that single group, so all rows are treated as one group.
                         if (isDateSet)
                         {
-                            this._cameraGroupModel = CreatTempCameraGroup(reader);
+                            this._cameraGroupModel = CreateTempCameraGroup(reader);
 
                             isDateSet = false;
                         }
@@ -401,7 +401,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// </summary>
         /// <param name="reader">データリーダー</param>
         /// <returns>カメラグループ情報</returns>
-        private static CameraGroupModel CreatTempCameraGroup(SQLiteDataReader reader)
+        private static CameraGroupModel CreateTempCameraGroup(SQLiteDataReader reader)
         {
             CameraGroupModel cgm = new CameraGroupModel();
             cgm.CameraGroupData = new Collection<CameraGroupDataModel>();
@@ -495,7 +495,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 }
 
                 // Area numbers are 1-based, so area 3 replaces the element at index 2. The area
-                // number must not exceed the slot count that CreatTempCameraGroup made from
+                // number must not exceed the slot count that CreateTempCameraGroup made from
                 // SCREEN_COUNT, or RemoveAt throws. For example, a code of 202 gives 2 slots, so
                 // only areas 1 and 2 are valid.
                 cgm.CameraGroupData.RemoveAt(areaNo - 1);
