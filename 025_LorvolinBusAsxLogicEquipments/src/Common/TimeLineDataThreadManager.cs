@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         private readonly object _lock = new object();
 
         private Thread _dataThread;
-        private Thread _helthCheckThread;
+        private Thread _healthCheckThread;
         private readonly ManualResetEvent _helthCheckEnd = new ManualResetEvent(false);
 
         private string _serverUrl;
@@ -95,12 +95,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// </summary>
         public void StartTimeLineHelthCheck()
         {
-            if (_helthCheckThread != null && _helthCheckThread.IsAlive)
+            if (_healthCheckThread != null && _healthCheckThread.IsAlive)
             {
                 return;
             }
             _helthCheckEnd.Reset();
-            _helthCheckThread = StartThread(HelthCheck, "TimeLineHelthCheck");
+            _healthCheckThread = StartThread(HealthCheck, "TimeLineHelthCheck");
         }
 
         /// <summary>
@@ -109,8 +109,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public void EndTimeLineHelthCheck()
         {
             _helthCheckEnd.Set();
-            Thread thread = _helthCheckThread;
-            _helthCheckThread = null;
+            Thread thread = _healthCheckThread;
+            _healthCheckThread = null;
             if (thread != null)
             {
                 thread.Join(5000);
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>
         /// タイムラインサービスの生存時刻が進んだら（新しく収集したら）データを取り直します。
         /// </summary>
-        private void HelthCheck()
+        private void HealthCheck()
         {
             while (!_helthCheckEnd.WaitOne(HELTH_CHECK_INTERVAL))
             {
