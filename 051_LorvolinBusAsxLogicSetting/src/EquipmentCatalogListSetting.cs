@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>
         /// デバイス情報保存メインスレッドで動作可能な同時存在　スレッド数 （1処理/1スレッド）
         /// </summary>
-        private const Int32 MaxActivateCheckDeviceConnctionThreadCount = 8;
+        private const Int32 MaxActivateCheckDeviceConnectionThreadCount = 8;
 
         /// <summary>
         /// プロパティ 機器組み込みタブ 保存用機器情報リスト(読み込み専用)
@@ -331,7 +331,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             ProductType.Instance.Load();
             // The semaphore starts at zero, so every device thread blocks in WaitOne until the
             // Release below. Its maximum of 8 must stay at least
-            // MaxActivateCheckDeviceConnctionThreadCount, or Release throws
+            // MaxActivateCheckDeviceConnectionThreadCount, or Release throws
             // SemaphoreFullException.
             Semaphore s = new Semaphore( 0, 8 );
             // This is each device's share of the progress bar, truncated to an integer. 3 devices
@@ -355,7 +355,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             // This runs only after every thread has been started. At most 8 device checks then run
             // at once, however many devices are listed, and the rest wait on the semaphore.
-            s.Release( MaxActivateCheckDeviceConnctionThreadCount );
+            s.Release( MaxActivateCheckDeviceConnectionThreadCount );
             // Waits for every device thread, so each model's DeviceStatus is final before the list
             // is handed back.
             foreach ( Thread thread in threadList )

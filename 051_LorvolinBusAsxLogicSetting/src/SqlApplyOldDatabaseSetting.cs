@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         #endregion
 
         private const double CHECK_DB_VERSION = 3d;
-        private const int ALARM_BUZZER_COUNT_ONECE = 1;
+        private const int ALARM_BUZZER_COUNT_ONCE = 1;
         private const int ALARM_BUZZER_COUNT_OFF = 0;
         private const int TROUBLE_BUZZER_COUNT_ONECE = 1;
         private const int TROUBLE_BUZZER_COUNT_OFF = 0;
