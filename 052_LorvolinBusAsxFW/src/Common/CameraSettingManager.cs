@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// <summary> その他のカテゴリ名称 </summary>
         private const string CATEGORY_ETC = "その他";
         /// <summary> ログメッセージタイトル </summary>
-        private const string LOG_MSG_TITTLE = "CameraSettingXMLData";
+        private const string LOG_MSG_TITLE = "CameraSettingXMLData";
         /// <summary> ログメッセージ </summary>
         private const string LOG_MSG_ERROR_FILEEXISTS = "File does not exist:";
         private const string LOG_MSG_ERROR_FILEUNREAD = "File unread - filename:";
@@ -94,7 +94,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (_CameraSetting == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return ret;
             }
 
@@ -105,7 +105,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 camsettinglist list = _CameraSetting.camsettinglist.Where(prm => prm.category == cat.id).DefaultIfEmpty(null).First();
                 if (list == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "category=" + cat.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "category=" + cat.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     continue;
                 }
                 foreach (camsetting settinglist in list.settinglist)
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
             }
 
@@ -179,7 +179,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
             else
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
             }
 
             return GetRecParamResolutionId(recorder, resolutionId, version);
@@ -194,7 +194,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return ret;
             }
 
@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
             else
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
             }
 
             return resolutionId;
@@ -224,7 +224,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             recparameter param = RecorderSettingManager.Instance.GetRecParameterByResolutionId(recorder, resolutionid, version);
             if (param == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRECPARAMETER + LOG_MSG_ERROR_PARAMETER + "resolutionid=" + resolutionid.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRECPARAMETER + LOG_MSG_ERROR_PARAMETER + "resolutionid=" + resolutionid.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
             }
             return param;
@@ -238,7 +238,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             recparameter param = RecorderSettingManager.Instance.GetRecParameterByRecId(recorder, recid, version);
             if (param == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRECPARAMETER + LOG_MSG_ERROR_PARAMETER + "recid=" + recid.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRECPARAMETER + LOG_MSG_ERROR_PARAMETER + "recid=" + recid.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
             }
             return param;
@@ -253,14 +253,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // cannot hit a null source.
             if (!(this.CheckReadQuality()))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 return null;
             }
 
             quality retQuality = _CameraSettingQuality.qualitylist.quality.Where(prm => prm.id == id).DefaultIfEmpty(null).First();
             if (retQuality == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETQUALITYDATA + LOG_MSG_ERROR_PARAMETER + "id=" + id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETQUALITYDATA + LOG_MSG_ERROR_PARAMETER + "id=" + id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 return null;
             }
 
@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (!(this.CheckReadQuality()))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 return null;
             }
 
@@ -288,7 +288,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (!(this.CheckReadResolution()))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "resolutionId=" + id);
                 return null;
             }
@@ -298,7 +298,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             resolution retResoluion = _CameraSettingResolution.resolutionlist.resolution.Where(prm => prm.id == id).DefaultIfEmpty(null).First();
             if (retResoluion == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "id=" + id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "id=" + id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "resolutionId=" + id);
                 return null;
             }
@@ -313,7 +313,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (!(this.CheckReadResolution()))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
             }
 
@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString(), "resolutionId=" + resolutionId.ToString());
                 return -1;
             }
@@ -351,7 +351,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 CameraSettingManager.ConfigInfo info = GetConfig(model, comp, 0, 0, 0);
                 if (info == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString());
                     return -1;
                 }
@@ -361,7 +361,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             resolutiontype reso = _CameraSettingResolution.typelist.resolutiontype.Where(prm => prm.id == conf.resolutiontype).DefaultIfEmpty(null).First();
             if (reso == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "model=" + model, "comp=" + comp.ToString(), "type=" + conf.resolutiontype.ToString());
                 return -1;
             }
@@ -377,7 +377,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // can be resolved.
             if (info2.defresolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "model=" + model, "comp=" + comp.ToString(), "type=" + conf.resolutiontype.ToString());
                 return -1;
             }
@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             CameraSettingManager.ConfigInfo streamInfo = GetConfig(model, comp, 0, 0, stream);
             if (streamInfo == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString());
                 return -1;
             }
@@ -402,7 +402,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             reso = _CameraSettingResolution.typelist.resolutiontype.Where(prm => prm.id == conf.resolutiontype).DefaultIfEmpty(null).First();
             if (reso == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "model=" + model, "comp=" + comp.ToString(), "type=" + conf.resolutiontype.ToString());
                 return -1;
             }
@@ -442,7 +442,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING,
                     "recorderid=" + recorderid,
                     "model=" + model,
@@ -456,7 +456,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             List<resolutioninfo> resoinfo = RecorderSettingManager.Instance.GetRecorderCompress(recorderid, model, version);
             if (resoinfo == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_RECORDER_SETTING_RESOLUTION, "recorderid=" + recorderid, "model=" + model, "resolutionId=" + resolutionId);
                 return -1;
             }
@@ -510,7 +510,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (!this.CheckReadResolution())
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "imagepattern=" + imagePatternId.ToString());
                 return null;
             }
@@ -519,7 +519,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // not check it.
             if (_CameraSettingResolution.imagepatternlist == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "imagepattern=" + imagePatternId.ToString());
                 return null;
             }
@@ -529,7 +529,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             {
                 // When no pattern matches, null is returned after the warning, so callers must
                 // handle a null CGI parameter.
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NO_IMAGEPATTERN + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION + "imagepattern = " + imagePatternId.ToString());
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NO_IMAGEPATTERN + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION + "imagepattern = " + imagePatternId.ToString());
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "imagepattern=" + imagePatternId.ToString());
             }
             return imagepattern;
@@ -550,7 +550,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (_CameraSetting == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return false;
             }
 
@@ -559,14 +559,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             category category = _CameraSetting.categorylist.category.Where(prm=>prm.name== "other").DefaultIfEmpty(null).First();
             if (category == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOOTHERCATEGORY + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOOTHERCATEGORY + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return false;
             }
 
             camsettinglist settingList = _CameraSetting.camsettinglist.Where(prm => prm.category == category.id).DefaultIfEmpty(null).First();
             if (settingList == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", category=" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", category=" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return false;
             }
             // Suffix matches across the whole "other" list are checked before any substring match,
@@ -604,7 +604,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSetting == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return null;
             }
 
@@ -616,7 +616,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 camsettinglist settingList = _CameraSetting.camsettinglist.Where(prm => prm.category == category.id).DefaultIfEmpty(null).First();
                 if (settingList == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", category=" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", category=" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     return null;
                 }
 
@@ -648,7 +648,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (targetsetting == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Debug, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Debug, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return null;
             }
 
@@ -681,10 +681,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             category category = null;
             if (!GetEtcCamSetting(ref cSetting, ref category))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCAMERATDATA + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCAMERATDATA + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return null;
             }
-            APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Debug, LOG_MSG_WARNING_GETETCDATA);
+            APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Debug, LOG_MSG_WARNING_GETETCDATA);
 
             CameraSettingManager.CompListInfo info;
             info = new CameraSettingManager.CompListInfo
@@ -711,13 +711,13 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingRate == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
                 return null;
             }
 
             if (_CameraSettingRate.ratelist == null)
             {
-                 APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORATELISTDATA + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
+                 APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORATELISTDATA + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
                 return null;
             }
 
@@ -726,7 +726,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             rate ratedata = _CameraSettingRate.ratelist.rate.Where(prm => prm.value == value).DefaultIfEmpty(null).First();
             if (ratedata == null)
             {
-                 APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRATEDATA + LOG_MSG_ERROR_PARAMETER + "value=" + value.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                 APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRATEDATA + LOG_MSG_ERROR_PARAMETER + "value=" + value.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                  return null;
             }
 
@@ -755,7 +755,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 camsettinglist settingList =  _CameraSetting.camsettinglist.Where(prm => prm.category == category.id).DefaultIfEmpty(null).First();
                 if (settingList == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", category=" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", category=" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     return false;
                 }
 
@@ -786,7 +786,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
             if(targetsetting == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return false;
             }
             
@@ -823,7 +823,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             CameraSettingManager.ConfigInfo info = GetConfig(model, comp, width, height, 0);
             if (info == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER
                                                                                                 + "model=" + model + ", comp=" + comp.ToString()
                                                                                                 + ", width=" + width.ToString() + ", height=" + height.ToString()
                                                                                                 + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
@@ -835,7 +835,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             CameraSettingManager.ResolutionInfo info2 = GetResolutionList(model, comp, width, height, info.camconf, null);
             if (info2 == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER
                                                                                                 + "model=" + model + ", comp=" + comp.ToString()
                                                                                                 + ", width=" + width.ToString() + ", height=" + height.ToString()
                                                                                                 + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
@@ -848,7 +848,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             CameraSettingManager.RateInfo info3 = GetRateList(model, comp, width, height, info.camconf, null);
             if (info3 == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRATEDATA + LOG_MSG_ERROR_PARAMETER
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRATEDATA + LOG_MSG_ERROR_PARAMETER
                                                                                                 + "model=" + model + ", comp=" + comp.ToString()
                                                                                                 + ", width=" + width.ToString() + ", height=" + height.ToString()
                                                                                                 + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
@@ -861,7 +861,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             CameraSettingManager.QualityInfo info4 = GetQualityList(model, comp, width, height, info.camconf, null);
             if (info4 == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETQUALITYDATA + LOG_MSG_ERROR_PARAMETER
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETQUALITYDATA + LOG_MSG_ERROR_PARAMETER
                                                                                                 + "model=" + model + ", comp=" + comp.ToString()
                                                                                                 + ", width=" + width.ToString() + ", height=" + height.ToString()
                                                                                                 + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
@@ -876,7 +876,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                                                          info4.defquality.id, info3.defrate.id, smartCoding, info.camconf, null);
             if (info5 == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER
                                                                                                 + "model=" + model + ", comp=" + comp.ToString()
                                                                                                 + ", width=" + width.ToString() + ", height=" + height.ToString()
                                                                                                 + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
@@ -915,7 +915,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (_CameraSettingQuality == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 return null;
             }
 
@@ -925,7 +925,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 CameraSettingManager.ConfigInfo info = GetConfig(model, comp, width, height, 0);
                 if (info == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString());
                     return null;
                 }
@@ -935,7 +935,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             qualitytype type = _CameraSettingQuality.typelist.qualitytype.Where(prm => prm.id == conf.quality).DefaultIfEmpty(null).First();
             if (type == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETQUALITYDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", quality=" + conf.quality.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETQUALITYDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", quality=" + conf.quality.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString(),
                     "quality=" + conf.quality.ToString());
                 return null;
@@ -949,7 +949,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (info2.defquality == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTQUALITYDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", quality=" + conf.quality.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTQUALITYDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", quality=" + conf.quality.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString(),
                     "quality=" + conf.quality.ToString(), "defquality=" + type.defquality.ToString());
                 return null;
@@ -988,7 +988,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (_CameraSettingRate == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
                 return null;
             }
 
@@ -998,7 +998,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 CameraSettingManager.ConfigInfo info = GetConfig(model, comp, width, height, 0);
                 if (info == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString());
                     return null;
                 }
@@ -1007,7 +1007,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             ratetype type = _CameraSettingRate.typelist.ratetype.Where(prm => prm.id == conf.rate).DefaultIfEmpty(null).First();
             if (type == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", rate=" + conf.rate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", rate=" + conf.rate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString(),
                     "rate=" + conf.rate.ToString());
                 return null;
@@ -1021,7 +1021,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (info2.defrate == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", rate=" + type.defrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", rate=" + type.defrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RATE, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString(),
                     "rate=" + conf.rate.ToString(), "defrate=" + type.defrate.ToString());
                 return null;
@@ -1060,7 +1060,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
             }
 
@@ -1070,7 +1070,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 CameraSettingManager.ConfigInfo info = GetConfig(model, comp, width, height, 0);
                 if (info == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString());
                     return null;
                 }
@@ -1080,7 +1080,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             resolutiontype reso = _CameraSettingResolution.typelist.resolutiontype.Where(prm => prm.id == conf.resolutiontype).DefaultIfEmpty(null).First();
             if (reso == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString(),
                     "resolutiontype=" + conf.resolutiontype.ToString());
                 return null;
@@ -1094,7 +1094,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (info2.defresolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "model=" + model, "comp=" + comp.ToString(), "width=" + width.ToString(), "height=" + height.ToString(),
                     "resolutiontype=" + conf.resolutiontype.ToString(), "defresolution=" + reso.defresolution.ToString());
                 return null;
@@ -1132,7 +1132,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* カメラ設定ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
             }
 
@@ -1140,7 +1140,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             List<resolutioninfo> resoinfo = RecorderSettingManager.Instance.GetRecorderCompress(recorderid, model, version);
             if (resoinfo == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model);
                 return null;
             }
 
@@ -1184,7 +1184,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
             }
 
@@ -1194,7 +1194,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             List<resolutioninfo> resoinfo = RecorderSettingManager.Instance.GetRecorderResolution(recorderid, model, comp, version,0);
             if (resoinfo == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model + ", comp=" + comp.ToString());
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model + ", comp=" + comp.ToString());
                 return null;
             }
 
@@ -1244,7 +1244,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString(), "imagepattern=" + imagePattern.ToString());
                 // This overload never returns null. Every failure returns an empty ResolutionInfo,
                 // so callers must check for an empty resolutionlist instead of null.
@@ -1263,7 +1263,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 CameraSettingManager.ConfigInfo info = GetConfig(model, comp, width, height, stream);
                 if (info == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model, "comp=" + comp.ToString(), "imagepattern=" + imagePattern.ToString());
                     return new CameraSettingManager.ResolutionInfo
                     {
@@ -1277,7 +1277,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             resolutiontype reso = _CameraSettingResolution.typelist.resolutiontype.Where(prm => prm.id == conf.resolutiontype).DefaultIfEmpty(null).First();
             if (reso == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "model=" + model, "comp=" + comp.ToString(), "imagepattern=" + imagePattern.ToString(), "type=" + conf.resolutiontype.ToString());
                 return new CameraSettingManager.ResolutionInfo
                 {
@@ -1293,7 +1293,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             };
             if (info2.defresolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION, "model=" + model, "comp=" + comp.ToString(), "imagepattern=" + imagePattern.ToString(), "type=" + conf.resolutiontype.ToString());
                 return new CameraSettingManager.ResolutionInfo
                 {
@@ -1321,7 +1321,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             //エラーログを出力して処理を継続する
             if(info2.resolutionlist.Count == 0)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + ", imagepattern=" + imagePattern.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NODEFAULTRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", type=" + conf.resolutiontype.ToString() + ", imagepattern=" + imagePattern.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION ,"model=" + model, "comp=" + comp.ToString(), "imagepattern=" + imagePattern.ToString(), "type=" + conf.resolutiontype.ToString());
             }
 
@@ -1347,7 +1347,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION,
                     "recorderid=" + recorderid.ToString(),
                     "model=" + model,
@@ -1365,7 +1365,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             List<resolutioninfo> resoinfo = RecorderSettingManager.Instance.GetRecorderResolution(recorderid, model, comp, version, stream);
             if (resoinfo == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model + ", comp=" + comp.ToString() + ", imagepattern=" + imagePattern.ToString());
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + LOG_MSG_ERROR_PARAMETER + "recorderid=" + recorderid.ToString() + ", model=" + model + ", comp=" + comp.ToString() + ", imagepattern=" + imagePattern.ToString());
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_RECORDER_SETTING_RESOLUTION,
                     "recorderid=" + recorderid.ToString(),
                     "model=" + model,
@@ -1406,7 +1406,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             //エラーログを出力して処理を継続する
             if (regsoinfo.resolutionlist.Count == 0)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + 
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECORDERRESOLUTION + 
                     LOG_MSG_ERROR_PARAMETER + 
                     "recorderid=" + recorderid.ToString() + ", model=" + model + ", comp=" + comp.ToString() + ", imagepattern=" + imagePattern.ToString());
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_RECORDER_SETTING_RESOLUTION, "recorderid=" + recorderid.ToString(), "model=" + model,
@@ -1434,7 +1434,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (_CameraSettingBitrate == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
                 return null;
             }
 
@@ -1444,7 +1444,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 CameraSettingManager.ConfigInfo info = GetConfig(model, comp, width, height, 0);
                 if (info == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING, "model=" + model,
                         "comp=" + comp.ToString(),
                         "width=" + width.ToString(),
@@ -1460,7 +1460,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             bitratetable type = _CameraSettingBitrate.bitratetablelist.bitratetable.Where(prm => prm.id == conf.bitrate).DefaultIfEmpty(null).First();
             if (type == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATETABLE + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATETABLE + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE,
                         "model=" + model,
                         "comp=" + comp.ToString(),
@@ -1487,7 +1487,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             var compinfo = type.complist.Where(prm => prm.id == comp).Where(prm => prm.resolutionid == resolution).DefaultIfEmpty(null).First();
             if (compinfo == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE, "model=" + model, "comp=" + comp.ToString(), "resolutiont=" + resolution.ToString(),
                     "rate=" + rate.ToString(), "quality=" + qualityid.ToString(), "smartcoding=" + smartCoding.ToString(), "bitratetable=" + conf.bitrate.ToString());
                 return null;
@@ -1498,7 +1498,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             bitrate bitrateinfo = compinfo.bitratelist.Where(prm => prm.quality == qualityid).Where(prm => prm.rate == rate).Where(prm => prm.smartCoding == smartCoding).DefaultIfEmpty(null).First();
             if (bitrateinfo == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE, 
                                             "model="+ model,
                                             "comp="+ comp.ToString(),
@@ -1515,7 +1515,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             bitratelistitem info2 = _CameraSettingBitrate.bitratelist.bitrate.Where(prm => prm.id == bitrateinfo.value).DefaultIfEmpty(null).First();
             if (info2 == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + ", value=" + bitrateinfo.value.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETBITRATEDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", width=" + width.ToString() + ", height=" + height.ToString() + ", qualityid=" + qualityid.ToString() + ", rate=" + rate.ToString() + ", smartCoding=" + smartCoding.ToString() + ", tableid=" + conf.bitrate.ToString() + ", value=" + bitrateinfo.value.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE);
                 ShowInvalidMessage(LOG_MSG_FILE_NAME_CAMERA_SETTING_BITRATE,
                                             "model=" + model,
                                             "comp=" + comp.ToString(),
@@ -1618,7 +1618,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSetting == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE
+                APLog.PrintEx(LOG_MSG_TITLE
                             , APLog.LogLevel.Error
                             , LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return 0;
@@ -1633,7 +1633,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 settingList = _CameraSetting.camsettinglist.Where(prm => prm.category == category.id).DefaultIfEmpty(null).First();
                 if (settingList == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE
+                    APLog.PrintEx(LOG_MSG_TITLE
                                 , APLog.LogLevel.Error
                                 , LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "category id =" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     return 0;
@@ -1714,7 +1714,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             category category = _CameraSetting.categorylist.category.Where(prm => prm.name == CATEGORY_ETC).DefaultIfEmpty(null).First();
             if (category == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return false;
             }
             camsettinglist settingList = _CameraSetting.camsettinglist.Where(prm => prm.category == category.id).DefaultIfEmpty(null).First();
@@ -1723,7 +1723,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             pcamsetting = settingList.settinglist.DefaultIfEmpty(null).First();
             if (pcamsetting == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCATEGORY + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCATEGORY + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return false;
             }
             pcat = category;
@@ -1760,7 +1760,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 list = setting.configrationlist.Where(prm => prm.comp == compcondition).ToList();
                 if (list.Count() == 0)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCTARGETCOMPDATA + LOG_MSG_ERROR_PARAMETER + "comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCTARGETCOMPDATA + LOG_MSG_ERROR_PARAMETER + "comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     return false;
                 }
             }
@@ -1793,7 +1793,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // tempconf is set unless every entry is null.
             if (conf == null && tempconf == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCAMERATDATA + LOG_MSG_ERROR_PARAMETER + "comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCAMERATDATA + LOG_MSG_ERROR_PARAMETER + "comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return false;
             }
             else if(conf == null)
@@ -1879,7 +1879,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE
+                APLog.PrintEx(LOG_MSG_TITLE
                             , APLog.LogLevel.Error
                             , LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return null;
@@ -1893,7 +1893,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
             else
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Debug, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", stream=" + stream.ToString()
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Debug, LOG_MSG_ERROR_NOTARGETRESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", stream=" + stream.ToString()
                                                                             + ", width=" + width.ToString() + ", height=" + height.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
             }
 
@@ -1912,7 +1912,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             {
                 //このエラーメッセージを非表示にすると解像度データ、ビットレートデータだけ
                 //特定の機種だけ戻り値がNULLの原因が特定できない
-                APLog.PrintEx(LOG_MSG_TITTLE
+                APLog.PrintEx(LOG_MSG_TITLE
                             , APLog.LogLevel.Error
                             , LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 return null;
@@ -1928,7 +1928,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                     // One category id with no camsettinglist aborts the whole lookup with null.
                     // Every category declared in categorylist must have a matching camsettinglist
                     // entry.
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "category id =" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERACATEGORY + LOG_MSG_ERROR_PARAMETER + "category id =" + category.id.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     return null;
                 }
                 foreach (var set in settingList.settinglist)
@@ -2012,16 +2012,16 @@ namespace Lorvolin.Bus.Asx.FW.Common
             //該当する機種がないか、該当したが設定がなかった場合
             if (config == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Debug, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Debug, LOG_MSG_ERROR_NOTARGETCAMERADATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                 // When nothing was found for this model, the configuration of the "その他" category
                 // is used. In that case targetcategory becomes the "その他" category, but model in
                 // the returned ConfigInfo is still the name that was passed in.
                 if (this.GetEtcCamConf(comp, resolution, ref config, ref targetcategory) == false)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCAMERATDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOETCCAMERATDATA + LOG_MSG_ERROR_PARAMETER + "model=" + model + ", comp=" + comp.ToString() + ", resolution=" + resolution.ToString() + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING);
                     return null;
                 }
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Debug, LOG_MSG_WARNING_GETETCDATA);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Debug, LOG_MSG_WARNING_GETETCDATA);
             }
             
 
@@ -2070,7 +2070,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // malformed throws from Deserialize, and that exception escapes the constructor.
             if (!System.IO.File.Exists(path))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
                 return false;
             }
             
@@ -2092,7 +2092,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             
             if (!System.IO.File.Exists(path))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
                 return false;
             }
             
@@ -2114,7 +2114,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             
             if (!System.IO.File.Exists(path))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
                 return false;
             }
             
@@ -2136,7 +2136,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             
             if (!System.IO.File.Exists(path))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
                 return false;
             }
             
@@ -2159,7 +2159,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             
             if (!System.IO.File.Exists(path))
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + path);
                 return false;
             }
             
@@ -2182,7 +2182,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingResolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return false;
             }
 
@@ -2190,13 +2190,13 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // imagepatternlist are checked separately where they are used.
             if (_CameraSettingResolution.resolutionlist == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONLIST + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONLIST + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return false;
             }
 
             if (_CameraSettingResolution.resolutionlist.resolution == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTION + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTION + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_RESOLUTION);
                 return false;
             }
 
@@ -2211,19 +2211,19 @@ namespace Lorvolin.Bus.Asx.FW.Common
             /* 解像度ﾃﾞｰﾀ取得 */
             if (_CameraSettingQuality == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 return false;
             }
 
             if (_CameraSettingQuality.qualitylist == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOREQUALITYLIST + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOREQUALITYLIST + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 return false;
             }
 
             if (_CameraSettingQuality.qualitylist.quality == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOQUALITY + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOQUALITY + LOG_MSG_ERROR_FILENAME + "\\" + LOG_MSG_FILE_NAME_CAMERA_SETTING_QUALITY);
                 return false;
             }
 
@@ -2250,7 +2250,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
             sb.AppendLine("filename=" + fileName);
             string messageBody = sb.ToString();
-            APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, messageBody);
+            APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, messageBody);
 
             // The message box appears only when the ShowInvalidMessage setting is 1. Otherwise the
             // mismatch is only logged, so headless use never blocks.

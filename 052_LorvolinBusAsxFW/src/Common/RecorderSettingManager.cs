@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         #region field
 
         // ログメッセージ関係
-        private const string LOG_MSG_TITTLE = "RecorderSettingXMLData";
+        private const string LOG_MSG_TITLE = "RecorderSettingXMLData";
         private const string LOG_MSG_ERROR_FILEEXISTS = "File does not exist:";
         private const string LOG_MSG_ERROR_FILEUNREAD = "File unread - filename:";
         private const string LOG_MSG_ERROR_PARAMETERILLEGAL = "Parameter illegal:";
@@ -178,7 +178,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string settingFile = ConstantManager.GetApplicationXmlPath() + @"\RecorderSetting.xml";
             if (File.Exists(settingFile) == false)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + settingFile);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + settingFile);
                 return false;
             }
 
@@ -199,13 +199,13 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (_RecorderSetting.resolutionXMLfile == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
                 return false;
             }
 
             if (_RecorderSetting.resolutionXMLfile.cameramodellist == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
                 return false;
             }
 
@@ -215,7 +215,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 string settingFile = ConstantManager.GetApplicationXmlPath() + @"\" + file.filename;
                 if (File.Exists(settingFile) == false)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + settingFile);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEEXISTS + settingFile);
                     return false;
                 }
 
@@ -238,7 +238,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (_RecorderSettingResolution.Count <= 0)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
                 return null;
             }
 
@@ -275,21 +275,21 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (recorder == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_RECORDEREXISTS + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_RECORDEREXISTS + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid);
                 return null;
             }
 
             // 録画パラメータリストが存在しない
             if (recorder.recparametertable == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETERTABLE);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETERTABLE);
                 return null;
             }
 
             // 録画パラメータデータが存在しない
             if (recorder.recparametertable.recparameter == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETER);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETER);
                 return null;
             }
 
@@ -591,7 +591,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (rec == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETERTABLE + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", resolutionid" + resolutionid);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETERTABLE + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", resolutionid" + resolutionid);
                 return null;
             }
 
@@ -604,7 +604,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // 対象の録画パラメータが見つからない場合
             if (recprm == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETER + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", resolutionid" + resolutionid);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETER + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", resolutionid" + resolutionid);
                 return null;
             }
 
@@ -627,7 +627,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             if (rec == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETERTABLE + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", recid" + recid);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETERTABLE + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", recid" + recid);
                 return null;
             }
 
@@ -640,7 +640,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // 対象の録画パラメータが見つからない場合
             if (recprm == null)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETER + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", recid" + recid);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORECPARAMETER + LOG_MSG_ERROR_PARAMETER + "recorder" + recorder + ", recid" + recid);
                 return null;
             }
 
@@ -660,14 +660,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (_RecorderSettingResolution.Count <= 0)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
                 return null;
             }
 
             // model must not be null; only empty is rejected with a log entry.
             if (model.Length == 0)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_PARAMETERILLEGAL + model);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_PARAMETERILLEGAL + model);
                 return null;
             }
 
@@ -691,7 +691,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             if (recorder == null)
             {
                 // レコーダの指定番号が見つからない場合
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_RECORDEREXISTS + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_RECORDEREXISTS + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model);
                 return null;
             }
 
@@ -715,14 +715,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             if (camerain == null)
             {
                 // 該当カメラデータが見つからない場合
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERADATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERADATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model);
                 return null;
             }
 
             if (camerain.modelinfolist == null)
             {
                 // 解像度情報リストが存在しない
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model);
                 return null;
             }
 
@@ -742,13 +742,13 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             if (_RecorderSettingResolution.Count <= 0)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREADRESOLUTIONXML);
                 return null;
             }
 
             if (model.Length == 0)
             {
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_PARAMETERILLEGAL + model);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_PARAMETERILLEGAL + model);
                 return null;
             }
 
@@ -771,7 +771,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             if (recorder == null)
             {
                 // レコーダの指定番号が見つからない場合
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_RECORDEREXISTS + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_RECORDEREXISTS + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
                 return null;
             }
 
@@ -791,14 +791,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             if (camerain == null)
             {
                 // 該当カメラデータが見つからない場合
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERADATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NOCAMERADATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
                 return null;
             }
 
             if (camerain.modelinfolist == null)
             {
                 // 解像度情報リストが存在しない
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
                 return null;
             }
 
@@ -809,7 +809,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 info = GetResolutionListContains(camerain.modelinfolist, model);
                 if (info == null)
                 {
-                    APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
+                    APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
                     return null;
                 }
             }
@@ -845,7 +845,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             if (resinfo.Count == 0)
             {
                 // 該当解像度情報が見つからない場合
-                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
+                APLog.PrintEx(LOG_MSG_TITLE, APLog.LogLevel.Error, LOG_MSG_ERROR_NORESOLUTIONDATA + LOG_MSG_ERROR_PARAMETER + "recorderid" + recorderid + ", model" + model + ", comp" + comp);
                 return null;
             }
 
