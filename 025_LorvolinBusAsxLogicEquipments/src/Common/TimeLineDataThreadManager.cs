@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         private const int DEFAULT_PORT = 26005;
 
         /// <summary>ヘルスチェック間隔（ミリ秒）</summary>
-        private const int HELTH_CHECK_INTERVAL = 60000;
+        private const int HEALTH_CHECK_INTERVAL = 60000;
 
         private readonly TimeLineDataGetEventHandler _getDataEvent;
         private readonly CultureInfo _culture;
@@ -201,7 +201,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// </summary>
         private void HealthCheck()
         {
-            while (!_helthCheckEnd.WaitOne(HELTH_CHECK_INTERVAL))
+            while (!_helthCheckEnd.WaitOne(HEALTH_CHECK_INTERVAL))
             {
                 string url;
                 lock (_lock)
