@@ -50,7 +50,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         /// 最大リトライ回数
         /// 12
         /// </summary>
-        private const int CONTINUSCOUNT = 12;
+        private const int CONTINUOUSCOUNT = 12;
 
         /// <summary>
         /// 数字キー最大保持時間
@@ -901,9 +901,9 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                 this.ReleaseKeepKey(KeyType.NoAppointment);
 
                 this.InitializeFields();
-                // CONTINUSCOUNT - 1 = 11: the counter runs 0..11, so the error comes on the 12th
+                // CONTINUOUSCOUNT - 1 = 11: the counter runs 0..11, so the error comes on the 12th
                 // expiry.
-                if (errcounter == CONTINUSCOUNT -1)
+                if (errcounter == CONTINUOUSCOUNT -1)
                 {
                     this.SendErrorToUpperLayer(ErrorType.ConnectTimeoutError);
                     errcounter = 0;
