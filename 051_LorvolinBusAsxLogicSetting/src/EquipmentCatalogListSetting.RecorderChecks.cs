@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // For example, retry = 3 gives 20 / 4 = 5, so the attempts start at 0, 5, 10 and 15. A
             // retry of 20 or more gives 0, and the bar stays at 0 until the final 20. retry + 1
             // must not be zero.
-            int progressValue_unit = (int)(20 / (retry + 1));
+            int progressValue_unit = 20 / (retry + 1);
 
             // One connection object is built before the loop and reused for every attempt and both
             // sends.

@@ -1130,7 +1130,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
                 else
                 {
-                    camera.PanTiltType = (int)CapabilityInfoCommon.GetDefaultPanTiltType(cameraInfo.DispCatalogName, cameraInfo.VersionNo);
+                    camera.PanTiltType = CapabilityInfoCommon.GetDefaultPanTiltType(cameraInfo.DispCatalogName, cameraInfo.VersionNo);
                 }
 
                 camera.CompressType = (int)CapabilityInfoCommon.GetDefaultCompressType(cameraInfo.DispCatalogName, cameraInfo.VersionNo);

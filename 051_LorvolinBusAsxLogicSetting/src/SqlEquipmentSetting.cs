@@ -169,9 +169,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 
             if (dbConnect == null) throw new ArgumentNullException("dbConnect");
 
-            sqlGetEquipmentInfo.Parameters["@EQUIPMENT_TYPE"].Value = (Int16)this._equipmentType;
+            sqlGetEquipmentInfo.Parameters["@EQUIPMENT_TYPE"].Value = this._equipmentType;
             //外部機器カメラ連携情報取得
-            sqlGetCameraInfo.Parameters["@EQUIPMENT_TYPE"].Value = (Int16)this._equipmentType;
+            sqlGetCameraInfo.Parameters["@EQUIPMENT_TYPE"].Value = this._equipmentType;
 
             //Equipment
             using (SQLiteDataReader drEquipments =

@@ -832,7 +832,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // instance must not overlap. The method returns 0 when the reader yields no row.
             try
             {
-                ((SQLiteParameter)confirmSequenceSelectSql.Parameters["@sequenceSeq"]).Value = sequenceSeq;
+                confirmSequenceSelectSql.Parameters["@sequenceSeq"].Value = sequenceSeq;
 
                 if (null == connection)
                 {
