@@ -501,7 +501,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             this._reader.Load(_fileName);
 
             //XMLドキュメントで、
-            XmlNodeList nodeList = (XmlNodeList)((XmlDocument)_reader.Clone()).GetElementsByTagName("constant");
+            XmlNodeList nodeList = ((XmlDocument)_reader.Clone()).GetElementsByTagName("constant");
             
             //index=0からXMLドキュメントのレコード(constantタグ)の終わりまで
             for (int i = 0; i < nodeList.Count; i++)

@@ -770,7 +770,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
 
             // Foreign-key enforcement is switched on again on this connection before every
             // command, independent of the connection string setting.
-            SQLiteCommand commandForkey = (SQLiteCommand)_conn.CreateCommand();
+            SQLiteCommand commandForkey = _conn.CreateCommand();
             commandForkey.CommandText = "PRAGMA foreign_keys=ON";
             commandForkey.ExecuteNonQuery();
 

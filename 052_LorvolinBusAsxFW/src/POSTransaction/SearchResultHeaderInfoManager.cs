@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.Asx.FW.POSTransaction
                     // A missing or non-numeric HeaderID throws and the catch below skips that
                     // element only.
                     int id = int.Parse(element.GetAttribute("HeaderID"));
-                    string title = (string)element.GetAttribute("HeaderTitle").ToString();
+                    string title = element.GetAttribute("HeaderTitle").ToString();
 
                     SearchResultHeaderInfo info = new SearchResultHeaderInfo(id, title);
 
