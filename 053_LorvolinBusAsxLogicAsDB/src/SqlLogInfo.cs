@@ -1434,7 +1434,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 "SELECT "
                 + " COUNT(*) AS LOG_COUNT "
                 + "FROM T_TLOG_INFO "
-                + "WHERE " + strDateTimeCond + " LOG_STATUS = " + (int)logStatus;
+                + "WHERE " + strDateTimeCond + " LOG_STATUS = " + logStatus;
 
             sqlCommand.CommandText = sqlCmdString;
 
@@ -1509,7 +1509,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 "SELECT "
                 + " COUNT(*) AS LOG_COUNT "
                 + "FROM T_TLOG_INFO "
-                + "WHERE " + strDateTimeCond + " LOG_STATUS = " + (int)logStatus;
+                + "WHERE " + strDateTimeCond + " LOG_STATUS = " + logStatus;
 
             sqlCommand.CommandText = sqlCmdString;
 
