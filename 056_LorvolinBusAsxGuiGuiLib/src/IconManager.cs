@@ -548,7 +548,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 		public static int SerchEquipmentIconType( int equipmentId ,string dispCatalogName = null)
 		{
 			// アイコンタイプ取得
-            return SerchEquipmentIconType(EquipmentManager.Instance.GetInfo(equipmentId, ICON_TYPE, null) as string, dispCatalogName);
+            return SerchEquipmentIconType(EquipmentManager.Instance.GetInfo(equipmentId, ICON_TYPE, null), dispCatalogName);
 		}
 
 		/// <summary>
