@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                     // thread. Only one client is held at a time.
                     _tcp = _listener.AcceptTcpClient();
                     // 128 bytes. Read also uses this as the frame payload limit.
-                    _tcp.ReceiveBufferSize = (int)0x80;
+                    _tcp.ReceiveBufferSize = 0x80;
 
                     /* 正常に接続できた */
                     return TcpListenerStatus.EstablishedStart;
