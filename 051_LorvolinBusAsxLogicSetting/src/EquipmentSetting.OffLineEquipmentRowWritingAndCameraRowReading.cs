@@ -31,16 +31,16 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // Only a non-empty password is encrypted. Null and "" are written through as they are,
             // so the column can hold plain null or empty as well as ciphertext. The load methods
             // rely on their fallback to cope with that.
-            string encrypedStr = null;
+            string encryptedStr = null;
             if (string.IsNullOrEmpty(equipment.EquipmentLoginPass) == false)
             {
-                DBCommon.StringToTDes(equipment.EquipmentLoginPass, out encrypedStr);
+                DBCommon.StringToTDes(equipment.EquipmentLoginPass, out encryptedStr);
             }
             else
             {
                 // Here the password is null or empty, so this copies that same null or "" into the
                 // row unencrypted.
-                encrypedStr = equipment.EquipmentLoginPass;
+                encryptedStr = equipment.EquipmentLoginPass;
             }
 
             eqRow.EQUIPMENT_ID = equipment.EquipmentId;
@@ -673,7 +673,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             eqRow.EQUIPMENT_LOGIN_ID = equipment.EquipmentLoginId;
             // This is the value prepared at the top of the method: ciphertext for a non-empty
             // password, otherwise the original null or "".
-            eqRow.EQUIPMENT_LOGIN_PASS = encrypedStr;
+            eqRow.EQUIPMENT_LOGIN_PASS = encryptedStr;
             eqRow.AUTO_TRACKING = (byte)equipment.AutoTracking;
             // FOUR_STREAM_MODE is stored as given, with no cast, so its type has to match the
             // column type exactly.

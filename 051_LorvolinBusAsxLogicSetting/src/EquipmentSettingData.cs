@@ -270,7 +270,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private bool ChangeAudioSetting(EquipmentModel equipment)
         {
             APLog.Print("SetupAp", APLog.LogLevel.TRACE, "MiddleItemEquipmentRegistForm.ChangeAudioSetting()");
-            bool chenged = false;
+            bool changed = false;
             if (ConstantManager.Lineup != ConstantManager.ProductNo.ND410)
             {
                 if (RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry("ASM300_Setting", "AudioLivePlay") == 0)
@@ -284,14 +284,14 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                             {
                                 RegistryRemoteObjectManager.Instance.ASDB.SetIntRegistry("ASM300_Setting", "AudioLivePlay", 1);
                                 RegistryRemoteObjectManager.Instance.ASDB.SaveRegistry("ASM300_Setting");
-                                chenged = true;
+                                changed = true;
                                 break;
                             }
                         }
                     }
                 }
             }
-            return chenged;
+            return changed;
         }
         #endregion
         #region フィールド

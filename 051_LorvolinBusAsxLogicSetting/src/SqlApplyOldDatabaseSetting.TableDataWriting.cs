@@ -577,8 +577,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
 									if(tableName.Equals("T_TREGISTRY_SETTING") && intOldVersion < 440)
 									{
 										string tableValue = GetTableValue(listWriteColumn[listWriteColumn.Count - 1]);
-										var perfomanceCheckInfo = RegistryFolder.Instance.GetKey("ASM300_Setting").GetIntValue("PerformanceCheck");
-										string s_insertValue = ConvertInsertValue("T_TREGISTRY_SETTING", "PERFORMANCE_CHECK", tableValue, columnName, perfomanceCheckInfo.ToString());
+										var performanceCheckInfo = RegistryFolder.Instance.GetKey("ASM300_Setting").GetIntValue("PerformanceCheck");
+										string s_insertValue = ConvertInsertValue("T_TREGISTRY_SETTING", "PERFORMANCE_CHECK", tableValue, columnName, performanceCheckInfo.ToString());
 										if(null != s_insertValue)
 											listWriteColumn[listWriteColumn.Count - 1] = s_insertValue;
 

@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         private const double CHECK_DB_VERSION = 3d;
         private const int ALARM_BUZZER_COUNT_ONCE = 1;
         private const int ALARM_BUZZER_COUNT_OFF = 0;
-        private const int TROUBLE_BUZZER_COUNT_ONECE = 1;
+        private const int TROUBLE_BUZZER_COUNT_ONCE = 1;
         private const int TROUBLE_BUZZER_COUNT_OFF = 0;
         private const int TIME_OUT_NUM = 200;
         private const int TIME_OUT_NUM_MAX = int.MaxValue;
