@@ -1568,7 +1568,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             }
 
             //デフォルト値
-            int maxStyream = 1;
+            int maxStream = 1;
             bool loopBreak = false;
             foreach (category cat in _CameraSetting.categorylist.category)
             {
@@ -1586,7 +1586,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                             set.modellist.model.Where(parm => parm.name.Contains(findModelName)).DefaultIfEmpty(null).First();
                         if (mdlData != null)
                         {
-                            maxStyream = mdlData.maxstream;
+                            maxStream = mdlData.maxstream;
                             loopBreak = true;
                             break;
                         }
@@ -1598,7 +1598,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                     }
                 }
             }
-            return maxStyream;
+            return maxStream;
         }
 
         #region ◆privateメソッド◆

@@ -194,8 +194,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         {
             _pfc = new PrivateFontCollection();
             _font = null;
-            String fontDicrectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "/Fonts/";
-            Uri fontUri = new Uri(fontDicrectory);
+            String fontDirectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "/Fonts/";
+            Uri fontUri = new Uri(fontDirectory);
             try
             {
                 string langName;
@@ -221,7 +221,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 // Only .ttf files whose names contain the language tag are loaded, including files
                 // in subfolders. A missing Fonts folder throws, and the empty catch below swallows
                 // it.
-                foreach (var item in Directory.GetFiles(fontDicrectory, "*" + langName + "*.ttf", SearchOption.AllDirectories))
+                foreach (var item in Directory.GetFiles(fontDirectory, "*" + langName + "*.ttf", SearchOption.AllDirectories))
                 {
                     _pfc.AddFontFile(item);
                 }

@@ -345,10 +345,10 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
             command.Connection = _conn;
             command.Transaction = _trans;
 
-            string commondText = GetApLogString(command);
-            if (commondText.Length <= 102400)
+            string commandLogText = GetApLogString(command);
+            if (commandLogText.Length <= 102400)
             {
-                APLog.Print("SQLTRACE", APLog.LogLevel.Information, commondText);
+                APLog.Print("SQLTRACE", APLog.LogLevel.Information, commandLogText);
             }
             return command.ExecuteNonQuery();
         }

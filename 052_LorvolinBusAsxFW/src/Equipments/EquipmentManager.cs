@@ -798,9 +798,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                         // gives -3 * 60 - 30 = -210, since both TimeSpan parts carry the sign.
                         int SelectedValueInt_asr500 = ti_asr500.BaseUtcOffset.Hours * 60 + ti_asr500.BaseUtcOffset.Minutes;
 
-                        bool ti_SaveingTime_asr500 = ti_asr500.IsDaylightSavingTime(localTime);
+                        bool ti_SavingTime_asr500 = ti_asr500.IsDaylightSavingTime(localTime);
 
-                        return AsDateTime.FromLocalTime(localTime, SelectedValueInt_asr500, ti_SaveingTime_asr500);
+                        return AsDateTime.FromLocalTime(localTime, SelectedValueInt_asr500, ti_SavingTime_asr500);
                     }
                     else if (icon_type == EquipmentManager.VI) // VI500の場合
                     {

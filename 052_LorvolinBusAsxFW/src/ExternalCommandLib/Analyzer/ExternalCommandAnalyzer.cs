@@ -228,10 +228,10 @@ namespace Lorvolin.Bus.Asx.FW.ExternalCommandLib.Analyzer
             string[] cgiSplit = cgi.Split('?');
 
             // 「mon」を大文字にそろえて分割
-            string cgiCommend = cgiSplit[cgiSplit.Length - 1];
+            string cgiCommand = cgiSplit[cgiSplit.Length - 1];
             // A MON key at the start of a parameter is first made upper case, so the split below
             // finds it in any case. Only such a key acts as a split point; other text is kept.
-            string matched = System.Text.RegularExpressions.Regex.Replace(cgiCommend, "(?<=^|&)" + COMMAND_MON + "(?==)", COMMAND_MON, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            string matched = System.Text.RegularExpressions.Regex.Replace(cgiCommand, "(?<=^|&)" + COMMAND_MON + "(?==)", COMMAND_MON, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             // Example: "MON=live1&GROUP=3&MON=live2&GROUP=4" splits into "=live1&GROUP=3" and
             // "=live2&GROUP=4". The loop below turns these into "MON=live1&GROUP=3" and
             // "MON=live2&GROUP=4". A query with no MON at all gives one element, unchanged apart
