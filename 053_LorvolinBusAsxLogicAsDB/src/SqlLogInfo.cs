@@ -350,12 +350,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             //☆表示条件を絞る時に追加する検索条件(ここまで)
 
             //---[条件] 機器
-            string strCondEqupId = "";
+            string strCondEquipId = "";
             string strCondCameraId = "";
             //選択された機器が存在する場合
             if (DataLogInfoModel.EquipmentId != 0)
             {
-                strCondEqupId = " EQUIPMENT_ID = " + DataLogInfoModel.EquipmentId + " AND";
+                strCondEquipId = " EQUIPMENT_ID = " + DataLogInfoModel.EquipmentId + " AND";
             }
             //選択されたカメラが存在する場合
             if (DataLogInfoModel.CameraId != 0)
@@ -421,7 +421,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             sqlCmdString += " FROM T_TLOG_INFO ";
             // Each fragment ends with "AND", so the LOG_STATUS condition must always come last to
             // close the chain. Null fragments add nothing when strings are joined.
-            if (!String.IsNullOrEmpty(strDateTimeCond + strCondDayOfWeek + strCondDispCamaraName + strCondDispCamaraNameFull + strCondReport + strCondCountry + strCondAge + strCondGroup + strCondResult + strCondEqupId + strCondCameraId))
+            if (!String.IsNullOrEmpty(strDateTimeCond + strCondDayOfWeek + strCondDispCamaraName + strCondDispCamaraNameFull + strCondReport + strCondCountry + strCondAge + strCondGroup + strCondResult + strCondEquipId + strCondCameraId))
             {
                 sqlCmdString += " WHERE "
                     + strDateTimeCond
@@ -435,7 +435,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     + strCondGroup
                     + strCondResult
                 //☆表示条件を絞る時に追加したクエリ部分(ここまで)
-                    + strCondEqupId
+                    + strCondEquipId
                     + strCondCameraId
                     + " LOG_STATUS = " + Convert.ToString(DataLogInfoModel.LogStatus, null)
                     + " ORDER BY "
