@@ -153,19 +153,19 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             int large = 0;
             int number = 1;
             int enou = 2;
-            int macth = 2;
+            int match = 2;
 
             PolicyType tmpPolicy  = this._policy;
             switch( tmpPolicy ){
             // Four distinct ids here. For example, "Abc123" covers lower, upper and digit, which
-            // is 3 of 4 and passes with macth 3.
+            // is 3 of 4 and passes with match 3.
             case PolicyType.policy1:
                 // 小文字・大文字・数字・記号の４種類中３種類以上
                 small = 1; // 小文字
                 large = 2; // 大文字
                 number = 3; // 数字
                 enou = 4; // 記号	
-                macth = 3; // 必要な文字種の数
+                match = 3; // 必要な文字種の数
                 break;
 
             case PolicyType.policy2:
@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                 large = 0;
                 number = 1;
                 enou = 2;
-                macth = 2;
+                match = 2;
                 break;
             }
 
@@ -257,7 +257,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             }
 
             // 条件を満たしてない文字列のパターンを満たしているか
-            if (count.Count < macth)
+            if (count.Count < match)
             {
                 checkResult = CheckResultKind.WordKindError;
                 return false;
@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 
 
             // 入力された文字列の制限チェック
-            int macth = 3; // 必要な文字種の数
+            int match = 3; // 必要な文字種の数
 
             string tmp = this.InputData;
             for (int i = 0; i < tmp.Length; i++)
@@ -406,7 +406,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             }
 
             // 条件を満たしてない文字列のパターンを満たしているか
-            if (count.Count < macth)
+            if (count.Count < match)
             {
                 return false;
             }
