@@ -250,16 +250,16 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
             if (_isErr)
             {
                 //WebException以外は詰め直す
-                if (_exeption.GetType() != typeof(WebException))
+                if (_exception.GetType() != typeof(WebException))
                 {
                     APLog.Print(
                         "HttpConnection",
                         APLog.LogLevel.Debug,
-                        "Send() ★NotWebException ex=" + this._exeption.ToString()
+                        "Send() ★NotWebException ex=" + this._exception.ToString()
                         );
                     throw new WebException(
-                        this._exeption.Message,
-                        this._exeption,
+                        this._exception.Message,
+                        this._exception,
                         WebExceptionStatus.Timeout,
                         null
                         );
@@ -268,10 +268,10 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
                 APLog.Print(
                     "HttpConnection",
                     APLog.LogLevel.Debug,
-                    "Send() ★WebException ex=" + this._exeption.ToString()
+                    "Send() ★WebException ex=" + this._exception.ToString()
                     );
 
-                throw this._exeption;
+                throw this._exception;
             }
         }
 
@@ -721,7 +721,7 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
 
                             this._isErr = true;
 
-                            this._exeption = e;
+                            this._exception = e;
 
                             if (e.GetType() != typeof(WebException))
                             {
@@ -779,7 +779,7 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
 
         private bool _authenticationErr = false;
         private bool _isErr = false;          //いずれか一つでもエラーがある場合
-        private System.Exception _exeption = null;
+        private System.Exception _exception = null;
         private int _retryFrequency;          //リトライ回数
         private Uri _prefix;                  //http://hostname:port/cgiSentenceのUri
 

@@ -507,10 +507,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             for (int i = 0; i < nodeList.Count; i++)
             {
                 //ロードされたxmlファイルのindex番目のnameで「name属性」 , valueで注釈付け「value属性」取得
-                XmlElement contant = (XmlElement)nodeList.Item(i);
+                XmlElement constantElement = (XmlElement)nodeList.Item(i);
                 // A missing name or value attribute comes back as an empty string, not null.
-                string name = contant.GetAttribute("name");
-                string value = contant.GetAttribute("value");
+                string name = constantElement.GetAttribute("name");
+                string value = constantElement.GetAttribute("value");
 
                 
                 //マップ(HashMap)に追加
@@ -829,10 +829,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             for (int i = 0; i < nodeListEx.Count; i++)
             {
                 //name属性取得
-                XmlElement contant = (XmlElement)nodeListEx.Item(i);
-                string name = contant.GetAttribute("name");
+                XmlElement constantElement = (XmlElement)nodeListEx.Item(i);
+                string name = constantElement.GetAttribute("name");
                 //value属性取得
-                string value = contant.GetAttribute("value");
+                string value = constantElement.GetAttribute("value");
                 
                 //name属性存在チェック
                 if(_constants.ContainsKey(name))

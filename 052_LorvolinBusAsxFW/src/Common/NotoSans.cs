@@ -46,7 +46,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// <summary>
         /// 言語名の最適化
         /// </summary>
-        private static string _languege = "en";
+        private static string _language = "en";
 
         #endregion
 
@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// </summary>
         public static void SetInitial(string languege)
         {
-            _languege = languege;
+            _language = languege;
             _initial = true;
         }
 
@@ -202,12 +202,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 string fontFamilyName;
                 // Compares against the culture's canonical name. Any language other than zh-CN or
                 // th, including an unknown one, uses the JP font set.
-                if( _languege == System.Globalization.CultureInfo.GetCultureInfo( "zh-CN" ).Name )
+                if( _language == System.Globalization.CultureInfo.GetCultureInfo( "zh-CN" ).Name )
                 {
                     langName = "SC";
                     fontFamilyName = "./#NS garsaVik SC";
                 }
-                else if( _languege == System.Globalization.CultureInfo.GetCultureInfo( "th" ).Name )
+                else if( _language == System.Globalization.CultureInfo.GetCultureInfo( "th" ).Name )
                 {                    
                     langName = "Thai";
                     fontFamilyName = "./#NS garsaVik Thai";
