@@ -275,7 +275,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             // throwing, and the cast to int does not give a meaningful rate. The other values are
             // not checked for zero.
             double totalValue = opeValue + liveValue + live1Value + live2Value + live3Value;
-            double toutalFrameRateValue = systemSettingModel.ReceptionFrameRate * 100;
+            double totalFrameRateValue = systemSettingModel.ReceptionFrameRate * 100;
 
             switch (_appType)
             {
@@ -285,23 +285,23 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     // Operation, FullOperation and LiveMonitorIP all take the operation share. For
                     // example, with a rate of 30 the total is 3000; with maximums 2+1+1+0+0 the
                     // operation share is 3000*2/4 = 1500.
-                    frameRateResult = (int)(toutalFrameRateValue
+                    frameRateResult = (int)(totalFrameRateValue
                                             * ((double)opeValue / totalValue));
                     break;
                 case AppType.LiveMonitor:
-                    frameRateResult = (int)(toutalFrameRateValue
+                    frameRateResult = (int)(totalFrameRateValue
                                             * ((double)liveValue / totalValue));
                     break;
                 case AppType.LiveMonitor1:
-                    frameRateResult = (int)(toutalFrameRateValue
+                    frameRateResult = (int)(totalFrameRateValue
                                             * ((double)live1Value / totalValue));
                     break;
                 case AppType.LiveMonitor2:
-                    frameRateResult = (int)(toutalFrameRateValue
+                    frameRateResult = (int)(totalFrameRateValue
                                             * ((double)live2Value / totalValue));
                     break;
                 case AppType.LiveMonitor3:
-                    frameRateResult = (int)(toutalFrameRateValue
+                    frameRateResult = (int)(totalFrameRateValue
                                             * ((double)live3Value / totalValue));
                     break;
                 case AppType.Service:
