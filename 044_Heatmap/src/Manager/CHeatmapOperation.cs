@@ -337,16 +337,16 @@ namespace Heatmap.Manager
       this.GetExistDaysDataList(camera_id, csv_type, ref display_time_list);
       while (dateTime5 < dateTime6.AddMinutes(-1.0))
       {
-        bool flag = false;
+        bool dayHasData = false;
         for (int index = 0; index < display_time_list.Count; ++index)
         {
           if (dateTime5 <= display_time_list[index] && dateTime5.AddDays(1.0) > display_time_list[index] && display_time_list[index] <= dateTime6)
           {
-            flag = true;
+            dayHasData = true;
             break;
           }
         }
-        if (!flag)
+        if (!dayHasData)
           ++count;
         dateTime5 = dateTime5.AddDays(1.0);
       }
@@ -355,9 +355,9 @@ namespace Heatmap.Manager
 
     public bool DownloadInOutCheack(DateTime start_time, DateTime end_time)
     {
-      bool flag1 = this.ReserchSummerTime(start_time);
-      bool flag2 = this.ReserchSummerTime(end_time);
-      return flag1 && !flag2;
+      bool startInSummerTime = this.ReserchSummerTime(start_time);
+      bool endInSummerTime = this.ReserchSummerTime(end_time);
+      return startInSummerTime && !endInSummerTime;
     }
 
     public SystemEnum.PsaipResultCode HeatmapInitSetting(DateTime start_time, DateTime end_time, bool in_out_flag = false)
@@ -448,8 +448,8 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode HeatmapDrawImage(DateTime start_time, DateTime end_time, long csv_type, SystemEnum.TimeIntervalType scale)
     {
-      int num = -1;
-      string str = string.Empty;
+      int addResult = -1;
+      string jpegPath = string.Empty;
       this.updata_jpeg_path = string.Empty;
       DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
       DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
@@ -474,7 +474,7 @@ namespace Heatmap.Manager
               {
                 try
                 {
-                  num = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, heatmapManagerData.DataList[index].CsvPathList[index1]);
+                  addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, heatmapManagerData.DataList[index].CsvPathList[index1]);
                 }
                 catch (Exception ex)
                 {
@@ -482,25 +482,25 @@ namespace Heatmap.Manager
                   this.app.SetExceptionString(ex.ToString());
                   return SystemEnum.PsaipResultCode.InternalErr;
                 }
-                if (num != 0)
+                if (addResult != 0)
                 {
                   this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-                  this.SetPsapiExceptionString(num.ToString());
+                  this.SetPsapiExceptionString(addResult.ToString());
                   return SystemEnum.PsaipResultCode.PsapiErr;
                 }
               }
               this.app.Log.Write(string.Format("CSVファイル登録終了"));
-              str = heatmapManagerData.DataList[index].JpegPath;
+              jpegPath = heatmapManagerData.DataList[index].JpegPath;
               continue;
           }
         }
       }
-      if (str != string.Empty)
+      if (jpegPath != string.Empty)
       {
-        SystemEnum.PsaipResultCode ret = this.SetDrawDisplay(csvTypeToMode, str);
+        SystemEnum.PsaipResultCode ret = this.SetDrawDisplay(csvTypeToMode, jpegPath);
         if (ret != SystemEnum.PsaipResultCode.Ok)
           return ret;
-        this.updata_jpeg_path = str;
+        this.updata_jpeg_path = jpegPath;
       }
       else
         return SystemEnum.PsaipResultCode.NoData;
@@ -509,7 +509,7 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode HeatmapClearDrawInfo()
     {
-      long num = 0;
+      long clearResult = 0;
       long csvTypeToMode = this.GetCsvTypeToMode(0L);
       try
       {
@@ -533,8 +533,8 @@ namespace Heatmap.Manager
       try
       {
         this.app.Log.Write(string.Format("ヒートマップ描画情報クリア開始,モード:{0}", (object) csvTypeToMode.ToString()));
-        num = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
-        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア終了,結果:{0}", (object) num.ToString()));
+        clearResult = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
+        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア終了,結果:{0}", (object) clearResult.ToString()));
       }
       catch (Exception ex)
       {
@@ -542,10 +542,10 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num != 0L)
+      if (clearResult != 0L)
       {
         this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-        this.SetPsapiExceptionString(num.ToString());
+        this.SetPsapiExceptionString(clearResult.ToString());
         return SystemEnum.PsaipResultCode.PsapiErr;
       }
       return SystemEnum.PsaipResultCode.Ok;
@@ -679,8 +679,8 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode LinecrossDrawImage(DateTime start_time, DateTime end_time, SystemEnum.TimeIntervalType scale)
     {
-      int num = -1;
-      string str = string.Empty;
+      int addResult = -1;
+      string jpegPath = string.Empty;
       this.updata_jpeg_path = string.Empty;
       DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
       DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
@@ -705,7 +705,7 @@ namespace Heatmap.Manager
               {
                 try
                 {
-                  num = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, linecrossData.DataList[index].CsvPathList[index1]);
+                  addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, linecrossData.DataList[index].CsvPathList[index1]);
                 }
                 catch (Exception ex)
                 {
@@ -713,25 +713,25 @@ namespace Heatmap.Manager
                   this.app.SetExceptionString(ex.ToString());
                   return SystemEnum.PsaipResultCode.InternalErr;
                 }
-                if (num != 0)
+                if (addResult != 0)
                 {
                   this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-                  this.SetPsapiExceptionString(num.ToString());
+                  this.SetPsapiExceptionString(addResult.ToString());
                   return SystemEnum.PsaipResultCode.PsapiErr;
                 }
               }
               this.app.Log.Write(string.Format("CSVファイル登録終了"));
-              str = linecrossData.DataList[index].JpegPath;
+              jpegPath = linecrossData.DataList[index].JpegPath;
               continue;
           }
         }
       }
-      if (str != string.Empty)
+      if (jpegPath != string.Empty)
       {
-        SystemEnum.PsaipResultCode ret = this.SetDrawDisplay(csvTypeToMode, str);
+        SystemEnum.PsaipResultCode ret = this.SetDrawDisplay(csvTypeToMode, jpegPath);
         if (ret != SystemEnum.PsaipResultCode.Ok)
           return ret;
-        this.updata_jpeg_path = str;
+        this.updata_jpeg_path = jpegPath;
       }
       else
         return SystemEnum.PsaipResultCode.NoData;
@@ -740,7 +740,7 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode LinecrossClearDrawInfo()
     {
-      long num = 0;
+      long clearResult = 0;
       long csvTypeToMode = this.GetCsvTypeToMode(2L);
       try
       {
@@ -754,17 +754,17 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num != 0L)
+      if (clearResult != 0L)
       {
         this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-        this.SetPsapiExceptionString(num.ToString());
+        this.SetPsapiExceptionString(clearResult.ToString());
         return SystemEnum.PsaipResultCode.PsapiErr;
       }
       try
       {
         this.app.Log.Write(string.Format("ラインクロス描画情報クリア開始,モード:{0}", (object) csvTypeToMode.ToString()));
-        num = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
-        this.app.Log.Write(string.Format("ラインクロス描画情報クリア終了,結果:{0}", (object) num.ToString()));
+        clearResult = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
+        this.app.Log.Write(string.Format("ラインクロス描画情報クリア終了,結果:{0}", (object) clearResult.ToString()));
       }
       catch (Exception ex)
       {
@@ -772,10 +772,10 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num != 0L)
+      if (clearResult != 0L)
       {
         this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-        this.SetPsapiExceptionString(num.ToString());
+        this.SetPsapiExceptionString(clearResult.ToString());
         return SystemEnum.PsaipResultCode.PsapiErr;
       }
       return SystemEnum.PsaipResultCode.Ok;
@@ -819,8 +819,8 @@ namespace Heatmap.Manager
 
     private SystemEnum.PsaipResultCode InitSetting(DateTime start_time, DateTime end_time, long csv_type, bool in_out_flag = false)
     {
-      int num = -1;
-      string str = string.Empty;
+      int openResult = -1;
+      string devTimeZone = string.Empty;
       this.psapiCtrl.IPAddr = this.cameraInfo.IpAddress;
       this.psapiCtrl.HttpPort = this.cameraInfo.Port;
       this.psapiCtrl.UserName = this.cameraInfo.User;
@@ -838,14 +838,14 @@ namespace Heatmap.Manager
         if (localCameraSetting == SystemEnum.PsaipResultCode.Ok)
           return localCameraSetting;
       }
-      bool flag = false;
+      bool isOpened = false;
       try
       {
         this.psapi_ErrCode = 0L;
         this.app.Log.Write(string.Format("カメラOpen開始"));
-        num = this.psapiCtrl.Open();
-        this.app.Log.Write(string.Format("カメラOpen完了,結果:{0}", (object) num));
-        if (num == -1)
+        openResult = this.psapiCtrl.Open();
+        this.app.Log.Write(string.Format("カメラOpen完了,結果:{0}", (object) openResult));
+        if (openResult == -1)
         {
           this.app.ErrType = ErrorType.ConnErr_PsApiOpen;
           SystemEnum.PsaipResultCode localCameraSetting = this.SetLocalCameraSetting();
@@ -855,11 +855,11 @@ namespace Heatmap.Manager
         }
         // This is set only after a successful Open, so the finally block closes only what was
         // opened.
-        flag = true;
+        isOpened = true;
         this.psapi_ErrCode = 0L;
         this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得開始"));
-        str = this.psapiCtrl.GetDevTimeZone();
-        this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) str));
+        devTimeZone = this.psapiCtrl.GetDevTimeZone();
+        this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) devTimeZone));
         this.app.Log.Write(string.Format("カメラSetDataCGI送信開始"));
         HttpStatusCode statusCode;
         this.dicCameraTimeZoneInfo = CgiSender.Analyze(CgiSender.SendCgi(this.CameraInfo.IpAddress, this.CameraInfo.Port, "cgi-bin/setdata", this.CameraInfo.User, this.CameraInfo.Pass, this.CameraInfo.Ssl, out statusCode));
@@ -908,18 +908,18 @@ namespace Heatmap.Manager
         }
         // GetDevTimeZone returns "zone,dst". Only the zone is parsed here. The DST part must be
         // non-empty but is not used, because DST comes from the CGI rules.
-        string[] strArray = str.Split(',');
-        if (strArray[0] == "")
+        string[] timeZoneParts = devTimeZone.Split(',');
+        if (timeZoneParts[0] == "")
         {
           this.app.Log.Write(string.Format("タイムゾーン取得エラー"));
           return SystemEnum.PsaipResultCode.InternalErr;
         }
-        if (strArray[1] == "")
+        if (timeZoneParts[1] == "")
         {
           this.app.Log.Write(string.Format("サマータイム取得エラー"));
           return SystemEnum.PsaipResultCode.InternalErr;
         }
-        this.time_zone = double.Parse(strArray[0], NumberStyles.Any, (IFormatProvider) CultureInfo.InvariantCulture);
+        this.time_zone = double.Parse(timeZoneParts[0], NumberStyles.Any, (IFormatProvider) CultureInfo.InvariantCulture);
       }
       catch (Exception ex)
       {
@@ -940,7 +940,7 @@ namespace Heatmap.Manager
       {
         try
         {
-          if (flag)
+          if (isOpened)
           {
             this.psapi_ErrCode = 0L;
             this.app.Log.Write(string.Format("カメラClose開始"));
@@ -970,19 +970,19 @@ namespace Heatmap.Manager
       SystemEnum.PsaipResultCode psaipResultCode1 = SystemEnum.PsaipResultCode.InternalErr;
       List<int> progress_val_list = new List<int>();
       this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
-      string str;
+      string workFolder;
       try
       {
         switch (csv_type)
         {
           case 0:
-            str = this.app.GetPsApiHeatmapMovInfo();
+            workFolder = this.app.GetPsApiHeatmapMovInfo();
             break;
           case 1:
-            str = this.app.GetPsApiHeatmapLoiInfo();
+            workFolder = this.app.GetPsApiHeatmapLoiInfo();
             break;
           case 2:
-            str = this.app.GetPsApiMovObjCnt();
+            workFolder = this.app.GetPsApiMovObjCnt();
             break;
           default:
             this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", (object) csv_type.ToString()));
@@ -997,10 +997,10 @@ namespace Heatmap.Manager
       }
       // The work folder is deleted and recreated, so leftovers from an earlier or cancelled run
       // never get moved into the cache.
-      this.DeleteDirectoryData(str);
+      this.DeleteDirectoryData(workFolder);
       try
       {
-        Directory.CreateDirectory(str);
+        Directory.CreateDirectory(workFolder);
       }
       catch (Exception ex)
       {
@@ -1037,8 +1037,8 @@ namespace Heatmap.Manager
           this.draw_cancel_flg = false;
           // On cancel, files already fetched are kept by moving them into the cache before the
           // work folder is deleted.
-          this.MoveCsvFileAndJpegFile(str, csv_type);
-          this.DeleteDirectoryData(str);
+          this.MoveCsvFileAndJpegFile(workFolder, csv_type);
+          this.DeleteDirectoryData(workFolder);
           this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", (object) csv_type.ToString()));
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
@@ -1052,32 +1052,32 @@ namespace Heatmap.Manager
           return psaipResultCode2;
         List<DateTimeSpan> lackdateList;
         CHeatmapOperation.GetPsApiDataState psApiDataState = this.DownloadDataCheack(dateTimeList1[index], dateTimeList2[index], csv_type, ref file_list1, ref file_list2, out lackdateList);
-        long num = csv_type;
+        long requestType = csv_type;
         DateTime time = this.UtcTimeToLocalConvert(dateTimeList1[index]);
         switch (psApiDataState)
         {
           case CHeatmapOperation.GetPsApiDataState.Csv:
             // Adding 10 to the type code appears to ask the download window for CSV only. For a
             // full-day fetch, only type 1 gets it, so types 0 and 2 fetch CSVs and frames.
-            num += 10L;
-            psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, time);
+            requestType += 10L;
+            psaipResultCode2 = this.SetPsApiToCsvFileReg(requestType, workFolder, time);
             // A failed fetch ends the loop early. The files fetched so far are moved into the
             // cache and the error is returned.
             if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
             {
-              this.MoveCsvFileAndJpegFile(str, csv_type);
-              this.DeleteDirectoryData(str);
+              this.MoveCsvFileAndJpegFile(workFolder, csv_type);
+              this.DeleteDirectoryData(workFolder);
               return psaipResultCode2;
             }
             break;
           case CHeatmapOperation.GetPsApiDataState.CsvAndJpeg:
             if (csv_type == 1L)
-              num += 10L;
-            psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, time);
+              requestType += 10L;
+            psaipResultCode2 = this.SetPsApiToCsvFileReg(requestType, workFolder, time);
             if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
             {
-              this.MoveCsvFileAndJpegFile(str, csv_type);
-              this.DeleteDirectoryData(str);
+              this.MoveCsvFileAndJpegFile(workFolder, csv_type);
+              this.DeleteDirectoryData(workFolder);
               return psaipResultCode2;
             }
             break;
@@ -1103,39 +1103,39 @@ namespace Heatmap.Manager
             // that do not overlap any stored span are kept as new entries.
             foreach (DateTimeSpan dateTimeSpan1 in lackdateList)
             {
-              bool flag = true;
+              bool isNewSpan = true;
               foreach (DateTimeSpan dateTimeSpan2 in dateTimeSpanList)
               {
                 if (dateTimeSpan1.Start >= dateTimeSpan2.Start && dateTimeSpan1.Start <= dateTimeSpan2.End)
                 {
                   if (dateTimeSpan1.End > dateTimeSpan2.End)
                     dateTimeSpan2.End = dateTimeSpan1.End;
-                  flag = false;
+                  isNewSpan = false;
                 }
                 else if (dateTimeSpan1.End >= dateTimeSpan2.Start && dateTimeSpan1.End <= dateTimeSpan2.End)
                 {
                   if (dateTimeSpan1.Start < dateTimeSpan2.Start)
                     dateTimeSpan2.Start = dateTimeSpan1.Start;
-                  flag = false;
+                  isNewSpan = false;
                 }
                 else if (dateTimeSpan1.Start <= dateTimeSpan2.Start && dateTimeSpan1.End >= dateTimeSpan2.End)
                 {
                   dateTimeSpan2.Start = dateTimeSpan1.Start;
                   dateTimeSpan2.End = dateTimeSpan1.End;
-                  flag = false;
+                  isNewSpan = false;
                 }
               }
-              if (flag)
+              if (isNewSpan)
                 dateTimeSpanList.Add(dateTimeSpan1);
             }
             foreach (DateTimeSpan dateTimeSpan in dateTimeSpanList)
             {
               this.app.Log.Write(string.Format("欠損データ取得期間:Start[{0}]～End[{1}]", (object) dateTimeSpan.Start.ToString(), (object) dateTimeSpan.End.ToString()));
-              psaipResultCode2 = this.SetPsApiToCsvFileReg(num, str, dateTimeSpan.Start, dateTimeSpan);
+              psaipResultCode2 = this.SetPsApiToCsvFileReg(requestType, workFolder, dateTimeSpan.Start, dateTimeSpan);
               if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
               {
-                this.MoveCsvFileAndJpegFile(str, csv_type);
-                this.DeleteDirectoryData(str);
+                this.MoveCsvFileAndJpegFile(workFolder, csv_type);
+                this.DeleteDirectoryData(workFolder);
                 return psaipResultCode2;
               }
             }
@@ -1147,8 +1147,8 @@ namespace Heatmap.Manager
         // day 3 of 10 reports 6%.
         this.UpDateProgressVer((double) index, (double) dateTimeList1.Count, progress_val_list[0], progress_val_list[1]);
       }
-      this.MoveCsvFileAndJpegFile(str, csv_type);
-      this.DeleteDirectoryData(str);
+      this.MoveCsvFileAndJpegFile(workFolder, csv_type);
+      this.DeleteDirectoryData(workFolder);
       if (this.draw_cancel_flg)
       {
         this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", (object) csv_type.ToString()));
@@ -1160,24 +1160,24 @@ namespace Heatmap.Manager
     private CHeatmapOperation.GetPsApiDataState DownloadDataCheack(DateTime start_time, DateTime end_time, long csv_type, ref FileListData jpeg_file_list, ref FileListData csv_file_list, out List<DateTimeSpan> lackdateList)
     {
       CHeatmapOperation.GetPsApiDataState psApiDataState = CHeatmapOperation.GetPsApiDataState.Init;
-      DateTime time1 = new DateTime();
-      DateTime time2 = new DateTime();
-      DateTime start_time1 = new DateTime();
+      DateTime fileStart = new DateTime();
+      DateTime fileEnd = new DateTime();
+      DateTime nextFileStart = new DateTime();
       lackdateList = new List<DateTimeSpan>();
       // The return value of this call is discarded.
       this.DownloadPeriodCheack();
-      bool flag = false;
+      bool hourlyMetaDataEnabled = false;
       switch (csv_type)
       {
         case 0:
         case 1:
-          flag = this.app.Data.CameraSetting.SelectData.HeatmapMetaDataHourEnable;
+          hourlyMetaDataEnabled = this.app.Data.CameraSetting.SelectData.HeatmapMetaDataHourEnable;
           break;
         case 2:
-          flag = this.app.Data.CameraSetting.SelectData.PeopleCountMetaDataHourEnable;
+          hourlyMetaDataEnabled = this.app.Data.CameraSetting.SelectData.PeopleCountMetaDataHourEnable;
           break;
       }
-      if (flag)
+      if (hourlyMetaDataEnabled)
       {
         // With no frames or no CSVs for the day, the whole day is one gap.
         if (csv_file_list.DataList.Count == 0 || jpeg_file_list.DataList.Count == 0)
@@ -1189,65 +1189,65 @@ namespace Heatmap.Manager
         }
         else
         {
-          this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-          this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-          if (start_time < time1)
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+          if (start_time < fileStart)
           {
-            DateTimeSpan dateTimeSpan = new DateTimeSpan(start_time, time1);
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(start_time, fileStart);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) start_time.ToString(), (object) time1.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) start_time.ToString(), (object) fileStart.ToString()));
           }
-          if (!this.CsvFilePathCheack(time1, time2, csv_type))
+          if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
           {
-            DateTimeSpan dateTimeSpan = new DateTimeSpan(time1, time2);
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time1.ToString(), (object) time2.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileStart.ToString(), (object) fileEnd.ToString()));
           }
           if (jpeg_file_list.DataList.Count > 1)
           {
             for (int index = 0; index < jpeg_file_list.DataList.Count - 1; ++index)
             {
-              this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-              this.GetFileNameInDataTime(jpeg_file_list.DataList[index + 1].FilePath, ref start_time1, CHeatmapOperation.GetStartOrEndTime.Start);
+              this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+              this.GetFileNameInDataTime(jpeg_file_list.DataList[index + 1].FilePath, ref nextFileStart, CHeatmapOperation.GetStartOrEndTime.Start);
               // If a frame does not end where the next one starts, the interval between them is a
               // gap. If the frames are contiguous, the earlier frame still needs its paired CSV.
-              if (time2 != start_time1)
+              if (fileEnd != nextFileStart)
               {
-                DateTimeSpan dateTimeSpan = new DateTimeSpan(time2, start_time1);
+                DateTimeSpan dateTimeSpan = new DateTimeSpan(fileEnd, nextFileStart);
                 lackdateList.Add(dateTimeSpan);
                 psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
-                this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time2.ToString(), (object) start_time1.ToString()));
+                this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileEnd.ToString(), (object) nextFileStart.ToString()));
               }
               else
               {
-                this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-                if (!this.CsvFilePathCheack(time1, time2, csv_type))
+                this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+                if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
                 {
                   psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
-                  DateTimeSpan dateTimeSpan = new DateTimeSpan(time1, time2);
+                  DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
                   lackdateList.Add(dateTimeSpan);
-                  this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time1.ToString(), (object) time2.ToString()));
+                  this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileStart.ToString(), (object) fileEnd.ToString()));
                 }
               }
             }
           }
-          this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-          this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-          if (end_time > time2)
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+          if (end_time > fileEnd)
           {
-            DateTimeSpan dateTimeSpan = new DateTimeSpan(time2, end_time);
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(fileEnd, end_time);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time2.ToString(), (object) end_time.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileEnd.ToString(), (object) end_time.ToString()));
           }
-          if (!this.CsvFilePathCheack(time1, time2, csv_type))
+          if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
           {
-            DateTimeSpan dateTimeSpan = new DateTimeSpan(time1, time2);
+            DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) time1.ToString(), (object) time2.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileStart.ToString(), (object) fileEnd.ToString()));
           }
         }
         // lackdateList decides the result. psApiDataState holds whichever Lack state was set last,
@@ -1261,30 +1261,30 @@ namespace Heatmap.Manager
       // reason appears later.
       if (jpeg_file_list.DataList.Count == 0)
         return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
-      this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-      this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-      if (!this.CsvFilePathCheack(time1, time2, csv_type))
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+      if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
         psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
-      if (start_time < time1)
+      if (start_time < fileStart)
         return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
       if (jpeg_file_list.DataList.Count > 1)
       {
         for (int index = 0; index < jpeg_file_list.DataList.Count - 1; ++index)
         {
-          this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-          this.GetFileNameInDataTime(jpeg_file_list.DataList[index + 1].FilePath, ref start_time1, CHeatmapOperation.GetStartOrEndTime.Start);
-          if (time2 != start_time1)
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[index + 1].FilePath, ref nextFileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (fileEnd != nextFileStart)
             return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
-          this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-          if (!this.CsvFilePathCheack(time1, time2, csv_type))
+          this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
             psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
         }
       }
-      this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-      this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-      if (end_time > time2)
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+      this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+      if (end_time > fileEnd)
         return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
-      if (!this.CsvFilePathCheack(time1, time2, csv_type))
+      if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
         psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
       // Init surviving to here means every frame was contiguous, covered the day and had its CSV.
       if (psApiDataState == CHeatmapOperation.GetPsApiDataState.Init)
@@ -1315,17 +1315,17 @@ namespace Heatmap.Manager
       {
         try
         {
-          DateTime time1 = dateTime.AddMinutes((double) (interval * 15));
+          DateTime nextUtcStart = dateTime.AddMinutes((double) (interval * 15));
           List<int> intList = new List<int>();
           List<string> csvPathList = new List<string>();
-          DateTime time2 = this.UtcTimeToLocalConvert(dateTime);
-          DateTime time3 = time2;
-          bool flag = this.ReserchSummerTime(time3);
-          time2 = time3.AddMinutes((double) (interval * 15));
-          DateTime time4 = time2.AddSeconds(-1.0);
+          DateTime localNextStart = this.UtcTimeToLocalConvert(dateTime);
+          DateTime localStart = localNextStart;
+          bool isSummerTime = this.ReserchSummerTime(localStart);
+          localNextStart = localStart.AddMinutes((double) (interval * 15));
+          DateTime localEnd = localNextStart.AddSeconds(-1.0);
           SystemEnum.CsvManagerState state = SystemEnum.CsvManagerState.InitData;
-          work_data.AddData(dateTime, time1.AddSeconds(-1.0), time3, time4, flag, this.time_zone, string.Empty, intList, csvPathList, state);
-          dateTime = time1;
+          work_data.AddData(dateTime, nextUtcStart.AddSeconds(-1.0), localStart, localEnd, isSummerTime, this.time_zone, string.Empty, intList, csvPathList, state);
+          dateTime = nextUtcStart;
         }
         catch (Exception ex)
         {
@@ -1351,19 +1351,19 @@ namespace Heatmap.Manager
       {
         try
         {
-          DateTime time1 = dateTime.AddMinutes((double) (interval * 15));
+          DateTime nextUtcStart = dateTime.AddMinutes((double) (interval * 15));
           List<int> intList = new List<int>();
           for (int index = 0; index < 24; ++index)
             intList.Add(0);
           List<string> csvPathList = new List<string>();
-          DateTime time2 = this.UtcTimeToLocalConvert(dateTime);
-          DateTime time3 = time2;
-          bool flag = this.ReserchSummerTime(time3);
-          time2 = time3.AddMinutes((double) (interval * 15));
-          DateTime time4 = time2.AddSeconds(-1.0);
+          DateTime localNextStart = this.UtcTimeToLocalConvert(dateTime);
+          DateTime localStart = localNextStart;
+          bool isSummerTime = this.ReserchSummerTime(localStart);
+          localNextStart = localStart.AddMinutes((double) (interval * 15));
+          DateTime localEnd = localNextStart.AddSeconds(-1.0);
           SystemEnum.CsvManagerState state = SystemEnum.CsvManagerState.InitData;
-          work_data.AddData(dateTime, time1.AddSeconds(-1.0), time3, time4, flag, this.time_zone, string.Empty, intList, csvPathList, state);
-          dateTime = time1;
+          work_data.AddData(dateTime, nextUtcStart.AddSeconds(-1.0), localStart, localEnd, isSummerTime, this.time_zone, string.Empty, intList, csvPathList, state);
+          dateTime = nextUtcStart;
         }
         catch (Exception ex)
         {
@@ -1378,20 +1378,20 @@ namespace Heatmap.Manager
     private SystemEnum.PsaipResultCode GetCameraFileInfo(string[] split_data, string file_path, out TimeZoneAndDtr timezone_and_dtr)
     {
       timezone_and_dtr = new TimeZoneAndDtr();
-      int num1 = 0;
-      int num2 = 0;
+      int offsetHours = 0;
+      int offsetMinutes = 0;
       timezone_and_dtr.Interval = split_data[4];
       if (split_data[5][0].ToString() == "+")
       {
-        num1 = int.Parse(split_data[5].Substring(1, 2));
-        num2 = int.Parse(split_data[5].Substring(4));
-        timezone_and_dtr.TimeZone = num1 * 60 + num2;
+        offsetHours = int.Parse(split_data[5].Substring(1, 2));
+        offsetMinutes = int.Parse(split_data[5].Substring(4));
+        timezone_and_dtr.TimeZone = offsetHours * 60 + offsetMinutes;
       }
       else if (split_data[5][0].ToString() == "-")
       {
-        num1 = -int.Parse(split_data[5].Substring(1, 2));
-        num2 = -int.Parse(split_data[5].Substring(4));
-        timezone_and_dtr.TimeZone = num1 * 60 + num2;
+        offsetHours = -int.Parse(split_data[5].Substring(1, 2));
+        offsetMinutes = -int.Parse(split_data[5].Substring(4));
+        timezone_and_dtr.TimeZone = offsetHours * 60 + offsetMinutes;
       }
       else
       {
@@ -1417,10 +1417,10 @@ namespace Heatmap.Manager
     private SystemEnum.PsaipResultCode JpegFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, out string jpeg_file_path)
     {
       jpeg_file_path = string.Empty;
-      string str1 = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
-      string str2 = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
-      string str3 = this.app.GetDataPath((long) this.cameraInfo.No, 3L) + "\\";
-      jpeg_file_path = str3 + "index_" + str1 + "_" + str2 + ".jpg";
+      string startText = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string endText = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string dataFolder = this.app.GetDataPath((long) this.cameraInfo.No, 3L) + "\\";
+      jpeg_file_path = dataFolder + "index_" + startText + "_" + endText + ".jpg";
       if (!File.Exists(jpeg_file_path))
         return SystemEnum.PsaipResultCode.InternalErr;
       return SystemEnum.PsaipResultCode.Ok;
@@ -1428,26 +1428,26 @@ namespace Heatmap.Manager
 
     private bool CsvFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, long csv_type)
     {
-      string str1 = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
-      string str2 = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
-      string str3 = this.app.GetDataPath((long) this.cameraInfo.No, csv_type) + "\\";
+      string startText = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string endText = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string csvPathPrefix = this.app.GetDataPath((long) this.cameraInfo.No, csv_type) + "\\";
       switch (csv_type)
       {
         case 0:
-          str3 += "heatmap_mov_info";
+          csvPathPrefix += "heatmap_mov_info";
           break;
         case 1:
-          str3 += "heatmap_loi_info";
+          csvPathPrefix += "heatmap_loi_info";
           break;
         case 2:
-          str3 += "mov_obj_cnt";
+          csvPathPrefix += "mov_obj_cnt";
           break;
         default:
           this.app.Log.Write(string.Format("CSV種別エラー:種別:{0}", (object) csv_type.ToString()));
           break;
       }
-      string str7 = str3 + "_" + str1 + "_" + str2 + ".csv";
-      if (!File.Exists(str7))
+      string csvPath = csvPathPrefix + "_" + startText + "_" + endText + ".csv";
+      if (!File.Exists(csvPath))
         return false;
       return true;
     }
@@ -1522,62 +1522,62 @@ namespace Heatmap.Manager
 
     private void HeatmapManageReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, GraphData work_data, TimeZoneAndDtr timezone_and_dtr)
     {
-      int num = work_data.dataListIndex;
-      for (; num < work_data.DataList.Count; ++num)
+      int dataIndex = work_data.dataListIndex;
+      for (; dataIndex < work_data.DataList.Count; ++dataIndex)
       {
         // A file belongs to the bucket whose UTC span contains the file's start stamp.
-        if (work_data.DataList[num].UtcStartDateTime <= utc_start_time && work_data.DataList[num].UtcEndDateTime >= utc_start_time)
+        if (work_data.DataList[dataIndex].UtcStartDateTime <= utc_start_time && work_data.DataList[dataIndex].UtcEndDateTime >= utc_start_time)
         {
           // This compares the bucket length (end + 1 minute - start) with the file length. A file
           // longer than the bucket, such as a 1-hour CSV against 15-minute buckets, cannot be
           // split, so every bucket it covers is marked OverData.
-          TimeSpan timeSpan1 = work_data.DataList[num].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[num].UtcStartDateTime;
+          TimeSpan timeSpan1 = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
           TimeSpan timeSpan2 = utc_end_time - utc_start_time;
           string jpeg_file_path = string.Empty;
           if (this.JpegFilePathCheack(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
           {
-            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.InvalidData;
+            work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.InvalidData;
           }
           else if (timeSpan1 < timeSpan2)
           {
             // The loop marks consecutive buckets until one ends at or after the file end, or the
-            // table runs out. The bound check guards the index after ++num.
-            for (DateTime dateTime = work_data.DataList[num].UtcEndDateTime; dateTime < utc_end_time && num < work_data.DataList.Count; dateTime = work_data.DataList[num].UtcEndDateTime)
+            // table runs out. The bound check guards the index after ++dataIndex.
+            for (DateTime dateTime = work_data.DataList[dataIndex].UtcEndDateTime; dateTime < utc_end_time && dataIndex < work_data.DataList.Count; dateTime = work_data.DataList[dataIndex].UtcEndDateTime)
             {
-              work_data.DataList[num].CsvPathList.Add(file_path);
-              work_data.DataList[num].JpegPath = jpeg_file_path;
-              work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OverData;
-              ++num;
-              if (num >= work_data.DataList.Count)
+              work_data.DataList[dataIndex].CsvPathList.Add(file_path);
+              work_data.DataList[dataIndex].JpegPath = jpeg_file_path;
+              work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.OverData;
+              ++dataIndex;
+              if (dataIndex >= work_data.DataList.Count)
                 break;
             }
           }
-          else if (work_data.DataList[num].CsvPathList.Count == 0)
+          else if (work_data.DataList[dataIndex].CsvPathList.Count == 0)
           {
-            work_data.DataList[num].CsvPathList.Add(file_path);
-            work_data.DataList[num].JpegPath = jpeg_file_path;
-            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
+            work_data.DataList[dataIndex].CsvPathList.Add(file_path);
+            work_data.DataList[dataIndex].JpegPath = jpeg_file_path;
+            work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.OkData;
           }
           else
           {
-            work_data.DataList[num].CsvPathList.Add(file_path);
-            work_data.DataList[num].JpegPath = jpeg_file_path;
-            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
+            work_data.DataList[dataIndex].CsvPathList.Add(file_path);
+            work_data.DataList[dataIndex].JpegPath = jpeg_file_path;
+            work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.OkData;
           }
-          work_data.dataListIndex = num;
+          work_data.dataListIndex = dataIndex;
           break;
         }
         // Buckets passed over without a matching file become NonData if they are empty. Otherwise
         // they are checked for gaps, but that check reads dataListIndex, which still points at the
-        // last matched bucket and not at num.
-        if (work_data.DataList[num].CsvPathList.Count == 0)
-          work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.NonData;
+        // last matched bucket and not at dataIndex.
+        if (work_data.DataList[dataIndex].CsvPathList.Count == 0)
+          work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.NonData;
         else
           this.HeatmapManageReadDataDeficitCheack(ref work_data);
       }
       // When the scan reaches the last bucket, the cursor is parked there and the final bucket's
       // state is settled, because no later file will visit it.
-      if (num < work_data.DataList.Count - 1)
+      if (dataIndex < work_data.DataList.Count - 1)
         return;
       int index = work_data.DataList.Count - 1;
       work_data.dataListIndex = index;
@@ -1589,61 +1589,61 @@ namespace Heatmap.Manager
 
     private void LinecrossManageReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, GraphData work_data, TimeZoneAndDtr timezone_and_dtr, List<int> value_data)
     {
-      int num = work_data.dataListIndex;
-      for (; num < work_data.DataList.Count; ++num)
+      int dataIndex = work_data.dataListIndex;
+      for (; dataIndex < work_data.DataList.Count; ++dataIndex)
       {
-        if (work_data.DataList[num].UtcStartDateTime <= utc_start_time && work_data.DataList[num].UtcEndDateTime >= utc_start_time)
+        if (work_data.DataList[dataIndex].UtcStartDateTime <= utc_start_time && work_data.DataList[dataIndex].UtcEndDateTime >= utc_start_time)
         {
-          TimeSpan timeSpan1 = work_data.DataList[num].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[num].UtcStartDateTime;
+          TimeSpan timeSpan1 = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
           TimeSpan timeSpan2 = utc_end_time - utc_start_time;
           string jpeg_file_path = string.Empty;
           if (this.JpegFilePathCheack(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
           {
-            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.InvalidData;
+            work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.InvalidData;
           }
           else if (timeSpan1 < timeSpan2)
           {
-            for (DateTime dateTime = work_data.DataList[num].UtcEndDateTime; dateTime < utc_end_time && num < work_data.DataList.Count; dateTime = work_data.DataList[num].UtcEndDateTime)
+            for (DateTime dateTime = work_data.DataList[dataIndex].UtcEndDateTime; dateTime < utc_end_time && dataIndex < work_data.DataList.Count; dateTime = work_data.DataList[dataIndex].UtcEndDateTime)
             {
-              work_data.DataList[num].CsvPathList.Add(file_path);
-              work_data.DataList[num].JpegPath = jpeg_file_path;
-              work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OverData;
-              work_data.DataList[num].DataList.Clear();
+              work_data.DataList[dataIndex].CsvPathList.Add(file_path);
+              work_data.DataList[dataIndex].JpegPath = jpeg_file_path;
+              work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.OverData;
+              work_data.DataList[dataIndex].DataList.Clear();
               for (int index = 0; index < value_data.Count; ++index)
-                work_data.DataList[num].DataList.Add(value_data[index]);
-              ++num;
-              if (num >= work_data.DataList.Count)
+                work_data.DataList[dataIndex].DataList.Add(value_data[index]);
+              ++dataIndex;
+              if (dataIndex >= work_data.DataList.Count)
                 break;
             }
           }
-          else if (work_data.DataList[num].CsvPathList.Count == 0)
+          else if (work_data.DataList[dataIndex].CsvPathList.Count == 0)
           {
-            work_data.DataList[num].CsvPathList.Add(file_path);
-            work_data.DataList[num].JpegPath = jpeg_file_path;
-            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
-            work_data.DataList[num].DataList.Clear();
+            work_data.DataList[dataIndex].CsvPathList.Add(file_path);
+            work_data.DataList[dataIndex].JpegPath = jpeg_file_path;
+            work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.OkData;
+            work_data.DataList[dataIndex].DataList.Clear();
             for (int index = 0; index < value_data.Count; ++index)
-              work_data.DataList[num].DataList.Add(value_data[index]);
+              work_data.DataList[dataIndex].DataList.Add(value_data[index]);
           }
           else
           {
-            work_data.DataList[num].CsvPathList.Add(file_path);
-            work_data.DataList[num].JpegPath = jpeg_file_path;
-            work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.OkData;
+            work_data.DataList[dataIndex].CsvPathList.Add(file_path);
+            work_data.DataList[dataIndex].JpegPath = jpeg_file_path;
+            work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.OkData;
             // This relies on value_data having at least as many entries as the bucket. Both are
             // 24, from LinecrossCsvFileRead and linecrossManageDataManageInit.
-            for (int index = 0; index < work_data.DataList[num].DataList.Count; ++index)
-              work_data.DataList[num].DataList[index] += value_data[index];
+            for (int index = 0; index < work_data.DataList[dataIndex].DataList.Count; ++index)
+              work_data.DataList[dataIndex].DataList[index] += value_data[index];
           }
-          work_data.dataListIndex = num;
+          work_data.dataListIndex = dataIndex;
           break;
         }
-        if (work_data.DataList[num].CsvPathList.Count == 0)
-          work_data.DataList[num].CsvState = SystemEnum.CsvManagerState.NonData;
+        if (work_data.DataList[dataIndex].CsvPathList.Count == 0)
+          work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.NonData;
         else
           this.HeatmapManageReadDataDeficitCheack(ref work_data);
       }
-      if (num < work_data.DataList.Count - 1)
+      if (dataIndex < work_data.DataList.Count - 1)
         return;
       int index1 = work_data.DataList.Count - 1;
       work_data.dataListIndex = index1;
@@ -1656,29 +1656,29 @@ namespace Heatmap.Manager
     private void HeatmapManageReadDataDeficitCheack(ref GraphData work_data)
     {
       int index = work_data.dataListIndex;
-      DateTime time1 = new DateTime();
-      DateTime time2 = new DateTime();
-      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[0], ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[0], ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-      if (work_data.DataList[index].UtcStartDateTime < time1)
-        work_data.DataList[index].CsvState = work_data.DataList[index].UtcEndDateTime.AddMinutes(1.0) >= time2 ? SystemEnum.CsvManagerState.DeficitData : SystemEnum.CsvManagerState.OverData;
+      DateTime fileStart = new DateTime();
+      DateTime fileEnd = new DateTime();
+      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[0], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[0], ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+      if (work_data.DataList[index].UtcStartDateTime < fileStart)
+        work_data.DataList[index].CsvState = work_data.DataList[index].UtcEndDateTime.AddMinutes(1.0) >= fileEnd ? SystemEnum.CsvManagerState.DeficitData : SystemEnum.CsvManagerState.OverData;
       if (work_data.DataList[index].CsvPathList.Count > 1)
       {
         for (int index1 = 0; index1 < work_data.DataList[index].CsvPathList.Count - 1; ++index1)
         {
-          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1], ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1 + 1], ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-          if (time2 != time1)
+          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1], ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1 + 1], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (fileEnd != fileStart)
           {
             work_data.DataList[index].CsvState = SystemEnum.CsvManagerState.DeficitData;
             break;
           }
         }
       }
-      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[work_data.DataList[index].CsvPathList.Count - 1], ref time2, CHeatmapOperation.GetStartOrEndTime.End);
+      this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[work_data.DataList[index].CsvPathList.Count - 1], ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
       // UtcEndDateTime is hh:mm:59, so adding one second reaches the next bucket start. A file
       // ending exactly there covers the bucket fully.
-      if (work_data.DataList[index].UtcEndDateTime.AddSeconds(1.0) <= time2)
+      if (work_data.DataList[index].UtcEndDateTime.AddSeconds(1.0) <= fileEnd)
         return;
       work_data.DataList[index].CsvState = SystemEnum.CsvManagerState.DeficitData;
     }
@@ -1736,37 +1736,37 @@ namespace Heatmap.Manager
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
-        string[] strArray = s.Split(',');
+        string[] fields = s.Split(',');
         if (index == 0)
         {
-          int num1 = 0;
-          int num2 = 0;
-          if (strArray[5][0].ToString() == "+")
+          int offsetHours = 0;
+          int offsetMinutes = 0;
+          if (fields[5][0].ToString() == "+")
           {
-            num1 = int.Parse(strArray[5].Substring(1, 2));
-            num2 = int.Parse(strArray[5].Substring(4));
-            timezone_and_dtr.TimeZone = num1 * 60 + num2;
+            offsetHours = int.Parse(fields[5].Substring(1, 2));
+            offsetMinutes = int.Parse(fields[5].Substring(4));
+            timezone_and_dtr.TimeZone = offsetHours * 60 + offsetMinutes;
           }
-          else if (strArray[5][0].ToString() == "-")
+          else if (fields[5][0].ToString() == "-")
           {
-            num1 = -int.Parse(strArray[5].Substring(1, 2));
-            num2 = -int.Parse(strArray[5].Substring(4));
-            timezone_and_dtr.TimeZone = num1 * 60 + num2;
+            offsetHours = -int.Parse(fields[5].Substring(1, 2));
+            offsetMinutes = -int.Parse(fields[5].Substring(4));
+            timezone_and_dtr.TimeZone = offsetHours * 60 + offsetMinutes;
           }
           else
           {
-            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) strArray[5].ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) fields[5].ToString(), (object) file_path));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
-          if (strArray[6] == "IN")
+          if (fields[6] == "IN")
           {
             timezone_and_dtr.Dtr = true;
           }
           else
           {
-            if (!(strArray[6] == "OUT"))
+            if (!(fields[6] == "OUT"))
             {
-              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) strArray[6].ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) fields[6].ToString(), (object) file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             timezone_and_dtr.Dtr = false;
@@ -1774,9 +1774,9 @@ namespace Heatmap.Manager
         }
         else
         {
-          if (strArray.Length != 6)
+          if (fields.Length != 6)
           {
-            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) strArray.Length.ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) fields.Length.ToString(), (object) file_path));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
           try
@@ -1785,7 +1785,7 @@ namespace Heatmap.Manager
             // per line. Fields 0 to 3 all zero means the line is not set up.
             if (file_cnt == last_cnt)
             {
-              if (int.Parse(strArray[0]) == 0 && int.Parse(strArray[1]) == 0 && int.Parse(strArray[2]) == 0 && int.Parse(strArray[3]) == 0)
+              if (int.Parse(fields[0]) == 0 && int.Parse(fields[1]) == 0 && int.Parse(fields[2]) == 0 && int.Parse(fields[3]) == 0)
               {
                 this.linecross_line_flag.Add(false);
                 this.linecross_line_flag.Add(false);
@@ -1796,12 +1796,12 @@ namespace Heatmap.Manager
                 this.linecross_line_flag.Add(true);
               }
             }
-            line_list[(index - 1) * 2] = int.Parse(strArray[4]);
-            line_list[(index - 1) * 2 + 1] = int.Parse(strArray[5]);
+            line_list[(index - 1) * 2] = int.Parse(fields[4]);
+            line_list[(index - 1) * 2 + 1] = int.Parse(fields[5]);
           }
           catch (Exception ex)
           {
-            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) strArray[4].ToString(), (object) strArray[5].ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) fields[4].ToString(), (object) fields[5].ToString(), (object) file_path));
             this.app.SetExceptionString(ex.ToString());
             return SystemEnum.PsaipResultCode.InternalErr;
           }
@@ -1824,18 +1824,18 @@ namespace Heatmap.Manager
 
     private void UpDateProgressVer(double numerator, double denominator, int ratio, int total)
     {
-      double num = 0.0;
+      double progress = 0.0;
       if (denominator == 0.0)
-        num = (double) total;
+        progress = (double) total;
       else
-        num = numerator / denominator * (double) ratio + (double) total;
-      if ((int) num == CHeatmapOperation.OldProgressValue)
+        progress = numerator / denominator * (double) ratio + (double) total;
+      if ((int) progress == CHeatmapOperation.OldProgressValue)
         return;
-      CHeatmapOperation.OldProgressValue = (int) num;
+      CHeatmapOperation.OldProgressValue = (int) progress;
       if (this.OnGetDataProgressEvent == null)
         return;
-      this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) num));
-      this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2}\n", (object) num, (object) ratio, (object) total));
+      this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) progress));
+      this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2}\n", (object) progress, (object) ratio, (object) total));
     }
 
     private void HeatmapCsvManagerDataOutPut(GraphData work_data, SystemEnum.CameraDataType csv_type, SystemEnum.TimeIntervalType scale)
@@ -1844,24 +1844,24 @@ namespace Heatmap.Manager
       this.app.Log.Write(string.Format(",UTC開始時刻,UTC終了時刻,LOCAL開始時刻,LOCAL終了時刻,夏時刻,タイムゾーン,状態,JPEGファイルパス,CSVファイル"));
       for (int index = 0; index < work_data.DataList.Count; ++index)
       {
-        string str = ",";
-        str = str + work_data.DataList[index].UtcStartDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].UtcEndDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].DispStartDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].DispEndDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].SummerTime.ToString() + ",";
-        str = str + work_data.DataList[index].TimezoneForMinute.ToString() + ",";
-        str = str + work_data.DataList[index].CsvState.ToString() + ",";
-        str = str + work_data.DataList[index].JpegPath.ToString() + ",";
+        string logLine = ",";
+        logLine = logLine + work_data.DataList[index].UtcStartDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].UtcEndDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].DispStartDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].DispEndDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].SummerTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].TimezoneForMinute.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].CsvState.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].JpegPath.ToString() + ",";
         if (work_data.DataList[index].CsvPathList.Count != 0)
         {
-          str += work_data.DataList[index].CsvPathList[0];
-          this.app.Log.Write(string.Format(str));
+          logLine += work_data.DataList[index].CsvPathList[0];
+          this.app.Log.Write(string.Format(logLine));
           for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
             this.app.Log.Write(string.Format(",,,,,,,,,{0}", (object) work_data.DataList[index].CsvPathList[index1]));
         }
         else
-          this.app.Log.Write(string.Format(str));
+          this.app.Log.Write(string.Format(logLine));
       }
     }
 
@@ -1871,27 +1871,27 @@ namespace Heatmap.Manager
       this.app.Log.Write(string.Format(",UTC開始時刻,UTC終了時刻,LOCAL開始時刻,LOCAL終了時刻,夏時刻,タイムゾーン,状態,JPEGファイルパス,AB1,BA1,AB2,BA2,AB3,BA3,AB4,BA4,AB5,BA5,AB6,BA6,AB7,BA7,AB8,BA8,AB9,BA9,AB10,BA10,AB11,BA11,AB12,BA12,CSVファイル"));
       for (int index = 0; index < work_data.DataList.Count; ++index)
       {
-        string str = ",";
-        str = str + work_data.DataList[index].UtcStartDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].UtcEndDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].DispStartDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].DispEndDateTime.ToString() + ",";
-        str = str + work_data.DataList[index].SummerTime.ToString() + ",";
-        str = str + work_data.DataList[index].TimezoneForMinute.ToString() + ",";
-        str = str + work_data.DataList[index].CsvState.ToString() + ",";
-        str += work_data.DataList[index].JpegPath.ToString();
+        string logLine = ",";
+        logLine = logLine + work_data.DataList[index].UtcStartDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].UtcEndDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].DispStartDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].DispEndDateTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].SummerTime.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].TimezoneForMinute.ToString() + ",";
+        logLine = logLine + work_data.DataList[index].CsvState.ToString() + ",";
+        logLine += work_data.DataList[index].JpegPath.ToString();
         for (int index1 = 0; index1 < work_data.DataList[index].DataList.Count; ++index1)
-          str = str + "," + work_data.DataList[index].DataList[index1].ToString();
-        str += ",";
+          logLine = logLine + "," + work_data.DataList[index].DataList[index1].ToString();
+        logLine += ",";
         if (work_data.DataList[index].CsvPathList.Count != 0)
         {
-          str += work_data.DataList[index].CsvPathList[0];
-          this.app.Log.Write(string.Format(str));
+          logLine += work_data.DataList[index].CsvPathList[0];
+          this.app.Log.Write(string.Format(logLine));
           for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
             this.app.Log.Write(string.Format(",,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,{0}", (object) work_data.DataList[index].CsvPathList[index1]));
         }
         else
-          this.app.Log.Write(string.Format(str));
+          this.app.Log.Write(string.Format(logLine));
       }
     }
 
@@ -1978,12 +1978,12 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode GetFolderCameraList(out List<HeatmapCameraData> camera_list)
     {
-      string[] strArray = new string[0];
+      string[] cameraFolders = new string[0];
       camera_list = new List<HeatmapCameraData>();
       HeatmapCameraData data = new HeatmapCameraData();
       try
       {
-        strArray = Directory.GetDirectories(this.app.GetDataPath(), "*");
+        cameraFolders = Directory.GetDirectories(this.app.GetDataPath(), "*");
       }
       catch (Exception ex)
       {
@@ -1991,9 +1991,9 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      for (int index = 0; index < strArray.Length; ++index)
+      for (int index = 0; index < cameraFolders.Length; ++index)
       {
-        string path = strArray[index] + "\\Camera.xml";
+        string path = cameraFolders[index] + "\\Camera.xml";
         if (File.Exists(path) && this.SetCametaSettingFileRead(path, ref data) == SystemEnum.PsaipResultCode.Ok)
           camera_list.Add(data);
       }
@@ -2003,7 +2003,7 @@ namespace Heatmap.Manager
     public SystemEnum.PsaipResultCode GetExistDaysDataList(long camera_id, long csv_type, ref List<DateTime> display_time_list)
     {
       Dictionary<DateTime, DateTime> dictionary = new Dictionary<DateTime, DateTime>();
-      string[] strArray = new string[0];
+      string[] csvFiles = new string[0];
       DateTime dateTime = new DateTime();
       try
       {
@@ -2022,14 +2022,14 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      SystemEnum.PsaipResultCode psaipResultCode1 = this.GetFileList(this.app.GetDataPath(camera_id, csv_type), "*.csv", out strArray);
+      SystemEnum.PsaipResultCode psaipResultCode1 = this.GetFileList(this.app.GetDataPath(camera_id, csv_type), "*.csv", out csvFiles);
       if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode1;
-      if (strArray.Length == 0)
+      if (csvFiles.Length == 0)
         return SystemEnum.PsaipResultCode.NoData;
-      for (int index = 0; index < strArray.Length; ++index)
+      for (int index = 0; index < csvFiles.Length; ++index)
       {
-        SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(strArray[index], ref dateTime, CHeatmapOperation.GetStartOrEndTime.Start);
+        SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(csvFiles[index], ref dateTime, CHeatmapOperation.GetStartOrEndTime.Start);
         if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode2;
         DateTime dateTime1 = this.UtcTimeToLocalConvert(dateTime);
@@ -2039,8 +2039,8 @@ namespace Heatmap.Manager
         if (!dictionary.ContainsKey(key))
           dictionary.Add(key, key);
       }
-      foreach (DateTime dateTime4 in dictionary.Values)
-        display_time_list.Add(dateTime4);
+      foreach (DateTime day in dictionary.Values)
+        display_time_list.Add(day);
       return psaipResultCode1;
     }
 
@@ -2135,12 +2135,12 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode GetJpegDrawData(string path)
     {
-      long num = -1;
+      long saveResult = -1;
       try
       {
         this.app.Log.Write(string.Format("スナップショット開始,フォルダパス:{0}", (object) path));
-        num = this.psapiCtrl.SaveJpegImage(path);
-        this.app.Log.Write(string.Format("スナップショット終了,結果:{0}", (object) num.ToString()));
+        saveResult = this.psapiCtrl.SaveJpegImage(path);
+        this.app.Log.Write(string.Format("スナップショット終了,結果:{0}", (object) saveResult.ToString()));
       }
       catch (Exception ex)
       {
@@ -2148,10 +2148,10 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num == 0L)
+      if (saveResult == 0L)
         return SystemEnum.PsaipResultCode.Ok;
       this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-      this.SetPsapiExceptionString(num.ToString());
+      this.SetPsapiExceptionString(saveResult.ToString());
       return SystemEnum.PsaipResultCode.PsapiErr;
     }
 
@@ -2164,21 +2164,21 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode SetHeartmapDisplayAria(char[,] mask)
     {
-      int num1 = 0;
-      string str = "";
-      for (int index1 = 0; index1 < 64; ++index1)
+      int maskResult = 0;
+      string maskText = "";
+      for (int row = 0; row < 64; ++row)
       {
-        for (int index2 = 0; index2 < 64; ++index2)
+        for (int column = 0; column < 64; ++column)
         {
-          int num2 = (int) mask[index1, index2];
-          str += num2.ToString("d");
+          int cellValue = (int) mask[row, column];
+          maskText += cellValue.ToString("d");
         }
       }
       try
       {
-        this.app.Log.Write(string.Format("ヒートマップエリア設定開始,エリア:{0}", (object) str));
-        num1 = this.psapiCtrl.SetHMMask(str);
-        this.app.Log.Write(string.Format("ヒートマップエリア設定終了,結果:{0}", (object) num1.ToString()));
+        this.app.Log.Write(string.Format("ヒートマップエリア設定開始,エリア:{0}", (object) maskText));
+        maskResult = this.psapiCtrl.SetHMMask(maskText);
+        this.app.Log.Write(string.Format("ヒートマップエリア設定終了,結果:{0}", (object) maskResult.ToString()));
       }
       catch (Exception ex)
       {
@@ -2186,21 +2186,21 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num1 == 0)
+      if (maskResult == 0)
         return SystemEnum.PsaipResultCode.Ok;
       this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-      this.SetPsapiExceptionString(num1.ToString());
+      this.SetPsapiExceptionString(maskResult.ToString());
       return SystemEnum.PsaipResultCode.PsapiErr;
     }
 
     public SystemEnum.PsaipResultCode SetLinecrossColor(long line_no, long line_color, long font_color)
     {
-      long num = 0;
+      long colorResult = 0;
       try
       {
         this.app.Log.Write(string.Format("ラインクロス色設定開始,ラインNo:{0},ライン色:{1},文字色:{2}", (object) line_no.ToString(), (object) line_color.ToString(), (object) font_color.ToString()));
-        num = (long) this.psapiCtrl.SetPCColor((int) line_no, (int) line_color, (int) font_color);
-        this.app.Log.Write(string.Format("ライン色設定終了,結果:{0}", (object) num.ToString()));
+        colorResult = (long) this.psapiCtrl.SetPCColor((int) line_no, (int) line_color, (int) font_color);
+        this.app.Log.Write(string.Format("ライン色設定終了,結果:{0}", (object) colorResult.ToString()));
       }
       catch (Exception ex)
       {
@@ -2208,25 +2208,25 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num == 0L)
+      if (colorResult == 0L)
         return SystemEnum.PsaipResultCode.Ok;
       this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-      this.SetPsapiExceptionString(num.ToString());
+      this.SetPsapiExceptionString(colorResult.ToString());
       return SystemEnum.PsaipResultCode.PsapiErr;
     }
 
     public SystemEnum.PsaipResultCode SetLinecrossDisplayAria(long line_no, bool mode)
     {
-      int num2 = 0;
+      int visibleValue = 0;
       if (mode)
-        num2 = 1;
+        visibleValue = 1;
       this.app.Log.Write(string.Format("ラインクロス表示エリア設定開始,ラインNo:{0},モード色:{1}", (object) line_no.ToString(), (object) mode.ToString()));
-      int num3 = this.psapiCtrl.SetPCVisibleEnable((int) line_no, num2);
-      this.app.Log.Write(string.Format("ラインクロス表示エリア設定終了,結果:{0}", (object) num3.ToString()));
-      if (num3 == 0)
+      int enableResult = this.psapiCtrl.SetPCVisibleEnable((int) line_no, visibleValue);
+      this.app.Log.Write(string.Format("ラインクロス表示エリア設定終了,結果:{0}", (object) enableResult.ToString()));
+      if (enableResult == 0)
         return SystemEnum.PsaipResultCode.Ok;
       this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-      this.SetPsapiExceptionString(num3.ToString());
+      this.SetPsapiExceptionString(enableResult.ToString());
       return SystemEnum.PsaipResultCode.PsapiErr;
     }
 
@@ -2363,7 +2363,7 @@ namespace Heatmap.Manager
 
     private SystemEnum.PsaipResultCode GetTimeZoneAndIsDest(CHeatmapOperation.GetTimeZoenId time_zoen_id)
     {
-      string str = "540,0";
+      string devTimeZone = "540,0";
       if (time_zoen_id == CHeatmapOperation.GetTimeZoenId.Pc)
       {
         try
@@ -2382,8 +2382,8 @@ namespace Heatmap.Manager
         try
         {
           this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得開始"));
-          str = this.psapiCtrl.GetDevTimeZone();
-          this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) str));
+          devTimeZone = this.psapiCtrl.GetDevTimeZone();
+          this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) devTimeZone));
         }
         catch (Exception ex)
         {
@@ -2397,21 +2397,21 @@ namespace Heatmap.Manager
           this.SetPsapiExceptionString(this.psapi_ErrCode.ToString());
           return SystemEnum.PsaipResultCode.PsapiErr;
         }
-        string[] strArray = str.Split(',');
+        string[] timeZoneParts = devTimeZone.Split(',');
         try
         {
-          if (strArray[0] == "")
+          if (timeZoneParts[0] == "")
           {
             this.app.Log.Write(string.Format("タイムゾーン取得エラー"));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
-          if (strArray[1] == "")
+          if (timeZoneParts[1] == "")
           {
             this.app.Log.Write(string.Format("サマータイム取得エラー"));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
-          this.time_zone = (double) int.Parse(strArray[0]);
-          this.isdst = (long) int.Parse(strArray[1]);
+          this.time_zone = (double) int.Parse(timeZoneParts[0]);
+          this.isdst = (long) int.Parse(timeZoneParts[1]);
         }
         catch (Exception ex)
         {
@@ -2548,29 +2548,29 @@ namespace Heatmap.Manager
     private SystemEnum.PsaipResultCode GetInvalidCsvDataDateDay(FileListData csv_file_list, FileListData jpeg_file_list, out List<DateTime> invaild_list, out List<DateTime> actual_list)
     {
       bool flag = false;
-      DateTime time1 = new DateTime();
-      Dictionary<DateTime, int> dictionary1 = new Dictionary<DateTime, int>();
-      Dictionary<DateTime, int> dictionary2 = new Dictionary<DateTime, int>();
+      DateTime fileTime = new DateTime();
+      Dictionary<DateTime, int> jpegTimes = new Dictionary<DateTime, int>();
+      Dictionary<DateTime, int> invalidDays = new Dictionary<DateTime, int>();
       invaild_list = new List<DateTime>();
       actual_list = new List<DateTime>();
       for (int index = 0; index < jpeg_file_list.DataList.Count; ++index)
       {
-        time1 = jpeg_file_list.DataList[index].DateTime;
-        flag = dictionary1.ContainsKey(time1);
+        fileTime = jpeg_file_list.DataList[index].DateTime;
+        flag = jpegTimes.ContainsKey(fileTime);
         if (flag)
           return SystemEnum.PsaipResultCode.InternalErr;
-        dictionary1.Add(time1, 0);
+        jpegTimes.Add(fileTime, 0);
       }
       for (int index = 0; index < csv_file_list.DataList.Count; ++index)
       {
-        time1 = csv_file_list.DataList[index].DateTime;
-        flag = dictionary1.ContainsKey(time1);
+        fileTime = csv_file_list.DataList[index].DateTime;
+        flag = jpegTimes.ContainsKey(fileTime);
         if (!flag)
         {
           try
           {
-            DateTime key = time1.AddHours((double) -time1.Hour);
-            dictionary2.Add(key, 0);
+            DateTime key = fileTime.AddHours((double) -fileTime.Hour);
+            invalidDays.Add(key, 0);
           }
           catch (ArgumentException)
           {
@@ -2584,11 +2584,11 @@ namespace Heatmap.Manager
         }
         else
         {
-          DateTime time2 = this.UtcTimeToLocalConvert(time1);
-          actual_list.Add(time2);
+          DateTime localTime = this.UtcTimeToLocalConvert(fileTime);
+          actual_list.Add(localTime);
         }
       }
-      foreach (DateTime key in dictionary2.Keys)
+      foreach (DateTime key in invalidDays.Keys)
         invaild_list.Add(key);
       return SystemEnum.PsaipResultCode.Ok;
     }
@@ -2681,8 +2681,8 @@ namespace Heatmap.Manager
     private SystemEnum.PsaipResultCode MoveCsvFileAndJpegFile(string get_path, long csv_type)
     {
       string[] file_list = new string[0];
-      string str1 = "";
-      string path2 = "";
+      string targetFolder = "";
+      string fileName = "";
       List<int> progress_val_list = new List<int>();
       SystemEnum.PsaipResultCode fileList = this.GetFileList(get_path, "*.*", out file_list);
       if (fileList != SystemEnum.PsaipResultCode.Ok)
@@ -2694,11 +2694,11 @@ namespace Heatmap.Manager
         {
           // Removing the work-folder prefix leaves "\name.ext", which is added to the target
           // folder.
-          path2 = file_list[index].Replace(get_path, "");
-          str1 = "";
+          fileName = file_list[index].Replace(get_path, "");
+          targetFolder = "";
           if (file_list[index].IndexOf(".csv") > 0)
           {
-            str1 = this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
+            targetFolder = this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
           }
           else
           {
@@ -2707,7 +2707,7 @@ namespace Heatmap.Manager
               this.app.Log.Write(string.Format("ファイル名拡張子不正:{0}", (object) file_list[index]));
               continue;
             }
-            str1 = this.app.GetDataPath((long) this.cameraInfo.No, 3L);
+            targetFolder = this.app.GetDataPath((long) this.cameraInfo.No, 3L);
           }
         }
         catch (Exception ex)
@@ -2716,7 +2716,7 @@ namespace Heatmap.Manager
         }
         try
         {
-          File.Move(file_list[index], str1 + path2);
+          File.Move(file_list[index], targetFolder + fileName);
         }
         catch (IOException)
         {
@@ -2986,7 +2986,7 @@ namespace Heatmap.Manager
       line_list = new List<int>();
       timezone_and_dtr = new TimeZoneAndDtr();
       file_end_time = new DateTime();
-      int num1 = 0;
+      int lineNo = 0;
       SystemEnum.PsaipResultCode psaipResultCode = this.GetFileNameInDataTime(file_path, ref file_end_time, CHeatmapOperation.GetStartOrEndTime.End);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return SystemEnum.PsaipResultCode.InternalErr;
@@ -3008,38 +3008,38 @@ namespace Heatmap.Manager
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
-        string[] strArray = s.Split(',');
+        string[] fields = s.Split(',');
         int index = 0;
-        if (num1 == 0)
+        if (lineNo == 0)
         {
-          int num2 = 0;
-          int num3 = 0;
-          if (strArray[5][0].ToString() == "+")
+          int offsetHours = 0;
+          int offsetMinutes = 0;
+          if (fields[5][0].ToString() == "+")
           {
-            num2 = int.Parse(strArray[5].Substring(1, 2));
-            num3 = int.Parse(strArray[5].Substring(4));
-            timezone_and_dtr.TimeZone = num2 * 60 + num3;
+            offsetHours = int.Parse(fields[5].Substring(1, 2));
+            offsetMinutes = int.Parse(fields[5].Substring(4));
+            timezone_and_dtr.TimeZone = offsetHours * 60 + offsetMinutes;
           }
-          else if (strArray[5][0].ToString() == "-")
+          else if (fields[5][0].ToString() == "-")
           {
-            num2 = -int.Parse(strArray[5].Substring(1, 2));
-            num3 = -int.Parse(strArray[5].Substring(4));
-            timezone_and_dtr.TimeZone = num2 * 60 + num3;
+            offsetHours = -int.Parse(fields[5].Substring(1, 2));
+            offsetMinutes = -int.Parse(fields[5].Substring(4));
+            timezone_and_dtr.TimeZone = offsetHours * 60 + offsetMinutes;
           }
           else
           {
-            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) strArray[5].ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) fields[5].ToString(), (object) file_path));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
-          if (strArray[6] == "IN")
+          if (fields[6] == "IN")
           {
             timezone_and_dtr.Dtr = true;
           }
           else
           {
-            if (!(strArray[6] == "OUT"))
+            if (!(fields[6] == "OUT"))
             {
-              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) strArray[6].ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) fields[6].ToString(), (object) file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             timezone_and_dtr.Dtr = false;
@@ -3054,39 +3054,39 @@ namespace Heatmap.Manager
               this.app.Log.Write(string.Format("実行モード不正{0}", (object) execution_mode.ToString()));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
-            if (strArray.Length != 6)
+            if (fields.Length != 6)
             {
-              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) strArray.Length.ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) fields.Length.ToString(), (object) file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             try
             {
-              line_list[(num1 - 1) * 2] = int.Parse(strArray[4]);
-              line_list[(num1 - 1) * 2 + 1] = int.Parse(strArray[5]);
+              line_list[(lineNo - 1) * 2] = int.Parse(fields[4]);
+              line_list[(lineNo - 1) * 2 + 1] = int.Parse(fields[5]);
             }
             catch (Exception ex)
             {
-              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) strArray[4].ToString(), (object) strArray[5].ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) fields[4].ToString(), (object) fields[5].ToString(), (object) file_path));
               this.app.SetExceptionString(ex.ToString());
               return SystemEnum.PsaipResultCode.InternalErr;
             }
           }
           else
           {
-            if (strArray.Length != 64)
+            if (fields.Length != 64)
             {
-              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:64→{0},ファイルパス:{1}", (object) strArray.Length.ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:64→{0},ファイルパス:{1}", (object) fields.Length.ToString(), (object) file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             try
             {
-              for (index = 0; index < strArray.Length; ++index)
+              for (index = 0; index < fields.Length; ++index)
               {
                 // Cells are compared with the number 1, not the character '1', so the mask must
                 // hold raw 0/1 values. More than 64 data rows overflow map_area and return
                 // InternalErr.
-                if ((int) this.map_area[num1 - 1, index] == 1)
-                  line_list[0] += int.Parse(strArray[index]);
+                if ((int) this.map_area[lineNo - 1, index] == 1)
+                  line_list[0] += int.Parse(fields[index]);
               }
             }
             catch (Exception ex)
@@ -3097,7 +3097,7 @@ namespace Heatmap.Manager
             }
           }
         }
-        ++num1;
+        ++lineNo;
       }
       try
       {
@@ -3115,12 +3115,12 @@ namespace Heatmap.Manager
 
     private SystemEnum.PsaipResultCode ClearDrawInfo(long mode)
     {
-      long num = 0;
+      long clearResult = 0;
       try
       {
         this.app.Log.Write(string.Format("描画情報クリア開始,モード:{0}", (object) mode.ToString()));
-        num = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) mode);
-        this.app.Log.Write(string.Format("描画情報クリア終了,結果:{0}", (object) num.ToString()));
+        clearResult = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) mode);
+        this.app.Log.Write(string.Format("描画情報クリア終了,結果:{0}", (object) clearResult.ToString()));
       }
       catch (Exception ex)
       {
@@ -3128,16 +3128,16 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num == 0L)
+      if (clearResult == 0L)
         return SystemEnum.PsaipResultCode.Ok;
       this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-      this.SetPsapiExceptionString(num.ToString());
+      this.SetPsapiExceptionString(clearResult.ToString());
       return SystemEnum.PsaipResultCode.PsapiErr;
     }
 
     private SystemEnum.PsaipResultCode SetDrawInfo(DateTime start_time, DateTime display_time, long csv_type, long grah_type, long execution_mode)
     {
-      int num1 = -1;
+      int addResult = -1;
       List<DateTime> dateTimeList = new List<DateTime>();
       DateTime startTime = DateTime.Now;
       DateTime endTime = DateTime.Now;
@@ -3156,7 +3156,7 @@ namespace Heatmap.Manager
       this.GetStartTimeAndEndTimeList(startTime, endTime, this.interval, out dateTimeList, true);
       stopwatch.Stop();
       this.app.Log.Write(string.Format("[処理時間] GetStartTimeAndEndTimeList = {0}", (object) stopwatch.ElapsedMilliseconds));
-      int num3 = 0;
+      int addCount = 0;
       for (int index = 0; index < dateTimeList.Count; ++index)
       {
         DateTime key = dateTimeList[index];
@@ -3174,9 +3174,9 @@ namespace Heatmap.Manager
             try
             {
               stopwatch.Restart();
-              num1 = this.psapiCtrl.AddAnalyticsTargetFile((int) execution_mode, this.dic_csv_path[key][index1]);
+              addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) execution_mode, this.dic_csv_path[key][index1]);
               stopwatch.Stop();
-              this.app.Log.Write(string.Format("[処理時間] psapiCtrl.AddAnalyticsTargetFile {0}回目 = {1}", (object) num3, (object) stopwatch.ElapsedMilliseconds));
+              this.app.Log.Write(string.Format("[処理時間] psapiCtrl.AddAnalyticsTargetFile {0}回目 = {1}", (object) addCount, (object) stopwatch.ElapsedMilliseconds));
             }
             catch (Exception ex)
             {
@@ -3184,15 +3184,15 @@ namespace Heatmap.Manager
               this.app.SetExceptionString(ex.ToString());
               return SystemEnum.PsaipResultCode.InternalErr;
             }
-            if (num1 != 0)
+            if (addResult != 0)
             {
               this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-              this.SetPsapiExceptionString(num1.ToString());
+              this.SetPsapiExceptionString(addResult.ToString());
               return SystemEnum.PsaipResultCode.PsapiErr;
             }
             stopwatch.Restart();
             stopwatch.Stop();
-            this.app.Log.Write(string.Format("[処理時間] SetProgressVer {0}回目 = {1}", (object) num3++, (object) stopwatch.ElapsedMilliseconds));
+            this.app.Log.Write(string.Format("[処理時間] SetProgressVer {0}回目 = {1}", (object) addCount++, (object) stopwatch.ElapsedMilliseconds));
           }
         }
       }
@@ -3201,12 +3201,12 @@ namespace Heatmap.Manager
 
     private SystemEnum.PsaipResultCode SetDrawDisplay(long execution_mode, string jpg_path)
     {
-      long num = 0;
+      long drawResult = 0;
       try
       {
         this.app.Log.Write(string.Format("JPEG画像描画開始,モード:{0},ファイルパス:{1}", (object) execution_mode.ToString(), (object) jpg_path));
-        num = (long) this.psapiCtrl.DrawAnalyticsImage((int) execution_mode, jpg_path);
-        this.app.Log.Write(string.Format("JPEG画像描画終了,結果:{0}", (object) num.ToString()));
+        drawResult = (long) this.psapiCtrl.DrawAnalyticsImage((int) execution_mode, jpg_path);
+        this.app.Log.Write(string.Format("JPEG画像描画終了,結果:{0}", (object) drawResult.ToString()));
       }
       catch (Exception ex)
       {
@@ -3214,10 +3214,10 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      if (num == 0L)
+      if (drawResult == 0L)
         return SystemEnum.PsaipResultCode.Ok;
       this.app.Log.Write(string.Format(this.psapi_ErrMessage));
-      this.SetPsapiExceptionString(num.ToString());
+      this.SetPsapiExceptionString(drawResult.ToString());
       return SystemEnum.PsaipResultCode.PsapiErr;
     }
 
@@ -3268,13 +3268,13 @@ namespace Heatmap.Manager
     {
       try
       {
-        bool flag = false;
+        bool isLoaded = false;
         string destFileName = filename.Replace("\\Camera.xml", "\\TmpCamera.xml");
         FileStream fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.None);
         try
         {
           data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize((Stream) fileStream);
-          flag = true;
+          isLoaded = true;
         }
         catch (Exception ex)
         {
@@ -3286,29 +3286,29 @@ namespace Heatmap.Manager
           fileStream.Close();
           fileStream.Dispose();
         }
-        if (!flag)
+        if (!isLoaded)
         {
           File.Delete(filename);
           if (File.Exists(destFileName))
           {
-            FileStream fileStream1 = new FileStream(destFileName, FileMode.Open, FileAccess.Read, FileShare.None);
+            FileStream tmpFileStream = new FileStream(destFileName, FileMode.Open, FileAccess.Read, FileShare.None);
             try
             {
-              data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize((Stream) fileStream1);
-              flag = true;
+              data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize((Stream) tmpFileStream);
+              isLoaded = true;
             }
             catch (Exception ex)
             {
               this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
               this.app.SetExceptionString(ex.ToString());
-              flag = false;
+              isLoaded = false;
             }
             finally
             {
-              fileStream1.Close();
-              fileStream1.Dispose();
+              tmpFileStream.Close();
+              tmpFileStream.Dispose();
             }
-            if (!flag)
+            if (!isLoaded)
               return SystemEnum.PsaipResultCode.InternalErr;
             File.Move(destFileName, filename);
           }
@@ -3372,22 +3372,22 @@ namespace Heatmap.Manager
       string[] file_list = new string[0];
       out_list = new FileListData();
       string path = this.app.GetDataPath((long) this.cameraInfo.No, get_type);
-      string str;
+      string searchPattern;
       switch ((int) get_type)
       {
         case 0:
         case 1:
         case 2:
-          str = "*.csv";
+          searchPattern = "*.csv";
           break;
         case 3:
-          str = "*.jpg";
+          searchPattern = "*.jpg";
           break;
         default:
           this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) get_type.ToString()));
           return SystemEnum.PsaipResultCode.InternalErr;
       }
-      SystemEnum.PsaipResultCode psaipResultCode = this.GetFileList(path, str, out file_list);
+      SystemEnum.PsaipResultCode psaipResultCode = this.GetFileList(path, searchPattern, out file_list);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode;
       for (int index = 0; index < file_list.Length; ++index)
@@ -3427,8 +3427,8 @@ namespace Heatmap.Manager
         // Cached file names end in a fixed 29-character tail "yyyyMMddHHmm_yyyyMMddHHmm.ext": the
         // start stamp is at offset 0 and the end stamp at offset 13. Any name shorter than 29
         // characters throws, which is logged and reported as InternalErr.
-        string str1 = file_full_path.Substring(file_full_path.Length - 29, 29);
-        string s = type != CHeatmapOperation.GetStartOrEndTime.Start ? str1.Substring(13, 12) : str1.Substring(0, 12);
+        string stampTail = file_full_path.Substring(file_full_path.Length - 29, 29);
+        string s = type != CHeatmapOperation.GetStartOrEndTime.Start ? stampTail.Substring(13, 12) : stampTail.Substring(0, 12);
         // This turns "202401021530" into "2024/01/02 15:30" so DateTime.Parse with the invariant
         // culture reads it without depending on the PC's regional format.
         s = s.Insert(4, "/");
@@ -3448,47 +3448,47 @@ namespace Heatmap.Manager
 
     private void SetProgressVer(double numerator, double denominator, CHeatmapOperation.PragressEnum num, CHeatmapOperation.OperationType type)
     {
-      double num1 = 0.0;
+      double progress = 0.0;
       if (denominator == 0.0)
-        num1 = (double) CHeatmapOperation.ProgressTotal[(int) num];
+        progress = (double) CHeatmapOperation.ProgressTotal[(int) num];
       else
-        num1 = numerator / denominator * (double) CHeatmapOperation.ProgressRatio[(int) num] + (double) CHeatmapOperation.ProgressTotal[(int) num];
-      if ((int) num1 == CHeatmapOperation.OldProgressValue)
+        progress = numerator / denominator * (double) CHeatmapOperation.ProgressRatio[(int) num] + (double) CHeatmapOperation.ProgressTotal[(int) num];
+      if ((int) progress == CHeatmapOperation.OldProgressValue)
         return;
-      CHeatmapOperation.OldProgressValue = (int) num1;
+      CHeatmapOperation.OldProgressValue = (int) progress;
       if (type == CHeatmapOperation.OperationType.GetData)
       {
         if (this.OnGetDataProgressEvent == null)
           return;
-        this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) num1));
-        this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) num1, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
+        this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) progress));
+        this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) progress, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
       }
       else
       {
         if (this.OnDisplayDataProgressEvent == null)
           return;
-        this.OnDisplayDataProgressEvent((object) this, new SetProgressValueEventArgs((int) num1));
-        this.app.Log.Write(string.Format("データ表示プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) num1, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
+        this.OnDisplayDataProgressEvent((object) this, new SetProgressValueEventArgs((int) progress));
+        this.app.Log.Write(string.Format("データ表示プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) progress, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
       }
     }
 
     private long GetCsvTypeToMode(long csv_type)
     {
-      long num = -1;
+      long mode = -1;
       switch (csv_type)
       {
         case 0:
         case 1:
-          num = 0L;
+          mode = 0L;
           break;
         case 2:
-          num = 1L;
+          mode = 1L;
           break;
         default:
           this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) csv_type.ToString()));
           break;
       }
-      return num;
+      return mode;
     }
 
     private DateTime LocalTimeToUtcConvert(DateTime time)
