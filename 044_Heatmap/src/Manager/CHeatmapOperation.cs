@@ -2547,7 +2547,6 @@ namespace Heatmap.Manager
 
     private SystemEnum.PsaipResultCode GetInvalidCsvDataDateDay(FileListData csv_file_list, FileListData jpeg_file_list, out List<DateTime> invaild_list, out List<DateTime> actual_list)
     {
-      bool flag = false;
       DateTime fileTime = new DateTime();
       Dictionary<DateTime, int> jpegTimes = new Dictionary<DateTime, int>();
       Dictionary<DateTime, int> invalidDays = new Dictionary<DateTime, int>();
@@ -2556,16 +2555,14 @@ namespace Heatmap.Manager
       for (int index = 0; index < jpeg_file_list.DataList.Count; ++index)
       {
         fileTime = jpeg_file_list.DataList[index].DateTime;
-        flag = jpegTimes.ContainsKey(fileTime);
-        if (flag)
+        if (jpegTimes.ContainsKey(fileTime))
           return SystemEnum.PsaipResultCode.InternalErr;
         jpegTimes.Add(fileTime, 0);
       }
       for (int index = 0; index < csv_file_list.DataList.Count; ++index)
       {
         fileTime = csv_file_list.DataList[index].DateTime;
-        flag = jpegTimes.ContainsKey(fileTime);
-        if (!flag)
+        if (!jpegTimes.ContainsKey(fileTime))
         {
           try
           {
