@@ -526,38 +526,38 @@ namespace AxDrareRix {
         /// event arguments unchanged, and does nothing when its field is null.
         /// </summary>
         internal void RaiseOnOnError(object sender, _IipropsapiCtrlEvents_OnErrorEvent e) {
-            if ((this.a != null)) {
-                this.a(sender, e);
+            if ((this.onErrorHandlers != null)) {
+                this.onErrorHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnDevStatus(object sender, _IipropsapiCtrlEvents_OnDevStatusEvent e) {
-            if ((this.b != null)) {
-                this.b(sender, e);
+            if ((this.onDevStatusHandlers != null)) {
+                this.onDevStatusHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnRecStatus(object sender, _IipropsapiCtrlEvents_OnRecStatusEvent e) {
-            if ((this.c != null)) {
-                this.c(sender, e);
+            if ((this.onRecStatusHandlers != null)) {
+                this.onRecStatusHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnPlayStatus(object sender, _IipropsapiCtrlEvents_OnPlayStatusEvent e) {
-            if ((this.d != null)) {
-                this.d(sender, e);
+            if ((this.onPlayStatusHandlers != null)) {
+                this.onPlayStatusHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnOpStatus(object sender, _IipropsapiCtrlEvents_OnOpStatusEvent e) {
-            if ((this.f != null)) {
-                this.f(sender, e);
+            if ((this.onOpStatusHandlers != null)) {
+                this.onOpStatusHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnAlmStatus(object sender, _IipropsapiCtrlEvents_OnAlmStatusEvent e) {
-            if ((this.g != null)) {
-                this.g(sender, e);
+            if ((this.onAlmStatusHandlers != null)) {
+                this.onAlmStatusHandlers(sender, e);
             }
         }
         
@@ -565,62 +565,62 @@ namespace AxDrareRix {
         /// This event carries no data, so it uses EventArgs and not an event class of its own.
         /// </summary>
         internal void RaiseOnOnImageRefresh(object sender, System.EventArgs e) {
-            if ((this.h != null)) {
-                this.h(sender, e);
+            if ((this.onImageRefreshHandlers != null)) {
+                this.onImageRefreshHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnRecStatusCB(object sender, _IipropsapiCtrlEvents_OnRecStatusCBEvent e) {
-            if ((this.i != null)) {
-                this.i(sender, e);
+            if ((this.onRecStatusCBHandlers != null)) {
+                this.onRecStatusCBHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnPlayStatusCB(object sender, _IipropsapiCtrlEvents_OnPlayStatusCBEvent e) {
-            if ((this.j != null)) {
-                this.j(sender, e);
+            if ((this.onPlayStatusCBHandlers != null)) {
+                this.onPlayStatusCBHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnOpStatusCB(object sender, _IipropsapiCtrlEvents_OnOpStatusCBEvent e) {
-            if ((this.k != null)) {
-                this.k(sender, e);
+            if ((this.onOpStatusCBHandlers != null)) {
+                this.onOpStatusCBHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnAlmStatusCB(object sender, _IipropsapiCtrlEvents_OnAlmStatusCBEvent e) {
-            if ((this.l != null)) {
-                this.l(sender, e);
+            if ((this.onAlmStatusCBHandlers != null)) {
+                this.onAlmStatusCBHandlers(sender, e);
             }
         }
         
         internal void RaiseOnMouseMoveEvent(object sender, _IipropsapiCtrlEvents_MouseMoveEvent e) {
-            if ((this.m != null)) {
-                this.m(sender, e);
+            if ((this.mouseMoveEventHandlers != null)) {
+                this.mouseMoveEventHandlers(sender, e);
             }
         }
         
         internal void RaiseOnMouseDownEvent(object sender, _IipropsapiCtrlEvents_MouseDownEvent e) {
-            if ((this.n != null)) {
-                this.n(sender, e);
+            if ((this.mouseDownEventHandlers != null)) {
+                this.mouseDownEventHandlers(sender, e);
             }
         }
         
         internal void RaiseOnMouseUpEvent(object sender, _IipropsapiCtrlEvents_MouseUpEvent e) {
-            if ((this.o != null)) {
-                this.o(sender, e);
+            if ((this.mouseUpEventHandlers != null)) {
+                this.mouseUpEventHandlers(sender, e);
             }
         }
         
         internal void RaiseOnDblClick(object sender, _IipropsapiCtrlEvents_DblClickEvent e) {
-            if ((this.p != null)) {
-                this.p(sender, e);
+            if ((this.dblClickHandlers != null)) {
+                this.dblClickHandlers(sender, e);
             }
         }
         
         internal void RaiseOnMouseWheelEvent(object sender, _IipropsapiCtrlEvents_MouseWheelEvent e) {
-            if ((this.q != null)) {
-                this.q(sender, e);
+            if ((this.mouseWheelEventHandlers != null)) {
+                this.mouseWheelEventHandlers(sender, e);
             }
         }
         
@@ -628,14 +628,14 @@ namespace AxDrareRix {
         /// This event carries no data, so it uses EventArgs.
         /// </summary>
         internal void RaiseOnOnSearchCB(object sender, System.EventArgs e) {
-            if ((this.r != null)) {
-                this.r(sender, e);
+            if ((this.onSearchCBHandlers != null)) {
+                this.onSearchCBHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnFtpStatusCB(object sender, _IipropsapiCtrlEvents_OnFtpStatusCBEvent e) {
-            if ((this.s != null)) {
-                this.s(sender, e);
+            if ((this.onFtpStatusCBHandlers != null)) {
+                this.onFtpStatusCBHandlers(sender, e);
             }
         }
         
@@ -643,44 +643,44 @@ namespace AxDrareRix {
         /// This event carries no data, so it uses EventArgs.
         /// </summary>
         internal void RaiseOnOnSearchExCB(object sender, System.EventArgs e) {
-            if ((this.t != null)) {
-                this.t(sender, e);
+            if ((this.onSearchExCBHandlers != null)) {
+                this.onSearchExCBHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnRecordStatus(object sender, _IipropsapiCtrlEvents_OnRecordStatusEvent e) {
-            if ((this.u != null)) {
-                this.u(sender, e);
+            if ((this.onRecordStatusHandlers != null)) {
+                this.onRecordStatusHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnSaveFile(object sender, _IipropsapiCtrlEvents_OnSaveFileEvent e) {
-            if ((this.v != null)) {
-                this.v(sender, e);
+            if ((this.onSaveFileHandlers != null)) {
+                this.onSaveFileHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnConvertFile(object sender, _IipropsapiCtrlEvents_OnConvertFileEvent e) {
-            if ((this.w != null)) {
-                this.w(sender, e);
+            if ((this.onConvertFileHandlers != null)) {
+                this.onConvertFileHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnDetectAlteration(object sender, _IipropsapiCtrlEvents_OnDetectAlterationEvent e) {
-            if ((this.z != null)) {
-                this.z(sender, e);
+            if ((this.onDetectAlterationHandlers != null)) {
+                this.onDetectAlterationHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnRecStreamStatus(object sender, _IipropsapiCtrlEvents_OnRecStreamStatusEvent e) {
-            if ((this.aa != null)) {
-                this.aa(sender, e);
+            if ((this.onRecStreamStatusHandlers != null)) {
+                this.onRecStreamStatusHandlers(sender, e);
             }
         }
         
         internal void RaiseOnOnMP4DownloadStatus(object sender, _IipropsapiCtrlEvents_OnMP4DownloadStatusEvent e) {
-            if ((this.ab != null)) {
-                this.ab(sender, e);
+            if ((this.onMP4DownloadStatusHandlers != null)) {
+                this.onMP4DownloadStatusHandlers(sender, e);
             }
         }
     }

@@ -8,51 +8,51 @@ namespace AxDrareRix
         #region AxipropsapiCtrl MouseDownEvent
 
         /// <summary>
-        /// Event accessors only add to or remove from the backing delegate field n; raising it
-        /// happens elsewhere, so a handler added here fires only when that code invokes n.
+        /// Event accessors only add to or remove from the backing delegate field mouseDownEventHandlers; raising it
+        /// happens elsewhere, so a handler added here fires only when that code invokes mouseDownEventHandlers.
         /// </summary>
         public event _IipropsapiCtrlEvents_MouseDownEventHandler MouseDownEvent
         {
             // Delegate += and -= are not atomic, so handlers added or removed from several threads
             // at once can be lost; keep subscription on the UI thread that owns the control.
-            add { n += value; }
+            add { mouseDownEventHandlers += value; }
             // Removing a handler that was never added leaves n unchanged and does not throw.
-            remove { n -= value; }
+            remove { mouseDownEventHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl MouseUpEvent
 
         /// <summary>
-        /// Mouse-up handlers are kept in o, apart from the mouse-down list in n, so each can be
+        /// Mouse-up handlers are kept in mouseUpEventHandlers, apart from the mouse-down list in mouseDownEventHandlers, so each can be
         /// subscribed on its own.
         /// </summary>
         public event _IipropsapiCtrlEvents_MouseUpEventHandler MouseUpEvent
         {
-            add { o += value; }
-            remove { o -= value; }
+            add { mouseUpEventHandlers += value; }
+            remove { mouseUpEventHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl DblClick
 
         /// <summary>
-        /// DblClick is declared with new event semantics on this class and stored in p; it does not
+        /// DblClick is declared with new event semantics on this class and stored in dblClickHandlers; it does not
         /// feed the DoubleClick event of the base Control.
         /// </summary>
         public event _IipropsapiCtrlEvents_DblClickEventHandler DblClick
         {
-            add { p += value; }
-            remove { p -= value; }
+            add { dblClickHandlers += value; }
+            remove { dblClickHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl MouseWheelEvent
 
         /// <summary>
-        /// Wheel handlers live in q; as with the other events, nothing here raises them.
+        /// Wheel handlers live in mouseWheelEventHandlers; as with the other events, nothing here raises them.
         /// </summary>
         public event _IipropsapiCtrlEvents_MouseWheelEventHandler MouseWheelEvent
         {
-            add { q += value; }
-            remove { q -= value; }
+            add { mouseWheelEventHandlers += value; }
+            remove { mouseWheelEventHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnSearchCB
@@ -63,8 +63,8 @@ namespace AxDrareRix
         /// </summary>
         public event System.EventHandler OnSearchCB
         {
-            add { r += value; }
-            remove { r -= value; }
+            add { onSearchCBHandlers += value; }
+            remove { onSearchCBHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnFtpStatusCB
@@ -75,87 +75,87 @@ namespace AxDrareRix
         /// </summary>
         public event _IipropsapiCtrlEvents_OnFtpStatusCBEventHandler OnFtpStatusCB
         {
-            add { s += value; }
-            remove { s -= value; }
+            add { onFtpStatusCBHandlers += value; }
+            remove { onFtpStatusCBHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnSearchExCB
 
         /// <summary>
         /// OnSearchExCB, like OnSearchCB, carries no payload in its arguments; its handlers are
-        /// stored in t, separate from r.
+        /// stored in onSearchExCBHandlers, separate from onSearchCBHandlers.
         /// </summary>
         public event System.EventHandler OnSearchExCB
         {
-            add { t += value; }
-            remove { t -= value; }
+            add { onSearchExCBHandlers += value; }
+            remove { onSearchExCBHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnRecordStatus
 
         /// <summary>
-        /// Recording status handlers are kept in u.
+        /// Recording status handlers are kept in onRecordStatusHandlers.
         /// </summary>
         public event _IipropsapiCtrlEvents_OnRecordStatusEventHandler OnRecordStatus
         {
-            add { u += value; }
-            remove { u -= value; }
+            add { onRecordStatusHandlers += value; }
+            remove { onRecordStatusHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnSaveFile
 
         /// <summary>
-        /// File-save notifications are stored in v.
+        /// File-save notifications are stored in onSaveFileHandlers.
         /// </summary>
         public event _IipropsapiCtrlEvents_OnSaveFileEventHandler OnSaveFile
         {
-            add { v += value; }
-            remove { v -= value; }
+            add { onSaveFileHandlers += value; }
+            remove { onSaveFileHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnConvertFile
 
         /// <summary>
-        /// Conversion progress handlers are stored in w; this is apart from the clip range set by
+        /// Conversion progress handlers are stored in onConvertFileHandlers; this is apart from the clip range set by
         /// SetConvertClipStart and SetConvertClipEnd.
         /// </summary>
         public event _IipropsapiCtrlEvents_OnConvertFileEventHandler OnConvertFile
         {
-            add { w += value; }
-            remove { w -= value; }
+            add { onConvertFileHandlers += value; }
+            remove { onConvertFileHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnDetectAlteration
 
         /// <summary>
-        /// Tamper detection handlers are stored in z.
+        /// Tamper detection handlers are stored in onDetectAlterationHandlers.
         /// </summary>
         public event _IipropsapiCtrlEvents_OnDetectAlterationEventHandler OnDetectAlteration
         {
-            add { z += value; }
-            remove { z -= value; }
+            add { onDetectAlterationHandlers += value; }
+            remove { onDetectAlterationHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnRecStreamStatus
 
         /// <summary>
-        /// Recording stream status handlers are stored in aa, separate from OnRecordStatus in u.
+        /// Recording stream status handlers are stored in onRecStreamStatusHandlers, separate from OnRecordStatus in onRecordStatusHandlers.
         /// </summary>
         public event _IipropsapiCtrlEvents_OnRecStreamStatusEventHandler OnRecStreamStatus
         {
-            add { aa += value; }
-            remove { aa -= value; }
+            add { onRecStreamStatusHandlers += value; }
+            remove { onRecStreamStatusHandlers -= value; }
         }
         #endregion
         #region AxipropsapiCtrl OnMP4DownloadStatus
 
         /// <summary>
-        /// Download status handlers are stored in ab.
+        /// Download status handlers are stored in onMP4DownloadStatusHandlers.
         /// </summary>
         public event _IipropsapiCtrlEvents_OnMP4DownloadStatusEventHandler OnMP4DownloadStatus
         {
-            add { ab += value; }
-            remove { ab -= value; }
+            add { onMP4DownloadStatusHandlers += value; }
+            remove { onMP4DownloadStatusHandlers -= value; }
         }
         #endregion
 

@@ -25,34 +25,34 @@ namespace AxDrareRix {
         private AxHost.ConnectionPointCookie cookie;
         /// <summary>
         /// One delegate field per COM event follows. Each holds the handlers that .NET code has
-        /// attached to the matching event. OnImageRefresh, OnSearchExCB (t) and OnSearchCB use
+        /// attached to the matching event. OnImageRefresh, OnSearchExCB and OnSearchCB use
         /// plain System.EventHandler because they pass no event-specific arguments.
         /// </summary>
-        private _IipropsapiCtrlEvents_OnErrorEventHandler a;
-        private _IipropsapiCtrlEvents_OnDevStatusEventHandler b;
-        private _IipropsapiCtrlEvents_OnRecStatusEventHandler c;
-        private _IipropsapiCtrlEvents_OnPlayStatusEventHandler d;
-        private _IipropsapiCtrlEvents_OnOpStatusEventHandler f;
-        private _IipropsapiCtrlEvents_OnAlmStatusEventHandler g;
-        private System.EventHandler h;
-        private _IipropsapiCtrlEvents_OnRecStatusCBEventHandler i;
-        private _IipropsapiCtrlEvents_OnPlayStatusCBEventHandler j;
-        private _IipropsapiCtrlEvents_OnOpStatusCBEventHandler k;
-        private _IipropsapiCtrlEvents_OnAlmStatusCBEventHandler l;
-        private _IipropsapiCtrlEvents_MouseMoveEventHandler m;
-        private _IipropsapiCtrlEvents_MouseDownEventHandler n;
-        private _IipropsapiCtrlEvents_MouseUpEventHandler o;
-        private _IipropsapiCtrlEvents_DblClickEventHandler p;
-        private _IipropsapiCtrlEvents_MouseWheelEventHandler q;
-        private System.EventHandler t;
-        private _IipropsapiCtrlEvents_OnFtpStatusCBEventHandler s;
-        private System.EventHandler r;
-        private _IipropsapiCtrlEvents_OnRecordStatusEventHandler u;
-        private _IipropsapiCtrlEvents_OnSaveFileEventHandler v;
-        private _IipropsapiCtrlEvents_OnConvertFileEventHandler w;
-        private _IipropsapiCtrlEvents_OnDetectAlterationEventHandler z;
-        private _IipropsapiCtrlEvents_OnRecStreamStatusEventHandler aa;
-        private _IipropsapiCtrlEvents_OnMP4DownloadStatusEventHandler ab;
+        private _IipropsapiCtrlEvents_OnErrorEventHandler onErrorHandlers;
+        private _IipropsapiCtrlEvents_OnDevStatusEventHandler onDevStatusHandlers;
+        private _IipropsapiCtrlEvents_OnRecStatusEventHandler onRecStatusHandlers;
+        private _IipropsapiCtrlEvents_OnPlayStatusEventHandler onPlayStatusHandlers;
+        private _IipropsapiCtrlEvents_OnOpStatusEventHandler onOpStatusHandlers;
+        private _IipropsapiCtrlEvents_OnAlmStatusEventHandler onAlmStatusHandlers;
+        private System.EventHandler onImageRefreshHandlers;
+        private _IipropsapiCtrlEvents_OnRecStatusCBEventHandler onRecStatusCBHandlers;
+        private _IipropsapiCtrlEvents_OnPlayStatusCBEventHandler onPlayStatusCBHandlers;
+        private _IipropsapiCtrlEvents_OnOpStatusCBEventHandler onOpStatusCBHandlers;
+        private _IipropsapiCtrlEvents_OnAlmStatusCBEventHandler onAlmStatusCBHandlers;
+        private _IipropsapiCtrlEvents_MouseMoveEventHandler mouseMoveEventHandlers;
+        private _IipropsapiCtrlEvents_MouseDownEventHandler mouseDownEventHandlers;
+        private _IipropsapiCtrlEvents_MouseUpEventHandler mouseUpEventHandlers;
+        private _IipropsapiCtrlEvents_DblClickEventHandler dblClickHandlers;
+        private _IipropsapiCtrlEvents_MouseWheelEventHandler mouseWheelEventHandlers;
+        private System.EventHandler onSearchExCBHandlers;
+        private _IipropsapiCtrlEvents_OnFtpStatusCBEventHandler onFtpStatusCBHandlers;
+        private System.EventHandler onSearchCBHandlers;
+        private _IipropsapiCtrlEvents_OnRecordStatusEventHandler onRecordStatusHandlers;
+        private _IipropsapiCtrlEvents_OnSaveFileEventHandler onSaveFileHandlers;
+        private _IipropsapiCtrlEvents_OnConvertFileEventHandler onConvertFileHandlers;
+        private _IipropsapiCtrlEvents_OnDetectAlterationEventHandler onDetectAlterationHandlers;
+        private _IipropsapiCtrlEvents_OnRecStreamStatusEventHandler onRecStreamStatusHandlers;
+        private _IipropsapiCtrlEvents_OnMP4DownloadStatusEventHandler onMP4DownloadStatusHandlers;
 
         /// <summary>
         /// The GUID passed to the base class must match the ClsidAttribute on the class. AxHost
