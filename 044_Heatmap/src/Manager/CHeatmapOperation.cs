@@ -2742,7 +2742,7 @@ namespace Heatmap.Manager
       List<DateTime> dateTimeList1 = new List<DateTime>();
       List<DateTime> dateTimeList2 = new List<DateTime>();
       Dictionary<DateTime, int> dictionary1 = new Dictionary<DateTime, int>();
-      DateTime time1 = new DateTime();
+      DateTime fileStart = new DateTime();
       DateTime file_end_time;
       TimeZoneAndDtr timezone_and_dtr = new TimeZoneAndDtr();
       SystemEnum.PsaipResultCode psaipResultCode = SystemEnum.PsaipResultCode.InternalErr;
@@ -2770,14 +2770,14 @@ namespace Heatmap.Manager
         psaipResultCode = this.GetCsvFileDataResult(csvTypeToMode1, out_list1.DataList[index].FilePath, out value_list, out file_end_time, out timezone_and_dtr);
         if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode;
-        psaipResultCode = this.GetFileNameInDataTime(out_list1.DataList[index].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
+        psaipResultCode = this.GetFileNameInDataTime(out_list1.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
         if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode;
-        DateTime dateTime1 = time1;
+        DateTime dateTime1 = fileStart;
         DateTime time3 = this.UtcTimeToLocalConvert(dateTime1);
         DateTime dateTime2 = this.NowTimeToFloorConvert(this.interval, time3);
-        string str = "CSVファイル取得データ(UTC,LOCAL,CONVERT,VALUE),";
-        string message1 = (str + time1.ToString() + "," + this.UtcTimeToLocalConvert(dateTime2).ToString()) + "," + dateTime2.ToString();
+        string logPrefix = "CSVファイル取得データ(UTC,LOCAL,CONVERT,VALUE),";
+        string message1 = (logPrefix + fileStart.ToString() + "," + this.UtcTimeToLocalConvert(dateTime2).ToString()) + "," + dateTime2.ToString();
         for (int index1 = 0; index1 < value_list.Count; ++index1)
           message1 = message1 + "," + value_list[index1].ToString();
         this.app.Log.Write(string.Format(message1));

@@ -178,9 +178,9 @@ namespace Heatmap.UI.HeatmapControl
         {
             System.DateTime dtTemp = this.displayImageStartTime;
             System.DateTime dtTemp2 = this.displayImageEndTime;
-            bool flag = false;
-            System.DateTime dtTemp3 = this.app.Data.GetSummerDatetime(ExecutionMode.HeatmapMode, dtTemp, out flag);
-            System.DateTime dtTemp4 = this.app.Data.GetSummerDatetimeForEndtime(ExecutionMode.HeatmapMode, dtTemp2, out flag);
+            bool isSummerTime = false;
+            System.DateTime dtTemp3 = this.app.Data.GetSummerDatetime(ExecutionMode.HeatmapMode, dtTemp, out isSummerTime);
+            System.DateTime dtTemp4 = this.app.Data.GetSummerDatetimeForEndtime(ExecutionMode.HeatmapMode, dtTemp2, out isSummerTime);
             // The file name is built from the displayed start and end times after the
             // daylight-saving adjustment, plus the current colour value. For example,
             // heatmap_image_202401020900_202401021759_50.jpg.
@@ -201,8 +201,8 @@ namespace Heatmap.UI.HeatmapControl
             "jpg"
             });
             // An empty output-folder setting falls back to the desktop.
-            string str = (this.app.Setting.display.imageOutputFolder != string.Empty) ? this.app.Setting.display.imageOutputFolder : this.app.GetDesktopPath();
-            return string.Format("{0}\\{1}", str, message);
+            string outputFolder = (this.app.Setting.display.imageOutputFolder != string.Empty) ? this.app.Setting.display.imageOutputFolder : this.app.GetDesktopPath();
+            return string.Format("{0}\\{1}", outputFolder, message);
         }
         /// <summary>文字列形式の日付をDateTimeに変更</summary>
         private DateTime ChangeDateTimeFromString(DateTime date)
