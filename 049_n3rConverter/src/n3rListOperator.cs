@@ -189,19 +189,19 @@ namespace n3rConverter
                         else
                         {
                             // ファイル名の比較（A<B）、ソートしながら挿入
-                            bool flag = false;
+                            bool isInserted = false;
                             for (int j = 0; j < n3rFileData.Rows.Count; j++)
                             {
                                 string fileData = n3rFileData.Rows[j]["FileName"] as string;
                                 if (!string.IsNullOrEmpty(fileData) && (fileData.CompareTo(fileNameString) >= 0))
                                 {
                                     n3rFileData.Rows.InsertAt(fileRow, j);
-                                    flag = true;
+                                    isInserted = true;
                                     break;
                                 }
                             }
                             // 挿入位置がみつからなければ、リストの末尾に挿入
-                            if (flag == false)
+                            if (isInserted == false)
                             {
                                 n3rFileData.Rows.Add(fileRow);
                             }
@@ -267,19 +267,19 @@ namespace n3rConverter
                                 else
                                 {
                                     // ファイル名の比較（A<B）、ソートしながら挿入
-                                    bool flag = false;
+                                    bool isInserted = false;
                                     for (int j = 0; j < n3rFileData.Rows.Count; j++)
                                     {
                                         string fileData = n3rFileData.Rows[j]["FileName"] as string;
                                         if (!string.IsNullOrEmpty(fileData) && (fileData.CompareTo(fileNameString) >= 0))
                                         {
                                             n3rFileData.Rows.InsertAt(fileRow, j);
-                                            flag = true;
+                                            isInserted = true;
                                             break;
                                         }
                                     }
                                     // 挿入位置がみつからなければ、リストの末尾に挿入
-                                    if (flag == false)
+                                    if (isInserted == false)
                                     {
                                         n3rFileData.Rows.Add(fileRow);
                                     }
