@@ -526,21 +526,21 @@ namespace PersonRegist
 
             SortedList<int, string> sortedList = CommonUtil.CategoryList;
             categoryIndex = 0;
-            bool flag = false;
-            int i1 = 0;
+            bool isCategoryFound = false;
+            int categoryPosition = 0;
             foreach (KeyValuePair<int, string> pair in sortedList)
             {
                 if (pair.Value == personData.category)
                 {
-                    categoryIndex = i1;
-                    flag = true;
+                    categoryIndex = categoryPosition;
+                    isCategoryFound = true;
                     break;
                 }
-                i1++;
+                categoryPosition++;
             }
             // If the category is not found, the first item stays selected. -1 is used only when
             // the list is empty.
-            if ((false == flag) && (0 == sortedList.Count))
+            if ((false == isCategoryFound) && (0 == sortedList.Count))
             {
                 categoryIndex = -1;
             }
