@@ -919,7 +919,7 @@ namespace Heatmap.Manager
           this.app.Log.Write(string.Format("サマータイム取得エラー"));
           return SystemEnum.PsaipResultCode.InternalErr;
         }
-        this.time_zone = double.Parse(timeZoneParts[0], NumberStyles.Any, (IFormatProvider) CultureInfo.InvariantCulture);
+        this.time_zone = double.Parse(timeZoneParts[0], NumberStyles.Any, CultureInfo.InvariantCulture);
       }
       catch (Exception ex)
       {
@@ -1417,8 +1417,8 @@ namespace Heatmap.Manager
     private SystemEnum.PsaipResultCode JpegFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, out string jpeg_file_path)
     {
       jpeg_file_path = string.Empty;
-      string startText = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
-      string endText = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string startText = utc_start_time.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
+      string endText = utc_end_time.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
       string dataFolder = this.app.GetDataPath((long) this.cameraInfo.No, 3L) + "\\";
       jpeg_file_path = dataFolder + "index_" + startText + "_" + endText + ".jpg";
       if (!File.Exists(jpeg_file_path))
@@ -1428,8 +1428,8 @@ namespace Heatmap.Manager
 
     private bool CsvFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, long csv_type)
     {
-      string startText = utc_start_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
-      string endText = utc_end_time.ToString("yyyyMMddHHmm", (IFormatProvider) CultureInfo.InvariantCulture);
+      string startText = utc_start_time.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
+      string endText = utc_end_time.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
       string csvPathPrefix = this.app.GetDataPath((long) this.cameraInfo.No, csv_type) + "\\";
       switch (csv_type)
       {
@@ -2751,7 +2751,7 @@ namespace Heatmap.Manager
       if ((csvTypeToMode1 = this.GetCsvTypeToMode(csv_type)) == 0L)
         total_list.Add(0);
       else
-        total_list.AddRange((IEnumerable<int>) new int[24]);
+        total_list.AddRange(new int[24]);
       this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
       psaipResultCode = this.FileSearchList(csv_type, start_time, end_time, out out_list1);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
@@ -2897,8 +2897,8 @@ namespace Heatmap.Manager
       }
       else
       {
-        zero_list.AddRange((IEnumerable<int>) new int[24]);
-        last_list.AddRange((IEnumerable<int>) new int[24]);
+        zero_list.AddRange(new int[24]);
+        last_list.AddRange(new int[24]);
       }
       for (int index2 = 0; index2 < display_time_list.Count; ++index2)
       {
@@ -2991,7 +2991,7 @@ namespace Heatmap.Manager
       if (execution_mode == 0L)
         line_list.Add(0);
       else
-        line_list.AddRange((IEnumerable<int>) new int[24]);
+        line_list.AddRange(new int[24]);
       while (streamReader.Peek() >= 0)
       {
         string s = "";
@@ -3245,7 +3245,7 @@ namespace Heatmap.Manager
       try
       {
         FileStream fileStream = new FileStream(filename, FileMode.Create);
-        new XmlSerializer(typeof (HeatmapCameraData)).Serialize((Stream) fileStream, (object) data);
+        new XmlSerializer(typeof (HeatmapCameraData)).Serialize(fileStream, data);
         this.app.Log.Write(string.Format("カメラ設定ファイル書き込み:ファイル名:{0}", (object) filename));
         fileStream.Close();
         fileStream.Dispose();
@@ -3270,7 +3270,7 @@ namespace Heatmap.Manager
         FileStream fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.None);
         try
         {
-          data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize((Stream) fileStream);
+          data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize(fileStream);
           isLoaded = true;
         }
         catch (Exception ex)
@@ -3291,7 +3291,7 @@ namespace Heatmap.Manager
             FileStream tmpFileStream = new FileStream(destFileName, FileMode.Open, FileAccess.Read, FileShare.None);
             try
             {
-              data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize((Stream) tmpFileStream);
+              data = (HeatmapCameraData) new XmlSerializer(typeof (HeatmapCameraData)).Deserialize(tmpFileStream);
               isLoaded = true;
             }
             catch (Exception ex)
@@ -3432,7 +3432,7 @@ namespace Heatmap.Manager
         s = s.Insert(7, "/");
         s = s.Insert(10, " ");
         s = s.Insert(13, ":");
-        get_time = DateTime.Parse(s, (IFormatProvider) CultureInfo.InvariantCulture);
+        get_time = DateTime.Parse(s, CultureInfo.InvariantCulture);
       }
       catch (Exception ex)
       {
