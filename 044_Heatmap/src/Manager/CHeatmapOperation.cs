@@ -220,7 +220,7 @@ namespace Heatmap.Manager
             graphData = this.move_manager_file_24h;
             break;
           default:
-            this.app.Log.Write(string.Format("表示間隔エラー:{0}", (object) scale.ToString()));
+            this.app.Log.Write(string.Format("表示間隔エラー:{0}", scale.ToString()));
             break;
         }
       }
@@ -241,12 +241,12 @@ namespace Heatmap.Manager
             graphData = this.retention_manager_file_24h;
             break;
           default:
-            this.app.Log.Write(string.Format("表示間隔エラー:{0}", (object) scale.ToString()));
+            this.app.Log.Write(string.Format("表示間隔エラー:{0}", scale.ToString()));
             break;
         }
       }
       else
-        this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) csv_type.ToString()));
+        this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", csv_type.ToString()));
       return graphData;
     }
 
@@ -268,7 +268,7 @@ namespace Heatmap.Manager
           graphData = this.linecross_manager_file_24h;
           break;
         default:
-          this.app.Log.Write(string.Format("表示間隔エラー:{0}", (object) scale.ToString()));
+          this.app.Log.Write(string.Format("表示間隔エラー:{0}", scale.ToString()));
           break;
       }
       return graphData;
@@ -383,7 +383,7 @@ namespace Heatmap.Manager
       }
       else
         this.isdst = 0L;
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", (object) dateTime1.ToString(), (object) dateTime2.ToString()));
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", dateTime1.ToString(), dateTime2.ToString()));
       this.UpDateProgressVer(0.0, 0.0, 0, 0);
       SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 0L, in_out_flag);
       if (ret1 != SystemEnum.PsaipResultCode.Ok)
@@ -453,7 +453,7 @@ namespace Heatmap.Manager
       this.updata_jpeg_path = string.Empty;
       DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
       DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", (object) dateTime1.ToString(), (object) dateTime2.ToString(), (object) scale.ToString()));
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", dateTime1.ToString(), dateTime2.ToString(), scale.ToString()));
       long csvTypeToMode = this.GetCsvTypeToMode(csv_type);
       GraphData heatmapManagerData = this.GetHeatmapManagerData(csv_type, scale);
       for (int index = 0; index < heatmapManagerData.DataList.Count; ++index)
@@ -469,7 +469,7 @@ namespace Heatmap.Manager
             case SystemEnum.CsvManagerState.OverData:
               return SystemEnum.PsaipResultCode.CameraOver;
             default:
-              this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", (object) csvTypeToMode.ToString(), (object) heatmapManagerData.DataList[index].CsvPathList.Count.ToString()));
+              this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", csvTypeToMode.ToString(), heatmapManagerData.DataList[index].CsvPathList.Count.ToString()));
               for (int index1 = 0; index1 < heatmapManagerData.DataList[index].CsvPathList.Count; ++index1)
               {
                 try
@@ -478,7 +478,7 @@ namespace Heatmap.Manager
                 }
                 catch (Exception ex)
                 {
-                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", (object) ex.ToString(), (object) heatmapManagerData.DataList[index].CsvPathList[index1]));
+                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", ex.ToString(), heatmapManagerData.DataList[index].CsvPathList[index1]));
                   this.app.SetExceptionString(ex.ToString());
                   return SystemEnum.PsaipResultCode.InternalErr;
                 }
@@ -520,7 +520,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ヒートマップ描画画像クリアエラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("ヒートマップ描画画像クリアエラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -532,13 +532,13 @@ namespace Heatmap.Manager
       }
       try
       {
-        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア開始,モード:{0}", (object) csvTypeToMode.ToString()));
+        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア開始,モード:{0}", csvTypeToMode.ToString()));
         clearResult = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
-        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア終了,結果:{0}", (object) clearResult.ToString()));
+        this.app.Log.Write(string.Format("ヒートマップ描画情報クリア終了,結果:{0}", clearResult.ToString()));
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ヒートマップ描画情報クリアエラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("ヒートマップ描画情報クリアエラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -637,7 +637,7 @@ namespace Heatmap.Manager
       }
       else
         this.isdst = 0L;
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", (object) dateTime1.ToString(), (object) dateTime2.ToString()));
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", dateTime1.ToString(), dateTime2.ToString()));
       this.UpDateProgressVer(0.0, 0.0, 0, 0);
       SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 2L, in_out_flag);
       if (ret1 != SystemEnum.PsaipResultCode.Ok)
@@ -684,7 +684,7 @@ namespace Heatmap.Manager
       this.updata_jpeg_path = string.Empty;
       DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
       DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", (object) dateTime1.ToString(), (object) dateTime2.ToString(), (object) scale.ToString()));
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", dateTime1.ToString(), dateTime2.ToString(), scale.ToString()));
       long csvTypeToMode = this.GetCsvTypeToMode(2L);
       GraphData linecrossData = this.GetLinecrossData(scale);
       for (int index = 0; index < linecrossData.DataList.Count; ++index)
@@ -700,7 +700,7 @@ namespace Heatmap.Manager
             case SystemEnum.CsvManagerState.OverData:
               return SystemEnum.PsaipResultCode.CameraOver;
             default:
-              this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", (object) csvTypeToMode.ToString(), (object) linecrossData.DataList[index].CsvPathList.Count.ToString()));
+              this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", csvTypeToMode.ToString(), linecrossData.DataList[index].CsvPathList.Count.ToString()));
               for (int index1 = 0; index1 < linecrossData.DataList[index].CsvPathList.Count; ++index1)
               {
                 try
@@ -709,7 +709,7 @@ namespace Heatmap.Manager
                 }
                 catch (Exception ex)
                 {
-                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", (object) ex.ToString(), (object) linecrossData.DataList[index].CsvPathList[index1]));
+                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", ex.ToString(), linecrossData.DataList[index].CsvPathList[index1]));
                   this.app.SetExceptionString(ex.ToString());
                   return SystemEnum.PsaipResultCode.InternalErr;
                 }
@@ -750,7 +750,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ラインクロス描画画像クリアエラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("ラインクロス描画画像クリアエラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -762,13 +762,13 @@ namespace Heatmap.Manager
       }
       try
       {
-        this.app.Log.Write(string.Format("ラインクロス描画情報クリア開始,モード:{0}", (object) csvTypeToMode.ToString()));
+        this.app.Log.Write(string.Format("ラインクロス描画情報クリア開始,モード:{0}", csvTypeToMode.ToString()));
         clearResult = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) csvTypeToMode);
-        this.app.Log.Write(string.Format("ラインクロス描画情報クリア終了,結果:{0}", (object) clearResult.ToString()));
+        this.app.Log.Write(string.Format("ラインクロス描画情報クリア終了,結果:{0}", clearResult.ToString()));
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ラインクロス描画情報クリアエラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("ラインクロス描画情報クリアエラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -828,7 +828,7 @@ namespace Heatmap.Manager
       this.psapiCtrl.DeviceType = 2;
       this.psapiCtrl.SecureCommMode = this.cameraInfo.Ssl ? 1 : 0;
       this.psapiCtrl.OnErrorEnable = 1;
-      this.app.Log.Write(string.Format("カメラ設定,IP:{0},ポート:{1},ユーザ名:{2},パスワード:{3},デバイスタイプ:{4},エラー有効:{5},SSL:{6}", (object) this.psapiCtrl.IPAddr.ToString(), (object) this.psapiCtrl.HttpPort.ToString(), (object) this.psapiCtrl.UserName.ToString(), (object) "********", (object) this.psapiCtrl.DeviceType.ToString(), (object) this.psapiCtrl.OnErrorEnable.ToString(), (object) this.psapiCtrl.SecureCommMode.ToString()));
+      this.app.Log.Write(string.Format("カメラ設定,IP:{0},ポート:{1},ユーザ名:{2},パスワード:{3},デバイスタイプ:{4},エラー有効:{5},SSL:{6}", this.psapiCtrl.IPAddr.ToString(), this.psapiCtrl.HttpPort.ToString(), this.psapiCtrl.UserName.ToString(), "********", this.psapiCtrl.DeviceType.ToString(), this.psapiCtrl.OnErrorEnable.ToString(), this.psapiCtrl.SecureCommMode.ToString()));
       CHeatmapOperation.GetPsApiDataState psApiDataState = this.CheckLackData(start_time, end_time, csv_type, in_out_flag);
       // Heatmap move and retention data are downloaded together, so both must be complete to skip
       // the camera. Line-crossing only checks its own type.
@@ -859,7 +859,7 @@ namespace Heatmap.Manager
         this.psapi_ErrCode = 0L;
         this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得開始"));
         devTimeZone = this.psapiCtrl.GetDevTimeZone();
-        this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) devTimeZone));
+        this.app.Log.Write(string.Format("PS-API:タイムゾーン及びサマータイムの取得終了,結果:{0}", devTimeZone));
         this.app.Log.Write(string.Format("カメラSetDataCGI送信開始"));
         HttpStatusCode statusCode;
         this.dicCameraTimeZoneInfo = CgiSender.Analyze(CgiSender.SendCgi(this.CameraInfo.IpAddress, this.CameraInfo.Port, "cgi-bin/setdata", this.CameraInfo.User, this.CameraInfo.Pass, this.CameraInfo.Ssl, out statusCode));
@@ -985,13 +985,13 @@ namespace Heatmap.Manager
             workFolder = this.app.GetPsApiMovObjCnt();
             break;
           default:
-            this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", (object) csv_type.ToString()));
+            this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", csv_type.ToString()));
             return SystemEnum.PsaipResultCode.InternalErr;
         }
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -1004,7 +1004,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -1039,7 +1039,7 @@ namespace Heatmap.Manager
           // work folder is deleted.
           this.MoveCsvFileAndJpegFile(workFolder, csv_type);
           this.DeleteDirectoryData(workFolder);
-          this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", (object) csv_type.ToString()));
+          this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", csv_type.ToString()));
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
         file_list1.Clear();
@@ -1130,7 +1130,7 @@ namespace Heatmap.Manager
             }
             foreach (DateTimeSpan dateTimeSpan in dateTimeSpanList)
             {
-              this.app.Log.Write(string.Format("欠損データ取得期間:Start[{0}]～End[{1}]", (object) dateTimeSpan.Start.ToString(), (object) dateTimeSpan.End.ToString()));
+              this.app.Log.Write(string.Format("欠損データ取得期間:Start[{0}]～End[{1}]", dateTimeSpan.Start.ToString(), dateTimeSpan.End.ToString()));
               psaipResultCode2 = this.SetPsApiToCsvFileReg(requestType, workFolder, dateTimeSpan.Start, dateTimeSpan);
               if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
               {
@@ -1151,7 +1151,7 @@ namespace Heatmap.Manager
       this.DeleteDirectoryData(workFolder);
       if (this.draw_cancel_flg)
       {
-        this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", (object) csv_type.ToString()));
+        this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", csv_type.ToString()));
         return SystemEnum.PsaipResultCode.DrawCancel;
       }
       return SystemEnum.PsaipResultCode.Ok;
@@ -1185,7 +1185,7 @@ namespace Heatmap.Manager
           DateTimeSpan dateTimeSpan = new DateTimeSpan(start_time, end_time);
           lackdateList.Add(dateTimeSpan);
           psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
-          this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) start_time.ToString(), (object) end_time.ToString()));
+          this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", start_time.ToString(), end_time.ToString()));
         }
         else
         {
@@ -1196,14 +1196,14 @@ namespace Heatmap.Manager
             DateTimeSpan dateTimeSpan = new DateTimeSpan(start_time, fileStart);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) start_time.ToString(), (object) fileStart.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", start_time.ToString(), fileStart.ToString()));
           }
           if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
           {
             DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileStart.ToString(), (object) fileEnd.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", fileStart.ToString(), fileEnd.ToString()));
           }
           if (jpeg_file_list.DataList.Count > 1)
           {
@@ -1218,7 +1218,7 @@ namespace Heatmap.Manager
                 DateTimeSpan dateTimeSpan = new DateTimeSpan(fileEnd, nextFileStart);
                 lackdateList.Add(dateTimeSpan);
                 psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
-                this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileEnd.ToString(), (object) nextFileStart.ToString()));
+                this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", fileEnd.ToString(), nextFileStart.ToString()));
               }
               else
               {
@@ -1228,7 +1228,7 @@ namespace Heatmap.Manager
                   psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
                   DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
                   lackdateList.Add(dateTimeSpan);
-                  this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileStart.ToString(), (object) fileEnd.ToString()));
+                  this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", fileStart.ToString(), fileEnd.ToString()));
                 }
               }
             }
@@ -1240,14 +1240,14 @@ namespace Heatmap.Manager
             DateTimeSpan dateTimeSpan = new DateTimeSpan(fileEnd, end_time);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileEnd.ToString(), (object) end_time.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", fileEnd.ToString(), end_time.ToString()));
           }
           if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
           {
             DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
             lackdateList.Add(dateTimeSpan);
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
-            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", (object) fileStart.ToString(), (object) fileEnd.ToString()));
+            this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", fileStart.ToString(), fileEnd.ToString()));
           }
         }
         // lackdateList decides the result. psApiDataState holds whichever Lack state was set last,
@@ -1329,7 +1329,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("管理情報初期化失敗:{0},表示間隔:{1}", (object) ex.ToString(), (object) interval.ToString()));
+          this.app.Log.Write(string.Format("管理情報初期化失敗:{0},表示間隔:{1}", ex.ToString(), interval.ToString()));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -1367,7 +1367,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("管理情報初期化失敗:{0},表示間隔:{1}", (object) ex.ToString(), (object) interval.ToString()));
+          this.app.Log.Write(string.Format("管理情報初期化失敗:{0},表示間隔:{1}", ex.ToString(), interval.ToString()));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -1395,7 +1395,7 @@ namespace Heatmap.Manager
       }
       else
       {
-        this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) split_data[5].ToString(), (object) file_path));
+        this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", split_data[5].ToString(), file_path));
         return SystemEnum.PsaipResultCode.InternalErr;
       }
       if (split_data[6] == "IN")
@@ -1406,7 +1406,7 @@ namespace Heatmap.Manager
       {
         if (!(split_data[6] == "OUT"))
         {
-          this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) split_data[6].ToString(), (object) file_path));
+          this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", split_data[6].ToString(), file_path));
           return SystemEnum.PsaipResultCode.InternalErr;
         }
         timezone_and_dtr.Dtr = false;
@@ -1443,7 +1443,7 @@ namespace Heatmap.Manager
           csvPathPrefix += "mov_obj_cnt";
           break;
         default:
-          this.app.Log.Write(string.Format("CSV種別エラー:種別:{0}", (object) csv_type.ToString()));
+          this.app.Log.Write(string.Format("CSV種別エラー:種別:{0}", csv_type.ToString()));
           break;
       }
       string csvPath = csvPathPrefix + "_" + startText + "_" + endText + ".csv";
@@ -1732,7 +1732,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("ファイ読み込みエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+          this.app.Log.Write(string.Format("ファイ読み込みエラー:{0},ファイルパス:{1}", ex.ToString(), file_path));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -1755,7 +1755,7 @@ namespace Heatmap.Manager
           }
           else
           {
-            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) fields[5].ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", fields[5].ToString(), file_path));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
           if (fields[6] == "IN")
@@ -1766,7 +1766,7 @@ namespace Heatmap.Manager
           {
             if (!(fields[6] == "OUT"))
             {
-              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) fields[6].ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", fields[6].ToString(), file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             timezone_and_dtr.Dtr = false;
@@ -1776,7 +1776,7 @@ namespace Heatmap.Manager
         {
           if (fields.Length != 6)
           {
-            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) fields.Length.ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", fields.Length.ToString(), file_path));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
           try
@@ -1801,7 +1801,7 @@ namespace Heatmap.Manager
           }
           catch (Exception ex)
           {
-            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) fields[4].ToString(), (object) fields[5].ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", ex.ToString(), fields[4].ToString(), fields[5].ToString(), file_path));
             this.app.SetExceptionString(ex.ToString());
             return SystemEnum.PsaipResultCode.InternalErr;
           }
@@ -1815,7 +1815,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ファイルクローズエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+        this.app.Log.Write(string.Format("ファイルクローズエラー:{0},ファイルパス:{1}", ex.ToString(), file_path));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -1834,13 +1834,13 @@ namespace Heatmap.Manager
       CHeatmapOperation.OldProgressValue = (int) progress;
       if (this.OnGetDataProgressEvent == null)
         return;
-      this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) progress));
+      this.OnGetDataProgressEvent(this, new SetProgressValueEventArgs((int) progress));
       this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2}\n", (object) progress, (object) ratio, (object) total));
     }
 
     private void HeatmapCsvManagerDataOutPut(GraphData work_data, SystemEnum.CameraDataType csv_type, SystemEnum.TimeIntervalType scale)
     {
-      this.app.Log.Write(string.Format(",CSV管理情報開始,CSV種別:{0},スケール:{1}", (object) csv_type.ToString(), (object) scale.ToString()));
+      this.app.Log.Write(string.Format(",CSV管理情報開始,CSV種別:{0},スケール:{1}", csv_type.ToString(), scale.ToString()));
       this.app.Log.Write(string.Format(",UTC開始時刻,UTC終了時刻,LOCAL開始時刻,LOCAL終了時刻,夏時刻,タイムゾーン,状態,JPEGファイルパス,CSVファイル"));
       for (int index = 0; index < work_data.DataList.Count; ++index)
       {
@@ -1858,7 +1858,7 @@ namespace Heatmap.Manager
           logLine += work_data.DataList[index].CsvPathList[0];
           this.app.Log.Write(string.Format(logLine));
           for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
-            this.app.Log.Write(string.Format(",,,,,,,,,{0}", (object) work_data.DataList[index].CsvPathList[index1]));
+            this.app.Log.Write(string.Format(",,,,,,,,,{0}", work_data.DataList[index].CsvPathList[index1]));
         }
         else
           this.app.Log.Write(string.Format(logLine));
@@ -1867,7 +1867,7 @@ namespace Heatmap.Manager
 
     private void LinecrossCsvManagerDataOutPut(GraphData work_data, SystemEnum.CameraDataType csv_type, SystemEnum.TimeIntervalType scale)
     {
-      this.app.Log.Write(string.Format(",CSV管理情報開始,CSV種別:{0},スケール:{1}", (object) csv_type.ToString(), (object) scale.ToString()));
+      this.app.Log.Write(string.Format(",CSV管理情報開始,CSV種別:{0},スケール:{1}", csv_type.ToString(), scale.ToString()));
       this.app.Log.Write(string.Format(",UTC開始時刻,UTC終了時刻,LOCAL開始時刻,LOCAL終了時刻,夏時刻,タイムゾーン,状態,JPEGファイルパス,AB1,BA1,AB2,BA2,AB3,BA3,AB4,BA4,AB5,BA5,AB6,BA6,AB7,BA7,AB8,BA8,AB9,BA9,AB10,BA10,AB11,BA11,AB12,BA12,CSVファイル"));
       for (int index = 0; index < work_data.DataList.Count; ++index)
       {
@@ -1888,7 +1888,7 @@ namespace Heatmap.Manager
           logLine += work_data.DataList[index].CsvPathList[0];
           this.app.Log.Write(string.Format(logLine));
           for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
-            this.app.Log.Write(string.Format(",,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,{0}", (object) work_data.DataList[index].CsvPathList[index1]));
+            this.app.Log.Write(string.Format(",,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,{0}", work_data.DataList[index].CsvPathList[index1]));
         }
         else
           this.app.Log.Write(string.Format(logLine));
@@ -1913,7 +1913,7 @@ namespace Heatmap.Manager
           value.Add(CHeatmapOperation.LinecrossMapProgressTotal[(int) func]);
           break;
         default:
-          this.app.Log.Write(string.Format("進捗種別取得エラー:種別:{0},機能:{1}", (object) type.ToString(), (object) func.ToString()));
+          this.app.Log.Write(string.Format("進捗種別取得エラー:種別:{0},機能:{1}", type.ToString(), func.ToString()));
           break;
       }
     }
@@ -1987,7 +1987,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("フォルダリスト作成エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("フォルダリスト作成エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -2018,7 +2018,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("フォルダ有無確認エラー:{0},カメラID:{1}", (object) ex.ToString(), (object) camera_id.ToString()));
+        this.app.Log.Write(string.Format("フォルダ有無確認エラー:{0},カメラID:{1}", ex.ToString(), camera_id.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -2108,7 +2108,7 @@ namespace Heatmap.Manager
               }
               catch (Exception ex)
               {
-                this.app.Log.Write(string.Format("ファイル削除エラー:{0},削除ファイル:{1}", (object) ex.ToString(), (object) file_list[index2]));
+                this.app.Log.Write(string.Format("ファイル削除エラー:{0},削除ファイル:{1}", ex.ToString(), file_list[index2]));
                 this.app.SetExceptionString(ex.ToString());
               }
               this.UpDateProgressVer((double) index2, (double) file_list.Length, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
@@ -2126,7 +2126,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("フォルダリストエラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("フォルダリストエラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -2138,13 +2138,13 @@ namespace Heatmap.Manager
       long saveResult = -1;
       try
       {
-        this.app.Log.Write(string.Format("スナップショット開始,フォルダパス:{0}", (object) path));
+        this.app.Log.Write(string.Format("スナップショット開始,フォルダパス:{0}", path));
         saveResult = this.psapiCtrl.SaveJpegImage(path);
-        this.app.Log.Write(string.Format("スナップショット終了,結果:{0}", (object) saveResult.ToString()));
+        this.app.Log.Write(string.Format("スナップショット終了,結果:{0}", saveResult.ToString()));
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("スナップショット例外発生エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("スナップショット例外発生エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -2157,7 +2157,7 @@ namespace Heatmap.Manager
 
     public void SetChartMapRGBMaxValue(long heatmap_max_val, long graph_type)
     {
-      this.app.Log.Write(string.Format("ヒートマップ最大値設定開始,値:{0},種別:{1}", (object) heatmap_max_val.ToString(), (object) graph_type));
+      this.app.Log.Write(string.Format("ヒートマップ最大値設定開始,値:{0},種別:{1}", heatmap_max_val.ToString(), (object) graph_type));
       this.psapiCtrl.HMRange = (int) heatmap_max_val;
       this.app.Log.Write(string.Format("ヒートマップ最大値設定終了"));
     }
@@ -2176,13 +2176,13 @@ namespace Heatmap.Manager
       }
       try
       {
-        this.app.Log.Write(string.Format("ヒートマップエリア設定開始,エリア:{0}", (object) maskText));
+        this.app.Log.Write(string.Format("ヒートマップエリア設定開始,エリア:{0}", maskText));
         maskResult = this.psapiCtrl.SetHMMask(maskText);
-        this.app.Log.Write(string.Format("ヒートマップエリア設定終了,結果:{0}", (object) maskResult.ToString()));
+        this.app.Log.Write(string.Format("ヒートマップエリア設定終了,結果:{0}", maskResult.ToString()));
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ヒートマップエリア設定エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("ヒートマップエリア設定エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -2198,13 +2198,13 @@ namespace Heatmap.Manager
       long colorResult = 0;
       try
       {
-        this.app.Log.Write(string.Format("ラインクロス色設定開始,ラインNo:{0},ライン色:{1},文字色:{2}", (object) line_no.ToString(), (object) line_color.ToString(), (object) font_color.ToString()));
+        this.app.Log.Write(string.Format("ラインクロス色設定開始,ラインNo:{0},ライン色:{1},文字色:{2}", line_no.ToString(), line_color.ToString(), font_color.ToString()));
         colorResult = (long) this.psapiCtrl.SetPCColor((int) line_no, (int) line_color, (int) font_color);
-        this.app.Log.Write(string.Format("ライン色設定終了,結果:{0}", (object) colorResult.ToString()));
+        this.app.Log.Write(string.Format("ライン色設定終了,結果:{0}", colorResult.ToString()));
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ラインクロス色設定エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("ラインクロス色設定エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -2220,9 +2220,9 @@ namespace Heatmap.Manager
       int visibleValue = 0;
       if (mode)
         visibleValue = 1;
-      this.app.Log.Write(string.Format("ラインクロス表示エリア設定開始,ラインNo:{0},モード色:{1}", (object) line_no.ToString(), (object) mode.ToString()));
+      this.app.Log.Write(string.Format("ラインクロス表示エリア設定開始,ラインNo:{0},モード色:{1}", line_no.ToString(), mode.ToString()));
       int enableResult = this.psapiCtrl.SetPCVisibleEnable((int) line_no, visibleValue);
-      this.app.Log.Write(string.Format("ラインクロス表示エリア設定終了,結果:{0}", (object) enableResult.ToString()));
+      this.app.Log.Write(string.Format("ラインクロス表示エリア設定終了,結果:{0}", enableResult.ToString()));
       if (enableResult == 0)
         return SystemEnum.PsaipResultCode.Ok;
       this.app.Log.Write(string.Format(this.psapi_ErrMessage));
@@ -2358,7 +2358,7 @@ namespace Heatmap.Manager
       this.psapiCtrl.SecureCommMode = this.cameraInfo.Ssl ? 1 : 0;
       this.psapiCtrl.DeviceType = 2;
       this.psapiCtrl.OnErrorEnable = 1;
-      this.app.Log.Write(string.Format("カメラ設定,IP:{0},ポート:{1},ユーザ名:{2},パスワード:{3},デバイスタイプ:{4},エラー有効:{5},SSL:{6}", (object) this.psapiCtrl.IPAddr.ToString(), (object) this.psapiCtrl.HttpPort.ToString(), (object) this.psapiCtrl.UserName.ToString(), (object) "********", (object) this.psapiCtrl.DeviceType.ToString(), (object) this.psapiCtrl.OnErrorEnable.ToString(), (object) this.psapiCtrl.SecureCommMode.ToString()));
+      this.app.Log.Write(string.Format("カメラ設定,IP:{0},ポート:{1},ユーザ名:{2},パスワード:{3},デバイスタイプ:{4},エラー有効:{5},SSL:{6}", this.psapiCtrl.IPAddr.ToString(), this.psapiCtrl.HttpPort.ToString(), this.psapiCtrl.UserName.ToString(), "********", this.psapiCtrl.DeviceType.ToString(), this.psapiCtrl.OnErrorEnable.ToString(), this.psapiCtrl.SecureCommMode.ToString()));
     }
 
     private SystemEnum.PsaipResultCode GetTimeZoneAndIsDest(CHeatmapOperation.GetTimeZoenId time_zoen_id)
@@ -2372,7 +2372,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("PCタイムゾーン取得エラー:{0}", (object) ex.ToString()));
+          this.app.Log.Write(string.Format("PCタイムゾーン取得エラー:{0}", ex.ToString()));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -2383,11 +2383,11 @@ namespace Heatmap.Manager
         {
           this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得開始"));
           devTimeZone = this.psapiCtrl.GetDevTimeZone();
-          this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得終了,結果:{0}", (object) devTimeZone));
+          this.app.Log.Write(string.Format("タイムゾーン及びサマータイムの取得終了,結果:{0}", devTimeZone));
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("PS-API:タイムゾーン&サマータイム取得エラー:{0}", (object) ex.ToString()));
+          this.app.Log.Write(string.Format("PS-API:タイムゾーン&サマータイム取得エラー:{0}", ex.ToString()));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -2415,7 +2415,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("タイムゾーンまたはサマータイム取得エラー:{0}", (object) ex.ToString()));
+          this.app.Log.Write(string.Format("タイムゾーンまたはサマータイム取得エラー:{0}", ex.ToString()));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -2440,7 +2440,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -2538,7 +2538,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("フォルダ作成エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("フォルダ作成エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return CHeatmapOperation.FileCreateResult.Err;
       }
@@ -2574,7 +2574,7 @@ namespace Heatmap.Manager
           }
           catch (Exception ex)
           {
-            this.app.Log.Write(string.Format("不正ファイル保持エラー:{0}", (object) ex.ToString()));
+            this.app.Log.Write(string.Format("不正ファイル保持エラー:{0}", ex.ToString()));
             this.app.SetExceptionString(ex.ToString());
             return SystemEnum.PsaipResultCode.InternalErr;
           }
@@ -2604,7 +2604,7 @@ namespace Heatmap.Manager
         if (time1 != time2)
         {
           dateTimeList.Add(time1);
-          this.app.Log.Write(string.Format("再取得対象のCSVファイル:{0},{1}", (object) csv_file_list.DataList[index].FilePath, (object) csv_file_list.DataList[index + 1].FilePath));
+          this.app.Log.Write(string.Format("再取得対象のCSVファイル:{0},{1}", csv_file_list.DataList[index].FilePath, csv_file_list.DataList[index + 1].FilePath));
         }
       }
       if (csv_file_list.DataList[0].DateTime > start_time)
@@ -2701,7 +2701,7 @@ namespace Heatmap.Manager
           {
             if (file_list[index].IndexOf(".jpg") <= 0)
             {
-              this.app.Log.Write(string.Format("ファイル名拡張子不正:{0}", (object) file_list[index]));
+              this.app.Log.Write(string.Format("ファイル名拡張子不正:{0}", file_list[index]));
               continue;
             }
             targetFolder = this.app.GetDataPath((long) this.cameraInfo.No, 3L);
@@ -2709,7 +2709,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("ファイル中ファイル名エラー:{0},移動ファイルパス：{1},", (object) ex.ToString(), (object) get_path));
+          this.app.Log.Write(string.Format("ファイル中ファイル名エラー:{0},移動ファイルパス：{1},", ex.ToString(), get_path));
         }
         try
         {
@@ -2717,11 +2717,11 @@ namespace Heatmap.Manager
         }
         catch (IOException)
         {
-          this.app.Log.Write(string.Format("存在するファイルを移動:{0}", (object) file_list[index]));
+          this.app.Log.Write(string.Format("存在するファイルを移動:{0}", file_list[index]));
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("ファイル移動エラー:{0}", (object) ex.ToString()));
+          this.app.Log.Write(string.Format("ファイル移動エラー:{0}", ex.ToString()));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -2794,7 +2794,7 @@ namespace Heatmap.Manager
               total_list[index1] += value_list[index1];
             break;
           default:
-            this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) csv_type.ToString()));
+            this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", csv_type.ToString()));
             return SystemEnum.PsaipResultCode.InternalErr;
         }
         List<string> stringList = new List<string>();
@@ -2944,7 +2944,7 @@ namespace Heatmap.Manager
               dateTime = display_time_list[index2].AddDays(1.0);
               break;
             default:
-              this.app.Log.Write(string.Format("インターバル時刻不正", (object) this.interval.ToString()));
+              this.app.Log.Write(string.Format("インターバル時刻不正", this.interval.ToString()));
               break;
           }
           if (end_time_list[index1] < dateTime)
@@ -2973,7 +2973,7 @@ namespace Heatmap.Manager
           }
           return SystemEnum.PsaipResultCode.Ok;
         default:
-          this.app.Log.Write(string.Format("実行モードエラー:{0}", (object) execution_mode.ToString()));
+          this.app.Log.Write(string.Format("実行モードエラー:{0}", execution_mode.ToString()));
           return SystemEnum.PsaipResultCode.InternalErr;
       }
     }
@@ -3001,7 +3001,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("ファイ読み込みエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+          this.app.Log.Write(string.Format("ファイ読み込みエラー:{0},ファイルパス:{1}", ex.ToString(), file_path));
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
@@ -3025,7 +3025,7 @@ namespace Heatmap.Manager
           }
           else
           {
-            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", (object) fields[5].ToString(), (object) file_path));
+            this.app.Log.Write(string.Format("タイムゾーン不正:{0},ファイルパス:{1}", fields[5].ToString(), file_path));
             return SystemEnum.PsaipResultCode.InternalErr;
           }
           if (fields[6] == "IN")
@@ -3036,7 +3036,7 @@ namespace Heatmap.Manager
           {
             if (!(fields[6] == "OUT"))
             {
-              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", (object) fields[6].ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("サマータイム不正:{0},ファイルパス:{1}", fields[6].ToString(), file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             timezone_and_dtr.Dtr = false;
@@ -3048,12 +3048,12 @@ namespace Heatmap.Manager
           {
             if (execution_mode != 1L)
             {
-              this.app.Log.Write(string.Format("実行モード不正{0}", (object) execution_mode.ToString()));
+              this.app.Log.Write(string.Format("実行モード不正{0}", execution_mode.ToString()));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             if (fields.Length != 6)
             {
-              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", (object) fields.Length.ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正:6→{0},ファイルパス:{1}", fields.Length.ToString(), file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             try
@@ -3063,7 +3063,7 @@ namespace Heatmap.Manager
             }
             catch (Exception ex)
             {
-              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", (object) ex.ToString(), (object) fields[4].ToString(), (object) fields[5].ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("ラインクロスCSVファイルデータ不正{0},A→B:{1},B→A:{2},ファイルパス:{3}", ex.ToString(), fields[4].ToString(), fields[5].ToString(), file_path));
               this.app.SetExceptionString(ex.ToString());
               return SystemEnum.PsaipResultCode.InternalErr;
             }
@@ -3072,7 +3072,7 @@ namespace Heatmap.Manager
           {
             if (fields.Length != 64)
             {
-              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:64→{0},ファイルパス:{1}", (object) fields.Length.ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:64→{0},ファイルパス:{1}", fields.Length.ToString(), file_path));
               return SystemEnum.PsaipResultCode.InternalErr;
             }
             try
@@ -3088,7 +3088,7 @@ namespace Heatmap.Manager
             }
             catch (Exception ex)
             {
-              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:{0},不正箇所:{1},ファイルパス:{2}", (object) ex.ToString(), (object) index.ToString(), (object) file_path));
+              this.app.Log.Write(string.Format("ヒートマップCSVファイルデータ不正:{0},不正箇所:{1},ファイルパス:{2}", ex.ToString(), index.ToString(), file_path));
               this.app.SetExceptionString(ex.ToString());
               return SystemEnum.PsaipResultCode.InternalErr;
             }
@@ -3103,7 +3103,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ファイルクローズエラー:{0},ファイルパス:{1}", (object) ex.ToString(), (object) file_path));
+        this.app.Log.Write(string.Format("ファイルクローズエラー:{0},ファイルパス:{1}", ex.ToString(), file_path));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -3115,13 +3115,13 @@ namespace Heatmap.Manager
       long clearResult = 0;
       try
       {
-        this.app.Log.Write(string.Format("描画情報クリア開始,モード:{0}", (object) mode.ToString()));
+        this.app.Log.Write(string.Format("描画情報クリア開始,モード:{0}", mode.ToString()));
         clearResult = (long) this.psapiCtrl.ClearAnalyticsTargetFile((int) mode);
-        this.app.Log.Write(string.Format("描画情報クリア終了,結果:{0}", (object) clearResult.ToString()));
+        this.app.Log.Write(string.Format("描画情報クリア終了,結果:{0}", clearResult.ToString()));
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("描画情報クリアエラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("描画情報クリアエラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -3177,7 +3177,7 @@ namespace Heatmap.Manager
             }
             catch (Exception ex)
             {
-              this.app.Log.Write(string.Format("PS-API:描画情報設定エラー:{0}", (object) ex.ToString()));
+              this.app.Log.Write(string.Format("PS-API:描画情報設定エラー:{0}", ex.ToString()));
               this.app.SetExceptionString(ex.ToString());
               return SystemEnum.PsaipResultCode.InternalErr;
             }
@@ -3201,13 +3201,13 @@ namespace Heatmap.Manager
       long drawResult = 0;
       try
       {
-        this.app.Log.Write(string.Format("JPEG画像描画開始,モード:{0},ファイルパス:{1}", (object) execution_mode.ToString(), (object) jpg_path));
+        this.app.Log.Write(string.Format("JPEG画像描画開始,モード:{0},ファイルパス:{1}", execution_mode.ToString(), jpg_path));
         drawResult = (long) this.psapiCtrl.DrawAnalyticsImage((int) execution_mode, jpg_path);
-        this.app.Log.Write(string.Format("JPEG画像描画終了,結果:{0}", (object) drawResult.ToString()));
+        this.app.Log.Write(string.Format("JPEG画像描画終了,結果:{0}", drawResult.ToString()));
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("PS-API:重畳画像描画エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("PS-API:重畳画像描画エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -3246,7 +3246,7 @@ namespace Heatmap.Manager
       {
         FileStream fileStream = new FileStream(filename, FileMode.Create);
         new XmlSerializer(typeof (HeatmapCameraData)).Serialize(fileStream, data);
-        this.app.Log.Write(string.Format("カメラ設定ファイル書き込み:ファイル名:{0}", (object) filename));
+        this.app.Log.Write(string.Format("カメラ設定ファイル書き込み:ファイル名:{0}", filename));
         fileStream.Close();
         fileStream.Dispose();
         if (File.Exists(destFileName))
@@ -3254,7 +3254,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("カメラ設定ファイル書き込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+        this.app.Log.Write(string.Format("カメラ設定ファイル書き込みエラー:{0},ファイル名:{1}", ex.ToString(), filename));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -3275,7 +3275,7 @@ namespace Heatmap.Manager
         }
         catch (Exception ex)
         {
-          this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+          this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", ex.ToString(), filename));
           this.app.SetExceptionString(ex.ToString());
         }
         finally
@@ -3296,7 +3296,7 @@ namespace Heatmap.Manager
             }
             catch (Exception ex)
             {
-              this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+              this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", ex.ToString(), filename));
               this.app.SetExceptionString(ex.ToString());
               isLoaded = false;
             }
@@ -3317,7 +3317,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", (object) ex.ToString(), (object) filename));
+        this.app.Log.Write(string.Format("カメラ設定ファイル読み込みエラー:{0},ファイル名:{1}", ex.ToString(), filename));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -3349,7 +3349,7 @@ namespace Heatmap.Manager
             time2 = time2.AddDays(1.0);
             break;
           default:
-            this.app.Log.Write(string.Format("表示期間エラー:{0}", (object) interval.ToString()));
+            this.app.Log.Write(string.Format("表示期間エラー:{0}", interval.ToString()));
             return SystemEnum.PsaipResultCode.InternalErr;
         }
       }
@@ -3381,7 +3381,7 @@ namespace Heatmap.Manager
           searchPattern = "*.jpg";
           break;
         default:
-          this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) get_type.ToString()));
+          this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", get_type.ToString()));
           return SystemEnum.PsaipResultCode.InternalErr;
       }
       SystemEnum.PsaipResultCode psaipResultCode = this.GetFileList(path, searchPattern, out file_list);
@@ -3410,7 +3410,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ファイルリストエラー:{0},ファイルパス:{1},拡張子{2}", (object) ex.ToString(), (object) path, (object) extension));
+        this.app.Log.Write(string.Format("ファイルリストエラー:{0},ファイルパス:{1},拡張子{2}", ex.ToString(), path, extension));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -3436,7 +3436,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("ファイル名内時刻取得エラー:{0},ファイルパス:{1},取得種別:{2}", (object) ex.ToString(), (object) file_full_path, (object) type));
+        this.app.Log.Write(string.Format("ファイル名内時刻取得エラー:{0},ファイルパス:{1},取得種別:{2}", ex.ToString(), file_full_path, (object) type));
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
@@ -3457,14 +3457,14 @@ namespace Heatmap.Manager
       {
         if (this.OnGetDataProgressEvent == null)
           return;
-        this.OnGetDataProgressEvent((object) this, new SetProgressValueEventArgs((int) progress));
+        this.OnGetDataProgressEvent(this, new SetProgressValueEventArgs((int) progress));
         this.app.Log.Write(string.Format("データ取得プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) progress, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
       }
       else
       {
         if (this.OnDisplayDataProgressEvent == null)
           return;
-        this.OnDisplayDataProgressEvent((object) this, new SetProgressValueEventArgs((int) progress));
+        this.OnDisplayDataProgressEvent(this, new SetProgressValueEventArgs((int) progress));
         this.app.Log.Write(string.Format("データ表示プログレスバー表示進捗率{0}%,割合:{1},合計:{2},種別:{3}\n", (object) progress, (object) CHeatmapOperation.ProgressRatio[(int) num], (object) CHeatmapOperation.ProgressTotal[(int) num], (object) num));
       }
     }
@@ -3482,7 +3482,7 @@ namespace Heatmap.Manager
           mode = 1L;
           break;
         default:
-          this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", (object) csv_type.ToString()));
+          this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", csv_type.ToString()));
           break;
       }
       return mode;
@@ -3549,7 +3549,7 @@ namespace Heatmap.Manager
           time = time.AddHours((double) -time.Hour);
           break;
         default:
-          this.app.Log.Write(string.Format("開始時刻変換フォーマットエラー:{0}", (object) interval.ToString()));
+          this.app.Log.Write(string.Format("開始時刻変換フォーマットエラー:{0}", interval.ToString()));
           break;
       }
       return time;
@@ -3576,7 +3576,7 @@ namespace Heatmap.Manager
           time = time.AddMinutes(59.0);
           break;
         default:
-          this.app.Log.Write(string.Format("終了時刻変換フォーマットエラー:{0}", (object) interval.ToString()));
+          this.app.Log.Write(string.Format("終了時刻変換フォーマットエラー:{0}", interval.ToString()));
           break;
       }
       return time;
@@ -3623,13 +3623,13 @@ namespace Heatmap.Manager
             path = this.app.GetPsApiMovObjCnt();
             break;
           default:
-            this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", (object) csv_type.ToString()));
+            this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", csv_type.ToString()));
             return psApiDataState;
         }
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return psApiDataState;
       }
@@ -3640,7 +3640,7 @@ namespace Heatmap.Manager
       }
       catch (Exception ex)
       {
-        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", (object) ex.ToString()));
+        this.app.Log.Write(string.Format("作業フォルダ生成エラー:{0}", ex.ToString()));
         this.app.SetExceptionString(ex.ToString());
         return psApiDataState;
       }
