@@ -322,8 +322,8 @@ namespace CALRIVEX.Lib.EvApi
         /// <summary>Index of the camera with this ID, or -1.</summary>
         public int CameraID2Index(UInt32 CameraID)
         {
-            uint num = Library.EVAPI_NumCameras(evHandle);
-            for (uint i = 0; i < num; i++)
+            uint cameraCount = Library.EVAPI_NumCameras(evHandle);
+            for (uint i = 0; i < cameraCount; i++)
             {
                 if (Library.EVAPI_GetCameraId(evHandle, i) == CameraID)
                     return (int)i;
@@ -335,8 +335,8 @@ namespace CALRIVEX.Lib.EvApi
         private UInt32 GetAudioInIDFromCameraID(UInt32 CameraID)
         {
             int deviceId = (int)Library.EVAPI_GetCamerasDeviceId(evHandle, CameraID);
-            uint num = Library.EVAPI_NumAudios(evHandle, deviceId);
-            for (uint i = 0; i < num; i++)
+            uint audioCount = Library.EVAPI_NumAudios(evHandle, deviceId);
+            for (uint i = 0; i < audioCount; i++)
             {
                 uint audioId = Library.EVAPI_GetAudioId(evHandle, deviceId, i);
                 EVAPI_AudioStream stm = new EVAPI_AudioStream();
