@@ -127,7 +127,7 @@ namespace Heatmap.Manager
     private GraphData linecross_manager_file_12h = new GraphData();
     private GraphData linecross_manager_file_24h = new GraphData();
     private List<bool> linecross_line_flag = new List<bool>();
-    private bool linecrossLineStateMeassageCheak;
+    private bool linecrossLineStateMessageCheck;
     private DateTime InOutTime = DateTime.MinValue;
     private SystemEnum.HeatmapKind slider_image_type;
     private HeatmapCameraData cameraInfo = new HeatmapCameraData();
@@ -281,7 +281,7 @@ namespace Heatmap.Manager
 
     public bool linecrossLineStateCheak()
     {
-      this.linecrossLineStateMeassageCheak = false;
+      this.linecrossLineStateMessageCheck = false;
       for (int index = 0; index < this.linecross_line_flag.Count; ++index)
       {
         if (this.linecross_line_flag[index])
@@ -289,13 +289,13 @@ namespace Heatmap.Manager
       }
       for (int index = 0; index < this.linecross_line_flag.Count; ++index)
         this.linecross_line_flag[index] = true;
-      this.linecrossLineStateMeassageCheak = true;
+      this.linecrossLineStateMessageCheck = true;
       return true;
     }
 
     public bool LinecrossLineStateMeassageCheak()
     {
-      return this.linecrossLineStateMeassageCheak;
+      return this.linecrossLineStateMessageCheck;
     }
 
     public string GetJpegDataFullPath()
@@ -355,8 +355,8 @@ namespace Heatmap.Manager
 
     public bool DownloadInOutCheack(DateTime start_time, DateTime end_time)
     {
-      bool startInSummerTime = this.ReserchSummerTime(start_time);
-      bool endInSummerTime = this.ReserchSummerTime(end_time);
+      bool startInSummerTime = this.ResearchSummerTime(start_time);
+      bool endInSummerTime = this.ResearchSummerTime(end_time);
       return startInSummerTime && !endInSummerTime;
     }
 
@@ -375,7 +375,7 @@ namespace Heatmap.Manager
       DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
       // The DST decision uses the camera's rule at the start time only. The whole range is shifted
       // back one more hour, so 10:00 local at +540 during DST becomes 00:00 UTC rather than 01:00.
-      if (this.ReserchSummerTime(time))
+      if (this.ResearchSummerTime(time))
       {
         this.isdst = 1L;
         dateTime1 = dateTime1.AddMinutes(-60.0);
@@ -384,19 +384,19 @@ namespace Heatmap.Manager
       else
         this.isdst = 0L;
       this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", dateTime1.ToString(), dateTime2.ToString()));
-      this.UpDateProgressVer(0.0, 0.0, 0, 0);
+      this.UpdateProgressBar(0.0, 0.0, 0, 0);
       SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 0L, in_out_flag);
       if (ret1 != SystemEnum.PsaipResultCode.Ok)
         return ret1;
-      this.UpDateProgressVer(0.0, 0.0, 0, 40);
+      this.UpdateProgressBar(0.0, 0.0, 0, 40);
       SystemEnum.PsaipResultCode ret2 = this.DownloadData(dateTime1, dateTime2, 1L, in_out_flag);
       if (ret2 != SystemEnum.PsaipResultCode.Ok)
         return ret2;
-      this.UpDateProgressVer(0.0, 0.0, 0, 80);
+      this.UpdateProgressBar(0.0, 0.0, 0, 80);
       SystemEnum.PsaipResultCode ret3 = this.DataSaveInterval(this.CameraInfo);
       if (ret3 != SystemEnum.PsaipResultCode.Ok)
         return ret3;
-      this.UpDateProgressVer(0.0, 0.0, 0, 100);
+      this.UpdateProgressBar(0.0, 0.0, 0, 100);
       return SystemEnum.PsaipResultCode.Ok;
     }
 
@@ -421,8 +421,8 @@ namespace Heatmap.Manager
       // InOutTime must come from the 1-hour table before the 12 h and 24 h tables are shifted,
       // because the conversion below reads it.
       this.HeatmapGetInOutTime(this.move_manager_file_1h);
-      this.HeatmapSummertTimeConvert(ref this.move_manager_file_12h);
-      this.HeatmapSummertTimeConvert(ref this.move_manager_file_24h);
+      this.HeatmapSummerTimeConvert(ref this.move_manager_file_12h);
+      this.HeatmapSummerTimeConvert(ref this.move_manager_file_24h);
       SystemEnum.PsaipResultCode psaipResultCode2 = this.HeatmapManagerDataSetting(start_time1, end_time1, SystemEnum.CameraDataType.heatmap_Move);
       if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode2;
@@ -430,8 +430,8 @@ namespace Heatmap.Manager
       this.HeatmapManageDataManageInit(start_time1, end_time1, 4, this.retention_manager_file_1h);
       this.HeatmapManageDataManageInit(start_time1, end_time1, 48, this.retention_manager_file_12h);
       this.HeatmapManageDataManageInit(start_time1, end_time1, 96, this.retention_manager_file_24h);
-      this.HeatmapSummertTimeConvert(ref this.retention_manager_file_12h);
-      this.HeatmapSummertTimeConvert(ref this.retention_manager_file_24h);
+      this.HeatmapSummerTimeConvert(ref this.retention_manager_file_12h);
+      this.HeatmapSummerTimeConvert(ref this.retention_manager_file_24h);
       SystemEnum.PsaipResultCode psaipResultCode3 = this.HeatmapManagerDataSetting(start_time1, end_time1, SystemEnum.CameraDataType.heatmap_Retention);
       if (psaipResultCode3 != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode3;
@@ -570,17 +570,17 @@ namespace Heatmap.Manager
     public SystemEnum.PsaipResultCode HeatmapCameDateWrite(int Id, HeatmapCameraData cameraInfo)
     {
       string filename = this.app.GetDataPath((long) Id) + "\\Camera.xml";
-      return this.SetCametaSettingFileWrite(filename, cameraInfo);
+      return this.SetCameraSettingFileWrite(filename, cameraInfo);
     }
 
     public HeatmapCameraData HeatmapCameDateRead(int Id)
     {
       HeatmapCameraData data = new HeatmapCameraData();
-      this.SetCametaSettingFileRead(this.app.GetDataPath((long) Id) + "\\Camera.xml", ref data);
+      this.SetCameraSettingFileRead(this.app.GetDataPath((long) Id) + "\\Camera.xml", ref data);
       return data;
     }
 
-    private void HeatmapSummertTimeConvert(ref GraphData work_data)
+    private void HeatmapSummerTimeConvert(ref GraphData work_data)
     {
       if (this.InOutTime == DateTime.MinValue)
         return;
@@ -629,7 +629,7 @@ namespace Heatmap.Manager
       DateTime time = start_time;
       DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
       DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
-      if (this.ReserchSummerTime(time))
+      if (this.ResearchSummerTime(time))
       {
         this.isdst = 1L;
         dateTime1 = dateTime1.AddMinutes(-60.0);
@@ -638,15 +638,15 @@ namespace Heatmap.Manager
       else
         this.isdst = 0L;
       this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", dateTime1.ToString(), dateTime2.ToString()));
-      this.UpDateProgressVer(0.0, 0.0, 0, 0);
+      this.UpdateProgressBar(0.0, 0.0, 0, 0);
       SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 2L, in_out_flag);
       if (ret1 != SystemEnum.PsaipResultCode.Ok)
         return ret1;
-      this.UpDateProgressVer(0.0, 0.0, 0, 80);
+      this.UpdateProgressBar(0.0, 0.0, 0, 80);
       SystemEnum.PsaipResultCode ret2 = this.DataSaveInterval(this.CameraInfo);
       if (ret2 != SystemEnum.PsaipResultCode.Ok)
         return ret2;
-      this.UpDateProgressVer(0.0, 0.0, 0, 100);
+      this.UpdateProgressBar(0.0, 0.0, 0, 100);
       return SystemEnum.PsaipResultCode.Ok;
     }
 
@@ -665,8 +665,8 @@ namespace Heatmap.Manager
       this.linecrossManageDataManageInit(start_time1, end_time1, 48, this.linecross_manager_file_12h);
       this.linecrossManageDataManageInit(start_time1, end_time1, 96, this.linecross_manager_file_24h);
       this.LinecrossGetInOutTime(this.linecross_manager_file_1h);
-      this.LinecrossSummertTimeConvert(ref this.linecross_manager_file_12h);
-      this.LinecrossSummertTimeConvert(ref this.linecross_manager_file_24h);
+      this.LinecrossSummerTimeConvert(ref this.linecross_manager_file_12h);
+      this.LinecrossSummerTimeConvert(ref this.linecross_manager_file_24h);
       SystemEnum.PsaipResultCode psaipResultCode1 = this.LinecrossManagerDataSetting(start_time1, end_time1);
       if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode1;
@@ -781,7 +781,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private void LinecrossSummertTimeConvert(ref GraphData work_data)
+    private void LinecrossSummerTimeConvert(ref GraphData work_data)
     {
       if (this.InOutTime == DateTime.MinValue)
         return;
@@ -956,7 +956,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private bool ReserchSummerTime(DateTime time)
+    private bool ResearchSummerTime(DateTime time)
     {
       return CgiSender.CalSummerTime(this.dicCameraTimeZoneInfo, time);
     }
@@ -1051,7 +1051,7 @@ namespace Heatmap.Manager
         if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode2;
         List<DateTimeSpan> lackdateList;
-        CHeatmapOperation.GetPsApiDataState psApiDataState = this.DownloadDataCheack(dateTimeList1[index], dateTimeList2[index], csv_type, ref file_list1, ref file_list2, out lackdateList);
+        CHeatmapOperation.GetPsApiDataState psApiDataState = this.DownloadDataCheck(dateTimeList1[index], dateTimeList2[index], csv_type, ref file_list1, ref file_list2, out lackdateList);
         long requestType = csv_type;
         DateTime time = this.UtcTimeToLocalConvert(dateTimeList1[index]);
         switch (psApiDataState)
@@ -1145,7 +1145,7 @@ namespace Heatmap.Manager
         }
         // Progress moves through this type's band. For example, move data (ratio 20, base 0) on
         // day 3 of 10 reports 6%.
-        this.UpDateProgressVer((double) index, (double) dateTimeList1.Count, progress_val_list[0], progress_val_list[1]);
+        this.UpdateProgressBar((double) index, (double) dateTimeList1.Count, progress_val_list[0], progress_val_list[1]);
       }
       this.MoveCsvFileAndJpegFile(workFolder, csv_type);
       this.DeleteDirectoryData(workFolder);
@@ -1157,7 +1157,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private CHeatmapOperation.GetPsApiDataState DownloadDataCheack(DateTime start_time, DateTime end_time, long csv_type, ref FileListData jpeg_file_list, ref FileListData csv_file_list, out List<DateTimeSpan> lackdateList)
+    private CHeatmapOperation.GetPsApiDataState DownloadDataCheck(DateTime start_time, DateTime end_time, long csv_type, ref FileListData jpeg_file_list, ref FileListData csv_file_list, out List<DateTimeSpan> lackdateList)
     {
       CHeatmapOperation.GetPsApiDataState psApiDataState = CHeatmapOperation.GetPsApiDataState.Init;
       DateTime fileStart = new DateTime();
@@ -1165,7 +1165,7 @@ namespace Heatmap.Manager
       DateTime nextFileStart = new DateTime();
       lackdateList = new List<DateTimeSpan>();
       // The return value of this call is discarded.
-      this.DownloadPeriodCheack();
+      this.DownloadPeriodCheck();
       bool hourlyMetaDataEnabled = false;
       switch (csv_type)
       {
@@ -1198,7 +1198,7 @@ namespace Heatmap.Manager
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
             this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", start_time.ToString(), fileStart.ToString()));
           }
-          if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
+          if (!this.CsvFilePathCheck(fileStart, fileEnd, csv_type))
           {
             DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
             lackdateList.Add(dateTimeSpan);
@@ -1223,7 +1223,7 @@ namespace Heatmap.Manager
               else
               {
                 this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
-                if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
+                if (!this.CsvFilePathCheck(fileStart, fileEnd, csv_type))
                 {
                   psApiDataState = CHeatmapOperation.GetPsApiDataState.LackJpeg;
                   DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
@@ -1242,7 +1242,7 @@ namespace Heatmap.Manager
             psApiDataState = CHeatmapOperation.GetPsApiDataState.LackCsvAndJpeg;
             this.app.Log.Write(string.Format("欠損時刻:Start[{0}]～End[{1}]", fileEnd.ToString(), end_time.ToString()));
           }
-          if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
+          if (!this.CsvFilePathCheck(fileStart, fileEnd, csv_type))
           {
             DateTimeSpan dateTimeSpan = new DateTimeSpan(fileStart, fileEnd);
             lackdateList.Add(dateTimeSpan);
@@ -1263,7 +1263,7 @@ namespace Heatmap.Manager
         return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
       this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
       this.GetFileNameInDataTime(jpeg_file_list.DataList[0].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
-      if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
+      if (!this.CsvFilePathCheck(fileStart, fileEnd, csv_type))
         psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
       if (start_time < fileStart)
         return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
@@ -1276,7 +1276,7 @@ namespace Heatmap.Manager
           if (fileEnd != nextFileStart)
             return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
           this.GetFileNameInDataTime(jpeg_file_list.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
-          if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
+          if (!this.CsvFilePathCheck(fileStart, fileEnd, csv_type))
             psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
         }
       }
@@ -1284,7 +1284,7 @@ namespace Heatmap.Manager
       this.GetFileNameInDataTime(jpeg_file_list.DataList[jpeg_file_list.DataList.Count - 1].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
       if (end_time > fileEnd)
         return CHeatmapOperation.GetPsApiDataState.CsvAndJpeg;
-      if (!this.CsvFilePathCheack(fileStart, fileEnd, csv_type))
+      if (!this.CsvFilePathCheck(fileStart, fileEnd, csv_type))
         psApiDataState = CHeatmapOperation.GetPsApiDataState.Csv;
       // Init surviving to here means every frame was contiguous, covered the day and had its CSV.
       if (psApiDataState == CHeatmapOperation.GetPsApiDataState.Init)
@@ -1292,7 +1292,7 @@ namespace Heatmap.Manager
       return psApiDataState;
     }
 
-    private DateTime DownloadPeriodCheack()
+    private DateTime DownloadPeriodCheck()
     {
       DateTime utcNow = DateTime.UtcNow;
       DateTime dateTime1 = this.UtcTimeToLocalConvert(utcNow);
@@ -1320,7 +1320,7 @@ namespace Heatmap.Manager
           List<string> csvPathList = new List<string>();
           DateTime localNextStart = this.UtcTimeToLocalConvert(dateTime);
           DateTime localStart = localNextStart;
-          bool isSummerTime = this.ReserchSummerTime(localStart);
+          bool isSummerTime = this.ResearchSummerTime(localStart);
           localNextStart = localStart.AddMinutes((double) (interval * 15));
           DateTime localEnd = localNextStart.AddSeconds(-1.0);
           SystemEnum.CsvManagerState state = SystemEnum.CsvManagerState.InitData;
@@ -1358,7 +1358,7 @@ namespace Heatmap.Manager
           List<string> csvPathList = new List<string>();
           DateTime localNextStart = this.UtcTimeToLocalConvert(dateTime);
           DateTime localStart = localNextStart;
-          bool isSummerTime = this.ReserchSummerTime(localStart);
+          bool isSummerTime = this.ResearchSummerTime(localStart);
           localNextStart = localStart.AddMinutes((double) (interval * 15));
           DateTime localEnd = localNextStart.AddSeconds(-1.0);
           SystemEnum.CsvManagerState state = SystemEnum.CsvManagerState.InitData;
@@ -1414,7 +1414,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private SystemEnum.PsaipResultCode JpegFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, out string jpeg_file_path)
+    private SystemEnum.PsaipResultCode JpegFilePathCheck(DateTime utc_start_time, DateTime utc_end_time, out string jpeg_file_path)
     {
       jpeg_file_path = string.Empty;
       string startText = utc_start_time.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
@@ -1426,7 +1426,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private bool CsvFilePathCheack(DateTime utc_start_time, DateTime utc_end_time, long csv_type)
+    private bool CsvFilePathCheck(DateTime utc_start_time, DateTime utc_end_time, long csv_type)
     {
       string startText = utc_start_time.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
       string endText = utc_end_time.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
@@ -1534,7 +1534,7 @@ namespace Heatmap.Manager
           TimeSpan timeSpan1 = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
           TimeSpan timeSpan2 = utc_end_time - utc_start_time;
           string jpeg_file_path = string.Empty;
-          if (this.JpegFilePathCheack(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
+          if (this.JpegFilePathCheck(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
           {
             work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.InvalidData;
           }
@@ -1573,7 +1573,7 @@ namespace Heatmap.Manager
         if (work_data.DataList[dataIndex].CsvPathList.Count == 0)
           work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.NonData;
         else
-          this.HeatmapManageReadDataDeficitCheack(ref work_data);
+          this.HeatmapManageReadDataDeficitCheck(ref work_data);
       }
       // When the scan reaches the last bucket, the cursor is parked there and the final bucket's
       // state is settled, because no later file will visit it.
@@ -1584,7 +1584,7 @@ namespace Heatmap.Manager
       if (work_data.DataList[index].CsvPathList.Count == 0)
         work_data.DataList[index].CsvState = SystemEnum.CsvManagerState.NonData;
       else
-        this.HeatmapManageReadDataDeficitCheack(ref work_data);
+        this.HeatmapManageReadDataDeficitCheck(ref work_data);
     }
 
     private void LinecrossManageReadDataSetting(DateTime utc_start_time, DateTime utc_end_time, string file_path, GraphData work_data, TimeZoneAndDtr timezone_and_dtr, List<int> value_data)
@@ -1597,7 +1597,7 @@ namespace Heatmap.Manager
           TimeSpan timeSpan1 = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
           TimeSpan timeSpan2 = utc_end_time - utc_start_time;
           string jpeg_file_path = string.Empty;
-          if (this.JpegFilePathCheack(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
+          if (this.JpegFilePathCheck(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
           {
             work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.InvalidData;
           }
@@ -1641,7 +1641,7 @@ namespace Heatmap.Manager
         if (work_data.DataList[dataIndex].CsvPathList.Count == 0)
           work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.NonData;
         else
-          this.HeatmapManageReadDataDeficitCheack(ref work_data);
+          this.HeatmapManageReadDataDeficitCheck(ref work_data);
       }
       if (dataIndex < work_data.DataList.Count - 1)
         return;
@@ -1650,10 +1650,10 @@ namespace Heatmap.Manager
       if (work_data.DataList[index1].CsvPathList.Count == 0)
         work_data.DataList[index1].CsvState = SystemEnum.CsvManagerState.NonData;
       else
-        this.HeatmapManageReadDataDeficitCheack(ref work_data);
+        this.HeatmapManageReadDataDeficitCheck(ref work_data);
     }
 
-    private void HeatmapManageReadDataDeficitCheack(ref GraphData work_data)
+    private void HeatmapManageReadDataDeficitCheck(ref GraphData work_data)
     {
       int index = work_data.dataListIndex;
       DateTime fileStart = new DateTime();
@@ -1822,7 +1822,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private void UpDateProgressVer(double numerator, double denominator, int ratio, int total)
+    private void UpdateProgressBar(double numerator, double denominator, int ratio, int total)
     {
       double progress = 0.0;
       if (denominator == 0.0)
@@ -1945,7 +1945,7 @@ namespace Heatmap.Manager
         this.SetChartMapRGBMaxValue(this.rgbMaxValue_Accumulation, graph_type);
       SystemEnum.PsaipResultCode sdCametraData = this.GetSdCametraData(start_time, end_time, csv_type, graph_type, out graph_data, out file_list);
       if (sdCametraData != SystemEnum.PsaipResultCode.Ok)
-        this.SetProgressVer(0.0, 0.0, CHeatmapOperation.PragressEnum.End, CHeatmapOperation.OperationType.GetData);
+        this.SetProgressBar(0.0, 0.0, CHeatmapOperation.PragressEnum.End, CHeatmapOperation.OperationType.GetData);
       return sdCametraData;
     }
 
@@ -1994,7 +1994,7 @@ namespace Heatmap.Manager
       for (int index = 0; index < cameraFolders.Length; ++index)
       {
         string path = cameraFolders[index] + "\\Camera.xml";
-        if (File.Exists(path) && this.SetCametaSettingFileRead(path, ref data) == SystemEnum.PsaipResultCode.Ok)
+        if (File.Exists(path) && this.SetCameraSettingFileRead(path, ref data) == SystemEnum.PsaipResultCode.Ok)
           camera_list.Add(data);
       }
       return SystemEnum.PsaipResultCode.Ok;
@@ -2013,7 +2013,7 @@ namespace Heatmap.Manager
         if (!File.Exists(path))
           return SystemEnum.PsaipResultCode.NoData;
         HeatmapCameraData data = new HeatmapCameraData();
-        this.SetCametaSettingFileRead(path, ref data);
+        this.SetCameraSettingFileRead(path, ref data);
         this.time_zone = data.Timezone;
       }
       catch (Exception ex)
@@ -2081,7 +2081,7 @@ namespace Heatmap.Manager
         if (file_list.Length == 0)
         {
           this.DeleteDirectoryData(this.app.GetDataPath((long) cameraData.No, (long) index1));
-          this.UpDateProgressVer(0.0, 0.0, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
+          this.UpdateProgressBar(0.0, 0.0, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
         }
         else
         {
@@ -2111,7 +2111,7 @@ namespace Heatmap.Manager
                 this.app.Log.Write(string.Format("ファイル削除エラー:{0},削除ファイル:{1}", ex.ToString(), file_list[index2]));
                 this.app.SetExceptionString(ex.ToString());
               }
-              this.UpDateProgressVer((double) index2, (double) file_list.Length, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
+              this.UpdateProgressBar((double) index2, (double) file_list.Length, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
             }
             else
               break;
@@ -2470,9 +2470,9 @@ namespace Heatmap.Manager
           psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, invaild_list[index]);
           if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
             return psaipResultCode;
-          this.UpDateProgressVer((double) index, (double) csv_file_list.DataList.Count, progress_val_list[0], progress_val_list[1]);
+          this.UpdateProgressBar((double) index, (double) csv_file_list.DataList.Count, progress_val_list[0], progress_val_list[1]);
         }
-        Dictionary<DateTime, int> dictionary = this.CsvCheackResult(start_time, end_time, csv_file_list, end_time_list);
+        Dictionary<DateTime, int> dictionary = this.CsvCheckResult(start_time, end_time, csv_file_list, end_time_list);
         int index1 = 0;
         foreach (DateTime key in dictionary.Keys)
         {
@@ -2487,7 +2487,7 @@ namespace Heatmap.Manager
           psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, key);
           if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
             return psaipResultCode;
-          this.UpDateProgressVer((double) index1, (double) dictionary.Count, progress_val_list[0], progress_val_list[1]);
+          this.UpdateProgressBar((double) index1, (double) dictionary.Count, progress_val_list[0], progress_val_list[1]);
           ++index1;
         }
       }
@@ -2504,7 +2504,7 @@ namespace Heatmap.Manager
             this.app.Log.Write(string.Format("表示キャンセル"));
             return SystemEnum.PsaipResultCode.DrawCancel;
           }
-          this.UpDateProgressVer((double) index, (double) end_time_list.Count, progress_val_list[0], progress_val_list[1]);
+          this.UpdateProgressBar((double) index, (double) end_time_list.Count, progress_val_list[0], progress_val_list[1]);
           psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, end_time_list[index]);
           if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
             return psaipResultCode;
@@ -2534,7 +2534,7 @@ namespace Heatmap.Manager
         this.cameraInfo.heatmapRetentionColorValue = heatmapCameraData.heatmapRetentionColorValue;
         this.cameraInfo.heatmapCountColorValue = heatmapCameraData.heatmapCountColorValue;
         this.cameraInfo.Timezone = this.time_zone;
-        this.SetCametaSettingFileWrite(this.app.GetDataPath((long) this.CameraInfo.No) + "\\Camera.xml", this.cameraInfo);
+        this.SetCameraSettingFileWrite(this.app.GetDataPath((long) this.CameraInfo.No) + "\\Camera.xml", this.cameraInfo);
       }
       catch (Exception ex)
       {
@@ -2590,7 +2590,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private Dictionary<DateTime, int> CsvCheackResult(DateTime start_time, DateTime end_time, FileListData csv_file_list, List<DateTime> display_time_list)
+    private Dictionary<DateTime, int> CsvCheckResult(DateTime start_time, DateTime end_time, FileListData csv_file_list, List<DateTime> display_time_list)
     {
       List<DateTime> dateTimeList = new List<DateTime>();
       if (display_time_list.Count > 1 && display_time_list[display_time_list.Count - 1] < end_time)
@@ -2725,7 +2725,7 @@ namespace Heatmap.Manager
           this.app.SetExceptionString(ex.ToString());
           return SystemEnum.PsaipResultCode.InternalErr;
         }
-        this.UpDateProgressVer((double) index, (double) file_list.Length, progress_val_list[0], progress_val_list[1]);
+        this.UpdateProgressBar((double) index, (double) file_list.Length, progress_val_list[0], progress_val_list[1]);
       }
       return SystemEnum.PsaipResultCode.Ok;
     }
@@ -2827,7 +2827,7 @@ namespace Heatmap.Manager
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return SystemEnum.PsaipResultCode.InternalErr;
       List<DateTime> display_time_index_list = new List<DateTime>();
-      psaipResultCode = this.SetChartPameter(csvTypeToMode1, dateTimeList1, graph_type, work_data, out graph_data, dateTimeList2, ref display_time_index_list);
+      psaipResultCode = this.SetChartParameter(csvTypeToMode1, dateTimeList1, graph_type, work_data, out graph_data, dateTimeList2, ref display_time_index_list);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode;
       Dictionary<DateTime, int> dictionary2 = new Dictionary<DateTime, int>();
@@ -2880,7 +2880,7 @@ namespace Heatmap.Manager
       return psaipResultCode;
     }
 
-    private SystemEnum.PsaipResultCode SetChartPameter(long execution_mode, List<DateTime> display_time_list, long graph_type, GraphData local_graph_data, out GraphData graph_data, List<DateTime> end_time_list, ref List<DateTime> csv_time_index_list)
+    private SystemEnum.PsaipResultCode SetChartParameter(long execution_mode, List<DateTime> display_time_list, long graph_type, GraphData local_graph_data, out GraphData graph_data, List<DateTime> end_time_list, ref List<DateTime> csv_time_index_list)
     {
       graph_data = new GraphData();
       int index1 = 0;
@@ -3233,7 +3233,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private SystemEnum.PsaipResultCode SetCametaSettingFileWrite(string filename, HeatmapCameraData data)
+    private SystemEnum.PsaipResultCode SetCameraSettingFileWrite(string filename, HeatmapCameraData data)
     {
       string destFileName = filename.Replace("\\Camera.xml", "\\TmpCamera.xml");
       if (File.Exists(filename))
@@ -3261,7 +3261,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private SystemEnum.PsaipResultCode SetCametaSettingFileRead(string filename, ref HeatmapCameraData data)
+    private SystemEnum.PsaipResultCode SetCameraSettingFileRead(string filename, ref HeatmapCameraData data)
     {
       try
       {
@@ -3443,7 +3443,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    private void SetProgressVer(double numerator, double denominator, CHeatmapOperation.PragressEnum num, CHeatmapOperation.OperationType type)
+    private void SetProgressBar(double numerator, double denominator, CHeatmapOperation.PragressEnum num, CHeatmapOperation.OperationType type)
     {
       double progress = 0.0;
       if (denominator == 0.0)
@@ -3600,7 +3600,7 @@ namespace Heatmap.Manager
       DateTime dateTime2 = this.LocalTimeToUtcConvert(start_time);
       DateTime dateTime3 = this.LocalTimeToUtcConvert(end_time);
       // This sets isdst as a side effect, and the later list builders rely on it.
-      if (this.ReserchSummerTime(dateTime1))
+      if (this.ResearchSummerTime(dateTime1))
       {
         this.isdst = 1L;
         dateTime2 = dateTime2.AddMinutes(-60.0);
@@ -3669,7 +3669,7 @@ namespace Heatmap.Manager
         if (this.FileSearchList(csv_type, dateTimeList1[index], dateTimeList2[index], out csv_file_list) != SystemEnum.PsaipResultCode.Ok)
           break;
         List<DateTimeSpan> lackdateList;
-        psApiDataState = this.DownloadDataCheack(dateTimeList1[index], dateTimeList2[index], csv_type, ref jpeg_file_list, ref csv_file_list, out lackdateList);
+        psApiDataState = this.DownloadDataCheck(dateTimeList1[index], dateTimeList2[index], csv_type, ref jpeg_file_list, ref csv_file_list, out lackdateList);
         if (psApiDataState != CHeatmapOperation.GetPsApiDataState.Data)
           return psApiDataState;
       }
@@ -3683,7 +3683,7 @@ namespace Heatmap.Manager
       try
       {
         HeatmapCameraData data = new HeatmapCameraData();
-        if (this.SetCametaSettingFileRead(this.app.GetDataPath((long) this.CameraInfo.No) + "\\Camera.xml", ref data) != SystemEnum.PsaipResultCode.InternalErr)
+        if (this.SetCameraSettingFileRead(this.app.GetDataPath((long) this.CameraInfo.No) + "\\Camera.xml", ref data) != SystemEnum.PsaipResultCode.InternalErr)
         {
           this.time_zone = data.Timezone;
           this.dicCameraTimeZoneInfo.Clear();
