@@ -279,7 +279,7 @@ namespace Heatmap.Manager
       return this.linecross_line_flag;
     }
 
-    public bool linecrossLineStateCheak()
+    public bool linecrossLineStateCheck()
     {
       this.linecrossLineStateMessageCheck = false;
       for (int index = 0; index < this.linecross_line_flag.Count; ++index)
@@ -293,7 +293,7 @@ namespace Heatmap.Manager
       return true;
     }
 
-    public bool LinecrossLineStateMeassageCheak()
+    public bool LinecrossLineStateMessageCheck()
     {
       return this.linecrossLineStateMessageCheck;
     }
@@ -303,7 +303,7 @@ namespace Heatmap.Manager
       return this.updata_jpeg_path;
     }
 
-    public SystemEnum.PsaipResultCode CheackDownloadPeriodWarning(DateTime start_time, DateTime end_time, long camera_id, long csv_type, ref int count)
+    public SystemEnum.PsaipResultCode CheckDownloadPeriodWarning(DateTime start_time, DateTime end_time, long camera_id, long csv_type, ref int count)
     {
       List<DateTime> display_time_list = new List<DateTime>();
       count = 0;
@@ -353,7 +353,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    public bool DownloadInOutCheack(DateTime start_time, DateTime end_time)
+    public bool DownloadInOutCheck(DateTime start_time, DateTime end_time)
     {
       bool startInSummerTime = this.ResearchSummerTime(start_time);
       bool endInSummerTime = this.ResearchSummerTime(end_time);
@@ -551,7 +551,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.Ok;
     }
 
-    public SystemEnum.PsaipResultCode HeatmapSlidebarUpdata(long value, SystemEnum.HeatmapKind type)
+    public SystemEnum.PsaipResultCode HeatmapSlidebarUpdate(long value, SystemEnum.HeatmapKind type)
     {
       SystemEnum.PsaipResultCode ret = SystemEnum.PsaipResultCode.InternalErr;
       this.SetChartMapRGBMaxValue(value, 0L);
@@ -2162,7 +2162,7 @@ namespace Heatmap.Manager
       this.app.Log.Write(string.Format("ヒートマップ最大値設定終了"));
     }
 
-    public SystemEnum.PsaipResultCode SetHeartmapDisplayAria(char[,] mask)
+    public SystemEnum.PsaipResultCode SetHeatmapDisplayArea(char[,] mask)
     {
       int maskResult = 0;
       string maskText = "";
@@ -2215,7 +2215,7 @@ namespace Heatmap.Manager
       return SystemEnum.PsaipResultCode.PsapiErr;
     }
 
-    public SystemEnum.PsaipResultCode SetLinecrossDisplayAria(long line_no, bool mode)
+    public SystemEnum.PsaipResultCode SetLinecrossDisplayArea(long line_no, bool mode)
     {
       int visibleValue = 0;
       if (mode)

@@ -479,7 +479,7 @@ namespace Heatmap.UI.HeatmapControl
                 return false;
             }
             int intPeriod = 0;
-            operation.CheackDownloadPeriodWarning(startDatetime, endDatetime, app.Data.CameraSetting.SelectData.No
+            operation.CheckDownloadPeriodWarning(startDatetime, endDatetime, app.Data.CameraSetting.SelectData.No
                 , (int)(app.Setting.display.heatmapKind), ref intPeriod);
             // Ranges whose reported download period reaches the configured number of days ask for
             // confirmation. Cancel, the default, aborts the download.
@@ -532,7 +532,7 @@ namespace Heatmap.UI.HeatmapControl
                 }
                 else
                 {
-                    result = app.HeatmapOperation.SetHeartmapDisplayAria(areaData);
+                    result = app.HeatmapOperation.SetHeatmapDisplayArea(areaData);
                     if (result != PsaipResultCode.Ok)
                     {
                         app.Log.Write(string.Format("エリア設定失敗 Code={0}", result));
@@ -955,7 +955,7 @@ namespace Heatmap.UI.HeatmapControl
                 // データ取得情報の判定
                 startDatetime = GetStartDateTime();
                 endDatetime = GetEndDateTime();
-                in_out_flag = operation.DownloadInOutCheack(startDatetime, endDatetime);
+                in_out_flag = operation.DownloadInOutCheck(startDatetime, endDatetime);
                 if (in_out_flag)
                 {
                     // When the operation reports the in/out condition, the end is pushed out by
@@ -1020,7 +1020,7 @@ namespace Heatmap.UI.HeatmapControl
             // エリア設定
             try
             {
-                resultCode = app.HeatmapOperation.SetHeartmapDisplayAria(setAreaData);
+                resultCode = app.HeatmapOperation.SetHeatmapDisplayArea(setAreaData);
             }
             catch (Exception e)
             {
@@ -2279,7 +2279,7 @@ namespace Heatmap.UI.HeatmapControl
                 // Every slider move writes the camera's colour settings and updates the PSAPI
                 // drawing.
                 operation.HeatmapCameDateWrite(operation.CameraInfo.No, operation.CameraInfo);
-                operation.HeatmapSlidebarUpdata((long)(convertValue), app.Setting.display.heatmapKind);
+                operation.HeatmapSlidebarUpdate((long)(convertValue), app.Setting.display.heatmapKind);
 
                 // グラデーションの調整
                 double gradationOffSet = value / 99d;

@@ -736,7 +736,7 @@ namespace Heatmap.UI.UserCountControl
                 {
                     // Every line is made visible; errors are reported per line and the loop
                     // continues.
-                    code = this.operation.SetLinecrossDisplayAria(cnt, true);
+                    code = this.operation.SetLinecrossDisplayArea(cnt, true);
                 }
                 catch (Exception ex)
                 {
@@ -843,7 +843,7 @@ namespace Heatmap.UI.UserCountControl
 
                 try
                 {
-                    code = this.operation.SetLinecrossDisplayAria(cnt, dispflg);
+                    code = this.operation.SetLinecrossDisplayArea(cnt, dispflg);
                 }
                 catch (Exception ex)
                 {
@@ -1469,7 +1469,7 @@ namespace Heatmap.UI.UserCountControl
             int count=0;
             // count receives the number of days counted for the range. At or above the configured
             // threshold the user must confirm before downloading.
-            this.operation.CheackDownloadPeriodWarning(start, end, app.Data.CameraSetting.SelectData.No, ( int)app.Setting.display.heatmapKind, ref count);
+            this.operation.CheckDownloadPeriodWarning(start, end, app.Data.CameraSetting.SelectData.No, ( int)app.Setting.display.heatmapKind, ref count);
             if (count >= app.Setting.common.CautionLabelPeriodDay)
             {
                 if (MessageBox.Show(app.CurrentWindow, Heatmap.Properties.Resources.STR_MSG_053, Heatmap.Properties.Resources.STR_STATUS_005, MessageBoxButton.OKCancel, MessageBoxImage.Warning, MessageBoxResult.Cancel)
@@ -1565,7 +1565,7 @@ namespace Heatmap.UI.UserCountControl
                 // 表示選択 終了日時取得
                 endDatetime = this.GetEndDateTime();
 
-                in_out_flag = operation.DownloadInOutCheack(startDatetime,endDatetime);
+                in_out_flag = operation.DownloadInOutCheck(startDatetime,endDatetime);
                 // When the flag is set, the download end is extended by one hour.
                 if (in_out_flag)
                 {
@@ -1749,7 +1749,7 @@ namespace Heatmap.UI.UserCountControl
                 //人数カウントライン有効データ取得
                 try
                 {
-                    if (this.operation.linecrossLineStateCheak())
+                    if (this.operation.linecrossLineStateCheck())
                     {
                         DisplayLineSelectCtrl.UpdateCheckBoxAllEnable();
                     }
@@ -2722,7 +2722,7 @@ namespace Heatmap.UI.UserCountControl
                     // reports progress into it.
                     this.outputMessageWindow.ShowDialog();
                     // Runs only after the download window has closed.
-                    if (operation.LinecrossLineStateMeassageCheak())
+                    if (operation.LinecrossLineStateMessageCheck())
                     {
                         MessageBox.Show(Heatmap.Properties.Resources.STR_MSG_075, Heatmap.Properties.Resources.STR_MSG_070, MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK);
                     }
