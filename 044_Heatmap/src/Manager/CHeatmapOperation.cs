@@ -963,10 +963,10 @@ namespace Heatmap.Manager
 
     private SystemEnum.PsaipResultCode DownloadData(DateTime start_time, DateTime end_time, long csv_type, bool in_out_flag = false)
     {
-      List<DateTime> dateTimeList1 = new List<DateTime>();
-      List<DateTime> dateTimeList2 = new List<DateTime>();
-      FileListData file_list1 = new FileListData();
-      FileListData file_list2 = new FileListData();
+      List<DateTime> dayStarts = new List<DateTime>();
+      List<DateTime> dayEnds = new List<DateTime>();
+      FileListData jpegFileList = new FileListData();
+      FileListData csvFileList = new FileListData();
       SystemEnum.PsaipResultCode psaipResultCode1 = SystemEnum.PsaipResultCode.InternalErr;
       List<int> progress_val_list = new List<int>();
       this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
@@ -1014,23 +1014,23 @@ namespace Heatmap.Manager
       this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
       // Each day spans [day, day + 1 day - 1 minute], which matches the inclusive end used by
       // FileSearchList.
-      for (DateTime dateTime1 = start_time; dateTime1 < end_time; dateTime1 = dateTime1.AddDays(1.0))
+      for (DateTime dayStart = start_time; dayStart < end_time; dayStart = dayStart.AddDays(1.0))
       {
-        dateTimeList1.Add(dateTime1);
-        DateTime dateTime2 = dateTime1.AddDays(1.0);
-        DateTime dateTime3 = dateTime2.AddMinutes(-1.0);
-        dateTimeList2.Add(dateTime3);
+        dayStarts.Add(dayStart);
+        DateTime nextDayStart = dayStart.AddDays(1.0);
+        DateTime dayEnd = nextDayStart.AddMinutes(-1.0);
+        dayEnds.Add(dayEnd);
       }
       // When a DST switch falls inside the range, the last day's start is moved one hour later.
       // This throws if the range covered no whole day, leaving the list empty.
       if (in_out_flag)
       {
-        DateTime dateTime = dateTimeList1[dateTimeList1.Count - 1];
-        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
-        dateTimeList1.Add(dateTime.AddHours(1.0));
+        DateTime dateTime = dayStarts[dayStarts.Count - 1];
+        dayStarts.RemoveAt(dayStarts.Count - 1);
+        dayStarts.Add(dateTime.AddHours(1.0));
       }
       this.GetProgressValue((int) csv_type, CHeatmapOperation.GetDataPragressFuncEnum.Get, out progress_val_list);
-      for (int index = 0; index < dateTimeList1.Count; ++index)
+      for (int index = 0; index < dayStarts.Count; ++index)
       {
         if (this.draw_cancel_flg)
         {
@@ -1042,18 +1042,18 @@ namespace Heatmap.Manager
           this.app.Log.Write(string.Format("キャンセル発生,種別:{0}", csv_type.ToString()));
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
-        file_list1.Clear();
-        psaipResultCode1 = this.FileSearchList(3L, dateTimeList1[index], dateTimeList2[index], out file_list1);
+        jpegFileList.Clear();
+        psaipResultCode1 = this.FileSearchList(3L, dayStarts[index], dayEnds[index], out jpegFileList);
         if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode1;
-        file_list2.Clear();
-        SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(csv_type, dateTimeList1[index], dateTimeList2[index], out file_list2);
+        csvFileList.Clear();
+        SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(csv_type, dayStarts[index], dayEnds[index], out csvFileList);
         if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode2;
         List<DateTimeSpan> lackdateList;
-        CHeatmapOperation.GetPsApiDataState psApiDataState = this.DownloadDataCheck(dateTimeList1[index], dateTimeList2[index], csv_type, ref file_list1, ref file_list2, out lackdateList);
+        CHeatmapOperation.GetPsApiDataState psApiDataState = this.DownloadDataCheck(dayStarts[index], dayEnds[index], csv_type, ref jpegFileList, ref csvFileList, out lackdateList);
         long requestType = csv_type;
-        DateTime time = this.UtcTimeToLocalConvert(dateTimeList1[index]);
+        DateTime time = this.UtcTimeToLocalConvert(dayStarts[index]);
         switch (psApiDataState)
         {
           case CHeatmapOperation.GetPsApiDataState.Csv:
@@ -1145,7 +1145,7 @@ namespace Heatmap.Manager
         }
         // Progress moves through this type's band. For example, move data (ratio 20, base 0) on
         // day 3 of 10 reports 6%.
-        this.UpdateProgressBar((double) index, (double) dateTimeList1.Count, progress_val_list[0], progress_val_list[1]);
+        this.UpdateProgressBar((double) index, (double) dayStarts.Count, progress_val_list[0], progress_val_list[1]);
       }
       this.MoveCsvFileAndJpegFile(workFolder, csv_type);
       this.DeleteDirectoryData(workFolder);
@@ -3591,20 +3591,20 @@ namespace Heatmap.Manager
     private CHeatmapOperation.GetPsApiDataState CheckLackData(DateTime start_time, DateTime end_time, long csv_type, bool in_out_flag = false)
     {
       CHeatmapOperation.GetPsApiDataState psApiDataState = CHeatmapOperation.GetPsApiDataState.Init;
-      List<DateTime> dateTimeList1 = new List<DateTime>();
-      List<DateTime> dateTimeList2 = new List<DateTime>();
+      List<DateTime> dayStarts = new List<DateTime>();
+      List<DateTime> dayEnds = new List<DateTime>();
       FileListData jpeg_file_list = new FileListData();
       FileListData csv_file_list = new FileListData();
-      string path = string.Empty;
+      string workFolder = string.Empty;
       DateTime dateTime1 = start_time;
-      DateTime dateTime2 = this.LocalTimeToUtcConvert(start_time);
-      DateTime dateTime3 = this.LocalTimeToUtcConvert(end_time);
+      DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
+      DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
       // This sets isdst as a side effect, and the later list builders rely on it.
       if (this.ResearchSummerTime(dateTime1))
       {
         this.isdst = 1L;
-        dateTime2 = dateTime2.AddMinutes(-60.0);
-        dateTime3 = dateTime3.AddMinutes(-60.0);
+        utcStart = utcStart.AddMinutes(-60.0);
+        utcEnd = utcEnd.AddMinutes(-60.0);
       }
       else
         this.isdst = 0L;
@@ -3614,13 +3614,13 @@ namespace Heatmap.Manager
         switch (csv_type)
         {
           case 0:
-            path = this.app.GetPsApiHeatmapMovInfo();
+            workFolder = this.app.GetPsApiHeatmapMovInfo();
             break;
           case 1:
-            path = this.app.GetPsApiHeatmapLoiInfo();
+            workFolder = this.app.GetPsApiHeatmapLoiInfo();
             break;
           case 2:
-            path = this.app.GetPsApiMovObjCnt();
+            workFolder = this.app.GetPsApiMovObjCnt();
             break;
           default:
             this.app.Log.Write(string.Format("CSVファイル種別不正:{0}", csv_type.ToString()));
@@ -3633,10 +3633,10 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return psApiDataState;
       }
-      this.DeleteDirectoryData(path);
+      this.DeleteDirectoryData(workFolder);
       try
       {
-        Directory.CreateDirectory(path);
+        Directory.CreateDirectory(workFolder);
       }
       catch (Exception ex)
       {
@@ -3647,34 +3647,34 @@ namespace Heatmap.Manager
       if (this.CameraFolderCreate(csv_type) == CHeatmapOperation.FileCreateResult.Err)
         return psApiDataState;
       this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
-      for (DateTime dateTime5 = dateTime2; dateTime5 < dateTime3; dateTime5 = dateTime5.AddDays(1.0))
+      for (DateTime dayStart = utcStart; dayStart < utcEnd; dayStart = dayStart.AddDays(1.0))
       {
-        dateTimeList1.Add(dateTime5);
-        DateTime dateTime6 = dateTime5.AddDays(1.0);
-        DateTime dateTime7 = dateTime6.AddMinutes(-1.0);
-        dateTimeList2.Add(dateTime7);
+        dayStarts.Add(dayStart);
+        DateTime nextDayStart = dayStart.AddDays(1.0);
+        DateTime dayEnd = nextDayStart.AddMinutes(-1.0);
+        dayEnds.Add(dayEnd);
       }
       if (in_out_flag)
       {
-        DateTime dateTime4 = dateTimeList1[dateTimeList1.Count - 1];
-        dateTimeList1.RemoveAt(dateTimeList1.Count - 1);
-        dateTimeList1.Add(dateTime4.AddHours(1.0));
+        DateTime lastDayStart = dayStarts[dayStarts.Count - 1];
+        dayStarts.RemoveAt(dayStarts.Count - 1);
+        dayStarts.Add(lastDayStart.AddHours(1.0));
       }
-      for (int index = 0; index < dateTimeList1.Count; ++index)
+      for (int index = 0; index < dayStarts.Count; ++index)
       {
         jpeg_file_list.Clear();
-        if (this.FileSearchList(3L, dateTimeList1[index], dateTimeList2[index], out jpeg_file_list) != SystemEnum.PsaipResultCode.Ok)
+        if (this.FileSearchList(3L, dayStarts[index], dayEnds[index], out jpeg_file_list) != SystemEnum.PsaipResultCode.Ok)
           break;
         csv_file_list.Clear();
-        if (this.FileSearchList(csv_type, dateTimeList1[index], dateTimeList2[index], out csv_file_list) != SystemEnum.PsaipResultCode.Ok)
+        if (this.FileSearchList(csv_type, dayStarts[index], dayEnds[index], out csv_file_list) != SystemEnum.PsaipResultCode.Ok)
           break;
         List<DateTimeSpan> lackdateList;
-        psApiDataState = this.DownloadDataCheck(dateTimeList1[index], dateTimeList2[index], csv_type, ref jpeg_file_list, ref csv_file_list, out lackdateList);
+        psApiDataState = this.DownloadDataCheck(dayStarts[index], dayEnds[index], csv_type, ref jpeg_file_list, ref csv_file_list, out lackdateList);
         if (psApiDataState != CHeatmapOperation.GetPsApiDataState.Data)
           return psApiDataState;
       }
-      this.MoveCsvFileAndJpegFile(path, csv_type);
-      this.DeleteDirectoryData(path);
+      this.MoveCsvFileAndJpegFile(workFolder, csv_type);
+      this.DeleteDirectoryData(workFolder);
       return psApiDataState;
     }
 
