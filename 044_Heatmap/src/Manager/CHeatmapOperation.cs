@@ -3596,11 +3596,10 @@ namespace Heatmap.Manager
       FileListData jpeg_file_list = new FileListData();
       FileListData csv_file_list = new FileListData();
       string workFolder = string.Empty;
-      DateTime dateTime1 = start_time;
       DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
       DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
       // This sets isdst as a side effect, and the later list builders rely on it.
-      if (this.ResearchSummerTime(dateTime1))
+      if (this.ResearchSummerTime(start_time))
       {
         this.isdst = 1L;
         utcStart = utcStart.AddMinutes(-60.0);
