@@ -371,25 +371,25 @@ namespace Heatmap.Manager
       this.updata_jpeg_path = string.Empty;
       this.draw_cancel_flg = false;
       DateTime time = start_time;
-      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
-      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
+      DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
+      DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
       // The DST decision uses the camera's rule at the start time only. The whole range is shifted
       // back one more hour, so 10:00 local at +540 during DST becomes 00:00 UTC rather than 01:00.
       if (this.ResearchSummerTime(time))
       {
         this.isdst = 1L;
-        dateTime1 = dateTime1.AddMinutes(-60.0);
-        dateTime2 = dateTime2.AddMinutes(-60.0);
+        utcStart = utcStart.AddMinutes(-60.0);
+        utcEnd = utcEnd.AddMinutes(-60.0);
       }
       else
         this.isdst = 0L;
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", dateTime1.ToString(), dateTime2.ToString()));
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", utcStart.ToString(), utcEnd.ToString()));
       this.UpdateProgressBar(0.0, 0.0, 0, 0);
-      SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 0L, in_out_flag);
+      SystemEnum.PsaipResultCode ret1 = this.DownloadData(utcStart, utcEnd, 0L, in_out_flag);
       if (ret1 != SystemEnum.PsaipResultCode.Ok)
         return ret1;
       this.UpdateProgressBar(0.0, 0.0, 0, 40);
-      SystemEnum.PsaipResultCode ret2 = this.DownloadData(dateTime1, dateTime2, 1L, in_out_flag);
+      SystemEnum.PsaipResultCode ret2 = this.DownloadData(utcStart, utcEnd, 1L, in_out_flag);
       if (ret2 != SystemEnum.PsaipResultCode.Ok)
         return ret2;
       this.UpdateProgressBar(0.0, 0.0, 0, 80);
@@ -451,14 +451,14 @@ namespace Heatmap.Manager
       int addResult = -1;
       string jpegPath = string.Empty;
       this.updata_jpeg_path = string.Empty;
-      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
-      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", dateTime1.ToString(), dateTime2.ToString(), scale.ToString()));
+      DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
+      DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", utcStart.ToString(), utcEnd.ToString(), scale.ToString()));
       long csvTypeToMode = this.GetCsvTypeToMode(csv_type);
       GraphData heatmapManagerData = this.GetHeatmapManagerData(csv_type, scale);
       for (int index = 0; index < heatmapManagerData.DataList.Count; ++index)
       {
-        if (heatmapManagerData.DataList[index].UtcStartDateTime >= dateTime1 && heatmapManagerData.DataList[index].UtcStartDateTime <= dateTime2)
+        if (heatmapManagerData.DataList[index].UtcStartDateTime >= utcStart && heatmapManagerData.DataList[index].UtcStartDateTime <= utcEnd)
         {
           switch (heatmapManagerData.DataList[index].CsvState)
           {
@@ -627,19 +627,19 @@ namespace Heatmap.Manager
     {
       this.draw_cancel_flg = false;
       DateTime time = start_time;
-      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
-      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
+      DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
+      DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
       if (this.ResearchSummerTime(time))
       {
         this.isdst = 1L;
-        dateTime1 = dateTime1.AddMinutes(-60.0);
-        dateTime2 = dateTime2.AddMinutes(-60.0);
+        utcStart = utcStart.AddMinutes(-60.0);
+        utcEnd = utcEnd.AddMinutes(-60.0);
       }
       else
         this.isdst = 0L;
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", dateTime1.ToString(), dateTime2.ToString()));
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", utcStart.ToString(), utcEnd.ToString()));
       this.UpdateProgressBar(0.0, 0.0, 0, 0);
-      SystemEnum.PsaipResultCode ret1 = this.DownloadData(dateTime1, dateTime2, 2L, in_out_flag);
+      SystemEnum.PsaipResultCode ret1 = this.DownloadData(utcStart, utcEnd, 2L, in_out_flag);
       if (ret1 != SystemEnum.PsaipResultCode.Ok)
         return ret1;
       this.UpdateProgressBar(0.0, 0.0, 0, 80);
@@ -682,14 +682,14 @@ namespace Heatmap.Manager
       int addResult = -1;
       string jpegPath = string.Empty;
       this.updata_jpeg_path = string.Empty;
-      DateTime dateTime1 = this.LocalTimeToUtcConvert(start_time);
-      DateTime dateTime2 = this.LocalTimeToUtcConvert(end_time);
-      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", dateTime1.ToString(), dateTime2.ToString(), scale.ToString()));
+      DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
+      DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
+      this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1},スケール:{2}", utcStart.ToString(), utcEnd.ToString(), scale.ToString()));
       long csvTypeToMode = this.GetCsvTypeToMode(2L);
       GraphData linecrossData = this.GetLinecrossData(scale);
       for (int index = 0; index < linecrossData.DataList.Count; ++index)
       {
-        if (linecrossData.DataList[index].UtcStartDateTime >= dateTime1 && linecrossData.DataList[index].UtcStartDateTime <= dateTime2)
+        if (linecrossData.DataList[index].UtcStartDateTime >= utcStart && linecrossData.DataList[index].UtcStartDateTime <= utcEnd)
         {
           switch (linecrossData.DataList[index].CsvState)
           {
