@@ -370,12 +370,11 @@ namespace Heatmap.Manager
     {
       this.updata_jpeg_path = string.Empty;
       this.draw_cancel_flg = false;
-      DateTime time = start_time;
       DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
       DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
       // The DST decision uses the camera's rule at the start time only. The whole range is shifted
       // back one more hour, so 10:00 local at +540 during DST becomes 00:00 UTC rather than 01:00.
-      if (this.ResearchSummerTime(time))
+      if (this.ResearchSummerTime(start_time))
       {
         this.isdst = 1L;
         utcStart = utcStart.AddMinutes(-60.0);
@@ -626,10 +625,9 @@ namespace Heatmap.Manager
     public SystemEnum.PsaipResultCode LinecrossDownLoad(DateTime start_time, DateTime end_time, bool in_out_flag)
     {
       this.draw_cancel_flg = false;
-      DateTime time = start_time;
       DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
       DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
-      if (this.ResearchSummerTime(time))
+      if (this.ResearchSummerTime(start_time))
       {
         this.isdst = 1L;
         utcStart = utcStart.AddMinutes(-60.0);
