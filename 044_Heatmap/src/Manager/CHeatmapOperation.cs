@@ -2059,10 +2059,10 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode DataSaveInterval(HeatmapCameraData cameraData)
     {
-      DateTime dateTime1 = new DateTime();
+      DateTime fileStart = new DateTime();
       string[] file_list = new string[0];
       DateTime utcNow = DateTime.UtcNow;
-      DateTime dateTime2 = utcNow.AddDays((double) -this.file_period);
+      DateTime oldestKept = utcNow.AddDays((double) -this.file_period);
       for (int index1 = 0; index1 < 4; ++index1)
       {
         if (this.draw_cancel_flg)
@@ -2083,7 +2083,7 @@ namespace Heatmap.Manager
         }
         else
         {
-          SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(file_list[0], ref dateTime1, CHeatmapOperation.GetStartOrEndTime.Start);
+          SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(file_list[0], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
           if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
             return psaipResultCode2;
           for (int index2 = 0; index2 < file_list.Length; ++index2)
@@ -2094,15 +2094,15 @@ namespace Heatmap.Manager
               this.app.Log.Write(string.Format("表示キャンセル"));
               return SystemEnum.PsaipResultCode.DrawCancel;
             }
-            // dateTime1 is the start stamp of the next file, read only after the current one was
+            // fileStart is the start stamp of the next file, read only after the current one was
             // deleted. A delete failure is logged and the loop continues.
-            if (dateTime1 < dateTime2)
+            if (fileStart < oldestKept)
             {
               try
               {
                 File.Delete(file_list[index2]);
                 if (index2 + 1 < file_list.Length)
-                  psaipResultCode2 = this.GetFileNameInDataTime(file_list[index2 + 1], ref dateTime1, CHeatmapOperation.GetStartOrEndTime.Start);
+                  psaipResultCode2 = this.GetFileNameInDataTime(file_list[index2 + 1], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
               }
               catch (Exception ex)
               {
@@ -2595,13 +2595,13 @@ namespace Heatmap.Manager
         display_time_list.Add(end_time);
       for (int index = 0; index < csv_file_list.DataList.Count - 1; ++index)
       {
-        DateTime time1 = new DateTime();
-        DateTime time2 = new DateTime();
-        this.GetFileNameInDataTime(csv_file_list.DataList[index + 1].FilePath, ref time1, CHeatmapOperation.GetStartOrEndTime.Start);
-        this.GetFileNameInDataTime(csv_file_list.DataList[index].FilePath, ref time2, CHeatmapOperation.GetStartOrEndTime.End);
-        if (time1 != time2)
+        DateTime nextFileStart = new DateTime();
+        DateTime fileEnd = new DateTime();
+        this.GetFileNameInDataTime(csv_file_list.DataList[index + 1].FilePath, ref nextFileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+        this.GetFileNameInDataTime(csv_file_list.DataList[index].FilePath, ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+        if (nextFileStart != fileEnd)
         {
-          dateTimeList.Add(time1);
+          dateTimeList.Add(nextFileStart);
           this.app.Log.Write(string.Format("再取得対象のCSVファイル:{0},{1}", csv_file_list.DataList[index].FilePath, csv_file_list.DataList[index + 1].FilePath));
         }
       }
@@ -2610,11 +2610,11 @@ namespace Heatmap.Manager
         for (DateTime dateTime = start_time; csv_file_list.DataList[0].DateTime > dateTime; dateTime = dateTime.AddDays(1.0))
           dateTimeList.Add(dateTime);
       }
-      DateTime time = new DateTime();
-      this.GetFileNameInDataTime(csv_file_list.DataList[csv_file_list.DataList.Count - 1].FilePath, ref time, CHeatmapOperation.GetStartOrEndTime.End);
-      if (time < end_time)
+      DateTime lastFileEnd = new DateTime();
+      this.GetFileNameInDataTime(csv_file_list.DataList[csv_file_list.DataList.Count - 1].FilePath, ref lastFileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+      if (lastFileEnd < end_time)
       {
-        for (DateTime dateTime = time; dateTime < end_time; dateTime = dateTime.AddDays(1.0))
+        for (DateTime dateTime = lastFileEnd; dateTime < end_time; dateTime = dateTime.AddDays(1.0))
           dateTimeList.Add(dateTime);
       }
       Dictionary<DateTime, int> dictionary = new Dictionary<DateTime, int>();
@@ -3325,26 +3325,26 @@ namespace Heatmap.Manager
     private SystemEnum.PsaipResultCode GetStartTimeAndEndTimeList(DateTime start_time, DateTime end_time, SystemEnum.TimeIntervalType interval, out List<DateTime> display_time_list, bool time_cut_ope = true)
     {
       display_time_list = new List<DateTime>();
-      DateTime time1 = start_time;
+      DateTime firstSlot = start_time;
       if (time_cut_ope)
-        time1 = this.NowTimeToFloorConvert(interval, time1);
-      DateTime time2 = time1;
-      while (time2 <= end_time)
+        firstSlot = this.NowTimeToFloorConvert(interval, firstSlot);
+      DateTime slot = firstSlot;
+      while (slot <= end_time)
       {
-        display_time_list.Add(time2);
+        display_time_list.Add(slot);
         switch (interval)
         {
           case SystemEnum.TimeIntervalType.min_15:
-            time2 = time2.AddMinutes(15.0);
+            slot = slot.AddMinutes(15.0);
             break;
           case SystemEnum.TimeIntervalType.hour_1:
-            time2 = time2.AddHours(1.0);
+            slot = slot.AddHours(1.0);
             break;
           case SystemEnum.TimeIntervalType.hour_12:
-            time2 = time2.AddHours(12.0);
+            slot = slot.AddHours(12.0);
             break;
           case SystemEnum.TimeIntervalType.hour_24:
-            time2 = time2.AddDays(1.0);
+            slot = slot.AddDays(1.0);
             break;
           default:
             this.app.Log.Write(string.Format("表示期間エラー:{0}", interval.ToString()));
