@@ -20,7 +20,7 @@ namespace Heatmap.UI.SettingControl
         /// <summary>
         /// 全選択の位置
         /// </summary>
-        private const int AllSelectIndex = (int)0;
+        private const int AllSelectIndex = 0;
 
         /// <summary>
         /// アプリケーション操作クラス
