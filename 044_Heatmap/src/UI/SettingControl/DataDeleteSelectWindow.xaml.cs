@@ -79,7 +79,7 @@ namespace Heatmap.UI.SettingControl
             // preselected, so a delete of all data needs a deliberate choice.
             if (this.CameraSetComboBox.Items.Count == 1)
             {
-                this.CameraSetComboBox.SelectedIndex = 0;
+                this.CameraSetComboBox.SelectedIndex = AllSelectIndex;
             }
             else
             {
