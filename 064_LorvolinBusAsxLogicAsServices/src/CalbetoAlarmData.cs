@@ -478,34 +478,34 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         /// <returns>チャンネルフラグ</returns>
         private static ulong GetEmargencyChannelFlag(string message)
         {
-            ulong flag = 0;
+            ulong channelBits = 0;
 
             byte[] utf8ByteData = System.Text.Encoding.ASCII.GetBytes(message);
             for (int i = 0; i < utf8ByteData.Length; i++)
             {
-                flag <<= 4;
-                ulong num = utf8ByteData[i];
+                channelBits <<= 4;
+                ulong digit = utf8ByteData[i];
 
-                if (0x30 <= num && num <= 0x39 )
+                if (0x30 <= digit && digit <= 0x39 )
                 {
-                    num -= 0x30; // '0'
+                    digit -= 0x30; // '0'
                 }
-                else if (0x41 <= num && num <= 0x46) // 'A' - 'F'
+                else if (0x41 <= digit && digit <= 0x46) // 'A' - 'F'
                 {
-                    num = 0x0A + num - 0x41;
+                    digit = 0x0A + digit - 0x41;
                 }
-                else if (0x61 <= num && num <= 0x66) // 'a' - 'f'
+                else if (0x61 <= digit && digit <= 0x66) // 'a' - 'f'
                 {
-                    num = 0x0A + num - 0x61;
+                    digit = 0x0A + digit - 0x61;
                 }
                 else
                 {
-                    num = 0;
+                    digit = 0;
                 }
-                flag |= num;
+                channelBits |= digit;
             }
 
-            return flag;
+            return channelBits;
         }
 
         /// <summary>
@@ -538,15 +538,15 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                     default:
                         return false;
                 }
-                ulong flag = GetEmargencyChannelFlag(message);
+                ulong channelBits = GetEmargencyChannelFlag(message);
 
                 for (short index = 0; index < maxCh; index++)
                 {
-                    if (0 < (flag & 0x1))
+                    if (0 < (channelBits & 0x1))
                     {
                         this._channels.Add((short)(index + 1));
                     }
-                    flag >>= 1;
+                    channelBits >>= 1;
                 }
                 return 0 < this._channels.Count;
             }
