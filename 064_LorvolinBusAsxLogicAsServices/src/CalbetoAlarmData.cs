@@ -476,7 +476,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         /// </summary>
         /// <param name="message">拡張メッセージの文字列</param>
         /// <returns>チャンネルフラグ</returns>
-        private static ulong GetEmargencyChannelFlag(string message)
+        private static ulong GetEmergencyChannelFlag(string message)
         {
             ulong channelBits = 0;
 
@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                     default:
                         return false;
                 }
-                ulong channelBits = GetEmargencyChannelFlag(message);
+                ulong channelBits = GetEmergencyChannelFlag(message);
 
                 for (short index = 0; index < maxCh; index++)
                 {
