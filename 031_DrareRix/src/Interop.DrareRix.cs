@@ -38,7 +38,7 @@ namespace DrareRix
             // Through the ComTypes interface, a failing HRESULT comes back as an exception. If
             // that happens, m_ConnectionPoint stays null and the next add tries the lookup again.
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(object)tempCP;
+            m_ConnectionPoint = tempCP;
             // The list is created here, not in the constructor. It is set back to null when the
             // connection point is released, so it must be rebuilt together with the connection
             // point.
