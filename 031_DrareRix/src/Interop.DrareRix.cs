@@ -66,14 +66,14 @@ namespace DrareRix
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
                 // If Advise throws, the sink is never added to the list, so there is nothing to
                 // undo.
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 // The cookie is the only handle Unadvise accepts. It must be stored on the sink
                 // before the sink goes into the list.
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnErrorDelegate = eventDelegate;
                 // The list only stores a sink after its Advise has succeeded, so every entry holds
                 // a live cookie.
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -104,7 +104,7 @@ namespace DrareRix
                             // Sinks registered for other events have a null field here and are
                             // skipped. Delegate equality compares target and method, so a
                             // separately created delegate for the same method still matches.
-                            if ((eventSinkHelper.m_OnErrorDelegate != null) && (eventSinkHelper.m_OnErrorDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnErrorDelegate != null) && (eventSinkHelper.m_OnErrorDelegate.Equals(eventDelegate)))
                             {
                                 // The sink leaves the list before Unadvise. If Unadvise throws,
                                 // the sink is already gone and will not be matched again.
@@ -116,7 +116,7 @@ namespace DrareRix
                                 // both fields are cleared. The next add then runs Init again.
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -148,10 +148,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnDevStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnDevStatusDelegate != null) && (eventSinkHelper.m_OnDevStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnDevStatusDelegate != null) && (eventSinkHelper.m_OnDevStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -182,7 +182,7 @@ namespace DrareRix
                                 // now empty.
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -210,10 +210,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnRecStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -236,13 +236,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnRecStatusDelegate != null) && (eventSinkHelper.m_OnRecStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnRecStatusDelegate != null) && (eventSinkHelper.m_OnRecStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -269,10 +269,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnPlayStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -295,13 +295,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnPlayStatusDelegate != null) && (eventSinkHelper.m_OnPlayStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnPlayStatusDelegate != null) && (eventSinkHelper.m_OnPlayStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -328,10 +328,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnOpStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -354,13 +354,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnOpStatusDelegate != null) && (eventSinkHelper.m_OnOpStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnOpStatusDelegate != null) && (eventSinkHelper.m_OnOpStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -387,10 +387,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnAlmStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -413,13 +413,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnAlmStatusDelegate != null) && (eventSinkHelper.m_OnAlmStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnAlmStatusDelegate != null) && (eventSinkHelper.m_OnAlmStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -447,10 +447,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnImageRefreshDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -473,13 +473,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnImageRefreshDelegate != null) && (eventSinkHelper.m_OnImageRefreshDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnImageRefreshDelegate != null) && (eventSinkHelper.m_OnImageRefreshDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -507,10 +507,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnRecStatusCBDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -532,13 +532,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnRecStatusCBDelegate != null) && (eventSinkHelper.m_OnRecStatusCBDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnRecStatusCBDelegate != null) && (eventSinkHelper.m_OnRecStatusCBDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -565,10 +565,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnPlayStatusCBDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -591,13 +591,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnPlayStatusCBDelegate != null) && (eventSinkHelper.m_OnPlayStatusCBDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnPlayStatusCBDelegate != null) && (eventSinkHelper.m_OnPlayStatusCBDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -624,10 +624,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnOpStatusCBDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -650,13 +650,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnOpStatusCBDelegate != null) && (eventSinkHelper.m_OnOpStatusCBDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnOpStatusCBDelegate != null) && (eventSinkHelper.m_OnOpStatusCBDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -683,10 +683,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnAlmStatusCBDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -709,13 +709,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnAlmStatusCBDelegate != null) && (eventSinkHelper.m_OnAlmStatusCBDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnAlmStatusCBDelegate != null) && (eventSinkHelper.m_OnAlmStatusCBDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -742,10 +742,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_MouseMoveDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -768,13 +768,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_MouseMoveDelegate != null) && (eventSinkHelper.m_MouseMoveDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_MouseMoveDelegate != null) && (eventSinkHelper.m_MouseMoveDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -801,10 +801,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_MouseDownDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -827,13 +827,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_MouseDownDelegate != null) && (eventSinkHelper.m_MouseDownDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_MouseDownDelegate != null) && (eventSinkHelper.m_MouseDownDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -860,10 +860,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_MouseUpDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -886,13 +886,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_MouseUpDelegate != null) && (eventSinkHelper.m_MouseUpDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_MouseUpDelegate != null) && (eventSinkHelper.m_MouseUpDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -919,10 +919,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_DblClickDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -945,13 +945,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_DblClickDelegate != null) && (eventSinkHelper.m_DblClickDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_DblClickDelegate != null) && (eventSinkHelper.m_DblClickDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -979,10 +979,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_MouseWheelDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1005,13 +1005,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_MouseWheelDelegate != null) && (eventSinkHelper.m_MouseWheelDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_MouseWheelDelegate != null) && (eventSinkHelper.m_MouseWheelDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1038,10 +1038,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnSearchCBDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1064,13 +1064,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnSearchCBDelegate != null) && (eventSinkHelper.m_OnSearchCBDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnSearchCBDelegate != null) && (eventSinkHelper.m_OnSearchCBDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1097,10 +1097,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnFtpStatusCBDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1123,13 +1123,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnFtpStatusCBDelegate != null) && (eventSinkHelper.m_OnFtpStatusCBDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnFtpStatusCBDelegate != null) && (eventSinkHelper.m_OnFtpStatusCBDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1156,10 +1156,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnSearchExCBDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1182,13 +1182,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnSearchExCBDelegate != null) && (eventSinkHelper.m_OnSearchExCBDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnSearchExCBDelegate != null) && (eventSinkHelper.m_OnSearchExCBDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1216,10 +1216,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnRecordStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1242,13 +1242,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnRecordStatusDelegate != null) && (eventSinkHelper.m_OnRecordStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnRecordStatusDelegate != null) && (eventSinkHelper.m_OnRecordStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1275,10 +1275,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnSaveFileDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1301,13 +1301,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnSaveFileDelegate != null) && (eventSinkHelper.m_OnSaveFileDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnSaveFileDelegate != null) && (eventSinkHelper.m_OnSaveFileDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1334,10 +1334,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnConvertFileDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1360,13 +1360,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnConvertFileDelegate != null) && (eventSinkHelper.m_OnConvertFileDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnConvertFileDelegate != null) && (eventSinkHelper.m_OnConvertFileDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1394,10 +1394,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnDetectAlterationDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1420,13 +1420,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnDetectAlterationDelegate != null) && (eventSinkHelper.m_OnDetectAlterationDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnDetectAlterationDelegate != null) && (eventSinkHelper.m_OnDetectAlterationDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1454,10 +1454,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnRecStreamStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1480,13 +1480,13 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnRecStreamStatusDelegate != null) && (eventSinkHelper.m_OnRecStreamStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnRecStreamStatusDelegate != null) && (eventSinkHelper.m_OnRecStreamStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1515,10 +1515,10 @@ namespace DrareRix
                     Init();
                 }
                 eventSinkHelper = new _IipropsapiCtrlEvents_SinkHelper();
-                m_ConnectionPoint.Advise((object)eventSinkHelper, out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_OnMP4DownloadStatusDelegate = eventDelegate;
-                m_aEventSinkHelpers.Add((object)eventSinkHelper);
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
         /// <summary>
@@ -1541,7 +1541,7 @@ namespace DrareRix
                         do
                         {
                             eventSinkHelper = (_IipropsapiCtrlEvents_SinkHelper)m_aEventSinkHelpers[currentCP];
-                            if ((eventSinkHelper.m_OnMP4DownloadStatusDelegate != null) && (eventSinkHelper.m_OnMP4DownloadStatusDelegate.Equals((object)eventDelegate)))
+                            if ((eventSinkHelper.m_OnMP4DownloadStatusDelegate != null) && (eventSinkHelper.m_OnMP4DownloadStatusDelegate.Equals(eventDelegate)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(currentCP);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1549,7 +1549,7 @@ namespace DrareRix
                                 // the very last sink reaches the release.
                                 if (numEventSinkHelpers <= 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -1581,7 +1581,7 @@ namespace DrareRix
         public void Dispose()
         {
             Finalize();
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
     }
 }
