@@ -36,7 +36,7 @@ namespace WEBMEDIALib {
             // when the container has no connection point for this IID. m_ConnectionPoint then
             // stays null and the next add_ call tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             // Init runs only while m_ConnectionPoint is null, and the list is cleared together
             // with it, so no advised helper is dropped here.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
