@@ -308,39 +308,39 @@ namespace Heatmap.Manager
       List<DateTime> display_time_list = new List<DateTime>();
       count = 0;
       DateTime now = DateTime.Now;
-      DateTime dateTime1 = now.AddHours((double) -now.Hour);
-      DateTime dateTime2 = dateTime1.AddMinutes((double) -dateTime1.Minute);
-      DateTime dateTime3 = dateTime2.AddSeconds((double) -dateTime2.Second).AddDays(-1.0);
-      DateTime dateTime4 = end_time.AddDays(1.0);
-      DateTime dateTime5 = start_time;
-      List<DateTime> dateTimeList = new List<DateTime>();
-      dateTimeList.Add(dateTime3);
-      dateTimeList.Add(dateTime3.AddDays(1.0));
-      DateTime dateTime6 = dateTime4;
-      if (dateTimeList[0] <= start_time)
+      DateTime hourCleared = now.AddHours((double) -now.Hour);
+      DateTime minuteCleared = hourCleared.AddMinutes((double) -hourCleared.Minute);
+      DateTime yesterday = minuteCleared.AddSeconds((double) -minuteCleared.Second).AddDays(-1.0);
+      DateTime endNextDay = end_time.AddDays(1.0);
+      DateTime day = start_time;
+      List<DateTime> yesterdayAndToday = new List<DateTime>();
+      yesterdayAndToday.Add(yesterday);
+      yesterdayAndToday.Add(yesterday.AddDays(1.0));
+      DateTime countEnd = endNextDay;
+      if (yesterdayAndToday[0] <= start_time)
       {
         // end_time is treated as an inclusive date, so 1 day is added. For example, the range
         // yesterday..today gives 2.
-        count = (int) (dateTime4 - start_time).TotalDays;
+        count = (int) (endNextDay - start_time).TotalDays;
         return SystemEnum.PsaipResultCode.Ok;
       }
-      if (dateTimeList[0] <= dateTime4)
+      if (yesterdayAndToday[0] <= endNextDay)
       {
         count = 1;
-        dateTime6 = dateTimeList[0];
+        countEnd = yesterdayAndToday[0];
       }
-      if (dateTimeList[1] < dateTime4)
+      if (yesterdayAndToday[1] < endNextDay)
       {
         count = 2;
-        dateTime6 = dateTimeList[0];
+        countEnd = yesterdayAndToday[0];
       }
       this.GetExistDaysDataList(camera_id, csv_type, ref display_time_list);
-      while (dateTime5 < dateTime6.AddMinutes(-1.0))
+      while (day < countEnd.AddMinutes(-1.0))
       {
         bool dayHasData = false;
         for (int index = 0; index < display_time_list.Count; ++index)
         {
-          if (dateTime5 <= display_time_list[index] && dateTime5.AddDays(1.0) > display_time_list[index] && display_time_list[index] <= dateTime6)
+          if (day <= display_time_list[index] && day.AddDays(1.0) > display_time_list[index] && display_time_list[index] <= countEnd)
           {
             dayHasData = true;
             break;
@@ -348,7 +348,7 @@ namespace Heatmap.Manager
         }
         if (!dayHasData)
           ++count;
-        dateTime5 = dateTime5.AddDays(1.0);
+        day = day.AddDays(1.0);
       }
       return SystemEnum.PsaipResultCode.Ok;
     }
@@ -1293,13 +1293,13 @@ namespace Heatmap.Manager
     private DateTime DownloadPeriodCheck()
     {
       DateTime utcNow = DateTime.UtcNow;
-      DateTime dateTime1 = this.UtcTimeToLocalConvert(utcNow);
-      DateTime dateTime2 = dateTime1.AddHours((double) -dateTime1.Hour);
-      DateTime dateTime3 = dateTime2.AddMinutes((double) -dateTime2.Minute);
-      DateTime dateTime4 = dateTime3.AddSeconds((double) -dateTime3.Second);
-      DateTime dateTime5 = this.LocalTimeToUtcConvert(dateTime4);
-      DateTime dateTime6 = dateTime5.AddDays(-1.0);
-      DateTime time = dateTime6.AddMinutes(-1.0);
+      DateTime localNow = this.UtcTimeToLocalConvert(utcNow);
+      DateTime hourCleared = localNow.AddHours((double) -localNow.Hour);
+      DateTime minuteCleared = hourCleared.AddMinutes((double) -hourCleared.Minute);
+      DateTime localMidnight = minuteCleared.AddSeconds((double) -minuteCleared.Second);
+      DateTime utcMidnight = this.LocalTimeToUtcConvert(localMidnight);
+      DateTime utcYesterdayMidnight = utcMidnight.AddDays(-1.0);
+      DateTime time = utcYesterdayMidnight.AddMinutes(-1.0);
       if (this.isdst == 1L)
         time = time.AddHours(-1.0);
       return time;
@@ -2002,7 +2002,7 @@ namespace Heatmap.Manager
     {
       Dictionary<DateTime, DateTime> dictionary = new Dictionary<DateTime, DateTime>();
       string[] csvFiles = new string[0];
-      DateTime dateTime = new DateTime();
+      DateTime fileStart = new DateTime();
       try
       {
         if (!Directory.Exists(this.app.GetDataPath(camera_id)))
@@ -2027,13 +2027,13 @@ namespace Heatmap.Manager
         return SystemEnum.PsaipResultCode.NoData;
       for (int index = 0; index < csvFiles.Length; ++index)
       {
-        SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(csvFiles[index], ref dateTime, CHeatmapOperation.GetStartOrEndTime.Start);
+        SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(csvFiles[index], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
         if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode2;
-        DateTime dateTime1 = this.UtcTimeToLocalConvert(dateTime);
-        DateTime dateTime2 = dateTime1.AddHours((double) -dateTime1.Hour);
-        DateTime dateTime3 = dateTime2.AddMinutes((double) -dateTime2.Minute);
-        DateTime key = dateTime3.AddSeconds((double) -dateTime3.Second);
+        DateTime localStart = this.UtcTimeToLocalConvert(fileStart);
+        DateTime hourCleared = localStart.AddHours((double) -localStart.Hour);
+        DateTime minuteCleared = hourCleared.AddMinutes((double) -hourCleared.Minute);
+        DateTime key = minuteCleared.AddSeconds((double) -minuteCleared.Second);
         if (!dictionary.ContainsKey(key))
           dictionary.Add(key, key);
       }
