@@ -2732,14 +2732,14 @@ namespace Heatmap.Manager
     {
       graph_data = new GraphData();
       file_list = new FileListData();
-      FileListData out_list1 = new FileListData();
-      FileListData out_list2 = new FileListData();
+      FileListData csvFileList = new FileListData();
+      FileListData jpegFileList = new FileListData();
       GraphData work_data = new GraphData();
       List<int> value_list = new List<int>();
       List<int> total_list = new List<int>();
       List<DateTime> dateTimeList1 = new List<DateTime>();
       List<DateTime> dateTimeList2 = new List<DateTime>();
-      Dictionary<DateTime, int> dictionary1 = new Dictionary<DateTime, int>();
+      Dictionary<DateTime, int> seenSlots = new Dictionary<DateTime, int>();
       DateTime fileStart = new DateTime();
       DateTime file_end_time;
       TimeZoneAndDtr timezone_and_dtr = new TimeZoneAndDtr();
@@ -2751,12 +2751,12 @@ namespace Heatmap.Manager
       else
         total_list.AddRange(new int[24]);
       this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
-      psaipResultCode = this.FileSearchList(csv_type, start_time, end_time, out out_list1);
+      psaipResultCode = this.FileSearchList(csv_type, start_time, end_time, out csvFileList);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode;
-      if (out_list1.DataList.Count == 0)
+      if (csvFileList.DataList.Count == 0)
         return SystemEnum.PsaipResultCode.NoData;
-      for (int index = 0; index < out_list1.DataList.Count; ++index)
+      for (int index = 0; index < csvFileList.DataList.Count; ++index)
       {
         if (this.draw_cancel_flg)
         {
@@ -2765,22 +2765,22 @@ namespace Heatmap.Manager
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
         value_list.Clear();
-        psaipResultCode = this.GetCsvFileDataResult(csvTypeToMode1, out_list1.DataList[index].FilePath, out value_list, out file_end_time, out timezone_and_dtr);
+        psaipResultCode = this.GetCsvFileDataResult(csvTypeToMode1, csvFileList.DataList[index].FilePath, out value_list, out file_end_time, out timezone_and_dtr);
         if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode;
-        psaipResultCode = this.GetFileNameInDataTime(out_list1.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+        psaipResultCode = this.GetFileNameInDataTime(csvFileList.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
         if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode;
         DateTime dateTime1 = fileStart;
-        DateTime time3 = this.UtcTimeToLocalConvert(dateTime1);
-        DateTime dateTime2 = this.NowTimeToFloorConvert(this.interval, time3);
+        DateTime localFileStart = this.UtcTimeToLocalConvert(dateTime1);
+        DateTime slotStart = this.NowTimeToFloorConvert(this.interval, localFileStart);
         string logPrefix = "CSVファイル取得データ(UTC,LOCAL,CONVERT,VALUE),";
-        string message1 = (logPrefix + fileStart.ToString() + "," + this.UtcTimeToLocalConvert(dateTime2).ToString()) + "," + dateTime2.ToString();
+        string message1 = (logPrefix + fileStart.ToString() + "," + this.UtcTimeToLocalConvert(slotStart).ToString()) + "," + slotStart.ToString();
         for (int index1 = 0; index1 < value_list.Count; ++index1)
           message1 = message1 + "," + value_list[index1].ToString();
         this.app.Log.Write(string.Format(message1));
-        DateTime time4 = this.UtcTimeToLocalConvert(file_end_time);
-        DateTime end_time1 = this.NowTimeToFloorConvert(this.interval, time4);
+        DateTime localFileEnd = this.UtcTimeToLocalConvert(file_end_time);
+        DateTime slotEnd = this.NowTimeToFloorConvert(this.interval, localFileEnd);
         switch (csv_type)
         {
           case 0:
@@ -2799,26 +2799,26 @@ namespace Heatmap.Manager
         // This writes the running total, which includes every earlier file. In per-interval mode
         // (graph_type 0), the total restarts at the first file of each bucket, so the bucket ends
         // up as the sum of its own files.
-        if (dictionary1.ContainsKey(dateTime2))
+        if (seenSlots.ContainsKey(slotStart))
         {
           for (int index1 = 0; index1 < value_list.Count; ++index1)
             work_data.DataList[work_data.DataList.Count - 1].DataList[index1] = total_list[index1];
-          this.dic_csv_path[dateTime2].Add(out_list1.DataList[index].FilePath);
+          this.dic_csv_path[slotStart].Add(csvFileList.DataList[index].FilePath);
         }
         else
         {
-          dictionary1.Add(dateTime2, 0);
-          stringList.Add(out_list1.DataList[index].FilePath);
-          this.dic_csv_path.Add(dateTime2, stringList);
-          dateTimeList2.Add(end_time1);
+          seenSlots.Add(slotStart, 0);
+          stringList.Add(csvFileList.DataList[index].FilePath);
+          this.dic_csv_path.Add(slotStart, stringList);
+          dateTimeList2.Add(slotEnd);
           if (graph_type == 0L)
           {
-            work_data.AddData(dateTime2, value_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
+            work_data.AddData(slotStart, value_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
             for (int index1 = 0; index1 < value_list.Count; ++index1)
               total_list[index1] = value_list[index1];
           }
           else
-            work_data.AddData(dateTime2, total_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
+            work_data.AddData(slotStart, total_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
         }
       }
       psaipResultCode = this.GetStartTimeAndEndTimeList(this.UtcTimeToLocalConvert(start_time), this.UtcTimeToLocalConvert(end_time), this.interval, out dateTimeList1, true);
@@ -2832,26 +2832,26 @@ namespace Heatmap.Manager
       Dictionary<DateTime, int> dictionary3 = new Dictionary<DateTime, int>();
       for (int index = 0; index < display_time_index_list.Count; ++index)
         dictionary2.Add(display_time_index_list[index], 0);
-      psaipResultCode = this.FileSearchList(3L, start_time, end_time, out out_list2);
+      psaipResultCode = this.FileSearchList(3L, start_time, end_time, out jpegFileList);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode;
-      for (int index = 0; index < out_list2.DataList.Count; ++index)
+      for (int index = 0; index < jpegFileList.DataList.Count; ++index)
       {
-        DateTime time3 = out_list2.DataList[index].DateTime;
-        DateTime time4 = this.UtcTimeToLocalConvert(time3);
-        DateTime key = this.NowTimeToFloorConvert(this.interval, time4);
+        DateTime jpegTime = jpegFileList.DataList[index].DateTime;
+        DateTime localJpegTime = this.UtcTimeToLocalConvert(jpegTime);
+        DateTime key = this.NowTimeToFloorConvert(this.interval, localJpegTime);
         if (dictionary2.ContainsKey(key))
         {
           // When several frames fall in one bucket, later frames replace earlier ones, so the
           // newest frame is used for display.
           if (dictionary3.ContainsKey(key))
           {
-            file_list.DataList[file_list.DataList.Count - 1].FilePath = out_list2.DataList[index].FilePath;
+            file_list.DataList[file_list.DataList.Count - 1].FilePath = jpegFileList.DataList[index].FilePath;
           }
           else
           {
             dictionary3.Add(key, 0);
-            file_list.AddData(key, out_list2.DataList[index].FilePath);
+            file_list.AddData(key, jpegFileList.DataList[index].FilePath);
           }
         }
       }
