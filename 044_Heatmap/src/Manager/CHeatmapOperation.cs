@@ -2771,8 +2771,7 @@ namespace Heatmap.Manager
         psaipResultCode = this.GetFileNameInDataTime(csvFileList.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
         if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode;
-        DateTime dateTime1 = fileStart;
-        DateTime localFileStart = this.UtcTimeToLocalConvert(dateTime1);
+        DateTime localFileStart = this.UtcTimeToLocalConvert(fileStart);
         DateTime slotStart = this.NowTimeToFloorConvert(this.interval, localFileStart);
         string logPrefix = "CSVファイル取得データ(UTC,LOCAL,CONVERT,VALUE),";
         string message1 = (logPrefix + fileStart.ToString() + "," + this.UtcTimeToLocalConvert(slotStart).ToString()) + "," + slotStart.ToString();
