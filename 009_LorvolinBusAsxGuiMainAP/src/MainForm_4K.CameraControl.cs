@@ -11,7 +11,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
 	/// <summary>
 	/// メインフォーム(4K) のカメラ操作ボタン (画像変更、プリセット、AUX、パン・チルトパッド、逆再生高速送り):
-	/// MainForm (MainForm.5.cs) と同じ処理を、同じ名前のこの画面のコントロールとフィールドで行う
+	/// MainForm (MainForm.PresetAuxAndPanTilt.cs) と同じ処理を、同じ名前のこの画面のコントロールとフィールドで行う
 	/// </summary>
 	public partial class MainForm_4K : Form
 	{
