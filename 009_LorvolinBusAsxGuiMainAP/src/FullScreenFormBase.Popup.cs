@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
     /// <summary>
     /// The popup text both full-screen views show for a message ID (moved here from
-    /// FullScreenForm.7.cs, one copy for both views).
+    /// FullScreenForm.AlarmPopups.cs, one copy for both views).
     /// </summary>
     public abstract partial class FullScreenFormBase
     {

@@ -1,5 +1,5 @@
 namespace Lorvolin.Bus.Asx.Gui.MainAP {
-  // The large-display view's popup closing and CU-950 camera operations, as FullScreenForm.8.cs
+  // The large-display view's popup closing and CU-950 camera operations, as FullScreenForm.ControllerPanTiltAndPreset.cs
   // has them, with the 4K popup form, MainForm_4K and its CU-950 key mapping.
     using System;
     using System.Drawing;

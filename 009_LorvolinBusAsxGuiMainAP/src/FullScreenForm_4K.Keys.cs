@@ -18,7 +18,7 @@ using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    // The large-display view's playback keys and CU-950 camera keys, as FullScreenForm.10.cs has
+    // The large-display view's playback keys and CU-950 camera keys, as FullScreenForm.PlaybackAndCameraSelect.cs has
     // them, against MainForm_4K and its CU-950 key mapping.
     /// <summary>
     /// FullScreenFormクラス

@@ -15,7 +15,7 @@ using static Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs;
 using Camera = Lorvolin.Bus.Asx.Logic.AsDB.Camera;
 namespace Lorvolin.Bus.Asx.Gui.MainAP
 {
-    // The large-display view's popups, as FullScreenForm.7.cs shows them: the same code with the
+    // The large-display view's popups, as FullScreenForm.AlarmPopups.cs shows them: the same code with the
     // 4K popup form (AlarmMessageForm_4K, 552 px from the right edge) and MainForm_4K.
     public partial class FullScreenForm_4K : FullScreenFormBase
     {
