@@ -898,11 +898,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     playTiem += ",";
                     if (this._playTime.Summertime == true)
                     {
-                        playTiem += ((int)1).ToString();
+                        playTiem += 1.ToString();
                     }
                     else
                     {
-                        playTiem += ((int)0).ToString();
+                        playTiem += 0.ToString();
                     }
                 }
                 else

@@ -518,7 +518,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     // This path returns true even though the result of SetKnowWhoImage is not
                     // checked.
-                    m_frmFm.SetKnowWhoImage((System.Windows.Media.Imaging.BitmapImage)imageSource, (int)num, knowWhoData);
+                    m_frmFm.SetKnowWhoImage((System.Windows.Media.Imaging.BitmapImage)imageSource, num, knowWhoData);
                 }
             }
             catch

@@ -218,7 +218,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 Point screenMenuLocation = this.tbrMain.PointToScreen(new Point(0, 0));
                 screenMenuLocation.Offset(0, this.tbrMain.Size.Height);
                 this._toolTipForm = new ToolTipForm(((ToolStripButton)sender).Font, ToolTipForm.DicToolTipText[((ToolStripButton)sender).Name]);
-                this._toolTipForm.Location = new Point((int)System.Windows.Forms.Cursor.Position.X, screenMenuLocation.Y + 10);
+                this._toolTipForm.Location = new Point(System.Windows.Forms.Cursor.Position.X, screenMenuLocation.Y + 10);
                 this._toolTipForm.Show(this);
                 // The form is reactivated because showing the tooltip form may take focus away
                 // from it.

@@ -349,7 +349,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 // areas. The control timer is stopped first.
                                 this.allIP_SendMessageString(
                                     WMP_MAIN_P_CROPPING_AREA,
-                                    (((int)-1).ToString()));
+                                    ((-1).ToString()));
                             }
                             else
                             {

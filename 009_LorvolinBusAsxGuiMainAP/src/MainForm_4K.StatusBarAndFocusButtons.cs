@@ -352,8 +352,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				// Menu tags map 8 to down, 9 to normal and 10 to up. Any other tag leaves the
 				// checks and _volume unchanged, and the previous _volume is still sent.
 				int num = Convert.ToInt32(((ToolStripMenuItem)sender).Tag, null);
-				int num2 = num;
-				switch (num2)
+				switch (num)
 				{
 				case 8:
 					this.cmnVolumeUp.Checked = false;
@@ -842,8 +841,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// are still restored in finally.
 						this._cu950ControllerEventManager.JudgmentFlag = false;
 						this.Cursor = Cursors.WaitCursor;
-						int selectedIndex = this.cboAuto.SelectedIndex;
-						switch (selectedIndex)
+						switch (this.cboAuto.SelectedIndex)
 						{
 						case 0:
 							this.allIP_SendMessageString(14, text);

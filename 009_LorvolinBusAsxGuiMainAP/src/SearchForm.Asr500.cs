@@ -603,7 +603,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 // Progress is forced to 100 because the search ended with no result, and the
                 // current list count is passed along.
-                this.workProgressEventDialog.ReportProgress(100, (int)lvwEventSearchResult.Items.Count);
+                this.workProgressEventDialog.ReportProgress(100, lvwEventSearchResult.Items.Count);
 
                 // 検索正常完了
                 SearchCompleteEventArgs args = new SearchCompleteEventArgs(this._ASR500_SearchTargetEquipmentInfo, this._searchMatchCount, this._resultItemRecordNoList.Count, this._outerStatus);
