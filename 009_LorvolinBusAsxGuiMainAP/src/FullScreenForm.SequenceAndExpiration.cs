@@ -634,14 +634,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 int live1MaxNumber = SettingData.Instance.Live1MaxScreenNumber;
                 int live2MaxNumber = SettingData.Instance.Live2MaxScreenNumber;
                 int live3MaxNumber = SettingData.Instance.Live3MaxScreenNumber;
-                int num = 0;
-                if (liveMaxNumber > 0) { ++num; }
-                if (live1MaxNumber > 0) { ++num; }
-                if (live2MaxNumber > 0) { ++num; }
-                if (live3MaxNumber > 0) { ++num; }
+                int liveScreenCount = 0;
+                if (liveMaxNumber > 0) { ++liveScreenCount; }
+                if (live1MaxNumber > 0) { ++liveScreenCount; }
+                if (live2MaxNumber > 0) { ++liveScreenCount; }
+                if (live3MaxNumber > 0) { ++liveScreenCount; }
                 // The periodic reset is armed only when at least three of the four live screens
                 // have a non-zero maximum and both options are licensed.
-                if (num >= 3)
+                if (liveScreenCount >= 3)
                 {
                     int ResetFrameTime = ConstantManager.Instance.GetAsInt("ResetFrameWindow");
                     if (ResetFrameTime != 0)

@@ -94,14 +94,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 //シーケンス実行時、表示モードの切替の時には、属性情報が初期化されてしまうので、それを回避してみる
 
-                int num = selectAreaNoCheck(iaAreaMode, SelectAreaNo);
-                if (num < 0)
+                int checkedAreaNo = selectAreaNoCheck(iaAreaMode, SelectAreaNo);
+                if (checkedAreaNo < 0)
                 {
                     SelectAreaNo = 0;
                 }
                 else
                 {
-                    SelectAreaNo = num;
+                    SelectAreaNo = checkedAreaNo;
                 }
 
                 // A group of 3 cameras has two layouts, so GetAreaNo is passed 301 for ThreeAMode

@@ -37,71 +37,71 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // gives 60). An index outside 0..12, including -1 when nothing is selected, leaves 0
             // seconds. The full-screen form gets the value in milliseconds, for example index 2
             // gives 10 * 1000 = 10000.
-            int num = 0;
+            int intervalSeconds = 0;
             switch (this.cboSequenceInterval.SelectedIndex)
             {
                 case 0:
-                    num = 3;
+                    intervalSeconds = 3;
                     break;
 
                 case 1:
-                    num = 5;
+                    intervalSeconds = 5;
                     break;
 
                 case 2:
-                    num = 10;
+                    intervalSeconds = 10;
                     break;
 
                 case 3:
-                    num = 15;
+                    intervalSeconds = 15;
                     break;
 
                 case 4:
-                    num = 20;
+                    intervalSeconds = 20;
                     break;
 
                 case 5:
-                    num = 0x19;
+                    intervalSeconds = 0x19;
                     break;
 
                 case 6:
-                    num = 30;
+                    intervalSeconds = 30;
                     break;
 
                 case 7:
-                    num = 0x23;
+                    intervalSeconds = 0x23;
                     break;
 
                 case 8:
-                    num = 40;
+                    intervalSeconds = 40;
                     break;
 
                 case 9:
-                    num = 0x2d;
+                    intervalSeconds = 0x2d;
                     break;
 
                 case 10:
-                    num = 50;
+                    intervalSeconds = 50;
                     break;
 
                 case 11:
-                    num = 0x37;
+                    intervalSeconds = 0x37;
                     break;
 
                 case 12:
-                    num = 60;
+                    intervalSeconds = 60;
                     break;
             }
             // A sequence number of 0 means no sequence was chosen, and nothing is shown. When no
             // list entry matches the number, no window opens and the main form stays enabled.
             if (this._startSequenceSeq != 0)
             {
-                int num2 = 0;
+                int listIndex = 0;
                 foreach (SequenceListModel model in this._sequenceListModel)
                 {
-                    // The list is indexed by the hand-kept counter num2. The foreach variable is
-                    // not used, so num2 must be incremented on every pass.
-                    if (this._startSequenceSeq == this._sequenceListModel[num2].SequenceSeq)
+                    // The list is indexed by the hand-kept counter listIndex. The foreach variable is
+                    // not used, so listIndex must be incremented on every pass.
+                    if (this._startSequenceSeq == this._sequenceListModel[listIndex].SequenceSeq)
                     {
                         this.ReadWriteFishEyeCropInfo(0x866);
                         this.ExpirationStop();
@@ -124,14 +124,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // are removed before being attached again, so each stays attached once.
                         if (this._fullScreenForm == null)
                         {
-                            fullScreenForm = new FullScreenForm(true, this._sequenceListModel[num2], num * 0x3e8, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, this.Text, this.m_IP, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), new FullScreenForm.AutoFSMonitorShow(this.AutoFSMonitorShow), new FullScreenForm.ChangeEnhancementEnableDelegate(this.ChangeEnhancementEnable), new FullScreenForm.SetEnhancementExclusionAreaDelegate(this.SetEnhancementExclusionAreaForResolutionChange), new FullScreenForm.SetVisibilityEnhancementDelegate(this.SetVisibilityEnhancementForResolutionChange), new FullScreenForm.ClearVisibilityEnhancementForNWErrorDelegate(this.ClearVisibilityEnhancementForNWError), new FullScreenForm.ExDeviceLinakgeDelegate(this.ExDeviceLinkage), 0, new FullScreenForm.ExDeviceBuzzerDelegate(this.ExDeviceBuzzer), this._lastGroupID, new FullScreenForm.FaceAlarmDeleteDelegate(this.FaceAlarmDelete));
+                            fullScreenForm = new FullScreenForm(true, this._sequenceListModel[listIndex], intervalSeconds * 0x3e8, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, this.Text, this.m_IP, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), new FullScreenForm.AutoFSMonitorShow(this.AutoFSMonitorShow), new FullScreenForm.ChangeEnhancementEnableDelegate(this.ChangeEnhancementEnable), new FullScreenForm.SetEnhancementExclusionAreaDelegate(this.SetEnhancementExclusionAreaForResolutionChange), new FullScreenForm.SetVisibilityEnhancementDelegate(this.SetVisibilityEnhancementForResolutionChange), new FullScreenForm.ClearVisibilityEnhancementForNWErrorDelegate(this.ClearVisibilityEnhancementForNWError), new FullScreenForm.ExDeviceLinakgeDelegate(this.ExDeviceLinkage), 0, new FullScreenForm.ExDeviceBuzzerDelegate(this.ExDeviceBuzzer), this._lastGroupID, new FullScreenForm.FaceAlarmDeleteDelegate(this.FaceAlarmDelete));
                             this._fullScreenForm = fullScreenForm;
                             fullScreenForm.MessageBoxOutDisplay += new MessageBoxOutDisplay(this.MessageBoxOutDisplay);
                         }
                         else
                         {
                             this._fullScreenForm.InformationBar = this._imageInformation;
-                            this._fullScreenForm.Restart(true, this._sequenceListModel[num2], num * 0x3e8, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), this._evModeValid, this._lastGroupID);
+                            this._fullScreenForm.Restart(true, this._sequenceListModel[listIndex], intervalSeconds * 0x3e8, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), this._evModeValid, this._lastGroupID);
                             fullScreenForm = this._fullScreenForm;
                         }
                         if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.EV))
@@ -170,7 +170,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         WINDOWPLACEMENT placement = new WINDOWPLACEMENT();
                         placement.Length = Marshal.SizeOf(placement);
                         GetWindowPlacement(base.Handle, ref placement);
-                        bool flag = false;
+                        bool placedOnScreen = false;
                         for (var i = 0; i < Screen.AllScreens.Length; i++)
                         {
                             var local = Screen.AllScreens[i];
@@ -183,14 +183,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 // a corner on a shared border matches the first screen in
                                 // AllScreens order.
                                 MoveWindow(fullScreenForm.Handle, local.WorkingArea.Left, local.WorkingArea.Top, local.WorkingArea.Width, local.WorkingArea.Height, true);
-                                flag = true;
+                                placedOnScreen = true;
                                 break;
                             }
                         }
                         // No screen holds the restored corner, for example after a monitor was
                         // unplugged. Fall back to the first screen and move the main form there
                         // too, so both windows stay on a visible monitor.
-                        if (!flag)
+                        if (!placedOnScreen)
                         {
                             var local = Screen.AllScreens[0].WorkingArea;
                             MoveWindow(fullScreenForm.Handle, local.Left, local.Top, local.Width, local.Height, true);
@@ -220,7 +220,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         base.Enabled = false;
                         break;
                     }
-                    num2++;
+                    listIndex++;
                 }
             }
             // This line runs only if nothing above throws, because there is no try/finally here.

@@ -670,7 +670,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
                 try
                 {
-                    // This flag allows only one full-screen start at a time. It is set before the
+                    // This placedOnScreen allows only one full-screen start at a time. It is set before the
                     // slideshow check below, so an early return there leaves it set.
                     if (_flgFullScreenForm)
                     {
@@ -915,7 +915,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // window position even when the main form is minimized or maximized.
                     GetWindowPlacement(this.Handle, ref lpwndpl);
 
-                    bool flag = false;
+                    bool placedOnScreen = false;
                     // The full-screen form covers the working area of the first monitor that
                     // contains the main window's top-left corner. The edges count as inside.
                     foreach (Screen s in Screen.AllScreens)
@@ -929,13 +929,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             r.Top <= lpwndpl.rcNormalPosition.top && lpwndpl.rcNormalPosition.top <= r.Bottom)
                         {
                             MoveWindow(fullScreen.Handle, r.Left, r.Top, r.Width, r.Height, true);
-                            flag = true;
+                            placedOnScreen = true;
                             break;
                         }
                     }
                     // If no monitor contains that corner, the first screen in Screen.AllScreens is
                     // used and the main form is moved there too.
-                    if (!flag)
+                    if (!placedOnScreen)
                     {
                         Rectangle r;
                         foreach (Screen s in Screen.AllScreens)

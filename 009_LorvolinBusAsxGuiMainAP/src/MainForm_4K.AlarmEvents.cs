@@ -272,16 +272,16 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         APLog.Print("MainForm", APLog.LogLevel.Debug, "NetworkErrorEventHandler() RestartNoGood " + e.NetworkErrorInfo);
 
                         int eqipId = e.EquipmentId;
-                        int num = e.CameraId;
+                        int cameraId = e.CameraId;
                         if (e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK")
                         {
-                            MicHealthStateManager.Instance.GetCamID(e.CameraId, out num);
-                            eqipId = GetEquipmentID(num);
+                            MicHealthStateManager.Instance.GetCamID(e.CameraId, out cameraId);
+                            eqipId = GetEquipmentID(cameraId);
                         }
 
                         if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.VisibilityEnhancementMode) && (this._areaInfo[this._selectArea].imageInfo.equipmentID == eqipId))
                         {
-                            if (this._areaInfo[this._selectArea].imageInfo.cameraID == num || num == 0)
+                            if (this._areaInfo[this._selectArea].imageInfo.cameraID == cameraId || cameraId == 0)
                             {
                                 //解像度変更時の自動切換時、切換後に復旧させるための処理
                                 //可視性強調
@@ -298,7 +298,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             }
                         }
 
-                        allIP_SendMessage(WM_MAIN_P_RESTART_NOGOOD, eqipId, (IntPtr)num);
+                        allIP_SendMessage(WM_MAIN_P_RESTART_NOGOOD, eqipId, (IntPtr)cameraId);
 
                         if (e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK")
                         {
@@ -466,16 +466,16 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     if (isouNetWorkMic)
                     {
                         int eqipId = e.EquipmentId;
-                        int num = e.CameraId;
+                        int cameraId = e.CameraId;
                         if (e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_NG" || e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK")
                         {
-                            MicHealthStateManager.Instance.GetCamID(e.CameraId, out num);
-                            eqipId = GetEquipmentID(num);
+                            MicHealthStateManager.Instance.GetCamID(e.CameraId, out cameraId);
+                            eqipId = GetEquipmentID(cameraId);
                         }
-                        this.SetRecorderAndCameraIcon(e.MessageId, eqipId, num, this.tvwEquipments);
-                        this.SetRecorderAndCameraIcon(e.MessageId, eqipId, num, this.tvwSearchRecorder);
-                        this.SetRecorderAndCameraIcon(e.MessageId, eqipId, num, this.tvwDownload);
-                        this.SetRecorderAndCameraIconForPOSSearchMonitor(e.MessageId, eqipId, num);
+                        this.SetRecorderAndCameraIcon(e.MessageId, eqipId, cameraId, this.tvwEquipments);
+                        this.SetRecorderAndCameraIcon(e.MessageId, eqipId, cameraId, this.tvwSearchRecorder);
+                        this.SetRecorderAndCameraIcon(e.MessageId, eqipId, cameraId, this.tvwDownload);
+                        this.SetRecorderAndCameraIconForPOSSearchMonitor(e.MessageId, eqipId, cameraId);
                     }
                 }
             }

@@ -462,22 +462,22 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 FM_Show();
 
                 // 壱号機とFaceWindowの番号の対応
-                int num = 0;
+                int paneNumber = 0;
                 // Numbers 1, 2 and 3 are remapped to panes 3, 1 and 2; numbers 4 to 7 keep their
                 // own value.
                 switch (imageNumber)
                 {
                     case 1:
-                        num = 3;
+                        paneNumber = 3;
                         break;
                     case 2:
-                        num = 1;
+                        paneNumber = 1;
                         break;
                     case 3:
-                        num = 2;
+                        paneNumber = 2;
                         break;
                     default:
-                        num = imageNumber;
+                        paneNumber = imageNumber;
                         break;
                 }
 
@@ -492,12 +492,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 //--------------------------------------------------
                 // ライブ再生  KnowWhoData と UserControl_1or2.cs の SetFaceImage へ
                 //--------------------------------------------------
-                if (num == (int)CALRIVEX.control.GUI.MainWindow.FMWindow.PaneType.kPaneTypeTop ||
-                    num == (int)CALRIVEX.control.GUI.MainWindow.FMWindow.PaneType.kPaneTypeBottom)
+                if (paneNumber == (int)CALRIVEX.control.GUI.MainWindow.FMWindow.PaneType.kPaneTypeTop ||
+                    paneNumber == (int)CALRIVEX.control.GUI.MainWindow.FMWindow.PaneType.kPaneTypeBottom)
                 {
                     // 各構造体に番号を登録
                     m_frmFm.imgSrc = (System.Windows.Media.Imaging.BitmapImage)imageSource;
-                    m_frmFm.imgNum = num;
+                    m_frmFm.imgNum = paneNumber;
 
                     // 画像を設定し、顔検出処理を行う
                     if (m_frmFm.SetFaceImage(knowWhoData) == true)
@@ -518,7 +518,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     // This path returns true even though the result of SetKnowWhoImage is not
                     // checked.
-                    m_frmFm.SetKnowWhoImage((System.Windows.Media.Imaging.BitmapImage)imageSource, num, knowWhoData);
+                    m_frmFm.SetKnowWhoImage((System.Windows.Media.Imaging.BitmapImage)imageSource, paneNumber, knowWhoData);
                 }
             }
             catch

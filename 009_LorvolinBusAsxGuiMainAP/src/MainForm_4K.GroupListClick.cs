@@ -26,23 +26,23 @@ if (e.Button == System.Windows.Forms.MouseButtons.Left)
 APLog.Print("MainForm", Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel.LOGLEVEL_INFO, "lvwGroup_MouseClick()");
 try
 {
-int num;
+int continueEquipmentId;
 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 // Dispose-data mode stays on for the whole switch; the finally block always turns it off again,
 // even when an exception is rethrown.
 this._cu950ControllerEventManager.DisposeDataMode = true;
 this.StopControlTimer();
 this.StopImageAreaReportEntry();
-num = 0;
+continueEquipmentId = 0;
 // Playback can continue across the switch only when not live and the continue-play setting is on.
-// The equipment of the currently selected area is kept in num so PlayContinue can resume on it
+// The equipment of the currently selected area is kept in continueEquipmentId so PlayContinue can resume on it
 // later.
 if (this._playState != ImageAreaUC.PlayStateType.Live && SettingData.Instance.PlayContiniue)
 {
     // The status timer is stopped so polling cannot run mid-switch; the finally block re-enables
     // it.
     this.tmrStatus.Enabled = false;
-    num = this._areaInfo[this._selectArea].imageInfo.equipmentID;
+    continueEquipmentId = this._areaInfo[this._selectArea].imageInfo.equipmentID;
     this.allIP_SendMessage(MainForm_4K.WM_MAIN_P_GET_PLAYTIME, 0, IntPtr.Zero);
     this.allIP_SendMessage(MainForm_4K.WM_MAIN_P_PLAY_STATUS, 0, IntPtr.Zero);
     this.allIP_SendMessage(MainForm_4K.WM_MAIN_P_AREA_IMAGEOFF, 0, IntPtr.Zero);
@@ -72,7 +72,7 @@ view = this.lvwSearchGroup.SelectedItems;
 foreach (ListViewItem item in view)
 {
     GroupListItem groupListItem = (GroupListItem)item;
-    int num2 = groupListItem.ScreenCount;
+    int screenCount = groupListItem.ScreenCount;
     this.allIP_SendMessageString(MainForm_4K.WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, groupListItem.GroupSeq.ToString());
     this.allIP_SendMessageString(MainForm_4K.WMP_MAIN_P_SET_CROPPING_GROUP_ID, groupListItem.GroupSeq.ToString());
     this._lastGroupID = groupListItem.GroupSeq;
@@ -88,21 +88,21 @@ foreach (ListViewItem item in view)
     int layoutNo = 0;
     string str = "";
     bool raise = false;
-    int num3 = groupListItem.ScreenCount;
+    int screenNumberForAreaNo = groupListItem.ScreenCount;
     // A three-screen group has two layouts. The area mode picked by ScreenCntToAreaMode decides
     // whether the A or B screen number is used to look up the area numbers.
-    if (num3 == 3)
+    if (screenNumberForAreaNo == 3)
     {
         if (this._areaMode == ImageAreaUC.AreaModeType.ThreeAMode)
         {
-            num3 = MainForm_4K.THREE_A_SCREEN;
+            screenNumberForAreaNo = MainForm_4K.THREE_A_SCREEN;
         }
         else
         {
-            num3 = MainForm_4K.THREE_B_SCREEN;
+            screenNumberForAreaNo = MainForm_4K.THREE_B_SCREEN;
         }
     }
-    int[] areaNoArray = this._screenComponent.GetAreaNo(num3);
+    int[] areaNoArray = this._screenComponent.GetAreaNo(screenNumberForAreaNo);
     // All 64 areas are visited, so areas not used by the group are cleared rather than left
     // holding the previous group's cameras.
     for (int i = 0; i < 64; i++)
@@ -253,10 +253,10 @@ foreach (ListViewItem item in view)
     this.lblRecorderAndCamName.Text = this.GetEquipmentName(this._areaInfo[this._selectArea].imageInfo.equipmentID) + " " + this.GetCameraName(this._areaInfo[this._selectArea].imageInfo.cameraID);
     this.imageArea_AreaModeChange(this._areaMode);
     // The condition matches the 16-area downgrade above. PlayContinue resumes with the equipment
-    // captured in num before the switch.
+    // captured in continueEquipmentId before the switch.
     if (this._playState != ImageAreaUC.PlayStateType.Live && raise != false && SettingData.Instance.PlayContiniue)
     {
-        this.PlayContinue(num);
+        this.PlayContinue(continueEquipmentId);
     }
     else
     {

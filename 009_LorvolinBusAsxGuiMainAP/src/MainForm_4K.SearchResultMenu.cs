@@ -482,7 +482,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 var equipmentInfo = (IEquipmentInfo)tmpCommandInfo.Command;
                 Collection<EquipmentModel> equipmentList = new Collection<EquipmentModel>();
 
-                List<EventTreeNode> list = new List<EventTreeNode>();
+                List<EventTreeNode> equipmentNodes = new List<EventTreeNode>();
 
                 if (equipmentInfo.GetEquipmentList(out equipmentList) == 0)
                 {
@@ -507,7 +507,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             equipmentNode.Icon = GetIcon(IconId_Equipment, false);
                             equipmentNode.Checked += new RoutedEventHandler(tvwDownload_AfterCheck);
 
-                            list.Add(equipmentNode);
+                            equipmentNodes.Add(equipmentNode);
 
                             CommandInfo tmpCommandInfo1;
                             // The camera command is queried again for each recorder. When it
@@ -554,7 +554,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                 }
                 //ダウンロード
-                tvwDownload.SetEventTreeNodes(list);
+                tvwDownload.SetEventTreeNodes(equipmentNodes);
             }
         }
         #endregion ダウンロードウインドウ

@@ -351,8 +351,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			{
 				// Menu tags map 8 to down, 9 to normal and 10 to up. Any other tag leaves the
 				// checks and _volume unchanged, and the previous _volume is still sent.
-				int num = Convert.ToInt32(((ToolStripMenuItem)sender).Tag, null);
-				switch (num)
+				int volumeTag = Convert.ToInt32(((ToolStripMenuItem)sender).Tag, null);
+				switch (volumeTag)
 				{
 				case 8:
 					this.cmnVolumeUp.Checked = false;
@@ -528,17 +528,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// _areaMode is 0. For example, mode 2 with area 3 selected gives "2,3",
 						// and mode 0 gives "0,0".
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(6, text);
+						this.allIP_SendMessageString(6, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_ZOOM_MINUS", true, true, false);
 					}
 					catch
@@ -564,17 +564,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						this.Cursor = Cursors.WaitCursor;
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(7, text);
+						this.allIP_SendMessageString(7, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_ZOOM_PLUS", true, true, false);
 					}
 					catch
@@ -602,17 +602,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				{
 					this.Cursor = Cursors.WaitCursor;
 					int areaMode = (int)this._areaMode;
-					string text = areaMode.ToString("d", null);
-					text += ",";
+					string areaParameter = areaMode.ToString("d", null);
+					areaParameter += ",";
 					if (this._areaMode == 0)
 					{
-						text += "0";
+						areaParameter += "0";
 					}
 					else
 					{
-						text += this._selectArea.ToString("d", null);
+						areaParameter += this._selectArea.ToString("d", null);
 					}
-					this.allIP_SendMessageString(8, text);
+					this.allIP_SendMessageString(8, areaParameter);
 				}
 				catch
 				{
@@ -636,17 +636,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						this.Cursor = Cursors.WaitCursor;
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(9, text);
+						this.allIP_SendMessageString(9, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_ZOOM_RESET", true, true, false);
 					}
 					catch
@@ -675,17 +675,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						this._cu950ControllerEventManager.JudgmentFlag = false;
 						this.Cursor = Cursors.WaitCursor;
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(10, text);
+						this.allIP_SendMessageString(10, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_AUTO", true, true, false);
 					}
 					catch
@@ -713,17 +713,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						this._cu950ControllerEventManager.JudgmentFlag = false;
 						this.Cursor = Cursors.WaitCursor;
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(11, text);
+						this.allIP_SendMessageString(11, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_NEAR", true, true, false);
 					}
 					catch
@@ -751,17 +751,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						this._cu950ControllerEventManager.JudgmentFlag = false;
 						this.Cursor = Cursors.WaitCursor;
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(12, text);
+						this.allIP_SendMessageString(12, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_LONG", true, true, false);
 					}
 					catch
@@ -791,17 +791,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						this._cu950ControllerEventManager.JudgmentFlag = false;
 						this.Cursor = Cursors.WaitCursor;
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(13, text);
+						this.allIP_SendMessageString(13, areaParameter);
 					}
 					catch
 					{
@@ -826,15 +826,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					try
 					{
 						int areaMode = (int)this._areaMode;
-						string text = areaMode.ToString("d", null);
-						text += ",";
+						string areaParameter = areaMode.ToString("d", null);
+						areaParameter += ",";
 						if (this._areaMode == 0)
 						{
-							text += "0";
+							areaParameter += "0";
 						}
 						else
 						{
-							text += this._selectArea.ToString("d", null);
+							areaParameter += this._selectArea.ToString("d", null);
 						}
 						// The parameter string is built before JudgmentFlag is cleared. With no
 						// selection or an index above 7, nothing is sent, but the flag and cursor
@@ -844,37 +844,37 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						switch (this.cboAuto.SelectedIndex)
 						{
 						case 0:
-							this.allIP_SendMessageString(14, text);
+							this.allIP_SendMessageString(14, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_CHASE", true, true, false);
 							break;
 						case 1:
-							this.allIP_SendMessageString(15, text);
+							this.allIP_SendMessageString(15, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_PAN", true, true, false);
 							break;
 						case 2:
-							this.allIP_SendMessageString(16, text);
+							this.allIP_SendMessageString(16, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_PRESET_SEQUENCE", true, true, false);
 							break;
 						case 3:
-							this.allIP_SendMessageString(17, text);
+							this.allIP_SendMessageString(17, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_SORT", true, true, false);
 							break;
 						// Indexes 4 to 7 select patrol routes 1 to 4 in combo order. Reordering
 						// cboAuto items changes which command is sent.
 						case 4:
-							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL, text);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_PATROL1", true, true, false);
 							break;
 						case 5:
-							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL2, text);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL2, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_PATROL2", true, true, false);
 							break;
 						case 6:
-							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL3, text);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL3, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_PATROL3", true, true, false);
 							break;
 						case 7:
-							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL4, text);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PATROL4, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_PATROL4", true, true, false);
 							break;
 						}
