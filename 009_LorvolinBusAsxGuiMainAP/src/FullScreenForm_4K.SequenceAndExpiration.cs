@@ -689,7 +689,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // minutes.
             if (_expiredState == true)
             {
-                tmrExpiration.Interval = WMP_MAIN_P_VISIBILITY_ENHANCEMENT;
+                tmrExpiration.Interval = 100;
                 tmrExpiration.Enabled = true;
             }
             else

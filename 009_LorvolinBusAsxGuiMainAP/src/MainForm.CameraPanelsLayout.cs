@@ -59,7 +59,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.uiPermissionController1.SetCommandCategoryName( this.sliderCompensationValue, "");
             this.uiPermissionController1.SetIsManageTarget( this.sliderCompensationValue, false);
             this.sliderCompensationValue.LargeChange = 16;
-            this.sliderCompensationValue.Maximum = WMP_MAIN_P_REGIST_EXTARACTION_AUDIO;
+            this.sliderCompensationValue.Maximum = 127;
             this.sliderCompensationValue.Name = "sliderCompensationValue";
             this.sliderCompensationValue.TabStop = false;
             this.sliderCompensationValue.TickFrequency = 16;
@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.lblCompensation.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget( this.lblCompensation, false);
             this.lblCompensation.Name = "lblCompensation";
-            this.pnlAutoBackFocus.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlAutoBackFocus.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlAutoBackFocus, "");
             this.pnlAutoBackFocus.Controls.Add( this.lblAutoBackFocusStart);
             this.pnlAutoBackFocus.Controls.Add( this.picAutoBackFocusStart);
@@ -131,7 +131,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.lblAutoBackFocus.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget( this.lblAutoBackFocus, false);
             this.lblAutoBackFocus.Name = "lblAutoBackFocus"; 
-            this.pnlSuperDynamic.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlSuperDynamic.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlSuperDynamic, "");
             this.pnlSuperDynamic.Controls.Add( this.lblSuperDynamicOff);
             this.pnlSuperDynamic.Controls.Add( this.lblSuperDynamicOn);
@@ -172,7 +172,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.lblSuperDynamic.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget( this.lblSuperDynamic, false);
             this.lblSuperDynamic.Name = "lblSuperDynamic"; 
-            this.pnlCamOperation.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlCamOperation.BackColor = System.Drawing.Color.FromArgb( 51, 51, 51);
             resources.ApplyResources(this.pnlCamOperation, "pnlCamOperation");
             this.uiPermissionController1.SetCommandCategoryName( this.pnlCamOperation, CATEGORY_TYPE_CONTROL);
             this.pnlCamOperation.Controls.Add( this.pnlCameraSetup);
@@ -186,7 +186,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.pnlCamOperation.ForeColor = System.Drawing.Color.Black;
             this.uiPermissionController1.SetIsManageTarget( this.pnlCamOperation, true);
             this.pnlCamOperation.Name = "pnlCamOperation"; 
-            this.pnlCameraSetup.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlCameraSetup.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlCameraSetup, "");
             this.pnlCameraSetup.Controls.Add( this.picMicSetup);
             this.pnlCameraSetup.Controls.Add( this.lblMicSetup);
@@ -228,7 +228,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.lblCameraSetup2.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget( this.lblCameraSetup2, false);
             this.lblCameraSetup2.Name = "lblCameraSetup2"; 
-            this.pnlAux.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlAux.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlAux, "");
             this.pnlAux.Controls.Add( this.cboAux);
             this.pnlAux.Controls.Add( this.lblOpenAux);
@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.picOpenAux.Name = "picOpenAux";
             this.picOpenAux.TabStop = false;
             this.picOpenAux.MouseClick += new System.Windows.Forms.MouseEventHandler( this.picOpenAux_MouseClick );
-            this.pnlLuminosity.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlLuminosity.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlLuminosity, "");
             this.pnlLuminosity.Controls.Add( this.lblUpLuminosity);
             this.pnlLuminosity.Controls.Add( this.lblDownLuminosity);
@@ -348,7 +348,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.picDownLuminosity.TabStop = false;
             this.picDownLuminosity.MouseDown += new System.Windows.Forms.MouseEventHandler( this.picDownLuminosity_MouseDown );
             this.picDownLuminosity.MouseUp += new System.Windows.Forms.MouseEventHandler( this.picLuminosity_MouseUp ); 
-            this.pnlPreset.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlPreset.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlPreset, "");
             this.pnlPreset.Controls.Add( this.lblDeletePreset);
             this.pnlPreset.Controls.Add( this.picDeletePreset);
@@ -368,7 +368,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.uiPermissionController1.SetIsManageTarget( this.lblDeletePreset, true);
             this.lblDeletePreset.Name = "lblDeletePreset";
             this.lblDeletePreset.MouseClick += new System.Windows.Forms.MouseEventHandler( this.lblDeletePreset_MouseClick );
-            this.picDeletePreset.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(WMP_MAIN_P_CAM_PANTILT_DOWN)))), ((int)(((byte)(58)))), ((int)(((byte)(89)))));
+            this.picDeletePreset.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(58)))), ((int)(((byte)(89)))));
             this.uiPermissionController1.SetCommandCategoryName( this.picDeletePreset, CATEGORY_TYPE_PRESET);
             resources.ApplyResources(this.picDeletePreset, "picDeletePreset");
             this.picDeletePreset.Image = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bk_b_set;
@@ -648,7 +648,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             resources.GetString("cboPreset.Items256")});
             this.cboPreset.Name = "cboPreset";
             this.cboPreset.TabStop = false;
-            this.picRegistrationPreset.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(WMP_MAIN_P_CAM_PANTILT_DOWN)))), ((int)(((byte)(58)))), ((int)(((byte)(89)))));
+            this.picRegistrationPreset.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(35)))), ((int)(((byte)(58)))), ((int)(((byte)(89)))));
             this.uiPermissionController1.SetCommandCategoryName( this.picRegistrationPreset, CATEGORY_TYPE_PRESET);
             resources.ApplyResources(this.picRegistrationPreset, "picRegistrationPreset");
             this.picRegistrationPreset.Image = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bk_b_set;
@@ -676,7 +676,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.lblPreset.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget( this.lblPreset, false);
             this.lblPreset.Name = "lblPreset"; 
-            this.pnlFocus.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlFocus.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlFocus, "");
             this.pnlFocus.Controls.Add( this.lblFarFocus);
             this.pnlFocus.Controls.Add( this.lblNearFocus);
@@ -740,7 +740,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.picAutoFocus.Name = "picAutoFocus";
             this.picAutoFocus.TabStop = false;
             this.picAutoFocus.MouseClick += new System.Windows.Forms.MouseEventHandler( this.picAutoFocus_MouseClick );
-            this.pnlAuto.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlAuto.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlAuto, "");
             this.pnlAuto.Controls.Add( this.cboAuto);
             this.pnlAuto.Controls.Add( this.lblStartAuto);
@@ -803,13 +803,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.picStartAuto.Name = "picStartAuto";
             this.picStartAuto.TabStop = false;
             this.picStartAuto.MouseClick += new System.Windows.Forms.MouseEventHandler( this.picStartAuto_MouseClick ); 
-            this.pnlHddControl.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlHddControl.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlHddControl, "");
             this.pnlHddControl.Controls.Add(this.picPanTilt); 
             this.uiPermissionController1.SetIsManageTarget( this.pnlHddControl, false);
             resources.ApplyResources(this.pnlHddControl, "pnlHddControl");
             this.pnlHddControl.Name = "pnlHddControl"; 
-            this.picPanTilt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0xff)))), ((int)(((byte)(WMP_MAIN_P_EXTRACTION_AUDIO_CHECK)))), ((int)(((byte)(0)))));
+            this.picPanTilt.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0xff)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
             this.uiPermissionController1.SetCommandCategoryName( this.picPanTilt, "");
             resources.ApplyResources(this.picPanTilt, "picPanTilt");
             this.picPanTilt.Image = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bk_cntl;
@@ -820,7 +820,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.picPanTilt.MouseLeave += new System.EventHandler( this.picPanTilt_MouseLeave );
             this.picPanTilt.MouseMove += new System.Windows.Forms.MouseEventHandler( this.picPanTilt_MouseMove );
             this.picPanTilt.MouseUp += new System.Windows.Forms.MouseEventHandler( this.picPanTilt_MouseUp );
-            this.pnlZoom.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlZoom.BackColor = System.Drawing.Color.FromArgb( 91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName( this.pnlZoom, "");
             this.pnlZoom.Controls.Add( this.picResetZoom);
             this.pnlZoom.Controls.Add( this.lblZoom);
@@ -860,7 +860,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlMicSetup
             // 
-            this.pnlMicSetup.BackColor = System.Drawing.Color.FromArgb( WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlMicSetup.BackColor = System.Drawing.Color.FromArgb( 51, 51, 51);
             resources.ApplyResources(this.pnlMicSetup, "pnlMicSetup"); 
         }	
 	}

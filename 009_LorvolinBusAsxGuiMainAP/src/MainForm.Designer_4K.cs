@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.uiPermissionController1.SetCommandCategoryName(this.sliderCompensationValue, "");
             this.uiPermissionController1.SetIsManageTarget(this.sliderCompensationValue, false);
             this.sliderCompensationValue.LargeChange = 16;
-            this.sliderCompensationValue.Maximum = WMP_MAIN_P_REGIST_EXTARACTION_AUDIO;
+            this.sliderCompensationValue.Maximum = 127;
             this.sliderCompensationValue.Name = "sliderCompensationValue";
             this.sliderCompensationValue.TabStop = false;
             this.sliderCompensationValue.TickFrequency = 16;
@@ -136,7 +136,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlAutoBackFocus
             // 
-            this.pnlAutoBackFocus.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlAutoBackFocus.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlAutoBackFocus, "");
             this.pnlAutoBackFocus.Controls.Add(this.lblAutoBackFocusStart);
             this.pnlAutoBackFocus.Controls.Add(this.picAutoBackFocusStart);
@@ -183,7 +183,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlSuperDynamic
             // 
-            this.pnlSuperDynamic.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlSuperDynamic.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSuperDynamic, "");
             this.pnlSuperDynamic.Controls.Add(this.lblSuperDynamicOff);
             this.pnlSuperDynamic.Controls.Add(this.lblSuperDynamicOn);
@@ -275,7 +275,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // picpnlClossBar
             // 
-            this.picpnlClossBar.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.picpnlClossBar.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.picpnlClossBar.BackgroundImage = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bar_H;
             this.uiPermissionController1.SetCommandCategoryName(this.picpnlClossBar, "");
             resources.ApplyResources(this.picpnlClossBar, "picpnlClossBar");

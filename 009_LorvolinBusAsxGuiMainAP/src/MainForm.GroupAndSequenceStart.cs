@@ -737,7 +737,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             intervalNo = 15;
                             break;
                         case 4:
-                            intervalNo = WMP_MAIN_P_CAM_AUTO_PATROL3;
+                            intervalNo = 20;
                             break;
                         case 5:
                             intervalNo = 25;
@@ -746,19 +746,19 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             intervalNo = 30;
                             break;
                         case 7:
-                            intervalNo = WMP_MAIN_P_CAM_PANTILT_DOWN;
+                            intervalNo = 35;
                             break;//Add 20150121 Ver.5.0 Sequence OCX Unify
                         case 8:
-                            intervalNo = WMP_MAIN_P_CAM_PANTILT_PAD_END;
+                            intervalNo = 40;
                             break;
                         case 9:
-                            intervalNo = WMP_MAIN_P_SET_CAMERA_TEXT;
+                            intervalNo = 45;
                             break;
                         case 10:
                             intervalNo = 50;
                             break;
                         case 11:
-                            intervalNo = WMP_MAIN_P_DIRECT_FIRST_PLAY;
+                            intervalNo = 55;
                             break;
                         case 12:
                             intervalNo = 60;

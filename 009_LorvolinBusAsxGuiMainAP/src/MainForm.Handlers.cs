@@ -548,7 +548,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (mnuControlPanel.Checked)
             {
                 uiaImageAreaDummy.Location = new Point(tlpControl.Width + 2, uiaImageAreaDummy.Location.Y);
-                uiaImageAreaDummy.Size = new Size(this.Size.Width - WMP_MAIN_P_CAM_AUTO_PATROL3 - tlpControl.Size.Width, uiaImageAreaDummy.Size.Height);
+                uiaImageAreaDummy.Size = new Size(this.Size.Width - 20 - tlpControl.Size.Width, uiaImageAreaDummy.Size.Height);
             }
             liveMainFormIP_resize();
         }

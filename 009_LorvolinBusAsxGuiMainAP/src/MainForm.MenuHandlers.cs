@@ -568,7 +568,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 // Example: with a 1920 px form and a 300 px panel, the width is 1620 minus
                 // WMP_MAIN_P_CAM_AUTO_PATROL3.
-                uiaImageAreaDummy.Size = new Size(this.Size.Width - WMP_MAIN_P_CAM_AUTO_PATROL3 - tlpControl.Size.Width, uiaImageAreaDummy.Size.Height);
+                uiaImageAreaDummy.Size = new Size(this.Size.Width - 20 - tlpControl.Size.Width, uiaImageAreaDummy.Size.Height);
 
             }
             else
@@ -578,7 +578,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // back.
                 uiaImageAreaDummy.Location = new Point(0, uiaImageAreaDummy.Location.Y);
 
-                uiaImageAreaDummy.Size = new Size(this.Size.Width - WMP_MAIN_P_CAM_AUTO_PATROL3, uiaImageAreaDummy.Size.Height);
+                uiaImageAreaDummy.Size = new Size(this.Size.Width - 20, uiaImageAreaDummy.Size.Height);
             }
             // The image areas are laid out again to fit the new dummy bounds.
             liveMainFormIP_resize();

@@ -20,9 +20,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // panel1
             //
-            this.panel1.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                            MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                            MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);            
+            this.panel1.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                            91, 
+                                                                            91);            
             this.uiPermissionController1.SetCommandCategoryName(this.panel1, "");
             this.panel1.Controls.Add(this.picMicIcon);
             this.panel1.Controls.Add(this.lblAddMicVolume);
@@ -92,9 +92,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // pnlNoiseReduction
             //
             this.pnlNoiseReduction.BackColor
-                = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL,
-                                                MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL,
-                                                MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+                = System.Drawing.Color.FromArgb(91,
+                                                91,
+                                                91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlNoiseReduction, "");
             this.pnlNoiseReduction.Controls.Add(this.lblNoiseReductionOFF);
             this.pnlNoiseReduction.Controls.Add(this.picNoiseReductionOff);
@@ -174,9 +174,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlMicReturn
             //
-            this.pnlMicReturn.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                  MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                  MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlMicReturn.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                                  91, 
+                                                                                  91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlMicReturn, "");
             this.pnlMicReturn.Controls.Add(this.picMicReturn);
             this.pnlMicReturn.Controls.Add(this.lblMicReturn);
@@ -204,9 +204,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlExtractionAudio1
             //
-            this.pnlExtractionAudio1.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                               MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                               MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlExtractionAudio1.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                               91, 
+                                                                               91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlExtractionAudio1, "");
             this.pnlExtractionAudio1.Controls.Add(this.lblExtractionAudio1OFF);
             this.pnlExtractionAudio1.Controls.Add(this.lblExtractionAudio1ON);
@@ -265,9 +265,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlVoiceClear
             //
-            this.pnlVoiceClear.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL,
-                                                MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL,
-                                                MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlVoiceClear.BackColor = System.Drawing.Color.FromArgb(91,
+                                                91,
+                                                91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlVoiceClear, "");
             this.pnlVoiceClear.Controls.Add(this.lblVoiceClearOFF);
             this.pnlVoiceClear.Controls.Add(this.picVoiceClearOff);
@@ -348,9 +348,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlExtractionAudio2
             //
-            this.pnlExtractionAudio2.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                               MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                               MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlExtractionAudio2.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                               91, 
+                                                                               91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlExtractionAudio2, "");
             this.pnlExtractionAudio2.Controls.Add(this.lblExtractionAudio2OFF);
             this.pnlExtractionAudio2.Controls.Add(this.lblExtractionAudio2ON);
@@ -410,9 +410,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlHddOperation
             // 
-            this.pnlHddOperation.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_PLAY_MULTI,
-                                                                            MainForm.WMP_MAIN_P_PLAY_MULTI,
-                                                                            MainForm.WMP_MAIN_P_PLAY_MULTI);                       
+            this.pnlHddOperation.BackColor = System.Drawing.Color.FromArgb(51,
+                                                                            51,
+                                                                            51);                       
             resources.ApplyResources(this.pnlHddOperation, "pnlHddOperation");
             this.uiPermissionController1.SetCommandCategoryName(this.pnlHddOperation, MainForm.CATEGORY_TYPE_PLAY);
             this.pnlHddOperation.Controls.Add(this.EHTLControl);
@@ -438,9 +438,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlMicSetupHDD
             //
-            this.pnlMicSetupHDD.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                        MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                        MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlMicSetupHDD.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                                        91, 
+                                                                                        91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlMicSetupHDD, "");
             this.pnlMicSetupHDD.Controls.Add(this.picMicSetupHDD);
             this.pnlMicSetupHDD.Controls.Add(this.lblMicSetupHDD);
@@ -469,9 +469,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlManualAlarm
             //
-            this.pnlManualAlarm.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                       MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                       MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlManualAlarm.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                                       91, 
+                                                                                       91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlManualAlarm, "");
             this.pnlManualAlarm.Controls.Add(this.lblManualAlarm);
             this.pnlManualAlarm.Controls.Add(this.picManualAlarm);
@@ -499,9 +499,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlSpeedAdjust
             //
-            this.pnlSpeedAdjust.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                            MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                            MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlSpeedAdjust.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                            91, 
+                                                                            91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSpeedAdjust, "");
             this.pnlSpeedAdjust.Controls.Add(this.picSpeedup);
             this.pnlSpeedAdjust.Controls.Add(this.picSpeedDown);
@@ -540,9 +540,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlRecording
             //
-            this.pnlRecording.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                     MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                     MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlRecording.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                                     91, 
+                                                                                     91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlRecording, "");
             this.pnlRecording.Controls.Add(this.pnl);
             this.pnlRecording.Controls.Add(this.lblRecording);
@@ -554,9 +554,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // pnl
             // 
             resources.ApplyResources(this.pnl, "pnl");
-            this.pnl.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                     MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                     MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnl.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                                     91, 
+                                                                                     91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnl, "");
             this.pnl.Controls.Add(this.picRecordingStop);
             this.pnl.Controls.Add(this.picRecordingStart);
@@ -604,9 +604,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlCameraOperationDetails
             //
-            this.pnlCameraOperationDetails.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                     MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                                     MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlCameraOperationDetails.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                                     91, 
+                                                                                     91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlCameraOperationDetails, "");
             this.pnlCameraOperationDetails.Controls.Add(this.cboJumpInterval);
             this.pnlCameraOperationDetails.Controls.Add(this.picHighSpeedPlay);
@@ -886,9 +886,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlInputText
             // 
-            this.pnlInputText.BackColor =System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                       MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                       MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlInputText.BackColor =System.Drawing.Color.FromArgb(91, 
+                                                                       91, 
+                                                                       91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlInputText, "");
             this.pnlInputText.Controls.Add(this.lblInputText);
             this.pnlInputText.Controls.Add(this.picInputText);
@@ -916,9 +916,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlSDOperation
             // 
-            this.pnlSDOperation.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_PLAY_MULTI,
-                                                                          MainForm.WMP_MAIN_P_PLAY_MULTI,
-                                                                          MainForm.WMP_MAIN_P_PLAY_MULTI);                       
+            this.pnlSDOperation.BackColor = System.Drawing.Color.FromArgb(51,
+                                                                          51,
+                                                                          51);                       
             resources.ApplyResources(this.pnlSDOperation, "pnlSDOperation");
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSDOperation, MainForm.CATEGORY_TYPE_SD);
             this.pnlSDOperation.Controls.Add(this.pnlSDRecording);
@@ -929,9 +929,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // 
             // pnlSDRecording
             //
-            this.pnlSDRecording.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                          MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                          MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlSDRecording.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                          91, 
+                                                                          91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSDRecording, "");
             this.pnlSDRecording.Controls.Add(this.pnlSD);
             this.pnlSDRecording.Controls.Add(this.lblSDRecording);
@@ -943,9 +943,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // pnlSD
             // 
             resources.ApplyResources(this.pnlSD, "pnlSD");
-            this.pnlSD.BackColor = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                 MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                                 MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlSD.BackColor = System.Drawing.Color.FromArgb(91, 
+                                                                 91, 
+                                                                 91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSD, "");
             this.pnlSD.Controls.Add(this.picSDRecordingStop);
             this.pnlSD.Controls.Add(this.picSDRecordingStart);
@@ -994,9 +994,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             // pnlSDCameraOperationDetails
             //
             this.pnlSDCameraOperationDetails.BackColor 
-                = System.Drawing.Color.FromArgb(MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL,
-                                                MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL, 
-                                                MainForm.WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+                = System.Drawing.Color.FromArgb(91,
+                                                91, 
+                                                91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSDCameraOperationDetails, "");
             this.pnlSDCameraOperationDetails.Controls.Add(this.cboSDJumpInterval);
             this.pnlSDCameraOperationDetails.Controls.Add(this.picSDHighSpeedPlay);

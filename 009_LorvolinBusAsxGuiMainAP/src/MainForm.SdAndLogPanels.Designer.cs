@@ -84,7 +84,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.lblPrevSkip.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget(this.lblPrevSkip, false);
             this.lblPrevSkip.Name = "lblPrevSkip";
-            this.pnlLogDisp.BackColor = Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlLogDisp.BackColor = Color.FromArgb(91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlLogDisp, "");
             this.pnlLogDisp.Controls.Add(this.lblList);
             this.pnlLogDisp.Controls.Add(this.lblLogDisp);

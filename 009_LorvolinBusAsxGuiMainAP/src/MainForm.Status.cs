@@ -966,7 +966,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     pnl.Location = new Point(5, pnl.Location.Y - 2);
                 }
             }
-            else if (_clickPoint.Y > WMP_MONI_C_SD_STREAM_ERR && _clickPoint.Y < 170)
+            else if (_clickPoint.Y > 136 && _clickPoint.Y < 170)
             {
                 //パネルは212ピクセルより下に行かない
                 Point pntPanelPoint = pnl.Location;

@@ -888,7 +888,7 @@ partial class MainForm
 		// 
 		// pnlWiper
 		// 
-		this.pnlWiper.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+		this.pnlWiper.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 		this.uiPermissionController1.SetCommandCategoryName(this.pnlWiper, "");
 		this.pnlWiper.Controls.Add(this.cboWiper);
 		this.pnlWiper.Controls.Add(this.lblWiperStop);
@@ -965,7 +965,7 @@ partial class MainForm
 		// 
 		// pnlPrivacyMode
 		// 
-		this.pnlPrivacyMode.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+		this.pnlPrivacyMode.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 		this.uiPermissionController1.SetCommandCategoryName(this.pnlPrivacyMode, "");
 		this.pnlPrivacyMode.Controls.Add(this.lblPrivacyModeOff);
 		this.pnlPrivacyMode.Controls.Add(this.lblPrivacyModeOn);
@@ -1024,7 +1024,7 @@ partial class MainForm
 		// 
 		// pnlCameraReturn
 		// 
-		this.pnlCameraReturn.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+		this.pnlCameraReturn.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 		this.uiPermissionController1.SetCommandCategoryName(this.pnlCameraReturn, "");
 		this.pnlCameraReturn.Controls.Add(this.picCameraReturn);
 		this.pnlCameraReturn.Controls.Add(this.lblCameraReturn);
@@ -1052,7 +1052,7 @@ partial class MainForm
 		// 
 		// pnlCompensation
 		// 
-		this.pnlCompensation.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+		this.pnlCompensation.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 		this.uiPermissionController1.SetCommandCategoryName(this.pnlCompensation, "");
 		this.pnlCompensation.Controls.Add(this.lblCompensationValue);
 		this.pnlCompensation.Controls.Add(this.lblCompensationReset);

@@ -427,7 +427,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlStatusBar
             // 
-            this.pnlStatusBar.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlStatusBar.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
             this.pnlStatusBar.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlStatusBar, "");
             this.pnlStatusBar.Controls.Add(this.picGradation);
@@ -710,7 +710,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // tlpControl
             // 
-            this.tlpControl.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.tlpControl.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             resources.ApplyResources(this.tlpControl, "tlpControl");
             this.uiPermissionController1.SetCommandCategoryName(this.tlpControl, "");
             this.tlpControl.Controls.Add(this.picpnlVerticalBar, 1, 0);
@@ -729,7 +729,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // picpnlVerticalBar
             // 
-            this.picpnlVerticalBar.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.picpnlVerticalBar.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.picpnlVerticalBar.BackgroundImage = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bar_V;
             resources.ApplyResources(this.picpnlVerticalBar, "picpnlVerticalBar");
             this.uiPermissionController1.SetCommandCategoryName(this.picpnlVerticalBar, "");
@@ -754,7 +754,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlNwTroubleNoticeDetails
             // 
-            this.pnlNwTroubleNoticeDetails.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlNwTroubleNoticeDetails.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlNwTroubleNoticeDetails, "");
             this.pnlNwTroubleNoticeDetails.Controls.Add(this.lblNwAlarmNoticeBuzzerStop);
             this.pnlNwTroubleNoticeDetails.Controls.Add(this.picNwAlarmNoticeBuzzerStop);
@@ -832,7 +832,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblNWTroubleNotice
             // 
-            this.lblNWTroubleNotice.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblNWTroubleNotice.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblNWTroubleNotice, "");
             resources.ApplyResources(this.lblNWTroubleNotice, "lblNWTroubleNotice");
             this.lblNWTroubleNotice.ForeColor = System.Drawing.Color.White;
@@ -863,7 +863,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlTroubleNoticeDetails
             // 
-            this.pnlTroubleNoticeDetails.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlTroubleNoticeDetails.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlTroubleNoticeDetails, "");
             this.pnlTroubleNoticeDetails.Controls.Add(this.lblTroubleNoticeBuzzerStop);
             this.pnlTroubleNoticeDetails.Controls.Add(this.picTroubleNoticeBuzzerStop);
@@ -932,7 +932,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlTroubleNoticeTitle
             // 
-            this.pnlTroubleNoticeTitle.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlTroubleNoticeTitle.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.pnlTroubleNoticeTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlTroubleNoticeTitle, "");
             this.pnlTroubleNoticeTitle.Controls.Add(this.lblTroubleNotice);
@@ -943,7 +943,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblTroubleNotice
             // 
-            this.lblTroubleNotice.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblTroubleNotice.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblTroubleNotice, "");
             resources.ApplyResources(this.lblTroubleNotice, "lblTroubleNotice");
             this.lblTroubleNotice.ForeColor = System.Drawing.Color.White;
@@ -974,7 +974,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlAlarmNoticeDetails
             // 
-            this.pnlAlarmNoticeDetails.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlAlarmNoticeDetails.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlAlarmNoticeDetails, "");
             this.pnlAlarmNoticeDetails.Controls.Add(this.lblAlarmLogBuzzerStop);
             this.pnlAlarmNoticeDetails.Controls.Add(this.picAlarmLogBuzzerStop);
@@ -1045,7 +1045,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlAlarmNoticeTitle
             // 
-            this.pnlAlarmNoticeTitle.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlAlarmNoticeTitle.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.pnlAlarmNoticeTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlAlarmNoticeTitle, "");
             this.pnlAlarmNoticeTitle.Controls.Add(this.lblAlarmNotice);
@@ -1056,7 +1056,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblAlarmNotice
             // 
-            this.lblAlarmNotice.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblAlarmNotice.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblAlarmNotice, "");
             resources.ApplyResources(this.lblAlarmNotice, "lblAlarmNotice");
             this.lblAlarmNotice.ForeColor = System.Drawing.Color.White;
@@ -1087,7 +1087,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlDownloadDetails
             // 
-            this.pnlDownloadDetails.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlDownloadDetails.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlDownloadDetails, "");
             this.pnlDownloadDetails.Controls.Add(this.chkDvdBurn);
             this.pnlDownloadDetails.Controls.Add(this.chkAudio);

@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 		{
 			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(MainForm_4K));
 			this.picOpenAux.MouseClick += new System.Windows.Forms.MouseEventHandler(this.picOpenAux_MouseClick);
-			this.pnlLuminosity.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlLuminosity.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlLuminosity, "");
 			this.pnlLuminosity.Controls.Add(this.lblUpLuminosity);
 			this.pnlLuminosity.Controls.Add(this.lblDownLuminosity);
@@ -76,7 +76,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.picDownLuminosity.TabStop = false;
 			this.picDownLuminosity.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picDownLuminosity_MouseDown);
 			this.picDownLuminosity.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picLuminosity_MouseUp);
-			this.pnlPreset.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlPreset.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlPreset, "");
 			this.pnlPreset.Controls.Add(this.lblDeletePreset);
 			this.pnlPreset.Controls.Add(this.picDeletePreset);
@@ -96,7 +96,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.uiPermissionController1.SetIsManageTarget(this.lblDeletePreset, true);
 			this.lblDeletePreset.Name = "lblDeletePreset";
 			this.lblDeletePreset.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lblDeletePreset_MouseClick);
-			this.picDeletePreset.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_CAM_PANTILT_DOWN, 58, 89);
+			this.picDeletePreset.BackColor = System.Drawing.Color.FromArgb(35, 58, 89);
 			this.uiPermissionController1.SetCommandCategoryName(this.picDeletePreset, MainForm_4K.CATEGORY_TYPE_PRESET);
 			componentResourceManager.ApplyResources(this.picDeletePreset, "picDeletePreset");
 			this.picDeletePreset.Image = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bk_b_set;
@@ -379,7 +379,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			});
 			this.cboPreset.Name = "cboPreset";
 			this.cboPreset.TabStop = false;
-			this.picRegistrationPreset.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_CAM_PANTILT_DOWN, 58, 89);
+			this.picRegistrationPreset.BackColor = System.Drawing.Color.FromArgb(35, 58, 89);
 			this.uiPermissionController1.SetCommandCategoryName(this.picRegistrationPreset, MainForm_4K.CATEGORY_TYPE_PRESET);
 			componentResourceManager.ApplyResources(this.picRegistrationPreset, "picRegistrationPreset");
 			this.picRegistrationPreset.Image = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bk_b_set_4K;
@@ -407,7 +407,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.lblPreset.ForeColor = System.Drawing.Color.White;
 			this.uiPermissionController1.SetIsManageTarget(this.lblPreset, false);
 			this.lblPreset.Name = "lblPreset";
-			this.pnlFocus.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlFocus.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlFocus, "");
 			this.pnlFocus.Controls.Add(this.lblFarFocus);
 			this.pnlFocus.Controls.Add(this.lblNearFocus);
@@ -471,7 +471,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.picAutoFocus.Name = "picAutoFocus";
 			this.picAutoFocus.TabStop = false;
 			this.picAutoFocus.MouseClick += new System.Windows.Forms.MouseEventHandler(this.picAutoFocus_MouseClick);
-			this.pnlAuto.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlAuto.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlAuto, "");
 			this.pnlAuto.Controls.Add(this.cboAuto);
 			this.pnlAuto.Controls.Add(this.lblStartAuto);
@@ -536,13 +536,13 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.picStartAuto.Name = "picStartAuto";
 			this.picStartAuto.TabStop = false;
 			this.picStartAuto.MouseClick += new System.Windows.Forms.MouseEventHandler(this.picStartAuto_MouseClick);
-			this.pnlHddControl.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlHddControl.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlHddControl, "");
 			this.pnlHddControl.Controls.Add(this.picPanTilt);
 			this.uiPermissionController1.SetIsManageTarget(this.pnlHddControl, false);
 			componentResourceManager.ApplyResources(this.pnlHddControl, "pnlHddControl");
 			this.pnlHddControl.Name = "pnlHddControl";
-			this.picPanTilt.BackColor = System.Drawing.Color.FromArgb(255, WMP_MAIN_P_EXTRACTION_AUDIO_CHECK, 0);
+			this.picPanTilt.BackColor = System.Drawing.Color.FromArgb(255, 128, 0);
 			this.uiPermissionController1.SetCommandCategoryName(this.picPanTilt, "");
 			componentResourceManager.ApplyResources(this.picPanTilt, "picPanTilt");
 			this.picPanTilt.Image = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bk_cntl_4K;
@@ -553,7 +553,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.picPanTilt.MouseLeave += new System.EventHandler(this.picPanTilt_MouseLeave);
 			this.picPanTilt.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picPanTilt_MouseMove);
 			this.picPanTilt.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picPanTilt_MouseUp);
-			this.pnlZoom.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlZoom.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlZoom, "");
 			this.pnlZoom.Controls.Add(this.picResetZoom);
 			this.pnlZoom.Controls.Add(this.lblZoom);
@@ -590,7 +590,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.picMinusZoom.TabStop = false;
 			this.picMinusZoom.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picMinusZoom_MouseDown);
 			this.picMinusZoom.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picZoom_MouseUp);
-			this.pnlMicSetup.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+			this.pnlMicSetup.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
 			componentResourceManager.ApplyResources(this.pnlMicSetup, "pnlMicSetup");
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlMicSetup, MainForm_4K.CATEGORY_TYPE_CONTROL);
 			this.pnlMicSetup.Controls.Add(this.panel1);
@@ -601,7 +601,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.pnlMicSetup.Controls.Add(this.pnlExtractionAudio2);
 			this.uiPermissionController1.SetIsManageTarget(this.pnlMicSetup, true);
 			this.pnlMicSetup.Name = "pnlMicSetup";
-			this.panel1.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.panel1.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.panel1, "");
 			this.panel1.Controls.Add(this.picMicIcon);
 			this.panel1.Controls.Add(this.lblAddMicVolume);
@@ -648,7 +648,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.lblMicVolumeTitle.ForeColor = System.Drawing.Color.White;
 			this.uiPermissionController1.SetIsManageTarget(this.lblMicVolumeTitle, false);
 			this.lblMicVolumeTitle.Name = "lblMicVolumeTitle";
-			this.pnlNoiseReduction.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlNoiseReduction.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlNoiseReduction, "");
 			this.pnlNoiseReduction.Controls.Add(this.lblNoiseReductionOFF);
 			this.pnlNoiseReduction.Controls.Add(this.picNoiseReductionOff);
@@ -704,7 +704,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.lblNoiseReduction.ForeColor = System.Drawing.Color.White;
 			this.uiPermissionController1.SetIsManageTarget(this.lblNoiseReduction, false);
 			this.lblNoiseReduction.Name = "lblNoiseReduction";
-			this.pnlMicReturn.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlMicReturn.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlMicReturn, "");
 			this.pnlMicReturn.Controls.Add(this.picMicReturn);
 			this.pnlMicReturn.Controls.Add(this.lblMicReturn);
@@ -723,7 +723,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.lblMicReturn.ForeColor = System.Drawing.Color.White;
 			this.uiPermissionController1.SetIsManageTarget(this.lblMicReturn, false);
 			this.lblMicReturn.Name = "lblMicReturn";
-			this.pnlExtractionAudio1.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlExtractionAudio1.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlExtractionAudio1, "");
 			this.pnlExtractionAudio1.Controls.Add(this.lblExtractionAudio1OFF);
 			this.pnlExtractionAudio1.Controls.Add(this.lblExtractionAudio1ON);
@@ -764,7 +764,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.lblExtractionAudio1.ForeColor = System.Drawing.Color.White;
 			this.uiPermissionController1.SetIsManageTarget(this.lblExtractionAudio1, false);
 			this.lblExtractionAudio1.Name = "lblExtractionAudio1";
-			this.pnlVoiceClear.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+			this.pnlVoiceClear.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
 			this.uiPermissionController1.SetCommandCategoryName(this.pnlVoiceClear, "");
 			this.pnlVoiceClear.Controls.Add(this.lblVoiceClearOFF);
 			this.pnlVoiceClear.Controls.Add(this.picVoiceClearOff);

@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // EHDvdBurn
             // 
             resources.ApplyResources(EHDvdBurn, "EHDvdBurn");
-            this.EHDvdBurn.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.EHDvdBurn.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.EHDvdBurn, "");
             this.EHDvdBurn.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget(this.EHDvdBurn, false);
@@ -41,7 +41,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // EHAudio
             // 
             resources.ApplyResources(this.EHAudio, "EHAudio");
-            this.EHAudio.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.EHAudio.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.EHAudio, "");
             this.EHAudio.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget(this.EHAudio, false);
@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // EHViewer
             // 
             resources.ApplyResources(this.EHViewer, "EHViewer");
-            this.EHViewer.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.EHViewer.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.EHViewer, "");
             this.EHViewer.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget(this.EHViewer, false);
@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // EHReservedSD
             // 
             resources.ApplyResources(EHReservedSD, "EHReservedSD");
-            this.EHReservedSD.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.EHReservedSD.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.EHReservedSD, "");
             this.EHReservedSD.ForeColor = System.Drawing.Color.White;
             this.uiPermissionController1.SetIsManageTarget(this.EHReservedSD, false);
@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // tvwDownloadHost
             // 
             resources.ApplyResources(this.tvwDownloadHost, "tvwDownloadHost");
-            this.tvwDownloadHost.BackColor = Color.FromArgb(WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT);
+            this.tvwDownloadHost.BackColor = Color.FromArgb(33, 33, 33);
             this.uiPermissionController1.SetCommandCategoryName(this.tvwDownloadHost, "");
             this.uiPermissionController1.SetIsManageTarget(this.tvwDownloadHost, false);
             this.tvwDownloadHost.Name = "tvwDownloadHost";
@@ -233,7 +233,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlDownloadTitle
             // 
-            this.pnlDownloadTitle.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlDownloadTitle.BackColor = Color.FromArgb(51, 51, 51);
             this.pnlDownloadTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlDownloadTitle, "");
             this.pnlDownloadTitle.Controls.Add(this.lblDownLoad);
@@ -244,7 +244,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblDownLoad
             // 
-            this.lblDownLoad.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblDownLoad.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblDownLoad, "");
             resources.ApplyResources(this.lblDownLoad, "lblDownLoad");
             this.lblDownLoad.ForeColor = System.Drawing.Color.White;
@@ -275,7 +275,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlSearchDetails
             // 
-            this.pnlSearchDetails.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlSearchDetails.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSearchDetails, "");
             this.pnlSearchDetails.Controls.Add(this.lvwSearchResult);
             this.pnlSearchDetails.Controls.Add(this.lblSearchResult);
@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlSearchTitle
             // 
-            this.pnlSearchTitle.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlSearchTitle.BackColor = Color.FromArgb(51, 51, 51);
             this.pnlSearchTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSearchTitle, "");
             this.pnlSearchTitle.Controls.Add(this.lblSearch);
@@ -371,7 +371,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblSearch
             // 
-            this.lblSearch.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblSearch.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblSearch, "");
             resources.ApplyResources(this.lblSearch, "lblSearch");
             this.lblSearch.ForeColor = System.Drawing.Color.White;
@@ -466,7 +466,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // EHSdPlay
             // 
-            this.EHSdPlay.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.EHSdPlay.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.EHSdPlay, "");
             resources.ApplyResources(this.EHSdPlay, "EHSdPlay");
             this.EHSdPlay.ForeColor = System.Drawing.Color.White;
@@ -506,7 +506,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlEasynessPlayBackTitle
             // 
-            this.pnlEasynessPlayBackTitle.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlEasynessPlayBackTitle.BackColor = Color.FromArgb(51, 51, 51);
             this.pnlEasynessPlayBackTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlEasynessPlayBackTitle, "");
             this.pnlEasynessPlayBackTitle.Controls.Add(this.lblEasinessPlayBack);
@@ -517,7 +517,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblEasinessPlayBack
             // 
-            this.lblEasinessPlayBack.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblEasinessPlayBack.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblEasinessPlayBack, "");
             resources.ApplyResources(this.lblEasinessPlayBack, "lblEasinessPlayBack");
             this.lblEasinessPlayBack.ForeColor = System.Drawing.Color.White;
@@ -548,7 +548,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlSequenceDetails
             // 
-            this.pnlSequenceDetails.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlSequenceDetails.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSequenceDetails, "");
             this.pnlSequenceDetails.Controls.Add(this.lblSequenceStart);
             this.pnlSequenceDetails.Controls.Add(this.picSequenceStart);
@@ -615,7 +615,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlSequenceTitle
             // 
-            this.pnlSequenceTitle.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlSequenceTitle.BackColor = Color.FromArgb(51, 51, 51);
             this.pnlSequenceTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlSequenceTitle, "");
             this.pnlSequenceTitle.Controls.Add(this.lblSequence);
@@ -626,7 +626,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblSequence
             // 
-            this.lblSequence.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblSequence.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblSequence, "");
             resources.ApplyResources(this.lblSequence, "lblSequence");
             this.lblSequence.ForeColor = System.Drawing.Color.White;
@@ -657,7 +657,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlGroupDetails
             // 
-            this.pnlGroupDetails.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlGroupDetails.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlGroupDetails, "");
             this.pnlGroupDetails.Controls.Add(this.lvwGroup);
             this.pnlGroupDetails.Controls.Add(this.lvwSearchGroup);
@@ -672,7 +672,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // lvwGroup
             // 
             resources.ApplyResources(this.lvwGroup, "lvwGroup");
-            this.lvwGroup.BackColor = Color.FromArgb(WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT);
+            this.lvwGroup.BackColor = Color.FromArgb(33, 33, 33);
             this.lvwGroup.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.lvwGroup.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 this.columnHeader17});
@@ -696,7 +696,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // lvwSearchGroup
             // 
             resources.ApplyResources(this.lvwSearchGroup, "lvwSearchGroup");
-            this.lvwSearchGroup.BackColor = Color.FromArgb(WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT);
+            this.lvwSearchGroup.BackColor = Color.FromArgb(33, 33, 33);
             this.lvwSearchGroup.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.lvwSearchGroup.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 this.columnHeader19});
@@ -755,7 +755,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlGroupTitle
             // 
-            this.pnlGroupTitle.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlGroupTitle.BackColor = Color.FromArgb(51, 51, 51);
             this.pnlGroupTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlGroupTitle, "");
             this.pnlGroupTitle.Controls.Add(this.lblGroup);
@@ -766,7 +766,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblGroup
             // 
-            this.lblGroup.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblGroup.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblGroup, "");
             resources.ApplyResources(this.lblGroup, "lblGroup");
             this.lblGroup.ForeColor = System.Drawing.Color.White;
@@ -797,7 +797,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlEquipmentTreeDetails
             // 
-            this.pnlEquipmentTreeDetails.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlEquipmentTreeDetails.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlEquipmentTreeDetails, "");
             this.pnlEquipmentTreeDetails.Controls.Add(this.lblSearchRecorderResult);
             this.pnlEquipmentTreeDetails.Controls.Add(this.tvwSearchRecorderHost);
@@ -820,7 +820,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // tvwSearchRecorderHost
             // 
             resources.ApplyResources(this.tvwSearchRecorderHost, "tvwSearchRecorderHost");
-            this.tvwSearchRecorderHost.BackColor = Color.FromArgb(WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT);
+            this.tvwSearchRecorderHost.BackColor = Color.FromArgb(33, 33, 33);
             this.uiPermissionController1.SetCommandCategoryName(this.tvwSearchRecorderHost, "");
             this.uiPermissionController1.SetIsManageTarget(this.tvwSearchRecorderHost, false);
             this.tvwSearchRecorderHost.Name = "tvwSearchRecorderHost";
@@ -857,7 +857,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // tvwEquipmentsHost
             // 
             resources.ApplyResources(this.tvwEquipmentsHost, "tvwEquipmentsHost");
-            this.tvwEquipmentsHost.BackColor = Color.FromArgb(WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT, WMP_MAIN_P_CAM_PANTILT_RIGHT);
+            this.tvwEquipmentsHost.BackColor = Color.FromArgb(33, 33, 33);
             this.uiPermissionController1.SetCommandCategoryName(this.tvwEquipmentsHost, "");
             this.uiPermissionController1.SetIsManageTarget(this.tvwEquipmentsHost, false);
             this.tvwEquipmentsHost.Name = "tvwEquipmentsHost";
@@ -865,7 +865,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlEquipmentTreeTitle
             // 
-            this.pnlEquipmentTreeTitle.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlEquipmentTreeTitle.BackColor = Color.FromArgb(51, 51, 51);
             this.pnlEquipmentTreeTitle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.uiPermissionController1.SetCommandCategoryName(this.pnlEquipmentTreeTitle, "");
             this.pnlEquipmentTreeTitle.Controls.Add(this.lblEquipmentsTree);
@@ -876,7 +876,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // lblEquipmentsTree
             // 
-            this.lblEquipmentsTree.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.lblEquipmentsTree.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.lblEquipmentsTree, "");
             resources.ApplyResources(this.lblEquipmentsTree, "lblEquipmentsTree");
             this.lblEquipmentsTree.ForeColor = System.Drawing.Color.White;
@@ -898,7 +898,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlPcMorRectEdit
             // 
-            this.pnlPcMorRectEdit.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlPcMorRectEdit.BackColor = Color.FromArgb(51, 51, 51);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlPcMorRectEdit, "");
             this.uiPermissionController1.SetIsManageTarget(this.pnlPcMorRectEdit, false);
             resources.ApplyResources(this.pnlPcMorRectEdit, "pnlPcMorRectEdit");
@@ -961,7 +961,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlHddOperationForPOS
             // 
-            this.pnlHddOperationForPOS.BackColor = Color.FromArgb(WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI, WMP_MAIN_P_PLAY_MULTI);
+            this.pnlHddOperationForPOS.BackColor = Color.FromArgb(51, 51, 51);
             resources.ApplyResources(this.pnlHddOperationForPOS, "pnlHddOperationForPOS");
             this.uiPermissionController1.SetCommandCategoryName(this.pnlHddOperationForPOS, CATEGORY_TYPE_PLAY);
             this.pnlHddOperationForPOS.Controls.Add(this.panel7);
@@ -971,7 +971,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // panel7
             // 
-            this.panel7.BackColor = Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.panel7.BackColor = Color.FromArgb(91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName(this.panel7, "");
             this.panel7.Controls.Add(this.cboJumpIntervalForPOS);
             this.panel7.Controls.Add(this.picHighSpeedPlayForPOS);

@@ -755,7 +755,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             this.uiPermissionController1.SetCommandCategoryName(this.cmnSearchResult, "");
             resources.ApplyResources(this.cmnSearchResult, "cmnSearchResult");
-            this.cmnSearchResult.ImageScalingSize = new System.Drawing.Size(WMP_MAIN_P_CAM_AUTO_PATROL3, WMP_MAIN_P_CAM_AUTO_PATROL3);
+            this.cmnSearchResult.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.uiPermissionController1.SetIsManageTarget(this.cmnSearchResult, false);
             this.cmnSearchResult.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.cmnSearchResultGroupPlay,

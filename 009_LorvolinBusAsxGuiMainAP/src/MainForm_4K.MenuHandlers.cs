@@ -527,7 +527,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 this.tlpControl.Visible = true;
                 this.uiaImageAreaDummy.Location = new System.Drawing.Point(this.tlpControl.Width + 4, this.uiaImageAreaDummy.Location.Y);
-                this.uiaImageAreaDummy.Size = new System.Drawing.Size(this.Size.Width - WMP_MAIN_P_CAM_PRESET_SAVE - this.tlpControl.Size.Width, this.uiaImageAreaDummy.Size.Height);
+                this.uiaImageAreaDummy.Size = new System.Drawing.Size(this.Size.Width - 28 - this.tlpControl.Size.Width, this.uiaImageAreaDummy.Size.Height);
             }
             else
             {
@@ -535,7 +535,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // With the panel hidden, the image area moves to x = 0 and takes the panel's width
                 // back.
                 this.uiaImageAreaDummy.Location = new System.Drawing.Point(0, this.uiaImageAreaDummy.Location.Y);
-                this.uiaImageAreaDummy.Size = new System.Drawing.Size(this.Size.Width - WMP_MAIN_P_CAM_PRESET_SAVE, this.uiaImageAreaDummy.Size.Height);
+                this.uiaImageAreaDummy.Size = new System.Drawing.Size(this.Size.Width - 28, this.uiaImageAreaDummy.Size.Height);
             }
             // Child image windows are resized after the placeholder area changes so they follow
             // the new bounds.

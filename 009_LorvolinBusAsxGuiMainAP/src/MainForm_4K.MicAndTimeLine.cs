@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 }
 
                 //担当によりパネルリサイズ変更
-                if (WMP_MONI_C_SD_STREAM_ERR < _clickPoint.Y && _clickPoint.Y < 170)
+                if (136 < _clickPoint.Y && _clickPoint.Y < 170)
                 {
                     // A press in the lower band starts the timer that moves the panel down;
                     // presses outside both bands leave the timer off.
@@ -146,17 +146,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // more tick gives 48, after which the test fails and it stays put.
                 if (p.Y >= 50)
                 {
-                    pnlSD.Location = new Point(WMP_MAIN_P_CAM_AUTO_PATROL3, pnlSD.Location.Y - 2);
+                    pnlSD.Location = new Point(20, pnlSD.Location.Y - 2);
                 }
             }
             //担当によりパネルリサイズ変更
-            else if (WMP_MONI_C_SD_STREAM_ERR < _clickPoint.Y && _clickPoint.Y < 170)
+            else if (136 < _clickPoint.Y && _clickPoint.Y < 170)
             {
                 Point p = pnlSD.Location;
                 // The lower limit allows one step past 212, so a panel at Y = 212 ends at 214.
                 if (p.Y <= 212)
                 {
-                    pnlSD.Location = new Point(WMP_MAIN_P_CAM_AUTO_PATROL3, pnlSD.Location.Y + 2);
+                    pnlSD.Location = new Point(20, pnlSD.Location.Y + 2);
                 }
             }
             else

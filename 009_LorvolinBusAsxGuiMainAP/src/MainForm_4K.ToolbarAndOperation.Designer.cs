@@ -137,7 +137,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.tbrMain.BackgroundImage = global::Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.bk_toolbar_back_4K;
             this.uiPermissionController1.SetCommandCategoryName(this.tbrMain, "");
             this.tbrMain.GripMargin = new System.Windows.Forms.Padding(4);
-            this.tbrMain.ImageScalingSize = new System.Drawing.Size(WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS, WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS);
+            this.tbrMain.ImageScalingSize = new System.Drawing.Size(56, 56);
             this.uiPermissionController1.SetIsManageTarget(this.tbrMain, false);
             this.tbrMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tbrStillPicturePreservation,
@@ -875,7 +875,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlCameraSetup
             // 
-            this.pnlCameraSetup.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlCameraSetup.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlCameraSetup, "");
             this.pnlCameraSetup.Controls.Add(this.picMicSetup);
             this.pnlCameraSetup.Controls.Add(this.lblMicSetup);
@@ -935,7 +935,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // pnlAux
             // 
-            this.pnlAux.BackColor = System.Drawing.Color.FromArgb(WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL, WMP_MAIN_P_EDGE_RECORDING_CONTROL);
+            this.pnlAux.BackColor = System.Drawing.Color.FromArgb(91, 91, 91);
             this.uiPermissionController1.SetCommandCategoryName(this.pnlAux, "");
             this.pnlAux.Controls.Add(this.cboAux);
             this.pnlAux.Controls.Add(this.lblOpenAux);
