@@ -434,7 +434,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 			// A key char matching this code asks the main window to close. If the main window is
 			// not found, the key is left unhandled.
-			if (e.KeyChar == (char)WMP_MAIN_P_CAM_PRESET)
+			if (e.KeyChar == (char)27)
 			{
 				this._hWnd = FindWindow(null, _mainFromName);
 				if (this._hWnd == 0)

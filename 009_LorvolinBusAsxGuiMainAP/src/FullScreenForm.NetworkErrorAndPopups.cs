@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         SelectArea = 16;
                         break;
                     case ImageAreaUC.AreaModeType.FourDMode:
-                        SelectArea = WMP_MAIN_P_CAM_AUTO_PATROL;
+                        SelectArea = 18;
                         break;
                     default:
                         SelectArea = 0;
@@ -161,7 +161,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             SelectArea = 16;
                             break;
                         case ImageAreaUC.AreaModeType.FourDMode:
-                            SelectArea = WMP_MAIN_P_CAM_AUTO_PATROL;
+                            SelectArea = 18;
                             break;
                         default:
                             SelectArea = 0;

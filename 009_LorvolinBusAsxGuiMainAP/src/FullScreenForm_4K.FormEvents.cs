@@ -533,7 +533,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                    "FullScreenForm_KeyPress()");
             // This key asks the main window to close full-screen; nothing happens if that window
             // cannot be found.
-            if (e.KeyChar == WMP_MAIN_P_CAM_PRESET)
+            if (e.KeyChar == 27)
             {
                 // パフォーマンス向上対応（全画面表示OFF時の領域MainAP内IPアドレスのハンドルを取得するように終了に対応）
                 _hWnd = FindWindow(null, _mainFromName);

@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						areaPos = 16;
 						break;
 					case ImageAreaUC.AreaModeType.FourDMode:
-						areaPos = WMP_MAIN_P_CAM_AUTO_PATROL;
+						areaPos = 18;
 						break;
 					default:
 						areaPos = 0;
@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							areaPos = 16;
 							break;
 						case ImageAreaUC.AreaModeType.FourDMode:
-							areaPos = WMP_MAIN_P_CAM_AUTO_PATROL;
+							areaPos = 18;
 							break;
 						default:
 							areaPos = 0;

@@ -240,7 +240,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             // The WMP_MAIN_P_CAM_PRESET character leaves full-screen display. Outside full screen
             // it does nothing.
-            if (e.KeyChar == WMP_MAIN_P_CAM_PRESET)
+            if (e.KeyChar == 27)
             {
                 if (_fullScreenForm != null)
                 {

@@ -756,7 +756,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _position += 16;
                         break;
                     case ImageAreaUC.AreaModeType.FourDMode:
-                        _position += WMP_MAIN_P_CAM_AUTO_PATROL;
+                        _position += 18;
                         break;
                     case ImageAreaUC.AreaModeType.TwentyFiveMode:
                     case ImageAreaUC.AreaModeType.ThirtySixMode:
@@ -771,10 +771,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 _position += 3;
                                 break;
                             case (int)DMPAIIndex.SECONDARY2:
-                                _position += WMP_MAIN_P_CAM_LUMI_NORMAL;
+                                _position += 24;
                                 break;
                             case (int)DMPAIIndex.SECONDARY3:
-                                _position += WMP_MAIN_P_CAM_PRESET;
+                                _position += 27;
                                 break;
                         }
                         break;
@@ -790,7 +790,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 _position += 4;
                                 break;
                             case (int)DMPAIIndex.SECONDARY2:
-                                _position += WMP_MAIN_P_CAM_PANTILT_RUP;
+                                _position += 32;
                                 break;
                             case (int)DMPAIIndex.SECONDARY3:
                                 _position += 36;

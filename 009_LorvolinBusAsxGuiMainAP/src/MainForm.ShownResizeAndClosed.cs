@@ -52,11 +52,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 				APLog.Print("MainForm", APLog.LogLevel.FL_MANAGED, "MainForm.MainForm_Shown() Location Diff Top:" + diffTop + ", Left:" + diffLeft);
 
 				//20以上の場合は、タイトルバーが消えて移動できなくなる、初期化する。
-				if (Math.Abs(diffTop) >= WMP_MAIN_P_CAM_AUTO_PATROL3) {
+				if (Math.Abs(diffTop) >= 20) {
 					APLog.Print("MainForm", APLog.LogLevel.FL_MANAGED, "MainForm.MainForm_Shown() Location Diff Top Zero");
 					diffTop = 0;
 				}
-				if (Math.Abs(diffLeft) >= WMP_MAIN_P_CAM_AUTO_PATROL3) {
+				if (Math.Abs(diffLeft) >= 20) {
 					APLog.Print("MainForm", APLog.LogLevel.FL_MANAGED, "MainForm.MainForm_Shown() Location Diff Left Zero");
 					// A larger offset means the saved point is not trusted as a frame correction,
 					// so the raw saved point is used unchanged.
@@ -77,11 +77,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 					APLog.Print("MainForm", APLog.LogLevel.FL_MANAGED, "MainForm_Load() Invalid Location. Diff Top:" + diffTop + ", Left:" + diffLeft);
 
 					//20以上の場合は、タイトルバーが消えて移動できなくなる、初期化する。
-					if (Math.Abs(diffTop) >= WMP_MAIN_P_CAM_AUTO_PATROL3) {
+					if (Math.Abs(diffTop) >= 20) {
 						APLog.Print("MainForm", APLog.LogLevel.FL_MANAGED, "MainForm.MainForm_Shown() Location Diff Top Zero");
 						diffTop = 0;
 					}
-					if (Math.Abs(diffLeft) >= WMP_MAIN_P_CAM_AUTO_PATROL3) {
+					if (Math.Abs(diffLeft) >= 20) {
 						APLog.Print("MainForm", APLog.LogLevel.FL_MANAGED, "MainForm.MainForm_Shown() Location Diff Left Zero");
 						diffLeft = 0;
 					}
@@ -806,7 +806,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 				// can take effect first.
 				if ((m_ExDeviceSetting.ExDeviceUse) && (ConstantManager.Instance.GetAsInt("ExDevice") == 1)) {
 					m_ExDeviceControl.ExDeviceStatusClear();
-					System.Threading.Thread.Sleep(WMP_MAIN_P_VISIBILITY_ENHANCEMENT);
+					System.Threading.Thread.Sleep(100);
 					m_ExDeviceControl.Terminate();
 				}
 			}

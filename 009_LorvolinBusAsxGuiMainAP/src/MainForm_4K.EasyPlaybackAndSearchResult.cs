@@ -73,7 +73,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     setSeconds = 15;
                     break;
                 case 4:
-                    setSeconds = MainForm_4K.WMP_MAIN_P_CAM_AUTO_PATROL3;
+                    setSeconds = 20;
                     break;
                 case 5:
                     setSeconds = 25;
@@ -82,19 +82,19 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     setSeconds = 30;
                     break;
                 case 7:
-                    setSeconds = MainForm_4K.WMP_MAIN_P_CAM_PANTILT_DOWN;
+                    setSeconds = 35;
                     break;
                 case 8:
-                    setSeconds = MainForm_4K.WMP_MAIN_P_CAM_PANTILT_PAD_END;
+                    setSeconds = 40;
                     break;
                 case 9:
-                    setSeconds = MainForm_4K.WMP_MAIN_P_SET_CAMERA_TEXT;
+                    setSeconds = 45;
                     break;
                 case 10:
                     setSeconds = 50;
                     break;
                 case 11:
-                    setSeconds = MainForm_4K.WMP_MAIN_P_DIRECT_FIRST_PLAY;
+                    setSeconds = 55;
                     break;
                 case 12:
                     setSeconds = 60;

@@ -675,7 +675,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             wait = 15;
                             break;
                         case 4:
-                            wait = WMP_MAIN_P_CAM_AUTO_PATROL3;
+                            wait = 20;
                             break;
                         //  "25秒",
                         case 5:
@@ -686,20 +686,20 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             wait = 30;
                             break;
                         case 7:
-                            wait = WMP_MAIN_P_CAM_PANTILT_DOWN;
+                            wait = 35;
                             break;
                         case 8:
-                            wait = WMP_MAIN_P_CAM_PANTILT_PAD_END;
+                            wait = 40;
                             break;
                         case 9:
-                            wait = WMP_MAIN_P_SET_CAMERA_TEXT;
+                            wait = 45;
                             break;
                         //  "50秒",
                         case 10:
                             wait = 50;
                             break;
                         case 11:
-                            wait = WMP_MAIN_P_DIRECT_FIRST_PLAY;
+                            wait = 55;
                             break;
                         //  "60秒"
                         case 12:

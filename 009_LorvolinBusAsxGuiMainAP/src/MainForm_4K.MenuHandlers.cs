@@ -203,7 +203,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         {
             // The key only has an effect while the full-screen form exists; otherwise it is
             // ignored.
-            if (e.KeyChar == WMP_MAIN_P_CAM_PRESET)
+            if (e.KeyChar == 27)
             {
                 if (this._fullScreenForm != null)
                 {

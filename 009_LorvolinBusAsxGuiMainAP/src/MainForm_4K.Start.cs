@@ -1203,7 +1203,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 && m_ExDeviceSetting.ExDeviceUse && ConstantManager.Instance.GetAsInt("ExDevice") == 1)
             {
                 m_ExDeviceControl.ExDeviceStatusClear();
-                System.Threading.Thread.Sleep(WMP_MAIN_P_VISIBILITY_ENHANCEMENT);
+                System.Threading.Thread.Sleep(100);
                 m_ExDeviceControl.Terminate();
             }
             if (m_ExDeviceInfoModule != null)
