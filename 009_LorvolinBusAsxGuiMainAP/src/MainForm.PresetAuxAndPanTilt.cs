@@ -749,9 +749,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// WMP_MAIN_P_CAM_PANTILT_RUP) minus the point's X scaled to that range by
 						// the circle width, with integer division. For a width of 64, posi.X 16
 						// gives 32 - 16*32/64 = 24, and posi.X 0 gives 32.
-						int x = (int)32
+						int x = 32
 							- posi.X * 32 / circleRect.Width;
-						int y = (int)32;
+						int y = 32;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
 						_mousPanTiltStartFlg = true;
@@ -774,7 +774,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// On the right edge of the circle X is fixed at 0 and only Y varies; the
 						// left edge below fixes X at 32 instead.
 						int x = 0;
-						int y = (int)32
+						int y = 32
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
@@ -797,7 +797,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						Rectangle circleRect = GetCircleRect();
 						// On the bottom edge Y is fixed at 0 and only X varies; the top edge above
 						// fixes Y at 32.
-						int x = (int)32
+						int x = 32
 							- posi.X * 32 / circleRect.Width;
 						int y = 0;
 
@@ -819,8 +819,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 						Rectangle circleRect = GetCircleRect();
-						int x = (int)32;
-						int y = (int)32
+						int x = 32;
+						int y = 32
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
@@ -841,11 +841,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 						Rectangle circleRect = GetCircleRect();
-						int x = (int)32
+						int x = 32
 							- posi.X * 32 / circleRect.Width;
 						// Both axes are scaled inside the circle. For a 64x64 circle, posi (16,
 						// 48) gives x = 24 and y = 32 - 24 = 8.
-						int y = (int)32
+						int y = 32
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
@@ -923,9 +923,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x1 = (int)32
+								int x1 = 32
 									- posi.X * 32 / circleRect.Width;
-								int y1 = (int)32;
+								int y1 = 32;
 								sendData += ",";
 								sendData += x1.ToString();
 								sendData += ",";
@@ -939,7 +939,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
 								int x2 = 0;
-								int y2 = (int)32
+								int y2 = 32
 									- posi.Y * 32 / circleRect.Height;
 								sendData += ",";
 								sendData += x2.ToString();
@@ -953,7 +953,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x3 = (int)32
+								int x3 = 32
 									- posi.X * 32 / circleRect.Width;
 								int y3 = 0;
 								sendData += ",";
@@ -968,8 +968,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x4 = (int)32;
-								int y4 = (int)32
+								int x4 = 32;
+								int y4 = 32
 									- posi.Y * 32 / circleRect.Height;
 								sendData += ",";
 								sendData += x4.ToString();
@@ -983,9 +983,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x5 = (int)32
+								int x5 = 32
 									- posi.X * 32 / circleRect.Width;
-								int y5 = (int)32
+								int y5 = 32
 									- posi.Y * 32 / circleRect.Height;
 								sendData += ",";
 								sendData += x5.ToString();

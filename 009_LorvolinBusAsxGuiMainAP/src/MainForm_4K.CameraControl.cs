@@ -691,9 +691,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// WMP_MAIN_P_CAM_PANTILT_RUP) minus the point's X scaled to that range by
 						// the circle width, with integer division. For a width of 64, posi.X 16
 						// gives 32 - 16*32/64 = 24, and posi.X 0 gives 32.
-						int x = (int)32
+						int x = 32
 							- posi.X * 32 / circleRect.Width;
-						int y = (int)32;
+						int y = 32;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
 						_mousPanTiltStartFlg = true;
@@ -716,7 +716,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// On the right edge of the circle X is fixed at 0 and only Y varies; the
 						// left edge below fixes X at 32 instead.
 						int x = 0;
-						int y = (int)32
+						int y = 32
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
@@ -739,7 +739,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						Rectangle circleRect = GetCircleRect();
 						// On the bottom edge Y is fixed at 0 and only X varies; the top edge above
 						// fixes Y at 32.
-						int x = (int)32
+						int x = 32
 							- posi.X * 32 / circleRect.Width;
 						int y = 0;
 
@@ -761,8 +761,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 						Rectangle circleRect = GetCircleRect();
-						int x = (int)32;
-						int y = (int)32
+						int x = 32;
+						int y = 32
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
@@ -783,11 +783,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 						Rectangle circleRect = GetCircleRect();
-						int x = (int)32
+						int x = 32
 							- posi.X * 32 / circleRect.Width;
 						// Both axes are scaled inside the circle. For a 64x64 circle, posi (16,
 						// 48) gives x = 24 and y = 32 - 24 = 8.
-						int y = (int)32
+						int y = 32
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
@@ -865,9 +865,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x1 = (int)32
+								int x1 = 32
 									- posi.X * 32 / circleRect.Width;
-								int y1 = (int)32;
+								int y1 = 32;
 								sendData += ",";
 								sendData += x1.ToString();
 								sendData += ",";
@@ -881,7 +881,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
 								int x2 = 0;
-								int y2 = (int)32
+								int y2 = 32
 									- posi.Y * 32 / circleRect.Height;
 								sendData += ",";
 								sendData += x2.ToString();
@@ -895,7 +895,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x3 = (int)32
+								int x3 = 32
 									- posi.X * 32 / circleRect.Width;
 								int y3 = 0;
 								sendData += ",";
@@ -910,8 +910,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x4 = (int)32;
-								int y4 = (int)32
+								int x4 = 32;
+								int y4 = 32
 									- posi.Y * 32 / circleRect.Height;
 								sendData += ",";
 								sendData += x4.ToString();
@@ -925,9 +925,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							{
 								System.Drawing.Point posi = ToPanTiltPosition(e.X, e.Y);
 								Rectangle circleRect = GetCircleRect();
-								int x5 = (int)32
+								int x5 = 32
 									- posi.X * 32 / circleRect.Width;
-								int y5 = (int)32
+								int y5 = 32
 									- posi.Y * 32 / circleRect.Height;
 								sendData += ",";
 								sendData += x5.ToString();
