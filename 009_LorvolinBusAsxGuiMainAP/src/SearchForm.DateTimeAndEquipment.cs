@@ -74,8 +74,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // The 12-hour labels are wider than the numbers, so the hour combos are widened
                 // and moved left. The minute combos and colon labels are moved right to make room.
                 // The event controls shift by 15 pixels and the VMD controls by 20.
-                this.cboEventSearchFromHour.Width = this.cboEventSearchFromHour.Width + TWENTYFIVE_SCREEN;
-                this.cboEventSearchToHour.Width = this.cboEventSearchToHour.Width + TWENTYFIVE_SCREEN;
+                this.cboEventSearchFromHour.Width = this.cboEventSearchFromHour.Width + 25;
+                this.cboEventSearchToHour.Width = this.cboEventSearchToHour.Width + 25;
                 // VMD widths are taken from the event combos after they were widened just above,
                 // so these two lines must stay after those. For example, an event combo of 40
                 // pixels becomes 40 + TWENTYFIVE_SCREEN, and the VMD combo becomes that plus 5.
@@ -262,7 +262,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // The month argument is the named constant, so the upper bound of the accepted
                 // clock range depends on that constant. A value outside 1..12 throws
                 // ArgumentOutOfRangeException here.
-                DateTime eventSearchToDate = new DateTime(2034, TEN_SCREEN_IMAGE_INDEX,
+                DateTime eventSearchToDate = new DateTime(2034, 12,
                     31, 23, 59,
                     59);
 
@@ -312,7 +312,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 DateTime vmdSearchFromDate = new DateTime(2008, 1, 1,
                     0, 0, 0);
-                DateTime vmdSearchToDate = new DateTime(2034, TEN_SCREEN_IMAGE_INDEX, 31,
+                DateTime vmdSearchToDate = new DateTime(2034, 12, 31,
                     23, 59, 59);
 
                 DateTime nowDate = DateTime.Now;
@@ -400,10 +400,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     cb.Text = cb.Items[10].ToString();
                     break;
                 case 11:
-                    cb.Text = cb.Items[SEVEN_SCREEN_IMAGE_INDEX].ToString();
+                    cb.Text = cb.Items[11].ToString();
                     break;
                 case 12:
-                    cb.Text = cb.Items[TEN_SCREEN_IMAGE_INDEX].ToString();
+                    cb.Text = cb.Items[12].ToString();
                     break;
                 case 13:
                     cb.Text = cb.Items[13].ToString();

@@ -358,7 +358,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SearchForm_4K));
 
             this.dtpEventSearchToDate.CalendarMonthBackground = System.Drawing.Color.White;
-            this.dtpEventSearchToDate.MaxDate = new System.DateTime(2034, TEN_SCREEN_IMAGE_INDEX, 31, 23, 59, 59, 0);
+            this.dtpEventSearchToDate.MaxDate = new System.DateTime(2034, 12, 31, 23, 59, 59, 0);
             this.dtpEventSearchToDate.MinDate = new System.DateTime(2005, 1, 1, 0, 0, 0, 0);
             this.dtpEventSearchToDate.Name = "dtpEventSearchToDate";
             // Value is set before ValueChanged is attached, so this first assignment does not fire
@@ -370,7 +370,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.dtpEventSearchToDate.Font = (System.Drawing.Font)(resources.GetObject("EHEventSearchToDate.Font"));
 
             this.dtpEventSearchFromDate.CalendarMonthBackground = System.Drawing.Color.White;
-            this.dtpEventSearchFromDate.MaxDate = new System.DateTime(2034, TEN_SCREEN_IMAGE_INDEX, 31, 23, 59, 59, 0);
+            this.dtpEventSearchFromDate.MaxDate = new System.DateTime(2034, 12, 31, 23, 59, 59, 0);
             this.dtpEventSearchFromDate.MinDate = new System.DateTime(2005, 1, 1, 0, 0, 0, 0);
             this.dtpEventSearchFromDate.Name = "dtpEventSearchFromDate";
             this.dtpEventSearchFromDate.Value = new System.DateTime(2006, 8, 18, 0, 0, 0, 0);
@@ -380,7 +380,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.dtpEventSearchFromDate.Font = (System.Drawing.Font)(resources.GetObject("EHEventSearchFromDate.Font"));
 
             this.dtpVmdSearchToDate.CalendarMonthBackground = System.Drawing.Color.White;
-            this.dtpVmdSearchToDate.MaxDate = new System.DateTime(2034, TEN_SCREEN_IMAGE_INDEX, 31, 23, 59, 59, 0);
+            this.dtpVmdSearchToDate.MaxDate = new System.DateTime(2034, 12, 31, 23, 59, 59, 0);
             // The VMD pickers have a later minimum date than the event pickers.
             this.dtpVmdSearchToDate.MinDate = new System.DateTime(2008, 1, 1, 0, 0, 0, 0);
             this.dtpVmdSearchToDate.Name = "dtpVmdSearchToDate";
@@ -391,7 +391,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.dtpVmdSearchToDate.Font = (System.Drawing.Font)(resources.GetObject("EHVmdSearchToDate.Font"));
 
             this.dtpVmdSearchFromDate.CalendarMonthBackground = System.Drawing.Color.White;
-            this.dtpVmdSearchFromDate.MaxDate = new System.DateTime(2034, TEN_SCREEN_IMAGE_INDEX, 31, 23, 59, 59, 0);
+            this.dtpVmdSearchFromDate.MaxDate = new System.DateTime(2034, 12, 31, 23, 59, 59, 0);
             this.dtpVmdSearchFromDate.MinDate = new System.DateTime(2008, 1, 1, 0, 0, 0, 0);
             this.dtpVmdSearchFromDate.Name = "dtpVmdSearchFromDate";
             this.dtpVmdSearchFromDate.Value = new System.DateTime(2008, 1, 1, 0, 0, 0, 0);
