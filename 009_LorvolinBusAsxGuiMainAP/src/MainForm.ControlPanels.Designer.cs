@@ -689,7 +689,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.uiPermissionController1.SetIsManageTarget(this.pnlPcMorRectEdit, false);
             manager.ApplyResources(this.pnlPcMorRectEdit, "pnlPcMorRectEdit");
             this.pnlPcMorRectEdit.Name = "pnlPcMorRectEdit";
-            this.tmrStatus.Interval = AUTOREBOOT_TIMER_INTERVAL;
+            this.tmrStatus.Interval = 1000;
             this.tmrStatus.Tick += new EventHandler(this.getStatusTimer_Tick);
             this.alarmUpdateTimer.Interval = 0xbb8;
             this.alarmUpdateTimer.Tick += new EventHandler(this.alarmUpdateTimer_Tick);

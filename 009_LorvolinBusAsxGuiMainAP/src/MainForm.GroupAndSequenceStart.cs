@@ -814,7 +814,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         //Edit for IrregularScreen 20140117 Start
                         fullScreen = new FullScreenForm(true,
-                                _sequenceListModel[cboSequenceSelection.SelectedIndex], intervalNo * AUTOREBOOT_TIMER_INTERVAL,//Add 20140116
+                                _sequenceListModel[cboSequenceSelection.SelectedIndex], intervalNo * 1000,//Add 20140116
                             _cu950ControllerEventManager,
                             _dispLicenceRegistMessageTime,
                             this.Text,
@@ -841,7 +841,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _fullScreenForm.InformationBar = _imageInformation;
                         //Add 20140523    第一弾改修_1_27 End
                         _fullScreenForm.Restart(true,
-                                 _sequenceListModel[cboSequenceSelection.SelectedIndex], intervalNo * AUTOREBOOT_TIMER_INTERVAL,//Add 20140116
+                                 _sequenceListModel[cboSequenceSelection.SelectedIndex], intervalNo * 1000,//Add 20140116
                             _cu950ControllerEventManager,
                             _dispLicenceRegistMessageTime
                             , new FullScreenForm.StopReportEntry(StopImageAreaReportEntry//Add 20140820 IiASM

@@ -1024,11 +1024,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     int resetMinutes = ConstantManager.Instance.GetAsInt("ResetFrameWindow");
                     // A setting of 0 disables the reset timer. The interval is minutes times 60
-                    // times AUTOREBOOT_TIMER_INTERVAL, so for example 30 minutes gives 1800 times
-                    // that constant.
+                    // times 1000 ms, so for example 30 minutes gives 1,800,000 ms.
                     if (resetMinutes != 0)
                     {
-                        tmrReset.Interval = resetMinutes * 60 * AUTOREBOOT_TIMER_INTERVAL;
+                        tmrReset.Interval = resetMinutes * 60 * 1000;
                         tmrReset.Enabled = true;
                     }
                 }

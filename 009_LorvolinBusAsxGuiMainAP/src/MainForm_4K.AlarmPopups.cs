@@ -152,7 +152,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
                             _alarmPopupMessageForm.PopupMessageCount = "1000<";
                         }
-                        else if (Convert.ToInt32(_alarmPopupMessageForm.PopupMessageCount) >= AUTOREBOOT_TIMER_INTERVAL)
+                        else if (Convert.ToInt32(_alarmPopupMessageForm.PopupMessageCount) >= 1000)
                         {
                             _alarmPopupMessageForm.PopupMessageCount = "1000<";
                         }

@@ -920,7 +920,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // 
             // tmrStatus
             // 
-            this.tmrStatus.Interval = AUTOREBOOT_TIMER_INTERVAL;
+            this.tmrStatus.Interval = 1000;
             this.tmrStatus.Tick += new System.EventHandler(this.getStatusTimer_Tick);
             // 
             // alarmUpdateTimer

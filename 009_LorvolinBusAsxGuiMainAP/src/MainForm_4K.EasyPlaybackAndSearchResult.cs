@@ -141,10 +141,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // The MessageBoxOutDisplay handler is attached only on creation.
                         if (_fullScreenForm == null)
                         {
-                            // The full-screen form gets seconds multiplied by
-                            // AUTOREBOOT_TIMER_INTERVAL. For example, index 1 gives 5 *
-                            // AUTOREBOOT_TIMER_INTERVAL.
-                            FullScreenForm_4K formObject = new FullScreenForm_4K(true, _sequenceListModel[startSequenceCount], setSeconds * MainForm_4K.AUTOREBOOT_TIMER_INTERVAL, _cu950ControllerEventManager,
+                            // The full-screen form gets the seconds in milliseconds. For example,
+                            // index 1 gives 5 * 1000.
+                            FullScreenForm_4K formObject = new FullScreenForm_4K(true, _sequenceListModel[startSequenceCount], setSeconds * 1000, _cu950ControllerEventManager,
                                 _dispLicenceRegistMessageTime, this.Text, m_IP,
                                 new FullScreenForm_4K.StopReportEntry(StopImageAreaReportEntry),
                                 new FullScreenForm_4K.AutoFSMonitorShow(AutoFSMonitorShow),
@@ -166,7 +165,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             // On reuse, the information bar is assigned before Restart as well as
                             // after it, further down.
                             _fullScreenForm.InformationBar = _imageInformation;
-                            _fullScreenForm.Restart(true, _sequenceListModel[startSequenceCount], setSeconds * MainForm_4K.AUTOREBOOT_TIMER_INTERVAL, _cu950ControllerEventManager,
+                            _fullScreenForm.Restart(true, _sequenceListModel[startSequenceCount], setSeconds * 1000, _cu950ControllerEventManager,
                                 _dispLicenceRegistMessageTime, new FullScreenForm_4K.StopReportEntry(StopImageAreaReportEntry), _evModeValid, _lastGroupID);
                             tempFullScreenForm = _fullScreenForm;
                         }

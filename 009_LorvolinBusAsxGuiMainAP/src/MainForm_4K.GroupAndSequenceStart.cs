@@ -741,10 +741,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     FullScreenForm_4K m = null;
                     if (_fullScreenForm == null)
                     {
-                        // The interval index maps to seconds and is multiplied by
-                        // AUTOREBOOT_TIMER_INTERVAL, so the full-screen form gets the cycle period
-                        // in that timer's units; an index outside 0 to 12 leaves wait at 0.
-                        m = new FullScreenForm_4K(true, _sequenceListModel[cboSequenceSelection.SelectedIndex], wait * AUTOREBOOT_TIMER_INTERVAL,
+                        // The interval index maps to seconds and is multiplied by 1000, so the
+                        // full-screen form gets the cycle period in milliseconds; an index outside
+                        // 0 to 12 leaves wait at 0.
+                        m = new FullScreenForm_4K(true, _sequenceListModel[cboSequenceSelection.SelectedIndex], wait * 1000,
                                                                    _cu950ControllerEventManager, _dispLicenceRegistMessageTime
                                                                    , this.Text
                                                                    , m_IP
@@ -771,7 +771,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // rebuilt, so the handlers wired only at creation (MessageBoxOutDisplay)
                         // stay attached once, and the handlers added below are removed before being
                         // added again on every start, so each stays attached once.
-                        _fullScreenForm.Restart(true, _sequenceListModel[cboSequenceSelection.SelectedIndex], wait * AUTOREBOOT_TIMER_INTERVAL,
+                        _fullScreenForm.Restart(true, _sequenceListModel[cboSequenceSelection.SelectedIndex], wait * 1000,
                                                                    _cu950ControllerEventManager, _dispLicenceRegistMessageTime, new FullScreenForm_4K.StopReportEntry(StopImageAreaReportEntry),
                                                                    _evModeValid, _lastGroupID);
                         m = _fullScreenForm;
