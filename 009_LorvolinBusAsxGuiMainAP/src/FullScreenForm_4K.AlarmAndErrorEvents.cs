@@ -700,43 +700,42 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             }
                             break;
 
-                        // The offset here is the THRTYSIX_SCREEN constant, not a literal. Changing
-                        // that constant moves these mappings too.
+                        // The 49 and 64 layouts add 36 to the tile number, as FullScreenForm does.
                         case ImageAreaUC.AreaModeType.FortyNineMode:
                             if (childAreaNo >= 0 && childAreaNo <= 2)
                             {
-                                ret = childAreaNo + THRTYSIX_SCREEN;//0～2
+                                ret = childAreaNo + 36;//0～2
 
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= 10)
                             {
-                                ret = childAreaNo + THRTYSIX_SCREEN;//8～10
+                                ret = childAreaNo + 36;//8～10
 
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= 18)
                             {
-                                ret = childAreaNo + THRTYSIX_SCREEN;//16～18
+                                ret = childAreaNo + 36;//16～18
                             }
                             break;
 
                         case ImageAreaUC.AreaModeType.SixtyFourMode:
                             if (childAreaNo >= 0 && childAreaNo <= 3)
                             {
-                                ret = childAreaNo + THRTYSIX_SCREEN;//0～3
+                                ret = childAreaNo + 36;//0～3
 
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= 11)
                             {
-                                ret = childAreaNo + THRTYSIX_SCREEN;//8～11
+                                ret = childAreaNo + 36;//8～11
 
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= 19)
                             {
-                                ret = childAreaNo + THRTYSIX_SCREEN;//16～19
+                                ret = childAreaNo + 36;//16～19
                             }
                             else if (childAreaNo >= 24 && childAreaNo <= 27)
                             {
-                                ret = childAreaNo + THRTYSIX_SCREEN;//24～27
+                                ret = childAreaNo + 36;//24～27
                             }
                             break;
                     }

@@ -485,7 +485,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			this.cboAuto.BackColor = System.Drawing.SystemColors.Window;
 			this.uiPermissionController1.SetCommandCategoryName(this.cboAuto, "");
 			this.cboAuto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cboAuto.DropDownWidth = AUTOREBOOT_DELAYTIME_MAX;
+			this.cboAuto.DropDownWidth = 300;
 			componentResourceManager.ApplyResources(this.cboAuto, "cboAuto");
 			this.cboAuto.ForeColor = System.Drawing.Color.Black;
 			this.cboAuto.FormattingEnabled = true;
