@@ -470,7 +470,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // Brightness-up is sent as message 25 with only "areaMode,pane" and no value
                     // part.
-                    this.allIP_SendMessageString(25, sMessage);
+                    this.allIP_SendMessageString(WMP_MAIN_P_CAM_LUMI_UP, sMessage);
                     // 操作ログ取得
                     this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_BRIGHT_LIGHT", true, true, false);
                 }
@@ -567,7 +567,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // Message 11 starts near focus. The matching mouse-up handler stops it with
                     // message 13.
-                    this.allIP_SendMessageString(11, sMessage);
+                    this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_NEAR, sMessage);
 
                     // 操作ログ取得
                     this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_NEAR", true, true, false);
@@ -619,7 +619,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         sMessage += this.SelectAreaNo.ToString();
                     }
 
-                    this.allIP_SendMessageString(12, sMessage);
+                    this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_FAR, sMessage);
 
                     // 操作ログ取得
                     this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_LONG", true, true, false);
@@ -713,7 +713,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         sMessage += this.SelectAreaNo.ToString();
                     }
 
-                    this.allIP_SendMessageString(13, sMessage);
+                    this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_END, sMessage);
                 }
             }
             catch
@@ -784,14 +784,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             break;
 
                         case 2:
-                            this.allIP_SendMessageString(16, sMessage);
+                            this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PRESET_SEQ, sMessage);
 
                             // 操作ログ取得
                             this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_PRESET_SEQUENCE", true, true, false);
                             break;
 
                         case 3:
-                            this.allIP_SendMessageString(17, sMessage);
+                            this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_SORT, sMessage);
 
                             // 操作ログ取得
                             this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_SORT", true, true, false);
@@ -923,7 +923,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 // Here the wait cursor is set after the send, unlike the other handlers. The
                 // finally block resets it either way.
-                this.allIP_SendMessageString(10, sMessage);
+                this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_AUTO, sMessage);
                 this.Cursor = Cursors.WaitCursor;
 
                 // 操作ログ取得
@@ -1008,7 +1008,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // infinite timeout, so this call blocks until the mutex is free.
                     this.WaitMutex(m_MutexMessage, ThreadSync.INFINITE);
                     this.allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                    this.allIP_SendMessageString(5, strSendMessage);
+                    this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, strSendMessage);
                     this.ReleaseMutex(m_MutexMessage);
 
                 }

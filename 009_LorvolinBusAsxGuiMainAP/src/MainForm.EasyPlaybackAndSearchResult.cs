@@ -25,14 +25,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             APLog.Print("MainForm", APLog.LogLevel.Debug, "StartMonitorSequence()");
             this._cu950ControllerEventManager.DisposeDataMode = true;
             this.StopControlTimer();
-            this.allIP_SendMessageString(0x7d, "0");
-            this.allIP_SendMessageString(0x8e, "0");
+            this.allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, "0");
+            this.allIP_SendMessageString(WMP_MAIN_P_SET_CROPPING_GROUP_ID, "0");
             this._lastGroupID = 0;
             if ((this.cameraControlPanelPage == 2) || (this.cameraControlPanelPage == 3))
             {
                 this.picMicReturn_MouseClick(null, null);
             }
-            this.allIP_SendMessageString(0x7f, "");
+            this.allIP_SendMessageString(WMP_MAIN_P_REGIST_EXTARACTION_AUDIO, "");
             // Map the interval combo index to seconds: 3, then 5 to 60 in steps of 5 (index 12
             // gives 60). An index outside 0..12, including -1 when nothing is selected, leaves 0
             // seconds. The full-screen form gets the value in milliseconds, for example index 2
@@ -114,7 +114,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             msg = msg + this._selectArea.ToString() + ",";
                             msg = msg + "0,";
                             msg = msg + "0";
-                            this.allIP_SendMessageString(0x5b, msg);
+                            this.allIP_SendMessageString(WMP_MAIN_P_EDGE_RECORDING_CONTROL, msg);
                             this._playState = ImageAreaUC.PlayStateType.Live;
                             this.SetDisplaySdPlayMode(SdSearchStatus.Live);
                         }
@@ -242,8 +242,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this._cu950ControllerEventManager.DisposeDataMode = true;
                     this.StopControlTimer();
                     this.StopImageAreaReportEntry();
-                    this.allIP_SendMessageString(0x7d, "0");
-                    this.allIP_SendMessageString(0x8e, "0");
+                    this.allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, "0");
+                    this.allIP_SendMessageString(WMP_MAIN_P_SET_CROPPING_GROUP_ID, "0");
                     this._lastGroupID = 0;
                     if ((this.cameraControlPanelPage == 2) || (this.cameraControlPanelPage == 3))
                     {
@@ -256,7 +256,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // other senders.
                     if (((this._areaMode == ImageAreaUC.AreaModeType.TwentyFiveMode) || (this._areaMode == ImageAreaUC.AreaModeType.ThirtySixMode)) || ((this._areaMode == ImageAreaUC.AreaModeType.FortyNineMode) || (this._areaMode == ImageAreaUC.AreaModeType.SixtyFourMode)))
                     {
-                        this.allIP_SendMessage(0x857, 0, IntPtr.Zero);
+                        this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEOFF, 0, IntPtr.Zero);
                         this._areaMode = ImageAreaUC.AreaModeType.SixteenMode;
                         this.liveMainFormIP_resize();
                         this.selectAreaNoCheck(this._areaMode, ref this._selectArea);
@@ -284,8 +284,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this.Cursor = Cursors.WaitCursor;
                     this.SetDisplaySdPlayMode(SdSearchStatus.Live);
                     this._playState = ImageAreaUC.PlayStateType.Play;
-                    this.allIP_SendMessage(0x833, 1, IntPtr.Zero);
-                    this.allIP_SendMessage(0x859, 0, IntPtr.Zero);
+                    this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 1, IntPtr.Zero);
+                    this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
                     this.OperationLogWriterLap("OPE_LOG_SIMPLE-PLAY_CLICK_LATEST_IMAGE", true, true, true);
                     // Load timeline data from one day before the display date up to the last
                     // second of the following day. For display date D this covers D-1 00:00:00
@@ -316,8 +316,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this._cu950ControllerEventManager.DisposeDataMode = true;
                     this.StopControlTimer();
                     this.StopImageAreaReportEntry();
-                    this.allIP_SendMessageString(0x7d, "0");
-                    this.allIP_SendMessageString(0x8e, "0");
+                    this.allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, "0");
+                    this.allIP_SendMessageString(WMP_MAIN_P_SET_CROPPING_GROUP_ID, "0");
                     this._lastGroupID = 0;
                     if ((this.cameraControlPanelPage == 2) || (this.cameraControlPanelPage == 3))
                     {
@@ -325,7 +325,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     if (((this._areaMode == ImageAreaUC.AreaModeType.TwentyFiveMode) || (this._areaMode == ImageAreaUC.AreaModeType.ThirtySixMode)) || ((this._areaMode == ImageAreaUC.AreaModeType.FortyNineMode) || (this._areaMode == ImageAreaUC.AreaModeType.SixtyFourMode)))
                     {
-                        this.allIP_SendMessage(0x857, 0, IntPtr.Zero);
+                        this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEOFF, 0, IntPtr.Zero);
                         this._areaMode = ImageAreaUC.AreaModeType.SixteenMode;
                         this.liveMainFormIP_resize();
                         this.selectAreaNoCheck(this._areaMode, ref this._selectArea);
@@ -400,8 +400,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         datetime = datetime + 0.ToString();
                         this._playState = ImageAreaUC.PlayStateType.Play;
                     }
-                    this.allIP_SendMessageString(0x2f, datetime);
-                    this.allIP_SendMessage(0x859, 0, IntPtr.Zero);
+                    this.allIP_SendMessageString(WMP_MAIN_P_EASY_SEARCH_PLAY, datetime);
+                    this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
                     this.OperationLogWriterLap("OPE_LOG_SIMPLE-PLAY_CLICK_SEARCH_TIME", true, true, true);
                     this.StartTimeLineDataGetThread(this.TLControl.DisplayDate.AddDays(-1.0), this.TLControl.DisplayDate.AddDays(2.0).AddSeconds(-1.0));
                     this._forceSyncMove = true;
@@ -462,8 +462,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     datetime = datetime + 0.ToString();
                     this._playState = ImageAreaUC.PlayStateType.Play;
                 }
-                this.allIP_SendMessageString(0x2f, datetime);
-                this.allIP_SendMessage(0x859, 0, IntPtr.Zero);
+                this.allIP_SendMessageString(WMP_MAIN_P_EASY_SEARCH_PLAY, datetime);
+                this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
             }
             finally
             {

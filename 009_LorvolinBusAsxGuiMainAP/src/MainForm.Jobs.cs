@@ -940,8 +940,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                   + local.Second + "," + local.Millisecond + ",0";
                 SetDisplaySdPlayMode(SdSearchStatus.Live);
                 _playState = ImageAreaUC.PlayStateType.Play;
-                allIP_SendMessageString(0x2f, datetime);
-                allIP_SendMessage(0x859, 0, IntPtr.Zero);
+                allIP_SendMessageString(WMP_MAIN_P_EASY_SEARCH_PLAY, datetime);
+                allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
                 _goToDateTime = local;
                 _displayGoToDateFlg = true;
             }

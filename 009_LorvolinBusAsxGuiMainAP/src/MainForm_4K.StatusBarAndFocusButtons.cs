@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						{
 							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(6, areaParameter);
+						this.allIP_SendMessageString(WMP_MAIN_P_CAM_ZOOM_MINUS, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_ZOOM_MINUS", true, true, false);
 					}
 					catch
@@ -574,7 +574,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						{
 							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(7, areaParameter);
+						this.allIP_SendMessageString(WMP_MAIN_P_CAM_ZOOM_PLUS, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_ZOOM_PLUS", true, true, false);
 					}
 					catch
@@ -612,7 +612,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						areaParameter += this._selectArea.ToString("d", null);
 					}
-					this.allIP_SendMessageString(8, areaParameter);
+					this.allIP_SendMessageString(WMP_MAIN_P_CAM_ZOOM_END, areaParameter);
 				}
 				catch
 				{
@@ -646,7 +646,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						{
 							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(9, areaParameter);
+						this.allIP_SendMessageString(WMP_MAIN_P_CAM_ZOOM_RESET, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_ZOOM_RESET", true, true, false);
 					}
 					catch
@@ -685,7 +685,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						{
 							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(10, areaParameter);
+						this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_AUTO, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_AUTO", true, true, false);
 					}
 					catch
@@ -723,7 +723,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						{
 							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(11, areaParameter);
+						this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_NEAR, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_NEAR", true, true, false);
 					}
 					catch
@@ -761,7 +761,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						{
 							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(12, areaParameter);
+						this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_FAR, areaParameter);
 						this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_FOCUS_LONG", true, true, false);
 					}
 					catch
@@ -801,7 +801,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						{
 							areaParameter += this._selectArea.ToString("d", null);
 						}
-						this.allIP_SendMessageString(13, areaParameter);
+						this.allIP_SendMessageString(WMP_MAIN_P_CAM_FOCUS_END, areaParameter);
 					}
 					catch
 					{
@@ -844,19 +844,19 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						switch (this.cboAuto.SelectedIndex)
 						{
 						case 0:
-							this.allIP_SendMessageString(14, areaParameter);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_TRACK, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_CHASE", true, true, false);
 							break;
 						case 1:
-							this.allIP_SendMessageString(15, areaParameter);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_START, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_PAN", true, true, false);
 							break;
 						case 2:
-							this.allIP_SendMessageString(16, areaParameter);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_PRESET_SEQ, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_PRESET_SEQUENCE", true, true, false);
 							break;
 						case 3:
-							this.allIP_SendMessageString(17, areaParameter);
+							this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUTO_SORT, areaParameter);
 							this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUTO_SORT", true, true, false);
 							break;
 						// Indexes 4 to 7 select patrol routes 1 to 4 in combo order. Reordering
