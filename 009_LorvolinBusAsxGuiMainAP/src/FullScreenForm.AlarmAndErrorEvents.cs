@@ -614,7 +614,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     msgString += ",";
                     msgString += fullAreaNo.ToString();
 
-                    allIP_SendMessageString(74, msgString);
+                    allIP_SendMessageString(WMP_FULL_P_AREA_SELECT, msgString);
                     // The selection is recorded only after the message has been sent, so the state
                     // reflects what was sent out.
                     SelectAreaNo = fullAreaNo;

@@ -182,7 +182,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 // 16 is WM_CLOSE; Environment.Exit ends the process at once, so nothing after this
                 // runs.
-                allIP_SendMessage(16, 0, IntPtr.Zero);	// WM_CLOSE
+                allIP_SendMessage(WM_CLOSE, 0, IntPtr.Zero);	// WM_CLOSE
 
                 Environment.Exit(0);
             }

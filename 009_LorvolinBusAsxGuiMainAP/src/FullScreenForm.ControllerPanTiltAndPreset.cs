@@ -168,7 +168,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
             this.PrevAreaMode = this.iaAreaMode;
             this.liveMainFormIP_resize();
             this.allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-            allIP_SendMessageString(2, imageInfoString);
+            allIP_SendMessageString(WMP_CAM_SELECT_0, imageInfoString);
             this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
 
             //イメージエリア・イメージ情報を1面で再設定
@@ -358,7 +358,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                 // playInfoString is built from all 64 area entries, then "AreaMode:<n>:AreaMode"
                 // and "SelectArea:<n>:SelectArea". The areas have already been reset, so only area
                 // 0 carries the alarm camera.
-                this.allIP_SendMessageString(5, playInfoString);
+                this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, playInfoString);
               ReleaseMutex(m_MutexMessage);
               if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.ImageProcessing)) {
                 this.ChangeEnhancementEnable(true, this.iaAreaMode);

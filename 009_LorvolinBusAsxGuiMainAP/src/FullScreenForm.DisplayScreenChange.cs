@@ -901,7 +901,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 this.allIP_SendMessage( WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero );
 
                 //コントロール初期化
-                this.allIP_SendMessageString( 5, stringData );
+                this.allIP_SendMessageString( WMP_IMAGE_INFO_SET, stringData );
 
                 // 排他制御
                 ReleaseMutex( FullScreenForm.m_MutexMessage );

@@ -333,7 +333,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             // them. It waits with no timeout.
                                             this.WaitMutex(m_MutexMessage, -1);
 											this.allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA,0,(IntPtr)0);
-                                            this.allIP_SendMessageString(5, selectAreaMess);
+                                            this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, selectAreaMess);
                                             this.ReleaseMutex(m_MutexMessage);
 											
                                             this.OperationLogWriterLap("OPE_LOG_GRP_CLICK_ICON", false, false, false);
@@ -518,7 +518,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // Play time is requested before message 16 is sent, and _closing is set
                         // before the end-of-file operation log is written.
                         allIP_SendMessage(WM_FULL_P_GET_PLAYTIME, 0, (IntPtr)0);
-						this.allIP_SendMessage(16, 0, (IntPtr)0);
+						this.allIP_SendMessage(WM_CLOSE, 0, (IntPtr)0);
 						_closing = true;
 						this.OperationLogWriterLap("OPE_LOG_FILE_END", false, false, false);
 					}
@@ -526,7 +526,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				else
 				{
                     this.allIP_SendMessage(WM_FULL_P_GET_PLAYTIME, 0, (IntPtr)0);
-					this.allIP_SendMessage(16, 0, (IntPtr)0);
+					this.allIP_SendMessage(WM_CLOSE, 0, (IntPtr)0);
 					_closing = true;
 					this.OperationLogWriterLap("OPE_LOG_FILE_END", false, false, false);
 				}

@@ -497,7 +497,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                         this.allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                         // ハードコーディング
-                        allIP_SendMessageString(5, imageInfoToStringAll);
+                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, imageInfoToStringAll);
                         this.ReleaseMutex(m_MutexMessage);
 
                         //操作ログ保存

@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     //１個前の８６領域のイメージを止める 
                     allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero); 
-                    allIP_SendMessageString(5, message);
+                    allIP_SendMessageString(WMP_IMAGE_INFO_SET, message);
 
                     ReleaseMutex(m_MutexMessage);
 
@@ -870,7 +870,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // The camera is sent to the IP side as message type 2. This happens only after
                     // the area mode is set to one area and the layout is resized, so the receiver
                     // sees the new layout first.
-                    allIP_SendMessageString(2, strStartCondition);
+                    allIP_SendMessageString(WMP_CAM_SELECT_0, strStartCondition);
 
                     //６４領域全てのイメージ情報を更新してしまっている。
                     for (int i = 0; i < SIXTY_FOUR_SCREEN ; i++)              //  WPF版から変更

@@ -283,7 +283,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 WaitMutex(m_MutexMessage, -1);
                 allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 1, (IntPtr)(int)iaAreaMode); // 停止
                 // 5 is passed here as the message number for the layout string.
-                allIP_SendMessageString(5, strPostData); // 画面変更
+                allIP_SendMessageString(WMP_IMAGE_INFO_SET, strPostData); // 画面変更
                 ReleaseMutex(m_MutexMessage);
 
                 // popupMsgが前面に出るように調整

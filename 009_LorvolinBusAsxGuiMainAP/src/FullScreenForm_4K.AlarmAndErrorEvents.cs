@@ -793,7 +793,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // Message 74 goes to every live-view receiver. The receiver parses the three
                     // comma-separated fields in this order.
-                    allIP_SendMessageString(74, datastr);
+                    allIP_SendMessageString(WMP_FULL_P_AREA_SELECT, datastr);
 
                     // Stored only after the message is sent, so the next click compares against
                     // the last mapped cell.

@@ -816,7 +816,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             //今映ってる画面を全部止める。
             this.allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
             //　ライブIPにメッセージで各エリアの表示位置と表示対象を送る
-            allIP_SendMessageString(5, PID_setStr);
+            allIP_SendMessageString(WMP_IMAGE_INFO_SET, PID_setStr);
 
             // The mutex is released before the playback restart below, so the restart messages are
             // sent without holding it.

@@ -396,7 +396,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             // 映像画面停止
                                             allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                                             // 配置情報送信
-                                            allIP_SendMessageString(5, sendString);
+                                            allIP_SendMessageString(WMP_IMAGE_INFO_SET, sendString);
                                             // The stop and layout send happen under m_MutexMessage
                                             // so no other message is interleaved between them.
                                             ReleaseMutex(m_MutexMessage);
@@ -644,7 +644,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // 各IP映像再生時間情報取得メッセージ送信
                         allIP_SendMessage(WM_FULL_P_GET_PLAYTIME, 0, IntPtr.Zero);
                         // 各IP映像に終了メッセージ送信(WM_CLOSE)
-                        allIP_SendMessage(16, 0, IntPtr.Zero);
+                        allIP_SendMessage(WM_CLOSE, 0, IntPtr.Zero);
                         // 閉じる決定時の終了フラグを設定
                         _closing = true;
                         // 操作ログ出力
@@ -657,7 +657,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // 各IP映像再生時間情報取得メッセージ送信
                     allIP_SendMessage(WM_FULL_P_GET_PLAYTIME, 0, IntPtr.Zero);
                     // 各IP映像に終了メッセージ送信(WM_CLOSE)
-                    allIP_SendMessage(16, 0, IntPtr.Zero);
+                    allIP_SendMessage(WM_CLOSE, 0, IntPtr.Zero);
                     // 閉じる決定時の終了フラグを設定
                     _closing = true;
                     // 操作ログ出力

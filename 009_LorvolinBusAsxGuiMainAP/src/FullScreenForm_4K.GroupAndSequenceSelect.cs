@@ -617,7 +617,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // The stop and the layout message are sent inside the same mutex hold, so
                         // another sender cannot slip a message in between them. The wait has no
                         // timeout.
-                        allIP_SendMessageString(5, sendMessageBuf);
+                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, sendMessageBuf);
 
                         //AS2.0 Logic2.0の変更による排他制御追加 Start
                         ReleaseMutex(m_MutexMessage);

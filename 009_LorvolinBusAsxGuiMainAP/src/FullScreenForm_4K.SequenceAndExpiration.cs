@@ -272,7 +272,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 WaitMutex(m_MutexMessage, -1);
                 //内部に組み込んでいいメッセージだと思うのでやっておこうかな
                 allIP_SendMessage(WM_FULL_P_STOP_ALL_AREA, 1, (IntPtr)(int)iaAreaMode);
-                allIP_SendMessageString(5, wkString);
+                allIP_SendMessageString(WMP_IMAGE_INFO_SET, wkString);
 
                 ReleaseMutex(m_MutexMessage);
 

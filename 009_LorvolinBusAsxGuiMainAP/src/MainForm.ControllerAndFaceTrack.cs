@@ -728,7 +728,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             WaitMutex(m_MutexMessage);
             allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
             // 5 is the message ID that carries the layout string built above.
-            allIP_SendMessageString(5, sendString);
+            allIP_SendMessageString(WMP_IMAGE_INFO_SET, sendString);
             ReleaseMutex(m_MutexMessage);
             // In playback, the areas are stopped again, given the saved play time, and restarted
             // in the same play state. This makes the new layout resume at the same moment.
@@ -776,7 +776,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // empty.
                     sendPlayTimeString = ",,,,,,,,";
                 }
-                allIP_SendMessageString(50, sendPlayTimeString);
+                allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, sendPlayTimeString);
                 allIP_SendMessage(WM_MAIN_P_RESTART_ALL_AREA, (int)_playState, IntPtr.Zero);
             }
             // The popups are sent to the back and then brought to the front around the refresh, so

@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         msg = msg + ":SelectArea";
                         this.WaitMutex(m_MutexMessage, -1);
                         this.allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                        this.allIP_SendMessageString(5, msg);
+                        this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, msg);
                         this.ReleaseMutex(m_MutexMessage);
                         this.imageArea_AreaClick();
                     }
@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         msg = msg + ":SelectArea";
                         this.WaitMutex(m_MutexMessage, -1);
                         this.allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                        this.allIP_SendMessageString(5, msg);
+                        this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, msg);
                         this.ReleaseMutex(m_MutexMessage);
                         this.imageArea_AreaClick();
                     }

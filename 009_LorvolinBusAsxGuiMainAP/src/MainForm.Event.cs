@@ -249,7 +249,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, System.IntPtr.Zero);
                         // Message 5 is sent as a raw number rather than a named constant; it
                         // carries the rearranged area string built above.
-                        this.allIP_SendMessageString(5, areaSectio);
+                        this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, areaSectio);
                         this.ReleaseMutex(m_MutexMessage);
 
                         // Clicking the area again makes the IP devices fetch live data for the new

@@ -642,7 +642,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // All areas are stopped before the new layout string is sent, so the layout is
                     // applied to idle areas.
                     allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                    allIP_SendMessageString(5, disPlay);
+                    allIP_SendMessageString(WMP_IMAGE_INFO_SET, disPlay);
 
 
                     // Full-screen modes not listed here only stop all areas and send the layout.
@@ -706,7 +706,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 equimentInfo = ",,,,,,,,";
                             }
 
-                            allIP_SendMessageString(50, equimentInfo);
+                            allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, equimentInfo);
 
                             _playState = ImageAreaUC.PlayStateType.Play;
                             // This forces the restarted areas to resynchronize to the sent play
@@ -766,7 +766,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                     equimentInfo = ",,,,,,,,";
                                 }
 
-                                allIP_SendMessageString(50, equimentInfo);
+                                allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, equimentInfo);
 
                                 _playState = ImageAreaUC.PlayStateType.PlaySD;
                                 allIP_SendMessage(WM_MAIN_P_RESTART_ALL_AREA, (int)_playState, IntPtr.Zero);

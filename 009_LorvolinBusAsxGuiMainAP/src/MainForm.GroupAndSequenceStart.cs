@@ -244,7 +244,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                             // The full layout string is sent in one message: MAX_AREA area entries
                             // followed by the AreaMode and SelectArea tags.
-                            allIP_SendMessageString(5, sndMsg);
+                            allIP_SendMessageString(WMP_IMAGE_INFO_SET, sndMsg);
 
                             ReleaseMutex(m_MutexMessage);
 
@@ -480,7 +480,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     WaitMutex(m_MutexMessage, Timeout.Infinite);
                     
                     allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                    allIP_SendMessageString(5, screenInfo);
+                    allIP_SendMessageString(WMP_IMAGE_INFO_SET, screenInfo);
                     
                     ReleaseMutex(m_MutexMessage);
                     

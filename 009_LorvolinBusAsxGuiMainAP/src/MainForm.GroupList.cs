@@ -608,7 +608,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // 一度停止
                         allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                         // 送信
-                        allIP_SendMessageString(5, sendString);
+                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, sendString);
                         // The mutex is released only on the normal path. An exception from the
                         // sends would leave it held.
                         ReleaseMutex(m_MutexMessage);

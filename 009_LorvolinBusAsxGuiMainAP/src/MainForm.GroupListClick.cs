@@ -288,7 +288,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // The message is the 64 area entries followed by the AreaMode and
                         // SelectArea sections, each wrapped in its tag, for example
                         // "AreaMode:<n>:AreaMode".
-                        this.allIP_SendMessageString(5, tmpMessage);
+                        this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, tmpMessage);
                         this.ReleaseMutex(m_MutexMessage);
                         // MW_020:画面分割切り替え抑止対応 Add End
 

@@ -129,7 +129,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     liveMainFormIP_resize();
 
 
-                    allIP_SendMessageString(2, wkSendCameraData);
+                    allIP_SendMessageString(WMP_CAM_SELECT_0, wkSendCameraData);
 
                     // 送信データ作成
                     // カメラ情報をイベントに設定して、データを送信する
@@ -326,7 +326,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 
                             allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                            allIP_SendMessageString(5, sendMessage);
+                            allIP_SendMessageString(WMP_IMAGE_INFO_SET, sendMessage);
 
                             ReleaseMutex(m_MutexMessage);
 
@@ -378,7 +378,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             wkSendCameraData += "," + wkCemId.ToString();
                             wkSendCameraData += ",";
 
-                            allIP_SendMessageString(3, wkSendCameraData);
+                            allIP_SendMessageString(WMP_CAM_SELECT_1, wkSendCameraData);
                             //(↑)
 
                             // 送信データ作成

@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					else
 					{
 						// AUXオフ制御
-						allIP_SendMessageString(30, MessageValue);
+						allIP_SendMessageString(WMP_MAIN_P_CAM_AUX_CLOSE, MessageValue);
 					}
 				}
 			}

@@ -1115,7 +1115,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                 // Message 5 carries the layout string in this form: sixty-four
                 // "AreaNNST:...:AreaNNED" entries, then AreaMode, then SelectArea.
-                allIP_SendMessageString(5, buffString);
+                allIP_SendMessageString(WMP_IMAGE_INFO_SET, buffString);
                 this.ReleaseMutex(m_MutexMessage);
 
                 //再生中はプレイ状態を引き継ぐ
@@ -1165,7 +1165,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // Message 50 carries the play time string, and the restart message that
                     // follows carries _playState.
-                    allIP_SendMessageString(50, playTime);
+                    allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, playTime);
                     allIP_SendMessage(WM_MAIN_P_RESTART_ALL_AREA, (int)_playState, IntPtr.Zero);
                 }
 

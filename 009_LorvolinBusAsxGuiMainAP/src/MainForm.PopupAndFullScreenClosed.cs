@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 // trailing comma. For example, equipment 3 and camera 12 give
                                 // "1,0,3,12,". It uses the raw alarm equipment ID, not the
                                 // FM-server-mapped eqID.
-                                allIP_SendMessageString(2, viewModeBuf);
+                                allIP_SendMessageString(WMP_CAM_SELECT_0, viewModeBuf);
 
                                 allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, System.IntPtr.Zero);
 

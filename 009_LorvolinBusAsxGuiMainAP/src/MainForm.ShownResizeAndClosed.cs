@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 				_fullScreenForm.Close();
 			}
 			// Message 16 is sent to every image area after the full screen form has closed.
-			allIP_SendMessage(16, 0, System.IntPtr.Zero);
+			allIP_SendMessage(WM_CLOSE, 0, System.IntPtr.Zero);
 
 			#region 画面表示状態の保存
 

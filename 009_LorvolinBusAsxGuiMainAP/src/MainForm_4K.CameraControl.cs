@@ -191,7 +191,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							sendData += _selectArea.ToString("d");
 						}
 						//輝度上昇
-						allIP_SendMessageString(25, sendData);
+						allIP_SendMessageString(WMP_MAIN_P_CAM_LUMI_UP, sendData);
 
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_BRIGHT_LIGHT", true, true, false);
 
@@ -556,7 +556,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// 2=AUX2
 						// 3=AUX3
 						// 4=AUX4
-						allIP_SendMessageString(30, sendData);
+						allIP_SendMessageString(WMP_MAIN_P_CAM_AUX_CLOSE, sendData);
 
 						switch (cboAux.SelectedIndex + 1)
 						{
@@ -667,7 +667,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						break;
 					case PanTiltHitCheck.LeftDown:	// ...左下▲
 						_mousPanTiltStartFlg = true;
-						allIP_SendMessageString(36, sendData);
+						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_LDOWN, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;

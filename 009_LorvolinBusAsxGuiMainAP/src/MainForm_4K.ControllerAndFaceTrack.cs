@@ -871,7 +871,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // message mutex is held, so the display processes never mix the old picture with the
             // new layout. It is built as 64 blocks of "AreaNNST:...:AreaNNED", then
             // "AreaMode:n:AreaMode", then "SelectArea:n:SelectArea".
-            this.allIP_SendMessageString(5, sendStr);
+            this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, sendStr);
             this.ReleaseMutex(m_MutexMessage);
 
             if (this._playState != ImageAreaUC.PlayStateType.Live)
@@ -909,7 +909,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     playTiem = ",,,,,,,,";
                 }
-                this.allIP_SendMessageString(50, playTiem);
+                this.allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, playTiem);
 
                 // In playback the areas are stopped again, given the playback time, and then
                 // restarted with the current play state. The GMT fields are sent as

@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     _areaMode = ImageAreaUC.AreaModeType.OneMode;
                     ChangeRaiseNumberOfArea(_areaMode);
                     liveMainFormIP_resize();
-                    allIP_SendMessageString(2, message);
+                    allIP_SendMessageString(WMP_CAM_SELECT_0, message);
                     for (int cnt = 0; cnt <= 64 - 1; cnt++) {
                         if (cnt == areaId) {
                             Camera gsCamera = new Camera();
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                         WaitMutex(m_MutexMessage, -1);
                         allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                        allIP_SendMessageString(5, AreaInfo);
+                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, AreaInfo);
                         ReleaseMutex(m_MutexMessage);
 
                         if (_playState != ImageAreaUC.PlayStateType.Live && SettingData.Instance.PlayContiniue) {
@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         message = message + "," + areaCameraId.ToString();
                         message = message + ",";
 
-                        allIP_SendMessageString(3, message);
+                        allIP_SendMessageString(WMP_CAM_SELECT_1, message);
                         for (int Icnt = 0; Icnt <= 64 - 1; Icnt++)
                         {
                             if (Icnt == areaId)

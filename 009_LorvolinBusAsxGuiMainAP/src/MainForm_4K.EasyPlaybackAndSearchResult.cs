@@ -362,7 +362,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // DLL に 全エリア停止要求を送信
                         allIP_SendMessage(MainForm_4K.WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                         // DLL にエリア情報を送信
-                        allIP_SendMessageString(5, message);
+                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, message);
 
                         ReleaseMutex(m_MutexMessage);
 
@@ -480,7 +480,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // DLL に 全エリア停止要求を送信
                         allIP_SendMessage(MainForm_4K.WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                         // DLL にエリア情報を送信
-                        allIP_SendMessageString(5, message);
+                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, message);
 
                         ReleaseMutex(m_MutexMessage);
 

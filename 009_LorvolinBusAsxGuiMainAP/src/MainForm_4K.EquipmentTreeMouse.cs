@@ -476,7 +476,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                     // Cropping画面を配置する場合は、MC-IMでメッセージを受け取らない
                     WaitMutex(m_MutexMessage, -1);
                     allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                    allIP_SendMessageString(5, Al_data);
+                    allIP_SendMessageString(WMP_IMAGE_INFO_SET, Al_data);
                     ReleaseMutex(m_MutexMessage);
 
                     // Camera Icon Mouse Click

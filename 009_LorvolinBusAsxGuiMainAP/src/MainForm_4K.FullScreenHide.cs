@@ -475,7 +475,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // The layout string goes out after the stop-all message and while
                     // m_MutexMessage is held, so no other sender can interleave its messages
                     // between the stop and the new layout.
-                    allIP_SendMessageString( 5, strWorkString );
+                    allIP_SendMessageString( WMP_IMAGE_INFO_SET, strWorkString );
                     switch( fullScreenFormForWork.FullScreenMode )
                     {
                         // Live has no body of its own and falls through to SequenceLive. Both
@@ -533,7 +533,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                             // This message only sends the play time; the restart below is what
                             // starts playback.
-                            allIP_SendMessageString( 50, strWorkString );
+                            allIP_SendMessageString( WMP_MAIN_P_SET_PLAYTIME, strWorkString );
                             _playState = ImageAreaUC.PlayStateType.Play;
                             _forceSyncMove = true;
                             if( !this.mnuEvMode.Checked )
@@ -584,7 +584,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 }
                                 // Same nine-field time string as in the Play case, but the state
                                 // sent with the restart is PlaySD.
-                                allIP_SendMessageString( 50, strWorkString );
+                                allIP_SendMessageString( WMP_MAIN_P_SET_PLAYTIME, strWorkString );
                                 this._playState = ImageAreaUC.PlayStateType.PlaySD;
                                 allIP_SendMessage( WM_MAIN_P_RESTART_ALL_AREA, (int) _playState, IntPtr.Zero );
                                 SetDisplaySdPlayMode( SdSearchStatus.FullPlay );

@@ -209,7 +209,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             // interleave between the stop and the new layout.
                             WaitMutex(m_MutexMessage, -1);
                             allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                            allIP_SendMessageString(5, message);
+                            allIP_SendMessageString(WMP_IMAGE_INFO_SET, message);
 
                             ReleaseMutex(m_MutexMessage);
                             
@@ -435,7 +435,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     WaitMutex(m_MutexMessage, -1);
                     allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-                    allIP_SendMessageString(5, message);
+                    allIP_SendMessageString(WMP_IMAGE_INFO_SET, message);
                     ReleaseMutex(m_MutexMessage);
 
                     // レイアウト調整

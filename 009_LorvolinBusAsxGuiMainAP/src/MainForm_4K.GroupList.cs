@@ -527,7 +527,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // All areas are stopped before the new area info is sent.
                         allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                         // エリア情報送信
-                        allIP_SendMessageString(5, leafMsg);
+                        allIP_SendMessageString(WMP_IMAGE_INFO_SET, leafMsg);
 
                         ReleaseMutex(MainForm_4K.m_MutexMessage);
 

@@ -245,7 +245,7 @@ foreach (ListViewItem item in view)
     // can be sent between them.
     this.WaitMutex(MainForm_4K.m_MutexMessage, -1);
     this.allIP_SendMessage(MainForm_4K.WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
-    this.allIP_SendMessageString(5, str);
+    this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, str);
     this.ReleaseMutex(MainForm_4K.m_MutexMessage);
     this.OperationLogWriterLap("OPE_LOG_GRP_CLICK_ICON", false, false, false);
     // This runs after selectAreaNoCheck, so the label shows the names for the selected area as

@@ -260,7 +260,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
                     else
                     {
-                        this.allIP_SendMessageString(30, message);
+                        this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUX_CLOSE, message);
                     }
                 }
             }
@@ -740,7 +740,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // Message number 30 is the AUX close command paired with
                     // WMP_MAIN_P_CAM_AUX_OPEN.
-                    this.allIP_SendMessageString(30, message);
+                    this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUX_CLOSE, message);
                     this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUX1_CLOSE", true, true, false);
                 }
             }
@@ -832,7 +832,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     message += ",";
                     message += 2.ToString("d");
 
-                    this.allIP_SendMessageString(30, message);
+                    this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUX_CLOSE, message);
                     this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUX2_CLOSE", true, true, false);
                 }
             }
@@ -881,7 +881,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     message += ",";
                     message += "4";
 
-                    this.allIP_SendMessageString(30, message);
+                    this.allIP_SendMessageString(WMP_MAIN_P_CAM_AUX_CLOSE, message);
                     this.OperationLogWriterLap("OPE_LOG_CAM_CLICK_AUX4_CLOSE", true, true, false);
                 }
             }

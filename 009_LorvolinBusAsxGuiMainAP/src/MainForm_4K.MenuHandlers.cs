@@ -1070,7 +1070,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // no other message can come between them.
                 allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                 // Message 5 carries the full area description that was built above.
-                allIP_SendMessageString(5, messageString);
+                allIP_SendMessageString(WMP_IMAGE_INFO_SET, messageString);
 
                 this.ReleaseMutex(m_MutexMessage);
                 //再生中なら停止させて再生する
@@ -1119,7 +1119,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
 
                     // Message 50 carries the time string and must come before the restart.
-                    allIP_SendMessageString(50, setDateString);
+                    allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, setDateString);
                     // 再生を再開する
                     allIP_SendMessage(WM_MAIN_P_RESTART_ALL_AREA, (int)this._playState, IntPtr.Zero);
                 }

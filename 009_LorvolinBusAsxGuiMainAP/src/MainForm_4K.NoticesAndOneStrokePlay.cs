@@ -531,7 +531,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 
 					// The message holds the 64 area strings in order, then "AreaMode:" n
 					// ":AreaMode", then "SelectArea:" n ":SelectArea".
-					allIP_SendMessageString(5, message);
+					allIP_SendMessageString(WMP_IMAGE_INFO_SET, message);
 					
 					ReleaseMutex(m_MutexMessage);
 
@@ -725,7 +725,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 
 				allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, System.IntPtr.Zero);
 
-				allIP_SendMessageString(5, message);
+				allIP_SendMessageString(WMP_IMAGE_INFO_SET, message);
 
 				ReleaseMutex(m_MutexMessage);
 

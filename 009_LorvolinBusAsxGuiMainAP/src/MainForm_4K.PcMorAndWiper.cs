@@ -802,7 +802,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 this.allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, (IntPtr)0);
                 // The image-off / stop / set / image-on order is required. Sending the layout
                 // while images are showing does not stop the display, as the comment above says.
-                this.allIP_SendMessageString(5, imageInfoStr);
+                this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, imageInfoStr);
                 this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, (IntPtr)0);
                 ReleaseMutex(m_MutexMessage);
                 popupMsgSendToBack();

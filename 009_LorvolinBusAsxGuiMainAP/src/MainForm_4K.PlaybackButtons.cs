@@ -224,7 +224,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             WaitMutex(m_MutexMessage, -1);
                             allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, System.IntPtr.Zero);
                             // The literal 5 is the message id that carries the area-data string.
-                            allIP_SendMessageString(5, areaData);
+                            allIP_SendMessageString(WMP_IMAGE_INFO_SET, areaData);
                             ReleaseMutex(m_MutexMessage);
                             this.imageArea_AreaClick();//画像の枠表示処理
                         }

@@ -147,7 +147,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
 
                                 // show command send
-                                allIP_SendMessageString(2, str);
+                                allIP_SendMessageString(WMP_CAM_SELECT_0, str);
 
                                 // 再生画面リスタート
                                 allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
