@@ -539,8 +539,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
                             int wkCamId = 0;
                             MicHealthStateManager.Instance.GetCamID(e.CameraId, out wkCamId);
-                            int wkEquipId2 = GetEquipmentID(wkCamId);
-                            wkEquipId = wkEquipId2;
+                            wkEquipId = GetEquipmentID(wkCamId);
                             wkCameraId = wkCamId;
                         }
 

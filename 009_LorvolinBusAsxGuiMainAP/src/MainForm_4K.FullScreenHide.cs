@@ -742,8 +742,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _lastTimePanelOpenRowNo = 4;
                     }
 
-                    string s = this._mainRM.GetString( "LABEL_RESEARCH_TEXT" );
-                    lblReSearch.Text = s;
+                    lblReSearch.Text = this._mainRM.GetString( "LABEL_RESEARCH_TEXT" );
                     // The label and flag switch the pane to re-search, and the forced OneMode
                     // layout enforces the rule that re-search is allowed only in single-area view.
                     _flgResearch = true;

@@ -802,9 +802,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             }
                             HierarchyNode hierParentNode = node as HierarchyNode;
 
-                            bool flagParent = this.CheckRecoderTypeForHierarchyNode(hierParentNode, searchType);
-
-                            if (flagParent)
+                            if (this.CheckRecoderTypeForHierarchyNode(hierParentNode, searchType))
                             {
                                 return true;
                             }

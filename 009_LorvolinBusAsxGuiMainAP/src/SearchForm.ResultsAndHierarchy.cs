@@ -481,8 +481,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 foreach (HierarchyNode childNode in node.Nodes)
                 {
-                    bool checkFlag = SetFirstHierarchyCameraCheck(childNode);
-                    if (checkFlag)
+                    if (SetFirstHierarchyCameraCheck(childNode))
                     {
                         return true;
                     }
@@ -553,8 +552,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 foreach (HierarchyNode childNode in node.Nodes)
                 {
-                    bool result = CheckRecoderTypeForHierarchyNode(childNode, recType);
-                    if (result)
+                    if (CheckRecoderTypeForHierarchyNode(childNode, recType))
                     {
                         return true;
                     }
