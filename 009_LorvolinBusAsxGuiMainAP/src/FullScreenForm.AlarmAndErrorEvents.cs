@@ -745,7 +745,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // This runs before the permission check, so device linkage does not depend on the
             // logged-in user's rights.
-            ExDeviceLinakge(e);
+            ExDeviceLinkage(e);
 
             #region アラームログ閲覧権限の確認 アラーム登録部の機能番号は50号機からアプリケーションIDが変更
             // Without permission to view alarm logs, neither the pop-up nor the buzzer is

@@ -280,7 +280,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
          SetEnhancementExclusionAreaDelegate setEnhancementMaskArea,
          SetVisibilityEnhancementDelegate setVisibilityEnhancent,
          ClearVisibilityEnhancementForNWErrorDelegate clearVisibilityEnhancementForNWError,
-         ExDeviceLinakgeDelegate exDeviceLinakge,
+         ExDeviceLinkageDelegate exDeviceLinkage,
          int evMode,
          ExDeviceBuzzerDelegate alarmBuzzerLinkage,
          int lastGroupID,
@@ -449,7 +449,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
 
             // 外部デバイス連動
-            this.ExDeviceLinakge = exDeviceLinakge;
+            this.ExDeviceLinkage = exDeviceLinkage;
             this.AlarmBuzzerLinakge = alarmBuzzerLinkage;
 
             this.allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, lastGroupID.ToString());	// V1.3

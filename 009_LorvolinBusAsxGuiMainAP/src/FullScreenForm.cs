@@ -979,7 +979,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// 拡張デバイス処理
         /// </summary>
-        public delegate void ExDeviceLinakgeDelegate(Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs e);
+        public delegate void ExDeviceLinkageDelegate(Lorvolin.Bus.Asx.Logic.Equipments.AlarmEventArgs e);
 
         /// <summary>
         /// 外部装置のブザー連動: the sound file the external device linkage plays for an alarm,
@@ -1002,7 +1002,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// その他装置通知
         /// </summary>
-        protected ExDeviceLinakgeDelegate ExDeviceLinakge;
+        protected ExDeviceLinkageDelegate ExDeviceLinkage;
         /// <summary>
         /// ブザー制御
         /// </summary>

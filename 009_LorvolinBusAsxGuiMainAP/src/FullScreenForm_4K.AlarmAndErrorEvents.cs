@@ -923,7 +923,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // Linkage runs before the permission check, so external devices react even for users
             // who may not view the alarm log.
-            this.ExDeviceLinakge(e);
+            this.ExDeviceLinkage(e);
 
             //ユーザーの権限が警報ログの閲覧不可の場合、ポップアップ表示させない。
             if (PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_ALARMLOG) == true)

@@ -310,7 +310,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             SetEnhancementExclusionAreaDelegate setEnhancementMaskArea, 
             SetVisibilityEnhancementDelegate setVisibilityEnhancent, 
             ClearVisibilityEnhancementForNWErrorDelegate clearVisibilityEnhancementForNWError, 
-            ExDeviceLinakgeDelegate exDeviceLinakge,
+            ExDeviceLinkageDelegate exDeviceLinkage,
             int evMode,
             ExDeviceBuzzerDelegate alarmBuzzerLinkage,
             int lastGroupID,
@@ -506,7 +506,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 SetVisibilityEnhancementText();
             }
-            this.ExDeviceLinakge = exDeviceLinakge;
+            this.ExDeviceLinkage = exDeviceLinkage;
             this.AlarmBuzzerLinakge = alarmBuzzerLinkage;
             // Octetカメラと連携して拡大する時には拡大対象となるカメラのＩＤをＢＰに通知する必要がある
             allIP_SendMessageString(WMP_MAIN_P_SET_EXTRACTION_AUDIO_GROUP_ID, lastGroupID.ToString());

@@ -824,7 +824,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             , new FullScreenForm.SetEnhancementExclusionAreaDelegate(SetEnhancementExclusionAreaForResolutionChange)
                             , new FullScreenForm.SetVisibilityEnhancementDelegate(SetVisibilityEnhancementForResolutionChange)
                             , new FullScreenForm.ClearVisibilityEnhancementForNWErrorDelegate(ClearVisibilityEnhancementForNWError)
-                            , new FullScreenForm.ExDeviceLinakgeDelegate(ExDeviceLinkage)//Add 2015/02/24 V.5 FindMe #16379
+                            , new FullScreenForm.ExDeviceLinkageDelegate(ExDeviceLinkage)//Add 2015/02/24 V.5 FindMe #16379
                             , _evModeValid//Add 2015/3/4 FindMe#16534 No.14
                             , new FullScreenForm.ExDeviceBuzzerDelegate(ExDeviceBuzzer)//Add 2015/03/18 V.5 FindMe
                             , _lastGroupID//Add 20160218 IPMIX

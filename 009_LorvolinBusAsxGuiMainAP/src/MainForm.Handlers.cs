@@ -71,7 +71,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             , new FullScreenForm.SetEnhancementExclusionAreaDelegate(SetEnhancementExclusionAreaForResolutionChange)
                             , new FullScreenForm.SetVisibilityEnhancementDelegate(SetVisibilityEnhancementForResolutionChange)
                             , new FullScreenForm.ClearVisibilityEnhancementForNWErrorDelegate(ClearVisibilityEnhancementForNWError)
-                            , new FullScreenForm.ExDeviceLinakgeDelegate(ExDeviceLinkage)
+                            , new FullScreenForm.ExDeviceLinkageDelegate(ExDeviceLinkage)
                             , _evModeValid
                             , new FullScreenForm.ExDeviceBuzzerDelegate(ExDeviceBuzzer)
                             , _lastGroupID

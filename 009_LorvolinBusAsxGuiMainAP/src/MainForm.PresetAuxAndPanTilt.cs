@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 		// パンチルト座標移動関連
 		private bool						_mousPanTiltCoordinatesMovwFlg = default(bool);
-		private bool						_mousPanTiltStartFlg = default(bool);
+		private bool						_mousePanTiltStartFlg = default(bool);
 		private PanTiltHitCheck				_panTiltHitCheck = PanTiltHitCheck.NoHit;
 		private Cu950ControllerEventManager _cu950ControllerEventManager = null;
 
@@ -667,7 +667,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 			// Cleared after StopPanTilt so that a press outside every hit area, or with another
 			// button, leaves no move pending for a later stop.
-			_mousPanTiltStartFlg = false;
+			_mousePanTiltStartFlg = false;
 			_mousPanTiltCoordinatesMovwFlg = false;
 
 			if (e.Button == MouseButtons.Left)
@@ -694,49 +694,49 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					case PanTiltHitCheck.NoHit:		// ...範囲外
 						break;
 					case PanTiltHitCheck.Up:		// ...上▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_UP, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.RightUp:	// ...右上▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_RUP, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.Right:		// ...右▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_RIGHT, sendData);
 						// 操作ログ						
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.RightDown:	// ...右下▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_RDOWN, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.Down:		// ...下▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_DOWN, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.LeftDown:	// ...左下▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_LDOWN, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.Left:		// ...左▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_LEFT, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.LeftUp:	// ...左上▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_LUP, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
@@ -754,7 +754,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						int y = 32;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -778,7 +778,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -802,7 +802,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						int y = 0;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -824,7 +824,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -849,7 +849,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -1054,7 +1054,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			// A stop is sent only when a press actually started a move. Both flags are cleared
 			// before sending, so repeated MouseUp, MouseLeave or out-of-bounds moves send one
 			// stop, not several.
-			if (_mousPanTiltStartFlg)
+			if (_mousePanTiltStartFlg)
 			{
 				string sendData = ((int)_areaMode).ToString("d") + ",";
 
@@ -1068,7 +1068,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					sendData += _selectArea.ToString("d");
 				}
 				_mousPanTiltCoordinatesMovwFlg = false;
-				_mousPanTiltStartFlg = false;
+				_mousePanTiltStartFlg = false;
 
 				// 円内かどうかで停止を使い分け
 				if (IsInCircle(_panTiltHitCheck))

@@ -609,7 +609,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 			// Cleared after StopPanTilt so that a press outside every hit area, or with another
 			// button, leaves no move pending for a later stop.
-			_mousPanTiltStartFlg = false;
+			_mousePanTiltStartFlg = false;
 			_mousPanTiltCoordinatesMovwFlg = false;
 
 			if (e.Button == MouseButtons.Left)
@@ -636,49 +636,49 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					case PanTiltHitCheck.NoHit:		// ...範囲外
 						break;
 					case PanTiltHitCheck.Up:		// ...上▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_UP, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.RightUp:	// ...右上▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_RUP, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.Right:		// ...右▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_RIGHT, sendData);
 						// 操作ログ						
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.RightDown:	// ...右下▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_RDOWN, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.Down:		// ...下▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_DOWN, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.LeftDown:	// ...左下▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_LDOWN, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.Left:		// ...左▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_LEFT, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
 						break;
 					case PanTiltHitCheck.LeftUp:	// ...左上▲
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 						allIP_SendMessageString(WMP_MAIN_P_CAM_PANTILT_LUP, sendData);
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
@@ -696,7 +696,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						int y = 32;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -720,7 +720,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -744,7 +744,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						int y = 0;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -766,7 +766,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -791,7 +791,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							- posi.Y * 32 / circleRect.Height;
 
 						_mousPanTiltCoordinatesMovwFlg = true;
-						_mousPanTiltStartFlg = true;
+						_mousePanTiltStartFlg = true;
 
 						sendData += ",";
 						sendData += x.ToString();
@@ -996,7 +996,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 			// A stop is sent only when a press actually started a move. Both flags are cleared
 			// before sending, so repeated MouseUp, MouseLeave or out-of-bounds moves send one
 			// stop, not several.
-			if (_mousPanTiltStartFlg)
+			if (_mousePanTiltStartFlg)
 			{
 				string sendData = ((int)_areaMode).ToString("d") + ",";
 
@@ -1010,7 +1010,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					sendData += _selectArea.ToString("d");
 				}
 				_mousPanTiltCoordinatesMovwFlg = false;
-				_mousPanTiltStartFlg = false;
+				_mousePanTiltStartFlg = false;
 
 				// 円内かどうかで停止を使い分け
 				if (IsInCircle(_panTiltHitCheck))

@@ -876,40 +876,40 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             if (this._playState != ImageAreaUC.PlayStateType.Live)
             {
-                string playTiem = "";
+                string playTime = "";
                 this.allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, IntPtr.Zero);
                 if (this._playTime != null)
                 {
-                    playTiem = this._playTime.Gmt.Year.ToString();
-                    playTiem += ",";
-                    playTiem += this._playTime.Gmt.Month.ToString();
-                    playTiem += ",";
-                    playTiem += this._playTime.Gmt.Day.ToString();
-                    playTiem += ",";
-                    playTiem += this._playTime.Gmt.Hour.ToString();
-                    playTiem += ",";
-                    playTiem += this._playTime.Gmt.Minute.ToString();
-                    playTiem += ",";
-                    playTiem += this._playTime.Gmt.Second.ToString();
-                    playTiem += ",";
-                    playTiem += this._playTime.Gmt.Millisecond.ToString();
-                    playTiem += ",";
-                    playTiem += this._playTime.TimeZone.ToString();
-                    playTiem += ",";
+                    playTime = this._playTime.Gmt.Year.ToString();
+                    playTime += ",";
+                    playTime += this._playTime.Gmt.Month.ToString();
+                    playTime += ",";
+                    playTime += this._playTime.Gmt.Day.ToString();
+                    playTime += ",";
+                    playTime += this._playTime.Gmt.Hour.ToString();
+                    playTime += ",";
+                    playTime += this._playTime.Gmt.Minute.ToString();
+                    playTime += ",";
+                    playTime += this._playTime.Gmt.Second.ToString();
+                    playTime += ",";
+                    playTime += this._playTime.Gmt.Millisecond.ToString();
+                    playTime += ",";
+                    playTime += this._playTime.TimeZone.ToString();
+                    playTime += ",";
                     if (this._playTime.Summertime == true)
                     {
-                        playTiem += 1.ToString();
+                        playTime += 1.ToString();
                     }
                     else
                     {
-                        playTiem += 0.ToString();
+                        playTime += 0.ToString();
                     }
                 }
                 else
                 {
-                    playTiem = ",,,,,,,,";
+                    playTime = ",,,,,,,,";
                 }
-                this.allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, playTiem);
+                this.allIP_SendMessageString(WMP_MAIN_P_SET_PLAYTIME, playTime);
 
                 // In playback the areas are stopped again, given the playback time, and then
                 // restarted with the current play state. The GMT fields are sent as

@@ -2482,7 +2482,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// パンチルト判定域
         /// </summary>
-        private bool _mousPanTiltStartFlg = false;
+        private bool _mousePanTiltStartFlg = false;
 
         /// <summary>
         /// パンチルト画面判定結果

@@ -791,7 +791,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         foreach (string searchType in recorderTypes)
                         {
                             // A recorder node is compared directly. A hierarchy node is searched
-                            // through CheckRecoderTypeForHierarchyNode for each type.
+                            // through CheckRecorderTypeForHierarchyNode for each type.
                             if (parentNode != null)
                             {
                                 if (searchType.Equals(EquipmentManager.Instance.GetInfo(parentNode.EquipmentId, ICON_TYPE, null)))
@@ -802,7 +802,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             }
                             HierarchyNode hierParentNode = node as HierarchyNode;
 
-                            if (this.CheckRecoderTypeForHierarchyNode(hierParentNode, searchType))
+                            if (this.CheckRecorderTypeForHierarchyNode(hierParentNode, searchType))
                             {
                                 return true;
                             }

@@ -1191,7 +1191,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             return true;
                         }
                     }
-                    else if (CheckRecoderTypeForHierarchyNode((HierarchyNode)node, recorderType))
+                    else if (CheckRecorderTypeForHierarchyNode((HierarchyNode)node, recorderType))
                     {
                         return true;
                     }

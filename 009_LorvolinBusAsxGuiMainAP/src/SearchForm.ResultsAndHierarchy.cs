@@ -537,7 +537,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// <summary>
         /// Nodeに当てはまるレコーダを取得します。
         /// </summary>
-        private bool CheckRecoderTypeForHierarchyNode(HierarchyNode node, string recType)
+        private bool CheckRecorderTypeForHierarchyNode(HierarchyNode node, string recType)
         {
             if (node.NodeType == HierarchyNodeType.CAMERA)
             {
@@ -552,7 +552,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 foreach (HierarchyNode childNode in node.Nodes)
                 {
-                    if (CheckRecoderTypeForHierarchyNode(childNode, recType))
+                    if (CheckRecorderTypeForHierarchyNode(childNode, recType))
                     {
                         return true;
                     }

@@ -197,7 +197,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             // A node that is not an EquipmentEventTreeNode is checked as a
                             // hierarchy node for the same type.
                             HierarchyEventNode hierarchynode = node as HierarchyEventNode;
-                            bool retHierarchy = CheckRecoderTypeForHierarchyNode(hierarchynode, nvrType);
+                            bool retHierarchy = CheckRecorderTypeForHierarchyNode(hierarchynode, nvrType);
                             if (retHierarchy == true)
                             {
                                 return true;
@@ -288,7 +288,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         }
 
                         HierarchyEventNode hierarchynode = node as HierarchyEventNode;
-                        bool retHierarchy = CheckRecoderTypeForHierarchyNode(hierarchynode, nvrType);
+                        bool retHierarchy = CheckRecorderTypeForHierarchyNode(hierarchynode, nvrType);
                         if (retHierarchy == true)
                         {
                             return true;

@@ -1091,7 +1091,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         }
 
         /// <summary>階層の下のカメラに、指定の種類の録画機のものがあるか</summary>
-        private bool CheckRecoderTypeForHierarchyNode(HierarchyEventNode node, string recType)
+        private bool CheckRecorderTypeForHierarchyNode(HierarchyEventNode node, string recType)
         {
             if (node == null)
             {
@@ -1104,7 +1104,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             }
             foreach (HierarchyEventNode child in node.ChildrenNodes)
             {
-                if (CheckRecoderTypeForHierarchyNode(child, recType))
+                if (CheckRecorderTypeForHierarchyNode(child, recType))
                 {
                     return true;
                 }
