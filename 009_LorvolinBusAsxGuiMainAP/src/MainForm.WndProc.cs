@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					string strRecData = System.Text.Encoding.ASCII.GetString(dest);
 
 					// エリア情報の受信
-					if (m.WParam == (IntPtr)4)
+					if (m.WParam == (IntPtr)WMP_IMAGE_INFO_GET)
 					{
 						int imgPos1 = 0;
 						int imgPos2 = 0;
@@ -375,7 +375,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 					}
                     else if (m.WParam == (IntPtr)WMP_MONI_C_HARDWARE_ERR_EVENT ||
-							 m.WParam == (IntPtr)64)
+							 m.WParam == (IntPtr)WMP_MONI_C_FULL_HARDWARE_ERR_EVENT)
 					{
 						DateTime tStamp = new DateTime();
 						int type = 0;
@@ -422,7 +422,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// WParam 64 targets the full-screen form and is dropped unless full screen
 						// is active. The main variant is dropped while full screen is active, so
 						// only the visible form raises the alert.
-						if (m.WParam == (IntPtr)64)
+						if (m.WParam == (IntPtr)WMP_MONI_C_FULL_HARDWARE_ERR_EVENT)
 						{
 							if (_flgFullScreenForm && _fullScreenForm != null)
 							{
@@ -451,7 +451,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 							_fullScreenForm.SetPlayStateForFullScreen(_playMode, _playSpeed, _playTime);
 						}
 					}
-					else if (m.WParam == (IntPtr)49)
+					else if (m.WParam == (IntPtr)WMP_MAIN_C_GET_PLAYTIME)
 					{
 						// 再生時間の受信
 						string[] strs = strRecData.Split(new char[] { ',' });
@@ -561,7 +561,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 #region エリアクリック操作
 				// Sent by a display process when one of its areas is clicked. WParam is that
 				// process's handle or number and LParam is the area within it.
-				case 1839:		// エリアクリック
+				case WM_MAIN_C_AREA_SELECT:		// エリアクリック
 
 					// The popup is pushed back during handling and brought to the front at the
 					// end, so it stays above the form after any focus change here.
@@ -694,7 +694,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 				// Updates only the selection, with no messages to other processes; out-of-range
 				// areas (-1) are ignored.
-				case 1842:		// 単一エリア選択
+				case WM_MAIN_C_SELECT_POS:		// 単一エリア選択
 					// フルのエリアNoに合わせる
 					areaNo = childAreaNoToFullAreaNo(_areaMode, (int)m.WParam, (int)m.LParam);
 
@@ -714,7 +714,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 #region 水位表示
 				// 水位表示操作
-				case 1844:
+				case WM_MAIN_C_JUDGE_IMAEG:
 					if ((int)m.WParam == 1)
 					{
 						_JudgeImage = true;
@@ -739,7 +739,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 #region メインフォーム操作
 				// メインフォーム操作
 				// 閉じる
-				case 1853:
+				case WM_FULL_C_CLOSE:
 
 					//フルフォームを閉じる
 					if (_fullScreenForm != null)
@@ -749,14 +749,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					break;
 
 				// 全ウィンドウを閉じる
-				case 1855:
+				case WM_FULL_C_STOP:
 					_frmClosingFlg = true;
 					this.Close();
 					break;
                 #endregion
 
                 #region 全画面エリアクリック操作
-				case 1854:
+				case WM_FULL_C_AREA_SELECT:
 					if (_fullScreenForm != null)
 					{
 						_fullScreenForm.areaSelect((int)m.WParam, (int)m.LParam);
@@ -765,7 +765,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 #endregion
 
                 #region プロセス番号操作
-				case 1846:
+				case WM_MAIN_C_AREA_CLEAR:
 
 					//ダブルスレッド防止
                     _cu950ControllerEventManager.DisposeDataMode = true;
@@ -852,7 +852,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 #region パネム操作
 				//自動操縦操作
-				case 1849:
+				case WM_MAIN_C_FLG_DOWNLOAD:
 					//パネムをダウンロードチェックする。
 					int flgDlChk = 0;
 					int flgPtzPan = 0;
@@ -887,7 +887,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 #region 再生速度操作
 				//再生速度操作
-				case 1905:
+				case WM_MAIN_C_JUDGE_CONTINUE:
 
 					// WParam 0 resets mode and speed to -1; 1 keeps the last values but still
 					// refreshes full screen.
@@ -910,7 +910,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				#endregion
 
                 #region パネル操作
-				case 1863:
+				case WM_MAIN_C_MIC_GRAY_STATE:
 
 					if (((int)m.WParam) == 0)
 					{
@@ -923,7 +923,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 					break;
 
-				case 1864:
+				case WM_MAIN_C_MIC_STATE:
 					if (((int)m.WParam) == 0)
 					{
 						picMic.Visible = false;		//マイクオフ用
@@ -934,7 +934,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1865:
+				case WM_MAIN_C_MIC_MUTE_STATE:
 					if (((int)m.WParam) == 0)
 					{
 						picMicMute.Visible = false;		//マイク解除用
@@ -945,7 +945,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1866:
+				case WM_MAIN_C_SOUND_GRAY_STATE:
 					if (((int)m.WParam) == 0)
 					{
 						picSoundGray.Visible = false;	//ノーマルスピーカー用
@@ -956,7 +956,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1867:
+				case WM_MAIN_C_SOUND_STATE:
 					if (((int)m.WParam) == 0)
 					{
 						picSound.Visible = false;	//ミュートスピーカー用
@@ -967,7 +967,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1868:
+				case WM_MAIN_C_SOUND_MUTE_STATE:
 					if (((int)m.WParam) == 0)
 					{
 						picSoundMute.Visible = false;	//スピーカーオフ用
@@ -978,54 +978,54 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1869:
+				case WM_MAIN_C_AUDIO_MODE:
 					_cameraAudioMode = (CameraAudioMode)((int)m.WParam);
 					break;
 
 				//2317の音量
-				case 1871:
+				case WM_MAIN_C_SET_VOLUME2317:
 					_volume2317 = (int)m.WParam;
 					break;
 				#endregion
 
                 #region アイコン操作
-                case 1872:		//現在の再生モードを受信する
+                case WM_MAIN_C_SET_STATE_IMG:		//現在の再生モードを受信する
 					picState.Image = imageIdxToImage((int)m.WParam);
                     break;
 
-				case 1873:		//現在のNumber進捗を受信する
+				case WM_MAIN_C_SET_STEP_IMG:		//現在のNumber進捗を受信する
 					picStep.Image = imageIdxToImage((int)m.WParam);
 					break;
 
-				case 1874:		//コピー進捗を受信した
+				case WM_MAIN_C_SET_COPY_IMG:		//コピー進捗を受信した
 					picCopy.Image = imageIdxToImage((int)m.WParam);
 					break;
 
-				case 1875:		//消去進捗を受信する
+				case WM_MAIN_C_SET_DEL_IMG:		//消去進捗を受信する
 					picDelete.Image = imageIdxToImage((int)m.WParam);
 					break;
 
-				case 1876:		//記録中を受信した
+				case WM_MAIN_C_SET_REC_IMG:		//記録中を受信した
 					picRec.Image = imageIdxToImage((int)m.WParam);
 					break;
 
-				case 1877:		//警告を受信した
+				case WM_MAIN_C_SET_ALARM_IMG:		//警告を受信した
 					picAlarm.Image = imageIdxToImage((int)m.WParam);
 					break;
 
-				case 1878:		//異常を受信した
+				case WM_MAIN_C_SET_ERR_IMG:		//異常を受信した
 					picError.Image = imageIdxToImage((int)m.WParam);
 					break;
 
-				case 1879:		//SD録画のバックアップ数を受信する
+				case WM_MAIN_C_SET_SD_BKUP_IMG:		//SD録画のバックアップ数を受信する
 					picSdBackup.Image = imageIdxToImage((int)m.WParam);
 					break;
 
-                case 1894:
+                case WM_MAIN_C_SET_BUFF_IMG:
 					picCopy.Image = imageIdxToImage((int)m.WParam);
                     break;
 
-				case 1880:		//緊急保存の録画中表示を受信した
+				case WM_MAIN_C_SET_EMR_REC:		//緊急保存の録画中表示を受信した
 					if (((int)m.WParam) == 0)
 					{
 						_isEmergencyRecording = false;
@@ -1036,7 +1036,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1881:		//SD録画バックアップ
+				case WM_MAIN_C_SD_BUCKUP_STATE:		//SD録画バックアップ
 					if (((int)m.WParam) == 0)
 					{
 						//非表示
@@ -1049,7 +1049,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1882:		//アラーム表示
+				case WM_MAIN_C_ALARM_STATE:		//アラーム表示
 					if (((int)m.WParam) == 0)
 					{
 						//非表示
@@ -1063,7 +1063,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-				case 1883:
+				case WM_MAIN_C_ERROR_STATE:
 					//異常表示
 					if (((int)m.WParam) == 0)
 					{
@@ -1077,7 +1077,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					}
 					break;
 
-                case 1893:
+                case WM_MAIN_C_REC_STATE:
                     //記録中表示
                     if (((int)m.WParam) == 0)
                     {
@@ -1093,7 +1093,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				#endregion
 
                 #region SD有無情報取得処理
-				case 1885:		//SD有無情報を受信する
+				case WM_MAIN_C_SD_DATA_STATE:		//SD有無情報を受信する
 					if (((int)m.WParam) == 0)
 					{
 						//SDデータなし
@@ -1107,7 +1107,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 #endregion
 
                 #region PopupMessageを出すプロセスの z-order を先頭にする
-				case 1886:
+				case WM_MAIN_C_POPUP:
 
 					popupMsgSendToBack();
 					popupMsgBringToFront();
@@ -1116,7 +1116,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 #endregion
 
                 #region カメラの存在チェック
-				case 1887:
+				case WM_MAIN_C_FORCUS_CAM_EXIST:
 
 					// カメラの存在チェック
 					allIP_SendMessage(WM_MAIN_P_FORCUS_CAM_EXIST_CHK, 0, IntPtr.Zero);
@@ -1126,14 +1126,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 #region カメラの存在チェック(表示なし)
 
-				case 1888:
+				case WM_MAIN_C_FORCUS_CAM_EXIST_CHK:
 
 					// カメラの存在チェック(表示なし)
 					allIP_SendMessage(WM_MAIN_P_FORCUS_CAM_EXIST, (int)m.WParam, IntPtr.Zero);
 
 					break;
 
-				case 1889:
+				case WM_MAIN_C_FORM_ENABLE_SET:
 
 					//メイン、フルの有効無効処理。
 
@@ -1160,7 +1160,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 #region 地理で使用するプロセスからの呼び出し
 
-                case 1906:
+                case WM_MAIN_C_FACE_TRACK_START:
 
 					popupMsgSendToBack();
 					popupMsgBringToFront();
@@ -1185,7 +1185,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				#endregion
                 
                 #region 再生状態変更
-				case 1895:
+				case WM_MAIN_C_STATE_CHANGE:
 
 					_currentState = (int)m.WParam;	// 再生ステート
 					_currentSpeed = (int)m.LParam;	// 再生速度
@@ -1246,7 +1246,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				#endregion
 
                 #region フルスクリーン操作
-				case 1891:
+				case WM_MAIN_C_MENU_CLOSE:
 					//フルから非表示の合図
 
 					if (_fullScreenForm != null)
@@ -1257,7 +1257,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				#endregion
 
                 #region 終了処理
-				case 1892:
+				case WM_MAIN_C_EXIT:
 					//プロセス終了 
 					appExit();
 					break;
@@ -1265,7 +1265,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 #region IPプロセス監視
 
-                case 1907:
+                case WM_FULL_C_LIFE_CHECK:
 
 					if (_fullScreenForm != null)
 					{
@@ -1275,7 +1275,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     break;
 
-                case 1909:
+                case WM_MAIN_C_LIFE_CHECK:
 
                     IPLifeCheckStateSet((int)m.WParam, 1);
 
@@ -1283,7 +1283,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 #endregion
 
                 #region PopupMessageを出すプロセスの z-order を先頭にする
-				case 1912:
+				case WM_MAIN_C_CROPPING_AREA_CLICK:
 
 					//フルだとフル自体のZオーダを変えてもまだ被ってしまうので、フルのZ表示を変える窓口をキックする。
 					if (_flgFullScreenForm)
@@ -1305,29 +1305,29 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				#endregion
 
                 #region クロッピングモード操作
-				case 1913:
+				case WM_MAIN_C_JUDGE_CROPPING_MODE:
 					_judgeCroppingMode = (int)m.WParam;
 					break;
 
-				case 1914:
+				case WM_MAIN_C_JUDGE_PC_MOR_MODE:
 					_judgePcMorMode = Convert.ToBoolean((int)m.WParam);
 					break;
 				#endregion	//クロッピングモード操作
 
                 #region 歪補正有効状態
-				case 1916:
+				case WM_MAIN_C_GET_DISTORTION_CORRECTION_ENABLE:
 					_distortionCorrectionEnable = Convert.ToBoolean(Convert.ToInt32((int)m.WParam));
 					break;
 				#endregion
 
                 #region 直前のエリアモードの保存
-				case 1917:
+				case WM_MAIN_C_MOR_RECT_EDIT_PREV_AREA_MODE:
 					_morRectEditPrevAreaMode = _prevAreaMode;
 					break;
 				#endregion
 
                 #region プリセットコントローラーからプリセット表示処理を外部の操作に対応する
-				case 1918:
+				case WM_MAIN_C_PRESET_REGIST_FINISH:
 
 					// Uses _selectArea as an index, so the selection must already be valid when
 					// this message arrives.

@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     // WParam selects the payload kind for WM_COPYDATA; 4 carries the layout of all
                     // image areas in one string.
-                    if ((int)m.WParam == 4)
+                    if ((int)m.WParam == WMP_IMAGE_INFO_GET)
                     {
                         int stIdx = 0;
                         int edIdx = 0;
@@ -256,7 +256,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             _CamDateTime = null;
                         }
                     }
-                    else if ((int)m.WParam == 49)
+                    else if ((int)m.WParam == WMP_MAIN_C_GET_PLAYTIME)
                     {
                         string[] rcvinfo = rcvMsg.Split(new char[] { ',' });
 
@@ -342,7 +342,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             this.NetworkErrorEventHandler(args);
                         }
                     }
-                    else if ((int)m.WParam == (int)WMP_MONI_C_HARDWARE_ERR_EVENT || (int)m.WParam == 64)
+                    else if ((int)m.WParam == (int)WMP_MONI_C_HARDWARE_ERR_EVENT || (int)m.WParam == WMP_MONI_C_FULL_HARDWARE_ERR_EVENT)
                     {
                         System.DateTime time = new System.DateTime();
                         int hardwareFunction = 0;
@@ -382,7 +382,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // 64 is the full-screen variant, which is delivered only while full screen
                         // is shown; the normal variant is ignored while full screen is shown, so
                         // each error is handled by one form.
-                        if ((int)m.WParam == 64)
+                        if ((int)m.WParam == WMP_MONI_C_FULL_HARDWARE_ERR_EVENT)
                         {
                             if (_flgFullScreenForm && _fullScreenForm != null)
                             {
@@ -474,7 +474,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // Area click from a viewer: WParam is the process number and LParam its local
                 // area; the popup is sent back while the selection changes and brought forward at
                 // the end.
-                case 1839:
+                case WM_MAIN_C_AREA_SELECT:
                     popupMsgSendToBack();   //_209AddPopUpMessage
 
                     // DisposeDataMode stays true during the change and is reset at the end; an
@@ -581,7 +581,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     _cu950ControllerEventManager.DisposeDataMode = false;
                     break;
-                case 1842:
+                case WM_MAIN_C_SELECT_POS:
                     // Selection only, without the audio, timeline and message side effects of the
                     // click message.
                     areaNo = childAreaNoToFullAreaNo(this._areaMode, (int)m.WParam, (int)m.LParam);
@@ -595,7 +595,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         }
                     }
                     break;
-                case 1844:
+                case WM_MAIN_C_JUDGE_IMAEG:
                     // Only 1 sets the judge flag; any other value clears it.
                     if ((int)m.WParam == 1)
                     {
@@ -614,19 +614,19 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         }
                     }
                     break;
-                case 1853:
+                case WM_FULL_C_CLOSE:
                     if (_fullScreenForm != null)
                     {
                         FullScreenFormHide();
                     }
                     break;
-                case 1855:
+                case WM_FULL_C_STOP:
                     // The flag is set before Close so closing handlers can tell that the close was
                     // requested by a message.
                     _frmClosingFlg = true;
                     this.Close();
                     break;
-                case 1854:
+                case WM_FULL_C_AREA_SELECT:
                     if (_fullScreenForm != null)
                     {
                         _fullScreenForm.areaSelect((int)m.WParam, (int)m.LParam);
@@ -634,7 +634,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     break;
                 // Clears the selected area and returns to live view; DisposeDataMode is held for
                 // the whole sequence, as the comment above says.
-                case 1846:
+                case WM_MAIN_C_AREA_CLEAR:
                     {
                         //★20130521追加
                         //処理中にView画像の再ﾘｶﾊﾞﾘｰ要求が入らない様に
@@ -708,7 +708,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this._cu950ControllerEventManager.DisposeDataMode = false;
                     }
                     break;
-                case 1849:
+                case WM_MAIN_C_FLG_DOWNLOAD:
                     {
                         int ret1 = 0;
                         int ret2 = 0;
@@ -742,7 +742,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         popupMsgBringToFront();
                     }
                     break;
-                case 1905:
+                case WM_MAIN_C_JUDGE_CONTINUE:
                     // WParam 0 marks playback as stopped with -1 for mode and speed; 1 keeps the
                     // last values and only refreshes full screen.
                     switch ((int)m.WParam)
@@ -759,7 +759,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _fullScreenForm.SetPlayStateForFullScreen(this._playMode, this._playSpeed, this._playTime);
                     }
                     break;
-                case 1863:
+                case WM_MAIN_C_MIC_GRAY_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picMicGray.Visible = false;
@@ -769,7 +769,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picMicGray.Visible = true;
                     }
                     break;
-                case 1864:
+                case WM_MAIN_C_MIC_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picMic.Visible = false;
@@ -779,7 +779,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picMic.Visible = true;
                     }
                     break;
-                case 1865:
+                case WM_MAIN_C_MIC_MUTE_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picMicMute.Visible = false;
@@ -789,7 +789,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picMicMute.Visible = true;
                     }
                     break;
-                case 1866:
+                case WM_MAIN_C_SOUND_GRAY_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picSoundGray.Visible = false;
@@ -799,7 +799,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picSoundGray.Visible = true;
                     }
                     break;
-                case 1867:
+                case WM_MAIN_C_SOUND_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picSound.Visible = false;
@@ -809,7 +809,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picSound.Visible = true;
                     }
                     break;
-                case 1868:
+                case WM_MAIN_C_SOUND_MUTE_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picSoundMute.Visible = false;
@@ -819,41 +819,41 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picSoundMute.Visible = true;
                     }
                     break;
-                case 1869:
+                case WM_MAIN_C_AUDIO_MODE:
                     this._cameraAudioMode = (CameraAudioMode)(int)m.WParam;
                     break;
-                case 1871:
+                case WM_MAIN_C_SET_VOLUME2317:
                     this._volume2317 = (int)m.WParam;
                     break;
-                case 1872:
+                case WM_MAIN_C_SET_STATE_IMG:
                     picState.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1873:
+                case WM_MAIN_C_SET_STEP_IMG:
                     picStep.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1874:
+                case WM_MAIN_C_SET_COPY_IMG:
                     picCopy.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1875:
+                case WM_MAIN_C_SET_DEL_IMG:
                     picDelete.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1876:
+                case WM_MAIN_C_SET_REC_IMG:
                     picRec.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1877:
+                case WM_MAIN_C_SET_ALARM_IMG:
                     picAlarm.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1878:
+                case WM_MAIN_C_SET_ERR_IMG:
                     picError.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1879:
+                case WM_MAIN_C_SET_SD_BKUP_IMG:
                     picSdBackup.Image = imageIdxToImage((int)m.WParam);
                     break;
                 // 1894 sets the same copy icon as 1874.
-                case 1894:
+                case WM_MAIN_C_SET_BUFF_IMG:
                     picCopy.Image = imageIdxToImage((int)m.WParam);
                     break;
-                case 1880:
+                case WM_MAIN_C_SET_EMR_REC:
                     if ((int)m.WParam == 0)
                     {
                         _isEmergencyRecording = false;
@@ -863,7 +863,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _isEmergencyRecording = true;
                     }
                     break;
-                case 1881:
+                case WM_MAIN_C_SD_BUCKUP_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picSdBackup.Visible = false;
@@ -873,7 +873,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picSdBackup.Visible = true;
                     }
                     break;
-                case 1882:
+                case WM_MAIN_C_ALARM_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picAlarm.Visible = false;
@@ -883,7 +883,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picAlarm.Visible = true;
                     }
                     break;
-                case 1883:
+                case WM_MAIN_C_ERROR_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picError.Visible = false;
@@ -893,7 +893,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picError.Visible = true;
                     }
                     break;
-                case 1893:
+                case WM_MAIN_C_REC_STATE:
                     if ((int)m.WParam == 0)
                     {
                         picRec.Visible = false;
@@ -903,7 +903,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         picRec.Visible = true;
                     }
                     break;
-                case 1885:
+                case WM_MAIN_C_SD_DATA_STATE:
                     if ((int)m.WParam == 0)
                     {
                         _hasSdData = false;
@@ -913,17 +913,17 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _hasSdData = true;
                     }
                     break;
-                case 1886:
+                case WM_MAIN_C_POPUP:
                     popupMsgSendToBack();
                     popupMsgBringToFront();
                     break;
-                case 1887:
+                case WM_MAIN_C_FORCUS_CAM_EXIST:
                     allIP_SendMessage(WM_MAIN_P_FORCUS_CAM_EXIST_CHK, 0, IntPtr.Zero);
                     break;
-                case 1888:
+                case WM_MAIN_C_FORCUS_CAM_EXIST_CHK:
                     allIP_SendMessage(WM_MAIN_P_FORCUS_CAM_EXIST, (int)m.WParam, IntPtr.Zero);
                     break;
-                case 1889:
+                case WM_MAIN_C_FORM_ENABLE_SET:
                     if ((int)m.WParam == 0)
                     {
                         popupMsgSendToBack();   //_209AddPopUpMessage
@@ -938,7 +938,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         popupMsgBringToFront(); //_209AddPopUpMessage
                     }
                     break;
-                case 1906: //FaceMatchingツール対応
+                case WM_MAIN_C_FACE_TRACK_START: //FaceMatchingツール対応
                     popupMsgSendToBack();   //_209AddPopUpMessage
                     popupMsgBringToFront(); //_209AddPopUpMessage
                     this.Enabled = false;
@@ -956,7 +956,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         m_frmRfi = null;
                     }
                     break;
-                case 1895:
+                case WM_MAIN_C_STATE_CHANGE:
                     _currentState = (int)m.WParam;
                     _currentSpeed = (int)m.LParam;
                     // Enhancement is disabled when state or speed is above 1, and enabled
@@ -1015,25 +1015,25 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     }
 
                     break;
-                case 1891:
+                case WM_MAIN_C_MENU_CLOSE:
                     if (_fullScreenForm != null)
                     {
                         _fullScreenForm.menuClose((int)m.WParam, (int)m.LParam);
                     }
                     break;
-                case 1892:
+                case WM_MAIN_C_EXIT:
                     appExit();
                     break;
-                case 1907:
+                case WM_FULL_C_LIFE_CHECK:
                     if (_fullScreenForm != null)
                     {
                         _fullScreenForm.IPLifeCheckStateSet((int)m.WParam, 1);
                     }
                     break;
-                case 1909:
+                case WM_MAIN_C_LIFE_CHECK:
                     this.IPLifeCheckStateSet((int)m.WParam, 1);
                     break;
-                case 1912:
+                case WM_MAIN_C_CROPPING_AREA_CLICK:
 
                     //ここでポップアップ画面を出現させる
                     if (this._flgFullScreenForm)
@@ -1050,22 +1050,22 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         popupMsgBringToFront(); //_209AddPopUpMessage
                     }
                     break;
-                case 1913:
+                case WM_MAIN_C_JUDGE_CROPPING_MODE:
                     //クロッピングステータスの更新
                     this._judgeCroppingMode = (int)m.WParam;
                     break;
-                case 1914:
+                case WM_MAIN_C_JUDGE_PC_MOR_MODE:
                     // テータグステータスの更新
                     this._judgePcMorMode = Convert.ToBoolean((int)m.WParam);
                     break;
-                case 1916:
+                case WM_MAIN_C_GET_DISTORTION_CORRECTION_ENABLE:
                     // Any non-zero WParam enables distortion correction.
                     this._distortionCorrectionEnable = Convert.ToBoolean((Convert.ToInt32((int)m.WParam)));
                     break;
-                case 1917:
+                case WM_MAIN_C_MOR_RECT_EDIT_PREV_AREA_MODE:
                     _morRectEditPrevAreaMode = _prevAreaMode;
                     break;
-                case 1918:
+                case WM_MAIN_C_PRESET_REGIST_FINISH:
                     // _selectArea is taken as it stands, without the range check used when it is
                     // set elsewhere.
                     SetPresetControl(_areaInfo[_selectArea]);
