@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             }
                         }
                     }
-                    else if ((int)m.WParam == (int)WMP_MONI_C_NETWORK_ERR_EVENT || (int)m.WParam == (int)WMP_MONI_C_FULL_NETWORK_ERR_EVENT)
+                    else if ((int)m.WParam == WMP_MONI_C_NETWORK_ERR_EVENT || (int)m.WParam == WMP_MONI_C_FULL_NETWORK_ERR_EVENT)
                     {
                         int cameraID = 0;
                         int encodeNumber = 0;
@@ -330,7 +330,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                         // The full-screen variant goes only to the full-screen form; the normal
                         // variant is handled by this form.
-                        if ((int)m.WParam == (int)WMP_MONI_C_FULL_NETWORK_ERR_EVENT)
+                        if ((int)m.WParam == WMP_MONI_C_FULL_NETWORK_ERR_EVENT)
                         {
                             if (_fullScreenForm != null)
                             {
@@ -342,7 +342,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             this.NetworkErrorEventHandler(args);
                         }
                     }
-                    else if ((int)m.WParam == (int)WMP_MONI_C_HARDWARE_ERR_EVENT || (int)m.WParam == WMP_MONI_C_FULL_HARDWARE_ERR_EVENT)
+                    else if ((int)m.WParam == WMP_MONI_C_HARDWARE_ERR_EVENT || (int)m.WParam == WMP_MONI_C_FULL_HARDWARE_ERR_EVENT)
                     {
                         System.DateTime time = new System.DateTime();
                         int hardwareFunction = 0;
@@ -413,7 +413,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             _fullScreenForm.SetPlayStateForFullScreen(this._playMode, this._playSpeed, this._playTime);
                         }
                     }
-                    else if ((int)m.WParam == (int)WMP_MONI_C_SD_STREAM_ERR || (int)m.WParam == (int)WMP_MONI_C_FULL_SD_STREAM_ERR)
+                    else if ((int)m.WParam == WMP_MONI_C_SD_STREAM_ERR || (int)m.WParam == WMP_MONI_C_FULL_SD_STREAM_ERR)
                     {
                         int cameraID = 0;
                         int encodeNumber = 0;
@@ -458,7 +458,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             cameraID, encodeNumber, ipAddress,
                             successFailCode, day, busyflag);
 
-                        if ((int)m.WParam == (int)WMP_MONI_C_FULL_SD_STREAM_ERR)
+                        if ((int)m.WParam == WMP_MONI_C_FULL_SD_STREAM_ERR)
                         {
                             if (_fullScreenForm != null)
                             {
