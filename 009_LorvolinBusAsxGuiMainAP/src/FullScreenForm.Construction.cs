@@ -534,9 +534,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // add IP to control
             SetParent(appWin[idx], this.Handle);
 
-            // 0x14000000 is WS_CHILD | WS_VISIBLE, which replaces the viewer's own caption and
-            // borders so it sits inside this form.
-            SetWindowLong(appWin[idx], GWL_STYLE, 0x14000000);
+            // WS_VISIBLE | WS_CLIPSIBLINGS replaces the viewer's own caption and borders so it
+            // sits inside this form.
+            SetWindowLong(appWin[idx], GWL_STYLE, WS_VISIBLE | WS_CLIPSIBLINGS);
         }
 
         /// <summary>

@@ -621,7 +621,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             SetParent(appWin[idx], this.Handle);
             // This replaces the helper's window style with a fixed value, so it is drawn as a
             // child inside this form rather than as its own top-level window.
-            SetWindowLong(appWin[idx], GWL_STYLE, 0x14000000);
+            SetWindowLong(appWin[idx], GWL_STYLE, WS_VISIBLE | WS_CLIPSIBLINGS);
         }
 
         #region カメラ表示切替用のメソッド
