@@ -107,7 +107,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             //Createfilemappingで共有メモリを生成
             m_memAreaHandle = CreateFileMapping((UIntPtr)0xFFFFFFFF,
-                 IntPtr.Zero, 0x04, 0, 32 * 24, "FullSharedMem");	// V1.8
+                 IntPtr.Zero, PAGE_READWRITE, 0, 32 * 24, "FullSharedMem");	// V1.8
 
             //Mapviewoffile
             m_memAreaPointer = MapViewOfFile(m_memAreaHandle,
@@ -316,7 +316,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             //Createfilemappingで共有メモリを生成
             m_memAreaHandle = CreateFileMapping((UIntPtr)0xFFFFFFFF,
-                 IntPtr.Zero, 0x04, 0, 32 * 24, "FullSharedMem");	// V1.8
+                 IntPtr.Zero, PAGE_READWRITE, 0, 32 * 24, "FullSharedMem");	// V1.8
 
             //Mapviewoffile
             m_memAreaPointer = MapViewOfFile(m_memAreaHandle,

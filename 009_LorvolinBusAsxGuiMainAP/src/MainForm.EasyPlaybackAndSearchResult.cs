@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // not used, so listIndex must be incremented on every pass.
                     if (this._startSequenceSeq == this._sequenceListModel[listIndex].SequenceSeq)
                     {
-                        this.ReadWriteFishEyeCropInfo(0x866);
+                        this.ReadWriteFishEyeCropInfo(WM_MAIN_P_FISHEYE_REGISTRY_WRITE);
                         this.ExpirationStop();
                         this.ResetFrameStop();
                         // If the selected area is playing from an SD card, send it back to live
@@ -163,7 +163,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // Copy the area data and fish-eye crop settings to the sequence window
                         // before Show. The window then opens with the same layout as the main
                         // screen.
-                        fullScreenForm.ReadWriteFishEyeCropInfo(0x865);
+                        fullScreenForm.ReadWriteFishEyeCropInfo(WM_MAIN_P_FISHEYE_REGISTRY_READ);
                         fullScreenForm.SetExtractionAudioIconMode(this._exAudioIconAlwaysDispleayMode);
                         fullScreenForm.Show();
                         fullScreenForm.WindowState = FormWindowState.Normal;
