@@ -296,7 +296,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // equipment types are never treated as wiper-capable.
                     if (iaAreaImageData[SelectAreaNo].imageInfo.equipmentType == EquipmentType.NetworkRecording)
                     {
-                        if (DemoUnit.PanTiltType == 0x19)
+                        if (DemoUnit.PanTiltType == (int)CameraPanTiltType.TILT_MOVE_TYPE)
                         {
                             bCheckWiperFunction = true;
                         }
@@ -397,7 +397,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     if (iaAreaImageData[SelectAreaNo].imageInfo.equipmentType == EquipmentType.NetworkRecording)
                     {
-                        if (DemoUnit.PanTiltType == 0x19)
+                        if (DemoUnit.PanTiltType == (int)CameraPanTiltType.TILT_MOVE_TYPE)
                         {
                             bCheckWiperFunction = true;
                         }

@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             m_memAreaHandle = CreateFileMapping(
                                 (UIntPtr)0xffffffff,
                                 (IntPtr)0,
-                                0x04,
+                                PAGE_READWRITE,
                                 0,
                                 768,
                                 "FullSharedMem");
@@ -359,7 +359,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             m_memAreaHandle = CreateFileMapping(
                                 (UIntPtr)0xffffffff,
                                 (IntPtr)0,
-                                0x04,
+                                PAGE_READWRITE,
                                 0,
                                 768,
                                 "FullSharedMem");

@@ -1143,7 +1143,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // means the wiper capability. Any other type leaves isPtzType false.
                 if (_areaInfo[_selectArea].imageInfo.equipmentType == 0)
                 {
-                    if (camera.PanTiltType == 25)
+                    if (camera.PanTiltType == PAN_TILT_UNIT)
                     {
                         // PT(φ)
                         isPtzType = true;

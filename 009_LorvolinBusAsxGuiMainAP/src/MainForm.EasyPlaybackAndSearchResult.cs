@@ -262,7 +262,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.selectAreaNoCheck(this._areaMode, ref this._selectArea);
                         this.ChangeRaiseNumberOfArea(this._areaMode);
                         string msg = "";
-                        for (int i = 0; i < 0x40; i++)
+                        for (int i = 0; i < MAX_AREA; i++)
                         {
                             msg = msg + this.imageInfoToString(i, this._areaInfo);
                         }
@@ -331,7 +331,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.selectAreaNoCheck(this._areaMode, ref this._selectArea);
                         this.ChangeRaiseNumberOfArea(this._areaMode);
                         string msg = "";
-                        for (int i = 0; i < 0x40; i++)
+                        for (int i = 0; i < MAX_AREA; i++)
                         {
                             msg = msg + this.imageInfoToString(i, this._areaInfo);
                         }

@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // means the wiper capability. Any other type leaves isPtzType false.
                 if (_areaInfo[_selectArea].imageInfo.equipmentType == 0)
                 {
-                    if (camera.PanTiltType == 25)
+                    if (camera.PanTiltType == (int)PanTiltType.PanTiltUnit)
                     {
                         // PT(φ)
                         isPtzType = true;
