@@ -972,7 +972,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         iaPlayState = ImageAreaUC.PlayStateType.Play;
                     }
                     //HDD再生通知
-                    allIP_SendMessage((int)MainCommandId.WM_MAIN_P_HDD_COMMAND, 5, IntPtr.Zero);  //(int)Command.CMD_PLAY_START
+                    allIP_SendMessage((int)MainCommandId.WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_START_PLAY, IntPtr.Zero);  //(int)Command.CMD_PLAY_START
                     //エリア画像再開
                     allIP_SendMessage((int)MainCommandId.WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
                     _fullScreenMode = FullScreenModeType.Play;
@@ -1028,7 +1028,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     if (!(iaPlayState == ImageAreaUC.PlayStateType.PlaySD &&
                         iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == (int)EquipmentType.IPCamera))
                     {
-                        allIP_SendMessage((int)MainCommandId.WM_MAIN_P_HDD_COMMAND, 11, IntPtr.Zero);  //(int)Command.CMD_PLAY_STOP
+                        allIP_SendMessage((int)MainCommandId.WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_STOP_PLAY, IntPtr.Zero);  //(int)Command.CMD_PLAY_STOP
                     }
                     else
                     {
@@ -1082,7 +1082,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // The values 5, 10 and 11 passed with WM_MAIN_P_HDD_COMMAND are HDD
                         // command codes. The trailing comments on each send show which command
                         // each code is.
-                        allIP_SendMessage((int)MainCommandId.WM_MAIN_P_HDD_COMMAND, 10, IntPtr.Zero);  //(int)Command.CMD_TMP_STOP
+                        allIP_SendMessage((int)MainCommandId.WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_PAUSE, IntPtr.Zero);  //(int)Command.CMD_TMP_STOP
                     }
                     else
                     {

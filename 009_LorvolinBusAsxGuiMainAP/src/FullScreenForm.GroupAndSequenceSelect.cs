@@ -299,7 +299,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 allIP_SendMessage(WM_MAIN_P_FISHEYE_DELETE_PLAYCROPLIST, 0, IntPtr.Zero);             //魚眼再生切り抜き依頼 依頼リストの削除
                                 this.iaPlayState = ImageAreaUC.PlayStateType.Live;
                                 //停止要求
-                                allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 11, IntPtr.Zero);
+                                allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_STOP_PLAY, IntPtr.Zero);
 
                             }
                         }

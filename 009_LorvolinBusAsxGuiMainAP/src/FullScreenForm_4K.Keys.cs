@@ -108,7 +108,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 this.iaPlayState = ImageAreaUC.PlayStateType.Play;
                 // HDD command 1 is sent before the areas are switched back on, so the images that
                 // reappear come from the new play position.
-                allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 1, IntPtr.Zero);
+                allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_PLAY_LAST, IntPtr.Zero);
                 allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
                 this._fullScreenMode = FullScreenModeType.Play;
 
@@ -161,7 +161,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // parameter. The edge path uses its own _SDJumpInterval.
                     if (iaPlayState != ImageAreaUC.PlayStateType.PlaySD || iaAreaImageData[iaSelectPositon].imageInfo.equipmentType != 1)
                     {
-                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 13, (IntPtr)_JumpInterval);
+                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_JUMP, (IntPtr)_JumpInterval);
                     }
                     else //エッジ再生の場合
                     {
@@ -213,7 +213,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     if (iaPlayState != ImageAreaUC.PlayStateType.PlaySD || iaAreaImageData[iaSelectPositon].imageInfo.equipmentType != 1)
                     {
-                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 8, (IntPtr)_JumpInterval);
+                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_JUMP, (IntPtr)_JumpInterval);
                     }
                     else //エッジ再生の場合
                     {
@@ -261,7 +261,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     if (iaPlayState != ImageAreaUC.PlayStateType.PlaySD || iaAreaImageData[iaSelectPositon].imageInfo.equipmentType != 1)
                     {
-                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 6, IntPtr.Zero);
+                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_SKIP, IntPtr.Zero);
                     }
                     else //エッジ再生の場合
                     {
@@ -316,7 +316,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     if (iaPlayState != ImageAreaUC.PlayStateType.PlaySD || iaAreaImageData[iaSelectPositon].imageInfo.equipmentType != 1)
                     {
-                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 3, IntPtr.Zero);
+                        allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_SKIP, IntPtr.Zero);
                     }
                     else //エッジ再生の場合
                     {
@@ -380,7 +380,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     _cu950ControllerEventManager.JudgmentFlag = false;
                     this.Cursor = Cursors.WaitCursor;
-                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 12, IntPtr.Zero); 
+                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_FRAME_PLAY, IntPtr.Zero); 
                     OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL"
                                                , true            // エリアフラグ
                                                , true          // 画像フラグ
@@ -440,7 +440,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     _cu950ControllerEventManager.JudgmentFlag = false;
                     this.Cursor = Cursors.WaitCursor;
-                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 9, IntPtr.Zero); 
+                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_FRAME_PLAY, IntPtr.Zero); 
                     OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL"
                                                , true            // エリアフラグ
                                                , true          // 画像フラグ
@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // command 16 (start); the stop handler uses 17.
                 if (this.iaAreaImageData[iaSelectPositon].imageInfo.equipmentType != 1)
                 {
-                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 16, IntPtr.Zero);
+                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_RECORD_START, IntPtr.Zero);
                 }
                 else //エッジ再生の場合
                 {
@@ -524,7 +524,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                 if (this.iaAreaImageData[iaSelectPositon].imageInfo.equipmentType != 1)
                 {
-                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 17, IntPtr.Zero);
+                    allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_RECORD_STOP, IntPtr.Zero);
                 }
                 else //エッジ再生の場合
                 {

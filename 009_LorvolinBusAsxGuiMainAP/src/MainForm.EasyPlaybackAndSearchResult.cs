@@ -284,7 +284,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     this.Cursor = Cursors.WaitCursor;
                     this.SetDisplaySdPlayMode(SdSearchStatus.Live);
                     this._playState = ImageAreaUC.PlayStateType.Play;
-                    this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 1, IntPtr.Zero);
+                    this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_PLAY_LAST, IntPtr.Zero);
                     this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
                     this.OperationLogWriterLap("OPE_LOG_SIMPLE-PLAY_CLICK_LATEST_IMAGE", true, true, true);
                     // Load timeline data from one day before the display date up to the last

@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             // playback button uses its own number (4 reverse play, 5 play, 6 skip,
                             // 7 fast play, 8 reverse jump, 9 reverse frame, 10 pause, 12 next
                             // frame, 13 jump, 14 speed up, 15 speed down, 16 record start).
-                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 3, System.IntPtr.Zero);
+                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_SKIP, System.IntPtr.Zero);
                         }
                         // The log call sits after the branch so that both the edge and the HDD
                         // path are logged.
@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.Cursor = Cursors.WaitCursor;
                         // This handler never touches JudgmentFlag, unlike skip, so CU950 event
                         // judgment stays active while reverse play is sent.
-                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 4, System.IntPtr.Zero);
+                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_PLAY, System.IntPtr.Zero);
                         this.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true);     //操作ログが有効かどうかはMainControl, Inputboxで判定
                     }
                     catch
@@ -275,7 +275,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             this._playState = ImageAreaUC.PlayStateType.Play;
                         }
                         // カメラ制御メッセージ通知（カメラ通信キューに入れ、間接的に制御）
-                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 5, System.IntPtr.Zero);
+                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_START_PLAY, System.IntPtr.Zero);
                         // 表示エリア１全て画像表示
                         this.allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, System.IntPtr.Zero);
                     }
@@ -349,7 +349,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         }
                         else
                         {
-                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 6, System.IntPtr.Zero);
+                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_SKIP, System.IntPtr.Zero);
                         }
                         this.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true);     //操作ログが有効かどうかはMainControl, Inputboxで判定
                     }
@@ -408,7 +408,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         if (this._playState != ImageAreaUC.PlayStateType.PlaySD
                             || this._areaInfo[this._selectArea].imageInfo.equipmentType != EquipmentCreator.EquipmentType.NWHDDRec)
                         {
-                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 7, System.IntPtr.Zero);
+                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_FAST_PLAY, System.IntPtr.Zero);
                         }
                         else
                         {
@@ -457,7 +457,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
                             // The jump interval index is passed through the IntPtr parameter as a
                             // plain integer, not as a pointer.
-                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 8, new IntPtr(this.cboJumpInterval.SelectedIndex));
+                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_JUMP, new IntPtr(this.cboJumpInterval.SelectedIndex));
                         }
                         else
                         {
@@ -531,7 +531,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         this._cu950ControllerEventManager.JudgmentFlag = false;
                         this.Cursor = Cursors.WaitCursor;
-                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 9, System.IntPtr.Zero);
+                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_FRAME_PLAY, System.IntPtr.Zero);
                         this.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true);     //操作ログが有効かどうかはMainControl, Inputboxで判定
                     }
                     catch
@@ -582,7 +582,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
                             // Pause uses HDD command 10; on edge recording it sends CAMERA_STOP,
                             // which is a different mode from the STOP used by the stop button.
-                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 10, System.IntPtr.Zero);
+                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_PAUSE, System.IntPtr.Zero);
                         }
                         else
                         {
@@ -718,7 +718,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         this._cu950ControllerEventManager.JudgmentFlag = false;
                         this.Cursor = Cursors.WaitCursor;
-                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 12, System.IntPtr.Zero);
+                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_FRAME_PLAY, System.IntPtr.Zero);
                         this.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true);     //操作ログが有効かどうかはMainControl, Inputboxで判定
                     }
                     catch
@@ -760,7 +760,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
                             // As in reverse jump, the HDD path uses the cboJumpInterval index and
                             // the edge path uses cboSDJumpInterval.
-                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 13, new IntPtr(this.cboJumpInterval.SelectedIndex));
+                            this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_JUMP, new IntPtr(this.cboJumpInterval.SelectedIndex));
                         }
                         else
                         {
@@ -814,7 +814,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.Cursor = Cursors.WaitCursor;
                         // Unlike the other commands, speed change passes the selected area number
                         // in the IntPtr, so it is applied only to that area.
-                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 14, new IntPtr(this._selectArea));
+                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_SPEED_UP, new IntPtr(this._selectArea));
                         // The last argument is false here, unlike for the play and skip controls;
                         // it is passed straight to OperationLogWriterLap.
                         this.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, false);    //操作ログが有効かどうかはMainControl, Inputboxで判定
@@ -856,7 +856,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.Cursor = Cursors.WaitCursor;
                         // Speed down mirrors speed up with command 15, and also passes the
                         // selected area.
-                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 15, new IntPtr(this._selectArea));
+                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_SPEED_DOWN, new IntPtr(this._selectArea));
                         this.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, false);    //操作ログが有効かどうかはMainControl, Inputboxで判定
                     }
                     catch
@@ -1034,7 +1034,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // For recording, the log is written before the command is sent, unlike the
                         // playback buttons, so the attempt is logged even if sending throws.
                         this.OperationLogWriterLapForRec("OPE_LOG_REP_CLICK_REC_START");
-                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 16, System.IntPtr.Zero);
+                        this.allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_RECORD_START, System.IntPtr.Zero);
                     }
                     else
                     {

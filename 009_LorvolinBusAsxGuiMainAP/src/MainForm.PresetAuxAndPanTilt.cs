@@ -1129,7 +1129,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					{
 						this.Cursor = Cursors.WaitCursor;
 						// 逆方向、高速送り再生
-						allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 2, IntPtr.Zero);
+						allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_BACK_FAST_PLAY, IntPtr.Zero);
 
 						// 操作ログ
 						OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true);

@@ -381,7 +381,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     _playState = ImageAreaUC.PlayStateType.Play;
                     // The HDD command with 1 is sent before IMAGEON, and playback is requested
                     // after the SD display has been cleared.
-                    allIP_SendMessage(MainForm_4K.WM_MAIN_P_HDD_COMMAND, 1, IntPtr.Zero);
+                    allIP_SendMessage(MainForm_4K.WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_PLAY_LAST, IntPtr.Zero);
                     allIP_SendMessage(MainForm_4K.WM_MAIN_P_AREA_IMAGEON, 0, IntPtr.Zero);
 
                     OperationLogWriterLap("OPE_LOG_SIMPLE-PLAY_CLICK_LATEST_IMAGE", true, true, true);

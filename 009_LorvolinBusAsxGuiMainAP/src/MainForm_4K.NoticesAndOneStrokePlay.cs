@@ -796,7 +796,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
 			// 再生停止でLiveモードへ戻る
 			this._playState = ImageAreaUC.PlayStateType.Live;
 			
-			allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, 11, System.IntPtr.Zero);
+			allIP_SendMessage(WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_STOP_PLAY, System.IntPtr.Zero);
 		}
 		#endregion
 
