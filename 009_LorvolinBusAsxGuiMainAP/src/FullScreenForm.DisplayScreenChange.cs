@@ -68,11 +68,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.allIP_SendMessageString( WMP_MAIN_P_CROPPING_AREA, ( (int)MainForm.MainFormInstance.CroppingMode ).ToString() );
 
                         // クロッピング情報をDBからクリア
-                        if ( e.Code != (Cu950Function)WMP_MAIN_P_SET_PLAYTIME )
+                        if ( e.Code != Cu950Function.CU950_1 )
                         {
-                            // The stored cropping type is cleared for every key except the one
-                            // cast from WMP_MAIN_P_SET_PLAYTIME. For that key the cropping message
-                            // is still sent, but the database row is left alone.
+                            // The stored cropping type is cleared for every key except the
+                            // one-screen key CU950_1. For that key the cropping message is still
+                            // sent, but the database row is left alone.
                             CroppingResolutionModel croppingResolution = new CroppingResolutionModel();
                             croppingResolution.CameraID = this.iaAreaImageData[ this.iaSelectPositon ].imageInfo.cameraID;
                             croppingResolution.CroppingType = cropType;
