@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 switch ( e.Code )
                 {
                     // 1画面←16画面
-                    case (Cu950Function)WMP_MAIN_P_SET_PLAYTIME:
+                    case Cu950Function.CU950_1:
                         // The grid is already a single pane, so there is nothing to rebuild. The
                         // busy flag is cleared here because the common cleanup at the end is
                         // skipped.
@@ -235,9 +235,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                         break;
 
-                    // This code, cast from a message constant, serves as the 16-pane key. It
-                    // follows the same rule as F9, with a threshold of 16.
-                    case (Cu950Function)WMP_MAIN_P_CONTROLLER_PT_START:
+                    // CU950_4 is the 16-pane key. It follows the same rule as F9, with a threshold
+                    // of 16.
+                    case Cu950Function.CU950_4:
                         if ( SettingData.Instance.OperationMaxScreenNumber >= 16 )
                         {
                             if ( this.iaAreaMode == ImageAreaUC.AreaModeType.SixteenMode )
