@@ -134,10 +134,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.dtpDownloadToDate.Format = DateTimePickerFormat.Custom;
             this.uiPermissionController1.SetIsManageTarget(this.dtpDownloadToDate, false);
             this.dtpDownloadToDate.MaxDate = new DateTime(2034, 12, 31, 0, 0, 0, 0);
-            this.dtpDownloadToDate.MinDate = new DateTime(0x7d5, 1, 1, 0, 0, 0, 0);
+            this.dtpDownloadToDate.MinDate = new DateTime(2005, 1, 1, 0, 0, 0, 0);
             this.dtpDownloadToDate.Name = "dtpDownloadToDate";
             this.dtpDownloadToDate.TabStop = false;
-            this.dtpDownloadToDate.Value = new DateTime(0x7d6, 8, 18, 0, 0, 0, 0);
+            this.dtpDownloadToDate.Value = new DateTime(2006, 8, 18, 0, 0, 0, 0);
             this.dtpDownloadToDate.ValueChanged += new EventHandler(this.cboDownloadDateTime_SelectionChangeCommitted);
             manager.ApplyResources(this.dtpDownloadFromDate, "dtpDownloadFromDate");
             this.dtpDownloadFromDate.CalendarMonthBackground = Color.White;
@@ -146,10 +146,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.dtpDownloadFromDate.Format = DateTimePickerFormat.Custom;
             this.uiPermissionController1.SetIsManageTarget(this.dtpDownloadFromDate, false);
             this.dtpDownloadFromDate.MaxDate = new DateTime(2034, 12, 31, 0, 0, 0, 0);
-            this.dtpDownloadFromDate.MinDate = new DateTime(0x7d5, 1, 1, 0, 0, 0, 0);
+            this.dtpDownloadFromDate.MinDate = new DateTime(2005, 1, 1, 0, 0, 0, 0);
             this.dtpDownloadFromDate.Name = "dtpDownloadFromDate";
             this.dtpDownloadFromDate.TabStop = false;
-            this.dtpDownloadFromDate.Value = new DateTime(0x7d6, 8, 18, 0, 0, 0, 0);
+            this.dtpDownloadFromDate.Value = new DateTime(2006, 8, 18, 0, 0, 0, 0);
             this.dtpDownloadFromDate.ValueChanged += new EventHandler(this.cboDownloadDateTime_SelectionChangeCommitted);
             manager.ApplyResources(this.lblToDateTime, "lblToDateTime");
             this.uiPermissionController1.SetCommandCategoryName(this.lblToDateTime, "");
@@ -361,7 +361,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.uiPermissionController1.SetIsManageTarget(this.monthCalendar, false);
             this.monthCalendar.MaxDate = new DateTime(2034, 12, 31, 0, 0, 0, 0);
             this.monthCalendar.MaxSelectionCount = 1;
-            this.monthCalendar.MinDate = new DateTime(0x7d5, 1, 1, 0, 0, 0, 0);
+            this.monthCalendar.MinDate = new DateTime(2005, 1, 1, 0, 0, 0, 0);
             this.monthCalendar.Name = "monthCalendar";
             this.monthCalendar.ShowToday = false;
             this.monthCalendar.TabStop = false;
@@ -691,11 +691,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             this.pnlPcMorRectEdit.Name = "pnlPcMorRectEdit";
             this.tmrStatus.Interval = 1000;
             this.tmrStatus.Tick += new EventHandler(this.getStatusTimer_Tick);
-            this.alarmUpdateTimer.Interval = 0xbb8;
+            this.alarmUpdateTimer.Interval = 3000;
             this.alarmUpdateTimer.Tick += new EventHandler(this.alarmUpdateTimer_Tick);
             this.RecButtonMovementTimer.Interval = 10;
             this.RecButtonMovementTimer.Tick += new EventHandler(this.RecButtonMovementTimer_Tick);
-            this.tmrExpiration.Interval = 0x36ee80;
+            this.tmrExpiration.Interval = 3600000;
             this.tmrExpiration.Tick += new EventHandler(this.tmrExpiration_Tick);
             this.tmrFullScreenHide.Interval = 1;
             this.tmrFullScreenHide.Tick += new EventHandler(this.tmrFullScreenHide_Tick);

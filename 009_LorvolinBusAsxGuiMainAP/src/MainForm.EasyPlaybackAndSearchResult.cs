@@ -61,7 +61,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     break;
 
                 case 5:
-                    intervalSeconds = 0x19;
+                    intervalSeconds = 25;
                     break;
 
                 case 6:
@@ -69,7 +69,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     break;
 
                 case 7:
-                    intervalSeconds = 0x23;
+                    intervalSeconds = 35;
                     break;
 
                 case 8:
@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     break;
 
                 case 9:
-                    intervalSeconds = 0x2d;
+                    intervalSeconds = 45;
                     break;
 
                 case 10:
@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     break;
 
                 case 11:
-                    intervalSeconds = 0x37;
+                    intervalSeconds = 55;
                     break;
 
                 case 12:
@@ -124,14 +124,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // are removed before being attached again, so each stays attached once.
                         if (this._fullScreenForm == null)
                         {
-                            fullScreenForm = new FullScreenForm(true, this._sequenceListModel[listIndex], intervalSeconds * 0x3e8, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, this.Text, this.m_IP, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), new FullScreenForm.AutoFSMonitorShow(this.AutoFSMonitorShow), new FullScreenForm.ChangeEnhancementEnableDelegate(this.ChangeEnhancementEnable), new FullScreenForm.SetEnhancementExclusionAreaDelegate(this.SetEnhancementExclusionAreaForResolutionChange), new FullScreenForm.SetVisibilityEnhancementDelegate(this.SetVisibilityEnhancementForResolutionChange), new FullScreenForm.ClearVisibilityEnhancementForNWErrorDelegate(this.ClearVisibilityEnhancementForNWError), new FullScreenForm.ExDeviceLinkageDelegate(this.ExDeviceLinkage), 0, new FullScreenForm.ExDeviceBuzzerDelegate(this.ExDeviceBuzzer), this._lastGroupID, new FullScreenForm.FaceAlarmDeleteDelegate(this.FaceAlarmDelete));
+                            fullScreenForm = new FullScreenForm(true, this._sequenceListModel[listIndex], intervalSeconds * 1000, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, this.Text, this.m_IP, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), new FullScreenForm.AutoFSMonitorShow(this.AutoFSMonitorShow), new FullScreenForm.ChangeEnhancementEnableDelegate(this.ChangeEnhancementEnable), new FullScreenForm.SetEnhancementExclusionAreaDelegate(this.SetEnhancementExclusionAreaForResolutionChange), new FullScreenForm.SetVisibilityEnhancementDelegate(this.SetVisibilityEnhancementForResolutionChange), new FullScreenForm.ClearVisibilityEnhancementForNWErrorDelegate(this.ClearVisibilityEnhancementForNWError), new FullScreenForm.ExDeviceLinkageDelegate(this.ExDeviceLinkage), 0, new FullScreenForm.ExDeviceBuzzerDelegate(this.ExDeviceBuzzer), this._lastGroupID, new FullScreenForm.FaceAlarmDeleteDelegate(this.FaceAlarmDelete));
                             this._fullScreenForm = fullScreenForm;
                             fullScreenForm.MessageBoxOutDisplay += new MessageBoxOutDisplay(this.MessageBoxOutDisplay);
                         }
                         else
                         {
                             this._fullScreenForm.InformationBar = this._imageInformation;
-                            this._fullScreenForm.Restart(true, this._sequenceListModel[listIndex], intervalSeconds * 0x3e8, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), this._evModeValid, this._lastGroupID);
+                            this._fullScreenForm.Restart(true, this._sequenceListModel[listIndex], intervalSeconds * 1000, this._cu950ControllerEventManager, this._dispLicenceRegistMessageTime, new FullScreenForm.StopReportEntry(this.StopImageAreaReportEntry), this._evModeValid, this._lastGroupID);
                             fullScreenForm = this._fullScreenForm;
                         }
                         if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.EV))

@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // accepts it as a bare 32-digit hex form; for example ID 12 becomes a Guid ending
                 // in ...0012. An ID with non-hex digits or longer than 32 characters makes the
                 // constructor throw.
-                FMUnit.Guid = new System.Guid(fmServer.EquipmentID.ToString().PadLeft(0x20, '0'));	// 装置IDをギネス型に変更
+                FMUnit.Guid = new System.Guid(fmServer.EquipmentID.ToString().PadLeft(32, '0'));	// 装置IDをギネス型に変更
                 FMUnit.IPAddr = fmServer.IPAddress;
                 FMUnit.Port = fmServer.Port.ToString();
                 FMUnit.Name = fmServer.FMServerName;
