@@ -267,9 +267,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				return;
 			}
 			List<DownloadDeviceInfo> deviceList = new List<DownloadDeviceInfo>();
-			int num2 = 0;
+			int recorderCount = 0;
 			int equipmentID = 0;
-			bool flag2 = false;
+			bool isFolderSelected = false;
 			// Top-level items come in three kinds. EquipmentID set with CameraID 0 is a recorder,
 			// and its checked cameras are taken. A CameraID that is set means a single camera.
 			// Anything else is a folder, which is searched recursively.
@@ -279,7 +279,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				{
 					continue;
 				}
-				// A recorder gets one Index, num2, which is shared by all its cameras. A checked
+				// A recorder gets one Index, recorderCount, which is shared by all its cameras. A checked
 				// recorder with no checked camera aborts the whole request.
 				if ((item.EquipmentID != 0) && (item.CameraID == 0))
 				{
@@ -291,7 +291,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							CameraModel camera = null;
 							ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(item2.CameraID, ref camera);
 							DownloadDeviceInfo item3 = new DownloadDeviceInfo {
-								Index = num2,
+								Index = recorderCount,
 								CatalogName = "",
 								EquipmentID = item.EquipmentID,
 								RecorderName = item.Title,
@@ -306,7 +306,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					}
 					if (0 < index)
 					{
-						num2++;
+						recorderCount++;
 						equipmentID = item.EquipmentID;
 					}
 					else
@@ -323,45 +323,45 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					DownloadDeviceInfo item4 = this.GetDownloadDeviceInfoOfFolder(item);
 					if (item4 != null)
 					{
-						bool flag4 = true;
+						bool isNewDevice = true;
 						foreach (DownloadDeviceInfo info2 in deviceList)
 						{
 							if ((item4.EquipmentID == info2.EquipmentID) && (item4.CameraID == info2.CameraID))
 							{
-								flag4 = false;
+								isNewDevice = false;
 								break;
 							}
 						}
-						if (flag4)
+						if (isNewDevice)
 						{
 							deviceList.Add(item4);
 						}
 					}
 					continue;
 				}
-				flag2 = true;
+				isFolderSelected = true;
 				ItemCollection subItems = item.Items;
 				deviceList = this.GetDownloadDeviceInfoListOfFolder(subItems, deviceList);
 			}
 			// When any folder was selected, indexes are reassigned per distinct EquipmentID in
 			// list order, continuing from the recorder count already reached. For example, with
-			// one recorder already counted (num2 = 1), two new recorders in folders get indexes 1
+			// one recorder already counted (recorderCount = 1), two new recorders in folders get indexes 1
 			// and 2.
-			if (flag2)
+			if (isFolderSelected)
 			{
 				Dictionary<int, int> dictionary = new Dictionary<int, int>();
 				foreach (DownloadDeviceInfo info in deviceList)
 				{
 					if (!dictionary.ContainsKey(info.EquipmentID))
 					{
-						dictionary.Add(info.EquipmentID, num2);
-						num2++;
+						dictionary.Add(info.EquipmentID, recorderCount);
+						recorderCount++;
 					}
 					info.Index = dictionary[info.EquipmentID];
 				}
 				// With exactly one recorder after numbering, its ID is taken from the first
 				// device, so the model checks below still run.
-				if (num2 == 1)
+				if (recorderCount == 1)
 				{
 					equipmentID = deviceList[0].EquipmentID;
 				}
@@ -369,7 +369,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 			// The per-model restrictions are checked only when exactly one recorder is involved.
 			// With several recorders, unsupported models are filtered out in the loop below
 			// instead.
-			if (num2 == 1)
+			if (recorderCount == 1)
 			{
 				EquipmentModel equipment = null;
 				if (equipmentID != 0)
@@ -443,29 +443,29 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					}
 				}
 			}
-			// list4 keeps only the devices that will be downloaded. recorderList maps each
+			// downloadDeviceList keeps only the devices that will be downloaded. recorderList maps each
 			// recorder Index to its IP address. CreateDownloadFileInfos later uses this map to
 			// detect duplicate name prefixes.
-			List<DownloadDeviceInfo> list4 = new List<DownloadDeviceInfo>();
+			List<DownloadDeviceInfo> downloadDeviceList = new List<DownloadDeviceInfo>();
 			Dictionary<int, string> recorderList = new Dictionary<int, string>();
-			bool flag3 = false;
-			foreach (DownloadDeviceInfo info4 in deviceList)
+			bool hasVIRecorder = false;
+			foreach (DownloadDeviceInfo deviceInfo in deviceList)
 			{
-				EquipmentModel model2 = null;
-				if (info4.EquipmentID != 0)
+				EquipmentModel equipmentOfDevice = null;
+				if (deviceInfo.EquipmentID != 0)
 				{
-					ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(info4.EquipmentID, ref model2);
+					ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(deviceInfo.EquipmentID, ref equipmentOfDevice);
 				}
-				if (string.Compare(model2.CatalogName, "VI") == 0)
+				if (string.Compare(equipmentOfDevice.CatalogName, "VI") == 0)
 				{
-					flag3 = true;
+					hasVIRecorder = true;
 				}
 				// When SD is requested, models that do not support it are skipped without a
 				// message. If every device is skipped, the empty-list check below reports the SD
 				// error.
 				if (isSDChecked)
 				{
-					if ((((string.Compare(model2.CatalogName, "HD300") == 0) || (string.Compare(model2.CatalogName, "HD600") == 0)) || (string.Compare(model2.CatalogName, "NV200") == 0)) || ((string.Compare(model2.CatalogName, "ASR500") == 0) || (string.Compare(model2.CatalogName, "VI") == 0)))
+					if ((((string.Compare(equipmentOfDevice.CatalogName, "HD300") == 0) || (string.Compare(equipmentOfDevice.CatalogName, "HD600") == 0)) || (string.Compare(equipmentOfDevice.CatalogName, "NV200") == 0)) || ((string.Compare(equipmentOfDevice.CatalogName, "ASR500") == 0) || (string.Compare(equipmentOfDevice.CatalogName, "VI") == 0)))
 					{
 						continue;
 					}
@@ -475,33 +475,33 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						return;
 					}
 				}
-				info4.CatalogName = model2.CatalogName;
-				list4.Add(info4);
-				recorderList[info4.Index] = model2.IPAddress;
+				deviceInfo.CatalogName = equipmentOfDevice.CatalogName;
+				downloadDeviceList.Add(deviceInfo);
+				recorderList[deviceInfo.Index] = equipmentOfDevice.IPAddress;
 			}
-			if (list4.Count <= 0)
+			if (downloadDeviceList.Count <= 0)
 			{
 				MessageBox.Show(MainAPResource.MF_MSG_DOWNLOAD_SD_ERR, MainAPResource.MF_MSG_DOWNLOAD_START_ERR_TITLE, MessageBoxButton.OK, MessageBoxImage.Exclamation, MessageBoxResult.OK, MessageBoxOptions.None);
 				return;
 			}
 			// The confirmation for a VI recorder is asked only in interactive mode, and Cancel
 			// aborts the request.
-			if (flag3 && !isQuickDownload)
+			if (hasVIRecorder && !isQuickDownload)
 			{
 				if (MessageBox.Show(MainAPResource.MF_MSG_DOWNLOAD_VISERVER_ASERT, MainAPResource.MF_MSG_CONFIRMATION_TITLE, MessageBoxButton.OKCancel, MessageBoxImage.None) == MessageBoxResult.Cancel)
 				{
 					return;
 				}
 			}
-			List<DownloadFileInfo> list5 = new List<DownloadFileInfo>();
+			List<DownloadFileInfo> downloadFileInfoList = new List<DownloadFileInfo>();
 			// Without a preset path, the folder dialog is shown again each time
 			// CreateDownloadFileInfos returns true, meaning the user cancelled the overwrite
 			// prompt or the folder check failed. Closing the dialog without OK ends the request.
 			// The chosen folder is remembered for next time.
 			if (downloadPath == null)
 			{
-				bool flag5 = true;
-				while (flag5)
+				bool isFolderToBeChosenAgain = true;
+				while (isFolderToBeChosenAgain)
 				{
 					using (System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog())
 					{
@@ -512,26 +512,26 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							return;
 						}
 						this._downloadSelectedPath = dialog.SelectedPath;
-						list5.Clear();
-						flag5 = this.CreateDownloadFileInfos(list4, recorderList, fromDateTime, toDateTime, isAudioChecked, isSDChecked, formatType, dialog.SelectedPath, isFileNameChecked, ref list5);
+						downloadFileInfoList.Clear();
+						isFolderToBeChosenAgain = this.CreateDownloadFileInfos(downloadDeviceList, recorderList, fromDateTime, toDateTime, isAudioChecked, isSDChecked, formatType, dialog.SelectedPath, isFileNameChecked, ref downloadFileInfoList);
 					}
 				}
 			}
-			else if (this.CreateDownloadFileInfos(list4, recorderList, fromDateTime, toDateTime, isAudioChecked, isSDChecked, formatType, downloadPath, isFileNameChecked, ref list5))
+			else if (this.CreateDownloadFileInfos(downloadDeviceList, recorderList, fromDateTime, toDateTime, isAudioChecked, isSDChecked, formatType, downloadPath, isFileNameChecked, ref downloadFileInfoList))
 			{
 				return;
 			}
 			// Renaming is offered only when exactly one device is downloaded. For several devices,
 			// the generated names are kept.
-			if (isFileNameChecked && (list4.Count == 1))
+			if (isFileNameChecked && (downloadDeviceList.Count == 1))
 			{
-				if (!this.ChangeSaveFileNames(list5))
+				if (!this.ChangeSaveFileNames(downloadFileInfoList))
 				{
 					return;
 				}
 			}
 			// No SD list is passed, so each file is queued as a recorded-video download.
-			this.DownloadQueueing(list5, isViewerChecked, isAudioChecked, isSDChecked, null, "");
+			this.DownloadQueueing(downloadFileInfoList, isViewerChecked, isAudioChecked, isSDChecked, null, "");
 		}
 
 		public void DownloadProcessReport(Collection<string> downloadFilesName, int equipmentID, string recorderName, string CameraName, bool isViewerChecked, bool isAudioChecked, bool isSDChecked, int formatType, string downloadPath = null)
@@ -564,8 +564,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 		private bool CreateDownloadFileInfos(List<DownloadDeviceInfo> downloadList, Dictionary<int, string> recorderList, DateTime fromDateTime, DateTime toDateTime, bool isAudioChecked, bool isSDChecked, int formatType, string selectedPath, bool isFileNameChecked, ref List<DownloadFileInfo> downloadFileInfoList)
 		{
 			APLog.Print("ASM300Ap", APLog.LogLevel.TRACE, MethodBase.GetCurrentMethod().ReflectedType.Name + "." + MethodBase.GetCurrentMethod().Name + "()");
-			bool flag = false;
-			bool flag2 = false;
+			bool isAborted = false;
+			bool isOverwriteAccepted = false;
 			foreach (DownloadDeviceInfo info in downloadList)
 			{
 				int equipmentID = info.EquipmentID;
@@ -583,12 +583,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						commandType = COMMAND_TYPE_HTTP_DOWNLOAD;
 					}
 				}
-				CommandInfo info2 = EquipmentManager.Instance.QueryCommand(equipmentID, commandType, null);
+				CommandInfo commandInfo = EquipmentManager.Instance.QueryCommand(equipmentID, commandType, null);
 				// A device whose command cannot be obtained (non-zero status) adds no files and
 				// raises no message.
-				if (0 == info2.CommandStatus)
+				if (0 == commandInfo.CommandStatus)
 				{
-					IFtpDownload command = (IFtpDownload) info2.Command;
+					IFtpDownload command = (IFtpDownload) commandInfo.Command;
 					EXTENSION extensionType = (EXTENSION) formatType;
 					// Only NX400 honours the selected format. All other models are forced to HDC.
 					if (string.Compare(info.CatalogName, "NX400") != 0)
@@ -604,65 +604,64 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						int index = downloadFilePath.LastIndexOf("_");
 						index = downloadFilePath.LastIndexOf("_", index - 1);
 						index = downloadFilePath.LastIndexOf("_", index - 1);
-						string str = downloadFilePath.Substring(0, index);
+						string namePrefix = downloadFilePath.Substring(0, index);
 						// With a single recorder, the prefix and its following underscore are
 						// stripped from every name. With several recorders, a "(n)" suffix is
 						// inserted after the prefix when earlier recorder indexes share the same
 						// IP string. For example, two earlier matches produce "pfx(3)_...".
 						if (recorderList.Count == 1)
 						{
-							for (int num5 = 0; num5 < downloadFileNames.Count; num5++)
+							for (int fileIndex = 0; fileIndex < downloadFileNames.Count; fileIndex++)
 							{
-								downloadFileNames[num5] = downloadFileNames[num5].Substring(str.Length + 1);
+								downloadFileNames[fileIndex] = downloadFileNames[fileIndex].Substring(namePrefix.Length + 1);
 							}
 						}
 						else
 						{
-							int num3 = 0;
+							int samePrefixCount = 0;
 							for (int i = 0; i < info.Index; i++)
 							{
-								if (recorderList.ContainsKey(i) && (recorderList[i] == str))
+								if (recorderList.ContainsKey(i) && (recorderList[i] == namePrefix))
 								{
-									num3++;
+									samePrefixCount++;
 								}
 							}
-							if (num3 > 0)
+							if (samePrefixCount > 0)
 							{
-								int arg = num3 + 1;
+								int arg = samePrefixCount + 1;
 								for (int j = 0; j < downloadFileNames.Count; j++)
 								{
-									downloadFileNames[j] = downloadFileNames[j].Insert(str.Length, "(" + arg.ToString() + ")");
+									downloadFileNames[j] = downloadFileNames[j].Insert(namePrefix.Length, "(" + arg.ToString() + ")");
 								}
 							}
 						}
-						int num8 = 0;
-						num8 = command.CheckFileNameINFolder(downloadFileNames, selectedPath, isSDChecked);
+						int fileNameCheckResult = command.CheckFileNameINFolder(downloadFileNames, selectedPath, isSDChecked);
 						// A result of 1 means a name already exists in the folder. The prompt is
 						// shown once per call. A single device with renaming enabled skips the
 						// prompt, because the rename dialog checks for conflicts later.
-						if (num8 == 1)
+						if (fileNameCheckResult == 1)
 						{
-							if (!flag2)
+							if (!isOverwriteAccepted)
 							{
 								if ((downloadList.Count <= 1) && isFileNameChecked)
 								{
-									flag = false;
+									isAborted = false;
 								}
 								else if (MessageBox.Show(MainAPResource.MF_MSG_DOWNLOAD_REPETITION_ERR, MainAPResource.MF_MSG_CONFIRMATION_TITLE, MessageBoxButton.OKCancel, MessageBoxImage.Question, MessageBoxResult.Cancel, MessageBoxOptions.None) == MessageBoxResult.OK)
 								{
-									flag2 = true;
+									isOverwriteAccepted = true;
 								}
 								else
 								{
-									flag = true;
+									isAborted = true;
 									break;
 								}
 							}
 						}
-						else if (num8 == -1)
+						else if (fileNameCheckResult == -1)
 						{
 							MessageBox.Show(MainAPResource.BURN_FAILES, MainAPResource.MF_MSG_CONFIRMATION_TITLE, MessageBoxButton.OK, MessageBoxImage.Hand, MessageBoxResult.OK, MessageBoxOptions.None);
-							flag = true;
+							isAborted = true;
 							break;
 						}
 						for (int k = 0; k < downloadFileNames.Count; k++)
@@ -682,7 +681,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					}
 				}
 			}
-			return flag;
+			return isAborted;
 		}
 
 		/// <summary>
@@ -702,8 +701,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				scaleX = dataContext.ScaleX;
 				scaleY = dataContext.ScaleY;
 			}
-			string str2 = global::System.IO.Path.GetFileNameWithoutExtension(downloadFileInfoList[0].SaveFileName);
-			List<string> list;
+			string baseFileName = global::System.IO.Path.GetFileNameWithoutExtension(downloadFileInfoList[0].SaveFileName);
+			List<string> saveFilePaths;
 			while (true)
 			{
 				DownloadReNameWindow dialog = new DownloadReNameWindow();
@@ -715,78 +714,78 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				// so the scale is applied once per dialog.
 				dialog.Width = dialog.Width * scaleX;
 				dialog.Height = dialog.Height * scaleY;
-				dialog.FileName = str2;
+				dialog.FileName = baseFileName;
 				if (dialog.ShowDialog() != true)
 				{
 					return false;
 				}
-				str2 = dialog.FileName;
-				list = new List<string>();
-				int num = 1;
-				int num2 = 1;
+				baseFileName = dialog.FileName;
+				saveFilePaths = new List<string>();
+				int videoFileNumber = 1;
+				int audioFileNumber = 1;
 				foreach (DownloadFileInfo info in downloadFileInfoList)
 				{
 					string extension = global::System.IO.Path.GetExtension(info.SaveFileName);
 					if (((string.Compare(extension, ".n3r") == 0) || (string.Compare(extension, ".mp4") == 0)) || (string.Compare(extension, ".avi") == 0))
 					{
-						if (num == 1)
+						if (videoFileNumber == 1)
 						{
-							list.Add(global::System.IO.Path.Combine(info.DirPath, str2 + global::System.IO.Path.GetExtension(info.SaveFileName)));
+							saveFilePaths.Add(global::System.IO.Path.Combine(info.DirPath, baseFileName + global::System.IO.Path.GetExtension(info.SaveFileName)));
 						}
 						else
 						{
-							list.Add(global::System.IO.Path.Combine(info.DirPath, str2 + "(" + num.ToString() + ")" + global::System.IO.Path.GetExtension(info.SaveFileName)));
+							saveFilePaths.Add(global::System.IO.Path.Combine(info.DirPath, baseFileName + "(" + videoFileNumber.ToString() + ")" + global::System.IO.Path.GetExtension(info.SaveFileName)));
 						}
-						num++;
+						videoFileNumber++;
 					}
 					if (string.Compare(extension, ".n3a") == 0)
 					{
-						if (num2 == 1)
+						if (audioFileNumber == 1)
 						{
-							list.Add(global::System.IO.Path.Combine(info.DirPath, str2 + global::System.IO.Path.GetExtension(info.SaveFileName)));
+							saveFilePaths.Add(global::System.IO.Path.Combine(info.DirPath, baseFileName + global::System.IO.Path.GetExtension(info.SaveFileName)));
 						}
 						else
 						{
-							list.Add(global::System.IO.Path.Combine(info.DirPath, str2 + "(" + num2.ToString() + ")" + global::System.IO.Path.GetExtension(info.SaveFileName)));
+							saveFilePaths.Add(global::System.IO.Path.Combine(info.DirPath, baseFileName + "(" + audioFileNumber.ToString() + ")" + global::System.IO.Path.GetExtension(info.SaveFileName)));
 						}
-						num2++;
+						audioFileNumber++;
 					}
 				}
-				bool flag2 = false;
-				foreach (string current in list)
+				bool isAnyFileExisting = false;
+				foreach (string current in saveFilePaths)
 				{
 					if (File.Exists(current))
 					{
-						flag2 = true;
+						isAnyFileExisting = true;
 						break;
 					}
 				}
-				if (!flag2 || (MessageBox.Show(MainAPResource.MF_MSG_DOWNLOAD_REPETITION_ERR, MainAPResource.MF_MSG_CONFIRMATION_TITLE, MessageBoxButton.OKCancel, MessageBoxImage.Question, MessageBoxResult.Cancel, MessageBoxOptions.None) == MessageBoxResult.OK))
+				if (!isAnyFileExisting || (MessageBox.Show(MainAPResource.MF_MSG_DOWNLOAD_REPETITION_ERR, MainAPResource.MF_MSG_CONFIRMATION_TITLE, MessageBoxButton.OKCancel, MessageBoxImage.Question, MessageBoxResult.Cancel, MessageBoxOptions.None) == MessageBoxResult.OK))
 				{
 					break;
 				}
-				list.Clear();
+				saveFilePaths.Clear();
 			}
-			// list[i] is matched to downloadFileInfoList[i] by position. This holds only when
+			// saveFilePaths[i] is matched to downloadFileInfoList[i] by position. This holds only when
 			// every entry has one of the four extensions above.
 			for (int i = 0; i < downloadFileInfoList.Count; i++)
 			{
-				downloadFileInfoList[i].SaveFileName = global::System.IO.Path.GetFileName(list[i]);
+				downloadFileInfoList[i].SaveFileName = global::System.IO.Path.GetFileName(saveFilePaths[i]);
 			}
-			list.Clear();
+			saveFilePaths.Clear();
 			return true;
 		}
 
 		/// <summary>
 		/// When downloadList is given, it must be parallel to downloadFileInfoList, because entry
-		/// num4 is sent with the file at the same position.
+		/// fileIndex is sent with the file at the same position.
 		/// </summary>
 		public void DownloadQueueing(List<DownloadFileInfo> downloadFileInfoList, bool isViewer, bool isAudio, bool isReservedSD, Collection<SDDownloadInfo> downloadList, string uid)
 		{
 			int num;
-			int num2;
-			int num3;
-			int num4;
+			int freeCount;
+			int fileCount;
+			int fileIndex;
 			Window window;
 			AsmWindowViewModel dataContext;
 			APLog.Print("ASM300Ap", APLog.LogLevel.TRACE, MethodBase.GetCurrentMethod().ReflectedType.Name + "." + MethodBase.GetCurrentMethod().Name + "()");
@@ -808,47 +807,47 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				num = (int) Math.Truncate((double) (100.0 * this.DownloadQueueDisplayScale));
 				instance.Connect(num);
 			}
-			num3 = downloadFileInfoList.Count;
+			fileCount = downloadFileInfoList.Count;
 			num = 0;
-			num2 = 0;
-			instance.SvQueueingCountReq(out num, out num2);
+			freeCount = 0;
+			instance.SvQueueingCountReq(out num, out freeCount);
 			// Nothing is queued when the file count exceeds the free capacity reported by the
 			// server. The request is all-or-nothing.
-			if (num2 < num3)
+			if (freeCount < fileCount)
 			{
 				string messageBoxText = "処理できる最大数を超えたため処理できません。\nしばらくした後、再度操作をお願いします。";
 				string caption = "確認";
 				MessageBox.Show(messageBoxText, caption, MessageBoxButton.OK, MessageBoxImage.Asterisk, MessageBoxResult.OK, MessageBoxOptions.None);
 				return;
 			}
-			num4 = 0;
+			fileIndex = 0;
 			foreach (DownloadFileInfo info in downloadFileInfoList)
 			{
-				string str3 = string.Empty;
-				string str = string.Empty;
-				EquipmentModel data = new EquipmentModel();
+				string saveFileName = string.Empty;
+				string ipAddress = string.Empty;
+				EquipmentModel equipment = new EquipmentModel();
 				// In MultiDownloadFolder mode, the "<IP>_" prefix is removed from the saved name.
 				if (ConstantManager.Instance.GetAsInt("MultiDownloadFolder") == 1)
 				{
-					ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(info.EquipmentID, ref data);
-					str = data.IPAddress;
-					str3 = info.SaveFileName.Replace(str + "_", "");
+					ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(info.EquipmentID, ref equipment);
+					ipAddress = equipment.IPAddress;
+					saveFileName = info.SaveFileName.Replace(ipAddress + "_", "");
 				}
 				else
 				{
-					str3 = info.SaveFileName;
+					saveFileName = info.SaveFileName;
 				}
 				if (downloadList == null)
 				{
-					instance.SvDownloadInformationNty(info.EquipmentID, info.DirPath, info.DownloadFileName, isViewer, isAudio, isReservedSD, info.ASR500AudioError, str3, info.RecorderName, info.CameraName, info.FormatType, downloadList, uid);
+					instance.SvDownloadInformationNty(info.EquipmentID, info.DirPath, info.DownloadFileName, isViewer, isAudio, isReservedSD, info.ASR500AudioError, saveFileName, info.RecorderName, info.CameraName, info.FormatType, downloadList, uid);
 				}
 				else
 				{
-					Collection<SDDownloadInfo> list = new Collection<SDDownloadInfo>();
-					list.Add(downloadList[num4]);
-					instance.SvDownloadInformationNty(info.EquipmentID, info.DirPath, info.DownloadFileName, isViewer, isAudio, isReservedSD, info.ASR500AudioError, str3, info.RecorderName, info.CameraName, info.FormatType, list, uid);
+					Collection<SDDownloadInfo> sdDownloadInfos = new Collection<SDDownloadInfo>();
+					sdDownloadInfos.Add(downloadList[fileIndex]);
+					instance.SvDownloadInformationNty(info.EquipmentID, info.DirPath, info.DownloadFileName, isViewer, isAudio, isReservedSD, info.ASR500AudioError, saveFileName, info.RecorderName, info.CameraName, info.FormatType, sdDownloadInfos, uid);
 				}
-				num4++;
+				fileIndex++;
 			}
 		}
 
@@ -859,15 +858,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 			ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(subItem.CameraID, ref camera);
 			if (camera != null)
 			{
-				EquipmentModel model2 = null;
-				ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(camera.EquipmentId, ref model2);
-				if (model2 != null)
+				EquipmentModel equipment = null;
+				ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(camera.EquipmentId, ref equipment);
+				if (equipment != null)
 				{
 					info = new DownloadDeviceInfo {
 						Index = 0,
 						CatalogName = "",
-						EquipmentID = model2.EquipmentId,
-						RecorderName = model2.EquipmentName,
+						EquipmentID = equipment.EquipmentId,
+						RecorderName = equipment.EquipmentName,
 						CameraID = subItem.CameraID,
 						CameraCH = camera.ChannelId,
 						CameraName = subItem.Title,
@@ -895,16 +894,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					DownloadDeviceInfo item = this.GetDownloadDeviceInfoOfFolder(current);
 					if (item != null)
 					{
-						bool flag = true;
+						bool isNewDevice = true;
 						foreach (DownloadDeviceInfo info in deviceList)
 						{
 							if ((item.EquipmentID == info.EquipmentID) && (item.CameraID == info.CameraID))
 							{
-								flag = false;
+								isNewDevice = false;
 								break;
 							}
 						}
-						if (flag)
+						if (isNewDevice)
 						{
 							deviceList.Add(item);
 						}
@@ -927,45 +926,45 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 		public int NewSDDownloadProcess(DataGrid dgvAlarm, List<LogListInfo> logAllListInfo, int sdslot_mode, ImageInfo imageInfo)
 		{
 			APLog.Print("DownloadCommonControl", APLog.LogLevel.TRACE, "NewSDDownloadProcess()");
-			int num = 0;
-			bool flag = true;
-			while (flag)
+			int downloadResult = 0;
+			bool isFolderToBeChosenAgain = true;
+			while (isFolderToBeChosenAgain)
 			{
 				System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog();
 				dialog.Description = "";
 				dialog.SelectedPath = this._downloadSelectedPath;
 				if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
-					Collection<string> collection = new Collection<string>();
+					Collection<string> selectFileList = new Collection<string>();
 					Collection<SDDownloadInfo> downloadList = new Collection<SDDownloadInfo>();
 					for (int i = 0; i < dgvAlarm.Items.Count; i++)
 					{
 						sdlogfile logFile = (sdlogfile) dgvAlarm.Items[i];
 						if (logFile.check)
 						{
-							num = this.GetDownloadFileID(logFile.TimeDate, sdslot_mode, logAllListInfo, ref collection, ref downloadList);
-							if (num != 0)
+							downloadResult = this.GetDownloadFileID(logFile.TimeDate, sdslot_mode, logAllListInfo, ref selectFileList, ref downloadList);
+							if (downloadResult != 0)
 							{
 								break;
 							}
 						}
 					}
-					if (collection.Count > 0)
+					if (selectFileList.Count > 0)
 					{
-						Collection<string> collection2 = new Collection<string>();
+						Collection<string> fileNames = new Collection<string>();
 						int startIndex = -1;
-						string str = string.Empty;
-						for (int i = 0; i < collection.Count; i++)
+						string fileName = string.Empty;
+						for (int i = 0; i < selectFileList.Count; i++)
 						{
-							if (collection[i].Contains("/"))
+							if (selectFileList[i].Contains("/"))
 							{
-								startIndex = collection[i].LastIndexOf("/") + 1;
-								str = collection[i].Substring(startIndex, collection[i].Length - startIndex);
-								collection2.Add(str);
+								startIndex = selectFileList[i].LastIndexOf("/") + 1;
+								fileName = selectFileList[i].Substring(startIndex, selectFileList[i].Length - startIndex);
+								fileNames.Add(fileName);
 							}
 							else
 							{
-								collection2.Add(collection[i]);
+								fileNames.Add(selectFileList[i]);
 							}
 						}
 						int result = 0;
@@ -979,7 +978,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							try
 							{
 								ICameraFtpDownload command = (ICameraFtpDownload) info.Command;
-								result = command.CheckFileNameINFolder(collection2, dialog.SelectedPath);
+								result = command.CheckFileNameINFolder(fileNames, dialog.SelectedPath);
 								uid = command.Uid;
 							}
 							catch (Exception ex)
@@ -991,13 +990,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						{
 							if (MessageBox.Show(MainAPResource.MF_MSG_DOWNLOAD_REPETITION_ERR, MainAPResource.MF_MSG_CONFIRMATION_TITLE, MessageBoxButton.OKCancel, MessageBoxImage.Question, MessageBoxResult.Cancel, MessageBoxOptions.None) == MessageBoxResult.OK)
 							{
-								for (int i = 0; i < collection.Count; i++)
+								for (int i = 0; i < selectFileList.Count; i++)
 								{
 									DownloadFileInfo downloadFileInfo = new DownloadFileInfo {
 										EquipmentID = imageInfo.equipmentID,
 										DirPath = dialog.SelectedPath,
-										DownloadFileName = collection[i],
-										SaveFileName = collection[i],
+										DownloadFileName = selectFileList[i],
+										SaveFileName = selectFileList[i],
 										RecorderName = "",
 										CameraName = imageInfo.cameraName,
 										FormatType = 1,
@@ -1008,7 +1007,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 								OperationLogWriter.Write("OPE_LOG_SD_DOWNLOAD_START", imageInfo.equipmentID, imageInfo.cameraID, "OPE_LOG_FORMNAME_MAIN");
 								this.DownloadQueueing(downloadFileInfoList, false, false, false, downloadList, uid);
 								this._downloadSelectedPath = dialog.SelectedPath;
-								flag = false;
+								isFolderToBeChosenAgain = false;
 							}
 						}
 						else
@@ -1018,13 +1017,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 								MessageBox.Show(MainAPResource.BURN_FAILES, MainAPResource.MF_MSG_CONFIRMATION_TITLE, MessageBoxButton.OK, MessageBoxImage.Hand, MessageBoxResult.No, MessageBoxOptions.None);
 								break;
 							}
-							for (int i = 0; i < collection.Count; i++)
+							for (int i = 0; i < selectFileList.Count; i++)
 							{
 								DownloadFileInfo downloadFileInfo = new DownloadFileInfo {
 									EquipmentID = imageInfo.equipmentID,
 									DirPath = dialog.SelectedPath,
-									DownloadFileName = collection[i],
-									SaveFileName = collection[i],
+									DownloadFileName = selectFileList[i],
+									SaveFileName = selectFileList[i],
 									RecorderName = "",
 									CameraName = imageInfo.cameraName,
 									FormatType = 1,
@@ -1035,21 +1034,21 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							OperationLogWriter.Write("OPE_LOG_SD_DOWNLOAD_START", imageInfo.equipmentID, imageInfo.cameraID, "OPE_LOG_FORMNAME_MAIN");
 							this.DownloadQueueing(downloadFileInfoList, false, false, false, downloadList, uid);
 							this._downloadSelectedPath = dialog.SelectedPath;
-							flag = false;
+							isFolderToBeChosenAgain = false;
 						}
 					}
 					else
 					{
-						flag = false;
+						isFolderToBeChosenAgain = false;
 					}
 				}
 				else
 				{
-					flag = false;
+					isFolderToBeChosenAgain = false;
 				}
 				dialog.Dispose();
 			}
-			return num;
+			return downloadResult;
 		}
 
 		/// <summary>
@@ -1060,7 +1059,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 		private int GetDownloadFileID(string dispAlarmtime, int mode, List<LogListInfo> logAllListInfo, ref Collection<string> SelectFileList, ref Collection<SDDownloadInfo> downloadList)
 		{
 			APLog.Print("MainAp", APLog.LogLevel.TRACE, "SDLogListDispPortalCGIForm.GetDownloadFileID()");
-			int num = 0;
+			int result = 0;
 			foreach (LogListInfo info in logAllListInfo)
 			{
 				if (dispAlarmtime == info.AlarmDate)
@@ -1073,7 +1072,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					downloadList.Add(item);
 				}
 			}
-			return num;
+			return result;
 		}
 
 		/// <summary>
@@ -1083,12 +1082,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 		/// </summary>
 		public int OldSDDownloadProcess(DataGrid dgvAlarm, List<LogListInfo> logAllListInfo, List<FoFtpFileListInfoDisp> fFtpFileList, ImageInfo imageInfo, bool stream2, int lastSearchType, int dlProcType)
 		{
-			int num = 0;
-			bool flag = true;
+			int errorCode = 0;
+			bool isFolderToBeChosenAgain = true;
 			ICameraFtpDownload controller = null;
-			ICameraFtpDownload download2 = null;
+			ICameraFtpDownload cgiDownload = null;
 			string uid = "";
-			while (flag)
+			while (isFolderToBeChosenAgain)
 			{
 				System.Windows.Forms.FolderBrowserDialog dialog = new System.Windows.Forms.FolderBrowserDialog();
 				dialog.Description = MainAPResource.MF_ETC_FTPDOWNLOAD_FOLDER;
@@ -1118,7 +1117,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						{
 							try
 							{
-								download2 = (ICameraFtpDownload) command.Command;
+								cgiDownload = (ICameraFtpDownload) command.Command;
 							}
 							catch (Exception exception)
 							{
@@ -1132,29 +1131,29 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					}
 					else
 					{
-						num = this.GetSelectFileList_S2_Amba(download2, dgvAlarm, logAllListInfo, imageInfo, stream2, lastSearchType, ref selectFileList);
-						if (num != 0)
+						errorCode = this.GetSelectFileList_S2_Amba(cgiDownload, dgvAlarm, logAllListInfo, imageInfo, stream2, lastSearchType, ref selectFileList);
+						if (errorCode != 0)
 						{
 							break;
 						}
 					}
 					if (selectFileList.Count > 0)
 					{
-						Collection<string> collection2 = new Collection<string>();
-						List<DownloadFileInfo> list = new List<DownloadFileInfo>();
+						Collection<string> fileNames = new Collection<string>();
+						List<DownloadFileInfo> downloadFileInfoList = new List<DownloadFileInfo>();
 						int startIndex = -1;
-						string str2 = string.Empty;
+						string fileName = string.Empty;
 						for (int i = 0; i < selectFileList.Count; i++)
 						{
 							if (selectFileList[i].Contains("/"))
 							{
 								startIndex = selectFileList[i].LastIndexOf("/") + 1;
-								str2 = selectFileList[i].Substring(startIndex, selectFileList[i].Length - startIndex);
-								collection2.Add(str2);
+								fileName = selectFileList[i].Substring(startIndex, selectFileList[i].Length - startIndex);
+								fileNames.Add(fileName);
 							}
 							else
 							{
-								collection2.Add(selectFileList[i]);
+								fileNames.Add(selectFileList[i]);
 							}
 						}
 						int result = 0;
@@ -1165,14 +1164,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							// queued without the folder check.
 							if (controller != null)
 							{
-								result = controller.CheckFileNameINFolder(collection2, dialog.SelectedPath);
+								result = controller.CheckFileNameINFolder(fileNames, dialog.SelectedPath);
 								uid = controller.Uid;
 							}
 						}
 						else
 						{
-							result = download2.CheckFileNameINFolder(collection2, dialog.SelectedPath);
-							uid = download2.Uid;
+							result = cgiDownload.CheckFileNameINFolder(fileNames, dialog.SelectedPath);
+							uid = cgiDownload.Uid;
 						}
 						if (result == 1)
 						{
@@ -1184,18 +1183,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 										EquipmentID = imageInfo.equipmentID,
 										DirPath = dialog.SelectedPath,
 										DownloadFileName = selectFileList[i],
-										SaveFileName = collection2[i],
+										SaveFileName = fileNames[i],
 										RecorderName = "",
 										CameraName = imageInfo.cameraName,
 										FormatType = 1,
 										ASR500AudioError = false
 									};
-									list.Add(info);
+									downloadFileInfoList.Add(info);
 								}
 								OperationLogWriter.Write("OPE_LOG_SD_DOWNLOAD_START", imageInfo.equipmentID, imageInfo.cameraID, "OPE_LOG_FORMNAME_MAIN");
-								this.DownloadQueueing(list, false, false, false, null, uid);
+								this.DownloadQueueing(downloadFileInfoList, false, false, false, null, uid);
 								this._downloadSelectedPath = dialog.SelectedPath;
-								flag = false;
+								isFolderToBeChosenAgain = false;
 							}
 						}
 						else
@@ -1211,87 +1210,87 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 									EquipmentID = imageInfo.equipmentID,
 									DirPath = dialog.SelectedPath,
 									DownloadFileName = selectFileList[i],
-									SaveFileName = collection2[i],
+									SaveFileName = fileNames[i],
 									RecorderName = "",
 									CameraName = imageInfo.cameraName,
 									FormatType = 1,
 									ASR500AudioError = false
 								};
-								list.Add(info2);
+								downloadFileInfoList.Add(info2);
 							}
 							OperationLogWriter.Write("OPE_LOG_SD_DOWNLOAD_START", imageInfo.equipmentID, imageInfo.cameraID, "OPE_LOG_FORMNAME_MAIN");
-							this.DownloadQueueing(list, false, false, false, null, uid);
+							this.DownloadQueueing(downloadFileInfoList, false, false, false, null, uid);
 							this._downloadSelectedPath = dialog.SelectedPath;
-							flag = false;
+							isFolderToBeChosenAgain = false;
 						}
 					}
 					else
 					{
-						flag = false;
+						isFolderToBeChosenAgain = false;
 					}
 				}
 				else
 				{
-					flag = false;
+					isFolderToBeChosenAgain = false;
 				}
 				dialog.Dispose();
 			}
-			return num;
+			return errorCode;
 		}
 
 		private void GetSelectFileList(DataGrid dgvAlarm, List<FoFtpFileListInfoDisp> fFtpFileList, ref Collection<string> SelectFileList)
 		{
-			Collection<string> collection = new Collection<string>();
-			List<string> list = new List<string>();
-			int num = 0;
-			while (num < dgvAlarm.Items.Count)
+			Collection<string> filePaths = new Collection<string>();
+			List<string> alarmDates = new List<string>();
+			int rowIndex = 0;
+			while (rowIndex < dgvAlarm.Items.Count)
 			{
-				sdlogfile logFile = (sdlogfile) dgvAlarm.Items[num];
+				sdlogfile logFile = (sdlogfile) dgvAlarm.Items[rowIndex];
 				if (logFile.check)
 				{
-					list.Add(logFile.TimeDate);
+					alarmDates.Add(logFile.TimeDate);
 				}
-				num++;
+				rowIndex++;
 			}
-			foreach (string imageDate in list)
+			foreach (string imageDate in alarmDates)
 			{
 				foreach (FoFtpFileListInfoDisp info in fFtpFileList)
 				{
 					// Both times are parsed with the invariant culture, so the grid text and
 					// cAlarmDate must use an invariant-parseable format. Each file path is added
 					// only once.
-					DateTime time = DateTime.Parse(imageDate, CultureInfo.InvariantCulture);
-					DateTime time2 = DateTime.Parse(info.cAlarmDate, CultureInfo.InvariantCulture);
-					if ((time == time2) && !collection.Contains(info.cFilePath))
+					DateTime imageTime = DateTime.Parse(imageDate, CultureInfo.InvariantCulture);
+					DateTime alarmTime = DateTime.Parse(info.cAlarmDate, CultureInfo.InvariantCulture);
+					if ((imageTime == alarmTime) && !filePaths.Contains(info.cFilePath))
 					{
-						collection.Add(info.cFilePath);
+						filePaths.Add(info.cFilePath);
 					}
 				}
 			}
 			// SelectFileList is replaced only when something matched. Otherwise the caller's empty
 			// collection is left as it is.
-			if (collection.Count != 0)
+			if (filePaths.Count != 0)
 			{
-				SelectFileList = collection;
+				SelectFileList = filePaths;
 			}
 		}
 
 		private int GetSelectFileList_S2_Amba(ICameraFtpDownload httpDownLoadComponent, DataGrid dgvAlarm, List<LogListInfo> logAllListInfo, ImageInfo imageInfo, bool stream2, int lastSearchType, ref Collection<string> SelectFileList)
 		{
-			int num = 0;
-			Collection<string> collection = new Collection<string>();
-			List<string> list = new List<string>();
+			int errorCode = 0;
+			Collection<string> filePaths = new Collection<string>();
+			List<string> alarmDates = new List<string>();
 			int streamnum = SEARCH_NUM;
-			bool flag = false;
+			bool isConnectFailed = false;
 			for (int i = 0; i < dgvAlarm.Items.Count; i++)
 			{
 				sdlogfile logFile = (sdlogfile) dgvAlarm.Items[i];
 				if (logFile.check)
 				{
-					list.Add(logFile.TimeDate);
+					alarmDates.Add(logFile.TimeDate);
 				}
 			}
-			foreach (string alarmDate in list)
+			foreach (string alarmDate in alarmDates)
 			{
 				foreach (LogListInfo logInfo in logAllListInfo)
 				{
@@ -1307,69 +1306,69 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						{
 							try
 							{
-								bool flag2 = httpDownLoadComponent.getMp4List(info.LatestRecording, logInfo.RecEndDate, stream2, ref info);
+								bool isListed = httpDownLoadComponent.getMp4List(info.LatestRecording, logInfo.RecEndDate, stream2, ref info);
 								streamnum = info.StreamNum;
 								if (info.Error != 0)
 								{
-									num = info.Error;
+									errorCode = info.Error;
 									break;
 								}
-								if (flag2)
+								if (isListed)
 								{
-									string str = "";
-									string localPath = "";
-									string str3 = "";
+									string dataFrom = "";
+									string dataTo = "";
+									string dst = "";
 									string filePath = "";
-									string str5 = "";
+									string eventType = "";
 									for (int index = 0; index < info.StreamNum; index++)
 									{
-										info.GetRecord(index, ref str, ref localPath, ref str3, ref filePath, ref str5);
-										if (!collection.Contains(filePath))
+										info.GetRecord(index, ref dataFrom, ref dataTo, ref dst, ref filePath, ref eventType);
+										if (!filePaths.Contains(filePath))
 										{
 											// "MN/SC" records are kept for lastSearchType 0 or 2,
 											// and all other records for 0 or 1.
-											if (str5 == "MN/SC")
+											if (eventType == "MN/SC")
 											{
 												if ((lastSearchType == 0) || (lastSearchType == 2))
 												{
-													collection.Add(filePath);
+													filePaths.Add(filePath);
 												}
 											}
 											else if ((lastSearchType == 0) || (lastSearchType == 1))
 											{
-												collection.Add(filePath);
+												filePaths.Add(filePath);
 											}
 										}
 									}
 								}
-								if (num != 0)
+								if (errorCode != 0)
 								{
 									break;
 								}
 							}
 							catch (Exception)
 							{
-								flag = true;
+								isConnectFailed = true;
 								break;
 							}
 						}
 					}
-					if (flag)
+					if (isConnectFailed)
 					{
 						MessageBox.Show(MainAPResource.MF_MSG_SD_RECORD_CONNECT_ERR, MainAPResource.MF_MSG_SD_RECORD_LIST_ERR_TITLE, MessageBoxButton.OK, MessageBoxImage.Exclamation, MessageBoxResult.OK, MessageBoxOptions.None);
 						break;
 					}
 				}
-				if ((num != 0) || flag)
+				if ((errorCode != 0) || isConnectFailed)
 				{
 					break;
 				}
 			}
-			if (collection.Count != 0)
+			if (filePaths.Count != 0)
 			{
-				SelectFileList = collection;
+				SelectFileList = filePaths;
 			}
-			return num;
+			return errorCode;
 		}
 
 		public double DownloadQueueDisplayScale
