@@ -804,7 +804,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				{
 					this.DownloadQueueDisplayScale = dataContext.ScaleX;
 				}
-				num = (int) Math.Truncate((double) (100.0 * this.DownloadQueueDisplayScale));
+				num = (int) Math.Truncate(100.0 * this.DownloadQueueDisplayScale);
 				instance.Connect(num);
 			}
 			fileCount = downloadFileInfoList.Count;
@@ -1382,8 +1382,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				// Scales are compared as truncated percentages, so 1.004 and 1.0 both give 100 and
 				// no notification goes out. The stored value changes only when the percentage
 				// differs.
-				int oldValue = (int) Math.Truncate((double) (100.0 * this._downloadQueueDisplayScale));
-				int downloadQueueDisplayScaleInt = (int) Math.Truncate((double) (100.0 * value));
+				int oldValue = (int) Math.Truncate(100.0 * this._downloadQueueDisplayScale);
+				int downloadQueueDisplayScaleInt = (int) Math.Truncate(100.0 * value);
 				if (oldValue != downloadQueueDisplayScaleInt)
 				{
 					this._downloadQueueDisplayScale = value;
