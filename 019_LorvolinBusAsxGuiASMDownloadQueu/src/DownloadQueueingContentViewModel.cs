@@ -365,18 +365,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
         /// </summary>
         public void GetPrevRecords()
         {
-            int num = StartIndex - RecordViewMax;
+            int prevStartIndex = StartIndex - RecordViewMax;
             // A partial first page is clamped to index 0. When already at 0 the method returns
             // without reloading.
-            if (num < 0)
+            if (prevStartIndex < 0)
             {
                 if (StartIndex == 0)
                 {
                     return;
                 }//最初のページ
-                num = 0;
+                prevStartIndex = 0;
             }
-            StartIndex = num;
+            StartIndex = prevStartIndex;
 
             // The list is emptied first, so every fetched record goes through the add branch and
             // isChanged becomes true whenever the page has rows.
@@ -413,13 +413,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
         /// </summary>
         public void GetNextRecord()
         {
-            int num = StartIndex + RecordViewMax;
-            int num2 = DownloadQueueModel.Instance.RecordTotalNum - 1;
+            int nextStartIndex = StartIndex + RecordViewMax;
+            int lastRecordIndex = DownloadQueueModel.Instance.RecordTotalNum - 1;
             // This stops paging past the last record. For example, with a total of 1000, moving to
             // index 1000 is refused because 999 < 1000.
-            if (num2 < num) { return; }
+            if (lastRecordIndex < nextStartIndex) { return; }
 
-            StartIndex = num;
+            StartIndex = nextStartIndex;
 
             DownloadList.Clear();
 
