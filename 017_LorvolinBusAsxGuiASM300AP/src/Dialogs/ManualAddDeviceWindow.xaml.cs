@@ -89,18 +89,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             EncoderComboBox.ItemsSource = DeviceSettingAssistant.GetEncoderList().DefaultView;
             EncoderComboBox.SelectedIndex = 0;
             // IPアドレスのTextBoxを個別に管理する
-            var list1 = new List<TextBox>();
-            list1.Add(txtIpAddress1_1);
-            list1.Add(txtIpAddress1_2);
-            list1.Add(txtIpAddress1_3);
-            list1.Add(txtIpAddress1_4);
-            _ipAddrTextBox.Add((int)IpAddrDicNo.first, list1);
-            var list2 = new List<TextBox>();
-            list2.Add(txtIpAddress2_1);
-            list2.Add(txtIpAddress2_2);
-            list2.Add(txtIpAddress2_3);
-            list2.Add(txtIpAddress2_4);
-            _ipAddrTextBox.Add((int)IpAddrDicNo.second, list2);
+            var firstIpAddressBoxes = new List<TextBox>();
+            firstIpAddressBoxes.Add(txtIpAddress1_1);
+            firstIpAddressBoxes.Add(txtIpAddress1_2);
+            firstIpAddressBoxes.Add(txtIpAddress1_3);
+            firstIpAddressBoxes.Add(txtIpAddress1_4);
+            _ipAddrTextBox.Add((int)IpAddrDicNo.first, firstIpAddressBoxes);
+            var secondIpAddressBoxes = new List<TextBox>();
+            secondIpAddressBoxes.Add(txtIpAddress2_1);
+            secondIpAddressBoxes.Add(txtIpAddress2_2);
+            secondIpAddressBoxes.Add(txtIpAddress2_3);
+            secondIpAddressBoxes.Add(txtIpAddress2_4);
+            _ipAddrTextBox.Add((int)IpAddrDicNo.second, secondIpAddressBoxes);
 
             _itemDefaultBackgroundColor = cboEquipmentSection.Background;
             btnOK.Click += BtnOK_Click;

@@ -115,14 +115,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         {
             // Both flags start true, so with automatic sync off, or with terminal input chosen, no
             // address is checked and the dialog always saves.
-            bool flag1 = true;
-            bool flag2 = true;
+            bool isPrimaryAddressValid = true;
+            bool isSecondaryAddressValid = true;
             if (this.switchBtnAutoTime.IsChecked == true)
             {
                 if (this.rdoBtnNTP.IsChecked == true)
                 {
-                    flag1 = this.CheckIpAddr(txtPrimarySrvAddr1, txtPrimarySrvAddr2, txtPrimarySrvAddr3, txtPrimarySrvAddr4);
-                    flag2 = this.CheckIpAddr(txtSecondarySrvAddr1, txtSecondarySrvAddr2, txtSecondarySrvAddr3, txtSecondarySrvAddr4);
+                    isPrimaryAddressValid = this.CheckIpAddr(txtPrimarySrvAddr1, txtPrimarySrvAddr2, txtPrimarySrvAddr3, txtPrimarySrvAddr4);
+                    isSecondaryAddressValid = this.CheckIpAddr(txtSecondarySrvAddr1, txtSecondarySrvAddr2, txtSecondarySrvAddr3, txtSecondarySrvAddr4);
                 }
             }
 
@@ -132,11 +132,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             inputtedSecondaryServerIpAddr = this.txtSecondarySrvAddr1.Text + this.txtSecondarySrvAddr2.Text
                                 + this.txtSecondarySrvAddr3.Text + this.txtSecondarySrvAddr4.Text;
 
-            if (flag1)
+            if (isPrimaryAddressValid)
             {
                 // An invalid backup address is tolerated only when all four of its boxes are
                 // empty; a partly filled backup keeps the dialog open with its boxes marked red.
-                if (flag2 || inputtedSecondaryServerIpAddr == string.Empty)
+                if (isSecondaryAddressValid || inputtedSecondaryServerIpAddr == string.Empty)
                 {
                     // The stored settings are replaced only on a successful OK; Cancel keeps
                     // whatever the caller passed in or the default instance.
