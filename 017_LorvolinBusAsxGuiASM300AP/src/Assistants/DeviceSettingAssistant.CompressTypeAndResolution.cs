@@ -420,116 +420,116 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
         {
             APLog.PrintEx("ASM300", APLog.LogLevel.VERBOSE, "Model name = " + modelName);
 
-            string str = modelName;
+            string adjustedName = modelName;
             // Replace removes every occurrence, not only the leading one. Prefixes are tested in
             // this order, so "DG-WV-X" loses both and becomes "X".
-            if (str.StartsWith("DG-"))
+            if (adjustedName.StartsWith("DG-"))
             {
-                str = str.Replace("DG-", "");
+                adjustedName = adjustedName.Replace("DG-", "");
             }
-            if (str.StartsWith("WV-"))
+            if (adjustedName.StartsWith("WV-"))
             {
-                str = str.Replace("WV-", "");
+                adjustedName = adjustedName.Replace("WV-", "");
             }
-            if (str.StartsWith("WJ-"))
+            if (adjustedName.StartsWith("WJ-"))
             {
-                str = str.Replace("WJ-", "");
+                adjustedName = adjustedName.Replace("WJ-", "");
             }
-            if (str.StartsWith("BB-"))
+            if (adjustedName.StartsWith("BB-"))
             {
-                str = str.Replace("BB-", "");
+                adjustedName = adjustedName.Replace("BB-", "");
             }
-            if (str.StartsWith("RP-"))
+            if (adjustedName.StartsWith("RP-"))
             {
-                str = str.Replace("RP-", "");
+                adjustedName = adjustedName.Replace("RP-", "");
             }
-            if (str.StartsWith("**-"))
+            if (adjustedName.StartsWith("**-"))
             {
-                str = str.Replace("**-", "");
+                adjustedName = adjustedName.Replace("**-", "");
             }
             // A modelID of 0 is handled the same as MR, so callers without a parent recorder still
             // get the variant suffix.
             if (modelID == (int)RecType.MR || modelID == 0)
             {
-                if (str.Contains("SFN480") || str.Contains("SFV481") || str.Contains("SF438") || str.Contains("SF448") || str.Contains("SW458"/*same as SF438*/))
+                if (adjustedName.Contains("SFN480") || adjustedName.Contains("SFV481") || adjustedName.Contains("SF438") || adjustedName.Contains("SF448") || adjustedName.Contains("SW458"/*same as SF438*/))
                 {
                     //delete '()'
-                    int index = str.IndexOf('(');   // AdminConsole may add side text. ex:WJ-SFN481A(additional) 
+                    int index = adjustedName.IndexOf('(');   // AdminConsole may add side text. ex:WJ-SFN481A(additional) 
                     if (index != -1)
                     {
-                        str = str.Substring(0, index);
+                        adjustedName = adjustedName.Substring(0, index);
                     }
                     if (fourStreamMode == 1)    //WV-SFN480 FE
                     {
                         // The Contains checks stop a tag being added twice when no '(' was present
                         // to strip.
-                        if (!str.Contains("(FE)"))
+                        if (!adjustedName.Contains("(FE)"))
                         {
-                            str += "(FE)";
+                            adjustedName += "(FE)";
                         }
                     }
                     else if (fourStreamMode == 2)   //WV-SFN480 FE+4PTZ
                     {
-                        if (str.Contains("(FE+4PTZ)") == false)
+                        if (adjustedName.Contains("(FE+4PTZ)") == false)
                         {
-                            str += "(FE+4PTZ)";
+                            adjustedName += "(FE+4PTZ)";
                         }
                     }
                     else if (fourStreamMode == 3)
                     {
-                        if (str.Contains("(FE+DP)") == false)
+                        if (adjustedName.Contains("(FE+DP)") == false)
                         {
-                            str += "(FE+DP)";
+                            adjustedName += "(FE+DP)";
                         }
                     }
                     else if (fourStreamMode == 4)
                     {
-                        if (str.Contains("(FE+P)") == false)
+                        if (adjustedName.Contains("(FE+P)") == false)
                         {
-                            str += "(FE+P)";
+                            adjustedName += "(FE+P)";
                         }
                     }
                     else if (fourStreamMode == 7)
                     {
-                        if (str.Contains("(DP)") == false)
+                        if (adjustedName.Contains("(DP)") == false)
                         {
-                            str += "(DP)";
+                            adjustedName += "(DP)";
                         }
                     }
                     else if (fourStreamMode == 8)
                     {
-                        if (str.Contains("(P)") == false)
+                        if (adjustedName.Contains("(P)") == false)
                         {
-                            str += "(P)";
+                            adjustedName += "(P)";
                         }
                     }
                     else if (fourStreamMode == 6)    //WV-SFN480 4PTZ
                     {
-                        if (!str.Contains("(4PTZ)"))
+                        if (!adjustedName.Contains("(4PTZ)"))
                         {
-                            str += "(4PTZ)";
+                            adjustedName += "(4PTZ)";
                         }
                     }
                     else if (fourStreamMode == 5)   //1PTZ
                     {
-                        if (!str.Contains("(1PTZ)"))
+                        if (!adjustedName.Contains("(1PTZ)"))
                         {
-                            str += "(1PTZ)";
+                            adjustedName += "(1PTZ)";
                         }
                     }
                     else if (fourStreamMode == 9)
                     {
                         // Mode 9 adds "-1" unless the name already has one of -1 to -4. For
                         // example, "SF438" becomes "SF438-1" and "SF438-3" stays as it is.
-                        if (!str.Contains("-1") && !str.Contains("-2") && !str.Contains("-3") && !str.Contains("-4"))
+                        if (!adjustedName.Contains("-1") && !adjustedName.Contains("-2") && !adjustedName.Contains("-3") && !adjustedName.Contains("-4"))
                         {
-                            str += "-1";
+                            adjustedName += "-1";
                         }
                     }
                 }
             }
 
-            return str;
+            return adjustedName;
         }
 
         /// <summary>

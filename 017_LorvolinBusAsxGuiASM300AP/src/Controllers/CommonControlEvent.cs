@@ -2079,41 +2079,41 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
             //--------------------
             // 言語
-            string text = RegistryAssistant.Instance.Culture;
+            string culture = RegistryAssistant.Instance.Culture;
             // Unknown cultures fall back to Japanese.
-            if ( text == "en" )
+            if ( culture == "en" )
             {
                 LangType = (int)FMPanelLanguageType.EN;
             }
-            else if ( text == "zh-CN" )
+            else if ( culture == "zh-CN" )
             {
                 LangType = (int)FMPanelLanguageType.ZH;
             }
-            else if ( text == "ja" )
+            else if ( culture == "ja" )
             {
                 LangType = (int)FMPanelLanguageType.JA;
             }
-            else if ( text == "de" )
+            else if ( culture == "de" )
             {
                 LangType = (int)FMPanelLanguageType.DE;
             }
-            else if ( text == "es" )
+            else if ( culture == "es" )
             {
                 LangType = (int)FMPanelLanguageType.ES;
             }
-            else if ( text == "fr" )
+            else if ( culture == "fr" )
             {
                 LangType = (int)FMPanelLanguageType.FR;
             }
-            else if ( text == "it" )
+            else if ( culture == "it" )
             {
                 LangType = (int)FMPanelLanguageType.IT;
             }
-            else if ( text == "ru" )
+            else if ( culture == "ru" )
             {
                 LangType = (int)FMPanelLanguageType.RU;
             }
-            else if ( text == "th" )
+            else if ( culture == "th" )
             {
                 LangType = (int)FMPanelLanguageType.TH;
             }

@@ -335,10 +335,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 {
                     foreach (var textbox in item.Value)
                     {
-                        int num = 0;
-                        if (!int.TryParse(textbox.Text, out num)
-                            || num < MIN_INPUT_IPADDRESS
-                            || MAX_INPUT_IPADDRESS < num)
+                        int octet = 0;
+                        if (!int.TryParse(textbox.Text, out octet)
+                            || octet < MIN_INPUT_IPADDRESS
+                            || MAX_INPUT_IPADDRESS < octet)
                         {
                             isSingleInput = false;
                             break;

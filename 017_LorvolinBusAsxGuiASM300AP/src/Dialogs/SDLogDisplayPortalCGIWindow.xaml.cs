@@ -512,7 +512,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             APLog.Print("MainAp", APLog.LogLevel.LOW, "SDLogListDispPortalCGIForm.getRecordingSummery()");
 
             bool boResult = true;
-            bool flag = false;
+            bool isSummaryParsed = false;
             // GetSetData fills _dictSetData with the camera settings used for all timezone and DST
             // conversions. If that fails, the dictionary is cleared and later times go
             // unconverted.
@@ -556,7 +556,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                                                                 int.Parse(info.DataTo.Substring(9, 2)),
                                                                 int.Parse(info.DataTo.Substring(11, 2)),
                                                                 int.Parse(info.DataTo.Substring(13, 2)));
-                                flag = true;
+                                isSummaryParsed = true;
                             }
                             catch
                             {
@@ -636,7 +636,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
                 // The range labels are filled only after a successful parse. On the fallback range
                 // they keep their old text.
-                if (flag)
+                if (isSummaryParsed)
                 {
                     FromRangeTextBlock.Text = formatter.FormatDateTime(tmpSDRangeStart);
                     ToRangeTextBlock.Text = formatter.FormatDateTime(tmpSDRangeLimit);
@@ -1323,7 +1323,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
             _logAllListInfo.Clear();
 
             // 検索する個数
-            int num = SEARCH_NUM;
+            int streamCount = SEARCH_NUM;
 
             string strToken = "";   // 検索トークン
             GetRecSeqSearchResultsInfoCommon resultsInfoCommon = new GetRecSeqSearchResultsInfoCommon(); // 検索結果
@@ -1379,7 +1379,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     break;
                 }
 
-                num = 0;
+                streamCount = 0;
                 try
                 {
                     FindRecSeqInfoCommon seqInfoCommon = new FindRecSeqInfoCommon();
@@ -1403,7 +1403,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     break;
                 }
 
-                num = 0;
+                streamCount = 0;
 
                 try
                 {
@@ -1413,7 +1413,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                         isError = true;
                         break;
                     }
-                    num = resultsInfoCommon.StreamNum;
+                    streamCount = resultsInfoCommon.StreamNum;
 
                     // The next request starts 10 ms after the latest recording already returned,
                     // so that record is not fetched again on the following page.
@@ -1589,7 +1589,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 }
                 wpdSDSearch.ReportProgress(pro, new object[] { fFileList.Count });
 
-            } while (num == SEARCH_NUM);
+            } while (streamCount == SEARCH_NUM);
             wpdSDSearch.CancelAsync();
 
             if (!isError)
@@ -1970,9 +1970,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
         private void DownloadButton_Click(object sender, RoutedEventArgs e)
         {
-            var flag = 0;
+            var downloadResult = 0;
             //ダウンロード処理
-            flag = _downloadCommonControl.NewSDDownloadProcess(
+            downloadResult = _downloadCommonControl.NewSDDownloadProcess(
                     dgvAlarm
                 ,
                     _logAllListInfo
@@ -1985,14 +1985,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             // Result codes 2 and 3 from the download each show a notice. Other results show
             // nothing.
-            if (flag == 2)
+            if (downloadResult == 2)
             {
 
                 System.Windows.MessageBox.Show(MainAPResource.SD_LOG_DISPLAY_PORTAL_CGI_WINDOW_0001, MainAPResource.SD_LOG_DISPLAY_PORTAL_CGI_WINDOW_0002, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 return;
 
             }
-            else if (flag == 3)
+            else if (downloadResult == 3)
             {
 
                 System.Windows.MessageBox.Show(MainAPResource.SD_LOG_DISPLAY_PORTAL_CGI_WINDOW_0003, MainAPResource.SD_LOG_DISPLAY_PORTAL_CGI_WINDOW_0002, MessageBoxButton.OK, MessageBoxImage.Asterisk);

@@ -704,7 +704,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
         /// <returns>画像があるかどうか</returns>
         private bool SetCameraImageInfo(BitmapImage image, bool messageFlag)
         {
-            bool flag = false;
+            bool hasImage = false;
             // Strips any band offset left from a previous image. On a fresh SetImageInfo the
             // offsets were just reset to 0, so this changes nothing.
             foreach (SettingDataModel.PCMORSettingModel setting in _pcMORInfoList)
@@ -754,7 +754,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
                     setting.ImageWidth = _imageWidth;
                     setting.ImageHeight = _imageHeight;
                 }
-                flag = true;
+                hasImage = true;
             }
             else
             {
@@ -779,7 +779,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
                 _halfBlackHeight = 0;
 
             }
-            return flag;
+            return hasImage;
         }
 
         /// <summary>

@@ -944,9 +944,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
 
                 // Listed hits plus hits waiting to be moved, so the number shown includes this
                 // tick's hits before they reach the list.
-                int num = this._owner.SearchListDataGrid.Items.Count + this._owner.TempSearchResultItems.Count;
-                _progress.ProgressStringChange(num.ToString());
-                _progress.ProgressValueChange(num, total);
+                int shownHitCount = this._owner.SearchListDataGrid.Items.Count + this._owner.TempSearchResultItems.Count;
+                _progress.ProgressStringChange(shownHitCount.ToString());
+                _progress.ProgressValueChange(shownHitCount, total);
                 ///進捗GUIに動画検索結果を渡す
                 this.updateListViewItem();
 

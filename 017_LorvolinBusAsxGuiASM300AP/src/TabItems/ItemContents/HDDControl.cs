@@ -256,9 +256,9 @@ public class HddControl : WcfCall
     /// </summary>
     public void TimeLinePanel_SelectedCameraChange_Event(object sender, TimeLineControlEventArgs e)
     {
-        // num counts the position in _areaInfo, so it equals the area index that is compared with
+        // areaIndex counts the position in _areaInfo, so it equals the area index that is compared with
         // _selectArea.
-        int num = 0;
+        int areaIndex = 0;
         foreach (AreaInfo tmpArea in this._commonData._areaInfo)
         {
             var area = tmpArea;
@@ -270,7 +270,7 @@ public class HddControl : WcfCall
                 {
                     // The camera is already in the selected area, so no change notification is
                     // needed. The loop ends here.
-                    if (this._commonData._selectArea == num)
+                    if (this._commonData._selectArea == areaIndex)
                     {
                         break;
                     }
@@ -288,7 +288,7 @@ public class HddControl : WcfCall
             }
 
             // When no area holds the camera, the loop runs to the end and nothing changes.
-            num++;
+            areaIndex++;
         }
     }
 
@@ -719,21 +719,21 @@ public class HddControl : WcfCall
                 List<ImageAreaInfoData> imageArea = new List<ImageAreaInfoData>();
 
                 // ImageAreaInfoを情報NTY送信用のデータに変換する。
-                for (int num = 0; num < 64; num++)
+                for (int areaIndex = 0; areaIndex < 64; areaIndex++)
                 {
                     ImageAreaInfoData tempImageAreaInfoData = new ImageAreaInfoData();
-                    tempImageAreaInfoData.width = this._commonData._areaInfo[num].width;
-                    tempImageAreaInfoData.height = this._commonData._areaInfo[num].height;
-                    tempImageAreaInfoData.locationX = this._commonData._areaInfo[num].locationX;
-                    tempImageAreaInfoData.locationY = this._commonData._areaInfo[num].locationY;
-                    tempImageAreaInfoData.equipmentID = this._commonData._areaInfo[num].imageInfo.equipmentID;
-                    tempImageAreaInfoData.cameraID = this._commonData._areaInfo[num].imageInfo.cameraID;
+                    tempImageAreaInfoData.width = this._commonData._areaInfo[areaIndex].width;
+                    tempImageAreaInfoData.height = this._commonData._areaInfo[areaIndex].height;
+                    tempImageAreaInfoData.locationX = this._commonData._areaInfo[areaIndex].locationX;
+                    tempImageAreaInfoData.locationY = this._commonData._areaInfo[areaIndex].locationY;
+                    tempImageAreaInfoData.equipmentID = this._commonData._areaInfo[areaIndex].imageInfo.equipmentID;
+                    tempImageAreaInfoData.cameraID = this._commonData._areaInfo[areaIndex].imageInfo.cameraID;
                     // Cu950制御用
-                    tempImageAreaInfoData.cameraCH = this._commonData._areaInfo[num].imageInfo.cameraCH;
-                    tempImageAreaInfoData.getTarget = this._commonData._areaInfo[num].imageInfo.getTarget;
+                    tempImageAreaInfoData.cameraCH = this._commonData._areaInfo[areaIndex].imageInfo.cameraCH;
+                    tempImageAreaInfoData.getTarget = this._commonData._areaInfo[areaIndex].imageInfo.getTarget;
                     // Cu950制御用
-                    tempImageAreaInfoData.type = this._commonData._areaInfo[num].imageInfo.type;
-                    tempImageAreaInfoData.alarmMessage = this._commonData._areaInfo[num].imageInfo.additionImageInfo.alarmMessage;
+                    tempImageAreaInfoData.type = this._commonData._areaInfo[areaIndex].imageInfo.type;
+                    tempImageAreaInfoData.alarmMessage = this._commonData._areaInfo[areaIndex].imageInfo.additionImageInfo.alarmMessage;
                     imageArea.Add(tempImageAreaInfoData);
                 }
                 // 情報NTY送信用のデータに映像領域設定情報を格納。
@@ -868,19 +868,19 @@ public class HddControl : WcfCall
                 List<ImageAreaInfoData> imageArea = new List<ImageAreaInfoData>();
 
                 // ImageAreaInfoを情報NTY送信用のデータに変換する。
-                for (int num = 0; num < 64; num++)
+                for (int areaIndex = 0; areaIndex < 64; areaIndex++)
                 {
                     ImageAreaInfoData tempImageAreaInfoData = new ImageAreaInfoData();
-                    tempImageAreaInfoData.width = this._commonData._areaInfo[num].width;
-                    tempImageAreaInfoData.height = this._commonData._areaInfo[num].height;
-                    tempImageAreaInfoData.locationX = this._commonData._areaInfo[num].locationX;
-                    tempImageAreaInfoData.locationY = this._commonData._areaInfo[num].locationY;
-                    tempImageAreaInfoData.equipmentID = this._commonData._areaInfo[num].imageInfo.equipmentID;
-                    tempImageAreaInfoData.cameraID = this._commonData._areaInfo[num].imageInfo.cameraID;
-                    tempImageAreaInfoData.cameraCH = this._commonData._areaInfo[num].imageInfo.cameraCH;
-                    tempImageAreaInfoData.getTarget = this._commonData._areaInfo[num].imageInfo.getTarget;
-                    tempImageAreaInfoData.type = this._commonData._areaInfo[num].imageInfo.type;
-                    tempImageAreaInfoData.alarmMessage = this._commonData._areaInfo[num].imageInfo.additionImageInfo.alarmMessage;
+                    tempImageAreaInfoData.width = this._commonData._areaInfo[areaIndex].width;
+                    tempImageAreaInfoData.height = this._commonData._areaInfo[areaIndex].height;
+                    tempImageAreaInfoData.locationX = this._commonData._areaInfo[areaIndex].locationX;
+                    tempImageAreaInfoData.locationY = this._commonData._areaInfo[areaIndex].locationY;
+                    tempImageAreaInfoData.equipmentID = this._commonData._areaInfo[areaIndex].imageInfo.equipmentID;
+                    tempImageAreaInfoData.cameraID = this._commonData._areaInfo[areaIndex].imageInfo.cameraID;
+                    tempImageAreaInfoData.cameraCH = this._commonData._areaInfo[areaIndex].imageInfo.cameraCH;
+                    tempImageAreaInfoData.getTarget = this._commonData._areaInfo[areaIndex].imageInfo.getTarget;
+                    tempImageAreaInfoData.type = this._commonData._areaInfo[areaIndex].imageInfo.type;
+                    tempImageAreaInfoData.alarmMessage = this._commonData._areaInfo[areaIndex].imageInfo.additionImageInfo.alarmMessage;
                     imageArea.Add(tempImageAreaInfoData);
                 }
 
@@ -1531,19 +1531,19 @@ public class HddControl : WcfCall
                 List<ImageAreaInfoData> imageArea = new List<ImageAreaInfoData>();
 
                 // ImageAreaInfoを情報NTY送信用のデータに変換する。
-                for (int num = 0; num < 64; num++)
+                for (int areaIndex = 0; areaIndex < 64; areaIndex++)
                 {
                     ImageAreaInfoData tempImageAreaInfoData = new ImageAreaInfoData();
-                    tempImageAreaInfoData.width = this._commonData._areaInfo[num].width;
-                    tempImageAreaInfoData.height = this._commonData._areaInfo[num].height;
-                    tempImageAreaInfoData.locationX = this._commonData._areaInfo[num].locationX;
-                    tempImageAreaInfoData.locationY = this._commonData._areaInfo[num].locationY;
-                    tempImageAreaInfoData.equipmentID = this._commonData._areaInfo[num].imageInfo.equipmentID;
-                    tempImageAreaInfoData.cameraID = this._commonData._areaInfo[num].imageInfo.cameraID;
-                    tempImageAreaInfoData.cameraCH = this._commonData._areaInfo[num].imageInfo.cameraCH;
-                    tempImageAreaInfoData.getTarget = this._commonData._areaInfo[num].imageInfo.getTarget;
-                    tempImageAreaInfoData.type = this._commonData._areaInfo[num].imageInfo.type;
-                    tempImageAreaInfoData.alarmMessage = this._commonData._areaInfo[num].imageInfo.additionImageInfo.alarmMessage;
+                    tempImageAreaInfoData.width = this._commonData._areaInfo[areaIndex].width;
+                    tempImageAreaInfoData.height = this._commonData._areaInfo[areaIndex].height;
+                    tempImageAreaInfoData.locationX = this._commonData._areaInfo[areaIndex].locationX;
+                    tempImageAreaInfoData.locationY = this._commonData._areaInfo[areaIndex].locationY;
+                    tempImageAreaInfoData.equipmentID = this._commonData._areaInfo[areaIndex].imageInfo.equipmentID;
+                    tempImageAreaInfoData.cameraID = this._commonData._areaInfo[areaIndex].imageInfo.cameraID;
+                    tempImageAreaInfoData.cameraCH = this._commonData._areaInfo[areaIndex].imageInfo.cameraCH;
+                    tempImageAreaInfoData.getTarget = this._commonData._areaInfo[areaIndex].imageInfo.getTarget;
+                    tempImageAreaInfoData.type = this._commonData._areaInfo[areaIndex].imageInfo.type;
+                    tempImageAreaInfoData.alarmMessage = this._commonData._areaInfo[areaIndex].imageInfo.additionImageInfo.alarmMessage;
                     imageArea.Add(tempImageAreaInfoData);
                 }
                 AsmMutex.WaitMutex(AsmMutex.MutexMessage, -1);

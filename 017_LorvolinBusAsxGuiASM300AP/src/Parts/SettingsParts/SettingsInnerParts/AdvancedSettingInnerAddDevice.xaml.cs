@@ -2192,10 +2192,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             bool bValid = true;
             this.Dispatcher.Invoke(new Action(() =>
             {
-                int num;
+                int searchSeconds;
                 // The search time must be a whole number from 5 to 30 seconds. The range is
                 // checked here rather than on key input.
-                if ((string.IsNullOrEmpty(this.SearchTime.Text)) || (int.TryParse(this.SearchTime.Text, out num) == false) || (5 > num) || (30 < num))
+                if ((string.IsNullOrEmpty(this.SearchTime.Text)) || (int.TryParse(this.SearchTime.Text, out searchSeconds) == false) || (5 > searchSeconds) || (30 < searchSeconds))
                 {
                     bValid = false;
                 }
@@ -2813,15 +2813,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// 「*」表示
         public static string ConvertPasswordChar(string pas, char mask)
         {
-            string str = string.Empty;
+            string maskedPassword = string.Empty;
 
             // The result is one mask character per password character, so the length of the
             // password is visible. pas must be non-null.
             for (int n = 0; n < pas.Length; n++)
             {
-                str += mask.ToString();
+                maskedPassword += mask.ToString();
             }
-            return str;
+            return maskedPassword;
         }
         #endregion
         #endregion

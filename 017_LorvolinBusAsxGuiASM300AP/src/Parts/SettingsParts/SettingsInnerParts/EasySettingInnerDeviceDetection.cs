@@ -152,9 +152,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// </summary>
         public void startDeviceDetection()
         {
-            int num;
+            int searchSeconds;
             // 機器検索時間設定
-            if (string.IsNullOrEmpty(this.SearchTime.Text) || !int.TryParse(this.SearchTime.Text, out num) || (num < 5) || (num > 30))
+            if (string.IsNullOrEmpty(this.SearchTime.Text) || !int.TryParse(this.SearchTime.Text, out searchSeconds) || (searchSeconds < 5) || (searchSeconds > 30))
             {
                 MessageBox.Show(SettingMessageResource.ADVANCED_SETTING_INNER_ADD_DEVICE_0001);
                 return;
