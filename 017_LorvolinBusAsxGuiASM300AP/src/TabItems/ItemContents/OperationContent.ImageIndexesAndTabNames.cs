@@ -123,7 +123,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         /// <summary>
         /// 文字表示情報Noty
         /// </summary>
-        private void tc()
+        private void NotifyTextDisplaySetting()
         {
             var dispSet = new Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.DispTextSettingModel();
 
@@ -145,7 +145,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         /// <summary>
         /// マイク調整画面のクローズ
         /// </summary>
-        private void td()
+        private void CloseMicSetting()
         {
             // Reusing the button's click handler toggles the panel shut. The visibility check
             // keeps an already hidden panel from being opened again.
