@@ -284,23 +284,23 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				if ((item.EquipmentID != 0) && (item.CameraID == 0))
 				{
 					int index = 0;
-					foreach (CheckTreeViewItem item2 in item.Items)
+					foreach (CheckTreeViewItem cameraItem in item.Items)
 					{
-						if (item2.IsChecked)
+						if (cameraItem.IsChecked)
 						{
 							CameraModel camera = null;
-							ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(item2.CameraID, ref camera);
-							DownloadDeviceInfo item3 = new DownloadDeviceInfo {
+							ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(cameraItem.CameraID, ref camera);
+							DownloadDeviceInfo cameraDevice = new DownloadDeviceInfo {
 								Index = recorderCount,
 								CatalogName = "",
 								EquipmentID = item.EquipmentID,
 								RecorderName = item.Title,
-								CameraID = item2.CameraID,
+								CameraID = cameraItem.CameraID,
 								CameraCH = camera.ChannelId,
-								CameraName = item2.Title,
+								CameraName = cameraItem.Title,
 								ASR500AudioError = false
 							};
-							deviceList.Add(item3);
+							deviceList.Add(cameraDevice);
 							index++;
 						}
 					}
@@ -320,13 +320,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				// list. Its Index stays 0 unless the folder pass below renumbers it.
 				if (item.CameraID != 0)
 				{
-					DownloadDeviceInfo item4 = this.GetDownloadDeviceInfoOfFolder(item);
-					if (item4 != null)
+					DownloadDeviceInfo singleCameraDevice = this.GetDownloadDeviceInfoOfFolder(item);
+					if (singleCameraDevice != null)
 					{
 						bool isNewDevice = true;
-						foreach (DownloadDeviceInfo info2 in deviceList)
+						foreach (DownloadDeviceInfo listedDevice in deviceList)
 						{
-							if ((item4.EquipmentID == info2.EquipmentID) && (item4.CameraID == info2.CameraID))
+							if ((singleCameraDevice.EquipmentID == listedDevice.EquipmentID) && (singleCameraDevice.CameraID == listedDevice.CameraID))
 							{
 								isNewDevice = false;
 								break;
@@ -334,7 +334,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 						}
 						if (isNewDevice)
 						{
-							deviceList.Add(item4);
+							deviceList.Add(singleCameraDevice);
 						}
 					}
 					continue;

@@ -959,22 +959,22 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     }
 
                     // 全機器一覧分ループする
-                    foreach (EquipmentModel item2 in _equipments)
+                    foreach (EquipmentModel equipment in _equipments)
                     {
                         // 機器情報を顔照合ビューワサーバからカメラIPアドレスが登録されていないか検索する
-                        if (item2.EquipmentType == 0)
+                        if (equipment.EquipmentType == 0)
                         {
                             // 機器情報分ループする
-                            foreach (var item3 in item2.CameraList)
+                            foreach (var cameraEntry in equipment.CameraList)
                             {
                                 // 変換する
-                                string strCnvIPAddress = ConvertHostNameToIpAddress(item3.Value.IPAddress);
+                                string strCnvIPAddress = ConvertHostNameToIpAddress(cameraEntry.Value.IPAddress);
 
                                 // 同じIPアドレスが登録されているカメラを取得する
                                 if (tmpCamModel.IPAddress == strCnvIPAddress)
                                 {
                                     // 複数カメラの候補を格納する
-                                    tmpCameraModels.Add(item3.Value);
+                                    tmpCameraModels.Add(cameraEntry.Value);
 
                                     // Every type-0 camera with the same IP is collected as a
                                     // candidate, but only the first one, or the edit-mode match,
@@ -982,19 +982,19 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                                     if (false == flg)
                                     {
                                         // 既に登録されているカメラ情報を設定します
-                                        tmpCamModel.CameraId = item3.Value.CameraId;
-                                        tmpCamModel.CatalogName = item3.Value.CatalogName;
-                                        tmpCamModel.DispCatalogName = item3.Value.DispCatalogName;
-                                        tmpCamModel.PanTiltType = item3.Value.PanTiltType;
+                                        tmpCamModel.CameraId = cameraEntry.Value.CameraId;
+                                        tmpCamModel.CatalogName = cameraEntry.Value.CatalogName;
+                                        tmpCamModel.DispCatalogName = cameraEntry.Value.DispCatalogName;
+                                        tmpCamModel.PanTiltType = cameraEntry.Value.PanTiltType;
 
                                         // カメラ名　カメラ情報にブランクが存在する場合は、カメラ情報登録時にセットしたChannelを挿入する
-                                        if (item3.Value.CameraName == "")
+                                        if (cameraEntry.Value.CameraName == "")
                                         {
-                                            tmpCamModel.CameraName = Convert.ToString(item3.Value.ChannelId);
+                                            tmpCamModel.CameraName = Convert.ToString(cameraEntry.Value.ChannelId);
                                         }
                                         else
                                         {
-                                            tmpCamModel.CameraName = item3.Value.CameraName;
+                                            tmpCamModel.CameraName = cameraEntry.Value.CameraName;
                                         }
 
                                         flg = true;
@@ -1007,34 +1007,34 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     if (false == flg) //ここまでの処理で見つからなかった場合
                     {
                         // 全機器一覧分ループする
-                        foreach (EquipmentModel item2 in _equipments)
+                        foreach (EquipmentModel equipment in _equipments)
                         {
                             // 機器情報を顔照合ビューワサーバからカメラIPアドレスが登録されていないか検索する
-                            if (item2.EquipmentType != 0)
+                            if (equipment.EquipmentType != 0)
                             {
                                 // 機器情報分ループする
-                                foreach (var item3 in item2.CameraList)
+                                foreach (var cameraEntry in equipment.CameraList)
                                 {
                                     // 変換する
-                                    string strCnvIPAddress = ConvertHostNameToIpAddress(item3.Value.IPAddress);
+                                    string strCnvIPAddress = ConvertHostNameToIpAddress(cameraEntry.Value.IPAddress);
 
                                     // 同じIPアドレスが登録されているカメラを取得する
                                     if (tmpCamModel.IPAddress == strCnvIPAddress)
                                     {
                                         // 既に登録されているカメラ情報を設定します
-                                        tmpCamModel.CameraId = item3.Value.CameraId;
-                                        tmpCamModel.CatalogName = item3.Value.CatalogName;
-                                        tmpCamModel.DispCatalogName = item3.Value.DispCatalogName;
-                                        tmpCamModel.PanTiltType = item3.Value.PanTiltType;
+                                        tmpCamModel.CameraId = cameraEntry.Value.CameraId;
+                                        tmpCamModel.CatalogName = cameraEntry.Value.CatalogName;
+                                        tmpCamModel.DispCatalogName = cameraEntry.Value.DispCatalogName;
+                                        tmpCamModel.PanTiltType = cameraEntry.Value.PanTiltType;
 
                                         // カメラ名　カメラ情報にブランクが存在する場合は、カメラ情報登録時にセットしたChannelを挿入する
-                                        if (item3.Value.CameraName == "")
+                                        if (cameraEntry.Value.CameraName == "")
                                         {
-                                            tmpCamModel.CameraName = Convert.ToString(item3.Value.ChannelId);
+                                            tmpCamModel.CameraName = Convert.ToString(cameraEntry.Value.ChannelId);
                                         }
                                         else
                                         {
-                                            tmpCamModel.CameraName = item3.Value.CameraName;
+                                            tmpCamModel.CameraName = cameraEntry.Value.CameraName;
                                         }
 
                                         flg = true;
@@ -1424,16 +1424,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 if (guid == item.Value.IPAddress)
                 {
                     // 機器情報分ループする
-                    foreach (EquipmentModel item2 in _equipments)
+                    foreach (EquipmentModel equipment in _equipments)
                     {
                         // カメラ情報分ループする
-                        foreach (KeyValuePair<int, CameraModel> item3 in item2.CameraList)
+                        foreach (KeyValuePair<int, CameraModel> cameraEntry in equipment.CameraList)
                         {
                             // 顔照合ビューワサーバ情報から検索したカメラIDと一致するのかを確認する
-                            if (item.Value.CameraId == item3.Value.CameraId)
+                            if (item.Value.CameraId == cameraEntry.Value.CameraId)
                             {
                                 // カメラ情報を返す
-                                camModel = item3.Value;
+                                camModel = cameraEntry.Value;
                                 return true;
                             }
                         }
@@ -1479,23 +1479,23 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 bool flg = false;
 
                 // 機器情報分ループする
-                foreach (EquipmentModel item2 in _equipments)
+                foreach (EquipmentModel equipment in _equipments)
                 {
                     // 顔照合ビューワサーバからカメラIPアドレスが登録されていないか検索する
-                    if (item2.EquipmentType == 0)
+                    if (equipment.EquipmentType == 0)
                     {
                         // カメラ情報分ループする
-                        foreach (KeyValuePair<int, CameraModel> item3 in item2.CameraList)
+                        foreach (KeyValuePair<int, CameraModel> cameraEntry in equipment.CameraList)
                         {
                             // 同じカメラIDが登録されているか確認する
-                            if (item.Value.CameraId == item3.Value.CameraId)
+                            if (item.Value.CameraId == cameraEntry.Value.CameraId)
                             {
                                 // 既に登録されているカメラ情報を設定する
-                                item.Value.CatalogName = item3.Value.CatalogName;
-                                item.Value.DispCatalogName = item3.Value.DispCatalogName;
-                                item.Value.PanTiltType = item3.Value.PanTiltType;
+                                item.Value.CatalogName = cameraEntry.Value.CatalogName;
+                                item.Value.DispCatalogName = cameraEntry.Value.DispCatalogName;
+                                item.Value.PanTiltType = cameraEntry.Value.PanTiltType;
                                 // カメラ名
-                                item.Value.CameraName = item3.Value.CameraName;
+                                item.Value.CameraName = cameraEntry.Value.CameraName;
                                 flg = true;
                                 break;
                             }
@@ -1510,27 +1510,27 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 if (!flg)
                 {
                     // 機器情報分ループする
-                    foreach (EquipmentModel item2 in _equipments)
+                    foreach (EquipmentModel equipment in _equipments)
                     {
                         // 顔照合ビューワサーバからカメラIPアドレスが登録されていないか検索する
-                        if (item2.EquipmentType == 0)
+                        if (equipment.EquipmentType == 0)
                         {
                             // カメラ情報分ループする
-                            foreach (KeyValuePair<int, CameraModel> item3 in item2.CameraList)
+                            foreach (KeyValuePair<int, CameraModel> cameraEntry in equipment.CameraList)
                             {
                                 // 変換する
-                                string strCnvIPAddress = ConvertHostNameToIpAddress(item3.Value.IPAddress);
+                                string strCnvIPAddress = ConvertHostNameToIpAddress(cameraEntry.Value.IPAddress);
 
                                 // 同じIPアドレスが登録されているカメラを取得する
                                 if (item.Value.IPAddress == strCnvIPAddress)
                                 {
                                     // 既に登録されているカメラ情報を設定する
-                                    item.Value.CameraId = item3.Value.CameraId;
-                                    item.Value.CatalogName = item3.Value.CatalogName;
-                                    item.Value.DispCatalogName = item3.Value.DispCatalogName;
-                                    item.Value.PanTiltType = item3.Value.PanTiltType;
+                                    item.Value.CameraId = cameraEntry.Value.CameraId;
+                                    item.Value.CatalogName = cameraEntry.Value.CatalogName;
+                                    item.Value.DispCatalogName = cameraEntry.Value.DispCatalogName;
+                                    item.Value.PanTiltType = cameraEntry.Value.PanTiltType;
                                     // カメラ名
-                                    item.Value.CameraName = item3.Value.CameraName;
+                                    item.Value.CameraName = cameraEntry.Value.CameraName;
                                     flg = true;
                                     break;
                                 }
@@ -1546,23 +1546,23 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 if (!flg)
                 {
                     // 機器情報分ループする
-                    foreach (EquipmentModel item2 in _equipments)
+                    foreach (EquipmentModel equipment in _equipments)
                     {
                         // 顔照合ビューワサーバ以外からカメラが登録されていないか検索する
-                        if (item2.EquipmentType != 0)
+                        if (equipment.EquipmentType != 0)
                         {
                             // カメラ情報分ループする
-                            foreach (KeyValuePair<int, CameraModel> item3 in item2.CameraList)
+                            foreach (KeyValuePair<int, CameraModel> cameraEntry in equipment.CameraList)
                             {
                                 // 同じカメラIDが登録されているか確認する
-                                if (item.Value.CameraId == item3.Value.CameraId)
+                                if (item.Value.CameraId == cameraEntry.Value.CameraId)
                                 {
                                     // 既に登録されているカメラ情報を設定する
-                                    item.Value.CatalogName = item3.Value.CatalogName;
-                                    item.Value.DispCatalogName = item3.Value.DispCatalogName;
-                                    item.Value.PanTiltType = item3.Value.PanTiltType;
+                                    item.Value.CatalogName = cameraEntry.Value.CatalogName;
+                                    item.Value.DispCatalogName = cameraEntry.Value.DispCatalogName;
+                                    item.Value.PanTiltType = cameraEntry.Value.PanTiltType;
                                     // カメラ名
-                                    item.Value.CameraName = item3.Value.CameraName;
+                                    item.Value.CameraName = cameraEntry.Value.CameraName;
                                     flg = true;
                                     break;
                                 }
@@ -1577,27 +1577,27 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                     if (!flg)
                     {
                         // 機器情報分ループする
-                        foreach (EquipmentModel item2 in _equipments)
+                        foreach (EquipmentModel equipment in _equipments)
                         {
                             // 顔照合ビューワサーバ以外からカメラIPアドレスが登録されていないか検索する
-                            if (item2.EquipmentType != 0)
+                            if (equipment.EquipmentType != 0)
                             {
                                 // カメラ情報分ループする
-                                foreach (KeyValuePair<int, CameraModel> item3 in item2.CameraList)
+                                foreach (KeyValuePair<int, CameraModel> cameraEntry in equipment.CameraList)
                                 {
                                     // 変換する
-                                    string strCnvIPAddress = ConvertHostNameToIpAddress(item3.Value.IPAddress);
+                                    string strCnvIPAddress = ConvertHostNameToIpAddress(cameraEntry.Value.IPAddress);
 
                                     // 同じIPアドレスが登録されているカメラを取得する
                                     if (item.Value.IPAddress == strCnvIPAddress)
                                     {
                                         // 既に登録されているカメラ情報を設定する
-                                        item.Value.CameraId = item3.Value.CameraId;
-                                        item.Value.CatalogName = item3.Value.CatalogName;
-                                        item.Value.DispCatalogName = item3.Value.DispCatalogName;
-                                        item.Value.PanTiltType = item3.Value.PanTiltType;
+                                        item.Value.CameraId = cameraEntry.Value.CameraId;
+                                        item.Value.CatalogName = cameraEntry.Value.CatalogName;
+                                        item.Value.DispCatalogName = cameraEntry.Value.DispCatalogName;
+                                        item.Value.PanTiltType = cameraEntry.Value.PanTiltType;
                                         // カメラ名
-                                        item.Value.CameraName = item3.Value.CameraName;
+                                        item.Value.CameraName = cameraEntry.Value.CameraName;
                                         flg = true;
                                         break;
                                     }
@@ -1654,22 +1654,22 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 var tmpCameraModels = new Collection<CameraModel>();
 
                 // 機器情報分ループする
-                foreach (EquipmentModel item2 in _equipments)
+                foreach (EquipmentModel equipment in _equipments)
                 {
                     // 顔照合ビューワサーバからカメラIPアドレスが登録されていないか検索する
-                    if (item2.EquipmentType == 0)
+                    if (equipment.EquipmentType == 0)
                     {
                         // カメラ情報分ループする
-                        foreach (var item3 in item2.CameraList)
+                        foreach (var cameraEntry in equipment.CameraList)
                         {
                             // 変換する
-                            string strCnvIPAddress = ConvertHostNameToIpAddress(item3.Value.IPAddress);
+                            string strCnvIPAddress = ConvertHostNameToIpAddress(cameraEntry.Value.IPAddress);
 
                             // 同じIPアドレスが登録されているカメラ情報を設定する
                             if (item.Value.IPAddress == strCnvIPAddress)
                             {
                                 // 複数カメラの候補を格納する
-                                var tmpCamModel = new CameraModel(item3.Value);
+                                var tmpCamModel = new CameraModel(cameraEntry.Value);
                                 tmpCameraModels.Add(tmpCamModel);
                             }
                         }
