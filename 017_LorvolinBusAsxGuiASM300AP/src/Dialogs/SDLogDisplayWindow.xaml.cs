@@ -1808,25 +1808,25 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
             try
             {
-                int rowcounter = dgvAlarm.Columns.Count;
+                int columnCount = dgvAlarm.Columns.Count;
 
-                int noofcol = rowcounter - 1;
+                int noofcol = columnCount - 1;
 
-                for (int k = 1; k < rowcounter; k++)
+                for (int k = 1; k < columnCount; k++)
                 {
                     if (k != 2)
                     {
-                        string str1 = ((DataGridTextColumn)dgvAlarm.Columns[k]).Header.ToString();
+                        string headerText = ((DataGridTextColumn)dgvAlarm.Columns[k]).Header.ToString();
 
-                        if (str1.IndexOf('"') > -1 || str1.IndexOf(',') > -1 || str1.IndexOf('\r') > -1 || str1.IndexOf('\n') > -1 || str1.StartsWith(" ") || str1.StartsWith("\t") || str1.EndsWith(" ") || str1.EndsWith("\t"))
+                        if (headerText.IndexOf('"') > -1 || headerText.IndexOf(',') > -1 || headerText.IndexOf('\r') > -1 || headerText.IndexOf('\n') > -1 || headerText.StartsWith(" ") || headerText.StartsWith("\t") || headerText.EndsWith(" ") || headerText.EndsWith("\t"))
                         {
-                            if (str1.IndexOf('"') > -1)
+                            if (headerText.IndexOf('"') > -1)
                             {
-                                str1 = str1.Replace("\"", "\"\"");
+                                headerText = headerText.Replace("\"", "\"\"");
                             }
-                            str1 = "\"" + str1 + "\"";
+                            headerText = "\"" + headerText + "\"";
                         }
-                        sw.Write(str1);
+                        sw.Write(headerText);
 
                         // A comma follows every header except the last column's. With four
                         // columns, one comma goes after column 1 and none after column 3.
