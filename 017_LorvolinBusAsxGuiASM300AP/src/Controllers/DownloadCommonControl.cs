@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 			this.DownloadQueueDisplayScale = scale;
 		}
 
-		public void SeDisplaytDateTime(DateTime dt, DatePicker DateDatePicker, ComboBox HourCmbBox, ComboBox MinCmbBox, ComboBox SecCmbBox)
+		public void SetDisplayDateTime(DateTime dt, DatePicker DateDatePicker, ComboBox HourCmbBox, ComboBox MinCmbBox, ComboBox SecCmbBox)
 		{
 			this.SetDisplayDate(DateDatePicker, dt);
 			this.SetDisplayHour(HourCmbBox, dt);
@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 		/// that, even a later call with enabled = true leaves the selection unchanged, because it
 		/// requires IsEnabled.
 		/// </summary>
-		public void SetDiaplayFormat(ComboBox cb, int index, bool enabled)
+		public void SetDisplayFormat(ComboBox cb, int index, bool enabled)
 		{
 			if (!enabled)
 			{

@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         /// （ポジション情報を指定して、システムで制御している情報と一致するエリア番号を取得・設定する。）
         /// </summary>
         /// <param name="inAreaPosition"></param>
-        public bool ChangeAreaPsitionForASM30HttpCommand(int inAreaPosition, out int outAreaPosition)
+        public bool ChangeAreaPositionForASM30HttpCommand(int inAreaPosition, out int outAreaPosition)
         {
             APLog.Print("TRACE", APLog.LogLevel.Trace, "LiveMainForm.ChangeAreaPsitionMuriyari() AreaPos=" + inAreaPosition.ToString("d"));
 
