@@ -215,18 +215,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                 // registered through SetCameraIconDelegate beforehand.
                 if (MapContent.IsMapShown) {
                     //マップ表示中：CameraIcon表示切替処理にアラーム通知
-                    this.SetAlarmMapCameraIcon((int)e.CameraId, e.Map, _alarmInfo.AutoMapSwitchFlag);
+                    this.SetAlarmMapCameraIcon(e.CameraId, e.Map, _alarmInfo.AutoMapSwitchFlag);
                 } else if (this._contentData._alaramAutoMapMonitor == 1 &&  //対処時モニタ機能:ON  マップ未表示  アラームのカメラがマップに配置されている
-                    _contentData._mapIconCameraList.Contains((int)e.CameraId)) {
+                    _contentData._mapIconCameraList.Contains(e.CameraId)) {
                     //イベント再生情報取得処理 要求した再生イベントが返却される
                     this._masterWindow.MapTabButton_Click(this, null);
-                    this.SetAlarmMapCameraIcon((int)e.CameraId, e.Map, true);
+                    this.SetAlarmMapCameraIcon(e.CameraId, e.Map, true);
                 }
 
                 //2016/06/30 追加
                 //DCTやREGの画像を表示
                 if (e.FMAlarmData != null) {
-                    this.AutoFSMonitorShow((int)e.EquipmentId, (int)e.CameraId, e.Date.Gmt, e.FMAlarmData.DctPath);
+                    this.AutoFSMonitorShow(e.EquipmentId, e.CameraId, e.Date.Gmt, e.FMAlarmData.DctPath);
                 }
 
                 //2016/06/23 added to get thumbnail instantly 
@@ -245,7 +245,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
 
                 #region Alarm Notification
                 //2013/06/05 アラーム表示改修 追加
-                string alarmEquipmentName = DisplayControl.GetEquipmentName((int)e.EquipmentId);
+                string alarmEquipmentName = DisplayControl.GetEquipmentName(e.EquipmentId);
                 string alarmCameraName = "";
                 string alarmCameraIP = "";
                 CommandInfo cmdInfo;
@@ -258,7 +258,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
 
                     // Camera id 0 means no camera, so no lookup is made. The camera name and IP
                     // then stay empty, and _alarmCameraInfo keeps its previous value.
-                    if (e.CameraId != EQUIPMENT_ID_NO_PROC && ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo((int)e.CameraId, ref cameraModelTmp) == 0) {
+                    if (e.CameraId != EQUIPMENT_ID_NO_PROC && ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(e.CameraId, ref cameraModelTmp) == 0) {
                         this._contentData._alarmCameraInfo = cameraModelTmp;
                         //カメラ名指定
                         alarmCameraName = cameraModelTmp.CameraName;
@@ -446,14 +446,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                     }
                     #region Hardware Notification
                     //2013/06/05 アラーム表示改修 追加
-                    String alarmEquipmentName = DisplayControl.GetEquipmentName((int)e.EquipmentId);
-                    String alarmCameraName = DisplayControl.GetCameraName((int)e.CameraId);
+                    String alarmEquipmentName = DisplayControl.GetEquipmentName(e.EquipmentId);
+                    String alarmCameraName = DisplayControl.GetCameraName(e.CameraId);
 
                     //ポップアップメッセージ
                     this._contentData._fullScreenPopupMessageFlg = false;
                     //ErrInfo変換
                     string msg;
-                    if (FMServerDataManager.Instance.CheckFMServerID((int)e.EquipmentId)){
+                    if (FMServerDataManager.Instance.CheckFMServerID(e.EquipmentId)){
                         msg = FMServerDataManager.Instance.ConvertErrorIDToErrorInfo(e.Message);
                     }else{
                         msg = e.Message;
@@ -506,14 +506,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                     }
                     #region Hardware Notification
                     //2013/06/05 アラーム表示改修 追加
-                    String alarmEquipmentName = DisplayControl.GetEquipmentName((int)e.EquipmentId);
-                    String alarmCameraName = DisplayControl.GetCameraName((int)e.CameraId);
+                    String alarmEquipmentName = DisplayControl.GetEquipmentName(e.EquipmentId);
+                    String alarmCameraName = DisplayControl.GetCameraName(e.CameraId);
 
                     //ポップアップメッセージ
                     this._contentData._fullScreenPopupMessageFlg = false;
                     //ErrInfo変換
                     string msg;
-                    if (FMServerDataManager.Instance.CheckFMServerID((int)e.EquipmentId)){
+                    if (FMServerDataManager.Instance.CheckFMServerID(e.EquipmentId)){
                         msg = FMServerDataManager.Instance.ConvertErrorIDToErrorInfo(e.Message);
                     }else{
                         msg = e.Message;
@@ -681,7 +681,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                     //PCMOR機能
                     if (ConstantManager.OptionList.Contains(OptionFunction.VmonitorPcMor) && _contentData._pcMorCheckFlag) {
                         var pcMorData = new SvMorPcNtyData();
-                        pcMorData.cameraId = (int)e.CameraId; //※単位は秒
+                        pcMorData.cameraId = e.CameraId; //※単位は秒
 
                         opeTab.OperationTabItemContent.LiveIPAssist.WcfCtl.MorPcNty(SvMorPcNtyData.MorPcType.BeforeMorTime, pcMorData);
                         opeTab.OperationTabItemContent.LiveIPAssist.WcfCtl.MorPcNty(SvMorPcNtyData.MorPcType.TimeRecalc, pcMorData);
@@ -760,7 +760,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                         // Text type 1 shows the countdown and text type 0 shows blank text. Both
                         // are sent only when the PC MOR text display setting is on.
                         morData.txtType = 1;//カウントダウン
-                        morData.cameraId = (int)e.CameraId; //※単位は秒
+                        morData.cameraId = e.CameraId; //※単位は秒
                         morData.txtPosition = RegistryAssistant.Instance.SystemSettingData.PcMorDispTextPosition;
 
                         //PCMOR時間表示文字通知
@@ -770,7 +770,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                     if (RegistryAssistant.Instance.SystemSettingData.PcMorDispTextFlag) {
                         SvMorPcNtyData morData = new SvMorPcNtyData();
                         morData.txtType = 0;//空白
-                        morData.cameraId = (int)e.CameraId; //※単位は秒
+                        morData.cameraId = e.CameraId; //※単位は秒
                         morData.txtPosition = RegistryAssistant.Instance.SystemSettingData.PcMorDispTextPosition;
 
                         //PCMOR時間表示文字通知
@@ -828,14 +828,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                         //エンコーダーの再起動
                         APLog.Print("MainForm", APLog.LogLevel.CONFIRM, "NetworkErrorEventHandler() RestartNoGood " + e.NetworkErrorInfo );
 
-                        int eqid = (int)e.EquipmentId;
-                        int cmid = (int)e.CameraId;
+                        int eqid = e.EquipmentId;
+                        int cmid = e.CameraId;
                         // Network microphone notices carry the microphone id in CameraId. It is
                         // mapped back to the camera, and the equipment id is derived from that
                         // camera, before the restart is sent.
                         if(e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK"){
                             //CameraIDで送られてくるため、NetMicで戻して、装置IDも求める
-                            NetworkMic.MicHealthStateManager.Instance.GetCamID((int)e.CameraId, out cmid);
+                            NetworkMic.MicHealthStateManager.Instance.GetCamID(e.CameraId, out cmid);
                             eqid = DisplayControl.GetEquipmentID(cmid);
                         }
 
@@ -964,11 +964,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                         // A changed equipment name supplied with the notice takes priority over
                         // the registered name.
                         if (e.ChangeEquipmentName == null) {
-                            tEquipmentName = DisplayControl.GetEquipmentName((int)e.EquipmentId);
+                            tEquipmentName = DisplayControl.GetEquipmentName(e.EquipmentId);
                         } else {
                             tEquipmentName = e.ChangeEquipmentName;
                         }
-                        String slmearmCameraName = DisplayControl.GetCameraName((int)e.CameraId);
+                        String slmearmCameraName = DisplayControl.GetCameraName(e.CameraId);
 
                         String message = opeTab.OperationTabItemContent.NetworkErrorLogControl.GetString(e.MessageId, 0);
 
@@ -998,11 +998,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                     }
 
                     if (execution) {
-                        int eqId = (int)e.EquipmentId;
-                        int cmId = (int)e.CameraId;
+                        int eqId = e.EquipmentId;
+                        int cmId = e.CameraId;
                         if (e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_NG" || e.MessageId == "NW_LOG_HEALTH_NETWORK_MIC_OK") {
                             //CameraIDで送られてくるため、NetMicで戻して、装置IDも求める
-                            NetworkMic.MicHealthStateManager.Instance.GetCamID((int)e.CameraId, out cmId);
+                            NetworkMic.MicHealthStateManager.Instance.GetCamID(e.CameraId, out cmId);
                             eqId = DisplayControl.GetEquipmentID(cmId);
                         }
 
