@@ -913,7 +913,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             // An operation count with no case here, such as 8, adds no layouts.
             switch (operationScreenNumber)
             {
-                case 1:
+                case ONE_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -931,7 +931,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     }
                     break;
 
-                case 2:
+                case TWO_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -963,7 +963,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
                 // From three screens upward, exactly five layouts are added and no padding is
                 // needed.
-                case 3:
+                case THREE_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -994,7 +994,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 4:
+                case FOUR_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1025,7 +1025,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 5:
+                case FIVE_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1056,7 +1056,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 6:
+                case SIX_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1087,7 +1087,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 7:
+                case SEVEN_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1118,7 +1118,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 9:
+                case NINE_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1149,7 +1149,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 10:
+                case TEN_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1180,7 +1180,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 13:
+                case THIRTEEN_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1211,7 +1211,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 16:
+                case SIXTEEN_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1242,7 +1242,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 25:
+                case TWENTYFIVE_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1273,7 +1273,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 36:
+                case THRTYSIX_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1304,7 +1304,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 49:
+                case FORTYNINE_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
@@ -1335,7 +1335,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     this._layoutSettingModel.Add(model);
                     break;
 
-                case 64:
+                case SIXTY_FOUR_SCREEN:
                     model = new LayoutSettingModel();
                     model.LayoutSeq = layoutNo;
                     model.ScreenCount = ONE_SCREEN;
