@@ -1924,7 +1924,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                             // SDREC264_SIZE1が0の場合はプリアラーム時間を5秒とする
                             if (_dictSetData.ContainsKey("SDREC264_SIZE1") && int.Parse(_dictSetData["SDREC264_SIZE1"]) == 0)
                             {
-                                prealm_time = 5;
+                                prealm_time = DEF_PREALM_TIME;
                             }
                             else
                             {
