@@ -40,12 +40,12 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                         APLog.Print("ImageAreaUC", APLog.LogLevel.LOG_DEBUG, "liveMainFormIP_resize() SettingTabItem is Display.");
                         // ShowWindow with 0 is the Win32 hide command. Windows 1 to 3 are touched
                         // only when m_IP is 4, because only then are four live windows in use.
-                        NativeMethods.ShowWindow(_G.appWin[0], 0);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_HIDE);
                         if (_G.m_IP == 4)
                         {
-                            NativeMethods.ShowWindow(_G.appWin[1], 0);
-                            NativeMethods.ShowWindow(_G.appWin[2], 0);
-                            NativeMethods.ShowWindow(_G.appWin[3], 0);
+                            NativeMethods.ShowWindow(_G.appWin[1], SW_HIDE);
+                            NativeMethods.ShowWindow(_G.appWin[2], SW_HIDE);
+                            NativeMethods.ShowWindow(_G.appWin[3], SW_HIDE);
                         }
                         return;
                     }
@@ -57,23 +57,23 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             if (_owner.PosGrid.IsVisible)
             {
                 APLog.Print("ImageAreaUC", APLog.LogLevel.LOG_DEBUG, "liveMainFormIP_resize() POSSearchMonitor is Display.");
-                NativeMethods.ShowWindow(_G.appWin[0], 0);
+                NativeMethods.ShowWindow(_G.appWin[0], SW_HIDE);
                 if (_G.m_IP == 4)
                 {
-                    NativeMethods.ShowWindow(_G.appWin[1], 0);
-                    NativeMethods.ShowWindow(_G.appWin[2], 0);
-                    NativeMethods.ShowWindow(_G.appWin[3], 0);
+                    NativeMethods.ShowWindow(_G.appWin[1], SW_HIDE);
+                    NativeMethods.ShowWindow(_G.appWin[2], SW_HIDE);
+                    NativeMethods.ShowWindow(_G.appWin[3], SW_HIDE);
                 }
                 return;
             }
             if (_owner.MORGrid.IsVisible)
             {
-                NativeMethods.ShowWindow(_G.appWin[0], 0);
+                NativeMethods.ShowWindow(_G.appWin[0], SW_HIDE);
                 if (_G.m_IP == 4)
                 {
-                    NativeMethods.ShowWindow(_G.appWin[1], 0);
-                    NativeMethods.ShowWindow(_G.appWin[2], 0);
-                    NativeMethods.ShowWindow(_G.appWin[3], 0);
+                    NativeMethods.ShowWindow(_G.appWin[1], SW_HIDE);
+                    NativeMethods.ShowWindow(_G.appWin[2], SW_HIDE);
+                    NativeMethods.ShowWindow(_G.appWin[3], SW_HIDE);
                 }
                 return;
             }
@@ -97,13 +97,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 switch (GetAreaProcess(_G._selectArea, _G._areaMode))
                 {
                     case 1:
-                        NativeMethods.ShowWindow(_G.appWin[1], 0);
+                        NativeMethods.ShowWindow(_G.appWin[1], SW_HIDE);
                         break;
                     case 2:
-                        NativeMethods.ShowWindow(_G.appWin[2], 0);
+                        NativeMethods.ShowWindow(_G.appWin[2], SW_HIDE);
                         break;
                     case 3:
-                        NativeMethods.ShowWindow(_G.appWin[3], 0);
+                        NativeMethods.ShowWindow(_G.appWin[3], SW_HIDE);
                         break;
                 }
 
@@ -117,11 +117,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     // redraws them without taking focus from the main form.
                     if (_owner.TabSelected)
                     {
-                        NativeMethods.ShowWindow(_G.appWin[0], 0);
-                        NativeMethods.ShowWindow(_G.appWin[0], 8);
-                        NativeMethods.ShowWindow(_G.appWin[1], 8);
-                        NativeMethods.ShowWindow(_G.appWin[2], 8);
-                        NativeMethods.ShowWindow(_G.appWin[3], 8);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_HIDE);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[1], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[2], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[3], SW_SHOWNA);
                     }
                     // In these two modes the four panes are equal squares of the grid. Each pane
                     // is sized against half of the area, so two panes side by side fill about the
@@ -191,11 +191,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 case ImageAreaUC.AreaModeType.Four_3B:
                     if (_owner.TabSelected)
                     {
-                        NativeMethods.ShowWindow(_G.appWin[0], 0);
-                        NativeMethods.ShowWindow(_G.appWin[0], 8);
-                        NativeMethods.ShowWindow(_G.appWin[1], 8);
-                        NativeMethods.ShowWindow(_G.appWin[2], 8);
-                        NativeMethods.ShowWindow(_G.appWin[3], 8);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_HIDE);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[1], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[2], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[3], SW_SHOWNA);
                     }
                     // Four_3B splits a 5x5 grid 3 plus 2 in each direction, so the panes differ in
                     // size. The whole area is centred in the full size rather than a half.
@@ -258,11 +258,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 case ImageAreaUC.AreaModeType.Four_4E:
                     if (_owner.TabSelected)
                     {
-                        NativeMethods.ShowWindow(_G.appWin[0], 0);
-                        NativeMethods.ShowWindow(_G.appWin[0], 8);
-                        NativeMethods.ShowWindow(_G.appWin[1], 8);
-                        NativeMethods.ShowWindow(_G.appWin[2], 8);
-                        NativeMethods.ShowWindow(_G.appWin[3], 8);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_HIDE);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[1], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[2], SW_SHOWNA);
+                        NativeMethods.ShowWindow(_G.appWin[3], SW_SHOWNA);
                     }
                     // Four_4E splits a 7x7 grid 4 plus 3, with 0xf (15) px of borders.
                     width = ActualWidth;
@@ -324,13 +324,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     _ProcessPoint[0].X = x;      
                     if (_owner.TabSelected)
                     {
-                        NativeMethods.ShowWindow(_G.appWin[0], 0);
-                        NativeMethods.ShowWindow(_G.appWin[0], 8);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_HIDE);
+                        NativeMethods.ShowWindow(_G.appWin[0], SW_SHOWNA);
                         if (_G.m_IP == 4)
                         {
-                            NativeMethods.ShowWindow(_G.appWin[1], 0);
-                            NativeMethods.ShowWindow(_G.appWin[2], 0);
-                            NativeMethods.ShowWindow(_G.appWin[3], 0);
+                            NativeMethods.ShowWindow(_G.appWin[1], SW_HIDE);
+                            NativeMethods.ShowWindow(_G.appWin[2], SW_HIDE);
+                            NativeMethods.ShowWindow(_G.appWin[3], SW_HIDE);
                         }
                     }
                     // Window 0 is moved even when the tab is not selected, so its bounds stay
