@@ -349,15 +349,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 			// and 2.
 			if (isFolderSelected)
 			{
-				Dictionary<int, int> dictionary = new Dictionary<int, int>();
+				Dictionary<int, int> recorderIndexes = new Dictionary<int, int>();
 				foreach (DownloadDeviceInfo info in deviceList)
 				{
-					if (!dictionary.ContainsKey(info.EquipmentID))
+					if (!recorderIndexes.ContainsKey(info.EquipmentID))
 					{
-						dictionary.Add(info.EquipmentID, recorderCount);
+						recorderIndexes.Add(info.EquipmentID, recorderCount);
 						recorderCount++;
 					}
-					info.Index = dictionary[info.EquipmentID];
+					info.Index = recorderIndexes[info.EquipmentID];
 				}
 				// With exactly one recorder after numbering, its ID is taken from the first
 				// device, so the model checks below still run.
@@ -628,10 +628,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							}
 							if (samePrefixCount > 0)
 							{
-								int arg = samePrefixCount + 1;
+								int nameNumber = samePrefixCount + 1;
 								for (int j = 0; j < downloadFileNames.Count; j++)
 								{
-									downloadFileNames[j] = downloadFileNames[j].Insert(namePrefix.Length, "(" + arg.ToString() + ")");
+									downloadFileNames[j] = downloadFileNames[j].Insert(namePrefix.Length, "(" + nameNumber.ToString() + ")");
 								}
 							}
 						}
