@@ -251,7 +251,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                 CommandInfo cmdInfo;
                 PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out cmdInfo);
                 //カメラ情報取得できているかチェック
-                if (cmdInfo != null && (CommandStatus)cmdInfo.CommandStatus == CommandStatus.Success) 
+                if (cmdInfo != null && cmdInfo.CommandStatus == CommandStatus.Success) 
                 {
 
                     CameraModel cameraModelTmp = null;
@@ -1302,23 +1302,23 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
 
                 //FM2対応
                 //2016/04/25
-                int equipmentID = (int)this.EquipmentId;
+                int equipmentID = this.EquipmentId;
                 // For face-matching server alarms, EquipmentId identifies the matching server, not
                 // the encoder. The real equipment is looked up from the camera id instead. The
                 // same lookup is repeated wherever the equipment id is needed.
-                if (FMServerDataManager.Instance.CheckFMServerID((int)this.EquipmentId)) {
-                    equipmentID = FMServerDataManager.Instance.GetEquipmentID((int)this.CameraId);
+                if (FMServerDataManager.Instance.CheckFMServerID(this.EquipmentId)) {
+                    equipmentID = FMServerDataManager.Instance.GetEquipmentID(this.CameraId);
                 }
 
                 ImageAreaUC.ImageInfo[] streamInfo = new ImageAreaUC.ImageInfo[1];
                 streamInfo[0].equipmentID = equipmentID;
                 streamInfo[0].equipmentName = this.AlarmEquipmentName;
                 streamInfo[0].equipmentType = DisplayControl.GetEquipmentType(equipmentID) ;
-                streamInfo[0].cameraID = (int)this.CameraId;
-                streamInfo[0].cameraCH = DisplayControl.GetCameraCh((int)this.CameraId);
-                streamInfo[0].cameraName = DisplayControl.GetCameraName((int)this.CameraId);
+                streamInfo[0].cameraID = this.CameraId;
+                streamInfo[0].cameraCH = DisplayControl.GetCameraCh(this.CameraId);
+                streamInfo[0].cameraName = DisplayControl.GetCameraName(this.CameraId);
                 streamInfo[0].type = "NW";
-                streamInfo[0].iconType = EquipmentManager.Instance.GetInfo(equipmentID, "IconType", null) as string;
+                streamInfo[0].iconType = EquipmentManager.Instance.GetInfo(equipmentID, "IconType", null);
                 _contentData.PlayState = PlayStateType.none;
 
 
@@ -1339,7 +1339,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
 
                 //LIVE画面切替要求
                 //Alarmからの戻りは、基本、複数画面の状態で戻る。
-                opeTab.OperationTabItemContent.LiveIPAssist.WcfCtl.LiveStartNty(SvLiveStartNtyData.LiveType.NotSwitchMainUltra, liveType, tmpAreaMode, equipmentID, (int)this.CameraId, "");
+                opeTab.OperationTabItemContent.LiveIPAssist.WcfCtl.LiveStartNty(SvLiveStartNtyData.LiveType.NotSwitchMainUltra, liveType, tmpAreaMode, equipmentID, this.CameraId, "");
 
 
                 opeTab.OperationTabItemContent.LiveIPAssist.WcfCtl.AreaImageNty(true);
@@ -1354,17 +1354,17 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                     if (i == tmpAreaMode) {
 
                         tmpCameraModel = null;
-                        equipmentID = (int)this.EquipmentId;
-                        if (FMServerDataManager.Instance.CheckFMServerID((int)this.EquipmentId)) {
-                            equipmentID = FMServerDataManager.Instance.GetEquipmentID((int)this.CameraId);
+                        equipmentID = this.EquipmentId;
+                        if (FMServerDataManager.Instance.CheckFMServerID(this.EquipmentId)) {
+                            equipmentID = FMServerDataManager.Instance.GetEquipmentID(this.CameraId);
                         }
 
                         this._contentData._areaInfo[i].imageInfo.equipmentID = equipmentID;
                         this._contentData._areaInfo[i].imageInfo.equipmentName = DisplayControl.GetEquipmentName(equipmentID);
                         this._contentData._areaInfo[i].imageInfo.equipmentType = DisplayControl.GetEquipmentType(equipmentID);
-                        this._contentData._areaInfo[i].imageInfo.cameraID = (int)this.CameraId;
-                        this._contentData._areaInfo[i].imageInfo.cameraCH = DisplayControl.GetCameraCh((int)this.CameraId);
-                        this._contentData._areaInfo[i].imageInfo.cameraName = DisplayControl.GetCameraName((int)this.CameraId);
+                        this._contentData._areaInfo[i].imageInfo.cameraID = this.CameraId;
+                        this._contentData._areaInfo[i].imageInfo.cameraCH = DisplayControl.GetCameraCh(this.CameraId);
+                        this._contentData._areaInfo[i].imageInfo.cameraName = DisplayControl.GetCameraName(this.CameraId);
                         this._contentData._areaInfo[i].imageInfo.type = "NW";
                         this._contentData._areaInfo[i].imageInfo.additionImageInfo.alarmMessage = "";
                         this._contentData._areaInfo[i].imageInfo.getTarget = 0;
@@ -1376,7 +1376,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                             //装置IDが未確定なので、そのまま
                             this._contentData._areaInfo[i].imageInfo.iconType = "";
                         } else {
-                            this._contentData._areaInfo[i].imageInfo.iconType = EquipmentManager.Instance.GetInfo(equipmentID, "IconType", null) as string;
+                            this._contentData._areaInfo[i].imageInfo.iconType = EquipmentManager.Instance.GetInfo(equipmentID, "IconType", null);
 
                             //診断エンコードでの表示
                             if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(
@@ -1407,7 +1407,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
 
                 opeTab.OperationTabItemContent.cu950Control.cu950ControllerEventManager.DisposeDataMode = false;
 
-                if (FMServerDataManager.Instance.CheckFMServerID((int)this.EquipmentId)) {
+                if (FMServerDataManager.Instance.CheckFMServerID(this.EquipmentId)) {
                     opeTab.OperationTabItemContent.FmWinPrevTab = 0;
                     opeTab.OperationTabItemContent.FM_Show();
                 }
@@ -1427,20 +1427,20 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
             {
                 //FM2対応
                 //2016/04/25
-                int equipmentID = (int)this.EquipmentId;
-                if (FMServerDataManager.Instance.CheckFMServerID((int)this.EquipmentId)) {
-                    equipmentID = FMServerDataManager.Instance.GetEquipmentID((int)this.CameraId);
+                int equipmentID = this.EquipmentId;
+                if (FMServerDataManager.Instance.CheckFMServerID(this.EquipmentId)) {
+                    equipmentID = FMServerDataManager.Instance.GetEquipmentID(this.CameraId);
                 }
 
                 ImageAreaUC.ImageInfo streamInfo = new ImageAreaUC.ImageInfo();
                 streamInfo.equipmentID = equipmentID;
                 streamInfo.equipmentName = DisplayControl.GetEquipmentName(equipmentID);
                 streamInfo.equipmentType = DisplayControl.GetEquipmentType(equipmentID);
-                streamInfo.cameraCH = DisplayControl.GetCameraCh((int)this.CameraId);
-                streamInfo.cameraID = (int)this.CameraId;
-                streamInfo.cameraName = DisplayControl.GetCameraName((int)this.CameraId);
+                streamInfo.cameraCH = DisplayControl.GetCameraCh(this.CameraId);
+                streamInfo.cameraID = this.CameraId;
+                streamInfo.cameraName = DisplayControl.GetCameraName(this.CameraId);
                 streamInfo.type = "NW";
-                streamInfo.iconType = EquipmentManager.Instance.GetInfo(equipmentID, "IconType", null) as string;
+                streamInfo.iconType = EquipmentManager.Instance.GetInfo(equipmentID, "IconType", null);
                 streamInfo.additionImageInfo.alarmMessage = "";
                 streamInfo.getTarget = 0;
                 streamInfo.streamType = 0;
@@ -1454,7 +1454,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers {
                 //Search_Play ⇒ OneStrokePlayForSearchEvent
                 this._masterWindow.Search_OneStrokePlayForSearchEvent(streamInfo, start, SdSearchStatus.NONE, false);
 
-                if (FMServerDataManager.Instance.CheckFMServerID((int)this.EquipmentId)) {
+                if (FMServerDataManager.Instance.CheckFMServerID(this.EquipmentId)) {
                     opeTab.OperationTabItemContent.FmWinPrevTab = 0;
                     opeTab.OperationTabItemContent.FM_Show();
                 }
