@@ -419,7 +419,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                             cameraModel.EncChannelId = i;
                             cameraModel.CameraName = i.ToString();
                             cameraModel.FourStreamChName = i.ToString();
-                            cameraModel.PanTiltType = (int)CapabilityInfoCommon.GetDefaultPanTiltType(item.Key, item.Value);
+                            cameraModel.PanTiltType = CapabilityInfoCommon.GetDefaultPanTiltType(item.Key, item.Value);
                             cameraModel.CompressType = (int)CapabilityInfoCommon.GetDefaultCompressType(item.Key, item.Value);
                             cameraModel.StreamType = (int)CapabilityInfoCommon.GetDefaultStreamType(item.Key, item.Value);
 
@@ -449,7 +449,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                         cameraModel.CameraName = "1";
                         cameraModel.ChannelId = 1;
                         cameraModel.EncChannelId = 0;
-                        cameraModel.PanTiltType = (int)CapabilityInfoCommon.GetDefaultPanTiltType(item.Key, item.Value);
+                        cameraModel.PanTiltType = CapabilityInfoCommon.GetDefaultPanTiltType(item.Key, item.Value);
                         cameraModel.CompressType = (int)CapabilityInfoCommon.GetDefaultCompressType(item.Key, item.Value);
                         cameraModel.StreamType = (int)CapabilityInfoCommon.GetDefaultStreamType(item.Key, item.Value);
 
@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
                         cameraModel.CameraName = "1";
                         cameraModel.ChannelId = 1;
                         cameraModel.EncChannelId = 0;
-                        cameraModel.PanTiltType = (int)CapabilityInfoCommon.GetDefaultPanTiltType(item.Key, item.Value);
+                        cameraModel.PanTiltType = CapabilityInfoCommon.GetDefaultPanTiltType(item.Key, item.Value);
                         cameraModel.CompressType = (int)CapabilityInfoCommon.GetDefaultCompressType(item.Key, item.Value);
                         cameraModel.StreamType = (int)CapabilityInfoCommon.GetDefaultStreamType(item.Key, item.Value);
 

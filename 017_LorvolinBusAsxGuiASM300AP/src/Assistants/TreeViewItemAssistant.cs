@@ -883,7 +883,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants {
                         // here to the camera.
                         vm.Title = equipItem.Title;
                         vm.EquipmentID = camera.EquipmentId;
-                        vm.CameraID = (int)camera.CameraId;
+                        vm.CameraID = camera.CameraId;
                         vm.GroupID = (int)DBEquipmentType.NoneEquip;
                         vm.SequenceID = (int)DBEquipmentType.NoneEquip;
                         vm.MapID = (int)DBEquipmentType.NoneEquip;

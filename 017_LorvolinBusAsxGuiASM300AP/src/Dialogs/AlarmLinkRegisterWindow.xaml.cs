@@ -802,10 +802,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                 cboAlarmType.SelectedIndex = 0;
                 cboActionType.SelectedIndex = 0;
 
-                innerExDeviceDisplay.cboLighting.SelectedValue = (int)0;
+                innerExDeviceDisplay.cboLighting.SelectedValue = 0;
                 innerExDeviceDisplay.cboLightingTime.SelectedValue = 10;
 
-                innerExDeviceDisplay.cboBuzzer.SelectedValue = (int)0;
+                innerExDeviceDisplay.cboBuzzer.SelectedValue = 0;
                 innerExDeviceDisplay.cboBuzzerTime.SelectedValue = 10;
 
                 innerPTZPreset.cboPTZPresetNo.SelectedIndex = 0;

@@ -108,7 +108,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts
 
       _onSearchTextInputTimer.Stop();
       _onSearchTextInputTimer.Interval =
-          new TimeSpan(0, 0, 0, 0, (int)this.DetectInterval);
+          new TimeSpan(0, 0, 0, 0, this.DetectInterval);
       _onSearchTextInputTimer.Start();
     }
 

@@ -493,7 +493,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts
                         this.ShowProgressBar(SettingMessageResource.DEVICE_MNG_EASY_SETTING_0008, false);
                         // Each device adds an integer share of 100. For example, 3 devices step by
                         // 33 and end at 99, not 100.
-                        int progressNum = (int)(100 / nouserDataList.Count);
+                        int progressNum = 100 / nouserDataList.Count;
                         string userName = ipDialog.txtUserName.Text;
                         string password = ipDialog.txtPassword.Password;
                         SendCgiForEquipmentSetting sendCgi = new SendCgiForEquipmentSetting(userName, password, ipDialog.txtRePassword.Password);

@@ -535,7 +535,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents {
                     AsmMutex.MutexMessage.WaitOne();
                     SvImageInfoNtyData imageInfoData = new SvImageInfoNtyData();
                     imageInfoData.areaMode = (int)_commonData._areaMode;
-                    imageInfoData.selectArea = (int)_commonData._selectArea;
+                    imageInfoData.selectArea = _commonData._selectArea;
                     imageInfoData.area = areaInfo;
                     _liveIP_Assist.WcfCtl.StopAllAreaNty(0);
                     _liveIP_Assist.WcfCtl.ImageInfoNty(imageInfoData);

@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 TroubleDispFlag = this.rdoError.IsChecked == true,
                 TroubleSoundOutStatus = this.cmbAudio.SelectedValue != null
                     ? (int)this.cmbAudio.SelectedValue
-                    : (int)this._errorInfo.TroubleSoundOutStatus
+                    : this._errorInfo.TroubleSoundOutStatus
             };
 
             // SelectedValue is null when nothing is selected; the stored sound status is then

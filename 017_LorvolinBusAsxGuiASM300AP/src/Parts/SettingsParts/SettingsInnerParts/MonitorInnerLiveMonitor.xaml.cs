@@ -427,25 +427,25 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 // selects the placeholder row, so later casts and the input check succeed.
                 if (cboStartMonitor.SelectedValue == null)
                 {
-                    cboStartMonitor.SelectedValue = (int)0;
+                    cboStartMonitor.SelectedValue = 0;
 
                 }
                 cboStartMonitor1.SelectedValue = _liveMonitorInfo.StartSequenceSeq1;
                 if (cboStartMonitor1.SelectedValue == null)
                 {
-                    cboStartMonitor1.SelectedValue = (int)0;
+                    cboStartMonitor1.SelectedValue = 0;
 
                 }
                 cboStartMonitor2.SelectedValue = _liveMonitorInfo.StartSequenceSeq2;
                 if (cboStartMonitor2.SelectedValue == null)
                 {
-                    cboStartMonitor2.SelectedValue = (int)0;
+                    cboStartMonitor2.SelectedValue = 0;
 
                 }
                 cboStartMonitor3.SelectedValue = _liveMonitorInfo.StartSequenceSeq3;
                 if (cboStartMonitor3.SelectedValue == null)
                 {
-                    cboStartMonitor3.SelectedValue = (int)0;
+                    cboStartMonitor3.SelectedValue = 0;
 
                 }
 
@@ -459,25 +459,25 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 cboStartMonitor.SelectedValue = _liveMonitorInfo.StartGroupSeq;
                 if (cboStartMonitor.SelectedValue == null)
                 {
-                    cboStartMonitor.SelectedValue = (int)0;
+                    cboStartMonitor.SelectedValue = 0;
 
                 }
                 cboStartMonitor1.SelectedValue = _liveMonitorInfo.StartGroupSeq1;
                 if (cboStartMonitor1.SelectedValue == null)
                 {
-                    cboStartMonitor1.SelectedValue = (int)0;
+                    cboStartMonitor1.SelectedValue = 0;
 
                 }
                 cboStartMonitor2.SelectedValue = _liveMonitorInfo.StartGroupSeq2;
                 if (cboStartMonitor2.SelectedValue == null)
                 {
-                    cboStartMonitor2.SelectedValue = (int)0;
+                    cboStartMonitor2.SelectedValue = 0;
 
                 }
                 cboStartMonitor3.SelectedValue = _liveMonitorInfo.StartGroupSeq3;
                 if (cboStartMonitor3.SelectedValue == null)
                 {
-                    cboStartMonitor3.SelectedValue = (int)0;
+                    cboStartMonitor3.SelectedValue = 0;
 
                 }
 
@@ -508,22 +508,22 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 cboStartMonitor.SelectedValue = (_liveMonitorInfo.StartGroupSeq < 1) ? 0 : _liveMonitorInfo.StartGroupSeq;
                 if (cboStartMonitor.SelectedValue == null)
                 {
-                    cboStartMonitor.SelectedValue = (int)0;
+                    cboStartMonitor.SelectedValue = 0;
                 }
                 cboStartMonitor1.SelectedValue = (_liveMonitorInfo.StartGroupSeq1 < 1) ? 0 : _liveMonitorInfo.StartGroupSeq1;
                 if (cboStartMonitor1.SelectedValue == null)
                 {
-                    cboStartMonitor1.SelectedValue = (int)0;
+                    cboStartMonitor1.SelectedValue = 0;
                 }
                 cboStartMonitor2.SelectedValue = (_liveMonitorInfo.StartGroupSeq2 < 1) ? 0 : _liveMonitorInfo.StartGroupSeq2;
                 if (cboStartMonitor2.SelectedValue == null)
                 {
-                    cboStartMonitor2.SelectedValue = (int)0;
+                    cboStartMonitor2.SelectedValue = 0;
                 }
                 cboStartMonitor3.SelectedValue = (_liveMonitorInfo.StartGroupSeq3 < 1) ? 0 : _liveMonitorInfo.StartGroupSeq3;
                 if (cboStartMonitor3.SelectedValue == null)
                 {
-                    cboStartMonitor3.SelectedValue = (int)0;
+                    cboStartMonitor3.SelectedValue = 0;
                 }
             }
             else
@@ -531,23 +531,23 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 cboStartMonitor.SelectedValue = (_liveMonitorInfo.StartSequenceSeq < 1) ? 0 : _liveMonitorInfo.StartSequenceSeq;
                 if (cboStartMonitor.SelectedValue == null)
                 {
-                    cboStartMonitor.SelectedValue = (int)0;
+                    cboStartMonitor.SelectedValue = 0;
                 }
 
                 cboStartMonitor1.SelectedValue = (_liveMonitorInfo.StartSequenceSeq1 < 1) ? 0 : _liveMonitorInfo.StartSequenceSeq1;
                 if (cboStartMonitor1.SelectedValue == null)
                 {
-                    cboStartMonitor1.SelectedValue = (int)0;
+                    cboStartMonitor1.SelectedValue = 0;
                 }
                 cboStartMonitor2.SelectedValue = (_liveMonitorInfo.StartSequenceSeq2 < 1) ? 0 : _liveMonitorInfo.StartSequenceSeq2;
                 if (cboStartMonitor2.SelectedValue == null)
                 {
-                    cboStartMonitor2.SelectedValue = (int)0;
+                    cboStartMonitor2.SelectedValue = 0;
                 }
                 cboStartMonitor3.SelectedValue = (_liveMonitorInfo.StartSequenceSeq3 < 1) ? 0 : _liveMonitorInfo.StartSequenceSeq3;
                 if (cboStartMonitor3.SelectedValue == null)
                 {
-                    cboStartMonitor3.SelectedValue = (int)0;
+                    cboStartMonitor3.SelectedValue = 0;
                 }
             }
         }
