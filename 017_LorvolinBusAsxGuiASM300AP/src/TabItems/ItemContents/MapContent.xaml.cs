@@ -641,7 +641,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         private void MenuItem_CheckChanged( object sender, RoutedEventArgs e )
         {
             MenuItem item = sender as MenuItem;
-            ContextMenuPanelCheck( (Boolean)item.IsChecked );
+            ContextMenuPanelCheck( item.IsChecked );
         }
 
         /// <summary>

@@ -242,7 +242,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         private ASMSettingDataModel.ADConnectModel AdSetting(ASMSettingDataModel.ADConnectModel adSetting)
         {
             adSetting.ActiveDirectoryID = this._adID;
-            adSetting.DirectroryServiceFlag = (bool)this.DirectoryServiceTgl.IsChecked ? true : false;
+            adSetting.DirectroryServiceFlag = this.DirectoryServiceTgl.IsChecked ? true : false;
             adSetting.IPAddress = this.LDAPAddressTxt.Text;
             adSetting.Port = this.LDAPPorttext.Text;
             // The cast needs a selected row. The only row has value 0, so a stored Schema with any

@@ -93,9 +93,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 ASDBRemoteObjectManager.Instance.ASDB.GetSystemInfo(ref current);
             }
             setting.AutoLogOnUserSeq = AutoLoginUserComboBox.SelectedValue != null ? (int)AutoLoginUserComboBox.SelectedValue : current.AutoLogOnUserSeq;
-            setting.LimitDaysFlag = (bool)PasswordLimitSwitch.IsChecked;
+            setting.LimitDaysFlag = PasswordLimitSwitch.IsChecked;
             setting.LimitDays = (int)PasswordLimitComboBox.SelectedValue;
-            setting.LogOnAuthenticationFlag = (bool)LoginLimitSwitch.IsChecked;
+            setting.LogOnAuthenticationFlag = LoginLimitSwitch.IsChecked;
             // The count is stored even when the switch is off. The flag alone decides whether it
             // applies.
             setting.LogOnAuthenticationCount = LoginLimitComboBox.SelectedValue != null ? (int)LoginLimitComboBox.SelectedValue : current.LogOnAuthenticationCount;
