@@ -252,7 +252,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     cameraCH = cameraCh,
                     cameraName = GetCameraName(alarmListItem.CameraID),
                     type = "NW",
-                    iconType = EquipmentManager.Instance.GetInfo(alarmListItem.EquipmentID, "IconType") as string,
+                    iconType = EquipmentManager.Instance.GetInfo(alarmListItem.EquipmentID, "IconType"),
                     additionImageInfo = {
                         alarmMessage = ""
                     },

@@ -186,7 +186,7 @@ public class HddControl : WcfCall
                 // Go-to-date is refused for any camera whose equipment type is not 0, and for
                 // equipment whose IconType is "HD300".
                 if ((DisplayControl.GetEquipmentType(DisplayControl.GetEquipmentID(e.TimeLineData.CameraID)) != 0 ||
-                        EquipmentManager.Instance.GetInfo(DisplayControl.GetEquipmentID(e.TimeLineData.CameraID), "IconType") as string == "HD300"))
+                        EquipmentManager.Instance.GetInfo(DisplayControl.GetEquipmentID(e.TimeLineData.CameraID), "IconType") == "HD300"))
                 {
                     return;
                 }
@@ -264,7 +264,7 @@ public class HddControl : WcfCall
             var area = tmpArea;
             if (area.imageInfo.cameraID == e.TimeLineData.CameraID)
             {
-                var iconType = EquipmentManager.Instance.GetInfo(area.imageInfo.equipmentID, "IconType") as string;
+                var iconType = EquipmentManager.Instance.GetInfo(area.imageInfo.equipmentID, "IconType");
                 if (area.imageInfo.equipmentType == 0 &&
                     (iconType != "HD300"))
                 {
@@ -321,7 +321,7 @@ public class HddControl : WcfCall
                     SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                     // new IntPtr() is zero, so REV_SKIP is sent with no argument.
                     hddData.IParam = new System.IntPtr();
-                    this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.REV_SKIP, hddData.IParam);
+                    this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.REV_SKIP, hddData.IParam);
 
                 }
                 else
@@ -386,7 +386,7 @@ public class HddControl : WcfCall
                     // The interval selector index is sent as the command parameter itself, not as
                     // a time in seconds.
                     hddData.IParam = (IntPtr)index;
-                    this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.REV_SEEK, hddData.IParam);
+                    this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.REV_SEEK, hddData.IParam);
 
                 }
                 else
@@ -462,7 +462,7 @@ public class HddControl : WcfCall
 
                 SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                 hddData.IParam = new System.IntPtr();
-                this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.REV_REPLAY_FAST, hddData.IParam);
+                this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.REV_REPLAY_FAST, hddData.IParam);
 
                 // ログファイルに出力
                 CommonControlEvent.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true, this._commonData);
@@ -521,7 +521,7 @@ public class HddControl : WcfCall
 
                 SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                 hddData.IParam = new System.IntPtr();
-                this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.REV_FRAME, hddData.IParam);
+                this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.REV_FRAME, hddData.IParam);
 
                 // ログファイルに出力
                 CommonControlEvent.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true, this._commonData);
@@ -581,7 +581,7 @@ public class HddControl : WcfCall
 
                 SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                 hddData.IParam = new System.IntPtr();
-                this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.REV_PLAY, hddData.IParam);
+                this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.REV_PLAY, hddData.IParam);
 
                 // ログファイルに出力
                 CommonControlEvent.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true, this._commonData);
@@ -630,7 +630,7 @@ public class HddControl : WcfCall
 
                     if (this._commonData.PlayState != PlayStateType.Reverse || this._commonData._areaInfo[this._commonData._selectArea].imageInfo.equipmentType != 1)
                     {
-                        LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.PAUSE, IntPtr.Zero);
+                        LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.PAUSE, IntPtr.Zero);
                     }
                     else
                     {
@@ -781,7 +781,7 @@ public class HddControl : WcfCall
 
                 SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                 hddData.IParam = new System.IntPtr();
-                this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.PLAY, hddData.IParam);
+                this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.PLAY, hddData.IParam);
                 // Image updates are resumed only on the HDD path. The edge path does not call
                 // AreaImageNty(true).
                 LiveIP_Assist.WcfCtl.AreaImageNty(true);
@@ -943,7 +943,7 @@ public class HddControl : WcfCall
             dataModel.sdSearchStatus = (int)SdSearchStatus.Normal;
             dataModel.TimeZone = syncGmtTime.TimeZone;
 
-            this.LiveIP_Assist.WcfCtl.SearchPlayNty((SvSearchPlayNtyData.SearchPlayType)SearchPlayType.SEARCH_TYPE_PLAY, dataModel);
+            this.LiveIP_Assist.WcfCtl.SearchPlayNty(SearchPlayType.SEARCH_TYPE_PLAY, dataModel);
 
             //画像更新スタート
             LiveIP_Assist.WcfCtl.AreaImageNty(true);
@@ -1083,7 +1083,7 @@ public class HddControl : WcfCall
                 {
                     SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                     hddData.IParam = new System.IntPtr();
-                    this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.FAST, hddData.IParam);
+                    this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.FAST, hddData.IParam);
                 }
 
                 // ログファイルに出力
@@ -1133,7 +1133,7 @@ public class HddControl : WcfCall
                     this._owner.Cursor = Cursors.Wait;
                 }));
 
-                LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.FRAME_ADVANCE, IntPtr.Zero);
+                LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.FRAME_ADVANCE, IntPtr.Zero);
 
                 // ログファイルに出力
                 CommonControlEvent.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, true, this._commonData);
@@ -1177,7 +1177,7 @@ public class HddControl : WcfCall
                 {
                     SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                     hddData.IParam = new System.IntPtr();
-                    this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.SKIP, hddData.IParam);
+                    this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.SKIP, hddData.IParam);
                 }
                 else
                 {
@@ -1234,7 +1234,7 @@ public class HddControl : WcfCall
                     SvHddCommandNtyData hddData = new SvHddCommandNtyData();
                     // index is the jump interval selector index and is sent as the SEEK parameter.
                     hddData.IParam = (IntPtr)index;
-                    this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.SEEK, hddData.IParam);
+                    this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.SEEK, hddData.IParam);
                 }
                 else
                 {
@@ -1279,7 +1279,7 @@ public class HddControl : WcfCall
 
         SvHddCommandNtyData hddData = new SvHddCommandNtyData();
         hddData.IParam = new System.IntPtr();
-        this.LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.STOP, hddData.IParam);
+        this.LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.STOP, hddData.IParam);
     }
 
     /// <summary>
@@ -1308,7 +1308,7 @@ public class HddControl : WcfCall
 
                     // Speed up and speed down send the selected area index as their parameter,
                     // unlike the other HDD commands.
-                    LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.AddMoveSpeed, (IntPtr)this._commonData._selectArea);
+                    LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.AddMoveSpeed, (IntPtr)this._commonData._selectArea);
 
                     // ログファイルに出力
                     CommonControlEvent.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, false, this._commonData);
@@ -1354,7 +1354,7 @@ public class HddControl : WcfCall
                         this._owner.Cursor = Cursors.Wait;
                     }));
 
-                    LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.SubMoveSpeed, (IntPtr)this._commonData._selectArea);
+                    LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.SubMoveSpeed, (IntPtr)this._commonData._selectArea);
 
                     // ログファイルに出力
                     CommonControlEvent.OperationLogWriterLap("OPE_LOG_REP_CLICK_CONTROL", true, true, false, this._commonData);
@@ -1405,7 +1405,7 @@ public class HddControl : WcfCall
                     CommonControlEvent.OperationLogWriterLapForRec("OPE_LOG_REP_CLICK_REC_START", this._commonData);
 
                     //カメラに設定記録開始依頼
-                    LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.HDD_REC_START, IntPtr.Zero);
+                    LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.HDD_REC_START, IntPtr.Zero);
                 }
             }
             catch
@@ -1451,7 +1451,7 @@ public class HddControl : WcfCall
                     CommonControlEvent.OperationLogWriterLapForRec("OPE_LOG_REP_CLICK_REC_STOP", this._commonData);
 
                     // 録画中処理
-                    LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.HDD_REC_STOP, IntPtr.Zero);
+                    LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.HDD_REC_STOP, IntPtr.Zero);
                 }
             }
             catch
@@ -1578,7 +1578,7 @@ public class HddControl : WcfCall
             this._commonData.PlayState = PlayStateType.Stop;
 
             // 最新再生を送信
-            LiveIP_Assist.WcfCtl.HddCommandNty((SvHddCommandNtyData.CommandType)CommandType.LATEST_PLAY, IntPtr.Zero);
+            LiveIP_Assist.WcfCtl.HddCommandNty(CommandType.LATEST_PLAY, IntPtr.Zero);
             LiveIP_Assist.WcfCtl.AreaImageNty(true);
 
             // 最新映像表示 ログ出力
