@@ -1980,7 +1980,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         LiveIP_Assist.WcfCtl.WiperNty(SvWiperNtyData.Type.on, data.areaMode, data.selectArea, data.wiperType);
 
                         // 操作ログ:[パン・チルト・ズーム操作] ワイパーON1
-                        CommonControlEvent.OperationLogWriterLap("OPE_LOG_CAM_CLICK_WIPER_ON" + ((int)command + 1).ToString("d"), true, true, false, this._G);
+                        CommonControlEvent.OperationLogWriterLap("OPE_LOG_CAM_CLICK_WIPER_ON" + (command + 1).ToString("d"), true, true, false, this._G);
                     }
                     catch
                     {

@@ -152,7 +152,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
         /// </summary>
         private void ShowProgressBar()
         {
-            this.Owner = (Window)_targetWindow;
+            this.Owner = _targetWindow;
             // Centres the window on the target, with halves truncated to whole pixels. Example: a
             // target at Top 100 and Height 600 with this window at Height 160 gives 100 + 300 - 80
             // = 320.

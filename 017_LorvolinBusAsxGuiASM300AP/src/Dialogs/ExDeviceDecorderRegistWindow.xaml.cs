@@ -221,10 +221,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                         // makes parentWindow.DataContext throw below.
                         Window parentWindow = this.Owner;
                         pbr = new SettingProgressBarWindow();
-                        ((SettingProgressBarWindow)pbr).ProgressBarTitle = SettingMessageResource.COM_CTL_GETTING_DATA;
-                        ((SettingProgressBarWindow)pbr).ContentText = SettingMessageResource.COM_CTL_PROGRESS_GETTING_DATA;
-                        ((SettingProgressBarWindow)pbr).Owner = parentWindow;
-                        ((SettingProgressBarWindow)pbr).Loaded += new RoutedEventHandler(Window_Loaded);
+                        pbr.ProgressBarTitle = SettingMessageResource.COM_CTL_GETTING_DATA;
+                        pbr.ContentText = SettingMessageResource.COM_CTL_PROGRESS_GETTING_DATA;
+                        pbr.Owner = parentWindow;
+                        pbr.Loaded += new RoutedEventHandler(Window_Loaded);
                         // The progress window takes the owner's DataContext so it can be scaled by
                         // the owner's ScaleX and ScaleY. For example, a 300 by 100 window at scale
                         // 1.5 becomes 450 by 150. An owner whose DataContext is not an
@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
 
                         // 追加機器のモデル群に録画機器情報カタログ情報を格納
                         SetEquipmentModel();
-                        ((SettingProgressBarWindow)pbr).Loaded -= Window_Loaded;
+                        pbr.Loaded -= Window_Loaded;
                         // Clearing the field means Dispose no longer reaches this progress window,
                         // and a later read creates a new one.
                         pbr = null;
@@ -350,7 +350,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Dialogs
                                 // Only the catalog is stored here. Whether it is usable is decided
                                 // by JudgeResult, which also sets the flag that SetEquipmentModel
                                 // depends on.
-                                _recorderCatalog = (EquipmentCatalogInfo)_eqCatalogSetteing.EquipmentCatalogInfo;
+                                _recorderCatalog = _eqCatalogSetteing.EquipmentCatalogInfo;
 
                                 // 取得結果の判定とメッセージ表示処理
                                 _bGetRecorderInfoFlg = JudgeResult();

@@ -193,7 +193,7 @@ using AreaModeType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.Are
                     viewItems = this.GetTreeViewCheckBox(contents.Items, viewItems);
                 }
                 else {
-                    viewItems.Add((CheckTreeViewItem)contents);
+                    viewItems.Add(contents);
                 }
             }
 
