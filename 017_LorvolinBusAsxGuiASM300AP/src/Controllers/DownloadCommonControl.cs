@@ -804,8 +804,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				{
 					this.DownloadQueueDisplayScale = dataContext.ScaleX;
 				}
-				num = (int) Math.Truncate(100.0 * this.DownloadQueueDisplayScale);
-				instance.Connect(num);
+				instance.Connect((int) Math.Truncate(100.0 * this.DownloadQueueDisplayScale));
 			}
 			fileCount = downloadFileInfoList.Count;
 			num = 0;
