@@ -782,7 +782,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 		/// </summary>
 		public void DownloadQueueing(List<DownloadFileInfo> downloadFileInfoList, bool isViewer, bool isAudio, bool isReservedSD, Collection<SDDownloadInfo> downloadList, string uid)
 		{
-			int num;
+			int registCount;
 			int freeCount;
 			int fileCount;
 			int fileIndex;
@@ -807,9 +807,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				instance.Connect((int) Math.Truncate(100.0 * this.DownloadQueueDisplayScale));
 			}
 			fileCount = downloadFileInfoList.Count;
-			num = 0;
+			registCount = 0;
 			freeCount = 0;
-			instance.SvQueueingCountReq(out num, out freeCount);
+			instance.SvQueueingCountReq(out registCount, out freeCount);
 			// Nothing is queued when the file count exceeds the free capacity reported by the
 			// server. The request is all-or-nothing.
 			if (freeCount < fileCount)
