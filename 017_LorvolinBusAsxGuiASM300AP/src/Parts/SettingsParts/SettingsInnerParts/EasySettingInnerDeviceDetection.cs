@@ -516,10 +516,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             {
                 foreach (List<EquipmentSettingDataModel> values in sortedList.Values)
                 {
-                    foreach (EquipmentSettingDataModel value2 in values)
+                    foreach (EquipmentSettingDataModel sortedDevice in values)
                     {
-                        macList.Add(value2.MacAddress);
-                        ipList.Add(value2.IpAddress);
+                        macList.Add(sortedDevice.MacAddress);
+                        ipList.Add(sortedDevice.IpAddress);
                     }
                 }
             }
@@ -557,9 +557,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
             {
                 foreach (List<EquipmentSettingDataModel> values in sortedList.Values)
                 {
-                    foreach (EquipmentSettingDataModel value4 in values)
+                    foreach (EquipmentSettingDataModel sortedDevice in values)
                     {
-                        this._eqSettingDataModelList.Add(value4);
+                        this._eqSettingDataModelList.Add(sortedDevice);
                     }
                 }
             }
