@@ -1412,11 +1412,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                                 {
                                     foreach (int cameraId in info.TargetCameraIdList)
                                     {
-                                        foreach (CheckTreeViewItem item2 in parentItem.Items)
+                                        foreach (CheckTreeViewItem cameraItem in parentItem.Items)
                                             {
-                                                if (item2.CameraID == cameraId)
+                                                if (cameraItem.CameraID == cameraId)
                                                 {
-                                                    item2.IsChecked = true;
+                                                    cameraItem.IsChecked = true;
                                                 }
                                             }
                                     }

@@ -685,16 +685,16 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             {
                 foreach(TreeViewItem item in MapTreeView.Items)
                 {
-                    MapTreeViewItem item2 = item as MapTreeViewItem;
+                    MapTreeViewItem mapItem = item as MapTreeViewItem;
                     // The first top-level map listing the camera is selected; break leaves only
                     // the inner loop, so later maps listing the same camera are also selected, the
                     // last one winning.
-                    foreach(MapMonitorInfoCameraModel data in item2.MapCameraData)
+                    foreach(MapMonitorInfoCameraModel data in mapItem.MapCameraData)
                     {
                         if(data.CameraId == cameraId)
                         {
-                            item2.IsSelected = true;
-                            MapTreeViewItem_MouseLeftButtonDown( item2, null );
+                            mapItem.IsSelected = true;
+                            MapTreeViewItem_MouseLeftButtonDown( mapItem, null );
                             break;
                         }
                     }
@@ -789,11 +789,11 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 {
                     if(item is MapTreeViewItem)
                     {
-                        MapTreeViewItem item2 = (MapTreeViewItem)item;
-                        if(item2.CameraID == camID)
+                        MapTreeViewItem mapItem = (MapTreeViewItem)item;
+                        if(mapItem.CameraID == camID)
                         {
                             // 아이템 정보 초기화 실행
-                            item2.IsError = false;
+                            mapItem.IsError = false;
                             return;
                         }
                     }
