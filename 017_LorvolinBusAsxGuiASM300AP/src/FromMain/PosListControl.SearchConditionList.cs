@@ -217,23 +217,23 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     // DoDragDrop blocks until the drag ends, so the border reset and reselection
                     // below run after any drop has already reordered the list.
                     DragDrop.DoDragDrop(item, item, DragDropEffects.Move);
-                    foreach (SearchConditionListBoxItem item2 in SearchConditionList.ItemsSource)
+                    foreach (SearchConditionListBoxItem conditionItem in SearchConditionList.ItemsSource)
                     {
-                        item2.TopBorderBrush = new SolidColorBrush(Colors.Transparent);
-                        item2.BottomBorderBrush = new SolidColorBrush(Colors.Transparent);
+                        conditionItem.TopBorderBrush = new SolidColorBrush(Colors.Transparent);
+                        conditionItem.BottomBorderBrush = new SolidColorBrush(Colors.Transparent);
                     }
 
                     // After the drop the list holds the same entries in a new order, so the
                     // dragged condition is found again by its internal ID and selected and
                     // scrolled into view.
-                    foreach (SearchConditionListBoxItem item2 in SearchConditionList.ItemsSource)
+                    foreach (SearchConditionListBoxItem conditionItem in SearchConditionList.ItemsSource)
                     {
-                        POSSearchConditionModel model = item2.Tag as POSSearchConditionModel;
+                        POSSearchConditionModel model = conditionItem.Tag as POSSearchConditionModel;
                         if (model != null)
                         {
                             if (id == model.InternalSearchConditionID)
                             {
-                                SearchConditionList.SelectedValue = item2;
+                                SearchConditionList.SelectedValue = conditionItem;
                                 SearchConditionList.ScrollIntoView(item);
 
                                 break;
@@ -266,10 +266,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
             // and the Move effect.
             if (e.Data.GetDataPresent(typeof(System.Windows.Controls.ListBoxItem)))
             {
-                foreach (SearchConditionListBoxItem item2 in SearchConditionList.ItemsSource)
+                foreach (SearchConditionListBoxItem conditionItem in SearchConditionList.ItemsSource)
                 {
-                    item2.TopBorderBrush = new SolidColorBrush(Colors.Transparent);
-                    item2.BottomBorderBrush = new SolidColorBrush(Colors.Transparent);
+                    conditionItem.TopBorderBrush = new SolidColorBrush(Colors.Transparent);
+                    conditionItem.BottomBorderBrush = new SolidColorBrush(Colors.Transparent);
                 }
 
                 // The drop marker is a semi-transparent orange, and every other border is cleared
