@@ -88,21 +88,21 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
         {
             APLog.Print("WCF_DownloadQueue", APLog.LogLevel.Info, $"{System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name}.{System.Reflection.MethodBase.GetCurrentMethod().Name}()");
             // Invoke is synchronous, so the WCF caller waits until the job is in the model.
-            this.Dispatcher.Invoke(new Action<SvDownloadInformationNtyData>(arg1 =>
+            this.Dispatcher.Invoke(new Action<SvDownloadInformationNtyData>(passedData =>
             {
                 DownloadQueueModel.Instance.Add(new DownloadInformationModel(
-                        arg1.equipmentID,
-                        arg1.dirPath,
-                        arg1.saveFileName,
-                        arg1.downloadFileName,
-                        arg1.fileType == 1 ? DownloadInformationModel.FileTypes.MP4 : DownloadInformationModel.FileTypes.N3R,
-                        arg1.viewerFlg,
-                        arg1.audioFlg,
-                        arg1.reservedSDFlg,
-                        arg1.recorderName,
-                        arg1.cameraName,
-                        arg1.downloadList,
-                        arg1.uid
+                        passedData.equipmentID,
+                        passedData.dirPath,
+                        passedData.saveFileName,
+                        passedData.downloadFileName,
+                        passedData.fileType == 1 ? DownloadInformationModel.FileTypes.MP4 : DownloadInformationModel.FileTypes.N3R,
+                        passedData.viewerFlg,
+                        passedData.audioFlg,
+                        passedData.reservedSDFlg,
+                        passedData.recorderName,
+                        passedData.cameraName,
+                        passedData.downloadList,
+                        passedData.uid
                         ));
             }), data);
         }
