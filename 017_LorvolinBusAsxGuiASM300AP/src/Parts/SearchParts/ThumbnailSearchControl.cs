@@ -531,13 +531,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
 
             stream = _owner.StreamList.SelectedIndex;
 
-            for (int i2 = 0; i2 < THUMBNAIL_MAX; i2++)
+            for (int slot = 0; slot < THUMBNAIL_MAX; slot++)
             {
                 // An ActiveX control is created for all 16 slots, including unassigned ones, which
                 // point at tree index 0. This requires _treeItemList to be non-empty, which
                 // SearchButton_Click ensures by returning when no camera is checked.
-                _activeX[i2] = EquipmentManager.Instance.NewVideoActiveX(_treeItemList[CameraCnt[i2]].EquipmentID,
-                                                                           _treeItemList[CameraCnt[i2]].CameraID, "NW");
+                _activeX[slot] = EquipmentManager.Instance.NewVideoActiveX(_treeItemList[CameraCnt[slot]].EquipmentID,
+                                                                           _treeItemList[CameraCnt[slot]].CameraID, "NW");
             }
 
             _progress.startCustomSearch();
@@ -1566,10 +1566,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                         {
                             if (searchTargetCollection.Count() == 0)
                             {
-                                SearchTargetEquipmentInfo info2 = new SearchTargetEquipmentInfo();
-                                info2.EquipmentId = prtv.EquipmentID;
-                                info2.TargetCameraIdList.Add(prtv.CameraID);
-                                searchTargetCollection.Add(info2);
+                                SearchTargetEquipmentInfo newTarget = new SearchTargetEquipmentInfo();
+                                newTarget.EquipmentId = prtv.EquipmentID;
+                                newTarget.TargetCameraIdList.Add(prtv.CameraID);
+                                searchTargetCollection.Add(newTarget);
                             }
                             else
                             {
@@ -1585,10 +1585,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SearchParts
                                 }
                                 if (i == maxcount)
                                 {
-                                    SearchTargetEquipmentInfo info3 = new SearchTargetEquipmentInfo();
-                                    info3.EquipmentId = prtv.EquipmentID;
-                                    info3.TargetCameraIdList.Add(prtv.CameraID);
-                                    searchTargetCollection.Add(info3);
+                                    SearchTargetEquipmentInfo newTarget = new SearchTargetEquipmentInfo();
+                                    newTarget.EquipmentId = prtv.EquipmentID;
+                                    newTarget.TargetCameraIdList.Add(prtv.CameraID);
+                                    searchTargetCollection.Add(newTarget);
                                 }
                             }
                         }
