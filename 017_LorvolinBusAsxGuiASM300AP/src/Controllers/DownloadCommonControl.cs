@@ -1205,7 +1205,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 							}
 							for (int i = 0; i < selectFileList.Count; i++)
 							{
-								DownloadFileInfo info2 = new DownloadFileInfo {
+								DownloadFileInfo downloadFileInfo = new DownloadFileInfo {
 									EquipmentID = imageInfo.equipmentID,
 									DirPath = dialog.SelectedPath,
 									DownloadFileName = selectFileList[i],
@@ -1215,7 +1215,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 									FormatType = 1,
 									ASR500AudioError = false
 								};
-								downloadFileInfoList.Add(info2);
+								downloadFileInfoList.Add(downloadFileInfo);
 							}
 							OperationLogWriter.Write("OPE_LOG_SD_DOWNLOAD_START", imageInfo.equipmentID, imageInfo.cameraID, "OPE_LOG_FORMNAME_MAIN");
 							this.DownloadQueueing(downloadFileInfoList, false, false, false, null, uid);

@@ -108,9 +108,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                 // The live-video side is told PC-MOR is on only after the HDD commands above, so
                 // it gets the history and close commands first.
-                var data1 = new SvMorPcNtyData();
-                data1.pcMorFlag = true;
-                LiveIP_Assist.WcfCtl.MorPcNty(MorPcType.PcMorFlag, data1);
+                var morPcData = new SvMorPcNtyData();
+                morPcData.pcMorFlag = true;
+                LiveIP_Assist.WcfCtl.MorPcNty(MorPcType.PcMorFlag, morPcData);
                 
                 // Full screen stays disabled while PC-MOR is on. The off branch turns it back on,
                 // so any new exit path from PC-MOR must do the same.

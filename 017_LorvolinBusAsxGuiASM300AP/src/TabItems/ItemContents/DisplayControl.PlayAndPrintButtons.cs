@@ -118,23 +118,23 @@ using PlayStateType = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC.Pl
                     AsDateTime t = new AsDateTime(selectedDate);
                     _G._goToDateTime = selectedDate;
                     _G._displayGoToDateFlg = true;
-                    SvSearchPlayNtyData data2 = new SvSearchPlayNtyData();
-                    data2.searchTime = t.LocalTime;
+                    SvSearchPlayNtyData searchPlayData = new SvSearchPlayNtyData();
+                    searchPlayData.searchTime = t.LocalTime;
                     if (sdPlayCheckBox)
                     {
                         _owner.commonControl.SetDisplaySdPlayMode(SdSearchStatus.AVAILABLE);
                         // sdSearchStatus 1 asks for a search on the SD card and 0 a normal
                         // recorded search; PlayState follows it as Limited or Playback.
-                        data2.sdSearchStatus = 1;
+                        searchPlayData.sdSearchStatus = 1;
                         _G.PlayState = PlayStateType.Limited;
                     }
                     else
                     {
                         _owner.commonControl.SetDisplaySdPlayMode(SdSearchStatus.NOT_AVAILABLE);
-                        data2.sdSearchStatus = 0;
+                        searchPlayData.sdSearchStatus = 0;
                         _G.PlayState = PlayStateType.Playback;
                     }
-                    LiveIP_Assist.WcfCtl.SearchPlayNty(SvSearchPlayNtyData.SearchPlayType.FULL, data2);
+                    LiveIP_Assist.WcfCtl.SearchPlayNty(SvSearchPlayNtyData.SearchPlayType.FULL, searchPlayData);
                     LiveIP_Assist.WcfCtl.AreaImageNty(true);
                     CommonControlEvent.OperationLogWriterLap("OPE_LOG_SIMPLE-PLAY_CLICK_SEARCH_TIME", true, true, true, _G);
                     // Set last so that synchronised movement only starts after the search and the
