@@ -1765,7 +1765,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 _eqSettingViewModelList.Add(masterData);
                 foreach (EquipmentSettingDataModel row in addWindow.EqModelList)
                 {
-                    _eqSettingViewModelList.Add((EquipmentSettingDataModel)row);
+                    _eqSettingViewModelList.Add(row);
                 }
             }
         }

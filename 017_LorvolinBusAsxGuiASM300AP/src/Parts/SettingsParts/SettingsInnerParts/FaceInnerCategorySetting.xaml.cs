@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 var selectedSetting = selectedItem as Category;
                  // CategoryInfo holds the boxed key/value pair from DispCategorySettings, which
                  // makes the unboxing cast valid.
-                 selectedSettings.Add((KeyValuePair<int, string>)((Category)selectedSetting).CategoryInfo);
+                 selectedSettings.Add((KeyValuePair<int, string>)selectedSetting.CategoryInfo);
             }
 
             return selectedSettings;
@@ -354,7 +354,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
 
             // This relies on SelectedItem being non-null. Only the first selected row's colour is
             // returned.
-            Color = ((int[])((Category)selectedSetting).CategoryColorInfo);
+            Color = ((int[])selectedSetting.CategoryColorInfo);
 
             return Color;
 
