@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     origImageInfo.getTarget = 1;
 
                     int prePlayTime = ConstantManager.Instance.GetAsInt("POSSearchPrePlayTime");
-                    AsDateTime playStart = (AsDateTime)((POSSearchResultModel)_selectSearchResultItem.Tag).StartTime;
+                    AsDateTime playStart = ((POSSearchResultModel)_selectSearchResultItem.Tag).StartTime;
                     // Playback starts prePlayTime seconds before the sale, so the lead-up is
                     // visible. The offset is applied to the GMT value and the original time zone
                     // and summertime flag are kept. For example, a StartTime of 10:00:30 with a
@@ -116,7 +116,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                     // The end time is kept in a field for later use. It is only updated on the
                     // linked-camera path, so an unlinked transaction leaves the previous value in
                     // place.
-                    _endDateTime = (AsDateTime)((POSSearchResultModel)_selectSearchResultItem.Tag).EndTime;
+                    _endDateTime = ((POSSearchResultModel)_selectSearchResultItem.Tag).EndTime;
 
                     SingleStrokePlay(origImageInfo, realStart);// Run
 

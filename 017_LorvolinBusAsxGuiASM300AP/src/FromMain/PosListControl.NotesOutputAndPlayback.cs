@@ -91,7 +91,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                         // more than once in the list therefore shows the icon on every row. The
                         // list is only updated when the database call returns true.
                         List<ASMWpfLibrary.EventListControl.EventListControl.EventListData> eventData =
-                            this.EventList.GetEventData() as List<ASMWpfLibrary.EventListControl.EventListControl.EventListData>;
+                            this.EventList.GetEventData();
                         if (eventData != null)
                         {
                             foreach (ASMWpfLibrary.EventListControl.EventListControl.EventListData listControl in eventData)
@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
                                                 , ((POSSearchResultModel)_selectSearchResultItem.Tag).InternalTransactionID))
                     {
                         List<ASMWpfLibrary.EventListControl.EventListControl.EventListData> eventData =
-                            this.EventList.GetEventData() as List<ASMWpfLibrary.EventListControl.EventListControl.EventListData>;
+                            this.EventList.GetEventData();
                         if (eventData != null)
                         {
                             foreach (ASMWpfLibrary.EventListControl.EventListControl.EventListData listControl in eventData)
