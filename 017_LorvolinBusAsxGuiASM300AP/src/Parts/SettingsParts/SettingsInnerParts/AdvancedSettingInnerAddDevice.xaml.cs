@@ -1507,7 +1507,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                         displayData.MacAddress = device.MacAddress;
 
                         //機器種別
-                        displayData.EquipmentType = (EquipmentSettingType)(int)device.EquipmentType;
+                        displayData.EquipmentType = (EquipmentSettingType)device.EquipmentType;
 
                         //機器名称
                         if (device.EquipmentType != EQUIPMENT_TYPE_CAMERA)
@@ -1598,7 +1598,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                     displayData.IpAddress = device.IPAddress;
 
                     //機器種別
-                    displayData.EquipmentType = (EquipmentSettingType)(int)device.EquipmentType;
+                    displayData.EquipmentType = (EquipmentSettingType)device.EquipmentType;
 
                     //機器名称
                     if (device.EquipmentType != EQUIPMENT_TYPE_CAMERA)

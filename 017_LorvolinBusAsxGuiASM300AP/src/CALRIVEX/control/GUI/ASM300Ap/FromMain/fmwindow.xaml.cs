@@ -531,8 +531,8 @@ namespace CALRIVEX.control.GUI.ASM300Ap.FromMain
             // saved position, which was taken from the native rectangle on close, can be turned
             // back into WPF coordinates. For example, a rectangle top of 108 against Top 100 gives
             // awkTop 8, and a saved Y of 300 then sets Top to 292.
-            int awkTop = (int)rct.Top - (int)Top; //viewのの余白
-            int awkLeft = (int)rct.Left - (int)Left;
+            int awkTop = rct.Top - (int)Top; //viewのの余白
+            int awkLeft = rct.Left - (int)Left;
             //取得したawkがアンマッチなら一律0にする
             if (Math.Abs(awkTop) >= 20) awkTop = 0;
             if (Math.Abs(awkLeft) >= 20) awkLeft = 0;
