@@ -190,14 +190,14 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				{
 					// This is a hard cast, so every item in the tree must be a CheckTreeViewItem,
 					// or the cast throws.
-					CheckTreeViewItem current = (CheckTreeViewItem) enumerator.Current;
-					if (current.Items.Count > 0)
+					CheckTreeViewItem treeItem = (CheckTreeViewItem) enumerator.Current;
+					if (treeItem.Items.Count > 0)
 					{
-						this.SetCameraIcon(current.Items, cameraId, error);
+						this.SetCameraIcon(treeItem.Items, cameraId, error);
 					}
-					else if (current.CameraID == cameraId)
+					else if (treeItem.CameraID == cameraId)
 					{
-						current.IsError = error;
+						treeItem.IsError = error;
 					}
 				}
 			}
@@ -222,27 +222,27 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 			{
 				while (enumerator.MoveNext())
 				{
-					CheckTreeViewItem current = (CheckTreeViewItem) enumerator.Current;
+					CheckTreeViewItem treeItem = (CheckTreeViewItem) enumerator.Current;
 					// The static _checkEquipment flag marks that the walk is inside the matching
 					// recorder's subtree. While it is set, every leaf below gets the error state,
 					// and a nested item with the same EquipmentID does not restart the pass. It is
 					// cleared after the subtree is done.
-					if ((current.EquipmentID == equipmentId) && !Controllers.DownloadCommonControl._checkEquipment)
+					if ((treeItem.EquipmentID == equipmentId) && !Controllers.DownloadCommonControl._checkEquipment)
 					{
 						// Children are set before the recorder node itself. The flag is static, so
 						// it is shared by every instance of this class during the recursion.
 						Controllers.DownloadCommonControl._checkEquipment = true;
-						this.SetCameraIconAll(current.Items, equipmentId, error);
-						current.IsError = error;
+						this.SetCameraIconAll(treeItem.Items, equipmentId, error);
+						treeItem.IsError = error;
 						Controllers.DownloadCommonControl._checkEquipment = false;
 					}
-					else if (current.Items.Count > 0)
+					else if (treeItem.Items.Count > 0)
 					{
-						this.SetCameraIconAll(current.Items, equipmentId, error);
+						this.SetCameraIconAll(treeItem.Items, equipmentId, error);
 					}
 					else if (Controllers.DownloadCommonControl._checkEquipment)
 					{
-						current.IsError = error;
+						treeItem.IsError = error;
 					}
 				}
 			}
@@ -752,9 +752,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 					}
 				}
 				bool isAnyFileExisting = false;
-				foreach (string current in saveFilePaths)
+				foreach (string saveFilePath in saveFilePaths)
 				{
-					if (File.Exists(current))
+					if (File.Exists(saveFilePath))
 					{
 						isAnyFileExisting = true;
 						break;
@@ -882,15 +882,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 		/// </summary>
 		private List<DownloadDeviceInfo> GetDownloadDeviceInfoListOfFolder(ItemCollection subItems, List<DownloadDeviceInfo> deviceList)
 		{
-			foreach (CheckTreeViewItem current in subItems)
+			foreach (CheckTreeViewItem subItem in subItems)
 			{
-				if (!current.IsChecked)
+				if (!subItem.IsChecked)
 				{
 					continue;
 				}
-				if (current.EquipmentID != 0)
+				if (subItem.EquipmentID != 0)
 				{
-					DownloadDeviceInfo item = this.GetDownloadDeviceInfoOfFolder(current);
+					DownloadDeviceInfo item = this.GetDownloadDeviceInfoOfFolder(subItem);
 					if (item != null)
 					{
 						bool isNewDevice = true;
@@ -910,7 +910,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 				}
 				else
 				{
-					ItemCollection items = current.Items;
+					ItemCollection items = subItem.Items;
 					deviceList = this.GetDownloadDeviceInfoListOfFolder(items, deviceList);
 				}
 			}
