@@ -582,7 +582,7 @@ namespace CALRIVEX.control.GUI.ASM300Ap.FromMain
             }
             catch (Exception ex)
             {
-                string str = ex.ToString();
+                string exceptionText = ex.ToString();
             }
             finally
             {
