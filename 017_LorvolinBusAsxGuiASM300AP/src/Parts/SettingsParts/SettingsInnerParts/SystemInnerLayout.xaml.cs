@@ -645,18 +645,18 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
         /// </summary>
         private void collapsedLayout(int MaxScreen)
         {
-            if (MaxScreen < 2)
+            if (MaxScreen < TWO_MAX_SCREEN)
             {
                 stackDisplaySplit_2A.Visibility = Visibility.Collapsed;
                 stackDisplaySplit_2B.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 3)
+            if (MaxScreen < THREE_MAX_SCREEN)
             {
                 stackDisplaySplit_3A.Visibility = Visibility.Collapsed;
                 stackDisplaySplit_3B.Visibility = Visibility.Collapsed;
                 stackDisplaySplit_3C.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 4)
+            if (MaxScreen < FOUR_MAX_SCREEN)
             {
                 stackDisplaySplit_4.Visibility = Visibility.Collapsed;
                 stackDisplaySplit_4A.Visibility = Visibility.Collapsed;
@@ -665,49 +665,49 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Parts.SettingsParts.SettingsInnerParts
                 stackDisplaySplit_4D.Visibility = Visibility.Collapsed;
                 stackDisplaySplit_4E.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 5)
+            if (MaxScreen < FIVE_MAX_SCREEN)
             {
                 stackDisplaySplit_5.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 6)
+            if (MaxScreen < SIX_MAX_SCREEN)
             {
                 stackDisplaySplit_6.Visibility = Visibility.Collapsed;
                 stackDisplaySplit_6A.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 7)
+            if (MaxScreen < SEVEN_MAX_SCREEN)
             {
                 stackDisplaySplit_7.Visibility = Visibility.Collapsed;
                 stackDisplaySplit_7A.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 9)
+            if (MaxScreen < NINE_MAX_SCREEN)
             {
                 stackDisplaySplit_9.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 10)
+            if (MaxScreen < TEN_MAX_SCREEN)
             {
                 stackDisplaySplit_10.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 13)
+            if (MaxScreen < THIRTEEN_MAX_SCREEN)
             {
                 stackDisplaySplit_13.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 16)
+            if (MaxScreen < SIXTEEN_MAX_SCREEN)
             {
                 stackDisplaySplit_16.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 25)
+            if (MaxScreen < TWENTYFIVE_MAX_SCREEN)
             {
                 stackDisplaySplit_25.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 36)
+            if (MaxScreen < THRTYSIX_MAX_SCREEN)
             {
                 stackDisplaySplit_36.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 49)
+            if (MaxScreen < FORTYNINE_MAX_SCREEN)
             {
                 stackDisplaySplit_49.Visibility = Visibility.Collapsed;
             }
-            if (MaxScreen < 64)
+            if (MaxScreen < SIXTY_FOUR_MAX_SCREEN)
             {
                 stackDisplaySplit_64.Visibility = Visibility.Collapsed;
             }
