@@ -384,56 +384,56 @@ namespace Heatmap.Manager
         this.isdst = 0L;
       this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", utcStart.ToString(), utcEnd.ToString()));
       this.UpdateProgressBar(0.0, 0.0, 0, 0);
-      SystemEnum.PsaipResultCode ret1 = this.DownloadData(utcStart, utcEnd, 0L, in_out_flag);
-      if (ret1 != SystemEnum.PsaipResultCode.Ok)
-        return ret1;
+      SystemEnum.PsaipResultCode moveResult = this.DownloadData(utcStart, utcEnd, 0L, in_out_flag);
+      if (moveResult != SystemEnum.PsaipResultCode.Ok)
+        return moveResult;
       this.UpdateProgressBar(0.0, 0.0, 0, 40);
-      SystemEnum.PsaipResultCode ret2 = this.DownloadData(utcStart, utcEnd, 1L, in_out_flag);
-      if (ret2 != SystemEnum.PsaipResultCode.Ok)
-        return ret2;
+      SystemEnum.PsaipResultCode retentionResult = this.DownloadData(utcStart, utcEnd, 1L, in_out_flag);
+      if (retentionResult != SystemEnum.PsaipResultCode.Ok)
+        return retentionResult;
       this.UpdateProgressBar(0.0, 0.0, 0, 80);
-      SystemEnum.PsaipResultCode ret3 = this.DataSaveInterval(this.CameraInfo);
-      if (ret3 != SystemEnum.PsaipResultCode.Ok)
-        return ret3;
+      SystemEnum.PsaipResultCode saveIntervalResult = this.DataSaveInterval(this.CameraInfo);
+      if (saveIntervalResult != SystemEnum.PsaipResultCode.Ok)
+        return saveIntervalResult;
       this.UpdateProgressBar(0.0, 0.0, 0, 100);
       return SystemEnum.PsaipResultCode.Ok;
     }
 
     public SystemEnum.PsaipResultCode HeatmapGetListActualData(DateTime start_time, DateTime end_time)
     {
-      DateTime start_time1 = this.LocalTimeToUtcConvert(start_time);
-      DateTime end_time1 = this.LocalTimeToUtcConvert(end_time);
+      DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
+      DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
       // isdst was set by the last download or CheckLackData call, so this shift matches the UTC
       // window used when the files were fetched. Calling this first would use a stale or default
       // isdst.
       if (this.isdst == 1L)
       {
-        start_time1 = start_time1.AddHours(-1.0);
-        end_time1 = end_time1.AddHours(-1.0);
+        utcStart = utcStart.AddHours(-1.0);
+        utcEnd = utcEnd.AddHours(-1.0);
       }
       // The interval argument counts 15-minute slots: 1, 4, 48 and 96 give 15 min, 1 h, 12 h and
       // 24 h buckets. Each table is rebuilt from scratch over the same UTC window.
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 1, this.move_manager_file_15m);
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 4, this.move_manager_file_1h);
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 48, this.move_manager_file_12h);
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 96, this.move_manager_file_24h);
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 1, this.move_manager_file_15m);
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 4, this.move_manager_file_1h);
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 48, this.move_manager_file_12h);
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 96, this.move_manager_file_24h);
       // InOutTime must come from the 1-hour table before the 12 h and 24 h tables are shifted,
       // because the conversion below reads it.
       this.HeatmapGetInOutTime(this.move_manager_file_1h);
       this.HeatmapSummerTimeConvert(ref this.move_manager_file_12h);
       this.HeatmapSummerTimeConvert(ref this.move_manager_file_24h);
-      SystemEnum.PsaipResultCode psaipResultCode2 = this.HeatmapManagerDataSetting(start_time1, end_time1, SystemEnum.CameraDataType.heatmap_Move);
-      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-        return psaipResultCode2;
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 1, this.retention_manager_file_15m);
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 4, this.retention_manager_file_1h);
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 48, this.retention_manager_file_12h);
-      this.HeatmapManageDataManageInit(start_time1, end_time1, 96, this.retention_manager_file_24h);
+      SystemEnum.PsaipResultCode moveResult = this.HeatmapManagerDataSetting(utcStart, utcEnd, SystemEnum.CameraDataType.heatmap_Move);
+      if (moveResult != SystemEnum.PsaipResultCode.Ok)
+        return moveResult;
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 1, this.retention_manager_file_15m);
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 4, this.retention_manager_file_1h);
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 48, this.retention_manager_file_12h);
+      this.HeatmapManageDataManageInit(utcStart, utcEnd, 96, this.retention_manager_file_24h);
       this.HeatmapSummerTimeConvert(ref this.retention_manager_file_12h);
       this.HeatmapSummerTimeConvert(ref this.retention_manager_file_24h);
-      SystemEnum.PsaipResultCode psaipResultCode3 = this.HeatmapManagerDataSetting(start_time1, end_time1, SystemEnum.CameraDataType.heatmap_Retention);
-      if (psaipResultCode3 != SystemEnum.PsaipResultCode.Ok)
-        return psaipResultCode3;
+      SystemEnum.PsaipResultCode retentionResult = this.HeatmapManagerDataSetting(utcStart, utcEnd, SystemEnum.CameraDataType.heatmap_Retention);
+      if (retentionResult != SystemEnum.PsaipResultCode.Ok)
+        return retentionResult;
       this.HeatmapCsvManagerDataOutPut(this.move_manager_file_15m, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.min_15);
       this.HeatmapCsvManagerDataOutPut(this.move_manager_file_1h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_1);
       this.HeatmapCsvManagerDataOutPut(this.move_manager_file_12h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_12);
@@ -637,13 +637,13 @@ namespace Heatmap.Manager
         this.isdst = 0L;
       this.app.Log.Write(string.Format("UTC開始時刻:{0},UTC終了時刻:{1}", utcStart.ToString(), utcEnd.ToString()));
       this.UpdateProgressBar(0.0, 0.0, 0, 0);
-      SystemEnum.PsaipResultCode ret1 = this.DownloadData(utcStart, utcEnd, 2L, in_out_flag);
-      if (ret1 != SystemEnum.PsaipResultCode.Ok)
-        return ret1;
+      SystemEnum.PsaipResultCode downloadResult = this.DownloadData(utcStart, utcEnd, 2L, in_out_flag);
+      if (downloadResult != SystemEnum.PsaipResultCode.Ok)
+        return downloadResult;
       this.UpdateProgressBar(0.0, 0.0, 0, 80);
-      SystemEnum.PsaipResultCode ret2 = this.DataSaveInterval(this.CameraInfo);
-      if (ret2 != SystemEnum.PsaipResultCode.Ok)
-        return ret2;
+      SystemEnum.PsaipResultCode saveIntervalResult = this.DataSaveInterval(this.CameraInfo);
+      if (saveIntervalResult != SystemEnum.PsaipResultCode.Ok)
+        return saveIntervalResult;
       this.UpdateProgressBar(0.0, 0.0, 0, 100);
       return SystemEnum.PsaipResultCode.Ok;
     }
@@ -651,23 +651,23 @@ namespace Heatmap.Manager
     public SystemEnum.PsaipResultCode LinecrossGetListActualData(DateTime start_time, DateTime end_time)
     {
       this.linecross_line_flag.Clear();
-      DateTime start_time1 = this.LocalTimeToUtcConvert(start_time);
-      DateTime end_time1 = this.LocalTimeToUtcConvert(end_time);
+      DateTime utcStart = this.LocalTimeToUtcConvert(start_time);
+      DateTime utcEnd = this.LocalTimeToUtcConvert(end_time);
       if (this.isdst == 1L)
       {
-        start_time1 = start_time1.AddHours(-1.0);
-        end_time1 = end_time1.AddHours(-1.0);
+        utcStart = utcStart.AddHours(-1.0);
+        utcEnd = utcEnd.AddHours(-1.0);
       }
-      this.linecrossManageDataManageInit(start_time1, end_time1, 1, this.linecross_manager_file_15m);
-      this.linecrossManageDataManageInit(start_time1, end_time1, 4, this.linecross_manager_file_1h);
-      this.linecrossManageDataManageInit(start_time1, end_time1, 48, this.linecross_manager_file_12h);
-      this.linecrossManageDataManageInit(start_time1, end_time1, 96, this.linecross_manager_file_24h);
+      this.linecrossManageDataManageInit(utcStart, utcEnd, 1, this.linecross_manager_file_15m);
+      this.linecrossManageDataManageInit(utcStart, utcEnd, 4, this.linecross_manager_file_1h);
+      this.linecrossManageDataManageInit(utcStart, utcEnd, 48, this.linecross_manager_file_12h);
+      this.linecrossManageDataManageInit(utcStart, utcEnd, 96, this.linecross_manager_file_24h);
       this.LinecrossGetInOutTime(this.linecross_manager_file_1h);
       this.LinecrossSummerTimeConvert(ref this.linecross_manager_file_12h);
       this.LinecrossSummerTimeConvert(ref this.linecross_manager_file_24h);
-      SystemEnum.PsaipResultCode psaipResultCode1 = this.LinecrossManagerDataSetting(start_time1, end_time1);
-      if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
-        return psaipResultCode1;
+      SystemEnum.PsaipResultCode settingResult = this.LinecrossManagerDataSetting(utcStart, utcEnd);
+      if (settingResult != SystemEnum.PsaipResultCode.Ok)
+        return settingResult;
       this.LinecrossCsvManagerDataOutPut(this.linecross_manager_file_15m, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.min_15);
       this.LinecrossCsvManagerDataOutPut(this.linecross_manager_file_1h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_1);
       this.LinecrossCsvManagerDataOutPut(this.linecross_manager_file_12h, SystemEnum.CameraDataType.heatmap_Move, SystemEnum.TimeIntervalType.hour_12);
