@@ -469,15 +469,15 @@ namespace Heatmap.Manager
               return SystemEnum.PsaipResultCode.CameraOver;
             default:
               this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", csvTypeToMode.ToString(), heatmapManagerData.DataList[index].CsvPathList.Count.ToString()));
-              for (int index1 = 0; index1 < heatmapManagerData.DataList[index].CsvPathList.Count; ++index1)
+              for (int pathIndex = 0; pathIndex < heatmapManagerData.DataList[index].CsvPathList.Count; ++pathIndex)
               {
                 try
                 {
-                  addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, heatmapManagerData.DataList[index].CsvPathList[index1]);
+                  addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, heatmapManagerData.DataList[index].CsvPathList[pathIndex]);
                 }
                 catch (Exception ex)
                 {
-                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", ex.ToString(), heatmapManagerData.DataList[index].CsvPathList[index1]));
+                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", ex.ToString(), heatmapManagerData.DataList[index].CsvPathList[pathIndex]));
                   this.app.SetExceptionString(ex.ToString());
                   return SystemEnum.PsaipResultCode.InternalErr;
                 }
@@ -699,15 +699,15 @@ namespace Heatmap.Manager
               return SystemEnum.PsaipResultCode.CameraOver;
             default:
               this.app.Log.Write(string.Format("CSVファイル登録開始,モード:{0},登録数:{1}", csvTypeToMode.ToString(), linecrossData.DataList[index].CsvPathList.Count.ToString()));
-              for (int index1 = 0; index1 < linecrossData.DataList[index].CsvPathList.Count; ++index1)
+              for (int pathIndex = 0; pathIndex < linecrossData.DataList[index].CsvPathList.Count; ++pathIndex)
               {
                 try
                 {
-                  addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, linecrossData.DataList[index].CsvPathList[index1]);
+                  addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) csvTypeToMode, linecrossData.DataList[index].CsvPathList[pathIndex]);
                 }
                 catch (Exception ex)
                 {
-                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", ex.ToString(), linecrossData.DataList[index].CsvPathList[index1]));
+                  this.app.Log.Write(string.Format("CSVファイル登録例外発生:{0},パス:{1}", ex.ToString(), linecrossData.DataList[index].CsvPathList[pathIndex]));
                   this.app.SetExceptionString(ex.ToString());
                   return SystemEnum.PsaipResultCode.InternalErr;
                 }
@@ -1643,10 +1643,10 @@ namespace Heatmap.Manager
       }
       if (dataIndex < work_data.DataList.Count - 1)
         return;
-      int index1 = work_data.DataList.Count - 1;
-      work_data.dataListIndex = index1;
-      if (work_data.DataList[index1].CsvPathList.Count == 0)
-        work_data.DataList[index1].CsvState = SystemEnum.CsvManagerState.NonData;
+      int lastIndex = work_data.DataList.Count - 1;
+      work_data.dataListIndex = lastIndex;
+      if (work_data.DataList[lastIndex].CsvPathList.Count == 0)
+        work_data.DataList[lastIndex].CsvState = SystemEnum.CsvManagerState.NonData;
       else
         this.HeatmapManageReadDataDeficitCheck(ref work_data);
     }
@@ -1662,10 +1662,10 @@ namespace Heatmap.Manager
         work_data.DataList[index].CsvState = work_data.DataList[index].UtcEndDateTime.AddMinutes(1.0) >= fileEnd ? SystemEnum.CsvManagerState.DeficitData : SystemEnum.CsvManagerState.OverData;
       if (work_data.DataList[index].CsvPathList.Count > 1)
       {
-        for (int index1 = 0; index1 < work_data.DataList[index].CsvPathList.Count - 1; ++index1)
+        for (int pathIndex = 0; pathIndex < work_data.DataList[index].CsvPathList.Count - 1; ++pathIndex)
         {
-          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1], ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
-          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[index1 + 1], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[pathIndex], ref fileEnd, CHeatmapOperation.GetStartOrEndTime.End);
+          this.GetFileNameInDataTime(work_data.DataList[index].CsvPathList[pathIndex + 1], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
           if (fileEnd != fileStart)
           {
             work_data.DataList[index].CsvState = SystemEnum.CsvManagerState.DeficitData;
@@ -1719,7 +1719,7 @@ namespace Heatmap.Manager
       timezone_and_dtr = new TimeZoneAndDtr();
       int index = 0;
       StreamReader streamReader = new StreamReader(file_path, Encoding.GetEncoding("Shift_JIS"));
-      for (int index1 = 0; index1 < 24; ++index1)
+      for (int hour = 0; hour < 24; ++hour)
         line_list.Add(0);
       while (streamReader.Peek() >= 0)
       {
@@ -1855,8 +1855,8 @@ namespace Heatmap.Manager
         {
           logLine += work_data.DataList[index].CsvPathList[0];
           this.app.Log.Write(string.Format(logLine));
-          for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
-            this.app.Log.Write(string.Format(",,,,,,,,,{0}", work_data.DataList[index].CsvPathList[index1]));
+          for (int pathIndex = 1; pathIndex < work_data.DataList[index].CsvPathList.Count; ++pathIndex)
+            this.app.Log.Write(string.Format(",,,,,,,,,{0}", work_data.DataList[index].CsvPathList[pathIndex]));
         }
         else
           this.app.Log.Write(string.Format(logLine));
@@ -1878,15 +1878,15 @@ namespace Heatmap.Manager
         logLine = logLine + work_data.DataList[index].TimezoneForMinute.ToString() + ",";
         logLine = logLine + work_data.DataList[index].CsvState.ToString() + ",";
         logLine += work_data.DataList[index].JpegPath.ToString();
-        for (int index1 = 0; index1 < work_data.DataList[index].DataList.Count; ++index1)
-          logLine = logLine + "," + work_data.DataList[index].DataList[index1].ToString();
+        for (int valueIndex = 0; valueIndex < work_data.DataList[index].DataList.Count; ++valueIndex)
+          logLine = logLine + "," + work_data.DataList[index].DataList[valueIndex].ToString();
         logLine += ",";
         if (work_data.DataList[index].CsvPathList.Count != 0)
         {
           logLine += work_data.DataList[index].CsvPathList[0];
           this.app.Log.Write(string.Format(logLine));
-          for (int index1 = 1; index1 < work_data.DataList[index].CsvPathList.Count; ++index1)
-            this.app.Log.Write(string.Format(",,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,{0}", work_data.DataList[index].CsvPathList[index1]));
+          for (int pathIndex = 1; pathIndex < work_data.DataList[index].CsvPathList.Count; ++pathIndex)
+            this.app.Log.Write(string.Format(",,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,{0}", work_data.DataList[index].CsvPathList[pathIndex]));
         }
         else
           this.app.Log.Write(string.Format(logLine));
