@@ -965,7 +965,7 @@ namespace Heatmap.Manager
       List<DateTime> dayEnds = new List<DateTime>();
       FileListData jpegFileList = new FileListData();
       FileListData csvFileList = new FileListData();
-      SystemEnum.PsaipResultCode psaipResultCode1 = SystemEnum.PsaipResultCode.InternalErr;
+      SystemEnum.PsaipResultCode jpegSearchResult = SystemEnum.PsaipResultCode.InternalErr;
       List<int> progress_val_list = new List<int>();
       this.app.GetDataPath((long) this.cameraInfo.No, csv_type);
       string workFolder;
@@ -1041,13 +1041,13 @@ namespace Heatmap.Manager
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
         jpegFileList.Clear();
-        psaipResultCode1 = this.FileSearchList(3L, dayStarts[index], dayEnds[index], out jpegFileList);
-        if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
-          return psaipResultCode1;
+        jpegSearchResult = this.FileSearchList(3L, dayStarts[index], dayEnds[index], out jpegFileList);
+        if (jpegSearchResult != SystemEnum.PsaipResultCode.Ok)
+          return jpegSearchResult;
         csvFileList.Clear();
-        SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(csv_type, dayStarts[index], dayEnds[index], out csvFileList);
-        if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-          return psaipResultCode2;
+        SystemEnum.PsaipResultCode csvResult = this.FileSearchList(csv_type, dayStarts[index], dayEnds[index], out csvFileList);
+        if (csvResult != SystemEnum.PsaipResultCode.Ok)
+          return csvResult;
         List<DateTimeSpan> lackdateList;
         CHeatmapOperation.GetPsApiDataState psApiDataState = this.DownloadDataCheck(dayStarts[index], dayEnds[index], csv_type, ref jpegFileList, ref csvFileList, out lackdateList);
         long requestType = csv_type;
@@ -1058,25 +1058,25 @@ namespace Heatmap.Manager
             // Adding 10 to the type code appears to ask the download window for CSV only. For a
             // full-day fetch, only type 1 gets it, so types 0 and 2 fetch CSVs and frames.
             requestType += 10L;
-            psaipResultCode2 = this.SetPsApiToCsvFileReg(requestType, workFolder, time);
+            csvResult = this.SetPsApiToCsvFileReg(requestType, workFolder, time);
             // A failed fetch ends the loop early. The files fetched so far are moved into the
             // cache and the error is returned.
-            if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+            if (csvResult != SystemEnum.PsaipResultCode.Ok)
             {
               this.MoveCsvFileAndJpegFile(workFolder, csv_type);
               this.DeleteDirectoryData(workFolder);
-              return psaipResultCode2;
+              return csvResult;
             }
             break;
           case CHeatmapOperation.GetPsApiDataState.CsvAndJpeg:
             if (csv_type == 1L)
               requestType += 10L;
-            psaipResultCode2 = this.SetPsApiToCsvFileReg(requestType, workFolder, time);
-            if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+            csvResult = this.SetPsApiToCsvFileReg(requestType, workFolder, time);
+            if (csvResult != SystemEnum.PsaipResultCode.Ok)
             {
               this.MoveCsvFileAndJpegFile(workFolder, csv_type);
               this.DeleteDirectoryData(workFolder);
-              return psaipResultCode2;
+              return csvResult;
             }
             break;
           case CHeatmapOperation.GetPsApiDataState.LackCsv:
@@ -1087,54 +1087,54 @@ namespace Heatmap.Manager
             // is rounded up to the next hour, then converted to local.
             foreach (DateTimeSpan dateTimeSpan in lackdateList)
             {
-              DateTimeSpan dateTimeSpan1 = dateTimeSpan;
-              dateTimeSpan1.Start = this.UtcTimeToLocalConvert(dateTimeSpan.Start.AddMinutes((double) (-1 * dateTimeSpan.Start.Minute)));
+              DateTimeSpan spanForStart = dateTimeSpan;
+              spanForStart.Start = this.UtcTimeToLocalConvert(dateTimeSpan.Start.AddMinutes((double) (-1 * dateTimeSpan.Start.Minute)));
               if (dateTimeSpan.End.Minute != 0)
               {
-                DateTimeSpan dateTimeSpan2 = dateTimeSpan;
-                dateTimeSpan2.End = dateTimeSpan.End.AddMinutes((double) (60 - dateTimeSpan.End.Minute));
+                DateTimeSpan spanForEnd = dateTimeSpan;
+                spanForEnd.End = dateTimeSpan.End.AddMinutes((double) (60 - dateTimeSpan.End.Minute));
               }
               dateTimeSpan.End = this.UtcTimeToLocalConvert(dateTimeSpan.End);
             }
             List<DateTimeSpan> dateTimeSpanList = new List<DateTimeSpan>();
             // Overlapping or touching spans are merged, so each stretch is fetched once. Spans
             // that do not overlap any stored span are kept as new entries.
-            foreach (DateTimeSpan dateTimeSpan1 in lackdateList)
+            foreach (DateTimeSpan lackSpan in lackdateList)
             {
               bool isNewSpan = true;
-              foreach (DateTimeSpan dateTimeSpan2 in dateTimeSpanList)
+              foreach (DateTimeSpan mergedSpan in dateTimeSpanList)
               {
-                if (dateTimeSpan1.Start >= dateTimeSpan2.Start && dateTimeSpan1.Start <= dateTimeSpan2.End)
+                if (lackSpan.Start >= mergedSpan.Start && lackSpan.Start <= mergedSpan.End)
                 {
-                  if (dateTimeSpan1.End > dateTimeSpan2.End)
-                    dateTimeSpan2.End = dateTimeSpan1.End;
+                  if (lackSpan.End > mergedSpan.End)
+                    mergedSpan.End = lackSpan.End;
                   isNewSpan = false;
                 }
-                else if (dateTimeSpan1.End >= dateTimeSpan2.Start && dateTimeSpan1.End <= dateTimeSpan2.End)
+                else if (lackSpan.End >= mergedSpan.Start && lackSpan.End <= mergedSpan.End)
                 {
-                  if (dateTimeSpan1.Start < dateTimeSpan2.Start)
-                    dateTimeSpan2.Start = dateTimeSpan1.Start;
+                  if (lackSpan.Start < mergedSpan.Start)
+                    mergedSpan.Start = lackSpan.Start;
                   isNewSpan = false;
                 }
-                else if (dateTimeSpan1.Start <= dateTimeSpan2.Start && dateTimeSpan1.End >= dateTimeSpan2.End)
+                else if (lackSpan.Start <= mergedSpan.Start && lackSpan.End >= mergedSpan.End)
                 {
-                  dateTimeSpan2.Start = dateTimeSpan1.Start;
-                  dateTimeSpan2.End = dateTimeSpan1.End;
+                  mergedSpan.Start = lackSpan.Start;
+                  mergedSpan.End = lackSpan.End;
                   isNewSpan = false;
                 }
               }
               if (isNewSpan)
-                dateTimeSpanList.Add(dateTimeSpan1);
+                dateTimeSpanList.Add(lackSpan);
             }
             foreach (DateTimeSpan dateTimeSpan in dateTimeSpanList)
             {
               this.app.Log.Write(string.Format("欠損データ取得期間:Start[{0}]～End[{1}]", dateTimeSpan.Start.ToString(), dateTimeSpan.End.ToString()));
-              psaipResultCode2 = this.SetPsApiToCsvFileReg(requestType, workFolder, dateTimeSpan.Start, dateTimeSpan);
-              if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
+              csvResult = this.SetPsApiToCsvFileReg(requestType, workFolder, dateTimeSpan.Start, dateTimeSpan);
+              if (csvResult != SystemEnum.PsaipResultCode.Ok)
               {
                 this.MoveCsvFileAndJpegFile(workFolder, csv_type);
                 this.DeleteDirectoryData(workFolder);
-                return psaipResultCode2;
+                return csvResult;
               }
             }
             break;
