@@ -1454,9 +1454,9 @@ namespace Heatmap.Manager
     {
       FileListData out_list = new FileListData();
       this.app.GetDataPath((long) this.cameraInfo.No, (long) csv_type);
-      SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList((int) csv_type, start_time, end_time, out out_list);
-      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-        return psaipResultCode2;
+      SystemEnum.PsaipResultCode searchResult = this.FileSearchList((int) csv_type, start_time, end_time, out out_list);
+      if (searchResult != SystemEnum.PsaipResultCode.Ok)
+        return searchResult;
       if (out_list.DataList.Count == 0)
         return SystemEnum.PsaipResultCode.NoData;
       for (int index = 0; index < out_list.DataList.Count; ++index)
@@ -1471,12 +1471,12 @@ namespace Heatmap.Manager
         StreamReader streamReader = new StreamReader(filePath, Encoding.GetEncoding("Shift_JIS"));
         string[] split = streamReader.ReadLine().Split(',');
         TimeZoneAndDtr timezone_and_dtr;
-        SystemEnum.PsaipResultCode psaipResultCode3 = this.GetCameraFileInfo(split, out_list.DataList[index].FilePath, out timezone_and_dtr);
-        if (psaipResultCode3 != SystemEnum.PsaipResultCode.Ok)
+        SystemEnum.PsaipResultCode fileInfoResult = this.GetCameraFileInfo(split, out_list.DataList[index].FilePath, out timezone_and_dtr);
+        if (fileInfoResult != SystemEnum.PsaipResultCode.Ok)
         {
           streamReader.Close();
           streamReader.Dispose();
-          return psaipResultCode3;
+          return fileInfoResult;
         }
         streamReader.Close();
         streamReader.Dispose();
@@ -1529,14 +1529,14 @@ namespace Heatmap.Manager
           // This compares the bucket length (end + 1 minute - start) with the file length. A file
           // longer than the bucket, such as a 1-hour CSV against 15-minute buckets, cannot be
           // split, so every bucket it covers is marked OverData.
-          TimeSpan timeSpan1 = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
-          TimeSpan timeSpan2 = utc_end_time - utc_start_time;
+          TimeSpan bucketLength = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
+          TimeSpan fileLength = utc_end_time - utc_start_time;
           string jpeg_file_path = string.Empty;
           if (this.JpegFilePathCheck(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
           {
             work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.InvalidData;
           }
-          else if (timeSpan1 < timeSpan2)
+          else if (bucketLength < fileLength)
           {
             // The loop marks consecutive buckets until one ends at or after the file end, or the
             // table runs out. The bound check guards the index after ++dataIndex.
@@ -1592,14 +1592,14 @@ namespace Heatmap.Manager
       {
         if (work_data.DataList[dataIndex].UtcStartDateTime <= utc_start_time && work_data.DataList[dataIndex].UtcEndDateTime >= utc_start_time)
         {
-          TimeSpan timeSpan1 = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
-          TimeSpan timeSpan2 = utc_end_time - utc_start_time;
+          TimeSpan bucketLength = work_data.DataList[dataIndex].UtcEndDateTime.AddMinutes(1.0) - work_data.DataList[dataIndex].UtcStartDateTime;
+          TimeSpan fileLength = utc_end_time - utc_start_time;
           string jpeg_file_path = string.Empty;
           if (this.JpegFilePathCheck(utc_start_time, utc_end_time, out jpeg_file_path) != SystemEnum.PsaipResultCode.Ok)
           {
             work_data.DataList[dataIndex].CsvState = SystemEnum.CsvManagerState.InvalidData;
           }
-          else if (timeSpan1 < timeSpan2)
+          else if (bucketLength < fileLength)
           {
             for (DateTime dateTime = work_data.DataList[dataIndex].UtcEndDateTime; dateTime < utc_end_time && dataIndex < work_data.DataList.Count; dateTime = work_data.DataList[dataIndex].UtcEndDateTime)
             {
@@ -1686,9 +1686,9 @@ namespace Heatmap.Manager
       FileListData out_list = new FileListData();
       TimeZoneAndDtr timezone_and_dtr = new TimeZoneAndDtr();
       this.app.GetDataPath((long) this.cameraInfo.No, 2L);
-      SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(2L, start_time, end_time, out out_list);
-      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-        return psaipResultCode2;
+      SystemEnum.PsaipResultCode searchResult = this.FileSearchList(2L, start_time, end_time, out out_list);
+      if (searchResult != SystemEnum.PsaipResultCode.Ok)
+        return searchResult;
       if (out_list.DataList.Count == 0)
         return SystemEnum.PsaipResultCode.NoData;
       for (int index = 0; index < out_list.DataList.Count; ++index)
@@ -2020,16 +2020,16 @@ namespace Heatmap.Manager
         this.app.SetExceptionString(ex.ToString());
         return SystemEnum.PsaipResultCode.InternalErr;
       }
-      SystemEnum.PsaipResultCode psaipResultCode1 = this.GetFileList(this.app.GetDataPath(camera_id, csv_type), "*.csv", out csvFiles);
-      if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
-        return psaipResultCode1;
+      SystemEnum.PsaipResultCode listResult = this.GetFileList(this.app.GetDataPath(camera_id, csv_type), "*.csv", out csvFiles);
+      if (listResult != SystemEnum.PsaipResultCode.Ok)
+        return listResult;
       if (csvFiles.Length == 0)
         return SystemEnum.PsaipResultCode.NoData;
       for (int index = 0; index < csvFiles.Length; ++index)
       {
-        SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(csvFiles[index], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
-        if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-          return psaipResultCode2;
+        SystemEnum.PsaipResultCode timeResult = this.GetFileNameInDataTime(csvFiles[index], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+        if (timeResult != SystemEnum.PsaipResultCode.Ok)
+          return timeResult;
         DateTime localStart = this.UtcTimeToLocalConvert(fileStart);
         DateTime hourCleared = localStart.AddHours((double) -localStart.Hour);
         DateTime minuteCleared = hourCleared.AddMinutes((double) -hourCleared.Minute);
@@ -2039,7 +2039,7 @@ namespace Heatmap.Manager
       }
       foreach (DateTime day in dictionary.Values)
         display_time_list.Add(day);
-      return psaipResultCode1;
+      return listResult;
     }
 
     public void HeatmapDrawCancelInterrupt()
@@ -2063,7 +2063,7 @@ namespace Heatmap.Manager
       string[] file_list = new string[0];
       DateTime utcNow = DateTime.UtcNow;
       DateTime oldestKept = utcNow.AddDays((double) -this.file_period);
-      for (int index1 = 0; index1 < 4; ++index1)
+      for (int typeIndex = 0; typeIndex < 4; ++typeIndex)
       {
         if (this.draw_cancel_flg)
         {
@@ -2071,22 +2071,22 @@ namespace Heatmap.Manager
           this.app.Log.Write(string.Format("表示キャンセル"));
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
-        SystemEnum.PsaipResultCode fileList = this.GetFileList(this.app.GetDataPath((long) cameraData.No, (long) index1), "*.*", out file_list);
+        SystemEnum.PsaipResultCode fileList = this.GetFileList(this.app.GetDataPath((long) cameraData.No, (long) typeIndex), "*.*", out file_list);
         if (fileList == SystemEnum.PsaipResultCode.NoData)
           continue;
         if (fileList == SystemEnum.PsaipResultCode.InternalErr)
           return fileList;
         if (file_list.Length == 0)
         {
-          this.DeleteDirectoryData(this.app.GetDataPath((long) cameraData.No, (long) index1));
-          this.UpdateProgressBar(0.0, 0.0, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
+          this.DeleteDirectoryData(this.app.GetDataPath((long) cameraData.No, (long) typeIndex));
+          this.UpdateProgressBar(0.0, 0.0, CHeatmapOperation.SaveIntervalProgressRatio[typeIndex], CHeatmapOperation.SaveIntervalProgressTotal[typeIndex]);
         }
         else
         {
-          SystemEnum.PsaipResultCode psaipResultCode2 = this.GetFileNameInDataTime(file_list[0], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
-          if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-            return psaipResultCode2;
-          for (int index2 = 0; index2 < file_list.Length; ++index2)
+          SystemEnum.PsaipResultCode timeResult = this.GetFileNameInDataTime(file_list[0], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+          if (timeResult != SystemEnum.PsaipResultCode.Ok)
+            return timeResult;
+          for (int fileIndex = 0; fileIndex < file_list.Length; ++fileIndex)
           {
             if (this.draw_cancel_flg)
             {
@@ -2100,16 +2100,16 @@ namespace Heatmap.Manager
             {
               try
               {
-                File.Delete(file_list[index2]);
-                if (index2 + 1 < file_list.Length)
-                  psaipResultCode2 = this.GetFileNameInDataTime(file_list[index2 + 1], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
+                File.Delete(file_list[fileIndex]);
+                if (fileIndex + 1 < file_list.Length)
+                  timeResult = this.GetFileNameInDataTime(file_list[fileIndex + 1], ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
               }
               catch (Exception ex)
               {
-                this.app.Log.Write(string.Format("ファイル削除エラー:{0},削除ファイル:{1}", ex.ToString(), file_list[index2]));
+                this.app.Log.Write(string.Format("ファイル削除エラー:{0},削除ファイル:{1}", ex.ToString(), file_list[fileIndex]));
                 this.app.SetExceptionString(ex.ToString());
               }
-              this.UpdateProgressBar((double) index2, (double) file_list.Length, CHeatmapOperation.SaveIntervalProgressRatio[index1], CHeatmapOperation.SaveIntervalProgressTotal[index1]);
+              this.UpdateProgressBar((double) fileIndex, (double) file_list.Length, CHeatmapOperation.SaveIntervalProgressRatio[typeIndex], CHeatmapOperation.SaveIntervalProgressTotal[typeIndex]);
             }
             else
               break;
@@ -2471,7 +2471,7 @@ namespace Heatmap.Manager
           this.UpdateProgressBar((double) index, (double) csv_file_list.DataList.Count, progress_val_list[0], progress_val_list[1]);
         }
         Dictionary<DateTime, int> dictionary = this.CsvCheckResult(start_time, end_time, csv_file_list, end_time_list);
-        int index1 = 0;
+        int keyIndex = 0;
         foreach (DateTime key in dictionary.Keys)
         {
           end_time_list.Add(key);
@@ -2485,8 +2485,8 @@ namespace Heatmap.Manager
           psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, key);
           if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
             return psaipResultCode;
-          this.UpdateProgressBar((double) index1, (double) dictionary.Count, progress_val_list[0], progress_val_list[1]);
-          ++index1;
+          this.UpdateProgressBar((double) keyIndex, (double) dictionary.Count, progress_val_list[0], progress_val_list[1]);
+          ++keyIndex;
         }
       }
       else
@@ -2618,18 +2618,18 @@ namespace Heatmap.Manager
           dateTimeList.Add(dateTime);
       }
       Dictionary<DateTime, int> dictionary = new Dictionary<DateTime, int>();
-      for (int index1 = 0; index1 < dateTimeList.Count; ++index1)
+      for (int timeIndex = 0; timeIndex < dateTimeList.Count; ++timeIndex)
       {
-        for (int index2 = 0; index2 < (display_time_list.Count == 1 ? 1 : display_time_list.Count - 1); ++index2)
+        for (int displayIndex = 0; displayIndex < (display_time_list.Count == 1 ? 1 : display_time_list.Count - 1); ++displayIndex)
         {
           if (display_time_list.Count == 1)
           {
-            dictionary[display_time_list[index2]] = 0;
+            dictionary[display_time_list[displayIndex]] = 0;
           }
           else
           {
-            if (display_time_list[index2] <= dateTimeList[index1] && display_time_list[index2 + 1] >= dateTimeList[index1])
-              dictionary[display_time_list[index2]] = 0;
+            if (display_time_list[displayIndex] <= dateTimeList[timeIndex] && display_time_list[displayIndex + 1] >= dateTimeList[timeIndex])
+              dictionary[display_time_list[displayIndex]] = 0;
           }
         }
       }
