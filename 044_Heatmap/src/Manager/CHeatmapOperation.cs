@@ -2737,16 +2737,16 @@ namespace Heatmap.Manager
       GraphData work_data = new GraphData();
       List<int> value_list = new List<int>();
       List<int> total_list = new List<int>();
-      List<DateTime> dateTimeList1 = new List<DateTime>();
-      List<DateTime> dateTimeList2 = new List<DateTime>();
+      List<DateTime> displayTimeList = new List<DateTime>();
+      List<DateTime> slotEndList = new List<DateTime>();
       Dictionary<DateTime, int> seenSlots = new Dictionary<DateTime, int>();
       DateTime fileStart = new DateTime();
       DateTime file_end_time;
       TimeZoneAndDtr timezone_and_dtr = new TimeZoneAndDtr();
       SystemEnum.PsaipResultCode psaipResultCode = SystemEnum.PsaipResultCode.InternalErr;
-      long csvTypeToMode1;
+      long csvTypeToMode;
       // A heatmap has one value per point and line-crossing has 24.
-      if ((csvTypeToMode1 = this.GetCsvTypeToMode(csv_type)) == 0L)
+      if ((csvTypeToMode = this.GetCsvTypeToMode(csv_type)) == 0L)
         total_list.Add(0);
       else
         total_list.AddRange(new int[24]);
@@ -2765,7 +2765,7 @@ namespace Heatmap.Manager
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
         value_list.Clear();
-        psaipResultCode = this.GetCsvFileDataResult(csvTypeToMode1, csvFileList.DataList[index].FilePath, out value_list, out file_end_time, out timezone_and_dtr);
+        psaipResultCode = this.GetCsvFileDataResult(csvTypeToMode, csvFileList.DataList[index].FilePath, out value_list, out file_end_time, out timezone_and_dtr);
         if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
           return psaipResultCode;
         psaipResultCode = this.GetFileNameInDataTime(csvFileList.DataList[index].FilePath, ref fileStart, CHeatmapOperation.GetStartOrEndTime.Start);
@@ -2774,10 +2774,10 @@ namespace Heatmap.Manager
         DateTime localFileStart = this.UtcTimeToLocalConvert(fileStart);
         DateTime slotStart = this.NowTimeToFloorConvert(this.interval, localFileStart);
         string logPrefix = "CSVファイル取得データ(UTC,LOCAL,CONVERT,VALUE),";
-        string message1 = (logPrefix + fileStart.ToString() + "," + this.UtcTimeToLocalConvert(slotStart).ToString()) + "," + slotStart.ToString();
-        for (int index1 = 0; index1 < value_list.Count; ++index1)
-          message1 = message1 + "," + value_list[index1].ToString();
-        this.app.Log.Write(string.Format(message1));
+        string valueLogLine = (logPrefix + fileStart.ToString() + "," + this.UtcTimeToLocalConvert(slotStart).ToString()) + "," + slotStart.ToString();
+        for (int valueIndex = 0; valueIndex < value_list.Count; ++valueIndex)
+          valueLogLine = valueLogLine + "," + value_list[valueIndex].ToString();
+        this.app.Log.Write(string.Format(valueLogLine));
         DateTime localFileEnd = this.UtcTimeToLocalConvert(file_end_time);
         DateTime slotEnd = this.NowTimeToFloorConvert(this.interval, localFileEnd);
         switch (csv_type)
@@ -2787,8 +2787,8 @@ namespace Heatmap.Manager
             total_list[0] += value_list[0];
             break;
           case 2:
-            for (int index1 = 0; index1 < 24; ++index1)
-              total_list[index1] += value_list[index1];
+            for (int valueIndex = 0; valueIndex < 24; ++valueIndex)
+              total_list[valueIndex] += value_list[valueIndex];
             break;
           default:
             this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", csv_type.ToString()));
@@ -2800,8 +2800,8 @@ namespace Heatmap.Manager
         // up as the sum of its own files.
         if (seenSlots.ContainsKey(slotStart))
         {
-          for (int index1 = 0; index1 < value_list.Count; ++index1)
-            work_data.DataList[work_data.DataList.Count - 1].DataList[index1] = total_list[index1];
+          for (int valueIndex = 0; valueIndex < value_list.Count; ++valueIndex)
+            work_data.DataList[work_data.DataList.Count - 1].DataList[valueIndex] = total_list[valueIndex];
           this.dic_csv_path[slotStart].Add(csvFileList.DataList[index].FilePath);
         }
         else
@@ -2809,28 +2809,28 @@ namespace Heatmap.Manager
           seenSlots.Add(slotStart, 0);
           stringList.Add(csvFileList.DataList[index].FilePath);
           this.dic_csv_path.Add(slotStart, stringList);
-          dateTimeList2.Add(slotEnd);
+          slotEndList.Add(slotEnd);
           if (graph_type == 0L)
           {
             work_data.AddData(slotStart, value_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
-            for (int index1 = 0; index1 < value_list.Count; ++index1)
-              total_list[index1] = value_list[index1];
+            for (int valueIndex = 0; valueIndex < value_list.Count; ++valueIndex)
+              total_list[valueIndex] = value_list[valueIndex];
           }
           else
             work_data.AddData(slotStart, total_list, timezone_and_dtr.Dtr, timezone_and_dtr.TimeZone);
         }
       }
-      psaipResultCode = this.GetStartTimeAndEndTimeList(this.UtcTimeToLocalConvert(start_time), this.UtcTimeToLocalConvert(end_time), this.interval, out dateTimeList1, true);
+      psaipResultCode = this.GetStartTimeAndEndTimeList(this.UtcTimeToLocalConvert(start_time), this.UtcTimeToLocalConvert(end_time), this.interval, out displayTimeList, true);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return SystemEnum.PsaipResultCode.InternalErr;
       List<DateTime> display_time_index_list = new List<DateTime>();
-      psaipResultCode = this.SetChartParameter(csvTypeToMode1, dateTimeList1, graph_type, work_data, out graph_data, dateTimeList2, ref display_time_index_list);
+      psaipResultCode = this.SetChartParameter(csvTypeToMode, displayTimeList, graph_type, work_data, out graph_data, slotEndList, ref display_time_index_list);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode;
-      Dictionary<DateTime, int> dictionary2 = new Dictionary<DateTime, int>();
-      Dictionary<DateTime, int> dictionary3 = new Dictionary<DateTime, int>();
+      Dictionary<DateTime, int> displaySlots = new Dictionary<DateTime, int>();
+      Dictionary<DateTime, int> jpegSlots = new Dictionary<DateTime, int>();
       for (int index = 0; index < display_time_index_list.Count; ++index)
-        dictionary2.Add(display_time_index_list[index], 0);
+        displaySlots.Add(display_time_index_list[index], 0);
       psaipResultCode = this.FileSearchList(3L, start_time, end_time, out jpegFileList);
       if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
         return psaipResultCode;
@@ -2839,17 +2839,17 @@ namespace Heatmap.Manager
         DateTime jpegTime = jpegFileList.DataList[index].DateTime;
         DateTime localJpegTime = this.UtcTimeToLocalConvert(jpegTime);
         DateTime key = this.NowTimeToFloorConvert(this.interval, localJpegTime);
-        if (dictionary2.ContainsKey(key))
+        if (displaySlots.ContainsKey(key))
         {
           // When several frames fall in one bucket, later frames replace earlier ones, so the
           // newest frame is used for display.
-          if (dictionary3.ContainsKey(key))
+          if (jpegSlots.ContainsKey(key))
           {
             file_list.DataList[file_list.DataList.Count - 1].FilePath = jpegFileList.DataList[index].FilePath;
           }
           else
           {
-            dictionary3.Add(key, 0);
+            jpegSlots.Add(key, 0);
             file_list.AddData(key, jpegFileList.DataList[index].FilePath);
           }
         }
@@ -2863,10 +2863,10 @@ namespace Heatmap.Manager
           this.app.Log.Write(string.Format("表示キャンセル"));
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
-        string message2 = graph_data.DataList[index].UtcStartDateTime.ToString();
-        for (int index1 = 0; index1 < graph_data.DataList[index].DataList.Count; ++index1)
-          message2 = message2 + "," + graph_data.DataList[index].DataList[index1].ToString();
-        this.app.Log.Write(string.Format((message2 + "," + graph_data.DataList[index].SummerTime.ToString()) + "," + graph_data.DataList[index].TimezoneForMinute.ToString()));
+        string graphLogLine = graph_data.DataList[index].UtcStartDateTime.ToString();
+        for (int valueIndex = 0; valueIndex < graph_data.DataList[index].DataList.Count; ++valueIndex)
+          graphLogLine = graphLogLine + "," + graph_data.DataList[index].DataList[valueIndex].ToString();
+        this.app.Log.Write(string.Format((graphLogLine + "," + graph_data.DataList[index].SummerTime.ToString()) + "," + graph_data.DataList[index].TimezoneForMinute.ToString()));
       }
       this.app.Log.Write(string.Format("JPEGファイルリスト"));
       for (int index = 0; index < file_list.DataList.Count; ++index)
@@ -2880,13 +2880,13 @@ namespace Heatmap.Manager
     private SystemEnum.PsaipResultCode SetChartParameter(long execution_mode, List<DateTime> display_time_list, long graph_type, GraphData local_graph_data, out GraphData graph_data, List<DateTime> end_time_list, ref List<DateTime> csv_time_index_list)
     {
       graph_data = new GraphData();
-      int index1 = 0;
+      int dataIndex = 0;
       double timeZone = this.time_zone;
       List<int> zero_list = new List<int>();
       List<int> last_list = new List<int>();
       // local_graph_data must have at least one entry. ChartDataCreate returns NoData before
       // calling this when no files exist.
-      DateTime utcStartDateTime = local_graph_data.DataList[index1].UtcStartDateTime;
+      DateTime utcStartDateTime = local_graph_data.DataList[dataIndex].UtcStartDateTime;
       if (execution_mode == 0L)
       {
         zero_list.Add(0);
@@ -2897,7 +2897,7 @@ namespace Heatmap.Manager
         zero_list.AddRange(new int[24]);
         last_list.AddRange(new int[24]);
       }
-      for (int index2 = 0; index2 < display_time_list.Count; ++index2)
+      for (int displayIndex = 0; displayIndex < display_time_list.Count; ++displayIndex)
       {
         if (this.draw_cancel_flg)
         {
@@ -2905,56 +2905,56 @@ namespace Heatmap.Manager
           this.app.Log.Write(string.Format("表示キャンセル"));
           return SystemEnum.PsaipResultCode.DrawCancel;
         }
-        if (display_time_list[index2] == local_graph_data.DataList[index1].UtcStartDateTime)
+        if (display_time_list[displayIndex] == local_graph_data.DataList[dataIndex].UtcStartDateTime)
         {
-          graph_data.AddData(display_time_list[index2], local_graph_data.DataList[index1].DataList, local_graph_data.DataList[index1].SummerTime, local_graph_data.DataList[index1].TimezoneForMinute);
-          last_list = local_graph_data.DataList[index1].DataList;
-          timeZone = local_graph_data.DataList[index1].TimezoneForMinute;
-          csv_time_index_list.Add(local_graph_data.DataList[index1].UtcStartDateTime);
+          graph_data.AddData(display_time_list[displayIndex], local_graph_data.DataList[dataIndex].DataList, local_graph_data.DataList[dataIndex].SummerTime, local_graph_data.DataList[dataIndex].TimezoneForMinute);
+          last_list = local_graph_data.DataList[dataIndex].DataList;
+          timeZone = local_graph_data.DataList[dataIndex].TimezoneForMinute;
+          csv_time_index_list.Add(local_graph_data.DataList[dataIndex].UtcStartDateTime);
           // The index stops on the last entry, so later display times keep comparing against it
           // instead of reading past the list.
-          if (index1 < local_graph_data.DataList.Count - 1)
-            ++index1;
+          if (dataIndex < local_graph_data.DataList.Count - 1)
+            ++dataIndex;
         }
-        else if (display_time_list[index2] < utcStartDateTime)
+        else if (display_time_list[displayIndex] < utcStartDateTime)
         {
           if (execution_mode == 0L && graph_type == 0L)
-            graph_data.AddData(display_time_list[index2], zero_list, false, this.time_zone);
+            graph_data.AddData(display_time_list[displayIndex], zero_list, false, this.time_zone);
           else
-            graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+            graph_data.AddData(display_time_list[displayIndex], last_list, false, timeZone);
         }
-        else if (end_time_list[index1] > display_time_list[index2] && index1 < local_graph_data.DataList.Count)
+        else if (end_time_list[dataIndex] > display_time_list[displayIndex] && dataIndex < local_graph_data.DataList.Count)
         {
           DateTime dateTime = new DateTime();
           switch (this.interval)
           {
             case SystemEnum.TimeIntervalType.min_15:
-              dateTime = display_time_list[index2].AddMinutes(15.0);
+              dateTime = display_time_list[displayIndex].AddMinutes(15.0);
               break;
             case SystemEnum.TimeIntervalType.hour_1:
-              dateTime = display_time_list[index2].AddHours(1.0);
+              dateTime = display_time_list[displayIndex].AddHours(1.0);
               break;
             case SystemEnum.TimeIntervalType.hour_12:
-              dateTime = display_time_list[index2].AddHours(12.0);
+              dateTime = display_time_list[displayIndex].AddHours(12.0);
               break;
             case SystemEnum.TimeIntervalType.hour_24:
-              dateTime = display_time_list[index2].AddDays(1.0);
+              dateTime = display_time_list[displayIndex].AddDays(1.0);
               break;
             default:
               this.app.Log.Write(string.Format("インターバル時刻不正", this.interval.ToString()));
               break;
           }
-          if (end_time_list[index1] < dateTime)
-            graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+          if (end_time_list[dataIndex] < dateTime)
+            graph_data.AddData(display_time_list[displayIndex], last_list, false, timeZone);
           else if (graph_type == 0L)
-            graph_data.AddData(display_time_list[index2], zero_list, false, this.time_zone);
+            graph_data.AddData(display_time_list[displayIndex], zero_list, false, this.time_zone);
           else
-            graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+            graph_data.AddData(display_time_list[displayIndex], last_list, false, timeZone);
         }
         else if (graph_type == 0L)
-          graph_data.AddData(display_time_list[index2], zero_list, false, this.time_zone);
+          graph_data.AddData(display_time_list[displayIndex], zero_list, false, this.time_zone);
         else
-          graph_data.AddData(display_time_list[index2], last_list, false, timeZone);
+          graph_data.AddData(display_time_list[displayIndex], last_list, false, timeZone);
       }
       graph_data.TitleList.Add("Date");
       switch (execution_mode)
@@ -2963,10 +2963,10 @@ namespace Heatmap.Manager
           graph_data.TitleList.Add("Heatmap");
           return SystemEnum.PsaipResultCode.Ok;
         case 1:
-          for (int index2 = 1; index2 <= 12; ++index2)
+          for (int lineNo = 1; lineNo <= 12; ++lineNo)
           {
-            graph_data.TitleList.Add("L" + index2.ToString() + " A→B");
-            graph_data.TitleList.Add("L" + index2.ToString() + " B→A");
+            graph_data.TitleList.Add("L" + lineNo.ToString() + " A→B");
+            graph_data.TitleList.Add("L" + lineNo.ToString() + " B→A");
           }
           return SystemEnum.PsaipResultCode.Ok;
         default:
