@@ -3157,7 +3157,7 @@ namespace Heatmap.Manager
         if (this.dic_csv_path.ContainsKey(key))
         {
           int count = this.dic_csv_path[key].Count;
-          for (int index1 = 0; index1 < count; ++index1)
+          for (int pathIndex = 0; pathIndex < count; ++pathIndex)
           {
             if (this.draw_cancel_flg)
             {
@@ -3168,7 +3168,7 @@ namespace Heatmap.Manager
             try
             {
               stopwatch.Restart();
-              addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) execution_mode, this.dic_csv_path[key][index1]);
+              addResult = this.psapiCtrl.AddAnalyticsTargetFile((int) execution_mode, this.dic_csv_path[key][pathIndex]);
               stopwatch.Stop();
               this.app.Log.Write(string.Format("[処理時間] psapiCtrl.AddAnalyticsTargetFile {0}回目 = {1}", (object) addCount, (object) stopwatch.ElapsedMilliseconds));
             }
@@ -3355,9 +3355,9 @@ namespace Heatmap.Manager
 
     private SystemEnum.PsaipResultCode GetCsvAndJpegFileList(long csv_type, DateTime start_time, DateTime end_time, ref FileListData csv_file_list, ref FileListData jpeg_file_list)
     {
-      SystemEnum.PsaipResultCode psaipResultCode2 = this.FileSearchList(csv_type, start_time, end_time, out csv_file_list);
-      if (psaipResultCode2 != SystemEnum.PsaipResultCode.Ok)
-        return psaipResultCode2;
+      SystemEnum.PsaipResultCode searchResult = this.FileSearchList(csv_type, start_time, end_time, out csv_file_list);
+      if (searchResult != SystemEnum.PsaipResultCode.Ok)
+        return searchResult;
       return this.FileSearchList(3L, start_time, end_time, out jpeg_file_list);
     }
 
@@ -3387,8 +3387,8 @@ namespace Heatmap.Manager
       for (int index = 0; index < file_list.Length; ++index)
       {
         DateTime time = new DateTime();
-        SystemEnum.PsaipResultCode psaipResultCode1 = this.GetFileNameInDataTime(file_list[index], ref time, CHeatmapOperation.GetStartOrEndTime.Start);
-        if (psaipResultCode1 != SystemEnum.PsaipResultCode.Ok)
+        SystemEnum.PsaipResultCode timeResult = this.GetFileNameInDataTime(file_list[index], ref time, CHeatmapOperation.GetStartOrEndTime.Start);
+        if (timeResult != SystemEnum.PsaipResultCode.Ok)
           return SystemEnum.PsaipResultCode.InternalErr;
         if (!(time < start_time) && !(time > end_time))
           out_list.AddData(time, file_list[index]);
