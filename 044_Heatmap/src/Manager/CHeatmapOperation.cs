@@ -2000,7 +2000,7 @@ namespace Heatmap.Manager
 
     public SystemEnum.PsaipResultCode GetExistDaysDataList(long camera_id, long csv_type, ref List<DateTime> display_time_list)
     {
-      Dictionary<DateTime, DateTime> dictionary = new Dictionary<DateTime, DateTime>();
+      Dictionary<DateTime, DateTime> existDays = new Dictionary<DateTime, DateTime>();
       string[] csvFiles = new string[0];
       DateTime fileStart = new DateTime();
       try
@@ -2034,10 +2034,10 @@ namespace Heatmap.Manager
         DateTime hourCleared = localStart.AddHours((double) -localStart.Hour);
         DateTime minuteCleared = hourCleared.AddMinutes((double) -hourCleared.Minute);
         DateTime key = minuteCleared.AddSeconds((double) -minuteCleared.Second);
-        if (!dictionary.ContainsKey(key))
-          dictionary.Add(key, key);
+        if (!existDays.ContainsKey(key))
+          existDays.Add(key, key);
       }
-      foreach (DateTime day in dictionary.Values)
+      foreach (DateTime day in existDays.Values)
         display_time_list.Add(day);
       return listResult;
     }
@@ -2470,9 +2470,9 @@ namespace Heatmap.Manager
             return psaipResultCode;
           this.UpdateProgressBar((double) index, (double) csv_file_list.DataList.Count, progress_val_list[0], progress_val_list[1]);
         }
-        Dictionary<DateTime, int> dictionary = this.CsvCheckResult(start_time, end_time, csv_file_list, end_time_list);
+        Dictionary<DateTime, int> lackSlots = this.CsvCheckResult(start_time, end_time, csv_file_list, end_time_list);
         int keyIndex = 0;
-        foreach (DateTime key in dictionary.Keys)
+        foreach (DateTime key in lackSlots.Keys)
         {
           end_time_list.Add(key);
           if (this.draw_cancel_flg)
@@ -2485,7 +2485,7 @@ namespace Heatmap.Manager
           psaipResultCode = this.SetPsApiToCsvFileReg(csv_type, workPsApiFullName, key);
           if (psaipResultCode != SystemEnum.PsaipResultCode.Ok)
             return psaipResultCode;
-          this.UpdateProgressBar((double) keyIndex, (double) dictionary.Count, progress_val_list[0], progress_val_list[1]);
+          this.UpdateProgressBar((double) keyIndex, (double) lackSlots.Count, progress_val_list[0], progress_val_list[1]);
           ++keyIndex;
         }
       }
@@ -2617,23 +2617,23 @@ namespace Heatmap.Manager
         for (DateTime dateTime = lastFileEnd; dateTime < end_time; dateTime = dateTime.AddDays(1.0))
           dateTimeList.Add(dateTime);
       }
-      Dictionary<DateTime, int> dictionary = new Dictionary<DateTime, int>();
+      Dictionary<DateTime, int> lackSlots = new Dictionary<DateTime, int>();
       for (int timeIndex = 0; timeIndex < dateTimeList.Count; ++timeIndex)
       {
         for (int displayIndex = 0; displayIndex < (display_time_list.Count == 1 ? 1 : display_time_list.Count - 1); ++displayIndex)
         {
           if (display_time_list.Count == 1)
           {
-            dictionary[display_time_list[displayIndex]] = 0;
+            lackSlots[display_time_list[displayIndex]] = 0;
           }
           else
           {
             if (display_time_list[displayIndex] <= dateTimeList[timeIndex] && display_time_list[displayIndex + 1] >= dateTimeList[timeIndex])
-              dictionary[display_time_list[displayIndex]] = 0;
+              lackSlots[display_time_list[displayIndex]] = 0;
           }
         }
       }
-      return dictionary;
+      return lackSlots;
     }
 
     /// <summary>
@@ -2794,7 +2794,7 @@ namespace Heatmap.Manager
             this.app.Log.Write(string.Format("CSVファイル種別エラー:{0}", csv_type.ToString()));
             return SystemEnum.PsaipResultCode.InternalErr;
         }
-        List<string> stringList = new List<string>();
+        List<string> slotPaths = new List<string>();
         // This writes the running total, which includes every earlier file. In per-interval mode
         // (graph_type 0), the total restarts at the first file of each bucket, so the bucket ends
         // up as the sum of its own files.
@@ -2807,8 +2807,8 @@ namespace Heatmap.Manager
         else
         {
           seenSlots.Add(slotStart, 0);
-          stringList.Add(csvFileList.DataList[index].FilePath);
-          this.dic_csv_path.Add(slotStart, stringList);
+          slotPaths.Add(csvFileList.DataList[index].FilePath);
+          this.dic_csv_path.Add(slotStart, slotPaths);
           slotEndList.Add(slotEnd);
           if (graph_type == 0L)
           {
