@@ -118,9 +118,9 @@ namespace CALRIVEX.Lib.VIApi
 					{
 						// MonitorInfoList holds MonitorInfoInternal values that are copied out, so
 						// the changed copy has to be written back by index, or the edit is lost.
-						MonitorInfoInternal value2 = MonitorInfoList[i];
-						value2.BaseInfo.FastLiveMode = value;
-						MonitorInfoList[i] = value2;
+						MonitorInfoInternal monitorInfo = MonitorInfoList[i];
+						monitorInfo.BaseInfo.FastLiveMode = value;
+						MonitorInfoList[i] = monitorInfo;
 						// Returning here skips pushing OnlyKeyFrameLive to viServer, so a
 						// per-monitor change reaches the server only through Open or a later set
 						// that falls through to _FastLiveMode.
