@@ -922,12 +922,12 @@ namespace PersonRegist
                         // -1 and the text is read from index 1.
                         idxNum = svr_ver_str.LastIndexOf(" v");
                         SubStr = svr_ver_str.Substring(idxNum + 2);
-                        float num = 0;
+                        float version = 0;
                         // The number is parsed with the invariant culture so that "6.4" reads the
                         // same on comma-decimal systems. Unparseable text gives 0.
-                        if (float.TryParse(SubStr, NumberStyles.Any, CultureInfo.InvariantCulture, out num))
+                        if (float.TryParse(SubStr, NumberStyles.Any, CultureInfo.InvariantCulture, out version))
                         {
-                            returnVal = num;
+                            returnVal = version;
                         }
                         else
                         {
@@ -1293,20 +1293,20 @@ namespace PersonRegist
         /// <returns>文字列を整数化した値</returns>
         public static int GetInt(string intstr, int defaultval = 0)
         {
-            int i1 = defaultval;
+            int value = defaultval;
             try
             {
                 //文字列から数値
-                if (!int.TryParse(intstr, out i1))
+                if (!int.TryParse(intstr, out value))
                 {
-                    i1 = defaultval;
+                    value = defaultval;
                 }
             }
             catch
             {
 
             }
-            return i1;
+            return value;
 
         }
 

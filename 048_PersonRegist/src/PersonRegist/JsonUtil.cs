@@ -41,16 +41,16 @@ namespace PersonRegist
                 // 選択したカメラのジャンル
                 if (guidList != null && guidList.Count != 0)
                 {
-                    ArrayList array = new ArrayList();
+                    ArrayList cameraEntries = new ArrayList();
                     // Each entry is cast to string, so a non-string item in guidList throws
                     // InvalidCastException.
                     foreach (string str in guidList)
                     {
                         // Each camera becomes its own object, so the list serialises as
                         // [{"camera":...},...] rather than a plain string array.
-                        array.Add(new { camera = str });
+                        cameraEntries.Add(new { camera = str });
                     }
-                    json.sect_camera = array.ToArray();
+                    json.sect_camera = cameraEntries.ToArray();
                 }
                 string retStr = json.ToString();
                 // JSON文字列返却
