@@ -1455,8 +1455,8 @@ public class VISvr
             scr.CommandRequestCode = SPCommandRequestCode.ChangingPlaySpeed;
             scr.PlaySpeed = speed;
             if (m_onlykeyframe == false && m_playspeed == 1.0f)
-                scr.RequestObject = (Int32)0;
-            else scr.RequestObject = (Int32)1;
+                scr.RequestObject = 0;
+            else scr.RequestObject = 1;
 
             Byte[] ba = VISerialization.SerializeToArray(scr);
 
@@ -1487,8 +1487,8 @@ public class VISvr
             scr.CommandRequestCode = SPCommandRequestCode.PausingSend;
             scr.PlaySpeed = m_playspeed;
             if (m_onlykeyframe == false && m_playspeed == 1.0f)
-                scr.RequestObject = (Int32)0;
-            else scr.RequestObject = (Int32)1;
+                scr.RequestObject = 0;
+            else scr.RequestObject = 1;
 
             Byte[] ba = VISerialization.SerializeToArray(scr);
 
@@ -1583,8 +1583,8 @@ public class VISvr
             scr.CommandRequestCode = SPCommandRequestCode.ContinuousSend;
             scr.PlaySpeed = m_playspeed;
             if (m_onlykeyframe == false && m_playspeed == 1.0f)
-                scr.RequestObject = (Int32)0;
-            else scr.RequestObject = (Int32)1;
+                scr.RequestObject = 0;
+            else scr.RequestObject = 1;
 
             Byte[] ba = VISerialization.SerializeToArray(scr);
 

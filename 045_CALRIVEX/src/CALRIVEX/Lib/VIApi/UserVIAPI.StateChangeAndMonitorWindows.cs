@@ -83,7 +83,7 @@ namespace CALRIVEX.Lib.VIApi
                                 {
                                     for (int i = 0; i < MonitorInfoList.Count; i++)
                                     {
-                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Live, (uint)MonitorInfoList[i].BaseInfo.CameraID);
+                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Live, MonitorInfoList[i].BaseInfo.CameraID);
                                     }
                                 }
                             }
@@ -136,7 +136,7 @@ namespace CALRIVEX.Lib.VIApi
                                 {
                                     for (int i = 0; i < MonitorInfoList.Count; i++)
                                     {
-                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Play, (uint)MonitorInfoList[i].BaseInfo.CameraID);
+                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Play, MonitorInfoList[i].BaseInfo.CameraID);
                                     }
                                 }
                             }
@@ -166,7 +166,7 @@ namespace CALRIVEX.Lib.VIApi
                                 {
                                     for (int i = 0; i < MonitorInfoList.Count; i++)
                                     {
-                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Pause, (uint)MonitorInfoList[i].BaseInfo.CameraID);
+                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Pause, MonitorInfoList[i].BaseInfo.CameraID);
                                     }
                                 }
                             }
@@ -200,7 +200,7 @@ namespace CALRIVEX.Lib.VIApi
                                 {
                                     for (int i = 0; i < MonitorInfoList.Count; i++)
                                     {
-                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Pause, (uint)MonitorInfoList[i].BaseInfo.CameraID);
+                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Pause, MonitorInfoList[i].BaseInfo.CameraID);
                                     }
                                 }
                             }
@@ -267,7 +267,7 @@ namespace CALRIVEX.Lib.VIApi
                                 {
                                     for (int i = 0; i < MonitorInfoList.Count; i++)
                                     {
-                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Invalid, (uint)MonitorInfoList[i].BaseInfo.CameraID);
+                                        setEventPSAPIPlayStatus(PSAPIPlayStatusArgs.StatusValue.Invalid, MonitorInfoList[i].BaseInfo.CameraID);
                                     }
                                 }
                             }
