@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         /// <summary>
         /// Repeat period in milliseconds; 1000 gives one command per second until End.
         /// </summary>
-        private int _interval = (int)1000;
+        private int _interval = 1000;
         private String _cgiName = "Iris_End_Cgi";
         private VIComponent _equipment;
         private Collection<CameraModel> _cameraModels = new Collection<CameraModel>();

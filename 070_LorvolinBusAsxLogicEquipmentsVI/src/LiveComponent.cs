@@ -520,7 +520,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
         /// </summary>
         private void ErrorDilaySendThread()
         {
-            Thread.Sleep((int)3000);
+            Thread.Sleep(3000);
             _equipment.FireNetworkErrorEvent(_networkErrorInfo, _result, _cameraId, _message);
         }
 

@@ -832,7 +832,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                             // Since there is no target search camera exists in the database, returns an error.
                             throw new ArgumentException(string.Format(
                                 "Camera ID({0}) is not registration in ASM200 Database(T_MCAMERA).",
-                                (int)cameraid), "searchTargetList");
+                                cameraid), "searchTargetList");
                         }
                     }
                 }

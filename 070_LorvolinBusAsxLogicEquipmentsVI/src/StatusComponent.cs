@@ -249,7 +249,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             _sendStatusThread = null;
             _lastSendTime = DateTime.MinValue;
             _retryInterval = RETRY_INTERVAL;
-            _firstRetryInterval = (int)ConstantManager.Instance.GetAsInt("SleepTimeForRetryLogin");
+            _firstRetryInterval = ConstantManager.Instance.GetAsInt("SleepTimeForRetryLogin");
             // The configured first retry interval must lie within 0..10000 ms. Any value outside
             // that range falls back to 1000 ms. For example, 20000 becomes 1000.
             if (_firstRetryInterval < FIRST_RETRY_INTERVAL_MIN
