@@ -811,7 +811,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
             // The VMD area count is reset before the crops are placed.
             activeX.VMDAreaMax = 0;
-            if (activeX.SetFishEyeCropSizeAll((Int32)activeX.FishCropType))
+            if (activeX.SetFishEyeCropSizeAll(activeX.FishCropType))
             {
                 //魚眼上レジストリから指定位置移動
                 for (Int32 i = 1; i <= 4; i++)
@@ -890,7 +890,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     + ", xyz=(" + x.ToString() + ", " + y.ToString() + ", " + zoom.ToString() + ")"
                     + ", view=(" + viewW.ToString() + ", " + viewH.ToString() + ")"
                     + ", mode=魚眼上指定");
-                if (activeX.SetFishEyeCropPos(cropNumber, (Int32)x, (Int32)y, 0) == 0
+                if (activeX.SetFishEyeCropPos(cropNumber, x, y, 0) == 0
                     && activeX.SetFishEyeZoomRatio(cropNumber, zoom) == 0)
                 {//座標設定成功
                     return true;
@@ -995,7 +995,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     + ", xyz=(" + x.ToString() + ", " + y.ToString() + ", " + zoom.ToString() + ")"
                     + ", view=(" + viewW.ToString() + ", " + viewH.ToString() + ")"
                     + ", mode=魚眼上指定");
-                if (activeX.SetFishEyeCropPos(cropNumber, (Int32)x, (Int32)y, 0) == 0
+                if (activeX.SetFishEyeCropPos(cropNumber, x, y, 0) == 0
                     && activeX.SetFishEyeZoomRatio(cropNumber, zoom) == 0)
                 {//座標設定成功
                     return true;

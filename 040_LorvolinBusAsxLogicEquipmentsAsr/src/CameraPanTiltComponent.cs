@@ -767,7 +767,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 // The recorder uses zero-based channel numbers, so the one-based chNo is reduced
                 // by 1. A chNo of 0 would wrap to uint.MaxValue. The speed comes from the _speed
                 // field, not from a parameter, so callers must set _speed first.
-                if (this._evAPI.PanTilt((uint)(chNo - 1), dir, this._speed) != 0)
+                if (this._evAPI.PanTilt(chNo - 1, dir, this._speed) != 0)
                 {
                     APLog.Print("Asr500", APLog.LogLevel.DEBUG, "CameraPanTiltComponent.PanTilt(" + dir + ")");
                 }
@@ -799,7 +799,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             {
                 // The zoom direction value passed here goes to the recorder unchanged. End passes
                 // ZoomType.Stop, which is 0.
-                if (this._evAPI.Zoom((uint)(chNo - 1), dir) != 0)
+                if (this._evAPI.Zoom(chNo - 1, dir) != 0)
                 {
                     APLog.Print("Asr500", APLog.LogLevel.DEBUG, "CameraPanTiltComponent.Zoom(" + dir + ")");
                 }
@@ -884,10 +884,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     switch (this._zdir)
                     {
                         case (int)ZoomType.Wide:
-                            this._evAPI.Zoom((uint)(this._chNo - 1), 5);
+                            this._evAPI.Zoom(this._chNo - 1, 5);
                             break;
                         case (int)ZoomType.Tele:
-                            this._evAPI.Zoom((uint)(this._chNo - 1), 6); 
+                            this._evAPI.Zoom(this._chNo - 1, 6); 
                             break;
                         default://停止
                             break;
@@ -1077,7 +1077,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             {
                 // Only the preset number is sent, and presetName is not passed to the recorder. A
                 // nonzero result is only logged.
-                if (this._evAPI.PresetReg((uint)(chNo - 1), (uint)(presetNo)) != 0)
+                if (this._evAPI.PresetReg(chNo - 1, (uint)(presetNo)) != 0)
                 {
                     APLog.Print("Asr500", APLog.LogLevel.DEBUG, "CameraPanTiltComponent.PresetSet(" + presetNo + ")");
                 }
@@ -1108,7 +1108,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             if (this._Standby == true)
             {
                 // This recalls a stored preset; the channel is converted to zero-based first.
-                if (this._evAPI.PresetSet((uint)(chNo - 1), (uint)(presetNo)) != 0)
+                if (this._evAPI.PresetSet(chNo - 1, presetNo) != 0)
                 {
                     APLog.Print("Asr500", APLog.LogLevel.DEBUG, "CameraPanTiltComponent.PresetSet(" + presetNo + ")");
                 }

@@ -804,7 +804,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
                     backOrgActiveX.HttpURL = "http://" + _equipment.ConvertedHostName + "/cgi-bin/camera.cgi?UID=" + _equipment.Uid + "&POS=" + activeX[i].ChannelNo.ToString();
                     backOrgActiveX.HttpPort = _equipment.HttpPort;
-                    backOrgActiveX.HttpTimeout = (Int32)30 * 1000; // 30秒に変更 2013-06-11 改善・強化
+                    backOrgActiveX.HttpTimeout = 30 * 1000; // 30秒に変更 2013-06-11 改善・強化
                     backOrgActiveX.ShowMode = 0;
 
                     // activeX[0].Monitor is used for every area, so all areas are decoded as if
@@ -1006,7 +1006,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
                     backOrgActiveX.HttpURL = "http://" + _equipment.ConvertedHostName + "/cgi-bin/camera.cgi?UID=" + _equipment.Uid + "&POS=" + activeX[i].ChannelNo.ToString();
                     backOrgActiveX.HttpPort = _equipment.HttpPort;
-                    backOrgActiveX.HttpTimeout = (Int32)30 * 1000; // 30秒に変更 2013-06-11 改善・強化
+                    backOrgActiveX.HttpTimeout = 30 * 1000; // 30秒に変更 2013-06-11 改善・強化
                     backOrgActiveX.ShowMode = 0;
 
                     int decodeMemorySize;
