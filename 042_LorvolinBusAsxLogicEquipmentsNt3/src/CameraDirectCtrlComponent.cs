@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
             _args = new string[4];
             // A chNo missing from EncoderChDictionary throws KeyNotFoundException. In that case
             // the earlier StopTimer call has already cancelled any running movement.
-            EncoderChInfo ch = ((Nt304Component)_equipment).EncoderChDictionary[chNo];
+            EncoderChInfo ch = _equipment.EncoderChDictionary[chNo];
             _args[0] = ch.ChNumber.ToString();
             _args[1] = panPos.ToString();
             _args[2] = tiltPos.ToString();
@@ -149,7 +149,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
 
             // 引数配列の生成
             _args = new string[4];
-            EncoderChInfo ch = ((Nt304Component)_equipment).EncoderChDictionary[chNo];
+            EncoderChInfo ch = _equipment.EncoderChDictionary[chNo];
             _args[0] = ch.ChNumber.ToString();
             // Pan, tilt and zoom all set to 0 is the stop command for this channel.
             _args[1] = "0";

@@ -788,7 +788,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                         webVideoCtrl.MPEG4DecWidth = 0;
                         webVideoCtrl.MPEG4DecHeight = 0;
 
-                        if ((int)screenNumber >= 25)
+                        if (screenNumber >= 25)
                         {
                             if (encoderChInfo.LogOnInfo.Ratio == APSize.SizeRate.RATE_4_3)
                             {
@@ -816,7 +816,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     }
                     else
                     {
-                        webVideoCtrl.SetUserAuth(_equipment.UserName, SecureStringConverter.Decode(_equipment.Password), (int)_equipment.ConvertAuthentication(_equipment.Authentication));
+                        webVideoCtrl.SetUserAuth(_equipment.UserName, SecureStringConverter.Decode(_equipment.Password), _equipment.ConvertAuthentication(_equipment.Authentication));
                     }
                     //品質重視表示フラグ（MPEG4デコードサイズモード）
                     // PC-MOR未使用の場合
@@ -826,7 +826,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nt304
                     }
                     else
                     {
-                        int pcMorFrameRate = (int)PCMORComponent.Instance.PcMorFrameRate;  // PC-MOR再生フレームレート
+                        int pcMorFrameRate = PCMORComponent.Instance.PcMorFrameRate;  // PC-MOR再生フレームレート
                         if (pcMorFrameRate == (int)Asx.FW.OptionFlag.flag.ON)
                         {
                             // 全フレーム
