@@ -508,10 +508,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
 				coordinatesNo[3] += (int)(30 * rate);
 			}
 			vButton.SetVMDArea(areaNo,
-							  (int)coordinatesNo[0],
-							  (int)coordinatesNo[1],
-							  (int)coordinatesNo[2],
-							  (int)coordinatesNo[3],
+							  coordinatesNo[0],
+							  coordinatesNo[1],
+							  coordinatesNo[2],
+							  coordinatesNo[3],
 							  1);									// 1:red
 		}
 

@@ -530,11 +530,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd400
                 searchMode = 2;
 
                 // -40を0に補正
-                if( (int)( positions[0] ) == ( -40 * rate) )
+                if( positions[0] == ( -40 * rate) )
                 {
                     positions[0] = 0 ;
                 }
-                if( (int)( positions[2] ) == ( -40 * rate) )
+                if( positions[2] == ( -40 * rate) )
                 {
                     positions[2] = 0 ;
                 }
