@@ -128,7 +128,7 @@ namespace PersonRegist
         {
             get
             {
-                return ((int)XErrorCodeInt == 601);
+                return (XErrorCodeInt == 601);
             }
         }
 

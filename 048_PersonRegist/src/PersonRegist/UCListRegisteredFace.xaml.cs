@@ -608,7 +608,7 @@ namespace PersonRegist
                     // format change never needs a reload from the server.
                     data.registTime = GetFormatedDate(data.registDateTime, 0);
                 }
-                registerListview.ItemsSource = ((PersonData[])personData).ToArray();
+                registerListview.ItemsSource = personData.ToArray();
             }
             catch (Exception e)
             {
