@@ -132,7 +132,7 @@ namespace Heatmap.UI.SettingControl
                 {
                     // Minus one skips the "all" entry at index 0.
                     var selectData = this.cameraDatalist[this.CameraSetComboBox.SelectedIndex - 1]; // 選択したカメラ情報
-                    selectCameraId = (int)selectData.No;
+                    selectCameraId = selectData.No;
 
                     msg = Heatmap.Properties.Resources.STR_MSG_030;
                 }
