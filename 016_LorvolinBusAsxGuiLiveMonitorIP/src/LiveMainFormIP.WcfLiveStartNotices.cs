@@ -169,11 +169,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 int locationX = tmp_imageAreaInfo.locationX;
                                 int locationY = tmp_imageAreaInfo.locationY;
 
-                                equipmentId = (int)tmp_imageAreaInfo.equipmentID;
-                                cameraId = (int)tmp_imageAreaInfo.cameraID;
-                                getTarget = (int)tmp_imageAreaInfo.getTarget;
-                                type = (string)tmp_imageAreaInfo.type;
-                                alarmMessage = (string)tmp_imageAreaInfo.alarmMessage;
+                                equipmentId = tmp_imageAreaInfo.equipmentID;
+                                cameraId = tmp_imageAreaInfo.cameraID;
+                                getTarget = tmp_imageAreaInfo.getTarget;
+                                type = tmp_imageAreaInfo.type;
+                                alarmMessage = tmp_imageAreaInfo.alarmMessage;
 
                                 // 配置場所が重複レイアウトでない場合
                                 if (!addHoldImage)
@@ -604,7 +604,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     // An area outside this window's layout is cleared through the
                     // surrounding-frame info, with color 0 and no effect.
-                    AroundFrameInfoSet((AreaModeType)data.mode, (int)data.area, (uint)0, false, (int)1);
+                    AroundFrameInfoSet((AreaModeType)data.mode, data.area, (uint)0, false, 1);
                 }
             }
             APLog.Print("WCF   \u3000", APLog.LogLevel.Trace, MethodBase.GetCurrentMethod().Name + " END");
