@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     bool flgTrue;
                     int[] layoutNos;
                     int no = this.childLayoutNoToFullAreaNo(areaMode, i, out layoutNos, out flgTrue);
-                    if (no != (int)-1)
+                    if (no != -1)
                     {
                         // With an empty areaInfo list every visited slot becomes a blank entry
                         // with an empty type, so the layout is still built but shows no camera.
@@ -198,14 +198,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //入力エリアの場合
                             if (flgTrue == false)
                             {
-                                imageInfo[imageCount].equipmentID = (int)data.areaInfo[i].imageInfo.equipmentID;
+                                imageInfo[imageCount].equipmentID = data.areaInfo[i].imageInfo.equipmentID;
                                 // An equipment ID of zero or less means no device. Name, type and
                                 // icon are blanked instead of looked up.
                                 if (imageInfo[imageCount].equipmentID > 0)
                                 {
-                                    imageInfo[imageCount].equipmentName = this.GetEquipmentName((int)imageInfo[imageCount].equipmentID);
-                                    imageInfo[imageCount].equipmentType = this.GetEquipmentType((int)imageInfo[imageCount].equipmentID);
-                                    imageInfo[imageCount].iconType = EquipmentManager.Instance.GetInfo((int)imageInfo[imageCount].equipmentID, "IconType", null);
+                                    imageInfo[imageCount].equipmentName = this.GetEquipmentName(imageInfo[imageCount].equipmentID);
+                                    imageInfo[imageCount].equipmentType = this.GetEquipmentType(imageInfo[imageCount].equipmentID);
+                                    imageInfo[imageCount].iconType = EquipmentManager.Instance.GetInfo(imageInfo[imageCount].equipmentID, "IconType", null);
                                 }
                                 else
                                 {
@@ -214,9 +214,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     imageInfo[imageCount].iconType = "";
                                 }
 
-                                imageInfo[imageCount].cameraID = (int)data.areaInfo[i].imageInfo.cameraID;
-                                imageInfo[imageCount].cameraName = this.GetCameraName((int)imageInfo[imageCount].cameraID);
-                                imageInfo[imageCount].cameraCH = this.GetCameraCh((int)imageInfo[imageCount].cameraID);
+                                imageInfo[imageCount].cameraID = data.areaInfo[i].imageInfo.cameraID;
+                                imageInfo[imageCount].cameraName = this.GetCameraName(imageInfo[imageCount].cameraID);
+                                imageInfo[imageCount].cameraCH = this.GetCameraCh(imageInfo[imageCount].cameraID);
                                 imageInfo[imageCount].type = COMMAND_TYPE_LIVE;
                             }
                             else
@@ -233,12 +233,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         fcount = j;
                                     }
                                 }
-                                imageInfo[fcount].equipmentID = (int)data.areaInfo[i].imageInfo.equipmentID;
+                                imageInfo[fcount].equipmentID = data.areaInfo[i].imageInfo.equipmentID;
                                 if (imageInfo[fcount].equipmentID > 0)
                                 {
-                                    imageInfo[fcount].equipmentName = this.GetEquipmentName((int)imageInfo[fcount].equipmentID);
-                                    imageInfo[fcount].equipmentType = this.GetEquipmentType((int)imageInfo[fcount].equipmentID);
-                                    imageInfo[fcount].iconType = EquipmentManager.Instance.GetInfo((int)imageInfo[fcount].equipmentID, "IconType", null);
+                                    imageInfo[fcount].equipmentName = this.GetEquipmentName(imageInfo[fcount].equipmentID);
+                                    imageInfo[fcount].equipmentType = this.GetEquipmentType(imageInfo[fcount].equipmentID);
+                                    imageInfo[fcount].iconType = EquipmentManager.Instance.GetInfo(imageInfo[fcount].equipmentID, "IconType", null);
                                 }
                                 else
                                 {
@@ -247,9 +247,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     imageInfo[fcount].iconType = "";
                                 }
 
-                                imageInfo[fcount].cameraID = (int)data.areaInfo[i].imageInfo.cameraID;
-                                imageInfo[fcount].cameraName = this.GetCameraName((int)imageInfo[fcount].cameraID);
-                                imageInfo[fcount].cameraCH = this.GetCameraCh((int)imageInfo[fcount].cameraID);
+                                imageInfo[fcount].cameraID = data.areaInfo[i].imageInfo.cameraID;
+                                imageInfo[fcount].cameraName = this.GetCameraName(imageInfo[fcount].cameraID);
+                                imageInfo[fcount].cameraCH = this.GetCameraCh(imageInfo[fcount].cameraID);
                                 imageInfo[fcount].type = COMMAND_TYPE_LIVE;
                             }
                         }
@@ -283,13 +283,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 }
                 // Any non-zero summertime flag counts as daylight saving. The time zone value is
                 // passed through as received.
-                AsDateTime playtime = new AsDateTime(data.playTime, (int)data.timeZone, summertime);
+                AsDateTime playtime = new AsDateTime(data.playTime, data.timeZone, summertime);
 
                 // A negative selectArea means nothing is selected, and only the select position is
                 // reset to 0.
                 if (data.selectArea >= 0)
                 {
-                    int fullNo = (int)data.selectArea;
+                    int fullNo = data.selectArea;
                     int childLayoutNo = this.FullAreaNoToChildLayoutNo(areaMode, fullNo);
                     // The selected area is visible in the current layout. Frame selection is
                     // turned on, focus handling is flagged, and any surrounding frame is cleared.
@@ -370,7 +370,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         }
                         // The received search time is kept with the sender's time zone. Any
                         // non-zero summertime flag means daylight saving.
-                        asd = new AsDateTime(data.searchTime, (int)data.TimeZone, summertime);
+                        asd = new AsDateTime(data.searchTime, data.TimeZone, summertime);
                         uiaImageArea.Playtime = asd;
                     }
 
@@ -421,16 +421,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             if (data != null)
                             {
                                 imageInfo.equipmentID = data.equipmentID;
-                                imageInfo.equipmentName = this.GetEquipmentName((int)imageInfo.equipmentID);
-                                imageInfo.equipmentType = this.GetEquipmentType((int)imageInfo.equipmentID);
+                                imageInfo.equipmentName = this.GetEquipmentName(imageInfo.equipmentID);
+                                imageInfo.equipmentType = this.GetEquipmentType(imageInfo.equipmentID);
                                 imageInfo.cameraCH = data.cameraCH;
                                 imageInfo.cameraID = data.cameraID;
-                                imageInfo.cameraName = this.GetCameraName((int)imageInfo.cameraID);
+                                imageInfo.cameraName = this.GetCameraName(imageInfo.cameraID);
                                 imageInfo.type = COMMAND_TYPE_LIVE;
-                                imageInfo.iconType = EquipmentManager.Instance.GetInfo((int)imageInfo.equipmentID, "IconType", null);
+                                imageInfo.iconType = EquipmentManager.Instance.GetInfo(imageInfo.equipmentID, "IconType", null);
                                 imageInfo.additionImageInfo.alarmMessage = "";
                                 imageInfo.getTarget = ImageAreaUC.ImageGetTareget.REAL_USE;
-                                imageInfo.streamType = (int)data.sdSteramType;
+                                imageInfo.streamType = data.sdSteramType;
 
                                 AsDateTime searchTime;
                                 if (data.summertime != 0)
@@ -592,7 +592,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 APLog.Print("WCF   ←", APLog.Option0, MethodBase.GetCurrentMethod().Name + " START");
 
                 ImageAreaUC.AreaModeType areaMode = (ImageAreaUC.AreaModeType)data.areaMode;
-                int fullNo = (int)data.selectArea;
+                int fullNo = data.selectArea;
 				// A negative area mode or area number cannot be mapped and is answered with false.
 				if( (int)areaMode >= 0 && fullNo >= 0 )
 				{
@@ -641,7 +641,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         APLog.Print("TRACE", APLog.Option0, "[WCF] SvChangeRaiseNumberOfAreaEvent() ");
 
                         ImageAreaUC.AreaModeType areaMode = (ImageAreaUC.AreaModeType)data.areaMode;
-                        int fullNo = (int)data.selectArea;
+                        int fullNo = data.selectArea;
                         if ((int)areaMode >= 0 && fullNo >= 0)
                         {
                             int childLayoutNo = this.FullAreaNoToChildLayoutNo(areaMode, fullNo);
@@ -703,7 +703,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // area resolves.
                     resData.areaMode = data.areaMode;
                     resData.enable = data.enable;
-                    int fullNo = (int)data.selectArea;
+                    int fullNo = data.selectArea;
                     if ((int)areaMode >= 0 && fullNo >= 0)
                     {
                         int childLayoutNo = this.FullAreaNoToChildLayoutNo(areaMode, fullNo);
@@ -773,7 +773,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 APLog.Print("WCF   ←", APLog.Option0, MethodBase.GetCurrentMethod().Name + " START");
 
                 ImageAreaUC.AreaModeType areaMode = (ImageAreaUC.AreaModeType)data.areaMode;
-                int fullNo = (int)data.selectArea;
+                int fullNo = data.selectArea;
                 if ((int)areaMode >= 0 && fullNo >= 0)
                 {
                     int childLayoutNo = this.FullAreaNoToChildLayoutNo(areaMode, fullNo);
