@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// </summary>
         private static readonly IntPtr HWND_NOTOPMOST = new IntPtr(-2);
         private static readonly IntPtr HWND_TOPMOST = new IntPtr(-1);
-        private static readonly IntPtr HWND_TOP = new IntPtr((int)0);
+        private static readonly IntPtr HWND_TOP = new IntPtr(0);
         #endregion
 
         #region MUTEX定義

@@ -372,7 +372,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 					try
 					{
 						//	エラーログ書き込み時にアプリケーションの情報も付加する
-						ASDBRemoteObjectManager.Instance.ASDB.AddSystemErrorLog ( "SYS_LOG_LIVEDISPLAY_REBOOT", (int)0, (int)0, (int) 0 );
+						ASDBRemoteObjectManager.Instance.ASDB.AddSystemErrorLog ( "SYS_LOG_LIVEDISPLAY_REBOOT", 0, 0, 0 );
 					}
 					catch
 					{
