@@ -208,11 +208,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // have no mapping return null from GetAreaNo.
                     int[] targetList = GetAreaNo(_areaMode);
                     int targetNo = 0;
-                    foreach (int num in targetList)
+                    foreach (int areaNo in targetList)
                     {
-                        if (currentNo == num)
+                        if (currentNo == areaNo)
                         {
-                            targetNo = num;
+                            targetNo = areaNo;
                             break;
                         }
                     }
