@@ -92,16 +92,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 return null;
             }
-            AsDateTime asDateTime = null;
+            AsDateTime alarmRestartTime = null;
             foreach (Control control in this.Controls)
             {
                 // Video controls are looked for only one level down, inside children named
                 // "Panel". Controls placed elsewhere are not seen.
                 if (control.Name.Equals("Panel"))
                 {
-                    foreach (object obj in control.Controls)
+                    foreach (object childControl in control.Controls)
                     {
-                        IVideoActiveX videoActiveX = obj as IVideoActiveX;
+                        IVideoActiveX videoActiveX = childControl as IVideoActiveX;
                         if (videoActiveX != null)
                         {
                             AsDateTime frameDate = videoActiveX.FrameDate;
@@ -109,15 +109,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             // is null. A later non-null frame then cannot replace it, because the
                             // comparison reads LocalTime on the current result. Changing the
                             // seeding changes which time is returned.
-                            if (asDateTime == null)
-                                asDateTime = frameDate;
-                            else if (frameDate != null && frameDate.LocalTime < asDateTime.LocalTime)
-                                asDateTime = frameDate;
+                            if (alarmRestartTime == null)
+                                alarmRestartTime = frameDate;
+                            else if (frameDate != null && frameDate.LocalTime < alarmRestartTime.LocalTime)
+                                alarmRestartTime = frameDate;
                         }
                     }
                 }
             }
-            return asDateTime;
+            return alarmRestartTime;
         }
         /// <summary>
         /// Maps the current layout mode to its tile count, then rebuilds the area in order. The

@@ -363,9 +363,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 if (control1.Name.Equals(CTRNAME_PANEL))
                 {
-                    foreach (object obj in control1.Controls)
+                    foreach (object childControl in control1.Controls)
                     {
-                        IVideoActiveX videoActiveX = (System.Windows.Forms.Control)obj as IVideoActiveX;
+                        IVideoActiveX videoActiveX = (System.Windows.Forms.Control)childControl as IVideoActiveX;
                         if (videoActiveX != null)
                         {
                             FW.DateLib.AsDateTime frameDateTime = videoActiveX.FrameDate;
