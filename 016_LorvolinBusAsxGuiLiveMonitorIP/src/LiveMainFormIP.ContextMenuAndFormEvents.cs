@@ -824,10 +824,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 // Failing to clear the live-monitor flag is only logged, so the WCF channel below
                 // is still closed.
-                MainAPRemoteObject obj = (MainAPRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("MainAPRemoteObject");
+                MainAPRemoteObject mainAPRemote = (MainAPRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("MainAPRemoteObject");
                 try
                 {
-                    obj.DisplayLiveMonitorState = false;
+                    mainAPRemote.DisplayLiveMonitorState = false;
                 }
                 catch (Exception)
                 {
