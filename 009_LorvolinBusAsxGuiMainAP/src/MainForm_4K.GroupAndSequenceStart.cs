@@ -81,7 +81,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 gNo = fullAreaNoToGroupLayoutNo(item.ScreenCount, i, AreaNo, out IsUseCropping);
                                 if (gNo != -1)
                                 {
-                                    Lorvolin.Bus.Asx.Logic.AsDB.Camera obj = new Lorvolin.Bus.Asx.Logic.AsDB.Camera();
+                                    Lorvolin.Bus.Asx.Logic.AsDB.Camera cameraAccessor = new Lorvolin.Bus.Asx.Logic.AsDB.Camera();
                                     CameraModel CamDataModel = null;
 
                                     // With cropping the camera data goes to the area number given
@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                             // getTarget is taken from the camera record only when
                                             // the lookup returns 0; on any other result it stays
                                             // 0.
-                                            if (obj.GetCameraInfo(_areaInfo[AreaNo[gNo]].imageInfo.cameraID, out CamDataModel) == 0)
+                                            if (cameraAccessor.GetCameraInfo(_areaInfo[AreaNo[gNo]].imageInfo.cameraID, out CamDataModel) == 0)
                                             {
                                                 _areaInfo[AreaNo[gNo]].imageInfo.getTarget = CamDataModel.GetTarget;
                                             }
@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         else
                                         {
                                             _areaInfo[i].imageInfo.iconType = FW.Equipments.EquipmentManager.Instance.GetInfo(item.EquipmentId[gNo], "IconType");
-                                            if (obj.GetCameraInfo(_areaInfo[i].imageInfo.cameraID, out CamDataModel) == 0)
+                                            if (cameraAccessor.GetCameraInfo(_areaInfo[i].imageInfo.cameraID, out CamDataModel) == 0)
                                             {
                                                 _areaInfo[i].imageInfo.getTarget = CamDataModel.GetTarget;
                                             }
@@ -143,8 +143,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                     }
                                     // The camera accessor is disposed on every pass that creates
                                     // one, so no database object outlives the loop step.
-                                    obj.Dispose();
-                                    obj = null;
+                                    cameraAccessor.Dispose();
+                                    cameraAccessor = null;
                                 }
                                 else
                                 {
@@ -322,7 +322,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // をまず行う。
                     for (int i = 0; i < 64; i++)
                     {
-                        Lorvolin.Bus.Asx.Logic.AsDB.Camera obj = new Lorvolin.Bus.Asx.Logic.AsDB.Camera();
+                        Lorvolin.Bus.Asx.Logic.AsDB.Camera cameraAccessor = new Lorvolin.Bus.Asx.Logic.AsDB.Camera();
                         CameraModel cameraData = null;
 
                         // A stored camera is shown only if its equipment id is valid, the camera
@@ -330,7 +330,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // and the camera; otherwise the area is cleared.
                         if (readHsData.ContainsKey(i) == true
                             && Lorvolin.Bus.Asx.FW.Equipments.EquipmentManager.IsValidEquipmentId(readHsData[i][0]) == true
-                            && obj.GetCameraInfo(readHsData[i][1], out cameraData) == 0
+                            && cameraAccessor.GetCameraInfo(readHsData[i][1], out cameraData) == 0
                             && FW.Account.PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(0, readHsData[i][0])
                             && FW.Account.PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(1, readHsData[i][1]))
                         {
@@ -365,10 +365,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             _areaInfo[i].imageInfo.iconType = "";
                             _areaInfo[i].imageInfo.getTarget = 0;
                         }
-                        if (obj != null)
+                        if (cameraAccessor != null)
                         {
-                            obj.Dispose();
-                            obj = null;
+                            cameraAccessor.Dispose();
+                            cameraAccessor = null;
                         }
                     }
 
