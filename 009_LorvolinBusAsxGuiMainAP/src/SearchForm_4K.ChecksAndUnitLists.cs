@@ -184,7 +184,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 								// The recorder model is matched by the equipment's ICON_TYPE
 								// value. Finding any checked recorder of a listed type ends the
 								// search with true.
-								if (!nvrType.Equals((string)EquipmentManager.Instance.GetInfo(equipnode.EquipmentId, ICON_TYPE, null)))
+								if (!nvrType.Equals(EquipmentManager.Instance.GetInfo(equipnode.EquipmentId, ICON_TYPE, null)))
                                 {
                                     continue;
                                 }
@@ -221,7 +221,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
                             foreach (string nvrType in recorderTypes)
                             {
-								if (nvrType.Equals((string)EquipmentManager.Instance.GetInfo(gropuitem.EquipmentId[i], ICON_TYPE, null)))
+								if (nvrType.Equals(EquipmentManager.Instance.GetInfo(gropuitem.EquipmentId[i], ICON_TYPE, null)))
                                 {
                                     return true;
                                 }
@@ -246,7 +246,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             {
                                 foreach (string nvrType in recorderTypes)
                                 {
-									if (nvrType.Equals((string)EquipmentManager.Instance.GetInfo(mapItem.EquipmentId[i], ICON_TYPE, null)))
+									if (nvrType.Equals(EquipmentManager.Instance.GetInfo(mapItem.EquipmentId[i], ICON_TYPE, null)))
                                     {
                                         return true;
                                     }
@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         {
 						    // This comparison uses string != rather than Equals, so a null
 						    // ICON_TYPE value counts as a mismatch instead of throwing.
-						    if (nvrType != (string)EquipmentManager.Instance.GetInfo(equipnode.EquipmentId, ICON_TYPE, null))
+						    if (nvrType != EquipmentManager.Instance.GetInfo(equipnode.EquipmentId, ICON_TYPE, null))
                             {
                                 continue;
                             }
