@@ -154,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         // at most one camera per Onvif equipment is written.
                                         break;
                                     }
-                                    else  if ((int)equipment.EquipmentType == (int)EquipmentType.Recoder && (int)cameraInfo.GetTarget == 2)
+                                    else  if (equipment.EquipmentType == (int)EquipmentType.Recoder && cameraInfo.GetTarget == 2)
                                     {
                                         // Lorvolin names carry the equipment name as a prefix,
                                         // e.g. "Unit1 / Cam3", while Onvif entries use the camera

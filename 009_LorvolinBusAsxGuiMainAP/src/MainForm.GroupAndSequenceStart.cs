@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             _areaInfo[groupAreaNo].imageInfo.equipmentName = (String)GetEquipmentName(areaInfo[groupAreaNo][0]);
                             _areaInfo[groupAreaNo].imageInfo.equipmentType = (int)GetEquipmentType(areaInfo[groupAreaNo][0]);
                             _areaInfo[groupAreaNo].imageInfo.cameraID = areaInfo[groupAreaNo][1];
-                            _areaInfo[groupAreaNo].imageInfo.cameraCH = (int)GetCameraCh(areaInfo[groupAreaNo][1]);
+                            _areaInfo[groupAreaNo].imageInfo.cameraCH = GetCameraCh(areaInfo[groupAreaNo][1]);
                             _areaInfo[groupAreaNo].imageInfo.cameraName = (String)GetCameraName(areaInfo[groupAreaNo][1]);
                             _areaInfo[groupAreaNo].imageInfo.type = COMMAND_TYPE_LIVE;
                             _areaInfo[groupAreaNo].imageInfo.additionImageInfo.alarmMessage = "";

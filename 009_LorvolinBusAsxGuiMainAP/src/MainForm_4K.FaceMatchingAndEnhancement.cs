@@ -715,7 +715,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // The remembered mode and level are read from the _ieSelectForm field
                         // rather than from sender; they are assumed to be the same form.
                         ImageEnhanecementPrevSelect = (int)_ieSelectForm.EnhancementMode;
-                        ImageEnhanecementPrevLevel = (int)_ieSelectForm.EnhancementLevel;
+                        ImageEnhanecementPrevLevel = _ieSelectForm.EnhancementLevel;
 
                         // 現在の選択肢をコンボボックスに反映したものにして見えしばる
                         int comboboxindex = 0;

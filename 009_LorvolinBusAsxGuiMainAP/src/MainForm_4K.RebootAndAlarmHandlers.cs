@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // example, a Wednesday (3) with the setting Monday (1) gives dd = -2, which is
                     // this week's Monday. That is already past, so the 7-day step below moves it
                     // to next Monday.
-                    int dd = (int)ConstantManager.Instance.GetAsInt("PcAutoReboot_DayOfWeek") - (int)date.DayOfWeek;
+                    int dd = ConstantManager.Instance.GetAsInt("PcAutoReboot_DayOfWeek") - (int)date.DayOfWeek;
                     date = date.AddDays(dd);
 
                     // 1週間加算(1ヶ月ではない。)
