@@ -622,7 +622,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 imageInfo.cameraID = tag.CameraId;
                 imageInfo.cameraName = this.GetCameraName(tag.CameraId);
                 imageInfo.type = "NW";
-                imageInfo.iconType = EquipmentManager.Instance.GetInfo(tag.EquipmentId, "IconType", (object)null);
+                imageInfo.iconType = EquipmentManager.Instance.GetInfo(tag.EquipmentId, "IconType", null);
                 imageInfo.additionImageInfo.alarmMessage = "";
                 imageInfo.getTarget = 0;
                 imageInfo.isLive = false;
