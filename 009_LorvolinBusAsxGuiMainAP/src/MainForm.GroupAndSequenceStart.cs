@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         }
                                         else
                                         {
-                                            _areaInfo[useAreaNo[connectNo]].imageInfo.iconType = (String)EquipmentManager.Instance.GetInfo(gli.EquipmentId[connectNo], "IconType");
+                                            _areaInfo[useAreaNo[connectNo]].imageInfo.iconType = EquipmentManager.Instance.GetInfo(gli.EquipmentId[connectNo], "IconType");
 
                                             if (asCamera.GetCameraInfo(_areaInfo[useAreaNo[connectNo]].imageInfo.cameraID, out cameraModel) == (int)DBConstant.DBReturnCode.Success)
                                             {
@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         }
                                         else
                                         {
-                                            _areaInfo[groupAreaNo].imageInfo.iconType = (String)EquipmentManager.Instance.GetInfo(gli.EquipmentId[connectNo], "IconType");
+                                            _areaInfo[groupAreaNo].imageInfo.iconType = EquipmentManager.Instance.GetInfo(gli.EquipmentId[connectNo], "IconType");
 
                                             if (asCamera.GetCameraInfo(_areaInfo[groupAreaNo].imageInfo.cameraID, out cameraModel) == (int)DBConstant.DBReturnCode.Success)
                                             {
@@ -257,7 +257,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                             // This uses _selectArea after selectAreaNoCheck, so the label names
                             // the camera in the area that was actually selected.
-                            lblRecorderAndCamName.Text = (String)GetEquipmentName(_areaInfo[_selectArea].imageInfo.equipmentID) + " " + (String)GetCameraName(_areaInfo[_selectArea].imageInfo.cameraID);
+                            lblRecorderAndCamName.Text = GetEquipmentName(_areaInfo[_selectArea].imageInfo.equipmentID) + " " + GetCameraName(_areaInfo[_selectArea].imageInfo.cameraID);
 
                             // Only the first list item with a matching GroupSeq is shown.
                             break;
@@ -389,14 +389,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         else
                         {
                             _areaInfo[groupAreaNo].imageInfo.equipmentID = areaInfo[groupAreaNo][0];
-                            _areaInfo[groupAreaNo].imageInfo.equipmentName = (String)GetEquipmentName(areaInfo[groupAreaNo][0]);
-                            _areaInfo[groupAreaNo].imageInfo.equipmentType = (int)GetEquipmentType(areaInfo[groupAreaNo][0]);
+                            _areaInfo[groupAreaNo].imageInfo.equipmentName = GetEquipmentName(areaInfo[groupAreaNo][0]);
+                            _areaInfo[groupAreaNo].imageInfo.equipmentType = GetEquipmentType(areaInfo[groupAreaNo][0]);
                             _areaInfo[groupAreaNo].imageInfo.cameraID = areaInfo[groupAreaNo][1];
                             _areaInfo[groupAreaNo].imageInfo.cameraCH = GetCameraCh(areaInfo[groupAreaNo][1]);
-                            _areaInfo[groupAreaNo].imageInfo.cameraName = (String)GetCameraName(areaInfo[groupAreaNo][1]);
+                            _areaInfo[groupAreaNo].imageInfo.cameraName = GetCameraName(areaInfo[groupAreaNo][1]);
                             _areaInfo[groupAreaNo].imageInfo.type = COMMAND_TYPE_LIVE;
                             _areaInfo[groupAreaNo].imageInfo.additionImageInfo.alarmMessage = "";
-                            _areaInfo[groupAreaNo].imageInfo.iconType = (String)EquipmentManager.Instance.GetInfo(areaInfo[groupAreaNo][0], "IconType");
+                            _areaInfo[groupAreaNo].imageInfo.iconType = EquipmentManager.Instance.GetInfo(areaInfo[groupAreaNo][0], "IconType");
                             // cameraModel is only non-null here because GetCameraInfo succeeded in
                             // the condition above; the short-circuit order of that condition is
                             // what makes this read valid.

@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				// The command type is live, but isLive is false, so playback starts from the
 				// record time of the row.
 				selectImageInfo.type = COMMAND_TYPE_LIVE;
-				selectImageInfo.iconType = (String)EquipmentManager.Instance.GetInfo(_item.EquipmentId, ICON_TYPE, null); 
+				selectImageInfo.iconType = EquipmentManager.Instance.GetInfo(_item.EquipmentId, ICON_TYPE, null); 
 				selectImageInfo.additionImageInfo.alarmMessage = "";
 				selectImageInfo.getTarget = 0;
 				selectImageInfo.isLive = false;
