@@ -273,14 +273,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // For plain cameras, the wiper is available only for the tilt move pan-tilt
                     // type. For IP cameras, it depends on the catalog name and version check. Any
                     // other equipment type never gets the wiper.
-                    if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == (int)EquipmentType.Camera)
+                    if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == EquipmentType.Camera)
                     {
                         if (cam.PanTiltType == (int)CameraPanTiltType.TILT_MOVE_TYPE)
                         {
                             bWiperEnable = true;
                         }
                     }
-                    else if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == (int)EquipmentType.IPCamera)
+                    else if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == EquipmentType.IPCamera)
                     {
                         bWiperEnable = CapabilityInfoCommon.CheckWiperFunction(cam.DispCatalogName, cam.VersionNo);//1:あれば、0:なし
                     }
@@ -370,14 +370,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     ICameraInfo comInfo = (ICameraInfo)cmdinfo.Command;
                     comInfo.GetCameraInfo(iaAreaImageData[this.SelectAreaNo].imageInfo.cameraID, out cam);
-                    if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == (int)EquipmentType.Camera)
+                    if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == EquipmentType.Camera)
                     {
                         if (cam.PanTiltType == (int)CameraPanTiltType.TILT_MOVE_TYPE)
                         {
                             bWiperEnable = true;
                         }
                     }
-                    else if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == (int)EquipmentType.IPCamera)
+                    else if (iaAreaImageData[this.SelectAreaNo].imageInfo.equipmentType == EquipmentType.IPCamera)
                     {
                         bWiperEnable = CapabilityInfoCommon.CheckWiperFunction(cam.DispCatalogName, cam.VersionNo);//1:あれば、0:なし
                     }
@@ -962,7 +962,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // SD-card playback is used only when the state is PlaySD and the selected position
                 // holds an IP camera. Every other combination, including PlaySD on a non-IP
                 // equipment type, goes through the HDD command path below.
-                if (!(iaPlayState == ImageAreaUC.PlayStateType.PlaySD && iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == (int)EquipmentType.IPCamera))
+                if (!(iaPlayState == ImageAreaUC.PlayStateType.PlaySD && iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == EquipmentType.IPCamera))
                 {
                     // Only Live is moved to Play here. Any other existing playback state, such as
                     // a paused or PlaySD state on a non-IP camera, is kept as it is while the HDD
@@ -1026,7 +1026,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     _cu950ControllerEventManager.JudgmentFlag = false;
                     this.Cursor = Cursors.WaitCursor;
                     if (!(iaPlayState == ImageAreaUC.PlayStateType.PlaySD &&
-                        iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == (int)EquipmentType.IPCamera))
+                        iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == EquipmentType.IPCamera))
                     {
                         allIP_SendMessage((int)MainCommandId.WM_MAIN_P_HDD_COMMAND, WMP_MAIN_P_HDD_STOP_PLAY, IntPtr.Zero);  //(int)Command.CMD_PLAY_STOP
                     }
@@ -1077,7 +1077,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     _cu950ControllerEventManager.JudgmentFlag = false;
                     this.Cursor = Cursors.WaitCursor;
                     if (!(iaPlayState == ImageAreaUC.PlayStateType.PlaySD && 
-                        iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == (int)EquipmentType.IPCamera))
+                        iaAreaImageData[this.iaSelectPositon].imageInfo.equipmentType == EquipmentType.IPCamera))
                     {
                         // The values 5, 10 and 11 passed with WM_MAIN_P_HDD_COMMAND are HDD
                         // command codes. The trailing comments on each send show which command

@@ -93,8 +93,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // Only Lorvolin and Onvif equipment is searched for cameras; other equipment
                     // types are ignored.
                     foreach (EquipmentModel equipment in equipmentList.Where(
-                        equipment => ((int)equipment.EquipmentType == (int)EquipmentType.Recoder) ||
-                                     (int)equipment.EquipmentType == (int)EquipmentType.Camera))
+                        equipment => (equipment.EquipmentType == EquipmentType.Recoder) ||
+                                     equipment.EquipmentType == EquipmentType.Camera))
                     {
                         using (Camera camera = new Camera())
                         {
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                                                                                                   cameraInfo.VersionNo);
                                     heatCamData.PeopleCountMetaDataHourEnable = CapabilityInfoCommon.CheckPeopleCountMetaDataRangeModeHourFunction(cameraInfo.DispCatalogName,
                                                                                                                   cameraInfo.VersionNo);
-                                    if ((int)equipment.EquipmentType == (int)EquipmentType.Camera)
+                                    if (equipment.EquipmentType == EquipmentType.Camera)
                                     {
                                         heatCamData.Name = cameraInfo.CameraName;
                                         heatCamData.User = equipment.EquipmentLoginId;
@@ -154,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         // at most one camera per Onvif equipment is written.
                                         break;
                                     }
-                                    else  if (equipment.EquipmentType == (int)EquipmentType.Recoder && cameraInfo.GetTarget == 2)
+                                    else  if (equipment.EquipmentType == EquipmentType.Recoder && cameraInfo.GetTarget == 2)
                                     {
                                         // Lorvolin names carry the equipment name as a prefix,
                                         // e.g. "Unit1 / Cam3", while Onvif entries use the camera

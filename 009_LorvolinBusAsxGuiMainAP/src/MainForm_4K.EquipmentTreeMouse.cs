@@ -393,7 +393,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                             // A camera is placed only if the logged-on user's partition allows it
                             // and its channel fits the chosen screen count. A channel above the
                             // count would index past the end of the layout table.
-                            if (PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)GlobalConstant.CAMERAPARTITION_KIND_CAMERA, collection[i].CameraId)
+                            if (PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(GlobalConstant.CAMERAPARTITION_KIND_CAMERA, collection[i].CameraId)
                                 && collection[i].ChannelId <= sid) // 且つ画面設定画面数以下
                             {
                                 // If two cameras share a channel, the later one overwrites the
@@ -421,7 +421,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                 }
                                 else
                                 {
-                                    _areaInfo[areaNo].imageInfo.iconType = EquipmentManager.Instance.GetInfo(equipmentid, "IconType", null) as string;
+                                    _areaInfo[areaNo].imageInfo.iconType = EquipmentManager.Instance.GetInfo(equipmentid, "IconType", null);
 
                                     if (cam.GetCameraInfo(_areaInfo[areaNo].imageInfo.cameraID, out cam_info) == GlobalConstant.AsDB_API_SUCCESS)
                                     {
@@ -677,7 +677,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP {
                                         // The unit and each camera must both be allowed in the
                                         // user's partition.
                                         if (PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(0, cameraModel.EquipmentId)
-                                            && PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains((int)GlobalConstant.CAMERAPARTITION_KIND_CAMERA, cameraModel.CameraId)) {
+                                            && PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Contains(GlobalConstant.CAMERAPARTITION_KIND_CAMERA, cameraModel.CameraId)) {
                                             selectedEquipment.CameraList.Add(cameraModel.ChannelId, cameraModel);
                                             if (selectedEquipment.CameraList.Count >= maxAreaCount) {
                                                 break;
