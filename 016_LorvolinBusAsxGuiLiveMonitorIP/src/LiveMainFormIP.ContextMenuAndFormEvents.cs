@@ -546,7 +546,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     IVideoActiveX cropageVideoActiveX;
                     // Empty areas (equipment ID 0), non-camera equipment and fixed cropping areas
                     // are skipped.
-                    if (this.uiaImageArea.AreaImageData[i].imageInfo.equipmentID != 0 && this.uiaImageArea.AreaImageData[i].imageInfo.equipmentType == (int)EquipmentType.Camera
+                    if (this.uiaImageArea.AreaImageData[i].imageInfo.equipmentID != 0 && this.uiaImageArea.AreaImageData[i].imageInfo.equipmentType == EquipmentType.Camera
                         && !this.uiaImageArea.CheckCroppingAreaEnable(i, out cropageVideoActiveX))
                     {//固定エリアの時は何もしない
 

@@ -429,7 +429,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // ADD Start 2016/07/14 個人検索・検索用画像メニュー追加
             if ((ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.FaceOperation)) &&
                 PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_FACEOPERATION) &&
-                _LiveMonitorIdx == (int)CONSTANT_VALUE.TAG_IP_MONITOR)
+                _LiveMonitorIdx == CONSTANT_VALUE.TAG_IP_MONITOR)
             {
                 // The face items depend on a face being selected in the image. The
                 // particular-person items also need the server flag and their own category.
@@ -496,7 +496,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             }
             // ADD Start 2019/12/11 Ev対応(#274021)
             //画像メニュウグループコントロールの表示・非表示
-            if (uiaImageArea.EvModeValid == (int)CONSTANT_VALUE.VALID)
+            if (uiaImageArea.EvModeValid == CONSTANT_VALUE.VALID)
             {
                 // キャプチャプリント
                 cmnPrint.Enabled = false;
@@ -561,7 +561,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // ADD Start 2019/09/12 PCMOR対応
 
             // PCMOR領域編集メニュー表示設定
-            if (_userInfo.AdminFlag == (int)CONSTANT_VALUE.MANAGER_AUTHORITY_CODE && PCMORComponent.Instance.GetPCMOREnable(uiaImageArea.SelectAreaInfo.cameraID))
+            if (_userInfo.AdminFlag == CONSTANT_VALUE.MANAGER_AUTHORITY_CODE && PCMORComponent.Instance.GetPCMOREnable(uiaImageArea.SelectAreaInfo.cameraID))
             {
                 // 1面表示状態でアクティブ
                 if (areaMode == FromMain.ImageAreaUC.AreaModeType.OneMode
@@ -856,7 +856,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             VideoImage imageData = null;
             // The decoded frame is used only for BMP with cropping set to NOT_CONTROL. JPEG, or
             // BMP with cropping active, takes the displayed video image.
-            if (iImageSaveMethod == 0 || (iImageSaveMethod == 1 && (CroppingComponent.Instance.CroppingMode != (int)CONSTANT_VALUE_WORD.NOT_CONTROL)))
+            if (iImageSaveMethod == 0 || (iImageSaveMethod == 1 && (CroppingComponent.Instance.CroppingMode != CONSTANT_VALUE_WORD.NOT_CONTROL)))
             {
                 imageData = uiaImageArea.GetVideoImage(uiaImageArea.SelectPositon);
             }

@@ -187,7 +187,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     {
                                         my_imageInfo[image_idx].equipmentName = GetEquipmentName(equipmentId);
                                         my_imageInfo[image_idx].equipmentType = GetEquipmentType(equipmentId);
-                                        my_imageInfo[image_idx].iconType = EquipmentManager.Instance.GetInfo(equipmentId, "IconType") as string;
+                                        my_imageInfo[image_idx].iconType = EquipmentManager.Instance.GetInfo(equipmentId, "IconType");
                                     }
                                     else
                                     {
@@ -224,7 +224,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         my_imageInfo[iImageNo].equipmentName = GetEquipmentName(equipmentId);
 
                                         my_imageInfo[iImageNo].equipmentType = GetEquipmentType(equipmentId);
-                                        my_imageInfo[iImageNo].iconType = EquipmentManager.Instance.GetInfo(equipmentId, "IconType") as string;
+                                        my_imageInfo[iImageNo].iconType = EquipmentManager.Instance.GetInfo(equipmentId, "IconType");
                                     }
                                     else
                                     {
@@ -446,7 +446,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 my_imageInfo[0].cameraCH = GetCameraCh(data.cameraID);
                                 my_imageInfo[0].cameraName = GetCameraName(data.cameraID);
                                 my_imageInfo[0].type = COMMAND_TYPE_LIVE;
-                                my_imageInfo[0].iconType = EquipmentManager.Instance.GetInfo(data.equipmentID, "IconType") as string;
+                                my_imageInfo[0].iconType = EquipmentManager.Instance.GetInfo(data.equipmentID, "IconType");
                                 my_imageInfo[0].additionImageInfo.alarmMessage = data.alarmMessage;
 
                                 // The form is repainted before the new image is started, so the
@@ -491,7 +491,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 my_imageInfo.cameraName = GetCameraName(data.cameraID);
 
                                 my_imageInfo.type = COMMAND_TYPE_LIVE;
-                                my_imageInfo.iconType = EquipmentManager.Instance.GetInfo(data.equipmentID, "IconType") as string;
+                                my_imageInfo.iconType = EquipmentManager.Instance.GetInfo(data.equipmentID, "IconType");
                                 my_imageInfo.additionImageInfo.alarmMessage = data.alarmMessage;
 
                                 uiaImageArea.StartLiveSingularImage(my_imageInfo);
@@ -516,7 +516,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 {
                                     my_imageInfo.equipmentName = GetEquipmentName(data.equipmentID);
                                     my_imageInfo.equipmentType = GetEquipmentType(data.equipmentID);
-                                    my_imageInfo.iconType = EquipmentManager.Instance.GetInfo(data.equipmentID, "IconType") as string;
+                                    my_imageInfo.iconType = EquipmentManager.Instance.GetInfo(data.equipmentID, "IconType");
                                 }
                                 else
                                 {

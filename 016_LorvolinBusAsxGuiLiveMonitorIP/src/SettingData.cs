@@ -230,11 +230,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
             // レジストリ
             {
-                _culture = (string)RegistryRemoteObjectManager.Instance.ASDB.GetStringRegistry( "ASM300_Setting", "LanguageSetting" );
+                _culture = RegistryRemoteObjectManager.Instance.ASDB.GetStringRegistry( "ASM300_Setting", "LanguageSetting" );
                 _dateFormat = (AsDateFormat)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry( "ASM300_Setting", "DateFormatSetting" );
                 // A stored 0 maps to false and any other value maps to true, so 2 or -1 also read
                 // as true.
-                _timeNotation = ChangeIntToBool( (int)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry( "ASM300_Setting", "TimeFormatSetting" ) );
+                _timeNotation = ChangeIntToBool( RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry( "ASM300_Setting", "TimeFormatSetting" ) );
                 // The integer is cast to the enum without a range check. A stored 3 becomes an
                 // undefined DesignType value rather than an error.
                 _designType = (DesignType)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry( "ASM300_Setting", "ColorTypeSetting" );

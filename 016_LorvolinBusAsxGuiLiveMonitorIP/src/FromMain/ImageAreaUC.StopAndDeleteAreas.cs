@@ -178,7 +178,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 OperationDataModel.EquipmentModel equipmentModel = null;
                 // For equipment type 2 the network error flag is forced ON. The caller's status is
                 // restored at the start of each control, so only that control is stopped with ON.
-                if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(ctr.EquipmentId, ref equipmentModel) == (int)AsExecError.SUCCESS)
+                if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(ctr.EquipmentId, ref equipmentModel) == AsExecError.SUCCESS)
                 {
                     if (equipmentModel.EquipmentType == 2)
                     {

@@ -1087,7 +1087,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 			{
 				if(CapabilityInfoCommon.ExistCapabilityInfo(myCam.DispCatalogName,myCam.VersionNo))
 				{
-					PanTiltType = (int)CapabilityInfoCommon.GetDefaultPanTiltType(myCam.DispCatalogName,myCam.VersionNo);
+					PanTiltType = CapabilityInfoCommon.GetDefaultPanTiltType(myCam.DispCatalogName,myCam.VersionNo);
 				}
 				else	//レコーダーからCapaXMLを参照する際に、あたりがなければ、抜けてしまう。
 				{

@@ -485,7 +485,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if ((_areaMode == AreaModeType.OneMode) && PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_CONTROL)
                     && (videoActiveX.DotByDotMode != (int)DotByDotFlag.Decimate)
                     && (videoActiveX.GetType() == typeof(Common.WebMediaActiveX))
-                    && (_area[areaNo].imageInfo.equipmentType == (int)Lorvolin.Bus.Asx.FW.Equipments.EquipmentType.StillImage)
+                    && (_area[areaNo].imageInfo.equipmentType == Lorvolin.Bus.Asx.FW.Equipments.EquipmentType.StillImage)
                     && (_playState == PlayStateType.Play))
                 {
                     if (videoActiveX.Monitor == (int)AppType.AllSeatMonitor || ConstantManager.Instance.GetAsInt("LiveMonitorPTZEnable") != 0)

@@ -179,7 +179,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                 // The enable flags must be set before this call; the per-filter parameters are
                 // sent only afterwards.
-                ret = (int)ax.VisibilityEnhancement(true, true);
+                ret = ax.VisibilityEnhancement(true, true);
 
                 // On success the overlay text is drawn only if text display is on; on failure any
                 // old overlay is removed so no stale label remains.
@@ -256,7 +256,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             IVideoActiveX ax = GetIVideoActiveXOfSpecifiedArea(SelectPositon);
             if (ax != null)
             {
-                retMask = (int)ax.SetVisibilityEnhancementMaskArea(startPos.X, startPos.Y, endPos.X, endPos.Y);
+                retMask = ax.SetVisibilityEnhancementMaskArea(startPos.X, startPos.Y, endPos.X, endPos.Y);
             }
             APLog.Print("ImageAreaUC", APLog.LogLevel.METHOD, "SetVisibilityEnhancementMaskArea() MaskRet = " + retMask.ToString());
 
@@ -341,7 +341,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if (isSet == true)
                 {
                     int retMask = (int)VisibilityEnhancementResultCode.OK;
-                    retMask = (int)ax.SetVisibilityEnhancementMaskArea(_startPos.X, _startPos.Y, _endPos.X, _endPos.Y);
+                    retMask = ax.SetVisibilityEnhancementMaskArea(_startPos.X, _startPos.Y, _endPos.X, _endPos.Y);
                     APLog.Print("ImageAreaUC", APLog.LogLevel.METHOD, "SetMaskArea() MaskRet = " + retMask.ToString());
                     if (retMask < (int)VisibilityEnhancementResultCode.OK)
                     {
