@@ -378,7 +378,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					// Types 1 and 2 share the yellow trouble look and show only the close button.
 					// A type outside 0 to 3 matches no branch and keeps the designer's alarm
 					// styling and button visibility.
-					picIcon.Image = (System.Drawing.Image)Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.ERROR_ICO_4K;
+					picIcon.Image = Lorvolin.Bus.Asx.Gui.MainAP.Properties.Resources.ERROR_ICO_4K;
 
 					this.BackColor = Color.FromArgb(250, 255, 118);
 					lblPopupTitle.BackColor = Color.FromArgb(250, 255, 118);

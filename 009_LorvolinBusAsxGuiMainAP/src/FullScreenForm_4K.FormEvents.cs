@@ -567,7 +567,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
             // Alt+F4 is redirected to the main window's close message instead of closing this form
             // directly.
-            if (e.KeyData == ((Keys)(Keys.F4 | Keys.Alt)))
+            if (e.KeyData == (Keys.F4 | Keys.Alt))
             {
                 // パフォーマンス向上対応（全画面表示OFF時の領域MainAP内IPアドレスのハンドルを取得するように終了に対応）
                 _hWnd = FindWindow(null, _mainFromName);

@@ -84,7 +84,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     // The form-wide cropping mode is reset to TYPE_NONE and sent to every area
                     // process, so all of them leave cropping together.
-                    _croppingMode = (CroppingComponent.CroppingType)CroppingComponent.CroppingType.TYPE_NONE;
+                    _croppingMode = CroppingComponent.CroppingType.TYPE_NONE;
                     allIP_SendMessageString(WMP_MAIN_P_CROPPING_AREA, ((int)_croppingMode).ToString());
                     // Enhancement is re-enabled only when the CropEnhance option is licensed.
                     if (ConstantManager.OptionList.Contains(OptionFunction.CropEnhance))

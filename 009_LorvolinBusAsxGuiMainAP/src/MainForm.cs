@@ -51,7 +51,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
         /// Combined value 0x0003. Passing it to SetWindowPos keeps the current size and position,
         /// so only the Z order given by hWndInsertAfter changes.
         /// </summary>
-        private const uint TOPMOST_FLAGS = (uint)(SWP_NOSIZE | SWP_NOMOVE);
+        private const uint TOPMOST_FLAGS = SWP_NOSIZE | SWP_NOMOVE;
 
         /// <summary>
         /// Process image file name. It must match the live-view executable exactly, including the

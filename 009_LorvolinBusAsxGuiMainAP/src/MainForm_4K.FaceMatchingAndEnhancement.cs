@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 serverListItem.Description = "";
                 serverListItem.LogicalId = FMServerInfoItem.EquipmentID;
                 serverListItem.KnowWhoServerName = FMServerInfoItem.KnowWhoServerName; // [add]
-                m_lstEntities.Add((Entity)serverListItem);
+                m_lstEntities.Add(serverListItem);
 
                 // KnowWhoデータ一覧
                 JsonUtil.SetCheckKey(FMServerInfoItem.IPAddress); // [add]
