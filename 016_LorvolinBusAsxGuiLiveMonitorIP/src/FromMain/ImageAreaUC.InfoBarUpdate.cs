@@ -393,7 +393,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                                 // CameraCh is 1-based, hence the -1. The same
                                                                 // CameraCh, without the -1, is the dictionary key
                                                                 // below.
-                                                                CameraInfo camData = ((EvVideo)FullVideoUC).GetCameraInfo((uint)(((EvVideo)FullVideoUC).CameraCh - 1));
+                                                                CameraInfo camData = ((EvVideo)FullVideoUC).GetCameraInfo(((EvVideo)FullVideoUC).CameraCh - 1);
                                                                 int dw = ((EvVideo)FullVideoUC).GetNumDevice();
                                                                 // Searches the devices for the one that owns the
                                                                 // displayed camera. The first match ends the loop

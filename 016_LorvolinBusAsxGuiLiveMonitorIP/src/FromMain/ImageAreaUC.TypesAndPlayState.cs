@@ -922,7 +922,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                             // CameraCh is 1-based, like the dictionary keys,
                                                             // while GetCameraInfo takes a 0-based index. Channel
                                                             // 3 is therefore queried as index 2.
-                                                            CameraInfo camInfo = ((UserEvAPI)ctrl).GetCameraInfo((uint)(((EvVideo)ctrl).CameraCh - 1));
+                                                            CameraInfo camInfo = ((UserEvAPI)ctrl).GetCameraInfo(((EvVideo)ctrl).CameraCh - 1);
                                                             AudioInfo audioInfo;
 
                                                             int numDevice = ((UserEvAPI)ctrl).GetNumDevice();

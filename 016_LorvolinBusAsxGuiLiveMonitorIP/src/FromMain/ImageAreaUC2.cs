@@ -38,18 +38,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 		private const int INFOBAR_RENEWCOUNT = 500;			// 日付、時刻を更新する周期(単位ms)
 
 		// 色設定
-		private const uint COLOR_SELECTLINE = (uint)0xFFFE9B00;			// 選択枠の外枠色　オレンジ
-		private const uint COLOR_PANEL_BACK = (uint)0xFF000000;			// PanelのBackgoundColor
-		private const uint COLOR_INFOBAR_BACK = (uint)0xFF000000;		// インフォメーションバーのバックの色
-		private const uint COLOR_INFOBAR_FONT_SELECT = (uint)0xFFFFD985;	// 選択時のインフォメーションバーの文字の色
-		private const uint COLOR_INFOBAR_FONT_NORMAL = (uint)0xFFFFFFFF;	// 選択時以外のインフォメーションバーの文字の色
+		private const uint COLOR_SELECTLINE = 0xFFFE9B00;			// 選択枠の外枠色　オレンジ
+		private const uint COLOR_PANEL_BACK = 0xFF000000;			// PanelのBackgoundColor
+		private const uint COLOR_INFOBAR_BACK = 0xFF000000;		// インフォメーションバーのバックの色
+		private const uint COLOR_INFOBAR_FONT_SELECT = 0xFFFFD985;	// 選択時のインフォメーションバーの文字の色
+		private const uint COLOR_INFOBAR_FONT_NORMAL = 0xFFFFFFFF;	// 選択時以外のインフォメーションバーの文字の色
 		/// <summary>
 		/// This value is 0xFFFFFF with no alpha byte, unlike the other colours here, which all
 		/// carry a leading FF.
 		/// </summary>
 		private const uint COLOR_CAMERATEXT_FONT = (uint)0xFFFFFF;		// カメラテキストの文字の色
 		private const uint COLOR_CAMERATEXT_FONT_BORDER = (uint)0x00000000;// カメラテキストの文字の縁取り色
-		private const uint COLOR_ALARMLINE = (uint)0xFFFF0000;			// アラームラインの色
+		private const uint COLOR_ALARMLINE = 0xFFFF0000;			// アラームラインの色
 		/// <summary>
 		/// Value passed to the video control for the alarm line, separate from the colour above.
 		/// </summary>

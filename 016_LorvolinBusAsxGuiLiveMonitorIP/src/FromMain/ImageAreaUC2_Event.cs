@@ -673,9 +673,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             // This swaps the red and blue bytes and drops alpha, turning
                             // 0xAARRGGBB into 0x00BBGGRR for the video control. For example,
                             // 0xFFFF0000 becomes 0x000000FF and 0xFF00FF00 becomes 0x0000FF00.
-                            uint red = (uint)(this._alarmFrame[i].color << 16 & 0xFF0000);
-                            uint grn = (uint)(this._alarmFrame[i].color & 0xFF00);
-                            uint blu = (uint)(this._alarmFrame[i].color >> 16 & 0xFF);
+                            uint red = this._alarmFrame[i].color << 16 & 0xFF0000;
+                            uint grn = this._alarmFrame[i].color & 0xFF00;
+                            uint blu = this._alarmFrame[i].color >> 16 & 0xFF;
                             uint color = red + grn + blu;
 
                             // The old sensing frame is removed before the new one is shown, so a
