@@ -292,14 +292,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                                 // Only the hours and minutes of the base offset are kept, so a
                                 // zone at +5:30 gives 5 h 30 min and seconds are dropped.
                                 TimeSpan timeZoneSpan = new TimeSpan(timeZoneInfo.BaseUtcOffset.Hours, timeZoneInfo.BaseUtcOffset.Minutes, 0);
-                                DateTime dateTime = iVideoActiveX.FrameDate.Gmt + timeZoneSpan;
-                                DateTime dateTime2 = TimeZoneInfo.ConvertTimeFromUtc(iVideoActiveX.FrameDate.Gmt, timeZoneInfo);
+                                DateTime standardTime = iVideoActiveX.FrameDate.Gmt + timeZoneSpan;
+                                DateTime convertedTime = TimeZoneInfo.ConvertTimeFromUtc(iVideoActiveX.FrameDate.Gmt, timeZoneInfo);
                                 bool dstCheck = false;
                                 // Daylight saving is detected by comparing a fixed base-offset
                                 // shift with the full conversion. For example, GMT 12:00 in a
                                 // +1:00 zone gives 13:00, while in summer ConvertTimeFromUtc gives
                                 // 14:00; the two differ, so dstCheck becomes true.
-                                if (dateTime.CompareTo(dateTime2) != 0)
+                                if (standardTime.CompareTo(convertedTime) != 0)
                                 {
                                     dstCheck = true;
                                 }

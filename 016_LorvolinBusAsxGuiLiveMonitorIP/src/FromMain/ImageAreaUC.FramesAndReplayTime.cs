@@ -686,9 +686,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 											// even in summer.
 											TimeSpan timeSpanId = new TimeSpan(timeZoneId.BaseUtcOffset.Hours, timeZoneId.BaseUtcOffset.Minutes, 0);
 
-											System.DateTime dateTime1 = viuc.FrameDate.Gmt + timeSpanId;
+											System.DateTime standardTime = viuc.FrameDate.Gmt + timeSpanId;
 
-											System.DateTime dateTime2 = TimeZoneInfo.ConvertTimeFromUtc(viuc.FrameDate.Gmt, timeZoneId);
+											System.DateTime convertedTime = TimeZoneInfo.ConvertTimeFromUtc(viuc.FrameDate.Gmt, timeZoneId);
 
 											bool isDst = false;
 											// DST is detected by comparing the base-offset time
@@ -696,7 +696,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 											// saving. For a UTC+1 zone in summer, 12:00 UTC gives
 											// 13:00 against 14:00, so isDst is true. In winter
 											// both give 13:00.
-											if ( dateTime1.CompareTo(dateTime2) != 0 )
+											if ( standardTime.CompareTo(convertedTime) != 0 )
 												isDst = true;
 
 											// The offset is passed in minutes. For example, +9:00
@@ -719,14 +719,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                     // not as an index. This branch uses NowFrameDate, while ASR500
                                     // uses FrameDate.
                                     TimeSpan timeSpanId = new TimeSpan(0, equipmentModel.TimeZone, 0);
-                                    System.DateTime dateTime = viuc.NowFrameDate.Gmt + timeSpanId;
+                                    System.DateTime offsetLocalTime = viuc.NowFrameDate.Gmt + timeSpanId;
                                     // Without a TimeZoneArea name, isDst stays false and only the
                                     // fixed minute offset is applied.
                                     if (equipmentModel.TimeZoneArea != null && equipmentModel.TimeZoneArea != "")
                                     {
                                         // The zone's daylight check is given the local time built
                                         // above, not the UTC time.
-                                        isDst = TimeZoneInfo.FindSystemTimeZoneById(equipmentModel.TimeZoneArea).IsDaylightSavingTime(dateTime);
+                                        isDst = TimeZoneInfo.FindSystemTimeZoneById(equipmentModel.TimeZoneArea).IsDaylightSavingTime(offsetLocalTime);
                                     }
 
                                     result = new AsDateTime(viuc.NowFrameDate.Gmt, equipmentModel.TimeZone, isDst);
