@@ -76,42 +76,42 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 		{
 			APLog.Print("ImageAreaUC", APLog.LogLevel.DEBUG, "DrawAroundFrame()");
 
-            Point point1 = new Point();
-            Point point2 = new Point();
+            Point lineStart = new Point();
+            Point lineEnd = new Point();
 
             switch (side)
 			{
 				case 0:
 					// Horizontal edges run one full line width past each end so that they cover
 					// the corners where the vertical edges meet.
-					point1.X = x - lineWidth;
-					point1.Y = y - (lineWidth / 2);
-					point2.X = x + width + lineWidth;
-					point2.Y = y - (lineWidth / 2);
+					lineStart.X = x - lineWidth;
+					lineStart.Y = y - (lineWidth / 2);
+					lineEnd.X = x + width + lineWidth;
+					lineEnd.Y = y - (lineWidth / 2);
 					break;
 				case 1:
-					point1.X = x - lineWidth;
-					point1.Y = y + height + (lineWidth / 2);
-					point2.X = x + width + lineWidth;
-					point2.Y = y + height + (lineWidth / 2);
+					lineStart.X = x - lineWidth;
+					lineStart.Y = y + height + (lineWidth / 2);
+					lineEnd.X = x + width + lineWidth;
+					lineEnd.Y = y + height + (lineWidth / 2);
 					break;
 				case 2:
 				case 3:
 					if (side == 2)
 					{
-                        point1.X = x - (lineWidth / 2);
+                        lineStart.X = x - (lineWidth / 2);
                         // Vertical edges extend one line width above and below the panel for the
                         // same corner overlap.
-                        point1.Y = y - lineWidth;
-                        point2.X = x - (lineWidth / 2);
-                        point2.Y = y + height + lineWidth;
+                        lineStart.Y = y - lineWidth;
+                        lineEnd.X = x - (lineWidth / 2);
+                        lineEnd.Y = y + height + lineWidth;
 					}
 					else
 					{
-                        point1.X = x + width + (lineWidth / 2);
-                        point1.Y = y - lineWidth;
-                        point2.X = x + width + (lineWidth / 2);
-                        point2.Y = y + height + lineWidth;
+                        lineStart.X = x + width + (lineWidth / 2);
+                        lineStart.Y = y - lineWidth;
+                        lineEnd.X = x + width + (lineWidth / 2);
+                        lineEnd.Y = y + height + lineWidth;
 					}
 					break;
 			}
@@ -119,13 +119,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             Graphics gSubImage = CreateGraphics();
             Pen pen = new Pen(Color.FromArgb((int)lineColor), lineWidth);
 			
-            gSubImage.DrawLine(pen, point1, point2);
+            gSubImage.DrawLine(pen, lineStart, lineEnd);
             pen.Dispose();
             gSubImage.Dispose();
 
             pen = null;
-            point1 = Point.Empty;
-            point2 = Point.Empty;
+            lineStart = Point.Empty;
+            lineEnd = Point.Empty;
 		}
 
         /// <summary>
