@@ -88,24 +88,24 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 {
                                     // Every row of lvwGroup is cast straight to GroupListItem; any
                                     // other row type would throw here.
-                                    GroupListItem item2 = (GroupListItem)lvig;
+                                    GroupListItem groupItem = (GroupListItem)lvig;
                                     // A group is added once for each matching camera, so a group
                                     // holding several selected cameras, or one camera twice, shows
                                     // several times.
-                                    foreach (int controlSev in item2.CameraId)
+                                    foreach (int controlSev in groupItem.CameraId)
                                     {
                                         if (controlSev == item.CameraId)
                                         {
                                             // A single "&" in a menu text marks a mnemonic, so it
                                             // is doubled to show the group name as written.
-                                            cmnSearchResultGroupPlay.DropDownItems.Add(item2.Text.Replace("&", "&&"));
-                                            cmnSearchResultGroupPlay.DropDownItems[cnt].Tag = item2;
+                                            cmnSearchResultGroupPlay.DropDownItems.Add(groupItem.Text.Replace("&", "&&"));
+                                            cmnSearchResultGroupPlay.DropDownItems[cnt].Tag = groupItem;
 
                                             // The icon follows the screen count; counts outside
                                             // these cases leave the item with no image. The image
                                             // indexes do not follow the case order, e.g. 6 uses 8,
                                             // 7 uses 11 and 301 uses 9.
-                                            switch (item2.ScreenCount)
+                                            switch (groupItem.ScreenCount)
                                             {
                                                 case 1:
                                                     cmnSearchResultGroupPlay.DropDownItems[cnt].Image =
@@ -439,8 +439,8 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 foreach (ListViewItem lvi in lvwSearchResult.SelectedItems)
                 {
                     if (lvi.Tag == null) continue;
-                    SearchResultItem item2 = (SearchResultItem)lvi.Tag;
-                    playTime = item2.RecordDateTime;
+                    SearchResultItem resultItem = (SearchResultItem)lvi.Tag;
+                    playTime = resultItem.RecordDateTime;
                 }
 
                 // Sent as Year,Month,Day,Hour,Minute,Second,Millisecond in GMT, then time zone and
