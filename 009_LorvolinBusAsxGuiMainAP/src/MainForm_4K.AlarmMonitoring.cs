@@ -315,14 +315,14 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // the event tree exists.
                     if (tv != null)
                     {
-                        foreach (var node1 in tv.GetAllEventTreeNodes())
+                        foreach (var topNode in tv.GetAllEventTreeNodes())
                         {
                             // Equipment nodes are updated directly here. Every other top-level
                             // node is treated as a hierarchy node, so a node of any third type
                             // would fail at that cast.
-                            if (node1 is EquipmentEventTreeNode)
+                            if (topNode is EquipmentEventTreeNode)
                             {
-                                EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)node1;
+                                EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)topNode;
                                 if (parentNode.EquipmentId == equipmentId)
                                 {
                                     // A cameraId of 0 means the whole recorder: the recorder node
@@ -343,18 +343,18 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                     // Children are checked even when the parent did not match the
                                     // camera id, because the camera that matches may be a child
                                     // under this recorder.
-                                    foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
+                                    foreach (EventTreeControl.EventTreeNode childTreeNode in parentNode.ChildrenNodes)
                                     {
                                         // The direct cast assumes every child of an equipment node
                                         // is itself an equipment node. A child of any other type
                                         // throws here.
-                                        EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)node2;
+                                        EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)childTreeNode;
                                         if (cameraId == 0 || cameraId == childNode.CameraId)
                                         {
-                                            int imageIndex = IconManager.ChangeIconOK(node2.ImageIndex);
-                                            node2.ImageIndex = imageIndex;
-                                            node2.SelectedImageIndex = imageIndex;
-                                            node2.Icon = GetIcon(imageIndex, false);
+                                            int imageIndex = IconManager.ChangeIconOK(childTreeNode.ImageIndex);
+                                            childTreeNode.ImageIndex = imageIndex;
+                                            childTreeNode.SelectedImageIndex = imageIndex;
+                                            childTreeNode.Icon = GetIcon(imageIndex, false);
                                         }
                                     }
                                 }
@@ -363,7 +363,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             {
                                 // The flag true marks recovery for hierarchy nodes, matching
                                 // ChangeIconOK on equipment nodes.
-                                ChangeHierarchyNodeIcon((HierarchyEventNode)node1, equipmentId, cameraId, true);
+                                ChangeHierarchyNodeIcon((HierarchyEventNode)topNode, equipmentId, cameraId, true);
                             }
                         }
                     }
@@ -376,11 +376,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 case "NW_LOG_HEALTH_NETWORK_MIC_NG":
                     if (tv != null)
                     {
-                        foreach (var node1 in tv.GetAllEventTreeNodes())
+                        foreach (var topNode in tv.GetAllEventTreeNodes())
                         {
-                            if (node1 is EquipmentEventTreeNode)
+                            if (topNode is EquipmentEventTreeNode)
                             {
-                                EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)node1;
+                                EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)topNode;
                                 if (parentNode.EquipmentId == equipmentId)
                                 {
                                     if (cameraId == 0 || cameraId == parentNode.CameraId)
@@ -391,22 +391,22 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                         parentNode.Icon = GetIcon(imageIndex, false);
                                     }
 
-                                    foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
+                                    foreach (EventTreeControl.EventTreeNode childTreeNode in parentNode.ChildrenNodes)
                                     {
-                                        EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)node2;
+                                        EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)childTreeNode;
                                         if (cameraId == 0 || cameraId == childNode.CameraId)
                                         {
-                                            int imageIndex = IconManager.ChangeIconNG(node2.ImageIndex);
-                                            node2.ImageIndex = imageIndex;
-                                            node2.SelectedImageIndex = imageIndex;
-                                            node2.Icon = GetIcon(imageIndex, false);
+                                            int imageIndex = IconManager.ChangeIconNG(childTreeNode.ImageIndex);
+                                            childTreeNode.ImageIndex = imageIndex;
+                                            childTreeNode.SelectedImageIndex = imageIndex;
+                                            childTreeNode.Icon = GetIcon(imageIndex, false);
                                         }
                                     }
                                 }
                             }
                             else
                             {
-                                ChangeHierarchyNodeIcon((HierarchyEventNode)node1, equipmentId, cameraId, false);
+                                ChangeHierarchyNodeIcon((HierarchyEventNode)topNode, equipmentId, cameraId, false);
                             }
                         }
                     }
@@ -434,29 +434,29 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 if (tv != null)
                 {
-                    foreach (var node1 in tv.GetAllEventTreeNodes())
+                    foreach (var topNode in tv.GetAllEventTreeNodes())
                     {
-                        if (node1 is EquipmentEventTreeNode)
+                        if (topNode is EquipmentEventTreeNode)
                         {
-                            EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)node1;
+                            EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)topNode;
                             if (parentNode.EquipmentId == equipmentId)
                             {
-                                foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
+                                foreach (EventTreeControl.EventTreeNode childTreeNode in parentNode.ChildrenNodes)
                                 {
-                                    EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)node2;
+                                    EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)childTreeNode;
                                     if (childNode.CameraId == cameraId)
                                     {
-                                        int imageIndex = IconManager.ChangeIconNG(node2.ImageIndex);
-                                        node2.ImageIndex = imageIndex;
-                                        node2.SelectedImageIndex = imageIndex;
-                                        node2.Icon = GetIcon(imageIndex, false);
+                                        int imageIndex = IconManager.ChangeIconNG(childTreeNode.ImageIndex);
+                                        childTreeNode.ImageIndex = imageIndex;
+                                        childTreeNode.SelectedImageIndex = imageIndex;
+                                        childTreeNode.Icon = GetIcon(imageIndex, false);
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            ChangeHierarchyNodeIcon((HierarchyEventNode)node1, equipmentId, cameraId, false);
+                            ChangeHierarchyNodeIcon((HierarchyEventNode)topNode, equipmentId, cameraId, false);
                         }
                     }
                 }
@@ -465,29 +465,29 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             {
                 if (tv != null)
                 {
-                    foreach (var node1 in tv.GetAllEventTreeNodes())
+                    foreach (var topNode in tv.GetAllEventTreeNodes())
                     {
-                        if (node1 is EquipmentEventTreeNode)
+                        if (topNode is EquipmentEventTreeNode)
                         {
-                            EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)node1;
+                            EquipmentEventTreeNode parentNode = (EquipmentEventTreeNode)topNode;
                             if (parentNode.EquipmentId == equipmentId)
                             {
-                                foreach (EventTreeControl.EventTreeNode node2 in parentNode.ChildrenNodes)
+                                foreach (EventTreeControl.EventTreeNode childTreeNode in parentNode.ChildrenNodes)
                                 {
-                                    EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)node2;
+                                    EquipmentEventTreeNode childNode = (EquipmentEventTreeNode)childTreeNode;
                                     if (childNode.CameraId == cameraId)
                                     {
-                                        int imageIndex = IconManager.ChangeIconOK(node2.ImageIndex);
-                                        node2.ImageIndex = imageIndex;
-                                        node2.SelectedImageIndex = imageIndex;
-                                        node2.Icon = GetIcon(imageIndex, false);
+                                        int imageIndex = IconManager.ChangeIconOK(childTreeNode.ImageIndex);
+                                        childTreeNode.ImageIndex = imageIndex;
+                                        childTreeNode.SelectedImageIndex = imageIndex;
+                                        childTreeNode.Icon = GetIcon(imageIndex, false);
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            ChangeHierarchyNodeIcon((HierarchyEventNode)node1, equipmentId, cameraId, true);
+                            ChangeHierarchyNodeIcon((HierarchyEventNode)topNode, equipmentId, cameraId, true);
                         }
                     }
                 }
