@@ -230,15 +230,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// </summary>
         private void ClearInfoBar()
         {
-            foreach (Control control1 in this.Controls)
+            foreach (Control areaPanel in this.Controls)
             {
-                if (control1.Name.Equals("Panel"))
+                if (areaPanel.Name.Equals("Panel"))
                 {
-                    foreach (Control control2 in control1.Controls)
+                    foreach (Control panelChild in areaPanel.Controls)
                     {
-                        if (control2.Name.Equals("ImageInformationBar"))
+                        if (panelChild.Name.Equals("ImageInformationBar"))
                         {
-                            ImageInformationBar imageInformationBar = (ImageInformationBar)control2;
+                            ImageInformationBar imageInformationBar = (ImageInformationBar)panelChild;
                             imageInformationBar.TextAreaA = "";
                             imageInformationBar.TextAreaB = "";
                             imageInformationBar.IconImage = ImageInformationBar.IconImageType.Nothing;

@@ -359,11 +359,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             }
 
             FW.DateLib.AsDateTime alarmRestartTime = null;
-            foreach (System.Windows.Forms.Control control1 in Controls)
+            foreach (System.Windows.Forms.Control areaPanel in Controls)
             {
-                if (control1.Name.Equals(CTRNAME_PANEL))
+                if (areaPanel.Name.Equals(CTRNAME_PANEL))
                 {
-                    foreach (object childControl in control1.Controls)
+                    foreach (object childControl in areaPanel.Controls)
                     {
                         IVideoActiveX videoActiveX = (System.Windows.Forms.Control)childControl as IVideoActiveX;
                         if (videoActiveX != null)
@@ -473,15 +473,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// </summary>
         private void ClearInfoBar()
         {
-            foreach (System.Windows.Forms.Control control1 in Controls)
+            foreach (System.Windows.Forms.Control areaPanel in Controls)
             {
-                if (control1.Name.Equals(CTRNAME_PANEL))
+                if (areaPanel.Name.Equals(CTRNAME_PANEL))
                 {
-                    foreach (System.Windows.Forms.Control control2 in control1.Controls)
+                    foreach (System.Windows.Forms.Control panelChild in areaPanel.Controls)
                     {
-                        if (control2.Name.Equals(CTRNAME_INFO))
+                        if (panelChild.Name.Equals(CTRNAME_INFO))
                         {
-                            ImageInformationBar imageInformationBar = (ImageInformationBar)control2;
+                            ImageInformationBar imageInformationBar = (ImageInformationBar)panelChild;
                             imageInformationBar.TextAreaA = "";
                             imageInformationBar.TextAreaB = "";
                             imageInformationBar.IconImage = ImageInformationBar.IconImageType.Nothing;
@@ -504,21 +504,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 return;
             }
 
-            foreach (System.Windows.Forms.Control control1 in Controls)
+            foreach (System.Windows.Forms.Control areaPanel in Controls)
             {
-                if (control1.Name.Equals(CTRNAME_PANEL))
+                if (areaPanel.Name.Equals(CTRNAME_PANEL))
                 {
                     IVideoActiveX videoActiveX = null;
                     ImageInformationBar imageInformationBar = null;
-                    foreach (System.Windows.Forms.Control control2 in control1.Controls)
+                    foreach (System.Windows.Forms.Control panelChild in areaPanel.Controls)
                     {
-                        if (control2.Name.Equals(CTRNAME_INFO))
+                        if (panelChild.Name.Equals(CTRNAME_INFO))
                         {
-                            imageInformationBar = (ImageInformationBar)control2;
+                            imageInformationBar = (ImageInformationBar)panelChild;
                         }
-                        if (control2.Name.Equals(CTRNAME_VIDEO))
+                        if (panelChild.Name.Equals(CTRNAME_VIDEO))
                         {
-                            videoActiveX = (IVideoActiveX)control2;
+                            videoActiveX = (IVideoActiveX)panelChild;
                         }
                     }
 
@@ -528,8 +528,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         // alarm icon, and no recorder status is queried.
                         if (_alarmMode)
                         {
-                            imageInformationBar.TextAreaA = _area[(int)control1.Tag].imageInfo.cameraName;
-                            imageInformationBar.TextAreaB = _area[(int)control1.Tag].imageInfo.additionImageInfo.alarmMessage;
+                            imageInformationBar.TextAreaA = _area[(int)areaPanel.Tag].imageInfo.cameraName;
+                            imageInformationBar.TextAreaB = _area[(int)areaPanel.Tag].imageInfo.additionImageInfo.alarmMessage;
                             imageInformationBar.IconImage = ImageInformationBar.IconImageType.Alarm;
                         }
                         else
@@ -551,13 +551,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             {
                                 imageInformationBar.TextAreaB = "" ;
                             }
-                            imageInformationBar.TextAreaA = _area[(int)control1.Tag].imageInfo.cameraName;
+                            imageInformationBar.TextAreaA = _area[(int)areaPanel.Tag].imageInfo.cameraName;
                             // RecOff is the default. It stays that way when no equipment is
                             // assigned, the status query fails, or no recorder info is returned.
                             imageInformationBar.IconImage = ImageInformationBar.IconImageType.RecOff;
 
                             FW.Common.QueryCommandParameter queryCommandParameter = new FW.Common.QueryCommandParameter();
-                            queryCommandParameter.EquipmentId = _area[(int)control1.Tag].imageInfo.equipmentID;
+                            queryCommandParameter.EquipmentId = _area[(int)areaPanel.Tag].imageInfo.equipmentID;
                             // Equipment ID 0 marks an empty cell, so no status query is made for
                             // it.
                             if (queryCommandParameter.EquipmentId != 0)
@@ -572,7 +572,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                         // The recording state is read per channel of this camera.
                                         // A value of 0, or anything outside 1 to 4, shows RecOff.
                                         // Values 1 to 4 all show RecOn.
-                                        switch (statusInfoData.RecordChannel[_area[(int)control1.Tag].imageInfo.cameraCH])
+                                        switch (statusInfoData.RecordChannel[_area[(int)areaPanel.Tag].imageInfo.cameraCH])
                                         {
                                             case 0:
                                                 imageInformationBar.IconImage = ImageInformationBar.IconImageType.RecOff;
@@ -620,22 +620,22 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 return;
             }
-            foreach (System.Windows.Forms.Control control1 in Controls)
+            foreach (System.Windows.Forms.Control areaPanel in Controls)
             {
                 // Tag is boxed as an int, so Equals with the int areaNo compares values.
-                if (control1.Name.Equals(CTRNAME_PANEL) && control1.Tag.Equals(areaNo))
+                if (areaPanel.Name.Equals(CTRNAME_PANEL) && areaPanel.Tag.Equals(areaNo))
                 {
                     IVideoActiveX videoActiveX = null;
                     ImageInformationBar imageInformationBar = null;
-                    foreach (System.Windows.Forms.Control control2 in control1.Controls)
+                    foreach (System.Windows.Forms.Control panelChild in areaPanel.Controls)
                     {
-                        if (control2.Name.Equals(CTRNAME_INFO))
+                        if (panelChild.Name.Equals(CTRNAME_INFO))
                         {
-                            imageInformationBar = (ImageInformationBar)control2;
+                            imageInformationBar = (ImageInformationBar)panelChild;
                         }
-                        if (control2.Name.Equals(CTRNAME_VIDEO))
+                        if (panelChild.Name.Equals(CTRNAME_VIDEO))
                         {
-                            videoActiveX = (IVideoActiveX)control2;
+                            videoActiveX = (IVideoActiveX)panelChild;
                         }
                     }
 
@@ -643,8 +643,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     {
                         if (_alarmMode)
                         {
-                            imageInformationBar.TextAreaA = _area[(int)control1.Tag].imageInfo.cameraName;
-                            imageInformationBar.TextAreaB = _area[(int)control1.Tag].imageInfo.additionImageInfo.alarmMessage;
+                            imageInformationBar.TextAreaA = _area[(int)areaPanel.Tag].imageInfo.cameraName;
+                            imageInformationBar.TextAreaB = _area[(int)areaPanel.Tag].imageInfo.additionImageInfo.alarmMessage;
                             imageInformationBar.IconImage = ImageInformationBar.IconImageType.Alarm;
                         }
                         else
@@ -666,11 +666,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             {
                                 imageInformationBar.TextAreaB = "";
                             }
-                            imageInformationBar.TextAreaA = _area[(int)control1.Tag].imageInfo.cameraName;
+                            imageInformationBar.TextAreaA = _area[(int)areaPanel.Tag].imageInfo.cameraName;
                             imageInformationBar.IconImage = ImageInformationBar.IconImageType.RecOff;
 
                             FW.Common.QueryCommandParameter queryCommandParameter = new FW.Common.QueryCommandParameter();
-                            queryCommandParameter.EquipmentId = _area[(int)control1.Tag].imageInfo.equipmentID;
+                            queryCommandParameter.EquipmentId = _area[(int)areaPanel.Tag].imageInfo.equipmentID;
                             if (queryCommandParameter.EquipmentId != 0)
                             {
                                 FW.Common.CommandInfo commandInfo = FW.Commands.CommandManager.Instance.QueryCommand(COMMANDNAME_STATUS, queryCommandParameter);
@@ -680,7 +680,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                     statusInfoData = ((IStatus)commandInfo.Command).AcquisitionRecorderInfo();
                                     if (statusInfoData != null)
                                     {
-                                        switch (statusInfoData.RecordChannel[_area[(int)control1.Tag].imageInfo.cameraCH])
+                                        switch (statusInfoData.RecordChannel[_area[(int)areaPanel.Tag].imageInfo.cameraCH])
                                         {
                                             case 0:
                                                 imageInformationBar.IconImage = ImageInformationBar.IconImageType.RecOff;
@@ -827,16 +827,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private void ChangeAvmdSetting()
         {
             FW.APLogLib.APLog.Print("ImageAreaUC2", FW.APLogLib.APLog.LogLevel.DEBUG, "ChangeAvmdSetting()");
-            foreach (System.Windows.Forms.Control control1 in Controls)
+            foreach (System.Windows.Forms.Control areaPanel in Controls)
             {
-                if (control1.Name.Equals(CTRNAME_PANEL))
+                if (areaPanel.Name.Equals(CTRNAME_PANEL))
                 {
                     IVideoActiveX videoActiveX = null;
-                    foreach (System.Windows.Forms.Control control2 in control1.Controls)
+                    foreach (System.Windows.Forms.Control panelChild in areaPanel.Controls)
                     {
-                        if (control2.Name.Equals(CTRNAME_VIDEO))
+                        if (panelChild.Name.Equals(CTRNAME_VIDEO))
                         {
-                            videoActiveX = (IVideoActiveX)control2;
+                            videoActiveX = (IVideoActiveX)panelChild;
                             this.SetAvmdProperty(videoActiveX);
                         }
                     }
