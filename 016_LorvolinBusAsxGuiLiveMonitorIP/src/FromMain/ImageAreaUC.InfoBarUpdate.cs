@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             ImageInformationBar infoBar;      // 情報バーUC
             IVideoActiveX FullVideoUC;        // 全画面UC
-            StatusInfoData list = new StatusInfoData();
+            StatusInfoData recorderStatus = new StatusInfoData();
             bool selectedPaneFound = false;
             int cameraId = 0;
             bool firstRecInfo = true;
@@ -134,15 +134,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                             if (ci.CommandStatus == CommandStatus.CMD_EXEC_SUCCEED)
                                             {
                                                 int maxCameraCount = ((IStatus)ci.Command).GetMaxCameraCount();
-                                                if ((list.AudioCameraChannel != null) && (maxCameraCount > list.AudioCameraChannel.Count))
+                                                if ((recorderStatus.AudioCameraChannel != null) && (maxCameraCount > recorderStatus.AudioCameraChannel.Count))
                                                 {
                                                     // Channel keys are 1-based. With Count 0 and maxCameraCount 4
                                                     // this adds keys 1, 2, 3 and 4. Existing keys are
                                                     // kept.
-                                                    for (int i = list.AudioCameraChannel.Count + 1; i <= maxCameraCount; i++)
+                                                    for (int i = recorderStatus.AudioCameraChannel.Count + 1; i <= maxCameraCount; i++)
                                                     {
-                                                        list.AudioCameraChannel.Add(i, 0);
-                                                        list.LiveAudioChannel.Add(i, 0);
+                                                        recorderStatus.AudioCameraChannel.Add(i, 0);
+                                                        recorderStatus.LiveAudioChannel.Add(i, 0);
                                                     }
                                                 }
 
@@ -161,8 +161,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                 // pane itself is playing, stopped at a position, or
                                                 // stepping left or right. Otherwise only the
                                                 // buffering flag is set.
-                                                if ((list.PlayMode == (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE)
-                                                    || ((list.PlayMode == (int)ASDBEnum.PlayMode.PLAY_MODE_ALL)
+                                                if ((recorderStatus.PlayMode == (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE)
+                                                    || ((recorderStatus.PlayMode == (int)ASDBEnum.PlayMode.PLAY_MODE_ALL)
                                                          && ((panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAY)
                                                              || (panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAYNA_LEFT)
                                                              || (panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_PLAYNA_RIGHT)
@@ -171,9 +171,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                     // アラームから移動
                                                     if (_playState == PlayStateType.PLAY_STATE_LIVE)
                                                     {
-                                                        list.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
-                                                        list.PlaySpeed = (int)ASDBEnum.Speed.PLAY_SPEED_NORMAL;
-                                                        list.Copy = (int)ASDBEnum.Copy.COPY_OFF;
+                                                        recorderStatus.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
+                                                        recorderStatus.PlaySpeed = (int)ASDBEnum.Speed.PLAY_SPEED_NORMAL;
+                                                        recorderStatus.Copy = (int)ASDBEnum.Copy.COPY_OFF;
 
                                                         QueryCommandParameter qc2 = new QueryCommandParameter();
                                                         if (FullVideoUC.GetType() == typeof(VIVideo))
@@ -212,22 +212,22 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                             {
                                                                 if (UC.GetType() == typeof(VIVideo))
                                                                 {
-                                                                    list.PlayMode = ((VIVideo)(UC)).PlayStatus;
+                                                                    recorderStatus.PlayMode = ((VIVideo)(UC)).PlayStatus;
                                                                 }
                                                                 else
                                                                 {
-                                                                    list.PlayMode = ((EvVideo)(UC)).PlayStatus;
+                                                                    recorderStatus.PlayMode = ((EvVideo)(UC)).PlayStatus;
                                                                 }
                                                             }
                                                             else
                                                             {
                                                                 if (FullVideoUC.GetType() == typeof(VIVideo))
                                                                 {
-                                                                    list.PlayMode = ((VIVideo)(FullVideoUC)).PlayStatus;
+                                                                    recorderStatus.PlayMode = ((VIVideo)(FullVideoUC)).PlayStatus;
                                                                 }
                                                                 else
                                                                 {
-                                                                    list.PlayMode = ((EvVideo)(FullVideoUC)).PlayStatus;
+                                                                    recorderStatus.PlayMode = ((EvVideo)(FullVideoUC)).PlayStatus;
                                                                 }
                                                             }
                                                             live = null;
@@ -236,11 +236,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                         {
                                                             if (FullVideoUC.GetType() == typeof(VIVideo))
                                                             {
-                                                                list.PlayMode = ((VIVideo)(FullVideoUC)).PlayStatus;
+                                                                recorderStatus.PlayMode = ((VIVideo)(FullVideoUC)).PlayStatus;
                                                             }
                                                             else
                                                             {
-                                                                list.PlayMode = ((EvVideo)(FullVideoUC)).PlayStatus;
+                                                                recorderStatus.PlayMode = ((EvVideo)(FullVideoUC)).PlayStatus;
                                                             }
                                                         }
 
@@ -262,21 +262,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                                                         if (panePlayStatus == (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE)
                                                         {
-                                                            list.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
-                                                            list.PlaySpeed = (int)ASDBEnum.Speed.PLAY_SPEED_NORMAL;
-                                                            list.Copy = (int)ASDBEnum.Copy.COPY_OFF;
+                                                            recorderStatus.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
+                                                            recorderStatus.PlaySpeed = (int)ASDBEnum.Speed.PLAY_SPEED_NORMAL;
+                                                            recorderStatus.Copy = (int)ASDBEnum.Copy.COPY_OFF;
                                                         }
                                                         else
                                                         {
-                                                            list.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_PLAY;
+                                                            recorderStatus.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_PLAY;
 
                                                             if (FullVideoUC.GetType() == typeof(VIVideo))
                                                             {
-                                                                list.PlaySpeed = ((VIVideo)FullVideoUC).Speed;
+                                                                recorderStatus.PlaySpeed = ((VIVideo)FullVideoUC).Speed;
                                                             }
                                                             else
                                                             {
-                                                                list.PlaySpeed = ((EvVideo)FullVideoUC).Speed;
+                                                                recorderStatus.PlaySpeed = ((EvVideo)FullVideoUC).Speed;
                                                             }
 
                                                             // バッファリング中の場合
@@ -294,17 +294,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                             {
                                                                 // バッファ状態は、ユーザが意図せず画像が止まったことを明確にするためのアイコンなので、
                                                                 // カメラIDが同じで全体的な再生状態の場合だけ影響を受けさせない
-                                                                list.Copy = (int)ASDBEnum.Copy.COPY_ON;
+                                                                recorderStatus.Copy = (int)ASDBEnum.Copy.COPY_ON;
                                                             }
                                                         }
 
                                                         if (FullVideoUC.GetType() == typeof(VIVideo))
                                                         {
-                                                            list.PlayMode = ((VIVideo)(FullVideoUC)).PlayStatus;
+                                                            recorderStatus.PlayMode = ((VIVideo)(FullVideoUC)).PlayStatus;
                                                         }
                                                         else
                                                         {
-                                                            list.PlayMode = ((EvVideo)(FullVideoUC)).PlayStatus;
+                                                            recorderStatus.PlayMode = ((EvVideo)(FullVideoUC)).PlayStatus;
                                                         }
                                                     }
                                                 }
@@ -325,7 +325,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                     {
                                                         // バッファ状態は、ユーザが意図せず画像が止まったことを明確にするためのアイコンなので、
                                                         // カメラIDが同じで全体的な再生状態の場合だけ影響を受けさせない
-                                                        list.Copy = (int)ASDBEnum.Copy.COPY_ON;
+                                                        recorderStatus.Copy = (int)ASDBEnum.Copy.COPY_ON;
                                                     }
                                                 }
 
@@ -344,15 +344,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                         // otherwise it is overwritten. Example: with Count 2
                                                         // and max 4, keys 1 and 2 are set OFF and keys 3 and
                                                         // 4 are added.
-                                                        if (i > list.AudioCameraChannel.Count)
+                                                        if (i > recorderStatus.AudioCameraChannel.Count)
                                                         {
-                                                            list.AudioCameraChannel.Add(i, (int)ASDBEnum.ValueOnOff.OFF);
-                                                            list.LiveAudioChannel.Add(i, (int)ASDBEnum.ValueOnOff.OFF);
+                                                            recorderStatus.AudioCameraChannel.Add(i, (int)ASDBEnum.ValueOnOff.OFF);
+                                                            recorderStatus.LiveAudioChannel.Add(i, (int)ASDBEnum.ValueOnOff.OFF);
                                                         }
                                                         else
                                                         {
-                                                            list.AudioCameraChannel[i] = (int)ASDBEnum.ValueOnOff.OFF;
-                                                            list.LiveAudioChannel[i] = (int)ASDBEnum.ValueOnOff.OFF;
+                                                            recorderStatus.AudioCameraChannel[i] = (int)ASDBEnum.ValueOnOff.OFF;
+                                                            recorderStatus.LiveAudioChannel[i] = (int)ASDBEnum.ValueOnOff.OFF;
                                                         }
                                                     }
                                                     firstRecInfo = false;
@@ -429,8 +429,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                                     // The channel key must already exist. It was added
                                                                     // by the first-pass loop above for channels up to
                                                                     // the recorder's camera count.
-                                                                    list.AudioCameraChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
-                                                                    list.LiveAudioChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
+                                                                    recorderStatus.AudioCameraChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
+                                                                    recorderStatus.LiveAudioChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
 
                                                                     // ボリュームを再送しなくても初めから受信処理が走っていたかどうか
                                                                     if (_pastAudioRcvEnable != 1)
@@ -452,8 +452,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                                 }
                                                                 else
                                                                 {
-                                                                    list.AudioCameraChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.OFF;
-                                                                    list.LiveAudioChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.OFF;
+                                                                    recorderStatus.AudioCameraChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.OFF;
+                                                                    recorderStatus.LiveAudioChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.OFF;
 
                                                                     // ボリュームを再送しなくても初めから受信処理が走っていたかどうか
                                                                     if (_pastAudioRcvEnable != 0)
@@ -474,19 +474,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                             // When not in live state and the screen allows
                                                             // audio, the channel is marked ON without probing
                                                             // the devices.
-                                                            list.AudioCameraChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
-                                                            list.LiveAudioChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
+                                                            recorderStatus.AudioCameraChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
+                                                            recorderStatus.LiveAudioChannel[(int)((EvVideo)FullVideoUC).CameraCh] = (int)ASDBEnum.ValueOnOff.ON;
                                                         }
                                                     }
                                                     // The channel map built in a checking pass is kept.
                                                     // Calls between checks reuse it instead of probing
                                                     // the devices again.
-                                                    lastAudioCameraChannelState = list.AudioCameraChannel;
+                                                    lastAudioCameraChannelState = recorderStatus.AudioCameraChannel;
                                                 }
                                                 else
                                                 {
-                                                    list.AudioCameraChannel = lastAudioCameraChannelState;
-                                                    list.LiveAudioChannel = lastAudioCameraChannelState;
+                                                    recorderStatus.AudioCameraChannel = lastAudioCameraChannelState;
+                                                    recorderStatus.LiveAudioChannel = lastAudioCameraChannelState;
                                                 }
                                             }
                                             qc = null;
@@ -503,9 +503,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                             selectedPaneFound = true;
                                             cameraId = FullVideoUC.EquipmentId;
 
-                                            list.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
-                                            list.PlaySpeed = (int)ASDBEnum.Speed.PLAY_SPEED_NORMAL;
-                                            list.PlayMode = (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE;
+                                            recorderStatus.LivePlay = (int)ASDBEnum.LivePlay.PLAY_LIVE_LIVE;
+                                            recorderStatus.PlaySpeed = (int)ASDBEnum.Speed.PLAY_SPEED_NORMAL;
+                                            recorderStatus.PlayMode = (int)ASDBEnum.PlayMode.PLAY_MODE_LIVE;
                                         }
                                     }
                                 }
@@ -833,7 +833,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 CommandInfo ci3 = CommandManager.Instance.QueryCommand(COMMANDNAME_STATUS, qc3);
                 if (ci3.CommandStatus == CommandStatus.CMD_EXEC_SUCCEED)
                 {
-                    ((IStatus)ci3.Command).NoticeRecorderInfo(list);
+                    ((IStatus)ci3.Command).NoticeRecorderInfo(recorderStatus);
                 }
             }
 
