@@ -283,11 +283,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (1 == ConstantManager.Instance.GetAsInt("HSMode"))
             {
                 // サニオとDVR名の取得
-                Dictionary<int, string> list = TalvatoDvrManager.Instance.GetRecorderNameList();
+                Dictionary<int, string> dvrNames = TalvatoDvrManager.Instance.GetRecorderNameList();
                 // DVR recorders are added only when HSMode is 1. They use type 0 with no camera
                 // id, so recorder search treats them like other recorders, and the "SANYODVR" icon
                 // is how the menu handlers route them to the DVR window.
-                foreach (KeyValuePair<int, string> dvrName in list)
+                foreach (KeyValuePair<int, string> dvrName in dvrNames)
                 {
                     EquipmentEventTreeNode parentNode = new EquipmentEventTreeNode();
                     parentNode.CheckVisible = System.Windows.Visibility.Collapsed;

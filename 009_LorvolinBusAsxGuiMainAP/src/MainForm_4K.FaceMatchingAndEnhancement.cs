@@ -596,11 +596,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (m_frmFm != null && !m_frmFm.IsClose)
             {
                 string guid = FMServerDataManager.Instance.GetGuidFromEqIdAndCamId(equipmentID, cameraID);
-                ArrayList list = new ArrayList();
+                ArrayList rtAlarms = new ArrayList();
                 // The alarm time is written in the invariant culture, so the text format does not
                 // depend on the operator's language.
-                list.Add(new ClsRTAlarmListner.RTAlarm(equipmentID.ToString(), guid, gmtTime.ToString(DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture), DCTPath));
-                m_frmFm.uc_Face.RTAlarmReceived(this, new RTAlarmEventArgs(list));
+                rtAlarms.Add(new ClsRTAlarmListner.RTAlarm(equipmentID.ToString(), guid, gmtTime.ToString(DATE_TIME_PARAM_FORMAT_EVAPI, CultureInfo.InvariantCulture), DCTPath));
+                m_frmFm.uc_Face.RTAlarmReceived(this, new RTAlarmEventArgs(rtAlarms));
             }
 
             this.Cursor = Cursors.Default;
