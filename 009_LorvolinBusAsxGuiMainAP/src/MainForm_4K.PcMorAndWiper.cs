@@ -600,15 +600,15 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 targetAreas = this.GetLiveIPAreas(this._areaMode);
 
                 // 選択されたエリア以降だけを対象にする
-                List<int> tmp = new List<int>();
+                List<int> areasBeforePosition = new List<int>();
                 foreach (int areaNo in targetAreas)
                 {
                     if (areaNo < position)
                     {
-                        tmp.Add(areaNo);
+                        areasBeforePosition.Add(areaNo);
                     }
                 }
-                foreach (int areaNo in tmp)
+                foreach (int areaNo in areasBeforePosition)
                 {
                     targetAreas.Remove(areaNo);
                 }
