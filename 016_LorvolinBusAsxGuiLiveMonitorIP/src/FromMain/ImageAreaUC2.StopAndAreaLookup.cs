@@ -116,18 +116,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
             APLog.Print("ImageAreaUC2", APLog.LogLevel.DebugPrint, "StopAllImage() Start");
 
             //再生時刻を取得する
-            AsDateTime dateTime = AcquiresReplayTime();
+            AsDateTime replayTime = AcquiresReplayTime();
             // A null replay time keeps the previous _playBackTime, so RestartAllArea can still
             // resume from the last known position.
-            if (dateTime != null) {
+            if (replayTime != null) {
                 //再生時刻を更新する
-                _playBackTime = dateTime;
+                _playBackTime = replayTime;
             }
 
             //各機器のストリーミング映像表示エリアコントロールを取得する
-            List<VideoCtrs> list = GetVideoCtrList();
+            List<VideoCtrs> videoCtrList = GetVideoCtrList();
             NetworkErrorStatus callerStatus = networkErrorStatus;
-            foreach (VideoCtrs vc in list) {
+            foreach (VideoCtrs vc in videoCtrList) {
                 networkErrorStatus = callerStatus;
                 //送信コマンドパラメータにセットする情報収集
                 QueryCommandParameter qcp = new QueryCommandParameter();
@@ -189,9 +189,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                 equipmentModel = null;
             }
             //解放
-            list.Clear();
-            list = null;
-            dateTime = null;
+            videoCtrList.Clear();
+            videoCtrList = null;
+            replayTime = null;
             APLog.Print("ImageAreaUC2", APLog.LogLevel.DebugPrint, "StopAllImage() End");
         }
         #endregion
