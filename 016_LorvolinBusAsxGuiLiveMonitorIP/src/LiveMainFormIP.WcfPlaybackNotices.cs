@@ -479,7 +479,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     }
                                 }
 
-                                DateTime dateTime = data.searchTime;
+                                DateTime localSearchTime = data.searchTime;
                                 // The received local time is converted to UTC using the base
                                 // offset, with one more hour removed during daylight saving. For
                                 // example, at +09:00 with no daylight saving, 12:00 local becomes
@@ -488,9 +488,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 // The daylight saving test uses the received time, not the current
                                 // time, so a search into the other season gets the right
                                 // adjustment.
-                                bool summertime2 = TimeZoneInfo.Local.IsDaylightSavingTime(dateTime);
+                                bool isSearchTimeDst = TimeZoneInfo.Local.IsDaylightSavingTime(localSearchTime);
                                 TimeSpan addTime;
-                                if (summertime2)
+                                if (isSearchTimeDst)
                                 {
                                     addTime = new TimeSpan(1, 0, 0);
                                 }
@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 {
                                     addTime = new TimeSpan(0, 0, 0);
                                 }
-                                AsDateTime searchTime = new AsDateTime(((dateTime) - TimeZoneInfo.Local.BaseUtcOffset - addTime), ZoneTimeDifferenceMinute, summertime2);
+                                AsDateTime searchTime = new AsDateTime(((localSearchTime) - TimeZoneInfo.Local.BaseUtcOffset - addTime), ZoneTimeDifferenceMinute, isSearchTimeDst);
 
                                 SdSearchStatus status = (SdSearchStatus)data.sdSearchStatus;
 
