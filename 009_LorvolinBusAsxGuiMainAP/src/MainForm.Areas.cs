@@ -397,7 +397,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 					allIP_SendMessageString(WMP_MAIN_P_EDGE_RECORDING_CONTROL, EdgeCommonManager.Instance.GetCameraSDPlayControlMessage(this._selectArea, EdgeCommonManager.CameraSDPalyModeType.Play, -1, -1, null));
 				}
 					// 画像エリア情報配列を再作成
-					for (int i = 0; i < 64; i++)
+					for (int i = 0; i < MAX_AREA; i++)
 					{
 						if (i == this._selectArea)
 						{
@@ -451,7 +451,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 					// 表示情報配列からmessageのstring型配列データを作成.
 					string message = "";
-					for (int i = 0; i < 64; i++)
+					for (int i = 0; i < MAX_AREA; i++)
 					{
 						message += imageInfoToString(i, _areaInfo);
 					}
@@ -600,7 +600,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 				ChangeRaiseNumberOfArea(this._areaMode);
 
 					// 画像エリア情報配列を再作成
-					for (int i = 0; i < 64; i++)
+					for (int i = 0; i < MAX_AREA; i++)
 					{
 						if (i == this._selectArea)
 						{
@@ -651,7 +651,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 					// 表示情報配列からmessageのstring型配列データを作成.
 					string message = "";
-					for (int i = 0; i < 64; i++)
+					for (int i = 0; i < MAX_AREA; i++)
 					{
 						message += imageInfoToString(i, _areaInfo);
 					}

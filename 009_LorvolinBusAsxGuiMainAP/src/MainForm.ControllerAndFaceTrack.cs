@@ -673,7 +673,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // or zero fields, and the selected area is reported as 0.
                 _singleAreaMode = true;
 
-                for (int i = 0; i < 64; i++)
+                for (int i = 0; i < MAX_AREA; i++)
                 {
                     if (i == 0)
                     {
@@ -710,7 +710,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // in the new layout before it is sent.
                 selectAreaNoCheck(_areaMode, ref _selectArea);
                 _singleAreaMode = false;
-                for (int i = 0; i < 64; i++)
+                for (int i = 0; i < MAX_AREA; i++)
                 {
                     sendString += imageInfoToString(i, _areaInfo);
                 }

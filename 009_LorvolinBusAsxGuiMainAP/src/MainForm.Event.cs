@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // All 64 area slots are serialized whatever the current mode, so the
                         // receiver always gets the full table followed by the tagged mode and
                         // selected area.
-                        for (Int32 i = 0; i < 64; i++)
+                        for (Int32 i = 0; i < MAX_AREA; i++)
                         {
                             areaSectio += this.imageInfoToString(i, this._areaInfo);
                         }

@@ -569,7 +569,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // takes the geometry of area 0 but the image of the selected area. For
                         // example: "Area00ST:w,h,x,y,equip,camera,target,type,message:Area00ED".
                         // Areas 01 to 63 get zero placeholders.
-                        for (i = 0; i < 64; i++)
+                        for (i = 0; i < MAX_AREA; i++)
                         {
                             if (i == 0)
                             {
@@ -612,7 +612,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     {
                         // In multi-area mode each of the 64 areas is serialized by
                         // imageInfoToString, and the real selected area is sent.
-                        for (areanumber = 0; areanumber < 64; areanumber++)
+                        for (areanumber = 0; areanumber < MAX_AREA; areanumber++)
                         {
                             disPlay += imageInfoToString(areanumber, _areaInfo);
                         }

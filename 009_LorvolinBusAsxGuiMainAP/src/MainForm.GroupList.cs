@@ -457,7 +457,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         int[] screenAreaNo = this._screenComponent.GetAreaNo(screenNum);
                         // All 64 grid areas are walked, so areas outside the new layout are
                         // cleared rather than left showing the old group.
-                        for (int i = 0; i < 64; i++)
+                        for (int i = 0; i < MAX_AREA; i++)
                         {
                             bool changeflg = false;
 

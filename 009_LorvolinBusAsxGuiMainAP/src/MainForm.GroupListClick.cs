@@ -136,7 +136,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // All 64 area slots are visited every time, so the message always
                         // describes every area. Slots that the layout does not use come back as -1
                         // and are cleared.
-                        for (Int32 fullAreaNo = 0; fullAreaNo < 64; fullAreaNo++)
+                        for (Int32 fullAreaNo = 0; fullAreaNo < MAX_AREA; fullAreaNo++)
                         {
                             Boolean fullArea = false;
                             tmpGroupNo = fullAreaNoToGroupLayoutNo(item.ScreenCount, fullAreaNo, tmpGroupIcon, out fullArea);

@@ -161,7 +161,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 string camName = cameraModelPair.Value.CameraName; // カメラ名
                 // Any area already showing this camera is cleared first, so the same camera never
                 // appears in two areas after the assignment below.
-                for (int chkArea = 0; chkArea < 64; chkArea++)
+                for (int chkArea = 0; chkArea < MAX_AREA; chkArea++)
                 {
                     if (this._areaInfo[chkArea].imageInfo.cameraID == camID)
                     {
@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 // is removed from targetAreas, so two cameras never share an area. Example:
                 // targetAreas {3,4,5} with three cameras gives areas 3, 4 and 5 in CameraList
                 // order.
-                for (int workArea = 0; workArea < 64; workArea++)
+                for (int workArea = 0; workArea < MAX_AREA; workArea++)
                 {
                     if (targetAreas.Contains(workArea))
                     {
@@ -273,7 +273,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             // In single-area mode only slot 00 carries data, sized from area 0 but
                             // filled with the camera from _selectArea. Slots 01–63 are sent as
                             // zeros, and the selected area is sent as 0.
-                            for (int i = 0; i < 64; i++)
+                            for (int i = 0; i < MAX_AREA; i++)
                             {
                                 if (i == 0)
                                 {
@@ -306,7 +306,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     default:
                         // Every one of the 64 areas is serialized whatever its mode, so the
                         // message size does not depend on how many areas are visible.
-                        for (int imageAreaNo = 0; imageAreaNo < 64; imageAreaNo++)
+                        for (int imageAreaNo = 0; imageAreaNo < MAX_AREA; imageAreaNo++)
                         {
                             imageInfoStr += imageInfoToString(imageAreaNo, this._areaInfo);
                         }
@@ -512,7 +512,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 {
                     continue;
                 }
-                for (int i = 0; i < 64; i++)
+                for (int i = 0; i < MAX_AREA; i++)
                 {
                     if (_areaInfo[i].imageInfo.cameraID == cameraModelPair.Value.CameraId)
                     {

@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // カメラ情報をイベントに設定して、データを送信する
 
                     // 単一エリアモードへ変更
-                    for (int ia = 0; ia < 64; ia++)
+                    for (int ia = 0; ia < MAX_AREA; ia++)
                     {
                         // In one-display mode, iconStatus is 0, so only area 0 receives the camera
                         // and all other 63 areas are cleared.
@@ -224,7 +224,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         if (_singleAreaMode)
                         {
                             //単一エリアモードの場合
-                            for (int ia = 0; ia < 64; ia++)
+                            for (int ia = 0; ia < MAX_AREA; ia++)
                             {
                                 // In single area mode, every area already showing this camera is
                                 // cleared, so the camera appears only in the selected area.
@@ -280,7 +280,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 }
                             }
 
-                            for (int ia = 0; ia < 64; ia++)
+                            for (int ia = 0; ia < MAX_AREA; ia++)
                             {
                                 if (ia == 0)
                                 {
@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         else
                         {
                             //複数エリアモードの場合
-                            for (int ia = 0; ia < 64; ia++)
+                            for (int ia = 0; ia < MAX_AREA; ia++)
                             {
                                 // In multi-area mode, each area already showing this camera is
                                 // cleared on screen with "areaMode,index,0,0,0" and its data is
@@ -383,7 +383,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                             // 送信データ作成
                             // カメラ情報をイベントに設定して、データを送信する
-                            for (int iCtl = 0; iCtl < 64; iCtl++)
+                            for (int iCtl = 0; iCtl < MAX_AREA; iCtl++)
                             {
                                 if (iCtl == iconStatus)
                                 {     

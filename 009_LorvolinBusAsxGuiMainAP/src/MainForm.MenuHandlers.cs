@@ -1043,7 +1043,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         _singleAreaMode = true;
                         // 64 entries are written because 64 is the largest layout; the default
                         // branch writes the same count.
-                        for (i = 0; i < 64; i++)
+                        for (i = 0; i < MAX_AREA; i++)
                         {
                             if (i == 0)
                             {
@@ -1090,7 +1090,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                         _singleAreaMode = false;
 
-                        for (i = 0; i < 64; i++)
+                        for (i = 0; i < MAX_AREA; i++)
                         {
                             buffString += imageInfoToString(i, _areaInfo);
                         }

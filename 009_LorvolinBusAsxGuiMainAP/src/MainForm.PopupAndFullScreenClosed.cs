@@ -153,7 +153,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 allIP_SendMessage(WM_MAIN_P_AREA_IMAGEON, 0, System.IntPtr.Zero);
 
                                 // コントロール操作パネルを「こちら」の場所で表示更新する必要がある   Add 20130124
-                                for (int i = 0; i < 64; i++)
+                                for (int i = 0; i < MAX_AREA; i++)
                                 {
                                     // 一番上の画面に表示させる
                                     if (i == DispNo)

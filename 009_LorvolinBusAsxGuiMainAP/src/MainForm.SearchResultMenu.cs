@@ -322,7 +322,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 int equipOrder = 0;
                 // All 64 areas are walked so areas outside the group are cleared rather than
                 // keeping an old camera.
-                for (int i = 0; i < 64; i++)
+                for (int i = 0; i < MAX_AREA; i++)
                 {
                     bool flg = false;
                     // -1 means area i holds no camera of the group; flg chooses whether the data

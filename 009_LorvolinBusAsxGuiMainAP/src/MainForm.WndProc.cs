@@ -67,7 +67,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 						// Scans slots 0 to 63 of _areaInfo, so that array must hold at least 64
 						// entries. A slot whose markers are absent keeps its previous values
 						// rather than being cleared.
-						for (int i = 0; i < 64; i++)
+						for (int i = 0; i < MAX_AREA; i++)
 						{
 							// Markers look like "Area07ST:" and ":Area07ED"; the "d2" format pads
 							// the index to two digits, so the start marker is always nine
