@@ -402,7 +402,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 // ParticularPerson and Play monitors override the per-monitor maximum taken from
                 // the switch above.
-                this._liveMaxScreenNumber = WMP_MONI_C_FULL_HARDWARE_ERR_EVENT;
+                this._liveMaxScreenNumber = 64;
 
                 // LiveActiveプロセスの場合には、フレーム選択状態にする
                 if (_LiveMonitorIPIdx == 0 && _LiveMonitorIdx == (int)FW.Common.CrimsonWindow.ParticularPerson)

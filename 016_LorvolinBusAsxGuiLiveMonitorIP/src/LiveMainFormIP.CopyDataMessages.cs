@@ -611,11 +611,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         int imgCnt = AreaModeToScreenCnt(modeTypeIP);
                         imageInfoList = new ImageInfo[imgCnt];
                         int cnt = 0;
-                        // WMP_MONI_C_FULL_HARDWARE_ERR_EVENT serves only as an upper bound on
+                        // 64 serves only as an upper bound on
                         // child numbers. The loop ends early once imgCnt slots have been handled,
                         // and child numbers with no full area (-1) are skipped without using a
                         // slot.
-                        for (int i = 0; i < WMP_MONI_C_FULL_HARDWARE_ERR_EVENT; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             bool dfFlag = false;
                             int[] realCutAreaNo;
@@ -2158,7 +2158,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                         playImageList = new ImageInfo[playImageCount];
                         int playCnt = 0;
-                        for (int i = 0; i < WMP_MONI_C_FULL_HARDWARE_ERR_EVENT; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             bool dfFlag = false;
                             int[] realCutAreaNo;

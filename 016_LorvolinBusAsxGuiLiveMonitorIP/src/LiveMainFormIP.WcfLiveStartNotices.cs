@@ -136,11 +136,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     ImageInfo[] my_imageInfo = new ImageInfo[screenCnt];
 
                     int image_idx = 0;
-                    // The loop walks every layout number up to WMP_MONI_C_FULL_HARDWARE_ERR_EVENT,
+                    // The loop walks every layout number below 64,
                     // but only numbers that map to an area fill a slot. It stops as soon as
                     // screenCnt slots are filled, so layout numbers past that point are never
                     // read.
-                    for (Int32 k = 0; k < WMP_MONI_C_FULL_HARDWARE_ERR_EVENT; k++)
+                    for (Int32 k = 0; k < 64; k++)
                     {
                         bool addHoldImage = false;
                         int[] holdNo;

@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 // Large layouts are reduced to a smaller number of displayed
                                 // areas. For example, 49 screens show 16 areas in the selection
                                 // view.
-                                case WMP_MAIN_P_CAM_LUMI_UP:    //25画面
+                                case 25:                         //25画面
                                     areaCount = 9;
                                     break;
                                 case 36:                         //36画面
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 case 49:                         //49画面    
                                     areaCount = 16;
                                     break;
-                                case WMP_MONI_C_FULL_HARDWARE_ERR_EVENT:                        //64画面
+                                case 64:                         //64画面
                                     areaCount = 16;
                                     break;
                                 default:
@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         case 1:     //画像出力
                             switch (screenCount)
                             {
-                                case WMP_MAIN_P_CAM_LUMI_UP:
+                                case 25:
                                     areaCount = 6;
                                     break;
                                 case 36:
@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 case 49:
                                     areaCount = 12;
                                     break;
-                                case WMP_MONI_C_FULL_HARDWARE_ERR_EVENT:
+                                case 64:
                                     areaCount = 16;
                                     break;
                                 default:
@@ -129,7 +129,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         case 2:     //顔判定
                             switch (screenCount)
                             {
-                                case WMP_MAIN_P_CAM_LUMI_UP:
+                                case 25:
                                     areaCount = 6;
                                     break;
                                 case 36:
@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 case 49:
                                     areaCount = 12;
                                     break;
-                                case WMP_MONI_C_FULL_HARDWARE_ERR_EVENT:
+                                case 64:
                                     areaCount = 16;
                                     break;
                                 default:
@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         case 3:     //トレンド
                             switch (screenCount)
                             {
-                                case WMP_MAIN_P_CAM_LUMI_UP:
+                                case 25:
                                     areaCount = 4;
                                     break;
                                 case 36:
@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 case 49:
                                     areaCount = 9;
                                     break;
-                                case WMP_MONI_C_FULL_HARDWARE_ERR_EVENT:
+                                case 64:
                                     areaCount = 16;
                                     break;
                                 default:
@@ -179,11 +179,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // 結果データを作成
                 ImageAreaUC.ImageInfo[] imageInfo = new ImageAreaUC.ImageInfo[areaCount];
                 imageCount = 0;
-                // This walks every full-screen area number up to
-                // WMP_MONI_C_FULL_HARDWARE_ERR_EVENT. childLayoutNoToFullAreaNo returns -1 for
+                // This walks every full-screen area number below 64.
+                // childLayoutNoToFullAreaNo returns -1 for
                 // numbers with no place in the current layout, and those numbers are skipped
                 // without using a slot.
-                for (int i = 0; i < WMP_MONI_C_FULL_HARDWARE_ERR_EVENT; i++)
+                for (int i = 0; i < 64; i++)
                 {
                     //マルチ画像全画面フォーカス番号からレイアウト番号リストを返す
                     bool flgTrue;
