@@ -57,8 +57,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 						case 25:
 						case 36:
 						{
-							// Plain numbers and named constants are compared alike here, so a
-							// button is shown when its number equals either form.
 							if (dispScrNo == 0 
 								|| dispScrNo == 1
 								|| dispScrNo == 2
@@ -67,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 								|| dispScrNo == 10
 								|| dispScrNo == 16
 								|| dispScrNo == 17
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL)
+								|| dispScrNo == 18)
 							{
 								judgeFlag = true;
 							}
@@ -88,12 +86,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 								|| dispScrNo == 11
 								|| dispScrNo == 16
 								|| dispScrNo == 17
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL2
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_NORMAL
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_UP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PRESET) 
+								|| dispScrNo == 18
+								|| dispScrNo == 19
+								|| dispScrNo == 24
+								|| dispScrNo == 25
+								|| dispScrNo == 26
+								|| dispScrNo == 27) 
 							{
 								judgeFlag = true;
 							}
@@ -113,8 +111,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 								|| dispScrNo == 4
 								|| dispScrNo == 11
 								|| dispScrNo == 12
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL2
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL3)
+								|| dispScrNo == 19
+								|| dispScrNo == 20)
 							{
 								judgeFlag = true;
 							}
@@ -128,9 +126,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 								|| dispScrNo == 11
 								|| dispScrNo == 12
 								|| dispScrNo == 13
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL2
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL3
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL4) 
+								|| dispScrNo == 19
+								|| dispScrNo == 20
+								|| dispScrNo == 21) 
 							{
 								judgeFlag = true;
 							}
@@ -146,12 +144,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 								|| dispScrNo == 12
 								|| dispScrNo == 13
 								|| dispScrNo == 14
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL3
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL4
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PRESET_SAVE
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUX_OPEN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUX_CLOSE) 
+								|| dispScrNo == 20
+								|| dispScrNo == 21
+								|| dispScrNo == 22
+								|| dispScrNo == 28
+								|| dispScrNo == 29
+								|| dispScrNo == 30) 
 							{
 								judgeFlag = true;
 							}
@@ -167,14 +165,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 								|| dispScrNo == 13
 								|| dispScrNo == 14
 								|| dispScrNo == 15
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL3
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_PATROL4
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_DOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PRESET_SAVE
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUX_OPEN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUX_CLOSE
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_UP) 
+								|| dispScrNo == 20
+								|| dispScrNo == 21
+								|| dispScrNo == 22
+								|| dispScrNo == 23
+								|| dispScrNo == 28
+								|| dispScrNo == 29
+								|| dispScrNo == 30
+								|| dispScrNo == 31) 
 							{
 								judgeFlag = true;
 							}
@@ -187,12 +185,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
 						case 25:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_NORMAL
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_UP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RUP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RIGHT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RDOWN)
+							if (dispScrNo == 24
+								|| dispScrNo == 25
+								|| dispScrNo == 26
+								|| dispScrNo == 32
+								|| dispScrNo == 33
+								|| dispScrNo == 34)
 							{
 								judgeFlag = true;
 							}
@@ -200,15 +198,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 						}
 						case 36:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_NORMAL
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_UP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_LUMI_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RUP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RIGHT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RDOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_PAD_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_PLAY_SEARCH_DATA) 
+							if (dispScrNo == 24
+								|| dispScrNo == 25
+								|| dispScrNo == 26
+								|| dispScrNo == 32
+								|| dispScrNo == 33
+								|| dispScrNo == 34
+								|| dispScrNo == 40
+								|| dispScrNo == 41
+								|| dispScrNo == 42) 
 							{
 								judgeFlag = true;
 							}
@@ -216,18 +214,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 						}
 						case 49:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RUP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RIGHT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RDOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_DOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_PAD_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_PLAY_SEARCH_DATA
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_JUDGE_IMAEG
+							if (dispScrNo == 32
+								|| dispScrNo == 33
+								|| dispScrNo == 34
+								|| dispScrNo == 35
+								|| dispScrNo == 40
+								|| dispScrNo == 41
+								|| dispScrNo == 42
+								|| dispScrNo == 43
 								|| dispScrNo == 48
 								|| dispScrNo == 49
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_SET_PLAYTIME
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_PLAY_MULTI) 
+								|| dispScrNo == 50
+								|| dispScrNo == 51) 
 							{
 								judgeFlag = true;
 							}
@@ -235,19 +233,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 						}
 						case 64:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RUP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RIGHT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_RDOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_DOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_PAD_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_PLAY_SEARCH_DATA
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_JUDGE_IMAEG
+							if (dispScrNo == 32
+								|| dispScrNo == 33
+								|| dispScrNo == 34
+								|| dispScrNo == 35
+								|| dispScrNo == 40
+								|| dispScrNo == 41
+								|| dispScrNo == 42
+								|| dispScrNo == 43
 								|| dispScrNo == 48
 								|| dispScrNo == 49
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_SET_PLAYTIME
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_PLAY_MULTI
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS
+								|| dispScrNo == 50
+								|| dispScrNo == 51
+								|| dispScrNo == 56
 								|| dispScrNo == 57
 								|| dispScrNo == 58
 								|| dispScrNo == 59) 
@@ -263,10 +261,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
 						case 25:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PRESET
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PRESET_SAVE
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_DOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LDOWN)
+							if (dispScrNo == 27
+								|| dispScrNo == 28
+								|| dispScrNo == 35
+								|| dispScrNo == 36)
 							{
 								judgeFlag = true;
 							}
@@ -274,15 +272,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 						}
 						case 36:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PRESET
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PRESET_SAVE
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_AUX_OPEN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_DOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LDOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LEFT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_JUDGE_IMAEG
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_C_GET_CAMERA_TEXT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_SET_CAMERA_TEXT) 
+							if (dispScrNo == 27
+								|| dispScrNo == 28
+								|| dispScrNo == 29
+								|| dispScrNo == 35
+								|| dispScrNo == 36
+								|| dispScrNo == 37
+								|| dispScrNo == 43
+								|| dispScrNo == 44
+								|| dispScrNo == 45) 
 							{
 								judgeFlag = true;
 							}
@@ -290,15 +288,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 						}
 						case 49:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LDOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LEFT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LUP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_C_GET_CAMERA_TEXT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_SET_CAMERA_TEXT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_SEARCH_PLAY
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_STOP_AREA
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CONTROLLER_PT_START
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CONTROLLER_PT_END) 
+							if (dispScrNo == 36
+								|| dispScrNo == 37
+								|| dispScrNo == 38
+								|| dispScrNo == 44
+								|| dispScrNo == 45
+								|| dispScrNo == 46
+								|| dispScrNo == 52
+								|| dispScrNo == 53
+								|| dispScrNo == 54) 
 							{
 								judgeFlag = true;
 							}
@@ -306,22 +304,22 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 						}
 						case 64:
 						{
-							if (dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LDOWN
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LEFT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_LUP
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CAM_PANTILT_XY
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_C_GET_CAMERA_TEXT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_SET_CAMERA_TEXT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_SEARCH_PLAY
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_EASY_SEARCH_PLAY
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_STOP_AREA
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CONTROLLER_PT_START
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_CONTROLLER_PT_END
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MAIN_P_DIRECT_FIRST_PLAY
+							if (dispScrNo == 36
+								|| dispScrNo == 37
+								|| dispScrNo == 38
+								|| dispScrNo == 39
+								|| dispScrNo == 44
+								|| dispScrNo == 45
+								|| dispScrNo == 46
+								|| dispScrNo == 47
+								|| dispScrNo == 52
+								|| dispScrNo == 53
+								|| dispScrNo == 54
+								|| dispScrNo == 55
 								|| dispScrNo == 60
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MONI_C_NETWORK_ERR_EVENT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MONI_C_HARDWARE_ERR_EVENT
-								|| dispScrNo == Gui.LiveMonitorIP.LiveMainFormIP.WMP_MONI_C_FULL_NETWORK_ERR_EVENT) 
+								|| dispScrNo == 61
+								|| dispScrNo == 62
+								|| dispScrNo == 63) 
 							{
 								judgeFlag = true;
 							}
