@@ -127,13 +127,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             }
                             break;
                         case ImageAreaUC.AreaModeType.FourCMode:
-                            // Bounds are 16..17 and 24..25, since the constants are worth 24 and
-                            // 25. Subtracting 16 gives 0..1 and 8..9.
+                            // Bounds are 16..17 and 24..25.
+                            // Subtracting 16 gives 0..1 and 8..9.
                             if (parentAreaNo >= 16 && parentAreaNo <= 17)
                             {
                                 iRet = (parentAreaNo - 16);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_UP)
+                            else if (parentAreaNo >= 24 && parentAreaNo <= 25)
                             {
                                 iRet = (parentAreaNo - 16);
                             }
@@ -141,15 +141,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             break;
 
                         case ImageAreaUC.AreaModeType.FourDMode:
-                            // Constants give 18..19 and 26..27. Subtracting 18 gives 0..1 and
+                            // Bounds are 18..19 and 26..27. Subtracting 18 gives 0..1 and
                             // 8..9.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL2)
+                            if (parentAreaNo >= 18 && parentAreaNo <= 19)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_AUTO_PATROL);
+                                iRet = (parentAreaNo - 18);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_END && parentAreaNo <= WMP_MAIN_P_CAM_PRESET)
+                            else if (parentAreaNo >= 26 && parentAreaNo <= 27)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_AUTO_PATROL);
+                                iRet = (parentAreaNo - 18);
                             }
 
                             break;
@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         case ImageAreaUC.AreaModeType.TwentyFiveMode:
                         case ImageAreaUC.AreaModeType.ThirtySixMode:
                             // This child keeps a 3-wide block from the first three rows: 0..2,
-                            // 8..10 and 16..18, where the constant is worth 18. Numbers are
+                            // 8..10 and 16..18. Numbers are
                             // unchanged.
                             if (parentAreaNo >= 0 && parentAreaNo <= 2)
                             {
@@ -199,7 +199,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 iRet = parentAreaNo;
                             }
-                            else if (parentAreaNo >= 16 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL)
+                            else if (parentAreaNo >= 16 && parentAreaNo <= 18)
                             {
                                 iRet = parentAreaNo;
                             }
@@ -207,7 +207,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         case ImageAreaUC.AreaModeType.FortyNineMode:
                         case ImageAreaUC.AreaModeType.SixtyFourMode:
                             // This child keeps a 4-wide block from four rows: 0..3, 8..11, 16..19
-                            // and 24..27. The constants are worth 19, 24 and 27. Numbers are
+                            // and 24..27. Numbers are
                             // unchanged.
                             if (parentAreaNo >= 0 && parentAreaNo <= 3)
                             {
@@ -217,11 +217,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 iRet = parentAreaNo;
                             }
-                            else if (parentAreaNo >= 16 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL2)
+                            else if (parentAreaNo >= 16 && parentAreaNo <= 19)
                             {
                                 iRet = parentAreaNo;
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_PRESET)
+                            else if (parentAreaNo >= 24 && parentAreaNo <= 27)
                             {
                                 iRet = parentAreaNo;
                             }
@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 iRet = (parentAreaNo - 3);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL2 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL3)
+                            else if (parentAreaNo >= 19 && parentAreaNo <= 20)
                             {
                                 iRet = (parentAreaNo - 3);
                             }
@@ -352,7 +352,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 iRet = (parentAreaNo - 3);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL2 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_PATROL4)
+                            else if (parentAreaNo >= 19 && parentAreaNo <= 21)
                             {
                                 iRet = (parentAreaNo - 3);
                             }
@@ -368,11 +368,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 iRet = (parentAreaNo - 4);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL3 && parentAreaNo <= WMP_MAIN_P_CAM_AUTO_END)
+                            else if (parentAreaNo >= 20 && parentAreaNo <= 22)
                             {
                                 iRet = (parentAreaNo - 4);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET_SAVE && parentAreaNo <= WMP_MAIN_P_CAM_AUX_CLOSE)
+                            else if (parentAreaNo >= 28 && parentAreaNo <= 30)
                             {
                                 iRet = (parentAreaNo - 4);
                             }
@@ -388,11 +388,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 iRet = (parentAreaNo - 4);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_PATROL3 && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_DOWN)
+                            else if (parentAreaNo >= 20 && parentAreaNo <= 23)
                             {
                                 iRet = (parentAreaNo - 4);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET_SAVE && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_UP)
+                            else if (parentAreaNo >= 28 && parentAreaNo <= 31)
                             {
                                 iRet = (parentAreaNo - 4);
                             }
@@ -468,67 +468,67 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         case ImageAreaUC.AreaModeType.TwentyFiveMode:
                             // 25-split: areas 24..26 and 32..34 minus 24 give 0..2 and 8..10. For
                             // example, parent 33 becomes 9.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_END)
+                            if (parentAreaNo >= 24 && parentAreaNo <= 26)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                iRet = (parentAreaNo - 24);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_RDOWN)
+                            else if (parentAreaNo >= 32 && parentAreaNo <= 34)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                iRet = (parentAreaNo - 24);
                             }
 
                             break;
                         case ImageAreaUC.AreaModeType.ThirtySixMode:
                             // 36-split: areas 24..26, 32..34 and 40..42 minus 24 give 0..2, 8..10
                             // and 16..18.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_LUMI_NORMAL && parentAreaNo <= WMP_MAIN_P_CAM_LUMI_END)
+                            if (parentAreaNo >= 24 && parentAreaNo <= 26)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                iRet = (parentAreaNo - 24);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_RDOWN)
+                            else if (parentAreaNo >= 32 && parentAreaNo <= 34)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                iRet = (parentAreaNo - 24);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_PAD_END && parentAreaNo <= WMP_PLAY_SEARCH_DATA)
+                            else if (parentAreaNo >= 40 && parentAreaNo <= 42)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                iRet = (parentAreaNo - 24);
                             }
 
                             break;
                         case ImageAreaUC.AreaModeType.FortyNineMode:
                             // 49-split: areas 32..35, 40..43 and 48..51 minus 32 give 0..3, 8..11
                             // and 16..19.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_DOWN)
+                            if (parentAreaNo >= 32 && parentAreaNo <= 35)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                                iRet = (parentAreaNo - 32);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_PAD_END && parentAreaNo <= WMP_MAIN_P_JUDGE_IMAEG)
+                            else if (parentAreaNo >= 40 && parentAreaNo <= 43)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                                iRet = (parentAreaNo - 32);
                             }
-                            else if (parentAreaNo >= 48 && parentAreaNo <= WMP_MAIN_P_PLAY_MULTI)
+                            else if (parentAreaNo >= 48 && parentAreaNo <= 51)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                                iRet = (parentAreaNo - 32);
                             }
                             break;
                         case ImageAreaUC.AreaModeType.SixtyFourMode:
                             // 64-split adds a fourth row: areas 32..35, 40..43, 48..51 and 56..59
                             // minus 32 give 0..3, 8..11, 16..19 and 24..27.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_RUP && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_DOWN)
+                            if (parentAreaNo >= 32 && parentAreaNo <= 35)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                                iRet = (parentAreaNo - 32);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_PAD_END && parentAreaNo <= WMP_MAIN_P_JUDGE_IMAEG)
+                            else if (parentAreaNo >= 40 && parentAreaNo <= 43)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                                iRet = (parentAreaNo - 32);
                             }
-                            else if (parentAreaNo >= 48 && parentAreaNo <= WMP_MAIN_P_PLAY_MULTI)
+                            else if (parentAreaNo >= 48 && parentAreaNo <= 51)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                                iRet = (parentAreaNo - 32);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_AUTO_TRACKORFOCUS && parentAreaNo <= 59)
+                            else if (parentAreaNo >= 56 && parentAreaNo <= 59)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_RUP);
+                                iRet = (parentAreaNo - 32);
                             }
                             break;
                     }
@@ -601,68 +601,68 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             break;
                         case ImageAreaUC.AreaModeType.TwentyFiveMode:
                             // 25-split: areas 27..28 and 35..36 minus 27 give 0..1 and 8..9.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET && parentAreaNo <= WMP_MAIN_P_CAM_PRESET_SAVE)
+                            if (parentAreaNo >= 27 && parentAreaNo <= 28)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                                iRet = (parentAreaNo - 27);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_DOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_LDOWN)
+                            else if (parentAreaNo >= 35 && parentAreaNo <= 36)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                                iRet = (parentAreaNo - 27);
                             }
 
                             break;
                         case ImageAreaUC.AreaModeType.ThirtySixMode:
                             // 36-split: areas 27..29, 35..37 and 43..45 minus 27 give 0..2, 8..10
                             // and 16..18.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_PRESET && parentAreaNo <= WMP_MAIN_P_CAM_AUX_OPEN)
+                            if (parentAreaNo >= 27 && parentAreaNo <= 29)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                                iRet = (parentAreaNo - 27);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_DOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_LEFT)
+                            else if (parentAreaNo >= 35 && parentAreaNo <= 37)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                                iRet = (parentAreaNo - 27);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_JUDGE_IMAEG && parentAreaNo <= WMP_MAIN_P_SET_CAMERA_TEXT)
+                            else if (parentAreaNo >= 43 && parentAreaNo <= 45)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PRESET);
+                                iRet = (parentAreaNo - 27);
                             }
 
                             break;
                         case ImageAreaUC.AreaModeType.FortyNineMode:
                             // 49-split: areas 36..39, 44..46 and 52..54 minus 36 give 0..3, 8..10
                             // and 16..18.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_LDOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_LUP)
+                            if (parentAreaNo >= 36 && parentAreaNo <= 38)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                iRet = (parentAreaNo - 36);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_C_GET_CAMERA_TEXT && parentAreaNo <= WMP_MAIN_P_SEARCH_PLAY)
+                            else if (parentAreaNo >= 44 && parentAreaNo <= 46)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                iRet = (parentAreaNo - 36);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_STOP_AREA && parentAreaNo <= WMP_MAIN_P_CONTROLLER_PT_END)
+                            else if (parentAreaNo >= 52 && parentAreaNo <= 54)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                iRet = (parentAreaNo - 36);
                             }
 
                             break;
                         case ImageAreaUC.AreaModeType.SixtyFourMode:
                             // 64-split: areas 36..39, 44..47, 52..55 and 60..63 minus 36 give
                             // 0..3, 8..11, 16..19 and 24..27. For example, parent 63 becomes 27.
-                            if (parentAreaNo >= WMP_MAIN_P_CAM_PANTILT_LDOWN && parentAreaNo <= WMP_MAIN_P_CAM_PANTILT_XY)
+                            if (parentAreaNo >= 36 && parentAreaNo <= 39)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                iRet = (parentAreaNo - 36);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_C_GET_CAMERA_TEXT && parentAreaNo <= WMP_MAIN_P_EASY_SEARCH_PLAY)
+                            else if (parentAreaNo >= 44 && parentAreaNo <= 47)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                iRet = (parentAreaNo - 36);
                             }
-                            else if (parentAreaNo >= WMP_MAIN_P_STOP_AREA && parentAreaNo <= WMP_MAIN_P_DIRECT_FIRST_PLAY)
+                            else if (parentAreaNo >= 52 && parentAreaNo <= 55)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                iRet = (parentAreaNo - 36);
                             }
-                            else if (parentAreaNo >= 60 && parentAreaNo <= WMP_MONI_C_FULL_NETWORK_ERR_EVENT)
+                            else if (parentAreaNo >= 60 && parentAreaNo <= 63)
                             {
-                                iRet = (parentAreaNo - WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                iRet = (parentAreaNo - 36);
                             }
 
                             break;
