@@ -136,19 +136,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 ret = childAreaNo + 16;
                             }
                             break;
-                        // The offset is the constant WMP_MAIN_P_CAM_AUTO_PATROL, which is 18, used
-                        // as a number. Children 0 and 1 become 18 and 19, and children 8 and 9
+                        // The offset is 18: children 0 and 1 become 18 and 19, and children 8 and 9
                         // become 26 and 27.
                         case ImageAreaUC.AreaModeType.FourDMode:
                             //４エリアに対するパトロール詳細画面番号
                             if (childAreaNo >= 0 && childAreaNo <= 1)
                             {
-                                // Changing WMP_MAIN_P_CAM_AUTO_PATROL moves this mapping too.
-                                ret = childAreaNo + WMP_MAIN_P_CAM_AUTO_PATROL;
+                                ret = childAreaNo + 18;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= 9)
                             {
-                                ret = childAreaNo + WMP_MAIN_P_CAM_AUTO_PATROL;
+                                ret = childAreaNo + 18;
                             }
                             break;
                         // The six-area modes read six areaNo entries. GetAreaNo must return at
@@ -213,7 +211,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             }
                             break;
                         // Three rows of three are accepted as-is: 0 to 2, 8 to 10 and 16 to 18.
-                        // The upper bound 18 is WMP_MAIN_P_CAM_AUTO_PATROL.
                         case ImageAreaUC.AreaModeType.TwentyFiveMode:
                             //２５エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 2)
@@ -224,7 +221,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 ret = childAreaNo;
                             }
-                            else if (childAreaNo >= 16 && childAreaNo <= (WMP_MAIN_P_CAM_AUTO_PATROL))
+                            else if (childAreaNo >= 16 && childAreaNo <= 18)
                             {
                                 ret = childAreaNo;
                             }
@@ -241,14 +238,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 ret = childAreaNo;
                             }
-                            else if (childAreaNo >= 16 && childAreaNo <= (WMP_MAIN_P_CAM_AUTO_PATROL))
+                            else if (childAreaNo >= 16 && childAreaNo <= 18)
                             {
                                 ret = childAreaNo;
                             }
                             break;
                         // Four rows of four are accepted as-is: 0 to 3, 8 to 11, 16 to 19 and 24
-                        // to 27. The bounds 19, 24 and 27 come from WMP_MAIN_P_CAM_AUTO_PATROL2,
-                        // WMP_MAIN_P_CAM_LUMI_NORMAL and WMP_MAIN_P_CAM_PRESET.
+                        // to 27.
                         case ImageAreaUC.AreaModeType.FortyNineMode:
                             //４９エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 3)
@@ -259,17 +255,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 ret = childAreaNo;
                             }
-                            else if (childAreaNo >= 16 && childAreaNo <= (WMP_MAIN_P_CAM_AUTO_PATROL2))
+                            else if (childAreaNo >= 16 && childAreaNo <= 19)
                             {
                                 ret = childAreaNo;
                             }
-                            else if (childAreaNo >= (WMP_MAIN_P_CAM_LUMI_NORMAL) && childAreaNo <= (WMP_MAIN_P_CAM_PRESET))
+                            else if (childAreaNo >= 24 && childAreaNo <= 27)
                             {
                                 ret = childAreaNo;
                             }
                             break;
-                        // Same four-by-four ranges as the 49-area case, using the same constants
-                        // as bounds.
+                        // Same four-by-four ranges as the 49-area case, with the same bounds.
                         case ImageAreaUC.AreaModeType.SixtyFourMode:
                             //６４エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 3)
@@ -280,11 +275,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 ret = childAreaNo;
                             }
-                            else if (childAreaNo >= 16 && childAreaNo <= (WMP_MAIN_P_CAM_AUTO_PATROL2))
+                            else if (childAreaNo >= 16 && childAreaNo <= 19)
                             {
                                 ret = childAreaNo;
                             }
-                            else if (childAreaNo >= (WMP_MAIN_P_CAM_LUMI_NORMAL) && childAreaNo <= (WMP_MAIN_P_CAM_PRESET))
+                            else if (childAreaNo >= 24 && childAreaNo <= 27)
                             {
                                 ret = childAreaNo;
                             }
@@ -462,8 +457,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 ret = childAreaNo + 3;
                             }
                             break;
-                        // Shifted 4 over four row groups. The last group is 24 to 26, bounded by
-                        // WMP_MAIN_P_CAM_LUMI_NORMAL and WMP_MAIN_P_CAM_LUMI_END, so child 26
+                        // Shifted 4 over four row groups. The last group is 24 to 26, so child 26
                         // becomes 30.
                         case ImageAreaUC.AreaModeType.FortyNineMode:
                             //４９エリアに対するエリア番号
@@ -479,7 +473,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 ret = childAreaNo + 4;
                             }
-                            else if (childAreaNo >= (WMP_MAIN_P_CAM_LUMI_NORMAL) && childAreaNo <= (WMP_MAIN_P_CAM_LUMI_END))
+                            else if (childAreaNo >= 24 && childAreaNo <= 26)
                             {
                                 ret = childAreaNo + 4;
                             }
@@ -500,14 +494,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 ret = childAreaNo + 4;
                             }
-                            else if (childAreaNo >= (WMP_MAIN_P_CAM_LUMI_NORMAL) && childAreaNo <= (WMP_MAIN_P_CAM_PRESET))
+                            else if (childAreaNo >= 24 && childAreaNo <= 27)
                             {
                                 ret = childAreaNo + 4;
                             }
                             break;
                     }
                     break;
-                // Offsets here are the constants 24 and 32 used as numbers, which places the block
+                // Offsets here are 24 and 32, which places the block
                 // in rows further down the full grid.
                 case 2:
                     //２チャンネルの画面
@@ -551,18 +545,18 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             break;
                         case ImageAreaUC.AreaModeType.SixteenMode:
                             break;
-                        // The offset is WMP_MAIN_P_CAM_LUMI_NORMAL, which is 24. Children 0 to 2
+                        // The offset is 24. Children 0 to 2
                         // become 24 to 26, and children 8 to 10 become 32 to 34. Only two rows are
                         // mapped, so children 16 to 18 give -1.
                         case ImageAreaUC.AreaModeType.TwentyFiveMode:
                             //２５エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 2)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                ret = childAreaNo + 24;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 2))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                ret = childAreaNo + 24;
                             }
                             break;
                         // The offset is 24. Child 16 becomes 40 and child 18 becomes 42.
@@ -570,33 +564,33 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //３６エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 2)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                ret = childAreaNo + 24;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 2))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                ret = childAreaNo + 24;
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= (16 + 2))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_LUMI_NORMAL);
+                                ret = childAreaNo + 24;
                             }
                             break;
-                        // The offset is WMP_MAIN_P_CAM_PANTILT_RUP, which is 32. Children 0 to 3
+                        // The offset is 32. Children 0 to 3
                         // become 32 to 35, and children 16 to 19 become 48 to 51. The 24 to 27 row
                         // is not mapped here.
                         case ImageAreaUC.AreaModeType.FortyNineMode:
                             //４９エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 3)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_RUP);
+                                ret = childAreaNo + 32;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 3))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_RUP);
+                                ret = childAreaNo + 32;
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= (16 + 3))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_RUP);
+                                ret = childAreaNo + 32;
                             }
                             break;
                         // The offset is 32, and four rows are mapped. Child 27, the last accepted,
@@ -605,26 +599,24 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //６４エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 3)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_RUP);
+                                ret = childAreaNo + 32;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 3))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_RUP);
+                                ret = childAreaNo + 32;
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= (16 + 3))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_RUP);
+                                ret = childAreaNo + 32;
                             }
-                            else if (childAreaNo >= (WMP_MAIN_P_CAM_LUMI_NORMAL) && childAreaNo <= (WMP_MAIN_P_CAM_PRESET))
+                            else if (childAreaNo >= 24 && childAreaNo <= 27)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_RUP);
+                                ret = childAreaNo + 32;
                             }
                             break;
                     }
                     break;
-                // Offsets here are WMP_MAIN_P_CAM_PRESET, which is 27, and
-                // WMP_MAIN_P_CAM_PANTILT_LDOWN, which is 36. Editing those message constants moves
-                // this whole block.
+                // Offsets here are 27 and 36.
                 case 3:
                     //3チャンネル
                     switch (areaMode)
@@ -673,11 +665,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //２５エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 1)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PRESET);
+                                ret = childAreaNo + 27;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 1))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PRESET);
+                                ret = childAreaNo + 27;
                             }
                             break;
                         // The offset is 27. Child 18, the last accepted, becomes 45.
@@ -685,15 +677,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //３６エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 2)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PRESET);
+                                ret = childAreaNo + 27;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 2))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PRESET);
+                                ret = childAreaNo + 27;
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= (16 + 2))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PRESET);
+                                ret = childAreaNo + 27;
                             }
                             break;
                         // The offset is 36. Children 0 to 2 become 36 to 38, and children 16 to 18
@@ -702,15 +694,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //４９エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 2)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                ret = childAreaNo + 36;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 2))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                ret = childAreaNo + 36;
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= (16 + 2))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                ret = childAreaNo + 36;
                             }
                             break;
                         // The offset is 36. Child 27 becomes 63, the highest number this method
@@ -719,19 +711,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //６４エリアに対するエリア番号
                             if (childAreaNo >= 0 && childAreaNo <= 3)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                ret = childAreaNo + 36;
                             }
                             else if (childAreaNo >= 8 && childAreaNo <= (8 + 3))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                ret = childAreaNo + 36;
                             }
                             else if (childAreaNo >= 16 && childAreaNo <= (16 + 3))
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                ret = childAreaNo + 36;
                             }
-                            else if (childAreaNo >= (WMP_MAIN_P_CAM_LUMI_NORMAL) && childAreaNo <= (WMP_MAIN_P_CAM_PRESET))
+                            else if (childAreaNo >= 24 && childAreaNo <= 27)
                             {
-                                ret = childAreaNo + (WMP_MAIN_P_CAM_PANTILT_LDOWN);
+                                ret = childAreaNo + 36;
                             }
                             break;
                     }
