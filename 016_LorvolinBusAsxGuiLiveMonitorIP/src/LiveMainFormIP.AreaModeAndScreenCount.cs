@@ -256,7 +256,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             switch (JumpIntervalIndex)
             {
                 case 0: 
-                    cboJumpIntervalText = new TimeSpan(0, 0, LiveMainFormIP.WMP_MAIN_P_CAM_AUX_CLOSE);
+                    cboJumpIntervalText = new TimeSpan(0, 0, 30);
                     break;
                 case 1:
                     cboJumpIntervalText = new TimeSpan(0, 1, 0);
@@ -268,7 +268,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     cboJumpIntervalText = new TimeSpan(0, 10, 0);
                     break;
                 case 4:
-                    cboJumpIntervalText = new TimeSpan(0, LiveMainFormIP.WMP_MAIN_P_CAM_AUX_CLOSE, 0);
+                    cboJumpIntervalText = new TimeSpan(0, 30, 0);
                     break;
                 case 5:
                     // TimeSpan(0, 60, 0) normalizes to one hour.

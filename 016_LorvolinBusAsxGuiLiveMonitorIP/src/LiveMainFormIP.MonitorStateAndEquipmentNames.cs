@@ -212,7 +212,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                         liveCount = 301;
 
-                    } else if (liveCount == WMP_MAIN_P_START_IMAGE_SEND) {
+                    } else if (liveCount == 104) {
 
                         liveCount = 302;
 
