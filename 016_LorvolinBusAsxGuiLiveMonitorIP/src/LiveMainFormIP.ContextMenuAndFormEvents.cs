@@ -844,9 +844,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         private void LiveMainFormIP_KeyPress(object sender, KeyPressEventArgs e)
         {
             APLog.Print("LiveMainFormIP", APLog.LogLevel.Info, "LiveMainFormIP_KeyPress()");
-            // When this key arrives while maximized, the full-screen check mark is cleared. The
+            // When Escape arrives while maximized, the full-screen check mark is cleared. The
             // AIO lineup uses a different menu item for it.
-            if (e.KeyChar == WMP_MAIN_P_CAM_PRESET)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 if (this.WindowState == FormWindowState.Maximized)
                 {
