@@ -101,13 +101,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     res.state = 17;
                                     break;
                                 case 3:
-                                    res.state = WMP_MAIN_P_CAM_AUTO_PATROL;
+                                    res.state = 18;
                                     break;
                                 case 4:
-                                    res.state = WMP_MAIN_P_CAM_AUTO_PATROL2;
+                                    res.state = 19;
                                     break;
                                 case 5:
-                                    res.state = WMP_MAIN_P_CAM_AUTO_PATROL3;
+                                    res.state = 20;
                                     break;
                                 default:
                                     res.state = 15;
@@ -122,19 +122,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     res.state = 15;
                                     break;
                                 case 1:
-                                    res.state = WMP_MAIN_P_CAM_AUTO_PATROL4;
+                                    res.state = 21;
                                     break;
                                 case 2:
-                                    res.state = WMP_MAIN_P_CAM_AUTO_END;
+                                    res.state = 22;
                                     break;
                                 case 3:
-                                    res.state = WMP_MAIN_P_CAM_LUMI_DOWN;
+                                    res.state = 23;
                                     break;
                                 case 4:
-                                    res.state = WMP_MAIN_P_CAM_LUMI_NORMAL;
+                                    res.state = 24;
                                     break;
                                 case 5:
-                                    res.state = WMP_MAIN_P_CAM_LUMI_UP;
+                                    res.state = 25;
                                     break;
                                 default:
                                     res.state = 15;
@@ -145,31 +145,31 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         switch (sendData.PlaySpeed)
                         {
                             case 0:
-                                res.step = WMP_MAIN_P_CAM_LUMI_END;
+                                res.step = 26;
                                 break;
                             case 1:
-                                res.step = WMP_MAIN_P_CAM_PRESET;
+                                res.step = 27;
                                 break;
                             case 2:
-                                res.step = WMP_MAIN_P_CAM_PRESET_SAVE;
+                                res.step = 28;
                                 break;
                             case 3:
-                                res.step = WMP_MAIN_P_CAM_AUX_OPEN;
+                                res.step = 29;
                                 break;
                             case 4:
-                                res.step = WMP_MAIN_P_CAM_AUX_CLOSE;
+                                res.step = 30;
                                 break;
                             case 5:
-                                res.step = WMP_MAIN_P_CAM_PANTILT_UP;
+                                res.step = 31;
                                 break;
                             case 6:
-                                res.step = WMP_MAIN_P_CAM_PANTILT_RUP;
+                                res.step = 32;
                                 break;
                             case 7:
-                                res.step = WMP_MAIN_P_CAM_PANTILT_RIGHT;
+                                res.step = 33;
                                 break;
                             default:
-                                res.step = WMP_MAIN_P_CAM_LUMI_END;
+                                res.step = 26;
                                 break;
                         }
                         // コピー
@@ -190,13 +190,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             switch (sendData.Copy)
                             {
                                 case 0:
-                                    res.copy = WMP_MAIN_P_CAM_PANTILT_RDOWN;
+                                    res.copy = 34;
                                     break;
                                 case 1:
-                                    res.copy = WMP_MAIN_P_CAM_PANTILT_DOWN;
+                                    res.copy = 35;
                                     break;
                                 default:
-                                    res.copy = WMP_MAIN_P_CAM_PANTILT_RDOWN;
+                                    res.copy = 34;
                                     break;
                             }
                         }
@@ -204,13 +204,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         switch (sendData.Delete)
                         {
                             case 0:
-                                res.dell = WMP_MAIN_P_CAM_PANTILT_LDOWN;
+                                res.dell = 36;
                                 break;
                             case 1:
-                                res.dell = WMP_MAIN_P_CAM_PANTILT_LEFT;
+                                res.dell = 37;
                                 break;
                             default:
-                                res.dell = WMP_MAIN_P_CAM_PANTILT_LDOWN;
+                                res.dell = 36;
                                 break;
                         }
                         int cameraDH = uiaImageArea.SelectAreaInfo.cameraCH;
@@ -224,28 +224,28 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             switch (sendData.RecordChannel[cameraDH])
                             {
                                 case 0:
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_LUP;
+                                    res.rec = 38;
                                     break;
                                 case 1:
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_XY;
+                                    res.rec = 39;
                                     break;
                                 case 2:
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_XY;
+                                    res.rec = 39;
                                     break;
                                 case 3:
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_XY;
+                                    res.rec = 39;
                                     break;
                                 case 4:
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_XY;
+                                    res.rec = 39;
                                     break;
                                 default:
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_XY;
+                                    res.rec = 39;
                                     break;
                             }
                         }
                         else
                         {
-                            res.rec = WMP_MAIN_P_CAM_PANTILT_LUP;
+                            res.rec = 38;
                             System.Console.WriteLine("カメラDHが0ですよ。（異常）");
 
                         }
@@ -253,29 +253,29 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         switch (sendData.Alarm)
                         {
                             case 0:
-                                res.alarm = WMP_MAIN_P_CAM_PANTILT_PAD_END;
+                                res.alarm = 40;
                                 break;
                             case 1:
-                                res.alarm = WMP_MAIN_P_CAM_PANTILT_END;
+                                res.alarm = 41;
                                 break;
                             case 2:
-                                res.alarm = WMP_MAIN_P_CAM_PANTILT_END;
+                                res.alarm = 41;
                                 break;
                             default:
-                                res.alarm = WMP_MAIN_P_CAM_PANTILT_END;
+                                res.alarm = 41;
                                 break;
                         }
                         // Unknown error values map to the same value as 0.
                         switch (sendData.Err)
                         {
                             case 0:
-                                res.err = WMP_PLAY_SEARCH_DATA;
+                                res.err = 42;
                                 break;
                             case 1:
-                                res.err = WMP_MAIN_P_JUDGE_IMAEG;
+                                res.err = 43;
                                 break;
                             default:
-                                res.err = WMP_PLAY_SEARCH_DATA;
+                                res.err = 42;
                                 break;
                         }
 
@@ -295,7 +295,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 if (sendData.ImageData == 0)
                                 {
-                                    res.SdBuckup = WMP_MAIN_C_GET_CAMERA_TEXT;
+                                    res.SdBuckup = 44;
                                     // Notifications go out on a new thread so the WCF calls to
                                     // every connected client do not block the form's thread. Every
                                     // poll starts new threads, and separate threads give no
@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 }
                                 else
                                 {
-                                    res.SdBuckup = WMP_MAIN_P_SET_CAMERA_TEXT;
+                                    res.SdBuckup = 45;
                                     System.Threading.Thread thr = new System.Threading.Thread(() =>
                                     {
                                         ClStateNtyData SdBuckuptext = new ClStateNtyData();
@@ -535,11 +535,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                                 if (flgSdRec)
                                 {
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_XY;
+                                    res.rec = 39;
                                 }
                                 else
                                 {
-                                    res.rec = WMP_MAIN_P_CAM_PANTILT_LUP;
+                                    res.rec = 38;
                                 }
                             }
                             else
@@ -567,19 +567,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 res.state = 15;
                                 break;
                             case 1:
-                                res.state = WMP_MAIN_P_CAM_AUTO_PATROL4;
+                                res.state = 21;
                                 break;
                             case 2:
-                                res.state = WMP_MAIN_P_CAM_AUTO_END;
+                                res.state = 22;
                                 break;
                             case 3:
-                                res.state = WMP_MAIN_P_CAM_LUMI_DOWN;
+                                res.state = 23;
                                 break;
                             case 4:
-                                res.state = WMP_MAIN_P_CAM_LUMI_NORMAL;
+                                res.state = 24;
                                 break;
                             case 5:
-                                res.state = WMP_MAIN_P_CAM_LUMI_UP;
+                                res.state = 25;
                                 break;
                             default:
                                 res.state = 15;
@@ -588,25 +588,25 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         switch (sPlaySpeed)
                         {
                             case 0:
-                                res.step = WMP_MAIN_P_CAM_LUMI_END;
+                                res.step = 26;
                                 break;
                             case 1:
-                                res.step = WMP_MAIN_P_CAM_PRESET;
+                                res.step = 27;
                                 break;
                             case 2:
-                                res.step = WMP_MAIN_P_CAM_PRESET_SAVE;
+                                res.step = 28;
                                 break;
                             case 3:
-                                res.step = WMP_MAIN_P_CAM_AUX_OPEN;
+                                res.step = 29;
                                 break;
                             case 4:
-                                res.step = WMP_MAIN_P_CAM_AUX_CLOSE;
+                                res.step = 30;
                                 break;
                             case 5:
-                                res.step = WMP_MAIN_P_CAM_PANTILT_UP;
+                                res.step = 31;
                                 break;
                             default:
-                                res.step = WMP_MAIN_P_CAM_LUMI_END;
+                                res.step = 26;
                                 break;
                         }
                     }
@@ -920,11 +920,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             // Only the state, step, copy, dell and rec fields are reset. The alarm, err, emr and
             // buff fields keep the values they already had.
-            res.state = WMP_MAIN_P_SEARCH_PLAY;
-            res.step = WMP_MAIN_P_CAM_LUMI_END;
-            res.copy = WMP_MAIN_P_CAM_PANTILT_RDOWN;
-            res.dell = WMP_MAIN_P_CAM_PANTILT_LDOWN;
-            res.rec = WMP_MAIN_P_CAM_PANTILT_LUP;
+            res.state = 46;
+            res.step = 26;
+            res.copy = 34;
+            res.dell = 36;
+            res.rec = 38;
 
             // Resetting the bar also hides the SD backup display on every client.
             System.Threading.Thread thr = new System.Threading.Thread(() =>
