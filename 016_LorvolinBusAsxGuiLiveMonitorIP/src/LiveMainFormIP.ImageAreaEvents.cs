@@ -427,15 +427,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                                 try
                                 {
-                                    // Worked example with R for WMP_MAIN_P_CAM_PANTILT_RUP: a
+                                    // Worked example with R = 32: a
                                     // click at e.X = 0 gives R, at 50 gives R - R*50/100, at 100
                                     // gives 0. Multiplication comes before the integer division,
                                     // so R*50 is computed first and the result truncates toward
                                     // zero.
-                                    int panAngle = WMP_MAIN_P_CAM_PANTILT_RUP - (WMP_MAIN_P_CAM_PANTILT_RUP * e.X / 100);
+                                    int panAngle = 32 - (32 * e.X / 100);
                                     // Tilt uses the same mapping on e.Y, so a larger e.Y gives a
                                     // smaller tiltAngle.
-                                    int tiltAngle = WMP_MAIN_P_CAM_PANTILT_RUP - (WMP_MAIN_P_CAM_PANTILT_RUP * e.Y / 100);
+                                    int tiltAngle = 32 - (32 * e.Y / 100);
                                     uiaImageArea.OperatesCameraPanTiltScreen(uiaImageArea.SelectPositon, panAngle, tiltAngle, e.orgX, e.orgY, e.viewX, e.viewY);
                                     OperationLogWriterLap("OPE_LOG_CAM_CLICK_PAN-TILT", true, true, false);
                                 }

@@ -1234,7 +1234,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SteelBlue;
             this.Name = "ImageAreaUC";
-            this.Size = new System.Drawing.Size(WMP_MONI_C_FULL_SD_STREAM_ERR, 125);
+            this.Size = new System.Drawing.Size(137, 125);
             this.Load += new System.EventHandler(this.ImageAreaUC_Load);
             this.Resize += new System.EventHandler(this.ImageAreaUC_Resize);
             this.ResumeLayout(false);
