@@ -347,9 +347,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 case 3: //毎月
                     int day = ConstantManager.Instance.GetAsInt("PcAutoReboot_Day");
                     day = day < 1 ? 1 : day;
-                    // The configured day is limited to the range 1..WMP_MAIN_P_CAM_PANTILT_UP
+                    // The configured day is limited to the range 1..31
                     // before any date is built.
-                    day = day > WMP_MAIN_P_CAM_PANTILT_UP ? WMP_MAIN_P_CAM_PANTILT_UP : day;
+                    day = day > 31 ? 31 : day;
                     if (date.Day != day)
                     {
                         // The month index starts at the current month and climbs until new
@@ -405,7 +405,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                     int day = ConstantManager.Instance.GetAsInt("PcAutoReboot_Day");
                     day = day < 1 ? 1 : day;
-                    day = day > WMP_MAIN_P_CAM_PANTILT_UP ? WMP_MAIN_P_CAM_PANTILT_UP : day;
+                    day = day > 31 ? 31 : day;
                     if (rebootDateTime.Day != day)
                     {
                         for (int month = rebootDateTime.Month; ; ++month)

@@ -703,7 +703,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         position = position + 16;
                         break;
                     case ImageAreaUC.AreaModeType.FourDMode:     // 4分割D
-                        position = position + WMP_MAIN_P_CAM_AUTO_PATROL;
+                        position = position + 18;
                         break;
                     case ImageAreaUC.AreaModeType.TwentyFiveMode:     // 25分割
                     case ImageAreaUC.AreaModeType.ThirtySixMode:     // 36分割
@@ -716,10 +716,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 position = position + 3;
                                 break;
                             case 2:
-                                position = position + WMP_MAIN_P_CAM_LUMI_NORMAL;
+                                position = position + 24;
                                 break;
                             case 3:
-                                position = position + WMP_MAIN_P_CAM_PRESET;
+                                position = position + 27;
                                 break;
                         }
                         break;
@@ -733,7 +733,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 position = position + 4;
                                 break;
                             case 2:
-                                position = position + WMP_MAIN_P_CAM_PANTILT_RUP;
+                                position = position + 32;
                                 break;
                             case 3:
                                 position = position + 36;

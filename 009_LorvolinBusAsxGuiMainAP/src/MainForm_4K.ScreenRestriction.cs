@@ -894,7 +894,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             if (SettingData.Instance.TimeNotation)
             {
                 // The three hour lists are filled in the same loop, so their indexes stay in step.
-                for (int i = 0; i < WMP_MAIN_P_CAM_LUMI_NORMAL; i++)
+                for (int i = 0; i < 24; i++)
                 {
                     this.cboEasinessPlayBackHour.Items.Add(i);
                     this.cboDownloadFromHour.Items.Add(i);
@@ -918,7 +918,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 this.cboDownloadToHour.Location
                     = new System.Drawing.Point(this.cboDownloadToHour.Location.X - 50, this.cboDownloadToHour.Location.Y);
 
-                for (int i = 0; i < WMP_MAIN_P_CAM_LUMI_NORMAL; i++)
+                for (int i = 0; i < 24; i++)
                 {
                     // Index i is the 24-hour value. Only 0 to 23 have a case, so any index outside
                     // that range adds nothing and the lists would be shorter than the loop count.
