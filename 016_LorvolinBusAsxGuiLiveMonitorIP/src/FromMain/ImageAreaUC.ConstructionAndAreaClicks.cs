@@ -640,7 +640,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             this.Area_Click_ForTimer(sender, e);
 
                             //コンパクトビューに戻す
-                            ReturnInfo returnInfo = new ReturnInfo(SD_REC_ON_STATE_FLAG, id, this._liveIPIndex, null, null);
+                            ReturnInfo returnInfo = new ReturnInfo(14, id, this._liveIPIndex, null, null);
 
                             // The return message is sent only when the remote object client is
                             // registered. Without one the double-click only moves focus.

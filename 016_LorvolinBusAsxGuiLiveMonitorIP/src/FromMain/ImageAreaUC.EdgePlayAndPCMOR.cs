@@ -495,7 +495,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             //3) 3=QSV対応（録画画質×通常配信、SD残時）,。
             //4) 4=QSV高画質±SD残対応時（録画画質×高画質配信、SD残、または、SD残なし高画質、または、SD残ありMAX画質。）。
             //5) SD記録開始～SD記録停止までのSD映像 
-            iVideoActiveX.SetH264DecodeMaxRate(SD_REC_ON_STATE_FLAG, qsvSkipResolution4, qsvSkipFrameRate4); //QuicksyncVideo対策 'Q'
+            iVideoActiveX.SetH264DecodeMaxRate(14, qsvSkipResolution4, qsvSkipFrameRate4); //QuicksyncVideo対策 'Q'
             
             
             // ログ出力

@@ -172,7 +172,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 					this.Refresh();
 
 					// 魚眼リセット動作
-					Thread.Sleep(INFOBAR_RENEWCOUNT);
+					Thread.Sleep(500);
 
 					// isReset is true only when crop positions were set above. A switch back to
 					// full fish-eye passes false.
