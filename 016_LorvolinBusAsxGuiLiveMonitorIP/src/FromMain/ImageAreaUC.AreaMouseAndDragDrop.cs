@@ -203,10 +203,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         videoCtrl.ClearPosition();
 
                         // In fixed electronic zoom the raw positions are passed on without
-                        // scaling. The box must be non-empty and at least MIN_TIMER_INTERVAL on
+                        // scaling. The box must be non-empty and at least 10 on
                         // each side. ClearPosition runs before the check so a rejected box does
                         // not linger.
-                        if (sx != ex && sy != ey && ex - sx >= MIN_TIMER_INTERVAL && ey - sy >= MIN_TIMER_INTERVAL)
+                        if (sx != ex && sy != ey && ex - sx >= 10 && ey - sy >= 10)
                         {
                             DragAndZoomInfo info = new DragAndZoomInfo();
                             info.sx = sx;
@@ -270,10 +270,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             if (ex == areaWidth) { ex--; }
                             if (ey == areaHeight) { ey--; }
 
-                            // MIN_TIMER_INTERVAL is reused here as the smallest drag box in frame
+                            // 10 is the smallest drag box in frame
                             // units. A box narrower or shorter than 10 is not a zoom and falls
                             // through to click handling.
-                            if (ex - sx >= MIN_TIMER_INTERVAL && ey - sy >= MIN_TIMER_INTERVAL)
+                            if (ex - sx >= 10 && ey - sy >= 10)
                             {
                                 DragAndZoomInfo info = new DragAndZoomInfo();
                                 info.sx = sx;
