@@ -137,7 +137,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.EightBMode:
-                    objAreaNumArray = new int[] { 0, 3, 7, 11, 12, 13, SD_REC_ON_STATE_FLAG, 15 };
+                    objAreaNumArray = new int[] { 0, 3, 7, 11, 12, 13, 14, 15 };
                     break;
 
                 case AreaModeType.EightCMode:
@@ -153,15 +153,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.TwelveAMode:
-                    objAreaNumArray = new int[] { 0, 1, 2, 8, 9, MIN_TIMER_INTERVAL, 16, 17, 18, 24, 25, 26 };
+                    objAreaNumArray = new int[] { 0, 1, 2, 8, 9, 10, 16, 17, 18, 24, 25, 26 };
                     break;
 
                 case AreaModeType.TwelveBMode:
-                    objAreaNumArray = new int[] { 0, 1, 2, 3, 8, 9, MIN_TIMER_INTERVAL, 11, 16, 17, 18, 19 };
+                    objAreaNumArray = new int[] { 0, 1, 2, 3, 8, 9, 10, 11, 16, 17, 18, 19 };
                     break;
 
                 case AreaModeType.ThirteenAMode:
-                    objAreaNumArray = new int[] { 0, 2, 3, 6, 7, 8, 9, MIN_TIMER_INTERVAL, 11, 12, 13, SD_REC_ON_STATE_FLAG, 15 };
+                    objAreaNumArray = new int[] { 0, 2, 3, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
                     break;
 
                 case AreaModeType.ThirteenBMode:
@@ -188,7 +188,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.HimaMode:
-                    objAreaNumArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, MIN_TIMER_INTERVAL, 11, 12, 13, SD_REC_ON_STATE_FLAG, 15, 16, 17, 18, 19 };
+                    objAreaNumArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
                     break;
 
                 case AreaModeType.ThreeAMode:
@@ -212,7 +212,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.TenMode:
-                    objAreaNumArray = _screenComponent.GetAreaNo(MIN_TIMER_INTERVAL);
+                    objAreaNumArray = _screenComponent.GetAreaNo(10);
                     break;
 
                 case AreaModeType.ThirteenMode:
@@ -714,7 +714,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.EightBMode:
-                    objAreaNumArray = new int[] { 0, 3, 7, 11, 12, 13, SD_REC_ON_STATE_FLAG, 15 };
+                    objAreaNumArray = new int[] { 0, 3, 7, 11, 12, 13, 14, 15 };
                     break;
 
                 case AreaModeType.EightCMode:
@@ -730,15 +730,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.TwelveAMode:
-                    objAreaNumArray = new int[] { 0, 1, 2, 8, 9, MIN_TIMER_INTERVAL, 16, 17, 18, 24, 25, 26 };
+                    objAreaNumArray = new int[] { 0, 1, 2, 8, 9, 10, 16, 17, 18, 24, 25, 26 };
                     break;
 
                 case AreaModeType.TwelveBMode:
-                    objAreaNumArray = new int[] { 0, 1, 2, 3, 8, 9, MIN_TIMER_INTERVAL, 11, 16, 17, 18, 19 };
+                    objAreaNumArray = new int[] { 0, 1, 2, 3, 8, 9, 10, 11, 16, 17, 18, 19 };
                     break;
 
                 case AreaModeType.ThirteenAMode:
-                    objAreaNumArray = new int[] { 0, 2, 3, 6, 7, 8, 9, MIN_TIMER_INTERVAL, 11, 12, 13, SD_REC_ON_STATE_FLAG, 15 };
+                    objAreaNumArray = new int[] { 0, 2, 3, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
                     break;
 
                 case AreaModeType.ThirteenBMode:
@@ -765,7 +765,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.HimaMode:
-                    objAreaNumArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, MIN_TIMER_INTERVAL, 11, 12, 13, SD_REC_ON_STATE_FLAG, 15, 16, 17, 18, 19 };
+                    objAreaNumArray = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
                     break;
 
                 case AreaModeType.ThreeAMode:
@@ -789,7 +789,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                     break;
 
                 case AreaModeType.TenMode:
-                    objAreaNumArray = _screenComponent.GetAreaNo(MIN_TIMER_INTERVAL);
+                    objAreaNumArray = _screenComponent.GetAreaNo(10);
                     break;
 
                 case AreaModeType.ThirteenMode:

@@ -724,7 +724,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 this._draw4PtzFrameTimer = new Timer();
                 this._draw4PtzFrameTimer.Tick += new EventHandler(_draw4PtzFrameTimer_Tick);
-                this._draw4PtzFrameTimer.Interval = INFOBAR_RENEWCOUNT;
+                this._draw4PtzFrameTimer.Interval = 500;
                 this._draw4PtzFrameTimer.Stop();
             }
         }

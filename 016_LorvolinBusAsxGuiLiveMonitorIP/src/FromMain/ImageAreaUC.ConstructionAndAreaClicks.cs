@@ -416,8 +416,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             //画像表示エリアコントロール"Load時"
             Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("ImageAreaUC", Lorvolin.Bus.Asx.FW.APLogLib.APLog.Top, "ImageAreaUC_Load()");
 
-            // The area mode is applied at load only when _liveIndex equals MIN_TIMER_INTERVAL.
-            if (this._liveIndex == MIN_TIMER_INTERVAL)
+            // The area mode is applied at load only when _liveIndex equals 10.
+            if (this._liveIndex == 10)
             {
                 this.ChangesAreaMode();
             }
@@ -619,7 +619,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             // Returning to the compact view happens only under the same _liveIndex condition used
             // at load time.
-            if (this._liveIndex == MIN_TIMER_INTERVAL)
+            if (this._liveIndex == 10)
             {
                 Lorvolin.Bus.Asx.FW.Equipments.IVideoActiveX aAxHost = sender as Lorvolin.Bus.Asx.FW.Equipments.IVideoActiveX;
                 if (aAxHost != null)
@@ -660,7 +660,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         this.Area_Click_ForTimer(sender, e);
 
                         //コンパクトビューに戻す
-                        ReturnInfo returnInfo = new ReturnInfo(SD_REC_ON_STATE_FLAG, id, this._liveIPIndex, null, null);
+                        ReturnInfo returnInfo = new ReturnInfo(14, id, this._liveIPIndex, null, null);
 
                         if (RemoteObjectManager.Instance.CheckRemoteObjectClient("MainAPRemoteObject"))
                         {

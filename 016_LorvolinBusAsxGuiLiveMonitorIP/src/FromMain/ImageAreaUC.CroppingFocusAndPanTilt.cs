@@ -58,7 +58,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                 croppingStatus = 3; //高精細機能(切り出しXGA以上、かつ同期シーケンス)
                             }
                         }
-                        else if (!_enhancementMode && !_sequence && ctrlVideo.ImageDecodeWidth != MIN_TIMER_INTERVAL && ctrlVideo.ImageDecodeHeight != MIN_TIMER_INTERVAL && ctrlVideo.ImageDecodeWidth != 320 && ctrlVideo.ImageDecodeHeight != 240 && ctrlVideo.ImageDecodeWidth != 0 && ctrlVideo.ImageDecodeHeight != 0)
+                        else if (!_enhancementMode && !_sequence && ctrlVideo.ImageDecodeWidth != 10 && ctrlVideo.ImageDecodeHeight != 10 && ctrlVideo.ImageDecodeWidth != 320 && ctrlVideo.ImageDecodeHeight != 240 && ctrlVideo.ImageDecodeWidth != 0 && ctrlVideo.ImageDecodeHeight != 0)
                         {
                             int croppingType = 0;
                             // Status 2 is reported only when the database lookup succeeds and

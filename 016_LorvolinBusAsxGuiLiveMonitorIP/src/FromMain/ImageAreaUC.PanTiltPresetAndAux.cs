@@ -649,10 +649,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             // 魚眼デコードモードの設定
                             this.SetFishEyeDecodeMode(areaNo, receiveType, fisheyeMode);
 
-                            // The calling thread pauses for INFOBAR_RENEWCOUNT after the decode
+                            // The calling thread pauses for 500 ms after the decode
                             // mode is set and before the crop info is kept. Because this is a UI
                             // control, the screen is not updated during the pause.
-                            Thread.Sleep(INFOBAR_RENEWCOUNT);
+                            Thread.Sleep(500);
 
                             // 魚眼トリみング画面のデコード情報を保持
                             this.KeepFishEyeCropInfo(areaNo, true);

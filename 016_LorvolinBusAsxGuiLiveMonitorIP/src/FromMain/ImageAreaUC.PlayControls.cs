@@ -213,9 +213,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     break;
                 // 10画面
                 case AreaModeType.TenMode:
-                    // This case takes its count from MIN_TIMER_INTERVAL rather than a literal, so
-                    // changing that constant changes how many images ten-view mode accepts.
-                    areaCount = MIN_TIMER_INTERVAL;
+                    areaCount = 10;
                     break;
 
                 //Add for change 13 slot to 13a,13b,13c
