@@ -76,16 +76,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // The thread is started and never joined, so the rest of this method runs while the
             // client notifications are still in progress.
             clForcusCamExistChkNtyThread.Start();
-            int iSelectPositon = this.uiaImageArea.SelectPositon;
+            int iSelectPosition = this.uiaImageArea.SelectPositon;
 
             FromMain.ImageAreaUC.FishEyeReceiveModeType enFisheyeReceiveMode;
             FromMain.ImageAreaUC.FishEyeDecodeModeType enFisheyeDecodeMode;
             // These fish-eye modes are read once for the selected position and reused by the zoom,
             // fish-eye and PC-MOR checks further down.
-            uiaImageArea.GetFishEyeMode(iSelectPositon, out enFisheyeReceiveMode, out enFisheyeDecodeMode);
+            uiaImageArea.GetFishEyeMode(iSelectPosition, out enFisheyeReceiveMode, out enFisheyeDecodeMode);
 
             //選択中の映像がアクティブ状態かどうかを判定する
-            bool flgAcquire = uiaImageArea.JudgeAcquireImage(iSelectPositon);
+            bool flgAcquire = uiaImageArea.JudgeAcquireImage(iSelectPosition);
 
             // アイコン種別
             string iconType = uiaImageArea.SelectAreaInfo.iconType;
@@ -96,7 +96,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             var areaMode = uiaImageArea.AreaMode;
             // This is read before any branch because the fish-eye decode check after the
             // one-screen/other-screen branch needs it in both cases.
-            bool isDistortionCorrectionFlag = uiaImageArea.GetDistortionCorrectionEnable(iSelectPositon);
+            bool isDistortionCorrectionFlag = uiaImageArea.GetDistortionCorrectionEnable(iSelectPosition);
             IVideoActiveX activex;
             // Print, save, zoom and stream items are offered only when one tile fills the area and
             // its image is being acquired. Otherwise the else branch disables them.
@@ -371,7 +371,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                  (enFisheyeReceiveMode == FromMain.ImageAreaUC.FishEyeReceiveModeType.Live) &&
                  (enumEleZoom == FromMain.ImageAreaUC.ElectronicZoomType.OneTimes) &&
 
-                 (uiaImageArea.GetFishEyeImageSize(iSelectPositon) > 640))
+                 (uiaImageArea.GetFishEyeImageSize(iSelectPosition) > 640))
             {
                 // Angle switching needs a fish-eye icon type, distortion correction, live fish-eye
                 // receive, 1x zoom and an image size above 640. All five must hold.

@@ -303,15 +303,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     // message below may reach clients in either order.
                                     System.Threading.Thread thr = new System.Threading.Thread(() =>
                                     {
-                                        ClStateNtyData SdBuckuptext = new ClStateNtyData();
-                                        SdBuckuptext.Param = 0;
+                                        ClStateNtyData sdBackupText = new ClStateNtyData();
+                                        sdBackupText.Param = 0;
                                         // 受信しているクライアントに対して
                                         foreach (var client in ServerImpl.Clients)
                                         {
                                             // 一斉送信する。
                                             try
                                             {
-                                                client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, SdBuckuptext);
+                                                client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, sdBackupText);
                                             }
                                             catch (Exception ex)
                                             {
@@ -326,15 +326,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     res.SdBuckup = 45;
                                     System.Threading.Thread thr = new System.Threading.Thread(() =>
                                     {
-                                        ClStateNtyData SdBuckuptext = new ClStateNtyData();
-                                        SdBuckuptext.Param = 1;
+                                        ClStateNtyData sdBackupText = new ClStateNtyData();
+                                        sdBackupText.Param = 1;
                                         // 受信しているクライアントに対して
                                         foreach (var client in ServerImpl.Clients)
                                         {
                                             // 一斉送信する。
                                             try
                                             {
-                                                client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, SdBuckuptext);
+                                                client.ClStateNty(ClStateNtyData.StateType.StateSdBuckup, sdBackupText);
                                             }
                                             catch (Exception ex)
                                             {

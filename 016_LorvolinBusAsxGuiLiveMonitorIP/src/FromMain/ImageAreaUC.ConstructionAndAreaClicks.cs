@@ -479,7 +479,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         {
             Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("ImageAreaUC", Lorvolin.Bus.Asx.FW.APLogLib.APLog.Top, "★★★Area_Click_ForTimer()");
 
-            Int32 activePositon = this._selectPositon;
+            Int32 activePosition = this._selectPositon;
             Int32 toPosition = this._selectPositon;
 
             if ((this._monitor == AsLogicMain.AppType.LiveMMI) || (this._monitor == AsLogicMain.AppType.AssistantMMI))      //MMIから起動
@@ -489,7 +489,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // pane is put on standby.
                 if (( this._selectFrame == false ) && ( this._sequence == false ))
                 {
-                    activePositon = -1;
+                    activePosition = -1;
                     Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("ImageAreaUC", Lorvolin.Bus.Asx.FW.APLogLib.APLog.Top, "Area_Click() 別プロセスから選択枠移動");
                 }
             }
@@ -499,7 +499,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // off.
                 if ((this._selectFrame == false) && (this._sequence == false) && (this.GetLiveMonitorOperation() == false))
                 {
-                    activePositon = -1;
+                    activePosition = -1;
                     Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("ImageAreaUC", Lorvolin.Bus.Asx.FW.APLogLib.APLog.Top, "Area_Click() ライブモニター制御無し");
                 }
             }
@@ -529,7 +529,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 toPosition = (Int32)((AxHost)sender).Tag;
             }
 
-            if (activePositon != toPosition)
+            if (activePosition != toPosition)
             {
                 // SelectAreaChanging fires while _selectPositon still holds the old pane, so
                 // subscribers can read the position being left.
@@ -554,17 +554,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
             #region パンチルトステータス変更
 
-            if ((activePositon >= 0) && (activePositon != this._selectPositon))
+            if ((activePosition >= 0) && (activePosition != this._selectPositon))
             {
                 // The pane selected before the click gets state 0 first. This happens only when
                 // the click lands on another pane, and only when the old position was not forced
                 // to -1.
-                Asr500PanTiltStandby(activePositon, 0);       // 表示位置変更前の画面のパンチルトをスタンバイにする。
+                Asr500PanTiltStandby(activePosition, 0);       // 表示位置変更前の画面のパンチルトをスタンバイにする。
             }
 
             // This compares against the updated _selectPositon, so it is true exactly when the
             // click changed the selection.
-            if (activePositon != this._selectPositon)
+            if (activePosition != this._selectPositon)
             {
                 if (this.SelectAreaChanged != null)
                 {

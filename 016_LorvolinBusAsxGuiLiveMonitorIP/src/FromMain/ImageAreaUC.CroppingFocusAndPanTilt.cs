@@ -217,7 +217,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if (iconType == "ASR500" || iconType == "VI")
                 {
                     bool isFound = false;
-                    bool isComandLaunchable = false;
+                    bool isCommandLaunchable = false;
 
                     // The search stops at the first panel tagged with this area that holds a frame
                     // matching both the equipment ID and the camera ID.
@@ -248,7 +248,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                 //取得可能ならメソッドの実行
                                                 if (commandInfo.CommandStatus == CommandStatus.Succeeded)
                                                 {
-                                                    isComandLaunchable = ((ICameraFocus)commandInfo.Command).ViFoucsOpenCheck();
+                                                    isCommandLaunchable = ((ICameraFocus)commandInfo.Command).ViFoucsOpenCheck();
                                                 }
                                             }
                                             else
@@ -258,7 +258,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                 //取得可能ならメソッドの実行
                                                 if (commandInfo.CommandStatus == CommandStatus.Succeeded)
                                                 {
-                                                    isComandLaunchable = ((ICameraPanTilt)commandInfo.Command).Asr500PanTiltOpenCheck();
+                                                    isCommandLaunchable = ((ICameraPanTilt)commandInfo.Command).Asr500PanTiltOpenCheck();
                                                 }
                                             }
                                         }
@@ -266,7 +266,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                         {
                                             // A matching frame without a user control needs no
                                             // open check, so End is allowed.
-                                            isComandLaunchable = true;
+                                            isCommandLaunchable = true;
                                         }
 
                                         isFound = true;
@@ -282,7 +282,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         }
                     }
                     //コマンド取得不可能ならここで終了。
-                    if (!isComandLaunchable)
+                    if (!isCommandLaunchable)
                     {
                         return;
                     }

@@ -266,10 +266,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private void AdjustsSelectFramePosition()
         {
             APLog.Print("ImageAreaUC", APLog.LogLevel.DEBUG, "AdjustsSelectFaramPosition()");
-            int oldSelectPositon, newSelectPositon;
+            int oldSelectPosition, newSelectPosition;
             // Both values start at the current selection. The events and standby toggles below run
             // only when a mode rule moves it.
-            oldSelectPositon = newSelectPositon = _selectPositon;
+            oldSelectPosition = newSelectPosition = _selectPositon;
             int imageCount = _imageCount;
             imageCount = GetScreenCount(imageCount, _areaMode);
             // The area list is fetched for every mode. Cases that index it assume it has at least
@@ -281,13 +281,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 case AreaModeType.TwoAMode:
                 case AreaModeType.TwoBMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
                 case AreaModeType.FourAMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
@@ -295,44 +295,44 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // Some modes use fixed position numbers instead of the area list. Positions
                     // step by 8 per row: 2, 3 on one row and 10, 11 on the next.
                     if (_selectPositon != 2 && _selectPositon != 3 && _selectPositon != 10 && _selectPositon != 11)
-                        newSelectPositon = 2;
+                        newSelectPosition = 2;
                     else
                         break;
                     break;
                 case AreaModeType.FourCMode:
                     if (_selectPositon != 16 && _selectPositon != 17 && _selectPositon != 24 && _selectPositon != 25)
-                        newSelectPositon = 16;
+                        newSelectPosition = 16;
                     else
                         break;
                     break;
                 case AreaModeType.FourDMode:
                     if (_selectPositon != 18 && _selectPositon != 19 && _selectPositon != 26 && _selectPositon != 27)
-                        newSelectPositon = 18;
+                        newSelectPosition = 18;
                     else
                         break;
                     break;
                 case AreaModeType.FourMode:
                 case AreaModeType.FourEMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3])
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
                 case AreaModeType.FiveMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3] && _selectPositon != areaNumber[4])
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
                 case AreaModeType.FiveAMode:
                     if (_selectPositon != 0 && _selectPositon != 1 && _selectPositon != 2 && _selectPositon != 3 && _selectPositon != 4)
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
                 case AreaModeType.SixAMode:
                     if (_selectPositon != 0 && _selectPositon != 1 && _selectPositon != 8 && _selectPositon != 9 && _selectPositon != 16 && _selectPositon != 17)
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
@@ -340,7 +340,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 case AreaModeType.SixCMode:
                 case AreaModeType.SixMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3] && _selectPositon != areaNumber[4] && _selectPositon != areaNumber[5])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
@@ -348,26 +348,26 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // In the Eight modes the listed positions are the ones that force a reset to
                     // 0, whereas most other cases list the positions that are kept.
                     if (_selectPositon == 8 || _selectPositon == 9 || _selectPositon == 10 || _selectPositon == 11 || _selectPositon == 12 || _selectPositon == 13 || _selectPositon == 14 || _selectPositon == 15)
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
                 case AreaModeType.EightBMode:
                     if (_selectPositon == 1 || _selectPositon == 2 || _selectPositon == 4 || _selectPositon == 5 || _selectPositon == 6 || _selectPositon == 8 || _selectPositon == 9 || _selectPositon == 10)
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
                 case AreaModeType.EightCMode:
                     if (_selectPositon == 5 || _selectPositon == 6 || _selectPositon == 7 || _selectPositon == 9 || _selectPositon == 10 || _selectPositon == 11 || _selectPositon == 13 || _selectPositon == 14)
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
                 case AreaModeType.NineMode:
                 case AreaModeType.NineEtcMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3] && _selectPositon != areaNumber[4] && _selectPositon != areaNumber[5] && _selectPositon != areaNumber[6] && _selectPositon != areaNumber[7] && _selectPositon != areaNumber[8])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
@@ -378,24 +378,24 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         || (_selectPositon >= 16 && _selectPositon <= 18) || (_selectPositon >= 24 && _selectPositon <= 26))
                         break;
                     else
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     break;
                 case AreaModeType.TwelveBMode:
                     if ((_selectPositon >= 0 && _selectPositon <= 3) || (_selectPositon >= 8 && _selectPositon <= 11)
                         || (_selectPositon >= 16 && _selectPositon <= 19))
                         break;
                     else
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     break;
                 case AreaModeType.ThirteenAMode:
                     if (_selectPositon == 1 || _selectPositon == 4 || _selectPositon == 5)
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
                 case AreaModeType.ThirteenBMode:
                     if (_selectPositon == 10 || _selectPositon == 11 || _selectPositon == 14)
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     else
                         break;
                     break;
@@ -404,7 +404,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         || (_selectPositon >= 16 && _selectPositon <= 19) || (_selectPositon >= 24 && _selectPositon <= 27))
                         break;
                     else
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     break;
                 case AreaModeType.TwentyFiveMode:
                     if ((_selectPositon >= 0 && _selectPositon <= 4) || (_selectPositon >= 8 && _selectPositon <= 12)
@@ -412,7 +412,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         || (_selectPositon >= 32 && _selectPositon <= 36))
                         break;
                     else
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     break;
                 case AreaModeType.ThirtySixMode:
                     if ((_selectPositon >= 0 && _selectPositon <= 5) || (_selectPositon >= 8 && _selectPositon <= 13)
@@ -420,7 +420,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         || (_selectPositon >= 32 && _selectPositon <= 37) || (_selectPositon >= 40 && _selectPositon <= 45))
                         break;
                     else
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     break;
                 case AreaModeType.FortyNineMode:
                     if ((_selectPositon >= 0 && _selectPositon <= 6) || (_selectPositon >= 8 && _selectPositon <= 14)
@@ -429,38 +429,38 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         || (_selectPositon >= 48 && _selectPositon <= 54))
                         break;
                     else
-                        newSelectPositon = 0;
+                        newSelectPosition = 0;
                     break;
 				// This mode always moves the selection to 0, even if it was already valid.
 				case AreaModeType.HimaMode:
 					// マルチ画面当面モード
-					newSelectPositon = 0;
+					newSelectPosition = 0;
 					break;
                 case AreaModeType.ThreeAMode://3,2画面
                 case AreaModeType.ThreeBMode://3,2画面
                 case AreaModeType.ThreeCMode://3,4画面
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
                 case AreaModeType.SevenMode:
                 case AreaModeType.SevenAMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3] && _selectPositon != areaNumber[4] && _selectPositon != areaNumber[5] && _selectPositon != areaNumber[6])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
                 case AreaModeType.TenMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3] && _selectPositon != areaNumber[4]
                         && _selectPositon != areaNumber[5] && _selectPositon != areaNumber[6] && _selectPositon != areaNumber[7] && _selectPositon != areaNumber[8] && _selectPositon != areaNumber[9])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
                 case AreaModeType.ThirteenMode:
                     if (_selectPositon != areaNumber[0] && _selectPositon != areaNumber[1] && _selectPositon != areaNumber[2] && _selectPositon != areaNumber[3] && _selectPositon != areaNumber[4] && _selectPositon != areaNumber[5] && _selectPositon != areaNumber[6] && _selectPositon != areaNumber[7] && _selectPositon != areaNumber[8] && _selectPositon != areaNumber[9] && _selectPositon != areaNumber[10] && _selectPositon != areaNumber[11] && _selectPositon != areaNumber[12])
-                        newSelectPositon = areaNumber[0];
+                        newSelectPosition = areaNumber[0];
                     else
                         break;
                     break;
@@ -473,13 +473,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 default:
 					// エリアモードによる切り替えに漏れが無いか？
                     APLog.Print("ImageAreaUC", APLog.LogLevel.DEBUG, "AdjustsSelectFaramPosition ERROR()");
-                    newSelectPositon = 0;
+                    newSelectPosition = 0;
                     break;
             }
 
 
             // サイズ変更したとき
-            if (oldSelectPositon != newSelectPositon)
+            if (oldSelectPosition != newSelectPosition)
             {
                 // ストリーミング映像選択位置チェンジ中イベント
                 if (SelectAreaChanging != null)
@@ -493,7 +493,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // ASR500のフリーズ再生解除
                 Asr500PanTiltStandby(_selectPositon, asr500StandbyOnOff.OFF);
 
-                _selectPositon = newSelectPositon;
+                _selectPositon = newSelectPosition;
 
                 // 映像選択位置変更完了
                 if (SelectAreaChanged != null)

@@ -250,7 +250,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         private void AdjustsSelectFramePosition()
         {
             APLog.Print("ImageAreaUC2", APLog.LogLevel.DEBUG, "AdjustsSelectFaramPosition()");
-            int newSelectPositon = _selectPositon;
+            int newSelectPosition = _selectPositon;
             int[] areaNumbers = GetModeAreaNumbers();
 
             if (_areaMode == AreaModeType.OneMode)
@@ -259,21 +259,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             }
             else if (_areaMode == AreaModeType.HimaMode || areaNumbers == null)
             {
-                newSelectPositon = 0;
+                newSelectPosition = 0;
             }
             else if (Array.IndexOf(areaNumbers, _selectPositon) < 0)
             {
                 // A selection the new mode does not show moves to its first cell.
-                newSelectPositon = areaNumbers[0];
+                newSelectPosition = areaNumbers[0];
             }
 
-            if (newSelectPositon != _selectPositon)
+            if (newSelectPosition != _selectPositon)
             {
                 if (SelectAreaChanging != null)
                 {
                     SelectAreaChanging(this, null);
                 }
-                _selectPositon = newSelectPositon;
+                _selectPositon = newSelectPosition;
                 if (SelectAreaChanged != null)
                 {
                     SelectAreaChanged(this, null);
