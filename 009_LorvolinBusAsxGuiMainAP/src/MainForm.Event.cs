@@ -225,31 +225,31 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         this.ChangeRaiseNumberOfArea(this._areaMode);
 
                         //画像領域表示情報の領域インデックスの並べ替えをして、ODBCエントリ処理起動時に渡す画像表示群を作る。
-                        String areaSectio = "";
+                        String areaSection = "";
                         // All 64 area slots are serialized whatever the current mode, so the
                         // receiver always gets the full table followed by the tagged mode and
                         // selected area.
                         for (Int32 i = 0; i < MAX_AREA; i++)
                         {
-                            areaSectio += this.imageInfoToString(i, this._areaInfo);
+                            areaSection += this.imageInfoToString(i, this._areaInfo);
                         }
 
                         // The mode and selected area are wrapped in matching open and close tags,
                         // for example "AreaMode:16:AreaMode" if the sixteen-area mode has the
                         // value 16, so the receiver can find them in the concatenated string.
-                        areaSectio += "AreaMode:";
-                        areaSectio += ((Int32)this._areaMode).ToString();
-                        areaSectio += ":AreaMode";
-                        areaSectio += "SelectArea:";
-                        areaSectio += this._selectArea.ToString();
-                        areaSectio += ":SelectArea";
+                        areaSection += "AreaMode:";
+                        areaSection += ((Int32)this._areaMode).ToString();
+                        areaSection += ":AreaMode";
+                        areaSection += "SelectArea:";
+                        areaSection += this._selectArea.ToString();
+                        areaSection += ":SelectArea";
 
                         // タイマー止める前に送っておく
                         this.WaitMutex(m_MutexMessage, -1);
                         this.allIP_SendMessage(WM_MAIN_P_STOP_ALL_AREA, 0, System.IntPtr.Zero);
                         // Message 5 is sent as a raw number rather than a named constant; it
                         // carries the rearranged area string built above.
-                        this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, areaSectio);
+                        this.allIP_SendMessageString(WMP_IMAGE_INFO_SET, areaSection);
                         this.ReleaseMutex(m_MutexMessage);
 
                         // Clicking the area again makes the IP devices fetch live data for the new

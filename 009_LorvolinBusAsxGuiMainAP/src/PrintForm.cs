@@ -296,7 +296,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             APLog.Print("TRACE", APLog.LogLevel.Debug, "PrintForm.MakePrintImage()");
             RectangleF pgSize = e.PageSettings.PrintableArea;
             float pgSizeWidth = pgSize.Width - (PenSize * 2);
-            float pgSizeHight = e.PageSettings.PrintableArea.Height - (PenSize * 2);
+            float pgSizeHeight = e.PageSettings.PrintableArea.Height - (PenSize * 2);
             // Cloned so the drawing code holds its own Font instance, separate from the form's
             // Font property.
             Font font = (Font)(this.Font.Clone());
@@ -318,7 +318,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 float rectWidth = imageWidth + padding;
                 // Centres the frame horizontally on the long side. Example: long side 1098, image
                 // width 700 gives a frame width of 720 and rectX = 189.
-                float rectX = (pgSizeHight - rectWidth) / 2;
+                float rectX = (pgSizeHeight - rectWidth) / 2;
                 e.Graphics.DrawString(_mainRM.GetString("PRINT_ETC_DATE_TITLE"), font, Brushes.Black, rectX + minWidth + TitlePositionX, minHight + 10, textFormat);
                 e.Graphics.DrawString(_mainRM.GetString("PRINT_ETC_RECORDER_TITLE"), font, Brushes.Black, rectX + minWidth + TitlePositionX, minHight + 40, textFormat);
                 e.Graphics.DrawString(_mainRM.GetString("PRINT_ETC_CAM_TITLE"), font, Brushes.Black, rectX + minWidth + TitlePositionX, minHight + 70, textFormat);
@@ -434,7 +434,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             // soon as one sets HasMorePages, so the next page call resumes from the text that
             // remains. Sections already fully printed have been trimmed to empty and are skipped.
             APLog.Print("MainAp", APLog.LogLevel.Debug, "PrintForm.MakePrintImageForPOS()");
-            float pgSizeHight;
+            float pgSizeHeight;
             Font font;
             float curX;
             float curY;
@@ -448,7 +448,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 RectangleF pgSize = e.PageSettings.PrintableArea;
                 // Used only to compute rectX in the landscape branch; rectX is not used
                 // afterwards.
-                pgSizeHight = e.PageSettings.PrintableArea.Height - (PenSize * 2);
+                pgSizeHeight = e.PageSettings.PrintableArea.Height - (PenSize * 2);
                 font = new Font(this.Font.FontFamily, 10, FontStyle.Regular);
                 
                 if (e.PageSettings.Landscape)
@@ -471,7 +471,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         // 印刷枠を算出する
                         float padding = 20;     // ページ内側余白
                         float rectWidth = imageWidth + padding;
-                        float rectX = (pgSizeHight - rectWidth) / 2;
+                        float rectX = (pgSizeHeight - rectWidth) / 2;
 
                         OutputPrintAutoAjust(e, font, ref this._snapshotTimeTxt, ref curX, ref curY);
                         // The recorder text overflowed, so the image waits for a later page.
