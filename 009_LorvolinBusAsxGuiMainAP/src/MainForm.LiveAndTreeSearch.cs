@@ -86,7 +86,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 string wkSendAreaData;
 
                 int wkEqId = 0;
-                int wkCemId = 0;
+                int wkCamId = 0;
 
                 // One-display mode forces a single area and moves the camera into area 0.
                 // Otherwise, the camera goes into the currently selected area.
@@ -95,7 +95,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     // データを作る
                     frmCnt = 1;
                     wkEqId = equipmentId;
-                    wkCemId = cameraId;
+                    wkCamId = cameraId;
 
                     // CU950 画像停止
                     // CU950 消去してからデータ送信
@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                     wkSendCameraData = frmCnt.ToString();
                     wkSendCameraData += "," + iconStatus.ToString();
                     wkSendCameraData += "," + wkEqId.ToString();
-                    wkSendCameraData += "," + wkCemId.ToString();
+                    wkSendCameraData += "," + wkCamId.ToString();
                     wkSendCameraData += ",";
 
                     wkSendCameraData = wkSendCameraData ?? "";
@@ -147,9 +147,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             _areaInfo[ia].imageInfo.equipmentID = wkEqId;
                             _areaInfo[ia].imageInfo.equipmentName = GetEquipmentName(wkEqId);
                             _areaInfo[ia].imageInfo.equipmentType = GetEquipmentType(wkEqId);
-                            _areaInfo[ia].imageInfo.cameraID = wkCemId;
-                            _areaInfo[ia].imageInfo.cameraCH = GetCameraCh(wkCemId);
-                            _areaInfo[ia].imageInfo.cameraName = GetCameraName(wkCemId);
+                            _areaInfo[ia].imageInfo.cameraID = wkCamId;
+                            _areaInfo[ia].imageInfo.cameraCH = GetCameraCh(wkCamId);
+                            _areaInfo[ia].imageInfo.cameraName = GetCameraName(wkCamId);
                             _areaInfo[ia].imageInfo.type = COMMAND_TYPE_LIVE;
                             _areaInfo[ia].imageInfo.additionImageInfo.alarmMessage = "";
 
@@ -219,7 +219,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                         string sendMessage = "";
 
                         wkEqId = equipmentId;
-                        wkCemId = cameraId;
+                        wkCamId = cameraId;
 
                         if (_singleAreaMode)
                         {
@@ -228,7 +228,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             {
                                 // In single area mode, every area already showing this camera is
                                 // cleared, so the camera appears only in the selected area.
-                                if (_areaInfo[ia].imageInfo.cameraID == wkCemId)
+                                if (_areaInfo[ia].imageInfo.cameraID == wkCamId)
                                 {
                                     _areaInfo[ia].imageInfo.equipmentID = 0;
                                     _areaInfo[ia].imageInfo.equipmentName = "";
@@ -250,9 +250,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                     _areaInfo[ia].imageInfo.equipmentID = wkEqId;
                                     _areaInfo[ia].imageInfo.equipmentName = GetEquipmentName(wkEqId);
                                     _areaInfo[ia].imageInfo.equipmentType = GetEquipmentType(wkEqId);
-                                    _areaInfo[ia].imageInfo.cameraID = wkCemId;
-                                    _areaInfo[ia].imageInfo.cameraCH = GetCameraCh(wkCemId);
-                                    _areaInfo[ia].imageInfo.cameraName = GetCameraName(wkCemId);
+                                    _areaInfo[ia].imageInfo.cameraID = wkCamId;
+                                    _areaInfo[ia].imageInfo.cameraCH = GetCameraCh(wkCamId);
+                                    _areaInfo[ia].imageInfo.cameraName = GetCameraName(wkCamId);
                                     _areaInfo[ia].imageInfo.type = COMMAND_TYPE_LIVE;
                                     _areaInfo[ia].imageInfo.additionImageInfo.alarmMessage = "";
                                     _areaInfo[ia].imageInfo.getTarget = 0; //初期値
@@ -348,7 +348,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                 // In multi-area mode, each area already showing this camera is
                                 // cleared on screen with "areaMode,index,0,0,0" and its data is
                                 // reset. The camera is then assigned to the selected area.
-                                if (_areaInfo[ia].imageInfo.cameraID == wkCemId)
+                                if (_areaInfo[ia].imageInfo.cameraID == wkCamId)
                                 {
                                     string wkMessage = ((int)_areaMode).ToString() + "," + ia + ",0,0,0";
                                     allIP_SendMessageString(WMP_AREA_CLEAR, wkMessage);
@@ -375,7 +375,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                             wkSendCameraData = frmCnt.ToString();
                             wkSendCameraData += "," + iconStatus.ToString();
                             wkSendCameraData += "," + wkEqId.ToString();
-                            wkSendCameraData += "," + wkCemId.ToString();
+                            wkSendCameraData += "," + wkCamId.ToString();
                             wkSendCameraData += ",";
 
                             allIP_SendMessageString(WMP_CAM_SELECT_1, wkSendCameraData);
@@ -393,9 +393,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                                     _areaInfo[iCtl].imageInfo.equipmentID = wkEqId;
                                     _areaInfo[iCtl].imageInfo.equipmentName = GetEquipmentName(wkEqId);
                                     _areaInfo[iCtl].imageInfo.equipmentType = GetEquipmentType(wkEqId);
-                                    _areaInfo[iCtl].imageInfo.cameraID = wkCemId;
-                                    _areaInfo[iCtl].imageInfo.cameraCH = GetCameraCh(wkCemId);
-                                    _areaInfo[iCtl].imageInfo.cameraName = GetCameraName(wkCemId);
+                                    _areaInfo[iCtl].imageInfo.cameraID = wkCamId;
+                                    _areaInfo[iCtl].imageInfo.cameraCH = GetCameraCh(wkCamId);
+                                    _areaInfo[iCtl].imageInfo.cameraName = GetCameraName(wkCamId);
                                     _areaInfo[iCtl].imageInfo.type = COMMAND_TYPE_LIVE;
                                     _areaInfo[iCtl].imageInfo.additionImageInfo.alarmMessage = "";
 
