@@ -61,8 +61,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             else
             {
                 // The cast keeps only the low 16 bits, so 65536 stores 0 and -1 stores 65535.
-                ushort num = (ushort)Int32.Parse(value);
-                m_eveAlarmTrmCmd[trmIndex].Preset[camIndex] = num;
+                ushort preset = (ushort)Int32.Parse(value);
+                m_eveAlarmTrmCmd[trmIndex].Preset[camIndex] = preset;
             }
 
             return 0;
@@ -201,8 +201,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             else
             {
-                ushort num = (ushort)Int32.Parse(value);
-                m_eveAlarmSite[siteIndex].Preset[camIndex] = num;
+                ushort preset = (ushort)Int32.Parse(value);
+                m_eveAlarmSite[siteIndex].Preset[camIndex] = preset;
             }
 
             return 0;
@@ -346,8 +346,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             else
             {
-                ushort num = (ushort)Int32.Parse(value);
-                m_eveAlarmVideo[videoLossIndex].Preset[camIndex] = num;
+                ushort preset = (ushort)Int32.Parse(value);
+                m_eveAlarmVideo[videoLossIndex].Preset[camIndex] = preset;
             }
 
             return 0;
@@ -451,8 +451,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             else
             {
-                ushort num = (ushort)Int32.Parse(value);
-                m_eveAlarmVmd[vmdIndex].Preset[camIndex] = num;
+                ushort preset = (ushort)Int32.Parse(value);
+                m_eveAlarmVmd[vmdIndex].Preset[camIndex] = preset;
             }
 
             return 0;
@@ -920,8 +920,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             else
             {
-                ushort num = (ushort)Int32.Parse(value);
-                m_DispMon1LiveSequence[stepNo].Preset = num;
+                ushort preset = (ushort)Int32.Parse(value);
+                m_DispMon1LiveSequence[stepNo].Preset = preset;
             }
 
             return 0;
@@ -1013,8 +1013,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             else
             {
-                ushort num = (ushort)Int32.Parse(value);
-                m_DispMon2LiveSequence[stepNo].Preset = num;
+                ushort preset = (ushort)Int32.Parse(value);
+                m_DispMon2LiveSequence[stepNo].Preset = preset;
             }
 
             return 0;
@@ -1102,8 +1102,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
             else
             {
-                ushort num = (ushort)Int32.Parse(value);
-                m_DispNetLiveSeqScrn1[stepNo].Preset = num;
+                ushort preset = (ushort)Int32.Parse(value);
+                m_DispNetLiveSeqScrn1[stepNo].Preset = preset;
             }
             return 0;
         }

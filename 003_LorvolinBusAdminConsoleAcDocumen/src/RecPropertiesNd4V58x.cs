@@ -322,7 +322,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 return ret_value;
             }
 
-            List<int> list = new List<int>();
+            List<int> options = new List<int>();
             // A null array from the base is treated as empty, so the result then holds only the
             // codes added here.
             if (null != propOptions)
@@ -330,32 +330,32 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 int length = propOptions.Length;
                 for (int idx = 0; idx < length; idx++)
                 {
-                    list.Add(propOptions[idx]);
+                    options.Add(propOptions[idx]);
                 }
             }
 
             // The seven interface codes come twice, once for model 213 (642..648) and once for
             // model 214 (649..655). Each position matches the order GetOptCamNetModelCompress adds
             // them and the values in m_tblCamIfNo.
-            list.Add(17);
-            list.Add(35);
-            list.Add(36);
-            list.Add(49);
-            list.Add(53);
-            list.Add(57);
-            list.Add(61);
+            options.Add(17);
+            options.Add(35);
+            options.Add(36);
+            options.Add(49);
+            options.Add(53);
+            options.Add(57);
+            options.Add(61);
 
-            list.Add(17);
-            list.Add(35);
-            list.Add(36);
-            list.Add(49);
-            list.Add(53);
-            list.Add(57);
-            list.Add(61);
+            options.Add(17);
+            options.Add(35);
+            options.Add(36);
+            options.Add(49);
+            options.Add(53);
+            options.Add(57);
+            options.Add(61);
 
             // The caller's reference is replaced by a new array; the array the base returned is
             // not modified.
-            propOptions = list.ToArray();
+            propOptions = options.ToArray();
             return 0;
         }
 
@@ -374,36 +374,36 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 return ret_value;
             }
 
-            List<int> list = new List<int>();
+            List<int> options = new List<int>();
             // Null from the base is treated as empty.
             if (null != propOptions)
             {
                 int length = propOptions.Length;
                 for (int idx = 0; idx < length; idx++)
                 {
-                    list.Add(propOptions[idx]);
+                    options.Add(propOptions[idx]);
                 }
             }
 
             // The order must stay the same as the interface codes added in GetOptCamIfNo, because
             // both lists are built to line up one to one.
-            list.Add(642);
-            list.Add(643);
-            list.Add(644);
-            list.Add(645);
-            list.Add(646);
-            list.Add(647);
-            list.Add(648);
+            options.Add(642);
+            options.Add(643);
+            options.Add(644);
+            options.Add(645);
+            options.Add(646);
+            options.Add(647);
+            options.Add(648);
 
-            list.Add(649);
-            list.Add(650);
-            list.Add(651);
-            list.Add(652);
-            list.Add(653);
-            list.Add(654);
-            list.Add(655);
+            options.Add(649);
+            options.Add(650);
+            options.Add(651);
+            options.Add(652);
+            options.Add(653);
+            options.Add(654);
+            options.Add(655);
 
-            propOptions = list.ToArray();
+            propOptions = options.ToArray();
             return 0;
         }
         #endregion

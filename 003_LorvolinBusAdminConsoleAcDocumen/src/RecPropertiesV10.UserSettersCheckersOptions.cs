@@ -549,10 +549,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             ArrayList almPortNumsAllwk = (ArrayList)m_listPortNums.Clone();
             almPortNumsAllwk.Add((int)m_netHttpPort);
             almPortNumsAllwk.Add((int)m_netFtpPort);
-            ushort[] array = m_netPortFw;
-            for (int i = 0; i < array.Length; i++)
+            ushort[] forwardedPorts = m_netPortFw;
+            for (int i = 0; i < forwardedPorts.Length; i++)
             {
-                almPortNumsAllwk.Add((int)array[i]);
+                almPortNumsAllwk.Add((int)forwardedPorts[i]);
             }
             // ChkPortNum takes an int[], so the boxed ArrayList entries are copied out one by one.
             int[] almPortNums = new int[almPortNumsAllwk.Count];
@@ -580,10 +580,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // is not a conflict.
             ArrayList netHttpPortAllwk = (ArrayList)m_listPortNums.Clone();
             netHttpPortAllwk.Add((int)m_eveSiteAlmPort);
-            ushort[] array = m_netPortFw;
-            for (int i = 0; i < array.Length; i++)
+            ushort[] forwardedPorts = m_netPortFw;
+            for (int i = 0; i < forwardedPorts.Length; i++)
             {
-                netHttpPortAllwk.Add((int)array[i]);
+                netHttpPortAllwk.Add((int)forwardedPorts[i]);
             }
             // ArrayList.Remove drops only the first boxed 80 it finds. If 80 appears more than
             // once in the combined list, the other entries still block it.
@@ -610,10 +610,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // itself.
             ArrayList netFtpPortAllwk = (ArrayList)m_listPortNums.Clone();
             netFtpPortAllwk.Add((int)m_eveSiteAlmPort);
-            ushort[] array = m_netPortFw;
-            for (int i = 0; i < array.Length; i++)
+            ushort[] forwardedPorts = m_netPortFw;
+            for (int i = 0; i < forwardedPorts.Length; i++)
             {
-                netFtpPortAllwk.Add((int)array[i]);
+                netFtpPortAllwk.Add((int)forwardedPorts[i]);
             }
             // Only the first occurrence of 21 is removed, so 21 stays blocked if it appears again
             // in the list.

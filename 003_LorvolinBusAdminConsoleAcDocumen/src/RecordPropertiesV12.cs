@@ -223,9 +223,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
 
             // The base options follow unchanged and in their original order.
-            foreach (float num in inOptions)
+            foreach (float option in inOptions)
             {
-                options.Add(num);
+                options.Add(option);
             }
 
             propOptions = options.ToArray();

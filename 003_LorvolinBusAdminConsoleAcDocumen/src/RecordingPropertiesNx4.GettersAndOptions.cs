@@ -847,20 +847,20 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetOptRECEvtTrmAlmAlmNoCamRecNx4(ref int[] propOptions)
         {
             int i;
-            List<Int32> list = new List<Int32>();
+            List<Int32> options = new List<Int32>();
             // The bound is inclusive (<=), so the list always holds m_bCamMaxNumber + 1
             // consecutive values starting at 0. If m_bCamMaxNumber is 0 it still holds the single
             // value 0. Changing this to < would drop the highest camera number from the selectable
             // options.
             for (i = 0; i <= m_bCamMaxNumber; i++)
             {
-                list.Add(i);
+                options.Add(i);
             }
             // Only the terminal-alarm list ends with the extra value 255. The site and command
             // alarm lists below stop at m_bCamMaxNumber. So with m_bCamMaxNumber = 16 this list
             // has 18 entries (0 to 16, then 255), while the other two have 17.
-            list.Add(255);
-            propOptions = list.ToArray();
+            options.Add(255);
+            propOptions = options.ToArray();
             return (0);
         }
         protected virtual int GetOptRECEvtSiteAlmLogWriteNx4(ref int[] propOptions)
@@ -876,14 +876,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetOptRECEvtSiteAlmAlmNoCamRecNx4(ref int[] propOptions)
         {
             int i;
-            List<Int32> list = new List<Int32>();
+            List<Int32> options = new List<Int32>();
             // This builds the same inclusive 0 to m_bCamMaxNumber range as the terminal-alarm list
             // but does not append 255. Keep the two lists apart when changing either one.
             for (i = 0; i <= m_bCamMaxNumber; i++)
             {
-                list.Add(i);
+                options.Add(i);
             }
-            propOptions = list.ToArray();
+            propOptions = options.ToArray();
             return (0);
         }
         protected virtual int GetOptRECEvtCmdAlmLogWriteNx4(ref int[] propOptions)
@@ -899,15 +899,15 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected virtual int GetOptRECEvtCmdAlmAlmNoCamRecNx4(ref int[] propOptions)
         {
             int i;
-            List<Int32> list = new List<Int32>();
+            List<Int32> options = new List<Int32>();
             // This is the same inclusive range as the site-alarm list, with no trailing extra
             // value. The list is rebuilt on every call, so a change to m_bCamMaxNumber shows up
             // the next time options are requested.
             for (i = 0; i <= m_bCamMaxNumber; i++)
             {
-                list.Add(i);
+                options.Add(i);
             }
-            propOptions = list.ToArray();
+            propOptions = options.ToArray();
             return (0);
         }
         protected virtual int GetOptRECEvtFaceAlmLogWriteNx4(ref int[] propOptions)
