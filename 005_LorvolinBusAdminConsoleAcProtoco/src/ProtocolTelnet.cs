@@ -1093,19 +1093,19 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         protected int SendOptionSB(byte[] optionArry, Int32 timeout)
 		{
 			Boolean bLogined = true;
-            System.Collections.Generic.List<byte> list1 = new System.Collections.Generic.List<byte>();
+            System.Collections.Generic.List<byte> command = new System.Collections.Generic.List<byte>();
 			
-			list1.Add(TELNET_IAC);
-			list1.Add(TELNET_SB);
+			command.Add(TELNET_IAC);
+			command.Add(TELNET_SB);
 			Int32 tmp = optionArry.Length;
 			for (Int32 n = 0; n < tmp; n++) 
 			{
-				list1.Add((byte)optionArry[n]);
+				command.Add((byte)optionArry[n]);
 			}
-			list1.Add(TELNET_IAC);
-			list1.Add(TELNET_SE);
+			command.Add(TELNET_IAC);
+			command.Add(TELNET_SE);
 
-			Int32 lRet = Send(list1.ToArray());
+			Int32 lRet = Send(command.ToArray());
 			if (STATUS_SUCCESS != lRet) 
 			{
 				return (lRet);
@@ -1426,8 +1426,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
 		private Int32 do_opt_do(byte c)
 		{
-			List<byte> list1 = new List<byte>();
-			list1.Add(TELNET_IAC);
+			List<byte> command = new List<byte>();
+			command.Add(TELNET_IAC);
             TelnetOption cOpt = this._telnetOption;
             if (null != (object)cOpt)
             {
@@ -1435,19 +1435,19 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             }
             if (OPT_ECHO == c) 
 			{
-                list1.Add(TELNET_WONT); 
+                command.Add(TELNET_WONT); 
             } 
 			else if (OPT_SGA == c) 
 			{
-                list1.Add(TELNET_WILL);
+                command.Add(TELNET_WILL);
             } 
 			else if (OPT_TTYPE == c) 
 			{
-                list1.Add(TELNET_WILL);
+                command.Add(TELNET_WILL);
             } 
 			else if (OPT_NAWS == c) 
 			{
-                list1.Add(TELNET_WILL);
+                command.Add(TELNET_WILL);
             } 
 			else 
 			{
@@ -1462,7 +1462,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				} 
 				else 
 				{
-                    list1.Add(TELNET_WONT);
+                    command.Add(TELNET_WONT);
 				}
 			}
 			cOpt = this._telnetOption;
@@ -1471,9 +1471,9 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				Monitor.Exit(cOpt);
 			}
 
-			list1.Add(c);
+			command.Add(c);
 
-			Int32 lRet = Send(list1.ToArray());
+			Int32 lRet = Send(command.ToArray());
             if (STATUS_SUCCESS != lRet) 
 			{
 				return (lRet);
@@ -1485,12 +1485,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
 		private Int32 do_opt_wont(byte c)
 		{
-			List<byte> list1 = new List<byte>();
-			list1.Add(TELNET_IAC);
-			list1.Add(TELNET_DONT);
-			list1.Add(c);
+			List<byte> command = new List<byte>();
+			command.Add(TELNET_IAC);
+			command.Add(TELNET_DONT);
+			command.Add(c);
 
-            if (STATUS_SUCCESS != Send(list1.ToArray())) 
+            if (STATUS_SUCCESS != Send(command.ToArray())) 
 			{
                 return STATUS_ERR_SEND;
 			}
@@ -1501,23 +1501,23 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 		
 		private Int32 do_opt_will(byte c)
 		{
-			List<byte> list1 = new List<byte>();
+			List<byte> command = new List<byte>();
 
-			list1.Add(TELNET_IAC);
+			command.Add(TELNET_IAC);
 			if (OPT_ECHO == c) 
 			{
-                list1.Add(TELNET_DO);
+                command.Add(TELNET_DO);
             } 
 			else if (OPT_SGA == c) 
 			{
-                list1.Add(TELNET_DO);
+                command.Add(TELNET_DO);
             } 
 			else 
 			{
-                list1.Add(TELNET_DO);
+                command.Add(TELNET_DO);
 			}
-			list1.Add(c);
-			if (STATUS_SUCCESS != Send(list1.ToArray())) 
+			command.Add(c);
+			if (STATUS_SUCCESS != Send(command.ToArray())) 
 			{
                 return STATUS_ERR_SEND;
 			}
