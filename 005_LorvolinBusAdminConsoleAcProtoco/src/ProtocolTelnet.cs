@@ -1100,7 +1100,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			Int32 tmp = optionArry.Length;
 			for (Int32 n = 0; n < tmp; n++) 
 			{
-				command.Add((byte)optionArry[n]);
+				command.Add(optionArry[n]);
 			}
 			command.Add(TELNET_IAC);
 			command.Add(TELNET_SE);
