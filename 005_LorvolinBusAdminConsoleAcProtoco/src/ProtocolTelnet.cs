@@ -1234,8 +1234,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             strText += "\r";
 			byArry = System.Text.Encoding.ASCII.GetBytes(strText);
 			Array.Resize(ref byArry, byArry.Length + 1);
-			byte[] array1 = byArry;
-            array1[array1.Length - 1] = 0;
+            byArry[byArry.Length - 1] = 0;
 
 			return (Send(byArry));
 		}
