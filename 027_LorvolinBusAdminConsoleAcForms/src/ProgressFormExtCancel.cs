@@ -347,18 +347,18 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 			{
 				#region キーが存在していないのでキーを登録
 				// 初登録
-				List<ListViewItem> list = new List<ListViewItem>();
-				list.Add(listItem);
+				List<ListViewItem> addressRows = new List<ListViewItem>();
+				addressRows.Add(listItem);
 				// Several rows may share one address. Each add appends to that address's list, and
 				// later state updates change every row in it.
-				ListViewItems.Add(key, list);
+				ListViewItems.Add(key, addressRows);
 				#endregion
 			}
 			else
 			{
 				#region すでにキーが登録されているのでリスト情報に追加で登録
-				List<ListViewItem> list = (List<ListViewItem>)ListViewItems[key];
-				list.Add(listItem);
+				List<ListViewItem> addressRows = (List<ListViewItem>)ListViewItems[key];
+				addressRows.Add(listItem);
 				#endregion
 			}
 
@@ -388,16 +388,16 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 			{
 				#region キーが存在していないのでキーを登録
 				// 初登録
-				List<ListViewItem> list = new List<ListViewItem>();
-				list.Add(listItem);
-				ListViewItems.Add(key, list);
+				List<ListViewItem> addressRows = new List<ListViewItem>();
+				addressRows.Add(listItem);
+				ListViewItems.Add(key, addressRows);
 				#endregion
 			}
 			else
 			{
 				#region すでにキーが登録されているのでリスト情報に追加で登録
-				List<ListViewItem> list = (List<ListViewItem>)ListViewItems[key];
-				list.Add(listItem);
+				List<ListViewItem> addressRows = (List<ListViewItem>)ListViewItems[key];
+				addressRows.Add(listItem);
 				#endregion
 			}
 
@@ -432,16 +432,16 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 			{
 				#region キーが存在していないのでキーを登録
 				// 初登録
-				List<ListViewItem> list = new List<ListViewItem>();
-				list.Add(listItem);
-				ListViewItems.Add(key, list);
+				List<ListViewItem> addressRows = new List<ListViewItem>();
+				addressRows.Add(listItem);
+				ListViewItems.Add(key, addressRows);
 				#endregion
 			}
 			else
 			{
 				#region すでにキーが登録されているのでリスト情報に追加で登録
-				List<ListViewItem> list = (List<ListViewItem>)ListViewItems[key];
-				list.Add(listItem);
+				List<ListViewItem> addressRows = (List<ListViewItem>)ListViewItems[key];
+				addressRows.Add(listItem);
 				#endregion
 			}
 
