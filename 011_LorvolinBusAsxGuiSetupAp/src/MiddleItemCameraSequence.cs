@@ -109,14 +109,14 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
         {
             Cursor currentCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
-            Collection<SequenceSettingModel> list = GetSelectedSequence();
-            if (list.Count > 1)
+            Collection<SequenceSettingModel> selectedSequences = GetSelectedSequence();
+            if (selectedSequences.Count > 1)
             {
                 return;
             }
             // Update is enabled only for a single selection, so the first element is the sequence
             // being edited.
-            MiddleItemCameraSequenceRegisterForm gui = new MiddleItemCameraSequenceRegisterForm(list[0]);
+            MiddleItemCameraSequenceRegisterForm gui = new MiddleItemCameraSequenceRegisterForm(selectedSequences[0]);
             gui.ShowDialog();
             gui.Dispose();
             gui = null;
@@ -159,10 +159,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             // system-setting check reports no use. The ASE202 check runs only when the SERVER
             // option is present and the ASE201 check reports no use. At most one usage warning is
             // shown.
-            Collection<SequenceSettingModel> list = GetSelectedSequence();
+            Collection<SequenceSettingModel> selectedSequences = GetSelectedSequence();
 
             //カメラ切替設定参照中の場合
-            if (_sequenceSetting.ConfirmSystemSettingSequenceInfoUsage(list) != 0)
+            if (_sequenceSetting.ConfirmSystemSettingSequenceInfoUsage(selectedSequences) != 0)
             {
                 //削除対象のシーケンスはシステム設定○○○で使用されています。
                 if (MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_INFLUENCE"),
@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
             else if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.SERVER))
             {
                 // ASE201使用エリアをチェックします
-                if (_sequenceSetting.ConfirmSystemSettingSequenceASE201InfoUsage(list) != 0)
+                if (_sequenceSetting.ConfirmSystemSettingSequenceASE201InfoUsage(selectedSequences) != 0)
                 {
                     //削除対象のシーケンスはシステム設定○○○で使用されています。
                     if (MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_INFLUENCE"),
@@ -198,7 +198,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
                 else if (ConstantManager.OptionList.Contains(LicenceKeyManage.OptionFunction.ALARM_INFO_SERVER_SERVICE))
                 {
                     // ASE202使用エリアをチェックします
-                    if (_sequenceSetting.ConfirmSystemSettingSequenceASE202InfoUsage(list) != 0)
+                    if (_sequenceSetting.ConfirmSystemSettingSequenceASE202InfoUsage(selectedSequences) != 0)
                     {
                         //削除対象のシーケンスはシステム設定○○○で使用されています。
                         if (MessageBox.Show(_resourceManager.GetString("COM_MSG_TEXT_INFLUENCE"),
@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp {
 
             // This is reached only after the admin check has passed and every confirmation shown
             // has been accepted with OK.
-            _sequenceSetting.DeleteSequenceInfo(list);
+            _sequenceSetting.DeleteSequenceInfo(selectedSequences);
 
             // Reload so the deleted entries disappear and the count and Add button reflect the new
             // total.

@@ -314,14 +314,14 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             if (MessageBox.Show(this._resourceManager.GetString("CON_SEQ_MSG_GIVING"), this._resourceManager.GetString("CON_SEQ_MSG_GIVING_TITLE"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
             {
                 int i = 1;
-                foreach (ListViewItem num in lvwSequenceList.Items)
+                foreach (ListViewItem sequenceRow in lvwSequenceList.Items)
                 {
                     // Numbers run 1, 2, 3 in the current display order of the list, so the result
                     // depends on the sort order in effect; every red mark is cleared because the
                     // new numbers cannot collide.
-                    num.Text = i.ToString("d");
+                    sequenceRow.Text = i.ToString("d");
                     i++;
-                    num.BackColor = SystemColors.Window;
+                    sequenceRow.BackColor = SystemColors.Window;
                 }
             }
         }

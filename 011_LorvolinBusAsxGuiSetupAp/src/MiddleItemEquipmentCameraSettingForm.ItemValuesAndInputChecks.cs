@@ -234,7 +234,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             PcMorEnableItem[] tempPCMORItem;
             Int32 enableFlag = (Int32)PcMorEnableType.ON;
-            Boolean flag = false;
+            Boolean isSelectable = false;
 
             // Exサイズレイアウトの機種だったら
             // 4ｽﾄﾘｰﾑ使用時ならば
@@ -261,18 +261,18 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                 {
                     enableFlag = (Int32)PcMorEnableType.OFF;
                 }
-                flag = true;
+                isSelectable = true;
             }
             else
             {
                 tempPCMORItem = new PcMorEnableItem[] { new PcMorEnableItem(0) };
                 enableFlag = tempPCMORItem[0].ItemValue;
-                flag = false;
+                isSelectable = false;
             }
 
             cameraControlGroup.Value.PcMor.DataSource = tempPCMORItem;
             cameraControlGroup.Value.PcMor.SelectedValue = enableFlag;
-            cameraControlGroup.Value.PcMor.Enabled = flag;
+            cameraControlGroup.Value.PcMor.Enabled = isSelectable;
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             List<Int32> valueList = new List<Int32>();                   //  実際の値を保持するList
 
             Int32 selectedIndex = 0;
-            Boolean flag = false;
+            Boolean isSelectable = false;
 
             // The learning-time lists depend on the PcMor combo, so SetPCMOREnableFlg must run
             // first. If monitoring is off, only "--" is offered and the combo is disabled.
@@ -392,14 +392,14 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     selectedIndex--;
                 }
 
-                flag = true;
+                isSelectable = true;
             }
             else
             {
                 displayStringList.Add("--");
                 valueList.Add((Int32)PcMorInitialLearnMjpeg.OFF);
 
-                flag = false;
+                isSelectable = false;
             }
 
             // 現在の設定値リストをDictionaryに保持
@@ -414,7 +414,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             cameraControlGroup.Value.PcMorInitialLearn.DataSource = displayStringList;
             cameraControlGroup.Value.PcMorInitialLearn.SelectedIndex = selectedIndex;
-            cameraControlGroup.Value.PcMorInitialLearn.Enabled = flag;
+            cameraControlGroup.Value.PcMorInitialLearn.Enabled = isSelectable;
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             List<Int32> valueList = new List<Int32>();                   //  実際の値を保持するList
 
             Int32 selectedIndex = 0;
-            Boolean flag = false;
+            Boolean isSelectable = false;
                         
             if (cameraControlGroup.Value.PcMor.Enabled &&
                 (Int32)cameraControlGroup.Value.PcMor.SelectedValue == (Int32)PcMorEnableType.ON)
@@ -515,14 +515,14 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                     selectedIndex--;
                 }
 
-                flag = true;
+                isSelectable = true;
             }
             else
             {
                 displayStringList.Add("--");
                 valueList.Add((Int32)PcMorNormalLearnMjpeg.OFF);
 
-                flag = false;
+                isSelectable = false;
             }
 
             // 現在の設定値リストをDictionaryに保持
@@ -537,7 +537,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
 
             cameraControlGroup.Value.PcMorNormalLearn.DataSource = displayStringList;
             cameraControlGroup.Value.PcMorNormalLearn.SelectedIndex = selectedIndex;
-            cameraControlGroup.Value.PcMorNormalLearn.Enabled = flag;
+            cameraControlGroup.Value.PcMorNormalLearn.Enabled = isSelectable;
         }
 
         #endregion

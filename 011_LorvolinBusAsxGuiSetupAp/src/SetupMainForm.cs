@@ -712,10 +712,10 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
                                                                         "asmMessage",
                                                                         System.Runtime.Remoting.WellKnownObjectMode.SingleCall);
 
-                    AsmRemoteObject.AsmRemoteObject obj = new AsmRemoteObject.AsmRemoteObject();
-                    obj.Check += new AsmRemoteObject.AsmRemoteObject.CheckHandler(this.msg_Check);
-                    obj.Stop += new AsmRemoteObject.AsmRemoteObject.StopHandler(this.msg_Stop);
-                    RemotingServices.Marshal(obj, "asmMessage");
+                    AsmRemoteObject.AsmRemoteObject messageObject = new AsmRemoteObject.AsmRemoteObject();
+                    messageObject.Check += new AsmRemoteObject.AsmRemoteObject.CheckHandler(this.msg_Check);
+                    messageObject.Stop += new AsmRemoteObject.AsmRemoteObject.StopHandler(this.msg_Stop);
+                    RemotingServices.Marshal(messageObject, "asmMessage");
                     ch.StartListening(null);
                 }
                 else
