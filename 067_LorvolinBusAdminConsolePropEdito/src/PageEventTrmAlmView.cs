@@ -361,18 +361,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             ViewItemData viewItem = m_dicViewItem[i];
                             TextBoxExt Preset_Tmp = viewItem.Preset;
                             string txt = Preset_Tmp.Text;
-                            int num;
+                            int preset;
                             // An empty preset is stored as 0, the same value SetPageData shows as
                             // empty.
                             if (string.IsNullOrEmpty(txt))
                             {
                                 item[i] = 0;
                             }
-                            else if (int.TryParse(txt, out num))
+                            else if (int.TryParse(txt, out preset))
                             {
                                 // Presets must be 1 to 256. 0 is reserved for "empty", so typing 0
                                 // is rejected.
-                                if (num < 1 || num > 256)
+                                if (preset < 1 || preset > 256)
                                 {
                                     Preset_Tmp.Focus();
                                     Result = false;
@@ -383,7 +383,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                                 }
                                 else
                                 {
-                                    item[i] = num;
+                                    item[i] = preset;
                                 }
                             }
                             else

@@ -580,8 +580,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         /// <returns></returns>
         protected virtual List<string> GetDispMenuWord()
         {
-            List<string> list = new List<string>();
-            return list;
+            List<string> menuWords = new List<string>();
+            return menuWords;
         }
 
         /// <summary>

@@ -1802,14 +1802,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // Kind 464's text for a model is expected as "name compression". Any other
                     // shape, or an unknown compression, is shown as 0, meaning empty.
                     localString = recProp.GetString(464, localValue);
-                    string[] list = localString.Split(new char[] { ' ', });
-                    if (list.Count() == 2)
+                    string[] modelParts = localString.Split(new char[] { ' ', });
+                    if (modelParts.Count() == 2)
                     {
-                        if (list[1] == Define.CompressString_H264)
+                        if (modelParts[1] == Define.CompressString_H264)
                         {
                             intList.Add(2);
                         }
-                        else if (list[1] == Define.CompressString_MJPEG)
+                        else if (modelParts[1] == Define.CompressString_MJPEG)
                         {
                             intList.Add(1);
                         }
@@ -5524,15 +5524,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     indexMax = 30000;
                 }
 
-                SupportCameraData[] list = CamData.SupportCamDataList.Where((SupportCameraData data_2) =>
+                SupportCameraData[] areaMatches = CamData.SupportCamDataList.Where((SupportCameraData data_2) =>
                 {
                     return data_2.ModelName == camData.ModelName && (indexMin <= data_2.Index && data_2.Index <= indexMax);
                 }).ToArray();
 
-                if (list.Count() > 0)
+                if (areaMatches.Count() > 0)
                 {
                     // そのエリアにあればそのデータの圧縮モードに加える
-                    list[0].Compression |= comModeVal;
+                    areaMatches[0].Compression |= comModeVal;
                 }
                 else
                 {
@@ -5620,10 +5620,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             if (modelid > 0 && !CamData.IsMicrophoneFormModelID(modelid))  // 指向性の時はEmptyにしておく
             {
                 tmpStr = recProp.GetString(464, modelid);
-                string[] list = tmpStr.Split(new char[] { ' ', });
-                if (list.Count() == 2)
+                string[] modelParts = tmpStr.Split(new char[] { ' ', });
+                if (modelParts.Count() == 2)
                 {
-                    retStr = list[1];
+                    retStr = modelParts[1];
                 }
             }
             return retStr;
