@@ -335,23 +335,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // The combo option lists are built before the stored values are selected, so
             // SetInternalVal can find a matching entry.
-            int[] array = null;
+            int[] options = null;
             int col = 0;
 
                     col = 231; //int                         アラーム送信 プレ送信時間
-            MainApp.PropRec.GetOption(col, ref array);
+            MainApp.PropRec.GetOption(col, ref options);
             // Each entry pairs the raw option value with its display string. GetInternalVal
             // returns that raw value, and that raw value is what gets validated and saved.
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < options.Length; i++)
             {
-                this.comboPreSndTime.Add(array[i], MainApp.PropRec.GetString(col, array[i]));
+                this.comboPreSndTime.Add(options[i], MainApp.PropRec.GetString(col, options[i]));
             }
 
                     col = 232; //int                         アラーム送信 ポスト送信時間
-            MainApp.PropRec.GetOption(col, ref array);
-            for (int i = 0; i < array.Length; i++)
+            MainApp.PropRec.GetOption(col, ref options);
+            for (int i = 0; i < options.Length; i++)
             {
-                this.comboPostSndTime.Add(array[i], MainApp.PropRec.GetString(col, array[i]));
+                this.comboPostSndTime.Add(options[i], MainApp.PropRec.GetString(col, options[i]));
             }
 
 

@@ -51,50 +51,50 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 		private void PageRecBasBasic_Load(object sender, EventArgs e)
 		{
 			// 選択肢の初期設定
-			int[] list = null;
+			int[] options = null;
 			// 言語
 			int propNameRec = PropNameRec.LanguageID;
 			// list is passed by ref and replaced on each GetOption call, so the same variable
 			// serves all five combo boxes; Length is read straight after, so a call that leaves it
 			// null throws here.
-			MainApp.PropRec.GetOption(propNameRec, ref list);
-			for (int i = 0; i < list.Length; i++)
+			MainApp.PropRec.GetOption(propNameRec, ref options);
+			for (int i = 0; i < options.Length; i++)
 			{
 				// Each entry pairs the stored internal value with its display text, which lets
 				// SetInternalVal and GetInternalVal work on property values rather than list
 				// indexes.
-				this.comboLanguage.Add(list[i], MainApp.PropRec.GetString(propNameRec, list[i]));
+				this.comboLanguage.Add(options[i], MainApp.PropRec.GetString(propNameRec, options[i]));
 			}
 
 			// 最新画像位置
 			propNameRec = PropNameRec.GoToLast;
-			MainApp.PropRec.GetOption(propNameRec, ref list);
-			for (int i = 0; i < list.Length; i++)
+			MainApp.PropRec.GetOption(propNameRec, ref options);
+			for (int i = 0; i < options.Length; i++)
 			{
-				this.comboGoToLast.Add(list[i], MainApp.PropRec.GetString(propNameRec, list[i]));
+				this.comboGoToLast.Add(options[i], MainApp.PropRec.GetString(propNameRec, options[i]));
 			}
 			// 障害ブザー鳴動
 			propNameRec = PropNameRec.ErrBuzzer;
-			MainApp.PropRec.GetOption(propNameRec, ref list);
-			for (int i = 0; i < list.Length; i++)
+			MainApp.PropRec.GetOption(propNameRec, ref options);
+			for (int i = 0; i < options.Length; i++)
 			{
-				this.comboErrBuzzer.Add(list[i], MainApp.PropRec.GetString(propNameRec, list[i]));
+				this.comboErrBuzzer.Add(options[i], MainApp.PropRec.GetString(propNameRec, options[i]));
 			}
 
 			// 障害出力
 			propNameRec = PropNameRec.WarningOutput;
-			MainApp.PropRec.GetOption(propNameRec, ref list);
-			for (int i = 0; i < list.Length; i++)
+			MainApp.PropRec.GetOption(propNameRec, ref options);
+			for (int i = 0; i < options.Length; i++)
 			{
-				this.comboWarningOutput.Add(list[i], MainApp.PropRec.GetString(propNameRec, list[i]));
+				this.comboWarningOutput.Add(options[i], MainApp.PropRec.GetString(propNameRec, options[i]));
 			}
 
 			// 停電処理開始時刻
 			propNameRec = PropNameRec.BlackOut;
-			MainApp.PropRec.GetOption(propNameRec, ref list);
-			for (int i = 0; i < list.Length; i++)
+			MainApp.PropRec.GetOption(propNameRec, ref options);
+			for (int i = 0; i < options.Length; i++)
 			{
-				this.comboBlackOut.Add(list[i], MainApp.PropRec.GetString(propNameRec, list[i]));
+				this.comboBlackOut.Add(options[i], MainApp.PropRec.GetString(propNameRec, options[i]));
 			}
 
 			// パスワード

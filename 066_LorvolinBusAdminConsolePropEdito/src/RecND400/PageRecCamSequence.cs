@@ -339,12 +339,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 			// ----------------------
 			// ４画ライブシーケンス 番号
 			// ----------------------
-			int i3 = 0;
-			for ( i3 = 0; i3 < m_4seqSetting.Length; i3++ )
+			int stepIndex = 0;
+			for ( stepIndex = 0; stepIndex < m_4seqSetting.Length; stepIndex++ )
 			{
 				// Each four-screen row takes its caption from consecutive word ids starting at
 				// FourStepNo. The 16 slots use 2253011 to 2253026.
-				m_4seqSetting[i3].LabelIndex.Text = MainApp.WordCtrl.GetWord( (int)WordIds.FourStepNo + i3 );
+				m_4seqSetting[stepIndex].LabelIndex.Text = MainApp.WordCtrl.GetWord( (int)WordIds.FourStepNo + stepIndex );
 			}
 
 			// ----------------------

@@ -171,11 +171,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             ShowPort(0);
 
             // DNS の取得方式：レコーダの DHCP が有効なら DHCP からの取得も選べる
-            int[] list = null;
-            MainApp.PropRec.GetOption((int)RecProperties.PropRecKind.NetDns, m_dhcp[0] ? 1 : 0, ref list);
-            for (int ix = 0; null != list && ix < list.Length; ix++)
+            int[] options = null;
+            MainApp.PropRec.GetOption((int)RecProperties.PropRecKind.NetDns, m_dhcp[0] ? 1 : 0, ref options);
+            for (int ix = 0; null != options && ix < options.Length; ix++)
             {
-                comboDns.Add(list[ix], MainApp.PropRec.GetString((int)RecProperties.PropRecKind.NetDns, list[ix]));
+                comboDns.Add(options[ix], MainApp.PropRec.GetString((int)RecProperties.PropRecKind.NetDns, options[ix]));
             }
             int dns = 0;
             MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.NetDns, ref dns);
@@ -196,11 +196,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         /// </summary>
         private static void FillCombo(ComboBoxExt combo, int kind)
         {
-            int[] list = null;
-            MainApp.PropRec.GetOption(kind, ref list);
-            for (int i = 0; null != list && i < list.Length; i++)
+            int[] options = null;
+            MainApp.PropRec.GetOption(kind, ref options);
+            for (int i = 0; null != options && i < options.Length; i++)
             {
-                combo.Add(list[i], MainApp.PropRec.GetString(kind, list[i]));
+                combo.Add(options[i], MainApp.PropRec.GetString(kind, options[i]));
             }
         }
 

@@ -242,9 +242,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // All links are enabled again first, so only the current page's link ends up disabled.
             for (int j = 0; j < m_pageLinks.Length; j++)
             {
-                for (int i2 = 0; i2 < m_pageLinks[j].Links.Count; i2++)
+                for (int linkIndex = 0; linkIndex < m_pageLinks[j].Links.Count; linkIndex++)
                 {
-                    m_pageLinks[j].Links[i2].Enabled = true;
+                    m_pageLinks[j].Links[linkIndex].Enabled = true;
                 }
 
                 m_pageLinks[j].TabStop = true;

@@ -559,9 +559,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 m_FormItemInfos[ctNo].ComboLiveRate.SelectedIndexChanged -= new EventHandler(comboLiveRate_SelectedIndexChanged);
                 wordKind = 132;
                 MainApp.PropRec.GetOption(wordKind, m_PgrSetInfo[chNo].CamCompress, ref wordValues);
-                for (int i2 = 0; i2 < wordValues.Length; i2++)
+                for (int valueIndex = 0; valueIndex < wordValues.Length; valueIndex++)
                 {
-                    m_FormItemInfos[ctNo].ComboLiveRate.Add(wordValues[i2], MainApp.PropRec.GetString(wordKind, wordValues[i2]));
+                    m_FormItemInfos[ctNo].ComboLiveRate.Add(wordValues[valueIndex], MainApp.PropRec.GetString(wordKind, wordValues[valueIndex]));
                 }
                 // The options depend on the camera's compression. A stored rate that is not in
                 // that list is appended with its own text, so the current setting stays visible
@@ -588,9 +588,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 m_FormItemInfos[ctNo].ComboManRec.SelectedIndexChanged -= new EventHandler(comboManRec_SelectedIndexChanged);
                 wordKind = 135;
                 MainApp.PropRec.GetOption(wordKind, m_PgrSetInfo[chNo].CamCompress, ref wordValues);
-                for (int i2 = 0; i2 < wordValues.Length; i2++)
+                for (int valueIndex = 0; valueIndex < wordValues.Length; valueIndex++)
                 {
-                    m_FormItemInfos[ctNo].ComboManRec.Add(wordValues[i2], MainApp.PropRec.GetString(wordKind, wordValues[i2]));
+                    m_FormItemInfos[ctNo].ComboManRec.Add(wordValues[valueIndex], MainApp.PropRec.GetString(wordKind, wordValues[valueIndex]));
                 }
                 if (!m_FormItemInfos[ctNo].ComboManRec.SetInternalVal(m_PgrSetInfo[chNo].ManualRate))
                 {
@@ -614,9 +614,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 m_FormItemInfos[ctNo].ComboSchRec.SelectedIndexChanged -= new EventHandler(comboSchRec_SelectedIndexChanged);
                 wordKind = 137;
                 MainApp.PropRec.GetOption(wordKind, m_PgrSetInfo[chNo].CamCompress, ref wordValues);
-                for (int i2 = 0; i2 < wordValues.Length; i2++)
+                for (int valueIndex = 0; valueIndex < wordValues.Length; valueIndex++)
                 {
-                    m_FormItemInfos[ctNo].ComboSchRec.Add(wordValues[i2], MainApp.PropRec.GetString(wordKind, wordValues[i2]));
+                    m_FormItemInfos[ctNo].ComboSchRec.Add(wordValues[valueIndex], MainApp.PropRec.GetString(wordKind, wordValues[valueIndex]));
                 }
                 if (!m_FormItemInfos[ctNo].ComboSchRec.SetInternalVal(m_PgrSetInfo[chNo].ScheduleRate))
                 {
@@ -640,9 +640,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 m_FormItemInfos[ctNo].ComboPreRecRate.SelectedIndexChanged -= new EventHandler(comboPreRecRate_SelectedIndexChanged);
                 wordKind = 138;
                 MainApp.PropRec.GetOption(wordKind, m_PgrSetInfo[chNo].CamCompress, ref wordValues);
-                for (int i2 = 0; i2 < wordValues.Length; i2++)
+                for (int valueIndex = 0; valueIndex < wordValues.Length; valueIndex++)
                 {
-                    m_FormItemInfos[ctNo].ComboPreRecRate.Add(wordValues[i2], MainApp.PropRec.GetString(wordKind, wordValues[i2]));
+                    m_FormItemInfos[ctNo].ComboPreRecRate.Add(wordValues[valueIndex], MainApp.PropRec.GetString(wordKind, wordValues[valueIndex]));
                 }
                 if (!m_FormItemInfos[ctNo].ComboPreRecRate.SetInternalVal(m_PgrSetInfo[chNo].EvtPreRate))
                 {
@@ -666,9 +666,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 m_FormItemInfos[ctNo].ComboPostRecRate.SelectedIndexChanged -= new EventHandler(comboPostRecRate_SelectedIndexChanged);
                 wordKind = 141;
                 MainApp.PropRec.GetOption(wordKind, m_PgrSetInfo[chNo].CamCompress, ref wordValues);
-                for (int i2 = 0; i2 < wordValues.Length; i2++)
+                for (int valueIndex = 0; valueIndex < wordValues.Length; valueIndex++)
                 {
-                    m_FormItemInfos[ctNo].ComboPostRecRate.Add(wordValues[i2], MainApp.PropRec.GetString(wordKind, wordValues[i2]));
+                    m_FormItemInfos[ctNo].ComboPostRecRate.Add(wordValues[valueIndex], MainApp.PropRec.GetString(wordKind, wordValues[valueIndex]));
                 }
                 if (!m_FormItemInfos[ctNo].ComboPostRecRate.SetInternalVal(m_PgrSetInfo[chNo].EvtPostRate))
                 {
@@ -706,9 +706,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     wordKind = 145;
                 }
                 MainApp.PropRec.GetOption(wordKind, m_PgrSetInfo[chNo].CamModel, m_PgrSetInfo[chNo].CamCompress, ref wordValues);
-                for (int i2 = 0; i2 < wordValues.Length; i2++)
+                for (int valueIndex = 0; valueIndex < wordValues.Length; valueIndex++)
                 {
-                    m_FormItemInfos[ctNo].ComboSdRec.Add(wordValues[i2], MainApp.PropRec.GetString(wordKind, wordValues[i2]));
+                    m_FormItemInfos[ctNo].ComboSdRec.Add(wordValues[valueIndex], MainApp.PropRec.GetString(wordKind, wordValues[valueIndex]));
                 }
                 if (!m_FormItemInfos[ctNo].ComboSdRec.SetInternalVal(m_PgrSetInfo[chNo].SdRate))
                 {
