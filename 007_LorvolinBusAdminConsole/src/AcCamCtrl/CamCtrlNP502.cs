@@ -1285,10 +1285,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 resData = value3;
                 
                 //num
-                ushort num = (ushort)short.Parse(string.Format("01"), NumberStyles.AllowHexSpecifier);
+                ushort evrCount = (ushort)short.Parse(string.Format("01"), NumberStyles.AllowHexSpecifier);
                 // The count is always 1, because one block is read. On a little-endian PC this
                 // gives {0x01, 0x00}.
-                Byte[] value4 = BitConverter.GetBytes(num);//Evr1件のみのため,個数は1
+                Byte[] value4 = BitConverter.GetBytes(evrCount);//Evr1件のみのため,個数は1
                 numData = value4;
 
                 iDLLResult = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);

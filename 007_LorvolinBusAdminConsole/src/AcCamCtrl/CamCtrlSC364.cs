@@ -531,8 +531,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // characters of the name plus 4 more before the hex digits. It is parsed as
                     // hex into Int16 and cast to UInt16, so values up to FFFF keep their bit
                     // pattern.
-                    UInt16 num = (UInt16) Int16.Parse(resStr.Substring(lastpos, len), NumberStyles.AllowHexSpecifier);
-                    AddDataSwap = BitConverter.GetBytes(num);
+                    UInt16 counterAddress = (UInt16) Int16.Parse(resStr.Substring(lastpos, len), NumberStyles.AllowHexSpecifier);
+                    AddDataSwap = BitConverter.GetBytes(counterAddress);
                     Byte[] addressByteData;
                     addressByteData = new Byte[AddDataSwap.Length];
                     // BitConverter gives little-endian bytes on Windows, and the loop reverses

@@ -572,7 +572,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             string resultString;
 
             int nIndex1, nIndex2, nCount;
-            byte[] num = null;
+            byte[] maskAreaBytes = null;
 
             WebResult webResultGet = null;
 
@@ -626,20 +626,20 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 string strMaskArea = "CGI_IMAGE_ADJUST_MASKAREA," + secMaskArea;
 
                 // This first allocation is discarded; GetBytes returns a new array.
-                num = new byte[encStr.GetByteCount(strMaskArea)];
-                num = encStr.GetBytes(strMaskArea);
+                maskAreaBytes = new byte[encStr.GetByteCount(strMaskArea)];
+                maskAreaBytes = encStr.GetBytes(strMaskArea);
 
                 // Appends the UTF-8 mask text to the end of the existing data without any
                 // separator, and replaces resData with the longer array. resData must not be null.
-                byte[] newArray1 = new byte[resData.Length + num.Length];
+                byte[] newArray1 = new byte[resData.Length + maskAreaBytes.Length];
                 for (int i = 0; i < resData.Length; i++)
                 {
                     newArray1[i] = resData[i];
                 }
 
-                for (int i = 0; i < num.Length; i++)
+                for (int i = 0; i < maskAreaBytes.Length; i++)
                 {
-                    newArray1[resData.Length + i] = num[i];
+                    newArray1[resData.Length + i] = maskAreaBytes[i];
                 }
 
                 resData = newArray1;

@@ -327,51 +327,51 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
                 else if (GetCamEvrProcCnt < 513)
                 {
-                    int cnt_3 = GetCamEvrProcCnt - 512;
-                    Addr = SaCamStdafx2.__hex_box((short)CAM_PRISET_396_DAT[cnt_3, 0]);
-                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRISET_396_DAT[cnt_3, 1]);
+                    int presetRow = GetCamEvrProcCnt - 512;
+                    Addr = SaCamStdafx2.__hex_box((short)CAM_PRISET_396_DAT[presetRow, 0]);
+                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRISET_396_DAT[presetRow, 1]);
                     return true;
                 }
                 else if (GetCamEvrProcCnt < 515)
                 {
-                    int cnt_4 = GetCamEvrProcCnt - 513;
-                    Addr = SaCamStdafx2.__hex_box((short)CAM_AUTOPAN_396_DAT[cnt_4, 0]);
-                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_AUTOPAN_396_DAT[cnt_4, 1]);
+                    int autoPanRow = GetCamEvrProcCnt - 513;
+                    Addr = SaCamStdafx2.__hex_box((short)CAM_AUTOPAN_396_DAT[autoPanRow, 0]);
+                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_AUTOPAN_396_DAT[autoPanRow, 1]);
                     return true;
                 }
                 else if (GetCamEvrProcCnt < 721)
                 {
-                    int cnt_5 = GetCamEvrProcCnt - 515;
-                    Addr = SaCamStdafx2.__hex_box((short)CAM_PATROL_396_DAT[cnt_5, 0]);
-                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_PATROL_396_DAT[cnt_5, 1]);
+                    int patrolRow = GetCamEvrProcCnt - 515;
+                    Addr = SaCamStdafx2.__hex_box((short)CAM_PATROL_396_DAT[patrolRow, 0]);
+                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_PATROL_396_DAT[patrolRow, 1]);
                     return true;
                 }
                 else if (GetCamEvrProcCnt < 725)
                 {
-                    int cnt_6 = GetCamEvrProcCnt - 721;
-                    Addr = SaCamStdafx2.__hex_box((short)CAM_AUTOTRAKING_396_DAT[cnt_6, 0]);
-                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_AUTOTRAKING_396_DAT[cnt_6, 1]);
+                    int autoTrackingRow = GetCamEvrProcCnt - 721;
+                    Addr = SaCamStdafx2.__hex_box((short)CAM_AUTOTRAKING_396_DAT[autoTrackingRow, 0]);
+                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_AUTOTRAKING_396_DAT[autoTrackingRow, 1]);
                     return true;
                 }
                 else if (GetCamEvrProcCnt < 735)
                 {
-                    int cnt_7 = GetCamEvrProcCnt - 725;
-                    Addr = SaCamStdafx2.__hex_box((short)CAM_PRIVACY_396_DAT[cnt_7, 0]);
-                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRIVACY_396_DAT[cnt_7, 1]);
+                    int privacyRow = GetCamEvrProcCnt - 725;
+                    Addr = SaCamStdafx2.__hex_box((short)CAM_PRIVACY_396_DAT[privacyRow, 0]);
+                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_PRIVACY_396_DAT[privacyRow, 1]);
                     return true;
                 }
                 else if (GetCamEvrProcCnt < 736)
                 {
-                    int cnt_8 = GetCamEvrProcCnt - 735;
-                    Addr = SaCamStdafx2.__hex_box((short)CAM_DIRECTION_396_DAT[cnt_8, 0]);
-                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_DIRECTION_396_DAT[cnt_8, 1]);
+                    int directionRow = GetCamEvrProcCnt - 735;
+                    Addr = SaCamStdafx2.__hex_box((short)CAM_DIRECTION_396_DAT[directionRow, 0]);
+                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_DIRECTION_396_DAT[directionRow, 1]);
                     return true;
                 }
                 else if (GetCamEvrProcCnt < 737)
                 {
-                    int cnt_9 = GetCamEvrProcCnt - 736;
-                    Addr = SaCamStdafx2.__hex_box((short)CAM_FOG_396_DAT[cnt_9, 0]);
-                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_FOG_396_DAT[cnt_9, 1]);
+                    int fogRow = GetCamEvrProcCnt - 736;
+                    Addr = SaCamStdafx2.__hex_box((short)CAM_FOG_396_DAT[fogRow, 0]);
+                    Size = SaCamStdafx2.__hex_box((sbyte)CAM_FOG_396_DAT[fogRow, 1]);
                     return true;
                 }
                 else
