@@ -902,16 +902,16 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             int idexPos2 = 0;
             int nCount = 0;
 
-            string str1 = null;
-            string str2 = null;
+            string settingValue = null;
+            string trimmedOsdName = null;
 
             string strTemp = null;
 
-            string str3 = null;
+            string adjustValue = null;
             StringBuilder sb1 = null;
-            string str4 = null;
-            string str5 = null;
-            string str6 = null;
+            string maskDigit = null;
+            string maskHexText = null;
+            string upperValue = null;
 
             AdminConsoleException commonException = null;
             Exception exception = null;
@@ -941,10 +941,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         nCount = strSetData.IndexOf("\n", idexPos2) - idexPos2 - 2;
 
                         // 取得した付加情報の値を取る
-                        str1 = strSetData.Substring(idexPos2, nCount);
+                        settingValue = strSetData.Substring(idexPos2, nCount);
 
                         // ともなるCGIパラメータを作成
-                        param.Add(string.Format("{0}={1}", SET_CAMFUNC_PARAM_395_TBL[i], str1));
+                        param.Add(string.Format("{0}={1}", SET_CAMFUNC_PARAM_395_TBL[i], settingValue));
                     }
                 }
 
@@ -984,25 +984,25 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         nCount = strSetData.IndexOf("\n", idexPos2) - idexPos2 - 2;
 
                         // 取得した付加情報の値を取る
-                        str1 = strSetData.Substring(idexPos2, nCount);
+                        settingValue = strSetData.Substring(idexPos2, nCount);
 
                         // An OSDNAME that is empty or only whitespace is replaced by 16 '+'
                         // characters, so the camera never receives a blank name. A non-blank name
                         // is sent untrimmed.
                         if (SET_BASIC_395_TBL[i] == "OSDNAME")
                         {
-                            str2 = str1.Trim();
+                            trimmedOsdName = settingValue.Trim();
 
                             // カメラID番号表示NAME欄１６文字入力ない場合
-                            if (true == string.IsNullOrEmpty(str2))
+                            if (true == string.IsNullOrEmpty(trimmedOsdName))
                             {
                                 // 1サンプル(16文字)
-                                str1 = "++++++++++++++++";
+                                settingValue = "++++++++++++++++";
                             }
                         }
 
                         // ともなるCGIパラメータを作成
-                        param.Add(string.Format("{0}={1}", SET_BASIC_PARAM_395_TBL[i], str1));
+                        param.Add(string.Format("{0}={1}", SET_BASIC_PARAM_395_TBL[i], settingValue));
                     }
                 }
 
@@ -1063,10 +1063,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 nCount = strSetData.IndexOf("\n", idexPos2) - idexPos2 - 2;
 
                                 // 取得した付加情報の値を取る
-                                str3 = strSetData.Substring(idexPos2, nCount);
+                                adjustValue = strSetData.Substring(idexPos2, nCount);
 
                                 // ともなるCGIパラメータを作成
-                                param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL[i], str3));
+                                param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL[i], adjustValue));
                                 break;
                             }
                             idexPos1 += 1;
@@ -1093,10 +1093,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             }
 
                             // 取得した付加情報の値を取る
-                            str3 = strSetData.Substring(idexPos2, nCount);
+                            adjustValue = strSetData.Substring(idexPos2, nCount);
 
                             // ともなるCGIパラメータを作成
-                            param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL[i], str3));
+                            param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL[i], adjustValue));
                         }
                     }
                 }
@@ -1165,20 +1165,20 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             }
 
                             // 取得した付加情報の値を取る　
-                            str3 = strSetData.Substring(idexPos2, nCount);
+                            adjustValue = strSetData.Substring(idexPos2, nCount);
 
                             sb1 = new StringBuilder();
 
                             // The camera's maskarea parameter is built from this bit string. The
                             // length check is the only validation applied to the value.
-                            if (str3.Length == 48)
+                            if (adjustValue.Length == 48)
                             {
                                 // Packs the 48-character mask value into 6 bytes, 8 characters per
                                 // byte. The first character of each group is bit 7 and the last is
                                 // bit 0. For example, "10000001" gives 0x81, which is written as
                                 // "81". The result is always 12 hex characters. Characters that do
                                 // not parse as an integer add nothing to the byte.
-                                for (int nlength = 0; nlength < str3.Length; nlength++)
+                                for (int nlength = 0; nlength < adjustValue.Length; nlength++)
                                 {
                                     int Hexsecond = 0;
                                     int tmp = 7;
@@ -1188,9 +1188,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     // 6 = 0x40.
                                     for (int inum = 0; inum < 8; inum++)
                                     {
-                                        str4 = str3.Substring(inum + nlength, 1);
+                                        maskDigit = adjustValue.Substring(inum + nlength, 1);
                                         int iconvStr = 0;
-                                        if (true == int.TryParse(str4, out iconvStr))
+                                        if (true == int.TryParse(maskDigit, out iconvStr))
                                         {
                                             Hexsecond = (iconvStr << tmp) + Hexsecond;
                                         }
@@ -1216,11 +1216,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // converted.
                                 sb1.Append("000000000000");
                             }
-                            str5 = sb1.ToString();
-                            str6 = str5.ToUpper();
+                            maskHexText = sb1.ToString();
+                            upperValue = maskHexText.ToUpper();
 
                             // ともなるCGIパラメータを作成
-                            param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL2[i], str6));
+                            param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL2[i], upperValue));
                         }
                     }
                     else
@@ -1241,12 +1241,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             }
 
                             // 取得した付加情報の値を取る
-                            str3 = strSetData.Substring(idexPos2, nCount);
+                            adjustValue = strSetData.Substring(idexPos2, nCount);
 
-                            str6 = str3.ToUpper();
+                            upperValue = adjustValue.ToUpper();
 
                             // ともなるCGIパラメータを作成
-                            param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL2[i], str6));
+                            param.Add(string.Format("{0}={1}", IMAGE_ADJUST_PARAM_395_TBL2[i], upperValue));
                         }
                     }
                 }
@@ -1317,10 +1317,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         nCount = (nCount == 0) ? 2 : nCount;
 
                         // 取得した付加情報の値を取る
-                        str1 = strSetData.Substring(idexPos2, nCount);
+                        settingValue = strSetData.Substring(idexPos2, nCount);
 
                         // ともなるCGIパラメータを作成
-                        param.Add(string.Format("{0}={1}", VMDAREA_PARAM_395_TBL[i], str1));
+                        param.Add(string.Format("{0}={1}", VMDAREA_PARAM_395_TBL[i], settingValue));
                     }
                 }
 
