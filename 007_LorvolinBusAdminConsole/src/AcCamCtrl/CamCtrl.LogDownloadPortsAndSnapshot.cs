@@ -8,10 +8,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
     {
         public override int DownloadLog(System.Net.IPAddress iPAddr, int nHttpPortNo, int nFtpPortNo, int telnetPortNo, string strUserName, string strPassword, string strSaveRootPath, string modelName, ref StGetInfo getInfo, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool flag = true;
             int errorCode;
             Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
-            if (bHttps == flag)
+            if (bHttps)
             {
                 http.HostAddressHttps = Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
             }
@@ -69,7 +68,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                     {
                                         // On empty contents or end of range this response is still
                                         // saved below, and the loop breaks only after saving it.
-                                        stopAfterSave = flag;
+                                        stopAfterSave = true;
                                     }
                                 }
                                 else
@@ -106,7 +105,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 }
                                 // The stop flag is checked after the save so the last, short page
                                 // is kept.
-                                if (flag == stopAfterSave)
+                                if (stopAfterSave)
                                 {
                                     break;
                                 }
@@ -177,7 +176,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // output is added to one buffer, separated by CRLF, and the whole
                             // buffer is saved once after the last command.
                             errorCode = telnetClient.SendCommand(information.Command, information.ExecuteAfterWaitTime, ref str3);
-                            if (flag != telnetClient.IsSuccess(errorCode))
+                            if (!telnetClient.IsSuccess(errorCode))
                             {
                                 throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(errorCode);
                             }
@@ -305,13 +304,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 // The FTP session may still be open if an exception came between Connect and
                 // Disconnect.
-                if ((null != ftpClient) && flag == ftpClient.IsConnected)
+                if ((null != ftpClient) && ftpClient.IsConnected)
                 {
                     ftpClient.Disconnect();
                 }
                 // A failed close replaces the earlier result code, so a close error is reported
                 // even when the download worked.
-                if ((null != networkInfo) && ((flag == m_IsExecOpenFtpPort) && (flag == IsOpenedPort(UriSchemes.Ftp))))
+                if ((null != networkInfo) && (m_IsExecOpenFtpPort && IsOpenedPort(UriSchemes.Ftp)))
                 {
                     int closeResult = ClosePort(UriSchemes.Ftp, http, string.Empty, bHttps);
                     if (!IsSuccess(closeResult))
@@ -322,7 +321,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
                 // Telnet has no "opened by us" flag. It is closed whenever the tracked state says
                 // it is open.
-                if (flag == IsOpenedPort(UriSchemes.Telnet))
+                if (IsOpenedPort(UriSchemes.Telnet))
                 {
                     int closeResult = ClosePort(UriSchemes.Telnet, http, string.Empty, bHttps);
                     if (!IsSuccess(closeResult))
@@ -341,7 +340,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// </summary>
         public override int OpenPort(UriSchemes typ, Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http, string uid, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool flag = true;
             int retCode = MakeDllRetCode(DLL_OK, DLL_OK);
             int errorClass = -1;
             string responseText = null;
@@ -365,7 +363,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     retCode = MakeDllRetCode(errorClass, postResult);
                 }
             }
-            if (flag == IsSuccess(retCode))
+            if (IsSuccess(retCode))
             {
                 // The state array is indexed by the scheme value, so every scheme passed here must
                 // fall inside its bounds.
@@ -382,7 +380,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// </summary>
         public override int ClosePort(UriSchemes typ, Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http, string uid, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool flag = true;
             int retCode = MakeDllRetCode(DLL_OK, DLL_OK);
             int errorClass = -1;
             string responseText = null;
@@ -406,7 +403,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     retCode = MakeDllRetCode(errorClass, postResult);
                 }
             }
-            if (flag == IsSuccess(retCode))
+            if (IsSuccess(retCode))
             {
                 m_OpenedPortStateArry[(int)typ] = false;
                 return retCode;
@@ -455,7 +452,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         public int GetSnapshotCameraImage(System.Net.IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, string rootSavePath, ref StGetInfo getInfo,
                                             Lorvolin.Bus.AdminConsole.AcSettingCtrl.CameraBase camera, [MarshalAs(UnmanagedType.U1)] bool backflag, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool flag = true;
             int retCode = -1;
             System.Drawing.Bitmap imageBitmap = null;
             string pathName = string.Empty;
@@ -484,7 +480,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             retCode = GetSnapshotCameraImageRetry(iPAddr, nHttpPortNo, strUserName, strPassword, imageSize, ref imageBitmap, nChNo, bHttps);
             if (!IsSuccess(retCode))
             {
-                if (backflag == flag)
+                if (backflag)
                 {
                     // On failure only the response code is copied to the back copy. BitmapData
                     // stays as it is.
@@ -500,7 +496,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // its old image.
                     imageBitmap.Save(pathName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
-                if (backflag == flag)
+                if (backflag)
                 {
                     camera.BitmapBack = camera.BitmapData;
                     camera.CGISendResponseCodeBack = camera.CGISendResponseCode;
@@ -527,7 +523,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// </summary>
         public int GetSnapshotCameraImage(System.Net.IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, int nSize, ref System.Drawing.Bitmap imageBitmap, [MarshalAs(UnmanagedType.U1)] bool bHttps, int nChNo)
         {
-            bool flag = true;
             int retCode = -1;
             DateTime now = DateTime.Now;
             System.Random random = new System.Random();
@@ -546,14 +541,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             try
             {
                 Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp http = new Lorvolin.Bus.AdminConsole.AcProtocol.ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
-                if (bHttps == flag)
+                if (bHttps)
                 {
                     http.HostAddressHttps = Lorvolin.Bus.AdminConsole.AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
                 }
                 System.Drawing.Image src = null;
                 int statusCode = 0;
                 retCode = http.HttpGet(resourceName, ref statusCode, ref src, bHttps);
-                if (flag == http.IsSuccess(retCode))
+                if (http.IsSuccess(retCode))
                 {
                     // The image is copied into a new Bitmap so the result does not depend on the
                     // decoded source object.
@@ -576,7 +571,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string resultText;
-                if (flag == IsSuccess(retCode))
+                if (IsSuccess(retCode))
                 {
                     resultText = "OK";
                 }
