@@ -34,7 +34,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             ref byte[] sizeData, ref byte[] resData, bool bHttps)
         {
             int returnValue = 0;
-            bool flag = true;
             DateTime startTime = DateTime.Now;
             string strResult = null;
 
@@ -190,9 +189,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string str;
-                // flag is always true, so this just tests whether returnValue is a success code.
+                // This tests whether returnValue is a success code.
                 // The timing line is logged on every path.
-                if (flag == DeviceCtrl.IsSuccess(returnValue))
+                if (DeviceCtrl.IsSuccess(returnValue))
                 {
                     str = "OK";
                 }
