@@ -708,7 +708,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValEmeCamRecAudio(int index, EmeRecIO value)
         {
-            const bool TRUE = true;
             int ret;
             int compress = 0;
             int video = 0;
@@ -729,7 +728,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             // The audio result only counts when audio is turned on; with audio off the rate
             // combination is never rejected.
-            return TRUE != value.Audio ? RecPropertyCheckError.NormalData : ret;
+            return !value.Audio ? RecPropertyCheckError.NormalData : ret;
         }
 
         /// <summary>
@@ -1469,7 +1468,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchTimePeriodTbl(TimeTable[] value)
         {
-            const bool TRUE = true;
             int val, val2;
             int[,] checkTbl;
             int count;
@@ -1487,7 +1485,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 // Set rows must come first. Once a row with start hour 99 is found, any set row
                 // after it is a ChkTimePeriodOrder error.
-                if (99 != value[i].StartHour && TRUE != over)
+                if (99 != value[i].StartHour && !over)
                 {
                     int startTime;
                     int stopTime;
@@ -1520,11 +1518,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     checkTbl[i, 0] = startTime;
                     checkTbl[i, 1] = stopTime;
                 }
-                else if (99 == value[i].StartHour && TRUE != over)
+                else if (99 == value[i].StartHour && !over)
                 {
                     over = true;
                 }
-                else if (99 != value[i].StartHour && TRUE == over)
+                else if (99 != value[i].StartHour && over)
                 {
                     return RecPropertyCheckError.ChkTimePeriodOrder;
                 }
@@ -1551,14 +1549,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchCamLiveAudio(int index, SchRecIO value)
         {
-            const bool TRUE = true;
             int ret;
             int compress = 0;
 
             GetValue(CamNetId.NetModel, index, ref compress);
             ret = IsSettableLiveAudio(compress, value.LiveRate, value.SDMemRate);
 
-            return TRUE != value.LiveAudio ? RecPropertyCheckError.NormalData : ret;
+            return !value.LiveAudio ? RecPropertyCheckError.NormalData : ret;
         }
 
         /// <summary>
@@ -1632,14 +1629,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理の結果</returns>
         protected virtual int ChkValSchCamAudio(int index, SchRecIO value)
         {
-            const bool TRUE = true;
             int ret;
             int compress = 0;
 
             GetValue(CamNetId.NetModel, index, ref compress);
             ret = IsSettableProgramAudio(compress, value);
 
-            return TRUE != value.Audio ? RecPropertyCheckError.NormalData : ret;
+            return !value.Audio ? RecPropertyCheckError.NormalData : ret;
         }
 
         /// <summary>

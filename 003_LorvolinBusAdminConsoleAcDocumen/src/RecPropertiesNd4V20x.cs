@@ -27,7 +27,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		public override int AdjustRegCamSetting(int index, int newModelComp, string newAddr, int oldModelComp,
 																string oldAddr)
 		{
-			const bool	True = true;
 			int		i;
 			int		propCompress;
 			int		propModel;
@@ -56,7 +55,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 			// A camera counts as connected only when its model code is nonzero and its address is
 			// non-empty. Model 0 with an address is treated as not connected.
-			if (0 != newModelComp && True != String.IsNullOrEmpty(newAddr))
+			if (0 != newModelComp && !String.IsNullOrEmpty(newAddr))
 			{
 				newAddrExist = true;
 			}
@@ -65,7 +64,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				newAddrExist = false;
 			}
 
-			if (0 != oldModelComp && True != String.IsNullOrEmpty(oldAddr))
+			if (0 != oldModelComp && !String.IsNullOrEmpty(oldAddr))
 			{
 				oldAddrExist = true;
 			}
@@ -81,12 +80,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			propCompress = (int)m_tblCamCompress[newModelComp];
 
 			oldModel = -1;
-			if (True == m_tblCamModel.ContainsKey(oldModelComp))
+			if (m_tblCamModel.ContainsKey(oldModelComp))
 			{
 				oldModel = (int)m_tblCamModel[oldModelComp];
 			}
 			oldCompress = -1;
-			if (True == m_tblCamCompress.ContainsKey(oldModelComp))
+			if (m_tblCamCompress.ContainsKey(oldModelComp))
 			{
 				oldCompress = (int)m_tblCamCompress[oldModelComp];
 			}
@@ -94,11 +93,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			// There are four cases: connected before and after, newly connected, newly
 			// disconnected, and not connected in either. The last case changes nothing and falls
 			// through to return 0.
-			if (True == newAddrExist)
+			if (newAddrExist)
 			{
 				//  接続対象（あるいは接続情報入力中）のカメラに対する処理
 
-				if (True == oldAddrExist)
+				if (oldAddrExist)
 				{
 					// 接続機器変化時に接続機器ごとの録画レートの有効値に調整
 					if (propCompress != oldCompress)
@@ -310,7 +309,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					}
 				}
 			}
-			else if (True == oldAddrExist)
+			else if (oldAddrExist)
 			{
 				// 今回接続しないカメラの場合
 

@@ -457,10 +457,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
 			[MarshalAs(UnmanagedType.U1)]
 			bool value
 		) {
-			bool				bTrue			= true;
 			// Always stores 1 or 0, which keeps the byte within what the getter treats as true or
 			// false.
-			byte				u1Value			= (byte)((value == bTrue) ? 1 : 0);
+			byte				u1Value			= (byte)(value ? 1 : 0);
 			m_srvMailSsl								= u1Value;
 			return 0;
 		}
@@ -472,8 +471,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
 			[MarshalAs(UnmanagedType.U1)]
 			bool value
 		) {
-			bool				bTrue			= true;
-			byte				u1Value			= (byte)((value == bTrue) ? 1 : 0);
+			byte				u1Value			= (byte)(value ? 1 : 0);
 			// No bounds check is made here; the index must be in 0 to 3.
 			m_athLevelDownload[index]	= u1Value;
 			return 0;

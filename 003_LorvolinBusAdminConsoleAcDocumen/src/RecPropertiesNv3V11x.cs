@@ -128,9 +128,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		//	モニター-スポット-スポットイベント
 		protected virtual int	SetValMONISpotSpotEventNv3(int index, bool value)
 		{
-			const bool	True = true;
 			// Only true or false is stored, as 1 or 0.
-			byte	swap = (byte)((value == True) ? 1 : 0);
+			byte	swap = (byte)(value ? 1 : 0);
 			m_bNv3MNSPTSpotEvent[index] = swap;
 			return	0;
 		}
