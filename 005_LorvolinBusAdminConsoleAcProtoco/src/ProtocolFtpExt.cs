@@ -723,7 +723,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <returns>詳細は<see cref="FtpStateCode"/>参照</returns>
         public Int32 DownloadFile(string strFileName, string strLocalFileName, bool bResume)
         {
-            bool bBinaryType = true;
             string command = null;
 
             #region Method Text 01
@@ -746,7 +745,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
                 //バイナリモードが有効になっているなら、FTPサイトにデータを送る前に、
                 //バイナリモードを有効にする。
-                if (bBinaryType == m_bBinary)
+                if (m_bBinary)
                 {
                     acceptedFtpService = SetBinaryMode(true);
                     if ((Int32)FtpStateCode.SUCCESS != acceptedFtpService) return (acceptedFtpService);
@@ -766,7 +765,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
                 // Resume is chosen by the bResume argument. m_bBinary only decides the TYPE
                 // command above.
-                if (bBinaryType == bResume)
+                if (bResume)
                 {
                     // 転送済みのファイルサイズを取得し、REST コマンドを発行してサーバーに対して再開地点を通知する
                     // ただし、FTP サーバーが再開をサポートしていない場合は 0 にリセットしてそのまま転送を開始する

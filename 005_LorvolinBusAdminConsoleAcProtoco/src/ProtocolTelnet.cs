@@ -404,7 +404,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         public Int32 Connect(IPAddress iPv4Addr, Int32 portNo, Int32 timeout, String userName, String password, String prompt, ref String connectText)
 		{
 			Int32 lRet = STATUS_SUCCESS;
-			Boolean bLoginOK = true;
 			byte[] recvBuf = null;
             Int32 buf_idx, n;
 			Boolean bLogined = false;
@@ -441,7 +440,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 						DoNegotiation(cmd, cmd.Length);
 					}
 
-					if (bLoginOK == String.IsNullOrEmpty(connectText)) {
+					if (String.IsNullOrEmpty(connectText)) {
 						DoEscapeSequence(ref recvBuf);
 						connectText = ConvertCharset(recvBuf);
 					}
@@ -716,7 +715,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// </remarks>
         public int SendCommand(string strCmd, int executeCmdAfterWaitTime, string[] replyTexts, ref string res)
         {
-            bool bLoginOK = true;
             Int32 lRet = STATUS_SUCCESS;
             byte[] recvBuf = null;
             int n, c, z, len, buf_idx, send_len;
@@ -738,7 +736,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 oEcho = null;
                 oEcho = this._optionTelnetArry[(int)OptionTelnet.LineMode];
                 lRet = STATUS_SUCCESS;
-                if (bLoginOK == (bool)oEcho)
+                if ((bool)oEcho)
                 {
                     /** Echo back on. */
                     lRet = Send(strCmd);
@@ -850,7 +848,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// </remarks>
         public int SendCommand(string strCmd, int executeCmdAfterWaitTime, ref string res)
         {
-            bool bLoginOK = true;
             Int32 lRet = STATUS_SUCCESS;
             byte[] recvBuf = null;
             int n, c, z;
@@ -862,7 +859,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 oEcho = null;
                 oEcho = this._optionTelnetArry[(int)OptionTelnet.LineMode];
                 lRet = STATUS_SUCCESS;
-                if (bLoginOK == (bool)oEcho)
+                if ((bool)oEcho)
                 {
                     /** Echo back on. */
                     lRet = Send(strCmd);
@@ -1046,7 +1043,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <returns>STATUS:処理結果</returns>
 		protected int SendOptionWILL(byte option, Int32 timeout)
 		{
-            Boolean bLogined = true;
             byte[] optionArry;
             this.ClearRecvBuffer();
             this._telnetOption._option = option;
@@ -1074,7 +1070,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				cOpt = this._telnetOption;
 				bResponsed = cOpt._responsed;
 				Monitor.Exit(cOpt);
-				if (bLogined == bResponsed) 
+				if (bResponsed) 
 				{
 					break;
 				}
@@ -1092,7 +1088,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
         /// <returns>STATUS:処理結果</returns>
         protected int SendOptionSB(byte[] optionArry, Int32 timeout)
 		{
-			Boolean bLogined = true;
             System.Collections.Generic.List<byte> command = new System.Collections.Generic.List<byte>();
 			
 			command.Add(TELNET_IAC);
@@ -1123,7 +1118,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				cOpt = this._telnetOption;
 				bResponsed = cOpt._responsed;
 				Monitor.Exit(cOpt);
-				if (bLogined == bResponsed) 
+				if (bResponsed) 
 				{
 					break;
 				}
@@ -1568,7 +1563,6 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             Boolean bFoundEscSeq = false;
 			Int32 n, j;
             Int32 val;
-            bool bHand = true;
 			if (null == (object)buf) 
 			{
                 return STATUS_ERR_PARA;
@@ -1671,7 +1665,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 									j++;
 									break;
 								}
-								if (bHand != char.IsDigit((Char)val)) 
+								if (!char.IsDigit((Char)val)) 
 								{
                                     break;
 								}
@@ -1687,7 +1681,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 									break;
 								}
                                 n++;
-								if (bHand == char.IsDigit((Char)retCmd[n])) 
+								if (char.IsDigit((Char)retCmd[n])) 
 								{
                                     break;
 								}
@@ -1707,7 +1701,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 								{
                                     n++;
 								}
-								if (bHand == char.IsDigit((Char)retCmd[n])) 
+								if (char.IsDigit((Char)retCmd[n])) 
 								{
                                     n++;
 								}
@@ -1722,11 +1716,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 									break;
 								}
                                 n++;
-								if (bHand == char.IsDigit((Char)retCmd[n])) 
+								if (char.IsDigit((Char)retCmd[n])) 
 								{
                                     n++;
 								}
-								if (bHand == char.IsDigit((Char)buf[n])) 
+								if (char.IsDigit((Char)buf[n])) 
 								{
                                     n++;
 								}
@@ -1736,11 +1730,11 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                                     break;
 								}
                                 n++;
-								if (bHand == char.IsDigit((Char)retCmd[n])) 
+								if (char.IsDigit((Char)retCmd[n])) 
 								{
                                     n++;
 								}
-								if (bHand != char.IsDigit((Char)buf[n])) 
+								if (!char.IsDigit((Char)buf[n])) 
 								{
                                     break;
 								}
