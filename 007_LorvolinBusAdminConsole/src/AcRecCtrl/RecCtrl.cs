@@ -520,7 +520,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <param name="bHttps">対象装置がHttpsか？false : Http true : Https</param>
         public override int DownloadLog(IPAddress iPAddr, int nHttpPortNo, int nFtpPortNo, int telnetPortNo, string strUserName, string strPassword, string strSaveRootPath, string modelName, ref DeviceCtrl.StGetInfo getInfo, bool bHttps)
         {
-            bool IS_SUCCESS = true;
 
             int nRet;
             string strHttpPswdCrypted = string.Empty;
@@ -552,7 +551,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             var originalLogInfoList = m_LogInfoList;
 
             httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
-            if (IS_SUCCESS == bHttps)
+            if (bHttps)
             {
                 httpCtrl.HostAddressHttps = ConvertIp.ToString(iPAddr.GetAddressBytes());
             }
@@ -902,7 +901,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                         foreach (TelnetUnixCommandInformation command in commands)
                         {
                             nRet = telCtrl.SendCommand(command.Command, command.ExecuteAfterWaitTime, ref commandResult);
-                            if (IS_SUCCESS != telCtrl.IsSuccess(nRet))
+                            if (!telCtrl.IsSuccess(nRet))
                             {
                                 throw new AdminConsoleException(nRet);
                             }
@@ -934,13 +933,13 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                         Directory.CreateDirectory(localPath);
 
                         //ftpOpenPort
-                        if (IS_SUCCESS == NeedOpenFtpPort && !IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
+                        if (NeedOpenFtpPort && !IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
                         {
                             string openPortUid = string.Empty;
                             // The UID sent with the open request is either the fixed value in this
                             // method or the encrypted session password, depending on the model's
                             // override of UseStaticFtpPortOpenUID.
-                            if (IS_SUCCESS == UseStaticFtpPortOpenUID)
+                            if (UseStaticFtpPortOpenUID)
                             {
                                 openPortUid = "40012345";
                             }
@@ -974,7 +973,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                         do
                         {
                             nRet = ftpCtrl.Connect();
-                            if (IS_SUCCESS == ftpCtrl.IsSuccess(nRet))
+                            if (ftpCtrl.IsSuccess(nRet))
                             {
                                 break;
                             }
@@ -1082,13 +1081,13 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             finally
             {
                 //ftpCtrls
-                if (null != ftpCtrl && IS_SUCCESS == ftpCtrl.IsConnected)
+                if (null != ftpCtrl && ftpCtrl.IsConnected)
                 {
                     ftpCtrl.Disconnect();
                 }
 
                 //ftpClosePorts
-                if (IS_SUCCESS == IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
+                if (IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
                 {
                     int temp = 0;
 
@@ -1103,13 +1102,13 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 }
 
                 //telnetCtrls
-                if (null != telCtrl && IS_SUCCESS == telCtrl.IsConnected())
+                if (null != telCtrl && telCtrl.IsConnected())
                 {
                     telCtrl.Disconnect();
                 }
 
                 //telnetPorts
-                if (IS_SUCCESS == IsOpenedPort(DeviceCtrl.UriSchemes.Telnet))
+                if (IsOpenedPort(DeviceCtrl.UriSchemes.Telnet))
                 {
                     int temp = 0;
 
@@ -1141,7 +1140,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <param name="bHttps"></param>
         public override int OpenPort(DeviceCtrl.UriSchemes typ, ProtocolHttp http, string uid, bool bHttps)
         {
-            bool IS_SUCCESS = true;
 
             int httpState;
             int func = 0;
@@ -1184,7 +1182,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 }
             }
 
-            if (IS_SUCCESS == DeviceCtrl.IsSuccess(retCode))
+            if (DeviceCtrl.IsSuccess(retCode))
             {
                 // The state recorded here is what IsOpenedPort reports later. The finally blocks
                 // of DownloadLog and GetConfigText use it to decide whether a close request must
@@ -1210,7 +1208,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <param name="bHttps"></param>
         public override int ClosePort(DeviceCtrl.UriSchemes typ, ProtocolHttp http, string uid, bool bHttps)
         {
-            bool IS_SUCCESS = true;
 
             int httpState;
             int func = 0;
@@ -1251,7 +1248,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 }
             }
 
-            if (IS_SUCCESS == DeviceCtrl.IsSuccess(retCode))
+            if (DeviceCtrl.IsSuccess(retCode))
             {
                 // The flag is cleared only when the close request succeeds. After a failed close,
                 // IsOpenedPort still reports the port as open, and a later caller will try to
@@ -1300,14 +1297,13 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 ref string serialNo,
                 bool bHttps)
         {
-            bool IS_SUCCESS = true;
             ProtocolHttp httpCtrl = null;
             WebResult res = null;
             WebResult httpRes = null;
 
             // This request carries no user name or password.
             httpCtrl = new ProtocolHttp(ipAddr, httpPortNo);
-            if (IS_SUCCESS == bHttps)
+            if (bHttps)
             {
                 httpCtrl.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
             }
@@ -1328,7 +1324,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 // The serial number is taken from the text following a fixed HTML cell layout. A
                 // page with different whitespace yields an empty value.
                 serialNo = SaCamStdafx2.get_Item_ss2(res.ResponseString, "SERIAL No.</td>\r\n\t\t<td nowrap class=\"cell2\">\r\n");
-                if (IS_SUCCESS == string.IsNullOrEmpty(serialNo))
+                if (string.IsNullOrEmpty(serialNo))
                 {
                     return DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsNone, (int)DeviceCtrl.eErrCodeDll.DllSucceeded);
                 }
@@ -1339,7 +1335,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             {
                 serialNo = SaCamStdafx2.get_Item_ss2(httpRes.ResponseString, "var SERIAL =");
 
-                if (IS_SUCCESS == string.IsNullOrEmpty(serialNo))
+                if (string.IsNullOrEmpty(serialNo))
                 {
                     return DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsNone, (int)DeviceCtrl.eErrCodeDll.DllSucceeded);
                 }
@@ -1397,7 +1393,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                                                    , DetectedDeviceInfoRecorder[] newIPAddressInfos)
         {
             int nRet = 0;
-            bool IS_SUCCESS = true;
 
             string logTextForPerformance;
             Exception exLast = null;
@@ -1446,7 +1441,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             {
                 // 処理時間計測終了
                 string strResult;
-                if (IS_SUCCESS == DeviceCtrl.IsSuccess(nRet))
+                if (DeviceCtrl.IsSuccess(nRet))
                 {
                     strResult = "OK";
                 }
@@ -1478,7 +1473,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         public int UserAuthConfiguration(IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, CameraBase camera, bool bHttps)
         {
             int retCode = 0;
-            bool IS_SUCCESS = true;
 
             string strHttpRes = null;
             int nHttpState = 0;
@@ -1508,7 +1502,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 httpCtrl.TimeoutSend = vHttpTimeoutSend;
                 httpCtrl.TimeoutRecv = httpCtrl.TimeoutSend;
 
-                if (IS_SUCCESS == bHttps)
+                if (bHttps)
                 {
                     httpCtrl.HostAddressHttps = ConvertIp.ToString(iPAddr.GetAddressBytes());
                 }
@@ -1608,7 +1602,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             {
                 // 処理時間計測終了
                 string strResult;
-                if (IS_SUCCESS == DeviceCtrl.IsSuccess(retCode))
+                if (DeviceCtrl.IsSuccess(retCode))
                 {
                     strResult = "OK";
                 }
@@ -1657,7 +1651,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <param name="camera">撮影機</param>
         public int ResolveUserAuthConfiguration(IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, CameraBase camera, bool bHttps)
         {
-            bool IS_SUCCESS = true;
 
             int retCode = 0;
             string strHttpRes = null;
@@ -1679,7 +1672,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 httpCtrl.TimeoutSend = vHttpTimeoutSend;
                 httpCtrl.TimeoutRecv = httpCtrl.TimeoutSend;
 
-                if (IS_SUCCESS == bHttps)
+                if (bHttps)
                 {
                     httpCtrl.HostAddressHttps = ConvertIp.ToString(iPAddr.GetAddressBytes());
                 }
@@ -1751,7 +1744,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             {
                 // 処理時間計測終了
                 string strResult;
-                if (IS_SUCCESS == DeviceCtrl.IsSuccess(retCode))
+                if (DeviceCtrl.IsSuccess(retCode))
                 {
                     strResult = "OK";
                 }
@@ -1782,7 +1775,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <param name="nFailOver">モード取得値 -1:エラー 0:SLAVE 1:MASTER</param>
         public int FailOverStateGet(IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, bool bHttps, ref int nFailOver)
         {
-            bool IS_SUCCESS = true;
             ProtocolHttp httpCtrl = null;
 
             int retCode;
@@ -1795,7 +1787,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             httpCtrl.TimeoutSend = m_nHttpTimeoutSend;
             httpCtrl.TimeoutRecv = httpCtrl.TimeoutSend;
 
-            if (IS_SUCCESS == bHttps)
+            if (bHttps)
             {
                 httpCtrl.HostAddressHttps = ConvertIp.ToString(iPAddr.GetAddressBytes());
             }
@@ -1821,7 +1813,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
             // 処理時間計測終了
             string strResult;
-            if (IS_SUCCESS == DeviceCtrl.IsSuccess(retCode))
+            if (DeviceCtrl.IsSuccess(retCode))
             {
                 strResult = "OK";
             }
@@ -2085,7 +2077,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                                              , string strUserName, string strPassword
                                              , string systemVersionUpFileName)
         {
-            bool IS_Lock = true;
 
             int nRet;
             WebResult res = null;
@@ -2178,7 +2169,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 SharedInstance.AppLog.Write(string.Format("IP:{0} Completed sending firmware. Waiting for reboot recorder... ret:={1}", varIP, res.StatusCode));
 
                 // 再起動後の待機
-                if (DeviceCtrl.ChkBoxPing == IS_Lock)
+                if (DeviceCtrl.ChkBoxPing)
                 {
                     // 再起動完了待ち
                     nRet = WaitForReboot(iPAddr, nHttpPortNo, strUserName, strPassword,
@@ -2224,7 +2215,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             finally
             {
                 //排他解除
-                if (IS_Lock == m_LockExecutiveParallel)
+                if (m_LockExecutiveParallel)
                 {
                     Lock(DeviceCtrl.LockKids.ExecutiveParallel, false);
                 }
@@ -2441,7 +2432,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
         /// <param name="configText">そのまま表示出来る状態の設定データ</param>
         protected virtual int GetConfigText(IPAddress iPAddr, int httpPort, int telnetPort, string userName, string password, ref string configText, bool bHttps)
         {
-            bool IS_Lock = true;
 
             int nRet;
             string strHttpPswdCrypted = string.Empty;
@@ -2465,7 +2455,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 
                 httpCtrl = new ProtocolHttp(iPAddr, httpPort, userName, password);
 
-                if (IS_Lock == NeedOpenFtpPort)
+                if (NeedOpenFtpPort)
                 {
                     nRet = OpenPort(DeviceCtrl.UriSchemes.Ftp, httpCtrl, "40012345", bHttps);
                     if (!DeviceCtrl.IsSuccess(nRet))
@@ -2536,13 +2526,13 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                     FileCtrl.RemoveFile(saveFileName);
                 }
 
-                if (null != ftpCtrl && IS_Lock == ftpCtrl.IsConnected)
+                if (null != ftpCtrl && ftpCtrl.IsConnected)
                 {
                     ftpCtrl.Disconnect();
                 }
 
                 //ftpClosePort
-                if (IS_Lock == IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
+                if (IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
                 {
                     int closeRet = ClosePort(DeviceCtrl.UriSchemes.Ftp, httpCtrl, "40012345", bHttps);
                     if (!DeviceCtrl.IsSuccess(closeRet))

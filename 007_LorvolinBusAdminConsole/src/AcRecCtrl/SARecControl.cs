@@ -39,7 +39,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
         }
 
         public int Login(IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, ref string strUID,bool bHttps) {
-            bool http = true;
             int nState;
             ProtocolHttp httpCtrl;
             int nHttpState;
@@ -47,7 +46,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
             string strCGIRequest = null;
 
             httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
-            if( bHttps == http )
+            if( bHttps )
             {
                 httpCtrl.HostAddressHttps = ConvertIp.ToString( iPAddr.GetAddressBytes() );
             }
@@ -160,7 +159,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
         }
 
         public int Logout(IPAddress iPAddr, int nHttpPortNo, string strUID,bool bHttps) {
-            bool http = true;
             ProtocolHttp httpCtrl;
             int nHttpState;
             string strCGIRequest;
@@ -172,7 +170,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
                 return DeviceCtrl.MakeDllRetCode(7045, 5001);
             }
             httpCtrl = new ProtocolHttp(iPAddr, nHttpPortNo);
-            if( bHttps == http )
+            if( bHttps )
             {
                 httpCtrl.HostAddressHttps = ConvertIp.ToString( iPAddr.GetAddressBytes() );
             }
