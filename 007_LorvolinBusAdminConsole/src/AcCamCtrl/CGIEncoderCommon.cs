@@ -90,13 +90,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		/// <param name="strCGIs"></param>
 		public void AddCGITexts(CamCtrl.eCGIKinds kind, List<CGIText> strCGIs)
 		{
-			bool b = true;
 
 			// A null list throws here; an empty list adds nothing.
 			for (int i = 0; strCGIs.Count > i; i++)
 			{
 				// 重複チェック
-				if (b != m_CheckCgiDuplicateHash.ContainsKey(strCGIs[i].CGIParm))
+				if (!m_CheckCgiDuplicateHash.ContainsKey(strCGIs[i].CGIParm))
 				{
 					m_IntegratedCgiTextList.Add(strCGIs[i]);
 					// Also prevents a second Add for a key already stored, since Hashtable.Add

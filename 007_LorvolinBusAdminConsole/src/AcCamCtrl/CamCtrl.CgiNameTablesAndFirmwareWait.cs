@@ -300,7 +300,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <example></example>
         protected virtual int WaitForEndofUpdateFirmware(IPAddress iPAddress, Int32 httpPortNo, string userName, string password, bool bHttps)
         {
-            bool bTRUE = true;
 
             int nRetc;
 
@@ -320,14 +319,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // ｶﾒﾗにpingを送信
                 nRetc = objProtocolIcmp.Ping(iPAddress);
 
-                if (bTRUE == objProtocolIcmp.IsSuccess(nRetc))
+                if (objProtocolIcmp.IsSuccess(nRetc))
                 {
                     // 画像設定情報取得
                     string strWinSavePathDammy = string.Empty;
                     // 本体情報取得
                     nRetc = DeviceCtrl.GetInfo(this.DeviceType, iPAddress, httpPortNo, userName, password, strWinSavePathDammy, ref stGetInfo, bHttps);
 
-                    if (bTRUE == IsSuccess(nRetc))
+                    if (IsSuccess(nRetc))
                     {
                         break;
                     }
@@ -381,7 +380,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <example></example>
         protected virtual int WaitForEndofUpdateFirmware(IPAddress iPAddress, Int32 httpPortNo, string userName, string password)
         {
-            bool bTRUE = true;
 
             int nRetc;
 
@@ -400,14 +398,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // ｶﾒﾗにpingを送信
                 nRetc = objProtocolIcmp.Ping(iPAddress);
 
-                if (bTRUE == objProtocolIcmp.IsSuccess(nRetc))
+                if (objProtocolIcmp.IsSuccess(nRetc))
                 {
                     // 画像設定情報取得
                     string strWinSavePathDammy = string.Empty;
                     // 本体情報取得
                     nRetc = DeviceCtrl.GetInfo(this.DeviceType, iPAddress, httpPortNo, userName, password, strWinSavePathDammy, ref stGetInfo);
 
-                    if (bTRUE == IsSuccess(nRetc))
+                    if (IsSuccess(nRetc))
                     {
                         break;
                     }
@@ -533,7 +531,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <example></example>
         protected virtual int CheckChangedFirmwareVersion(System.Net.IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, string strCurFirmVer, string modelName, bool bHttps)
         {
-            bool bTRUE = true;
             int nRetc;
             int nRetryCnt = 0;
 
@@ -584,7 +581,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             // If the version read from the camera equals the version before the update, the
             // firmware is taken as not changed and the method returns NG_BOOTUP_VER.
-            if (bTRUE == IsSameVersion(strCurFirmVer, stGetInfo.ver))	// 端末のﾌｧｲﾙﾊﾞｰｼﾞｮﾝが変わってないの場合
+            if (IsSameVersion(strCurFirmVer, stGetInfo.ver))	// 端末のﾌｧｲﾙﾊﾞｰｼﾞｮﾝが変わってないの場合
             {
                 // 本関数の戻り値はDLLERRCODE
                 return MakeDllRetCode((int)eDllModuleID.UI_CHECK_FIRM_VERSION, (int)eDllDetailCode.NG_BOOTUP_VER);
@@ -621,7 +618,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected int DownloadSetupFile_FtpPort(IPAddress ipAddr, string strWinSavePath, string strWinSaveFileName
     		, bool bKeepOpenFtpPort, int intSetVer, bool bHttps)
         {
-            bool bTRUE = true;
 
             int nRetc;
 
@@ -644,7 +640,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             try
             {
                 //入力値不足確認
-                if (bTRUE == String.IsNullOrEmpty(strWinSavePath))
+                if (String.IsNullOrEmpty(strWinSavePath))
                 {
                     // A bad path, a null address and an invalid address all raise the same
                     // NOT_DIRECTORY_PASS code.

@@ -609,7 +609,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             // Returns true whenever the HTTP request succeeds, even if no keyword matched and
             // language stays empty.
-            bool t = true;      // true/false
             bool ret = false;      // true/false
 
             WebResult webRes = null;       // CGI使用レスポンス
@@ -623,7 +622,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             webRes = protoHttp.HttpGet(cgiStr, ProtocolHttp.ResponseTypes.String, bHttps);
 
             // 処理結果判定
-            if (t == protoHttp.IsSuccess(webRes.StatusCode))
+            if (protoHttp.IsSuccess(webRes.StatusCode))
             {
                 // HTTPは成功（200を返却した）とき
 
@@ -670,7 +669,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         public virtual bool GetRegistAlarmInfo(ref string alarm, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
             // Returns true on HTTP success even when neither keyword is found.
-            bool t = true;      // true/false
             bool ret = false;      // true/false
 
             WebResult webRes = null;       // CGI使用レスポンス
@@ -684,7 +682,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             webRes = protoHttp.HttpGet(cgiStr, ProtocolHttp.ResponseTypes.String, bHttps);
 
             // 処理結果判定
-            if (t == protoHttp.IsSuccess(webRes.StatusCode))
+            if (protoHttp.IsSuccess(webRes.StatusCode))
             {
                 // HTTPは成功（200を返却した）とき
 
@@ -716,7 +714,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <param name="bHttps">HTTPS接続有無</param>
         public void GetImageAdjustInfo(ref string[,] imageArry, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool t = true;      // true/false
 
             // Rows 0 to 3 hold channels 1 to 4. Column 0 is gain and column 1 is DNR. A channel
             // whose request fails keeps null in both columns.
@@ -732,7 +729,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             webRes = protoHttp.HttpGet(cgiStr, ProtocolHttp.ResponseTypes.String, bHttps);
 
             // 処理結果判定
-            if (t == protoHttp.IsSuccess(webRes.StatusCode))
+            if (protoHttp.IsSuccess(webRes.StatusCode))
             {
                 // HTTPは成功（200を返却した）とき
 
@@ -754,7 +751,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             webRes = protoHttp.HttpGet(cgiStr, ProtocolHttp.ResponseTypes.String, bHttps);
 
             // 処理結果判定
-            if (t == protoHttp.IsSuccess(webRes.StatusCode))
+            if (protoHttp.IsSuccess(webRes.StatusCode))
             {
                 // HTTPは成功（200を返却した）とき
 
@@ -776,7 +773,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             webRes = protoHttp.HttpGet(cgiStr, ProtocolHttp.ResponseTypes.String, bHttps);
 
             // 処理結果判定
-            if (t == protoHttp.IsSuccess(webRes.StatusCode))
+            if (protoHttp.IsSuccess(webRes.StatusCode))
             {
                 // HTTPは成功（200を返却した）とき
 
@@ -798,7 +795,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             webRes = protoHttp.HttpGet(cgiStr, ProtocolHttp.ResponseTypes.String, bHttps);
 
             // 処理結果判定
-            if (t == protoHttp.IsSuccess(webRes.StatusCode))
+            if (protoHttp.IsSuccess(webRes.StatusCode))
             {
                 // HTTPは成功（200を返却した）とき
 
@@ -823,7 +820,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <param name="bHttps">HTTPS接続有無</param>
         public void GetImageAdjustInfo(ref string[] imageArry, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool t = true;      // true/false
 
             // Index 0 is gain and index 1 is DNR. Both stay null when the request fails.
             imageArry = new string[2];
@@ -836,7 +832,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             webRes = protoHttp.HttpGet(cgiStr, ProtocolHttp.ResponseTypes.String, bHttps);
 
             // 処理結果判定
-            if (t == protoHttp.IsSuccess(webRes.StatusCode))
+            if (protoHttp.IsSuccess(webRes.StatusCode))
             {
                 // HTTPは成功（200を返却した）とき
 

@@ -27,7 +27,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             AdminConsoleException aExp = null;
             Exception exp = null;
             string strIpAddress;
-            bool bLockedOk = true;
 
             strIpAddress = ConvertIp.ToString(iPAddr.GetAddressBytes());
             try
@@ -119,7 +118,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // Releases the parallel lock only when the flag still reads true; on the success
                 // path it was already released after the upload, so this covers exits from an
                 // exception thrown while the lock was held.
-                if (bLockedOk == m_LockExecutiveParallel) { Lock(LockKids.ExecutiveParallel, false); }
+                if (m_LockExecutiveParallel) { Lock(LockKids.ExecutiveParallel, false); }
             }
             return nDllRet;
         }
@@ -134,7 +133,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             AdminConsoleException aExp = null;
             Exception exp = null;
             string strIpAddress;
-            bool bLockedOk = true;
 
 
             strIpAddress = ConvertIp.ToString(iPAddr.GetAddressBytes());
@@ -209,7 +207,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (bLockedOk == m_LockExecutiveParallel) { Lock(LockKids.ExecutiveParallel, false); }
+                if (m_LockExecutiveParallel) { Lock(LockKids.ExecutiveParallel, false); }
             }
             return nDllRet;
         }

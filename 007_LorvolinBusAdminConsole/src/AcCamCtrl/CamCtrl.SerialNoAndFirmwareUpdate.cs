@@ -126,7 +126,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// </summary>
         public virtual int GetSerialNo(IPAddress ipAddr, int httpPortNo, string userName, string password, ref string serialNo, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool bHttpsRun = true;
             serialNo = string.Empty;
             if (ipAddr == null)
                 return 9;
@@ -144,9 +143,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 string stKeyWord = cSearchKeyWordSoft;
                 var sRes = GetKeywordString(stKeyWord, webRes.ResponseString);
                 serialNo = sRes;
-                // bHttpsRun is always true, so this means "if the first key found nothing, try the
-                // second key".
-                if (string.IsNullOrEmpty(sRes) == bHttpsRun)
+                // If the first key found nothing, try the second key.
+                if (string.IsNullOrEmpty(sRes))
                 {
                     stKeyWord = cSearchKeyWordSeri;
                     serialNo = GetKeywordString(stKeyWord, webRes.ResponseString);
@@ -165,7 +163,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// </summary>
         public int GetSerialNoDigest(IPAddress ipAddr, int httpPortNo, string userName, string password, ref string serialNo, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool bHttpsRun = true;
             serialNo = string.Empty;
             if (ipAddr == null)
                 return 9;
@@ -183,7 +180,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 string stKeyWord = cSearchKeyWordSoft;
                 var sRes = GetKeywordString(stKeyWord, webRes.ResponseString);
                 serialNo = sRes;
-                if (string.IsNullOrEmpty(sRes) == bHttpsRun)
+                if (string.IsNullOrEmpty(sRes))
                 {
                     stKeyWord = cSearchKeyWordSeri;
                     serialNo = GetKeywordString(stKeyWord, webRes.ResponseString);
@@ -198,7 +195,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// </summary>
         public int GetSerialNoBasic(IPAddress ipAddr, int httpPortNo, string userName, string password, ref string serialNo, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            bool bHttpsRun = true;
             serialNo = string.Empty;
             if (ipAddr == null)
                 return 9;
@@ -216,7 +212,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 string stKeyWord = cSearchKeyWordSoft;
                 var sRes = GetKeywordString(stKeyWord, webRes.ResponseString);
                 serialNo = sRes;
-                if (string.IsNullOrEmpty(sRes) == bHttpsRun)
+                if (string.IsNullOrEmpty(sRes))
                 {
                     stKeyWord = cSearchKeyWordSeri;
                     serialNo = GetKeywordString(stKeyWord, webRes.ResponseString);

@@ -249,7 +249,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             int nRet;
             CamNetworkInfo camNetInfo = null;
-            const bool eTrue = true;
 
             #region CAMERA
             int nEncode = 0;
@@ -322,7 +321,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // This also checks the .pcs path chosen from the folder scan, not only a path the
                 // caller passed in.
-                if (File.Exists(uploadFileName) == eTrue)
+                if (File.Exists(uploadFileName))
                 {
                     //アップロードデータをファイルから取得する
                     byte[] ac_data = File.ReadAllBytes(uploadFileName);
@@ -339,7 +338,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     //変換された文字列がNULLまたはSTRING.EMPTYの場合
                     //バイナリファイル情報取得エラー
-                    if (string.IsNullOrEmpty(sData) == eTrue)
+                    if (string.IsNullOrEmpty(sData))
                     {
                         nRet = MakeDllRetCode((int)RetCodeKinds.RET_CODE_FILE_FORMAT_ERROR, (int)RetCode.RET_CODE_FILE_DATA_ERROR);
                         throw new AdminConsoleException(nRet);
@@ -547,7 +546,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             ref StGetInfo getInfo, bool bHttps)
         {
             int nRet;
-            const bool eTrue = true;
             CamNetworkInfo camNetInfo = null;
 
             try
@@ -573,7 +571,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 //ファイルが存在する場合
-                if (File.Exists(uploadFileName) == eTrue)
+                if (File.Exists(uploadFileName))
                 {
                     StreamReader sr = new System.IO.StreamReader(uploadFileName, System.Text.Encoding.UTF8);
                     try

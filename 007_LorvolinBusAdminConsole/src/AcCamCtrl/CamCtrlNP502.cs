@@ -326,7 +326,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             // Holds the code that is returned. The finally block reads it to log OK or NG.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
 
             DateTime startTime = DateTime.Now;
 
@@ -422,7 +421,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }
@@ -489,7 +488,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // file, then wait for the camera to restart on its own. The finally block closes the
             // port and removes the temporary file.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
 
             string strFilePath = string.Empty;
             string strDirPath = string.Empty;
@@ -711,7 +709,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }
@@ -766,7 +764,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // Same send loop as UploadSetdata1, but the request list comes from
             // Setdata3ParamToUpload and failures map to the set-data-3 code.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
 
             string strLoginPassword = m_strAdminPassword;
             string strLoginUserName = m_strAdminUserName;
@@ -849,7 +846,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }
@@ -974,7 +971,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // Fetches the camera's system settings file over FTP and saves it as
             // strWinSaveFileName + ".dat" under strWinSavePath.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
 
             ProtocolFtpExt ftp = null;
             LogInfoFtp thisLog = null;
@@ -1120,7 +1116,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }
@@ -1155,7 +1151,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // This model returns the mask data exactly as passed in, with no request to the
             // camera, and the result is always success.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
             DateTime startTime = DateTime.Now;
 
             try
@@ -1176,7 +1171,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }
@@ -1210,7 +1205,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // Reads one raw camera data block at a fixed address and size from the cam_evr page.
             // It fills address, size, data and count as byte arrays for the caller.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
 
             string sResult1 = string.Empty;
 
@@ -1307,7 +1301,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }
@@ -1354,7 +1348,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // Builds the ordered request list for set-data-1. Each settings group becomes one
             // POST, made only when at least one of its tags is found in strSetData.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
 
             DateTime startTime = DateTime.Now;
 
@@ -1648,7 +1641,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }
@@ -1692,7 +1685,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // Builds the set-data-3 request list. Unlike set-data-1, it always returns arrays,
             // empty ones when nothing applies.
             int iDLLResult = DeviceCtrl.DLL_OK;
-            const bool bok = true;
 
             DateTime startTime = DateTime.Now;
 
@@ -1738,7 +1730,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 string strResult;
-                if (bok == DeviceCtrl.IsSuccess(iDLLResult))
+                if (DeviceCtrl.IsSuccess(iDLLResult))
                 {
                     strResult = "OK";
                 }

@@ -98,7 +98,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             // Checks run in this order: extension, file exists, "CS" mark, file type. Each failure
             // throws, and the catch turns it into the returned code.
-            const bool TRUE = true;
 
             int nRet; // 処理結果
             byte[] pcsBuf = null;
@@ -147,7 +146,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     throw new AdminConsoleException(nRet);
                 }
 
-                if (TRUE == File.Exists(uploadFileName))
+                if (File.Exists(uploadFileName))
                 {
                     pcsBuf = File.ReadAllBytes(uploadFileName);
                     if (null == pcsBuf)
@@ -158,7 +157,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     // ファイルの識別子をチェック
                     string strMark = enc.GetString(pcsBuf, 0, 2);
-                    if (TRUE == string.IsNullOrEmpty(strMark))
+                    if (string.IsNullOrEmpty(strMark))
                     {
                         nRet = DeviceCtrl.MakeDllRetCode((int) DeviceCtrl.RetCodeGrp.CAMFILE, (int) DeviceCtrl.RetCodeDtl.fl_ng_invalidfile);
                         throw new AdminConsoleException(nRet);
@@ -294,7 +293,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             }
                             string strFTPMode = strSetdata.Substring(nNewPos, nLength);
 
-                            if (TRUE == Int32.TryParse(strFTPMode, out nFtpMode))
+                            if (Int32.TryParse(strFTPMode, out nFtpMode))
                             {
                                 nRet = SetFTPserver(ipAddr, nFtpMode, bHttps);
                                 if (!DeviceCtrl.IsSuccess(nRet))
@@ -447,7 +446,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <param name  = bHttps                    >HTTP=false,HTTPS=true</param>
         protected override int GetCamEvr(IPAddress ipAddr, ref Byte[] numData, ref Byte[] addData, ref Byte[] sizeData, ref Byte[] resData, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            const bool TRUE = true;
 
             int nRet = DeviceCtrl.MakeDllRetCode((int) DeviceCtrl.RetCodeGrp.Normal, (int) DeviceCtrl.RetCodeDtl.Normal);
             ProtocolHttp HTTPClass;
@@ -477,7 +475,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 wr = null;
                 HTTPClass = new ProtocolHttp(ipAddr, port, user, pass);
 
-                if (bHttps == TRUE)
+                if (bHttps)
                 {
                     // For HTTPS, the host address is also set as a string built from the IP
                     // address bytes.
@@ -596,7 +594,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 String strLog;
 
-                if (DeviceCtrl.IsSuccess(nRet) == TRUE)
+                if (DeviceCtrl.IsSuccess(nRet))
                 {
                     strLog = "OK";
                 }

@@ -91,7 +91,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         public override int UploadSetdata1(System.Net.IPAddress ipAddr, string strSetData, bool bHttps)
         {
             int nRet = DeviceCtrl.RET_NORMAL;
-            bool bHTTPS = true;
             int[] iCGIhttpMethod = null;                                        //cgiの実行方法
             string[] strCGIName = null;                                         //cgi名
             string[] strCGIParm = null;                                         //cgiのパラメータ
@@ -132,7 +131,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             strAdminUserName, strAdminPassword);
 
                 //HTTPSのとき
-                if (bHttps == bHTTPS)
+                if (bHttps)
                 {
                     protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                 }
@@ -258,7 +257,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetFTPInfo(System.Net.IPAddress ipAddr, string strWinSavePath, string strWinSaveFileName, CamNetworkInfo camNwInfo, bool bHttps)
 		{
 			int nRet = DeviceCtrl.RET_NORMAL;
-			bool bHTTPS = true;
 			ProtocolFtpExt protocolFtp = null;
 			int[] check = null;
 			string cngHttps;
@@ -277,7 +275,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                             strAdminUserName, strAdminPassword);	
 
 
-			if(bHttps==bHTTPS)
+			if(bHttps)
 			{
 				protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 			}
@@ -459,7 +457,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetSetdata_Mask(System.Net.IPAddress ipAddr, ref byte[] resData, bool bHttps)
 		{
 			int nRet = DeviceCtrl.RET_NORMAL;
-			bool bHTTPS = true;
 
             System.DateTime dtTimeTaken = System.DateTime.Now;
 
@@ -490,7 +487,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                                    strAdminUserName,strAdminPassword);
 
 				//HTTPSのとき
-				if (bHttps==bHTTPS)
+				if (bHttps)
 				{
 					protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 				}
@@ -597,7 +594,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetCamEvr(System.Net.IPAddress ipAddr, ref byte[] numData, ref byte[] addData, ref byte[] sizeData, ref byte[] resData, bool bHttps)
 		{
 			int nRet = DeviceCtrl.RET_NORMAL;
-			bool bHTTPS = true;
 
             System.DateTime dtTimeTaken = System.DateTime.Now;
 
@@ -633,7 +629,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                                    htpUserText,htpUriText);
 
 				//HTTPSのとき
-				if (bHttps==bHTTPS)
+				if (bHttps)
 				{
 					protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 				}

@@ -30,7 +30,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // first, then the handling added by this class. A failing base pass stops before the
             // second pass runs.
             int dllRcode = 0;
-            bool bRes = true;
             string isLoggingOK;
             DateTime timeUpload = DateTime.Now;
             try
@@ -66,9 +65,9 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                // bRes is always true, so this just asks whether dllRcode is a success code. It
-                // only picks the OK/NG word for the timing trace.
-                if (DeviceCtrl.IsSuccess(dllRcode) == bRes)
+                // Whether dllRcode is a success code only picks the OK/NG word for the timing
+                // trace.
+                if (DeviceCtrl.IsSuccess(dllRcode))
                 {
                     isLoggingOK = "OK";
                 }

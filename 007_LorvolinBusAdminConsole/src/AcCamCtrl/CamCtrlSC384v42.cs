@@ -411,7 +411,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool bHttps,
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool bAuth)
         {
-            const bool isPcs = true;
             int retDll;
             List<HttpContent> contentList = null;
             string uriText;
@@ -430,8 +429,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 int HttpStatusCode = -1;
                 //受信データ
                 string strResp = string.Empty;
-                // isPcs is the constant true, so this simply tests bHttps.
-                if (bHttps == isPcs)
+                if (bHttps)
                 {
                     protocolHttp.HostAddressHttps = AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
                 }

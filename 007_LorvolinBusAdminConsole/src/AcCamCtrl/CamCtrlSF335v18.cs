@@ -25,7 +25,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // throws before assigning it.
             int iRet=0;
 
-            bool bFlag=true;
             string strFlag;
             // ******************** 時間計測処理 ここから ********************
             DateTime dtStartTime = DateTime.Now;
@@ -71,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 // ******************** 時間計測処理 ここから ********************
-                if (bFlag == DeviceCtrl.IsSuccess(iRet))
+                if (DeviceCtrl.IsSuccess(iRet))
                 {
                     // The finally block runs on every path, including after a catch, so every call
                     // logs one timing line.

@@ -25,7 +25,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // before assigning.
             int iRet=0;
 
-            bool bFlag=true;
             string strFlag;
             // ******************** 時間計測処理 ここから ********************
             DateTime dtStartTime = DateTime.Now;
@@ -70,7 +69,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 // ******************** 時間計測処理 ここから ********************
-                if (bFlag == DeviceCtrl.IsSuccess(iRet))
+                if (DeviceCtrl.IsSuccess(iRet))
                 {
                     strFlag = "OK";
                 }

@@ -245,7 +245,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             int lRet;
             string strRetMsg;
             // The debug line says "OK" only when DeviceCtrl.IsSuccess(lRet) is true.
-            bool CAMRAE_CMD = true;
             lRet = 0;
 
             try
@@ -561,7 +560,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (CAMRAE_CMD == DeviceCtrl.IsSuccess(lRet))
+                if (DeviceCtrl.IsSuccess(lRet))
                 {
                     strRetMsg = "OK";
                 }

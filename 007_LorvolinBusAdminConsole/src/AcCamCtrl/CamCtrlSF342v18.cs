@@ -29,7 +29,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             int lRet;
             string strRetMsg;
-            bool CAMRAE_CMD = true;
             lRet = 0;
 
             try
@@ -65,7 +64,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (CAMRAE_CMD == DeviceCtrl.IsSuccess(lRet))
+                if (DeviceCtrl.IsSuccess(lRet))
                 {
                     strRetMsg = "OK";
                 }

@@ -29,7 +29,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             int lRet;
             string strRetMsg;
-            bool CAMRAE_CMD = true;
             lRet = 0;
 
             try
@@ -67,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (CAMRAE_CMD == DeviceCtrl.IsSuccess(lRet))
+                if (DeviceCtrl.IsSuccess(lRet))
                 {
                     strRetMsg = "OK";
                 }

@@ -207,7 +207,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         public override int UploadSetdata1(IPAddress ipAddr, string strSetData, bool bHttps)
         {
             int nRetCode = CommonDefine.RET_SUCCESS;
-            bool isHttpsSchmeme = true;
             int errorCode = 0;
 
             AdminConsoleException ex = null;
@@ -236,9 +235,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 //Httpプロトコル実行用インスタンス作成
                 obProtHttp = new ProtocolHttp(ipAddr, m_nHttpPortNo, m_strAdminUserName, m_strAdminPassword);
-                // isHttpsSchmeme is always true, so this condition simply tests bHttps. When HTTPS
-                // is used, the host is given as the address text.
-                if (bHttps == isHttpsSchmeme)
+                // When HTTPS is used, the host is given as the address text.
+                if (bHttps)
                 {
                     obProtHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                 }
@@ -297,9 +295,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                // Because isHttpsSchmeme is always true, this only chooses the "OK" or "NG" text
-                // for the timing log.
-                if (isHttpsSchmeme == DeviceCtrl.IsSuccess(nRetCode))
+                // This only chooses the "OK" or "NG" text for the timing log.
+                if (DeviceCtrl.IsSuccess(nRetCode))
                 {
                     strResult = "OK";
                 }
@@ -327,7 +324,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int GetFTPInfo(IPAddress ipAddr, string strWinSavePath, string strWinSaveFileName, CamNetworkInfo camNwInfo, bool bHttps)
         {
             int nRetCode = CommonDefine.RET_SUCCESS;
-            bool isHttpsSchmeme = true;
 
             int nTemp;
 
@@ -349,7 +345,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             DateTime dtStart = System.DateTime.Now;
 
             obProtHttp = new ProtocolHttp(ipAddr, m_nHttpPortNo, m_strAdminUserName, m_strAdminPassword);
-            if (bHttps == isHttpsSchmeme)
+            if (bHttps)
             {
                 obProtHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
             }
@@ -479,14 +475,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 //正常時以外の場合を考慮して"FTPサーバーからログアウト"は finally で実施する
                 if (null != obProtFtp
-                    && isHttpsSchmeme == obProtFtp.IsConnected)
+                    && obProtFtp.IsConnected)
                 {
                     obProtFtp.Disconnect();
                 }
 
                 //自動で開放したFTPポートを閉じる
                 if ((autoConnectReq == true) && (null != camNwInfo) && (false == camNwInfo.CanAccessFtp)
-                    && (isHttpsSchmeme == IsOpenedPort(DeviceCtrl.UriSchemes.Ftp)))
+                    && IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
                 {
                     nTemp = ClosePort(DeviceCtrl.UriSchemes.Ftp, obProtHttp, string.Empty, bHttps);
                     if (false == DeviceCtrl.IsSuccess(nTemp))
@@ -495,7 +491,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
                 }
 
-                if (isHttpsSchmeme == DeviceCtrl.IsSuccess(nRetCode))
+                if (DeviceCtrl.IsSuccess(nRetCode))
                 {
                     APPLOG_RET_VALUE = "OK";
                 }
@@ -521,7 +517,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int GetSetdata_Mask(IPAddress ipAddr, ref byte[] resData, bool bHttps)
         {
             int nRetCode = CommonDefine.RET_SUCCESS;
-            bool isHttpsSchmeme = true;
             int optSize, ret;
             byte[] wSetdataBuf;
             string res;
@@ -547,7 +542,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // HTTP通信Command送信
                 protocolHttp = new ProtocolHttp(ipAddr, m_nHttpPortNo, m_strAdminUserName, m_strAdminPassword);
-                if (bHttps == isHttpsSchmeme)
+                if (bHttps)
                 {
                     protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                 }
@@ -610,7 +605,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (isHttpsSchmeme == DeviceCtrl.IsSuccess(nRetCode))
+                if (DeviceCtrl.IsSuccess(nRetCode))
                 {
                     APPLOG_RET_VALUE = "OK";
                 }
@@ -639,7 +634,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int GetCamEvr(IPAddress ipAddr, ref byte[] numData, ref byte[] addData, ref byte[] sizeData, ref byte[] resData, bool bHttps)
         {
             int nRetCode = CommonDefine.RET_SUCCESS;
-            bool isHttpsSchmeme = true;
 
             string strResult;
 
@@ -667,7 +661,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (isHttpsSchmeme == DeviceCtrl.IsSuccess(nRetCode))
+                if (DeviceCtrl.IsSuccess(nRetCode))
                 {
                     strResult = "OK";
                 }
@@ -694,7 +688,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int Setdata1ParamToUpload(string strSetData, ref int[] iCGIhttpMethod, ref string[] strCGIName, ref string[] strCGIParm)
         {
             int nRetCode = CommonDefine.RET_SUCCESS;
-            bool isHttpsSchmeme = true;
 
             int nStrHit = 0;
             int nSetIndex = 0;
@@ -1013,7 +1006,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (isHttpsSchmeme == DeviceCtrl.IsSuccess(nRetCode))
+                if (DeviceCtrl.IsSuccess(nRetCode))
                 {
                     APPLOG_RET_VALUE = "OK";
                 }

@@ -75,7 +75,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		public override int UploadSetdata1(System.Net.IPAddress ipAddr, string strSetData, bool bHttps)
 		{
 			int ret = CGlobal.COMPLETE_SUCCESS_CODE;
-			bool bSuccess = true;
 			int retForMethod = 0;
 			
 			int[] iCGIhttpMethod = null;
@@ -167,9 +166,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			finally
 			{
 				string strResultText;
-				// bSuccess is always true, so this only tells whether the result code reports
-				// success.
-				if (bSuccess == DeviceCtrl.IsSuccess(ret))
+				if (DeviceCtrl.IsSuccess(ret))
 				{
 					strResultText = "OK";
 				}
@@ -191,7 +188,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetFTPInfo(System.Net.IPAddress ipAddr, string strWinSavePath, string strWinSaveFileName, CamNetworkInfo camNwInfo, bool bHttps)
 		{
 			int ret = CGlobal.COMPLETE_SUCCESS_CODE;
-			bool bSuccess = true;
 			int retForWork = 0;
 			bool bPortOpenFlg = false;
 			
@@ -347,7 +343,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				}
 				
 				string strResultText;
-				if (bSuccess == DeviceCtrl.IsSuccess(ret))
+				if (DeviceCtrl.IsSuccess(ret))
 				{
 					strResultText = "OK";
 				}
@@ -369,7 +365,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetSetdata_Mask(System.Net.IPAddress ipAddr, ref byte[] resData, bool bHttps)
 		{
 			int ret = CGlobal.COMPLETE_SUCCESS_CODE;
-			bool bSuccess = true;
 			int iStartPos = 0;
 			WebResult webRes = null;
 			AdminConsoleException exAcCns = null;
@@ -447,7 +442,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			finally
 			{
 				string strResultText;
-				if (bSuccess == DeviceCtrl.IsSuccess(ret))
+				if (DeviceCtrl.IsSuccess(ret))
 				{
 					strResultText = "OK";
 				}
@@ -469,7 +464,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetCamEvr(System.Net.IPAddress ipAddr, ref byte[] numData, ref byte[] addData, ref byte[] sizeData, ref byte[] resData, bool bHttps)
 		{
 			int ret = CGlobal.COMPLETE_SUCCESS_CODE;
-			bool bSuccess = true;
 			
 			AdminConsoleException exAcCns = null;
 			Exception ex = null;
@@ -499,7 +493,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			finally
 			{
 				string strResultText;
-				if (bSuccess == DeviceCtrl.IsSuccess(ret))
+				if (DeviceCtrl.IsSuccess(ret))
 				{
 					strResultText = "OK";
 				}
@@ -522,7 +516,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int Setdata1ParamToUpload(string strSetData, ref int[] iCGIhttpMethod, ref string[] strCGIName, ref string[] strCGIParm)
 		{
 			int ret = CGlobal.COMPLETE_SUCCESS_CODE;
-			bool bSuccess = true;
 			System.Text.RegularExpressions.Regex objReg = new System.Text.RegularExpressions.Regex("^[0123456789]*$", System.Text.RegularExpressions.RegexOptions.None);
 			
 			int iCgiCnt = 0;
@@ -880,7 +873,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			}
 			finally
 			{
-				if (bSuccess == DeviceCtrl.IsSuccess(ret))
+				if (DeviceCtrl.IsSuccess(ret))
 				{
 					strResultText = "OK";
 				}

@@ -236,7 +236,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int Setdata1ParamToUpload(string strSetData, ref int[] iCGIhttpMethod, ref string[] strCGIName, ref string[] strCGIParm)
         {
             int iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.RET_KIND_NORMAL,  DeviceCtrl.SUCCESS_RET_CODE);
-            bool bFlgOK = true;
             int iLen = 0;
             int iStart = 0;
             string wkStr     = null;
@@ -543,7 +542,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                if (DeviceCtrl.IsSuccess(iRet) == bFlgOK)
+                if (DeviceCtrl.IsSuccess(iRet))
                 {
                     strResult = "OK";
                 }

@@ -233,7 +233,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int GetSetdata_Mask(System.Net.IPAddress ipAddr, ref byte[] resData, bool bHttps)
         {
             int iRtn = 0;
-            bool bHttpSecure = true;
             DateTime sttTime = System.DateTime.Now;
 
             try
@@ -247,7 +246,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     httpControl = new ProtocolHttp(ipAddr, m_nHttpPortNo, m_strAdminUserName, m_strAdminPassword);
 
-                    if (bHttps == bHttpSecure)
+                    if (bHttps)
                     {
                         httpControl.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                     }
@@ -345,7 +344,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             int iRtn = 0;
 
-            bool bHttpSecure = true;
 
             DateTime sttTime = System.DateTime.Now;
 
@@ -369,7 +367,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     httpControl = new ProtocolHttp(ipAddr, m_nHttpPortNo, m_strAdminUserName, m_strAdminPassword);
 
-                    if (bHttps == bHttpSecure)
+                    if (bHttps)
                     {
                         httpControl.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                     }
@@ -964,7 +962,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             int IStatus = 0;
 
-            bool bHttpSecure = true;
 
             AdminConsoleException AdminConsoleEx = null;
 
@@ -983,7 +980,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     httpControl = new ProtocolHttp(ipAddr, m_nHttpPortNo, m_strAdminUserName, m_strAdminPassword);
 
-                    if (bHttps == bHttpSecure)
+                    if (bHttps)
                     {
                         httpControl.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                     }

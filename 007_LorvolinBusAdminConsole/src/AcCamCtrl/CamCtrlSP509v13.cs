@@ -50,7 +50,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int GetCamEvr(IPAddress ipAddr, ref byte[] numData, ref byte[] addData, ref byte[] sizeData, ref byte[] resData, bool bHttps)
         {
             int iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.RET_KIND_NORMAL, DeviceCtrl.SUCCESS_RET_CODE);
-            bool bFlgOK = true;
             //ログ領域アドレス
             string strBOXK1 = null;
             //ログ領域アドレスサイズ
@@ -74,7 +73,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 //プロトコルクラス生成
                 ProtocolHttp Prot = new ProtocolHttp(ipAddr, _port, _name, _admin);
 
-                if (bHttps == bFlgOK)
+                if (bHttps)
                 {
                     Prot.HostAddressHttps = AcCommon.ConvertIp.ToString(ipAddr.GetAddressBytes());
                 }
@@ -186,7 +185,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             finally
             {
                 // 2013.09追加 処理結果OKの場合は"OK"、エラーの場合は"NG"を設定
-                if (DeviceCtrl.IsSuccess(iRet) == bFlgOK)
+                if (DeviceCtrl.IsSuccess(iRet))
                 {
                     strResult = "OK";
                 }

@@ -267,7 +267,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <returns>待ち応答 0(成功),Not 0(エラー)</returns>
         protected int WaitForRebootSetdataNotPing(IPAddress ipAddr, int httpPort, string userName, string password, int maxWaitTime, int pollingTime, bool bHttps)
         {
-            bool bSucceed = true;
             int iRet;
 
             // There are two fixed sleeps, 90 s and then 120 s, so polling starts only 3.5 minutes
@@ -286,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             string ipaddress = string.Empty;
             iRet = DeviceCtrl.GetInfo(DeviceType, ipAddr, httpPort, userName, password, ipaddress, ref stCamProfInfo, bHttps);
             
-            if (bSucceed != DeviceCtrl.IsSuccess(iRet))
+            if (!DeviceCtrl.IsSuccess(iRet))
             {
                do
                 {
@@ -316,7 +315,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     //--カメラ情報取得要求
                     ipaddress = string.Empty;
                     iRet = DeviceCtrl.GetInfo(DeviceType, ipAddr, httpPort, userName, password, ipaddress, ref stCamProfInfo, bHttps);
-                } while (bSucceed != DeviceCtrl.IsSuccess(iRet));
+                } while (!DeviceCtrl.IsSuccess(iRet));
             }
 
             return DeviceCtrl.MakeDllRetCode(EcRet.DEV_SUCCESS, EcRetDetail.DEV_SUCCESS);
@@ -335,7 +334,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <returns>0(成功)、0以外(エラー)</returns>
         protected override int DownloadFile_S2(IPAddress ipAddr, int nHttpPortNo, string strUserName, string strPassword, string strWinSavePath, string strWinSaveFileName, int nType, bool bHttps)
         {
-            bool bTargetIPAdr = true;
             int iRet;
             // プロトコルＨＴＴＰクラスのインスタンス化
             ProtocolHttp protoHttp = new ProtocolHttp(ipAddr, nHttpPortNo, strUserName, strPassword);
@@ -354,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             try
             {
                 //--- 保存フォルダのチェック
-                if (bTargetIPAdr == string.IsNullOrEmpty(strWinSavePath))
+                if (string.IsNullOrEmpty(strWinSavePath))
                 {
                     throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(EcRet.DEV_DOWNLOADFILE, EcRetDetail.DEV_DOWNLOADFILE_NO_SAVEDIR));
                 }
@@ -458,7 +456,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <returns>E_NOERR=0 OtherError</returns>
         private int UpdateSetdataS2(IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, string strExtentionFile, string modelName, bool bHttps, bool bAuth)
         {
-            bool bHttpsUse = true;
             int iRet;
             string strErrorDetail;
             // The address string is used only in log lines. The HTTPS host string is set up
@@ -475,7 +472,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 DateTime dstart = DateTime.Now;
                 //--- Httpプロトコルの設定
                 ProtocolHttp http = new ProtocolHttp(iPAddr, nHttpPortNo, strUserName, strPassword);
-                if (bHttps == bHttpsUse)
+                if (bHttps)
                 {
                     http.HostAddressHttps = AcCommon.ConvertIp.ToString(iPAddr.GetAddressBytes());
                 }

@@ -213,7 +213,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		public override int UploadSetdata1(IPAddress ipAddr, string strSetData, bool bHttps)
 		{
 			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
-			bool bTrue = true;
 			int[] iCGIhttpMethod = null;
 			string[] strCGIName = null;
 			string[] strCGIParm = null;
@@ -235,7 +234,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				int nHttpPortNo = m_nHttpPortNo;
 				ProtocolHttp protocolHttp = new ProtocolHttp(ipAddr, nHttpPortNo, strAdminUserName, strAdminPassword);
 				// For HTTPS the host address is set explicitly from the IP address.
-				if (bHttps == bTrue)
+				if (bHttps)
 				{
 					protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 				}
@@ -300,7 +299,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			}
 			finally
 			{
-				string strResult = (DeviceCtrl.IsSuccess(nRet) == bTrue) ? "OK" : "NG";
+				string strResult = DeviceCtrl.IsSuccess(nRet) ? "OK" : "NG";
 				TimeSpan timeSpan = DateTime.Now - dtStart;
 				Debug.WriteLine(string.Format("【所要時間】付加情報設定1アップロード: {0}秒 IPv4Address:{1} 結果:{2}", timeSpan.TotalSeconds, ConvertIp.ToString(ipAddr.GetAddressBytes()), strResult));
 			}
@@ -314,7 +313,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetFTPInfo(IPAddress ipAddr, string strWinSavePath, string strWinSaveFileName, CamNetworkInfo camNwInfo, bool bHttps)
 		{
 			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
-			bool bTrue = true;
 			int[] iIgnoreErrCodes = null;
 			AdminConsoleException acEx = null;
 			Exception sysEx = null;
@@ -325,7 +323,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			string strAdminUserName = m_strAdminUserName;
 			int nHttpPortNo = m_nHttpPortNo;
 			ProtocolHttp protocolHttp = new ProtocolHttp(ipAddr, nHttpPortNo, strAdminUserName, strAdminPassword);
-			if (bHttps == bTrue)
+			if (bHttps)
 			{
 				protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 			}
@@ -420,14 +418,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			finally
 			{
 				// The connection is closed here as well, so any exception path still disconnects.
-				if (null != protocolFtpExt && bTrue == protocolFtpExt.IsConnected)
+				if (null != protocolFtpExt && protocolFtpExt.IsConnected)
 				{
 					protocolFtpExt.Disconnect();
 				}
 				// The port is closed only when this call loaded the network info itself and FTP
 				// was not already accessible. A close failure replaces an otherwise successful
 				// result with 5012.
-				if (bLoadedNwInfo == bTrue && null != camNwInfo && !camNwInfo.CanAccessFtp && bTrue == IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
+				if (bLoadedNwInfo && null != camNwInfo && !camNwInfo.CanAccessFtp && IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
 				{
 					int nCloseRet = ClosePort(DeviceCtrl.UriSchemes.Ftp, protocolHttp, string.Empty, bHttps);
 					if (!DeviceCtrl.IsSuccess(nCloseRet))
@@ -435,7 +433,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						nRet = DeviceCtrl.MakeDllRetCode(5012, nCloseRet);
 					}
 				}
-				string strResult = (DeviceCtrl.IsSuccess(nRet) == bTrue) ? "OK" : "NG";
+				string strResult = DeviceCtrl.IsSuccess(nRet) ? "OK" : "NG";
 				TimeSpan timeSpan = DateTime.Now - dtStart;
 				Debug.WriteLine(string.Format("【所要時間】FTPサーバー設定情報取得: {0}秒 IPv4Address:{1} 結果:{2}", timeSpan.TotalSeconds, ConvertIp.ToString(ipAddr.GetAddressBytes()), strResult));
 			}
@@ -445,7 +443,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetSetdata_Mask(IPAddress ipAddr, ref byte[] resData, bool bHttps)
 		{
 			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
-			bool bTrue = true;
 			int nPos = 0;
 			AdminConsoleException acEx = null;
 			Exception sysEx = null;
@@ -458,7 +455,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				string strAdminUserName = m_strAdminUserName;
 				int nHttpPortNo = m_nHttpPortNo;
 				ProtocolHttp protocolHttp = new ProtocolHttp(ipAddr, nHttpPortNo, strAdminUserName, strAdminPassword);
-				if (bHttps == bTrue)
+				if (bHttps)
 				{
 					protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 				}
@@ -509,7 +506,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			}
 			finally
 			{
-				string strResult = (DeviceCtrl.IsSuccess(nRet) == bTrue) ? "OK" : "NG";
+				string strResult = DeviceCtrl.IsSuccess(nRet) ? "OK" : "NG";
 				TimeSpan timeSpan = DateTime.Now - dtStart;
 				Debug.WriteLine(string.Format("【所要時間】付加情報設定2のマスク値データ取得: {0}秒 IPv4Address:{1} 結果:{2}", timeSpan.TotalSeconds, ConvertIp.ToString(ipAddr.GetAddressBytes()), strResult));
 			}
@@ -542,7 +539,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int GetCamEvr(IPAddress ipAddr, ref byte[] numData, ref byte[] addData, ref byte[] sizeData, ref byte[] resData, bool bHttps)
 		{
 			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
-			bool bTrue = true;
 			int nPos = 0;
 			string strAddr = null;
 			string strSize = null;
@@ -558,7 +554,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				string strAdminUserName = m_strAdminUserName;
 				int nHttpPortNo = m_nHttpPortNo;
 				ProtocolHttp protocolHttp = new ProtocolHttp(ipAddr, nHttpPortNo, strAdminUserName, strAdminPassword);
-				if (bHttps == bTrue)
+				if (bHttps)
 				{
 					protocolHttp.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 				}
@@ -641,7 +637,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			}
 			finally
 			{
-				string strResult = (DeviceCtrl.IsSuccess(nRet) == bTrue) ? "OK" : "NG";
+				string strResult = DeviceCtrl.IsSuccess(nRet) ? "OK" : "NG";
 				TimeSpan timeSpan = DateTime.Now - dtStart;
 				Debug.WriteLine(string.Format("【所要時間】カメラ部データ取得: {0}秒 IPv4Address:{1} 結果:{2}", timeSpan.TotalSeconds, ConvertIp.ToString(ipAddr.GetAddressBytes()), strResult));
 			}
@@ -656,7 +652,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		protected override int Setdata1ParamToUpload(string strSetData, ref int[] iCGIhttpMethod, ref string[] strCGIName, ref string[] strCGIParm)
 		{
 			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
-			bool bTrue = true;
 			int nValStart = 0;
 			int nKeyPos = 0;
 			int nValLen = 0;
@@ -916,7 +911,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			}
 			finally
 			{
-				string strResult = (DeviceCtrl.IsSuccess(nRet) == bTrue) ? "OK" : "NG";
+				string strResult = DeviceCtrl.IsSuccess(nRet) ? "OK" : "NG";
 				TimeSpan timeSpan = DateTime.Now - dtStart;
 				Debug.WriteLine(string.Format("【所要時間】付加情報設定1パラメータ設定: {0}秒 結果:{1}", timeSpan.TotalSeconds, strResult));
 			}

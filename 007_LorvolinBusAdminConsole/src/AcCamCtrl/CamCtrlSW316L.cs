@@ -236,7 +236,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             int ret = 0;
             int i = 0;
             // The https host address is set only when the caller passes bHttps = true.
-            bool is_https = true;
 
             DateTime start = DateTime.Now;
             try
@@ -249,7 +248,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 ProtocolHttp http = new ProtocolHttp(ipAddr, nPort, strUser, strPass);
 
                 // httpsへの対応
-                if (bHttps == is_https)
+                if (bHttps)
                 {
                     http.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
                 }

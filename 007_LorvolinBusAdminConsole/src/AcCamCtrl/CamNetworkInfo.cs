@@ -79,7 +79,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
         /// success = 1 : 成功
         /// error         ： 失敗</returns>
         public int DownloadNetworkInfo(ProtocolHttp http, bool bHttps) {
-            bool bNullOrEmpty = true;
             string line, speed;
             string strtmp = null;
             line = null;
@@ -107,7 +106,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
                 line = SaCamStdafx2.get_Item_ss2(strtmp, "var iFtpServer =");
                 // The page may write the variable with or without a space before "=". The spaced
                 // form is tried first, and the other only when that finds nothing.
-                if (string.IsNullOrEmpty(line) == bNullOrEmpty) {
+                if (string.IsNullOrEmpty(line)) {
                     line = SaCamStdafx2.get_Item_ss2(strtmp, "var iFtpServer=");
                 }
                 // Only the digits are kept, so for example "1;" becomes "1". If no digits remain,
@@ -123,7 +122,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
 
                 // ネットワークのスピード
                 speed = SaCamStdafx2.get_Item_ss2(strtmp, "var giSpeed =");
-                if (string.IsNullOrEmpty(speed) == bNullOrEmpty) {
+                if (string.IsNullOrEmpty(speed)) {
                     speed = SaCamStdafx2.get_Item_ss2(strtmp, "var giSpeed=");
                 }
                 speed = DeviceInfoBasic.RemoveCharExceptForNumeric(speed);
