@@ -204,7 +204,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         public override int UploadSetdata1(IPAddress ipAddr, string strSetData, bool bHttps)
         {
             var nRetCode = 0;
-            var isRetVal = true;
 
             var strMsg = "NG";
 
@@ -228,7 +227,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 nRetCode = Setdata1ParamToUpload(strSetData, ref nCGIhttpMethod, ref strCGIName, ref strCGIParm);
                 // If no setting was found in strSetData, the arrays stay null. strCGIName.Length
                 // then throws, and the general catch turns that into 7069/5002.
-                if (DeviceCtrl.IsSuccess(nRetCode) == !isRetVal)
+                if (!DeviceCtrl.IsSuccess(nRetCode))
                     throw new AdminConsoleException(nRetCode);
 
                 var adminPassword = m_strAdminPassword;
@@ -239,7 +238,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // Every later request reuses this one ProtocolHttp, so the HTTPS host address only
                 // has to be set once, before the loop.
-                if (bHttps == isRetVal)
+                if (bHttps)
                     http.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 
                 //Webサーバーに対するアクセスを実行
@@ -297,7 +296,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                strMsg = DeviceCtrl.IsSuccess(nRetCode) == isRetVal ? "OK" : "NG";
+                strMsg = DeviceCtrl.IsSuccess(nRetCode) ? "OK" : "NG";
                 var dtEndTime = DateTime.Now - dtStart;
 
                 Debug.WriteLine("【所要時間】付加情報設定1アップロード: " + dtEndTime.TotalSeconds + "秒" + " IPv4Address:" + ConvertIp.ToString(ipAddr.GetAddressBytes()) + " 結果:" + strMsg);
@@ -347,9 +346,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             var nRetCode = 0;
             var isCreatedNwInfo = false;
-            // This flag is never changed, so it only serves as the constant true in the
-            // comparisons below.
-            var isWebPortOpened = true;
             var http = (ProtocolHttp)null;
             var ftp = (ProtocolFtpExt)null;
             int[] intCodeList = null;
@@ -371,7 +367,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             http = new ProtocolHttp(ipAddr, httpPortNo, adminUserName, adminPassword);
 
             //接続時にHTTPSを使用するか？
-            if (bHttps == isWebPortOpened)
+            if (bHttps)
                 http.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 
             try
@@ -388,18 +384,18 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // the finally block close it again.
                 if (null == camNwInfo)
                 {
-                    isCreatedNwInfo = isWebPortOpened;
+                    isCreatedNwInfo = true;
                     camNwInfo = new CamNetworkInfo();
                     nRetCode = camNwInfo.DownloadNetworkInfo(http, bHttps);
-                    if (DeviceCtrl.IsSuccess(nRetCode) == !isWebPortOpened)
+                    if (!DeviceCtrl.IsSuccess(nRetCode))
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(7047, nRetCode));
 
                     // The FTP port is opened only when the downloaded information says FTP cannot
                     // be reached yet. A failure to open it is reported as 5011.
-                    if (camNwInfo.CanAccessFtp == !isWebPortOpened)
+                    if (!camNwInfo.CanAccessFtp)
                     {
                         nRetCode = OpenPort(DeviceCtrl.UriSchemes.Ftp, http, string.Empty, bHttps);
-                        if (DeviceCtrl.IsSuccess(nRetCode) == !isWebPortOpened)
+                        if (!DeviceCtrl.IsSuccess(nRetCode))
                             throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode(5011, nRetCode));
                     }
                 }
@@ -472,26 +468,26 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 // This disconnects on every path, including the exception paths that left the
                 // connection open.
-                if (null != ftp && ftp.IsConnected == isWebPortOpened)
+                if (null != ftp && ftp.IsConnected)
                     ftp.Disconnect();
 
-                if (isCreatedNwInfo == isWebPortOpened && null != camNwInfo)
+                if (isCreatedNwInfo && null != camNwInfo)
                 {
-                    if (camNwInfo.CanAccessFtp == !isWebPortOpened)
+                    if (!camNwInfo.CanAccessFtp)
                     {
-                        if (IsOpenedPort(DeviceCtrl.UriSchemes.Ftp) == isWebPortOpened)
+                        if (IsOpenedPort(DeviceCtrl.UriSchemes.Ftp))
                         {
                             // The port is closed only if this method opened it. A failure to close
                             // it replaces the result with 5012, even when the download itself
                             // succeeded.
                             var nNpCloseRetCode = ClosePort(DeviceCtrl.UriSchemes.Ftp, http, string.Empty, bHttps);
-                            if (DeviceCtrl.IsSuccess(nNpCloseRetCode) == !isWebPortOpened)
+                            if (!DeviceCtrl.IsSuccess(nNpCloseRetCode))
                                 nRetCode = DeviceCtrl.MakeDllRetCode(5012, nNpCloseRetCode);
                         }
                     }
                 }
 
-                strMsg = DeviceCtrl.IsSuccess(nRetCode) == isWebPortOpened ? "OK" : "NG";
+                strMsg = DeviceCtrl.IsSuccess(nRetCode) ? "OK" : "NG";
                 var dtEndTime = DateTime.Now - dtStart;
 
                 Debug.WriteLine("【所要時間】FTPサーバー設定情報取得: " + dtEndTime.TotalSeconds + "秒" + " IPv4Address:" + ConvertIp.ToString(ipAddr.GetAddressBytes()) + " 結果:" + strMsg);
@@ -533,7 +529,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int GetCamEvr(IPAddress ipAddr, ref byte[] numData, ref byte[] addData, ref byte[] sizeData, ref byte[] resData, bool bHttps)
         {
             var nRetCode = 0;
-            var isWebPortOpened = true;
 
             var strMsg = "NG";
 
@@ -557,7 +552,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 http = new ProtocolHttp(ipAddr, httpPortNo, adminUserName, adminPassword);
 
                 //接続時にHTTPSを使用するか？
-                if (bHttps == isWebPortOpened)
+                if (bHttps)
                     http.HostAddressHttps = ConvertIp.ToString(ipAddr.GetAddressBytes());
 
                 //GETでアクセス
@@ -653,7 +648,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                strMsg = DeviceCtrl.IsSuccess(nRetCode) == isWebPortOpened ? "OK" : "NG";
+                strMsg = DeviceCtrl.IsSuccess(nRetCode) ? "OK" : "NG";
                 var dtEndTime = DateTime.Now - dtStart;
 
                 Debug.WriteLine("【所要時間】カメラ部データ取得: " + dtEndTime.TotalSeconds + "秒" + " IPv4Address:" + ConvertIp.ToString(ipAddr.GetAddressBytes()) + " 結果:" + strMsg);
@@ -704,7 +699,6 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             var cGINameTemp = (List<string>)null;
             var cGIParmTemp = (List<string>)null;
 
-            var isRetVal = true;
             var isCheckParmExist = 0;
 
             var dtStart = DateTime.Now;
@@ -900,7 +894,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             }
             finally
             {
-                strMsg = DeviceCtrl.IsSuccess(nRetCode) == isRetVal ? "OK" : "NG";
+                strMsg = DeviceCtrl.IsSuccess(nRetCode) ? "OK" : "NG";
                 var dtEndTime = DateTime.Now - dtStart;
 
                 Debug.WriteLine("【所要時間】付加情報設定1パラメータ設定: " + dtEndTime.TotalSeconds + "秒" + " 結果:" + strMsg);

@@ -253,7 +253,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
         public virtual int GetCurrentFirmwareSystemVersion(IPAddress ipAddr, int nHttpPortNo, string strUser, string strPass, 
                                                                                                                     string modelName, ref string firmwareVersion, ref string hardVersion 
                                                                                                                     , bool bHttps) {
-            var http = true;
             ProtocolHttp httpCtrl;
             int httpRet;
             string strResponse = null;
@@ -261,7 +260,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
 
 
             httpCtrl = CreateHttpCtrl(ipAddr, nHttpPortNo, strUser, strPass);
-            if( bHttps == http )
+            if( bHttps )
             {
                 httpCtrl.HostAddressHttps = ConvertIp.ToString( ipAddr.GetAddressBytes() );
             }
@@ -311,14 +310,13 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
         public override int GetCurrentFirmwareSystemVersion(IPAddress ipAddr, int nHttpPortNo, string strUser, string strPass, 
                                                                                                                     string modelName, ref string firmwareVersion 
                                                                                                                     , bool bHttps) {
-            var http = true;
             ProtocolHttp httpCtrl;
             int httpRet;
             string strResponse = null;
             const int CGI_HTTP_GET_RETRY_CNT = 2;
 
             httpCtrl = CreateHttpCtrl(ipAddr, nHttpPortNo, strUser, strPass);
-            if( bHttps == http )
+            if( bHttps )
             {
                 httpCtrl.HostAddressHttps = ConvertIp.ToString( ipAddr.GetAddressBytes() );
             }
