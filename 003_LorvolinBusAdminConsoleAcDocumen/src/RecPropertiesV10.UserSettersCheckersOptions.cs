@@ -714,7 +714,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         internal static int ChkHostIpAdr(Func<int, string, int> chkStrings, string value)
         {
-            // flagA is the constant true that the all-zero test at the end is compared against.
             // Accepted forms are four dot-separated fields where "*" may stand for a whole field.
             // A "*" in the second field requires "*" in the third, and a "*" in the third requires
             // "*" in the fourth. For example, "192.168.*.*" passes the pattern rules, while
