@@ -170,7 +170,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int err;
 			int[] itmArray = null;
-			const bool flgOn = true;
 
 			if ((err = GetOption(58, camModel, camCompress, ref itmArray)) != 0)
 				return err;
@@ -179,7 +178,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			if (0 == rateRecording)
 				return 10;	//AC_PROP_ENEED
 			// SD recording cannot be enabled while audio recording is on; a false recAudio passes.
-			return ( flgOn != recAudio ) ? 0 : 12;	//AC_PROP_ECONFLICT
+			return ( !recAudio ) ? 0 : 12;	//AC_PROP_ECONFLICT
 		}
 		public int IsSettableLiveAudio(int camModel, int rateLive, int rateSdRec)
 		{
@@ -227,7 +226,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			int err;
 			int[] itmArray = null;
-			const bool flgOn = true;
 
 			if ((err = GetOption(145, camModel, camCompress, ref itmArray)) != 0)
 				return err;
@@ -235,10 +233,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				return 9;	//AC_PROP_ENODATA
 			// Audio recording on is checked first, so when both audio flags are on the result is
 			// the recording conflict.
-			if (flgOn == recAudio)
+			if (recAudio)
 				return 12;	//AC_PROP_ECONFLICT
 
-			return ( flgOn != liveAudio ) ? 0 : 12;	//AC_PROP_ECONFLICT
+			return ( !liveAudio ) ? 0 : 12;	//AC_PROP_ECONFLICT
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsSettableCamNetPort(RecRegstCam modelNo)

@@ -810,9 +810,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {    
             // Only a true createStrings loads wording and builds the string table. With false,
             // both steps are skipped, and m_wordCtrl and m_tblStrings stay as they were.
-            bool b_createStrings = true;
 
-            if (b_createStrings == createStrings)
+            if (createStrings)
             {
                 // When shared wording already exists it is reused by reference. Otherwise it is
                 // loaded for the shared language setting.
@@ -840,7 +839,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             CreateCheckValueTable();        // WriteCheck関数テーブルの作成     
             // The same createStrings condition as above. The string table is built only when
             // wording was prepared.
-            if (b_createStrings == createStrings)
+            if (createStrings)
             {
                 CreateGetStringTable();     // 文字列テーブルの作成  
             }

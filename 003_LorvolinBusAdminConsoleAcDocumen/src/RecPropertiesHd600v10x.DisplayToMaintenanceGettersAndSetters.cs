@@ -1142,21 +1142,19 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>処理結果</returns>
         protected override int GetValUsrAdminCamPart(int index, ref int value)
         {
-            // bDispT and bCtrlT only serve as the true value the flags are compared against.
             bool bDisp  = false;
             bool bCtrl  = false;
-            bool bDispT = true;
 
             GetValUsrAdminCamDisp(index, ref bDisp);
             GetValUsrAdminCamCtrl(index, ref bCtrl);
 
             // Mapping: display and control both allowed gives 0; display allowed without control
             // gives 1; display not allowed gives 2, whatever the control flag holds.
-            if ((bDisp == bDispT) && bCtrl)
+            if (bDisp && bCtrl)
             {
                 value = 0;
             }
-            else if (bDisp == bDispT)
+            else if (bDisp)
             {
                 value = 1;
             }
@@ -1389,18 +1387,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             bool bDisp  = false;
             bool bCtrl  = false;
-            bool bDispT = true;
 
             GetValUsrUserCamDisp(index, index2, ref bDisp);
             GetValUsrUserCamCtrl(index, index2, ref bCtrl);
 
             // Same mapping as the administrator version: 0 when both are allowed, 1 when only
             // display is allowed, 2 when display is refused.
-            if ((bDisp == bDispT) && bCtrl)
+            if (bDisp && bCtrl)
             {
                 value = 0;
             }
-            else if (bDisp == bDispT)
+            else if (bDisp)
             {
                 value = 1;
             }
@@ -1533,18 +1530,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             bool bDisp  = false;
             bool bCtrl  = false;
-            bool bDispT = true;
 
             GetValUsrHostCamDisp(index, index2, ref bDisp);
             GetValUsrHostCamCtrl(index, index2, ref bCtrl);
 
             // Same mapping as the administrator version: 0 when both are allowed, 1 when only
             // display is allowed, 2 when display is refused.
-            if ((bDisp == bDispT) && bCtrl)
+            if (bDisp && bCtrl)
             {
                 value = 0;
             }
-            else if (bDisp == bDispT)
+            else if (bDisp)
             {
                 value = 1;
             }
@@ -2038,7 +2034,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Only used as the value to compare ContainsKey against, so each block below replaces
             // an existing entry and adds one otherwise.
-            bool bKey2 = true;
 
             // The base setter runs first so the stored encoding is updated even when there is no
             // label table to rebuild below.
@@ -2082,7 +2077,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
                 // The single hashTable instance is stored under all six keys below, so changing an
                 // entry through one key changes what the other five show.
-                if (bKey2 == m_tblStrings.ContainsKey(56))
+                if (m_tblStrings.ContainsKey(56))
                 {
                     // Replacing by key swaps in the whole new table; entries from the previous
                     // encoding do not carry over.
@@ -2095,7 +2090,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     m_tblStrings.Add(56, hashTable);
                 }
 
-                if (bKey2 == m_tblStrings.ContainsKey(312))
+                if (m_tblStrings.ContainsKey(312))
                 {
                     m_tblStrings[312] = hashTable;
                 }
@@ -2104,7 +2099,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     m_tblStrings.Add(312, hashTable);
                 }
 
-                if (bKey2 == m_tblStrings.ContainsKey(135))
+                if (m_tblStrings.ContainsKey(135))
                 {
                     m_tblStrings[135] = hashTable;
                 }
@@ -2113,7 +2108,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     m_tblStrings.Add(135, hashTable);
                 }
 
-                if (bKey2 == m_tblStrings.ContainsKey(137))
+                if (m_tblStrings.ContainsKey(137))
                 {
                     m_tblStrings[137] = hashTable;
                 }
@@ -2122,7 +2117,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     m_tblStrings.Add(137, hashTable);
                 }
 
-                if (bKey2 == m_tblStrings.ContainsKey(138))
+                if (m_tblStrings.ContainsKey(138))
                 {
                     m_tblStrings[138] = hashTable;
                 }
@@ -2131,7 +2126,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     m_tblStrings.Add(138, hashTable);
                 }
 
-                if (bKey2 == m_tblStrings.ContainsKey(141))
+                if (m_tblStrings.ContainsKey(141))
                 {
                     m_tblStrings[141] = hashTable;
                 }

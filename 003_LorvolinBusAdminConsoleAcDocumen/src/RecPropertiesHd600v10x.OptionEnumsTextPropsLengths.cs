@@ -2254,7 +2254,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // and the last row is reset to the values of an unused row. Before any row moves, two
             // stored names are checked against the name being removed, and whichever matches is
             // replaced.
-            bool NO_HIT = true;
 
             int arrayLength;
             int j, k, matchIndex;
@@ -2307,12 +2306,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             // The two checks are independent. If both stored names equal the removed name, both
             // are replaced. The comparison is ordinal and case-sensitive.
-            if (NO_HIT == valueStr.Equals(firstRefName))
+            if (valueStr.Equals(firstRefName))
             {
                 SetValue(334, replaceName);
             }
 
-            if (NO_HIT == valueStr.Equals(secondRefName))
+            if (valueStr.Equals(secondRefName))
             {
                 SetValue(338, replaceName);
             }

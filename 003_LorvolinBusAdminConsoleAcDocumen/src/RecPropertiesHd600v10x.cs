@@ -275,9 +275,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// <returns>0:通常 1:特殊日削除</returns>
         public override int AdjustSpDaySetting(int index)
         {
-            // isEmpty stays true and is only the reference value. bloIsEmpty is filled by
-            // IsEmptySchTimePeriodTblDisp for each time slot of the given day row.
-            bool isEmpty = true;
+            // bloIsEmpty is filled by IsEmptySchTimePeriodTblDisp for each time slot of the given
+            // day row.
             bool bloIsEmpty = false;
             // The loop scans every time column of m_schTimeTable and stops at the first slot that
             // is not empty. After the loop, bloIsEmpty is still true only if every slot was empty.
@@ -286,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 this.IsEmptySchTimePeriodTblDisp(index, i, ref bloIsEmpty);
                 // An early break leaves bloIsEmpty false, so the deletion below is skipped. One
                 // used slot is enough to keep the special day.
-                if (isEmpty != bloIsEmpty)
+                if (!bloIsEmpty)
                 {
                     break;
                 }
@@ -295,7 +294,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // This is reached with bloIsEmpty true only when all slots of row index are cleared.
             // If the table has zero columns, bloIsEmpty stays at its initial false and nothing is
             // erased.
-            if (isEmpty == bloIsEmpty)
+            if (bloIsEmpty)
             {
                 // Special day dates are compared one-based against the zero-based row index. For
                 // example, index 4 removes entries whose Date is 5.

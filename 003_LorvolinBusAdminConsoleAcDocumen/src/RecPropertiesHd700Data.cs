@@ -67,16 +67,15 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		protected override void CreateGetOptionTable()
 		{
-			// Since bCmnAddFlg is true, each test below replaces a key the base class already set
-			// and adds it otherwise, so neither case throws.
-			bool bCmnAddFlg = true;
+			// Each test below replaces a key the base class already set and adds it otherwise, so
+			// neither case throws.
 			// 基底クラスと同じ内容 プロパティ追加・更新あり
 
 			base.CreateGetOptionTable();
 			// ↓プロパティ追加
 			m_fGetOption.Add( 131, new RecProperties.GetOpt_Cond(GetOptSchCamMaxRecRate) );
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fGetOption.ContainsKey( 135 ))
+			if (m_fGetOption.ContainsKey( 135 ))
 			{
 				m_fGetOption[135] = new RecProperties.GetOpt_dCond(GetOptSchCamManualRate);
 			}
@@ -85,7 +84,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				m_fGetOption.Add( 135, new RecProperties.GetOpt_dCond(GetOptSchCamManualRate) );
 			}
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fGetOption.ContainsKey( 137 ))
+			if (m_fGetOption.ContainsKey( 137 ))
 			{
 				m_fGetOption[137] = new RecProperties.GetOpt_dCond(GetOptSchCamScheduleRate);
 			}
@@ -94,7 +93,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				m_fGetOption.Add( 137, new RecProperties.GetOpt_dCond(GetOptSchCamScheduleRate) );
 			}
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fGetOption.ContainsKey( 138 ))
+			if (m_fGetOption.ContainsKey( 138 ))
 			{
 				m_fGetOption[138] = new RecProperties.GetOpt_dCond(GetOptSchCamEvtPreRate);
 			}
@@ -103,7 +102,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				m_fGetOption.Add( 138, new RecProperties.GetOpt_dCond(GetOptSchCamEvtPreRate) );
 			}
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fGetOption.ContainsKey( 141 ))
+			if (m_fGetOption.ContainsKey( 141 ))
 			{
 				m_fGetOption[141] = new RecProperties.GetOpt_dCond(GetOptSchCamEvtPostRate);
 			}
@@ -122,12 +121,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		{
 			// Keys 135 to 141 get the two-condition check, which takes resolution and max rate, to
 			// match the two-condition option getters that CheckOption uses.
-			bool bCmnAddFlg = true;
 			// 基底クラスと同じ内容 プロパティ追加・更新あり
 
 			base.CreateCheckValueTable();
 			// ↓プロパティ追加
-			if (bCmnAddFlg == m_fChkValue.ContainsKey( 131 ))
+			if (m_fChkValue.ContainsKey( 131 ))
 			{
 				m_fChkValue[131] = new RecProperties.ChkValInt_Cond(ChkValSchCamMaxRecRate);
 			}
@@ -136,7 +134,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				m_fChkValue.Add( 131, new RecProperties.ChkValInt_Cond(ChkValSchCamMaxRecRate) );
 			}
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fChkValue.ContainsKey( 135 ))
+			if (m_fChkValue.ContainsKey( 135 ))
 			{
 				m_fChkValue[135] = new RecProperties.ChkValInt_dCond(ChkValSchCamManualRate);
 			}
@@ -145,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				m_fChkValue.Add( 135, new RecProperties.ChkValInt_dCond(ChkValSchCamManualRate) );
 			}
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fChkValue.ContainsKey( 137 ))
+			if (m_fChkValue.ContainsKey( 137 ))
 			{
 				m_fChkValue[137] = new RecProperties.ChkValInt_dCond(ChkValSchCamScheduleRate);
 			}
@@ -154,7 +152,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				m_fChkValue.Add( 137, new RecProperties.ChkValInt_dCond(ChkValSchCamScheduleRate) );
 			}
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fChkValue.ContainsKey( 138 ))
+			if (m_fChkValue.ContainsKey( 138 ))
 			{
 				m_fChkValue[138] = new RecProperties.ChkValInt_dCond(ChkValSchCamEvtPreRate);
 			}
@@ -163,7 +161,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				m_fChkValue.Add( 138, new RecProperties.ChkValInt_dCond(ChkValSchCamEvtPreRate) );
 			}
 			// ↓プロパティ追加・更新
-			if (bCmnAddFlg == m_fChkValue.ContainsKey( 141 ))
+			if (m_fChkValue.ContainsKey( 141 ))
 			{
 				m_fChkValue[141] = new RecProperties.ChkValInt_dCond(ChkValSchCamEvtPostRate);
 			}

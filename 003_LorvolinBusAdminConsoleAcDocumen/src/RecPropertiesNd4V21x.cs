@@ -105,9 +105,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </remarks>
         public override int AdjustRegCamSetting(int index, int newModelComp, string newAddr, int oldModelComp, string oldAddr)
         {
-            // sFlg1 is only ever true, so every "sFlg1 == x" test means "x is true" and every
-            // "sFlg1 != x" test means "x is false".
-            bool sFlg1 = true;
             int i;
             int comp;
             int oldComp;
@@ -145,7 +142,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             // A camera counts as set only when its code is non-zero and its address is non-empty.
             // A code of 0 with an address still counts as not set.
-            if (0 != newModelComp && sFlg1 != String.IsNullOrEmpty(newAddr))
+            if (0 != newModelComp && !String.IsNullOrEmpty(newAddr))
             {
                 fIpSet = true;
             }
@@ -153,7 +150,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 fIpSet = false;
             }
-            if (0 != oldModelComp && sFlg1 != String.IsNullOrEmpty(oldAddr))
+            if (0 != oldModelComp && !String.IsNullOrEmpty(oldAddr))
             {
                 fIpReset = true;
             }
@@ -171,24 +168,24 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // -1 marks an old code missing from the tables. It never equals a real model or
             // compression, so the replace branches below treat it as a change.
             oldCam = -1;
-            if (sFlg1 == m_tblCamModel.ContainsKey(oldModelComp))
+            if (m_tblCamModel.ContainsKey(oldModelComp))
             {
                 oldCam = (int)m_tblCamModel[oldModelComp];
             }
 
             oldComp = -1;
-            if (sFlg1 == m_tblCamCompress.ContainsKey(oldModelComp))
+            if (m_tblCamCompress.ContainsKey(oldModelComp))
             {
                 oldComp = (int)m_tblCamCompress[oldModelComp];
             }
 
 
             // IPアドレスの設定、更新の場合
-            if (sFlg1 == fIpSet)
+            if (fIpSet)
             {
                 // New registration: there was no old camera, so the rates are set from scratch
                 // rather than adjusted.
-                if (sFlg1 != fIpReset)
+                if (!fIpReset)
                 {
                     // 新規登録の場合、画質に応じてLiveレート、手動レートを設定する
                     if (1 != comp && 8 != comp)
@@ -395,7 +392,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 }
             }
             // IPアドレスが削除された場合
-            else if (sFlg1 == fIpReset)
+            else if (fIpReset)
             {
                 // Removal resets every recording setting of this camera index, in emergency and in
                 // every schedule row, to 0.

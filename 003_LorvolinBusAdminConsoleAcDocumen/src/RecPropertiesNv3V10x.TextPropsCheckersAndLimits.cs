@@ -656,7 +656,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			// Any entry whose first character is a digit, "." or "-" is rejected, so a host name
 			// cannot start like a number or a separator. For example, "1abc" and "-host" both get
 			// STR_FORMAT_FIRST_CHAR.
-			bool	negativeFirstCharacter = true;
 
 			int	ret = ChkStrings((int)Resm.STR_NET_NW_DNAR_HOST, value);
 
@@ -671,7 +670,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			{
 				// This runs only when the result is not EMPTY. The first-character error takes
 				// priority over any other error ChkStrings returned.
-				if(negativeFirstCharacter == Regex.IsMatch(value, "^[0-9.-]"))
+				if(Regex.IsMatch(value, "^[0-9.-]"))
 				{
 					return	(int)Resm.STR_FORMAT_FIRST_CHAR;
 				}

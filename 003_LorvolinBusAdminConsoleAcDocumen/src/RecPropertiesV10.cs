@@ -163,7 +163,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         }
         public override int AdjustRegCamSetting(int index, int newModelComp, string newAddr, int oldModelComp, string oldAddr)
         {
-            bool isNotEmptyComp = true;
             bool isEnableNewAddr = true;
             bool isEnableOldAddr = true;
             int j;
@@ -193,7 +192,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
 
             // 変更後/変更前の登録有無のフラグ設定
-            if ((0 != newModelComp) && (isNotEmptyComp != String.IsNullOrEmpty(newAddr)))
+            if ((0 != newModelComp) && (!String.IsNullOrEmpty(newAddr)))
             {
                 isEnableNewAddr = true;
             }
@@ -201,7 +200,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 isEnableNewAddr = false;
             }
-            if ((0 != oldModelComp) && (isNotEmptyComp != String.IsNullOrEmpty(oldAddr)))
+            if ((0 != oldModelComp) && (!String.IsNullOrEmpty(oldAddr)))
             {
                 isEnableOldAddr = true;
             }
@@ -216,18 +215,18 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // The old code may be 0 or absent from the tables, so -1 marks "no previous type". It
             // never equals a real compression type, so the change branch below is skipped for it.
             oldModelType = -1;
-            if (isNotEmptyComp == (m_tblCamModel.ContainsKey(oldModelComp)))
+            if (m_tblCamModel.ContainsKey(oldModelComp))
             {
                 oldModelType = (int)(m_tblCamModel[oldModelComp]);
             }
             oldCompType = -1;
-            if (isNotEmptyComp == (m_tblCamCompress.ContainsKey(oldModelComp)))
+            if (m_tblCamCompress.ContainsKey(oldModelComp))
             {
                 oldCompType = (int)(m_tblCamCompress[oldModelComp]);
             }
 
             // 機器の変更/削除/追加行い、変更前の情報を調整
-            if ((isNotEmptyComp == isEnableNewAddr) && (isNotEmptyComp == isEnableOldAddr))
+            if (isEnableNewAddr && isEnableOldAddr)
             {
                 // 変更：圧縮方式の変更がなければ機器型番の変更を確認
                 if (newCompType != oldCompType)
@@ -369,7 +368,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     }
                 }
             }
-            else if((isNotEmptyComp == isEnableNewAddr) && (isNotEmptyComp != isEnableOldAddr))
+            else if(isEnableNewAddr && !isEnableOldAddr)
             {
                 // 新規登録：ライブ/手動の録画枚数を圧縮方式に合わせて設定
                 if ((1 == newCompType) || (8 == newCompType))
@@ -389,7 +388,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     }
                 }
             }
-            else if((isNotEmptyComp != isEnableNewAddr) && (isNotEmptyComp == isEnableOldAddr))
+            else if(!isEnableNewAddr && isEnableOldAddr)
             {
                 // 削除：録画枚数、音声、SD音声をクリアー
                 m_emeRecCam[index].RecRate = 0;
@@ -418,7 +417,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         /// </summary>
         public override int AdjustSpDaySetting(int index)
         {
-            bool isNotEmptyTime = true;
             int i;
             int j;
             SpecialDay[] sday;
@@ -429,14 +427,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             for (j = 0; j < m_schTimeTable.GetLength(1); j++)
             {
                 IsEmptySchTimePeriodTblDisp(index, j, ref flgEmpty);
-                if (isNotEmptyTime != flgEmpty)
+                if (!flgEmpty)
                 {
                     break;
                 }
             }
 
             // スケジュール時間設定なしの場合
-            if ((isNotEmptyTime == flgEmpty))
+            if (flgEmpty)
             {
                 // 該当するスケジュールを指定した特別日（m_schSpDay）を削除する
                 setday = index + 1;
