@@ -1603,7 +1603,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			(int index, string value)
 		{
 			// The index selects the admin slot. The name is stored unmodified.
-			m_sNv3USSLAddAdmin[index].UserName = (string)value;
+			m_sNv3USSLAddAdmin[index].UserName = value;
 			return (0);
 		}
 		/// <summary>
@@ -1613,7 +1613,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			(int index, string value)
 		{
 			// The password is stored as passed into the slot at the given index.
-			m_sNv3USSLAddAdmin[index].Password = (string)value;
+			m_sNv3USSLAddAdmin[index].Password = value;
 			return (0);
 		}
 		#endregion
