@@ -817,7 +817,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 // At end-hour position 25 only the member with value 0 and idx_00 are added, so
                 // the list has two items and the range can only end on that hour's :00. Any other
                 // hour, or none selected, gets every entry.
-                if (cmb_EN_Hour.SelectedIndex != 25 || (int)minute == 0 || minute == MinuteIndex.idx_00)
+                if (cmb_EN_Hour.SelectedIndex != 25 || minute == 0 || minute == MinuteIndex.idx_00)
                 {
                     this.cmb_EN_Minute.Items.Add(_minuteDataDic[(int)minute]);
                 }
