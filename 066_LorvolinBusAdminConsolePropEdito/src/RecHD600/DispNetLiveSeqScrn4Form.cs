@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			// GetArrayLength returns a status code and writes the step count through the ref
 			// argument. Any nonzero status throws before any rows are built, so m_controls is
 			// never created in that case.
-			if ( ( stepCount = MainApp.PropRec.GetArrayLength( (int)RecProperty.PropertyItems.DispNetLiveCont, ref m_stepCount ) ) != 0 )
+			if ( ( stepCount = MainApp.PropRec.GetArrayLength( RecProperty.PropertyItems.DispNetLiveCont, ref m_stepCount ) ) != 0 )
 			{
 				throw new AdminConsoleException( -1 );
 			}
@@ -103,10 +103,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			m_controls = new DispMonLiveControls[ m_stepCount ];
 
 			// コンボボックスにアイテムを追加する
-			AddComboBoxItems((int)RecProperty.PropertyItems.DispNetLiveCont, this.comboScreen);
+			AddComboBoxItems(RecProperty.PropertyItems.DispNetLiveCont, this.comboScreen);
 			// Both template combos are filled once here, before the loop that clones them, not
 			// once per row.
-			AddComboBoxItems((int)RecProperty.PropertyItems.DispNetLiveStayTime, this.comboDwellTime);
+			AddComboBoxItems(RecProperty.PropertyItems.DispNetLiveStayTime, this.comboDwellTime);
 			for ( int stepCounter = 0; stepCounter < m_stepCount; stepCounter++ )
 			{
 				/* パネルクローン */
@@ -145,8 +145,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				m_controls[ stepCounter ] = new DispMonLiveControls( screenNo, null, dwellTime );
 				// Each default is read from the same item and index that SaveProperties writes.
 				// This keeps the load and save positions aligned per step.
-				SetComboBoxDefaultIndex( (int)RecProperty.PropertyItems.DispNetLiveCont, stepCounter, screenNo );
-				SetComboBoxDefaultIndex( (int)RecProperty.PropertyItems.DispNetLiveStayTime, stepCounter, dwellTime );
+				SetComboBoxDefaultIndex( RecProperty.PropertyItems.DispNetLiveCont, stepCounter, screenNo );
+				SetComboBoxDefaultIndex( RecProperty.PropertyItems.DispNetLiveStayTime, stepCounter, dwellTime );
 			}
 		}
 
@@ -159,9 +159,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			for ( int stepCounter = 0; stepCounter < m_stepCount; stepCounter++ )
 			{
 				//画面
-				MainApp.PropRec.SetValue( (int)RecProperty.PropertyItems.DispNetLiveCont, stepCounter, m_controls[ stepCounter ].ComboScreen.GetInternalVal() );
+				MainApp.PropRec.SetValue( RecProperty.PropertyItems.DispNetLiveCont, stepCounter, m_controls[ stepCounter ].ComboScreen.GetInternalVal() );
 				//間隔
-				MainApp.PropRec.SetValue( (int)RecProperty.PropertyItems.DispNetLiveStayTime, stepCounter, m_controls[ stepCounter ].ComboDwellTime.GetInternalVal() );
+				MainApp.PropRec.SetValue( RecProperty.PropertyItems.DispNetLiveStayTime, stepCounter, m_controls[ stepCounter ].ComboDwellTime.GetInternalVal() );
 			}
 		}
 

@@ -113,16 +113,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			this.Text = string.Format("No.{0}", this.CameraNo + 1);
 
 			//録画レート
-			AddComboBoxItems((int)RecProperty.PropertyItems.MainMenuRecQualityHD, this.RecResolution , comboRecRate );
+			AddComboBoxItems(RecProperty.PropertyItems.MainMenuRecQualityHD, this.RecResolution , comboRecRate );
 			// The rate list depends on RecResolution, so the resolution must be right before the
 			// form loads. The selected entry is read at this camera's index.
-			SetComboBoxDefaultIndex((int)RecProperty.PropertyItems.MainMenuRecQualityHD , this.CameraNo , comboRecRate );
+			SetComboBoxDefaultIndex(RecProperty.PropertyItems.MainMenuRecQualityHD , this.CameraNo , comboRecRate );
 
 			//画質
-			AddComboBoxItems((int)RecProperty.PropertyItems.RecQualityNX ,comboRecQuality );
+			AddComboBoxItems(RecProperty.PropertyItems.RecQualityNX ,comboRecQuality );
 			// The quality list does not depend on resolution. Only its default is taken per
 			// camera.
-			SetComboBoxDefaultIndex((int)RecProperty.PropertyItems.RecQualityNX, this.CameraNo, comboRecQuality);
+			SetComboBoxDefaultIndex(RecProperty.PropertyItems.RecQualityNX, this.CameraNo, comboRecQuality);
 		}
 
 

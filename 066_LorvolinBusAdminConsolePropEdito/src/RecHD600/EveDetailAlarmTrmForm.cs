@@ -100,22 +100,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             m_controls = new AlarmInfoTerminalHD600[m_alarmCount];
 
             //プリセット番号
-            CommonControl.SetTextProperty((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, txtPreset);
+            CommonControl.SetTextProperty(RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, txtPreset);
 
             // 値の設定
             int deftIdx = 0;
             // モニター1連動動作
-            CommonForm.AddComboBoxItems(PropRec, (int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, this.comboMonitor1Action);
+            CommonForm.AddComboBoxItems(PropRec, RecProperties.Props.EventHistory_AlarmScreenST_Multi, this.comboMonitor1Action);
             // deftIdx is 0 for monitor 1 and 1 for monitor 2, the same values as Monitor.No1 and
             // Monitor.No2 used by SaveProperties.
-            CommonForm.SetComboBoxDefaultIndex(PropRec, (int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, deftIdx, this.comboMonitor1Action);
+            CommonForm.SetComboBoxDefaultIndex(PropRec, RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, deftIdx, this.comboMonitor1Action);
             deftIdx++;
             // モニター2連動動作
-            CommonForm.AddComboBoxItems(PropRec, (int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, this.comboMonitor2Action);
-            CommonForm.SetComboBoxDefaultIndex(PropRec, (int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, deftIdx, this.comboMonitor2Action);
+            CommonForm.AddComboBoxItems(PropRec, RecProperties.Props.EventHistory_AlarmScreenST_Multi, this.comboMonitor2Action);
+            CommonForm.SetComboBoxDefaultIndex(PropRec, RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, deftIdx, this.comboMonitor2Action);
 
             // カメラ
-            CommonForm.AddComboBoxItems(PropRec, (int)RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, this.comboRecCam);
+            CommonForm.AddComboBoxItems(PropRec, RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, this.comboRecCam);
 
             // 端子/コマンドアラーム一覧
             for (int i = 0; i < m_alarmCount; ++i)
@@ -165,12 +165,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // 値の設定
                 int camIdx = 0;
                 // カメラ
-                PropRec.GetValue((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, TerminalCommandNo, i, ref camIdx);
+                PropRec.GetValue(RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, TerminalCommandNo, i, ref camIdx);
                 m_controls[i].ComboRecCam.SetInternalVal(camIdx);
 
                 // プリセット
                 String presetNum = null;
-                PropRec.GetValue((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, TerminalCommandNo, i, ref presetNum);
+                PropRec.GetValue(RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, TerminalCommandNo, i, ref presetNum);
                 m_controls[i].TxtPreset.Text = presetNum;
             }
 
@@ -201,7 +201,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     { throw new AdminConsoleException(res, m_controls[i].ComboRecCam); }
 
                     // プリセット番号のレコーダー設定
-                    res = this.PropRec.CheckValue((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, m_controls[i].ComboRecCam.GetInternalVal(), m_controls[i].TxtPreset.Text);
+                    res = this.PropRec.CheckValue(RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, m_controls[i].ComboRecCam.GetInternalVal(), m_controls[i].TxtPreset.Text);
                     if (res != 0)
                     { throw new AdminConsoleException(res, m_controls[i].TxtPreset); }
 
@@ -226,20 +226,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // 値
             // モニター1（オンスクアラーム設定端子ごとの録画対象カメラのモニター1動作）
-            PropRec.SetValue((int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, trmIndex, (int)Monitor.No1,
+            PropRec.SetValue(RecProperties.Props.EventHistory_AlarmScreenST_Multi, trmIndex, (int)Monitor.No1,
                 this.comboMonitor1Action.GetInternalVal());
             // モニター2（オンスク端子ごとの動作設定2.録画対象カメラのモニター2への動作）
-            PropRec.SetValue((int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, trmIndex, (int)Monitor.No2,
+            PropRec.SetValue(RecProperties.Props.EventHistory_AlarmScreenST_Multi, trmIndex, (int)Monitor.No2,
                 this.comboMonitor2Action.GetInternalVal());
 
             for (int i = 0; i < m_controls.Length; ++i)
             {
                 // 録画対象カメラ
-                PropRec.SetValue((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, trmIndex, i,
+                PropRec.SetValue(RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, trmIndex, i,
                     m_controls[i].ComboRecCam.GetInternalVal());
 
                 // プリセット番号
-                PropRec.SetValue((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, trmIndex, i,
+                PropRec.SetValue(RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, trmIndex, i,
                     m_controls[i].TxtPreset.Text);
             }
         }
@@ -289,12 +289,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int multiAlarmCtrl = 0;
             // A failed read of the monitor action throws, which is different from the row loop
             // below, where the return values are ignored.
-            if (PropRec.GetValue((int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, (int)Monitor.No1, ref multiAlarmCtrl) != 0)
+            if (PropRec.GetValue(RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, (int)Monitor.No1, ref multiAlarmCtrl) != 0)
             { throw new AdminConsoleException(-1); }
             this.comboMonitor1Action.SetInternalVal(multiAlarmCtrl);
             // モニター2
             multiAlarmCtrl = 0;
-            if (PropRec.GetValue((int)RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, (int)Monitor.No2, ref multiAlarmCtrl) != 0)
+            if (PropRec.GetValue(RecProperties.Props.EventHistory_AlarmScreenST_Multi, TerminalCommandNo, (int)Monitor.No2, ref multiAlarmCtrl) != 0)
             { throw new AdminConsoleException(-1); }
             this.comboMonitor2Action.SetInternalVal(multiAlarmCtrl);
 
@@ -304,12 +304,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 // カメラ
                 int camIdx = 0;
-                PropRec.GetValue((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, TerminalCommandNo, i, ref camIdx);
+                PropRec.GetValue(RecProperties.Props.EventHistory_MonitorAlarmScreen_Channel, TerminalCommandNo, i, ref camIdx);
                 m_controls[i].ComboRecCam.SetInternalVal(camIdx);
 
                 // プリセット
                 String presetNum = null;
-                PropRec.GetValue((int)RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, TerminalCommandNo, i, ref presetNum);
+                PropRec.GetValue(RecProperties.Props.EventHistory_MonitorAlarmScreen_PresetNumber, TerminalCommandNo, i, ref presetNum);
                 m_controls[i].TxtPreset.Text = presetNum;
             }
         }

@@ -91,27 +91,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 			this.m_alarmCount = 0;
 			// The row count comes from the global settings, not from the copy. The loop further
 			// down reads its values from the copy, so both must agree on the array length.
-			code = MainApp.PropRec.GetArrayLength( (int)RecData.AlarmInfoEachLoss, ref m_alarmCount );
-			if(code != (int)ErrorTable.NoError) {
+			code = MainApp.PropRec.GetArrayLength( RecData.AlarmInfoEachLoss, ref m_alarmCount );
+			if(code != ErrorTable.NoError) {
 				throw new AdminConsoleException( (int)ErrorTable.ProgramError );
 			}
 
 			// One row of controls per alarm entry. With a count of zero the table stays empty and
 			// the save loop writes nothing.
 			m_controls = new AlarmInfoVideolossHD600[m_alarmCount];
-			CommonControl.SetTextProperty( (int)RecData.AlarmInfoPresetNo, this.txtPreset );
+			CommonControl.SetTextProperty( RecData.AlarmInfoPresetNo, this.txtPreset );
 			// モニター１連動
 			int monitor;
 			// The enum value doubles as the monitor's index in AlarmInfoMonitor.
 			monitor = (int)Monitor.No1;	// Monitor1:0
-			CommonForm.AddComboBoxItems( this.PropRec, (int)RecData.AlarmInfoMonitor, this.comboMonitor1Action );
-			CommonForm.SetComboBoxDefaultIndex( this.PropRec, (int)RecData.AlarmInfoMonitor, this.VideolossNo, monitor, this.comboMonitor1Action );
+			CommonForm.AddComboBoxItems( this.PropRec, RecData.AlarmInfoMonitor, this.comboMonitor1Action );
+			CommonForm.SetComboBoxDefaultIndex( this.PropRec, RecData.AlarmInfoMonitor, this.VideolossNo, monitor, this.comboMonitor1Action );
 			// モニター２連動
 			monitor = (int)Monitor.No2;	// Monitor2:1
-			CommonForm.AddComboBoxItems( this.PropRec, (int)RecData.AlarmInfoMonitor, this.comboMonitor2Action );
-			CommonForm.SetComboBoxDefaultIndex( this.PropRec, (int)RecData.AlarmInfoMonitor, this.VideolossNo, monitor, this.comboMonitor2Action );
+			CommonForm.AddComboBoxItems( this.PropRec, RecData.AlarmInfoMonitor, this.comboMonitor2Action );
+			CommonForm.SetComboBoxDefaultIndex( this.PropRec, RecData.AlarmInfoMonitor, this.VideolossNo, monitor, this.comboMonitor2Action );
 			// カメラ
-			CommonForm.AddComboBoxItems( this.PropRec, (int)RecData.AlarmInfoRecCam, this.comboRecCam );
+			CommonForm.AddComboBoxItems( this.PropRec, RecData.AlarmInfoRecCam, this.comboRecCam );
 
 			for( int no = 0; no < this.m_alarmCount; no++ ) {
 				this.comboVideoloss.Add( no, ( no + 1 ).ToString() );
@@ -139,10 +139,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 				m_controls[no] = new AlarmInfoVideolossHD600( cPanelCmdAlarmLst, cLabelNo, cComboRecCam, cTxtPreset );
 				// 値の設定
 				int recCam = 0;
-				this.PropRec.GetValue( (int)RecData.AlarmInfoRecCam, this.VideolossNo, no, ref recCam );
+				this.PropRec.GetValue( RecData.AlarmInfoRecCam, this.VideolossNo, no, ref recCam );
 				m_controls[no].ComboRecCam.SetInternalVal( recCam );
 				string preset = null;
-				this.PropRec.GetValue( (int)RecData.AlarmInfoPresetNo, this.VideolossNo, no, ref preset );
+				this.PropRec.GetValue( RecData.AlarmInfoPresetNo, this.VideolossNo, no, ref preset );
 				m_controls[no].TxtPreset.Text = preset;
 			}
 			// This runs after the rows are filled. Setting the value may raise
@@ -152,24 +152,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 		}
 
 		private bool CheckProperties() {
-			int code = (int)ErrorTable.NoError;
+			int code = ErrorTable.NoError;
 			try {
 				// Checking stops at the first bad row. The error is then shown on that row's
 				// control and nothing is saved.
 				for( int i = 0; i < this.m_controls.Length; i++ ) {
 					// 録画カメラ(No登録なし & プリセットあり)
-					if(this.m_controls[i].ComboRecCam.GetInternalVal() == (int)ValueTable.NoEntry
+					if(this.m_controls[i].ComboRecCam.GetInternalVal() == ValueTable.NoEntry
 							&& !string.IsNullOrEmpty( m_controls[i].TxtPreset.Text )) {
 						throw new AdminConsoleException( (int)ErrorTable.ProgramError, m_controls[i].TxtPreset );
 					} else {
 						// 録画カメラ
-						code = this.PropRec.CheckValue( (int)RecData.AlarmInfoRecCam, m_controls[i].ComboRecCam.GetInternalVal() );
-						if(code != (int)ErrorTable.NoError) {
+						code = this.PropRec.CheckValue( RecData.AlarmInfoRecCam, m_controls[i].ComboRecCam.GetInternalVal() );
+						if(code != ErrorTable.NoError) {
 							throw new AdminConsoleException( code, m_controls[i].ComboRecCam );
 						}
 						// プリセット
-						code = this.PropRec.CheckValue( (int)RecData.AlarmInfoPresetNo, m_controls[i].ComboRecCam.GetInternalVal(), m_controls[i].TxtPreset.Text );
-						if(code != (int)ErrorTable.NoError) {
+						code = this.PropRec.CheckValue( RecData.AlarmInfoPresetNo, m_controls[i].ComboRecCam.GetInternalVal(), m_controls[i].TxtPreset.Text );
+						if(code != ErrorTable.NoError) {
 							throw new AdminConsoleException( code, m_controls[i].TxtPreset );
 						}
 					}
@@ -187,15 +187,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 		/// </summary>
 		private void SaveProperties( int videolossIndex ) {
 			// モニター連動動作1
-			this.PropRec.SetValue( (int)RecData.AlarmInfoMonitor, videolossIndex, (int)Monitor.No1, this.comboMonitor1Action.GetInternalVal() );
+			this.PropRec.SetValue( RecData.AlarmInfoMonitor, videolossIndex, (int)Monitor.No1, this.comboMonitor1Action.GetInternalVal() );
 			// モニター連動動作2
-			this.PropRec.SetValue( (int)RecData.AlarmInfoMonitor, videolossIndex, (int)Monitor.No2, this.comboMonitor2Action.GetInternalVal() );
+			this.PropRec.SetValue( RecData.AlarmInfoMonitor, videolossIndex, (int)Monitor.No2, this.comboMonitor2Action.GetInternalVal() );
 
 			for( int i = 0; i < this.m_controls.Length; i++ ) {
 				// 録画カメラ
-				this.PropRec.SetValue( (int)RecData.AlarmInfoRecCam, videolossIndex, i, this.m_controls[i].ComboRecCam.GetInternalVal() );
+				this.PropRec.SetValue( RecData.AlarmInfoRecCam, videolossIndex, i, this.m_controls[i].ComboRecCam.GetInternalVal() );
 				// プリセット
-				this.PropRec.SetValue( (int)RecData.AlarmInfoPresetNo, videolossIndex, i, this.m_controls[i].TxtPreset.Text );
+				this.PropRec.SetValue( RecData.AlarmInfoPresetNo, videolossIndex, i, this.m_controls[i].TxtPreset.Text );
 			}
 		}
 
@@ -228,14 +228,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 			this.VideolossNo = this.comboVideoloss.GetInternalVal();
 			int code;
 			int monitor = 0;
-			code = this.PropRec.GetValue( (int)RecData.AlarmInfoMonitor, this.VideolossNo, (int)Monitor.No1, ref monitor );
-			if(code != (int)ErrorTable.NoError) {
+			code = this.PropRec.GetValue( RecData.AlarmInfoMonitor, this.VideolossNo, (int)Monitor.No1, ref monitor );
+			if(code != ErrorTable.NoError) {
 				throw new AdminConsoleException( (int)ErrorTable.ProgramError );
 			}
 			this.comboMonitor1Action.SetInternalVal( monitor );
 			monitor = 0;
-			code = this.PropRec.GetValue( (int)RecData.AlarmInfoMonitor, this.VideolossNo, (int)Monitor.No2, ref monitor );
-			if(code != (int)ErrorTable.NoError) {
+			code = this.PropRec.GetValue( RecData.AlarmInfoMonitor, this.VideolossNo, (int)Monitor.No2, ref monitor );
+			if(code != ErrorTable.NoError) {
 				throw new AdminConsoleException( (int)ErrorTable.ProgramError );
 			}
 			this.comboMonitor2Action.SetInternalVal( monitor );
@@ -245,11 +245,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600 {
 			for( int no = 0; no < this.m_alarmCount; no++ ) {
 				// 録画カメラ
 				int recCam = 0;
-				this.PropRec.GetValue( (int)RecData.AlarmInfoRecCam, this.VideolossNo, no, ref recCam );
+				this.PropRec.GetValue( RecData.AlarmInfoRecCam, this.VideolossNo, no, ref recCam );
 				m_controls[no].ComboRecCam.SetInternalVal( recCam );
 				//プリセット
 				string preset = null;
-				this.PropRec.GetValue( (int)RecData.AlarmInfoPresetNo, this.VideolossNo, no, ref preset );
+				this.PropRec.GetValue( RecData.AlarmInfoPresetNo, this.VideolossNo, no, ref preset );
 				m_controls[no].TxtPreset.Text = preset;
 			}
 		}

@@ -125,7 +125,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             m_alarmCount = 0;
             // The row count comes from the length of the terminal-number array; a nonzero return
             // aborts loading, and a count of zero leaves the table and the camera list empty.
-            if (MainApp.PropRec.GetArrayLength((int)PropRecHD600.ValueIds.AlarmVmdTrmNo, ref m_alarmCount) != 0)
+            if (MainApp.PropRec.GetArrayLength(PropRecHD600.ValueIds.AlarmVmdTrmNo, ref m_alarmCount) != 0)
             {
                 throw new AcCommon.AdminConsoleException((int)ReturnCode.NG);
             }
@@ -135,21 +135,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             
             // This is applied to the template text box before it is cloned, so each row's preset
             // box is meant to carry the same input settings.
-            CommonControl.SetTextProperty((int)PropRecHD600.ValueIds.AlarmVmdPreset, this.txtPreset);
+            CommonControl.SetTextProperty(PropRecHD600.ValueIds.AlarmVmdPreset, this.txtPreset);
 
             // モニター１連動動作
-            CommonForm.AddComboBoxItems(PropRec, (int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, this.comboMonitor1Action);
+            CommonForm.AddComboBoxItems(PropRec, PropRecHD600.ValueIds.AlarmVmdMonitorAct1, this.comboMonitor1Action);
             // Both monitor combos are filled and read from the same value id, with the second
             // index choosing monitor 1 or 2; SaveProperties and the camera switch use the same
             // pairing.
-            CommonForm.SetComboBoxDefaultIndex(PropRec, (int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No1, this.comboMonitor1Action);
+            CommonForm.SetComboBoxDefaultIndex(PropRec, PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No1, this.comboMonitor1Action);
 
             // モニター２連動動作
-            CommonForm.AddComboBoxItems(PropRec, (int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, this.comboMonitor2Action);
-            CommonForm.SetComboBoxDefaultIndex(PropRec, (int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No2, this.comboMonitor2Action);
+            CommonForm.AddComboBoxItems(PropRec, PropRecHD600.ValueIds.AlarmVmdMonitorAct1, this.comboMonitor2Action);
+            CommonForm.SetComboBoxDefaultIndex(PropRec, PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No2, this.comboMonitor2Action);
 
             // 録画カメラプルダウンメニュー
-            CommonForm.AddComboBoxItems(PropRec, (int)PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, this.comboRecCam);
+            CommonForm.AddComboBoxItems(PropRec, PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, this.comboRecCam);
 
             //アラームの数だけパネルを複製する
             for (int i = 0; i < m_alarmCount; i++)
@@ -193,10 +193,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 //初期値の設定
                 int tmpInt = 0;
-                PropRec.GetValue((int)PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, CameraNo, i, ref tmpInt);
+                PropRec.GetValue(PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, CameraNo, i, ref tmpInt);
                 m_controls[i].ComboRecCam.SetInternalVal(tmpInt);
                 string tmpStr = null;
-                PropRec.GetValue((int)PropRecHD600.ValueIds.AlarmVmdPreset, CameraNo, i, ref tmpStr);
+                PropRec.GetValue(PropRecHD600.ValueIds.AlarmVmdPreset, CameraNo, i, ref tmpStr);
                 m_controls[i].TxtPreset.Text = tmpStr;
             }
 
@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     }
 
                     // 録画カメラ端子コマンド番号チェック
-                    errCode = PropRec.CheckValue((int)PropRecHD600.ValueIds.AlarmVmdTrmCmdNo, m_controls[i].ComboRecCam.GetInternalVal());
+                    errCode = PropRec.CheckValue(PropRecHD600.ValueIds.AlarmVmdTrmCmdNo, m_controls[i].ComboRecCam.GetInternalVal());
                     // Any code other than OK is shown against the record combo that produced it.
                     if (errCode != (int)ReturnCode.OK)
                     {
@@ -238,7 +238,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     }
 
                     // プリセットチェック
-                    errCode = PropRec.CheckValue((int)PropRecHD600.ValueIds.AlarmVmdPreset, m_controls[i].ComboRecCam.GetInternalVal(), m_controls[i].TxtPreset.Text);
+                    errCode = PropRec.CheckValue(PropRecHD600.ValueIds.AlarmVmdPreset, m_controls[i].ComboRecCam.GetInternalVal(), m_controls[i].TxtPreset.Text);
                     if (errCode != (int)ReturnCode.OK)
                     {
                         // エラーコントロール情報をセットして例外エラー返却。
@@ -265,18 +265,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void SaveProperties(int trmIndex)
         {
             // モニター1連動動作   
-            PropRec.SetValue((int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, trmIndex, (int)Monitor.No1, comboMonitor1Action.GetInternalVal());
+            PropRec.SetValue(PropRecHD600.ValueIds.AlarmVmdMonitorAct1, trmIndex, (int)Monitor.No1, comboMonitor1Action.GetInternalVal());
             // モニター2連動動作   
-            PropRec.SetValue((int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, trmIndex, (int)Monitor.No2, comboMonitor2Action.GetInternalVal());
+            PropRec.SetValue(PropRecHD600.ValueIds.AlarmVmdMonitorAct1, trmIndex, (int)Monitor.No2, comboMonitor2Action.GetInternalVal());
 
             // panel毎でループ
             for (int i = 0; i < m_controls.Length; i++)
             {
                 // Values are written for the camera passed in, not the one now selected, so
                 // callers must pass the camera whose values are still on screen.
-                PropRec.SetValue((int)PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, trmIndex, i, m_controls[i].ComboRecCam.GetInternalVal());
+                PropRec.SetValue(PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, trmIndex, i, m_controls[i].ComboRecCam.GetInternalVal());
                 //プリセット位置を記憶
-                PropRec.SetValue((int)PropRecHD600.ValueIds.AlarmVmdPreset, trmIndex, i, m_controls[i].TxtPreset.Text);
+                PropRec.SetValue(PropRecHD600.ValueIds.AlarmVmdPreset, trmIndex, i, m_controls[i].TxtPreset.Text);
 
             }
 
@@ -326,14 +326,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int tmpInt = 0;
             // Unlike the per-row reads below, a failed read of the monitor actions throws rather
             // than leaving the combo unchanged.
-            if (PropRec.GetValue((int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No1, ref tmpInt) != (int)ReturnCode.OK)
+            if (PropRec.GetValue(PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No1, ref tmpInt) != (int)ReturnCode.OK)
             {
                 throw new AdminConsoleException((int)ReturnCode.NG);
             }
             comboMonitor1Action.SetInternalVal(tmpInt);
 
             tmpInt = 0;
-            if (PropRec.GetValue((int)PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No2, ref tmpInt) != (int)ReturnCode.OK)
+            if (PropRec.GetValue(PropRecHD600.ValueIds.AlarmVmdMonitorAct1, CameraNo, (int)Monitor.No2, ref tmpInt) != (int)ReturnCode.OK)
             {
                 throw new AdminConsoleException((int)ReturnCode.NG);
             }
@@ -345,10 +345,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 //カメラ番号が変わったら初期値を変更する
                 int camTmpint = 0;
-                PropRec.GetValue((int)PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, CameraNo, i, ref camTmpint);
+                PropRec.GetValue(PropRecHD600.ValueIds.AlarmVmdCamerasToBeRecorded, CameraNo, i, ref camTmpint);
                 m_controls[i].ComboRecCam.SetInternalVal(camTmpint);
                 string camTmpStr = null;
-                PropRec.GetValue((int)PropRecHD600.ValueIds.AlarmVmdPreset, CameraNo, i, ref camTmpStr);
+                PropRec.GetValue(PropRecHD600.ValueIds.AlarmVmdPreset, CameraNo, i, ref camTmpStr);
                 m_controls[i].TxtPreset.Text = camTmpStr;
             }
         }

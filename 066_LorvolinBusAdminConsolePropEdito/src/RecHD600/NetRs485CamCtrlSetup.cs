@@ -114,7 +114,7 @@ public class NetRs485CamCtrlSetup : CommonForm
         m_cameraPortCount = 0;
         // The row count comes from the CameraPort array length. If it cannot be read, the load is
         // aborted with an exception rather than building a partial list.
-        int result = MainApp.PropRec.GetArrayLength((int)RecProperties.GTagID.CameraPort, ref m_cameraPortCount);
+        int result = MainApp.PropRec.GetArrayLength(RecProperties.GTagID.CameraPort, ref m_cameraPortCount);
 		if (result != (int)ErrorCode.None)
 		{
 			throw new AdminConsoleException((int)ErrorCode.GeneralError);
@@ -124,7 +124,7 @@ public class NetRs485CamCtrlSetup : CommonForm
         m_controls = new ComboBoxExt[m_cameraPortCount];
 
         //制御対象、項目の選択肢数は変らないので、一回だけ、コンボボックスに項目を追加
-        CommonForm.AddComboBoxItems((int)RecProperties.GTagID.CameraPort, comboCtrlTarget);
+        CommonForm.AddComboBoxItems(RecProperties.GTagID.CameraPort, comboCtrlTarget);
 
         //コントロールの追加を繰り返す
         int dummyValue = 0;
@@ -151,7 +151,7 @@ public class NetRs485CamCtrlSetup : CommonForm
             newPanel.Controls.Add(newControl);
             // The value is read from the working copy, not from MainApp.PropRec, so a dialog
             // reopened on that copy would show its pending edits.
-            PropRec.GetValue((int)RecProperties.GTagID.CameraPort, i, ref dummyValue);
+            PropRec.GetValue(RecProperties.GTagID.CameraPort, i, ref dummyValue);
             newControl.SetInternalVal(dummyValue);
 
             //組み立て
@@ -181,7 +181,7 @@ public class NetRs485CamCtrlSetup : CommonForm
             for (int i = 0; i < count; i++)
             {
                 //入力チェック
-                result = PropRec.CheckValue((int)RecProperties.GTagID.CameraPort, m_controls[i].GetInternalVal());
+                result = PropRec.CheckValue(RecProperties.GTagID.CameraPort, m_controls[i].GetInternalVal());
                 if (result != (int)ErrorCode.None)
                 {
                     // The failing combo travels inside the exception, so the catch below can point
@@ -211,7 +211,7 @@ public class NetRs485CamCtrlSetup : CommonForm
         for (int i = 0; i < count; i++)
         {
             //値をセット
-            PropRec.SetValue((int)RecProperties.GTagID.CameraPort, i, m_controls[i].GetInternalVal());
+            PropRec.SetValue(RecProperties.GTagID.CameraPort, i, m_controls[i].GetInternalVal());
         }
     }
 

@@ -81,12 +81,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecBasAudio_Load(object sender, EventArgs e)
         {
             // ハッシュにキー、コンボボックスを追加
-            audioComboHash.Add((int)RecProperties.GTagID.Audio1Select, this.comboAudio1);
+            audioComboHash.Add(RecProperties.GTagID.Audio1Select, this.comboAudio1);
             // Add throws on a duplicate key, so this handler relies on Load running only once per
             // page instance.
-            audioComboHash.Add((int)RecProperties.GTagID.Audio2Select, this.comboAudio2);
-            audioComboHash.Add((int)RecProperties.GTagID.Audio3Select, this.comboAudio3);
-            audioComboHash.Add((int)RecProperties.GTagID.Audio4Select, this.comboAudio4);
+            audioComboHash.Add(RecProperties.GTagID.Audio2Select, this.comboAudio2);
+            audioComboHash.Add(RecProperties.GTagID.Audio3Select, this.comboAudio3);
+            audioComboHash.Add(RecProperties.GTagID.Audio4Select, this.comboAudio4);
             int[] values = null;    //取得する設定取得用
             int tag = 0;            //取得するGTagID
 
@@ -95,7 +95,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // --- AUDIOコンボボックスの項目を登録 ---
             this.comboAudio1.Clear();
-            tag = (int)RecProperties.GTagID.Audio1Select;
+            tag = RecProperties.GTagID.Audio1Select;
             MainApp.PropRec.GetOption(tag, ref values);
             // GetOption fills values. If it left values null, the Length access would throw.
             for (int i = 0; i < values.Length; i++)
@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // --- コンボボックスの初期表示 ---
             //列挙型の登録
             this.comboRcvIntForPC.Clear();
-            tag = (int)RecProperties.GTagID.RcvIntForPC;
+            tag = RecProperties.GTagID.RcvIntForPC;
             MainApp.PropRec.GetOption(tag, ref values);
             for (int i = 0; i < values.Length; i++)
             {
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 isCB.SetInternalVal(value);
             }
 
-            MainApp.PropRec.GetValue((int)RecProperties.GTagID.RcvIntForPC, ref value);//PCで受話間隔選択
+            MainApp.PropRec.GetValue(RecProperties.GTagID.RcvIntForPC, ref value);//PCで受話間隔選択
             this.comboRcvIntForPC.SetInternalVal(value);
         }
         #endregion
@@ -186,7 +186,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             }
             // ------ 機体へ設定場所を変更し終わり -----
-            MainApp.PropRec.SetValue((int)RecProperties.GTagID.RcvIntForPC, comboRcvIntForPC.GetInternalVal());
+            MainApp.PropRec.SetValue(RecProperties.GTagID.RcvIntForPC, comboRcvIntForPC.GetInternalVal());
             return true;
         }
         #endregion

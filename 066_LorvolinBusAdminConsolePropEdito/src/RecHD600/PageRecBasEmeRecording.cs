@@ -74,19 +74,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecBasEmeRecording_Load(object sender, EventArgs e)
         {
             // 解像度
-            AddComboBoxItems((int)StreamCompressionProp.EmergencyResolution, this.comboResolution);          //コンボボックスをプロパティ情報から作成
-            SetComboBoxDefaultIndex((int)StreamCompressionProp.EmergencyResolution, this.comboResolution);   //現在設定の値を取得し、作成したコンボボックスに設定
+            AddComboBoxItems(StreamCompressionProp.EmergencyResolution, this.comboResolution);          //コンボボックスをプロパティ情報から作成
+            SetComboBoxDefaultIndex(StreamCompressionProp.EmergencyResolution, this.comboResolution);   //現在設定の値を取得し、作成したコンボボックスに設定
 
             // 録画時間
-            AddComboBoxItems((int)StreamCompressionProp.EmergencyMaxTime, this.comboRecTime);               //コンボボックスをプロパティ情報から作成
-            SetComboBoxDefaultIndex((int)StreamCompressionProp.EmergencyMaxTime, this.comboRecTime);          //現在設定の値を取得し、作成したコンボボックスに設定
+            AddComboBoxItems(StreamCompressionProp.EmergencyMaxTime, this.comboRecTime);               //コンボボックスをプロパティ情報から作成
+            SetComboBoxDefaultIndex(StreamCompressionProp.EmergencyMaxTime, this.comboRecTime);          //現在設定の値を取得し、作成したコンボボックスに設定
 
             // 記録レート一覧
             int err;
             // The length must be known before the list is built. Otherwise m_nMaxDeviceCnt stays 0
             // and no rows appear.
             err = MainApp.PropRec.GetArrayLength(
-                (int)StreamCompressionProp.EmergencyArray, ref this.m_nMaxDeviceCnt);
+                StreamCompressionProp.EmergencyArray, ref this.m_nMaxDeviceCnt);
             if (NativeErrorCode.E_SUCCESS != err)
             {
                 throw new PropEditorException(PropEditExecModule.EE_UI_CTRL);
@@ -113,14 +113,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 ListViewItem lvItem = lstVwSetRecRate.Items.Add((i + 1).ToString());
 
                 // リストビューに(レート,クオリティ)を表示
-                MainApp.PropRec.GetValue((int)StreamCompressionProp.EmergencyRate, i, ref nValue);
+                MainApp.PropRec.GetValue(StreamCompressionProp.EmergencyRate, i, ref nValue);
 
                 // Converts the stored rate value into its display text. nValue and strWVal are
                 // reused for quality on the next lines.
-                MainApp.PropRec.GetString((int)StreamCompressionProp.EmergencyRate, nValue, ref strWVal); 
+                MainApp.PropRec.GetString(StreamCompressionProp.EmergencyRate, nValue, ref strWVal); 
                 lvItem.SubItems.Add(strWVal);
-                MainApp.PropRec.GetValue((int)StreamCompressionProp.EmergencyQuality, i, ref nValue);
-                MainApp.PropRec.GetString((int)StreamCompressionProp.EmergencyQuality, nValue, ref strWVal);
+                MainApp.PropRec.GetValue(StreamCompressionProp.EmergencyQuality, i, ref nValue);
+                MainApp.PropRec.GetString(StreamCompressionProp.EmergencyQuality, nValue, ref strWVal);
                 lvItem.SubItems.Add(strWVal);
             }
 
@@ -132,9 +132,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// </summary>
         public override bool SaveProperties()
         {
-            MainApp.PropRec.SetValue((int)StreamCompressionProp.EmergencyResolution, 
+            MainApp.PropRec.SetValue(StreamCompressionProp.EmergencyResolution, 
                 this.comboResolution.GetInternalVal());
-            MainApp.PropRec.SetValue((int)StreamCompressionProp.EmergencyMaxTime, 
+            MainApp.PropRec.SetValue(StreamCompressionProp.EmergencyMaxTime, 
                 this.comboRecTime.GetInternalVal());
 
             return true;
@@ -170,9 +170,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return;
             }
             // 記録レート設定
-            MainApp.PropRec.SetValue((int)StreamCompressionProp.EmergencyRate, nDev, form.RecRate);
+            MainApp.PropRec.SetValue(StreamCompressionProp.EmergencyRate, nDev, form.RecRate);
             // 記録クオリティ設定
-            MainApp.PropRec.SetValue((int)StreamCompressionProp.EmergencyQuality, nDev, form.RecQuality);
+            MainApp.PropRec.SetValue(StreamCompressionProp.EmergencyQuality, nDev, form.RecQuality);
 
             RefreshEmergencyRateList();
         }
@@ -199,11 +199,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             int nValue = this.comboResolution.GetInternalVal();
             int nGetNV = 0;
-            MainApp.PropRec.GetValue((int)StreamCompressionProp.EmergencyResolution, ref nGetNV);
-            if (   ( ((int)StreamCompressionValue.EmergencyResolution.Size720P60) == nGetNV 
+            MainApp.PropRec.GetValue(StreamCompressionProp.EmergencyResolution, ref nGetNV);
+            if (   ( (StreamCompressionValue.EmergencyResolution.Size720P60) == nGetNV 
                   && ( ((int)StreamCompressionValue.EmergencyResolution.Size1080P60)  == nValue
                     || ((int)StreamCompressionValue.EmergencyResolution.Size1080Pi60) == nValue ) )
-                || (  ((int)StreamCompressionValue.EmergencyResolution.Size720P60)  == nValue
+                || (  (StreamCompressionValue.EmergencyResolution.Size720P60)  == nValue
                       && ( ((int)StreamCompressionValue.EmergencyResolution.Size1080P60)  == nGetNV
                         || ((int)StreamCompressionValue.EmergencyResolution.Size1080Pi60) == nGetNV) ) )
             {
@@ -221,28 +221,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // The new resolution is stored at once, before the rates are checked against it.
-            MainApp.PropRec.SetValue((int)StreamCompressionProp.EmergencyResolution, nValue);
+            MainApp.PropRec.SetValue(StreamCompressionProp.EmergencyResolution, nValue);
 
             int err;
             int nValue2 = 0;
             int[] aryOption = null;
             int nLength = 0;
-            err = MainApp.PropRec.GetArrayLength((int)StreamCompressionProp.EmergencyArray, ref nLength);
+            err = MainApp.PropRec.GetArrayLength(StreamCompressionProp.EmergencyArray, ref nLength);
             for (int i = 0; i < nLength; i++)
             {
-                MainApp.PropRec.GetValue((int)StreamCompressionProp.EmergencyRate, i, ref nValue2);                                          //配列の値を取得
+                MainApp.PropRec.GetValue(StreamCompressionProp.EmergencyRate, i, ref nValue2);                                          //配列の値を取得
                 // Checks each stored rate against the new resolution. When a rate is rejected, it
                 // is replaced by the last entry of the allowed list, but only if it is larger than
                 // that entry. For example, if the options end in 30 and the stored rate is 60, the
                 // rate becomes 30.
-                err = MainApp.PropRec.CheckValue((int)StreamCompressionProp.EmergencyRate, nValue, nValue2);
+                err = MainApp.PropRec.CheckValue(StreamCompressionProp.EmergencyRate, nValue, nValue2);
                 if (NativeErrorCode.E_SUCCESS != err)
                 {
                     aryOption = null;
-                    MainApp.PropRec.GetOption((int)StreamCompressionProp.EmergencyRate, nValue, ref aryOption);             //解像度で選択可能な記録レートの一覧を取得
+                    MainApp.PropRec.GetOption(StreamCompressionProp.EmergencyRate, nValue, ref aryOption);             //解像度で選択可能な記録レートの一覧を取得
                     if (aryOption[aryOption.Length - 1] < nValue2)
                     {
-                        MainApp.PropRec.SetValue((int)StreamCompressionProp.EmergencyRate, i, aryOption[aryOption.Length - 1]);
+                        MainApp.PropRec.SetValue(StreamCompressionProp.EmergencyRate, i, aryOption[aryOption.Length - 1]);
                     }
                 }
             }

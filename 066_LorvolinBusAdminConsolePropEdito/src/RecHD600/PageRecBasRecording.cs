@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int nTmpVal = 0;
 
             // 録画動作
-            nTmpVal = (int)CommonProp.RecordingMethod;
+            nTmpVal = CommonProp.RecordingMethod;
             // Each combo is filled from the property's option list. Each item pairs the internal
             // value with its display string. This must happen before SetInternalVal below, so the
             // stored value can match an item.
@@ -69,7 +69,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             // タイトル埋め込み
-            nTmpVal = (int)StreamCompressionProp.EmbeddedRecTitle;
+            nTmpVal = StreamCompressionProp.EmbeddedRecTitle;
             MainApp.PropRec.GetOption(nTmpVal, ref aryOption);
             for (int i = 0; i < aryOption.Length; i++)
             {
@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     MainApp.PropRec.GetString(nTmpVal, aryOption[i]));
             }
             // 時刻埋め込み
-            nTmpVal = (int)StreamCompressionProp.EmbeddedRecTimeDate;
+            nTmpVal = StreamCompressionProp.EmbeddedRecTimeDate;
             MainApp.PropRec.GetOption(nTmpVal, ref aryOption);
             for (int i = 0; i < aryOption.Length; i++)
             {
@@ -89,15 +89,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             bool bTmpVal = false;
             // RecordingMethod is stored as a bool. It maps to internal value 1 for true and 0 for
             // false, and SaveProperties converts it back the same way.
-            MainApp.PropRec.GetValue((int)CommonProp.RecordingMethod, ref bTmpVal);
+            MainApp.PropRec.GetValue(CommonProp.RecordingMethod, ref bTmpVal);
             this.comboRecording.SetInternalVal(((bTmpVal) ? 1 : 0));
             // タイトル埋め込み
             nTmpVal = 0;
-            MainApp.PropRec.GetValue((int)StreamCompressionProp.EmbeddedRecTitle, ref nTmpVal);
+            MainApp.PropRec.GetValue(StreamCompressionProp.EmbeddedRecTitle, ref nTmpVal);
             this.comboEmbeddedRecTitle.SetInternalVal(nTmpVal);
             // 時刻埋め込み
             nTmpVal = 0;
-            MainApp.PropRec.GetValue((int)StreamCompressionProp.EmbeddedRecTimeDate, ref nTmpVal);
+            MainApp.PropRec.GetValue(StreamCompressionProp.EmbeddedRecTimeDate, ref nTmpVal);
             this.comboEmbeddedRecTimeDate.SetInternalVal(nTmpVal);
         }
         #endregion
@@ -111,13 +111,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 bVal = true;
             }
-            MainApp.PropRec.SetValue((int)CommonProp.RecordingMethod, bVal);
+            MainApp.PropRec.SetValue(CommonProp.RecordingMethod, bVal);
 
             // Title and time embedding are saved as the raw internal values of their combos.
-            MainApp.PropRec.SetValue((int)StreamCompressionProp.EmbeddedRecTitle,
+            MainApp.PropRec.SetValue(StreamCompressionProp.EmbeddedRecTitle,
                 this.comboEmbeddedRecTitle.GetInternalVal());
 
-            MainApp.PropRec.SetValue((int)StreamCompressionProp.EmbeddedRecTimeDate,
+            MainApp.PropRec.SetValue(StreamCompressionProp.EmbeddedRecTimeDate,
                 this.comboEmbeddedRecTimeDate.GetInternalVal());
 
             return true;

@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 			// Only alarm output time and buzzer are checked here, in this order, and the first
 			// nonzero result stops the save. A nonzero result is passed on as the error code.
-			chkResult = MainApp.PropRec.CheckValue((Int32)RecDatIndex.RecEveAlmTime,
+			chkResult = MainApp.PropRec.CheckValue(RecDatIndex.RecEveAlmTime,
 				this.comboAlarmTime.GetInternalVal());
 			if (chkResult != 0)
 			{
@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				CommonControl.Error(this, this.comboAlarmTime, chkResult);
 				return false;
 			}
-			chkResult = MainApp.PropRec.CheckValue((Int32)RecDatIndex.RecEveAlm,
+			chkResult = MainApp.PropRec.CheckValue(RecDatIndex.RecEveAlm,
 				this.comboBuzzer.GetInternalVal());
 			if (chkResult != 0)
 			{
@@ -88,13 +88,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			}
 
 			// 値の保存
-			MainApp.PropRec.SetValue((Int32)RecDatIndex.RecEveAlmTime,
+			MainApp.PropRec.SetValue(RecDatIndex.RecEveAlmTime,
 				this.comboAlarmTime.GetInternalVal());
-			MainApp.PropRec.SetValue((Int32)RecDatIndex.RecEveAlm,
+			MainApp.PropRec.SetValue(RecDatIndex.RecEveAlm,
 				this.comboBuzzer.GetInternalVal());
-			MainApp.PropRec.SetValue((Int32)RecDatIndex.RecEveAlmRst,
+			MainApp.PropRec.SetValue(RecDatIndex.RecEveAlmRst,
 				this.comboAlarmAutoReset.GetInternalVal());
-			MainApp.PropRec.SetValue((Int32)RecDatIndex.RecEveAlmMaskTerm,
+			MainApp.PropRec.SetValue(RecDatIndex.RecEveAlmMaskTerm,
 				this.comboAlarmDisarmTime.GetInternalVal());
 			// The four values are written only after both checks have passed. A failed check
 			// therefore leaves every stored value unchanged.
@@ -110,20 +110,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		{
 			//----------------------------
 			//コンボボックスの内容を設定する
-			CommonForm.AddComboBoxItems((Int32)RecDatIndex.RecEveAlmTime, this.comboAlarmTime);
+			CommonForm.AddComboBoxItems(RecDatIndex.RecEveAlmTime, this.comboAlarmTime);
 			// Each list is filled before its default is chosen, because the default index has to
 			// point at an item already in the list.
-			CommonForm.SetComboBoxDefaultIndex((Int32)RecDatIndex.RecEveAlmTime, this.comboAlarmTime);
-			CommonForm.AddComboBoxItems((Int32)RecDatIndex.RecEveAlm, this.comboBuzzer);
-			CommonForm.SetComboBoxDefaultIndex((Int32)RecDatIndex.RecEveAlm, this.comboBuzzer);
+			CommonForm.SetComboBoxDefaultIndex(RecDatIndex.RecEveAlmTime, this.comboAlarmTime);
+			CommonForm.AddComboBoxItems(RecDatIndex.RecEveAlm, this.comboBuzzer);
+			CommonForm.SetComboBoxDefaultIndex(RecDatIndex.RecEveAlm, this.comboBuzzer);
 
 			// アラーム表示リセット
-			CommonForm.AddComboBoxItems((Int32)RecDatIndex.RecEveAlmRst, this.comboAlarmAutoReset);
+			CommonForm.AddComboBoxItems(RecDatIndex.RecEveAlmRst, this.comboAlarmAutoReset);
 			// Alarm display reset and alarm mask period follow the same fill-then-default order,
 			// keyed by their own RecDatIndex entries.
-			CommonForm.SetComboBoxDefaultIndex((Int32)RecDatIndex.RecEveAlmRst, this.comboAlarmAutoReset);
-			CommonForm.AddComboBoxItems((Int32)RecDatIndex.RecEveAlmMaskTerm, this.comboAlarmDisarmTime);
-			CommonForm.SetComboBoxDefaultIndex((Int32)RecDatIndex.RecEveAlmMaskTerm, this.comboAlarmDisarmTime);
+			CommonForm.SetComboBoxDefaultIndex(RecDatIndex.RecEveAlmRst, this.comboAlarmAutoReset);
+			CommonForm.AddComboBoxItems(RecDatIndex.RecEveAlmMaskTerm, this.comboAlarmDisarmTime);
+			CommonForm.SetComboBoxDefaultIndex(RecDatIndex.RecEveAlmMaskTerm, this.comboAlarmDisarmTime);
 		}
 
 

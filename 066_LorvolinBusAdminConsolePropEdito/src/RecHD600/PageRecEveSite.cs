@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int alarmNum = 0;
             // The terminal count from this array sets the number of rows and the size of
             // m_almSetting. If it cannot be read, the page fails to load.
-            result = MainApp.PropRec.GetArrayLength((int)RecPropItemIndices.AlarmOutputSiteTerminal, ref alarmNum);
+            result = MainApp.PropRec.GetArrayLength(RecPropItemIndices.AlarmOutputSiteTerminal, ref alarmNum);
             if (result != AppCommon.NONE)
             {
                 // プロパティエラー
@@ -88,22 +88,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             m_almSetting = new AlarmInfoTerminalHD600[alarmNum];
 
             // プリセット
-            CommonControl.SetTextProperty((int)RecPropItemIndices.AlarmOutputSitePreset, txtPreset);
+            CommonControl.SetTextProperty(RecPropItemIndices.AlarmOutputSitePreset, txtPreset);
 
             // イベント
             LinkLabelLinkClickedEventHandler llh = new LinkLabelLinkClickedEventHandler(OnClickedEveTrmDetail);
 
             // 動作モード
-            CommonForm.AddComboBoxItems((int)RecPropItemIndices.AlarmOutputSiteMode, comboOperationMode);
+            CommonForm.AddComboBoxItems(RecPropItemIndices.AlarmOutputSiteMode, comboOperationMode);
             // The operation mode is set from its default index. It is written back in
             // SaveProperties only after every row has passed validation.
-            CommonForm.SetComboBoxDefaultIndex((int)RecPropItemIndices.AlarmOutputSiteMode, comboOperationMode);
+            CommonForm.SetComboBoxDefaultIndex(RecPropItemIndices.AlarmOutputSiteMode, comboOperationMode);
 
             // 出力端子
-            CommonForm.AddComboBoxItems((int)RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, comboOutputTrm);
+            CommonForm.AddComboBoxItems(RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, comboOutputTrm);
 
             // 一緒にカメラ
-            CommonForm.AddComboBoxItems((int)RecPropItemIndices.AlarmOutputRecCamera, comboRecCam);
+            CommonForm.AddComboBoxItems(RecPropItemIndices.AlarmOutputRecCamera, comboRecCam);
 
             for (int trmIndex = 0; trmIndex < alarmNum; trmIndex++)
             {
@@ -172,7 +172,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     );
 
                 // 出力端子コンボボックス値設定
-                CommonForm.SetComboBoxDefaultIndex((int)RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, trmIndex, m_almSetting[trmIndex].ComboOutTrm);
+                CommonForm.SetComboBoxDefaultIndex(RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, trmIndex, m_almSetting[trmIndex].ComboOutTrm);
 
                 // アラームテーブル表示
                 UpdateViewStyle(trmIndex);
@@ -196,7 +196,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // 録画カメラ
                     if (m_almSetting[trmIndex].ComboRecCam.Enabled)
                     {
-                        result = MainApp.PropRec.CheckValue((int)RecPropItemIndices.AlarmOutputRecCamera,
+                        result = MainApp.PropRec.CheckValue(RecPropItemIndices.AlarmOutputRecCamera,
                             m_almSetting[trmIndex].ComboRecCam.GetInternalVal());
                         if (result != AppCommon.NONE)
                         {
@@ -209,7 +209,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     {
                         // The preset is checked together with the selected camera value, so the
                         // same text can pass for one camera and fail for another.
-                        result = MainApp.PropRec.CheckValue((int)RecPropItemIndices.AlarmOutputSitePreset,
+                        result = MainApp.PropRec.CheckValue(RecPropItemIndices.AlarmOutputSitePreset,
                             m_almSetting[trmIndex].ComboRecCam.GetInternalVal(), m_almSetting[trmIndex].TxtPreset.Text);
                         if (result != AppCommon.NONE)
                         {
@@ -218,7 +218,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         }
                     }
                     // 出力端子
-                    result = MainApp.PropRec.CheckValue((int)RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, m_almSetting[trmIndex].ComboOutTrm.GetInternalVal());
+                    result = MainApp.PropRec.CheckValue(RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, m_almSetting[trmIndex].ComboOutTrm.GetInternalVal());
                     if (result != AppCommon.NONE)
                     {
                         // プロパティエラー
@@ -232,7 +232,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return false;
             }
 
-            MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputSiteMode, comboOperationMode.GetInternalVal());
+            MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputSiteMode, comboOperationMode.GetInternalVal());
 
             // 一緒に録画
             for (int trmIndex = 0; trmIndex < trmNum; trmIndex++)
@@ -245,7 +245,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     for (int camIndex = 0; camIndex < trmNum; camIndex++)
                     {
                         // とりあえずOFFにしておく
-                        MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputRecCamerab, trmIndex, camIndex, 0);
+                        MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputRecCamerab, trmIndex, camIndex, 0);
                     }
 
                     // A value of 0 means no camera, so the flags stay cleared and the presets are
@@ -253,22 +253,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     if (m_almSetting[trmIndex].ComboRecCam.GetInternalVal() != 0)
                     {
                         // 一緒に録画カメラON
-                        MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputRecCamerab, trmIndex,
+                        MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputRecCamerab, trmIndex,
                             m_almSetting[trmIndex].ComboRecCam.GetInternalVal() - 1, RecPropValues.AlarmOutputRecCamera.FlagOn);
                         // Presets for every camera slot are cleared before the selected one is
                         // stored, so no preset is left on a camera that is no longer linked.
                         for (int camIndex = 0; camIndex < trmNum; camIndex++)
                         {
                             // リセット
-                            MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputRecCameraPreset, trmIndex, camIndex, String.Empty);
+                            MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputRecCameraPreset, trmIndex, camIndex, String.Empty);
                         }
                         // プリセット設定
-                        MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputRecCameraPreset, trmIndex,
+                        MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputRecCameraPreset, trmIndex,
                             m_almSetting[trmIndex].ComboRecCam.GetInternalVal() - 1, m_almSetting[trmIndex].TxtPreset.Text);
                     }
                 }
 
-                MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, trmIndex,
+                MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputSiteAlarmOutputTerminal, trmIndex,
                     m_almSetting[trmIndex].ComboOutTrm.GetInternalVal());
             }
 
@@ -309,7 +309,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // RecPropertiesの反映
             int trmNum = 0;
-            int result = MainApp.PropRec.GetArrayLength((int)RecPropItemIndices.AlarmOutputSiteTerminal, ref trmNum);
+            int result = MainApp.PropRec.GetArrayLength(RecPropItemIndices.AlarmOutputSiteTerminal, ref trmNum);
             if (result != AppCommon.NONE)
             {
                 // プロパティエラー
@@ -326,23 +326,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // 警告１：ブザー出力
                 // 警告２：外部アラーム出力
                 int item = 0;
-                prop.GetValue((int)RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, ref iVal);
-                MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, iVal);
+                prop.GetValue(RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, ref iVal);
+                MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, iVal);
 
                 item = 1;
-                prop.GetValue((int)RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, ref iVal);
-                MainApp.PropRec.SetValue((int)RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, iVal);
+                prop.GetValue(RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, ref iVal);
+                MainApp.PropRec.SetValue(RecPropItemIndices.AlarmOutputTerminal, trmIndex, item, iVal);
 
                 // The camera index runs up to the terminal count, the same bound used in
                 // SaveProperties and UpdateViewStyle.
                 for (int camIndex = 0; camIndex < trmNum; camIndex++)
                 {
                     // 録画カメラ
-                    prop.GetValue((int)RecPropItemIndices.CameraLinkageSiteAlarm, trmIndex, camIndex, ref iVal);
-                    MainApp.PropRec.SetValue((int)RecPropItemIndices.CameraLinkageSiteAlarm, trmIndex, camIndex, iVal);
+                    prop.GetValue(RecPropItemIndices.CameraLinkageSiteAlarm, trmIndex, camIndex, ref iVal);
+                    MainApp.PropRec.SetValue(RecPropItemIndices.CameraLinkageSiteAlarm, trmIndex, camIndex, iVal);
                     // プリセット
-                    prop.GetValue((int)RecPropItemIndices.CameraLinkageSitePreset, trmIndex, camIndex, ref sVal);
-                    MainApp.PropRec.SetValue((int)RecPropItemIndices.CameraLinkageSitePreset, trmIndex, camIndex, sVal);
+                    prop.GetValue(RecPropItemIndices.CameraLinkageSitePreset, trmIndex, camIndex, ref sVal);
+                    MainApp.PropRec.SetValue(RecPropItemIndices.CameraLinkageSitePreset, trmIndex, camIndex, sVal);
                 }
 
                 // This redraw can switch the row between the single-camera and "***" states,
@@ -359,7 +359,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // 端子数取得
             int alarmNum = 0;
-            int result = MainApp.PropRec.GetArrayLength((int)RecPropItemIndices.AlarmOutputSiteTerminal, ref alarmNum);
+            int result = MainApp.PropRec.GetArrayLength(RecPropItemIndices.AlarmOutputSiteTerminal, ref alarmNum);
             if (result != AppCommon.NONE)
             {
                 // プロパティエラー
@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 val = 0;
 
                 // 一緒に録画カメラ
-                MainApp.PropRec.GetValue((int)RecPropItemIndices.AlarmOutputRecCamerab, trmIndex, camIndex, ref val);
+                MainApp.PropRec.GetValue(RecPropItemIndices.AlarmOutputRecCamerab, trmIndex, camIndex, ref val);
                 // A terminal can have several cameras flagged on. The combo can show only one, so
                 // the flags are counted first and the row is then shown in one of three ways.
                 if (RecPropValues.AlarmOutputRecCamera.FlagOn == val)
@@ -412,7 +412,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 string preset = null;
                 // The preset is read only for the single flagged camera. Presets stored for other
                 // camera slots are not shown.
-                MainApp.PropRec.GetValue((int)RecPropItemIndices.AlarmOutputRecCameraPreset, trmIndex, camIndexList[0], ref preset);
+                MainApp.PropRec.GetValue(RecPropItemIndices.AlarmOutputRecCameraPreset, trmIndex, camIndexList[0], ref preset);
                 m_almSetting[trmIndex].TxtPreset.Text = preset;
                 m_almSetting[trmIndex].TxtPreset.Enabled = true;
             }
@@ -422,7 +422,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 comboRecCam.CopyItems(m_almSetting[trmIndex].ComboRecCam);
 
                 // 表示する
-                m_almSetting[trmIndex].ComboRecCam.SetInternalVal((int)RecPropValues.AlarmOutputRecCamera.CamNo.None);
+                m_almSetting[trmIndex].ComboRecCam.SetInternalVal(RecPropValues.AlarmOutputRecCamera.CamNo.None);
                 m_almSetting[trmIndex].ComboRecCam.Enabled = true;
 
                 // プリセット

@@ -89,7 +89,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			int				i, iRet;
 			int				iVmdNum = 0;
 
-			iRet = MainApp.PropRec.GetArrayLength((int)PropKind.RecVmdTbl, ref iVmdNum);
+			iRet = MainApp.PropRec.GetArrayLength(PropKind.RecVmdTbl, ref iVmdNum);
 			if( iRet != 0 )							
 			{														
 				throw new AdminConsoleException(-1);
@@ -98,14 +98,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			// index used by every property call.
 			m_almSetting = new AlarmInfoVmdHD600[iVmdNum];
 
-			CommonControl.SetTextProperty((int)PropKind.RecVmdPreset, txtPreset);
+			CommonControl.SetTextProperty(PropKind.RecVmdPreset, txtPreset);
 			LinkLabelLinkClickedEventHandler eveDetLabel = new LinkLabelLinkClickedEventHandler(OnClickedEveTrmDetail);
 
-			CommonForm.AddComboBoxItems( (int)PropKind.RecVmdOpeMode, comboOperationMode );
-			CommonForm.SetComboBoxDefaultIndex( (int)PropKind.RecVmdOpeMode, comboOperationMode );
-			CommonForm.AddComboBoxItems( (int)PropKind.RecVmdOutPutTbl, comboOutputTrm );
-			CommonForm.AddComboBoxItems( (int)PropKind.RecVmdDetOutPutTbl, comboDetect );
-			CommonForm.AddComboBoxItems( (int)PropKind.RecVmdCamera, comboRecCam );
+			CommonForm.AddComboBoxItems( PropKind.RecVmdOpeMode, comboOperationMode );
+			CommonForm.SetComboBoxDefaultIndex( PropKind.RecVmdOpeMode, comboOperationMode );
+			CommonForm.AddComboBoxItems( PropKind.RecVmdOutPutTbl, comboOutputTrm );
+			CommonForm.AddComboBoxItems( PropKind.RecVmdDetOutPutTbl, comboDetect );
+			CommonForm.AddComboBoxItems( PropKind.RecVmdCamera, comboRecCam );
 
 			for(i = 0; i < iVmdNum; i++ )	
 			{
@@ -171,8 +171,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 				// Output and detection defaults are set per terminal index, unlike the camera
 				// combo, whose value comes from UpdateViewStyle.
-				CommonForm.SetComboBoxDefaultIndex( (int)PropKind.RecVmdOutPutTbl, (int)i, m_almSetting[i].ComboOutTrm );
-				CommonForm.SetComboBoxDefaultIndex( (int)PropKind.RecVmdDetOutPutTbl, (int)i, m_almSetting[i].ComboDetect );
+				CommonForm.SetComboBoxDefaultIndex( PropKind.RecVmdOutPutTbl, i, m_almSetting[i].ComboOutTrm );
+				CommonForm.SetComboBoxDefaultIndex( PropKind.RecVmdDetOutPutTbl, i, m_almSetting[i].ComboDetect );
 
 				// Must run after m_almSetting[i] is assigned, since it reads that entry.
 				UpdateViewStyle(i);
@@ -198,7 +198,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					// A disabled camera or preset control holds "***" for a multi-camera terminal
 					// and is neither validated nor saved.
 					if( m_almSetting[iIndex].ComboRecCam.Enabled ) {
-						iRet=MainApp.PropRec.CheckValue((int)PropKind.RecVmdCamera, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal());
+						iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdCamera, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal());
 						if(iRet != 0){
 							throw new AdminConsoleException(iRet, m_almSetting[iIndex].ComboRecCam);
 						}
@@ -206,17 +206,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 					if( m_almSetting[iIndex].TxtPreset.Enabled ) {
 						// The preset is checked against the camera chosen in the same row.
-						iRet=MainApp.PropRec.CheckValue((int)PropKind.RecVmdPreset, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal(), m_almSetting[iIndex].TxtPreset.Text);
+						iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdPreset, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal(), m_almSetting[iIndex].TxtPreset.Text);
 						if(iRet != 0){
 							throw new AdminConsoleException(iRet, m_almSetting[iIndex].TxtPreset);
 						}
 					}
-					iRet=MainApp.PropRec.CheckValue((int)PropKind.RecVmdOutPutTbl, (int)m_almSetting[iIndex].ComboOutTrm.GetInternalVal());
+					iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdOutPutTbl, (int)m_almSetting[iIndex].ComboOutTrm.GetInternalVal());
 					if(iRet != 0){
 						throw new AdminConsoleException(iRet, m_almSetting[iIndex].ComboOutTrm);
 					}
 
-					iRet=MainApp.PropRec.CheckValue((int)PropKind.RecVmdDetOutPutTbl, (int)m_almSetting[iIndex].ComboDetect.GetInternalVal());
+					iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdDetOutPutTbl, (int)m_almSetting[iIndex].ComboDetect.GetInternalVal());
 					if(iRet != 0){
 						throw new AdminConsoleException(iRet, m_almSetting[iIndex].ComboDetect);
 					}
@@ -230,26 +230,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			}
 
 			//共通パネルの保存
-			MainApp.PropRec.SetValue( (int)PropKind.RecVmdOpeMode, comboOperationMode.GetInternalVal() );
+			MainApp.PropRec.SetValue( PropKind.RecVmdOpeMode, comboOperationMode.GetInternalVal() );
 
 			//ＶＭＤ端子単位のリスト
 			for( iIndex = 0; iIndex < iVmdCount; ++iIndex ) {
 
 				if( m_almSetting[iIndex].ComboRecCam.Enabled ) {
 					//録画カメラ
-					MainApp.PropRec.SetValue( (int)PropKind.RecVmdCamera, (int)iIndex, m_almSetting[iIndex].ComboRecCam.GetInternalVal() );
+					MainApp.PropRec.SetValue( PropKind.RecVmdCamera, iIndex, m_almSetting[iIndex].ComboRecCam.GetInternalVal() );
 				}
 				// Before the preset is written, every camera slot in this terminal's preset row is
 				// blanked, so at most one slot holds a preset after the save.
 				if( m_almSetting[iIndex].TxtPreset.Enabled ) {
 					//プリセット
 					for( int iVmd = 0; iVmd < iVmdCount; iVmd++ ) {
-						MainApp.PropRec.SetValue( (int)PropKind.RecVmdPreset, (int)iIndex, iVmd, "" );//初期化
+						MainApp.PropRec.SetValue( PropKind.RecVmdPreset, iIndex, iVmd, "" );//初期化
 					}
 					if( m_almSetting[iIndex].ComboRecCam.GetInternalVal() != 0 ) {
 						// The camera value is 1-based and 0 means no camera, so camera value 3
 						// writes the preset into slot 2 of this terminal's row.
-						MainApp.PropRec.SetValue( (int)PropKind.RecVmdPreset, (int)iIndex, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal()-1, m_almSetting[iIndex].TxtPreset.Text );
+						MainApp.PropRec.SetValue( PropKind.RecVmdPreset, iIndex, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal()-1, m_almSetting[iIndex].TxtPreset.Text );
 					}
 					else {
 						// With no camera chosen there is no slot to write to, so a non-empty
@@ -262,10 +262,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				}
 
 				//出力端子
-				MainApp.PropRec.SetValue( (int)PropKind.RecVmdOutPutTbl, (int)iIndex, m_almSetting[iIndex].ComboOutTrm.GetInternalVal() );
+				MainApp.PropRec.SetValue( PropKind.RecVmdOutPutTbl, iIndex, m_almSetting[iIndex].ComboOutTrm.GetInternalVal() );
 
 				//検出端子
-				MainApp.PropRec.SetValue( (int)PropKind.RecVmdDetOutPutTbl, (int)iIndex, m_almSetting[iIndex].ComboDetect.GetInternalVal() );
+				MainApp.PropRec.SetValue( PropKind.RecVmdDetOutPutTbl, iIndex, m_almSetting[iIndex].ComboDetect.GetInternalVal() );
 
 			}
 
@@ -304,7 +304,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				// Terminal count for this copy is read from RecTrmVmdTbl, while the rows are built
 				// from RecVmdTbl. UpdateViewStyle indexes m_almSetting, so this count must not
 				// exceed the number of rows.
-				int iRet = MainApp.PropRec.GetArrayLength((int)PropKind.RecTrmVmdTbl, ref iVmdCount);	//VMD端子を取得
+				int iRet = MainApp.PropRec.GetArrayLength(PropKind.RecTrmVmdTbl, ref iVmdCount);	//VMD端子を取得
 				if(iRet != 0){
 					throw new AdminConsoleException(-1);
 				}
@@ -315,16 +315,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				// can change any terminal.
 				for( int i = 0; i < iVmdCount; i++ ) {
 					//時間配列情報
-					updRec.GetValue( (int)PropKind.RecVmdUsePresetFlg, i, 0, ref iVal );
-					MainApp.PropRec.SetValue( (int)PropKind.RecVmdUsePresetFlg, i, 0, iVal );
-					updRec.GetValue( (int)PropKind.RecVmdUsePresetFlg, i, 1, ref iVal );
-					MainApp.PropRec.SetValue( (int)PropKind.RecVmdUsePresetFlg, i, 1, iVal );
+					updRec.GetValue( PropKind.RecVmdUsePresetFlg, i, 0, ref iVal );
+					MainApp.PropRec.SetValue( PropKind.RecVmdUsePresetFlg, i, 0, iVal );
+					updRec.GetValue( PropKind.RecVmdUsePresetFlg, i, 1, ref iVal );
+					MainApp.PropRec.SetValue( PropKind.RecVmdUsePresetFlg, i, 1, iVal );
 					for( int j = 0; j < iVmdCount; j++ ) {
 						//リモート入力配列情報
-						updRec.GetValue( (int)PropKind.RecTrmVmdTimChkTrm, i, j, ref iVal );
-						MainApp.PropRec.SetValue( (int)PropKind.RecTrmVmdTimChkTrm, i, j, iVal );
-						updRec.GetValue( (int)PropKind.RecVmdPreset, i, j, ref strVal );
-						MainApp.PropRec.SetValue( (int)PropKind.RecVmdPreset, i, j, strVal );
+						updRec.GetValue( PropKind.RecTrmVmdTimChkTrm, i, j, ref iVal );
+						MainApp.PropRec.SetValue( PropKind.RecTrmVmdTimChkTrm, i, j, iVal );
+						updRec.GetValue( PropKind.RecVmdPreset, i, j, ref strVal );
+						MainApp.PropRec.SetValue( PropKind.RecVmdPreset, i, j, strVal );
 					}
 					// Redraws row i from the values just copied, and may lock it or unlock it.
 					UpdateViewStyle(i);	//画面を差し替える
@@ -342,7 +342,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 																
 			// Throws if the terminal count cannot be read, so a row is never drawn from an unknown
 			// table size.
-			iRet = MainApp.PropRec.GetArrayLength((int)PropKind.RecVmdTbl, ref iVmdCount);	//VMD端子を取得
+			iRet = MainApp.PropRec.GetArrayLength(PropKind.RecVmdTbl, ref iVmdCount);	//VMD端子を取得
 			if(iRet != 0){
 				throw new AdminConsoleException(-1);
 			}
@@ -350,7 +350,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			for( i = 0; i < iVmdCount; i++ ) {
 				int	iVal = 0;
 				// A value of 1 marks camera i as checked for this terminal.
-				MainApp.PropRec.GetValue( (int)PropKind.RecTrmVmdTimChkTrm, vmdIndex, i, ref iVal );
+				MainApp.PropRec.GetValue( PropKind.RecTrmVmdTimChkTrm, vmdIndex, i, ref iVal );
 				if( iVal == 1 ){
 					checkVmdList.Add( i );
 				}
@@ -379,7 +379,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				string	str = null;
 				// The preset is read from the slot of the checked camera, which matches the slot
 				// that SaveProperties writes for that camera value.
-				MainApp.PropRec.GetValue( (int)PropKind.RecVmdPreset, vmdIndex, checkVmdList[0], ref str );
+				MainApp.PropRec.GetValue( PropKind.RecVmdPreset, vmdIndex, checkVmdList[0], ref str );
 				m_almSetting[vmdIndex].TxtPreset.Text = str;
 				m_almSetting[vmdIndex].TxtPreset.Enabled = true;
 			}

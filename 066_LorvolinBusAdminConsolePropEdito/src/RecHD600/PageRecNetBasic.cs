@@ -89,10 +89,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             this.labelLineSpeed.Text = MainApp.GetWordString((int)WordIds.LineSpeed);
 
             // プロパティから文字列を取得（標準情報から）
-            this.radioClPcPortDhcpOn.Text = MainApp.PropRec.GetString((int)CommonProperty.PropIdx.CompDhcpSettings, (int)CommonProperty.DhcpSetting.On);
+            this.radioClPcPortDhcpOn.Text = MainApp.PropRec.GetString(CommonProperty.PropIdx.CompDhcpSettings, CommonProperty.DhcpSetting.On);
             // The On/Off captions come from the option strings of the DHCP property, so the
             // designer's "On"/"Off" text is replaced at run time.
-            this.radioClPcPortDhcpOff.Text = MainApp.PropRec.GetString((int)CommonProperty.PropIdx.CompDhcpSettings, (int)CommonProperty.DhcpSetting.Off);
+            this.radioClPcPortDhcpOff.Text = MainApp.PropRec.GetString(CommonProperty.PropIdx.CompDhcpSettings, CommonProperty.DhcpSetting.Off);
         }
         #endregion
 
@@ -103,8 +103,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecNetBasic_Load(object sender, EventArgs e)
         {
             // ポート番号
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port3AddrOption, this.txtHttpPortNum);
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port4AddrOption, this.txtFtpPortNum);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port3AddrOption, this.txtHttpPortNum);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port4AddrOption, this.txtFtpPortNum);
 
             // カメラポートIPアドレス
             TextBoxExt[] ipAddress = {
@@ -117,11 +117,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Each octet box is bound to the property first, and GetIpAddress runs after the four
             // bindings. The displayed text therefore always comes from the stored byte values, not
             // from whatever the binding wrote.
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr1);
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr2);
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr3);
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr4);
-            GetIpAddress((int)RecHD600Property.PropIdx.Port1AddrOption, ipAddress);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr1);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr2);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr3);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrOption, this.txtCamIpAdr4);
+            GetIpAddress(RecHD600Property.PropIdx.Port1AddrOption, ipAddress);
 
             // カメラポートサブネットマスク
             TextBoxExt[] subnetMask = {
@@ -130,11 +130,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 this.txtCamSubnetMask3,
                 this.txtCamSubnetMask4,
             };
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port1AddrMask), this.txtCamSubnetMask1);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port1AddrMask), this.txtCamSubnetMask2);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port1AddrMask), this.txtCamSubnetMask3);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port1AddrMask), this.txtCamSubnetMask4);
-            GetIpAddress((int)RecHD600Property.PropIdx.Port1AddrMask, subnetMask);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrMask, this.txtCamSubnetMask1);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrMask, this.txtCamSubnetMask2);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrMask, this.txtCamSubnetMask3);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port1AddrMask, this.txtCamSubnetMask4);
+            GetIpAddress(RecHD600Property.PropIdx.Port1AddrMask, subnetMask);
 
             // メンテナンスポートIPアドレス
             TextBoxExt[] mntIpAddress = {
@@ -143,13 +143,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 this.txtMntPortIpAdr3,
                 this.txtMntPortIpAdr4,
             };
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrOption), this.txtMntPortIpAdr1);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrOption), this.txtMntPortIpAdr2);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrOption), this.txtMntPortIpAdr3);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrOption), this.txtMntPortIpAdr4);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrOption, this.txtMntPortIpAdr1);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrOption, this.txtMntPortIpAdr2);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrOption, this.txtMntPortIpAdr3);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrOption, this.txtMntPortIpAdr4);
 
 
-            GetIpAddress((int)RecHD600Property.PropIdx.Port2AddrOption, mntIpAddress);
+            GetIpAddress(RecHD600Property.PropIdx.Port2AddrOption, mntIpAddress);
 
             TextBoxExt[] mntSubnetMask = {
                 this.txtMntPortSubnetMask1,
@@ -158,12 +158,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 this.txtMntPortSubnetMask4,
             };
             // メンテナンスポートサブネットマスク
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrMask), this.txtMntPortSubnetMask1);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrMask), this.txtMntPortSubnetMask2);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrMask), this.txtMntPortSubnetMask3);
-            CommonControl.SetTextProperty(((int)RecHD600Property.PropIdx.Port2AddrMask), this.txtMntPortSubnetMask4);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrMask, this.txtMntPortSubnetMask1);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrMask, this.txtMntPortSubnetMask2);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrMask, this.txtMntPortSubnetMask3);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrMask, this.txtMntPortSubnetMask4);
 
-            GetIpAddress((int)RecHD600Property.PropIdx.Port2AddrMask, mntSubnetMask);
+            GetIpAddress(RecHD600Property.PropIdx.Port2AddrMask, mntSubnetMask);
 
             // デフォルトゲートウェイ
             TextBoxExt[] mntGateway = {
@@ -173,16 +173,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 this.txtGateway4,
             };
             // デフォルトゲートウェイ (機器ポートのみ）
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway1);
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway2);
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway3);
-            CommonControl.SetTextProperty((int)RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway4);
-            GetIpAddress((int)RecHD600Property.PropIdx.Port1AddrGW, mntGateway);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway1);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway2);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway3);
+            CommonControl.SetTextProperty(RecHD600Property.PropIdx.Port2AddrGW, this.txtGateway4);
+            GetIpAddress(RecHD600Property.PropIdx.Port1AddrGW, mntGateway);
 
             /*** PC通信ポート　＆　メンテナンスポート　ＤＨＣＰ設定  ***/
             bool pcPortUseValue = false;
             // CL-PCポート DHCP
-            MainApp.PropRec.GetValue((int)RecHD600Property.PropIdx.FullDuplex, ref pcPortUseValue);
+            MainApp.PropRec.GetValue(RecHD600Property.PropIdx.FullDuplex, ref pcPortUseValue);
             // Both buttons are set explicitly so that exactly one is checked. The DHCP handler is
             // detached while they are set, so it does not run during Load.
             this.radioClPcPortDhcpOn.CheckedChanged -= new System.EventHandler(this.radioCameraPortDhcpOn_CheckedChanged);
@@ -197,19 +197,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // ポート番号の表示
             int httpPort = 0;
-            MainApp.PropRec.GetValue((int)RecHD600Property.PropIdx.Port3AddrOption, ref httpPort);
+            MainApp.PropRec.GetValue(RecHD600Property.PropIdx.Port3AddrOption, ref httpPort);
             // The port is shown as a plain decimal number. This overwrites any text the binding
             // placed in the box earlier in Load.
             this.txtHttpPortNum.Text = httpPort.ToString();
             int ftpPort = 0;
-            MainApp.PropRec.GetValue((int)RecHD600Property.PropIdx.Port4AddrOption, ref ftpPort);
+            MainApp.PropRec.GetValue(RecHD600Property.PropIdx.Port4AddrOption, ref ftpPort);
             this.txtFtpPortNum.Text = ftpPort.ToString();
 
             /*** コンボボックスの使用開始 ***/
 
             // 通信速度コンボボックス
             int item = 0;
-            type = (int)CommonProperty.PropIdx.FullDuplex;
+            type = CommonProperty.PropIdx.FullDuplex;
             MainApp.PropRec.GetOption(type, ref speed);
             // Each option id is added together with its display string. SetInternalVal further
             // down selects by one of these ids, so the list must be filled before it.
@@ -217,17 +217,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 this.comboComLineSpeed.Add(speed[i], MainApp.PropRec.GetString(type, speed[i]));
             }
-            MainApp.PropRec.GetValue((int)CommonProperty.PropIdx.FullDuplex, ref item);
+            MainApp.PropRec.GetValue(CommonProperty.PropIdx.FullDuplex, ref item);
             // Selects the entry whose id matches the stored value; this must run after the Add
             // loop.
             this.comboComLineSpeed.SetInternalVal(item);
 
             // 通信速度（メンテナンスポート）
             int AddrMaskOption = 0;
-            MainApp.PropRec.GetValue((int)CommonProperty.PropIdx.ManagedSpeed, ref AddrMaskOption);
+            MainApp.PropRec.GetValue(CommonProperty.PropIdx.ManagedSpeed, ref AddrMaskOption);
             // The maintenance port speed is shown only as the option string of its stored value,
             // in a label, so it cannot be changed on this page.
-            this.labelMntLineSpeed.Text = MainApp.PropRec.GetString((int)CommonProperty.PropIdx.ManagedSpeed, AddrMaskOption);
+            this.labelMntLineSpeed.Text = MainApp.PropRec.GetString(CommonProperty.PropIdx.ManagedSpeed, AddrMaskOption);
 
         }
         #endregion
@@ -248,12 +248,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int DhcpprimaryDns = 0;
             // This is read before SetDnsComboItems writes DhcpType, so it holds the value from
             // before this change.
-            MainApp.PropRec.GetValue((int)RecHD600Property.PropIdx.DhcpType, ref DhcpprimaryDns);
+            MainApp.PropRec.GetValue(RecHD600Property.PropIdx.DhcpType, ref DhcpprimaryDns);
 
             // This overwrites DhcpType with the radio button value before the check below runs.
             SetDnsComboItems();
             // チェック
-            int isValueChanged = MainApp.PropRec.CheckValue((int)RecHD600Property.PropIdx.DhcpType,
+            int isValueChanged = MainApp.PropRec.CheckValue(RecHD600Property.PropIdx.DhcpType,
                                                   changedDhcp,
                                                   DhcpprimaryDns);
 
@@ -262,7 +262,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 // This runs only when CheckValue returns 0. It writes back the value read before
                 // the overwrite.
-                MainApp.PropRec.SetValue(((int)RecHD600Property.PropIdx.DhcpType),
+                MainApp.PropRec.SetValue(RecHD600Property.PropIdx.DhcpType,
                                  DhcpprimaryDns);
             }
         }
@@ -337,11 +337,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // buttons must remain in the same radio group.
             if (this.radioClPcPortDhcpOn.Checked)
             {// DHCP ON
-                retDhcp = (int)CommonProperty.DhcpSetting.On;
+                retDhcp = CommonProperty.DhcpSetting.On;
             }
             else
             {// DHCP OFF
-                retDhcp = (int)CommonProperty.DhcpSetting.Off;
+                retDhcp = CommonProperty.DhcpSetting.Off;
             }
             return retDhcp;
         }
@@ -351,7 +351,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int changedDhcp = ChangePcDhcpValue();
             // This writes the DHCP type directly, with no check. The caller runs CheckValue only
             // after this write.
-            MainApp.PropRec.SetValue((int)RecHD600Property.PropIdx.DhcpType, changedDhcp);
+            MainApp.PropRec.SetValue(RecHD600Property.PropIdx.DhcpType, changedDhcp);
         }
         #endregion
 

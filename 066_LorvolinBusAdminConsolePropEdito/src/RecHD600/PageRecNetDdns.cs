@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int[] aOptions = null;
 
             // コンボボックス初期化
-            nId = (int)ItmRecId.DDNS_INTERVAL;
+            nId = ItmRecId.DDNS_INTERVAL;
             // Combo items are built from the option list of the interval item. Each item pairs the
             // stored integer with its display string.
             MainApp.PropRec.GetOption(nId, ref aOptions);

@@ -239,7 +239,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 {
                     lvAddres = new System.Windows.Forms.ListViewItem(
                         string.Format("{0}", i + 1));
-                    lvAddres.Tag = (int)i;
+                    lvAddres.Tag = i;
                     this.lstVwToAdr.Items.Add(lvAddres);
 
                     // 宛先メールアドレス

@@ -67,31 +67,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecNetPsData_Load(object sender, EventArgs e)
         {
             // コンボボックス初期化
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, this.comboUnitAddressSystem);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, this.comboUnitAddressSystem);
             // Each combo is filled from the property definition before its default index is set,
             // since the default selects among the items just added.
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, this.comboUnitAddressSystem);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, this.comboUnitAddressSystem);
 
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, this.comboUnitAddressController);
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, this.comboUnitAddressController);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, this.comboUnitAddressController);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, this.comboUnitAddressController);
 
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataBaudRate, this.comboBaudRate);
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataBaudRate, this.comboBaudRate);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataBaudRate, this.comboBaudRate);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataBaudRate, this.comboBaudRate);
 
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataDataBit, this.comboDataBit);
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataDataBit, this.comboDataBit);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataDataBit, this.comboDataBit);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataDataBit, this.comboDataBit);
 
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataParity, this.comboParity);
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataParity, this.comboParity);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataParity, this.comboParity);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataParity, this.comboParity);
 
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataStopBit, this.comboStopBit);
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataStopBit, this.comboStopBit);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataStopBit, this.comboStopBit);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataStopBit, this.comboStopBit);
 
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataRetryTiming, this.comboRetryTiming);
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataRetryTiming, this.comboRetryTiming);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataRetryTiming, this.comboRetryTiming);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataRetryTiming, this.comboRetryTiming);
 
-            CommonForm.AddComboBoxItems((int)EnumRec600.enPropertyItem.prNetPsDataAlarmData, this.comboAlarmData);
-            CommonForm.SetComboBoxDefaultIndex((int)EnumRec600.enPropertyItem.prNetPsDataAlarmData, this.comboAlarmData);
+            CommonForm.AddComboBoxItems(EnumRec600.enPropertyItem.prNetPsDataAlarmData, this.comboAlarmData);
+            CommonForm.SetComboBoxDefaultIndex(EnumRec600.enPropertyItem.prNetPsDataAlarmData, this.comboAlarmData);
 
             // 変更可否設定
             comboDataBit.Enabled = comboParity.Enabled = comboStopBit.Enabled
@@ -112,20 +112,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 // A nonzero result other than AcOk is thrown with the offending combo so the
                 // shared error handler can report that code and point at the control.
-                ret = MainApp.PropRec.CheckValue((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, comboUnitAddressSystem.GetInternalVal());
-                if (ret != (int)enAcErrorCode.AcOk)
+                ret = MainApp.PropRec.CheckValue(EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, comboUnitAddressSystem.GetInternalVal());
+                if (ret != enAcErrorCode.AcOk)
                 {
                     throw new AdminConsoleException(ret, comboUnitAddressSystem);
                 }
 
-                ret = MainApp.PropRec.CheckValue((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, comboUnitAddressController.GetInternalVal());
-                if (ret != (int)enAcErrorCode.AcOk)
+                ret = MainApp.PropRec.CheckValue(EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, comboUnitAddressController.GetInternalVal());
+                if (ret != enAcErrorCode.AcOk)
                 {
                     throw new AdminConsoleException(ret, comboUnitAddressController);
                 }
 
-                ret = MainApp.PropRec.CheckValue((int)EnumRec600.enPropertyItem.prNetPsDataBaudRate, comboBaudRate.GetInternalVal());
-                if (ret != (int)enAcErrorCode.AcOk)
+                ret = MainApp.PropRec.CheckValue(EnumRec600.enPropertyItem.prNetPsDataBaudRate, comboBaudRate.GetInternalVal());
+                if (ret != enAcErrorCode.AcOk)
                 {
                     throw new AdminConsoleException(ret, comboBaudRate);
                 }
@@ -141,9 +141,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Only the unit addresses and baud rate are written back; data bit, parity, stop bit,
             // retry timing and alarm data are disabled on load and keep whatever the configuration
             // already holds.
-            MainApp.PropRec.SetValue((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, comboUnitAddressSystem.GetInternalVal());
-            MainApp.PropRec.SetValue((int)EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, comboUnitAddressController.GetInternalVal());
-            MainApp.PropRec.SetValue((int)EnumRec600.enPropertyItem.prNetPsDataBaudRate, comboBaudRate.GetInternalVal());
+            MainApp.PropRec.SetValue(EnumRec600.enPropertyItem.prNetPsDataUnitAddressSys, comboUnitAddressSystem.GetInternalVal());
+            MainApp.PropRec.SetValue(EnumRec600.enPropertyItem.prNetPsDataUnitAddressCtr, comboUnitAddressController.GetInternalVal());
+            MainApp.PropRec.SetValue(EnumRec600.enPropertyItem.prNetPsDataBaudRate, comboBaudRate.GetInternalVal());
 
             return true;
         }
@@ -169,15 +169,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // The element count comes from the main configuration, not from the dialog, so the
             // copy assumes the dialog's array is at least as long.
             int length = 0;
-            MainApp.PropRec.GetArrayLength((int)EnumRec600.enPropertyItem.prNetPsDataCameraNumber, ref length);
+            MainApp.PropRec.GetArrayLength(EnumRec600.enPropertyItem.prNetPsDataCameraNumber, ref length);
             // Copies each camera-number element by index into the main configuration; with a
             // length of zero nothing is copied.
             for (int i = 0; i < length; i++)
             {
                 // The same value variable is reused on every pass, so if a read leaves it
                 // untouched the previous element's value is written again.
-                children.PropRec.GetValue((int)EnumRec600.enPropertyItem.prNetPsDataCameraNumber, i, ref value);
-                MainApp.PropRec.SetValue((int)EnumRec600.enPropertyItem.prNetPsDataCameraNumber, i, value);
+                children.PropRec.GetValue(EnumRec600.enPropertyItem.prNetPsDataCameraNumber, i, ref value);
+                MainApp.PropRec.SetValue(EnumRec600.enPropertyItem.prNetPsDataCameraNumber, i, value);
             }
         }
     }

@@ -49,24 +49,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecNetRs485_Load(object sender, EventArgs e)
         {
             // プロトコル
-            CommonForm.AddComboBoxItems((int)PropId.NetRs485Protocol, comboProtocol);
-            CommonForm.SetComboBoxDefaultIndex((int)PropId.NetRs485Protocol, comboProtocol);
+            CommonForm.AddComboBoxItems(PropId.NetRs485Protocol, comboProtocol);
+            CommonForm.SetComboBoxDefaultIndex(PropId.NetRs485Protocol, comboProtocol);
 
             // ボーレート
-            CommonForm.AddComboBoxItems((int)PropId.NetRs485BaudRate, comboBaudRate);
-            CommonForm.SetComboBoxDefaultIndex((int)PropId.NetRs485BaudRate, comboBaudRate);
+            CommonForm.AddComboBoxItems(PropId.NetRs485BaudRate, comboBaudRate);
+            CommonForm.SetComboBoxDefaultIndex(PropId.NetRs485BaudRate, comboBaudRate);
 
             // データビット
-            CommonForm.AddComboBoxItems((int)PropId.NetRs485DataBit, comboDataBit);
-            CommonForm.SetComboBoxDefaultIndex((int)PropId.NetRs485DataBit, comboDataBit);
+            CommonForm.AddComboBoxItems(PropId.NetRs485DataBit, comboDataBit);
+            CommonForm.SetComboBoxDefaultIndex(PropId.NetRs485DataBit, comboDataBit);
 
             // パリティチェック
-            CommonForm.AddComboBoxItems((int)PropId.NetRs485Parity, comboParity);
-            CommonForm.SetComboBoxDefaultIndex((int)PropId.NetRs485Parity, comboParity);
+            CommonForm.AddComboBoxItems(PropId.NetRs485Parity, comboParity);
+            CommonForm.SetComboBoxDefaultIndex(PropId.NetRs485Parity, comboParity);
 
             // ストップビット
-            CommonForm.AddComboBoxItems((int)PropId.NetRs485StopBit, comboStopBit);
-            CommonForm.SetComboBoxDefaultIndex((int)PropId.NetRs485StopBit, comboStopBit);
+            CommonForm.AddComboBoxItems(PropId.NetRs485StopBit, comboStopBit);
+            CommonForm.SetComboBoxDefaultIndex(PropId.NetRs485StopBit, comboStopBit);
         }
         #endregion
 
@@ -81,32 +81,32 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int ret = 0;
             try
             {
-                ret = MainApp.PropRec.CheckValue((int)PropId.NetRs485Protocol, comboProtocol.GetInternalVal());
-                if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+                ret = MainApp.PropRec.CheckValue(PropId.NetRs485Protocol, comboProtocol.GetInternalVal());
+                if (ret != AWEErrorCode.ID_NO_ERROR)
                 {
                     // The first failing check stops the rest; the error is shown against the combo
                     // that holds the bad value.
-                    throw new AdminConsoleException((int)ret, comboProtocol);
+                    throw new AdminConsoleException(ret, comboProtocol);
                 }
-                ret = MainApp.PropRec.CheckValue((int)PropId.NetRs485BaudRate, comboBaudRate.GetInternalVal());
-                if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+                ret = MainApp.PropRec.CheckValue(PropId.NetRs485BaudRate, comboBaudRate.GetInternalVal());
+                if (ret != AWEErrorCode.ID_NO_ERROR)
                 {
-                    throw new AdminConsoleException((int)ret, comboBaudRate);
+                    throw new AdminConsoleException(ret, comboBaudRate);
                 }
-                ret = MainApp.PropRec.CheckValue((int)PropId.NetRs485DataBit, comboDataBit.GetInternalVal());
-                if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+                ret = MainApp.PropRec.CheckValue(PropId.NetRs485DataBit, comboDataBit.GetInternalVal());
+                if (ret != AWEErrorCode.ID_NO_ERROR)
                 {
-                    throw new AdminConsoleException((int)ret, comboDataBit);
+                    throw new AdminConsoleException(ret, comboDataBit);
                 }
-                ret = MainApp.PropRec.CheckValue((int)PropId.NetRs485Parity, comboParity.GetInternalVal());
-                if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+                ret = MainApp.PropRec.CheckValue(PropId.NetRs485Parity, comboParity.GetInternalVal());
+                if (ret != AWEErrorCode.ID_NO_ERROR)
                 {
-                    throw new AdminConsoleException((int)ret, comboParity);
+                    throw new AdminConsoleException(ret, comboParity);
                 }
-                ret = MainApp.PropRec.CheckValue((int)PropId.NetRs485StopBit, comboStopBit.GetInternalVal());
-                if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+                ret = MainApp.PropRec.CheckValue(PropId.NetRs485StopBit, comboStopBit.GetInternalVal());
+                if (ret != AWEErrorCode.ID_NO_ERROR)
                 {
-                    throw new AdminConsoleException((int)ret, comboStopBit);
+                    throw new AdminConsoleException(ret, comboStopBit);
                 }
             }
             catch (AdminConsoleException e)
@@ -119,11 +119,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             // Reached only after every check returned ID_NO_ERROR; all five values are written
             // without comparing to the stored ones.
-            MainApp.PropRec.SetValue((int)PropId.NetRs485Protocol, comboProtocol.GetInternalVal());
-            MainApp.PropRec.SetValue((int)PropId.NetRs485BaudRate, comboBaudRate.GetInternalVal());
-            MainApp.PropRec.SetValue((int)PropId.NetRs485DataBit, comboDataBit.GetInternalVal());
-            MainApp.PropRec.SetValue((int)PropId.NetRs485Parity, comboParity.GetInternalVal());
-            MainApp.PropRec.SetValue((int)PropId.NetRs485StopBit, comboStopBit.GetInternalVal());
+            MainApp.PropRec.SetValue(PropId.NetRs485Protocol, comboProtocol.GetInternalVal());
+            MainApp.PropRec.SetValue(PropId.NetRs485BaudRate, comboBaudRate.GetInternalVal());
+            MainApp.PropRec.SetValue(PropId.NetRs485DataBit, comboDataBit.GetInternalVal());
+            MainApp.PropRec.SetValue(PropId.NetRs485Parity, comboParity.GetInternalVal());
+            MainApp.PropRec.SetValue(PropId.NetRs485StopBit, comboStopBit.GetInternalVal());
 
             //プロパティ設定は成功
             return true;
@@ -147,11 +147,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // The element count comes from MainApp.PropRec and the same indices are read from the
             // dialog, so both sets must hold this property with the same length; a length of zero
             // copies nothing.
-            MainApp.PropRec.GetArrayLength((int)PropId.NetRs485CameraCh, ref arrayLength);
+            MainApp.PropRec.GetArrayLength(PropId.NetRs485CameraCh, ref arrayLength);
             for (int i = 0; i < arrayLength; ++i)
             {
-                form.PropRec.GetValue((int)PropId.NetRs485CameraCh, i, ref getValue);
-                MainApp.PropRec.SetValue((int)PropId.NetRs485CameraCh, i, getValue);
+                form.PropRec.GetValue(PropId.NetRs485CameraCh, i, ref getValue);
+                MainApp.PropRec.SetValue(PropId.NetRs485CameraCh, i, getValue);
             }
         }
     }

@@ -40,30 +40,30 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecNetSnmp_Load(object sender, EventArgs e)
         {
             // コミュニティ名
-            CommonControl.SetTextProperty((int)PropId.NetSnmpCommunity, txtCommunity);
+            CommonControl.SetTextProperty(PropId.NetSnmpCommunity, txtCommunity);
 
             // 連絡先
-            CommonControl.SetTextProperty((int)PropId.NetSnmpContact, txtContact);
+            CommonControl.SetTextProperty(PropId.NetSnmpContact, txtContact);
 
             // 機器名
-            CommonControl.SetTextProperty((int)PropId.NetSnmpSystemName, txtSystemName);
+            CommonControl.SetTextProperty(PropId.NetSnmpSystemName, txtSystemName);
 
             // 機器の物理的位置
-            CommonControl.SetTextProperty((int)PropId.NetSnmpLocation, txtLocation);
+            CommonControl.SetTextProperty(PropId.NetSnmpLocation, txtLocation);
 
             // Each string starts as null; if GetValue leaves it unset, the text box gets null and
             // shows empty text.
             string getValCommunity = null;
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpCommunity, ref getValCommunity);
+            MainApp.PropRec.GetValue(PropId.NetSnmpCommunity, ref getValCommunity);
             this.txtCommunity.Text = getValCommunity;
             string getValContact = null;
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpContact, ref getValContact);
+            MainApp.PropRec.GetValue(PropId.NetSnmpContact, ref getValContact);
             this.txtContact.Text = getValContact;
             string getValSystemName = null;
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpSystemName, ref getValSystemName);
+            MainApp.PropRec.GetValue(PropId.NetSnmpSystemName, ref getValSystemName);
             this.txtSystemName.Text = getValSystemName;
             string getValLocation = null;
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpLocation, ref getValLocation);
+            MainApp.PropRec.GetValue(PropId.NetSnmpLocation, ref getValLocation);
             this.txtLocation.Text = getValLocation;
         }
         #endregion
@@ -80,29 +80,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             //入力チェック
             //コミュニティ名
 
-            ret = MainApp.PropRec.CheckValue((int)PropId.NetSnmpCommunity, txtCommunity.Text);
-            if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+            ret = MainApp.PropRec.CheckValue(PropId.NetSnmpCommunity, txtCommunity.Text);
+            if (ret != AWEErrorCode.ID_NO_ERROR)
             {
                 CommonControl.Error(this, this.txtCommunity, ret);
                 return false;
             }
             //連絡先
-            ret = MainApp.PropRec.CheckValue((int)PropId.NetSnmpContact, txtContact.Text);
-            if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+            ret = MainApp.PropRec.CheckValue(PropId.NetSnmpContact, txtContact.Text);
+            if (ret != AWEErrorCode.ID_NO_ERROR)
             {
                 CommonControl.Error(this, this.txtContact, ret);
                 return false;
             }
             //機器名
-            ret = MainApp.PropRec.CheckValue((int)PropId.NetSnmpSystemName, txtSystemName.Text);
-            if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+            ret = MainApp.PropRec.CheckValue(PropId.NetSnmpSystemName, txtSystemName.Text);
+            if (ret != AWEErrorCode.ID_NO_ERROR)
             {
                 CommonControl.Error(this, this.txtSystemName, ret);
                 return false;
             }
             //機器の物理的位置
-            ret = MainApp.PropRec.CheckValue((int)PropId.NetSnmpLocation, txtLocation.Text);
-            if (ret != (int)AWEErrorCode.ID_NO_ERROR)
+            ret = MainApp.PropRec.CheckValue(PropId.NetSnmpLocation, txtLocation.Text);
+            if (ret != AWEErrorCode.ID_NO_ERROR)
             {
                 CommonControl.Error(this, this.txtLocation, ret);
                 return false;
@@ -112,33 +112,33 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // comparison.
             string getTxtValue = null;
 
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpCommunity, ref getTxtValue);
+            MainApp.PropRec.GetValue(PropId.NetSnmpCommunity, ref getTxtValue);
             // A field is written only when its text differs from the stored value, so unchanged
             // fields are not set again.
             if (txtCommunity.Text != getTxtValue)
             {
-                MainApp.PropRec.SetValue((int)PropId.NetSnmpCommunity, txtCommunity.Text);
+                MainApp.PropRec.SetValue(PropId.NetSnmpCommunity, txtCommunity.Text);
             }
 
             // 連絡先
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpContact, ref getTxtValue);
+            MainApp.PropRec.GetValue(PropId.NetSnmpContact, ref getTxtValue);
             if (txtContact.Text != getTxtValue)
             {
-                MainApp.PropRec.SetValue((int)PropId.NetSnmpContact, txtContact.Text);
+                MainApp.PropRec.SetValue(PropId.NetSnmpContact, txtContact.Text);
             }
 
             // 機器名
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpSystemName, ref getTxtValue);
+            MainApp.PropRec.GetValue(PropId.NetSnmpSystemName, ref getTxtValue);
             if (txtSystemName.Text != getTxtValue)
             {
-                MainApp.PropRec.SetValue((int)PropId.NetSnmpSystemName, txtSystemName.Text);
+                MainApp.PropRec.SetValue(PropId.NetSnmpSystemName, txtSystemName.Text);
             }
 
             // 機器の物理的位置
-            MainApp.PropRec.GetValue((int)PropId.NetSnmpLocation, ref getTxtValue);
+            MainApp.PropRec.GetValue(PropId.NetSnmpLocation, ref getTxtValue);
             if (txtLocation.Text != getTxtValue)
             {
-                MainApp.PropRec.SetValue((int)PropId.NetSnmpLocation, txtLocation.Text);
+                MainApp.PropRec.SetValue(PropId.NetSnmpLocation, txtLocation.Text);
             }
 
             //プロパティ設定は成功

@@ -43,17 +43,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // The items must be filled before SetComboBoxDefaultIndex runs, because a default
             // index needs the list populated.
-            CommonForm.AddComboBoxItems((int)Constants.RecHD600_Define.RecHD600_Prop311, this.comboLiveVideoResolution);
-            CommonForm.AddComboBoxItems((int)Constants.RecHD600_Define.RecHD600_Prop312, this.comboLiveVideoRateRecResolution);
-            CommonForm.AddComboBoxItems((int)Constants.RecHD600_Define.RecHD600_Prop313, this.comboLiveVideoQualityRecResolution);
-            CommonForm.AddComboBoxItems((int)Constants.RecHD600_Define.RecHD600_Prop314, this.comboLiveVideoRateQVGA);
-            CommonForm.AddComboBoxItems((int)Constants.RecHD600_Define.RecHD600_Prop252, this.comboBandwidthControl);
+            CommonForm.AddComboBoxItems(Constants.RecHD600_Define.RecHD600_Prop311, this.comboLiveVideoResolution);
+            CommonForm.AddComboBoxItems(Constants.RecHD600_Define.RecHD600_Prop312, this.comboLiveVideoRateRecResolution);
+            CommonForm.AddComboBoxItems(Constants.RecHD600_Define.RecHD600_Prop313, this.comboLiveVideoQualityRecResolution);
+            CommonForm.AddComboBoxItems(Constants.RecHD600_Define.RecHD600_Prop314, this.comboLiveVideoRateQVGA);
+            CommonForm.AddComboBoxItems(Constants.RecHD600_Define.RecHD600_Prop252, this.comboBandwidthControl);
 
-            CommonForm.SetComboBoxDefaultIndex((int)Constants.RecHD600_Define.RecHD600_Prop311, this.comboLiveVideoResolution);
-            CommonForm.SetComboBoxDefaultIndex((int)Constants.RecHD600_Define.RecHD600_Prop312, this.comboLiveVideoRateRecResolution);
-            CommonForm.SetComboBoxDefaultIndex((int)Constants.RecHD600_Define.RecHD600_Prop313, this.comboLiveVideoQualityRecResolution);
-            CommonForm.SetComboBoxDefaultIndex((int)Constants.RecHD600_Define.RecHD600_Prop314, this.comboLiveVideoRateQVGA);
-            CommonForm.SetComboBoxDefaultIndex((int)Constants.RecHD600_Define.RecHD600_Prop252, this.comboBandwidthControl);
+            CommonForm.SetComboBoxDefaultIndex(Constants.RecHD600_Define.RecHD600_Prop311, this.comboLiveVideoResolution);
+            CommonForm.SetComboBoxDefaultIndex(Constants.RecHD600_Define.RecHD600_Prop312, this.comboLiveVideoRateRecResolution);
+            CommonForm.SetComboBoxDefaultIndex(Constants.RecHD600_Define.RecHD600_Prop313, this.comboLiveVideoQualityRecResolution);
+            CommonForm.SetComboBoxDefaultIndex(Constants.RecHD600_Define.RecHD600_Prop314, this.comboLiveVideoRateQVGA);
+            CommonForm.SetComboBoxDefaultIndex(Constants.RecHD600_Define.RecHD600_Prop252, this.comboBandwidthControl);
         }
         /// <summary>
         /// プロパティ保存
@@ -69,11 +69,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // 1. 入力値が正常：設定項目の値を退避する。
                 // 2. 入力値が異常：正常な値を選択するよう催促する。
                 // 3. 入力値が複数行エラー：正常な値を選択するよう催促する。
-                MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop311, this.comboLiveVideoResolution.GetInternalVal());
-                MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop312, this.comboLiveVideoRateRecResolution.GetInternalVal());
-                MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop313, this.comboLiveVideoQualityRecResolution.GetInternalVal());
-                MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop314, this.comboLiveVideoRateQVGA.GetInternalVal());
-                MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop252, this.comboBandwidthControl.GetInternalVal());
+                MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop311, this.comboLiveVideoResolution.GetInternalVal());
+                MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop312, this.comboLiveVideoRateRecResolution.GetInternalVal());
+                MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop313, this.comboLiveVideoQualityRecResolution.GetInternalVal());
+                MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop314, this.comboLiveVideoRateQVGA.GetInternalVal());
+                MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop252, this.comboBandwidthControl.GetInternalVal());
 
                 // 正常終了
                 ret = true;

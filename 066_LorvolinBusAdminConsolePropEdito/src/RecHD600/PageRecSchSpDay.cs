@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // The slot index is chosen before the dialog opens. On Cancel the method returns, so
             // nothing is written and the list is not refreshed.
-            int newIndex = CommonControl.GetSmallestNum((int)Constants.RecHD600_Define.RecHD600_Prop153);
+            int newIndex = CommonControl.GetSmallestNum(Constants.RecHD600_Define.RecHD600_Prop153);
             using (SchSpDayForm form = new SchSpDayForm())
             {
                 form.SpecialIndex = newIndex;
@@ -107,24 +107,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 int tempData = 0;
                 // Each field is written only when it differs from the stored value, so IsChanged
                 // is raised only by a real change.
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop149, newIndex, ref tempData);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop149, newIndex, ref tempData);
                 if (form.SpecialMonth != tempData)
                 {
-                    MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop149, newIndex, form.SpecialMonth);
+                    MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop149, newIndex, form.SpecialMonth);
                     MainApp.PropRec.IsChanged = true;
                 }
 
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop150, newIndex, ref tempData);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop150, newIndex, ref tempData);
                 if (form.SpecialDay != tempData)
                 {
-                    MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop150, newIndex, form.SpecialDay);
+                    MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop150, newIndex, form.SpecialDay);
                     MainApp.PropRec.IsChanged = true;
                 }
 
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop152, newIndex, ref tempData);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop152, newIndex, ref tempData);
                 if (form.SpecialDate != tempData)
                 {
-                    MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop152, newIndex, form.SpecialDate);
+                    MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop152, newIndex, form.SpecialDate);
                     MainApp.PropRec.IsChanged = true;
                 }
             }
@@ -158,13 +158,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 form.SpecialIndex = selectSpecialIndex;
                 int tempMonth = 0;
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop149, selectSpecialIndex, ref tempMonth);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop149, selectSpecialIndex, ref tempMonth);
                 form.SpecialMonth = tempMonth;
                 int tempDay = 0;
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop150, selectSpecialIndex, ref tempDay);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop150, selectSpecialIndex, ref tempDay);
                 form.SpecialDay = tempDay;
                 int tempData = 0;
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop152, selectSpecialIndex, ref tempData);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop152, selectSpecialIndex, ref tempData);
                 form.SpecialDate = tempData;
 
                 if (DialogResult.Cancel == form.ShowDialog())
@@ -175,17 +175,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // 取得値の比較
                 if (form.SpecialMonth != tempMonth)
                 {
-                    MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop149, selectSpecialIndex, form.SpecialMonth);
+                    MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop149, selectSpecialIndex, form.SpecialMonth);
                     MainApp.PropRec.IsChanged = true;
                 }
                 if (form.SpecialDay != tempDay)
                 {
-                    MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop150, selectSpecialIndex, form.SpecialDay);
+                    MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop150, selectSpecialIndex, form.SpecialDay);
                     MainApp.PropRec.IsChanged = true;
                 }
                 if (form.SpecialDate != tempData)
                 {
-                    MainApp.PropRec.SetValue((int)Constants.RecHD600_Define.RecHD600_Prop152, selectSpecialIndex, form.SpecialDate);
+                    MainApp.PropRec.SetValue(Constants.RecHD600_Define.RecHD600_Prop152, selectSpecialIndex, form.SpecialDate);
                     MainApp.PropRec.IsChanged = true;
                 }
             }
@@ -205,10 +205,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int ret = 0;
             // The slot count read here bounds every loop on this page. On failure it throws before
             // WriteListView runs, so the list is never built from an unread count.
-            ret = MainApp.PropRec.GetArrayLength((int)Constants.RecHD600_Define.RecHD600_Prop153, ref m_nMaxDayCnt);
+            ret = MainApp.PropRec.GetArrayLength(Constants.RecHD600_Define.RecHD600_Prop153, ref m_nMaxDayCnt);
             if (ret != 0)
             {
-                throw new PropEditorException((int)CommonEnum.ExceptionType.GetPropertyFailed);
+                throw new PropEditorException(CommonEnum.ExceptionType.GetPropertyFailed);
             }
 
             // リストビューの更新
@@ -266,7 +266,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 bool bIsEmpty = true;
                 // Empty slots get no row, so row positions and slot numbers can drift apart. For
                 // example, with slot 0 empty, slot 1 is row 0.
-                MainApp.PropRec.IsEmpty((int)Constants.RecHD600_Define.RecHD600_Prop153, i, ref bIsEmpty);
+                MainApp.PropRec.IsEmpty(Constants.RecHD600_Define.RecHD600_Prop153, i, ref bIsEmpty);
                 if (bIsEmpty)
                 {
                     //　空のときは書き込みしない
@@ -281,16 +281,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // 日付の書き込み
                 int tempValue1 = 0;
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop149, i, ref tempValue1);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop149, i, ref tempValue1);
                 int tempValue2 = 0;
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop150, i, ref tempValue2);
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop150, i, ref tempValue2);
                 lvi.SubItems.Add(string.Format("{0:d} / {1:d}",
-                                                 MainApp.PropRec.GetString((int)Constants.RecHD600_Define.RecHD600_Prop149, tempValue1),
-                                                 MainApp.PropRec.GetString((int)Constants.RecHD600_Define.RecHD600_Prop150, tempValue2)));
+                                                 MainApp.PropRec.GetString(Constants.RecHD600_Define.RecHD600_Prop149, tempValue1),
+                                                 MainApp.PropRec.GetString(Constants.RecHD600_Define.RecHD600_Prop150, tempValue2)));
                 // モードの書き込み
                 int modeData = 0;
-                MainApp.PropRec.GetValue((int)Constants.RecHD600_Define.RecHD600_Prop152, i, ref modeData);
-                lvi.SubItems.Add(MainApp.PropRec.GetString((int)Constants.RecHD600_Define.RecHD600_Prop152, modeData));
+                MainApp.PropRec.GetValue(Constants.RecHD600_Define.RecHD600_Prop152, i, ref modeData);
+                lvi.SubItems.Add(MainApp.PropRec.GetString(Constants.RecHD600_Define.RecHD600_Prop152, modeData));
             }
 
             // The label shows filled rows over capacity, for example "3 / 64" when three slots are
@@ -335,7 +335,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 int selectSpecialIndex = (int)selectItem.Tag;
 
                 // スペシャルデー設定
-                MainApp.PropRec.Erase((int)Constants.RecHD600_Define.RecHD600_Prop153 , selectSpecialIndex);
+                MainApp.PropRec.Erase(Constants.RecHD600_Define.RecHD600_Prop153 , selectSpecialIndex);
             }
 
             // リストビューの更新

@@ -13,10 +13,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			labelHostAuth.Text = MainApp.WordCtrl.GetWord((int)WordIds.HostAuth);
 			// The radio captions come from the property's own value strings, so they follow the
 			// stored enumeration rather than fixed words.
-			radioUsrAuthOn.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.UsrAuthOn, (int)PropDef.USR_AUTH.ON);
-			radioUsrAuthOff.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.UsrAuthOn, (int)PropDef.USR_AUTH.OFF);
-			radioHostAuthOn.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.HostAuthOn, (int)PropDef.HOST_AUTH.ON);
-			radioHostAuthOff.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.HostAuthOn, (int)PropDef.HOST_AUTH.OFF);
+			radioUsrAuthOn.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.UsrAuthOn, PropDef.USR_AUTH.ON);
+			radioUsrAuthOff.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.UsrAuthOn, PropDef.USR_AUTH.OFF);
+			radioHostAuthOn.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.HostAuthOn, PropDef.HOST_AUTH.ON);
+			radioHostAuthOff.Text = MainApp.PropRec.GetString(PropDef.PropParamRecUser.HostAuthOn, PropDef.HOST_AUTH.OFF);
 			labelNetwork.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelNetwork);
 			labelFrontPanel.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelFrontPanel);
 			labelAutoLoginUser.Text = MainApp.WordCtrl.GetWord((int)WordIds.LabelAutoLoginUser);
@@ -48,14 +48,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			MainApp.PropRec.GetValue(PropDef.PropParamRecUser.AutoLoginOn, ref enbale);
 			// Any stored value other than ON shows as Off, so unknown values are saved back as
 			// OFF.
-			radioAutoLoginOn.Checked = ((int)PropDef.AUTO_LOGIN.ON == enbale) ? true : false;
+			radioAutoLoginOn.Checked = (PropDef.AUTO_LOGIN.ON == enbale) ? true : false;
 			radioAutoLoginOff.Checked = !radioAutoLoginOn.Checked;
 			CommonForm.AddComboBoxItems(PropDef.PropParamRecUser.AutoLogout, comboAutoLogout);
 			// SetComboBoxDefaultIndex selects the stored auto-logout value (it reads it with GetValue).
 			CommonForm.SetComboBoxDefaultIndex(PropDef.PropParamRecUser.AutoLogout, comboAutoLogout);
 			enbale = 0;
 			MainApp.PropRec.GetValue(PropDef.PropParamRecUser.QuickLoginOn, ref enbale);
-			radioQuickLoginOn.Checked = ((int)PropDef.QUICK_LOGIN.ON == enbale) ? true : false;
+			radioQuickLoginOn.Checked = (PropDef.QUICK_LOGIN.ON == enbale) ? true : false;
 			radioQuickLoginOff.Checked = !radioQuickLoginOn.Checked;
 			userName = string.Empty;
 			CommonForm.AddComboBoxItemsForStringArry(PropDef.PropParamRecUser.PSDuser, comboPSDuser);
@@ -88,17 +88,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 				// fails here and nothing is saved.
 				if (0 >= correctCount)
 				{
-					CommonControl.Error(this, radioHostAuthOn, (int)HRESULT.HAP_E_USER_HOST_CORRECT_NO);
+					CommonControl.Error(this, radioHostAuthOn, HRESULT.HAP_E_USER_HOST_CORRECT_NO);
 					return false;
 				}
 			}
 			MainApp.PropRec.SetValue(PropDef.PropParamRecUser.UsrAuthOn, radioUsrAuthOn.Checked);
 			MainApp.PropRec.SetValue(PropDef.PropParamRecUser.HostAuthOn, radioHostAuthOn.Checked);
 			MainApp.PropRec.SetValue(PropDef.PropParamRecUser.AutoLoginUser, comboAutoLoginUser.Text);
-			int ena = radioAutoLoginOn.Checked ? (int)PropDef.AUTO_LOGIN.ON : (int)PropDef.AUTO_LOGIN.OFF;
+			int ena = radioAutoLoginOn.Checked ? PropDef.AUTO_LOGIN.ON : PropDef.AUTO_LOGIN.OFF;
 			MainApp.PropRec.SetValue(PropDef.PropParamRecUser.AutoLoginOn, ena);
 			MainApp.PropRec.SetValue(PropDef.PropParamRecUser.AutoLogout, comboAutoLogout.GetInternalVal());
-			ena = radioQuickLoginOn.Checked ? (int)PropDef.QUICK_LOGIN.ON : (int)PropDef.QUICK_LOGIN.OFF;
+			ena = radioQuickLoginOn.Checked ? PropDef.QUICK_LOGIN.ON : PropDef.QUICK_LOGIN.OFF;
 			MainApp.PropRec.SetValue(PropDef.PropParamRecUser.QuickLoginOn, ena);
 			MainApp.PropRec.SetValue(PropDef.PropParamRecUser.PSDuser, comboPSDuser.Text);
 			return true;

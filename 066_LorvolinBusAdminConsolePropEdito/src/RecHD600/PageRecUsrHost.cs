@@ -137,31 +137,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             UsrHostForm frmUsrHost = new UsrHostForm();// ユーザホスト設定画面の表示
             // The record slot that will receive the new host. Its currently stored values are
             // loaded into the dialog below as defaults.
-            int nHostNum = CommonControl.GetSmallestNum((int)HDD600PropName.HostActiveFlag);// 新規設定したエントリの番号取得
+            int nHostNum = CommonControl.GetSmallestNum(HDD600PropName.HostActiveFlag);// 新規設定したエントリの番号取得
             frmUsrHost.HostIndex = nHostNum;
             // The title shows the slot as a one-based number, so slot 0 appears as "No.1".
             frmUsrHost.Text = "No." + (nHostNum + 1);
             string sHostCode = null;
-            MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nHostNum, ref sHostCode);		// ホストIPアドレス
+            MainApp.PropRec.GetValue(HDD600PropName.HostIp, nHostNum, ref sHostCode);		// ホストIPアドレス
             frmUsrHost.HostIpAdr = sHostCode;			// ホストIPアドレス
 
             int nLavel = 0;
-            MainApp.PropRec.GetValue((int)HDD600PropName.Level, nHostNum, ref nLavel);
+            MainApp.PropRec.GetValue(HDD600PropName.Level, nHostNum, ref nLavel);
             frmUsrHost.Level = nLavel;
 
             int nPriority = 0;                         // 忘れず接続
-            MainApp.PropRec.GetValue((int)HDD600PropName.Priority, nHostNum, ref nPriority);
+            MainApp.PropRec.GetValue(HDD600PropName.Priority, nHostNum, ref nPriority);
             frmUsrHost.Priority = nPriority;
 
             int nStartMonitor = 0;                         // 優先色付き
-            MainApp.PropRec.GetValue((int)HDD600PropName.StartMonitor, nHostNum, ref nStartMonitor);
+            MainApp.PropRec.GetValue(HDD600PropName.StartMonitor, nHostNum, ref nStartMonitor);
             frmUsrHost.StartMonitor = nStartMonitor;
 
             // m_nMaxCamPart is 0 until the page's Load handler has run. In that case no
             // camera-part codes are read or written.
             for (int nIdx = 0; nIdx < m_nMaxCamPart; nIdx++)
             {
-                MainApp.PropRec.GetValue((int)HDD600PropName.CamPartCode, nHostNum, nIdx, ref frmUsrHost.CamPart[nIdx]);
+                MainApp.PropRec.GetValue(HDD600PropName.CamPartCode, nHostNum, nIdx, ref frmUsrHost.CamPart[nIdx]);
             }
 
             // On Cancel nothing is written to the property store, and the dialog is disposed
@@ -172,26 +172,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return;
             }
             string sOriginalIP = null;
-            MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nHostNum, ref sOriginalIP);
+            MainApp.PropRec.GetValue(HDD600PropName.HostIp, nHostNum, ref sOriginalIP);
 
             // 画面からの取得値を、プロパティマネージャクラスに保持させる
-            MainApp.PropRec.SetValue((int)HDD600PropName.HostIp, nHostNum, frmUsrHost.HostIpAdr);
+            MainApp.PropRec.SetValue(HDD600PropName.HostIp, nHostNum, frmUsrHost.HostIpAdr);
             int nSet = 0;
-            MainApp.PropRec.GetValue((int)HDD600PropName.Level, nHostNum, ref nSet);
-            MainApp.PropRec.SetValue((int)HDD600PropName.Level, nHostNum, frmUsrHost.Level);
-            MainApp.PropRec.GetValue((int)HDD600PropName.Priority, nHostNum, ref nSet);
-            MainApp.PropRec.SetValue((int)HDD600PropName.Priority, nHostNum, frmUsrHost.Priority);
-            MainApp.PropRec.GetValue((int)HDD600PropName.StartMonitor, nHostNum, ref nSet);
-            MainApp.PropRec.SetValue((int)HDD600PropName.StartMonitor, nHostNum, frmUsrHost.StartMonitor);
+            MainApp.PropRec.GetValue(HDD600PropName.Level, nHostNum, ref nSet);
+            MainApp.PropRec.SetValue(HDD600PropName.Level, nHostNum, frmUsrHost.Level);
+            MainApp.PropRec.GetValue(HDD600PropName.Priority, nHostNum, ref nSet);
+            MainApp.PropRec.SetValue(HDD600PropName.Priority, nHostNum, frmUsrHost.Priority);
+            MainApp.PropRec.GetValue(HDD600PropName.StartMonitor, nHostNum, ref nSet);
+            MainApp.PropRec.SetValue(HDD600PropName.StartMonitor, nHostNum, frmUsrHost.StartMonitor);
             for (int nIdx = 0; nIdx < m_nMaxCamPart; nIdx++)
             {
-                MainApp.PropRec.SetValue((int)HDD600PropName.CamPartCode, nHostNum, nIdx, frmUsrHost.CamPart[nIdx]);
+                MainApp.PropRec.SetValue(HDD600PropName.CamPartCode, nHostNum, nIdx, frmUsrHost.CamPart[nIdx]);
             }
 
             frmUsrHost.Dispose();
 
             // プロパティの有効化フラグを配列に保持
-            MainApp.PropRec.SetValue((int)HDD600PropName.HostUseFlag, nHostNum, true);
+            MainApp.PropRec.SetValue(HDD600PropName.HostUseFlag, nHostNum, true);
 
             // Redraw the list first so that SetLineHighlight can find the new row by its Tag.
             DispHostList();
@@ -224,23 +224,23 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             frmUsrHost.Text = "No." + (nHostNum + 1);
             // 現在値を取得し、初期値とする
             string sHostCode = null;
-            MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nHostNum, ref sHostCode);		// ホストIPアドレス
+            MainApp.PropRec.GetValue(HDD600PropName.HostIp, nHostNum, ref sHostCode);		// ホストIPアドレス
             frmUsrHost.HostIpAdr = sHostCode;			// ホストIPアドレス
 
             int nLavel = 0;                            // 仮想サーバへ忘れず接続協定
-            MainApp.PropRec.GetValue((int)HDD600PropName.Level, nHostNum, ref nLavel);
+            MainApp.PropRec.GetValue(HDD600PropName.Level, nHostNum, ref nLavel);
             frmUsrHost.Level = nLavel;
 
             int nPriority = 0;                         // 忘れず接続
-            MainApp.PropRec.GetValue((int)HDD600PropName.Priority, nHostNum, ref nPriority);
+            MainApp.PropRec.GetValue(HDD600PropName.Priority, nHostNum, ref nPriority);
             frmUsrHost.Priority = nPriority;
 
             int nStartMonitor = 0;                         // 優先色付き
-            MainApp.PropRec.GetValue((int)HDD600PropName.StartMonitor, nHostNum, ref nStartMonitor);
+            MainApp.PropRec.GetValue(HDD600PropName.StartMonitor, nHostNum, ref nStartMonitor);
             frmUsrHost.StartMonitor = nStartMonitor;
             for (int nIdx = 0; nIdx < m_nMaxCamPart; nIdx++)
             {
-                MainApp.PropRec.GetValue((int)HDD600PropName.CamPartCode, nHostNum, nIdx, ref frmUsrHost.CamPart[nIdx]);
+                MainApp.PropRec.GetValue(HDD600PropName.CamPartCode, nHostNum, nIdx, ref frmUsrHost.CamPart[nIdx]);
                 nSaveCamPartArry[nIdx] = frmUsrHost.CamPart[nIdx];
             }             
 
@@ -251,20 +251,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return;
             }
             string sOriginalIP = null;
-            MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nHostNum, ref sOriginalIP);
+            MainApp.PropRec.GetValue(HDD600PropName.HostIp, nHostNum, ref sOriginalIP);
 
             // 画面からの取得値を、プロパティマネージャクラスに保持させる
-            MainApp.PropRec.SetValue((int)HDD600PropName.HostIp, nHostNum, frmUsrHost.HostIpAdr);
+            MainApp.PropRec.SetValue(HDD600PropName.HostIp, nHostNum, frmUsrHost.HostIpAdr);
             int nSet = 0;
-            MainApp.PropRec.GetValue((int)HDD600PropName.Level, nHostNum, ref nSet);
-            MainApp.PropRec.SetValue((int)HDD600PropName.Level, nHostNum, frmUsrHost.Level);
-            MainApp.PropRec.GetValue((int)HDD600PropName.Priority, nHostNum, ref nSet);
-            MainApp.PropRec.SetValue((int)HDD600PropName.Priority, nHostNum, frmUsrHost.Priority);
-            MainApp.PropRec.GetValue((int)HDD600PropName.StartMonitor, nHostNum, ref nSet);
-            MainApp.PropRec.SetValue((int)HDD600PropName.StartMonitor, nHostNum, frmUsrHost.StartMonitor);
+            MainApp.PropRec.GetValue(HDD600PropName.Level, nHostNum, ref nSet);
+            MainApp.PropRec.SetValue(HDD600PropName.Level, nHostNum, frmUsrHost.Level);
+            MainApp.PropRec.GetValue(HDD600PropName.Priority, nHostNum, ref nSet);
+            MainApp.PropRec.SetValue(HDD600PropName.Priority, nHostNum, frmUsrHost.Priority);
+            MainApp.PropRec.GetValue(HDD600PropName.StartMonitor, nHostNum, ref nSet);
+            MainApp.PropRec.SetValue(HDD600PropName.StartMonitor, nHostNum, frmUsrHost.StartMonitor);
             for (int nIdx = 0; nIdx < m_nMaxCamPart; nIdx++)
             {
-                MainApp.PropRec.SetValue((int)HDD600PropName.CamPartCode, nHostNum, nIdx, frmUsrHost.CamPart[nIdx]);
+                MainApp.PropRec.SetValue(HDD600PropName.CamPartCode, nHostNum, nIdx, frmUsrHost.CamPart[nIdx]);
             }
 
             frmUsrHost.Dispose();
@@ -281,10 +281,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecUsrHost_Load(object sender, EventArgs e)
         {
             // ホスト登録可能数、カメラパート数の取得
-            MainApp.PropRec.GetArrayLength((int)HDD600PropName.HostActiveFlag, ref m_nMaxHostCnt);
+            MainApp.PropRec.GetArrayLength(HDD600PropName.HostActiveFlag, ref m_nMaxHostCnt);
             // Both capacities come from array lengths in the property store. The add, edit,
             // display and delete loops are all bounded by these two values.
-            MainApp.PropRec.GetArrayLength((int)HDD600PropName.CamPartActiveFlag, ref m_nMaxCamPart);
+            MainApp.PropRec.GetArrayLength(HDD600PropName.CamPartActiveFlag, ref m_nMaxCamPart);
 
             DispHostList();
 
@@ -307,7 +307,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             {
                 // IsEmpty returning false means the slot holds an active host, and only such slots
                 // are listed.
-                MainApp.PropRec.IsEmpty((int)HDD600PropName.HostActiveFlag, nIndex, ref bUse);
+                MainApp.PropRec.IsEmpty(HDD600PropName.HostActiveFlag, nIndex, ref bUse);
                 if (!bUse)
                 {
                     // ホストの表示
@@ -318,14 +318,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     lstVwSetHost.Items.Add(lstVwItem);
 
                     string sHostIp = null;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nIndex, ref sHostIp);     // ホストIPアドレス
+                    MainApp.PropRec.GetValue(HDD600PropName.HostIp, nIndex, ref sHostIp);     // ホストIPアドレス
                     lstVwItem.SubItems.Add(sHostIp);
 
                     int nLavel = 0;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.Level, nIndex, ref nLavel);
+                    MainApp.PropRec.GetValue(HDD600PropName.Level, nIndex, ref nLavel);
                     // The stored level number is turned into display text through GetString
                     // instead of being shown raw.
-                    lstVwItem.SubItems.Add(MainApp.PropRec.GetString((int)HDD600PropName.Level, nLavel));
+                    lstVwItem.SubItems.Add(MainApp.PropRec.GetString(HDD600PropName.Level, nLavel));
                 }
             }
 
@@ -346,7 +346,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // true.
             if (0 == lstVwSetHost.Items.Count)
             {// リストが0件になっていれば送信ボタンを非アクティブに
-                MainApp.PropRec.SetValue((int)HDD600PropName.HostSyncFlag, false);
+                MainApp.PropRec.SetValue(HDD600PropName.HostSyncFlag, false);
             }
         }
 
@@ -465,26 +465,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // All fields of the record below are read first and then written one slot up,
                     // so the whole record moves together.
                     string sHostIp = null;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.HostIp, nSrcSlot, ref sHostIp );    
+                    MainApp.PropRec.GetValue(HDD600PropName.HostIp, nSrcSlot, ref sHostIp );    
                     int nLavel = 0;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.Level, nSrcSlot, ref nLavel);
+                    MainApp.PropRec.GetValue(HDD600PropName.Level, nSrcSlot, ref nLavel);
                     int nPriority = 0;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.Priority, nSrcSlot, ref nPriority);
+                    MainApp.PropRec.GetValue(HDD600PropName.Priority, nSrcSlot, ref nPriority);
                     int nStartMonitor = 0;
-                    MainApp.PropRec.GetValue((int)HDD600PropName.StartMonitor, nSrcSlot, ref nStartMonitor);
+                    MainApp.PropRec.GetValue(HDD600PropName.StartMonitor, nSrcSlot, ref nStartMonitor);
 
-                    MainApp.PropRec.SetValue((int)HDD600PropName.HostIp, nDstSlot, sHostIp);
-                    MainApp.PropRec.SetValue((int)HDD600PropName.Level, nDstSlot, nLavel);
-                    MainApp.PropRec.SetValue((int)HDD600PropName.Priority, nDstSlot, nPriority);
-                    MainApp.PropRec.SetValue((int)HDD600PropName.StartMonitor, nDstSlot, nStartMonitor);
+                    MainApp.PropRec.SetValue(HDD600PropName.HostIp, nDstSlot, sHostIp);
+                    MainApp.PropRec.SetValue(HDD600PropName.Level, nDstSlot, nLavel);
+                    MainApp.PropRec.SetValue(HDD600PropName.Priority, nDstSlot, nPriority);
+                    MainApp.PropRec.SetValue(HDD600PropName.StartMonitor, nDstSlot, nStartMonitor);
 
                     // Every camera-part code of the record moves up along with it.
                     for (int nCamPart = 0; nCamPart < m_nMaxCamPart; nCamPart++)
                     {
                         int nCamPrtCode = 0;
-                        MainApp.PropRec.GetValue((int)HDD600PropName.CamPartCode, nSrcSlot, nCamPart, ref nCamPrtCode);
+                        MainApp.PropRec.GetValue(HDD600PropName.CamPartCode, nSrcSlot, nCamPart, ref nCamPrtCode);
 
-                        MainApp.PropRec.SetValue((int)HDD600PropName.CamPartCode, nDstSlot, nCamPart, nCamPrtCode );
+                        MainApp.PropRec.SetValue(HDD600PropName.CamPartCode, nDstSlot, nCamPart, nCamPrtCode );
                     }
                     // The destination advances one slot per copy. The next source slot is set from
                     // this value at the top of the loop.
@@ -492,7 +492,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 }
                 // After the copying finishes, the slot just above the last source holds a
                 // duplicate, and its active flag is erased.
-                MainApp.PropRec.Erase((int)HDD600PropName.HostActiveFlag, (int)lstVwSetHost.Items[nDelNum - 1].Tag);     // 最終行を消す
+                MainApp.PropRec.Erase(HDD600PropName.HostActiveFlag, (int)lstVwSetHost.Items[nDelNum - 1].Tag);     // 最終行を消す
                 nfor_delcnt++;
             }
             // Marks the store as modified. The add and edit handlers do not set this flag in this

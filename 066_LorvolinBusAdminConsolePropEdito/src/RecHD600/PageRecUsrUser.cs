@@ -54,22 +54,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // ユーザー設定ダイアログ（追加）
             UsrUserForm formDlg = new UsrUserForm(true);
             // 番号を取得し画面を更新する
-            int iTblNum = CommonControl.GetSmallestNum((int)PropRecTblIds.UsrUserList_1to1999_User);
+            int iTblNum = CommonControl.GetSmallestNum(PropRecTblIds.UsrUserList_1to1999_User);
             // idxからユーザ番号とAdmin数の2つを足した数が画面表示上の番号になる
             formDlg.UserIndex = iTblNum;
             // レベル情報を取得し画面を更新
             int nWkLevel = 0;
             // Only level, priority and start screen are preloaded. Name, password and camera
             // access start from the dialog's own defaults.
-            MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Level, iTblNum, ref nWkLevel);
+            MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_Level, iTblNum, ref nWkLevel);
             formDlg.Level = nWkLevel;
             // 優先度情報を取得し画面を更新
             int nWkPriority = 0;
-            MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Priority, iTblNum, ref nWkPriority);
+            MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_Priority, iTblNum, ref nWkPriority);
             formDlg.Priority = nWkPriority;
             // 監視開始画面情報を取得し画面を更新
             int nWkStartMonitor = 0;
-            MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, iTblNum, ref nWkStartMonitor);
+            MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, iTblNum, ref nWkStartMonitor);
             formDlg.StartMonitor = nWkStartMonitor;
             // ダイアログのタイトル設定
             formDlg.Text = string.Format("No.{0}", iTblNum + 2);
@@ -84,18 +84,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return;
             }
             // それぞれの画面で入力された値をプロパティにセットする
-            MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_User_UserName, iTblNum, formDlg.AdminName);
-            MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Password, iTblNum, formDlg.Password);
-            MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Level, iTblNum, formDlg.Level);
-            MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Priority, iTblNum, formDlg.Priority);
-            MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, iTblNum, formDlg.StartMonitor);
+            MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_User_UserName, iTblNum, formDlg.AdminName);
+            MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_User_Password, iTblNum, formDlg.Password);
+            MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_User_Level, iTblNum, formDlg.Level);
+            MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_User_Priority, iTblNum, formDlg.Priority);
+            MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, iTblNum, formDlg.StartMonitor);
             for (int i = 0; i < m_nMaxCamTblCnt; i++)
             {
-                MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_User_CamPart, iTblNum, i, formDlg.CamPart[i]);
+                MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_User_CamPart, iTblNum, i, formDlg.CamPart[i]);
             }
 
             // 要素が使用中であることを示すフラグを立てる
-            MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_IsUsed, iTblNum, true);
+            MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_IsUsed, iTblNum, true);
 
             formDlg.Dispose();
 
@@ -125,19 +125,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // 編集するプロパティ情報を画面コントロール上に反映
                 // アドミン名
                 String sWkAdminName = null;
-                MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_AdminName, ref sWkAdminName);
+                MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_AdminName, ref sWkAdminName);
                 formDlg.AdminName = sWkAdminName;
                 // レベル
                 int nWkLevel = 0;
-                MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_Level, ref nWkLevel);
+                MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_Level, ref nWkLevel);
                 formDlg.Level = nWkLevel;
                 // 優先度
                 int nWkPriority = 0;
-                MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_Priority, ref nWkPriority);
+                MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_Priority, ref nWkPriority);
                 formDlg.Priority = nWkPriority;
                 // 起動監視
                 int nWkStartMonitor = 0;
-                MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_StartMonitor, ref nWkStartMonitor);
+                MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_StartMonitor, ref nWkStartMonitor);
                 formDlg.StartMonitor = nWkStartMonitor;
                 // キャンセルボタンが押されていないかチェック
                 if (DialogResult.Cancel == formDlg.ShowDialog())
@@ -150,34 +150,34 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 String sWkGetAdminName = null;
 
                 // アドミン名を取得する
-                MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_AdminName, ref sWkGetAdminName);
+                MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_AdminName, ref sWkGetAdminName);
                 // 入力されたアドミン名が違ったら
                 if (formDlg.AdminName != sWkGetAdminName)
                 {
                     // セット
-                    MainApp.PropRec.SetValue((int)PropRecItemIds.UsrAdmin_AdminName, formDlg.AdminName);
+                    MainApp.PropRec.SetValue(PropRecItemIds.UsrAdmin_AdminName, formDlg.AdminName);
                     // フラグ立てる
                     MainApp.PropRec.IsChanged = true;
                 }
                 // パスワードを比較
-                MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_Password, ref sWkGetAdminName);
+                MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_Password, ref sWkGetAdminName);
                 // 入力されたパスワードと現在のパスワードを比較し違っていたら
                 if (formDlg.Password != sWkGetAdminName)
                 {
                     // セット
-                    MainApp.PropRec.SetValue((int)PropRecItemIds.UsrAdmin_Password, formDlg.Password);
+                    MainApp.PropRec.SetValue(PropRecItemIds.UsrAdmin_Password, formDlg.Password);
                     // フラグ立てる
                     MainApp.PropRec.IsChanged = true;
                 }
 
                 int nWkStartMonitorOld = 0;
                 // 起動監視
-                MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_StartMonitor, ref nWkStartMonitorOld);
+                MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_StartMonitor, ref nWkStartMonitorOld);
                 // 入力された起動監視と現在の起動監視を比較し違っていたら
                 if (formDlg.StartMonitor != nWkStartMonitorOld)
                 {
                     // セット
-                    MainApp.PropRec.SetValue((int)PropRecItemIds.UsrAdmin_StartMonitor, formDlg.StartMonitor);
+                    MainApp.PropRec.SetValue(PropRecItemIds.UsrAdmin_StartMonitor, formDlg.StartMonitor);
                     // フラグ立てる
                     MainApp.PropRec.IsChanged = true;
                 }
@@ -185,12 +185,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 for (int i = 0; i < m_nMaxCamTblCnt; i++)
                 {
                     MainApp.PropRec.GetValue(
-                    (int)PropRecItemIds.UsrAdmin_CamPart, i, ref workCamTblNum[i]);
+                    PropRecItemIds.UsrAdmin_CamPart, i, ref workCamTblNum[i]);
                     // 入力された値とユーザーテーブルが違っていた場合
                     if (workCamTblNum[i] != (int)formDlg.CamPart[i])
                     {
                         MainApp.PropRec.SetValue(
-                            (int)PropRecItemIds.UsrAdmin_CamPart, i, formDlg.CamPart[i]);
+                            PropRecItemIds.UsrAdmin_CamPart, i, formDlg.CamPart[i]);
                         // フラグ立てる
                         MainApp.PropRec.IsChanged = true;
                     }
@@ -217,45 +217,45 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // An empty entry has no stored name or camera access, so only level, priority and
                 // start screen are preloaded into the dialog.
-                MainApp.PropRec.IsEmpty((int)PropRecTblIds.UsrUserList_1to1999_User, formDlg.UserIndex, ref isEmpty);
+                MainApp.PropRec.IsEmpty(PropRecTblIds.UsrUserList_1to1999_User, formDlg.UserIndex, ref isEmpty);
 
                 // ユーザー追加を行って本登録前にこの画面に来ていた場合（ユーザー追加で本番のデータはない）
                 if (true == isEmpty)
                 {
                     // レベル情報を取得し画面を更新
                     int nWkLevel = 0;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Level, formDlg.UserIndex, ref nWkLevel);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_Level, formDlg.UserIndex, ref nWkLevel);
                     formDlg.Level = nWkLevel;
                     // 優先度情報を取得し画面を更新
                     int nWkPriority = 0;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Priority, formDlg.UserIndex, ref nWkPriority);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_Priority, formDlg.UserIndex, ref nWkPriority);
                     formDlg.Priority = nWkPriority;
                     // 監視開始画面情報を取得し画面を更新
                     int nWkStartMonitor = 0;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, formDlg.UserIndex, ref nWkStartMonitor);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, formDlg.UserIndex, ref nWkStartMonitor);
                     formDlg.StartMonitor = nWkStartMonitor;
                 }
                 else
                 {
                     // 編集時
                     string workUserName = null;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_UserName, formDlg.UserIndex, ref workUserName);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_UserName, formDlg.UserIndex, ref workUserName);
                     formDlg.AdminName = workUserName;
 
                     int nWkLevel = 0;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Level, formDlg.UserIndex, ref nWkLevel);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_Level, formDlg.UserIndex, ref nWkLevel);
                     formDlg.Level = nWkLevel;
 
                     int nWkPriority = 0;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Priority, formDlg.UserIndex, ref nWkPriority);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_Priority, formDlg.UserIndex, ref nWkPriority);
                     formDlg.Priority = nWkPriority;
 
                     int nWkStartMonitor = 0;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, formDlg.UserIndex, ref nWkStartMonitor);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, formDlg.UserIndex, ref nWkStartMonitor);
                     formDlg.StartMonitor = nWkStartMonitor;
                     for (int i = 0; i < m_nMaxCamTblCnt; i++)
                     {
-                        MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_CamPart,
+                        MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_CamPart,
                             formDlg.UserIndex, i, ref formDlg.CamPart[i]);
                     }
                 }
@@ -269,21 +269,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
                 // UserIndex、Passwordがグレイアウトのため変更しない可能性があり
                 MainApp.PropRec.SetValue(
-                    (int)PropRecItemIds.UsrUserList_1to1999_User_UserName, formDlg.UserIndex, formDlg.AdminName);
+                    PropRecItemIds.UsrUserList_1to1999_User_UserName, formDlg.UserIndex, formDlg.AdminName);
                 MainApp.PropRec.SetValue(
-                    (int)PropRecItemIds.UsrUserList_1to1999_User_Password, formDlg.UserIndex, formDlg.Password);
+                    PropRecItemIds.UsrUserList_1to1999_User_Password, formDlg.UserIndex, formDlg.Password);
                 MainApp.PropRec.SetValue(
-                    (int)PropRecItemIds.UsrUserList_1to1999_User_Level, formDlg.UserIndex, formDlg.Level);
+                    PropRecItemIds.UsrUserList_1to1999_User_Level, formDlg.UserIndex, formDlg.Level);
                 MainApp.PropRec.SetValue(
-                    (int)PropRecItemIds.UsrUserList_1to1999_User_Priority, formDlg.UserIndex, formDlg.Priority);
+                    PropRecItemIds.UsrUserList_1to1999_User_Priority, formDlg.UserIndex, formDlg.Priority);
                 MainApp.PropRec.SetValue(
-                    (int)PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, formDlg.UserIndex, formDlg.StartMonitor);
+                    PropRecItemIds.UsrUserList_1to1999_User_StartMonitor, formDlg.UserIndex, formDlg.StartMonitor);
                 for (int i = 0; i < m_nMaxCamTblCnt; i++)
                 {
-                    MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_User_CamPart, formDlg.UserIndex, i, formDlg.CamPart[i]);
+                    MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_User_CamPart, formDlg.UserIndex, i, formDlg.CamPart[i]);
                 }
 
-                MainApp.PropRec.SetValue((int)PropRecItemIds.UsrUserList_1to1999_IsUsed, formDlg.UserIndex, true);
+                MainApp.PropRec.SetValue(PropRecItemIds.UsrUserList_1to1999_IsUsed, formDlg.UserIndex, true);
 
                 formDlg.Dispose();
             }
@@ -297,11 +297,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         private void PageRecUsrUser_Load(object sender, EventArgs e)
         {
             // Admin数を取得
-            MainApp.PropRec.GetArrayLength((int)PropRecTblIds.UsrAdminList_1to64_Admin, ref m_nAdminCnt);
+            MainApp.PropRec.GetArrayLength(PropRecTblIds.UsrAdminList_1to64_Admin, ref m_nAdminCnt);
             // ユーザー最大数を取得
-            MainApp.PropRec.GetArrayLength((int)PropRecTblIds.UsrUserList_1to1999_User, ref m_nMaxUserCnt);
+            MainApp.PropRec.GetArrayLength(PropRecTblIds.UsrUserList_1to1999_User, ref m_nMaxUserCnt);
             // カメラの最大数を取得
-            MainApp.PropRec.GetArrayLength((int)PropRecTblIds.UsrUserList_1to1999_User_CamPart, ref m_nMaxCamTblCnt);
+            MainApp.PropRec.GetArrayLength(PropRecTblIds.UsrUserList_1to1999_User_CamPart, ref m_nMaxCamTblCnt);
             // ユーザー最大数とAdmin数の合計を求める
             m_nMaxUserCnt += m_nAdminCnt;
             // リストビュー再表示
@@ -361,12 +361,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     lstVwSetUsr.Items.Add(itemAdmin);
                     // Admin用のユーザー名を取得
                     string workAdminName = null;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_AdminName, ref workAdminName);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_AdminName, ref workAdminName);
                     // ユーザー名をリストに追加
                     itemAdmin.SubItems.Add(workAdminName);
                     // Admin用のレベルを取得
                     int workAdminLevel = 0;
-                    MainApp.PropRec.GetValue((int)PropRecItemIds.UsrAdmin_Level, ref workAdminLevel);
+                    MainApp.PropRec.GetValue(PropRecItemIds.UsrAdmin_Level, ref workAdminLevel);
                     // レベルをリストに追加
                     itemAdmin.SubItems.Add(MainApp.PropRec.GetString(PropRecItemIds.UsrAdmin_Level, workAdminLevel));
                 }
@@ -377,7 +377,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                     // later pass tests that same entry, so the list shows the used entries from
                     // table index 0 up to the first empty one.
                     bool isEmpty = false;
-                    MainApp.PropRec.IsEmpty((int)PropRecTblIds.UsrUserList_1to1999_User, workNum, ref isEmpty);
+                    MainApp.PropRec.IsEmpty(PropRecTblIds.UsrUserList_1to1999_User, workNum, ref isEmpty);
                     if (false == isEmpty)
                     {
                         ListViewItem item = new ListViewItem(
@@ -391,12 +391,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                         item.Tag = i;
                         // テーブルインデックスに対してユーザーの名前を取得
                         string workUserName = null;
-                        MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_UserName, workNum, ref workUserName);
+                        MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_UserName, workNum, ref workUserName);
                         // アイテムのリストにユーザー名を追加
                         item.SubItems.Add(workUserName);
                         // ユーザーレベルを取得
                         int workUserLevel = 0;
-                        MainApp.PropRec.GetValue((int)PropRecItemIds.UsrUserList_1to1999_User_Level, workNum, ref workUserLevel);
+                        MainApp.PropRec.GetValue(PropRecItemIds.UsrUserList_1to1999_User_Level, workNum, ref workUserLevel);
                         // アイテムのリストにユーザーレベルを追加
                         item.SubItems.Add(MainApp.PropRec.GetString(PropRecItemIds.UsrUserList_1to1999_User_Level, workUserLevel));
                         workNum++;

@@ -113,8 +113,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             this.Text = string.Format("No.{0}", m_index + 1);
 
             ComboItemInfo combInfo = new ComboItemInfo();
-            AddComboBoxItems((int)RecHD600Prop.AB_CAL, comboMonth);
-            AddComboBoxItems((int)RecHD600Prop.AB_YOBI, comboDate);
+            AddComboBoxItems(RecHD600Prop.AB_CAL, comboMonth);
+            AddComboBoxItems(RecHD600Prop.AB_YOBI, comboDate);
 
             // A month of 0 marks an entry that was never set. All three lists then start on 99,
             // which the selection check treats as unset.
@@ -144,19 +144,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Checks run in this order: month, day for that month, weekday, then month and day
             // together. The first failure marks its combo and returns, leaving the stored values
             // as they were.
-            ret = MainApp.PropRec.CheckValue((int)RecHD600Prop.AB_CAL, comboMonth.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue(RecHD600Prop.AB_CAL, comboMonth.GetInternalVal());
             if (ret != CheckRecord.RET_OK)
             {
                 CommonControl.Error(this, comboMonth, ret);
                 return;
             }
-            ret = MainApp.PropRec.CheckValue((int)RecHD600Prop.AB_DAY, comboMonth.GetInternalVal(), comboDay.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue(RecHD600Prop.AB_DAY, comboMonth.GetInternalVal(), comboDay.GetInternalVal());
             if (ret != CheckRecord.RET_OK)
             {
                 CommonControl.Error(this, comboDay, ret);
                 return;
             }
-            ret = MainApp.PropRec.CheckValue((int)RecHD600Prop.AB_YOBI, comboDate.GetInternalVal());
+            ret = MainApp.PropRec.CheckValue(RecHD600Prop.AB_YOBI, comboDate.GetInternalVal());
             if (ret != CheckRecord.RET_OK)
             {
                 CommonControl.Error(this, comboDate, ret);
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             date.TimeMonth = (int)comboMonth.GetInternalVal();
             date.TimeDay = (int)comboDay.GetInternalVal();
-            ret = MainApp.PropRec.CheckValue((int)RecHD600Prop.AB_YMD, date);
+            ret = MainApp.PropRec.CheckValue(RecHD600Prop.AB_YMD, date);
             if (ret != CheckRecord.RET_OK)
             {
                 CommonControl.Error(this, comboMonth, ret);
@@ -210,7 +210,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // The day is read before the list is refilled for the new month. If the new month does
             // not offer that day, the first day is selected instead.
             int temp = comboDay.GetInternalVal();
-            AddComboBoxItems((int)RecHD600Prop.AB_DAY, comboMonth.GetInternalVal(), comboDay);
+            AddComboBoxItems(RecHD600Prop.AB_DAY, comboMonth.GetInternalVal(), comboDay);
             if (!comboDay.SetInternalVal(temp))
             {
                 comboDay.SelectedIndex = 0;

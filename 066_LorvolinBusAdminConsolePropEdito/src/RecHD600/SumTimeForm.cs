@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             //年月日はPicker
             //IN 時
-            int id = (int)SumTimeRec.PropIds.TimeInHour;
+            int id = SumTimeRec.PropIds.TimeInHour;
             // GetOption fills Val with the allowed raw values for this property, and GetString
             // gives the text shown for each one. The same array variable is reused for every
             // combo.
@@ -129,19 +129,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 comboHourIn.Add(Val[i], MainApp.PropRec.GetString(id, Val[i]));
 
             //IN 分
-            id = (int)SumTimeRec.PropIds.TimeInMin;
+            id = SumTimeRec.PropIds.TimeInMin;
             MainApp.PropRec.GetOption(id, ref Val);
             for (int i = 0; i < Val.Length; i++)
                 comboMinIn.Add(Val[i], MainApp.PropRec.GetString(id, Val[i]));
 
             //OUT 時
-            id = (int)SumTimeRec.PropIds.TimeOutHour;
+            id = SumTimeRec.PropIds.TimeOutHour;
             MainApp.PropRec.GetOption(id, ref Val);
             for (int i = 0; i < Val.Length; i++)
                 comboHourOut.Add(Val[i], MainApp.PropRec.GetString(id, Val[i]));
 
             //OUT 分
-            id = (int)SumTimeRec.PropIds.TimeOutMin;
+            id = SumTimeRec.PropIds.TimeOutMin;
             MainApp.PropRec.GetOption(id, ref Val);
             for (int i = 0; i < Val.Length; i++)
                 comboMinOut.Add(Val[i], MainApp.PropRec.GetString(id, Val[i]));
@@ -196,31 +196,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // Each field is checked on its own in year, month, day, hour, minute order, and the
             // first failure stops the save. The error is shown on the control the user must
             // change: date parts on the picker, hour and minute on their own combos.
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeInYear, (int)dtIn.TimeYear);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeInYear, (int)dtIn.TimeYear);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeInMonth, (int)dtIn.TimeMonth);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeInMonth, (int)dtIn.TimeMonth);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeInDay, (int)dtIn.TimeDay);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeInDay, (int)dtIn.TimeDay);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeInHour, (int)dtIn.TimeHour);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeInHour, (int)dtIn.TimeHour);
             if (result != 0)
             {
                 CommonControl.Error(this, this.comboHourIn, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeInMin, (int)dtIn.TimeMinute);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeInMin, (int)dtIn.TimeMinute);
             if (result != 0)
             {
                 CommonControl.Error(this, this.comboMinIn, result);
@@ -228,7 +228,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             // The whole IN date and time is checked only after every single field has passed, so a
             // bad field is always reported on its own control before any whole-date error.
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.InDate, dtIn);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.InDate, dtIn);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, result);
@@ -242,37 +242,37 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             dtOut.TimeDay = (UInt16)dateTimeOut.Value.Day;
             dtOut.TimeHour = (UInt16)(this.comboHourOut.GetInternalVal());
             dtOut.TimeMinute = (UInt16)(this.comboMinOut.GetInternalVal());
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeOutYear, (int)dtOut.TimeYear);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeOutYear, (int)dtOut.TimeYear);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeOutMonth, (int)dtOut.TimeMonth);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeOutMonth, (int)dtOut.TimeMonth);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeOutDay, (int)dtOut.TimeDay);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeOutDay, (int)dtOut.TimeDay);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeOutHour, (int)dtOut.TimeHour);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeOutHour, (int)dtOut.TimeHour);
             if (result != 0)
             {
                 CommonControl.Error(this, this.comboHourOut, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.TimeOutMin, (int)dtOut.TimeMinute);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.TimeOutMin, (int)dtOut.TimeMinute);
             if (result != 0)
             {
                 CommonControl.Error(this, this.comboMinOut, result);
                 return;
             }
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.OutDate, dtOut);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.OutDate, dtOut);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeOut, result);
@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             st.SummerOut = dtOut;
             // The IN/OUT pair is checked last, only once both ends are valid by themselves. A
             // failure here is reported on the IN date picker.
-            result = MainApp.PropRec.CheckValue((int)SumTimeRec.PropIds.SummerTime, st);
+            result = MainApp.PropRec.CheckValue(SumTimeRec.PropIds.SummerTime, st);
             if (result != 0)
             {
                 CommonControl.Error(this, this.dateTimeIn, result);

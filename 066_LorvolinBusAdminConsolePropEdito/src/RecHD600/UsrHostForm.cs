@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 			int camPartSize = 0;
 			// CamPart has one entry per camera across all pages and is filled page by page.
-			MainApp.PropRec.GetArrayLength((int)PropRecDefs.PropIds.HOST_CAM_PARTITION_ALL, ref camPartSize);
+			MainApp.PropRec.GetArrayLength(PropRecDefs.PropIds.HOST_CAM_PARTITION_ALL, ref camPartSize);
 			this.m_camPart = new int[camPartSize];
 		}
 
@@ -302,25 +302,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 		private void UsrHostForm_Load(object sender, EventArgs e)
 		{
 			// ホストIPアドレスコンポーネント
-			CommonControl.SetTextProperty((int)PropRecDefs.PropIds.HOST_IP_ADR_FIRST, txtHostAdr1);
-			CommonControl.SetTextProperty((int)PropRecDefs.PropIds.HOST_IP_ADR, txtHostAdr2);
-			CommonControl.SetTextProperty((int)PropRecDefs.PropIds.HOST_IP_ADR, txtHostAdr3);
-			CommonControl.SetTextProperty((int)PropRecDefs.PropIds.HOST_IP_ADR_LAST, txtHostAdr4);
+			CommonControl.SetTextProperty(PropRecDefs.PropIds.HOST_IP_ADR_FIRST, txtHostAdr1);
+			CommonControl.SetTextProperty(PropRecDefs.PropIds.HOST_IP_ADR, txtHostAdr2);
+			CommonControl.SetTextProperty(PropRecDefs.PropIds.HOST_IP_ADR, txtHostAdr3);
+			CommonControl.SetTextProperty(PropRecDefs.PropIds.HOST_IP_ADR_LAST, txtHostAdr4);
 			
 			// レベルコンポーネント
-			AddComboBoxItems((int)PropRecDefs.PropIds.HOST_LEVEL, comboLevel);
-			SetComboBoxDefaultIndex((int)PropRecDefs.PropIds.HOST_LEVEL, HostIndex, comboLevel);
+			AddComboBoxItems(PropRecDefs.PropIds.HOST_LEVEL, comboLevel);
+			SetComboBoxDefaultIndex(PropRecDefs.PropIds.HOST_LEVEL, HostIndex, comboLevel);
 
 			// 優先度コンポーネント
-			AddComboBoxItems((int)PropRecDefs.PropIds.HOST_PRIORITY, comboPriority);
-			SetComboBoxDefaultIndex((int)PropRecDefs.PropIds.HOST_PRIORITY, HostIndex, comboPriority);
+			AddComboBoxItems(PropRecDefs.PropIds.HOST_PRIORITY, comboPriority);
+			SetComboBoxDefaultIndex(PropRecDefs.PropIds.HOST_PRIORITY, HostIndex, comboPriority);
 
 			// スタートモニターコンポーネント
-			AddComboBoxItems((int)PropRecDefs.PropIds.HOST_START_MONITOR, comboStartMonitor);
-			SetComboBoxDefaultIndex((int)PropRecDefs.PropIds.HOST_START_MONITOR, HostIndex, comboStartMonitor);
+			AddComboBoxItems(PropRecDefs.PropIds.HOST_START_MONITOR, comboStartMonitor);
+			SetComboBoxDefaultIndex(PropRecDefs.PropIds.HOST_START_MONITOR, HostIndex, comboStartMonitor);
 
 			// カメラパーティションテーブル設定
-			AddComboBoxItems((int)PropRecDefs.PropIds.HOST_CAM_PARTITION_TBL, comboCamPartition);
+			AddComboBoxItems(PropRecDefs.PropIds.HOST_CAM_PARTITION_TBL, comboCamPartition);
 			// Sixteen slots (4 x 4) are reused for every page; slot index = column * 4 + row, so
 			// page p shows cameras p*16 through p*16+15.
 			m_hostSetting = new UserAdminSetInfo[(int)NumDefines.RowNum *(int)NumDefines.ColumnNum];
@@ -358,7 +358,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			int targetCAM = 0;
 			// A nonzero return means the camera count could not be read, and loading stops with an
 			// exception.
-			int numCAM = MainApp.PropRec.GetArrayLength((int)PropRecDefs.PropIds.CAM_NAME, ref targetCAM);
+			int numCAM = MainApp.PropRec.GetArrayLength(PropRecDefs.PropIds.CAM_NAME, ref targetCAM);
 			if (numCAM != 0)
 				throw new PropEditorException(4);
 			// Integer division: 40 cameras gives 2 pages, and the 8 cameras past the last full
@@ -380,7 +380,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 			//ホストIPアドレス表示
 			string hostIPAdr = null;
-			MainApp.PropRec.GetValue((int)PropRecDefs.PropIds.HOST_IP_ADR, HostIndex, ref hostIPAdr);
+			MainApp.PropRec.GetValue(PropRecDefs.PropIds.HOST_IP_ADR, HostIndex, ref hostIPAdr);
 			if(hostIPAdr != null)
 			{
 				// Each dot-separated part fills one of the four octet boxes in order, so
@@ -495,7 +495,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			for(int index = 0; index < m_hostSetting.Length; index++)
 			{
 				// カメラパーティションコンポーネント
-				ret = MainApp.PropRec.CheckValue((int)PropRecDefs.PropIds.HOST_CAM_PARTITION_TBL, m_hostSetting[index].ComboCamCtrl.GetInternalVal());
+				ret = MainApp.PropRec.CheckValue(PropRecDefs.PropIds.HOST_CAM_PARTITION_TBL, m_hostSetting[index].ComboCamCtrl.GetInternalVal());
 				if(ret != 0)
 				{
 					CommonControl.Error( this, m_hostSetting[index].ComboCamCtrl, ret);
@@ -522,7 +522,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 						+ txtHostAdr4.Text;
 			// The joined text is checked first so that the int.Parse calls below only run on input
 			// that passed this check.
-			ret = MainApp.PropRec.CheckValue((int)PropRecDefs.PropIds.HOST_IP_ADR, valHoseIP);
+			ret = MainApp.PropRec.CheckValue(PropRecDefs.PropIds.HOST_IP_ADR, valHoseIP);
 			if(ret != 0)
 			{				
 				CommonControl.Error(this, txtHostAdr1, ret);
@@ -566,7 +566,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 
 			// レベル
-			ret = MainApp.PropRec.CheckValue((int)PropRecDefs.PropIds.HOST_LEVEL, comboLevel.GetInternalVal());
+			ret = MainApp.PropRec.CheckValue(PropRecDefs.PropIds.HOST_LEVEL, comboLevel.GetInternalVal());
 			if (ret != 0)
 			{
 				CommonControl.Error(this, comboLevel, ret);
@@ -574,7 +574,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			}
 
 			// 優先度
-			ret = MainApp.PropRec.CheckValue((int)PropRecDefs.PropIds.HOST_PRIORITY, comboPriority.GetInternalVal());
+			ret = MainApp.PropRec.CheckValue(PropRecDefs.PropIds.HOST_PRIORITY, comboPriority.GetInternalVal());
 			if(ret != 0)
 			{
 				CommonControl.Error( this, comboPriority, ret);
@@ -582,7 +582,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			}
 
 			// スタートモニター
-			ret = MainApp.PropRec.CheckValue((int)PropRecDefs.PropIds.HOST_START_MONITOR, comboStartMonitor.GetInternalVal());
+			ret = MainApp.PropRec.CheckValue(PropRecDefs.PropIds.HOST_START_MONITOR, comboStartMonitor.GetInternalVal());
 			if(ret != 0)
 			{
 				CommonControl.Error( this, comboStartMonitor, ret);
@@ -620,18 +620,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 			bool isEmpty = false;
 			int amount = 0;
 
-			MainApp.PropRec.GetArrayLength((int)PropRecDefs.PropIds.HOST_TBL, ref amount);
+			MainApp.PropRec.GetArrayLength(PropRecDefs.PropIds.HOST_TBL, ref amount);
 			// 有効配列数分
 			for(int i = 0; i < amount; i++)
 			{
 				// 空でないかどうかを確認
-				MainApp.PropRec.IsEmpty((int)PropRecDefs.PropIds.HOST_TBL, i, ref isEmpty);
+				MainApp.PropRec.IsEmpty(PropRecDefs.PropIds.HOST_TBL, i, ref isEmpty);
 
 				// The host being edited is skipped, so saving its own unchanged address is not
 				// reported as a duplicate.
 				if(!isEmpty && i != m_HostIndex)	// 対象インデックス以外かつ空が検出できなければ
 				{
-					MainApp.PropRec.GetValue((int)PropRecDefs.PropIds.HOST_IP_ADR, i, ref hostIP);
+					MainApp.PropRec.GetValue(PropRecDefs.PropIds.HOST_IP_ADR, i, ref hostIP);
 					// This is a plain string comparison, so a wildcard address matches only an
 					// identical pattern, not the addresses it covers.
 					if(valHostIP == hostIP)	// ホストIPアドレスとの重複が見つかった

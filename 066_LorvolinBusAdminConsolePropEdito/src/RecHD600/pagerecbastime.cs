@@ -89,15 +89,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             this.btnEdit.Text = MainApp.WordCtrl.GetWord((int)WordIds.Edit);
             this.btnDel.Text = MainApp.WordCtrl.GetWord((int)WordIds.Del);
 
-            this.radioTimeFormat12H.Text = MainApp.PropRec.GetString((int)PropRecCore.EPropIndex.TIME_FORMAT, (int)PropRecCore.ETimeFormat.H12);
-            this.radioTimeFormat24H.Text = MainApp.PropRec.GetString((int)PropRecCore.EPropIndex.TIME_FORMAT, (int)PropRecCore.ETimeFormat.H24);
-            this.radioSummerTimeOut.Text = MainApp.PropRec.GetString((int)PropRecCore.EPropIndex.SUMMERTIME, (int)PropRecCore.ESummerTime.Non);
-            this.radioSummerTimeAuto.Text = MainApp.PropRec.GetString((int)PropRecCore.EPropIndex.SUMMERTIME, (int)PropRecCore.ESummerTime.Auto);
+            this.radioTimeFormat12H.Text = MainApp.PropRec.GetString(PropRecCore.EPropIndex.TIME_FORMAT, PropRecCore.ETimeFormat.H12);
+            this.radioTimeFormat24H.Text = MainApp.PropRec.GetString(PropRecCore.EPropIndex.TIME_FORMAT, (int)PropRecCore.ETimeFormat.H24);
+            this.radioSummerTimeOut.Text = MainApp.PropRec.GetString(PropRecCore.EPropIndex.SUMMERTIME, PropRecCore.ESummerTime.Non);
+            this.radioSummerTimeAuto.Text = MainApp.PropRec.GetString(PropRecCore.EPropIndex.SUMMERTIME, (int)PropRecCore.ESummerTime.Auto);
             // The Tags hold the enum values as ints. SaveProperties and the CheckedChanged handler
             // read the value to store from these Tags.
-            this.radioTimeFormat12H.Tag = (int)PropRecCore.ETimeFormat.H12;
+            this.radioTimeFormat12H.Tag = PropRecCore.ETimeFormat.H12;
             this.radioTimeFormat24H.Tag = (int)PropRecCore.ETimeFormat.H24;
-            this.radioSummerTimeOut.Tag = (int)PropRecCore.ESummerTime.Non;
+            this.radioSummerTimeOut.Tag = PropRecCore.ESummerTime.Non;
             this.radioSummerTimeAuto.Tag = (int)PropRecCore.ESummerTime.Auto;
             // Columns must be added in ColNo order, because the width lines below index them by
             // ColNo.
@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int[] nums = null;
             // nums is passed by ref and reused for every combo. Each loop relies on GetOption
             // filling it, and a null nums would throw at nums.Length.
-            int propId = (int)PropRecCore.EPropIndex.DATE_FORMAT;
+            int propId = PropRecCore.EPropIndex.DATE_FORMAT;
             MainApp.PropRec.GetOption(propId, ref nums);
             for (int i = 0; i < nums.Length; i++)
             {
@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             //  表示タイムゾーン
-            propId = (int)PropRecCore.EPropIndex.TIMEZONE;
+            propId = PropRecCore.EPropIndex.TIMEZONE;
             MainApp.PropRec.GetOption(propId, ref nums);
             for (int i = 0; i < nums.Length; i++)
             {
@@ -146,7 +146,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             //  自動時刻合わせ
-            propId = (int)PropRecCore.EPropIndex.AUTOMATIC_TIMING;
+            propId = PropRecCore.EPropIndex.AUTOMATIC_TIMING;
             MainApp.PropRec.GetOption(propId, ref nums);
             for (int i = 0; i < nums.Length; i++)
             {
@@ -154,7 +154,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
 
             //  動作時刻
-            propId = (int)PropRecCore.EPropIndex.ORIGINTIME;
+            propId = PropRecCore.EPropIndex.ORIGINTIME;
             MainApp.PropRec.GetOption(propId, ref nums);
             for (int i = 0; i < nums.Length; i++)
             {
@@ -164,10 +164,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             //  時刻表示形式を設定
             //---------------------------------
             int iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.TIME_FORMAT, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.TIME_FORMAT, ref iData);
             // If the stored value is neither H12 nor H24, neither branch runs and the designer
             // default stays in place (12h checked).
-            if (iData == (int)PropRecCore.ETimeFormat.H12)
+            if (iData == PropRecCore.ETimeFormat.H12)
             {
                 // Setting Checked here fires radioTimeFormatCheckedChanged. By then the hour combo
                 // has already been filled, so the handler rebuilds it. Line 213 runs afterwards
@@ -184,10 +184,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // サマータイムを設定
             //---------------------------------
             iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMERTIME, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMERTIME, ref iData);
             // If the stored value is neither Non nor Auto, the designer default stays in place
             // (Out checked).
-            if (iData == (int)PropRecCore.ESummerTime.Non)
+            if (iData == PropRecCore.ESummerTime.Non)
             {
                 this.radioSummerTimeOut.Checked = true;
                 this.radioSummerTimeAuto.Checked = false;
@@ -203,30 +203,30 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // ---------------------------------
             //  日付表示形式
             int iInternal = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.DATE_FORMAT, ref iInternal);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.DATE_FORMAT, ref iInternal);
             // The combos are filled before any value is selected, because SetInternalVal looks up
             // an item that must already exist.
             this.comboDateFormat.SetInternalVal(iInternal);
 
             //  表示タイムゾーン
             iInternal = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.TIMEZONE, ref iInternal);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.TIMEZONE, ref iInternal);
             this.comboTimeZone.SetInternalVal(iInternal);
 
             //  自動時刻合わせ
             iInternal = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.AUTOMATIC_TIMING, ref iInternal);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.AUTOMATIC_TIMING, ref iInternal);
             this.comboAutoAdjustTime.SetInternalVal(iInternal);
 
             //  動作時刻
             iInternal = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.ORIGINTIME, ref iInternal);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.ORIGINTIME, ref iInternal);
             this.comboAdjustHour.SetInternalVal(iInternal);
 
             //----------------------------
             //  サマータイム切り替え設定
             //----------------------------
-            MainApp.PropRec.GetArrayLength((int)PropRecCore.EPropIndex.SUMMER_TIME_ARRAY, ref m_cntSummerTime);
+            MainApp.PropRec.GetArrayLength(PropRecCore.EPropIndex.SUMMER_TIME_ARRAY, ref m_cntSummerTime);
 
             // サマータイム切り替え設定リストを構成
             WriteSummerTimeList();
@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // Takes the smallest free slot in the summer time array. The dialog is prefilled with
             // whatever that slot currently holds.
-            int sumTimeIndex = CommonControl.GetSmallestNum((int)PropRecCore.EPropIndex.SUMMER_TIME_ARRAY);
+            int sumTimeIndex = CommonControl.GetSmallestNum(PropRecCore.EPropIndex.SUMMER_TIME_ARRAY);
 
             SumTimeForm sumTimeForm = new SumTimeForm();
 
@@ -458,7 +458,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 int linkTableNum = (int)lvItem.Tag;
 
                 // API実行  サマータイム
-                MainApp.PropRec.Erase((int)PropRecCore.EPropIndex.SUMMER_TIME_ARRAY, linkTableNum);
+                MainApp.PropRec.Erase(PropRecCore.EPropIndex.SUMMER_TIME_ARRAY, linkTableNum);
             }
             // もう一度リスト構成
             WriteSummerTimeList();
@@ -485,7 +485,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int iInternalDateFormat = this.comboDateFormat.GetInternalVal();
             // All fields are checked before any is written. If one check fails, focus moves to
             // that control and nothing from this page is saved.
-            iCheckResult = MainApp.PropRec.CheckValue((int)PropRecCore.EPropIndex.DATE_FORMAT, iInternalDateFormat);
+            iCheckResult = MainApp.PropRec.CheckValue(PropRecCore.EPropIndex.DATE_FORMAT, iInternalDateFormat);
             if (iCheckResult != (int)PropRecCore.EError.OK)
             {
                 CommonControl.Error(this, this.comboDateFormat, iCheckResult);
@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             else
                 iInternalTimeFormat = Convert.ToInt32(this.radioTimeFormat24H.Tag);
 
-            iCheckResult = MainApp.PropRec.CheckValue((int)PropRecCore.EPropIndex.TIME_FORMAT, iInternalTimeFormat);
+            iCheckResult = MainApp.PropRec.CheckValue(PropRecCore.EPropIndex.TIME_FORMAT, iInternalTimeFormat);
             if (iCheckResult != (int)PropRecCore.EError.OK)
             {
                 // Errors for the time format are reported on the 24h button, whichever button is
@@ -508,7 +508,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             //  表示タイムゾーン
             int iInternalTimeZone = this.comboTimeZone.GetInternalVal();
-            iCheckResult = MainApp.PropRec.CheckValue((int)PropRecCore.EPropIndex.TIMEZONE, iInternalTimeZone);
+            iCheckResult = MainApp.PropRec.CheckValue(PropRecCore.EPropIndex.TIMEZONE, iInternalTimeZone);
             if (iCheckResult != (int)PropRecCore.EError.OK)
             {
                 CommonControl.Error(this, this.comboTimeZone, iCheckResult);
@@ -516,7 +516,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             //  自動時刻合わせ
             int iInternaAutomaticTiming = this.comboAutoAdjustTime.GetInternalVal();
-            iCheckResult = MainApp.PropRec.CheckValue((int)PropRecCore.EPropIndex.AUTOMATIC_TIMING, iInternaAutomaticTiming);
+            iCheckResult = MainApp.PropRec.CheckValue(PropRecCore.EPropIndex.AUTOMATIC_TIMING, iInternaAutomaticTiming);
             if (iCheckResult != (int)PropRecCore.EError.OK)
             {
                 CommonControl.Error(this, this.comboAutoAdjustTime, iCheckResult);
@@ -524,7 +524,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             }
             //  動作時刻
             int iInternalOriginTime = this.comboAdjustHour.GetInternalVal();
-            iCheckResult = MainApp.PropRec.CheckValue((int)PropRecCore.EPropIndex.ORIGINTIME, iInternalOriginTime);
+            iCheckResult = MainApp.PropRec.CheckValue(PropRecCore.EPropIndex.ORIGINTIME, iInternalOriginTime);
             if (iCheckResult != (int)PropRecCore.EError.OK)
             {
                 CommonControl.Error(this, this.comboAdjustHour, iCheckResult);
@@ -537,7 +537,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             else
                 iInternaSummerTime = Convert.ToInt32(this.radioSummerTimeAuto.Tag);
 
-            iCheckResult = MainApp.PropRec.CheckValue((int)PropRecCore.EPropIndex.SUMMERTIME, iInternaSummerTime);
+            iCheckResult = MainApp.PropRec.CheckValue(PropRecCore.EPropIndex.SUMMERTIME, iInternaSummerTime);
             if (iCheckResult != (int)PropRecCore.EError.OK)
             {
                 // Errors for summer time are reported on the Out button, whichever button is
@@ -552,52 +552,52 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             //***********************************
             //  日付表示形式
             int iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.DATE_FORMAT, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.DATE_FORMAT, ref iData);
             // Each value is written only when it differs from the stored one. IsChanged is
             // therefore set only when something actually changed.
             if (iData != iInternalDateFormat)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.DATE_FORMAT, iInternalDateFormat);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.DATE_FORMAT, iInternalDateFormat);
                 MainApp.PropRec.IsChanged = true;                
             }
             //  時刻表示形式
             iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.TIME_FORMAT, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.TIME_FORMAT, ref iData);
             if (iData != iInternalTimeFormat)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.TIME_FORMAT, iInternalTimeFormat);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.TIME_FORMAT, iInternalTimeFormat);
                 MainApp.PropRec.IsChanged = true;
             }
             //  表示タイムゾーン 
             iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.TIMEZONE, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.TIMEZONE, ref iData);
             if (iData != iInternalTimeZone)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.TIMEZONE, iInternalTimeZone);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.TIMEZONE, iInternalTimeZone);
                 MainApp.PropRec.IsChanged = true;
             }
             //  自動時刻合わせ
             iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.AUTOMATIC_TIMING, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.AUTOMATIC_TIMING, ref iData);
             if (iData != iInternaAutomaticTiming)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.AUTOMATIC_TIMING, iInternaAutomaticTiming);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.AUTOMATIC_TIMING, iInternaAutomaticTiming);
                 MainApp.PropRec.IsChanged = true;
             }
             //  動作時刻
             iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.ORIGINTIME, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.ORIGINTIME, ref iData);
             if (iData != iInternalOriginTime)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.ORIGINTIME, iInternalOriginTime);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.ORIGINTIME, iInternalOriginTime);
                 MainApp.PropRec.IsChanged = true;
             }
             //  サマータイム
             iData = 0;
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMERTIME, ref iData);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMERTIME, ref iData);
             if (iData != iInternaSummerTime)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMERTIME, iInternaSummerTime);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMERTIME, iInternaSummerTime);
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -625,7 +625,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 bool isEmpty = true;
                 // isEmpty starts as true, so a slot counts as empty unless IsEmpty reports
                 // otherwise. Empty slots get no row.
-                MainApp.PropRec.IsEmpty((int)PropRecCore.EPropIndex.SUMMER_TIME_ARRAY, i, ref isEmpty);
+                MainApp.PropRec.IsEmpty(PropRecCore.EPropIndex.SUMMER_TIME_ARRAY, i, ref isEmpty);
                 if (isEmpty == true)
                     continue;
 
@@ -694,11 +694,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // Reads each field of one slot. A field that the store does not write keeps the
             // caller's initial value.
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMERIN_YEAR, index, ref year);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMERIN_MONTH, index, ref month);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMERIN_DAY, index, ref day);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMERIN_HOUR, index, ref hour);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMERIN_MINUTE, index, ref minute);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMERIN_YEAR, index, ref year);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMERIN_MONTH, index, ref month);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMERIN_DAY, index, ref day);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMERIN_HOUR, index, ref hour);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMERIN_MINUTE, index, ref minute);
 
         }   // end of protected void GetInTime(int index, ...)
 
@@ -708,11 +708,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         /// <param name="index">配列インデックス</param>
         protected void GetOutTime(int index, ref int year, ref int month, ref int day, ref int hour, ref int minute)
         {
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMEROUT_YEAR, index, ref year);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMEROUT_MONTH, index, ref month);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMEROUT_DAY, index, ref day);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMEROUT_HOUR, index, ref hour);
-            MainApp.PropRec.GetValue((int)PropRecCore.EPropIndex.SUMMEROUT_MINUTE, index, ref minute);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMEROUT_YEAR, index, ref year);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMEROUT_MONTH, index, ref month);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMEROUT_DAY, index, ref day);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMEROUT_HOUR, index, ref hour);
+            MainApp.PropRec.GetValue(PropRecCore.EPropIndex.SUMMEROUT_MINUTE, index, ref minute);
 
         }   // end of protected void GetOutTime(int index, ...)
 
@@ -738,27 +738,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
             if (year != bOldin_year)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMERIN_YEAR, index, year);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMERIN_YEAR, index, year);
                 MainApp.PropRec.IsChanged = true;
             }
             if (month != bOldin_month)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMERIN_MONTH, index, month);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMERIN_MONTH, index, month);
                 MainApp.PropRec.IsChanged = true;
             }
             if (day != bOldin_day)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMERIN_DAY, index, day);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMERIN_DAY, index, day);
                 MainApp.PropRec.IsChanged = true;
             }
             if (hour != bOldin_hour)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMERIN_HOUR, index, hour);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMERIN_HOUR, index, hour);
                 MainApp.PropRec.IsChanged = true;
             }
             if (minute != bOldin_min)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMERIN_MINUTE, index, minute);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMERIN_MINUTE, index, minute);
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -787,27 +787,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             // and flag IsChanged.
             if (year != oldin_year)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMEROUT_YEAR, index, year);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMEROUT_YEAR, index, year);
                 MainApp.PropRec.IsChanged = true;
             }
             if (month != oldin_month)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMEROUT_MONTH, index, month);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMEROUT_MONTH, index, month);
                 MainApp.PropRec.IsChanged = true;
             }
             if (day != oldin_day)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMEROUT_DAY, index, day);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMEROUT_DAY, index, day);
                 MainApp.PropRec.IsChanged = true;
             }
             if (hour != oldin_hour)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMEROUT_HOUR, index, hour);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMEROUT_HOUR, index, hour);
                 MainApp.PropRec.IsChanged = true;
             }
             if (minute != oldin_min)
             {
-                MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.SUMMEROUT_MINUTE, index, minute);
+                MainApp.PropRec.SetValue(PropRecCore.EPropIndex.SUMMEROUT_MINUTE, index, minute);
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -857,7 +857,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             else
                 timeFormat = (int)radioTimeFormat24H.Tag;
             // 時刻表示形式を保存
-            MainApp.PropRec.SetValue((int)PropRecCore.EPropIndex.TIME_FORMAT, timeFormat);
+            MainApp.PropRec.SetValue(PropRecCore.EPropIndex.TIME_FORMAT, timeFormat);
             
             // 動作時刻のドロップダウンが設定されているかチェック
             if (0 >= this.comboAdjustHour.Items.Count) { return; }
@@ -869,7 +869,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
             int iInternal = this.comboAdjustHour.GetInternalVal();
 
             // ドロップダウンを設定
-            CommonForm.AddComboBoxItems((int)PropRecCore.EPropIndex.ORIGINTIME, this.comboAdjustHour);
+            CommonForm.AddComboBoxItems(PropRecCore.EPropIndex.ORIGINTIME, this.comboAdjustHour);
 
             // Selects the hour again by its internal value. Row positions may have changed, but
             // the internal value has not.
