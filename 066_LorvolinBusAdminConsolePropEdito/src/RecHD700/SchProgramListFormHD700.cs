@@ -39,8 +39,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
 
             // コンボボックス追加（録画レート）
             int iRate = 0;
-            CommonForm.AddComboBoxItems((int)AdrsList.MaxRecordingRate, comboResolution.GetInternalVal(), comboMaxRecRate);
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref iRate);
+            CommonForm.AddComboBoxItems(AdrsList.MaxRecordingRate, comboResolution.GetInternalVal(), comboMaxRecRate);
+            MainApp.PropRec.GetValue(AdrsList.MaxRecordingRate, ProgramNo, ref iRate);
             // Stored rates 0 and 1 are shown as the first entry instead of being looked up by
             // value.
             if ((iRate == 0) || (iRate == 1))
@@ -73,7 +73,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             comboMaxRecRate.Enabled = bEnable;
 
             // コンボボックス追加（録画レート）選択位置を画質で変わるか再度セットする
-            CommonForm.AddComboBoxItems((int)AdrsList.MaxRecordingRate, iResolution, comboMaxRecRate);
+            CommonForm.AddComboBoxItems(AdrsList.MaxRecordingRate, iResolution, comboMaxRecRate);
             // With an empty list, SelectedIndex = 0 would throw, so the reset is skipped and
             // AdjustRates returns early for non-2 resolutions.
             if (0 < comboMaxRecRate.Items.Count)
@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             // 保存ボタン押下タイミングではなく、コンボボックス変更直後に値の見直し/チェックを行う。
             int iSelectBitRate = comboMaxRecRate.GetInternalVal();
             int iCurBitRate = 0;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref iCurBitRate);
+            MainApp.PropRec.GetValue(AdrsList.MaxRecordingRate, ProgramNo, ref iCurBitRate);
             if (iSelectBitRate != iCurBitRate)
             {
                 // 録画レート（AdrsList.MaxRecordingRate）はフォームキャンセルできない値のため、
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             if (2 == newResolution) // 画像サイズがUX(1280x720)の場合は、インターレース設定で録画レートを決める
             {
                 int iValue = 0;
-                iRet = MainApp.PropRec.GetValue((int)NX.AdrsList.Interlace, ref iValue);
+                iRet = MainApp.PropRec.GetValue(NX.AdrsList.Interlace, ref iValue);
                 // If the interlace value cannot be read it is treated as 1, which gives rate 0.
                 if (iRet != 0) iValue = 1;
                 if (1 == iValue) iRecRate = 0;
@@ -158,7 +158,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
                 }
                 iRecRate = comboMaxRecRate.GetInternalVal();
             }
-            MainApp.PropRec.SetValue((int)AdrsList.MaxRecordingRate, ProgramNo, iRecRate);
+            MainApp.PropRec.SetValue(AdrsList.MaxRecordingRate, ProgramNo, iRecRate);
 
             int iValue2 = 0;
 
@@ -168,47 +168,47 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
 
             for (int i = 0; i < m_nMaxCameraCount; i++)
             {
-                MainApp.PropRec.GetValue((int)AdrsList.MaxSize1, ProgramNo, i, ref iValue2);
-                iRet = MainApp.PropRec.CheckValue((int)AdrsList.MaxSize1, newResolution, iRecRate, iValue2);
+                MainApp.PropRec.GetValue(AdrsList.MaxSize1, ProgramNo, i, ref iValue2);
+                iRet = MainApp.PropRec.CheckValue(AdrsList.MaxSize1, newResolution, iRecRate, iValue2);
                 if (iRet != 0)
                 {
                     baOption = null;
                     // Assumes GetOption returns a non-empty array sorted so the last entry is the
                     // largest allowed; an empty array would make the index -1 and throw.
-                    MainApp.PropRec.GetOption((int)AdrsList.MaxSize1, newResolution, iRecRate, ref baOption);
+                    MainApp.PropRec.GetOption(AdrsList.MaxSize1, newResolution, iRecRate, ref baOption);
 
                     // 値の大きい方で置き換える
                     if (baOption[(baOption.Length - 1)] < iValue2)
                     {
-                        MainApp.PropRec.SetValue((int)AdrsList.MaxSize1, ProgramNo, i, baOption[(baOption.Length - 1)]);
+                        MainApp.PropRec.SetValue(AdrsList.MaxSize1, ProgramNo, i, baOption[(baOption.Length - 1)]);
                     }
                 }
 
-                MainApp.PropRec.GetValue((int)AdrsList.MinSize1, ProgramNo, i, ref iValue2);
-                iRet = MainApp.PropRec.CheckValue((int)AdrsList.MinSize1, newResolution, iRecRate, iValue2);
+                MainApp.PropRec.GetValue(AdrsList.MinSize1, ProgramNo, i, ref iValue2);
+                iRet = MainApp.PropRec.CheckValue(AdrsList.MinSize1, newResolution, iRecRate, iValue2);
                 if (iRet != 0)
                 {
                     baOption = null;
-                    MainApp.PropRec.GetOption((int)AdrsList.MinSize1, newResolution, iRecRate, ref baOption);
+                    MainApp.PropRec.GetOption(AdrsList.MinSize1, newResolution, iRecRate, ref baOption);
 
                     // 値の大きい方で置き換える
                     if (baOption[(baOption.Length - 1)] < iValue2)
                     {
-                        MainApp.PropRec.SetValue((int)AdrsList.MinSize1, ProgramNo, i, baOption[(baOption.Length - 1)]);
+                        MainApp.PropRec.SetValue(AdrsList.MinSize1, ProgramNo, i, baOption[(baOption.Length - 1)]);
                     }
                 }
 
-                MainApp.PropRec.GetValue((int)AdrsList.PostEventTime, ProgramNo, i, ref iValue2);
-                iRet = MainApp.PropRec.CheckValue((int)AdrsList.PostEventTime, newResolution, iRecRate, iValue2);
+                MainApp.PropRec.GetValue(AdrsList.PostEventTime, ProgramNo, i, ref iValue2);
+                iRet = MainApp.PropRec.CheckValue(AdrsList.PostEventTime, newResolution, iRecRate, iValue2);
                 if (iRet != 0)
                 {
                     baOption = null;
-                    MainApp.PropRec.GetOption((int)AdrsList.PostEventTime, newResolution, iRecRate, ref baOption);
+                    MainApp.PropRec.GetOption(AdrsList.PostEventTime, newResolution, iRecRate, ref baOption);
 
                     // 値の大きい方で置き換える
                     if (baOption[(baOption.Length - 1)] < iValue2)
                     {
-                        MainApp.PropRec.SetValue((int)AdrsList.PostEventTime, ProgramNo, i, baOption[(baOption.Length - 1)]);
+                        MainApp.PropRec.SetValue(AdrsList.PostEventTime, ProgramNo, i, baOption[(baOption.Length - 1)]);
                     }
                 }
             }
@@ -236,36 +236,36 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             int iValue = 0;
 
             //	撮像解像度
-            frm.PropRec.GetValue((int)AdrsList.Resolution, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.Resolution, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.Resolution, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.Resolution, ProgramNo, iRowIndex, iValue);
 
             // 撮像範囲最大
-            frm.PropRec.GetValue((int)AdrsList.MaxSize1, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.MaxSize1, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.MaxSize1, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.MaxSize1, ProgramNo, iRowIndex, iValue);
 
             //	記録内容
-            frm.PropRec.GetValue((int)AdrsList.LogSize, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.LogSize, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.LogSize, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.LogSize, ProgramNo, iRowIndex, iValue);
 
             //	撮像範囲最小
-            frm.PropRec.GetValue((int)AdrsList.MinSize1, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.MinSize1, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.MinSize1, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.MinSize1, ProgramNo, iRowIndex, iValue);
 
             //	事前記録時間
-            frm.PropRec.GetValue((int)AdrsList.PreEventTime, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.PreEventTime, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.PreEventTime, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.PreEventTime, ProgramNo, iRowIndex, iValue);
 
             //	事後記録時間
-            frm.PropRec.GetValue((int)AdrsList.PostEventTime, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.PostEventTime, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.PostEventTime, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.PostEventTime, ProgramNo, iRowIndex, iValue);
 
             //	事後ブックマーク記録時間
-            frm.PropRec.GetValue((int)AdrsList.PostEventTimeAd, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.PostEventTimeAd, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.PostEventTimeAd, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.PostEventTimeAd, ProgramNo, iRowIndex, iValue);
 
             //	事前ブックマーク記録時間
-            frm.PropRec.GetValue((int)AdrsList.PreEventTimeAd, ProgramNo, iRowIndex, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.PreEventTimeAd, ProgramNo, iRowIndex, iValue);
+            frm.PropRec.GetValue(AdrsList.PreEventTimeAd, ProgramNo, iRowIndex, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.PreEventTimeAd, ProgramNo, iRowIndex, iValue);
 
             RefreshScheduleList();
 
@@ -283,7 +283,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             base.RefreshScheduleList();
 
             int iValue = 0;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref iValue);
+            MainApp.PropRec.GetValue(AdrsList.MaxRecordingRate, ProgramNo, ref iValue);
 
             // Rows from index 8 onward are the image-size rows greyed out by rates 4 and 5; the
             // loop assumes the list has at least m_nMaxCameraCount items.
@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
 
             // チョイ劣モードの場合に限り、独自制限を見直す処理を行う
             int vRate = 0;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, ProgramNo, ref vRate);
+            MainApp.PropRec.GetValue(AdrsList.MaxRecordingRate, ProgramNo, ref vRate);
             // Matches the rows greyed out in RefreshScheduleList, so a grey row can never be
             // opened for editing.
             if (vRate == 4 || vRate == 5)
@@ -357,8 +357,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             // 最大録画レートコピー
             // NowScheduleListに上記コンボボックス分の設定を行う
             int iValue = 0;
-            MainApp.PropRec.GetValue((int)AdrsList.MaxRecordingRate, iSrcProgram, ref iValue);
-            MainApp.PropRec.SetValue((int)AdrsList.MaxRecordingRate, ProgramNo, iValue);
+            MainApp.PropRec.GetValue(AdrsList.MaxRecordingRate, iSrcProgram, ref iValue);
+            MainApp.PropRec.SetValue(AdrsList.MaxRecordingRate, ProgramNo, iValue);
             // 画面にも表示を反映させる
             if (comboMaxRecRate.Enabled)
             {
@@ -372,36 +372,36 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD700
             for (int i = 0; i < m_nMaxCameraCount; i++)
             {
                 //	撮像解像度
-                MainApp.PropRec.GetValue((int)AdrsList.Resolution, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.Resolution, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.Resolution, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.Resolution, ProgramNo, i, iValue);
 
                 // 撮像範囲最大
-                MainApp.PropRec.GetValue((int)AdrsList.MaxSize1, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.MaxSize1, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.MaxSize1, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.MaxSize1, ProgramNo, i, iValue);
 
                 //	記録内容
-                MainApp.PropRec.GetValue((int)AdrsList.LogSize, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.LogSize, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.LogSize, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.LogSize, ProgramNo, i, iValue);
 
                 //	撮像範囲最小
-                MainApp.PropRec.GetValue((int)AdrsList.MinSize1, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.MinSize1, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.MinSize1, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.MinSize1, ProgramNo, i, iValue);
 
                 //	事前記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PreEventTime, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.PreEventTime, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.PreEventTime, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.PreEventTime, ProgramNo, i, iValue);
 
                 //	事後記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PostEventTime, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.PostEventTime, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.PostEventTime, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.PostEventTime, ProgramNo, i, iValue);
 
                 //	事後ブックマーク記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PostEventTimeAd, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.PostEventTimeAd, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.PostEventTimeAd, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.PostEventTimeAd, ProgramNo, i, iValue);
 
                 //	事前ブックマーク記録時間
-                MainApp.PropRec.GetValue((int)AdrsList.PreEventTimeAd, iSrcProgram, i, ref iValue);
-                MainApp.PropRec.SetValue((int)AdrsList.PreEventTimeAd, ProgramNo, i, iValue);
+                MainApp.PropRec.GetValue(AdrsList.PreEventTimeAd, iSrcProgram, i, ref iValue);
+                MainApp.PropRec.SetValue(AdrsList.PreEventTimeAd, ProgramNo, i, iValue);
             }
 
             // 編集可能/不可の見直し
