@@ -187,11 +187,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             panelCtls.Visible = false;
 
             //テキストボックスの最大文字制限設定
-            CommonControl.SetTextProperty( (int)ItemLength.CamAddr, this.txtAddr );
-            CommonControl.SetTextProperty( (int)ItemLength.CamPortNo, this.txtPortNo );
-            CommonControl.SetTextProperty( (int)ItemLength.CamTitle, this.txtCamTitle );
-            CommonControl.SetTextProperty( (int)ItemLength.CamUser, this.txtUser );
-            CommonControl.SetTextProperty( (int)ItemLength.CamPass, this.txtPass );
+            CommonControl.SetTextProperty( ItemLength.CamAddr, this.txtAddr );
+            CommonControl.SetTextProperty( ItemLength.CamPortNo, this.txtPortNo );
+            CommonControl.SetTextProperty( ItemLength.CamTitle, this.txtCamTitle );
+            CommonControl.SetTextProperty( ItemLength.CamUser, this.txtUser );
+            CommonControl.SetTextProperty( ItemLength.CamPass, this.txtPass );
 
             //文言
             this.Text = MainApp.WordCtrl.GetWord((int)WordIds.WinTitle);
@@ -252,7 +252,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             //コンボメーカコレクション作成
             int[] opts = null;
-            MainApp.PropRec.GetOption( (int)PropDefines.OptsDefine.OptsMaker, ref opts );
+            MainApp.PropRec.GetOption( PropDefines.OptsDefine.OptsMaker, ref opts );
             m_CmbItemMakerModels = new object[opts.Length][];
 
             //コンボカメラ品番コレクション作成
@@ -263,12 +263,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 //コンボアイテム作成
                 comboMaker.Add(opts[m], MainApp.PropRec.GetString(
-                    (int)PropDefines.OptsDefine.OptsMaker, opts[m]));
+                    PropDefines.OptsDefine.OptsMaker, opts[m]));
 
                 //メーカに紐付くカメラ品番コンボアイテムリスト作成
                 int[] camModelOpts = null;
                 MainApp.PropRec.GetOption(
-                    (int)PropDefines.OptsDefine.OptsCamModelByMaker,
+                    PropDefines.OptsDefine.OptsCamModelByMaker,
                     (int)SharedInstance.Language,
                     opts[m],
                     ref camModelOpts);
@@ -284,7 +284,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //コンボアイテム作成
                     comboModel.Add(camModelOpts[mo],
                         MainApp.PropRec.GetString(
-                        (int)PropDefines.OptsDefine.OptsCamModelByMaker,
+                        PropDefines.OptsDefine.OptsCamModelByMaker,
                         camModelOpts[mo]));
 
                     // Keeps the very item object from comboModel so later combos can reuse it
@@ -296,7 +296,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     int[] camCmpOpts = null;
 
                     MainApp.PropRec.GetOption(
-                        (int)PropDefines.OptsDefine.OptsCamCompByModel,
+                        PropDefines.OptsDefine.OptsCamCompByModel,
                         camModelOpts[mo],
                         ref camCmpOpts);
 
@@ -311,7 +311,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     {
                         //コンボアイテム作成
                         comboComp.Add(camCmpOpts[c], MainApp.PropRec.GetString(
-                            (int)PropDefines.OptsDefine.OptsCamCompByModel,
+                            PropDefines.OptsDefine.OptsCamCompByModel,
                             camCmpOpts[c]));
 
                         camModelCompItems.Add(comboComp.Items[c]);
@@ -338,10 +338,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             //グループコンボクリーン後、コンボアイテム作成
-            SetupComboItemByOpt((int)PropDefines.OptsDefine.OptsCamGroup, comboGroup);
+            SetupComboItemByOpt(PropDefines.OptsDefine.OptsCamGroup, comboGroup);
 
             //タイムゾーンコンボクリーン後、コンボアイテム作成
-            SetupComboItemByOpt((int)PropDefines.OptsDefine.OptsCamTimeZone, comboTmZone);
+            SetupComboItemByOpt(PropDefines.OptsDefine.OptsCamTimeZone, comboTmZone);
 
             //コンボボックスイベントハンドラ宣言
             EventHandler makerComboHandler = new EventHandler(this.MakerComboBox_SelectedIndexChanged);
@@ -440,14 +440,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // カメラ設定保存値取得
             int camlen = 0;
-            int getlen = MainApp.PropRec.GetArrayLength((int)PropDefines.ValDefine.ValCamSettingSize, ref camlen);
+            int getlen = MainApp.PropRec.GetArrayLength(PropDefines.ValDefine.ValCamSettingSize, ref camlen);
 
             //カメラ設定数チェック
             if (getlen != 0)
             {
                 // A nonzero return from GetArrayLength means the camera count could not be read;
                 // the form cannot load without it.
-                throw new PropEditorException((int)PropEditorException.ErrKind.Const);
+                throw new PropEditorException(PropEditorException.ErrKind.Const);
             }
 
             //カメラ登録情報リストの作成
@@ -466,7 +466,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 //メーカー
                 setVal = 0;
                 MainApp.PropRec.GetValue(
-                    (int)PropDefines.ValDefine.ValCamMaker,
+                    PropDefines.ValDefine.ValCamMaker,
                     i, ref setVal);
 
                 m_RegistCamInfos[i].Maker = setVal;
@@ -474,11 +474,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 //カメラ個別設定保存値セット--
                 setVal = 0;
                 MainApp.PropRec.GetValue(
-                    (int)PropDefines.ValDefine.ValCamModel,
+                    PropDefines.ValDefine.ValCamModel,
                     i, ref setVal);
 
                 string strModel = string.Empty;
-                strModel = MainApp.PropRec.GetString((int)PropDefines.OptsDefine.OptsCamModelByMaker, setVal);
+                strModel = MainApp.PropRec.GetString(PropDefines.OptsDefine.OptsCamModelByMaker, setVal);
 
                 // A model with no display string is treated as unregistered: address, user and
                 // password stay unset, and the title defaults to the camera number, e.g. "1" for
@@ -490,7 +490,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     setVal = 0;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamComp,
+                        PropDefines.ValDefine.ValCamComp,
                         i, ref setVal);
 
                     //圧縮方式
@@ -499,7 +499,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     string strAddr = string.Empty;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamAddr,
+                        PropDefines.ValDefine.ValCamAddr,
                         i, ref strAddr);
 
                     //アドレス
@@ -508,7 +508,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     setVal = 0;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamPortNo,
+                        PropDefines.ValDefine.ValCamPortNo,
                         i, ref setVal);
 
                     //ポート番号
@@ -517,7 +517,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     setVal = 0;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamGroup,
+                        PropDefines.ValDefine.ValCamGroup,
                         i, ref setVal);
 
                     //グループ
@@ -526,7 +526,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     strAddr = string.Empty;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamTitle,
+                        PropDefines.ValDefine.ValCamTitle,
                         i, ref strAddr);
 
                     //カメラタイトル
@@ -535,7 +535,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     strAddr = string.Empty;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamUser,
+                        PropDefines.ValDefine.ValCamUser,
                         i, ref strAddr);
 
                     //ユーザー名
@@ -544,7 +544,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     strAddr = string.Empty;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamPass,
+                        PropDefines.ValDefine.ValCamPass,
                         i, ref strAddr);
 
                     //パスワード
@@ -553,7 +553,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     setVal = 0;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamTimeZone,
+                        PropDefines.ValDefine.ValCamTimeZone,
                         i, ref setVal);
 
                     //タイムゾーン
@@ -572,7 +572,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     setVal = 0;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamPortNo,
+                        PropDefines.ValDefine.ValCamPortNo,
                         i, ref setVal);
 
                     //ポート番号
@@ -581,7 +581,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     setVal = 0;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamGroup,
+                        PropDefines.ValDefine.ValCamGroup,
                         i, ref setVal);
 
                     //グループ
@@ -590,7 +590,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     //カメラ個別設定保存値セット--
                     setVal = 0;
                     MainApp.PropRec.GetValue(
-                        (int)PropDefines.ValDefine.ValCamTimeZone,
+                        PropDefines.ValDefine.ValCamTimeZone,
                         i, ref setVal);
 
                     //タイムゾーン
@@ -767,7 +767,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 {
                     //NDカメラメーカチェック
                     iRet = MainApp.PropRec.CheckValue(
-                        (int)PropDefines.OptsDefine.OptsMaker,
+                        PropDefines.OptsDefine.OptsMaker,
                         m_FormItemInfos[j].ComboMaker.GetInternalVal());
 
                     //不正値チェック
@@ -801,7 +801,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     //NDカメラ品番不正値チェック
                     iRet = MainApp.PropRec.CheckValue(
-                        (int)PropDefines.OptsDefine.OptsCamModelByMaker,
+                        PropDefines.OptsDefine.OptsCamModelByMaker,
                         (int)SharedInstance.Language,
                         m_FormItemInfos[j].ComboMaker.GetInternalVal(),
                         m_FormItemInfos[j].ComboModel.GetInternalVal());
@@ -816,7 +816,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     //NDカメラ圧縮方式不正値チェック
                     iRet = MainApp.PropRec.CheckValue(
-                        (int)PropDefines.OptsDefine.OptsCamCompByModel,
+                        PropDefines.OptsDefine.OptsCamCompByModel,
                         m_FormItemInfos[j].ComboModel.GetInternalVal(),
                         m_FormItemInfos[j].ComboComp.GetInternalVal());
 
@@ -861,7 +861,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                         }
 
                         iRet = MainApp.PropRec.CheckValue(
-                            (int)PropDefines.ValDefine.ValCamAddr,
+                            PropDefines.ValDefine.ValCamAddr,
                              m_FormItemInfos[j].TxtAddr.Text);
                     }
                     else
@@ -889,7 +889,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     if (!string.IsNullOrEmpty(m_FormItemInfos[j].TxtPortNo.Text))
                     {
                         iRet = MainApp.PropRec.CheckValue(
-                            (int)PropDefines.ValDefine.ValCamPortNo,
+                            PropDefines.ValDefine.ValCamPortNo,
                              m_FormItemInfos[j].TxtPortNo.Text);
                     }
 
@@ -904,7 +904,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     if (0 <= m_FormItemInfos[j].ComboGroup.SelectedIndex)
                     {
                         iRet = MainApp.PropRec.CheckValue(
-                                (int)PropDefines.ValDefine.ValCamGroup,
+                                PropDefines.ValDefine.ValCamGroup,
                                 m_FormItemInfos[j].ComboGroup.GetInternalVal());
 
                         if (iRet != 0)
@@ -922,7 +922,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     if (!string.IsNullOrEmpty(m_FormItemInfos[j].TxtCamTitle.Text))
                     {
                         iRet = MainApp.PropRec.CheckValue(
-                            (int)PropDefines.ValDefine.ValCamTitle,
+                            PropDefines.ValDefine.ValCamTitle,
                              m_FormItemInfos[j].TxtCamTitle.Text);
                     }
 
@@ -935,7 +935,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     //ユーザチェック
                     iRet = MainApp.PropRec.CheckValue(
-                        (int)PropDefines.ValDefine.ValCamUser,
+                        PropDefines.ValDefine.ValCamUser,
                          m_FormItemInfos[j].TxtUser.Text);
 
                     if (iRet != 0)
@@ -947,7 +947,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     //パスワードチェック
                     iRet = MainApp.PropRec.CheckValue(
-                        (int)PropDefines.ValDefine.ValCamPass,
+                        PropDefines.ValDefine.ValCamPass,
                          m_FormItemInfos[j].TxtPass.Text);
 
                     if (iRet != 0)
@@ -959,7 +959,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     //タイムゾーンチェック
                     iRet = MainApp.PropRec.CheckValue(
-                                (int)PropDefines.ValDefine.ValCamTimeZone,
+                                PropDefines.ValDefine.ValCamTimeZone,
                                 m_FormItemInfos[j].ComboTmZone.GetInternalVal());
 
                     if (iRet != 0)

@@ -237,7 +237,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 取得３次元配列用
             int[] optHiIndexes;
             optHiIndexes = null;
-            MainApp.PropRec.GetOption((int)PropKind.MKV_TYPE, ref optHiIndexes);             // コード値の候補を取得。
+            MainApp.PropRec.GetOption(PropKind.MKV_TYPE, ref optHiIndexes);             // コード値の候補を取得。
 
             this.m_CmbItemMakerModels = new Object[optHiIndexes.Length][];
             this.m_CmbItemModelComps = new System.Collections.Hashtable();
@@ -250,7 +250,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // モデル
                 int[] optHiIndexesM;
                 optHiIndexesM = null;
-                MainApp.PropRec.GetOption((int)PropKind.OEM_MODEL_NAME, (int)AcCommon.SharedInstance.Language, optHiIndexes[cmbidx], ref optHiIndexesM);    // コード値の候補を取得。
+                MainApp.PropRec.GetOption(PropKind.OEM_MODEL_NAME, (int)AcCommon.SharedInstance.Language, optHiIndexes[cmbidx], ref optHiIndexesM);    // コード値の候補を取得。
 
                 this.m_CmbItemMakerModels[cmbidx] = new Object[optHiIndexesM.Length];
                 // comboModel is used only as a scratch list. Each maker's models are built in it
@@ -265,7 +265,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     // 圧縮方式
                     int[] optHiIndexesC;
                     optHiIndexesC = null;
-                    MainApp.PropRec.GetOption((int)PropKind.MKV_COMP_TYPE, optHiIndexesM[modelIndex], ref optHiIndexesC);
+                    MainApp.PropRec.GetOption(PropKind.MKV_COMP_TYPE, optHiIndexesM[modelIndex], ref optHiIndexesC);
                     // This collection is owned by comboComp but used only as a per-model store for
                     // the compression items. It is kept in m_CmbItemModelComps, keyed by model
                     // code.
@@ -298,26 +298,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // グループ
-            this.SetupComboItemByOpt((int)PropKind.MKV_GROUP_NO, this.comboGroup);
+            this.SetupComboItemByOpt(PropKind.MKV_GROUP_NO, this.comboGroup);
             // タイムゾーン
-            this.SetupComboItemByOpt((int)PropKind.MKV_TIMEZONE, this.comboTmZone);
+            this.SetupComboItemByOpt(PropKind.MKV_TIMEZONE, this.comboTmZone);
             // レート
-            this.SetupComboItemByOptRate((int)PropKind.MKV_RATE, this.comboRate);
+            this.SetupComboItemByOptRate(PropKind.MKV_RATE, this.comboRate);
             //  解像度
-            if (MainApp.DevInfo.IdxModelVer < (int)DevInfo.ModelVer.V22 && MainApp.DevInfo.ModelString.Contains("ND400"))
+            if (MainApp.DevInfo.IdxModelVer < DevInfo.ModelVer.V22 && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
-                this.SetupComboItemByOpt((int)PropKind.MKV_RESOLVE, this.comboResolve);
+                this.SetupComboItemByOpt(PropKind.MKV_RESOLVE, this.comboResolve);
             }
             else
             {
-                this.SetupComboItemByOpt((int)PropKind.MKV_RESOLVE_V22, this.comboResolve);
+                this.SetupComboItemByOpt(PropKind.MKV_RESOLVE_V22, this.comboResolve);
             }
             // 画質
-            this.SetupComboItemByOpt((int)PropKind.MKV_QUALITY, this.comboQuality);
+            this.SetupComboItemByOpt(PropKind.MKV_QUALITY, this.comboQuality);
             // マイク連携
             if (this.HasPairingCam)
             {
-                this.SetupComboItemByOpt((int)PropKind.MKV_PAIRINGCAM, this.comboPairingCam);
+                this.SetupComboItemByOpt(PropKind.MKV_PAIRINGCAM, this.comboPairingCam);
             }
 
             // 左下のメーカー、モデル、圧縮方式
@@ -327,7 +327,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // 統一 メーカー
             optHiIndexes = null;
-            MainApp.PropRec.GetOption((int)PropKind.MKV_TYPE, ref optHiIndexes);             // コード値の候補を取得。
+            MainApp.PropRec.GetOption(PropKind.MKV_TYPE, ref optHiIndexes);             // コード値の候補を取得。
             for (int i = 0; i < optHiIndexes.Length; i++)
             {
                 this.comboMakerAll.Add(optHiIndexes[i], MainApp.PropRec.GetString(PropKind.TYPE_NAME, optHiIndexes[i])); // 内部コードのインデックス取得
@@ -352,27 +352,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // 統一タイムゾーン
-            this.SetupComboItemByOpt((int)PropKind.MKV_TIMEZONE, this.comboTmZoneAll);
+            this.SetupComboItemByOpt(PropKind.MKV_TIMEZONE, this.comboTmZoneAll);
             this.comboTmZoneAll.SelectedIndex = 0;
             // 統一レート
-            this.SetupComboItemByOptRate((int)PropKind.MKV_RATE, this.comboRateAll);
+            this.SetupComboItemByOptRate(PropKind.MKV_RATE, this.comboRateAll);
             this.comboRateAll.SelectedIndex = 4;
             // Rate, resolution and quality for the "all" row stay disabled until the compression
             // handler sees CAM91.
             this.comboRateAll.Enabled = false;
             //統一解像度
-            if (MainApp.DevInfo.IdxModelVer < (int)DevInfo.ModelVer.V22 && MainApp.DevInfo.ModelString.Contains("ND400"))
+            if (MainApp.DevInfo.IdxModelVer < DevInfo.ModelVer.V22 && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
-                this.SetupComboItemByOpt((int)PropKind.MKV_RESOLVE, this.comboResolveAll);
+                this.SetupComboItemByOpt(PropKind.MKV_RESOLVE, this.comboResolveAll);
             }
             else
             {
-                this.SetupComboItemByOpt((int)PropKind.MKV_RESOLVE_V22, this.comboResolveAll);
+                this.SetupComboItemByOpt(PropKind.MKV_RESOLVE_V22, this.comboResolveAll);
             }
             this.comboResolveAll.SelectedIndex = 1;
             this.comboResolveAll.Enabled = false;
             //統一画質
-            this.SetupComboItemByOpt((int)PropKind.MKV_QUALITY, this.comboQualityAll);
+            this.SetupComboItemByOpt(PropKind.MKV_QUALITY, this.comboQualityAll);
             this.comboQualityAll.SelectedIndex = 1;
             this.comboQualityAll.Enabled = false;
             // 統一 メーカー、モデル、圧縮方式段にイベントをつっこむ
@@ -528,8 +528,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                   PropKind.MKV_MODEL,
                   ref camArrayLength
             );
-            if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
-                throw new PropEditorException((int)ErorrIndex.Camera);         // プロパティフォルダが不正です。
+            if (errCode != PropFile.ErrorCode.NormalEnd) {
+                throw new PropEditorException(ErorrIndex.Camera);         // プロパティフォルダが不正です。
             }
 
             // 登録内容の一時ストアを作成し取得
@@ -541,14 +541,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // メーカー
                 optHiIndex = 0;
-                MainApp.PropRec.GetValue((int)PropKind.MKV_TYPE, cmbidx, ref optHiIndex);                           // 定義番号での値から、メーカー値の取得
+                MainApp.PropRec.GetValue(PropKind.MKV_TYPE, cmbidx, ref optHiIndex);                           // 定義番号での値から、メーカー値の取得
                 this.m_RegistCamInfos[cmbidx].Maker = optHiIndex;
 
                 // 機種
                 optHiIndex = 0;
-                MainApp.PropRec.GetValue((int)PropKind.OEM_MODEL_NAME, cmbidx, ref optHiIndex);              // 定義番号での値から、
+                MainApp.PropRec.GetValue(PropKind.OEM_MODEL_NAME, cmbidx, ref optHiIndex);              // 定義番号での値から、
                 String CamModel = String.Empty;
-                CamModel = MainApp.PropRec.GetString((int)PropKind.OEM_MODEL_NAME, optHiIndex);
+                CamModel = MainApp.PropRec.GetString(PropKind.OEM_MODEL_NAME, optHiIndex);
 
                 // An empty model name marks an unregistered slot. Its model and compression become
                 // 0 and its title becomes the 1-based camera number (index 7 gives "8"), while the
@@ -562,15 +562,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     this.m_RegistCamInfos[cmbidx].CamTitle = no.ToString();  // カメラタイトルの取得
 
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_PORT, cmbidx, ref optHiIndex);                          // 定義番号での値から、ポート番号の取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_PORT, cmbidx, ref optHiIndex);                          // 定義番号での値から、ポート番号の取得
                     this.m_RegistCamInfos[cmbidx].PortNo = optHiIndex;
 
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_GROUP_NO, cmbidx, ref optHiIndex);                      // 定義番号での値から、グループの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_GROUP_NO, cmbidx, ref optHiIndex);                      // 定義番号での値から、グループの取得
                     this.m_RegistCamInfos[cmbidx].Group = optHiIndex;
 
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_TIMEZONE, cmbidx, ref optHiIndex);                      // 定義番号での値から、タイムゾーンの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_TIMEZONE, cmbidx, ref optHiIndex);                      // 定義番号での値から、タイムゾーンの取得
                     this.m_RegistCamInfos[cmbidx].TimeZone = optHiIndex;
 
                     timeZone = optHiIndex;
@@ -580,59 +580,59 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     this.m_RegistCamInfos[cmbidx].Model = optHiIndex;   // カメラモデルの取得
 
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_COMP_TYPE, cmbidx, ref optHiIndex);                       // 定義番号での値から、圧縮方式値の取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_COMP_TYPE, cmbidx, ref optHiIndex);                       // 定義番号での値から、圧縮方式値の取得
                     this.m_RegistCamInfos[cmbidx].Compress = optHiIndex;
 
                     String values = String.Empty;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_ADDRESS, cmbidx, ref values);                   // 定義番号での値から、アドレスの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_ADDRESS, cmbidx, ref values);                   // 定義番号での値から、アドレスの取得
                     this.m_RegistCamInfos[cmbidx].Addr = values;
 
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_PORT, cmbidx, ref optHiIndex);                   // 定義番号での値から、ポート番号の取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_PORT, cmbidx, ref optHiIndex);                   // 定義番号での値から、ポート番号の取得
                     this.m_RegistCamInfos[cmbidx].PortNo = optHiIndex;
 
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_GROUP_NO, cmbidx, ref optHiIndex);                   // 定義番号での値から、グループの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_GROUP_NO, cmbidx, ref optHiIndex);                   // 定義番号での値から、グループの取得
                     this.m_RegistCamInfos[cmbidx].Group = optHiIndex;
 
                     values = String.Empty;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_NAME, cmbidx, ref values);                           // 定義番号での値から、カメラタイトルの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_NAME, cmbidx, ref values);                           // 定義番号での値から、カメラタイトルの取得
                     this.m_RegistCamInfos[cmbidx].CamTitle = values;
 
                     values = String.Empty;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_USER, cmbidx, ref values);                           // 定義番号での値から、ユーザーの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_USER, cmbidx, ref values);                           // 定義番号での値から、ユーザーの取得
                     this.m_RegistCamInfos[cmbidx].User = values;
 
                     values = String.Empty;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_PASS, cmbidx, ref values);                           // 定義番号での値から、パスの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_PASS, cmbidx, ref values);                           // 定義番号での値から、パスの取得
                     this.m_RegistCamInfos[cmbidx].Pass = values;
 
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_TIMEZONE, cmbidx, ref optHiIndex);                       // 定義番号での値から、タイムゾーンの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_TIMEZONE, cmbidx, ref optHiIndex);                       // 定義番号での値から、タイムゾーンの取得
                     this.m_RegistCamInfos[cmbidx].TimeZone = optHiIndex;
 
                     timeZone = optHiIndex;
 
                     // レート
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_RATE, cmbidx, ref optHiIndex);                       // 定義番号での値から、レートの取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_RATE, cmbidx, ref optHiIndex);                       // 定義番号での値から、レートの取得
                     this.m_RegistCamInfos[cmbidx].Rate = optHiIndex;
 
                     // 解像度
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_RESOLVE, cmbidx, ref optHiIndex);                    // 定義番号での値から、解像度の取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_RESOLVE, cmbidx, ref optHiIndex);                    // 定義番号での値から、解像度の取得
                     this.m_RegistCamInfos[cmbidx].Resolve = optHiIndex;
 
                     // 画質
                     optHiIndex = 0;
-                    MainApp.PropRec.GetValue((int)PropKind.MKV_QUALITY, cmbidx, ref optHiIndex);                    // 定義番号での値から、画質の取得
+                    MainApp.PropRec.GetValue(PropKind.MKV_QUALITY, cmbidx, ref optHiIndex);                    // 定義番号での値から、画質の取得
                     this.m_RegistCamInfos[cmbidx].Quality = optHiIndex;
 
                     // マイク連携
                     if (this.HasPairingCam)
                     {
                         optHiIndex = 0;
-                        MainApp.PropRec.GetValue((int)PropKind.MKV_PAIRINGCAM, cmbidx, ref optHiIndex);                    // 定義番号での値から、マイク連携の取得
+                        MainApp.PropRec.GetValue(PropKind.MKV_PAIRINGCAM, cmbidx, ref optHiIndex);                    // 定義番号での値から、マイク連携の取得
                         this.m_RegistCamInfos[cmbidx].PairingCam = optHiIndex;
                     }
                 }
@@ -703,7 +703,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.m_FormItemInfos[comboIndex].TxtPortNo.Enabled = MainApp.PropRec.IsSettableCamNetPort((RecRegstCam)model);
 
             // マイク連携
-            if (model != (int)MainApp.CameraModelVal.PANA_BB_SL100_FP)
+            if (model != MainApp.CameraModelVal.PANA_BB_SL100_FP)
             {
                 this.m_FormItemInfos[comboIndex].ComboPairingCam.Enabled = false;
             }
@@ -744,11 +744,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // Resolution and quality are editable only for CAM91, and the rate also needs MKV
             // compression. All three are disabled for other models.
-            if (selectCode == (int)MainApp.CameraModelVal.CAM91)
+            if (selectCode == MainApp.CameraModelVal.CAM91)
             {
                 this.m_FormItemInfos[comboIndex].ComboResolve.Enabled = true;
                 this.m_FormItemInfos[comboIndex].ComboQuality.Enabled = true;
-                if (compIndex == (int)CamModelCompress.Camera_Model_Compress_MKV)
+                if (compIndex == CamModelCompress.Camera_Model_Compress_MKV)
                 {
                     this.m_FormItemInfos[comboIndex].ComboRate.Enabled = true;
                 }
@@ -841,7 +841,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     // 方式コンボボックスの初期化
                     int[] optHiIndexesC = null;
-                    MainApp.PropRec.GetOption((int)PropKind.MKV_COMP_TYPE, nModelvalue, ref optHiIndexesC);
+                    MainApp.PropRec.GetOption(PropKind.MKV_COMP_TYPE, nModelvalue, ref optHiIndexesC);
                     System.Windows.Forms.ComboBox.ObjectCollection cmbItemc = new System.Windows.Forms.ComboBox.ObjectCollection(this.comboComp);
                     this.comboComp.Clear();
                     for (int compIndex = 0; compIndex < optHiIndexesC.Length; compIndex++)
@@ -857,7 +857,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // 固定256ｃｈはマーカーやモデル、圧縮があれば既定の値設定しなおし使用不可にする
                 // ※もともと未接続時は固定256はまだメーカー、機種、圧縮方式が判別できない設計からの対策
-                if (this.m_RegistCamInfos[targetIndex].Model == (int)MainApp.SpCameraModelVal.ALLCH)
+                if (this.m_RegistCamInfos[targetIndex].Model == MainApp.SpCameraModelVal.ALLCH)
                 {
                     this.m_FormItemInfos[formIndex].ComboModel.Add(this.m_RegistCamInfos[targetIndex].Model, MainApp.PropRec.GetString(PropKind.OEM_MODEL_NAME, this.m_RegistCamInfos[targetIndex].Model));
                     this.m_FormItemInfos[formIndex].ComboMaker.Enabled = false;
@@ -884,7 +884,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     {
                         // 圧縮方式コンボボックスの初期化
                         int[] optHiIndexesC = null;
-                        MainApp.PropRec.GetOption((int)PropKind.MKV_COMP_TYPE, this.m_RegistCamInfos[targetIndex].Model, ref optHiIndexesC);
+                        MainApp.PropRec.GetOption(PropKind.MKV_COMP_TYPE, this.m_RegistCamInfos[targetIndex].Model, ref optHiIndexesC);
                         System.Windows.Forms.ComboBox.ObjectCollection cmbItemc = new System.Windows.Forms.ComboBox.ObjectCollection(this.comboComp);
                         this.comboComp.Clear();
                         for (int compIndex = 0; compIndex < optHiIndexesC.Length; compIndex++)
@@ -958,7 +958,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // メーカー
                 errCode = MainApp.PropRec.CheckValue(PropKind.MKV_TYPE,
                     this.m_FormItemInfos[formLoop].ComboMaker.GetInternalVal());
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                if (errCode != PropFile.ErrorCode.NormalEnd) {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].ComboMaker, errCode);
                     return false;
                 }
@@ -992,12 +992,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // A model that fails the check for the UI language is still accepted in two cases.
                 // It passes if it is one of the discontinued codes. It also passes if it is valid
                 // under the other language from InvertedLanguage.
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+                if (errCode != PropFile.ErrorCode.NormalEnd)
                 {
                     //廃番処理を行う機種だった場合
                     if (this.IsDiscontinuedCamera(this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal()))
                     {
-                        errCode = (int)PropFile.ErrorCode.NormalEnd;
+                        errCode = PropFile.ErrorCode.NormalEnd;
                     }
                     else
                     {
@@ -1006,14 +1006,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             this.InvertedLanguage((int)AcCommon.SharedInstance.Language),
                             this.m_FormItemInfos[formLoop].ComboMaker.GetInternalVal(),
                             this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal())
-                            == (int)PropFile.ErrorCode.NormalEnd)
+                            == PropFile.ErrorCode.NormalEnd)
                         {
-                            errCode = (int)PropFile.ErrorCode.NormalEnd;
+                            errCode = PropFile.ErrorCode.NormalEnd;
                         }
                     }
                 }
 
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+                if (errCode != PropFile.ErrorCode.NormalEnd)
                 {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].ComboModel, errCode);
                     return false;
@@ -1024,7 +1024,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal(),
                     this.m_FormItemInfos[formLoop].ComboComp.GetInternalVal());
 
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+                if (errCode != PropFile.ErrorCode.NormalEnd)
                 {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].ComboComp, errCode);
                     return false;
@@ -1045,7 +1045,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 bool isFixCh = false;
                 // The check looks at the stored model, not the combo. This is because rows with
                 // the ALLCH model have their maker, model and compression combos disabled.
-                if (this.m_RegistCamInfos[loop].Model == (int)MainApp.SpCameraModelVal.ALLCH)
+                if (this.m_RegistCamInfos[loop].Model == MainApp.SpCameraModelVal.ALLCH)
                 {
                     isFixCh = true;
                 }
@@ -1058,7 +1058,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     else if (this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == 0 && this.m_FormItemInfos[formLoop].ComboComp.GetInternalVal() == 0)
                     {
                         this.m_FormItemInfos[formLoop].TxtAddr.Text = "";
-                        errCode = (int)PropFile.ErrorCode.NormalEnd;
+                        errCode = PropFile.ErrorCode.NormalEnd;
                     }
                     else
                     {
@@ -1077,9 +1077,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
                 else if (this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == 0 && this.m_FormItemInfos[formLoop].ComboComp.GetInternalVal() == 0)
                 {
-                    errCode = (int)PropFile.ErrorCode.NormalEnd;
+                    errCode = PropFile.ErrorCode.NormalEnd;
                 }
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                if (errCode != PropFile.ErrorCode.NormalEnd) {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].TxtAddr, errCode);
                     return false;
                 }
@@ -1092,7 +1092,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     errCode = MainApp.PropRec.CheckValue(PropKind.MKV_PORT,
                       this.m_FormItemInfos[formLoop].TxtPortNo.Text);
                 }
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                if (errCode != PropFile.ErrorCode.NormalEnd) {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].TxtPortNo, errCode);
                     return false;
                 }
@@ -1102,7 +1102,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 {
                     errCode = MainApp.PropRec.CheckValue(PropKind.MKV_GROUP_NO,
                       this.m_FormItemInfos[formLoop].ComboGroup.GetInternalVal());
-                    if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                    if (errCode != PropFile.ErrorCode.NormalEnd) {
                         CommonControl.Error(this, this.m_FormItemInfos[formLoop].ComboGroup, errCode);
                         return false;
                     }
@@ -1117,7 +1117,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                       this.m_FormItemInfos[formLoop].TxtCamTitle.Text);
                 }
 
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                if (errCode != PropFile.ErrorCode.NormalEnd) {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].TxtCamTitle, errCode);
                     return false;
                 }
@@ -1125,7 +1125,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // ユーザー名
                 errCode = MainApp.PropRec.CheckValue(PropKind.MKV_USER,
                     this.m_FormItemInfos[formLoop].TxtUser.Text);
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                if (errCode != PropFile.ErrorCode.NormalEnd) {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].TxtUser, errCode);
                     return false;
                 }
@@ -1133,7 +1133,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // パスワード
                 errCode = MainApp.PropRec.CheckValue(PropKind.MKV_PASS,
                     this.m_FormItemInfos[formLoop].TxtPass.Text);
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                if (errCode != PropFile.ErrorCode.NormalEnd) {
                     CommonControl.Error(this, this.m_FormItemInfos[formLoop].TxtPass, errCode);
                     return false;
                 }
@@ -1142,18 +1142,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 {
                     errCode = MainApp.PropRec.CheckValue(PropKind.MKV_TIMEZONE,
                         this.m_FormItemInfos[formLoop].ComboTmZone.GetInternalVal());
-                    if (errCode != (int)PropFile.ErrorCode.NormalEnd) {
+                    if (errCode != PropFile.ErrorCode.NormalEnd) {
                         CommonControl.Error(this, this.m_FormItemInfos[formLoop].ComboTmZone, errCode);
                         return false;
                     }
                 }
 
                 // レート
-                if ((this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == (int)MainApp.CameraModelVal.CAM91) &&
-                    (this.m_FormItemInfos[formLoop].ComboComp.GetInternalVal() == (int)CamModelCompress.Camera_Model_Compress_MKV))
+                if ((this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == MainApp.CameraModelVal.CAM91) &&
+                    (this.m_FormItemInfos[formLoop].ComboComp.GetInternalVal() == CamModelCompress.Camera_Model_Compress_MKV))
                 {
                     errCode = MainApp.PropRec.CheckValue(PropKind.MKV_RATE, this.m_FormItemInfos[formLoop].ComboRate.GetInternalVal());
-                    if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+                    if (errCode != PropFile.ErrorCode.NormalEnd)
                     {
                         CommonControl.Error(
                             this, this.m_FormItemInfos[formLoop].ComboRate, errCode);
@@ -1162,7 +1162,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
 
                  //  解像度
-                if (MainApp.DevInfo.IdxModelVer < (int)DevInfo.ModelVer.V22 && MainApp.DevInfo.ModelString.Contains("ND400"))
+                if (MainApp.DevInfo.IdxModelVer < DevInfo.ModelVer.V22 && MainApp.DevInfo.ModelString.Contains("ND400"))
                 {
                     // The resolution is always checked, even when its combo is disabled for the
                     // model.
@@ -1172,7 +1172,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 {
                     errCode = MainApp.PropRec.CheckValue(PropKind.MKV_RESOLVE_V22, this.m_FormItemInfos[formLoop].ComboResolve.GetInternalVal());
                 }
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+                if (errCode != PropFile.ErrorCode.NormalEnd)
                 {
                     CommonControl.Error(
                         this, this.m_FormItemInfos[formLoop].ComboResolve, errCode);
@@ -1181,7 +1181,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // 画質
                 errCode = MainApp.PropRec.CheckValue(PropKind.MKV_QUALITY, this.m_FormItemInfos[formLoop].ComboQuality.GetInternalVal());
-                if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+                if (errCode != PropFile.ErrorCode.NormalEnd)
                 {
                     CommonControl.Error(
                         this, this.m_FormItemInfos[formLoop].ComboQuality, errCode);
@@ -1189,7 +1189,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
 
                 // マイク連携
-                if (this.HasPairingCam && this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == (int)MainApp.CameraModelVal.PANA_BB_SL100_FP)
+                if (this.HasPairingCam && this.m_FormItemInfos[formLoop].ComboModel.GetInternalVal() == MainApp.CameraModelVal.PANA_BB_SL100_FP)
                 {
                     pairingIndex = this.m_FormItemInfos[formLoop].ComboPairingCam.GetInternalVal();
                     // A pairing value of 0 means no partner, and no further check is made.
@@ -1214,7 +1214,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             // (targetIndex 16), pairing value 20 gives partner index 19 and row 3.
                             int pairingFormIndex = (pairingIndex - 1) - targetIndex;
                             if (this.m_FormItemInfos[pairingFormIndex].ComboComp.GetInternalVal()
-                                == (int)MainApp.CamModelCompressKind.AUDIO)
+                                == MainApp.CamModelCompressKind.AUDIO)
                             {
                                 CommonControl.Error(this, this.m_FormItemInfos[formLoop].ComboPairingCam, errCode);
                                 return false;
@@ -1222,7 +1222,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             // The partner must use one of the listed MKV compression kinds. Any
                             // other kind, including audio, rejects the pairing.
                             if (this.m_FormItemInfos[pairingFormIndex].ComboComp.GetInternalVal()
-                                != (int)MainApp.CamModelCompressKind.MKV_60M_2048K
+                                != MainApp.CamModelCompressKind.MKV_60M_2048K
                                 && this.m_FormItemInfos[pairingFormIndex].ComboComp.GetInternalVal()
                                 != (int)MainApp.CamModelCompressKind.MKV_30M_4096K
                                 && this.m_FormItemInfos[pairingFormIndex].ComboComp.GetInternalVal()
@@ -1247,7 +1247,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             // This reads the partner's stored values from the property file, not
                             // from m_RegistCamInfos. Edits made to that camera on another page in
                             // this session are not seen.
-                            MainApp.PropRec.GetValue((int)PropKind.MKV_TYPE, (pairingIndex - 1), ref maker);
+                            MainApp.PropRec.GetValue(PropKind.MKV_TYPE, (pairingIndex - 1), ref maker);
                             // The pairing is rejected when the partner's stored maker value is 1.
                             if (maker == 1)
                             {
@@ -1256,8 +1256,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             }
 
                             int comp = 0;
-                            MainApp.PropRec.GetValue((int)PropKind.MKV_COMP_TYPE, (pairingIndex - 1), ref comp);
-                            if ( comp != (int)MainApp.CamModelCompressKind.MKV_60M_2048K
+                            MainApp.PropRec.GetValue(PropKind.MKV_COMP_TYPE, (pairingIndex - 1), ref comp);
+                            if ( comp != MainApp.CamModelCompressKind.MKV_60M_2048K
                                 && comp != (int)MainApp.CamModelCompressKind.MKV_30M_4096K
                                 && comp != (int)MainApp.CamModelCompressKind.MKV_30M_2048K
                                 && comp != (int)MainApp.CamModelCompressKind.MKV_15M_2048K
@@ -1295,7 +1295,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 bool noSave = false;
                 // ALLCH rows keep their loaded maker, model and compression. Only the fields below
                 // are copied from the form.
-                if (this.m_RegistCamInfos[loop].Model == (int)MainApp.SpCameraModelVal.ALLCH)
+                if (this.m_RegistCamInfos[loop].Model == MainApp.SpCameraModelVal.ALLCH)
                 {
                     noSave = true;
                 }
@@ -1328,17 +1328,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                         }
                         else
                         {
-                            this.m_RegistCamInfos[loop].PortNo = (int)MainApp.DefaultPortNo;
+                            this.m_RegistCamInfos[loop].PortNo = MainApp.DefaultPortNo;
                         }
                     }
                     else
                     {
-                        this.m_RegistCamInfos[loop].PortNo = (int)MainApp.DefaultPortNo;
+                        this.m_RegistCamInfos[loop].PortNo = MainApp.DefaultPortNo;
                     }
                 }
                 else
                 {
-                    this.m_RegistCamInfos[loop].PortNo = (int)MainApp.DefaultPortNo;
+                    this.m_RegistCamInfos[loop].PortNo = MainApp.DefaultPortNo;
                 }
 
                 // グループ
@@ -1542,7 +1542,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int[] optHiIndexesC = null;
             // The "all" compression list is built straight from the options for the chosen model,
             // not from the cache.
-            MainApp.PropRec.GetOption((int)PropKind.MKV_COMP_TYPE, modelIndex, ref optHiIndexesC);
+            MainApp.PropRec.GetOption(PropKind.MKV_COMP_TYPE, modelIndex, ref optHiIndexesC);
             this.comboCompAll.Clear();
             for (int j = 0; j < optHiIndexesC.Length; j++)
             {
@@ -1583,11 +1583,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // row: CAM91 enables resolution and quality, and the rate also needs MKV.
             int selectCode = this.comboModelAll.GetInternalVal();
 
-            if (selectCode == (int)MainApp.CameraModelVal.CAM91)
+            if (selectCode == MainApp.CameraModelVal.CAM91)
             {
                 this.comboResolveAll.Enabled = true;
                 this.comboQualityAll.Enabled = true;
-                if (compIndex == (int)CamModelCompress.Camera_Model_Compress_MKV)
+                if (compIndex == CamModelCompress.Camera_Model_Compress_MKV)
                 {
                     this.comboRateAll.Enabled = true;
                 }
@@ -1618,7 +1618,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 機能値チェック
             int errCode = MainApp.PropRec.CheckValue(PropKind.MKV_USER, str);
 
-            if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+            if (errCode != PropFile.ErrorCode.NormalEnd)
             {
                 CommonControl.Error(this, txt, errCode);
                 return;
@@ -1645,7 +1645,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 機能値チェック
             int errCode = MainApp.PropRec.CheckValue(PropKind.MKV_PASS, str);
 
-            if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+            if (errCode != PropFile.ErrorCode.NormalEnd)
             {
                 CommonControl.Error(this, this.txtPassAll, errCode);
                 return;
@@ -1671,7 +1671,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // 機能値チェック
             int errCode = MainApp.PropRec.CheckValue(PropKind.MKV_PORT, str);
 
-            if (errCode != (int)PropFile.ErrorCode.NormalEnd)
+            if (errCode != PropFile.ErrorCode.NormalEnd)
             {
                 // An empty box is ignored silently. Any other invalid text shows an error, and in
                 // both cases the rows are not touched.

@@ -352,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // サマータイム切替設定情報
             SumTimeForm formSumTime = new SumTimeForm();
-            formSumTime.Index = (int)addNum;
+            formSumTime.Index = addNum;
 
             // サマータイムInの初期化
             int year = 0;
@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // リストの書き込みと、選択行の表示変更
             WriteSummerTimeList();
-            SetLineHighlight((int)addNum);
+            SetLineHighlight(addNum);
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // リストの書き込みと、選択行の表示変更
             WriteSummerTimeList();
-            SetLineHighlight((int)idx);
+            SetLineHighlight(idx);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 // IsChanged is set once for each erased slot, so deleting any entry marks the
                 // properties as changed.
-                MainApp.PropRec.Erase((int)RecProperties.PropRecKind.SysDateSummerTimeTblDisp, (int)idx);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
+                MainApp.PropRec.Erase((int)RecProperties.PropRecKind.SysDateSummerTimeTblDisp, idx);    // Prop.h REC_TBL_RECBAS__SUMMER_TIME
                 MainApp.PropRec.IsChanged = true;
             }
 

@@ -57,13 +57,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void PageRecCamGroup_Load(object sender, EventArgs e)
         {
             // グループ設定の要素数を取得
-            MainApp.PropRec.GetArrayLength((int)PropertyID.CamGroupMaxArray, ref m_nMaxGroupCnt);
+            MainApp.PropRec.GetArrayLength(PropertyID.CamGroupMaxArray, ref m_nMaxGroupCnt);
 
             m_grpSetting = new GroupSetInfo[m_nMaxGroupCnt];
 
             // This is done on the template before cloning, so every cloned text box takes the same
             // input limits.
-            CommonControl.SetTextProperty((int)PropertyID.CamGroupSettingId, this.textGroupListGrp);
+            CommonControl.SetTextProperty(PropertyID.CamGroupSettingId, this.textGroupListGrp);
 
             // グループ設定欄表示
             for (int i = 0; i < m_nMaxGroupCnt; i++)
@@ -113,7 +113,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for (int i = 0; i < m_grpSetting.Length; i++)
             {
                 // 取得
-                MainApp.PropRec.GetValue((int)PropertyID.CamGroupSettingId, i, ref str_val);
+                MainApp.PropRec.GetValue(PropertyID.CamGroupSettingId, i, ref str_val);
 
                 // Loading runs after the rows are built, so each row's text box receives element i
                 // of the stored names.
@@ -132,15 +132,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         public override bool SaveProperties()
         {
             // 値取得
-            int iRet = (int)PropertyCffChkRet.PropertyCffChkRetInputOk;
+            int iRet = PropertyCffChkRet.PropertyCffChkRetInputOk;
 
             // 設定値反映
             for (int i = 0; i < m_nMaxGroupCnt; i++)
             {
                 // The check runs before the write for the same slot; a row that fails stops the
                 // save there.
-                iRet = MainApp.PropRec.CheckValue((int)PropertyID.CamGroupSettingId, m_grpSetting[i].ComboGrp.Text);
-                if (iRet != (int)PropertyCffChkRet.PropertyCffChkRetInputOk)
+                iRet = MainApp.PropRec.CheckValue(PropertyID.CamGroupSettingId, m_grpSetting[i].ComboGrp.Text);
+                if (iRet != PropertyCffChkRet.PropertyCffChkRetInputOk)
                 {
                     CommonControl.Error(this, m_grpSetting[i].ComboGrp, iRet);
                     // Rows before the failing one have already been written, so a failed save can
@@ -152,11 +152,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 string str_val = null;
 
                 // 変更チェック
-                MainApp.PropRec.GetValue((int)PropertyID.CamGroupSettingId, i, ref str_val);
+                MainApp.PropRec.GetValue(PropertyID.CamGroupSettingId, i, ref str_val);
 
                 if (m_grpSetting[i].ComboGrp.Text != str_val)
                 {
-                    MainApp.PropRec.SetValue((int)PropertyID.CamGroupSettingId, i, m_grpSetting[i].ComboGrp.Text);
+                    MainApp.PropRec.SetValue(PropertyID.CamGroupSettingId, i, m_grpSetting[i].ComboGrp.Text);
                     MainApp.PropRec.IsChanged = true;
                 }
             }

@@ -173,7 +173,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 {
                     // メーカー、機種
                     iTmpData = 0;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamManualNo, i, ref iTmpData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamManualNo, i, ref iTmpData);
                     // A negative ModelComp leaves the stored maker and model, and the address
                     // adjustment below, untouched.
                     if (0 <= camRegistForm.RegistCamInfos[i].ModelComp)
@@ -183,11 +183,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                         {
                             // The camera IF number is derived from the model and written together
                             // with it, so both change at once.
-                            MainApp.PropRec.SetValue((int)PropertyID.NwCamManualNo, i, camRegistForm.RegistCamInfos[i].ModelComp);
+                            MainApp.PropRec.SetValue(PropertyID.NwCamManualNo, i, camRegistForm.RegistCamInfos[i].ModelComp);
 
                             // 機種よりカメラIFを取り出し
                             int iTmpIfData = MainApp.PropRec.ConvertCamIfNo(camRegistForm.RegistCamInfos[i].ModelComp);
-                            MainApp.PropRec.SetValue((int)PropertyID.NwCamIfNo, i, iTmpIfData);
+                            MainApp.PropRec.SetValue(PropertyID.NwCamIfNo, i, iTmpIfData);
 
                             isChanged = true;
                         }
@@ -195,10 +195,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     // IPアドレス
                     strData = null;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamIP, i, ref strData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamIP, i, ref strData);
                     if (strData.CompareTo(camRegistForm.RegistCamInfos[i].Addr) != 0)
                     {
-                        MainApp.PropRec.SetValue((int)PropertyID.NwCamIP, i, camRegistForm.RegistCamInfos[i].Addr);
+                        MainApp.PropRec.SetValue(PropertyID.NwCamIP, i, camRegistForm.RegistCamInfos[i].Addr);
                         isChanged = true;
                     }
 
@@ -213,56 +213,56 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     // ポート番号
                     iTmpData = 0;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamPort, i, ref iTmpData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamPort, i, ref iTmpData);
                     if (iTmpData.CompareTo(camRegistForm.RegistCamInfos[i].PortNo) != 0)
                     {
-                        MainApp.PropRec.SetValue((int)PropertyID.NwCamPort, i, camRegistForm.RegistCamInfos[i].PortNo);
+                        MainApp.PropRec.SetValue(PropertyID.NwCamPort, i, camRegistForm.RegistCamInfos[i].PortNo);
                         isChanged = true;
                     }
 
                     // グループ
                     iTmpData = 0;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamGroup, i, ref iTmpData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamGroup, i, ref iTmpData);
                     if (iTmpData.CompareTo(camRegistForm.RegistCamInfos[i].Group) != 0)
                     {
-                        MainApp.PropRec.SetValue((int)PropertyID.NwCamGroup, i, camRegistForm.RegistCamInfos[i].Group);
+                        MainApp.PropRec.SetValue(PropertyID.NwCamGroup, i, camRegistForm.RegistCamInfos[i].Group);
                         isChanged = true;
                     }
 
                     // カメラタイトル
                     strData = null;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamTitle, i, ref strData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamTitle, i, ref strData);
                     if (strData.CompareTo(camRegistForm.RegistCamInfos[i].CamTitle) != 0)
                     {
-                        MainApp.PropRec.SetValue((int)PropertyID.NwCamTitle, i, camRegistForm.RegistCamInfos[i].CamTitle);
+                        MainApp.PropRec.SetValue(PropertyID.NwCamTitle, i, camRegistForm.RegistCamInfos[i].CamTitle);
                         isChanged = true;
                     }
 
                     // ユーザ名
                     strData = null;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamUserName, i, ref strData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamUserName, i, ref strData);
                     if (strData.CompareTo(camRegistForm.RegistCamInfos[i].User) != 0)
                     {
-                        MainApp.PropRec.SetValue((int)PropertyID.NwCamUserName, i, camRegistForm.RegistCamInfos[i].User);
+                        MainApp.PropRec.SetValue(PropertyID.NwCamUserName, i, camRegistForm.RegistCamInfos[i].User);
                         isChanged = true;
                     }
 
                     // パスワード
                     strData = null;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamPassword, i, ref strData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamPassword, i, ref strData);
                     // The password is written but never shown in the list.
                     if (strData.CompareTo(camRegistForm.RegistCamInfos[i].Pass) != 0)
                     {
-                        MainApp.PropRec.SetValue((int)PropertyID.NwCamPassword, i, camRegistForm.RegistCamInfos[i].Pass);
+                        MainApp.PropRec.SetValue(PropertyID.NwCamPassword, i, camRegistForm.RegistCamInfos[i].Pass);
                         isChanged = true;
                     }
 
                     // TimeZone
                     iTmpData = 0;
-                    MainApp.PropRec.GetValue((int)PropertyID.NwCamTimeZone, i, ref iTmpData);
+                    MainApp.PropRec.GetValue(PropertyID.NwCamTimeZone, i, ref iTmpData);
                     if (iTmpData.CompareTo(camRegistForm.RegistCamInfos[i].TimeZone) != 0)
                     {
-                        MainApp.PropRec.SetValue((int)PropertyID.NwCamTimeZone, i, camRegistForm.RegistCamInfos[i].TimeZone);
+                        MainApp.PropRec.SetValue(PropertyID.NwCamTimeZone, i, camRegistForm.RegistCamInfos[i].TimeZone);
                         isChanged = true;
                     }
                 }
@@ -282,7 +282,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void PageRecCamRegist_Load(object sender, EventArgs e)
         {
             // ネットワークカメラ設定の要素数を取得
-            MainApp.PropRec.GetArrayLength((int)PropertyID.NwCamMaxArray, ref m_nMaxNWCamCnt);
+            MainApp.PropRec.GetArrayLength(PropertyID.NwCamMaxArray, ref m_nMaxNWCamCnt);
 
             WritNWCamList();
         }
@@ -322,15 +322,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 for (int i = 0; i < m_nMaxNWCamCnt; i++)
                 {
                     // NW配列が存在するか
-                    MainApp.PropRec.IsEmpty((int)PropertyID.NwCamMaxArray, i, ref isEmpty);
+                    MainApp.PropRec.IsEmpty(PropertyID.NwCamMaxArray, i, ref isEmpty);
                     // Slots with no array element are skipped.
                     if (isEmpty == false)
                     {
                         // カメラIFが翻訳してるかチェック
                         string strId = string.Empty;
                         iTmpData = 0;
-                        MainApp.PropRec.GetValue((int)PropertyID.NwCamIfType, i, ref iTmpData);
-                        strId = MainApp.PropRec.GetString((int)PropertyID.NwCamIfType, iTmpData);
+                        MainApp.PropRec.GetValue(PropertyID.NwCamIfType, i, ref iTmpData);
+                        strId = MainApp.PropRec.GetString(PropertyID.NwCamIfType, iTmpData);
 
                         // カメラIF名称が正しく取得できたら
                         if (string.IsNullOrEmpty(strId) == false)
@@ -342,48 +342,48 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                             // メーカー
                             iTmpData = 0;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamManufacturer, i, ref iTmpData);
-                            item.SubItems.Add(MainApp.PropRec.GetString((int)PropertyID.NwCamManufacturer, iTmpData));
+                            MainApp.PropRec.GetValue(PropertyID.NwCamManufacturer, i, ref iTmpData);
+                            item.SubItems.Add(MainApp.PropRec.GetString(PropertyID.NwCamManufacturer, iTmpData));
 
                             // 機種
                             iTmpData = 0;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamIfType, i, ref iTmpData);
-                            item.SubItems.Add(MainApp.PropRec.GetString((int)PropertyID.NwCamIfType, iTmpData));
+                            MainApp.PropRec.GetValue(PropertyID.NwCamIfType, i, ref iTmpData);
+                            item.SubItems.Add(MainApp.PropRec.GetString(PropertyID.NwCamIfType, iTmpData));
 
                             // 画像圧縮方式
                             iTmpData = 0;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamComp, i, ref iTmpData);
-                            item.SubItems.Add(MainApp.PropRec.GetString((int)PropertyID.NwCamComp, iTmpData));
+                            MainApp.PropRec.GetValue(PropertyID.NwCamComp, i, ref iTmpData);
+                            item.SubItems.Add(MainApp.PropRec.GetString(PropertyID.NwCamComp, iTmpData));
 
                             // アドレス
                             strId = null;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamIP, i, ref strId);
+                            MainApp.PropRec.GetValue(PropertyID.NwCamIP, i, ref strId);
                             item.SubItems.Add(strId);
 
                             // ポート
                             iTmpData = 0;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamPort, i, ref iTmpData);
+                            MainApp.PropRec.GetValue(PropertyID.NwCamPort, i, ref iTmpData);
                             item.SubItems.Add(iTmpData.ToString());
 
                             // グループ
                             iTmpData = 0;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamGroup, i, ref iTmpData);
-                            item.SubItems.Add(MainApp.PropRec.GetString((int)PropertyID.NwCamGroup, iTmpData));
+                            MainApp.PropRec.GetValue(PropertyID.NwCamGroup, i, ref iTmpData);
+                            item.SubItems.Add(MainApp.PropRec.GetString(PropertyID.NwCamGroup, iTmpData));
 
                             // カメラタイトル
                             strId = null;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamTitle, i, ref strId);
+                            MainApp.PropRec.GetValue(PropertyID.NwCamTitle, i, ref strId);
                             item.SubItems.Add(strId);
 
                             // ユーザー名
                             strId = null;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamUserName, i, ref strId);
+                            MainApp.PropRec.GetValue(PropertyID.NwCamUserName, i, ref strId);
                             item.SubItems.Add(strId);
 
                             // TimeZone
                             iTmpData = 0;
-                            MainApp.PropRec.GetValue((int)PropertyID.NwCamTimeZone, i, ref iTmpData);
-                            item.SubItems.Add(MainApp.PropRec.GetString((int)PropertyID.NwCamTimeZone, iTmpData));
+                            MainApp.PropRec.GetValue(PropertyID.NwCamTimeZone, i, ref iTmpData);
+                            item.SubItems.Add(MainApp.PropRec.GetString(PropertyID.NwCamTimeZone, iTmpData));
                         }
                     }
                  }

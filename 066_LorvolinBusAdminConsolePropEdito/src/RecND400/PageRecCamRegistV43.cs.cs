@@ -200,16 +200,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.CamNetModelCompress, intRow, prgCamRegistForm.RegistCamInfos[intRow].ModelComp);
 					//対象IFタイプも設定する必要がある
 					nCamIfNo = MainApp.PropRec.ConvertCamIfNo(prgCamRegistForm.RegistCamInfos[intRow].ModelComp);
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_IF_TYPE, intRow, nCamIfNo);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_IF_TYPE, intRow, nCamIfNo);
 					bEdited = true;
 				}
 
 				//ＩＰアドレスの設定
 				strIPAddress = null;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_ADDRESS, intRow, ref strIPAddress);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_ADDRESS, intRow, ref strIPAddress);
 				if (strIPAddress.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].Addr) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_ADDRESS, intRow, prgCamRegistForm.RegistCamInfos[intRow].Addr);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_ADDRESS, intRow, prgCamRegistForm.RegistCamInfos[intRow].Addr);
 					bEdited = true;
 				}
 
@@ -223,91 +223,91 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
 				// Port番号の設定
 				nCamIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_PORT_NO, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_PORT_NO, intRow, ref nCamIndex);
 				if (nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].PortNo) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_PORT_NO, intRow, prgCamRegistForm.RegistCamInfos[intRow].PortNo);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_PORT_NO, intRow, prgCamRegistForm.RegistCamInfos[intRow].PortNo);
 					bEdited = true;
 				}
 
 				// グループの設定
 				nCamIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_GROUP_INDEX, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_GROUP_INDEX, intRow, ref nCamIndex);
 				if (nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].Group) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_GROUP_INDEX, intRow, prgCamRegistForm.RegistCamInfos[intRow].Group);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_GROUP_INDEX, intRow, prgCamRegistForm.RegistCamInfos[intRow].Group);
 					bEdited = true;
 				}
 
 				// カメラ表題の設定
 				strIPAddress = null;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_NAME, intRow, ref strIPAddress);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_NAME, intRow, ref strIPAddress);
 				if (strIPAddress.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].CamTitle) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_NAME, intRow, prgCamRegistForm.RegistCamInfos[intRow].CamTitle);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_NAME, intRow, prgCamRegistForm.RegistCamInfos[intRow].CamTitle);
 					bEdited = true;
 				}
 
 				// ユーザー名の設定
 				strIPAddress = null;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_USER_ID, intRow, ref strIPAddress);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_USER_ID, intRow, ref strIPAddress);
 				if (strIPAddress.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].User) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_USER_ID, intRow, prgCamRegistForm.RegistCamInfos[intRow].User);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_USER_ID, intRow, prgCamRegistForm.RegistCamInfos[intRow].User);
 					bEdited = true;
 				}
 
 				// パスワードの設定
 				strIPAddress = null;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_PW, intRow, ref strIPAddress);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_PW, intRow, ref strIPAddress);
 				if (strIPAddress.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].Pass) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_PW, intRow, prgCamRegistForm.RegistCamInfos[intRow].Pass);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_PW, intRow, prgCamRegistForm.RegistCamInfos[intRow].Pass);
 					bEdited = true;
 				}
 
 				// タイムゾーン設定
 				nCamIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, intRow, ref nCamIndex);
 				if (nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].TimeZone) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, intRow, prgCamRegistForm.RegistCamInfos[intRow].TimeZone);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, intRow, prgCamRegistForm.RegistCamInfos[intRow].TimeZone);
 					bEdited = true;
 				}
 
 				// 速度の設定
 				nCamIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_PLAYBACK_RATE, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_PLAYBACK_RATE, intRow, ref nCamIndex);
 				if (nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].Rate) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_PLAYBACK_RATE, intRow, prgCamRegistForm.RegistCamInfos[intRow].Rate);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_PLAYBACK_RATE, intRow, prgCamRegistForm.RegistCamInfos[intRow].Rate);
 					bEdited = true;
 				}
 
 				// 解像度の設定
 				nCamIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_RESOLUTION, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_RESOLUTION, intRow, ref nCamIndex);
 				if (nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].Resolve) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_RESOLUTION, intRow, prgCamRegistForm.RegistCamInfos[intRow].Resolve);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_RESOLUTION, intRow, prgCamRegistForm.RegistCamInfos[intRow].Resolve);
 					bEdited = true;
 				}
 
 				// 画質の設定
 				nCamIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_IMAGE_QUALITY, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_IMAGE_QUALITY, intRow, ref nCamIndex);
 				if (nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].Quality) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_IMAGE_QUALITY, intRow, prgCamRegistForm.RegistCamInfos[intRow].Quality);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_IMAGE_QUALITY, intRow, prgCamRegistForm.RegistCamInfos[intRow].Quality);
 					bEdited = true;
 				}
 
 				// カメラペアリングの設定
 				nCamIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_PAIRING, intRow, ref nCamIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_PAIRING, intRow, ref nCamIndex);
 				if (nCamIndex.CompareTo(prgCamRegistForm.RegistCamInfos[intRow].PairingCam) != 0)
 				{
-					MainApp.PropRec.SetValue((int)PropRecDef.PropNo.CAM_PAIRING, intRow, prgCamRegistForm.RegistCamInfos[intRow].PairingCam);
+					MainApp.PropRec.SetValue(PropRecDef.PropNo.CAM_PAIRING, intRow, prgCamRegistForm.RegistCamInfos[intRow].PairingCam);
 					bEdited = true;
 				}
 			}
@@ -382,8 +382,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				string strModelName = string.Empty;
 				// モデル名取得
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAMERA_ID, i, ref nIndex);
-				strModelName = MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAMERA_ID, nIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAMERA_ID, i, ref nIndex);
+				strModelName = MainApp.PropRec.GetString(PropRecDef.PropNo.CAMERA_ID, nIndex);
 				// モデル名が空ならば未登録と判断
 				if (string.IsNullOrEmpty(strModelName))
 				{
@@ -396,54 +396,54 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				//メーカー名
 				// 設定値から文字列へ変換
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.VENDOR, i, ref nIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.VENDOR, i, ref nIndex);
 				li.SubItems.Add(MainApp.PropRec.GetString((int)RecProperties.PropRecKind.CamNetMakerV32, nIndex));
 
 				//モデル名
 				// 設定値から文字列へ変換
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAMERA_ID, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAMERA_ID, nIndex));
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAMERA_ID, i, ref nIndex);
+				li.SubItems.Add(MainApp.PropRec.GetString(PropRecDef.PropNo.CAMERA_ID, nIndex));
 
 				//圧縮型式
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.COMPRESSION, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString((int)PropRecDef.PropNo.COMPRESSION, nIndex));
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.COMPRESSION, i, ref nIndex);
+				li.SubItems.Add(MainApp.PropRec.GetString(PropRecDef.PropNo.COMPRESSION, nIndex));
 
 				// ＩＰアドレス
 				strDisp = null;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_ADDRESS, i, ref strDisp);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_ADDRESS, i, ref strDisp);
 				li.SubItems.Add(strDisp);
                 
 				//Port番号
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_PORT_NO, i, ref nIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_PORT_NO, i, ref nIndex);
 				li.SubItems.Add(nIndex.ToString());
                 
 				// グループ
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_GROUP_INDEX, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAM_GROUP_INDEX,  nIndex));
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_GROUP_INDEX, i, ref nIndex);
+				li.SubItems.Add(MainApp.PropRec.GetString(PropRecDef.PropNo.CAM_GROUP_INDEX,  nIndex));
                 
 				// カメラ表題
 				strDisp = null;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_NAME, i, ref strDisp);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_NAME, i, ref strDisp);
 				li.SubItems.Add(strDisp);
 
 				// ユーザー名
 				strDisp = null;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_USER_ID, i, ref strDisp);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_USER_ID, i, ref strDisp);
 				li.SubItems.Add(strDisp);
 
 				//タイムゾーン
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, nIndex));
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, i, ref nIndex);
+				li.SubItems.Add(MainApp.PropRec.GetString(PropRecDef.PropNo.CAM_TIMEZONE_NACATE_TYPE, nIndex));
 				
 				//速度
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_PLAYBACK_RATE, i, ref nIndex);
-				string Rate = MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAM_PLAYBACK_RATE, nIndex);
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_PLAYBACK_RATE, i, ref nIndex);
+				string Rate = MainApp.PropRec.GetString(PropRecDef.PropNo.CAM_PLAYBACK_RATE, nIndex);
 				// The stored "All" rate is shown as "30ips" in the list only; the stored value is
 				// not changed.
 				if (Rate == "All")
@@ -454,18 +454,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
 				//解像度
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_RESOLUTION, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAM_RESOLUTION, nIndex));
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_RESOLUTION, i, ref nIndex);
+				li.SubItems.Add(MainApp.PropRec.GetString(PropRecDef.PropNo.CAM_RESOLUTION, nIndex));
 				
 				//画質
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_IMAGE_QUALITY, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAM_IMAGE_QUALITY, nIndex));
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_IMAGE_QUALITY, i, ref nIndex);
+				li.SubItems.Add(MainApp.PropRec.GetString(PropRecDef.PropNo.CAM_IMAGE_QUALITY, nIndex));
 				
 				//カメラペアリング
 				nIndex = 0;
-				MainApp.PropRec.GetValue((int)PropRecDef.PropNo.CAM_PAIRING, i, ref nIndex);
-				li.SubItems.Add(MainApp.PropRec.GetString((int)PropRecDef.PropNo.CAM_PAIRING, nIndex));
+				MainApp.PropRec.GetValue(PropRecDef.PropNo.CAM_PAIRING, i, ref nIndex);
+				li.SubItems.Add(MainApp.PropRec.GetString(PropRecDef.PropNo.CAM_PAIRING, nIndex));
 			}
             // Shows shown-cameras over slots, e.g. 3 registered of 64 slots gives "3 / 64".
             labelListNum.Text = string.Format("{0:d} / {1:d}", lstVwSetCam.Items.Count, m_nMaxNWCamCnt);

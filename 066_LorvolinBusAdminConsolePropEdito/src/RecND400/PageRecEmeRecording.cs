@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void PageRecEmeRecording_Load(object sender, System.EventArgs e)
         {
             int[] anOptions = null;
-            int nCurID = (int)PropRecDefine.PropRecItem.Rec_RecTime;
+            int nCurID = PropRecDefine.PropRecItem.Rec_RecTime;
 
             // The loop below relies on GetOption filling anOptions with the allowed values.
             // Options are added to the combo before the stored value is selected.
@@ -210,10 +210,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             // Every rebuild loops up to this count. If the length cannot be read, the page refuses
             // to load rather than show a partial list.
-            int eRet = MainApp.PropRec.GetArrayLength((int)PropRecDefine.PropRecItem.Rec_Emergency_Recording, ref m_nMaxDeviceCnt);
+            int eRet = MainApp.PropRec.GetArrayLength(PropRecDefine.PropRecItem.Rec_Emergency_Recording, ref m_nMaxDeviceCnt);
             if (eRet != (int)PropRecDefine.EC_PropRec.OK)
             {
-                throw new PropEditorException((int)PropEditorDefine.EC_PropEditor.INVALID_PROPFILE);
+                throw new PropEditorException(PropEditorDefine.EC_PropEditor.INVALID_PROPFILE);
             }
 
             WriteRecordingRate();
@@ -239,22 +239,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             EmeRecordingForm frmEditRecordinRate = new EmeRecordingForm();
 
             int nModel = 0;
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Model,
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Model,
                                         nEmeRecordingNo, ref nModel);
 
             int nCompress = 0;
             // Stays 0 unless the model-999999 branch below sets it. It is handed to the dialog as
             // is.
             int nCamCompressUnknownModel = 0;
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Compress,
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Compress,
                                         nEmeRecordingNo, ref nCompress);
 
             int nRecRate = 0;
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate,
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate,
                                         nEmeRecordingNo, ref nRecRate);
 
             bool bRecAudio = false;
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio,
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio,
                                         nEmeRecordingNo, ref bRecAudio);
 
             int nSdMemory = 0;
@@ -265,19 +265,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 if (nCompress == 6 || nCompress == 7)
                 {
-                    MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
+                    MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
                                                 nEmeRecordingNo, ref nSdMemory);
                 }
                 else
                 {
-                    MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
+                    MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
                                                 nEmeRecordingNo, ref nSdMemory);
                     // For model 999999, an _unused value of 1 overrides the normal SD value, and
                     // the dialog also gets CamCompressUnknownModel = 6.
                     if (nModel == 999999)
                     {
                         int nWork = 0;
-                        MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
+                        MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
                                                     nEmeRecordingNo, ref nWork);
                         if (nWork == 1)
                         {
@@ -289,7 +289,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
             else
             {
-                MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
+                MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
                                             nEmeRecordingNo, ref nSdMemory);
             }
 
@@ -314,7 +314,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int nNewRecRate = frmEditRecordinRate.RecRate;
             if (nNewRecRate != nRecRate)
             {
-                MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate,
+                MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate,
                                         nEmeRecordingNo, nNewRecRate);
 
                 MainApp.PropRec.IsChanged = true;
@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             bool bNewRecAudio = frmEditRecordinRate.RecAudio;
             if (bNewRecAudio != bRecAudio)
             {
-                MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio,
+                MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio,
                                         nEmeRecordingNo, bNewRecAudio);
 
                 MainApp.PropRec.IsChanged = true;
@@ -338,18 +338,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     // read before editing.
                     if(frmEditRecordinRate.Compress == 6 || frmEditRecordinRate.Compress == 7) 
                     {
-                        MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
+                        MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
                                             nEmeRecordingNo, nNewSdMemory);
                     }
                     else
                     {
-                        MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
+                        MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
                                             nEmeRecordingNo, nNewSdMemory);
                     }
                 }
                 else
                 {
-                    MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
+                    MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
                                             nEmeRecordingNo, nNewSdMemory);
                 }
 
@@ -395,7 +395,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for (int i = 0; i < m_nMaxDeviceCnt; i++)
             {
                 bool bEmptyFlag = true;
-                MainApp.PropRec.IsEmpty((int)PropRecDefine.PropRecItem.Rec_Emergency_Recording, i, ref bEmptyFlag);
+                MainApp.PropRec.IsEmpty(PropRecDefine.PropRecItem.Rec_Emergency_Recording, i, ref bEmptyFlag);
 
                 if (false == bEmptyFlag)
                 {
@@ -406,31 +406,31 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     lstVwSetRecRate.Items.Add(lstItem);
 
                     int nValue = 0;
-                    MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Model,
+                    MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Model,
                                                 i, ref nValue);
                     lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                    (int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Model, nValue));
+                                    PropRecDefine.PropRecItem.Rec_Emergency_Rec_Model, nValue));
 
                     int worknRecGetValue = 0;
-                    MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Compress,
+                    MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Compress,
                                                 i, ref worknRecGetValue);
                     lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                    (int)PropRecDefine.PropRecItem.Rec_Emergency_Compress, worknRecGetValue));
+                                    PropRecDefine.PropRecItem.Rec_Emergency_Compress, worknRecGetValue));
 
                     int nRate = 0;
-                    MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate,
+                    MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate,
                                                 i, ref nRate);
                     lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                    (int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate, nRate));
+                                    PropRecDefine.PropRecItem.Rec_Emergency_Rec_Rate, nRate));
 
                     bool bValue = true;
-                    MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio,
+                    MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio,
                                              i, ref bValue);
                     int nAudio;
                     // GetString takes an int, so the flag is mapped to 1 or 0 first.
                     nAudio = bValue ? 1 : 0;
                     lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                    (int)PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio, nAudio));
+                                    PropRecDefine.PropRecItem.Rec_Emergency_Rec_Audio, nAudio));
 
                     int nWork = 0;
                     // Uses the same item selection as the edit dialog, so the SD column matches
@@ -439,42 +439,42 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     {
                         if(worknRecGetValue == 6 || worknRecGetValue == 7) 
                         {
-                            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
+                            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
                                                         i, ref nWork);
                             lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                (int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused, nWork));
+                                PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused, nWork));
                         }
                         else if (nValue == 999999) 
                         {
-                            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
+                            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused,
                                                         i, ref nWork);
                             if (nWork == 1)
                             {
                                 lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                    (int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused, nWork));
+                                    PropRecDefine.PropRecItem.Rec_Emergency_SDMemory_unused, nWork));
                             }
                             else
                             {
-                                MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
+                                MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
                                                             i, ref nWork);
                                 lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                    (int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory, nWork));
+                                    PropRecDefine.PropRecItem.Rec_Emergency_SDMemory, nWork));
                             }
                         }
                         else
                         {
-                            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
+                            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
                                                         i, ref nWork);
                             lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                                (int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory, nWork));
+                                PropRecDefine.PropRecItem.Rec_Emergency_SDMemory, nWork));
                         }
                     }
                     else
                     {
-                        MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
+                        MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_Emergency_SDMemory,
                                                     i, ref nWork);
                         lstItem.SubItems.Add(MainApp.PropRec.GetString(
-                            (int)PropRecDefine.PropRecItem.Rec_Emergency_SDMemory, nWork));
+                            PropRecDefine.PropRecItem.Rec_Emergency_SDMemory, nWork));
                     }
                 }
             }
@@ -492,7 +492,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         public override bool SaveProperties()
         {
             int value = comboRecTime.GetInternalVal();
-            int eRet = MainApp.PropRec.CheckValue((int)PropRecDefine.PropRecItem.Rec_RecTime, value);
+            int eRet = MainApp.PropRec.CheckValue(PropRecDefine.PropRecItem.Rec_RecTime, value);
             if (eRet != (int)PropRecDefine.EC_PropRec.OK)
             {
                 CommonControl.Error(this, comboRecTime, eRet);
@@ -500,11 +500,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return false;
             }
             int nSetValue = 0;
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_RecTime, ref nSetValue);
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_RecTime, ref nSetValue);
 
             if (value != nSetValue)
             {
-                MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_RecTime, value);
+                MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_RecTime, value);
 
                 MainApp.PropRec.IsChanged = true;
             }

@@ -37,14 +37,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             int result = 0;
 
-            result = MainApp.PropRec.CheckValue((int)PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, comboAlarmTime.GetInternalVal());
+            result = MainApp.PropRec.CheckValue(PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, comboAlarmTime.GetInternalVal());
             if (result != (int)PropRecDefine.EC_PropRec.OK)
             {
                 CommonControl.Error(this, comboAlarmTime, result);
 
                 return false;
             }
-            result = MainApp.PropRec.CheckValue((int)PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, comboBuzzer.GetInternalVal());
+            result = MainApp.PropRec.CheckValue(PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, comboBuzzer.GetInternalVal());
             if (result != (int)PropRecDefine.EC_PropRec.OK)
             {
                 CommonControl.Error(this, comboBuzzer, result);
@@ -53,17 +53,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             int value = 0;
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, ref value);
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, ref value);
             if (comboAlarmTime.GetInternalVal() != value)
             {
-                MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, comboAlarmTime.GetInternalVal());
+                MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, comboAlarmTime.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
             // Reuses value; it is overwritten by this read before the comparison.
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, ref value);
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, ref value);
             if (comboBuzzer.GetInternalVal() != value)
             {
-                MainApp.PropRec.SetValue((int)PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, comboBuzzer.GetInternalVal());
+                MainApp.PropRec.SetValue(PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, comboBuzzer.GetInternalVal());
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -79,14 +79,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void PageRecEveBasic_Load(object sender, EventArgs e)
         {
             int[] anOptions = null;
-            int nCurID = (int)PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime;
+            int nCurID = PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime;
 
             MainApp.PropRec.GetOption(nCurID, ref anOptions);
             for (int i = 0; i < anOptions.Length; i++)
             {
                 comboAlarmTime.Add(anOptions[i], MainApp.PropRec.GetString(nCurID, anOptions[i]));
             }
-            nCurID = (int)PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON;
+            nCurID = PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON;
             // Reuses anOptions; GetOption replaces it for the buzzer item.
             MainApp.PropRec.GetOption(nCurID, ref anOptions);
             for (int i = 0; i < anOptions.Length; i++)
@@ -94,9 +94,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 comboBuzzer.Add(anOptions[i], MainApp.PropRec.GetString(nCurID, anOptions[i]));
             }
             int value = 0;
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, ref value);
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_EventRecordingSwitchOnTime, ref value);
             comboAlarmTime.SetInternalVal(value);
-            MainApp.PropRec.GetValue((int)PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, ref value);
+            MainApp.PropRec.GetValue(PropRecDefine.PropRecItem.Rec_EmergencyRecordingBuzzerON, ref value);
             comboBuzzer.SetInternalVal(value);
         }
 

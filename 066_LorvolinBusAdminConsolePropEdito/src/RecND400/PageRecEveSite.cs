@@ -75,8 +75,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             labelPreset.Text = MainApp.WordCtrl.GetWord((int)WordIds.Preset);
             labelOutputTrm.Text = MainApp.WordCtrl.GetWord((int)WordIds.OutputTrm);
             labelCamNo.Text = MainApp.WordCtrl.GetWord((int)WordIds.CamNo);
-            radioSiteAlarmOn.Text = MainApp.PropRec.GetString((int)RecPropIndex.SiteAlarm, 1);
-            radioSiteAlarmOff.Text = MainApp.PropRec.GetString((int)RecPropIndex.SiteAlarm, 0);
+            radioSiteAlarmOn.Text = MainApp.PropRec.GetString(RecPropIndex.SiteAlarm, 1);
+            radioSiteAlarmOff.Text = MainApp.PropRec.GetString(RecPropIndex.SiteAlarm, 0);
 
             m_pageLinks = new[] { 
                 linkLabelPage1, linkLabelPage2, linkLabelPage3, linkLabelPage4 };
@@ -158,14 +158,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             //ポート番号
             CommonControl.SetTextProperty(
-                (int)RecPropIndex.PortNum, txtPortNum);
+                RecPropIndex.PortNum, txtPortNum);
 
             //カメラプリセット番号
             CommonControl.SetTextProperty(
-                (int)RecPropIndex.CamPriset, txtPreset);
+                RecPropIndex.CamPriset, txtPreset);
 
             //録画カメラ
-            propIndex = (int)RecPropIndex.RecCmr;
+            propIndex = RecPropIndex.RecCmr;
             MainApp.PropRec.GetOption(propIndex, ref opt);
             // The combo boxes are filled before the template is cloned in the row loop. Clone() is
             // then relied on to carry the items into each row.
@@ -175,7 +175,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             //出力端子
-            propIndex = (int)RecPropIndex.OutTrm;
+            propIndex = RecPropIndex.OutTrm;
             MainApp.PropRec.GetOption(propIndex, ref opt);
             for (int i = 0; i < opt.Length; i++)
             {
@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             //サイトアラーム―ON/OFF
             bool onOff = false;
-            MainApp.PropRec.GetValue((int)RecPropIndex.SiteAlarm, ref onOff);
+            MainApp.PropRec.GetValue(RecPropIndex.SiteAlarm, ref onOff);
 
             // Both radios are set explicitly so the designer default (On) never survives when the
             // stored value is off.
@@ -235,19 +235,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //ポート番号
             int tempNum = 0;
 
-            MainApp.PropRec.GetValue((int)RecPropIndex.PortNum, ref tempNum);
+            MainApp.PropRec.GetValue(RecPropIndex.PortNum, ref tempNum);
             // The stored integer port is shown as text, and SaveProperties parses it back.
             txtPortNum.Text = tempNum.ToString();
 
             //カメラ数
             int camNum = 0;
-            propIndex = (int)RecPropIndex.Camera;
+            propIndex = RecPropIndex.Camera;
             int cnt = MainApp.PropRec.GetArrayLength(propIndex, ref camNum);
 
             //取得できない時はエラー終了
             if (0 != cnt)
             {
-                throw new PropEditorException((int)ErrorNo.SysNeedRecEditor);
+                throw new PropEditorException(ErrorNo.SysNeedRecEditor);
             }
 
             // Rounded up, so a last partial 16-camera page also gets a link. For example, 40 cameras
@@ -329,8 +329,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 //録画カメラチェック
                 liMartix = MainApp.PropRec.CheckValue(
-                           (int)RecPropIndex.RecCmr, inf.ComboRecCam.GetInternalVal());
-                if (liMartix != (int)ErrorNo.Ok)
+                           RecPropIndex.RecCmr, inf.ComboRecCam.GetInternalVal());
+                if (liMartix != ErrorNo.Ok)
                 {
                     CommonControl.Error(this, inf.ComboRecCam, liMartix);
                     return false;
@@ -338,8 +338,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 //カメラプリセット
                 liMartix = MainApp.PropRec.CheckValue(
-                    (int)RecPropIndex.CamPriset, inf.ComboRecCam.GetInternalVal(), inf.TxtPreset.Text);
-                if (liMartix != (int)ErrorNo.Ok)
+                    RecPropIndex.CamPriset, inf.ComboRecCam.GetInternalVal(), inf.TxtPreset.Text);
+                if (liMartix != ErrorNo.Ok)
                 {
                     CommonControl.Error(this, inf.TxtPreset, liMartix);
                     return false;
@@ -347,8 +347,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 //出力端子情報取得
                 liMartix = MainApp.PropRec.CheckValue(
-                          (int)RecPropIndex.OutTrm, inf.ComboOutTrm.GetInternalVal());
-                if (liMartix != (int)ErrorNo.Ok)
+                          RecPropIndex.OutTrm, inf.ComboOutTrm.GetInternalVal());
+                if (liMartix != ErrorNo.Ok)
                 {
                     CommonControl.Error(this, inf.ComboOutTrm, liMartix);
                     return false;
@@ -410,14 +410,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 //録画カメラ
                 int temptValue = 0;
                 MainApp.PropRec.GetValue(
-                    (int)RecPropIndex.RecCmr,
+                    RecPropIndex.RecCmr,
                              m_pageNo * m_almSiteSetting.Length + i, ref temptValue);
 
                 if (m_almSiteSetting[i].ComboRecCam.GetInternalVal()
                              != temptValue)
                 {
                     MainApp.PropRec.SetValue(
-                        (int)RecPropIndex.RecCmr,
+                        RecPropIndex.RecCmr,
                         m_pageNo * m_almSiteSetting.Length + i, 
                         m_almSiteSetting[i].ComboRecCam.GetInternalVal());
 
@@ -429,13 +429,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 //カメラプリセット
                 string temptxt = null;
                 MainApp.PropRec.GetValue(
-                    (int)RecPropIndex.CamPriset,
+                    RecPropIndex.CamPriset,
                              m_pageNo * m_almSiteSetting.Length + i, ref temptxt);
 
                 if (m_almSiteSetting[i].TxtPreset.Text != temptxt)
                 {
                     MainApp.PropRec.SetValue(
-                        (int)RecPropIndex.CamPriset,
+                        RecPropIndex.CamPriset,
                         m_pageNo * m_almSiteSetting.Length + i, 
                         m_almSiteSetting[i].TxtPreset.Text);
 
@@ -444,14 +444,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                 //出力端子
                 MainApp.PropRec.GetValue(
-                    (int)RecPropIndex.OutTrm,
+                    RecPropIndex.OutTrm,
                              m_pageNo * m_almSiteSetting.Length + i, ref temptValue);
 
                 if (m_almSiteSetting[i].ComboOutTrm.GetInternalVal()
                              != temptValue)
                 {
                     MainApp.PropRec.SetValue(
-                        (int)RecPropIndex.OutTrm,
+                        RecPropIndex.OutTrm,
                         m_pageNo * m_almSiteSetting.Length + i, 
                         m_almSiteSetting[i].ComboOutTrm.GetInternalVal());
 
@@ -471,21 +471,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 //録画カメラ
                 int valueTemp = 0;
                 MainApp.PropRec.GetValue(
-                    (int)RecPropIndex.RecCmr,
+                    RecPropIndex.RecCmr,
                              m_pageNo * m_almSiteSetting.Length + i, ref valueTemp);
                 m_almSiteSetting[i].ComboRecCam.SetInternalVal(valueTemp);
 
                 //カメラプリセット
                 string txtTemp = null;
                 MainApp.PropRec.GetValue(
-                    (int)RecPropIndex.CamPriset,
+                    RecPropIndex.CamPriset,
                              m_pageNo * m_almSiteSetting.Length + i, ref txtTemp);
                 m_almSiteSetting[i].TxtPreset.Text = txtTemp;
 
                 //出力端子
                 int outTrmTemp = 0;
                 MainApp.PropRec.GetValue(
-                    (int)RecPropIndex.OutTrm,
+                    RecPropIndex.OutTrm,
                              m_pageNo * m_almSiteSetting.Length + i, ref outTrmTemp);
                 m_almSiteSetting[i].ComboOutTrm.SetInternalVal(outTrmTemp);
 
@@ -504,8 +504,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             //サイトアラーム―ON/OFF
             liMartix = MainApp.PropRec.CheckValue(
-                       (int)RecPropIndex.SiteAlarm, radioSiteAlarmOn.Checked);
-            if (liMartix != (int)ErrorNo.Ok)
+                       RecPropIndex.SiteAlarm, radioSiteAlarmOn.Checked);
+            if (liMartix != ErrorNo.Ok)
             {
                 CommonControl.Error(this, radioSiteAlarmOn, liMartix);
                 return false;
@@ -513,8 +513,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             //ポート番号チェック
             liMartix = MainApp.PropRec.CheckValue(
-                       (int)RecPropIndex.PortNum, txtPortNum.Text);
-            if (liMartix != (int)ErrorNo.Ok)
+                       RecPropIndex.PortNum, txtPortNum.Text);
+            if (liMartix != ErrorNo.Ok)
             {
                 CommonControl.Error(this, txtPortNum, liMartix);
                 return false;
@@ -529,24 +529,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //更新処理
             bool clkTmp = false;
             MainApp.PropRec.GetValue(
-                (int)RecPropIndex.SiteAlarm, ref clkTmp);
+                RecPropIndex.SiteAlarm, ref clkTmp);
             if (radioSiteAlarmOn.Checked != clkTmp)
             {
                 MainApp.PropRec.SetValue(
-                    (int)RecPropIndex.SiteAlarm, radioSiteAlarmOn.Checked);
+                    RecPropIndex.SiteAlarm, radioSiteAlarmOn.Checked);
                 MainApp.PropRec.IsChanged = true;
             }
 
             int valueTemp = 0;
 
             MainApp.PropRec.GetValue(
-                      (int)RecPropIndex.PortNum, ref valueTemp);
+                      RecPropIndex.PortNum, ref valueTemp);
             // int.Parse runs only after CheckValue has accepted the port text above. It depends on
             // that check rejecting non-numeric input.
             if (int.Parse(txtPortNum.Text) != valueTemp)
             {
                 MainApp.PropRec.SetValue(
-                       (int)RecPropIndex.PortNum, int.Parse(txtPortNum.Text));
+                       RecPropIndex.PortNum, int.Parse(txtPortNum.Text));
                 MainApp.PropRec.IsChanged = true;
             }
 

@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         private void btnAdd_Click(object sender, System.EventArgs e)
         {
             // スケジュール設定スペシャルデー情報の空きの若い番号を取得
-            int	nIndex = CommonControl.GetSmallestNum((int)MainApp.GroupIndex.Rec.SchSpDay);
+            int	nIndex = CommonControl.GetSmallestNum(MainApp.GroupIndex.Rec.SchSpDay);
 
             // スケジュール設定スペシャルデーダイアログを開く
             SchSpDayForm cdlg = new SchSpDayForm();
@@ -108,26 +108,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // Each field is compared with the value stored at that slot and written only if it
             // differs. IsChanged is set only when something was actually written.
             int nMonth = 0;
-            MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, ref nMonth);
+            MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, ref nMonth);
             if (cdlg.SpecialMonth != nMonth)
             {
-                MainApp.PropRec.SetValue((int)MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, cdlg.SpecialMonth);
+                MainApp.PropRec.SetValue(MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, cdlg.SpecialMonth);
                 MainApp.PropRec.IsChanged = true;
             }
             int nDay = 0;
-            MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, ref nDay);
+            MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, ref nDay);
             if (cdlg.SpecialDay != nDay)
             {
-                MainApp.PropRec.SetValue((int)MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, cdlg.SpecialDay);
+                MainApp.PropRec.SetValue(MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, cdlg.SpecialDay);
                 MainApp.PropRec.IsChanged = true;
             }
             int nOption = 0;
-            MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, ref nOption);
+            MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, ref nOption);
             // The dialog's SpecialDate holds the mode, which is stored as the SchSpDayOption
             // value.
             if (cdlg.SpecialDate != nOption)
             {
-                MainApp.PropRec.SetValue((int)MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, cdlg.SpecialDate);
+                MainApp.PropRec.SetValue(MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, cdlg.SpecialDate);
                 MainApp.PropRec.IsChanged = true;
             }
             cdlg.Dispose();
@@ -158,15 +158,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // The stored values are kept in locals. After the dialog closes they are used to tell
             // which fields the user changed.
             int nMonth = 0;
-            MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, ref nMonth);
+            MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, ref nMonth);
             cdlg.SpecialMonth = nMonth;
 
             int nDay = 0;
-            MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, ref nDay);
+            MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, ref nDay);
             cdlg.SpecialDay = nDay;
 
             int nOption = 0;
-            MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, ref nOption);
+            MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, ref nOption);
             cdlg.SpecialDate = nOption;
 
             // Cancel leaves the stored entry untouched.
@@ -178,17 +178,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
             if (cdlg.SpecialMonth != nMonth)
             {
-                MainApp.PropRec.SetValue((int)MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, cdlg.SpecialMonth);
+                MainApp.PropRec.SetValue(MainApp.GroupIndex.Rec.SchSpDayMonth, nIndex, cdlg.SpecialMonth);
                 MainApp.PropRec.IsChanged = true;
             }
             if (cdlg.SpecialDay != nDay)
             {
-                MainApp.PropRec.SetValue((int)MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, cdlg.SpecialDay);
+                MainApp.PropRec.SetValue(MainApp.GroupIndex.Rec.SchSpDayDay, nIndex, cdlg.SpecialDay);
                 MainApp.PropRec.IsChanged = true;
             }
             if (cdlg.SpecialDate != nOption)
             {
-                MainApp.PropRec.SetValue((int)MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, cdlg.SpecialDate);
+                MainApp.PropRec.SetValue(MainApp.GroupIndex.Rec.SchSpDayOption, nIndex, cdlg.SpecialDate);
                 MainApp.PropRec.IsChanged = true;
             }
 
@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             // m_nMaxDayCnt must be set before the first WriteListView call, because it bounds the
             // row loop and is the capacity in the count label. A non-zero return aborts the page
             // load with an exception.
-            nRet = MainApp.PropRec.GetArrayLength((int)MainApp.GroupIndex.Rec.SchSpDay, ref m_nMaxDayCnt);
+            nRet = MainApp.PropRec.GetArrayLength(MainApp.GroupIndex.Rec.SchSpDay, ref m_nMaxDayCnt);
             if (0 != nRet)
             {
                 //既ロード失敗
@@ -286,7 +286,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for (int i = 0; i < this.m_nMaxDayCnt; i++)
             {
                 bool bEmpty = true;
-                MainApp.PropRec.IsEmpty((int)MainApp.GroupIndex.Rec.SchSpDay, i, ref bEmpty);
+                MainApp.PropRec.IsEmpty(MainApp.GroupIndex.Rec.SchSpDay, i, ref bEmpty);
                 if (false == bEmpty)
                 {
                     ListViewItem item = null;
@@ -299,19 +299,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 
                     // [日にち]整形
                     int nMonth = 0;
-                    MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayMonth, i, ref nMonth);
+                    MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayMonth, i, ref nMonth);
                     int nDay = 0;
-                    MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayDay, i, ref nDay);
+                    MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayDay, i, ref nDay);
                     // Month and day are stored as values. GetString turns each one into its
                     // display text before the two are joined as "month / day".
-                    item.SubItems.Add(String.Format("{0:d} / {1:d}", MainApp.PropRec.GetString((int)MainApp.GroupIndex.Rec.SchSpDayMonth, nMonth), MainApp.PropRec.GetString((int)MainApp.GroupIndex.Rec.SchSpDayDay, nDay)));
+                    item.SubItems.Add(String.Format("{0:d} / {1:d}", MainApp.PropRec.GetString(MainApp.GroupIndex.Rec.SchSpDayMonth, nMonth), MainApp.PropRec.GetString(MainApp.GroupIndex.Rec.SchSpDayDay, nDay)));
 
                     // [モード]
                     int nOption = 0;
-                    MainApp.PropRec.GetValue((int)MainApp.GroupIndex.Rec.SchSpDayOption, i, ref nOption);
+                    MainApp.PropRec.GetValue(MainApp.GroupIndex.Rec.SchSpDayOption, i, ref nOption);
                     // The mode column shows the display text for the stored option value, not the
                     // raw number.
-                    item.SubItems.Add(MainApp.PropRec.GetString((int)MainApp.GroupIndex.Rec.SchSpDayOption, nOption));                 
+                    item.SubItems.Add(MainApp.PropRec.GetString(MainApp.GroupIndex.Rec.SchSpDayOption, nOption));                 
                 }
             }
 
@@ -349,7 +349,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 // the list.
                 int nIndex=(int)lvItem.Tag;
                 // 削除
-                MainApp.PropRec.Erase((int)MainApp.GroupIndex.Rec.SchSpDay, nIndex);
+                MainApp.PropRec.Erase(MainApp.GroupIndex.Rec.SchSpDay, nIndex);
             }
 
             // リスト再描画

@@ -67,7 +67,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int ArraySize = 0;
             // The array length comes from the property definition. A caller that sets TxtNumCam
             // replaces this array, and the paging code then indexes that one.
-            MainApp.PropRec.GetArrayLength((int)PropRecND400.RecPropertyId.PortForwardingArray, ref ArraySize);
+            MainApp.PropRec.GetArrayLength(PropRecND400.RecPropertyId.PortForwardingArray, ref ArraySize);
             m_TxtNumCam = new int[ArraySize];
 
             // 文字列を設定する
@@ -78,8 +78,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.labelCamNo.Text = MainApp.WordCtrl.GetWord((int)(WordIds.CamNo));
             this.btnSave.Text = MainApp.WordCtrl.GetWord((int)(WordIds.Save));
             this.btnCancel.Text = MainApp.WordCtrl.GetWord((int)(WordIds.Cancel));
-            this.radioPortForwardingOn.Text = MainApp.PropRec.GetString((int)PropRecND400.RecPropertyId.PortForwording, (int)PropRecND400.PortForwordingType.On);
-            this.radioPortForwardingOff.Text = MainApp.PropRec.GetString((int)PropRecND400.RecPropertyId.PortForwording, (int)PropRecND400.PortForwordingType.Off);
+            this.radioPortForwardingOn.Text = MainApp.PropRec.GetString(PropRecND400.RecPropertyId.PortForwording, PropRecND400.PortForwordingType.On);
+            this.radioPortForwardingOff.Text = MainApp.PropRec.GetString(PropRecND400.RecPropertyId.PortForwording, PropRecND400.PortForwordingType.Off);
 
             // 雛形パネルを非表示にする
             this.panelTitle.Visible = false;
@@ -129,7 +129,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             TextProperty prop = new TextProperty();
             // One text property limits every port box, so all 32 boxes share one length and input
             // mode.
-            MainApp.PropRec.GetTextProperty((int)PropRecND400.RecPropertyId.PortForwarding, ref prop);
+            MainApp.PropRec.GetTextProperty(PropRecND400.RecPropertyId.PortForwarding, ref prop);
 
             for (PortForwardingNumColumns = 0; PortForwardingNumColumns < (int)NumDefines.ColumnNum; PortForwardingNumColumns++)
             {
@@ -235,7 +235,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             for (i = 0; i < m_portSetting.Length; i++)
             {
                 // Example: on page 1, box 0 shows 1 × 32 + 0 + 1 = 33, and box 31 shows 64.
-                int NextID = ((int)m_pageNo * (int)NumDefines.NumOfPage) + i + 1;
+                int NextID = (m_pageNo * (int)NumDefines.NumOfPage) + i + 1;
                 m_portSetting[i].LabelIndex.Text = NextID.ToString();
             }
 
@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // オン/オフ
-            errId = MainApp.PropRec.CheckValue((int)PropRecND400.RecPropertyId.PortForwording, radioPortForwardingOn.Checked);
+            errId = MainApp.PropRec.CheckValue(PropRecND400.RecPropertyId.PortForwording, radioPortForwardingOn.Checked);
 
             // エラー確認
             if (errId != 0)
@@ -342,14 +342,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     {
                         if (Num1 == Num2)
                         {
-                            ErrorNum = (int)Libc200Define.ErrorId.PortSameId;
+                            ErrorNum = Libc200Define.ErrorId.PortSameId;
                         }
                     }
 
                     // 他ページのポートとの重複チェック
                     if (Num1 == m_TxtNumCam[j + sum])
                     {
-                        ErrorNum = (int)Libc200Define.ErrorId.PortSameId;
+                        ErrorNum = Libc200Define.ErrorId.PortSameId;
                     }
                 }
 
@@ -361,7 +361,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 }
 
                 // 設定範囲チェック
-                errorId = MainApp.PropRec.CheckValue((int)PropRecND400.RecPropertyId.PortForwarding, m_portSetting[i].TxtPort.Text);
+                errorId = MainApp.PropRec.CheckValue(PropRecND400.RecPropertyId.PortForwarding, m_portSetting[i].TxtPort.Text);
 
                 // エラー確認
                 if (errorId != 0)

@@ -84,14 +84,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             this.btnCancel.Text = MainApp.WordCtrl.GetWord((Int32)WordIds.Cancel);
 
             // ワード&値
-            this.radioLiveAudioOn.Text = MainApp.PropRec.GetString((int)RecSetItemID.LivePlayback, 
-                (int)RecSetLivePlayback.ON);
-            this.radioLiveAudioOff.Text = MainApp.PropRec.GetString((int)RecSetItemID.LivePlayback, 
-                (int)RecSetLivePlayback.OFF);
-            this.radioRecAudioOn.Text = MainApp.PropRec.GetString((int)RecSetItemID.SchRecAudio, 
-                (int)RecSetSchRecAudio.ON);
-            this.radioRecAudioOff.Text = MainApp.PropRec.GetString((int)RecSetItemID.SchRecAudio, 
-                (int)RecSetSchRecAudio.OFF);
+            this.radioLiveAudioOn.Text = MainApp.PropRec.GetString(RecSetItemID.LivePlayback, 
+                RecSetLivePlayback.ON);
+            this.radioLiveAudioOff.Text = MainApp.PropRec.GetString(RecSetItemID.LivePlayback, 
+                RecSetLivePlayback.OFF);
+            this.radioRecAudioOn.Text = MainApp.PropRec.GetString(RecSetItemID.SchRecAudio, 
+                RecSetSchRecAudio.ON);
+            this.radioRecAudioOff.Text = MainApp.PropRec.GetString(RecSetItemID.SchRecAudio, 
+                RecSetSchRecAudio.OFF);
 
             // イベント登録
             this.comboManRec.SelectedIndexChanged += RecRates_SelectedIndexChanged;
@@ -113,14 +113,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // The title shows the camera as 1-based, so index 0 is shown as "No.1".
             this.Text = string.Format("No.{0}  {1}  {2}", m_camIndex + 1, 
-                MainApp.PropRec.GetString((int)RecSetItemID.CameraModel, m_program.CamModel),
-                MainApp.PropRec.GetString((int)RecSetItemID.CodecType, m_program.CamCompress));
+                MainApp.PropRec.GetString(RecSetItemID.CameraModel, m_program.CamModel),
+                MainApp.PropRec.GetString(RecSetItemID.CodecType, m_program.CamCompress));
 
             int[] valArray = null;
             int itemId = 0;
 
             // コンボボックスの追加 /ライブ配信
-            itemId = (int)RecSetItemID.LivePlaybackRate;
+            itemId = RecSetItemID.LivePlaybackRate;
             // valArray is reused for every item; each GetOption call is expected to replace it,
             // and an empty option list leaves that combo with no entries.
             MainApp.PropRec.GetOption(itemId, m_program.CamCompress, ref valArray);
@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // マニュアル録画
-            itemId = (int)RecSetItemID.ManualPlaybackRate;
+            itemId = RecSetItemID.ManualPlaybackRate;
             MainApp.PropRec.GetOption(itemId, m_program.CamCompress, ref valArray);
             for (int ii = 0; ii < valArray.Length; ++ii)
             {
@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // スケジュール録画
-            itemId = (int)RecSetItemID.ScheduleRecRate;
+            itemId = RecSetItemID.ScheduleRecRate;
             MainApp.PropRec.GetOption(itemId, m_program.CamCompress, ref valArray);
             for (int ii = 0; ii < valArray.Length; ++ii)
             {
@@ -146,14 +146,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // イベント録画
-            itemId = (int)RecSetItemID.EventRecPreRate;
+            itemId = RecSetItemID.EventRecPreRate;
             MainApp.PropRec.GetOption(itemId, m_program.CamCompress, ref valArray);
             for (int ii = 0; ii < valArray.Length; ++ii)
             {
                 this.comboPreRecRate.Add(valArray[ii], MainApp.PropRec.GetString(itemId, valArray[ii]));
             }
             //
-            itemId = (int)RecSetItemID.EventRecPreRecTime;
+            itemId = RecSetItemID.EventRecPreRecTime;
             // Pre and post recording times have options that do not depend on the codec, so this
             // overload takes no codec.
             MainApp.PropRec.GetOption(itemId, ref valArray);
@@ -162,14 +162,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 this.comboPreRecTime.Add(valArray[ii], MainApp.PropRec.GetString(itemId, valArray[ii]));
             }
             //
-            itemId = (int)RecSetItemID.EventRecPostRate;
+            itemId = RecSetItemID.EventRecPostRate;
             MainApp.PropRec.GetOption(itemId, m_program.CamCompress, ref valArray);
             for (int ii = 0; ii < valArray.Length; ++ii)
             {
                 this.comboPostRecRate.Add(valArray[ii], MainApp.PropRec.GetString(itemId, valArray[ii]));
             }
             //
-            itemId = (int)RecSetItemID.EventRecPostRecTime;
+            itemId = RecSetItemID.EventRecPostRecTime;
             MainApp.PropRec.GetOption(itemId, ref valArray);
             for (int ii = 0; ii < valArray.Length; ++ii)
             {
@@ -181,19 +181,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             if (12 <= MainApp.DevInfo.IdxModelVer
                 && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
-                if (m_program.CamCompress == (int)RecSetCodecType.H264
-                    || m_program.CamCompress == (int)RecSetCodecType.H264_1 )
+                if (m_program.CamCompress == RecSetCodecType.H264
+                    || m_program.CamCompress == RecSetCodecType.H264_1 )
                 {
-                    itemId = (int)RecSetItemID.SDMemRateH264;
+                    itemId = RecSetItemID.SDMemRateH264;
                 }
                 else
                 {
-                    itemId = (int)RecSetItemID.SDMemRate;
+                    itemId = RecSetItemID.SDMemRate;
                 }
             }
             else
             {
-                itemId = (int)RecSetItemID.SDMemRate;
+                itemId = RecSetItemID.SDMemRate;
             }
             // The SD options also depend on the camera model, unlike the other rates.
             MainApp.PropRec.GetOption(itemId, m_program.CamModel, m_program.CamCompress, ref valArray);
@@ -234,8 +234,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             if (12 <= MainApp.DevInfo.IdxModelVer
             && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
-                if (m_program.CamCompress == (int)RecSetCodecType.H264
-                    || m_program.CamCompress == (int)RecSetCodecType.H264_1)
+                if (m_program.CamCompress == RecSetCodecType.H264
+                    || m_program.CamCompress == RecSetCodecType.H264_1)
                 {
                     m_valSchRec.SDMemRateH264 = m_program.SdRate;
                 }
@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             int errId = 0;
 
             // ライブ配信
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.LivePlaybackRate,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.LivePlaybackRate,
                 m_program.CamCompress, m_valSchRec.LiveRate);
             if (errId != 0)
             {
@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return;
             }
             //
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.LivePlayback,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.LivePlayback,
                 m_camIndex, m_valSchRec);
             if (errId != 0)
             {
@@ -346,7 +346,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // スケジュール録画
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.ManualPlaybackRate,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.ManualPlaybackRate,
                 m_program.CamCompress, m_valSchRec.ManualRate);
             if (errId != 0)
             {
@@ -354,7 +354,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return;
             }
             //
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.ScheduleRecRate,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.ScheduleRecRate,
                 m_program.CamCompress, m_valSchRec.ScheduleRate);
             if (errId != 0)
             {
@@ -363,7 +363,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // イベント録画
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.EventRecPreRate,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.EventRecPreRate,
                 m_program.CamCompress, m_valSchRec.EventPreRate);
             if (errId != 0)
             {
@@ -371,7 +371,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return;
             }
             //
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.EventRecPreRecTime,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.EventRecPreRecTime,
                 comboPreRecTime.GetInternalVal());
             if (errId != 0)
             {
@@ -386,7 +386,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 m_program.EvtPreTime = comboPreRecTime.GetInternalVal();
             }
             //
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.EventRecPostRate,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.EventRecPostRate,
                 m_program.CamCompress, m_valSchRec.EventPostRate);
             if (errId != 0)
             {
@@ -394,7 +394,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                 return;
             }
             //
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.EventRecPostRecTime,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.EventRecPostRecTime,
                 comboPostRecTime.GetInternalVal());
             if (errId != 0)
             {
@@ -407,7 +407,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             }
 
             // 録音
-            errId = MainApp.PropRec.CheckValue((int)RecSetItemID.SchRecAudio,
+            errId = MainApp.PropRec.CheckValue(RecSetItemID.SchRecAudio,
                 m_camIndex, m_valSchRec);
             if (errId != 0)
             {
@@ -427,14 +427,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             //H.264用のアイテムIDをチェック項目とする
             if (12 <= MainApp.DevInfo.IdxModelVer
                 && MainApp.DevInfo.ModelString.Contains("ND400")
-                && (codecType == (int)RecSetCodecType.H264
-                    || codecType == (int)RecSetCodecType.H264_1))
+                && (codecType == RecSetCodecType.H264
+                    || codecType == RecSetCodecType.H264_1))
             {
-                itemId = (int)RecSetItemID.SDMemRateH264;
+                itemId = RecSetItemID.SDMemRateH264;
             }
             else
             {
-                itemId = (int)RecSetItemID.SDMemRate;
+                itemId = RecSetItemID.SDMemRate;
             }
             // The whole SchRecIO is passed rather than one value, so this check can look at the
             // rates and audio flags together; it runs after UpdateSchRecIO has copied the current
@@ -460,8 +460,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             if (12 <= MainApp.DevInfo.IdxModelVer
             && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
-                if (m_program.CamCompress == (int)RecSetCodecType.H264
-                    || m_program.CamCompress == (int)RecSetCodecType.H264_1)
+                if (m_program.CamCompress == RecSetCodecType.H264
+                    || m_program.CamCompress == RecSetCodecType.H264_1)
                 {
                     m_program.SdRate = m_valSchRec.SDMemRateH264;
                 }
@@ -500,9 +500,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // The three AACencAPI codecs always force live audio off and lock both radios;
             // otherwise the device table decides, and any non-zero result counts as not settable.
-            if (m_program.CamCompress == (int)RecND400.RecSetCodecType.AACencAPI
-                || m_program.CamCompress == (int)RecND400.RecSetCodecType.AACencAPI_JPEG
-                || m_program.CamCompress == (int)RecND400.RecSetCodecType.AACencAPI_jpeg_local
+            if (m_program.CamCompress == RecND400.RecSetCodecType.AACencAPI
+                || m_program.CamCompress == RecND400.RecSetCodecType.AACencAPI_JPEG
+                || m_program.CamCompress == RecND400.RecSetCodecType.AACencAPI_jpeg_local
                 || MainApp.PropRec.IsSettableLiveAudio(m_program.CamModel, recLive, sdRate) != 0)
             {
                 radioLiveAudioOn.Enabled = false;
@@ -523,9 +523,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
         {
             // Same codec rule as live audio, but the device table judges the whole set of
             // recording rates instead of one live rate and an SD rate.
-            if (m_program.CamCompress == (int)RecND400.RecSetCodecType.AACencAPI
-                 || m_program.CamCompress == (int)RecND400.RecSetCodecType.AACencAPI_JPEG
-                 || m_program.CamCompress == (int)RecND400.RecSetCodecType.AACencAPI_jpeg_local
+            if (m_program.CamCompress == RecND400.RecSetCodecType.AACencAPI
+                 || m_program.CamCompress == RecND400.RecSetCodecType.AACencAPI_JPEG
+                 || m_program.CamCompress == RecND400.RecSetCodecType.AACencAPI_jpeg_local
                  || MainApp.PropRec.IsSettableProgramAudio(m_program.CamModel, recRates) != 0)
             {
                 radioRecAudioOn.Enabled = false;
@@ -584,8 +584,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             if (12 <= MainApp.DevInfo.IdxModelVer
                 && MainApp.DevInfo.ModelString.Contains("ND400"))
             {
-                if (this.ProgramInfo.CamCompress == (int)RecSetCodecType.H264
-                    || this.ProgramInfo.CamCompress == (int)RecSetCodecType.H264_1)
+                if (this.ProgramInfo.CamCompress == RecSetCodecType.H264
+                    || this.ProgramInfo.CamCompress == RecSetCodecType.H264_1)
                 {
                     m_valSchRec.SDMemRateH264 = this.comboSdRec.GetInternalVal();
                 }

@@ -255,7 +255,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             comboCopyOtherPg.SetInternalVal(arrOp[0]);
 
             // 最大録画プロパティ部位数を取得
-            int iRet = MainApp.PropRec.GetArrayLength((int)NV.PropParam.Prop_RecPg, ref m_nMaxDeviceCnt);
+            int iRet = MainApp.PropRec.GetArrayLength(NV.PropParam.Prop_RecPg, ref m_nMaxDeviceCnt);
             // m_nMaxDeviceCnt sizes every settings array. With no valid count the form cannot
             // build the list, so the error aborts loading.
             if (iRet != 0)
@@ -369,12 +369,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
             {
                 values[camIdx] = new ProgramSetInfo();
                 bool bEmpty = true;
-                const int recPgID = (int)NV.PropParam.Prop_RecPg;
+                const int recPgID = NV.PropParam.Prop_RecPg;
                 MainApp.PropRec.IsEmpty(recPgID, pgIndex, camIdx, ref bEmpty);
                 if (bEmpty == false)
                 {
                     values[camIdx].IsDisplay = true;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_CamModel, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_CamModel, camIdx, ref iValue);
                     values[camIdx].CamModel = iValue;
                     bool bUnknownModel = false;
                     // 999999 marks an unknown camera model. During a copy, such a slot keeps its
@@ -390,25 +390,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             continue;
                         }
                     }
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_CamComp, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_CamComp, camIdx, ref iValue);
                     values[camIdx].CamCompress = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateLive, pgIndex, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecRateLive, pgIndex, camIdx, ref iValue);
                     values[camIdx].LiveRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubLiveAudio, pgIndex, camIdx, ref bValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecOrSubLiveAudio, pgIndex, camIdx, ref bValue);
                     values[camIdx].LiveAudio = bValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateMan, pgIndex, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecRateMan, pgIndex, camIdx, ref iValue);
                     values[camIdx].ManualRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRateSchedule, pgIndex, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecRateSchedule, pgIndex, camIdx, ref iValue);
                     values[camIdx].ScheduleRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRatePreEvt, pgIndex, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecRatePreEvt, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPreRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecEvtPreTime, pgIndex, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecEvtPreTime, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPreTime = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecRatePostEvt, pgIndex, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecRatePostEvt, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPostRate = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecEvtPostTime, pgIndex, camIdx, ref iValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecEvtPostTime, pgIndex, camIdx, ref iValue);
                     values[camIdx].EvtPostTime = iValue;
-                    MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchAudio, pgIndex, camIdx, ref bValue);
+                    MainApp.PropRec.GetValue(NV.PropParam.Prop_RecOrSubSchAudio, pgIndex, camIdx, ref bValue);
                     values[camIdx].AudioRec = bValue;
                     // On ND400 devices with model version 12 or higher, the SD rate for
                     // compression codes 6 and 7 is read from property 440 instead of the usual
@@ -421,7 +421,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                         }
                         else
                         {
-                            MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, ref iValue);
+                            MainApp.PropRec.GetValue(NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, ref iValue);
                             // For an unknown model, property 440 holding 1 means the SD rate is
                             // taken from 440. CamCompressUnknownModel is set to 6 so
                             // WriteRecordingRate formats it with 440 as well.
@@ -439,7 +439,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     }
                     else
                     {
-                        MainApp.PropRec.GetValue((int)NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, ref iValue);
+                        MainApp.PropRec.GetValue(NV.PropParam.Prop_RecOrSubSchRate, pgIndex, camIdx, ref iValue);
                     }
                     values[camIdx].SdRate = iValue;
                 }
@@ -474,27 +474,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     // Tag keeps the 0-based slot index. The editor uses it to index m_pgInfo.
                     lstVwItem.Tag = camIndex;
                     lstVwSetPg.Items.Add(lstVwItem);
-                    const int camModelProp = (int)NV.PropParam.Prop_CamModel;
+                    const int camModelProp = NV.PropParam.Prop_CamModel;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(camModelProp, values[camIndex].CamModel));
-                    const int camCompProp = (int)NV.PropParam.Prop_CamComp;
+                    const int camCompProp = NV.PropParam.Prop_CamComp;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(camCompProp, values[camIndex].CamCompress));
-                    const int recRateLiveProp = (int)NV.PropParam.Prop_RecRateLive;
+                    const int recRateLiveProp = NV.PropParam.Prop_RecRateLive;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recRateLiveProp, values[camIndex].LiveRate));
-                    const int recOrSubLiveAudioProp = (int)NV.PropParam.Prop_RecOrSubLiveAudio;
+                    const int recOrSubLiveAudioProp = NV.PropParam.Prop_RecOrSubLiveAudio;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recOrSubLiveAudioProp, values[camIndex].LiveAudio));
-                    const int recRateManProp = (int)NV.PropParam.Prop_RecRateMan;
+                    const int recRateManProp = NV.PropParam.Prop_RecRateMan;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recRateManProp, values[camIndex].ManualRate));
-                    const int recRateScheduleProp = (int)NV.PropParam.Prop_RecRateSchedule;
+                    const int recRateScheduleProp = NV.PropParam.Prop_RecRateSchedule;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recRateScheduleProp, values[camIndex].ScheduleRate));
-                    const int recRatePreEvtProp = (int)NV.PropParam.Prop_RecRatePreEvt;
+                    const int recRatePreEvtProp = NV.PropParam.Prop_RecRatePreEvt;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recRatePreEvtProp, values[camIndex].EvtPreRate));
-                    const int recEvtPreTimeProp = (int)NV.PropParam.Prop_RecEvtPreTime;
+                    const int recEvtPreTimeProp = NV.PropParam.Prop_RecEvtPreTime;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recEvtPreTimeProp, values[camIndex].EvtPreTime));
-                    const int recRatePostEvtProp = (int)NV.PropParam.Prop_RecRatePostEvt;
+                    const int recRatePostEvtProp = NV.PropParam.Prop_RecRatePostEvt;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recRatePostEvtProp, values[camIndex].EvtPostRate));
-                    const int recEvtPostTimeProp = (int)NV.PropParam.Prop_RecEvtPostTime;
+                    const int recEvtPostTimeProp = NV.PropParam.Prop_RecEvtPostTime;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recEvtPostTimeProp, values[camIndex].EvtPostTime));
-                    const int recOrSubSchAudioProp = (int)NV.PropParam.Prop_RecOrSubSchAudio;
+                    const int recOrSubSchAudioProp = NV.PropParam.Prop_RecOrSubSchAudio;
                     lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recOrSubSchAudioProp, values[camIndex].AudioRec));
                     if (12 <= MainApp.DevInfo.IdxModelVer && MainApp.DevInfo.ModelString.Contains("ND400"))
                     {
@@ -510,13 +510,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                         }
                         else
                         {
-                            const int recOrSubSchRateProp = (int)NV.PropParam.Prop_RecOrSubSchRate;
+                            const int recOrSubSchRateProp = NV.PropParam.Prop_RecOrSubSchRate;
                             lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recOrSubSchRateProp, values[camIndex].SdRate));
                         }
                     }
                     else
                     {
-                        const int recOrSubSchRateProp = (int)NV.PropParam.Prop_RecOrSubSchRate;
+                        const int recOrSubSchRateProp = NV.PropParam.Prop_RecOrSubSchRate;
                         lstVwItem.SubItems.Add(MainApp.PropRec.GetString(recOrSubSchRateProp, values[camIndex].SdRate));
                     }
                 }
@@ -539,14 +539,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     // ライブ画録画設定
                     if (m_pgInfo[iCamIdx].LiveRate != m_pgInfoBase[iCamIdx].LiveRate)
                     {
-                        const int recRateLiveProp = (int)NV.PropParam.Prop_RecRateLive;
+                        const int recRateLiveProp = NV.PropParam.Prop_RecRateLive;
                         MainApp.PropRec.SetValue(recRateLiveProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].LiveRate);
                         MainApp.PropRec.IsChanged = true;
                     }
                     // ライブ録画音声設定
                     if (m_pgInfo[iCamIdx].LiveAudio != m_pgInfoBase[iCamIdx].LiveAudio)
                     {
-                        const int recOrSubLiveAudioProp = (int)NV.PropParam.Prop_RecOrSubLiveAudio;
+                        const int recOrSubLiveAudioProp = NV.PropParam.Prop_RecOrSubLiveAudio;
                         MainApp.PropRec.SetValue(recOrSubLiveAudioProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].LiveAudio);
                         MainApp.PropRec.IsChanged = true;
                     }
@@ -554,49 +554,49 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     if (m_pgInfo[iCamIdx].ManualRate != m_pgInfoBase[iCamIdx].ManualRate)
                     {
 
-                        const int recRateManProp = (int)NV.PropParam.Prop_RecRateMan;
+                        const int recRateManProp = NV.PropParam.Prop_RecRateMan;
                         MainApp.PropRec.SetValue(recRateManProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].ManualRate);
                         MainApp.PropRec.IsChanged = true;
                     }
                     // スケジュール設定録画
                     if (m_pgInfo[iCamIdx].ScheduleRate != m_pgInfoBase[iCamIdx].ScheduleRate)
                     {
-                        const int recRateScheduleProp = (int)NV.PropParam.Prop_RecRateSchedule;
+                        const int recRateScheduleProp = NV.PropParam.Prop_RecRateSchedule;
                         MainApp.PropRec.SetValue(recRateScheduleProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].ScheduleRate);
                         MainApp.PropRec.IsChanged = true;
                     }
                     // イベント前設定
                     if (m_pgInfo[iCamIdx].EvtPreRate != m_pgInfoBase[iCamIdx].EvtPreRate)
                     {
-                        const int recRatePreEvtProp = (int)NV.PropParam.Prop_RecRatePreEvt;
+                        const int recRatePreEvtProp = NV.PropParam.Prop_RecRatePreEvt;
                         MainApp.PropRec.SetValue(recRatePreEvtProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].EvtPreRate);
                         MainApp.PropRec.IsChanged = true;
                     }
                     // イベント前時間設定
                     if (m_pgInfo[iCamIdx].EvtPreTime != m_pgInfoBase[iCamIdx].EvtPreTime)
                     {
-                        const int recEvtPreTimeProp = (int)NV.PropParam.Prop_RecEvtPreTime;
+                        const int recEvtPreTimeProp = NV.PropParam.Prop_RecEvtPreTime;
                         MainApp.PropRec.SetValue(recEvtPreTimeProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].EvtPreTime);
                         MainApp.PropRec.IsChanged = true;
                     }
                     // イベント後設定
                     if (m_pgInfo[iCamIdx].EvtPostRate != m_pgInfoBase[iCamIdx].EvtPostRate)
                     {
-                        const int recRatePostEvtProp = (int)NV.PropParam.Prop_RecRatePostEvt;
+                        const int recRatePostEvtProp = NV.PropParam.Prop_RecRatePostEvt;
                         MainApp.PropRec.SetValue(recRatePostEvtProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].EvtPostRate);
                         MainApp.PropRec.IsChanged = true;
                     }
                     // イベント後時間設定
                     if (m_pgInfo[iCamIdx].EvtPostTime != m_pgInfoBase[iCamIdx].EvtPostTime)
                     {
-                        const int recEvtPostTimeProp = (int)NV.PropParam.Prop_RecEvtPostTime;
+                        const int recEvtPostTimeProp = NV.PropParam.Prop_RecEvtPostTime;
                         MainApp.PropRec.SetValue(recEvtPostTimeProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].EvtPostTime);
                         MainApp.PropRec.IsChanged = true;
                     }
                     // 録画音声設定
                     if (m_pgInfo[iCamIdx].AudioRec != m_pgInfoBase[iCamIdx].AudioRec)
                     {
-                        const int recOrSubSchAudioProp = (int)NV.PropParam.Prop_RecOrSubSchAudio;
+                        const int recOrSubSchAudioProp = NV.PropParam.Prop_RecOrSubSchAudio;
                         MainApp.PropRec.SetValue(recOrSubSchAudioProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].AudioRec);
                         MainApp.PropRec.IsChanged = true;
                     }
@@ -613,12 +613,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                             }
                             else
                             {
-                                MainApp.PropRec.SetValue((int)NV.PropParam.Prop_RecOrSubSchRate, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].SdRate);
+                                MainApp.PropRec.SetValue(NV.PropParam.Prop_RecOrSubSchRate, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].SdRate);
                             }
                         }
                         else
                         {
-                            const int recOrSubSchRateProp = (int)NV.PropParam.Prop_RecOrSubSchRate;
+                            const int recOrSubSchRateProp = NV.PropParam.Prop_RecOrSubSchRate;
                             MainApp.PropRec.SetValue(recOrSubSchRateProp, m_pgIndex, iCamIdx, m_pgInfo[iCamIdx].SdRate);
                         }
                         MainApp.PropRec.IsChanged = true;
