@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             string[] strFileInfo = null;
             // When the name is accepted, strFileInfo holds its parts. Index 0 holds the model and
             // index 2 holds the version.
-            if ( (int)FileNameIds.Reject == CheckParam.IsSetupNameFormat( strFilePath, ref strFileInfo ) )
+            if ( FileNameIds.Reject == CheckParam.IsSetupNameFormat( strFilePath, ref strFileInfo ) )
             {
                 // フォーマットが規定の名前と異なる
                 CommonControl.ShowErrMsgBox( this, (int)WordIds.ErrTitle, ( int )WordIds.ErrFileText );
@@ -517,7 +517,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                 // 再度元に戻しておく
                 MainApp.DevInfo.SetThisProperties( MainApp.DevInfo.IndexModel, MainApp.DevInfo.IndexVersion, ActionMode.PSSCT );
                 // でもしておく
-                throw new PropEditorException( (int)ErrorTypeIds.IncorrectValue );
+                throw new PropEditorException( ErrorTypeIds.IncorrectValue );
             }
 
             // ND2000対応
@@ -951,7 +951,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             else
             {
                 // 未定義のモデルが指定された、でもしておく
-                throw new PropEditorException( (int)ErrorTypeIds.UndefinedValue );
+                throw new PropEditorException( ErrorTypeIds.UndefinedValue );
             }
 
             // インスタンスの作成
@@ -1114,7 +1114,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             else
             {
                 // 未定義のモデルが指定された、でもしておく
-                throw new PropEditorException( (int)ErrorTypeIds.UndefinedValue );
+                throw new PropEditorException( ErrorTypeIds.UndefinedValue );
             }
         }
 

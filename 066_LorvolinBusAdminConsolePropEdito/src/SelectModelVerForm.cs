@@ -347,13 +347,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
                          (int)MngDeviceInfo.ModelCode.HC == intSelectedModelId)
                     {
                         //対象Versionを登録
-                        if (MainApp.WordCtrl.GetWord((int)eRemoConfType.HC_180V_MASK) == str_mask[i] ||
+                        if (MainApp.WordCtrl.GetWord(eRemoConfType.HC_180V_MASK) == str_mask[i] ||
                             MainApp.WordCtrl.GetWord((int)eRemoConfType.HC_170V_MASK) == str_mask[i] ||
                             MainApp.WordCtrl.GetWord((int)eRemoConfType.HC_165V_MASK) == str_mask[i] ||
-                            MainApp.WordCtrl.GetWord((int)eRemoConfType.HCA_AH110V_MASK) == str_mask[i] ||
+                            MainApp.WordCtrl.GetWord(eRemoConfType.HCA_AH110V_MASK) == str_mask[i] ||
                             MainApp.WordCtrl.GetWord((int)eRemoConfType.HCA_AH120V_MASK) == str_mask[i] ||
                             MainApp.WordCtrl.GetWord((int)eRemoConfType.HCA_AH130V_MASK) == str_mask[i] ||
-                            MainApp.WordCtrl.GetWord((int)eRemoConfType.HCA_SP210V_MASK) == str_mask[i] ||
+                            MainApp.WordCtrl.GetWord(eRemoConfType.HCA_SP210V_MASK) == str_mask[i] ||
                             MainApp.WordCtrl.GetWord((int)eRemoConfType.HCA_SP220V_MASK) == str_mask[i] )
                         {
                             // Version名表示リストを作成し、デフォルト選択モデルをセット
@@ -514,9 +514,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             comboBoxBinaryModel.Clear();
             // Binary conversion offers only these three models, keyed by eModelIds rather than the
             // ModelCode values used by comboBoxModel.
-            comboBoxBinaryModel.Add((int)eModelIds.NV200    , MainApp.WordCtrl.GetWord((int)WordIds.NV200));
-            comboBoxBinaryModel.Add((int)eModelIds.ND400    , MainApp.WordCtrl.GetWord((int)WordIds.ND400));
-            comboBoxBinaryModel.Add((int)eModelIds.NV300    , MainApp.WordCtrl.GetWord((int)WordIds.NV300));
+            comboBoxBinaryModel.Add(eModelIds.NV200    , MainApp.WordCtrl.GetWord((int)WordIds.NV200));
+            comboBoxBinaryModel.Add(eModelIds.ND400    , MainApp.WordCtrl.GetWord((int)WordIds.ND400));
+            comboBoxBinaryModel.Add(eModelIds.NV300    , MainApp.WordCtrl.GetWord((int)WordIds.NV300));
 
             //言語選択一覧設定
             comboBoxLanguage.Clear();
@@ -532,7 +532,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
             comboBoxLanguage.Add((int)eLanguageIds.Russian  , MainApp.WordCtrl.GetWord((int)WordIds.Russian));
 
             //データ変換の初期モデルデータ設定
-            comboBoxBinaryModel.SetInternalVal((int)eModelIds.NV300);
+            comboBoxBinaryModel.SetInternalVal(eModelIds.NV300);
             //データ変換の初期言語データ設定
             comboBoxLanguage.SetInternalVal((int)eLanguageIds.Japanese);
 
