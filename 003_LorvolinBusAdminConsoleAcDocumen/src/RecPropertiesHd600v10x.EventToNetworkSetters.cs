@@ -567,28 +567,28 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             m_schTimeTable[index, index2].StartHour = (byte)value;
             // The marker is set after the table write, so an out-of-range index throws before the
             // flag changes.
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeStartMin(int index, int index2, int value)
         {
             m_schTimeTable[index, index2].StartMin = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeEndHour(int index, int index2, int value)
         {
             m_schTimeTable[index, index2].StopHour = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeEndMin(int index, int index2, int value)
         {
             m_schTimeTable[index, index2].StopMin = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
@@ -596,7 +596,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValSchTimeProgram(int index, int index2, int value)
         {
             m_schTimeTable[index, index2].ScheduleMode = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
@@ -607,35 +607,35 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValSchTimeEvent(int index, int index2, bool value)
         {
             m_schTimeTable[index, index2].EventMode = (byte)((value ? 1 : 0));
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeFtpIntSend(int index, int index2, bool value)
         {
             m_schTimeTable[index, index2].FtpIntSend = (byte)((value ? 1 : 0));
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeFtpAlmSend(int index, int index2, bool value)
         {
             m_schTimeTable[index, index2].FtpAlmSend = (byte)((value ? 1 : 0));
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimeAlmPopup(int index, int index2, bool value)
         {
             m_schTimeTable[index, index2].AlmPopup = (byte)((value ? 1 : 0));
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchTimePanpSend(int index, int index2, bool value)
         {
             m_schTimeTable[index, index2].PANPSend = (byte)((value ? 1 : 0));
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
@@ -643,7 +643,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValSchTimeAlmMailSend(int index, int index2, bool value)
         {
             m_schTimeTable[index, index2].AlmMail = (byte)((value ? 1 : 0));
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
@@ -652,14 +652,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValSchCamManualRate(int index, int index2, int value)
         {
             m_schRecCam[index, index2].ManualRate = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchCamScheduleRate(int index, int index2, int value)
         {
             m_schRecCam[index, index2].ScheduleRate = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
@@ -672,7 +672,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             byte rate = (byte)value;
             m_schRecCam[index, index2].EventPreRecRate = rate;
             m_schRecCam[index, index2].EventPostRecRate = rate;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
@@ -683,7 +683,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         protected override int SetValSchCamEvtPreTime(int index, int index2, int value)
         {
             m_schRecCam[index, index2].EventPreRecTime = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             // A pre-record time of zero always clears the pre-record rate. Both branches write 0,
             // so the enable-rate setting does not change the outcome.
@@ -714,14 +714,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             byte rate = (byte)value;
             m_schRecCam[index, index2].EventPostRecRate = rate;
             m_schRecCam[index, index2].EventPreRecRate = rate;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
         protected override int SetValSchCamEvtPostTime(int index, int index2, int value)
         {
             m_schRecCam[index, index2].EventPostRecTime = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
 
             return 0;
         }
@@ -735,7 +735,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // A single resolution byte per program is stored, shared by all cameras in that
             // program.
             m_SchCamResolution[programIdex] = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
             return 0;
         }
 
@@ -745,7 +745,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         //--------------------------------------
         {
             m_schRecCam[programIdex, camIndex].ManualQuality = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
             return 0;
         }
 
@@ -755,7 +755,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         //--------------------------------------
         {
             m_schRecCam[programIdex, camIndex].ScheduleQuality = (byte)value;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
             return 0;
         }
 
@@ -767,7 +767,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             byte quality = (byte)value;
             m_schRecCam[programIdex, camIndex].EventPreQuality = quality;
             m_schRecCam[programIdex, camIndex].EventPostQuality = quality;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
             return 0;
         }
 
@@ -779,7 +779,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             byte quality = (byte)value;
             m_schRecCam[programIdex, camIndex].EventPostQuality = quality;
             m_schRecCam[programIdex, camIndex].EventPreQuality = quality;
-            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, (int)PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
+            SetValue(PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_SUPPORTID, PropIndexRemote.SCH_SATELLITE_TIME_UPDATE_V2_SUPPORTID);
             return 0;
         }
 

@@ -105,7 +105,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             } 
 
             //スケジュール、カメラ別録画定義エリアの作成
-            this.m_schRecCam = new SchRecordingHD600[(int)BMCLibrary.N_SCHEDULE_COUNT_V12, (int)BMCLibrary.N_CAM_COUNT_V12];
+            this.m_schRecCam = new SchRecordingHD600[BMCLibrary.N_SCHEDULE_COUNT_V12, BMCLibrary.N_CAM_COUNT_V12];
             // The dimensions come from the BMCLibrary V12 counts, not from this class's HD600
             // camera count. Copy uses GetLength, so it follows whatever size is set here.
             for (int iPatternCounter = 0; iPatternCounter < this.m_schRecCam.GetLength(0); iPatternCounter++)

@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	カメラポート番号
@@ -56,7 +56,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				2);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ユーザー名
@@ -74,7 +74,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	パスワード
@@ -92,7 +92,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	モニター-画面-カメラ名称-カメラ表示タイトル
@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				-1,
 				"!\"#$%&'()*+,-./:;<=>?@[\\]^_`{|}~ ");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-Ｐ＆Ｐ-ＰＯＩＮＴ ＴＯ ＰＯＩＮＴ-送信先-ＩＰＶ４アドレス
@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-Ｐ＆Ｐ-Ｐ＆Ｐ-ポート番号
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				2);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-ＤＤＮＳ-ホスト名
@@ -162,7 +162,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-メール-ＳＭＴＰ-ポート番号
@@ -179,7 +179,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				2);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-メール-ＳＭＴＰ-サーバーアドレス
@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-メール-ＰＯＰ-サーバーアドレス
@@ -211,7 +211,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-メール-ＰＯＰ-ユーザー名
@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-メール-ＰＯＰ-パスワード
@@ -245,7 +245,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-メール-送信元メールアドレス
@@ -263,7 +263,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.@_");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-メール-送信先-送信先メールアドレス
@@ -279,7 +279,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.@_");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-ＮＴＰ-NTPサーバーアドレス-アドレス1
@@ -295,7 +295,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-ＮＴＰ-NTPサーバーアドレス-アドレス2
@@ -311,7 +311,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"-.");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-ＳＮＭＰ-コミュニティ
@@ -328,7 +328,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-ＳＮＭＰ-組織名、管理者名、エリア
@@ -344,7 +344,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-ＳＮＭＰ-装置名
@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ネットワーク-ＳＮＭＰ-設置場所・url
@@ -376,7 +376,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				3,
 				"!#$%&'()*+,-./:;<=>?@[\\]^_`{|}~");
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ユーザー-ユーザー定義-追加ユーザーＩＤ・ユーザー名
@@ -393,7 +393,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				3);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ユーザー-ユーザー定義-追加ユーザーＩＤ・パスワード
@@ -408,7 +408,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				3);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ユーザー-ユーザー定義-追加ユーザー１・ユーザー名
@@ -423,7 +423,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				3);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	ユーザー-ユーザー定義-追加ユーザー１・パスワード
@@ -438,7 +438,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				3);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	イベント-各イベント-共通設定-アラーム転送ポート番号
@@ -455,7 +455,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				2);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	イベント-端子アラーム-アラーム番号・ｶﾒﾗﾌﾟﾘｾｯﾄ・表示・Preset Disp
@@ -475,7 +475,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				2);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	イベント-サイトアラーム-アラーム番号・ｶﾒﾗﾌﾟﾘｾｯﾄ・表示・Preset Disp
@@ -492,7 +492,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				2);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		//	イベント-コマンドアラーム-アラーム番号・ｶﾒﾗﾌﾟﾘｾｯﾄ・表示・Preset Disp
@@ -509,7 +509,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 				true,
 				2);
 
-			return	(int)RecProperties.Result.RESULT_SUCCESS;
+			return	RecProperties.Result.RESULT_SUCCESS;
 		}
 
 		#endregion	//	GetTxtProp methodes
@@ -613,10 +613,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			// does not write to it, the previous value is appended again: 0 for HTTP, or the HTTP
 			// port for HTTPS.
 			GetValue((int)Resm.STR_RECEVT_EVT_CMEVT_SV_HTTP, ref value_second);
-			addList.Add((int)value_second);
+			addList.Add(value_second);
 
 			GetValue((int)Resm.STR_RECEVT_EVT_CMEVT_SV_HTTPS, ref value_second);
-			addList.Add((int)value_second);
+			addList.Add(value_second);
 
 			// This copies the ArrayList back into a plain int[] because ChkPortNum takes an array.
 			// The length is always the 26 fixed entries plus 2, so the guard never skips the loop.

@@ -431,32 +431,32 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     return ret;
                 }
             }
-            if ((int)ErrCode.IP_FORMAT_OK
+            if (ErrCode.IP_FORMAT_OK
                 == CheckParam.IpFormat(value))
             {
                 // From here on the address is compared as a packed integer. The checks run in a
                 // fixed order: all-ones, class D, class E, then loopback. The first one that
                 // matches decides the returned code.
                 iwk = ConvertIp.ToInt(value);
-                if ((int)ErrCode.IP_ALLONE_NG
+                if (ErrCode.IP_ALLONE_NG
                     == CheckParam.IpAllOne(iwk))
                 {
-                    return (int)ErrCode.IP_ADDR_ALLONE;
+                    return ErrCode.IP_ADDR_ALLONE;
                 }
-                if ((int)ErrCode.IP_CLSD_NG
+                if (ErrCode.IP_CLSD_NG
                   == CheckParam.IpClassD(iwk))
                 {
-                    return (int)ErrCode.IP_ADDR_CLASS_D;
+                    return ErrCode.IP_ADDR_CLASS_D;
                 }
-                if ((int)ErrCode.IP_CLSE_NG
+                if (ErrCode.IP_CLSE_NG
                     == CheckParam.IpClassE(iwk))
                 {
-                    return (int)ErrCode.IP_ADDR_CLASS_E;
+                    return ErrCode.IP_ADDR_CLASS_E;
                 }
-                if ((int)ErrCode.IP_LOOP_NG
+                if (ErrCode.IP_LOOP_NG
                     == CheckParam.IpLoopBack(iwk))
                 {
-                    return (int)ErrCode.IP_ADDR_LOOP_BACK;
+                    return ErrCode.IP_ADDR_LOOP_BACK;
                 }
 
                 // condition must hold at least three entries. Index 0, 1 and 2 are read as three
@@ -476,59 +476,59 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     ncmask2 = ConvertIp.ToInt(condition[2].NetMask);
 
 
-                    if ((int)ErrCode.IP_NETSAME_OK
+                    if (ErrCode.IP_NETSAME_OK
                         == CheckParam.IpSameNetwork(iwk, iNetwork, ncmask))
                     {
-                        if ((int)ErrCode.IP_HASTZERO_NG
+                        if (ErrCode.IP_HASTZERO_NG
                             == CheckParam.IpHostAddrZero(iwk, ncmask))
                         {
-                            return (int)ErrCode.IP_ADDR_ZERO;
+                            return ErrCode.IP_ADDR_ZERO;
                         }
-                        if ((int)ErrCode.IP_HASTONE_NG
+                        if (ErrCode.IP_HASTONE_NG
                             == CheckParam.IpHostAddrOne(iwk, ncmask))
                         {
-                            return (int)ErrCode.IP_ADDR_ONE;
+                            return ErrCode.IP_ADDR_ONE;
                         }
                     }
 
                     // Same host-part check against the subnet of interface 1, using that
                     // interface's own netmask.
-                    if ((int)ErrCode.IP_NETSAME_OK
+                    if (ErrCode.IP_NETSAME_OK
                       == CheckParam.IpSameNetwork(iwk, iMain, nmask2))
                     {
-                        if ((int)ErrCode.IP_HASTZERO_NG
+                        if (ErrCode.IP_HASTZERO_NG
                             == CheckParam.IpHostAddrZero(iwk, nmask2))
                         {
-                            return (int)ErrCode.IP_ADDR_ZERO;
+                            return ErrCode.IP_ADDR_ZERO;
                         }
-                        if ((int)ErrCode.IP_HASTONE_NG
+                        if (ErrCode.IP_HASTONE_NG
                             == CheckParam.IpHostAddrOne(iwk, nmask2))
                         {
-                            return (int)ErrCode.IP_ADDR_ONE;
+                            return ErrCode.IP_ADDR_ONE;
                         }
                     }
                     // Same host-part check against interface 2. Here the subnet test and the host
                     // test are combined in one condition.
-                    if ((int)ErrCode.IP_NETSAME_OK
+                    if (ErrCode.IP_NETSAME_OK
                         == CheckParam.IpSameNetwork(iwk, iSub, ncmask2)
-                        && (int)ErrCode.IP_HASTZERO_NG
+                        && ErrCode.IP_HASTZERO_NG
                         == CheckParam.IpHostAddrZero(iwk, ncmask2))
                     {
-                        return (int)ErrCode.IP_ADDR_ZERO;
+                        return ErrCode.IP_ADDR_ZERO;
                     }
-                    if ((int)ErrCode.IP_NETSAME_OK
+                    if (ErrCode.IP_NETSAME_OK
                       == CheckParam.IpSameNetwork(iwk, iSub, ncmask2)
-                      && (int)ErrCode.IP_HASTONE_NG
+                      && ErrCode.IP_HASTONE_NG
                       == CheckParam.IpHostAddrOne(iwk, ncmask2))
                     {
-                        return (int)ErrCode.IP_ADDR_ONE;
+                        return ErrCode.IP_ADDR_ONE;
                     }
                     // An address outside all three subnets passes without any host-part check.
-                    return (int)ErrCode.IP_OK;
+                    return ErrCode.IP_OK;
                 }
-                return (int)ErrCode.IP_NETWORK_KIND;
+                return ErrCode.IP_NETWORK_KIND;
             }
-            return (int)ErrCode.IP_OK;
+            return ErrCode.IP_OK;
         }
 
 

@@ -537,17 +537,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             int propTrmAlm2 = 0;    //TermAlarm2
 
 			// カメラ間接続 (PC-PC)
-			GetValue((int)FnNo.NW_SEQ, ref propTrmAlm);
+			GetValue(FnNo.NW_SEQ, ref propTrmAlm);
 			// Appended immediately, because the next read of NW_TRM_ALM overwrites propTrmAlm.
 			brothers.Add(propTrmAlm);
 
 			// 録画条件
-            GetValue((int)FnNo.NW_TRM_ALM_2, ref propTrmAlm2);
+            GetValue(FnNo.NW_TRM_ALM_2, ref propTrmAlm2);
             // Appended whether or not the setting is in use, so a zero is added to the exclusions
             // when it is unset.
             brothers.Add(propTrmAlm2);
 			// 録画条件
-			GetValue((int)FnNo.NW_TRM_ALM, ref propTrmAlm);
+			GetValue(FnNo.NW_TRM_ALM, ref propTrmAlm);
 			// Same rule as above: values are added unconditionally, so duplicates between settings
 			// and the fixed list are allowed and harmless to the check.
 			brothers.Add(propTrmAlm);
@@ -560,7 +560,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 // Loops once per camera up to m_bCamMaxNumber; the subclass sets this to 32, so up
                 // to 32 camera ports join the exclusions. Example: 26 fixed ports + 3 settings +
                 // 32 cameras gives 61 entries.
-                GetValue((int)FnNo.NW_CAM_ADDRESS, camMax, ref ipadd);
+                GetValue(FnNo.NW_CAM_ADDRESS, camMax, ref ipadd);
 				brothers.Add(ipadd);
 			}
 
@@ -582,7 +582,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			}
 			// The port being validated is NW_SEC_PC_SSL_PORT; the excluded set covers both
 			// reserved ports and the ports of other settings.
-			return this.ChkPortNum((int)FnNo.NW_SEC_PC_SSL_PORT, excChk, value);
+			return this.ChkPortNum(FnNo.NW_SEC_PC_SSL_PORT, excChk, value);
 		}
 		#endregion
 
@@ -600,7 +600,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 			// Checks against the CAM_FTP_PORTNO entry even though the value is the SSL port; this
 			// key decides which limits ChkPortNum uses.
-			return this.ChkPortNum((int)FnNo.CAM_FTP_PORTNO, exception, value);
+			return this.ChkPortNum(FnNo.CAM_FTP_PORTNO, exception, value);
 		}
 		#endregion
 	}
