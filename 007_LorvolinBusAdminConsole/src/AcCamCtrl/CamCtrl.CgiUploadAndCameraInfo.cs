@@ -90,8 +90,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 camera.GetItemValue(CameraBase.DeviceProperty.DEVICE_INFO_ADMIN_PASSWORD, ref setPassword);
                 tmpAdminPassword = (String)setPassword;
                 m_strAdminPassword = tmpAdminPassword;
-                m_nFtpPortNo = (int)ftpPortNo;
-                m_nHttpPortNo = (int)httpPortNo;
+                m_nFtpPortNo = ftpPortNo;
+                m_nHttpPortNo = httpPortNo;
 
                 // -----------------------------------------------
                 // 現バージョンを取得
@@ -102,7 +102,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // HTTP認証ユーザ情報セット
                 // ----------------------------------------------
                 protoHttp = new ProtocolHttp(ipAddr,
-                                             (int)httpPortNo,
+                                             httpPortNo,
                                              m_strAdminUserName,
                                              m_strAdminPassword);
                 // GetLanguageInfo, GetRegistAlarmInfo and GetImageAdjustInfo all use this field,
@@ -442,7 +442,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         String tmpAdminPassword_1 = m_strAdminPassword;
                         String tmpAdminUserName_1 = m_strAdminUserName;
                         iRt = GetSnapshotCameraImage(ipAddr,
-                                                     (int)httpPortNo,
+                                                     httpPortNo,
                                                      tmpAdminUserName_1,
                                                      tmpAdminPassword_1,
                                                      null,
@@ -553,7 +553,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                         // Snapshot CGIで機器情報を再取得
                         nHttpRet = GetSnapshotCameraImage(ipAddr,
-                                                          (int)httpPortNo,
+                                                          httpPortNo,
                                                           m_strAdminUserName,
                                                           m_strAdminPassword,
                                                           null,

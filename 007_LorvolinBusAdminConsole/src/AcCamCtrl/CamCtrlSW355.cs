@@ -922,7 +922,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                         iCalcByte = 0;
                                         for (int i1 = 0; i1 < 8; i1++)
                                         {
-                                            strBitByte = strTarget.Substring(i1 + (int)iShift, 1);
+                                            strBitByte = strTarget.Substring(i1 + iShift, 1);
 
                                             if (true == int.TryParse(strBitByte, out iInputNum))
                                             {

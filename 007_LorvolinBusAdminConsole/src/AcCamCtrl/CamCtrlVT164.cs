@@ -334,7 +334,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                         int iBuff;
                                         if (true == int.TryParse(strBuff, out iBuff))
                                         {
-                                            iResult = (((int)iBuff) << jCount) + iResult;
+                                            iResult = (iBuff << jCount) + iResult;
                                         }
 
                                         jCount--;

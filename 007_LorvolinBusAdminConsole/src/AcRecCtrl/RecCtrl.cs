@@ -1424,7 +1424,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 nRet = RecCtrl.s_bootpRecorder.UploadIPAddress(nicNo, detectTimeMilliSec, newIPAddressInfos);
                 if (!RecCtrl.s_bootpRecorder.IsSuccess(nRet))
                 {
-                    throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsBootpRecCam, (int)nRet));
+                    throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsBootpRecCam, nRet));
                 }
 
                 nRet = DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsNone, (int)DeviceCtrl.eErrCodeDll.DllSucceeded);
