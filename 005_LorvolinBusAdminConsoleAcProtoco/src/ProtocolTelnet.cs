@@ -754,7 +754,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                     for (c = 0; c < send_len; c++)
                     {
                         byArry[0] = (byte)cRetChar[c];
-                        n = Send((byte[])byArry);
+                        n = Send(byArry);
                         if (STATUS_SUCCESS != n)
                         {
                             throw (new TelnetException(n));
@@ -1299,7 +1299,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
             byte val;
             for (n = 0; n < validLen; n++) 
 			{
-				val = (byte)buf[n];
+				val = buf[n];
 				StateOptionNegotiate nStatus = this._optsts;
 
                 if (StateOptionNegotiate.STS_IDLE == nStatus) 
@@ -1567,7 +1567,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			{
                 return STATUS_ERR_PARA;
 			}
-			byte[] retCmd = (byte[])buf;
+			byte[] retCmd = buf;
 			j = 0;	
 			for (n = 0; n < retCmd.Length; n++) 
 			{
@@ -1724,7 +1724,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 								{
                                     n++;
 								}
-								retCmd = (byte[])buf;
+								retCmd = buf;
 								if ((byte)';' != retCmd[n]) 
 								{
                                     break;
@@ -1818,7 +1818,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			IEnumerator<byte[]> listEnum = this._recvBufList.GetEnumerator();
 			while (listEnum.MoveNext()) 
 			{
-				byte[] w = (byte[])listEnum.Current;
+				byte[] w = listEnum.Current;
 				if (null != w) 
 				{
 					len = w.Length + len;
@@ -1838,7 +1838,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			IEnumerator<byte[]> list2Enum = this._recvBufList.GetEnumerator();
 			while (list2Enum.MoveNext()) 
 			{
-				byte[] val = (byte[])list2Enum.Current;
+				byte[] val = list2Enum.Current;
 				Array.Copy(val, 0, byRecvBuf, pos, val.Length);
 				pos = val.Length + pos;
 			}

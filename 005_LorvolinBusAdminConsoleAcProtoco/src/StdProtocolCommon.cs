@@ -998,7 +998,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                         string.Format(null,
                         "URL:={0:s} HttpStatus={1:s} err={2:s}",
                         requestUri.ToString(),
-                        ((WebExceptionStatus)webEx.Status).ToString(),
+                        webEx.Status.ToString(),
                         webEx.ToString()));
                 }
                 else
