@@ -1388,7 +1388,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 string strError = string.Empty;
 
                 // 失敗した場合、状態をNGにする
-                if ((bool)IsSucceededDeviceResult(result) == false)
+                if (IsSucceededDeviceResult(result) == false)
                 {
                     dstat = ProgressForm.DeviceStates.NG;
                     strError = ChangeErrorText(result);
@@ -1429,7 +1429,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 string strError = string.Empty;
 
                 // 失敗した場合、状態をNGにする
-                if ((bool)IsSucceededDeviceResult(devInf.Result) == false)
+                if (IsSucceededDeviceResult(devInf.Result) == false)
                 {
                     dstat = ProgressForm.DeviceStates.NG;
                     strError = ChangeErrorText(devInf.Result);

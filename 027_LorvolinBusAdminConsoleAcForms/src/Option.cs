@@ -1471,7 +1471,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             treeView1.CheckBoxes = true;
             treeView1.Nodes.Clear();
             // ItemFile is static and has to be loaded by the caller before this constructor runs.
-            XmlNode topNode = (XmlNode)Option.ItemFile.SelectSingleNode(NodeNameTop2);
+            XmlNode topNode = Option.ItemFile.SelectSingleNode(NodeNameTop2);
             CheckTree(topNode);
             treeView1.ExpandAll();
 
@@ -2254,7 +2254,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         private void ChangeItemValue(string element, string value)
         {
             XmlNode topNode = null;
-            topNode = (XmlNode)Option.ItemFile.SelectSingleNode(NodeNameTop2);
+            topNode = Option.ItemFile.SelectSingleNode(NodeNameTop2);
 
             // Every section under the top node is searched. Within a section only the first
             // element with the matching name is updated, and sections are updated independently.

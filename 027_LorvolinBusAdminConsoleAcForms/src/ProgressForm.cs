@@ -469,7 +469,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             {
                 // The DialogResult passed is whatever the form holds at close; DoCancel leaves it
                 // at None.
-                formClosedCallback((DialogResult)DialogResult);
+                formClosedCallback(DialogResult);
             }
         }
 
@@ -787,7 +787,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 CmnMainForm mf = (CmnMainForm)this.Owner;
                 // m_bCancel records whether a cancel was requested. The owner can veto the close
                 // by returning false.
-                if (mf.ClosingProgressForm((DialogResult)(m_bCancel ? DialogResult.Cancel : DialogResult.OK)) == false)
+                if (mf.ClosingProgressForm(m_bCancel ? DialogResult.Cancel : DialogResult.OK) == false)
                 {//画面を閉じない
                     e.Cancel = true;
                 }
