@@ -384,7 +384,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             // e.Index is looked up in the master item array rather than the combo's own items.
             // This holds only because every pan-tilt combo is bound to a clone of that array in
             // the same order.
-            int index = IconManager.SerchCameraIconType((int)_panTiltTypeItems[e.Index].ItemValue);
+            int index = IconManager.SerchCameraIconType(_panTiltTypeItems[e.Index].ItemValue);
             image = IconManager.Instance.EquipmentImageList.Images[index];
             ComboBox myComboBox = (ComboBox)sender;
             // The icon is scaled to the item height minus a 1-pixel margin top and bottom, and

@@ -44,7 +44,7 @@ namespace Lorvolin.Bus.Asx.Gui.SetupAp
             }
             else
             {
-                _mailSetting.UpdateMailSetting((int)_no,this.txtName.Text, this.txtMailAddress.Text);
+                _mailSetting.UpdateMailSetting(_no,this.txtName.Text, this.txtMailAddress.Text);
             }
 
             Cursor.Current = csr;
