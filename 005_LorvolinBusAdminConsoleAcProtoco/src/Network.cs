@@ -77,7 +77,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
             // Any code from 200 to 299 counts as success, so the explicit 200 check above is
             // already covered by this test.
-            return( (2 == (int)(nRetCode / 100)) );     // Success class.
+            return( (2 == (nRetCode / 100)) );     // Success class.
         }
 
         /////////////////////////////////////////////////////////////////////////////

@@ -484,7 +484,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 sPromptArray = new String[1];
                 sPromptArray[0] = "Password:";
                 
-                lRet = SendCommand(userName + sCmd, timeout - ((int)(DateTime.Now - sTime).Seconds * 1000), sPromptArray, ref sTemp);
+                lRet = SendCommand(userName + sCmd, timeout - ((DateTime.Now - sTime).Seconds * 1000), sPromptArray, ref sTemp);
                 
                 if (STATUS_SUCCESS != lRet) 
 				{
@@ -506,7 +506,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 sPromptArray[0] = prompt;
 
                 this._hideCommandLog = true;
-                lRet = SendCommand(password + sCmd, timeout - (int)((DateTime.Now - sTime).Seconds * 1000), sPromptArray, ref sTemp);
+                lRet = SendCommand(password + sCmd, timeout - ((DateTime.Now - sTime).Seconds * 1000), sPromptArray, ref sTemp);
                 this._hideCommandLog = false;
                 if (STATUS_SUCCESS != lRet) 
 				{
@@ -1064,7 +1064,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			sTime = DateTime.Now;
 
 			Boolean bResponsed;
-			while (timeout > (int)(sTime - hTime).Seconds * 1000) 
+			while (timeout > (sTime - hTime).Seconds * 1000) 
 			{
 				Monitor.Enter(this._telnetOption);
 				cOpt = this._telnetOption;
@@ -1112,7 +1112,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
 			Boolean bResponsed;
 			TelnetOption cOpt;
-			while (timeout > (int)(sTime - hTime).Seconds * 1000) 
+			while (timeout > (sTime - hTime).Seconds * 1000) 
 			{
 				Monitor.Enter(this._telnetOption);
 				cOpt = this._telnetOption;
