@@ -49,7 +49,7 @@ public partial class RecProperties {
 	    // The seed value is what gets compared when the getter returns OK without assigning
 	    // oldValue.
 	    oldValue = 0;
-	    retVal = (int)getVal ( indexNum , indexNum2 , ref oldValue);
+	    retVal = getVal ( indexNum , indexNum2 , ref oldValue);
 
 	    // If the read fails, its code is returned as is. The setter is never called and the
 	    // changed flag is left alone.
@@ -64,7 +64,7 @@ public partial class RecProperties {
 	    	m_flgChanged = true;	//変更有りフラグをON
 
 	    // The setter's code becomes the return value, whether or not anything changed.
-	    retVal = (int)setVal ( indexNum , indexNum2 , itemValue );
+	    retVal = setVal ( indexNum , indexNum2 , itemValue );
 	    }
 	    catch (Exception eTemp) {
 	            // The wrapped exception carries the signature text, the property kind and the
@@ -88,7 +88,7 @@ public int SetValue( int propertyKind , int indexNum , int indexNum2 ,
 
 	    bool  oldValue;	/*以前の値 */
 	    oldValue = false;
-	    retVal = (int)getVal ( indexNum , indexNum2 , ref oldValue);
+	    retVal = getVal ( indexNum , indexNum2 , ref oldValue);
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;		//呼元に返す
@@ -97,7 +97,7 @@ public int SetValue( int propertyKind , int indexNum , int indexNum2 ,
 	    if (oldValue != itemValue )
 	    	m_flgChanged = true;	//変更有りフラグをON
 
-	    retVal = (int)setVal ( indexNum , indexNum2 , itemValue );
+	    retVal = setVal ( indexNum , indexNum2 , itemValue );
 	}
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,int,int,bool)",
@@ -122,7 +122,7 @@ public int SetValue( int propertyKind , int indexNum , int indexNum2 ,
 	    GetValString_dIdx getVal = (GetValString_dIdx) m_fGetValue[propertyKind];
 
 	    oldValue = string.Empty;
-	    retVal = (int)getVal ( indexNum , indexNum2 , ref oldValue);
+	    retVal = getVal ( indexNum , indexNum2 , ref oldValue);
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -132,7 +132,7 @@ public int SetValue( int propertyKind , int indexNum , int indexNum2 ,
 	    // document changed.
 	    if (oldValue != itemValue)
 	    	m_flgChanged = true;  //変更さて
-	    retVal = (int)setVal ( indexNum , indexNum2 , itemValue );
+	    retVal = setVal ( indexNum , indexNum2 , itemValue );
 
 	}
 	    catch (Exception eTemp) {
@@ -158,7 +158,7 @@ public int SetValue( int propertyKind , int indexNum ,
 	    GetValInt_Idx   getVal = (GetValInt_Idx) m_fGetValue[propertyKind];
 
 	    oldValue = 0;
-	    retVal = (int)getVal ( indexNum , ref oldValue );
+	    retVal = getVal ( indexNum , ref oldValue );
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -167,7 +167,7 @@ public int SetValue( int propertyKind , int indexNum ,
 	    if (oldValue != itemValue )
 	    	m_flgChanged = true;	// 変更有ります
 
-	    retVal = (int)setVal ( indexNum , itemValue );
+	    retVal = setVal ( indexNum , itemValue );
 	}
 	catch (Exception eTemp) {
 	    throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,int,int)",
@@ -191,7 +191,7 @@ public int SetValue( int propertyKind , int indexNum ,
 
 	    oldValue = string.Empty;
 
-	    retVal = (int)getVal ( indexNum , ref oldValue );
+	    retVal = getVal ( indexNum , ref oldValue );
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -200,7 +200,7 @@ public int SetValue( int propertyKind , int indexNum ,
 	    if (oldValue != itemValue)
 	    	m_flgChanged = true;    // 変更されるm_fla
 
-	    retVal = (int)setVal ( indexNum , itemValue );
+	    retVal = setVal ( indexNum , itemValue );
 	}
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,int,class System::String ^)",
@@ -225,7 +225,7 @@ public int SetValue( int propertyKind , int indexNum ,
 	    DateAndTime   oldValue;	/*以前の値 */
 
 	    oldValue = null;
-	    retVal = (int)getVal ( indexNum , ref oldValue );
+	    retVal = getVal ( indexNum , ref oldValue );
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -237,7 +237,7 @@ public int SetValue( int propertyKind , int indexNum ,
 	    if ((object)oldValue != (object)itemValue )
 	    	m_flgChanged = true;
 
-	    retVal = (int)setVal ( indexNum , itemValue );
+	    retVal = setVal ( indexNum , itemValue );
 	}
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,int,class Lorvolin::Bus::AdminConsole::AcDocument::DateAndTime ^)",
@@ -261,7 +261,7 @@ public int SetValue( int propertyKind , int indexNum ,
 
 	    bool      oldValue;	/*以前の値 */
 	    oldValue = false;
-	    retVal = (int)getVal ( indexNum , ref oldValue);
+	    retVal = getVal ( indexNum , ref oldValue);
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -270,7 +270,7 @@ public int SetValue( int propertyKind , int indexNum ,
 	    if (oldValue != itemValue )
 	    	m_flgChanged = true;
 
-	    retVal = (int)setVal ( indexNum , itemValue);
+	    retVal = setVal ( indexNum , itemValue);
 	}
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,int,bool)",
@@ -289,7 +289,7 @@ public int SetValue( int propertyKind , byte[] itemValue )
    try {
       SetValArrayByte setVal = (SetValArrayByte) m_fSetValue[propertyKind];
       m_flgChanged = true;	//変更有りフラグをON
-      retVal = (int)setVal (itemValue);
+      retVal = setVal (itemValue);
    }
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,class cli::array<unsigned char,1> ^)",
@@ -323,7 +323,7 @@ public int SetValue( int propertyKind , byte[] itemValue )
 
 	    // The empty rectangle is what gets compared when the getter leaves oldValue untouched.
 	    Rectangle   oldValue = new Rectangle();  /*以前の値 */
-	    retVal = (int)getVal ( ref oldValue );
+	    retVal = getVal ( ref oldValue );
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
 	    }
@@ -331,7 +331,7 @@ public int SetValue( int propertyKind , byte[] itemValue )
 	    if (oldValue != itemValue )
 	    	m_flgChanged = true;
 
-	    retVal = (int)setVal ( itemValue );
+	    retVal = setVal ( itemValue );
 	}
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,class System::Drawing::Rectangle)",
@@ -356,14 +356,14 @@ public int SetValue( int propertyKind ,
 
 	    oldValue = string.Empty;
 
-	retVal = (int)getVal ( ref oldValue );
+	retVal = getVal ( ref oldValue );
 	if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
 	}
 
 	if (oldValue != itemValue)
 	    	m_flgChanged = true; 
-	    retVal = (int)setVal ( itemValue );
+	    retVal = setVal ( itemValue );
 	}
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,class System::String ^)",
@@ -387,7 +387,7 @@ public int SetValue( int propertyKind ,
 
 	    DateAndTime   oldValue;	/*以前の値 */
 	    oldValue = null;
-	    retVal = (int)getVal ( ref oldValue);
+	    retVal = getVal ( ref oldValue);
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -397,7 +397,7 @@ public int SetValue( int propertyKind ,
 	    if ((object)oldValue != (object)itemValue )
 	    	m_flgChanged = true; 
 
-	    retVal = (int)setVal ( itemValue );
+	    retVal = setVal ( itemValue );
 
 	}
 	    catch (Exception eTemp) {
@@ -422,7 +422,7 @@ public int SetValue( int propertyKind ,
 	    bool      oldValue;	/*以前の値 */
 	    oldValue = false;
 
-	    retVal = (int)getVal ( ref oldValue);
+	    retVal = getVal ( ref oldValue);
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -431,7 +431,7 @@ public int SetValue( int propertyKind ,
 	    if (oldValue != itemValue )
 	    	m_flgChanged = true;
 
-	    retVal = (int)setVal ( itemValue );
+	    retVal = setVal ( itemValue );
 	}
 	    catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,bool)",
@@ -466,7 +466,7 @@ public int SetValue( int propertyKind ,
 	    float     oldValue;	/*以前の値 */
 
 	    oldValue = 0.0f;
-	    retVal = (int)getVal ( ref oldValue );
+	    retVal = getVal ( ref oldValue );
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -477,7 +477,7 @@ public int SetValue( int propertyKind ,
 	    if (oldValue != itemValue )
 	    m_flgChanged = true;
 
-	    retVal = (int)setVal ( itemValue );
+	    retVal = setVal ( itemValue );
 	}
 	catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,float)",
@@ -510,7 +510,7 @@ public int SetValue( int propertyKind , int itemValue )
 
 		int   oldValue = 0 ;	/*以前の値 */
 
-	    retVal = (int)getVal ( ref oldValue );
+	    retVal = getVal ( ref oldValue );
 
 	    if (retVal != (int)AcDeclare.RetCode.Ac_OK ) {
 		return retVal;
@@ -519,7 +519,7 @@ public int SetValue( int propertyKind , int itemValue )
 	    if (oldValue != itemValue )
 	    	m_flgChanged = true;
 
-	    retVal = (int)setVal (itemValue);
+	    retVal = setVal (itemValue);
 		}
 	 catch (Exception eTemp) {
 	            throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::SetValue(int,int)",
@@ -539,7 +539,7 @@ public int CheckValue( int propertyKind , int condition , int condition2 ,
 	try	{
 		ChkValRectangle_dIdx  chkval = (ChkValRectangle_dIdx) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( condition , condition2 , itemValue );
+		retVal = chkval ( condition , condition2 , itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -565,7 +565,7 @@ public int CheckValue( int propertyKind , IPv4AddrIO[] condition , int condition
 		// against those addresses.
 		ChkValString_CondIPv4  chkval = (ChkValString_CondIPv4) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval (condition, condition2, itemValue );
+		retVal = chkval (condition, condition2, itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -586,7 +586,7 @@ public int CheckValue( int propertyKind , int indexNum ,
 	try	{
 		ChkValSchRec_Idx  chkval = (ChkValSchRec_Idx) m_fChkValue[propertyKind];
 		
-		retVal = (int)chkval (indexNum,  itemValue );
+		retVal = chkval (indexNum,  itemValue );
 		
 	}
 	catch (Exception eTemp) {
@@ -607,7 +607,7 @@ public int CheckValue( int propertyKind , int indexNum ,
 	try	{
 		ChkValEmeRec_Idx  chkval = (ChkValEmeRec_Idx) m_fChkValue[propertyKind];
 		
-		retVal = (int)chkval (indexNum,  itemValue );
+		retVal = chkval (indexNum,  itemValue );
 		
 	}
 	catch (Exception eTemp) {
@@ -627,7 +627,7 @@ public int CheckValue( int propertyKind ,
 
 	try	{
 	    ChkValArrayIPv6Addr  chkval = (ChkValArrayIPv6Addr) m_fChkValue[propertyKind];
-	    retVal = (int)chkval (itemValue  );
+	    retVal = chkval (itemValue  );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValue(int,class cli::array<class Lorvolin::Bus::AdminConsole::AcDocument::IPv6Address ^,1> ^)",
@@ -646,7 +646,7 @@ public int CheckValue( int propertyKind ,
 
 	try	{
     		    ChkValArrayIPv4Addr  chkval = (ChkValArrayIPv4Addr) m_fChkValue[propertyKind];
-	    retVal = (int)chkval (itemValue  );
+	    retVal = chkval (itemValue  );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValue(int,class cli::array<class Lorvolin::Bus::AdminConsole::AcDocument::IPv4AddrIO ^,1> ^)",
@@ -665,7 +665,7 @@ public int CheckValue( int propertyKind ,
 
 	try	{
 	    ChkValArrayTimeTable  chkval = (ChkValArrayTimeTable) m_fChkValue[propertyKind];
-	    retVal = (int)chkval ( itemValue  );
+	    retVal = chkval ( itemValue  );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValue(int,class cli::array<class Lorvolin::Bus::AdminConsole::AcDocument::TimeTable ^,1> ^)",
@@ -705,7 +705,7 @@ public int CheckValue( int propertyKind ,
 	try	{
 	    ChkValTimeTable   chkval = (ChkValTimeTable) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( itemValue  );
+		retVal = chkval ( itemValue  );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValue(int,class Lorvolin::Bus::AdminConsole::AcDocument::TimeTable ^)",
@@ -726,7 +726,7 @@ public int CheckValue( int propertyKind ,
 
 		ChkValTime   chkval = (ChkValTime) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( itemValue  );
+		retVal = chkval ( itemValue  );
 
 	}
 	catch (Exception eTemp) {
@@ -746,7 +746,7 @@ public int CheckValue( int propertyKind ,
 
 	try	{
 		ChkValSummerTime   chkval = (ChkValSummerTime) m_fChkValue[propertyKind];
-		retVal = (int)chkval ( itemValue  );
+		retVal = chkval ( itemValue  );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValue(int,class Lorvolin::Bus::AdminConsole::AcDocument::SummerTime ^)",
@@ -765,7 +765,7 @@ public int CheckValue( int propertyKind ,
 
 	try	{
 	    ChkValDateTime   chkval = (ChkValDateTime) m_fChkValue[propertyKind];
-		retVal = (int)chkval ( itemValue  );
+		retVal = chkval ( itemValue  );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValue(int,class Lorvolin::Bus::AdminConsole::AcDocument::DateAndTime ^)",
@@ -784,7 +784,7 @@ public int CheckValue( int propertyKind , int condition ,
 	try {
 		ChkValString_Cond   chkval = (ChkValString_Cond) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( condition,  itemValue );
+		retVal = chkval ( condition,  itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -803,7 +803,7 @@ public int CheckValue( int propertyKind , int condition , int condition2 ,
 
 		ChkValInt_dCond  chkval = (ChkValInt_dCond) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( condition , condition2 , itemValue );
+		retVal = chkval ( condition , condition2 , itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -823,7 +823,7 @@ public int CheckValue( int propertyKind , int condition ,
 
 		ChkValFloat_Cond  chkval = (ChkValFloat_Cond) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( condition, itemValue );
+		retVal = chkval ( condition, itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -841,7 +841,7 @@ public int CheckValue( int propertyKind , int condition ,
 	try {
 		ChkValInt_Cond  chkval  = (ChkValInt_Cond) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( condition, itemValue );
+		retVal = chkval ( condition, itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -863,7 +863,7 @@ public int CheckValue( int propertyKind ,
 	try	{
 		ChkValArrayString  chkval    = (ChkValArrayString)    m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( itemValue );
+		retVal = chkval ( itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -880,7 +880,7 @@ public int CheckValue( int propertyKind ,
 	try	{
 		ChkValRectangle  chkval = (ChkValRectangle) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( itemValue  );
+		retVal = chkval ( itemValue  );
 
 	}
 	catch (Exception eTemp) {
@@ -897,7 +897,7 @@ public int CheckValue( int propertyKind ,
 	try	{
 		ChkValString  chkval   = (ChkValString)   m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( itemValue );
+		retVal = chkval ( itemValue );
 
 	}
 	catch (Exception eTemp) {
@@ -913,7 +913,7 @@ public int CheckValue( int propertyKind ,
 
 	try	{
 		ChkValBool   chkval   = (ChkValBool) m_fChkValue[propertyKind];
-		retVal = (int)chkval ( itemValue  );
+		retVal = chkval ( itemValue  );
 	}
 	catch (Exception eTemp) {
 	        throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValue(int,bool)",	                            propertyKind,  itemValue  );
@@ -928,7 +928,7 @@ public int CheckValue( int propertyKind , int itemValue )
 	try	{
 		ChkValInt   chkval   = (ChkValInt) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( itemValue  );
+		retVal = chkval ( itemValue  );
 
 	}
 	catch (Exception eTemp) {
@@ -948,7 +948,7 @@ public int CheckValueEx( int propertyKind , string itemValue )
 	try	{
 		ChkValStringEx   chkval   = (ChkValStringEx) m_fChkValue[propertyKind];
 
-		retVal = (int)chkval ( propertyKind , itemValue  );
+		retVal = chkval ( propertyKind , itemValue  );
 
 	}
 	catch (Exception eTemp) {
@@ -963,7 +963,7 @@ public int CheckValueEx( int propertyKind ,
 	int	retVal = 0;
 	try	{
 		ChkValBoolEx   chkval   = (ChkValBoolEx) m_fChkValue[propertyKind];
-		retVal = (int)chkval( propertyKind, itemValue  );
+		retVal = chkval( propertyKind, itemValue  );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValueEx(int,bool)",
@@ -976,7 +976,7 @@ public int CheckValueEx( int propertyKind , int itemValue )
 	int	retVal = 0;
 	try	{
 		ChkValIntEx   chkval   = (ChkValIntEx) m_fChkValue[propertyKind];
-		retVal = (int)chkval ( propertyKind , itemValue );
+		retVal = chkval ( propertyKind , itemValue );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::CheckValueEx(int,int)",
@@ -1039,7 +1039,7 @@ public int GetOption( int propertyKind , int condition , int condition2 ,
 	try	{
 		GetOptRectangle_dCond  getopt = (GetOptRectangle_dCond) m_fGetOption[propertyKind];
 
-		retVal = (int)getopt ( condition , condition2 , ref propOptions );
+		retVal = getopt ( condition , condition2 , ref propOptions );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::GetOption(int,int,int,class System::Drawing::Rectangle %)",
@@ -1054,7 +1054,7 @@ public int GetOption( int propertyKind , int condition , int condition2 ,
 
 	try	{
 		GetOpt_dCond  getopt =(GetOpt_dCond) m_fGetOption[propertyKind];
-		retVal = (int)getopt ( condition , condition2 , ref  propOptions);
+		retVal = getopt ( condition , condition2 , ref  propOptions);
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::GetOption(int,int,int,class cli::array<int,1> ^%)",
@@ -1069,7 +1069,7 @@ public int GetOption( int propertyKind , int condition ,
 
 	try	{
 		GetOptFloat_Cond  getopt = (GetOptFloat_Cond) m_fGetOption[propertyKind];
-		retVal = (int)getopt ( condition , ref propOptions );
+		retVal = getopt ( condition , ref propOptions );
 	}
 	catch (Exception eTemp) {
             throw  new RecPropertiesException("int __clrcall Lorvolin::Bus::AdminConsole::AcDocument::RecProperties::GetOption(int,int,class cli::array<float,1> ^%)",
@@ -1084,7 +1084,7 @@ public int GetOption( int propertyKind , int condition,
 	try	{
 		GetOpt_Cond  getopt = (GetOpt_Cond) m_fGetOption[propertyKind];
 
-		retVal = (int)getopt ( condition, ref propOptions );
+		retVal = getopt ( condition, ref propOptions );
 
 	}
 	catch (Exception eTemp) {
@@ -1100,7 +1100,7 @@ public int GetOption( int propertyKind ,
 	try	{
 		GetOptRectangle  getopt = (GetOptRectangle) m_fGetOption[propertyKind] ;
 
-		retVal = (int)getopt ( ref propOptions );
+		retVal = getopt ( ref propOptions );
 
 	}
 	catch (Exception eTemp) {
@@ -1115,7 +1115,7 @@ public int GetOption( int propertyKind ,
 	try	{
 		GetOptString  getopt = (GetOptString ) m_fGetOption[propertyKind];
 
-		retVal = (int)getopt ( ref propOptions );
+		retVal = getopt ( ref propOptions );
 
 	}
 	catch (Exception eTemp) {
@@ -1130,7 +1130,7 @@ public int GetOption( int propertyKind,
 	try	{
 		GetOptNone  getopt = (GetOptNone ) m_fGetOption[propertyKind];
 
-		retVal = (int)getopt (ref propOptions );
+		retVal = getopt (ref propOptions );
 
 	}
 	catch (Exception eTemp) {
