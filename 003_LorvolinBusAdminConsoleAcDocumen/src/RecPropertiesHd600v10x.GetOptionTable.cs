@@ -400,7 +400,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
       m_fGetOption.Add((int)Const.REC_PROP.GETOPT.EME_REC_RESOLUTION, new RecProperties.GetOptNone(GetOptEmeEmeRecResolution));
 
       // 機器仕様		―	―	―	―	重要イベントカメラレート（EME)
-      if ((bool)m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EME_CAM_REC_RATE))
+      if (m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EME_CAM_REC_RATE))
       {
         // Assigning through the indexer replaces the handler the base class registered, so this
         // model's handler is the one used for this key. A plain Add would throw here, because the
@@ -462,7 +462,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 
       //		イベント	端子	―	トリガー入力端子	カメラＣＨ番号	―	―	―
-      if ((bool)m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_TERM_TRM_CH))
+      if (m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_TERM_TRM_CH))
       {
         // This replaces the base handler if present, the same as for the other trigger, site,
         // schedule and disk keys.
@@ -474,7 +474,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
       }
 
       //		イベント	端子	―	トリガー入力端子	出力
-      if ((bool)m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_TERM_TRM_OUTPUT))
+      if (m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_TERM_TRM_OUTPUT))
       {
         m_fGetOption[(int)Const.REC_PROP.GETOPT.EVE_TERM_TRM_OUTPUT] = new RecProperties.GetOptNone(GetOptEveTermTrmOutput);
       }
@@ -500,7 +500,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 
       //		イベント	端子	―	サイト監視入力端子	カメラＣＨ番号
-      if ((bool)m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_SITE_CAM_CH))
+      if (m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_SITE_CAM_CH))
       {
         m_fGetOption[(int)Const.REC_PROP.GETOPT.EVE_SITE_CAM_CH] = new RecProperties.GetOptNone(GetOptEveSiteCamCh);
       }
@@ -510,7 +510,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
       }
 
       //		イベント	端子	―	サイト監視入力端子	出力
-      if ((bool)m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_SITE_CAM_OUTPUT))
+      if (m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.EVE_SITE_CAM_OUTPUT))
       {
         m_fGetOption[(int)Const.REC_PROP.GETOPT.EVE_SITE_CAM_OUTPUT] = new RecProperties.GetOptNone(GetOptEveSiteCamOutput);
       }
@@ -616,7 +616,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
 
       //		スケジュール	スケジュール	曜日	―	休日	―	―	―
-      if ((bool)m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.SCH_SPECIAL_DAY))
+      if (m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.SCH_SPECIAL_DAY))
       {
         // The special-day handler is a GetOpt_Cond delegate. Callers must pass the condition
         // argument for this key.
@@ -820,7 +820,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
       // メンテナンス
       // ----------------------------------------------------------------------------
       //		メンテナンス	ハードウェア	―	―	―	―	―	ハードディスク使用時間
-      if ((bool)m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.MNT_DISK_HOUR_METER))
+      if (m_fGetOption.ContainsKey((int)Const.REC_PROP.GETOPT.MNT_DISK_HOUR_METER))
       {
         // This overwrites the base disk hour meter handler when one exists, so the handler this
         // class supplies is the one used.

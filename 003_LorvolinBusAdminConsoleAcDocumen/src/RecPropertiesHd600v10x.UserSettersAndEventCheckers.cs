@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected override int SetValNetPanpAddress( int index, string value)
         {
-            m_netPanpAddress[ index] = ( string) value;
+            m_netPanpAddress[ index] = value;
             return 0;
         }
         
@@ -171,7 +171,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         {
             // Unlike the surrounding overrides, the front-panel and PSD setters are declared
             // virtual here.
-            m_UsrBaseFrontPanelAutoLoginUser = ( string) value;
+            m_UsrBaseFrontPanelAutoLoginUser = value;
             return 0;
         }
         
@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         
         protected virtual int SetValUsrBasePSDataPSDuser( string value)
         {
-            m_UsrBasePSDataPSDuser = ( string) value;
+            m_UsrBasePSDataPSDuser = value;
             return 0;
         }
         
@@ -237,13 +237,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // Ｆｕｌｌユーザ
         protected override int SetValUsrUserName( int index, string value)
         {
-            m_athUser[ index].UserName = ( string) value;
+            m_athUser[ index].UserName = value;
             return 0;
         }
         
         protected override int SetValUsrUserPassword( int index, string value)
         {
-            m_athUser[ index].Password = ( string) value;
+            m_athUser[ index].Password = value;
             return 0;
         }
         
@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         // Ｈｏｓｔユーザ
         protected override int SetValUsrHostIpAdr( int index, string value)
         {
-            m_athHost[ index].HostAddress = ( string) value;
+            m_athHost[ index].HostAddress = value;
             return 0;
         }
         
