@@ -351,7 +351,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // not two like the other tags. For example, with the tag at index
                                 // 5, the value starts at 5 + 4 + 1 = 10.
                                 iStart = iPreIndex + SET_FOG_TBL[i].Length + 1;
-                                iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                                 if (iLen < 0)
                                 {
                                     iLen = strSetData.IndexOf("\"", iStart) - iStart;
@@ -535,7 +535,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             if ("\n" == strVarTagAtr)
                             {
                                 iStart = iPreIndex + SET_FOG_TBL[i].Length + 1;
-                                iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                                 if (iLen < 0)
                                 {
                                     iLen = strSetData.IndexOf("\"", iStart) - iStart;
@@ -824,7 +824,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             if ("\n" == strVarTagAtr)
                             {
                                 iStart = iPreIndex + SET_FOG_316L_TBL[i].Length + 1;
-                                iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                                 if (iLen < 0)
                                 {
                                     iLen = strSetData.IndexOf("\"", iStart) - iStart;
@@ -995,7 +995,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                 // One character is skipped after "HLC," before the value, and the
                                 // value ends two characters before the next newline.
                                 iStart = iPreIndex + SET_HLC_TBL[i].Length + 1;
-                                iLen = (int)strSetData.IndexOf("\n", iStart) - (2 + iStart);
+                                iLen = strSetData.IndexOf("\n", iStart) - (2 + iStart);
                                 if (iLen < 0)
                                 {
                                     iLen = strSetData.IndexOf("\"", iStart) - iStart;

@@ -297,7 +297,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 for (int j = 0; j < bset_check.Length; j++)
                                 {
-                                    fs.WriteByte((byte)bset_check[j]);
+                                    fs.WriteByte(bset_check[j]);
                                 }
                             }
 
@@ -306,7 +306,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 // Only the first byte of the size item is written, so a size must
                                 // fit in one byte.
-                                fs.WriteByte((byte)bset_check[0]);
+                                fs.WriteByte(bset_check[0]);
                             }
 
                             bset_check = (byte[])bCamEvrList[i];
@@ -314,7 +314,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 for (int j = 0; j < bset_check.Length; j++)
                                 {
-                                    fs.WriteByte((byte)bset_check[j]);
+                                    fs.WriteByte(bset_check[j]);
                                 }
                             }
                         }

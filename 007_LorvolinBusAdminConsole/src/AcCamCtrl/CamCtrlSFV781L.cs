@@ -312,7 +312,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (!DeviceCtrl.UploadCam[0])
             {
                 const string _Path = "CAMTITLE";
-                index = (int)strSetData.IndexOf(_Path, 0);
+                index = strSetData.IndexOf(_Path, 0);
                 if (0 <= index)
                 {
                     int po1 = index + _Path.Length + 2;
@@ -407,11 +407,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         // Each value found is sent under the CGI name at the same index. Table
                         // position therefore decides the parameter name.
-                        int po1 = (int)strSetData.IndexOf(CamCtrl.SET_H264_MULTI_ADDR_ST2_TBL[index], 0);
+                        int po1 = strSetData.IndexOf(CamCtrl.SET_H264_MULTI_ADDR_ST2_TBL[index], 0);
                         if (po1 >= 0)
                         {
                             po1 = po1 + CamCtrl.SET_H264_MULTI_ADDR_ST2_TBL[index].Length + 2;
-                            int po2 = (int)strSetData.IndexOf("\n", po1) - 2 - po1;
+                            int po2 = strSetData.IndexOf("\n", po1) - 2 - po1;
                             if (po2 < 0)
                             {
                                 po2 = strSetData.IndexOf("\"", po1) - po1;
@@ -437,11 +437,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     index = 0;
                     for (; index < SET_H264_MULTI_ADDR_ST3_TBL.Length; index++)
                     {
-                        int po1 = (int)strSetData.IndexOf(SET_H264_MULTI_ADDR_ST3_TBL[index], 0);
+                        int po1 = strSetData.IndexOf(SET_H264_MULTI_ADDR_ST3_TBL[index], 0);
                         if (po1 >= 0)
                         {
                             po1 = po1 + SET_H264_MULTI_ADDR_ST3_TBL[index].Length + 2;
-                            int po2 = (int)strSetData.IndexOf("\n", po1) - 2 - po1;
+                            int po2 = strSetData.IndexOf("\n", po1) - 2 - po1;
                             if (po2 < 0)
                             {
                                 po2 = strSetData.IndexOf("\"", po1) - po1;
@@ -467,13 +467,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     index = 0;
                     for (; index < SET_H264_MULTI_ADDR_ST4_TBL.Length; index++)
                     {
-                        int po1 = (int)strSetData.IndexOf(SET_H264_MULTI_ADDR_ST4_TBL[index], 0);
+                        int po1 = strSetData.IndexOf(SET_H264_MULTI_ADDR_ST4_TBL[index], 0);
                         if (po1 >= 0)
                         {
                             // The ST4 keys already end in a comma, so one character is skipped
                             // here instead of two.
                             po1 = po1 + SET_H264_MULTI_ADDR_ST4_TBL[index].Length + 1;
-                            int po2 = (int)strSetData.IndexOf("\n", po1) - 2 - po1;
+                            int po2 = strSetData.IndexOf("\n", po1) - 2 - po1;
                             if (po2 < 0)
                             {
                                 po2 = strSetData.IndexOf("\"", po1) - po1;

@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					bHttps);
 				if (!(clsHttp.IsSuccess(response.StatusCode)))
 				{
-					throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((Int32)DeviceCtrl.ProcessingOperationRetCodes.PROC_CGI_GET_SETDATA_ERROR, (Int32)response.StatusCode));
+					throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((Int32)DeviceCtrl.ProcessingOperationRetCodes.PROC_CGI_GET_SETDATA_ERROR, response.StatusCode));
 				}
 				// 取得したmask=startのレスポンスのHTMLより、必要な部分をデータ内より抽出し、文字列で取得する。
 				string strRes = string.Copy(response.ResponseString);
@@ -419,7 +419,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 														bHttps);
 						if (!(clsHttp.IsSuccess(response.StatusCode)))
 						{
-							throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((Int32)DeviceCtrl.ProcessingOperationRetCodes.PROC_CAMEVR_GET_ERROR, (Int32)response.StatusCode));
+							throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((Int32)DeviceCtrl.ProcessingOperationRetCodes.PROC_CAMEVR_GET_ERROR, response.StatusCode));
 						}
 						// 取得したcam_evrのレスポンスのHTMLより、必要な部分をデータ内より抽出し、文字列で取得する。
 						String strRes = String.Copy(response.ResponseString);

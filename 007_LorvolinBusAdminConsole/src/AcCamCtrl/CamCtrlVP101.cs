@@ -230,7 +230,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     //通信エラー
                     throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int)DefineDef.AcNvrCtrlErrorDef.ERR_NVR_CTRL_NW_ERR,
-                                                                                    (int)webRet.StatusCode));
+                                                                                    webRet.StatusCode));
                 }
                 string camData = string.Copy(webRet.ResponseString);
                 int East_navAt = 0;

@@ -110,7 +110,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         //通信エラー
                         throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int)DefineDef.AcRecCamCtrlErrorDef.ERR_REC_CAM_CTRL_G_INF,
-                                                 (int)webRet.StatusCode));
+                                                 webRet.StatusCode));
                     }
 
                     string camData = string.Copy(webRet.ResponseString);
