@@ -5524,9 +5524,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     indexMax = 30000;
                 }
 
-                SupportCameraData[] areaMatches = CamData.SupportCamDataList.Where((SupportCameraData data_2) =>
+                SupportCameraData[] areaMatches = CamData.SupportCamDataList.Where((SupportCameraData candidate) =>
                 {
-                    return data_2.ModelName == camData.ModelName && (indexMin <= data_2.Index && data_2.Index <= indexMax);
+                    return candidate.ModelName == camData.ModelName && (indexMin <= candidate.Index && candidate.Index <= indexMax);
                 }).ToArray();
 
                 if (areaMatches.Count() > 0)
