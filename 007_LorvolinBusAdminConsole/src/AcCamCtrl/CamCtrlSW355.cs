@@ -826,8 +826,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             {
                                 break;
                             }
-                            string result = (0 == iStartIndex) ? "\n" : strSetData.Substring(iStartIndex - 1, 1);
-                            if ("\n" == result)
+                            string prevChar = (0 == iStartIndex) ? "\n" : strSetData.Substring(iStartIndex - 1, 1);
+                            if ("\n" == prevChar)
                             {
                                 // Key length + 1 is used here because the comma already forms part
                                 // of this key, so the same value start is reached as for the other
