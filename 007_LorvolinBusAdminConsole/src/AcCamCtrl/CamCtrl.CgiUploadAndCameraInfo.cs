@@ -323,7 +323,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                         // Returns here, so the send, the readback and the deferred error check
                         // below never run for host-IP.
-                        iRt = MakeDllRetCode(5000, 5000);
+                        iRt = MakeDllRetCode(DLL_OK, DLL_OK);
                         return iRt;
                     }
                     else
@@ -581,7 +581,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                                                                     GetDllErrDetail(iRetSendCGIs2Status)));
                 }
 
-                return MakeDllRetCode(5000, 5000);
+                return MakeDllRetCode(DLL_OK, DLL_OK);
             }
             catch (AdminConsoleException ace)
             {

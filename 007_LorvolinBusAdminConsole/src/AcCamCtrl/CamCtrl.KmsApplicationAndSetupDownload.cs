@@ -238,7 +238,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     throw new AdminConsoleException(nDllRet);
                 }
 
-                nDllRet = MakeDllRetCode(5000, 5000);
+                nDllRet = MakeDllRetCode(DLL_OK, DLL_OK);
             }
             catch (AdminConsoleException e)
             {

@@ -230,7 +230,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <returns>処理結果</returns>
         protected int Setdata1ParamToUploadSW396v18(string strSetData, ref int[] iCGIhttpMethod, ref string[] strCGIName, ref string[] strCGIParm)
         {
-            // Returns the code from DeviceCtrl.MakeDllRetCode(5000, 5000) when the lines are
+            // Returns the code from DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK) when the lines are
             // built. An AdminConsoleException returns its own ErrorCode. Any other exception
             // returns MakeDllRetCode(5006, 5002). The caller's arrays change only on the success
             // path, and only when a group was added.
@@ -431,7 +431,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIName = lstCgiNames.ToArray();
                     strCGIParm = lstCgiParms.ToArray();
                 }
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException oEx1)
@@ -604,7 +604,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIName = lstCgiNames.ToArray();
                     strCGIParm = lstCgiParms.ToArray();
                 }
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException oEx1)
@@ -722,7 +722,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIName = lstCgiNames.ToArray();
                     strCGIParm = lstCgiParms.ToArray();
                 }
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException oEx1)
@@ -892,7 +892,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIName = lstCgiNames.ToArray();
                     strCGIParm = lstCgiParms.ToArray();
                 }
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException oEx1)
@@ -1063,7 +1063,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIName = lstCgiNames.ToArray();
                     strCGIParm = lstCgiParms.ToArray();
                 }
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException oEx1)

@@ -332,7 +332,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 
 
 					// Reached only when the folder exists and every write finishes.
-					iRetSts = MakeDllRetCode(5000, 5000);
+					iRetSts = MakeDllRetCode(DLL_OK, DLL_OK);
 				}
 			}
 			catch (AdminConsoleException Exp)
@@ -698,7 +698,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 
 					#endregion PCSデータ作成処理
 					// Reached only when the folder exists and every write finishes.
-					iRetSts = MakeDllRetCode(5000, 5000);
+					iRetSts = MakeDllRetCode(DLL_OK, DLL_OK);
 				}
 			}
 			catch (AdminConsoleException Exp)
@@ -1055,7 +1055,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 
 					#endregion PCSデータ作成処理
 					// Reached only when the folder exists and every write finishes.
-					iRetSts = MakeDllRetCode(5000, 5000);
+					iRetSts = MakeDllRetCode(DLL_OK, DLL_OK);
 				}
 			}
 			catch (AdminConsoleException Exp)

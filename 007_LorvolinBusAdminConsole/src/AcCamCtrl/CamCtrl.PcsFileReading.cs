@@ -345,7 +345,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     fs.Close();
 
                     // Success is reported only after the stream is closed.
-                    funcRetc = MakeDllRetCode(5000, 5000);
+                    funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
             }
             //--- ログ出力 ---
@@ -477,7 +477,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         getsyscfgData[netSize++] = (byte)originalData[i];
                     }
-                    funcRetc = MakeDllRetCode(5000, 5000);
+                    funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
                 else
                 {
@@ -622,11 +622,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         throw new AdminConsoleException(funcRetc);
                     }
                     strSetData = strCameraName;
-                    funcRetc = MakeDllRetCode(5000, 5000);
+                    funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
                 else
                 {
-                    funcRetc = MakeDllRetCode(5000, 5000);
+                    funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                     return funcRetc;
                 }
             }
@@ -800,7 +800,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // caller passed them.
                     if (number == 0)
                     {
-                        funcRetc = MakeDllRetCode(5000, 5000);
+                        funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                         return funcRetc;
                     }
                     //--- カメラ設定部取得 --- 
@@ -869,11 +869,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // to parse.
                         startHit = ((byteNum * 2) + startHit);
                     }
-                    funcRetc = MakeDllRetCode(5000, 5000);
+                    funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
                 else
                 {
-                    funcRetc = MakeDllRetCode(5000, 5000);
+                    funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                     return funcRetc;
                 }
             }
@@ -929,7 +929,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         /// <returns></returns>
         protected virtual int UploadCamEvr2(IPAddress ipAddr, ref int idataNum, ref string[] strEEPROM, ref string[] strByte, ref string[] strCamEvr, [MarshalAs(UnmanagedType.U1)] bool bHttps)
         {
-            return MakeDllRetCode(5000, 5000);
+            return MakeDllRetCode(DLL_OK, DLL_OK);
         }
 
         #endregion

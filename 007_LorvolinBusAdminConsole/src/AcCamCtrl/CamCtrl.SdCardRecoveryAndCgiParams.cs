@@ -100,7 +100,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // An exception from HttpGet skips this line, so nRet comes from the catch blocks
                 // instead.
-                nRet = MakeDllRetCode(5000, 5000);
+                nRet = MakeDllRetCode(DLL_OK, DLL_OK);
             }
             catch (AdminConsoleException ace)
             {
@@ -304,7 +304,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     CGISendError = nRet;
                 }
             }
-            return MakeDllRetCode(5000, 5000);
+            return MakeDllRetCode(DLL_OK, DLL_OK);
         }
 
 		/// <summary>

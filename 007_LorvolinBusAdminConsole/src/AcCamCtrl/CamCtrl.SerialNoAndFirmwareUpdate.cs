@@ -67,7 +67,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 			
 		    // Reached only when every post succeeded; idataNum of zero or less also gives success
 		    // without any request.
-		    RetDll = MakeDllRetCode(5000,5000);
+		    RetDll = MakeDllRetCode(DLL_OK, DLL_OK);
 
 	    //=========================================================================================
 	    // 例外、例外処理                                                                          
@@ -151,7 +151,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
                 // Success is returned even when neither key is found; serialNo is then whatever
                 // the second lookup returned.
-                return MakeDllRetCode(5000, 5000);
+                return MakeDllRetCode(DLL_OK, DLL_OK);
             }
             // An HTTP failure returns 5018 with the status code as detail, and serialNo stays
             // empty.
@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     stKeyWord = cSearchKeyWordSeri;
                     serialNo = GetKeywordString(stKeyWord, webRes.ResponseString);
                 }
-                return MakeDllRetCode(5000, 5000);
+                return MakeDllRetCode(DLL_OK, DLL_OK);
             }
             return MakeDllRetCode(5018, webRes.StatusCode);
         }
@@ -217,7 +217,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     stKeyWord = cSearchKeyWordSeri;
                     serialNo = GetKeywordString(stKeyWord, webRes.ResponseString);
                 }
-                return MakeDllRetCode(5000, 5000);
+                return MakeDllRetCode(DLL_OK, DLL_OK);
             }
             return MakeDllRetCode(5018, webRes.StatusCode);
         }
@@ -539,7 +539,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
                 else
                 {
-                    nRetDll = MakeDllRetCode(5000, 5000);
+                    nRetDll = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
             }
             catch (AdminConsoleException ex)

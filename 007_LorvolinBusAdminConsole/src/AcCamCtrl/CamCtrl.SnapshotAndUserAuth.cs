@@ -49,7 +49,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 image.Save(fileName, ImageFormat.Jpeg);
                 // 5000/5000 is the success code pair used by every method in this class; failures
                 // use 7040 with a detail code.
-                nRetCode = MakeDllRetCode(5000, 5000);
+                nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
             }
             catch (System.ArgumentNullException argException)
             {
@@ -151,7 +151,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // local encryptState is folded into the error code instead.
                     m_nEncryptState = proto.EncryptState;
                     
-                    nRetCode = MakeDllRetCode(5000, 5000);
+                    nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
                 else
                 {
@@ -228,7 +228,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
                 else
                 {
-                    nRetCode = MakeDllRetCode(5000, 5000);
+                    nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
             }
             catch (AdminConsoleException ex)
@@ -343,7 +343,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (nRetCode == 503)
                     {
                         camera.UserAuthState = 2;
-                        nRetCode = MakeDllRetCode(5000, 5000);
+                        nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                     }
                     else
                     {
@@ -382,7 +382,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         
                     }
 
-                    nRetCode = MakeDllRetCode(5000, 5000);
+                    nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
                 
             }
@@ -463,12 +463,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (nRetCode == 503)
                     {
                         camera.UserAuthState = 2;
-                        nRetCode = MakeDllRetCode(5000, 5000);
+                        nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                     }
                     else if (nRetCode == 404)
                     {
                         camera.UserAuthState = 0;
-                        nRetCode = MakeDllRetCode(5000, 5000);
+                        nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                     }
                     else if (nRetCode == 2 || nRetCode == 14)
                     {
@@ -496,7 +496,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             proto.UriText, "/cgi-bin/reg_admin", "", state, httpRes, proto.LastOsError));
                     }
                     camera.UserAuthState = 1;            
-                    nRetCode = MakeDllRetCode(5000, 5000);
+                    nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                 }               
             }
             catch (AdminConsoleException ex)
@@ -583,7 +583,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     if (nRetCode == 401)
                     {
                         camera.UserAuthState = 2;
-                        nRetCode = MakeDllRetCode(5000, 5000);
+                        nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                     }
                     else
                     {
@@ -602,7 +602,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     camera.SetItemValue(CameraBase.DeviceProperty.ADMIN_USER, userName);
                     pass = camera.UserAuth_Password;
                     camera.SetItemValue(CameraBase.DeviceProperty.ADMIN_PASSWORD, pass);
-                    nRetCode = MakeDllRetCode(5000, 5000);
+                    nRetCode = MakeDllRetCode(DLL_OK, DLL_OK);
                 }
             }
             catch (AdminConsoleException ex)

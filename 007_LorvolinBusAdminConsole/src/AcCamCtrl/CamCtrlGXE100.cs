@@ -247,7 +247,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 now = DateTime.Now;
                 SharedInstance.AppLog.Write(now.ToString() + " IP:" + ConvertIp.ToString(ipAddr.GetAddressBytes()) + " 設定アップロードに伴う、カメラの自発的再起動待ち所要時間:" + ts.ToString());
 
-                nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException expt)
             {
@@ -327,7 +327,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int WaitForReboot()
         {
             System.Threading.Thread.Sleep(60 * 1000);
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>

@@ -148,7 +148,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             // This model does not use this upload path. It reports success without contacting the
             // camera.
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 SharedInstance.AppLog.Write(string.Format("{0} IP:{1} 設定アップロードに伴う、カメラの自発的再起動待ち所要時間:{2}",
                     waitRebootNowTime.ToString(), ConvertIp.ToString(ipAddr.GetAddressBytes()), waitRebootBreakTime.ToString()));
 
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException ex)
@@ -520,7 +520,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             throw new AdminConsoleException(iRet);
                         }
                     }
-                    iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                 }
                 else
                 {
@@ -554,7 +554,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // Fixed wait of 300,000 ms (5 minutes), with no check of the camera.
             System.Threading.Thread.Sleep(300000);
 
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -736,7 +736,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     objFlFtp.Disconnect();
 
-                    iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex)
             {
@@ -810,7 +810,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 //【LUM】対応するために、下記のレスポンスを直接画面に返す
                 resData = resData;
 
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex)
             {
@@ -865,7 +865,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 //【LUM】対応するために、下記のレスポンスを直接画面に返す
                 numData = BitConverter.GetBytes((ushort)Int16.Parse("00", NumberStyles.AllowHexSpecifier));
 
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex)
             {
@@ -1171,7 +1171,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         waitRebootNowTime.ToString(), ConvertIp.ToString(ipAddr.GetAddressBytes()), waitRebootBreakTime.ToString()));
                 }
 
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex)
             {

@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         {
             // 20 * 6 * 1000 = 120000 ms, which is 120 s, then reported as success.
             System.Threading.Thread.Sleep(20 * 6 * 1000);
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (System.Text.Encoding.ASCII.GetString(resData).IndexOf("IVMDINFO", 0) < 0)
             {
                 //IVMDINFOというサービスが無いのでスキップ
-                return DeviceCtrl.MakeDllRetCode(5000, 5000);
+                return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
 
             DateTime dtBeforeTime = DateTime.Now;
@@ -136,7 +136,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         resData = tmpData;
                     }
 
-                    nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                 }
             }
             catch (AdminConsoleException expt)

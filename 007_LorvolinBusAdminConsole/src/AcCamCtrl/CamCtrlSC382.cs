@@ -295,7 +295,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         }
 
                         // This code is returned only after every step has succeeded.
-                        nRetVal = MakeDllRetCode(5000, 5000);
+                        nRetVal = MakeDllRetCode(DLL_OK, DLL_OK);
                         return nRetVal;
                     }
                     nRetVal = MakeDllRetCode(7065, 5052);
@@ -568,7 +568,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         UploadNum_Byte = BitConverter.GetBytes((Int16)Int16.Parse(String.Format("{0}", 1), System.Globalization.NumberStyles.AllowHexSpecifier));
                         numData = UploadNum_Byte;
 
-                        nRetVal = MakeDllRetCode(5000, 5000);
+                        nRetVal = MakeDllRetCode(DLL_OK, DLL_OK);
                     }
                     else
                     {
@@ -580,7 +580,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 {
                     m_GetCamEvrProcFlg = false;
 
-                    return MakeDllRetCode(5000, 5000);
+                    return MakeDllRetCode(DLL_OK, DLL_OK);
                 }
             }
             catch (AdminConsoleException error)

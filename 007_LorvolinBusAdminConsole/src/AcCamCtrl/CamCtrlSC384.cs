@@ -207,7 +207,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 }
                 // A success code is returned even when no request was sent.
-                nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException acEx)
@@ -398,7 +398,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				//ダウンロード完了、切断
 				protocolFtp.Disconnect();
 				// Success is reported with the same 5000/5000 code as the other methods.
-				nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+				nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			}
 			catch (AdminConsoleException adminEx)
 			{
@@ -546,7 +546,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 				//返信用に返す
 				resData = resTemp;
-				nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+				nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			}
 			catch (AdminConsoleException acEx)
 			{
@@ -737,12 +737,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					numData = resTemp;
 					// Success is reported after one block. The caller advances m_GetCamEvrProcCnt
 					// for the next call.
-					nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+					nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 				}
 				else
 				{
 					this.m_GetCamEvrProcFlg = false;
-					nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+					nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 					return nRet;
 				}
 			}
@@ -1215,7 +1215,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
            
-                nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException acEx)

@@ -202,7 +202,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // of this call is overwritten with success on the next line, so a failure here
                     // never stops the upload.
                     retDll = httpUser.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", userUpdateParam, ref statusCode, ref responseString, bHttps);
-                    retDll = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    retDll = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                     getInfo = null;
                     // The GetInfo result is not checked. It runs only after authentication has
                     // been switched on.
@@ -262,7 +262,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     httpUser.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", userUpdateParam, ref statusCode, ref responseString, bHttps);
                     if (ace == null && exp == null)
                     {
-                        retDll = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                        retDll = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                     }
                 }
             }
@@ -376,7 +376,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
                 }
 
-                rcode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                rcode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ace)
             {
@@ -501,7 +501,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 // 結果判定前に起動・再起動マネージャの所要時間を記録する
                 SharedInstance.AppLog.Write(string.Format("{0} IP:{1} 設定アップロードに伴う、カメラの自発的再起動待ち所要時間:{2}", dtRebootEnd.ToString(), uriText, tsReboot.ToString()));
                 // Success is reported only after the restart wait has completed.
-                retDll = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                retDll = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException aceUpd)
             {

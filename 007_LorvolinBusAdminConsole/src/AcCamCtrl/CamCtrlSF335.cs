@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
                 }
                 // This point is reached only when every request succeeded.
-                nRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException e)
             {
@@ -449,7 +449,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 ftp.Disconnect();
 
-                nRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException e)
             {
@@ -629,7 +629,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 var httpNum = BitConverter.GetBytes((ushort)tempNum);
                 numData = httpNum;
 
-                nRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException e)
             {
@@ -877,7 +877,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIName = cGINameTemp.ToArray();
                     strCGIParm = cGIParmTemp.ToArray();
                 }
-                nRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException e)
             {

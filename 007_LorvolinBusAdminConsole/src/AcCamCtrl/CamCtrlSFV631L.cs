@@ -195,7 +195,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // 起動時にセルフチェック約 67秒 追加
             Thread.Sleep(90000);
             // Always reports success after the fixed wait. The camera's state is not checked.
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // stop the upload.
                     ret = http.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", pictsdata, ref intHttpState, ref respTxt, bHttps);
 
-                    ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
                     DeviceCtrl.StGetInfo tempGetInfo;
                     tempGetInfo = null;
@@ -785,7 +785,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     res1.ToString()));
                 /* V1.01 修正箇所ここまで */
 
-                ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException axx)
             {
@@ -912,7 +912,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 ret =
-                    DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException axx)
             {
@@ -1010,7 +1010,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 ret =
-                    DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException axx)
             {

@@ -114,7 +114,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int UploadPropertyS2(IPAddress iPAddr, int nHttpPortNo, string strUserName, string strPassword, string strExtentionFile, string modelName, bool bHttps)
         {
             // If user authentication was switched on here and no exception was caught, the finally
-            // block overwrites this, so the method then returns MakeDllRetCode(5000, 5000).
+            // block overwrites this, so the method then returns MakeDllRetCode(DLL_OK, DLL_OK).
             int errorCode;
 
             m_strAdminUserName = strUserName;
@@ -201,7 +201,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // The result of this post is not checked, because the next line replaces
                     // errorCode.
                     errorCode = pH.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", sttValue, ref nResponseStatus, ref sthhData, bHttps);
-                    errorCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    errorCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                     DeviceCtrl.StGetInfo baseinf = null;
                     // The device information is fetched again after authentication is switched on.
                     // The result is not used here.
@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     sttValue = "user=0";
                     prot.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", sttValue, ref nResponseStatus, ref sthhData, bHttps);
                     if (ex == null && ex2 == null)
-                        errorCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                        errorCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                 }
             }
             return errorCode;

@@ -256,7 +256,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 //DLLの戻り値　正常をセット
-                iRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             // 予期された例外エラー発生
             catch (AdminConsoleException adminException)

@@ -195,12 +195,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					u16Value = BitConverter.GetBytes(u16Target);
 					numData = u16Value;
 					//戻り値設定
-					iRetc = DeviceCtrl.MakeDllRetCode(5000, 5000);
+					iRetc = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 				}
 				else if (nGetCamEvrProcCnt >= 2)
 				{
 					this.m_GetCamEvrProcFlg = false;
-					iRetc = DeviceCtrl.MakeDllRetCode(5000, 5000);
+					iRetc = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 					return (iRetc);
 				}
 			}

@@ -212,7 +212,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		/// </summary>
 		public override int UploadSetdata1(IPAddress ipAddr, string strSetData, bool bHttps)
 		{
-			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+			int nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			int[] iCGIhttpMethod = null;
 			string[] strCGIName = null;
 			string[] strCGIParm = null;
@@ -283,7 +283,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						}
 					}
 				}
-				nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+				nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			}
 			catch (AdminConsoleException e)
 			{
@@ -312,7 +312,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		/// </summary>
 		protected override int GetFTPInfo(IPAddress ipAddr, string strWinSavePath, string strWinSaveFileName, CamNetworkInfo camNwInfo, bool bHttps)
 		{
-			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+			int nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			int[] iIgnoreErrCodes = null;
 			AdminConsoleException acEx = null;
 			Exception sysEx = null;
@@ -401,7 +401,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					}
 				}
 				protocolFtpExt.Disconnect();
-				nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+				nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			}
 			catch (AdminConsoleException e)
 			{
@@ -442,7 +442,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 		protected override int GetSetdata_Mask(IPAddress ipAddr, ref byte[] resData, bool bHttps)
 		{
-			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+			int nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			int nPos = 0;
 			AdminConsoleException acEx = null;
 			Exception sysEx = null;
@@ -490,7 +490,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					mergedData[resData.Length + j] = maskBytes[j];
 				}
 				resData = mergedData;
-				nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+				nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			}
 			catch (AdminConsoleException e)
 			{
@@ -538,7 +538,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
 		protected override int GetCamEvr(IPAddress ipAddr, ref byte[] numData, ref byte[] addData, ref byte[] sizeData, ref byte[] resData, bool bHttps)
 		{
-			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+			int nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			int nPos = 0;
 			string strAddr = null;
 			string strSize = null;
@@ -563,7 +563,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				if (m_GetCamEvrProcCnt >= 1)
 				{
 					m_GetCamEvrProcFlg = false;
-					nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+					nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 				}
 				else
 				{
@@ -620,7 +620,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					ushort usNum = (ushort)short.Parse("1", NumberStyles.AllowHexSpecifier);
 					byte[] numBytes = BitConverter.GetBytes(usNum);
 					numData = numBytes;
-					nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+					nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 				}
 			}
 			catch (AdminConsoleException e)
@@ -651,7 +651,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 		/// </summary>
 		protected override int Setdata1ParamToUpload(string strSetData, ref int[] iCGIhttpMethod, ref string[] strCGIName, ref string[] strCGIParm)
 		{
-			int nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+			int nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			int nValStart = 0;
 			int nKeyPos = 0;
 			int nValLen = 0;
@@ -895,7 +895,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					strCGIName = cgiNameList.ToArray();
 					strCGIParm = cgiParmList.ToArray();
 				}
-				nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+				nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 			}
 			catch (AdminConsoleException e)
 			{

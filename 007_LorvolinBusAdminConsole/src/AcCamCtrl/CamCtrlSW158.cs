@@ -190,13 +190,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     numData = uintAry;
                     
                     //敢えて、強制的に成功とする
-                    iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                     #endregion
                 }
                 else
                 {
                     m_GetCamEvrProcFlg = false;
-                    iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                     // カメラ情報取得回数が上限を超えていても、上位の処理を継続させるため成功を返す
                     return iRet;
                 }
@@ -653,7 +653,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 // Success is returned even when no tag at all was found.
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException e)
             {

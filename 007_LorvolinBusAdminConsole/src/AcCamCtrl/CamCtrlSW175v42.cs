@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
             // Waits a fixed minute and then returns the success code without contacting the
             // camera.
             Thread.Sleep(60000);
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
                     reqData = "user=1";
                     retCode = procHttpDef.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", reqData, ref httpState, ref strHttpGetResTmp, bHttps);
 
-                    retCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    retCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
                     //■カメラから最新情報を取得
                     recentCameraUser = null;
@@ -427,7 +427,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
                 }
 
 
-                retCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                retCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
 
 
@@ -574,7 +574,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
 
                 // The success code is reached only after both the upload and the wait for the
                 // reboot succeed.
-                retCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                retCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex)
             {

@@ -347,12 +347,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     numData = work36;
 
                     // Both the read pass and the finishing pass return the same code (5000, 5000).
-                    ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                 }
                 else
                 {
                     m_GetCamEvrProcFlg = false;
-                    ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                     return ret;
                 }
             }

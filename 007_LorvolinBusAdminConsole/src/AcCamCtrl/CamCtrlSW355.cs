@@ -366,7 +366,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         return iRetCode;
                     }
                 }
-                iRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);                
+                iRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);                
             }
             catch (AdminConsoleException acEx0)
             {
@@ -534,7 +534,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // Reached only when every step above either succeeded or failed with a tolerated
                 // 550.
-                iRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex0)
             {
@@ -670,7 +670,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 resData = byGetSetData;
                 #endregion 
 
-                ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException acEx0)
             {
@@ -723,7 +723,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             try
             {
-                iRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException acEx0)
             {
@@ -1078,7 +1078,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 #endregion
 
                 // Success is returned even when no keys matched at all.
-                ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex0)
             {

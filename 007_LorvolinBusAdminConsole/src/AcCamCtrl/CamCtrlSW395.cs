@@ -281,7 +281,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     }
                 }
                 // 終了レスポンスを返す
-                iDllRetCode = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iDllRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex)
             {
@@ -347,7 +347,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // 待機
             Thread.Sleep(UPLOAD_SETDATA1_SLEEP_AFTER_REBOOT);
 
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -497,7 +497,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 pf.Disconnect();
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException ex)
@@ -645,7 +645,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 resData = newArray1;
 
                 // 終了レスポンスを返す
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ex)
             {
@@ -824,14 +824,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     numData = bytenum;
 
                     // 終了レスポンスを返す
-                    iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                 }
                 else
                 {
                     // 処理フラグを折る
                     m_GetCamEvrProcFlg = false;
 
-                    iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                    iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
                     // Returning from inside try still runs finally, so the elapsed time is logged
                     // for the final call too.
@@ -1350,7 +1350,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 }
 
                 // 正常終了する
-                iRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                iRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             }
             catch (AdminConsoleException ex)

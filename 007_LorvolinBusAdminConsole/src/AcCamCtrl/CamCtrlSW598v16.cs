@@ -186,7 +186,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIParm = CGIParm.ToArray();
                 }
 
-                ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException dex)
             {

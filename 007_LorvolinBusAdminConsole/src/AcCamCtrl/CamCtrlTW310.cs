@@ -362,7 +362,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIParm = CGIParm.ToArray();
                 }
 
-                ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException dex)
             {
@@ -511,7 +511,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 Array.Copy(byteMask2, 0, byteMask, (resData.Length), byteMask2.Length);
                 resData = byteMask;
 
-                ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException dex)
             {
@@ -573,7 +573,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             numData = null;
             try
             {
-                ret = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                ret = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException dex)
             {

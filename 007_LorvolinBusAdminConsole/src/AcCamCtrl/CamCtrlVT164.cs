@@ -435,7 +435,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 #endregion
 
                 //※アップロード成功
-                nRet = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ace)
             {

@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
         protected override int WaitForReboot()
         {
             Thread.Sleep(660000);
-            return AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 #endregion [ダウンロードデータを保存]
 
                 //正常終了
-                nRet = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException ace)
             {
@@ -241,7 +241,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     SharedInstance.AppLog.Write(string.Format("sdcard?cmd=bkup_settings {0}", webResult.StatusCode));
                 }
 
-                nRet = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = AcRecCamCtrl.DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                 #endregion [カメラからデータをダウンロード]
 
 

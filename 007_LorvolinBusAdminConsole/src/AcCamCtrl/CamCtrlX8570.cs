@@ -86,7 +86,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     objBitmap[i].Save(fullPathFileName[i], System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 // 5000,5000 is the success code, the same one WaitForReboot returns.
-                nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (System.ArgumentNullException ex)
             {
@@ -129,7 +129,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // This waits a fixed 8 minutes and then always reports success. The camera's state is
             // not checked.
             System.Threading.Thread.Sleep(480000);
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// ----------------------------------------------------

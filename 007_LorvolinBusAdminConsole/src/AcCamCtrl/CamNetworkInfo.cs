@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl {
             }
 
             // Success is reported as the code pair 5000, 5000.
-            return MakeDllRetCode(5000, 5000);
+            return MakeDllRetCode(DLL_OK, DLL_OK);
         }
     }
 }
