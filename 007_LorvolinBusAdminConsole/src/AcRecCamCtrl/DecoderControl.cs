@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 			// serialNo receives the text that follows "SerialNumber=" in the plain-text response.
 			serialNo = SaCamStdafx2.get_Item_ss2(webRes.ResponseString, "SerialNumber=");
 
-			return MakeDllRetCode(5000, 5000);
+			return MakeDllRetCode(DLL_OK, DLL_OK);
 		}
 
 		/// <summary>
@@ -253,7 +253,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 				// reaching it while it is down.
 				WaitForReboot();
 
-				return MakeDllRetCode(5000, 5000);
+				return MakeDllRetCode(DLL_OK, DLL_OK);
 			}
 			catch (AdminConsoleException adEx)
 			{
@@ -332,7 +332,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 					throw new AdminConsoleException(MakeDllRetCode((int)eErrClasses.ErrClsDownloadProperty, FileCtrl.GetDllErrDetail(retCode)));
 				}
 
-				return MakeDllRetCode(5000, 5000);
+				return MakeDllRetCode(DLL_OK, DLL_OK);
 
 			}
 			catch (AdminConsoleException adEx)
@@ -437,7 +437,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 					throw new AdminConsoleException(retCode);
 				}
 
-				return MakeDllRetCode(5000, 5000);
+				return MakeDllRetCode(DLL_OK, DLL_OK);
 			}
 			catch (AdminConsoleException exDll)
 			{
@@ -631,7 +631,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 					}
 				}
 
-				return MakeDllRetCode(5000, 5000);
+				return MakeDllRetCode(DLL_OK, DLL_OK);
 			}
 			catch (AdminConsoleException adEx)
 			{
@@ -675,7 +675,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 			// at least 90 seconds here.
 			WaitForReboot();
 
-			return MakeDllRetCode(5000, 5000);
+			return MakeDllRetCode(DLL_OK, DLL_OK);
 		}
 
 		#endregion
@@ -712,7 +712,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 		{
 			verUpCgiName = "update.cgi";
 
-			return MakeDllRetCode(5000, 5000);
+			return MakeDllRetCode(DLL_OK, DLL_OK);
 		}
 
 
@@ -797,7 +797,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
 			// 間違いなく90秒くらいかかる
             Thread.Sleep(90000);
 
-			return MakeDllRetCode(5000, 5000);
+			return MakeDllRetCode(DLL_OK, DLL_OK);
 		}
 		#endregion
 		#region PRIVATE METHOD

@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
             {
                 return MakeDllRetCode((int)eErrClasses.ErrClsCodeUpload, (int)eDllDetailCode.NG_BOOTUP_VER);
             }
-            return MakeDllRetCode(5000, 5000);
+            return MakeDllRetCode(DLL_OK, DLL_OK);
         }
     }
 }

@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
 
             // Starts at the success code; the try block resets it to the same value, and the catch
             // blocks and port-close failures in finally overwrite it.
-            int nDownloadResult = DeviceCtrl.MakeDllRetCode(5000, 5000);
+            int nDownloadResult = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
             LogInfoHttp infoHttp = null;
             #region 変数宣言
@@ -472,7 +472,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
                     }
                 }
                 #endregion
-                nDownloadResult = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nDownloadResult = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException Ex)
             {
@@ -580,7 +580,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
                 {
                     return retResDownLoadShow;
                 }
-                retResDownLoadShow = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                retResDownLoadShow = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (Exception ex)
             {
@@ -707,7 +707,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
                 // device can finish writing; any caller on the UI thread freezes for that time.
                 Thread.Sleep(15000); // 15秒寝る
 
-                allResult = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                allResult = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (System.Exception ex)
             {
@@ -830,7 +830,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
 
                 telnet.Disconnect();
 
-                allResult = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                allResult = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (System.Exception ex)
             {
@@ -912,7 +912,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
             // timeout break.
             if (icmp.IsSuccess(result))
             {
-                return DeviceCtrl.MakeDllRetCode(5000, 5000);
+                return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
 
             return DeviceCtrl.MakeDllRetCode(5033, result);
@@ -1072,7 +1072,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
                         TimeSpan tsTime = DateTime.Now - dtStart;
                         Debug.WriteLine(String.Format("show mac 所要時間:{0}", tsTime.TotalSeconds));
                         macAddressText = strTemp;
-                        return DeviceCtrl.MakeDllRetCode(5000, 5000);
+                        return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
                     }
 
                     strResult = string.Empty;
