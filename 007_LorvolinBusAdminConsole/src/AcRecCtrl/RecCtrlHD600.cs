@@ -236,7 +236,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			// caller.
 			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "FILE", Path.GetFileName(strFirmDataFile)));
 			httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "HTML", "INIT"));
-			nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+			nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 
 			return nRet;
 		}
@@ -272,7 +272,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 			// A fixed 300000 ms (5 minute) block with no polling of the device, so the calling
 			// thread is unresponsive for the whole wait.
 			Thread.Sleep(300000);
-			return DeviceCtrl.MakeDllRetCode(5000, 5000);
+			return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
 		}
 
 		/// <summary>
@@ -428,7 +428,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
 					throw (new AdminConsoleException(nRet));
 				}
 
-                nRet = DeviceCtrl.MakeDllRetCode(5000, 5000);
+                nRet = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
             }
             catch (AdminConsoleException xe)
             {

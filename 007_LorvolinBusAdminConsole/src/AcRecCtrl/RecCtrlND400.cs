@@ -115,7 +115,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             httpContents.Add(new HttpContent(ProtocolHttp.ContentType.File, "FILE", Path.GetFileName(strFirmDataFile)));
             httpContents.Add(new HttpContent(ProtocolHttp.ContentType.Text, "HTML", "INIT"));
             // The pair (5000, 5000) is the success code used throughout this class.
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 }
             }
 
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
             // ５分待つ
             Thread.Sleep(300000);
 
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>

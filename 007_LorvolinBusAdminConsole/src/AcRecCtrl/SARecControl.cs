@@ -135,7 +135,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
                 strUID = strResponse.Substring(strLoginResponseTextStart.Length + nStart, nHtmlTagState - nState - strLoginResponseTextStart.Length);
             }
 
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         public int Login(IPAddress iPAddr, int nHttpPortNo,
@@ -192,7 +192,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
                                   nCode));
                 return DeviceCtrl.MakeDllRetCode(6004, nHttpState);
             }
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         public int Logout(IPAddress iPAddr, int nHttpPortNo,string strUID) {
@@ -294,7 +294,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
             }
 
 
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl {
                 return 5025;
             }
 
-            return DeviceCtrl.MakeDllRetCode(5000, 5000);
+            return DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);
         }
 
         #region ManagedRecIDでしか使うことがなさげな関数群 BEGIN
