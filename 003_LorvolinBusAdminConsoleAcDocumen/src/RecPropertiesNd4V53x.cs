@@ -63,8 +63,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			// entries that already existed.
 			Hashtable dt = new Hashtable();
 			m_tblRegCameras = dt;
-			dt.Add((int) 0, o2);
-			m_tblRegCameras.Add((int) 1, o3);
+			dt.Add(0, o2);
+			m_tblRegCameras.Add(1, o3);
 			// Keys 65536 and 65537 are (1 << 16) | 0 and (1 << 16) | 1, the second-channel
 			// counterparts of keys 0 and 1.
 			m_tblRegCameras.Add(65536, o4);			// CH2は使えないので不要だがでマルチフォーマットを考えて登録しておく

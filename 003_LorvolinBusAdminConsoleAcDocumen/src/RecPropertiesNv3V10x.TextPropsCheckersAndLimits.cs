@@ -885,8 +885,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			/// <summary>
 			/// These values set whether camera list setup input is private (0) or shared (1).
 			/// </summary>
-			SETUP_USE_PRIVATE				= (int)0,
-			SETUP_USE_SHARED				= (int)1,
+			SETUP_USE_PRIVATE				= 0,
+			SETUP_USE_SHARED				= 1,
 		}
 
 		/// <summary>
@@ -896,214 +896,214 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		/// </summary>
 		public enum MaxLen : int
 		{
-			Dummy					= (int)0,
-			AutoLockPass			= (int)5,		//	自動的なロック解除を行う為のパスワードの桁数
-			AlmPreset				= (int)3,		//	録画：環境設定：アラーム
-			PortNum					= (int)5,		//	ポート番号
-			CamAddress				= (int)255,		//	カメラアドレス
-			CamTitle				= (int)16,		//	カメラタイトル最大文字数
-			UserName				= (int)32,		//	ユーザー名
-			Password				= (int)32,		//	パスワード
-			GroupTitle				= (int)16,		//	グループタイトル
-			SrvAddress				= (int)255,		//	サーバアドレス
-			SrvDirectory			= (int)255,		//	サーバディレクトリ
-			SeqPreset				= (int)3,		//	動体検知画面表示のプリセット数
-			FtpSendInterval			= (int)4,		//	定周期送信の周期時間
-			DstAddress				= (int)255,		//	送信先(ネットワーク 参照)
-			SrcAddress				= (int)127,		//	送信元
-			ProxyExceptAdr			= (int)128,		//	プロキシ例外アドレス
-			Ipv4Address				= (int)4,		//	IPv4アドレス
-			Ipv4Octet				= (int)3,		//	IPv4アドレスオクテット
-			DomainName				= (int)255,		//	ドメイン名
-			HostName				= (int)250,		//	ホスト名
-			SnmpCommunity			= (int)32,		//	コミュニティー名
-			SnmpSystem				= (int)255,		//	組織名、管理者名、エリア
-			AdminName				= (int)14,		//	管理者ユーザー名
-			AdminPass				= (int)8,		//	管理者ユーザーパスワード
+			Dummy					= 0,
+			AutoLockPass			= 5,		//	自動的なロック解除を行う為のパスワードの桁数
+			AlmPreset				= 3,		//	録画：環境設定：アラーム
+			PortNum					= 5,		//	ポート番号
+			CamAddress				= 255,		//	カメラアドレス
+			CamTitle				= 16,		//	カメラタイトル最大文字数
+			UserName				= 32,		//	ユーザー名
+			Password				= 32,		//	パスワード
+			GroupTitle				= 16,		//	グループタイトル
+			SrvAddress				= 255,		//	サーバアドレス
+			SrvDirectory			= 255,		//	サーバディレクトリ
+			SeqPreset				= 3,		//	動体検知画面表示のプリセット数
+			FtpSendInterval			= 4,		//	定周期送信の周期時間
+			DstAddress				= 255,		//	送信先(ネットワーク 参照)
+			SrcAddress				= 127,		//	送信元
+			ProxyExceptAdr			= 128,		//	プロキシ例外アドレス
+			Ipv4Address				= 4,		//	IPv4アドレス
+			Ipv4Octet				= 3,		//	IPv4アドレスオクテット
+			DomainName				= 255,		//	ドメイン名
+			HostName				= 250,		//	ホスト名
+			SnmpCommunity			= 32,		//	コミュニティー名
+			SnmpSystem				= 255,		//	組織名、管理者名、エリア
+			AdminName				= 14,		//	管理者ユーザー名
+			AdminPass				= 8,		//	管理者ユーザーパスワード
 
-			MontorCamTitle			= (int)14,		//	モニター画面用カメラ表示タイトル
+			MontorCamTitle			= 14,		//	モニター画面用カメラ表示タイトル
 		}
 
 		public enum MinLen : int
 		{
-			AutoLockPass			= (int)5,		//	自動的なロック解除を行う為のパスワードの桁数
-			AlmPreset				= (int)0,		//	録画：環境設定：アラーム
-			PortNum					= (int)1,		//	ポート番号
-			CamAddress				= (int)0,		//	カメラアドレス
-			CamTitle				= (int)1,		//	カメラタイトル
-			UserName				= (int)0,		//	ユーザー名
-			Password				= (int)0,		//	パスワード
-			GroupTitle				= (int)1,		//	グループタイトル
-			SrvAddress				= (int)0,		//	サーバアドレス
-			SrvDirectory			= (int)0,		//	サーバディレクトリ
-			SeqPreset				= (int)0,		//	動体検知画面表示のプリセット数
-			FtpSendInterval			= (int)1,		//	定周期送信の周期時間
-			DstAddress				= (int)0,		//	送信先 (ネットワーク 参照)
-			SrcAddress				= (int)1,		//	送信元
-			ProxyExceptAdr			= (int)0,		//	プロキシ例外アドレス
+			AutoLockPass			= 5,		//	自動的なロック解除を行う為のパスワードの桁数
+			AlmPreset				= 0,		//	録画：環境設定：アラーム
+			PortNum					= 1,		//	ポート番号
+			CamAddress				= 0,		//	カメラアドレス
+			CamTitle				= 1,		//	カメラタイトル
+			UserName				= 0,		//	ユーザー名
+			Password				= 0,		//	パスワード
+			GroupTitle				= 1,		//	グループタイトル
+			SrvAddress				= 0,		//	サーバアドレス
+			SrvDirectory			= 0,		//	サーバディレクトリ
+			SeqPreset				= 0,		//	動体検知画面表示のプリセット数
+			FtpSendInterval			= 1,		//	定周期送信の周期時間
+			DstAddress				= 0,		//	送信先 (ネットワーク 参照)
+			SrcAddress				= 1,		//	送信元
+			ProxyExceptAdr			= 0,		//	プロキシ例外アドレス
 			/// <summary>
 			/// Ipv4Address has a minimum of 4 and a maximum of 4, so exactly four parts are
 			/// allowed.
 			/// </summary>
-			Ipv4Address				= (int)4,		//	IPv4アドレス
-			Ipv4Octet				= (int)1,		//	IPv4アドレスオクテット
-			DomainName				= (int)1,		//	ドメイン名
-			HostName				= (int)0,		//	ホスト名
-			SnmpCommunity			= (int)0,		//	コミュニティー名
-			SnmpSystem				= (int)0,		//	組織名、管理者名、エリア
-			AdminName				= (int)5,		//	管理者ユーザー名
-			AdminPass				= (int)5,		//	管理者ユーザーパスワード
+			Ipv4Address				= 4,		//	IPv4アドレス
+			Ipv4Octet				= 1,		//	IPv4アドレスオクテット
+			DomainName				= 1,		//	ドメイン名
+			HostName				= 0,		//	ホスト名
+			SnmpCommunity			= 0,		//	コミュニティー名
+			SnmpSystem				= 0,		//	組織名、管理者名、エリア
+			AdminName				= 5,		//	管理者ユーザー名
+			AdminPass				= 5,		//	管理者ユーザーパスワード
 
-			MontorCamTitle			= (int)0,		//	モニター画面用カメラ表示タイトル
+			MontorCamTitle			= 0,		//	モニター画面用カメラ表示タイトル
 		}
 
 		public enum Nv3MaxValues : int
 		{
-			Dummy							= (int)0,
-			CamDetect						= (int)64,
-			Date							= (int)7,		//	日付データ[7] (0:日, 1:月, 2:火, 3:水, 4:木, 5:金, 6:土)
-			TimeTable						= (int)3,
-			ScheduleOld						= (int)2,
-			LayoutAllocate					= (int)2,
-			RegCamera						= (int)32,
-			CmdAlarm						= (int)128,
-			TermAlarm						= (int)9,
-			FullScreen						= (int)31,
-			NwPort							= (int)2,
-			SendMail						= (int)4,
-			SendPanp						= (int)8,
-			Levels							= (int)4,
-			Admin							= (int)1,
-			Users							= (int)16,
-			Hosts							= (int)8,
-			TimeScheduleTbl					= (int)9,
-			TimeTableOld					= (int)28,
-			RecProgOld						= (int)20,
+			Dummy							= 0,
+			CamDetect						= 64,
+			Date							= 7,		//	日付データ[7] (0:日, 1:月, 2:火, 3:水, 4:木, 5:金, 6:土)
+			TimeTable						= 3,
+			ScheduleOld						= 2,
+			LayoutAllocate					= 2,
+			RegCamera						= 32,
+			CmdAlarm						= 128,
+			TermAlarm						= 9,
+			FullScreen						= 31,
+			NwPort							= 2,
+			SendMail						= 4,
+			SendPanp						= 8,
+			Levels							= 4,
+			Admin							= 1,
+			Users							= 16,
+			Hosts							= 8,
+			TimeScheduleTbl					= 9,
+			TimeTableOld					= 28,
+			RecProgOld						= 20,
 			SpecialDay						= (int)0x1e,
 			EventType						= (int)0x04,
-			Schedule						= (int)4,
-			FaceCam							= (int)4,
-			MacAddr							= (int)6,
-			NetPanaAlarmRetry				= (int)8,
-			DefFaceCamCh					= (int)2,
+			Schedule						= 4,
+			FaceCam							= 4,
+			MacAddr							= 6,
+			NetPanaAlarmRetry				= 8,
+			DefFaceCamCh					= 2,
 		}
 
 		//	録画:スケジュール記録1:カメラリスト
 		public enum RecEvntCamListNv3 : int
 		{
-			CamListOff						= (int)0,
-			CamListCAM01					= (int)1,
-			CamListCAM02					= (int)2,
-			CamListCAM03					= (int)3,
-			CamListCAM04					= (int)4,
-			CamListCAM05					= (int)5,
-			CamListCAM06					= (int)6,
-			CamListCAM07					= (int)7,
-			CamListCAM08					= (int)8,
-			CamListCAM09					= (int)9,
-			CamListCAM10					= (int)10,
-			CamListCAM11					= (int)11,
-			CamListCAM12					= (int)12,
-			CamListCAM13					= (int)13,
-			CamListCAM14					= (int)14,
-			CamListCAM15					= (int)15,
-			CamListCAM16					= (int)16,
-			CamListCAM17					= (int)17,
-			CamListCAM18					= (int)18,
-			CamListCAM19					= (int)19,
-			CamListCAM20					= (int)20,
-			CamListCAM21					= (int)21,
-			CamListCAM22					= (int)22,
-			CamListCAM23					= (int)23,
-			CamListCAM24					= (int)24,
-			CamListCAM25					= (int)25,
-			CamListCAM26					= (int)26,
-			CamListCAM27					= (int)27,
-			CamListCAM28					= (int)28,
-			CamListCAM29					= (int)29,
-			CamListCAM30					= (int)30,
-			CamListCAM31					= (int)31,
-			CamListCAM32					= (int)32,
+			CamListOff						= 0,
+			CamListCAM01					= 1,
+			CamListCAM02					= 2,
+			CamListCAM03					= 3,
+			CamListCAM04					= 4,
+			CamListCAM05					= 5,
+			CamListCAM06					= 6,
+			CamListCAM07					= 7,
+			CamListCAM08					= 8,
+			CamListCAM09					= 9,
+			CamListCAM10					= 10,
+			CamListCAM11					= 11,
+			CamListCAM12					= 12,
+			CamListCAM13					= 13,
+			CamListCAM14					= 14,
+			CamListCAM15					= 15,
+			CamListCAM16					= 16,
+			CamListCAM17					= 17,
+			CamListCAM18					= 18,
+			CamListCAM19					= 19,
+			CamListCAM20					= 20,
+			CamListCAM21					= 21,
+			CamListCAM22					= 22,
+			CamListCAM23					= 23,
+			CamListCAM24					= 24,
+			CamListCAM25					= 25,
+			CamListCAM26					= 26,
+			CamListCAM27					= 27,
+			CamListCAM28					= 28,
+			CamListCAM29					= 29,
+			CamListCAM30					= 30,
+			CamListCAM31					= 31,
+			CamListCAM32					= 32,
 
 			/// <summary>
 			/// CamListALL (99) sits apart from the camera numbers 1..32 so that it never collides
 			/// with a real camera index.
 			/// </summary>
-			CamListALL						= (int)99,
+			CamListALL						= 99,
 		}
 
 		public enum RecOnOffNv3 : int
 		{
-			SetupOff		= (int)0,
-			SetupOn			= (int)1,
-			SetupOnAlarm	= (int)2,
+			SetupOff		= 0,
+			SetupOn			= 1,
+			SetupOnAlarm	= 2,
 		}
 
 		public enum RecStartMonitorNv3 : int
 		{
-			SETUP_SCREEN_01					= (int)1,		//	画面_１
-			SETUP_SCREEN_02					= (int)2,		//	画面_２
-			SETUP_SCREEN_03					= (int)3,		//	画面_３
-			SETUP_SCREEN_04					= (int)4,		//	画面_４
-			SETUP_SCREEN_05					= (int)5,		//	画面_５
-			SETUP_SCREEN_06					= (int)6,		//	画面_６
-			SETUP_SCREEN_07					= (int)7,		//	画面_７
-			SETUP_SCREEN_08					= (int)8,		//	画面_８
-			SETUP_SCREEN_09					= (int)9,		//	画面_９
-			SETUP_SCREEN_10					= (int)10,		//	画面_１０
-			SETUP_SCREEN_11					= (int)11,		//	画面_１１
-			SETUP_SCREEN_12					= (int)12,		//	画面_１２
-			SETUP_SCREEN_13					= (int)13,		//	画面_１３
-			SETUP_SCREEN_14					= (int)14,		//	画面_１４
-			SETUP_SCREEN_15					= (int)15,		//	画面_１５
-			SETUP_SCREEN_16					= (int)16,		//	画面_１６
-			SETUP_SCREEN_17					= (int)17,		//	画面_１７
-			SETUP_SCREEN_18					= (int)18,		//	画面_１８
-			SETUP_SCREEN_19					= (int)19,		//	画面_１９
-			SETUP_SCREEN_20					= (int)20,		//	画面_２０
-			SETUP_SCREEN_21					= (int)21,		//	画面_２１
-			SETUP_SCREEN_22					= (int)22,		//	画面_２２
-			SETUP_SCREEN_23					= (int)23,		//	画面_２３
-			SETUP_SCREEN_24					= (int)24,		//	画面_２４
-			SETUP_SCREEN_25					= (int)25,		//	画面_２５
-			SETUP_SCREEN_26					= (int)26,		//	画面_２６
-			SETUP_SCREEN_27					= (int)27,		//	画面_２７
-			SETUP_SCREEN_28					= (int)28,		//	画面_２８
-			SETUP_SCREEN_29					= (int)29,		//	画面_２９
-			SETUP_SCREEN_30					= (int)30,		//	画面_３０
-			SETUP_SCREEN_31					= (int)31,		//	画面_３１
-			SETUP_SCREEN_32					= (int)32,		//	画面_３２
-			SETUP_SCREEN_MLT4A				= (int)33,		//	画面_マルチ４Ａ
-			SETUP_SCREEN_MLT4B				= (int)34,		//	画面_マルチ４Ｂ
-			SETUP_SCREEN_MLT4C				= (int)35,		//	画面_マルチ４Ｃ
-			SETUP_SCREEN_MLT4D				= (int)36,		//	画面_マルチ４Ｄ
-			SETUP_SCREEN_MLT4E				= (int)37,		//	画面_マルチ４Ｅ
-			SETUP_SCREEN_MLT4F				= (int)38,		//	画面_マルチ４Ｆ
-			SETUP_SCREEN_MLT4G				= (int)39,		//	画面_マルチ４Ｇ
-			SETUP_SCREEN_MLT4H				= (int)40,		//	画面_マルチ４Ｈ
-			SETUP_SCREEN_MLT9				= (int)41,		//	画面_マルチ９
-			SETUP_SCREEN_MLT16A				= (int)42,		//	画面_マルチ１６Ａ
-			SETUP_SCREEN_MLT16B				= (int)43,		//	画面_マルチ１６Ｂ
-			SETUP_SCREEN_1FULL				= (int)44,		//	画面_１ＦＵＬＬ
-			SETUP_SCREEN_4FULL				= (int)45,		//	画面_４ＦＵＬＬ
-			SETUP_SCREEN_9FULL				= (int)46,		//	画面_９ＦＵＬＬ
-			SETUP_SCREEN_16FULL				= (int)47,		//	画面_１６ＦＵＬＬ
-			SETUP_SCREEN_SEQFULL			= (int)48,		//	画面_ＳＥＱＦＵＬＬ
-			SETUP_SCREEN_MAX				= (int)49,		//	画面_Ｍａｘ
+			SETUP_SCREEN_01					= 1,		//	画面_１
+			SETUP_SCREEN_02					= 2,		//	画面_２
+			SETUP_SCREEN_03					= 3,		//	画面_３
+			SETUP_SCREEN_04					= 4,		//	画面_４
+			SETUP_SCREEN_05					= 5,		//	画面_５
+			SETUP_SCREEN_06					= 6,		//	画面_６
+			SETUP_SCREEN_07					= 7,		//	画面_７
+			SETUP_SCREEN_08					= 8,		//	画面_８
+			SETUP_SCREEN_09					= 9,		//	画面_９
+			SETUP_SCREEN_10					= 10,		//	画面_１０
+			SETUP_SCREEN_11					= 11,		//	画面_１１
+			SETUP_SCREEN_12					= 12,		//	画面_１２
+			SETUP_SCREEN_13					= 13,		//	画面_１３
+			SETUP_SCREEN_14					= 14,		//	画面_１４
+			SETUP_SCREEN_15					= 15,		//	画面_１５
+			SETUP_SCREEN_16					= 16,		//	画面_１６
+			SETUP_SCREEN_17					= 17,		//	画面_１７
+			SETUP_SCREEN_18					= 18,		//	画面_１８
+			SETUP_SCREEN_19					= 19,		//	画面_１９
+			SETUP_SCREEN_20					= 20,		//	画面_２０
+			SETUP_SCREEN_21					= 21,		//	画面_２１
+			SETUP_SCREEN_22					= 22,		//	画面_２２
+			SETUP_SCREEN_23					= 23,		//	画面_２３
+			SETUP_SCREEN_24					= 24,		//	画面_２４
+			SETUP_SCREEN_25					= 25,		//	画面_２５
+			SETUP_SCREEN_26					= 26,		//	画面_２６
+			SETUP_SCREEN_27					= 27,		//	画面_２７
+			SETUP_SCREEN_28					= 28,		//	画面_２８
+			SETUP_SCREEN_29					= 29,		//	画面_２９
+			SETUP_SCREEN_30					= 30,		//	画面_３０
+			SETUP_SCREEN_31					= 31,		//	画面_３１
+			SETUP_SCREEN_32					= 32,		//	画面_３２
+			SETUP_SCREEN_MLT4A				= 33,		//	画面_マルチ４Ａ
+			SETUP_SCREEN_MLT4B				= 34,		//	画面_マルチ４Ｂ
+			SETUP_SCREEN_MLT4C				= 35,		//	画面_マルチ４Ｃ
+			SETUP_SCREEN_MLT4D				= 36,		//	画面_マルチ４Ｄ
+			SETUP_SCREEN_MLT4E				= 37,		//	画面_マルチ４Ｅ
+			SETUP_SCREEN_MLT4F				= 38,		//	画面_マルチ４Ｆ
+			SETUP_SCREEN_MLT4G				= 39,		//	画面_マルチ４Ｇ
+			SETUP_SCREEN_MLT4H				= 40,		//	画面_マルチ４Ｈ
+			SETUP_SCREEN_MLT9				= 41,		//	画面_マルチ９
+			SETUP_SCREEN_MLT16A				= 42,		//	画面_マルチ１６Ａ
+			SETUP_SCREEN_MLT16B				= 43,		//	画面_マルチ１６Ｂ
+			SETUP_SCREEN_1FULL				= 44,		//	画面_１ＦＵＬＬ
+			SETUP_SCREEN_4FULL				= 45,		//	画面_４ＦＵＬＬ
+			SETUP_SCREEN_9FULL				= 46,		//	画面_９ＦＵＬＬ
+			SETUP_SCREEN_16FULL				= 47,		//	画面_１６ＦＵＬＬ
+			SETUP_SCREEN_SEQFULL			= 48,		//	画面_ＳＥＱＦＵＬＬ
+			SETUP_SCREEN_MAX				= 49,		//	画面_Ｍａｘ
 		}
 
 		//	Ｐ＆Ｐ:ＰＯＩＮＴ ＴＯ ＰＯＩＮＴ:ユーザーレベルの値
 		public enum RecUserLevelNv3 : int
 		{
-			SETUP_LEVEL_ADMIN				= (int)0,
-			SETUP_LEVEL_OPERATOR			= (int)1,
-			SETUP_LEVEL_VIEWER				= (int)2,
-			SETUP_LEVEL_LOGOUT				= (int)3,
+			SETUP_LEVEL_ADMIN				= 0,
+			SETUP_LEVEL_OPERATOR			= 1,
+			SETUP_LEVEL_VIEWER				= 2,
+			SETUP_LEVEL_LOGOUT				= 3,
 
 			/// <summary>
 			/// SETUP_LEVEL_MAX is a count of the levels above it, not a selectable level.
 			/// </summary>
-			SETUP_LEVEL_MAX					= (int)4,
+			SETUP_LEVEL_MAX					= 4,
 		}
 
 		#endregion	//	Definitions

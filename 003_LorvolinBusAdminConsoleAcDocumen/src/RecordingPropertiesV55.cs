@@ -50,8 +50,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			// inserted after 84 in both channel-0 lists.
 			Hashtable dt = new Hashtable();
 			m_tblRegCameras = dt;
-			dt.Add((int) 0, o2);
-			m_tblRegCameras.Add((int) 1, o3);
+			dt.Add(0, o2);
+			m_tblRegCameras.Add(1, o3);
 			// The keys are (model << 16) | compression. For example, 11010049 = 168 * 65536 + 1,
 			// which is model 168 with compression 1. Model 168 also gets 6 and 7, matching its
 			// compression list {1, 6, 7}. Hashtable.Add throws on a key that already exists, so
