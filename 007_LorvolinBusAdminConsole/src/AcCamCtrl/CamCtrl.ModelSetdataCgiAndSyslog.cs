@@ -258,7 +258,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             try
             {
-                #region "既存のCGIを退避 this.CombainCGIParms()で結合するため退避"
+                #region "既存のCGIを退避 this.CombineCGIParms()で結合するため退避"
                 // The requests already in the caller's arrays are copied first, so the new
                 // requests are appended after them and the earlier order is kept. The three arrays
                 // are read by the same index, so strCGIName and strCGIParm must be at least as
@@ -315,7 +315,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iLookCount++;
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/set_camfunc"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
                     // The list is cleared so the fog section starts with no focus distance
                     // entries.
                     lstCgiTgtrs.Clear();
@@ -410,11 +410,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
 
 
@@ -499,7 +499,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             try
             {
-                #region "既存のCGIを退避 this.CombainCGIParms()で結合するため退避"
+                #region "既存のCGIを退避 this.CombineCGIParms()で結合するため退避"
                 for (int i = 0; i < iCGIhttpMethod.Length; i++)
                 {
 
@@ -584,11 +584,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
 
 
@@ -668,7 +668,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             try
             {
-                #region "既存のCGIを退避 this.CombainCGIParms()で結合するため退避"
+                #region "既存のCGIを退避 this.CombineCGIParms()で結合するため退避"
                 for (int i = 0; i < iCGIhttpMethod.Length; i++)
                 {
 
@@ -710,7 +710,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iLookCount++;
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/set_camfunc"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
                     lstCgiTgtrs.Clear();
                 }
                 #endregion
@@ -789,7 +789,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             try
             {
-                #region "既存のCGIを退避 this.CombainCGIParms()で結合するため退避"
+                #region "既存のCGIを退避 this.CombineCGIParms()で結合するため退避"
                 for (int i = 0; i < iCGIhttpMethod.Length; i++)
                 {
 
@@ -873,11 +873,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
 
 
@@ -960,7 +960,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
             try
             {
-                #region "既存のCGIを退避 this.CombainCGIParms()で結合するため退避"
+                #region "既存のCGIを退避 this.CombineCGIParms()で結合するため退避"
                 for (int i = 0; i < iCGIhttpMethod.Length; i++)
                 {
 
@@ -1043,11 +1043,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
                     lstHttpMethods.Add((int)HttpMethod.GET);
                     lstCgiNames.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCgiParms.Add(CombainCGIParms(lstCgiTgtrs));
+                    lstCgiParms.Add(CombineCGIParms(lstCgiTgtrs));
 
 
 

@@ -439,7 +439,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     Cnt++;
                     iCGIhttpMethodList.Add(1);
                     strCGINameList.Add("/cgi-bin/set_h264");
-                    strCGIParmList.Add(CombainCGIParms(strWkCgiParmList));
+                    strCGIParmList.Add(CombineCGIParms(strWkCgiParmList));
                     // Cleared here so the stream-2 loop starts with an empty list; without it
                     // stream-1 parameters would also be sent to set_h264_2.
                     strWkCgiParmList.Clear();
@@ -472,7 +472,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     Cnt++;
                     iCGIhttpMethodList.Add(1);
                     strCGINameList.Add("/cgi-bin/set_h264_2");
-                    strCGIParmList.Add(CombainCGIParms(strWkCgiParmList));
+                    strCGIParmList.Add(CombineCGIParms(strWkCgiParmList));
                     strWkCgiParmList.Clear();
                     brebootList.Add(false);
                 }

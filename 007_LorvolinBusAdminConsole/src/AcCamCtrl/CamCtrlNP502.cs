@@ -1418,7 +1418,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGINameList.Add(string.Format("/cgi-bin/set_basic"));
                     // The parameters found are joined into one body for a single set_basic
                     // request.
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
                 }
 
@@ -1506,13 +1506,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );
                     strCGINameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
 
                     // The same image_adjust body is queued twice, and the order of these three
                     // requests must be kept.
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );//逆光補正画面(POST)
                     strCGINameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
                 }
 
@@ -1546,7 +1546,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );
                     strCGINameList.Add(string.Format("/cgi-bin/privacymode"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
                 }
 
@@ -1612,7 +1612,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );
                     strCGINameList.Add(string.Format("/cgi-bin/set_vmdarea"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
                 }
 
@@ -1850,7 +1850,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );
                     strCGINameList.Add(string.Format("/cgi-bin/set_mpeg"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
                     brebootList.Add(false);
                 }
@@ -1881,7 +1881,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );
                     strCGINameList.Add(string.Format("/cgi-bin/set_mpeg_2"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
 
                     brebootList.Add(false);
@@ -1932,7 +1932,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
 
                     brebootList.Add(false);
@@ -1960,7 +1960,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iCGIhttpMethodList.Add(IP_HTTP_METHOD_POST );
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264_2"));
-                    strCGIParmList.Add(CombainCGIParms(cgiParm));
+                    strCGIParmList.Add(CombineCGIParms(cgiParm));
                     cgiParm.Clear();
 
                     brebootList.Add(false);

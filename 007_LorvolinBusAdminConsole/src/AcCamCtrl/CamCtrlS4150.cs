@@ -149,7 +149,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCgiCnt++;
                     iCGIhttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264"));
-                    strCGIParmList.Add(CombainCGIParms(strCGIParmListPart));
+                    strCGIParmList.Add(CombineCGIParms(strCGIParmListPart));
                     // The part list is cleared so the stream 2 parameters do not carry stream 1
                     // values.
                     strCGIParmListPart.Clear();
@@ -188,7 +188,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCgiCnt++;
                     iCGIhttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264_2"));
-                    strCGIParmList.Add(CombainCGIParms(strCGIParmListPart));
+                    strCGIParmList.Add(CombineCGIParms(strCGIParmListPart));
                     strCGIParmListPart.Clear();
                     brebootList.Add(false);
                 }

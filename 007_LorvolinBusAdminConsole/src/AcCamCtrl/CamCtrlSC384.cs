@@ -857,7 +857,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iParmProc++;
                     liHttpMethod.Add(1);
                     liCGIName.Add(String.Format("/cgi-bin/set_camfunc"));
-                    liCGIParm.Add(CombainCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
+                    liCGIParm.Add(CombineCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
 
                     liSearchWord.Clear();
                 }
@@ -901,7 +901,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         iParmProc++;
                         liHttpMethod.Add(1);
                         liCGIName.Add(String.Format("/cgi-bin/set_basic"));
-                        liCGIParm.Add(CombainCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
+                        liCGIParm.Add(CombineCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
 
                         liSearchWord.Clear();
                     }
@@ -1001,10 +1001,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         liCGIParm.Add(String.Format("picture=detail"));
                         liHttpMethod.Add(1);
                         liCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        liCGIParm.Add(CombainCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
+                        liCGIParm.Add(CombineCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
                         liHttpMethod.Add(1);
                         liCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        liCGIParm.Add(CombainCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
+                        liCGIParm.Add(CombineCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
 
                         liSearchWord.Clear();
                     }
@@ -1125,10 +1125,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         liCGIParm.Add(String.Format("picture=detail"));
                         liHttpMethod.Add(1);
                         liCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        liCGIParm.Add(CombainCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
+                        liCGIParm.Add(CombineCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
                         liHttpMethod.Add(1);
                         liCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        liCGIParm.Add(CombainCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
+                        liCGIParm.Add(CombineCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
 
                         liSearchWord.Clear();
                     }
@@ -1198,7 +1198,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iParmProc++;
                     liHttpMethod.Add(1);
                     liCGIName.Add(String.Format("/cgi-bin/set_vmdarea"));
-                    liCGIParm.Add(CombainCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
+                    liCGIParm.Add(CombineCGIParms(liSearchWord));	//パラメータ分CGI用文字列を結合
 
                     liSearchWord.Clear();
                 }

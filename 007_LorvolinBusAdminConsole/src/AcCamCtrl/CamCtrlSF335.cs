@@ -793,12 +793,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     //画質調整　設定（１）ライブ画像表示の再開が180秒続く不具合
                     cGIhttpMethodTemp.Add(1);
                     cGINameTemp.Add("/cgi-bin/image_adjust");
-                    cGIParmTemp.Add(CombainCGIParms(setCgiParmTemp));
+                    cGIParmTemp.Add(CombineCGIParms(setCgiParmTemp));
 
                     //画質調整　設定
                     cGIhttpMethodTemp.Add(1);
                     cGINameTemp.Add("/cgi-bin/image_adjust");
-                    cGIParmTemp.Add(CombainCGIParms(setCgiParmTemp));
+                    cGIParmTemp.Add(CombineCGIParms(setCgiParmTemp));
 
                     // The shared list is cleared after each group, so the next group's parameters
                     // start empty.
@@ -832,7 +832,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cGIhttpMethodTemp.Add(1);
                     cGINameTemp.Add("/cgi-bin/privacymode");
 
-                    cGIParmTemp.Add(CombainCGIParms(setCgiParmTemp));
+                    cGIParmTemp.Add(CombineCGIParms(setCgiParmTemp));
                     setCgiParmTemp.Clear();
                 }
 
@@ -865,7 +865,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cGIhttpMethodTemp.Add(1);
                     cGINameTemp.Add("/cgi-bin/set_vmdarea");
 
-                    cGIParmTemp.Add(CombainCGIParms(setCgiParmTemp));
+                    cGIParmTemp.Add(CombineCGIParms(setCgiParmTemp));
                     setCgiParmTemp.Clear();
                 }
 

@@ -349,11 +349,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iMethodList.Add(1);
                     strNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    strParmList.Add(CombainCGIParms(clsParam));
+                    strParmList.Add(CombineCGIParms(clsParam));
 
                     iMethodList.Add(1);
                     strNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    strParmList.Add(CombainCGIParms(clsParam));
+                    strParmList.Add(CombineCGIParms(clsParam));
 
                     // バッファクリア
                     clsParam.Clear();
@@ -451,11 +451,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     iMethodList.Add(1);
                     strNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    strParmList.Add(CombainCGIParms(clsParam));
+                    strParmList.Add(CombineCGIParms(clsParam));
 
                     iMethodList.Add(1);
                     strNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    strParmList.Add(CombainCGIParms(clsParam));
+                    strParmList.Add(CombineCGIParms(clsParam));
 
                     // バッファクリア
                     clsParam.Clear();
@@ -491,7 +491,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCount += 1;
                     iMethodList.Add(1);
                     strNameList.Add(string.Format("/cgi-bin/privacymode"));
-                    strParmList.Add(CombainCGIParms(clsParam));
+                    strParmList.Add(CombineCGIParms(clsParam));
 
                     // バッファクリア
                     clsParam.Clear();
@@ -529,7 +529,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCount += 1;
                     iMethodList.Add(1);
                     strNameList.Add(string.Format("/cgi-bin/set_vmdarea"));
-                    strParmList.Add(CombainCGIParms(clsParam));
+                    strParmList.Add(CombineCGIParms(clsParam));
 
                     // バッファクリア
                     clsParam.Clear();

@@ -795,11 +795,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIpmeTbl.Add(String.Format("picture=detail")); // CGIパラメータ
                     hitCGIArray.Add(1); // substartのRequest
                     strCGINameList.Add(String.Format("/cgi-bin/image_adjust")); //cgiName
-                    strCGIpmeTbl.Add(CombainCGIParms(strCGInmeTbl)); // CGIパラメータ
+                    strCGIpmeTbl.Add(CombineCGIParms(strCGInmeTbl)); // CGIパラメータ
                     // 上記の1～2回目の表裏切換設定(表/裏)
                     hitCGIArray.Add(1); // substartのRequest
                     strCGINameList.Add(String.Format("/cgi-bin/image_adjust")); //cgiName
-                    strCGIpmeTbl.Add(CombainCGIParms(strCGInmeTbl));
+                    strCGIpmeTbl.Add(CombineCGIParms(strCGInmeTbl));
                     strCGInmeTbl.Clear();
                 }
 
@@ -884,11 +884,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     strCGIpmeTbl.Add(String.Format("picture=detail")); // CGIパラメータ
                     hitCGIArray.Add(1); // substartのRequest
                     strCGINameList.Add(String.Format("/cgi-bin/image_adjust")); //cgiName
-                    strCGIpmeTbl.Add(CombainCGIParms(strCGInmeTbl)); // CGIパラメータ
+                    strCGIpmeTbl.Add(CombineCGIParms(strCGInmeTbl)); // CGIパラメータ
                     // 上記の1～2回目の表裏切換設定(表/裏)
                     hitCGIArray.Add(1); // substartのRequest
                     strCGINameList.Add(String.Format("/cgi-bin/image_adjust")); //cgiName
-                    strCGIpmeTbl.Add(CombainCGIParms(strCGInmeTbl));
+                    strCGIpmeTbl.Add(CombineCGIParms(strCGInmeTbl));
                     strCGInmeTbl.Clear();
                 }
 
@@ -919,7 +919,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nSetIndex++;  // setコマンド送信数更新
                     hitCGIArray.Add(1); // substartのRequest
                     strCGINameList.Add(String.Format("/cgi-bin/privacymode")); //cgiName
-                    strCGIpmeTbl.Add(CombainCGIParms(strCGInmeTbl)); // CGIパラメータ
+                    strCGIpmeTbl.Add(CombineCGIParms(strCGInmeTbl)); // CGIパラメータ
                     strCGInmeTbl.Clear();
                 }
 
@@ -979,7 +979,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nSetIndex++;  // setコマンド送信数更新
                     hitCGIArray.Add(1); // substartのRequest
                     strCGINameList.Add(String.Format("/cgi-bin/set_vmdarea")); //cgiName
-                    strCGIpmeTbl.Add(CombainCGIParms(strCGInmeTbl)); // CGIパラメータ
+                    strCGIpmeTbl.Add(CombineCGIParms(strCGInmeTbl)); // CGIパラメータ
                     strCGInmeTbl.Clear();
                 }
 

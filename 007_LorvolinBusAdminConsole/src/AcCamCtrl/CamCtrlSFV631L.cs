@@ -540,7 +540,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     setPath++;
                     iCGIhttpMethodList.Add(1);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264", new object[0]));
-                    strCGIParmList.Add(CombainCGIParms(cgiParmList));
+                    strCGIParmList.Add(CombineCGIParms(cgiParmList));
                     cgiParmList.Clear();
 
                     brebootList.Add(false);
@@ -579,7 +579,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     setPath++;
                     iCGIhttpMethodList.Add(1);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264_2", new object[0]));
-                    strCGIParmList.Add(CombainCGIParms(cgiParmList));
+                    strCGIParmList.Add(CombineCGIParms(cgiParmList));
                     cgiParmList.Clear();
                     brebootList.Add(false);
                 }
@@ -615,7 +615,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     setPath++;
                     iCGIhttpMethodList.Add(1);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264_3", new object[0]));
-                    strCGIParmList.Add(CombainCGIParms(cgiParmList));
+                    strCGIParmList.Add(CombineCGIParms(cgiParmList));
                     cgiParmList.Clear();
 
                     brebootList.Add(false);
@@ -652,7 +652,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     setPath++;
                     iCGIhttpMethodList.Add(1);
                     strCGINameList.Add(string.Format("/cgi-bin/set_h264_4", new object[0]));
-                    strCGIParmList.Add(CombainCGIParms(cgiParmList));
+                    strCGIParmList.Add(CombineCGIParms(cgiParmList));
                     cgiParmList.Clear();
                     brebootList.Add(false);
                 }

@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             no++;
                             iCGIhttpMethodList.Add(1);
                             strCGINameList.Add(String.Format("/cgi-bin/set_h264"));
-                            strCGIParmList.Add(CombainCGIParms(toSend));
+                            strCGIParmList.Add(CombineCGIParms(toSend));
                             toSend.Clear();
                             brebootList.Add(false);
                         }
@@ -425,7 +425,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         no++;
                         iCGIhttpMethodList.Add(1);
                         strCGINameList.Add(String.Format("/cgi-bin/set_h264_2"));
-                        strCGIParmList.Add(CombainCGIParms(toSend));
+                        strCGIParmList.Add(CombineCGIParms(toSend));
                         toSend.Clear();
                         brebootList.Add(false);
                     }
@@ -455,7 +455,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         no++;
                         iCGIhttpMethodList.Add(1);
                         strCGINameList.Add(String.Format("/cgi-bin/set_h264_3"));
-                        strCGIParmList.Add(CombainCGIParms(toSend));
+                        strCGIParmList.Add(CombineCGIParms(toSend));
                         toSend.Clear();
                         brebootList.Add(false);
                     }
@@ -487,7 +487,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         no++;
                         iCGIhttpMethodList.Add(1);
                         strCGINameList.Add(String.Format("/cgi-bin/set_h264_4"));
-                        strCGIParmList.Add(CombainCGIParms(toSend));
+                        strCGIParmList.Add(CombineCGIParms(toSend));
                         toSend.Clear();
                         brebootList.Add(false);
                     }

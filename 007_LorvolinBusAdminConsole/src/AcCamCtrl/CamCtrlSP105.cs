@@ -635,11 +635,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					
 					lstCGImethod.Add(1);
 					lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-					lstCGIParms.Add(CombainCGIParms(lstCGIParm));
+					lstCGIParms.Add(CombineCGIParms(lstCGIParm));
 					
 					lstCGImethod.Add(1);
 					lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-					lstCGIParms.Add(CombainCGIParms(lstCGIParm));
+					lstCGIParms.Add(CombineCGIParms(lstCGIParm));
 					
 					// The shared parameter list is cleared after each block so the next block
 					// starts empty.
@@ -752,11 +752,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					
 					lstCGImethod.Add(1);
 					lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-					lstCGIParms.Add(CombainCGIParms(lstCGIParm));
+					lstCGIParms.Add(CombineCGIParms(lstCGIParm));
 					
 					lstCGImethod.Add(1);
 					lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-					lstCGIParms.Add(CombainCGIParms(lstCGIParm));
+					lstCGIParms.Add(CombineCGIParms(lstCGIParm));
 					
 					lstCGIParm.Clear();
 				}
@@ -799,7 +799,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					
 					lstCGImethod.Add(1);
 					lstCGIName.Add(string.Format("/cgi-bin/privacymode"));
-					lstCGIParms.Add(CombainCGIParms(lstCGIParm));
+					lstCGIParms.Add(CombineCGIParms(lstCGIParm));
 					
 					lstCGIParm.Clear();
 				}
@@ -841,7 +841,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					
 					lstCGImethod.Add(1);
 					lstCGIName.Add(string.Format("/cgi-bin/set_vmdarea"));
-					lstCGIParms.Add(CombainCGIParms(lstCGIParm));
+					lstCGIParms.Add(CombineCGIParms(lstCGIParm));
 					
 					lstCGIParm.Clear();
 				}

@@ -644,11 +644,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						// 　書き込み
 						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
-						slCgiParm2.Add(CombainCGIParms(slCgiParm));
+						slCgiParm2.Add(CombineCGIParms(slCgiParm));
 						// 　結果取得
 						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
-						slCgiParm2.Add(CombainCGIParms(slCgiParm));
+						slCgiParm2.Add(CombineCGIParms(slCgiParm));
 						// The list is cleared so the next group starts with only its own
 						// parameters.
 						slCgiParm.Clear();
@@ -743,11 +743,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						// 　書き込み
 						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
-						slCgiParm2.Add(CombainCGIParms(slCgiParm));
+						slCgiParm2.Add(CombineCGIParms(slCgiParm));
 						// 　結果取得
 						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/image_adjust"));
-						slCgiParm2.Add(CombainCGIParms(slCgiParm));
+						slCgiParm2.Add(CombineCGIParms(slCgiParm));
 						slCgiParm.Clear();
 					}
 
@@ -777,7 +777,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						cgiCount++;
 						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/privacymode"));
-						slCgiParm2.Add(CombainCGIParms(slCgiParm));
+						slCgiParm2.Add(CombineCGIParms(slCgiParm));
 						slCgiParm.Clear();
 					}
 
@@ -811,7 +811,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 						cgiCount++;
 						iCGIMethod.Add(0);
 						slCgiName.Add(String.Format("/cgi-bin/set_vmdarea"));
-						slCgiParm2.Add(CombainCGIParms(slCgiParm));
+						slCgiParm2.Add(CombineCGIParms(slCgiParm));
 						slCgiParm.Clear();
 					}
 

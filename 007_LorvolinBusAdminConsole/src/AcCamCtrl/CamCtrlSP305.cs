@@ -540,13 +540,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
           listCGIhttpMethod.Add((int)eHttpMethod.POST);
           listCGIName.Add(string.Format(@"{0:s}", @"/cgi-bin/image_adjust"));
           //転送関数のパラメータ設定
-          listCGIParm.Add(CombainCGIParms(listCGIParamName));
+          listCGIParm.Add(CombineCGIParms(listCGIParamName));
 
           //転送関数(CGIと実行メソッド)
           listCGIhttpMethod.Add((int)eHttpMethod.POST);
           listCGIName.Add(string.Format(@"{0:s}", @"/cgi-bin/image_adjust"));
           //転送関数のパラメータ設定
-          listCGIParm.Add(CombainCGIParms(listCGIParamName));
+          listCGIParm.Add(CombineCGIParms(listCGIParamName));
 
           //CGI格納エリア初期化
           listCGIParamName.Clear();
@@ -583,7 +583,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
           listCGIhttpMethod.Add((int)eHttpMethod.POST);
           listCGIName.Add(string.Format(@"{0:s}", @"/cgi-bin/privacymode"));
           //転送関数のパラメータ設定
-          listCGIParm.Add(CombainCGIParms(listCGIParamName));
+          listCGIParm.Add(CombineCGIParms(listCGIParamName));
 
           //CGI格納エリア初期化
           listCGIParamName.Clear();
@@ -625,7 +625,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
           listCGIhttpMethod.Add((int)eHttpMethod.POST);
           listCGIName.Add(string.Format(@"{0:s}", @"/cgi-bin/set_vmdarea"));
           //転送関数のパラメータ設定
-          listCGIParm.Add( CombainCGIParms(listCGIParamName));
+          listCGIParm.Add( CombineCGIParms(listCGIParamName));
 
           //CGI格納エリア初期化
           listCGIParamName.Clear();

@@ -160,10 +160,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     listCGIhttpMethod.Add(1);
                     listCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    listCGIParm.Add(CombainCGIParms(lstValue));
+                    listCGIParm.Add(CombineCGIParms(lstValue));
                     listCGIhttpMethod.Add(1);
                     listCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    listCGIParm.Add(CombainCGIParms(lstValue));
+                    listCGIParm.Add(CombineCGIParms(lstValue));
 
                     lstValue.Clear();
                 }
@@ -193,7 +193,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCGICnt++;
                     listCGIhttpMethod.Add(1);
                     listCGIName.Add(string.Format("/cgi-bin/privacymode"));
-                    listCGIParm.Add(CombainCGIParms(lstValue));
+                    listCGIParm.Add(CombineCGIParms(lstValue));
 
                     lstValue.Clear();
                 }
@@ -241,7 +241,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCGICnt++;
                     listCGIhttpMethod.Add(1);
                     listCGIName.Add(string.Format("/cgi-bin/set_vmdarea"));
-                    listCGIParm.Add(CombainCGIParms(lstValue));
+                    listCGIParm.Add(CombineCGIParms(lstValue));
 
                     lstValue.Clear();
                 }

@@ -288,7 +288,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     ++iCnt;
                     csCGIhttpMethod.Add(1);
                     csCGIName.Add(string.Format("/cgi-bin/set_basic"));
-                    csCGIParm.Add(CombainCGIParms(listParam));
+                    csCGIParm.Add(CombineCGIParms(listParam));
                     listParam.Clear();
                 }
 
@@ -352,10 +352,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     csCGIParm.Add(string.Format("picture=detail"));
                     csCGIhttpMethod.Add(1);
                     csCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    csCGIParm.Add(CombainCGIParms(listParam));
+                    csCGIParm.Add(CombineCGIParms(listParam));
                     csCGIhttpMethod.Add(1);
                     csCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    csCGIParm.Add(CombainCGIParms(listParam));
+                    csCGIParm.Add(CombineCGIParms(listParam));
                     listParam.Clear();
                 }
 
@@ -445,10 +445,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     csCGIParm.Add(string.Format("picture=detail"));
                     csCGIhttpMethod.Add(1);
                     csCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    csCGIParm.Add(CombainCGIParms(listParam));
+                    csCGIParm.Add(CombineCGIParms(listParam));
                     csCGIhttpMethod.Add(1);
                     csCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    csCGIParm.Add(CombainCGIParms(listParam));
+                    csCGIParm.Add(CombineCGIParms(listParam));
                     listParam.Clear();
                 }
 
@@ -471,7 +471,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     ++iCnt;
                     csCGIhttpMethod.Add(1);
                     csCGIName.Add(string.Format("/cgi-bin/privacymode"));
-                    csCGIParm.Add(CombainCGIParms(listParam));
+                    csCGIParm.Add(CombineCGIParms(listParam));
                     listParam.Clear();
                 }
 
@@ -511,7 +511,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     ++iCnt;
                     csCGIhttpMethod.Add(1);
                     csCGIName.Add(string.Format("/cgi-bin/set_vmdarea"));
-                    csCGIParm.Add(CombainCGIParms(listParam));
+                    csCGIParm.Add(CombineCGIParms(listParam));
                     listParam.Clear();
 
                 }

@@ -570,7 +570,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cgiCnt += 1;
                     cgiHttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     cgiNameList.Add(string.Format(@"/cgi-bin/set_basic"));
-                    cgiParmList.Add(CombainCGIParms(tagIndexList));
+                    cgiParmList.Add(CombineCGIParms(tagIndexList));
                     tagIndexList.Clear();
                 }
                 #endregion
@@ -653,12 +653,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cgiCnt += 1;
                     cgiHttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     cgiNameList.Add(string.Format(@"/cgi-bin/image_adjust"));
-                    cgiParmList.Add(CombainCGIParms(tagIndexList));
+                    cgiParmList.Add(CombineCGIParms(tagIndexList));
 
                     cgiCnt += 1;
                     cgiHttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     cgiNameList.Add(string.Format(@"/cgi-bin/image_adjust"));
-                    cgiParmList.Add(CombainCGIParms(tagIndexList));
+                    cgiParmList.Add(CombineCGIParms(tagIndexList));
                     tagIndexList.Clear();
                 }
 
@@ -774,12 +774,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                      cgiCnt += 1;
                      cgiHttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                      cgiNameList.Add(string.Format(@"/cgi-bin/image_adjust"));
-                     cgiParmList.Add(CombainCGIParms(tagIndexList));
+                     cgiParmList.Add(CombineCGIParms(tagIndexList));
 
                      cgiCnt += 1;
                      cgiHttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                      cgiNameList.Add(string.Format(@"/cgi-bin/image_adjust"));
-                     cgiParmList.Add(CombainCGIParms(tagIndexList));
+                     cgiParmList.Add(CombineCGIParms(tagIndexList));
                      tagIndexList.Clear();
                  }
                 #endregion
@@ -812,7 +812,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cgiCnt += 1;
                     cgiHttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     cgiNameList.Add(string.Format(@"/cgi-bin/privacymode"));
-                    cgiParmList.Add(CombainCGIParms(tagIndexList));
+                    cgiParmList.Add(CombineCGIParms(tagIndexList));
                     tagIndexList.Clear();
                 }
 
@@ -903,7 +903,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cgiCnt += 1;
                     cgiHttpMethodList.Add(ProtocolHttp.HTTP_METHOD_CGIPOST);
                     cgiNameList.Add(string.Format(@"/cgi-bin/set_vmdarea"));
-                    cgiParmList.Add(CombainCGIParms(tagIndexList));
+                    cgiParmList.Add(CombineCGIParms(tagIndexList));
                     tagIndexList.Clear();
                 }
                 #endregion

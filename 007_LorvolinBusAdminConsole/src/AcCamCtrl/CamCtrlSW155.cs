@@ -745,10 +745,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					cgiParmList.Add(string.Format("picture=detail", new object[0]));
 					methodList.Add(1);
 					cgiNameList.Add(string.Format("/cgi-bin/image_adjust", new object[0]));
-					cgiParmList.Add(CombainCGIParms(paramList));
+					cgiParmList.Add(CombineCGIParms(paramList));
 					methodList.Add(1);
 					cgiNameList.Add(string.Format("/cgi-bin/image_adjust", new object[0]));
-					cgiParmList.Add(CombainCGIParms(paramList));
+					cgiParmList.Add(CombineCGIParms(paramList));
 					paramList.Clear();
 				}
 				for (int j = 0; j < CamCtrlSW155.IMAGE_ADJUST_155_TBL2.Length; j++)
@@ -834,10 +834,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					cgiParmList.Add(string.Format("picture=detail", new object[0]));
 					methodList.Add(1);
 					cgiNameList.Add(string.Format("/cgi-bin/image_adjust", new object[0]));
-					cgiParmList.Add(CombainCGIParms(paramList));
+					cgiParmList.Add(CombineCGIParms(paramList));
 					methodList.Add(1);
 					cgiNameList.Add(string.Format("/cgi-bin/image_adjust", new object[0]));
-					cgiParmList.Add(CombainCGIParms(paramList));
+					cgiParmList.Add(CombineCGIParms(paramList));
 					paramList.Clear();
 				}
 				for (int m = 0; m < CamCtrlSW155.PRIVACYMODE_155_TBL.Length; m++)
@@ -859,7 +859,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					nCgiGroupCount++;
 					methodList.Add(1);
 					cgiNameList.Add(string.Format("/cgi-bin/privacymode", new object[0]));
-					cgiParmList.Add(CombainCGIParms(paramList));
+					cgiParmList.Add(CombineCGIParms(paramList));
 					paramList.Clear();
 				}
 				for (int n = 0; n < CamCtrlSW155.VMDAREA_155_TBL.Length; n++)
@@ -884,7 +884,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					nCgiGroupCount++;
 					methodList.Add(1);
 					cgiNameList.Add(string.Format("/cgi-bin/set_vmdarea", new object[0]));
-					cgiParmList.Add(CombainCGIParms(paramList));
+					cgiParmList.Add(CombineCGIParms(paramList));
 					paramList.Clear();
 				}
 				// Only when some group was built are the lists copied out. The three arrays share

@@ -315,7 +315,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iChg_CGINum++;
                     iCGIhttpMethodLst.Add(1);
                     strCGINameLst.Add("/cgi-bin/set_basic");
-                    strCGIParameterLst.Add(CombainCGIParms(lstCGIParm));
+                    strCGIParameterLst.Add(CombineCGIParms(lstCGIParm));
 
                     lstCGIParm.Clear();
                 }
@@ -408,14 +408,14 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iChg_CGINum++;
                     iCGIhttpMethodLst.Add(1);
                     strCGINameLst.Add("/cgi-bin/image_adjust");
-                    strCGIParameterLst.Add(CombainCGIParms(lstCGIParm));
+                    strCGIParameterLst.Add(CombineCGIParms(lstCGIParm));
 
                     // image_adjust is queued a second time with the same parameters, so the camera
                     // receives it twice.
                     iChg_CGINum++;
                     iCGIhttpMethodLst.Add(1);
                     strCGINameLst.Add("/cgi-bin/image_adjust");
-                    strCGIParameterLst.Add(CombainCGIParms(lstCGIParm));
+                    strCGIParameterLst.Add(CombineCGIParms(lstCGIParm));
 
                     lstCGIParm.Clear();
                 }
@@ -525,12 +525,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iChg_CGINum++;
                     iCGIhttpMethodLst.Add(1);
                     strCGINameLst.Add("/cgi-bin/image_adjust");
-                    strCGIParameterLst.Add(CombainCGIParms(lstCGIParm));
+                    strCGIParameterLst.Add(CombineCGIParms(lstCGIParm));
 
                     iChg_CGINum++;
                     iCGIhttpMethodLst.Add(1);
                     strCGINameLst.Add("/cgi-bin/image_adjust");
-                    strCGIParameterLst.Add(CombainCGIParms(lstCGIParm));
+                    strCGIParameterLst.Add(CombineCGIParms(lstCGIParm));
 
                     lstCGIParm.Clear();
                 }
@@ -566,7 +566,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iChg_CGINum++;
                     iCGIhttpMethodLst.Add(1);
                     strCGINameLst.Add("/cgi-bin/privacymode");
-                    strCGIParameterLst.Add(CombainCGIParms(lstCGIParm));
+                    strCGIParameterLst.Add(CombineCGIParms(lstCGIParm));
 
                     lstCGIParm.Clear();
 
@@ -636,7 +636,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // The motion-zone areas, thresholds, states and sensitivities all go in one
                     // set_vmdarea request.
                     strCGINameLst.Add("/cgi-bin/set_vmdarea");
-                    strCGIParameterLst.Add(CombainCGIParms(lstCGIParm));
+                    strCGIParameterLst.Add(CombineCGIParms(lstCGIParm));
 
                     lstCGIParm.Clear();
                 }

@@ -195,11 +195,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     httpMethodList.Add((int)HTTP_METHODS.POST);
                     CGINameList.Add(string.Format("{0}", "/cgi-bin/image_adjust"));
-                    CGIParmList2.Add(string.Format("{0}", CombainCGIParms(CGIParmList)));
+                    CGIParmList2.Add(string.Format("{0}", CombineCGIParms(CGIParmList)));
 
                     httpMethodList.Add((int)HTTP_METHODS.POST);
                     CGINameList.Add(string.Format("{0}", "/cgi-bin/image_adjust"));
-                    CGIParmList2.Add(string.Format("{0}", CombainCGIParms(CGIParmList)));
+                    CGIParmList2.Add(string.Format("{0}", CombineCGIParms(CGIParmList)));
 
                     CGIParmList.Clear();
                 }
@@ -300,11 +300,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     httpMethodList.Add((int)HTTP_METHODS.POST);
                     CGINameList.Add(string.Format("{0}", "/cgi-bin/image_adjust"));
-                    CGIParmList2.Add(string.Format("{0}", CombainCGIParms(CGIParmList)));
+                    CGIParmList2.Add(string.Format("{0}", CombineCGIParms(CGIParmList)));
 
                     httpMethodList.Add((int)HTTP_METHODS.POST);
                     CGINameList.Add(string.Format("{0}", "/cgi-bin/image_adjust"));
-                    CGIParmList2.Add(string.Format("{0}", CombainCGIParms(CGIParmList)));
+                    CGIParmList2.Add(string.Format("{0}", CombineCGIParms(CGIParmList)));
 
                     CGIParmList.Clear();
                 }
@@ -338,7 +338,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     httpMethodList.Add((int)HTTP_METHODS.POST);
                     CGINameList.Add(string.Format("{0}", "/cgi-bin/privacymode"));
-                    CGIParmList2.Add(string.Format("{0}", CombainCGIParms(CGIParmList)));
+                    CGIParmList2.Add(string.Format("{0}", CombineCGIParms(CGIParmList)));
 
                     CGIParmList.Clear();
                 }
@@ -373,7 +373,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     httpMethodList.Add((int)HTTP_METHODS.POST);
                     CGINameList.Add(string.Format("{0}", "/cgi-bin/set_vmdarea"));
-                    CGIParmList2.Add(string.Format("{0}", CombainCGIParms(CGIParmList)));
+                    CGIParmList2.Add(string.Format("{0}", CombineCGIParms(CGIParmList)));
 
                     CGIParmList.Clear();
                 }

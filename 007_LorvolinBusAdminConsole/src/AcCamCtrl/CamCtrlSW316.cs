@@ -354,11 +354,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         lstCGIParm.Add(String.Format("picture=detail"));
                         lstCGIhttpMethod.Add(1);
                         lstCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        lstCGIParm.Add(this.CombainCGIParms(lstChkParm));
+                        lstCGIParm.Add(this.CombineCGIParms(lstChkParm));
 
                         lstCGIhttpMethod.Add(1);
                         lstCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        lstCGIParm.Add(this.CombainCGIParms(lstChkParm));
+                        lstCGIParm.Add(this.CombineCGIParms(lstChkParm));
                         lstChkParm.Clear();
                     }
 
@@ -452,11 +452,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         lstCGIParm.Add(String.Format("picture=detail"));
                         lstCGIhttpMethod.Add(1);
                         lstCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        lstCGIParm.Add(this.CombainCGIParms(lstChkParm));
+                        lstCGIParm.Add(this.CombineCGIParms(lstChkParm));
 
                         lstCGIhttpMethod.Add(1);
                         lstCGIName.Add(String.Format("/cgi-bin/image_adjust"));
-                        lstCGIParm.Add(this.CombainCGIParms(lstChkParm));
+                        lstCGIParm.Add(this.CombineCGIParms(lstChkParm));
                         lstChkParm.Clear();
                     }
                     //***** 画質補正 END *****
@@ -492,7 +492,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         iCGINub++;
                         lstCGIhttpMethod.Add(1);
                         lstCGIName.Add(String.Format("/cgi-bin/privacymode"));
-                        lstCGIParm.Add(this.CombainCGIParms(lstChkParm));
+                        lstCGIParm.Add(this.CombineCGIParms(lstChkParm));
                         lstChkParm.Clear();
                     }
                     //***** プライバシー設定 END *****
@@ -555,7 +555,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         iCGINub++;
                         lstCGIhttpMethod.Add(1);
                         lstCGIName.Add(String.Format("/cgi-bin/set_vmdarea"));
-                        lstCGIParm.Add(this.CombainCGIParms(lstChkParm));
+                        lstCGIParm.Add(this.CombineCGIParms(lstChkParm));
                         lstChkParm.Clear();
                     }
                     //***** 動体設定 END *****

@@ -877,10 +877,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     lstCGIhttpMethod.Add(1); //画質調整指示
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParm.Add(CombainCGIParms(lstParam));
+                    lstCGIParm.Add(CombineCGIParms(lstParam));
                     lstCGIhttpMethod.Add(1); //画質反映
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParm.Add(CombainCGIParms(lstParam));
+                    lstCGIParm.Add(CombineCGIParms(lstParam));
                     lstParam.Clear();
                 }
                 #endregion
@@ -973,10 +973,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     lstCGIhttpMethod.Add(1); //画質調整指示
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParm.Add(CombainCGIParms(lstParam));
+                    lstCGIParm.Add(CombineCGIParms(lstParam));
                     lstCGIhttpMethod.Add(1); //画質反映
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParm.Add(CombainCGIParms(lstParam));
+                    lstCGIParm.Add(CombineCGIParms(lstParam));
                     lstParam.Clear();
                 }
                 #endregion
@@ -1006,7 +1006,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // All privacy-mask values found are sent together in one privacymode request.
                     lstCGIhttpMethod.Add(1); //プライバシーゾーンマスク詳細設計
                     lstCGIName.Add(string.Format("/cgi-bin/privacymode"));
-                    lstCGIParm.Add(CombainCGIParms(lstParam));
+                    lstCGIParm.Add(CombineCGIParms(lstParam));
                     lstParam.Clear();
                 }
                 #endregion
@@ -1062,7 +1062,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     lstCGIhttpMethod.Add(1); //動体エリア設定
                     lstCGIName.Add(string.Format("/cgi-bin/set_vmdarea"));
                     // All motion-area values found go out together in one set_vmdarea request.
-                    lstCGIParm.Add(CombainCGIParms(lstParam));
+                    lstCGIParm.Add(CombineCGIParms(lstParam));
                     lstParam.Clear();
                 }
                 #endregion

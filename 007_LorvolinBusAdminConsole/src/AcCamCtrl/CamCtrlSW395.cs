@@ -960,7 +960,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cgiList.Add(string.Format("/cgi-bin/{0}", "set_camfunc"));
                     // The parameter list is cleared after each group, so values never carry over
                     // into the next CGI.
-                    cgiParam.Add(CombainCGIParms(param));
+                    cgiParam.Add(CombineCGIParms(param));
                     param.Clear();
                 }
 
@@ -1015,7 +1015,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     // CGI「set_basic」に名前と値
                     cgiList.Add(string.Format("/cgi-bin/{0}", "set_basic"));
-                    cgiParam.Add(CombainCGIParms(param));
+                    cgiParam.Add(CombineCGIParms(param));
                     param.Clear();
                 }
 
@@ -1121,7 +1121,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     // CGI「image_adjust」に名前と値
                     cgiList.Add(string.Format("/cgi-bin/{0}", "image_adjust"));
-                    cgiParam.Add(CombainCGIParms(param));
+                    cgiParam.Add(CombineCGIParms(param));
 
                     // CGI「2」後に呼び出し HTTPメソッドを追加
                     cgiHttpmethod.Add(1);
@@ -1130,7 +1130,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cgiList.Add(string.Format("/cgi-bin/{0}", "image_adjust"));
                     // The second image_adjust call reuses the same parameter list. That list is
                     // cleared only after both calls have been built.
-                    cgiParam.Add(CombainCGIParms(param));
+                    cgiParam.Add(CombineCGIParms(param));
 
                     param.Clear();
 
@@ -1271,7 +1271,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     cgiList.Add(string.Format("/cgi-bin/{0}", "image_adjust"));
                     // The mask group follows the same three-step pattern as the main image
                     // adjustment group: get_camdetail, then image_adjust twice.
-                    cgiParam.Add(CombainCGIParms(param));
+                    cgiParam.Add(CombineCGIParms(param));
 
                     // 「2」後に呼び出し
                     // HTTPメソッドを追加
@@ -1279,7 +1279,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     // CGI「image_adjust」に名前と値
                     cgiList.Add(string.Format("/cgi-bin/{0}", "image_adjust"));
-                    cgiParam.Add(CombainCGIParms(param));
+                    cgiParam.Add(CombineCGIParms(param));
 
                     param.Clear();
 
@@ -1334,7 +1334,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     // VMDエリア設定をセットする
                     cgiList.Add(string.Format("/cgi-bin/{0}", "set_vmdarea"));
-                    cgiParam.Add(CombainCGIParms(param));
+                    cgiParam.Add(CombineCGIParms(param));
                     param.Clear();
                 }
 

@@ -954,7 +954,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     ++iCGICount;
                     _cgiMethodList.Add(1);
                     _cgiNameList.Add(string.Format("/cgi-bin/set_camfunc"));
-                    _cgiParmList.Add(CombainCGIParms(_cgiParamList));
+                    _cgiParmList.Add(CombineCGIParms(_cgiParamList));
 
                     _cgiParamList.Clear();
                 }
@@ -1005,7 +1005,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     ++iCGICount;
                     _cgiMethodList.Add(1);
                     _cgiNameList.Add(string.Format("/cgi-bin/set_basic"));
-                    _cgiParmList.Add(CombainCGIParms(_cgiParamList));
+                    _cgiParmList.Add(CombineCGIParms(_cgiParamList));
 
                     _cgiParamList.Clear();
                 }
@@ -1097,11 +1097,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     _cgiMethodList.Add(1);
                     _cgiNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    _cgiParmList.Add(CombainCGIParms(_cgiParamList));
+                    _cgiParmList.Add(CombineCGIParms(_cgiParamList));
 
                     _cgiMethodList.Add(1);
                     _cgiNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    _cgiParmList.Add(CombainCGIParms(_cgiParamList));
+                    _cgiParmList.Add(CombineCGIParms(_cgiParamList));
 
                     _cgiParamList.Clear();
                 }
@@ -1223,11 +1223,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     _cgiMethodList.Add(1);
                     _cgiNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    _cgiParmList.Add(CombainCGIParms(_cgiParamList));
+                    _cgiParmList.Add(CombineCGIParms(_cgiParamList));
 
                     _cgiMethodList.Add(1);
                     _cgiNameList.Add(string.Format("/cgi-bin/image_adjust"));
-                    _cgiParmList.Add(CombainCGIParms(_cgiParamList));
+                    _cgiParmList.Add(CombineCGIParms(_cgiParamList));
 
                     _cgiParamList.Clear();
                 }
@@ -1278,7 +1278,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     ++iCGICount;
                     _cgiMethodList.Add(1);
                     _cgiNameList.Add(string.Format("/cgi-bin/set_vmdarea"));
-                    _cgiParmList.Add(CombainCGIParms(_cgiParamList));
+                    _cgiParmList.Add(CombineCGIParms(_cgiParamList));
 
                     _cgiParamList.Clear();
                 }

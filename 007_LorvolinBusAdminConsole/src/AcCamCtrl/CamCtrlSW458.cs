@@ -944,7 +944,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/set_camfunc"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
                     temp_parm.Clear();
                 }
                 
@@ -1024,12 +1024,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/image_adjust"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
 					
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/image_adjust"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
                     temp_parm.Clear();
                 }
 
@@ -1127,12 +1127,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/image_adjust"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
 					
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/image_adjust"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
                     temp_parm.Clear();
                 }
 
@@ -1162,7 +1162,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/privacymode"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
                     temp_parm.Clear();
                 }
 
@@ -1198,7 +1198,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/set_vmdarea"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
                     temp_parm.Clear();
                 }
 
@@ -1233,7 +1233,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/set_vmdplay"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
                     temp_parm.Clear();
                 }
 
@@ -1263,7 +1263,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 					iCGICnt = iCGICnt + 1;
 					temp_method.Add((int)CamCtrl.CommandMethod.POST_CMD);
 					temp_name.Add(string.Format("/cgi-bin/set_viqs"));
-					temp_parms.Add(CombainCGIParms(temp_parm));
+					temp_parms.Add(CombineCGIParms(temp_parm));
                     temp_parm.Clear();
                 }
 
@@ -1724,7 +1724,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 				ret = ret + 1;
 				iCGIhttpMethodList.Add((int)CamCtrl.CommandMethod.POST_CMD);
 				strCGINameList.Add(string.Format("/cgi-bin/set_imgmode"));
-				strCGIParmList.Add(CombainCGIParms(arrayParam));
+				strCGIParmList.Add(CombineCGIParms(arrayParam));
 				arrayParam.Clear();
 			}
 

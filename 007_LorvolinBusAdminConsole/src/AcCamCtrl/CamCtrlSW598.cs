@@ -608,7 +608,7 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 					cgiNum++ ;
 					listHttpMethod.Add( (int)DeviceCtrl.CGI_HTTP_METHOD.POST ) ;
 					listCGIName.Add( String.Format("/cgi-bin/set_basic" ) ) ;
-					listCGIParm.Add( this.CombainCGIParms( listParam )) ;
+					listCGIParm.Add( this.CombineCGIParms( listParam )) ;
 					listParam.Clear() ;
 				}
 				//-----------------------------------------------------------------------------------
@@ -637,7 +637,7 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 					cgiNum++ ;
 					listHttpMethod.Add( (int)DeviceCtrl.CGI_HTTP_METHOD.POST ) ;
 					listCGIName.Add( String.Format("/cgi-bin/set_camfunc" ) ) ;
-					listCGIParm.Add( this.CombainCGIParms( listParam )) ;
+					listCGIParm.Add( this.CombineCGIParms( listParam )) ;
 					listParam.Clear() ;
 				}
 				//-----------------------------------------------------------------------------------
@@ -701,10 +701,10 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 					listCGIParm.Add( String.Format("picture=detail" ) ) ;
 					listHttpMethod.Add( (int)DeviceCtrl.CGI_HTTP_METHOD.POST ) ;
 					listCGIName.Add( String.Format("/cgi-bin/image_adjust" ) ) ;
-					listCGIParm.Add( this.CombainCGIParms( listParam )) ;
+					listCGIParm.Add( this.CombineCGIParms( listParam )) ;
 					listHttpMethod.Add( (int)DeviceCtrl.CGI_HTTP_METHOD.POST ) ;
 					listCGIName.Add( String.Format("/cgi-bin/image_adjust" ) ) ;
-					listCGIParm.Add( this.CombainCGIParms( listParam )) ;
+					listCGIParm.Add( this.CombineCGIParms( listParam )) ;
 					listParam.Clear() ;
 				}
 				//-----------------------------------------------------------------------------------
@@ -787,10 +787,10 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 					listCGIParm.Add( String.Format("picture=detail" ) ) ;
 					listHttpMethod.Add( (int)DeviceCtrl.CGI_HTTP_METHOD.POST ) ;
 					listCGIName.Add( String.Format("/cgi-bin/image_adjust" ) ) ;
-					listCGIParm.Add( this.CombainCGIParms( listParam )) ;
+					listCGIParm.Add( this.CombineCGIParms( listParam )) ;
 					listHttpMethod.Add( (int)DeviceCtrl.CGI_HTTP_METHOD.POST ) ;
 					listCGIName.Add( String.Format("/cgi-bin/image_adjust" ) ) ;
-					listCGIParm.Add( this.CombainCGIParms( listParam )) ;
+					listCGIParm.Add( this.CombineCGIParms( listParam )) ;
 					listParam.Clear() ;
 				}
 				//-----------------------------------------------------------------------------------
@@ -847,7 +847,7 @@ protected override int GetCamEvr( IPAddress ipAddr , ref byte[] numData , ref by
 					cgiNum++ ;
 					listHttpMethod.Add( (int)DeviceCtrl.CGI_HTTP_METHOD.POST ) ;
 					listCGIName.Add( String.Format("/cgi-bin/set_vmdarea" ) ) ;
-					listCGIParm.Add( this.CombainCGIParms( listParam )) ;
+					listCGIParm.Add( this.CombineCGIParms( listParam )) ;
 					listParam.Clear() ;
 				}
 				//-----------------------------------------------------------------------------------

@@ -173,7 +173,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CGIName.Add(String.Format("/cgi-bin/set_patrol"));
 
-                    CGIParm.Add(CombainCGIParms(strParam));
+                    CGIParm.Add(CombineCGIParms(strParam));
                     strParam.Clear();
                 }
 

@@ -221,7 +221,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CGIName.Add(String.Format("/cgi-bin/image_adjust"));
 
-                    CGIParm.Add(CombainCGIParms(strParam));
+                    CGIParm.Add(CombineCGIParms(strParam));
 
                     // The same image_adjust request is added a second time with the same
                     // parameters, so this block always adds three requests.
@@ -229,7 +229,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CGIName.Add(String.Format("/cgi-bin/image_adjust"));
 
-                    CGIParm.Add(CombainCGIParms(strParam));
+                    CGIParm.Add(CombineCGIParms(strParam));
 
                     strParam.Clear();
                 }
@@ -342,13 +342,13 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CGIName.Add(String.Format("/cgi-bin/image_adjust"));
 
-                    CGIParm.Add(CombainCGIParms(strParam));
+                    CGIParm.Add(CombineCGIParms(strParam));
 
                     iCGIMethod.Add((int)(CommConst.cgi_http_method.HttpInform));
 
                     CGIName.Add(String.Format("/cgi-bin/image_adjust"));
 
-                    CGIParm.Add(CombainCGIParms(strParam));
+                    CGIParm.Add(CombineCGIParms(strParam));
 
                     strParam.Clear();
                 }

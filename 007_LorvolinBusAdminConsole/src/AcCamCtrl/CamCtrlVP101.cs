@@ -504,12 +504,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CgiFlg.Add(DefineDef.GET_REQUEST);
                     CgiName.Add(String.Format("/cgi-bin/image_adjust"));
-                    CgiParm.Add(CombainCGIParms(CgiParmLast));
+                    CgiParm.Add(CombineCGIParms(CgiParmLast));
 
 
                     CgiFlg.Add(DefineDef.GET_REQUEST);
                     CgiName.Add(String.Format("/cgi-bin/image_adjust"));
-                    CgiParm.Add(CombainCGIParms(CgiParmLast));
+                    CgiParm.Add(CombineCGIParms(CgiParmLast));
 
                     CgiParmLast.Clear();
                 }
@@ -622,11 +622,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CgiFlg.Add(DefineDef.GET_REQUEST);
                     CgiName.Add(String.Format("/cgi-bin/image_adjust"));
-                    CgiParm.Add(CombainCGIParms(CgiParmLast));
+                    CgiParm.Add(CombineCGIParms(CgiParmLast));
 
                     CgiFlg.Add(DefineDef.GET_REQUEST);
                     CgiName.Add(String.Format("/cgi-bin/image_adjust"));
-                    CgiParm.Add(CombainCGIParms(CgiParmLast));
+                    CgiParm.Add(CombineCGIParms(CgiParmLast));
 
                     CgiParmLast.Clear();
                 }
@@ -669,7 +669,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CgiFlg.Add(DefineDef.GET_REQUEST);
                     CgiName.Add(String.Format("/cgi-bin/privacymode"));
-                    CgiParm.Add(CombainCGIParms(CgiParmLast));
+                    CgiParm.Add(CombineCGIParms(CgiParmLast));
 
                     CgiParmLast.Clear();
 
@@ -716,7 +716,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     CgiFlg.Add(DefineDef.GET_REQUEST);
                     CgiName.Add(String.Format("/cgi-bin/set_vmdarea"));
-                    CgiParm.Add(CombainCGIParms(CgiParmLast));
+                    CgiParm.Add(CombineCGIParms(CgiParmLast));
 
                     CgiParmLast.Clear();
                 }

@@ -215,7 +215,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nIndex++;
                     lstCGI.Add((int)eHTTP_REQUEST_METHODS.POST);
                     lstCGIName.Add(string.Format("/cgi-bin/set_camfunc"));
-                    lstCGIParam.Add(CombainCGIParms(lstPar));
+                    lstCGIParam.Add(CombineCGIParms(lstPar));
                     lstPar.Clear();
                 }
 
@@ -287,10 +287,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     lstCGIParam.Add(string.Format("picture=detail"));
                     lstCGI.Add((int)eHTTP_REQUEST_METHODS.POST);
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParam.Add(CombainCGIParms(lstPar));
+                    lstCGIParam.Add(CombineCGIParms(lstPar));
                     lstCGI.Add((int)eHTTP_REQUEST_METHODS.POST);
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParam.Add(CombainCGIParms(lstPar));
+                    lstCGIParam.Add(CombineCGIParms(lstPar));
                     lstPar.Clear();
                 }
                 //IMAGE_ADJUST_TBL2
@@ -382,10 +382,10 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     lstCGIParam.Add(string.Format("picture=detail"));
                     lstCGI.Add((int)eHTTP_REQUEST_METHODS.POST);
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParam.Add(CombainCGIParms(lstPar));
+                    lstCGIParam.Add(CombineCGIParms(lstPar));
                     lstCGI.Add((int)eHTTP_REQUEST_METHODS.POST);
                     lstCGIName.Add(string.Format("/cgi-bin/image_adjust"));
-                    lstCGIParam.Add(CombainCGIParms(lstPar));
+                    lstCGIParam.Add(CombineCGIParms(lstPar));
                     lstPar.Clear();
                 }
 
@@ -423,7 +423,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nIndex++;
                     lstCGI.Add((int)eHTTP_REQUEST_METHODS.POST);  
                     lstCGIName.Add(string.Format("/cgi-bin/set_vmdarea"));
-                    lstCGIParam.Add(CombainCGIParms(lstPar));
+                    lstCGIParam.Add(CombineCGIParms(lstPar));
                     lstPar.Clear();
                 }
                 if (0 < nIndex)

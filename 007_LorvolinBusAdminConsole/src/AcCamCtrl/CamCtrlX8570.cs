@@ -235,7 +235,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     iCGIParmCnt++;
                     iCGIhttpMethodList.Add(1);
                     strCGINameList.Add(string.Format("{0}", "/cgi-bin/setdata"));
-                    strCGIParmList.Add(CombainCGIParms(strset_ch_cgiparam_list));
+                    strCGIParmList.Add(CombineCGIParms(strset_ch_cgiparam_list));
                     // The list is cleared after it has been combined, so it is empty again if more
                     // groups are added later.
                     strset_ch_cgiparam_list.Clear();

@@ -48,7 +48,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl
         /// <summary>
         /// CGI パラメータ（"名前=値"）を "&amp;" でつなぐ
         /// </summary>
-        protected string CombainCGIParms(IEnumerable<string> cgiParms)
+        protected string CombineCGIParms(IEnumerable<string> cgiParms)
         {
             return string.Join("&", cgiParms);
         }
