@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(632, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -132,7 +132,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(618, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwDdnsUpdateHostNameNv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(622, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwMailSmtpSvrAdrNv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -156,7 +156,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(623, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwMailPopSvrAdrNv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -194,7 +194,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(626, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwMailFromMailAdrNv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -209,7 +209,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(627, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrMailAdrNv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -221,7 +221,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(634, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwNtpSvrAdrNv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -233,7 +233,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             s = (string)row.Value;
                         }
-                        stat = recProp.CheckValue(635, s);
+                        stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWNwNtpSvrAdr2Nv3, s);
                         if (stat != 0)
                         {
                             errItemID = row.ItemID;
@@ -305,7 +305,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(489, value);
+            stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWCamSetCamAdrNv3, value);
             if (stat != 0)
             {
                 ret = false;
@@ -316,7 +316,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(492, value);
+            stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWCamSetUserNameNv3, value);
             if (stat != 0)
             {
                 ret = false;
@@ -327,7 +327,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(493, value);
+            stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWCamSetPasswordNv3, value);
             if (stat != 0)
             {
                 ret = false;
@@ -338,7 +338,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             bool ret = true;
             int stat = 0;
-            stat = recProp.CheckValue(491, value);
+            stat = recProp.CheckValue((int)RecProperties.PropRecKind.NWCamSetCamPortNumNv3, value);
             if (stat != 0)
             {
                 ret = false;
@@ -352,7 +352,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         public bool CheckRecProperties_AlarmMode(RecProperties recProp, int ch)
         {
             int model = 0;
-            recProp.GetValue(488, ch, ref model);
+            recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, ref model);
             if (model == 0)
             {
                 return false;
@@ -399,22 +399,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 switch (row.ItemID)
                 {
                     case 2://再生設定 本ソフトが表示する映像デコード
-                        recProp.SetValue(20, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.SysDateDateFormat, (int)row.Value);
                         break;
                     case 3://再生設定 スケジュール優先設定
-                        recProp.SetValue(22, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.SysDateTimeFormat, (int)row.Value);
                         break;
                     case 5://再生設定 言語
-                        recProp.SetValue(441, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.SysDateTimeZoneNv2, (int)row.Value);
                         break;
                     case 6://再生設定 メッセージバーを表示させる
-                        recProp.SetValue(483, (bool)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.SysDateTimeAdjModeNv3, (bool)row.Value);
                         break;
                     case 40://時刻表示 アニメーション
-                        recProp.SetValue(461, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.SysBasLanguageNv3, (int)row.Value);
                         break;
                     case 9://時刻表示 時刻表示フォーマット
-                        recProp.SetValue(26, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.SysDateSummerTimeSw, (int)row.Value);
                         break;
                     case 18://時刻表示 スケジュール番号表示表示時間
                         schedules = (List<int>)row.Value;
@@ -422,70 +422,70 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         // ArgumentOutOfRangeException.
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(28, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateInMonth, i, schedules[i]);
                         }
                         break;
                     case 19://時刻表示 スケジュール番号表示表示色
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(33, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateOutMonth, i, schedules[i]);
                         }
                         break;
                     case 20://時刻表示 TRIGGER NO表示時間
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(29, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateInDay, i, schedules[i]);
                         }
                         break;
                     case 21://時刻表示 TRIGGER NO表示色
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(34, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateOutDay, i, schedules[i]);
                         }
                         break;
                     case 22://時刻表示 SITE NO表示時間
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(27, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateInYear, i, schedules[i]);
                         }
                         break;
                     case 23://時刻表示 SITE NO表示色
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(32, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateOutYear, i, schedules[i]);
                         }
                         break;
                     case 24://時刻表示 コマンドNO表示時間
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(30, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateInHour, i, schedules[i]);
                         }
                         break;
                     case 25://時刻表示 コマンドNO表示色
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(35, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateOutHour, i, schedules[i]);
                         }
                         break;
                     case 26://時刻表示 顔認証番号表示時間
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(31, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateInMinute, i, schedules[i]);
                         }
                         break;
                     case 27://時刻表示 顔認証番号表示色
                         schedules = (List<int>)row.Value;
                         for (int i = 0; i < 10; ++i)
                         {
-                            recProp.SetValue(36, i, schedules[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.SysDateOutMinute, i, schedules[i]);
                         }
                         break;
                     case 56://スケジュール設定 スケジュール1
@@ -516,19 +516,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         recProp.SetValue(GetKind_RECEvtntMainMoniSpotNv3(), (int)row.Value);
                         break;
                     case 124://イベント設定 メール添付[TRIGGER ALARM] A映像 画像
-                        recProp.SetValue(764, 0, (bool)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MONISpotSpotEventNv3, 0, (bool)row.Value);
                         break;
                     case 125://イベント設定 メール添付[TRIGGER ALARM] B映像 画像
-                        recProp.SetValue(764, 1, (bool)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MONISpotSpotEventNv3, 1, (bool)row.Value);
                         break;
                     case 126://イベント設定 メール添付[TRIGGER ALARM] C映像 画像
-                        recProp.SetValue(764, 2, (bool)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MONISpotSpotEventNv3, 2, (bool)row.Value);
                         break;
                     case 127://イベント設定 メール添付[TRIGGER ALARM] D映像 画像
-                        recProp.SetValue(764, 3, (bool)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MONISpotSpotEventNv3, 3, (bool)row.Value);
                         break;
                     case 128://イベント設定 アラームメール添付画像サイズ設定
-                        recProp.SetValue(763, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MONISpotSpotViewNv3, (int)row.Value);
                         break;
                     case 130://トリガーアラーム候補設定 アラームモード
                         recProp.SetValue(GetKind_RECEvtTrmAlmAlmModeNv3(), (int)row.Value);
@@ -635,13 +635,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             for (int ch = 0; ch < Define.RecFaceNum; ++ch)
                             {
-                                recProp.GetValue(488, ch, ref model);
+                                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, ref model);
                                 if (model != 0)
                                 {
                                     int stat = CamData.Convert_FaceCamToNormalCam(model);
                                     if (stat != 0)
                                     {
-                                        recProp.SetValue(488, ch, stat);
+                                        recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, stat);
                                     }
                                 }
                             }
@@ -659,13 +659,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             }
                             for (int ch = 0; ch < MAX; ++ch)
                             {
-                                recProp.GetValue(488, ch, ref model);
+                                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, ref model);
                                 if (model != 0)
                                 {
                                     int stat = CamData.Convert_NormalCamToFaceCam(model);
                                     if (stat != 0)
                                     {
-                                        recProp.SetValue(488, ch, stat);
+                                        recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, stat);
                                         // A channel that becomes a face model gets resolution 2,
                                         // rate 500 and quality 1 written through the version-aware
                                         // setters.
@@ -689,8 +689,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             // The same flag is written to both kinds 844 and 847 for each face
                             // channel.
-                            recProp.SetValue(844, i, faceAlmAlmOff[i]);
-                            recProp.SetValue(847, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.FACEAlmAlmNoAlmInNv3, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.FACEAlmTokNoAlmInNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 161://顔認証候補設定 アラーム発生時出力番号
@@ -712,7 +712,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                                 }
                                 if (Is_130AndOver(RecType, RecVersion))
                                 {
-                                    recProp.SetValue(846, i, false);
+                                    recProp.SetValue((int)RecProperties.PropRecKind.FACEAlmTokNoAlmOutNv3, i, false);
                                 }
                             }
                             else
@@ -727,7 +727,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                                 }
                                 if (Is_130AndOver(RecType, RecVersion))
                                 {
-                                    recProp.SetValue(846, i, true);
+                                    recProp.SetValue((int)RecProperties.PropRecKind.FACEAlmTokNoAlmOutNv3, i, true);
                                 }
                             }
                         }
@@ -737,7 +737,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmValid = (int[])row.Value;
                         for (int i = 0; i < Define.RecFaceNum; ++i)
                         {
-                            recProp.SetValue(845, i, faceAlmAlmValid[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.FACEAlmAlmNoUseFormNv3, i, faceAlmAlmValid[i]);
                         }
                         break;
                     case 163://共通設定 子機映像読込枚数
@@ -750,145 +750,145 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         recProp.SetValue(GetKind_RECEvtEvntCommSiteAlmPortNv3(), (int)row.Value);
                         break;
                     case 187://ダイレクトDNS サーバー
-                        recProp.SetValue(604, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwDdnsModeNv3, (int)row.Value);
                         break;
                     case 190://ダイナミックDNS DNSサーバー
-                        recProp.SetValue(612, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwDdnsViewNetAccessIntervalNv3, (int)row.Value);
                         break;
                     case 191://ダイナミックDNS ドメイン名
-                        recProp.SetValue(618, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwDdnsUpdateHostNameNv3, (string)row.Value);
                         break;
                     case 192://ダイナミックDNS 子機カメラ あり/なし
-                        recProp.SetValue(616, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwDdnsUpdateAccessIntervalNv3, (int)row.Value);
                         break;
                     case 194://SMTPサーバー
-                        recProp.SetValue(622, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailSmtpSvrAdrNv3, (string)row.Value);
                         break;
                     case 195:
-                        recProp.SetValue(619, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailSmtpPortNv3, (int)row.Value);
                         break;
                     case 196://POP3サーバー
-                        recProp.SetValue(623, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailPopSvrAdrNv3, (string)row.Value);
                         break;
                     case 197://メール認証方法
-                        recProp.SetValue(620, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailAuthCheckNv3, (int)row.Value);
                         break;
                     case 198://ユーザー名
-                        recProp.SetValue(624, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailUserNameNv3, (string)row.Value);
                         break;
                     case 199://パスワード
-                        recProp.SetValue(625, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailPasswordNv3, (string)row.Value);
                         break;
                     case 200://APOPサーバー名
-                        recProp.SetValue(626, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailFromMailAdrNv3, (string)row.Value);
                         break;
                     case 201://APOPの暗号化
-                        recProp.SetValue(621, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailSslNv3, (int)row.Value);
                         break;
                     case 203://送信先メールアドレス01 宛先
-                        recProp.SetValue(627, 0, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrMailAdrNv3, 0, (string)row.Value);
                         break;
                     case 204://送信先メールアドレス01 TO
-                        recProp.SetValue(628, 0, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrErrorNv3, 0, (int)row.Value);
                         break;
                     case 205://送信先メールアドレス01 CC
-                        recProp.SetValue(629, 0, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrAlarmNv3, 0, (int)row.Value);
                         break;
                     case 206://送信先メールアドレス02
-                        recProp.SetValue(627, 1, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrMailAdrNv3, 1, (string)row.Value);
                         break;
                     case 207://送信先メールアドレス02 TO
-                        recProp.SetValue(628, 1, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrErrorNv3, 1, (int)row.Value);
                         break;
                     case 208://送信先メールアドレス02 CC
-                        recProp.SetValue(629, 1, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrAlarmNv3, 1, (int)row.Value);
                         break;
                     case 209://送信先メールアドレス03
-                        recProp.SetValue(627, 2, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrMailAdrNv3, 2, (string)row.Value);
                         break;
                     case 210://送信先メールアドレス03 TO
-                        recProp.SetValue(628, 2, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrErrorNv3, 2, (int)row.Value);
                         break;
                     case 211://送信先メールアドレス03 CC
-                        recProp.SetValue(629, 2, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrAlarmNv3, 2, (int)row.Value);
                         break;
                     case 212://送信先メールアドレス04
-                        recProp.SetValue(627, 3, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrMailAdrNv3, 3, (string)row.Value);
                         break;
                     case 213://送信先メールアドレス04 TO
-                        recProp.SetValue(628, 3, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrErrorNv3, 3, (int)row.Value);
                         break;
                     case 214://送信先メールアドレス04 CC
-                        recProp.SetValue(629, 3, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwMailToMailAdrAlarmNv3, 3, (int)row.Value);
                         break;
                     case 216://障害メール設定 ディスク容量残量値
-                        recProp.SetValue(630, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpPanpProtNv3, (int)row.Value);
                         break;
                     case 217://障害メール設定 ディスク容量残量状態
-                        recProp.SetValue(631, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpRetryCountNv3, (int)row.Value);
                         break;
                     case 219://障害メール設定詳細 送信先メールアドレス01
-                        recProp.SetValue(632, 0, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 0, (string)row.Value);
                         break;
                     case 220://障害メール設定詳細 送信先メールアドレス02
-                        recProp.SetValue(632, 1, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 1, (string)row.Value);
                         break;
                     case 221://障害メール設定詳細 送信先メールアドレス03
-                        recProp.SetValue(632, 2, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 2, (string)row.Value);
                         break;
                     case 222://障害メール設定詳細 送信先メールアドレス04
-                        recProp.SetValue(632, 3, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 3, (string)row.Value);
                         break;
                     case 223://障害メール設定詳細 送信先メールアドレス05
-                        recProp.SetValue(632, 4, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 4, (string)row.Value);
                         break;
                     case 224://障害メール設定詳細 送信先メールアドレス06
-                        recProp.SetValue(632, 5, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 5, (string)row.Value);
                         break;
                     case 225://障害メール設定詳細 送信先メールアドレス07
-                        recProp.SetValue(632, 6, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 6, (string)row.Value);
                         break;
                     case 226://障害メール設定詳細 送信先メールアドレス08
-                        recProp.SetValue(632, 7, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwPanpToPanpAdrPanpAdrNv3, 7, (string)row.Value);
                         break;
                     case 228://時刻あわせ 自動時刻合わせを行う
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(633, false);
+                            recProp.SetValue((int)RecProperties.PropRecKind.NWNwNtpModeNv3, false);
                         }
                         else
                         {
-                            recProp.SetValue(633, true);
+                            recProp.SetValue((int)RecProperties.PropRecKind.NWNwNtpModeNv3, true);
                         }
                         break;
                     case 229://時刻あわせ SNTPサーバー名
-                        recProp.SetValue(634, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwNtpSvrAdrNv3, (string)row.Value);
                         break;
                     case 230://時刻あわせ タイムゾーン
-                        recProp.SetValue(635, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwNtpSvrAdr2Nv3, (string)row.Value);
                         break;
                     case 232://PING先サーバー1
-                        recProp.SetValue(636, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwSnmpCommunityNv3, (string)row.Value);
                         break;
                     case 233://PING先サーバー2
-                        recProp.SetValue(638, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwSnmpSystemNameNv3, (string)row.Value);
                         break;
                     case 234://PING先サーバー3
-                        recProp.SetValue(639, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwSnmpLocationNv3, (string)row.Value);
                         break;
                     case 235://共通 NTPサーバー名
-                        recProp.SetValue(637, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWNwSnmpContactNv3, (string)row.Value);
                         break;
                     case 238://共通 ユーザー認証を行う
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(652, false);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRUsrBaseAutoLoginNv3, false);
                         }
                         else
                         {
-                            recProp.SetValue(652, true);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRUsrBaseAutoLoginNv3, true);
                         }
                         break;
                     case 239://共通 リモート用のユーザーIDを選択
@@ -897,37 +897,37 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         if ((string)row.Value == string.Empty)
                         {
                             string user1 = string.Empty;
-                            recProp.GetValue(665, 0, ref user1);// サーバアプリケーション向けのユーザID認証用文字列[100]
-                            recProp.SetValue(676, user1);
+                            recProp.GetValue((int)RecProperties.PropRecKind.USRAddAdminUserNameNv3, 0, ref user1);// サーバアプリケーション向けのユーザID認証用文字列[100]
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRAutoLoginUserUserNameNv3, user1);
                         }
                         else
                         {
-                            recProp.SetValue(676, (string)row.Value);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRAutoLoginUserUserNameNv3, (string)row.Value);
                         }
                         break;
                     case 240://共通 携帯向けのユーザーID認証を行う
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(653, false);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRUsrBaseEasyLoginNv3, false);
                         }
                         else
                         {
-                            recProp.SetValue(653, true);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRUsrBaseEasyLoginNv3, true);
                         }
                         break;
                     case 241://共通 携帯向けのユーザーIDを選択
-                        recProp.SetValue(654, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.USRUsrBaseAutoLogoutNv3, (int)row.Value);
                         break;
                     case 243://共通 操作禁止ボタンを有効
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(655, false);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRUsrBaseNWUserNv3, false);
                         }
                         else
                         {
-                            recProp.SetValue(655, true);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRUsrBaseNWUserNv3, true);
                         }
                         break;
                     case 250://カメラ操作のみ [再生映像] A映像 表示制限
@@ -935,7 +935,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
-                            recProp.SetValue(657, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRLevelLiveCtrlNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 251://カメラ操作のみ [再生映像] B映像 表示制限
@@ -943,7 +943,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
-                            recProp.SetValue(658, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRLevelCamCtrlNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 252://カメラ操作のみ [再生映像] C映像 表示制限
@@ -951,7 +951,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
-                            recProp.SetValue(659, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRLevelPlaySrchNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 253://カメラ操作のみ [再生映像] D映像 表示制限
@@ -959,7 +959,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
-                            recProp.SetValue(660, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRLevelCopyNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 254://カメラ操作のみ [再生操作] 画像の操作
@@ -967,7 +967,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
-                            recProp.SetValue(661, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRLevelAlarmResetNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 255://カメラ操作のみ [再生操作] PTZ
@@ -975,7 +975,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
-                            recProp.SetValue(662, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRLevelErrorResetNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 256://カメラ操作のみ [再生操作] AUDIO
@@ -983,7 +983,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         faceAlmAlmOff = (bool[])row.Value;
                         for (int i = 0; i < 4; ++i)
                         {
-                            recProp.SetValue(663, i, faceAlmAlmOff[i]);
+                            recProp.SetValue((int)RecProperties.PropRecKind.USRLevelSetupRWNv3, i, faceAlmAlmOff[i]);
                         }
                         break;
                     case 258://高度な設定 カメラ操作禁止
@@ -993,7 +993,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             for (int j = 0; j < Define.RecCamNum; ++j)
                             {
-                                recProp.SetValue(664, i, j, faceAlmfacechkUse[i, j]);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRCamPratitionCamDispNv3, i, j, faceAlmfacechkUse[i, j]);
                             }
                         }
                         break;
@@ -1006,13 +1006,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < mails.Count)
                             {
-                                recProp.SetValue(672, i, true);
-                                recProp.SetValue(670, i, mails[i]);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserRegNv3, i, true);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserUserNameNv3, i, mails[i]);
                             }
                             else
                             {
-                                recProp.SetValue(672, i, false);
-                                recProp.SetValue(670, i, string.Empty);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserRegNv3, i, false);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserUserNameNv3, i, string.Empty);
                             }
                         }
                         break;
@@ -1022,11 +1022,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < mailKeywords.Count)
                             {
-                                recProp.SetValue(671, i, mailKeywords[i]);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserPasswordNv3, i, mailKeywords[i]);
                             }
                             else
                             {
-                                recProp.SetValue(671, i, string.Empty);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserPasswordNv3, i, string.Empty);
                             }
                         }
                         break;
@@ -1036,11 +1036,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < diskSaves.Count)
                             {
-                                recProp.SetValue(673, i, diskSaves[i]);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserLevelNv3, i, diskSaves[i]);
                             }
                             else
                             {
-                                recProp.SetValue(673, i, 0);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserLevelNv3, i, 0);
                             }
                         }
                         break;
@@ -1050,53 +1050,53 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         {
                             if (i < sendAlarms.Count)
                             {
-                                recProp.SetValue(674, i, sendAlarms[i]);
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserStartMoniNv3, i, sendAlarms[i]);
                             }
                             else
                             {
                                 // Unused slots get alarm value 33.
-                                recProp.SetValue(674, i, 33);//* 初期値はID33で固定
+                                recProp.SetValue((int)RecProperties.PropRecKind.USRAddUserStartMoniNv3, i, 33);//* 初期値はID33で固定
                             }
                         }
                         break;
                     case 274://カメラ登録 指定行 ユーザー認証用文字列
                         // Writing the default user also marks slot 0 of kind 667 as in use.
-                        recProp.SetValue(667, 0, true);
-                        recProp.SetValue(665, 0, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.USRAddAdminRegNv3, 0, true);
+                        recProp.SetValue((int)RecProperties.PropRecKind.USRAddAdminUserNameNv3, 0, (string)row.Value);
                         break;
                     case 275://カメラ登録 指定行 カメラ認証用文字列
-                        recProp.SetValue(666, 0, (string)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.USRAddAdminPasswordNv3, 0, (string)row.Value);
                         break;
                     case 278://カメラ登録 指定行 認証レベル
-                        recProp.SetValue(668, 0, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.USRAddAdminLevelNv3, 0, (int)row.Value);
                         break;
                     case 279://カメラ登録 指定行 アラーム
-                        recProp.SetValue(669, 0, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.USRAddAdminStartMoniNv3, 0, (int)row.Value);
                         break;
                     case 283://システム管理 プログラム情報を表示
-                        recProp.SetValue(682, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MAINTErrorOutNv3, (int)row.Value);
                         break;
                     case 284://システム管理 無操作時の再生映像消灯（15分毎にチェック）
-                        recProp.SetValue(681, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MAINTErrorBuzzerNv3, (int)row.Value);
                         break;
                     case 285://システム管理 起動時に表示する初期画面
-                        recProp.SetValue(683, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MAINTNwLinkCheckNv3, (int)row.Value);
                         break;
                     case 286://システム管理 ログイン時の機能選択状態への移行
-                        recProp.SetValue(684, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MAINTHourMeterWarnNv3, (int)row.Value);
                         break;
                     case 287://システム管理 撮影の停止操作
-                        recProp.SetValue(685, (int)row.Value);
+                        recProp.SetValue((int)RecProperties.PropRecKind.MAINTHDDAutoDelNv3, (int)row.Value);
                         break;
                     case 288://システム管理 ログメッセージ詳細
                         tmpValue = (int)row.Value;
                         if (tmpValue == 0)
                         {
-                            recProp.SetValue(687, false);
+                            recProp.SetValue((int)RecProperties.PropRecKind.MAINTAutoSetTimeNv3, false);
                         }
                         else
                         {
-                            recProp.SetValue(687, true);
+                            recProp.SetValue((int)RecProperties.PropRecKind.MAINTAutoSetTimeNv3, true);
                         }
                         break;
                 }
@@ -1305,19 +1305,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
                 int oldModelID = 0;
                 bool isDiffModel = true;
-                recProp.GetValue(488, idx, ref oldModelID);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, idx, ref oldModelID);
                 if (oldModelID == data.ModelID)
                 {
                     isDiffModel = false;
                 }
-                recProp.SetValue(488, idx, data.ModelID);
-                recProp.SetValue(487, idx, data.ModelName);
-                recProp.SetValue(489, idx, data.Address);
+                recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, idx, data.ModelID);
+                recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetModelNameNv3, idx, data.ModelName);
+                recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetCamAdrNv3, idx, data.Address);
                 // The MAC address is written as the conversion of an empty string on every save.
-                recProp.SetValue(490, idx, Lorvolin.Bus.AdminConsole.AcCommon.ConvertMAC.ToByteArry(string.Empty));
-                recProp.SetValue(492, idx, data.UserName);
-                recProp.SetValue(493, idx, data.Password);
-                recProp.SetValue(491, idx, data.PortNo);
+                recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetCamMACAdrNv3, idx, Lorvolin.Bus.AdminConsole.AcCommon.ConvertMAC.ToByteArry(string.Empty));
+                recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetUserNameNv3, idx, data.UserName);
+                recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetPasswordNv3, idx, data.Password);
+                recProp.SetValue((int)RecProperties.PropRecKind.NWCamSetCamPortNumNv3, idx, data.PortNo);
 
                 // Recording settings are written only when the model changed, so a re-save keeps
                 // the user's recording choices.
@@ -1352,13 +1352,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // Reads the model already stored in recProp, so SetRecPropertiesCam must run
                     // first for a changed model to count here.
                     int model = 0;
-                    recProp.GetValue(488, idx, ref model);
+                    recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, idx, ref model);
                     bool tmpMicroFlag = _camData.IsMicrophoneFormModelID(model);
 
                     if ( tmpMicroFlag )
                     {
                         //指向性マイクモデルは音声のみ保存しておく
-                        recProp.SetValue(765, idx, data.Audio);
+                        recProp.SetValue((int)RecProperties.PropRecKind.NWMicPairingCamNv3, idx, data.Audio);
                     }
                     else
                     {
@@ -1387,7 +1387,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.ItemID = 2;
             row.Title = GetWord(4000852);
             MakeComboData(21, row, recProp, false, true);
-            recProp.GetValue(20, ref localValue);
+            recProp.GetValue((int)RecProperties.PropRecKind.SysDateDateFormat, ref localValue);
             row.Value = localValue;
             retList.PageDataDT.Rows.Add(row);
 
@@ -1424,7 +1424,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //TM0 フォーマットが以下の際は「スケジュール N」にした方が誤操作が少なくてすむ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 7;
-            recProp.GetValue(20, ref localValue);
+            recProp.GetValue((int)RecProperties.PropRecKind.SysDateDateFormat, ref localValue);
             row.Value = localValue;
             retList.PageDataDT.Rows.Add(row);
             int comboIdx = -1;
@@ -1511,7 +1511,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(28, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateInMonth, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1532,7 +1532,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(33, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateOutMonth, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1545,7 +1545,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(29, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateInDay, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1558,7 +1558,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(34, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateOutDay, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1571,7 +1571,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(27, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateInYear, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1584,7 +1584,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(32, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateOutYear, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1597,7 +1597,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(30, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateInHour, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1610,7 +1610,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(35, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateOutHour, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1623,7 +1623,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(31, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateInMinute, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1636,7 +1636,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int idx = 0; idx < 10; ++idx)
             {
-                recProp.GetValue(36, idx, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.SysDateOutMinute, idx, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1782,7 +1782,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(489, i, ref localString);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamAdrNv3, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -1796,12 +1796,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(488, i, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, i, ref localValue);
                 if (localValue > 0)
                 {
                     // Kind 464's text for a model is expected as "name compression". Any other
                     // shape, or an unknown compression, is shown as 0, meaning empty.
-                    localString = recProp.GetString(464, localValue);
+                    localString = recProp.GetString((int)RecProperties.PropRecKind.CamNetModelCompressNv3, localValue);
                     string[] modelParts = localString.Split(new char[] { ' ', });
                     if (modelParts.Count() == 2)
                     {
@@ -1841,7 +1841,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(488, i, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, i, ref localValue);
                 // camDataList gets one entry per channel, null when the model is unknown. The icon
                 // rows below index it by channel.
                 CameraData data = CamData.SearchCameraData(localValue);
@@ -1913,7 +1913,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(492, i, ref localString);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetUserNameNv3, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -1927,7 +1927,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(493, i, ref localString);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetPasswordNv3, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -1941,7 +1941,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(491, i, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamPortNumNv3, i, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -1989,7 +1989,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(488, i, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, i, ref localValue);
                 CameraData sp = CamData.SearchCameraData(localValue);
                 if (sp != null)
                 {
@@ -2011,7 +2011,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(489, i, ref localString);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamAdrNv3, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -2036,7 +2036,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(492, i, ref localString);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetUserNameNv3, i, ref localString);
                 stringList.Add(localString);
             }
             row.Value = stringList;
@@ -2049,7 +2049,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
-                recProp.GetValue(491, i, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamPortNumNv3, i, ref localValue);
                 intList.Add(localValue);
             }
             row.Value = intList;
@@ -2239,7 +2239,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Sche18 スケジュール設定の状態
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 78;
-            recProp.GetValue(22, ref intValue);
+            recProp.GetValue((int)RecProperties.PropRecKind.SysDateTimeFormat, ref intValue);
             row.Value = intValue;
             retList.PageDataDT.Rows.Add(row);
 
@@ -2374,7 +2374,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             {
                 // localValue is reused: it holds the model here and then each recording value
                 // below.
-                recProp.GetValue(488, ch, ref localValue);	// ローカル変数を使いまわしているので、注意
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, ref localValue);	// ローカル変数を使いまわしているので、注意
                 CameraData tmpData = null;
                 if (localValue > 0)
                 {
@@ -2470,7 +2470,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             int ch;
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
-                recProp.GetValue(488, ch, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, ref localValue);
                 tmpDic.Add(ch, _camData.IsMicrophoneFormModelID(localValue));
             }
 
@@ -2494,7 +2494,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             CameraData sp;
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
-                recProp.GetValue(488, ch, ref localValue);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, ref localValue);
                 sp = CamData.SearchCameraData(localValue);
                 if (sp != null)
                 {
@@ -2614,7 +2614,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 {
                     // 指向性マイクの時は指向性マイクのIDを取ってくる
                     intValue = 0;	// ローカルのintValueを使いまわして
-                    recProp.GetValue(765, ch, ref localValue);
+                    recProp.GetValue((int)RecProperties.PropRecKind.NWMicPairingCamNv3, ch, ref localValue);
                     // For microphone models, 0 uses the normal audio word and other values use the
                     // microphone camera-number word.
                     if (localValue == 0)
@@ -3209,9 +3209,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 MakeComboData(845, rowPreView, recProp, false, true, 0);
                 for (int i = 0; i < Define.RecFaceNum; ++i)
                 {
-                    recProp.GetValue(844, i, ref boolValue);
+                    recProp.GetValue((int)RecProperties.PropRecKind.FACEAlmAlmNoAlmInNv3, i, ref boolValue);
                     liveOnList[i] = boolValue;
-                    recProp.GetValue(845, i, ref intValue);
+                    recProp.GetValue((int)RecProperties.PropRecKind.FACEAlmAlmNoUseFormNv3, i, ref intValue);
                     preViewList[i] = intValue;
                 }
                 rowLiveOn.Value = liveOnList;
@@ -3788,17 +3788,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
             //User_00 #7891 ユーザID のテーブルへ表示するため配列へコピー
             DispUserID.Clear();
-            recProp.GetValue(665, 0, ref userStr); // サーバアプリケーション向けのユーザID認証用文字列[100]
+            recProp.GetValue((int)RecProperties.PropRecKind.USRAddAdminUserNameNv3, 0, ref userStr); // サーバアプリケーション向けのユーザID認証用文字列[100]
             if (!string.IsNullOrEmpty(userStr))
             {
                 DispUserID.Add(userStr);
             }
             for (int idx = 0; idx < 16; idx++)
             {
-                recProp.GetValue(672, idx, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserRegNv3, idx, ref confUse);
                 if (confUse == true)
                 {
-                    recProp.GetValue(670, idx, ref userStr);
+                    recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserUserNameNv3, idx, ref userStr);
                     if (!string.IsNullOrEmpty(userStr))
                     {
                         DispUserID.Add(userStr);
@@ -3814,7 +3814,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 239;
             row.Title = GetWord(4000454);
-            recProp.GetValue(676, ref userStr);
+            recProp.GetValue((int)RecProperties.PropRecKind.USRAutoLoginUserUserNameNv3, ref userStr);
             row.Value = userStr;
             retList.PageDataDT.Rows.Add(row);
 
@@ -3880,7 +3880,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             bool[] treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(657, i, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRLevelLiveCtrlNv3, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3892,7 +3892,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(658, i, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRLevelCamCtrlNv3, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3904,7 +3904,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(659, i, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRLevelPlaySrchNv3, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3916,7 +3916,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(660, i, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRLevelCopyNv3, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3928,7 +3928,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(661, i, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRLevelAlarmResetNv3, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3940,7 +3940,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(662, i, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRLevelErrorResetNv3, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3952,7 +3952,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
-                recProp.GetValue(663, i, ref confUse);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRLevelSetupRWNv3, i, ref confUse);
                 treat[i] = confUse;
             }
             row.Value = treat;
@@ -3971,7 +3971,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             {
                 for (int j = 0; j < Define.RecCamNum; ++j)
                 {
-                    recProp.GetValue(664, i, j, ref confUse);
+                    recProp.GetValue((int)RecProperties.PropRecKind.USRCamPratitionCamDispNv3, i, j, ref confUse);
                     faceAlmfacechkUse[i, j] = confUse;
                 }
             }
@@ -4035,7 +4035,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.ItemID = 259;
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(672, i, ref retFlag);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserRegNv3, i, ref retFlag);
                 userflagList.Add(retFlag);
             }
             row.Value = userflagList;
@@ -4045,7 +4045,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // ここは、一番最初の行なので、特別扱いな行
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 274;
-            recProp.GetValue(665, 0, ref s); // サーバアプリケーション向けのユーザID認証用文字列[100]
+            recProp.GetValue((int)RecProperties.PropRecKind.USRAddAdminUserNameNv3, 0, ref s); // サーバアプリケーション向けのユーザID認証用文字列[100]
             row.Value = s;
             retList.PageDataDT.Rows.Add(row);
             //Us01 ユーザーID
@@ -4054,14 +4054,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000856);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(670, i, ref s);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserUserNameNv3, i, ref s);
                 mailList.Add(s);
             }
             MakeTextProp(670, row, recProp);
             row.Value = mailList;
             retList.PageDataDT.Rows.Add(row);
             // リモート用のユーザーIDと一致した行を追加する
-            recProp.GetValue(676, ref uper);
+            recProp.GetValue((int)RecProperties.PropRecKind.USRAutoLoginUserUserNameNv3, ref uper);
             for (int j = 0; j < mailList.Count; j++)
             {
                 if (mailList[j] == uper)
@@ -4078,7 +4078,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000857);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(671, i, ref s);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserPasswordNv3, i, ref s);
                 mKeywordtList.Add(s);
             }
             row.Value = mKeywordtList;
@@ -4090,7 +4090,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000476);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(673, i, ref loopnum);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserLevelNv3, i, ref loopnum);
                 diskSaveList.Add(loopnum);
             }
             row.Value = diskSaveList;
@@ -4101,7 +4101,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.Title = GetWord(4000477);
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(674, i, ref loopnum);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserStartMoniNv3, i, ref loopnum);
                 sendAlarmList.Add(loopnum);
             }
             row.Value = sendAlarmList;
@@ -4144,13 +4144,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 274;
             row.Title = GetWord(4000485);
-            recProp.GetValue(665, 0, ref s);
+            recProp.GetValue((int)RecProperties.PropRecKind.USRAddAdminUserNameNv3, 0, ref s);
             row.Value = s;
             MakeTextProp(665, row, recProp);
             retList.PageDataDT.Rows.Add(row);
 
             // リモート用のユーザーIDと一致した場合は追加する
-            recProp.GetValue(676, ref allb);
+            recProp.GetValue((int)RecProperties.PropRecKind.USRAutoLoginUserUserNameNv3, ref allb);
             if (s == allb)
             {
                 row = retList.PageDataDT.NewPageDataDTRow();
@@ -4163,7 +4163,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 275;
             row.Title = GetWord(4000857);
-            recProp.GetValue(666, 0, ref s);
+            recProp.GetValue((int)RecProperties.PropRecKind.USRAddAdminPasswordNv3, 0, ref s);
             row.Value = s;
             MakeTextProp(666, row, recProp);
             retList.PageDataDT.Rows.Add(row);
@@ -4195,8 +4195,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             row.ItemID = 280;
             for (int i = 0; i < 16; ++i)
             {
-                recProp.GetValue(672, i, ref retFlag);
-                recProp.GetValue(670, i, ref s);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserRegNv3, i, ref retFlag);
+                recProp.GetValue((int)RecProperties.PropRecKind.USRAddUserUserNameNv3, i, ref s);
                 if (retFlag == true)
                 {
                     mailList.Add(s);
@@ -4280,11 +4280,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
         public void SetValue_RECEvtSchAdvRecCamResolveNv3(RecProperties recProp, int index, int value)
         {
-            recProp.SetValue(523, index, value);
+            recProp.SetValue((int)RecProperties.PropRecKind.RECEvtSchAdvRecCamResolveNv3, index, value);
             // V1.2.0以降は追加で対応
             if (Is_120AndOver(RecType, RecVersion))
             {
-                recProp.SetValue(794, index, value);
+                recProp.SetValue((int)RecProperties.PropRecKind.RECEvtx4SchAdvRecCamResolveNv3, index, value);
             }
         }
 
@@ -4299,11 +4299,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
         public void SetValue_RECEvtSchAdvRecCamRateNv3(RecProperties recProp, int index, int value)
         {
-            recProp.SetValue(522, index, value);
+            recProp.SetValue((int)RecProperties.PropRecKind.RECEvtSchAdvRecCamRateNv3, index, value);
             // V1.2.0以降は追加で対応
             if (Is_120AndOver(RecType, RecVersion))
             {
-                recProp.SetValue(793, index, value);
+                recProp.SetValue((int)RecProperties.PropRecKind.RECEvtx4SchAdvRecCamRateNv3, index, value);
             }
         }
 
@@ -4318,11 +4318,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
         public void SetValue_RECEvtSchAdvRecCamQualityNv3(RecProperties recProp, int index, int value)
         {
-            recProp.SetValue(524, index, value);
+            recProp.SetValue((int)RecProperties.PropRecKind.RECEvtSchAdvRecCamQualityNv3, index, value);
             // V1.2.0以降は追加で対応
             if (Is_120AndOver(RecType, RecVersion))
             {
-                recProp.SetValue(795, index, value);
+                recProp.SetValue((int)RecProperties.PropRecKind.RECEvtx4SchAdvRecCamQualityNv3, index, value);
             }
         }
 
@@ -4337,11 +4337,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
         public void SetValue_RECEvtSchAdvRecCamAudioNv3(RecProperties recProp, int index, int value)
         {
-            recProp.SetValue(525, index, value);
+            recProp.SetValue((int)RecProperties.PropRecKind.RECEvtSchAdvRecCamAudioNv3, index, value);
             // V1.2.0以降は追加で対応
             if (Is_120AndOver(RecType, RecVersion))
             {
-                recProp.SetValue(796, index, value);
+                recProp.SetValue((int)RecProperties.PropRecKind.RECEvtx4SchAdvRecCamAudioNv3, index, value);
             }
         }
 
@@ -4356,11 +4356,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
         public void SetValue_RECEvtSchAdvRecCamScheduleNv3(RecProperties recProp, int index, int value)
         {
-            recProp.SetValue(528, index, value);
+            recProp.SetValue((int)RecProperties.PropRecKind.RECEvtSchAdvRecCamScheduleNv3, index, value);
             // V1.2.0以降は追加で対応
             if (Is_120AndOver(RecType, RecVersion))
             {
-                recProp.SetValue(799, index, value);
+                recProp.SetValue((int)RecProperties.PropRecKind.RECEvtx4SchAdvRecCamScheduleNv3, index, value);
             }
         }
 
@@ -5172,7 +5172,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             ComboItemInfo comInfo;
             List<ComboItemInfo> retList = new List<ComboItemInfo>();
             // まずは、現在セットされているチャンネルのカメラ・圧縮・撮影画像サイズから、撮影フレームレートを決める。
-            recProp.GetValue(488, channel, ref model);
+            recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, channel, ref model);
             if (model <= 0)
             {
                 //未登録
@@ -5326,7 +5326,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
             for (int idx = 0; idx < Define.RecCamNum; ++idx)
             {
-                recProp.GetValue(488, idx, ref model);
+                recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, idx, ref model);
                 CameraData tmpData = null;
                 if (model > 0)
                 {
@@ -5345,7 +5345,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
             // The stored microphone source is kept only if it is among the offered choices;
             // otherwise it falls back to 0.
-            recProp.GetValue(765, channel, ref model);
+            recProp.GetValue((int)RecProperties.PropRecKind.NWMicPairingCamNv3, channel, ref model);
             row.Value = 0;
             foreach (ComboItemInfo tmpComInfo in retList)
             {
@@ -5615,11 +5615,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             string retStr = string.Empty;
             int modelid = 0;
             string tmpStr = string.Empty;
-            recProp.GetValue(488, ch, ref modelid);
+            recProp.GetValue((int)RecProperties.PropRecKind.NWCamSetCamModelNv3, ch, ref modelid);
             // Microphone models and empty channels give empty text.
             if (modelid > 0 && !CamData.IsMicrophoneFormModelID(modelid))  // 指向性の時はEmptyにしておく
             {
-                tmpStr = recProp.GetString(464, modelid);
+                tmpStr = recProp.GetString((int)RecProperties.PropRecKind.CamNetModelCompressNv3, modelid);
                 string[] modelParts = tmpStr.Split(new char[] { ' ', });
                 if (modelParts.Count() == 2)
                 {
