@@ -556,7 +556,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             _menuDispVerView.SetVersion(GetVersionName());
 
             //タイトル
-            _recorderSetMainView.Text = _recorderSetMainModel.GetWord(110000052);
+            _recorderSetMainView.Text = _recorderSetMainModel.GetWord((int)Define.WordIds.ToolTitle);
 
             //タブ(左のボタン押下)
             MakeOneMenuPage(0);
@@ -1475,10 +1475,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             switch (_recType)
             {
                 case Define.NvRecType.NV300:
-                    wkStr = _recorderSetMainModel.GetWord(3100010);
+                    wkStr = _recorderSetMainModel.GetWord((int)Define.WordIds.NV300);
                     break;
                 case Define.NvRecType.NV250:
-                    wkStr = _recorderSetMainModel.GetWord(3100011);
+                    wkStr = _recorderSetMainModel.GetWord((int)Define.WordIds.NV250);
                     break;
             }
 

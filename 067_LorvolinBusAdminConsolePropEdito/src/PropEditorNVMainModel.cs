@@ -75,12 +75,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 };
             this.WordCtrl.LoadFile(langId, fileNames);
 
-            SharedInstance.StdFontFaceName = this.WordCtrl.GetWord(110000000);
+            SharedInstance.StdFontFaceName = this.WordCtrl.GetWord((int)Define.WordIds.FontName);
             // If the size word does not convert to a float, the size falls back to 13. The second
             // catch also covers FormatException and OverflowException.
             try
             {
-                SharedInstance.StdFontSize = System.Convert.ToSingle(this.WordCtrl.GetWord(110000001));
+                SharedInstance.StdFontSize = System.Convert.ToSingle(this.WordCtrl.GetWord((int)Define.WordIds.FontSize));
             }
             catch (System.InvalidCastException)
             {
