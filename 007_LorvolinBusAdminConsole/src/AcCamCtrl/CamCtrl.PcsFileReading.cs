@@ -257,7 +257,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     for (int i = 0; i < sendData.Length; i++)
                     {
-                        fs.WriteByte((byte)sendData[i]);
+                        fs.WriteByte(sendData[i]);
                     }
 
                     //--- データ部ファイル出力 ---
@@ -265,7 +265,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     {
                         for (int i = 0; i < orginalData.Length; i++)
                         {
-                            fs.WriteByte((byte)orginalData[i]);
+                            fs.WriteByte(orginalData[i]);
                         }
                     }
                     if (null != bsetData)
@@ -273,7 +273,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         for (int i = 0; i < bsetData.Length; i++)
                         {
                             length = bsetData;
-                            fs.WriteByte((byte)length[i]);
+                            fs.WriteByte(length[i]);
                         }
                     }
 
@@ -285,8 +285,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             // Only the low two bytes of the little-endian count are written, high
                             // byte first, to match the 2-byte count the reader expects. A total
                             // above 65535 loses its upper bits.
-                            fs.WriteByte((byte)bsetDataCnt[1]);
-                            fs.WriteByte((byte)bsetDataCnt[0]);
+                            fs.WriteByte(bsetDataCnt[1]);
+                            fs.WriteByte(bsetDataCnt[0]);
                         }
                         //--- カメラ部 ---
                         for (int i = 0; i < numDataList.Count; i++)
@@ -475,7 +475,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // returns the 5007/5002 code.
                     for (i = bSetHit; i < (bSetSize + bSetHit); i++)
                     {
-                        getsyscfgData[netSize++] = (byte)originalData[i];
+                        getsyscfgData[netSize++] = originalData[i];
                     }
                     funcRetc = MakeDllRetCode(DLL_OK, DLL_OK);
                 }

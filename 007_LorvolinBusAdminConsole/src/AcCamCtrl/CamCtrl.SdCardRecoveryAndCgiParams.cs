@@ -325,7 +325,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             string strCGIName;
             CGIText cgi = new CGIText();
 
-            strCGIName = (string)m_CgiNameTable[(int)kind];
+            strCGIName = m_CgiNameTable[(int)kind];
             // Text after the first '?' becomes the parameters and is formatted with val; without
             // '?', val is formatted into the CGI name itself and CGIParm is left unset.
             nPos = strCGIName.IndexOf("?");

@@ -517,7 +517,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         // The value is read as hex into Int16. A value above 7FFF still parses and
                         // simply becomes negative. A missing marker or quote makes Substring or
                         // Parse throw, which gives the 7004/5002 code.
-                        Int16 iTemp = (Int16)Int16.Parse(strRes.Substring(nStartOffsetAddr, nLengthAddr), System.Globalization.NumberStyles.AllowHexSpecifier);
+                        Int16 iTemp = Int16.Parse(strRes.Substring(nStartOffsetAddr, nLengthAddr), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                         UploadCamAddr_Byte = BitConverter.GetBytes(iTemp);
 
@@ -540,7 +540,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         nStartOffsetSize = currentLocation + 13;
                         nEndOffsetSize = strRes.IndexOf('"', nStartOffsetSize);
                         nLengthSize = nEndOffsetSize - nStartOffsetSize;
-                        iTemp = (Int16)Int16.Parse(strRes.Substring(nStartOffsetSize, nLengthSize), System.Globalization.NumberStyles.AllowHexSpecifier);
+                        iTemp = Int16.Parse(strRes.Substring(nStartOffsetSize, nLengthSize), System.Globalization.NumberStyles.AllowHexSpecifier);
                         UploadCamSize_Byte = BitConverter.GetBytes(iTemp);
                         // Unlike the address, the size bytes are not reversed, so they keep host
                         // order. For size 0x11 the result is 11 00.
@@ -565,7 +565,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                         resData = GetCamData;
 
                         //copy numData
-                        UploadNum_Byte = BitConverter.GetBytes((Int16)Int16.Parse(String.Format("{0}", 1), System.Globalization.NumberStyles.AllowHexSpecifier));
+                        UploadNum_Byte = BitConverter.GetBytes(Int16.Parse(String.Format("{0}", 1), System.Globalization.NumberStyles.AllowHexSpecifier));
                         numData = UploadNum_Byte;
 
                         nRetVal = MakeDllRetCode(DLL_OK, DLL_OK);

@@ -606,7 +606,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                 // Unlike the address, the size bytes are not reversed. In the sample, "0002"
                 // becomes {0x02, 0x00}.
-                var icount = BitConverter.GetBytes((ushort)ilen);
+                var icount = BitConverter.GetBytes(ilen);
                 sizeData = icount;
 
                 //EVR
@@ -626,7 +626,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                 //カメラへ指定するデータ形式に合わせる。
                 var tempNum = (ushort)Int16.Parse(string.Format("{0}", cgiParm), NumberStyles.AllowHexSpecifier);
 
-                var httpNum = BitConverter.GetBytes((ushort)tempNum);
+                var httpNum = BitConverter.GetBytes(tempNum);
                 numData = httpNum;
 
                 nRetCode = DeviceCtrl.MakeDllRetCode(DeviceCtrl.DLL_OK, DeviceCtrl.DLL_OK);

@@ -334,7 +334,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             if (!DeviceCtrl.UploadCam[1])
             {
                 const string _Path = "IMAGESELECT";
-                index = (int)m_SetDataAfter.IndexOf(_Path, 0);
+                index = m_SetDataAfter.IndexOf(_Path, 0);
                 if (0 <= index)
                 {
                     int po1 = index + _Path.Length + 2;

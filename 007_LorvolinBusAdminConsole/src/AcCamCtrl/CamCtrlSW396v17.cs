@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     // start of the quoted hex value.
                     nIndex = index + 16;
                     nLen = strResult.IndexOf('\"', nIndex) - nIndex;
-                    _no = (ushort)ushort.Parse(strResult.Substring(nIndex, nLen), NumberStyles.AllowHexSpecifier);
+                    _no = ushort.Parse(strResult.Substring(nIndex, nLen), NumberStyles.AllowHexSpecifier);
                     nResult = BitConverter.GetBytes(_no);
 
                     byte[] aResult = new byte[nResult.Length];
@@ -127,7 +127,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     nLen = strResult.IndexOf('\"', nIndex) - nIndex;
 
 
-                    _size = (ushort)ushort.Parse(strResult.Substring(nIndex, nLen), NumberStyles.AllowHexSpecifier);
+                    _size = ushort.Parse(strResult.Substring(nIndex, nLen), NumberStyles.AllowHexSpecifier);
 
 
                     _sResult = BitConverter.GetBytes(_size);
@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
 
                     _noO = new object[] { };
                     // Each call returns exactly one item, so the item count is always 1.
-                    _no = (ushort)ushort.Parse(string.Format("1", _noO));//項目数
+                    _no = ushort.Parse(string.Format("1", _noO));//項目数
                     _nResult = BitConverter.GetBytes(_no);
 
                     numData = _nResult;

@@ -2129,7 +2129,7 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCtrl
                 if (!DeviceCtrl.IsSuccess(nRet))
                 {
                     throw new AdminConsoleException(DeviceCtrl.MakeDllRetCode((int)DeviceCtrl.eErrClasses.ErrClsVersionUpCreateContents,
-                                                                              (int)DeviceCtrl.GetDllErrDetail(nRet)));
+                                                                              DeviceCtrl.GetDllErrDetail(nRet)));
                 }
                 res = httpCtrl.HttpPost(cgiName,
                                         new System.Collections.ObjectModel.ReadOnlyCollection<HttpContent>(httpContents), systemVersionUpFileName, ProtocolHttp.ResponseTypes.String);
