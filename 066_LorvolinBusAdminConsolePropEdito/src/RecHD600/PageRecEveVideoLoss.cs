@@ -114,12 +114,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 Panel panelReccam = this.ClonePanel(this.panelRecCam);
                 // Each row gets its own clone of the template combo and text box, and the data
                 // object below keeps these clones, not the templates.
-                ComboBoxExt reccam = (ComboBoxExt)this.comboRecCam.Clone();
+                ComboBoxExt reccam = this.comboRecCam.Clone();
                 panelReccam.Controls.Add(reccam);
 
                 // プリセット設定 パネルとコンボボックス
                 Panel panelPreset = this.ClonePanel(this.panelPreset);
-                TextBoxExt preset = (TextBoxExt)this.txtPreset.Clone();
+                TextBoxExt preset = this.txtPreset.Clone();
                 panelPreset.Controls.Add(preset);
 
                 // 詳細ボタン
@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 // the add below must match, or a null control would be added.
                 if( SharedInstance.CountryDestinationType != 0 )
                 {	// *** 日本は詳細ボタンを配置しない ***
-                    advanced = (LinkLabelExt)this.linkAdvanced.Clone();
+                    advanced = this.linkAdvanced.Clone();
                     // The row index travels in Tag and is read back as int when the link is
                     // clicked.
                     advanced.Tag = videoIndex;

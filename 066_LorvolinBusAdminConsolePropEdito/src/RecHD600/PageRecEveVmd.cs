@@ -198,7 +198,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					// A disabled camera or preset control holds "***" for a multi-camera terminal
 					// and is neither validated nor saved.
 					if( m_almSetting[iIndex].ComboRecCam.Enabled ) {
-						iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdCamera, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal());
+						iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdCamera, m_almSetting[iIndex].ComboRecCam.GetInternalVal());
 						if(iRet != 0){
 							throw new AdminConsoleException(iRet, m_almSetting[iIndex].ComboRecCam);
 						}
@@ -206,17 +206,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 
 					if( m_almSetting[iIndex].TxtPreset.Enabled ) {
 						// The preset is checked against the camera chosen in the same row.
-						iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdPreset, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal(), m_almSetting[iIndex].TxtPreset.Text);
+						iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdPreset, m_almSetting[iIndex].ComboRecCam.GetInternalVal(), m_almSetting[iIndex].TxtPreset.Text);
 						if(iRet != 0){
 							throw new AdminConsoleException(iRet, m_almSetting[iIndex].TxtPreset);
 						}
 					}
-					iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdOutPutTbl, (int)m_almSetting[iIndex].ComboOutTrm.GetInternalVal());
+					iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdOutPutTbl, m_almSetting[iIndex].ComboOutTrm.GetInternalVal());
 					if(iRet != 0){
 						throw new AdminConsoleException(iRet, m_almSetting[iIndex].ComboOutTrm);
 					}
 
-					iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdDetOutPutTbl, (int)m_almSetting[iIndex].ComboDetect.GetInternalVal());
+					iRet=MainApp.PropRec.CheckValue(PropKind.RecVmdDetOutPutTbl, m_almSetting[iIndex].ComboDetect.GetInternalVal());
 					if(iRet != 0){
 						throw new AdminConsoleException(iRet, m_almSetting[iIndex].ComboDetect);
 					}
@@ -249,7 +249,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
 					if( m_almSetting[iIndex].ComboRecCam.GetInternalVal() != 0 ) {
 						// The camera value is 1-based and 0 means no camera, so camera value 3
 						// writes the preset into slot 2 of this terminal's row.
-						MainApp.PropRec.SetValue( PropKind.RecVmdPreset, iIndex, (int)m_almSetting[iIndex].ComboRecCam.GetInternalVal()-1, m_almSetting[iIndex].TxtPreset.Text );
+						MainApp.PropRec.SetValue( PropKind.RecVmdPreset, iIndex, m_almSetting[iIndex].ComboRecCam.GetInternalVal()-1, m_almSetting[iIndex].TxtPreset.Text );
 					}
 					else {
 						// With no camera chosen there is no slot to write to, so a non-empty

@@ -163,8 +163,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
                 return;
             }
 
-            date.TimeMonth = (int)comboMonth.GetInternalVal();
-            date.TimeDay = (int)comboDay.GetInternalVal();
+            date.TimeMonth = comboMonth.GetInternalVal();
+            date.TimeDay = comboDay.GetInternalVal();
             ret = MainApp.PropRec.CheckValue(RecHD600Prop.AB_YMD, date);
             if (ret != CheckRecord.RET_OK)
             {

@@ -107,7 +107,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecHD600
         {
             // Shows the zero-based index as a one-based number, so index 0 becomes "No.1".
             this.Text = string.Format(null, "No.{0}", this.m_index + 1);
-            CommonControl.SetTextProperty((int)0xF5, this.txtToAdr);
+            CommonControl.SetTextProperty(0xF5, this.txtToAdr);
             // The checkboxes are filled only for an existing entry; a new entry keeps their
             // designer state.
             if (this.m_ToAdr == null)

@@ -99,28 +99,28 @@ public class UsrAdminForm : UsrBasicForm
         MainApp.PropRec.GetOption( wordId, ref keys );
         for( int i=0; i<keys.Length; ++i )
         {
-            comboLevel.Add( keys[i], MainApp.PropRec.GetString( wordId, (int)(keys[i]) ) );
+            comboLevel.Add( keys[i], MainApp.PropRec.GetString( wordId, keys[i] ) );
         }
 
         wordId = 342;
         MainApp.PropRec.GetOption( wordId, ref keys );
         for( int i=0; i<keys.Length; ++i )
         {
-            comboPriority.Add( keys[i], MainApp.PropRec.GetString( wordId, (int)(keys[i]) ) );
+            comboPriority.Add( keys[i], MainApp.PropRec.GetString( wordId, keys[i] ) );
         }
 
         wordId = 343;
         MainApp.PropRec.GetOption( wordId, ref keys );
         for( int i=0; i<keys.Length; ++i )
         {
-            comboStartMonitor.Add( keys[i], MainApp.PropRec.GetString( wordId, (int)(keys[i]) ) );
+            comboStartMonitor.Add( keys[i], MainApp.PropRec.GetString( wordId, keys[i] ) );
         }
 
         wordId = 344;
         MainApp.PropRec.GetOption( wordId, ref keys );
         for( int i=0; i<keys.Length; ++i )
         {
-            comboCamPartition.Add( keys[i], MainApp.PropRec.GetString( wordId, (int)(keys[i]) ) );
+            comboCamPartition.Add( keys[i], MainApp.PropRec.GetString( wordId, keys[i] ) );
         }
 
         comboLevel.Enabled      = false;

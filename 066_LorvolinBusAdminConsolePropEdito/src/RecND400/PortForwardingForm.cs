@@ -162,18 +162,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
                     panelPortForwardingFormTbl.Controls.Add(pnMain);
 
                     // パターンのリストを生成
-                    m_portSetting[(int)((int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws)]
+                    m_portSetting[(int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws]
                         = new PortSetInfo(pnMain, lablContent, pnSub, txtPort);
-                    m_portSetting[(int)((int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws)].TxtPort.LimitedMode = prop.LimitedMode;
-                    m_portSetting[(int)((int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws)].TxtPort.MaxLength = prop.MaxLen;
+                    m_portSetting[(int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws].TxtPort.LimitedMode = prop.LimitedMode;
+                    m_portSetting[(int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws].TxtPort.MaxLength = prop.MaxLen;
                     // The character pattern is passed only when the property defines one.
                     if (string.IsNullOrEmpty(prop.PattenChar))
                     {
-                        m_portSetting[(int)((int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws)].TxtPort.SetInputMode(prop.PattenMode);
+                        m_portSetting[(int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws].TxtPort.SetInputMode(prop.PattenMode);
                     }
                     else
                     {
-                        m_portSetting[(int)((int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws)].TxtPort.SetInputMode(prop.PattenMode, prop.PattenChar);
+                        m_portSetting[(int)NumDefines.RowNum * PortForwardingNumColumns + PortForwardingNumRaws].TxtPort.SetInputMode(prop.PattenMode, prop.PattenChar);
                     }
                 }
             }
