@@ -953,8 +953,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 case (int)PropEditorNVEventArgs.EventType.MAINRESETCLICK:
                     // Only No sets the cancel flag; Yes and Cancel leave it alone. The button the
                     // user picked goes back to the view in ResultInt.
-                    DialogResult wkDiagRet = MessageBox.Show(_recorderSetMainModel.GetWord(140000016),
-                                             _recorderSetMainModel.GetWord(130000110),
+                    DialogResult wkDiagRet = MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.Message_IsSave),
+                                             _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_Save),
                                              MessageBoxButtons.YesNoCancel,
                                              MessageBoxIcon.Question,
                                              MessageBoxDefaultButton.Button1);
@@ -991,7 +991,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     PageDataDS wkPageDataDS = _recorderSetMainModel.GetPageData_PageCameraRegistView(_recProp);
 
                     _pageCameraRegistView.SetPageData(wkPageDataDS);
-                    wkPropEditorNVSubWindowView.SetView(_recorderSetMainModel.GetWord(2251001), _pageCameraRegistView);
+                    wkPropEditorNVSubWindowView.SetView(_recorderSetMainModel.GetWord((int)Define.WordIds.CamRegistListTitle), _pageCameraRegistView);
                     
                     if (wkPropEditorNVSubWindowView.ShowDialog() == DialogResult.OK)
                     {
@@ -1048,16 +1048,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // IP address field may not be left blank.
                     if (!_recorderSetMainModel.CheckRecProperties_CamIPAddress(_recProp, wkCameraRegistViewIP.CheckString))
                     {
-                        MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                                        _recorderSetMainModel.GetWord(140000002),
+                        MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                                        _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                                         MessageBoxButtons.OK);
                         arg.ResultBool = false;
                     }
 
                     else if (wkCameraRegistViewIP.CheckString.Length <= 0)
                     {
-                        MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                                        _recorderSetMainModel.GetWord(140000002),
+                        MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                                        _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                                         MessageBoxButtons.OK);
                         arg.ResultBool = false;
                     }
@@ -1074,8 +1074,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // by the model's check; an empty entry is not rejected here.
                     if (!_recorderSetMainModel.CheckRecProperties_CamUserName(_recProp, wkCameraRegistViewUser.CheckString))
                     {
-                        MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                                        _recorderSetMainModel.GetWord(140000002),
+                        MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                                        _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                                         MessageBoxButtons.OK);
                         arg.ResultBool = false;
                     }
@@ -1090,8 +1090,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
                     if (!_recorderSetMainModel.CheckRecProperties_CamPassword(_recProp, wkCameraRegistViewPass.CheckString))
                     {
-                        MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                                        _recorderSetMainModel.GetWord(140000002),
+                        MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                                        _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                                         MessageBoxButtons.OK);
                         arg.ResultBool = false;
                     }
@@ -1106,8 +1106,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
                     if (!_recorderSetMainModel.CheckRecProperties_CamPortNo(_recProp, wkCameraRegistViewPort.CheckString))
                     {
-                        MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                                        _recorderSetMainModel.GetWord(140000002),
+                        MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                                        _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                                         MessageBoxButtons.OK);
                         arg.ResultBool = false;
                     }
@@ -1126,8 +1126,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     {
                         if (wkCameraRegistViewExPort.CheckString.Length > 0)
                         {
-                            MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                                _recorderSetMainModel.GetWord(140000002),
+                            MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                                _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                                 MessageBoxButtons.OK);
                         }
                         arg.ResultBool = false;
@@ -1140,7 +1140,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     PageDataDS wkPageDataDS_Recoding = _recorderSetMainModel.GetPageData_PageRecordingSettingView(_recProp);
 
                     _pageRecordingSettingView.SetPageData(wkPageDataDS_Recoding);
-                    wkPropEditorNVSubWindowViewRecordingSetting.SetView(_recorderSetMainModel.GetWord(4000170), _pageRecordingSettingView);
+                    wkPropEditorNVSubWindowViewRecordingSetting.SetView(_recorderSetMainModel.GetWord((int)Define.WordIds.RecSettingRecSetup), _pageRecordingSettingView);
 
                     // As with camera registration, the recording settings change only on OK, and
                     // the current tab must then be a PageRecordingSettingListView.
@@ -1187,8 +1187,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     {
                         // The message shows the index counted from 1 for the user, for example 2
                         // for index 1.
-                        string wkMsg = string.Format(_recorderSetMainModel.GetWord(4200186), iIndex + 1);
-                        MessageBox.Show(wkMsg, _recorderSetMainModel.GetWord(140000002), MessageBoxButtons.OK);
+                        string wkMsg = string.Format(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_FaceModeErr), iIndex + 1);
+                        MessageBox.Show(wkMsg, _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr), MessageBoxButtons.OK);
                         arg.ResultBool = false;
                     }
                     break;
@@ -1222,15 +1222,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 // general input error.
                 if (wkView is PageUserAdminSetupView)
                 {
-                    MessageBox.Show(_recorderSetMainModel.GetWord(4200171),
-                        _recorderSetMainModel.GetWord(110212002),
+                    MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_UserAdminNotRegist),
+                        _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_Error),
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
                     //Viewの入力チェック:在り得ない内容
-                    MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                        _recorderSetMainModel.GetWord(140000002),
+                    MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                        _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                         MessageBoxButtons.OK);
                 }
                 args.ResultBool = false;
@@ -1241,8 +1241,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //収得したデータチェック
             if (!_recorderSetMainModel.CheckRecProperties(_recProp, wkPageDataDS, ref errIndex))
             {
-                MessageBox.Show(_recorderSetMainModel.GetWord(140000003),
-                    _recorderSetMainModel.GetWord(140000002),
+                MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_InputErrText),
+                    _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_InputErr),
                     MessageBoxButtons.OK);
                 args.ResultBool = false;
 
@@ -1513,8 +1513,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // same mode. Load fills the properties that already exist and does not replace them.
             if (!_dataFileCtrl.Load(1, path, _recProp))
             {
-                MessageBox.Show(_recorderSetMainModel.GetWord(110212003),
-                                          _recorderSetMainModel.GetWord(110212002));
+                MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_SetupFileDamage),
+                                          _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_Error));
                 ret = false;
             }
 
@@ -1532,8 +1532,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // dialog has already closed when it appears.
             if (!_dataFileCtrl.Save(1, path, _recProp))
             {
-                MessageBox.Show(_recorderSetMainModel.GetWord(140000007),
-                                          _recorderSetMainModel.GetWord(110212002));
+                MessageBox.Show(_recorderSetMainModel.GetWord((int)Define.WordIds.ErrMes_SaveErr),
+                                          _recorderSetMainModel.GetWord((int)Define.WordIds.MesTitle_Error));
                 ret = false;
             }
 
