@@ -1379,13 +1379,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //TM0 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 1;
-            row.Title = GetWord(4000016);
+            row.Title = GetWord((int)Define.WordIds.DisplayFormat);
             retList.PageDataDT.Rows.Add(row);
 
             //TM1 アニメーション
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 2;
-            row.Title = GetWord(4000852);
+            row.Title = GetWord((int)Define.WordIds.Date);
             MakeComboData(21, row, recProp, false, true);
             recProp.GetValue((int)RecProperties.PropRecKind.SysDateDateFormat, ref localValue);
             row.Value = localValue;
@@ -1394,21 +1394,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //TM2 時刻表示フォーマット
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 3;
-            row.Title = GetWord(4000853);
+            row.Title = GetWord((int)Define.WordIds.Time);
             MakeComboData(22, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //再生設定 スケジュール優先設定
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 5;
-            row.Title = GetWord(4000022);
+            row.Title = GetWord((int)Define.WordIds.SetTimeZone);
             MakeComboData(441, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //再生設定 メッセージバーを表示させる
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 6;
-            row.Title = GetWord(4000027);
+            row.Title = GetWord((int)Define.WordIds.AutoTimeAdjustment);
             MakeComboData(483, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
@@ -1437,62 +1437,62 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //TM1 メッセージ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 8;
-            row.Title = GetWord(4000026);
+            row.Title = GetWord((int)Define.WordIds.SumTimeChange);
             retList.PageDataDT.Rows.Add(row);
 
             //TM2 撮影グループ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 9;
-            row.Title = GetWord(4000023);
+            row.Title = GetWord((int)Define.WordIds.SumTimeSummerTime);
             MakeComboData(26, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //TM3 スケジュール名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 10;
-            row.Title = GetWord(4000033);
+            row.Title = GetWord((int)Define.WordIds.SumTimeMonth);
             retList.PageDataDT.Rows.Add(row);
 
             //TM4 本体名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 11;
-            row.Title = GetWord(4000034);
+            row.Title = GetWord((int)Define.WordIds.SumTimeDay);
             retList.PageDataDT.Rows.Add(row);
 
             //TM5 日時
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 12;
-            row.Title = GetWord(4000032);
+            row.Title = GetWord((int)Define.WordIds.SumTimeYear);
             retList.PageDataDT.Rows.Add(row);
 
             //TM6 ログイン者名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 13;
-            row.Title = GetWord(4000035);
+            row.Title = GetWord((int)Define.WordIds.SumTimeHour);
             retList.PageDataDT.Rows.Add(row);
 
             //TM7 撮影カメラ映像名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 14;
-            row.Title = GetWord(4000036);
+            row.Title = GetWord((int)Define.WordIds.SumTimeMinute);
             retList.PageDataDT.Rows.Add(row);
 
             //TM8 子機IP情報
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 15;
-            row.Title = GetWord(4110009);
+            row.Title = GetWord((int)Define.WordIds.SumTimeDayOfWeek);
             retList.PageDataDT.Rows.Add(row);
 
             //TM9 IP-格納データ使用時情報
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 16;
-            row.Title = GetWord(2212008);
+            row.Title = GetWord((int)Define.WordIds.SumTimeInTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //TM10 IP-閲覧者数
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 17;
-            row.Title = GetWord(2212009);
+            row.Title = GetWord((int)Define.WordIds.SumTimeOutTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //TM11-18 スケジュール番号表示表示時間
@@ -1732,13 +1732,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //TM31-38 下記は本設定が無効状態の場合に有効になる項目
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 38;
-            row.Title = GetWord(4110008);
+            row.Title = GetWord((int)Define.WordIds.SumTimeBulkDescription);
             retList.PageDataDT.Rows.Add(row);
 
             //TM32-39 ※変更した状態で保存した場合は再起動が必要です。
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 39;
-            row.Title = GetWord(4000271);
+            row.Title = GetWord((int)Define.WordIds.SumTimeBulkUpdate);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -1751,7 +1751,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //LA3 再生設定 言語
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 40;
-            row.Title = GetWord(4000031);
+            row.Title = GetWord((int)Define.WordIds.Language);
             MakeComboData(461, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
@@ -1771,13 +1771,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Cam0 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 42;
-            row.Title = GetWord(111310004);
+            row.Title = GetWord((int)Define.WordIds.Common_Camera);
             retList.PageDataDT.Rows.Add(row);
 
             //Cam1 IPアドレス
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 46;
-            row.Title = GetWord(2251005);
+            row.Title = GetWord((int)Define.WordIds.Common_Address);
             MakeTextProp(489, row, recProp);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -1791,7 +1791,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Cam2 圧縮モード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 47;
-            row.Title = GetWord(2221006);
+            row.Title = GetWord((int)Define.WordIds.Common_Compression);
             MakeCompressComboData(row, 3, true);
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -1836,7 +1836,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Cam3 登録カメラ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 43;
-            row.Title = GetWord(4000777);
+            row.Title = GetWord((int)Define.WordIds.Common_Model);
             MakeModelComboData(row);
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -1908,7 +1908,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Cam5 認証用ユーザID
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 48;
-            row.Title = GetWord(2251009);
+            row.Title = GetWord((int)Define.WordIds.Common_UserName);
             MakeTextProp(492, row, recProp);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -1922,7 +1922,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Cam6 認証用パスワード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 49;
-            row.Title = GetWord(2251010);
+            row.Title = GetWord((int)Define.WordIds.Common_Password);
             MakeTextProp(493, row, recProp);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -1936,7 +1936,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Cam7 Port番号
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 50;
-            row.Title = GetWord(2251006);
+            row.Title = GetWord((int)Define.WordIds.Common_PortNo);
             MakeTextProp(491, row, recProp);
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -1950,13 +1950,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Cam8 （顔認証カメラの注意事項）
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 54;
-            row.Title = GetWord(4000823);
+            row.Title = GetWord((int)Define.WordIds.Common_Save);
             retList.PageDataDT.Rows.Add(row);
 
             //Cam9 説明文
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 55;
-            row.Title = GetWord(4000796);
+            row.Title = GetWord((int)Define.WordIds.Common_Cancel);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -1973,19 +1973,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CamList0 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 41;
-            row.Title = GetWord(2251001);
+            row.Title = GetWord((int)Define.WordIds.CamRegistListTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //CamList1 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 42;
-            row.Title = GetWord(111310004);
+            row.Title = GetWord((int)Define.WordIds.Common_Camera);
             retList.PageDataDT.Rows.Add(row);
 
             //CamList2 登録カメラ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 43;
-            row.Title = GetWord(4000777);
+            row.Title = GetWord((int)Define.WordIds.Common_Model);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
@@ -2007,7 +2007,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CamList3 IPアドレス
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 46;
-            row.Title = GetWord(2251005);
+            row.Title = GetWord((int)Define.WordIds.Common_Address);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
@@ -2020,7 +2020,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CamList4 圧縮モード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 47;
-            row.Title = GetWord(2221006);
+            row.Title = GetWord((int)Define.WordIds.Common_Compression);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
@@ -2032,7 +2032,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CamList5 認証用ユーザID
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 48;
-            row.Title = GetWord(2251009);
+            row.Title = GetWord((int)Define.WordIds.Common_UserName);
             stringList = new List<string>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
@@ -2045,7 +2045,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CamList6 Port番号
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 50;
-            row.Title = GetWord(2251006);
+            row.Title = GetWord((int)Define.WordIds.Common_PortNo);
             intList = new List<int>();
             for (int i = 0; i < Define.RecCamNum; ++i)
             {
@@ -2058,7 +2058,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CamList7
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 53;
-            row.Title = GetWord(4000806);
+            row.Title = GetWord((int)Define.WordIds.Common_Edit2);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -2071,7 +2071,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Sche0 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 56;
-            row.Title = GetWord(4200056);
+            row.Title = GetWord((int)Define.WordIds.ScheSchedule1);
             row.Value = GetScheduleData(0, recProp);
             retList.PageDataDT.Rows.Add(row);
             return retList;
@@ -2084,7 +2084,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Sche1 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 57;
-            row.Title = GetWord(4200057);
+            row.Title = GetWord((int)Define.WordIds.ScheSchedule2);
             row.Value = GetScheduleData(1, recProp);
             retList.PageDataDT.Rows.Add(row);
 
@@ -2098,7 +2098,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Sche2 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 58;
-            row.Title = GetWord(880100007);
+            row.Title = GetWord((int)Define.WordIds.ScheSchedule3);
             row.Value = GetScheduleData(2, recProp);
             retList.PageDataDT.Rows.Add(row);
 
@@ -2112,7 +2112,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Sche3 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 59;
-            row.Title = GetWord(880100008);
+            row.Title = GetWord((int)Define.WordIds.ScheSchedule4);
             row.Value = GetScheduleData(3, recProp);
             retList.PageDataDT.Rows.Add(row);
 
@@ -2127,112 +2127,112 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Sche00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 60;
-            row.Title = GetWord(4000139);
+            row.Title = GetWord((int)Define.WordIds.ScheRecDayTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche01 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 61;
-            row.Title = GetWord(4000140);
+            row.Title = GetWord((int)Define.WordIds.ScheDayOfWeek);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche02 月曜日
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 62;
-            row.Title = GetWord(2100051);
+            row.Title = GetWord((int)Define.WordIds.ScheMon);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche03 火曜日
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 63;
-            row.Title = GetWord(2100052);
+            row.Title = GetWord((int)Define.WordIds.ScheTue);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche04 水曜日
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 64;
-            row.Title = GetWord(2100053);
+            row.Title = GetWord((int)Define.WordIds.ScheWed);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche05 木曜日
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 65;
-            row.Title = GetWord(2100054);
+            row.Title = GetWord((int)Define.WordIds.ScheThu);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche06 金曜日
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 66;
-            row.Title = GetWord(2100055);
+            row.Title = GetWord((int)Define.WordIds.ScheFri);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche07 土曜日
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 67;
-            row.Title = GetWord(2100056);
+            row.Title = GetWord((int)Define.WordIds.ScheSat);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche08 日曜日
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 68;
-            row.Title = GetWord(2100057);
+            row.Title = GetWord((int)Define.WordIds.ScheSun);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche09 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 69;
-            row.Title = GetWord(4000141);
+            row.Title = GetWord((int)Define.WordIds.ScheTimeTable1);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche10 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 70;
-            row.Title = GetWord(4000142);
+            row.Title = GetWord((int)Define.WordIds.ScheTimeTable2);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche11 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 71;
-            row.Title = GetWord(4000143);
+            row.Title = GetWord((int)Define.WordIds.ScheOff);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche12 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 72;
-            row.Title = GetWord(4000149);
+            row.Title = GetWord((int)Define.WordIds.ScheEventRec);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche13 イベント録画設定 イベント録画時間
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 73;
-            row.Title = GetWord(4000160);
+            row.Title = GetWord((int)Define.WordIds.ScheEventRecTime);
             MakeComboData(GetKind_RECEvtSchAdvschPosttimeNv3(), row, recProp, false, true, 0);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche14 プリレコード時間
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 74;
-            row.Title = GetWord(4000161);
+            row.Title = GetWord((int)Define.WordIds.SchePreRecTIme);
             MakeComboData(GetKind_RECEvtSchAdvschPreTimetNv3(), row, recProp, false, true, 0);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche15 STATUS
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 75;
-            row.Title = GetWord(4000148);
+            row.Title = GetWord((int)Define.WordIds.ScheScheduleRec);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche16 時間帯1 メール送信
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 76;
-            row.Title = GetWord(4000359);
+            row.Title = GetWord((int)Define.WordIds.ScheMail);
             MakeComboData(GetKind_RECEvtSchAdvschTimeEvtTblAlmMailSendNv3(), row, recProp, false, true, 0, 0);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Sche17 時間帯1 接点送信
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 77;
-            row.Title = GetWord(4000360);
+            row.Title = GetWord((int)Define.WordIds.ScheAlarm);
             MakeComboData(GetKind_RECEvtSchAdvschTimeEvtTblPANPSendNv3(), row, recProp, false, true, 0, 0);
             retList.PageDataDT.Rows.Add(row);
 
@@ -2257,67 +2257,67 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Rec00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 89;
-            row.Title = GetWord(4000170);
+            row.Title = GetWord((int)Define.WordIds.RecSettingRecSetup);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec01 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 90;
-            row.Title = GetWord(111310004);
+            row.Title = GetWord((int)Define.WordIds.Common_Camera);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec02  登録カメラ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 91;
-            row.Title = GetWord(4000777);
+            row.Title = GetWord((int)Define.WordIds.Common_Model);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec03  圧縮モード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 92;
-            row.Title = GetWord(2221006);
+            row.Title = GetWord((int)Define.WordIds.Common_Compression);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec04  撮影画像サイズ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 93;
-            row.Title = GetWord(4000174);
+            row.Title = GetWord((int)Define.WordIds.RecSettingBaseSetup);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec05 Rec 撮影フレームレート
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 94;
-            row.Title = GetWord(4000175);
+            row.Title = GetWord((int)Define.WordIds.RecSettingResolution);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec06 Rec 画質設定
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 95;
-            row.Title = GetWord(4000176);
+            row.Title = GetWord((int)Define.WordIds.RecSettingRate);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec07 Rec 音声録音
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 96;
-            row.Title = GetWord(4000177);
+            row.Title = GetWord((int)Define.WordIds.RecSettingQuality);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec08 Rec スケジュール番号
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 97;
-            row.Title = GetWord(4000178);
+            row.Title = GetWord((int)Define.WordIds.RecSettingAudio);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec09 二行目見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 98;
-            row.Title = GetWord(4000138);
+            row.Title = GetWord((int)Define.WordIds.RecSettingScheduleTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec10 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 99;
-            row.Title = GetWord(111840013);
+            row.Title = GetWord((int)Define.WordIds.Common_Schedule);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec11 撮影画像サイズ
@@ -2358,13 +2358,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_Rec16 説明文
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 105;
-            row.Title = GetWord(4000823);
+            row.Title = GetWord((int)Define.WordIds.Common_Save);
             retList.PageDataDT.Rows.Add(row);
 
             //P_Rec17 説明文２行
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 106;
-            row.Title = GetWord(4000796);
+            row.Title = GetWord((int)Define.WordIds.Common_Cancel);
             retList.PageDataDT.Rows.Add(row);
 
 
@@ -2450,7 +2450,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 // ItemID:115 カメラ撮影スケジュール番号
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 115;
-                row.Title = GetWord(111840013);
+                row.Title = GetWord((int)Define.WordIds.Common_Schedule);
                 MakeComboData(GetKind_RECEvtSchAdvRecCamScheduleNv3(), row, recProp, false, false, ch);
                 retList.PageDataDT.Rows.Add(row);
             }// ch
@@ -2477,19 +2477,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList0 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 79;
-            row.Title = GetWord(4000170);
+            row.Title = GetWord((int)Define.WordIds.RecSettingRecSetup);
             retList.PageDataDT.Rows.Add(row);
 
             //P_RecList1 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 80;
-            row.Title = GetWord(111310004);
+            row.Title = GetWord((int)Define.WordIds.Common_Camera);
             retList.PageDataDT.Rows.Add(row);
 
             //P_RecList2 登録カメラ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 81;
-            row.Title = GetWord(4000777);
+            row.Title = GetWord((int)Define.WordIds.Common_Model);
             stringList = new List<string>();
             CameraData sp;
             for (ch = 0; ch < Define.RecCamNum; ++ch)
@@ -2512,7 +2512,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList3 圧縮モード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 82;
-            row.Title = GetWord(2221006);
+            row.Title = GetWord((int)Define.WordIds.Common_Compression);
             stringList = new List<string>();
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
@@ -2524,7 +2524,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList5 撮影画像サイズ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 83;
-            row.Title = GetWord(4000175);
+            row.Title = GetWord((int)Define.WordIds.RecSettingResolution);
             stringList = new List<string>();
             int intValue;
             for (ch = 0; ch < Define.RecCamNum; ++ch)
@@ -2552,7 +2552,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList6 撮影フレームレート
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 84;
-            row.Title = GetWord(4000176);
+            row.Title = GetWord((int)Define.WordIds.RecSettingRate);
             stringList = new List<string>();
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
@@ -2579,7 +2579,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList7 画質設定
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 85;
-            row.Title = GetWord(4000177);
+            row.Title = GetWord((int)Define.WordIds.RecSettingQuality);
             stringList = new List<string>();
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
@@ -2606,7 +2606,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList8 音声録音
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 86;
-            row.Title = GetWord(4000178);
+            row.Title = GetWord((int)Define.WordIds.RecSettingAudio);
             stringList = new List<string>();
             for (ch = 0; ch < Define.RecCamNum; ++ch)
             {
@@ -2655,7 +2655,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList9 撮影スケジュール番号
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 87;
-            row.Title = GetWord(111840013);
+            row.Title = GetWord((int)Define.WordIds.Common_Schedule);
             int[] scheduleIds = null;
             // scheduleIds must be filled by GetOption; a schedule value that is not among the
             // options shows as empty text.
@@ -2686,7 +2686,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_RecList10 説明文
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 88;
-            row.Title = GetWord(4000806);
+            row.Title = GetWord((int)Define.WordIds.Common_Edit2);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -2713,48 +2713,48 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //P_EvtS0001 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 117;
-            row.Title = GetWord(4000188);
+            row.Title = GetWord((int)Define.WordIds.AlarmActionTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //P_EvtS0101 アラーム出力：ONの時間[秒]
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 118;
-            row.Title = GetWord(4000189);
+            row.Title = GetWord((int)Define.WordIds.AlarmOutputDuration);
             MakeComboData(GetKind_RECEvtEvntAlmOutTimeNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //P_EvtS0102 アラーム発生時：ブザー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 119;
-            row.Title = GetWord(4000190);
+            row.Title = GetWord((int)Define.WordIds.AlarmBuzzerDuration);
             MakeComboData(GetKind_RECEvtEvntAlmBuzzNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //P_EvtS0103 アラーム入力：アラームを自動解除する
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 120;
-            row.Title = GetWord(4000191);
+            row.Title = GetWord((int)Define.WordIds.AlarmAutoResetTime);
             MakeComboData(GetKind_RECEvtEvntAlmAutoResetNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //P_EvtS0104 アラーム発生時に右下メッセージ表示
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 121;
-            row.Title = GetWord(4000192);
+            row.Title = GetWord((int)Define.WordIds.AlarmMsgDisplay);
             MakeComboData(GetKind_RECEvtEvntAlmMessageNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //P_EvtS0105 アラーム発生時のモニタ出力はメインスポットにする
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 122;
-            row.Title = GetWord(4000193);
+            row.Title = GetWord((int)Define.WordIds.AlarmMainMonitorAction);
             MakeComboData(GetKind_RECEvtntMainMoniSpotNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //P_EvtS0110 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 123;
-            row.Title = GetWord(4200085);
+            row.Title = GetWord((int)Define.WordIds.AlarmEventKind);
             retList.PageDataDT.Rows.Add(row);
 
             if (isTrrigerAlamField)
@@ -2762,35 +2762,35 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 //P_EvtS0111 メール添付[TRIGGER ALARM] A映像 画像
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 124;
-                row.Title = GetWord(4000195);
+                row.Title = GetWord((int)Define.WordIds.AlarmEventTermAlarm);
                 MakeCheckBoxData(764, row, recProp, true, 0);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0112 メール添付[TRIGGER ALARM] B映像 画像
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 125;
-                row.Title = GetWord(4000196);
+                row.Title = GetWord((int)Define.WordIds.AlarmEventSiteAlarm);
                 MakeCheckBoxData(764, row, recProp, true, 1);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0113 メール添付[TRIGGER ALARM] C映像 画像
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 126;
-                row.Title = GetWord(4000197);
+                row.Title = GetWord((int)Define.WordIds.AlarmEventCmdAlarm);
                 MakeCheckBoxData(764, row, recProp, true, 2);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0114 メール添付[TRIGGER ALARM] D映像 画像
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 127;
-                row.Title = GetWord(4000198);
+                row.Title = GetWord((int)Define.WordIds.AlarmEventFaceAlarm);
                 MakeCheckBoxData(764, row, recProp, true, 3);
                 retList.PageDataDT.Rows.Add(row);
 
                 //P_EvtS0110 アラームメール添付画像サイズ設定
                 row = retList.PageDataDT.NewPageDataDTRow();
                 row.ItemID = 128;
-                row.Title = GetWord(4200086);
+                row.Title = GetWord((int)Define.WordIds.AlarmEventDisp);
                 MakeComboData(763, row, recProp, false);
                 retList.PageDataDT.Rows.Add(row);
             }
@@ -2809,54 +2809,54 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //TrmAlm00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 129;
-            row.Title = GetWord(4000199);
+            row.Title = GetWord((int)Define.WordIds.AlarmTermTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //TrmAlm01 アラームモード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 130;
-            row.Title = GetWord(4000204);
+            row.Title = GetWord((int)Define.WordIds.AlarmTermAlarmMode);
             MakeComboData(GetKind_RECEvtTrmAlmAlmModeNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //TrmAlm02 ログ書き込み
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 131;
-            row.Title = GetWord(4200071);
+            row.Title = GetWord((int)Define.WordIds.AlarmTermAlarmLog);
             MakeComboData(GetKind_RECEvtTrmAlmLogWriteNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //TrmAlm03 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 132;
-            row.Title = GetWord(4000209);
+            row.Title = GetWord((int)Define.WordIds.AlarmTermTermTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //TrmAlm04 説明文
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 133;
-            row.Title = GetWord(4000211);
+            row.Title = GetWord((int)Define.WordIds.AlarmTermTermNoTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //TrmAlm05 カメラ番号 コンボ
             rowCamNo = retList.PageDataDT.NewPageDataDTRow();
             rowCamNo.ItemID = 134;
-            rowCamNo.Title = GetWord(2231004);
+            rowCamNo.Title = GetWord((int)Define.WordIds.AlarmTermCamRec);
             MakeComboData(GetKind_RECEvtTrmAlmAlmNoCamRecNv3(), rowCamNo, recProp, false, true);
             //TrmAlm06 プリセット番号 テキスト
             rowPresetNo = retList.PageDataDT.NewPageDataDTRow();
             rowPresetNo.ItemID = 135;
-            rowPresetNo.Title = GetWord(4000213);
+            rowPresetNo.Title = GetWord((int)Define.WordIds.AlarmTermPreset);
             MakeTextProp(GetKind_RECEvtTrmAlmAlmNoCamPresetDispNv3(), rowPresetNo, recProp);
             //TrmAlm07 アラーム出力端子 コンボ
             rowOutNo = retList.PageDataDT.NewPageDataDTRow();
             rowOutNo.ItemID = 136;
-            rowOutNo.Title = GetWord(4000214);
+            rowOutNo.Title = GetWord((int)Define.WordIds.AlarmTermAlarmOut);
             MakeComboData(GetKind_RECEvtTrmAlmAlmNoAlmOutNv3(), rowOutNo, recProp, false, true);
             //TrmAlm08 アラーム入力端子 コンボ
             rowInNo = retList.PageDataDT.NewPageDataDTRow();
             rowInNo.ItemID = 137;
-            rowInNo.Title = GetWord(4000215);
+            rowInNo.Title = GetWord((int)Define.WordIds.AlarmTermAlarmInt);
             MakeComboData(GetKind_RECEvtTrmAlmAlmNoAlmInNv3(), rowInNo, recProp, false, true);
             // Reads the camera grid back into one number per alarm. 0 means none, 1 to RecCamNum
             // means that camera, and 99 means several. The preset comes from the first enabled
@@ -2923,51 +2923,51 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //SiteAlm00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 138;
-            row.Title = GetWord(4000200);
+            row.Title = GetWord((int)Define.WordIds.AlarmCamSiteTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //SiteAlm01 アラームモード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 139;
-            row.Title = GetWord(4000204);
+            row.Title = GetWord((int)Define.WordIds.AlarmCamSiteAlarmMode);
             MakeComboData(GetKind_RECEvtSiteAlmAlmModeNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //SiteAlm02 ログ書き込み
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 140;
-            row.Title = GetWord(4200071);
+            row.Title = GetWord((int)Define.WordIds.AlarmCamSiteAlarmLog);
             MakeComboData(GetKind_RECEvtSiteAlmLogWriteNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //SiteAlm03 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 141;
-            row.Title = GetWord(4000210);
+            row.Title = GetWord((int)Define.WordIds.AlarmCamSiteCamTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //SiteAlm04_01 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 142;
-            row.Title = GetWord(2232005);
+            row.Title = GetWord((int)Define.WordIds.AlarmCamSiteCamNoTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //SiteAlm04_02 登録カメラ
             rowCamNo = retList.PageDataDT.NewPageDataDTRow();
             rowCamNo.ItemID = 143;
-            rowCamNo.Title = GetWord(2232002);
+            rowCamNo.Title = GetWord((int)Define.WordIds.AlarmCamSiteCamRec);
             MakeComboData(GetKind_RECEvtSiteAlmAlmNoCamRecNv3(), rowCamNo, recProp, false, true);
 
             //SiteAlm04_03 プリセット番号 テキスト
             rowPresetNo = retList.PageDataDT.NewPageDataDTRow();
             rowPresetNo.ItemID = 144;
-            rowPresetNo.Title = GetWord(4000213);
+            rowPresetNo.Title = GetWord((int)Define.WordIds.AlarmCamSitePreset);
             MakeTextProp(GetKind_RECEvtSiteAlmAlmNoCamPresetDispNv3(), rowPresetNo, recProp);
 
             //SiteAlm04_04 アラーム出力端子　コンボ
             rowOutNo = retList.PageDataDT.NewPageDataDTRow();
             rowOutNo.ItemID = 145;
-            rowOutNo.Title = GetWord(4000214);
+            rowOutNo.Title = GetWord((int)Define.WordIds.AlarmCamSiteAlarmOut);
             MakeComboData(GetKind_RECEvtSiteAlmAlmNoAlmOutNv3(), rowOutNo, recProp, false, true);
 
             for (int i = 0; i < Define.RecCamNum; ++i)
@@ -3023,51 +3023,51 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CmdAlm00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 146;
-            row.Title = GetWord(4000201);
+            row.Title = GetWord((int)Define.WordIds.AlarmCmdTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //CmdAlm01 アラームモード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 147;
-            row.Title = GetWord(4000204);
+            row.Title = GetWord((int)Define.WordIds.AlarmCmdAlarmMode);
             MakeComboData(GetKind_RECEvtCmdAlmAlmModeNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //CmdAlm02 ログ書き込み
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 148;
-            row.Title = GetWord(4200071);
+            row.Title = GetWord((int)Define.WordIds.AlarmCmdAlarmLog);
             MakeComboData(GetKind_RECEvtCmdAlmLogWriteNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //CmdAlm03
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 149;
-            row.Title = GetWord(880100002);
+            row.Title = GetWord((int)Define.WordIds.AlarmCmdCamTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //CmdAlm04
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 150;
-            row.Title = GetWord(4200074);
+            row.Title = GetWord((int)Define.WordIds.AlarmCmdCamNoTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //CmdAlm05 登録カメラ x 128
             rowCamNo = retList.PageDataDT.NewPageDataDTRow();
             rowCamNo.ItemID = 151;
-            rowCamNo.Title = GetWord(2232002);
+            rowCamNo.Title = GetWord((int)Define.WordIds.AlarmCmdCamRec);
             MakeComboData(GetKind_RECEvtCmdAlmAlmNoCamRecNv3(), rowCamNo, recProp, false, true);
 
             //CmdAlm06 プリセット番号
             rowPresetNo = retList.PageDataDT.NewPageDataDTRow();
             rowPresetNo.ItemID = 152;
-            rowPresetNo.Title = GetWord(4000213);
+            rowPresetNo.Title = GetWord((int)Define.WordIds.AlarmCmdPreset);
             MakeTextProp(GetKind_RECEvtCmdAlmAlmNoCamPresetNv3Disp(), rowPresetNo, recProp);
 
             //CmdAlm07 出力端子　コンボ x 128
             rowOutNo = retList.PageDataDT.NewPageDataDTRow();
             rowOutNo.ItemID = 153;
-            rowOutNo.Title = GetWord(4000214);
+            rowOutNo.Title = GetWord((int)Define.WordIds.AlarmCmdAlarmOut);
             MakeComboData(GetKind_RECEvtCmdAlmAlmNoAlmOutNv3(), rowOutNo, recProp, false, true);
 
             for (int i = 0; i < 128; i++)
@@ -3137,39 +3137,39 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //FaceAlm0001 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 155;
-            row.Title = GetWord(4000202);
+            row.Title = GetWord((int)Define.WordIds.AlarmFaceTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //FaceAlm01 アラームモード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 156;
-            row.Title = GetWord(4000204);
+            row.Title = GetWord((int)Define.WordIds.AlarmFaceAlarmMode);
             MakeComboData(GetKind_RECEvtFaceAlmAlmModeNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //FaceAlm02 ログ書き込み
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 157;
-            row.Title = GetWord(4200071);
+            row.Title = GetWord((int)Define.WordIds.AlarmFaceAlarmLog);
             MakeComboData(GetKind_RECEvtFaceAlmLogWriteNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //FaceAlm03 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 158;
-            row.Title = GetWord(4000210);
+            row.Title = GetWord((int)Define.WordIds.AlarmFaceCamTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //FaceAlm04_01 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 159;
-            row.Title = GetWord(2232005);
+            row.Title = GetWord((int)Define.WordIds.AlarmFaceCamNoTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //FaceAlm04_02 アラーム出力
             rowOutNo = retList.PageDataDT.NewPageDataDTRow();
             rowOutNo.ItemID = 161;
-            rowOutNo.Title = GetWord(4000216);
+            rowOutNo.Title = GetWord((int)Define.WordIds.AlarmFaceAlarmOut);
             MakeComboData(GetKind_RECEvtFaceAlmAlmNoAlmOutNv3(), rowOutNo, recProp, false, true, 0);
             for (int i = 0; i < Define.RecFaceNum; ++i)
             {
@@ -3200,12 +3200,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 //FaceAlm04_03 映像と検知枠を表示 — 有効チェックボックス
                 rowLiveOn = retList.PageDataDT.NewPageDataDTRow();
                 rowLiveOn.ItemID = 160;
-                rowLiveOn.Title = GetWord(6040105);
+                rowLiveOn.Title = GetWord((int)Define.WordIds.AlarmFaceCamRec);
                 MakeCheckBoxData(844, rowLiveOn, recProp, true, 0);
                 //FaceAlm04_04 映像と検知枠を表示 — 顔部分を丸く囲む
                 rowPreView = retList.PageDataDT.NewPageDataDTRow();
                 rowPreView.ItemID = 162;
-                rowPreView.Title = GetWord(4000238);
+                rowPreView.Title = GetWord((int)Define.WordIds.AlarmFaceUseForm);
                 MakeComboData(845, rowPreView, recProp, false, true, 0);
                 for (int i = 0; i < Define.RecFaceNum; ++i)
                 {
@@ -3230,27 +3230,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Advanced0001 子機映像読込枚数
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 163;
-            row.Title = GetWord(4000233);
+            row.Title = GetWord((int)Define.WordIds.AlarmAdvCommRecMode);
             MakeComboData(GetKind_RECEvtEvntCommRecModeNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //Advanced0002 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 164;
-            row.Title = GetWord(4000236);
+            row.Title = GetWord((int)Define.WordIds.AlarmAdvCommReMark);
             retList.PageDataDT.Rows.Add(row);
 
             //Advanced0003 アラームランプ消灯：アラーム検知後10秒
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 165;
-            row.Title = GetWord(4000234);
+            row.Title = GetWord((int)Define.WordIds.AlarmAdvCommAlmHold);
             MakeComboData(GetKind_RECEvtEvntCommAlmHoldNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //Advanced0004 拠点アラームサーバー：ポート
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 166;
-            row.Title = GetWord(4000235);
+            row.Title = GetWord((int)Define.WordIds.AlarmAdvCommSiteAlarm);
             MakeTextProp(GetKind_RECEvtEvntCommSiteAlmPortNv3(), row, recProp);
             MakeTextData(GetKind_RECEvtEvntCommSiteAlmPortNv3(), row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
@@ -3265,32 +3265,32 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkBase00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 167;
-            row.Title = GetWord(4000368);
+            row.Title = GetWord((int)Define.WordIds.NwBaseNetworkTitle);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase01 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 168;
-            row.Title = GetWord(4200054);
+            row.Title = GetWord((int)Define.WordIds.NwBaseCamPcPort);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase02
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 169;
-            row.Title = GetWord(4200055);
+            row.Title = GetWord((int)Define.WordIds.NwBasePcPort);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase03 IPアドレス
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 170;
-            row.Title = GetWord(4000370);
+            row.Title = GetWord((int)Define.WordIds.NwBaseIpAddress);
             MakeByteArray(592, row, recProp, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase04 サブネットマスク１
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 171;
-            row.Title = GetWord(4000371);
+            row.Title = GetWord((int)Define.WordIds.NwBaseSubnetMask);
             MakeByteArray(593, row, recProp, 0);
             retList.PageDataDT.Rows.Add(row);
 
@@ -3309,75 +3309,75 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkBase07 デフォルトゲートウェイ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 174;
-            row.Title = GetWord(4000372);
+            row.Title = GetWord((int)Define.WordIds.NwBaseGatway);
             MakeByteArray(594, row, recProp, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase08 DHCP
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 175;
-            row.Title = GetWord(4000373);
+            row.Title = GetWord((int)Define.WordIds.NwBaseSpeed);
             MakeComboData(587, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase09 プロキシサーバー使用設定
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 176;
-            row.Title = GetWord(4000374);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDNSTitle);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase10  プロキシサーバー使用設定
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 177;
-            row.Title = GetWord(4000375);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDNS);
             MakeComboData(600, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase11 接続先アドレス
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 178;
-            row.Title = GetWord(4000376);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDNSPrimary);
             MakeTextData(601, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase12 ポート
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 179;
-            row.Title = GetWord(4000377);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDNSSecondary);
             MakeTextData(602, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase13 ユーザー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 180;
-            row.Title = GetWord(4000378);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDNSDomain);
             MakeTextData(603, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase14 送信設定
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 181;
-            row.Title = GetWord(4000348);
+            row.Title = GetWord((int)Define.WordIds.NwBaseOtherTitle);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase15 送信間隔（秒）
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 182;
-            row.Title = GetWord(4000383);
+            row.Title = GetWord((int)Define.WordIds.NwBaseHttpPort);
             MakeTextData(591, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase16 返信待ち受け時間（秒）
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 183;
-            row.Title = GetWord(4000384);
+            row.Title = GetWord((int)Define.WordIds.NwBaseFtpPort);
             MakeTextData(590, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkBase16 「１回」
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 184;
-            row.Title = GetWord(4000435);
+            row.Title = GetWord((int)Define.WordIds.NwBaseFtpAlter);
             MakeComboData(589, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
@@ -3387,11 +3387,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NV3以前と以降で、ラベルが違うので注意
             if (RecType == Define.NvRecType.NV300)
             {
-                row.Title = GetWord(4000441);
+                row.Title = GetWord((int)Define.WordIds.NwBaseInternetMode);
             }
             else
             {
-                row.Title = GetWord(4200187);
+                row.Title = GetWord((int)Define.WordIds.NwBaseInternetModeNv2);
             }
             // The port combo is filled only from the 1.4.0 level on. Older levels get the row
             // without choices.
@@ -3411,44 +3411,44 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkDDNS00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 186;
-            row.Title = GetWord(2272011);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDdnsTitle);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkDDNS01 ダイレクトDNS サーバー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 187;
-            row.Title = GetWord(2272001);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDdns);
             MakeComboData(604, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS02 共有アドレスフォルダ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 188;
-            row.Title = GetWord(2272016);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDdnsViewnetURL);
             MakeTextData(614, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS03 共有パスワードファイル名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 189;
-            row.Title = GetWord(2272017);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDdnsViewnetLink);
             MakeTextData(615, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS04 ダイナミックDNS DNSサーバー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 190;
-            row.Title = GetWord(2272005);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDdnsViewnetInterval);
             MakeComboData(612, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS05 ダイナミックDNS ドメイン名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 191;
-            row.Title = GetWord(2272002);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDdnsDynDNSHostName);
             MakeTextProp(618, row, recProp);
             MakeTextData(618, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkDDNS06 ダイナミックDNS 子機カメラ あり/なし
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 192;
-            row.Title = GetWord(2272005);
+            row.Title = GetWord((int)Define.WordIds.NwBaseDdnsDynDNSInterval);
             MakeComboData(616, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
@@ -3462,13 +3462,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkMail00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 193;
-            row.Title = GetWord(4000385);
+            row.Title = GetWord((int)Define.WordIds.NwMailTitle);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail01 送信元メールアドレス
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 194;
-            row.Title = GetWord(4000386);
+            row.Title = GetWord((int)Define.WordIds.NwMailSMTPSrvAddress);
             MakeTextProp(622, row, recProp);
             MakeTextData(622, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
@@ -3476,7 +3476,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkMail03 SMTPサーバー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 195;
-            row.Title = GetWord(4000387);
+            row.Title = GetWord((int)Define.WordIds.NwMailSMTPSrvPort);
             MakeTextProp(619, row, recProp);
             MakeTextData(619, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
@@ -3484,7 +3484,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkMail04 POP before SMTP 接続先POP3サーバー
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 196;
-            row.Title = GetWord(4000388);
+            row.Title = GetWord((int)Define.WordIds.NwMailPOPSrvAddress);
             MakeTextProp(623, row, recProp);
             MakeTextData(623, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
@@ -3492,92 +3492,92 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkMail05 メール認証方法
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 197;
-            row.Title = GetWord(4000389);
+            row.Title = GetWord((int)Define.WordIds.NwMailAuthMode);
             MakeComboData(620, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail06 ユーザー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 198;
-            row.Title = GetWord(4000052);
+            row.Title = GetWord((int)Define.WordIds.NwMailAuthUserName);
             MakeTextProp(624, row, recProp);
             MakeTextData(624, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail07 パスワード
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 199;
-            row.Title = GetWord(4000053);
+            row.Title = GetWord((int)Define.WordIds.NwMailAuthPassword);
             MakeTextProp(625, row, recProp);
             MakeTextData(625, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail08 APOPサーバー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 200;
-            row.Title = GetWord(4000393);
+            row.Title = GetWord((int)Define.WordIds.NwMailFromMailAddr);
             MakeTextProp(626, row, recProp);
             MakeTextData(626, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail09 APOPの暗号化
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 201;
-            row.Title = GetWord(4200041);
+            row.Title = GetWord((int)Define.WordIds.NwMailSSL);
             MakeComboData(621, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail10 送信先メールアドレス 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 202;
-            row.Title = GetWord(4000394);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAddrTitle);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail11 送信先メールアドレス01
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 203;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAddr1);
             MakeTextProp(627, row, recProp);
             MakeTextData(627, row, recProp, true, 0);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail12 TO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 204;
-            row.Title = GetWord(4000396);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailError1);
             MakeCheckBoxData(628, row, recProp, false, 0);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail13 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 205;
-            row.Title = GetWord(4000397);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAlarm1);
             MakeCheckBoxData(629, row, recProp, false, 0);
             retList.PageDataDT.Rows.Add(row);
 
             // NetworkMail14 送信先メールアドレス02
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 206;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAddr2);
             MakeTextProp(627, row, recProp);
             MakeTextData(627, row, recProp, true, 1);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail15 TO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 207;
-            row.Title = GetWord(4000396);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailError2);
             MakeCheckBoxData(628, row, recProp, false, 1);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail16 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 208;
-            row.Title = GetWord(4000397);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAlarm2);
             MakeCheckBoxData(629, row, recProp, false, 1);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail17 送信先メールアドレス03
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 209;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAddr3);
             MakeTextProp(627, row, recProp);
             MakeTextData(627, row, recProp, true, 2);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail18 TO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 210;
-            row.Title = GetWord(4000396);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailError3);
             retList.PageDataDT.Rows.Add(row);
             // The row is added before its value is set. The value still appears because the row
             // object is shared.
@@ -3585,26 +3585,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NetworkMail19 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 211;
-            row.Title = GetWord(4000397);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAlarm3);
             MakeCheckBoxData(629, row, recProp, false, 2);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail20 送信先メールアドレス04
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 212;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAddr4);
             MakeTextProp(627, row, recProp);
             MakeTextData(627, row, recProp, true, 3);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail21 TO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 213;
-            row.Title = GetWord(4000396);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailError4);
             MakeCheckBoxData(628, row, recProp, false, 3);
             retList.PageDataDT.Rows.Add(row);
             // NetworkMail22 CC
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 214;
-            row.Title = GetWord(4000397);
+            row.Title = GetWord((int)Define.WordIds.NwMailToMailAlarm4);
             MakeCheckBoxData(629, row, recProp, false, 3);
             retList.PageDataDT.Rows.Add(row);
 
@@ -3618,79 +3618,79 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Alm00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 215;
-            row.Title = GetWord(4000398);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmTitle);
             retList.PageDataDT.Rows.Add(row);
             //Alm01 障害メールを送信するディスク容量残量値（%）
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 216;
-            row.Title = GetWord(4000399);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmPort);
             MakeTextProp(630, row, recProp);
             MakeTextData(630, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //Alm02 障害メールを送信するディスク容量残量状態
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 217;
-            row.Title = GetWord(4000400);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmRetry);
             MakeComboData(631, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //Alm03 障害メール送信先メールアドレス
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 218;
-            row.Title = GetWord(4000401);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddrTitle);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_1
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 219;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr1);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 0);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_2
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 220;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr2);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 1);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_3
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 221;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr3);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 2);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_4
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 222;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr4);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 3);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_5
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 223;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr5);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 4);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_6
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 224;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr6);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 5);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_7
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 225;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr7);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 6);
             retList.PageDataDT.Rows.Add(row);
             //Alm03_8
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 226;
-            row.Title = GetWord(4000395);
+            row.Title = GetWord((int)Define.WordIds.NwPanaAlmToAddr8);
             MakeTextProp(632, row, recProp);
             MakeTextData(632, row, recProp, true, 7);
             retList.PageDataDT.Rows.Add(row);
@@ -3705,58 +3705,58 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // NTP00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 227;
-            row.Title = GetWord(4000402);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpNTPTitle);
             retList.PageDataDT.Rows.Add(row);
             // NTP01 自動時刻合わせを行う
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 228;
-            row.Title = GetWord(4000403);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpNTPAuto);
             MakeComboData(633, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP02 SNTPサーバー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 229;
-            row.Title = GetWord(4000376);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpNTPAddrPrimary);
             MakeTextProp(634, row, recProp);
             MakeTextData(634, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP03 タイムゾーン
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 230;
-            row.Title = GetWord(4000377);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpNTPAddrSecondary);
             MakeTextProp(635, row, recProp);
             MakeTextData(635, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP04 PING送信設定
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 231;
-            row.Title = GetWord(4000405);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpSNMPTitle);
             retList.PageDataDT.Rows.Add(row);
             // NTP05 PING先サーバー1
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 232;
-            row.Title = GetWord(4000406);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpSNMPCommunity);
             MakeTextProp(636, row, recProp);
             MakeTextData(636, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP06 PING先サーバー2
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 233;
-            row.Title = GetWord(4000407);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpSNMPName);
             MakeTextProp(638, row, recProp);
             MakeTextData(638, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP07 PING先サーバー3
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 234;
-            row.Title = GetWord(4000408);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpSNMPLocate);
             MakeTextProp(639, row, recProp);
             MakeTextData(639, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             // NTP08 NTPサーバー名
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 235;
-            row.Title = GetWord(4000409);
+            row.Title = GetWord((int)Define.WordIds.NwNtpSnmpSNMPContact);
             MakeTextProp(637, row, recProp);
             MakeTextData(637, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
@@ -3776,13 +3776,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //UpStr 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 237;
-            row.Title = GetWord(4000452);
+            row.Title = GetWord((int)Define.WordIds.UserBaseTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //Up01a ユーザー認証を行う
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 238;
-            row.Title = GetWord(4000453);
+            row.Title = GetWord((int)Define.WordIds.UserBaseAutoLogin);
             MakeComboData(652, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
@@ -3813,7 +3813,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up01c リモート用のユーザーIDを選択
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 239;
-            row.Title = GetWord(4000454);
+            row.Title = GetWord((int)Define.WordIds.UserBaseAutoLoginUser);
             recProp.GetValue((int)RecProperties.PropRecKind.USRAutoLoginUserUserNameNv3, ref userStr);
             row.Value = userStr;
             retList.PageDataDT.Rows.Add(row);
@@ -3821,62 +3821,62 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up01d 携帯向けのユーザーID認証を行う
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 240;
-            row.Title = GetWord(4000455);
+            row.Title = GetWord((int)Define.WordIds.UserBaseEasyLogin);
             MakeComboData(653, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
             //Up01e 携帯向けのユーザーIDを選択
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 241;
-            row.Title = GetWord(4000456);
+            row.Title = GetWord((int)Define.WordIds.UserBaseAutoLogout);
             MakeComboData(654, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
 
             //Up01f 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 242;
-            row.Title = GetWord(4000457);
+            row.Title = GetWord((int)Define.WordIds.UserBaseNwTitle);
             retList.PageDataDT.Rows.Add(row);
             //Up01g 操作禁止ボタンを有効
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 243;
-            row.Title = GetWord(4000458);
+            row.Title = GetWord((int)Define.WordIds.UserBaseNwUserAuth);
             MakeComboData(655, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
             //Up01h
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 244;
-            row.Title = GetWord(4000459);
+            row.Title = GetWord((int)Define.WordIds.UserBaseLevelTitle);
             retList.PageDataDT.Rows.Add(row);
             //Up01i
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 245;
-            row.Title = GetWord(4000460);
+            row.Title = GetWord((int)Define.WordIds.UserBaseOpeContentTitle);
             retList.PageDataDT.Rows.Add(row);
             //Up01j 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 246;
-            row.Title = GetWord(4000487) + "\r\n" + GetWord(4000461);
+            row.Title = GetWord((int)Define.WordIds.UserAdminLevel) + "\r\n" + GetWord((int)Define.WordIds.UserBaseAdminTitle);
             retList.PageDataDT.Rows.Add(row);
             //Up01 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 247;
-            row.Title = GetWord(4000462);
+            row.Title = GetWord((int)Define.WordIds.UserBaseOperatorTitle);
             retList.PageDataDT.Rows.Add(row);
             //Up02 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 248;
-            row.Title = GetWord(4000463);
+            row.Title = GetWord((int)Define.WordIds.UserBaseViewerTitle);
             retList.PageDataDT.Rows.Add(row);
             //Up03 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 249;
-            row.Title = GetWord(4000464);
+            row.Title = GetWord((int)Define.WordIds.UserBaseLogoutTitle);
             retList.PageDataDT.Rows.Add(row);
             //Up04 A映像 表示制限
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 250;
-            row.Title = GetWord(4000465);
+            row.Title = GetWord((int)Define.WordIds.UserBaseLiveCtrl);
             bool[] treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
@@ -3888,7 +3888,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up05 B映像 表示制限
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 251;
-            row.Title = GetWord(4000466);
+            row.Title = GetWord((int)Define.WordIds.UserBaseCamCtrl);
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
@@ -3900,7 +3900,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up06 C映像 表示制限
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 252;
-            row.Title = GetWord(4000467);
+            row.Title = GetWord((int)Define.WordIds.UserBasePlaySrch);
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
@@ -3912,7 +3912,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up07 D映像 表示制限
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 253;
-            row.Title = GetWord(4000468);
+            row.Title = GetWord((int)Define.WordIds.UserBaseCopy);
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
@@ -3924,7 +3924,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up08 画像の操作
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 254;
-            row.Title = GetWord(4000469);
+            row.Title = GetWord((int)Define.WordIds.UserBaseAlarmReset);
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
@@ -3936,7 +3936,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up09 PTZ
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 255;
-            row.Title = GetWord(4000470);
+            row.Title = GetWord((int)Define.WordIds.UserBaseErrorReset);
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
@@ -3948,7 +3948,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up10 AUDIO
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 256;
-            row.Title = GetWord(4000471);
+            row.Title = GetWord((int)Define.WordIds.UserBaseSetup);
             treat = new bool[4];
             for (int i = 0; i < 4; ++i)
             {
@@ -3960,13 +3960,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Up11 機能操作
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 257;
-            row.Title = GetWord(4000472);
+            row.Title = GetWord((int)Define.WordIds.UserBaseCamView);
             retList.PageDataDT.Rows.Add(row);
 
             //Up12 カメラ操作禁止
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 258;
-            row.Title = GetWord(4000474);
+            row.Title = GetWord((int)Define.WordIds.UserBaseCamNo);
             for (int i = 0; i < 4; ++i)
             {
                 for (int j = 0; j < Define.RecCamNum; ++j)
@@ -3998,7 +3998,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //UsrList_a 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 260;
-            row.Title = GetWord(4000475);
+            row.Title = GetWord((int)Define.WordIds.UserEntryTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //UsrList_b 見出し
@@ -4028,7 +4028,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Users3 見出し：保存後は再起動しないと反映しない
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 265;
-            row.Title = GetWord(4000483);
+            row.Title = GetWord((int)Define.WordIds.UserEntryEditTitle);
             retList.PageDataDT.Rows.Add(row);
             //Users30 ユーザー有効フラグ
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -4109,17 +4109,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //Us04b 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 270;
-            row.Title = GetWord(4000799);
+            row.Title = GetWord((int)Define.WordIds.Common_Entry);
             retList.PageDataDT.Rows.Add(row);
             //Us04c 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 271;
-            row.Title = GetWord(4000800);
+            row.Title = GetWord((int)Define.WordIds.Common_Edit);
             retList.PageDataDT.Rows.Add(row);
             //Us04d 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 272;
-            row.Title = GetWord(3000006);
+            row.Title = GetWord((int)Define.WordIds.Common_Delete);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -4137,13 +4137,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CmnUser01a_CmnUser00a 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 273;
-            row.Title = GetWord(4000484);
+            row.Title = GetWord((int)Define.WordIds.UserAdminTitle);
             retList.PageDataDT.Rows.Add(row);
 
             // ユーザー認証用文字列
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 274;
-            row.Title = GetWord(4000485);
+            row.Title = GetWord((int)Define.WordIds.UserAdminUserName);
             recProp.GetValue((int)RecProperties.PropRecKind.USRAddAdminUserNameNv3, 0, ref s);
             row.Value = s;
             MakeTextProp(665, row, recProp);
@@ -4170,7 +4170,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CmnUser01bc 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 276;
-            row.Title = GetWord(4000858);
+            row.Title = GetWord((int)Define.WordIds.UserAdminPassword2);
             retList.PageDataDT.Rows.Add(row);
             //CmnUser04 認証レベル
             row = retList.PageDataDT.NewPageDataDTRow();
@@ -4180,7 +4180,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CmnUser09 認証レベル
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 278;
-            row.Title = GetWord(4000487);
+            row.Title = GetWord((int)Define.WordIds.UserAdminLevel);
             MakeComboData(668, row, recProp, false, false, 0);
             retList.PageDataDT.Rows.Add(row);
             //CmnUser14 アラーム
@@ -4208,7 +4208,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //CmnUser02 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 281;
-            row.Title = GetWord(4000799);
+            row.Title = GetWord((int)Define.WordIds.Common_Entry);
             retList.PageDataDT.Rows.Add(row);
 
             return retList;
@@ -4221,43 +4221,43 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //System00 見出し
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 282;
-            row.Title = GetWord(4000517);
+            row.Title = GetWord((int)Define.WordIds.SysMngTitle);
             retList.PageDataDT.Rows.Add(row);
 
             //System01 プログラム情報を表示
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 283;
-            row.Title = GetWord(4000519);
+            row.Title = GetWord((int)Define.WordIds.SysMngErrorOut);
             MakeComboData(682, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System02 無操作時の再生映像消灯(15分毎にチェック)
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 284;
-            row.Title = GetWord(4000518);
+            row.Title = GetWord((int)Define.WordIds.SysMngErrorBuzzer);
             MakeComboData(681, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System03 起動時に表示する初期画面
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 285;
-            row.Title = GetWord(4000520);
+            row.Title = GetWord((int)Define.WordIds.SysMngLinkError);
             MakeComboData(683, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System04 ログイン時の機能選択状態への移行
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 286;
-            row.Title = GetWord(4000521);
+            row.Title = GetWord((int)Define.WordIds.SysMngHDDHourMeter);
             MakeComboData(684, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System05 撮影の停止操作
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 287;
-            row.Title = GetWord(4000522);
+            row.Title = GetWord((int)Define.WordIds.SysMngAutoDelete);
             MakeComboData(685, row, recProp, false);
             retList.PageDataDT.Rows.Add(row);
             //System06 ログメッセージ詳細
             row = retList.PageDataDT.NewPageDataDTRow();
             row.ItemID = 288;
-            row.Title = GetWord(4200075);
+            row.Title = GetWord((int)Define.WordIds.SysMngCamTimeAutoSet);
             MakeComboData(687, row, recProp, true);
             retList.PageDataDT.Rows.Add(row);
 
