@@ -31,17 +31,17 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		public void GetAlarmLinkageInfoExecTrans(SQLiteDBConnection dbConnect)
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "SqlCamera.GetCameraInfoExecTrans()");
-			StringBuilder stringBuilder = new StringBuilder();
+			StringBuilder sqlCommandText = new StringBuilder();
 			// A new collection per run keeps lists returned earlier unchanged.
 			_dataAlarmLinkageInfo = new Collection<AlarmLinkageModel>();
 			_dataAlarmLinkageInfo.Clear();
 			// The same command object is reused, and its text is replaced on every run.
 			SQLiteCommand command = sqlGetFMserverCameraInfo;
-			stringBuilder.Append(" SELECT ");
-			stringBuilder.Append("ALARM_LINKAGE_ID, CAMERA_ID, ALARM_TYPE, GROUP_SEQ,IVMD_USER_DEFINED_ID ");
-			stringBuilder.Append("FROM T_MALARM_LINKAGE ");
-			stringBuilder.Append(" ORDER BY ALARM_LINKAGE_ID");
-			command.CommandText = stringBuilder.ToString();
+			sqlCommandText.Append(" SELECT ");
+			sqlCommandText.Append("ALARM_LINKAGE_ID, CAMERA_ID, ALARM_TYPE, GROUP_SEQ,IVMD_USER_DEFINED_ID ");
+			sqlCommandText.Append("FROM T_MALARM_LINKAGE ");
+			sqlCommandText.Append(" ORDER BY ALARM_LINKAGE_ID");
+			command.CommandText = sqlCommandText.ToString();
 			if (dbConnect == null)
 			{
 				throw new ArgumentNullException("dbConnect");

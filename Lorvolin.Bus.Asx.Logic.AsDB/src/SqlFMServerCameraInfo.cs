@@ -54,25 +54,25 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "SqlCamera.GetCameraInfoExecTrans()");
 			string targetSql = "";
-			StringBuilder stringBuilder = new StringBuilder();
+			StringBuilder sqlCommandText = new StringBuilder();
 			// A new collection is made per run so wrappers handed out earlier keep their rows.
 			_dataFMSCamInfo = new Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO>();
 			_dataFMSCamInfo.Clear();
 			SQLiteCommand command = sqlGetFMserverCameraInfo;
 			command.Parameters.Clear();
-			stringBuilder.Append(" SELECT ");
-			stringBuilder.Append("CAMERA_ID, CHANNEL_ID, GUID ");
-			stringBuilder.Append("FROM T_MFMSERVER_CAMERA ");
+			sqlCommandText.Append(" SELECT ");
+			sqlCommandText.Append("CAMERA_ID, CHANNEL_ID, GUID ");
+			sqlCommandText.Append("FROM T_MFMSERVER_CAMERA ");
 			if (_equipmentID != 0)
 			{
 				command.Parameters.Add("@equipmentId", DbType.Int32).Value = _equipmentID;
 				// targetSql is still empty here, so this yields " WHERE ".
 				SetSQLConditionPhrase(ref targetSql);
-				stringBuilder.Append(targetSql);
-				stringBuilder.Append("EQUIPMENT_ID = @equipmentId");
+				sqlCommandText.Append(targetSql);
+				sqlCommandText.Append("EQUIPMENT_ID = @equipmentId");
 			}
-			stringBuilder.Append(" ORDER BY EQUIPMENT_ID,CHANNEL_ID");
-			command.CommandText = stringBuilder.ToString();
+			sqlCommandText.Append(" ORDER BY EQUIPMENT_ID,CHANNEL_ID");
+			command.CommandText = sqlCommandText.ToString();
 			if (dbConnect == null)
 			{
 				throw new ArgumentNullException("dbConnect");
