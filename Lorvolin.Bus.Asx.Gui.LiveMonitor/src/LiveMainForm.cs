@@ -875,9 +875,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             {
                 // The block is treated as 64 records of 12 bytes (64 * 12 = 768); the equipment ID
                 // is a 4-byte int at offset 0 and the flag a 2-byte short at offset 8 of each
-                // record. Changing the record size or count means changing 768, 64 and 12
+                // record. Changing the record size or count means changing SHARED_MEMORY_SIZE, 64 and 12
                 // together.
-                UnmanagedMemoryStream shmStream = new UnmanagedMemoryStream( (byte*)(void*)m_memAreaPointer , 768 , 768 , FileAccess.ReadWrite );
+                UnmanagedMemoryStream shmStream = new UnmanagedMemoryStream( (byte*)(void*)m_memAreaPointer , SHARED_MEMORY_SIZE , SHARED_MEMORY_SIZE , FileAccess.ReadWrite );
                 byte[] ridBytes = new byte[4];
                 byte[] proWaitBytes = new byte[2];
 
