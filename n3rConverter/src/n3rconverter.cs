@@ -2004,9 +2004,9 @@ namespace n3rConverter
             
                 if (!string.IsNullOrEmpty(message))
                 {
-                    if (msgList.Items.Count > 255)
+                    if (msgList.Items.Count > MAX_LIST_ITEM_COUNT)
                     {
-                        msgList.Items.RemoveAt(255);
+                        msgList.Items.RemoveAt(MAX_LIST_ITEM_COUNT);
                     }
 
                     string strMsg = null;
