@@ -35,7 +35,7 @@ namespace Lorvolin.Bus.Asx.Service
 			int i = 0;
 			while(serviceEnumerator.MoveNext())
 			{
-				string serviceName = ((KeyValuePair<string, IServiceExecutor>)serviceEnumerator.Current).Key;
+				string serviceName = serviceEnumerator.Current.Key;
 				_serviceInstallers[i] = new ServiceInstaller();
 				_serviceInstallers[i].StartType = ServiceStartMode.Automatic;
 				_serviceInstallers[i].ServiceName = serviceName;

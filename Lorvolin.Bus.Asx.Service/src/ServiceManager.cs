@@ -185,7 +185,7 @@ namespace Lorvolin.Bus.Asx.Service
 			int i = 0;
 			while (enumerator.MoveNext())
 			{
-				AsServiceBase service = new AsServiceBase(((KeyValuePair<string, IServiceExecutor>)enumerator.Current).Key);
+				AsServiceBase service = new AsServiceBase(enumerator.Current.Key);
 				service.ServiceExecutor = enumerator.Current.Value;
 				servicesToRun[i] = service;
 				i++;
