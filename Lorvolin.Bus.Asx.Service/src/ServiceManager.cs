@@ -164,15 +164,15 @@ namespace Lorvolin.Bus.Asx.Service
 				// Searches all descendants of the service element, so nested depended_on elements
 				// count as well.
 				XmlNodeList dependedOns = o.GetElementsByTagName("depended_on");
-				List<string> dependedOns2 = new List<string>();
+				List<string> dependedOnNames = new List<string>();
 				for (int j = 0; j < dependedOns.Count; j++)
 				{
 					XmlElement e = (XmlElement)dependedOns.Item(j);
-					dependedOns2.Add(e.GetAttribute("value"));
+					dependedOnNames.Add(e.GetAttribute("value"));
 				}
 				// Always stores an array, empty when there are no depended_on elements, so
 				// GetDependedOn never returns null for a known name.
-				_dependedOns.Add(name, dependedOns2.ToArray());
+				_dependedOns.Add(name, dependedOnNames.ToArray());
 				#endregion
 			}
 
