@@ -116,15 +116,15 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                     // 属性値を取得する
                     string macAddress = messagesElement.GetAttribute("mac_address");
 
-                    XmlNodeList list2 = messagesElement.GetElementsByTagName("message");
-                    for (int loopCount2 = 0; loopCount2 < list2.Count; ++loopCount2)
+                    XmlNodeList messageList = messagesElement.GetElementsByTagName("message");
+                    for (int messageCount = 0; messageCount < messageList.Count; ++messageCount)
                     {
-                        XmlElement element2 = (XmlElement)list2.Item(loopCount2);
+                        XmlElement messageElement = (XmlElement)messageList.Item(messageCount);
 
                         // 属性値を取得する
-                        string category = element2.GetAttribute("category");
-                        string msgId = element2.GetAttribute("msgid");
-                        string alarmReason = element2.GetAttribute("alarmReason");
+                        string category = messageElement.GetAttribute("category");
+                        string msgId = messageElement.GetAttribute("msgid");
+                        string alarmReason = messageElement.GetAttribute("alarmReason");
 
                         try
                         {
@@ -133,15 +133,15 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                             int i_category = Convert.ToByte(category, 16);
                             byte b_msgId = Convert.ToByte(msgId, 16);
 
-                            XmlNodeList chList = element2.GetElementsByTagName("ch");
+                            XmlNodeList chList = messageElement.GetElementsByTagName("ch");
                             for (int chCount = 0; chCount < chList.Count; ++chCount)
                             {
-                                XmlElement element3 = (XmlElement)chList.Item(chCount);
+                                XmlElement chElement = (XmlElement)chList.Item(chCount);
 
                                 short ch;
                                 // A ch entry whose number is not a valid short is skipped
                                 // silently.
-                                if (short.TryParse(element3.GetAttribute("number"), out ch) == false)
+                                if (short.TryParse(chElement.GetAttribute("number"), out ch) == false)
                                 {
                                     continue;
                                 }
@@ -150,9 +150,9 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                                 {
                                     // 本文を取得する
                                     string message = "";
-                                    for (int childLoopCount = 0; childLoopCount < element3.ChildNodes.Count; childLoopCount++)
+                                    for (int childLoopCount = 0; childLoopCount < chElement.ChildNodes.Count; childLoopCount++)
                                     {
-                                        XmlNode childNode = element3.ChildNodes[childLoopCount];
+                                        XmlNode childNode = chElement.ChildNodes[childLoopCount];
                                         if (childNode.NodeType == XmlNodeType.Text)
                                         {
                                             message = childNode.Value;
