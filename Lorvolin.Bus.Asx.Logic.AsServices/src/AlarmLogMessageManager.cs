@@ -241,7 +241,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         /// <summary>
         /// キー文字列の生成
         /// </summary>
-        private static string MakeKey(int category, byte msgId, byte alamReason, string macAddress, short ch)
+        private static string MakeKey(int category, byte msgId, byte alarmReason, string macAddress, short ch)
         {
             // null and the empty string give the same key.
             string keyMacAddress = "";
@@ -252,7 +252,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             // Example: category 0x12, msgId 0x05, reason 0, channel 3, MAC "AA" gives
             // "00000012_05_00_03_AA"; a channel over 99 or a negative one widens the field but
             // stays unique.
-            return String.Format("{0:x8}_{1:x2}_{2:x2}_{3:d2}_{4}", category, msgId, alamReason, ch, keyMacAddress);
+            return String.Format("{0:x8}_{1:x2}_{2:x2}_{3:d2}_{4}", category, msgId, alarmReason, ch, keyMacAddress);
         }
 
         #region テスト用プロパティ
