@@ -117,7 +117,7 @@ namespace WindowsService1
             while (enum1.MoveNext())
             {
                 int eqId = enum1.Current.Key;
-                var eqInstance = (IEquipment)enum1.Current.Value;
+                var eqInstance = enum1.Current.Value;
                 eqInstance.AfterLogOn(1);
             }
         }
