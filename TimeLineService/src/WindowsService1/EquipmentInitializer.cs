@@ -113,11 +113,11 @@ namespace WindowsService1
             var equip = EquipmentManager.Instance.Equipments;
             // AfterLogOn is called on each loaded equipment only after Load has finished, with 1
             // as the other initializers pass.
-            var enum1 = equip.GetEnumerator();
-            while (enum1.MoveNext())
+            var equipEnumerator = equip.GetEnumerator();
+            while (equipEnumerator.MoveNext())
             {
-                int eqId = enum1.Current.Key;
-                var eqInstance = enum1.Current.Value;
+                int eqId = equipEnumerator.Current.Key;
+                var eqInstance = equipEnumerator.Current.Value;
                 eqInstance.AfterLogOn(1);
             }
         }
