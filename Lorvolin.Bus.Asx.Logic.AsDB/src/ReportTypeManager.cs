@@ -964,9 +964,9 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 				// 機器情報取得
 				//-----------------------
 				Collection<EquipmentModel> equipmentList = new Collection<EquipmentModel>();
-				CommandInfo command;
-				PermissionController.Instance.QueryCommand("EquipmentInfo", null, out command);
-				if ((null != command) && (command.CommandStatus
+				CommandInfo equipmentCommand;
+				PermissionController.Instance.QueryCommand("EquipmentInfo", null, out equipmentCommand);
+				if ((null != equipmentCommand) && (equipmentCommand.CommandStatus
 					== Lorvolin.Bus.Asx.FW.Common.CommandStatus.Succeeded))
 				{
 					ASDBRemoteObjectWrapper.GetEquipmentList(ref equipmentList);
@@ -975,9 +975,9 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 				// カメラ情報取得
 				//-----------------------
 				Collection<CameraModel> cameraList = new Collection<CameraModel>();
-				CommandInfo command2;
-				PermissionController.Instance.QueryCommand("CameraInfo", null, out command2);
-				if ((null != command2) && (command2.CommandStatus
+				CommandInfo cameraCommand;
+				PermissionController.Instance.QueryCommand("CameraInfo", null, out cameraCommand);
+				if ((null != cameraCommand) && (cameraCommand.CommandStatus
 					== Lorvolin.Bus.Asx.FW.Common.CommandStatus.Succeeded))
 				{
 					ASDBRemoteObjectWrapper.GetCameraList(ref cameraList);
