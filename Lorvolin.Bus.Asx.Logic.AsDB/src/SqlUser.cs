@@ -178,10 +178,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             try
             {
                 // パスワード暗号化
-                string encryptPassWord;
-                DBCommon.StringToTDes(this.DataUserDataModel.OldPassword, out encryptPassWord);
-                string encryptPassWord2;
-                DBCommon.StringToTDes(this.DataUserDataModel.NewPassword, out encryptPassWord2);
+                string encryptedOldPassword;
+                DBCommon.StringToTDes(this.DataUserDataModel.OldPassword, out encryptedOldPassword);
+                string encryptedNewPassword;
+                DBCommon.StringToTDes(this.DataUserDataModel.NewPassword, out encryptedNewPassword);
 
                 // ユーザID存在チェック
                 if (this.GetUserInfo(dbConnect, this.DataUserDataModel.UserId) != 0)
@@ -190,7 +190,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 }
 
                 // 入力した旧パスワードとDBのパスワードが一致するかチェック
-                if (encryptPassWord.CompareTo(this.DataUserDataModel.Password) != 0)
+                if (encryptedOldPassword.CompareTo(this.DataUserDataModel.Password) != 0)
                 {
                     this.Result = 4;
                     return;
@@ -200,7 +200,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 SQLiteCommand command = this.sqlUpdatePass;
                 command.Parameters["@userSeq"].Value = this.DataUserDataModel.UserSeq;
                 command.Parameters["@userId"].Value = this.DataUserDataModel.UserId;
-                command.Parameters["@newPassword"].Value = encryptPassWord2;
+                command.Parameters["@newPassword"].Value = encryptedNewPassword;
                 command.Parameters["@updPassDatetime"].Value = System.DateTime.Now;
 
                 // コマンド実行
