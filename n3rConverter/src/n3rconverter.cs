@@ -2595,19 +2595,19 @@ namespace n3rConverter
                         lblFileComp.Font = perFont;
                     }
 
-                    XmlNodeList listField2;
-                    listField2 = xmldoc.GetElementsByTagName("message");
+                    XmlNodeList messageNodes;
+                    messageNodes = xmldoc.GetElementsByTagName("message");
 
                     // Read message file
-                    if (listField2.Count > 0)
+                    if (messageNodes.Count > 0)
                     {
                         // Unlike word ids, message ids must be unique: a duplicate shrinks
                         // Keys.Count below the element count and the file fails.
                         messageDictionary = new Dictionary<int, string>();
 
-                        for (int i = 0; i < listField2.Count; i++)
+                        for (int i = 0; i < messageNodes.Count; i++)
                         {
-                            XmlElement ele = (XmlElement)listField2.Item(i);
+                            XmlElement ele = (XmlElement)messageNodes.Item(i);
 
                             int iKey = 0;
                             string strKey = ele.GetAttribute("id");
@@ -2621,7 +2621,7 @@ namespace n3rConverter
                             messageDictionary[iKey] = strVal;
                         }
 
-                        if (messageDictionary.Keys.Count == listField2.Count)
+                        if (messageDictionary.Keys.Count == messageNodes.Count)
                         {
                             isSuccess = true;
                         }
