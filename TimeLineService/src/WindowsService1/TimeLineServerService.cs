@@ -3761,7 +3761,7 @@ namespace WindowsService1
 
 
                             string searchDataStrST;
-                            string searchDataStrST2;
+                            string searchDataStrEnd;
                             
                             //検索開始/終了時刻をUTCに
                             string tmpSearchDataStr = (setTime - setEquipmentTimeZoneInfo.BaseUtcOffset - addTsp).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
@@ -3772,7 +3772,7 @@ namespace WindowsService1
 
                             string setSearchDataStr = (setTime - setEquipmentTimeZoneInfo.BaseUtcOffset - addTsp + cmpTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                             int SSds = setSearchDataStr.IndexOf(" ");
-                            searchDataStrST2 = setSearchDataStr.Substring(0, SSds + 1) + "U" + setSearchDataStr.Substring(SSds + 1);
+                            searchDataStrEnd = setSearchDataStr.Substring(0, SSds + 1) + "U" + setSearchDataStr.Substring(SSds + 1);
 
                             //VI連携の場合は機器のタイムゾーンから変換
                             if (viAPI != null)
@@ -3795,7 +3795,7 @@ namespace WindowsService1
 
                                 string setSearchDataStr5 = (setTime2 + cmpTime).ToString(DATE_TIME_PARAM_FORMAT_EVAPI, System.Globalization.CultureInfo.InvariantCulture);
                                 int SSds5 = setSearchDataStr5.IndexOf(" ");
-                                searchDataStrST2 = setSearchDataStr5.Substring(0, SSds5 + 1) + "U" + setSearchDataStr5.Substring(SSds5 + 1);
+                                searchDataStrEnd = setSearchDataStr5.Substring(0, SSds5 + 1) + "U" + setSearchDataStr5.Substring(SSds5 + 1);
                             }
 
                             uint[] equipId = new uint[1];
@@ -3808,11 +3808,11 @@ namespace WindowsService1
                             {
                                 if (evAPI != null)
                                 {
-                                    result = evAPI.Search(equipId, searchDataStrST, searchDataStrST2, startSearchNum, 0);
+                                    result = evAPI.Search(equipId, searchDataStrST, searchDataStrEnd, startSearchNum, 0);
                                 }
                                 else if (viAPI != null)
                                 {
-                                    result = viAPI.Search(equipId, searchDataStrST, searchDataStrST2, startSearchNum, 0);
+                                    result = viAPI.Search(equipId, searchDataStrST, searchDataStrEnd, startSearchNum, 0);
                                 }
 
                                 if (result == 0)
