@@ -783,17 +783,17 @@ namespace WindowsService1
                     int statusDeleteThread = (int)deleteThread.ThreadState;
                     int statusLifeTimeThread = (int)lifeTimeThread.ThreadState;
 
-                    if ((((int)statusCollectThread & 4) == 0) && (((int)statusCollectThread & 32) == 0))
+                    if (((statusCollectThread & 4) == 0) && ((statusCollectThread & 32) == 0))
                     {
                         chkCollectThread = true;
                     }
 
-                    if ((((int)statusDeleteThread & 4) == 0) && (((int)statusDeleteThread & 32) == 0))
+                    if (((statusDeleteThread & 4) == 0) && ((statusDeleteThread & 32) == 0))
                     {
                         chkDeleteThread = true;
                     }
 
-                    if ((((int)statusLifeTimeThread & 4) == 0) && (((int)statusLifeTimeThread & 32) == 0))
+                    if (((statusLifeTimeThread & 4) == 0) && ((statusLifeTimeThread & 32) == 0))
                     {
                         chkLifeTimeThread = true;
                     }
