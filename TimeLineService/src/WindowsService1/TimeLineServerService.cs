@@ -783,17 +783,17 @@ namespace WindowsService1
                     int statusDeleteThread = (int)deleteThread.ThreadState;
                     int statusLifeTimeThread = (int)lifeTimeThread.ThreadState;
 
-                    if (((statusCollectThread & 4) == 0) && ((statusCollectThread & 32) == 0))
+                    if (((statusCollectThread & (int)System.Threading.ThreadState.Background) == 0) && ((statusCollectThread & (int)System.Threading.ThreadState.WaitSleepJoin) == 0))
                     {
                         chkCollectThread = true;
                     }
 
-                    if (((statusDeleteThread & 4) == 0) && ((statusDeleteThread & 32) == 0))
+                    if (((statusDeleteThread & (int)System.Threading.ThreadState.Background) == 0) && ((statusDeleteThread & (int)System.Threading.ThreadState.WaitSleepJoin) == 0))
                     {
                         chkDeleteThread = true;
                     }
 
-                    if (((statusLifeTimeThread & 4) == 0) && ((statusLifeTimeThread & 32) == 0))
+                    if (((statusLifeTimeThread & (int)System.Threading.ThreadState.Background) == 0) && ((statusLifeTimeThread & (int)System.Threading.ThreadState.WaitSleepJoin) == 0))
                     {
                         chkLifeTimeThread = true;
                     }
