@@ -434,7 +434,7 @@ namespace n3rConverter
 
         public void SetSelectStatus(int index, int value)
         {
-            n3rFileData.Rows[index]["Select"] = (Int32)value;
+            n3rFileData.Rows[index]["Select"] = value;
         }
 
         public int GetSelectStatus(int index)
