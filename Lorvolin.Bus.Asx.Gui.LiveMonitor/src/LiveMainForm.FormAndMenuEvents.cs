@@ -266,7 +266,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             }
 
             // 起動時のグループ/シーケンス
-            ChageMonitaState(MonitaStateType.NothingState);
+            ChangeMonitaState(MonitaStateType.NothingState);
             _startupFlag = false;
         }
 
@@ -482,7 +482,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         {
             WriteOperationLog("OPE_LOG_LIVE_CANCEL_ALARM");
             allIP_SendMessage(WM_MONI_P_ALARM_RESET, 0, IntPtr.Zero);
-            ChageMonitaState(MonitaStateType.NothingState);
+            ChangeMonitaState(MonitaStateType.NothingState);
             _alarmLinkageFlg = false;
             AlarmLinkageDataManager.Instance.GrpAlarmMsg = "";
         }
@@ -552,7 +552,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
             if (_alarmTimerCoutn * tmrAlarm.Interval > _systemSettingModel.AutoRetTime)
             {
                 allIP_SendMessage(WM_MAIN_P_AREA_IMAGEOFF, 0, IntPtr.Zero);
-                ChageMonitaState(MonitaStateType.NothingState);
+                ChangeMonitaState(MonitaStateType.NothingState);
                 _alarmLinkageFlg = false;
                 AlarmLinkageDataManager.Instance.GrpAlarmMsg = "";
             }
@@ -609,7 +609,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         /// <summary>
         /// モニタ状態の変更
         /// </summary>
-        private void ChageMonitaState(MonitaStateType monitaStateType)
+        private void ChangeMonitaState(MonitaStateType monitaStateType)
         {
             APLog.Print("TRACE", APLog.LogLevel.DEBUG, "LiveMonitor.ChageMonitaState() " + monitaStateType.ToString());
 

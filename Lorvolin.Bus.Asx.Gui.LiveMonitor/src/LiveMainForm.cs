@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                     if (!(_alarmLinkageFlg && AlarmLinkageDataManager.Instance.GetGroupSeq(e.CameraId, e.Message) != 0))
                     {
                         // アラーム状態にする
-                        ChageMonitaState(LiveMainForm.MonitaStateType.AlarmState);
+                        ChangeMonitaState(LiveMainForm.MonitaStateType.AlarmState);
                         iaSelectPositon = 0;
                         mnuLiveMainPopUp.Close();
                     }
