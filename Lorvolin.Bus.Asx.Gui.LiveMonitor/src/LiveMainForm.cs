@@ -145,7 +145,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                 // 現状の表示状態を保持する
                 this._prevMonitaState = this._monitaStateType;
                 // 指定の画像型モードで増えたときにどの画像エリアに表示するか
-                iaSelectPositon = SpecifiedAramImageDisplayArea();
+                iaSelectPositon = SpecifiedAlarmImageDisplayArea();
             }
             // The same check is called again here, after the state may have changed. It returns
             // true when the camera, and for groups the message, is already shown; in that case
@@ -344,7 +344,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                         {
                             // Ranks are rebuilt when the local area position wraps back to 0, or
                             // when a remote window asked for renumbering.
-                            if (SpecifiedAramImageDisplayArea() == 0)
+                            if (SpecifiedAlarmImageDisplayArea() == 0)
                             {
                                 reFlg = true;
                             }
@@ -517,7 +517,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         /// 指定の画像型モードで増えたときにどの画像エリアに表示するか
         /// </summary>
         /// <returns>画像エリア番号</returns>
-        private Int32 SpecifiedAramImageDisplayArea()
+        private Int32 SpecifiedAlarmImageDisplayArea()
         {
             APLog.Print("TRACE", APLog.LogLevel.ERROR, "LiveMonitor.SpecifiedAramImageDisplayArea()");
             Int32 result = 0;
