@@ -413,9 +413,9 @@ namespace n3rConverter
                     case 0:
                         if (File.Exists(N3RCONFDIR + LANG_CUSTOM))
                         {
-                            // opeReadLangugeFile also fills messageDictionary. A false return
+                            // opeReadLanguageFile also fills messageDictionary. A false return
                             // leaves it unusable, so startup stops.
-                            if (!opeReadLangugeFile(N3RCONFDIR + LANG_CUSTOM))
+                            if (!opeReadLanguageFile(N3RCONFDIR + LANG_CUSTOM))
                             {
                                 strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
                             }
@@ -428,7 +428,7 @@ namespace n3rConverter
 					case 1:
                         if (File.Exists(N3RCONFDIR + LANG_JP))
                         {
-                            if (!opeReadLangugeFile(N3RCONFDIR + LANG_JP))
+                            if (!opeReadLanguageFile(N3RCONFDIR + LANG_JP))
                             {
                                 strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
                             }
@@ -441,7 +441,7 @@ namespace n3rConverter
 					case 2:
                         if (File.Exists(N3RCONFDIR + LANG_EN))
                         {
-                            if (!opeReadLangugeFile(N3RCONFDIR + LANG_EN))
+                            if (!opeReadLanguageFile(N3RCONFDIR + LANG_EN))
                             {
                                 strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
                             }
@@ -454,7 +454,7 @@ namespace n3rConverter
 					case 3:
 						if (File.Exists(N3RCONFDIR + LANG_FR))
 						{
-							if (!opeReadLangugeFile(N3RCONFDIR + LANG_FR))
+							if (!opeReadLanguageFile(N3RCONFDIR + LANG_FR))
 							{
 								strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
 							}
@@ -467,7 +467,7 @@ namespace n3rConverter
 					case 4:
 						if (File.Exists(N3RCONFDIR + LANG_DE))
 						{
-							if (!opeReadLangugeFile(N3RCONFDIR + LANG_DE))
+							if (!opeReadLanguageFile(N3RCONFDIR + LANG_DE))
 							{
 								strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
 							}
@@ -480,7 +480,7 @@ namespace n3rConverter
 					case 5:
 						if (File.Exists(N3RCONFDIR + LANG_ES))
 						{
-							if (!opeReadLangugeFile(N3RCONFDIR + LANG_ES))
+							if (!opeReadLanguageFile(N3RCONFDIR + LANG_ES))
 							{
 								strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
 							}
@@ -493,7 +493,7 @@ namespace n3rConverter
 					case 6:
 						if (File.Exists(N3RCONFDIR + LANG_IT))
 						{
-							if (!opeReadLangugeFile(N3RCONFDIR + LANG_IT))
+							if (!opeReadLanguageFile(N3RCONFDIR + LANG_IT))
 							{
 								strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
 							}
@@ -506,7 +506,7 @@ namespace n3rConverter
                     case 7:
                         if (File.Exists(N3RCONFDIR + LANG_RU))
                         {
-                            if (!opeReadLangugeFile(N3RCONFDIR + LANG_RU))
+                            if (!opeReadLanguageFile(N3RCONFDIR + LANG_RU))
                             {
                                 strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
                             }
@@ -519,7 +519,7 @@ namespace n3rConverter
                     case 9:
                         if (File.Exists(N3RCONFDIR + LANG_CH))
                         {
-                            if (!opeReadLangugeFile(N3RCONFDIR + LANG_CH))
+                            if (!opeReadLanguageFile(N3RCONFDIR + LANG_CH))
                             {
                                 strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
                             }
@@ -532,7 +532,7 @@ namespace n3rConverter
                     case 8:
                         if (File.Exists(N3RCONFDIR + LANG_TH))
                         {
-                            if (!opeReadLangugeFile(N3RCONFDIR + LANG_TH))
+                            if (!opeReadLanguageFile(N3RCONFDIR + LANG_TH))
                             {
                                 strMsg = "There is no file necessary to start n3rConverter. Please download n3rConverter again.";
                             }
@@ -2186,7 +2186,7 @@ namespace n3rConverter
         /// message exists. Code elsewhere reads messageDictionary without null checks and relies on
         /// startup exiting when this returns false.
         /// </summary>
-        private bool opeReadLangugeFile(string fileName)
+        private bool opeReadLanguageFile(string fileName)
         {
             bool isSuccess = false;
             try
