@@ -67,12 +67,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                     this._baseMsg = new CalbetoBaseMsg(receivedData);
 
                     // 機種情報
-                    string ipAdress = this._baseMsg.IPAddress;
+                    string ipAddress = this._baseMsg.IPAddress;
 
                     // Equipment null check
                     foreach (var values in equipmentInfoTable)
                     {
-                        if (ipAdress == values.Value.IPAddress)
+                        if (ipAddress == values.Value.IPAddress)
                         {
                             this._senderInfo = new CalbetoSenderInfo(values.Key);
                             this._extMsg = new CalbetoExtMsg();
@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
                         }
                     }
 
-                    errMsg = "IPADDRESS:" + ipAdress;
+                    errMsg = "IPADDRESS:" + ipAddress;
                     reason = InvalidReceivedDataReason.NoMatchEquipment;
                     break;
 
