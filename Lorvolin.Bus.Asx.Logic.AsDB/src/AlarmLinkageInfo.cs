@@ -12,11 +12,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 	/// </summary>
 	public class AlarmLinkageInfo : IAlarmLinkageInfo, ICommand, IDisposable
 	{
-		private SqlAlarmLinkageInfo _sqlSqlFMServerCameraInfo;
+		private SqlAlarmLinkageInfo _sqlAlarmLinkageInfo;
 
 		public AlarmLinkageInfo()
 		{
-			_sqlSqlFMServerCameraInfo = new SqlAlarmLinkageInfo();
+			_sqlAlarmLinkageInfo = new SqlAlarmLinkageInfo();
 		}
 
 		public void Dispose()
@@ -27,10 +27,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
 		protected virtual void Dispose(bool disposing)
 		{
-			if (disposing && _sqlSqlFMServerCameraInfo != null)
+			if (disposing && _sqlAlarmLinkageInfo != null)
 			{
-				_sqlSqlFMServerCameraInfo.Dispose();
-				_sqlSqlFMServerCameraInfo = null;
+				_sqlAlarmLinkageInfo.Dispose();
+				_sqlAlarmLinkageInfo = null;
 			}
 		}
 
@@ -38,10 +38,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "Camera.GetCameraList(CameraModel)");
 			alInfoData = null;
-			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetAlarmLinkageInfoExecTrans, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlAlarmLinkageInfo.GetAlarmLinkageInfoExecTrans, 0, 1000);
 			// Wraps the helper's list without copying. The helper creates a new list on each
 			// query. Returns 1 when no rows are read.
-			alInfoData = new Collection<AlarmLinkageModel>(_sqlSqlFMServerCameraInfo.DataAlarmLinkageInfo);
+			alInfoData = new Collection<AlarmLinkageModel>(_sqlAlarmLinkageInfo.DataAlarmLinkageInfo);
 			if (alInfoData.Count == 0)
 			{
 				return 1;
