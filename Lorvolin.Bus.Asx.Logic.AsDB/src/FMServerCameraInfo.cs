@@ -14,11 +14,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 	/// </summary>
 	public class FMServerCameraInfo : IFMServerCameraInfo, ICommand, IDisposable
 	{
-		private SqlFMServerCameraInfo _sqlSqlFMServerCameraInfo;
+		private SqlFMServerCameraInfo _sqlFMServerCameraInfo;
 
 		public FMServerCameraInfo()
 		{
-			_sqlSqlFMServerCameraInfo = new SqlFMServerCameraInfo();
+			_sqlFMServerCameraInfo = new SqlFMServerCameraInfo();
 		}
 
 		public void Dispose()
@@ -29,10 +29,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
 		protected virtual void Dispose(bool disposing)
 		{
-			if (disposing && _sqlSqlFMServerCameraInfo != null)
+			if (disposing && _sqlFMServerCameraInfo != null)
 			{
-				_sqlSqlFMServerCameraInfo.Dispose();
-				_sqlSqlFMServerCameraInfo = null;
+				_sqlFMServerCameraInfo.Dispose();
+				_sqlFMServerCameraInfo = null;
 			}
 		}
 
@@ -61,10 +61,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		public int GetCategoryInfoList(out SortedList<int, string> categoryList, out SortedList<int, int[]> colorList)
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "Camera.GetCamera()");
-			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetCategoryInfo, 0, 1000);
+			SQLiteDBConnection.ExecTransCommand(_sqlFMServerCameraInfo.GetCategoryInfo, 0, 1000);
 			// Both SortedLists are copies keyed by category id. colorList values are {R, G, B}.
-			categoryList = new SortedList<int, string>(_sqlSqlFMServerCameraInfo.CategoryList);
-			colorList = new SortedList<int, int[]>(_sqlSqlFMServerCameraInfo.ColorList);
+			categoryList = new SortedList<int, string>(_sqlFMServerCameraInfo.CategoryList);
+			colorList = new SortedList<int, int[]>(_sqlFMServerCameraInfo.ColorList);
 			if (categoryList.Count == 0)
 			{
 				return 1;
@@ -75,11 +75,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		private int GetFMServerCamera(int equipmentId, out Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO> cameraInfo)
 		{
 			APLog.Print("AsDB", APLog.LogLevel.Info, "Camera.GetCamera()");
-			_sqlSqlFMServerCameraInfo.EquipmentID = equipmentId;
-			SQLiteDBConnection.ExecTransCommand(_sqlSqlFMServerCameraInfo.GetCameraInfoExecTrans, 0, 1000);
+			_sqlFMServerCameraInfo.EquipmentID = equipmentId;
+			SQLiteDBConnection.ExecTransCommand(_sqlFMServerCameraInfo.GetCameraInfoExecTrans, 0, 1000);
 			// The Collection wraps the helper's list instead of copying it. The helper builds a
 			// new list on every query, so earlier results stay unchanged.
-			cameraInfo = new Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO>(_sqlSqlFMServerCameraInfo.DataFMSCamInfo);
+			cameraInfo = new Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO>(_sqlFMServerCameraInfo.DataFMSCamInfo);
 			if (cameraInfo.Count == 0)
 			{
 				return 1;
