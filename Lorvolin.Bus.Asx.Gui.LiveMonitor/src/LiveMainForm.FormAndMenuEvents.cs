@@ -134,7 +134,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         private IntPtr[] liveAppWin = new IntPtr[4];
         private int[] _alarmDispRankArray = new int[4];
         private int _alarmDispRank;
-        private int _alarmTimerCoutn;
+        private int _alarmTimerCount;
         private int _displayedLastAreaNo;
         private bool _renumberFlg;
         private List<int> alarmCameraIDList = new List<int>();
@@ -548,8 +548,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
         /// </summary>
         private void tmrAlarm_Tick(object sender, EventArgs e)
         {
-            _alarmTimerCoutn++;
-            if (_alarmTimerCoutn * tmrAlarm.Interval > _systemSettingModel.AutoRetTime)
+            _alarmTimerCount++;
+            if (_alarmTimerCount * tmrAlarm.Interval > _systemSettingModel.AutoRetTime)
             {
                 allIP_SendMessage(WM_MAIN_P_AREA_IMAGEOFF, 0, IntPtr.Zero);
                 ChangeMonitaState(MonitaStateType.NothingState);
@@ -681,7 +681,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                 mnuInfomationCameraToolStripMenuItem.Checked = true;
                 lblGroupName.Text = "";
                 tmrAlarm.Enabled = _systemSettingModel.AutoRetTime != 0;
-                _alarmTimerCoutn = 0;
+                _alarmTimerCount = 0;
             }
         }
 

@@ -175,7 +175,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                                 tmpDispTimer = this._alarmDispRankArray[cnt];
                                 clsDisp = cnt;
                             }
-                            this._alarmTimerCoutn = 0;
+                            this._alarmTimerCount = 0;
                         }
                     }
                 }
@@ -210,7 +210,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitor
                         }
                     }
                 }
-                this._alarmTimerCoutn = 0;
+                this._alarmTimerCount = 0;
 
                 // 自動切換え間引き
                 if (LiveMonitorRemoteObject.IsAlarmBusy())
