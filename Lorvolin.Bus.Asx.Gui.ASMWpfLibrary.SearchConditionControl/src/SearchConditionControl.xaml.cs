@@ -419,7 +419,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl
                     }
 
                     //Target変更時に比較演算子を先頭に戻す
-                    this.ConditionValue = this._conditonItems[0];
+                    this.ConditionValue = this._numericConditionItems[0];
 
                     // Switching the key discards the previous entry: text and number become "",
                     // bool returns to true and a list returns to its first item. The operator
@@ -486,13 +486,13 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl
             /// </summary>
             public List<string> NumericConditionItems
             {
-                get { return this._conditonItems; }
-                set { this._conditonItems = value; OnPropertyChanged("NumericConditionItems"); }
+                get { return this._numericConditionItems; }
+                set { this._numericConditionItems = value; OnPropertyChanged("NumericConditionItems"); }
             }
             /// <summary>
             /// Index 0 is the default operator used by the constructor and the TargetValue setter.
             /// </summary>
-            private List<string> _conditonItems = new List<string>
+            private List<string> _numericConditionItems = new List<string>
             {
                 Properties.Resources.STR_EQUAL,
                 Properties.Resources.STR_LESS,
@@ -572,10 +572,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl
             /// </summary>
             public List<string> ListConditionItems
             {
-                get { return this._conditonItems2; }
-                set { this._conditonItems2 = value; OnPropertyChanged("ListConditionItems"); }
+                get { return this._listConditionItems; }
+                set { this._listConditionItems = value; OnPropertyChanged("ListConditionItems"); }
             }
-            private List<string> _conditonItems2 = new List<string>
+            private List<string> _listConditionItems = new List<string>
             {
                 Properties.Resources.STR_EQUAL,
                 Properties.Resources.STR_NOT_EQUAL
@@ -728,7 +728,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.SearchConditionControl
                 }
                 else
                 {
-                    this._conditionValue = this._conditonItems[0];
+                    this._conditionValue = this._numericConditionItems[0];
                 }
 
                 // Must run before the value is applied, because it resets the entry fields and
