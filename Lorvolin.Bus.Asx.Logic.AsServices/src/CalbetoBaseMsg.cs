@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
         /// <summary>
         /// [バイト数：1]GMTの分の2桁
         /// </summary>
-        private byte _minuites;
+        private byte _minutes;
         /// <summary>
         /// [バイト数：1]GMTの秒の2桁
         /// </summary>
@@ -113,7 +113,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             this._month = receivedData[7];
             this._day = receivedData[8];
             this._hour = receivedData[9];
-            this._minuites = receivedData[10];
+            this._minutes = receivedData[10];
             this._second = receivedData[11];
             this._alarmType = receivedData[12];
             this._cameraNo = receivedData[13];
@@ -194,7 +194,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             this._month = DateToBCD(dt.Month);
             this._day = DateToBCD(dt.Day);
             this._hour = DateToBCD(dt.Hour);
-            this._minuites = DateToBCD(dt.Minute);
+            this._minutes = DateToBCD(dt.Minute);
             this._second = DateToBCD(dt.Second);
 
             //alarmType
@@ -294,7 +294,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             {
                 int year = 2000 + CalbetoAlarmData.BcdToDec(this._year);
                 return new DateTime(year, CalbetoAlarmData.BcdToDec(this._month), CalbetoAlarmData.BcdToDec(this._day), 
-                    CalbetoAlarmData.BcdToDec(this._hour), CalbetoAlarmData.BcdToDec(this._minuites), CalbetoAlarmData.BcdToDec(this._second));
+                    CalbetoAlarmData.BcdToDec(this._hour), CalbetoAlarmData.BcdToDec(this._minutes), CalbetoAlarmData.BcdToDec(this._second));
             }
         }
 
@@ -320,7 +320,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             strBuilder.Append("*** CalbetoBaseMsg ↓ ***\r\n").Append("IpAddress:" + this._ipAddress + "\r\n")
                 .Append("LogNo:" + this._logNo + "\r\n").Append("Year:" + this._year + "\r\n")
                 .Append("Month:" + this._month + "\r\n").Append("Day:" + this._day + "\r\n")
-                .Append("Hour:" + this._hour + "\r\n").Append("Minuites:" + this._minuites + "\r\n")
+                .Append("Hour:" + this._hour + "\r\n").Append("Minuites:" + this._minutes + "\r\n")
                 .Append("Second:" + this._second + "\r\n").Append("AlarmType:" + this._alarmType + "\r\n")
                 .Append("CameraNo:" + this._cameraNo + "\r\n").Append("Padding:" + this._padding + "\r\n")
                 .Append("ExtendMsgFlag:" + this._extendMsgFlag + "\r\n").Append("ImageFlag:" + this._imageFlag + "\r\n")
