@@ -378,7 +378,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             this.uiaImageArea.Draw4PtzFrameTimerInitialize();
 
             // モニタ状態切り替え
-            ChageMonitaState(MonitaStateType.NothingState);
+            ChangeMonitaState(MonitaStateType.NothingState);
 
             switch (LiveMonitorIdx)
             {

@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             _monitaStateType == MonitaStateType.SequenceState)
                         {
                             // アラーム画像設定で設定してある分割数を元に背景色を置く。
-                            this.ChageMonitaState(MonitaStateType.AlarmState);                            
+                            this.ChangeMonitaState(MonitaStateType.AlarmState);                            
                             uiaImageArea.SelectPositon = 0;
                             uiaImageArea.ParentImageCount = AreaModeToScreenCnt(modeType);
                             // The live popup menu is closed, so a menu opened for the previous

@@ -466,7 +466,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         _monitaStateType == LiveMainFormIP.MonitaStateType.GroupState ||
                         _monitaStateType == LiveMainFormIP.MonitaStateType.SequenceState)
                     {
-                        ChageMonitaState(MonitaStateType.AlarmState);
+                        ChangeMonitaState(MonitaStateType.AlarmState);
                         //状態別に排他
                         uiaImageArea.SelectPositon = 0;
                         uiaImageArea.ParentImageCount = AreaModeToScreenCnt(alarmMode);

@@ -118,7 +118,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// モニタ状態の変更
         /// </summary>
         /// <param name="monitaStateType">モニタモード</param>
-        private void ChageMonitaState(MonitaStateType monitaStateType)
+        private void ChangeMonitaState(MonitaStateType monitaStateType)
         {
             APLog.Print("TRACE", APLog.LogLevel.TRACE, "LiveMainFormIP.ChageMonitaState()");
 

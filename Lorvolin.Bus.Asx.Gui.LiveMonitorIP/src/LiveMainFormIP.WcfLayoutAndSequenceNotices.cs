@@ -106,11 +106,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // unknown value is treated like "not stopped".
                     if (val == (int)SvAlarmLinkageNtyData.AlarmActive.STOP)
                     {
-                        ChageMonitaState(MonitaStateType.AlarmState);
+                        ChangeMonitaState(MonitaStateType.AlarmState);
                     }
                     else
                     {
-                        ChageMonitaState(MonitaStateType.NothingState);
+                        ChangeMonitaState(MonitaStateType.NothingState);
                     }
 
                     APLog.Print("WCF   \u3000", APLog.LogLevel.INFOR, MethodBase.GetCurrentMethod().Name + " END");
@@ -241,11 +241,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // ALARM selects NothingState and every other value returns to GroupState.
                     if (val == (int)SvAlarmAutoRetNtyData.AlarmAuto.ALARM)
                     {
-                        ChageMonitaState(MonitaStateType.NothingState);
+                        ChangeMonitaState(MonitaStateType.NothingState);
                     }
                     else
                     {
-                        ChageMonitaState(MonitaStateType.GroupState);
+                        ChangeMonitaState(MonitaStateType.GroupState);
                     }
 
                     APLog.Print("WCF   \u3000", APLog.LogLevel.INFOR, MethodBase.GetCurrentMethod().Name + " END");

@@ -237,11 +237,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // to group monitoring.
                     if (wparam.ToInt32() == 0)
                     {
-                        ChageMonitaState(MonitaStateType.NothingState);
+                        ChangeMonitaState(MonitaStateType.NothingState);
                     }
                     else
                     {
-                        ChageMonitaState(MonitaStateType.GroupState);
+                        ChangeMonitaState(MonitaStateType.GroupState);
                     }
                     break;
 

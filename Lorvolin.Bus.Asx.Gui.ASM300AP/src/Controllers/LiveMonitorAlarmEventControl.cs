@@ -56,7 +56,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
         /// <summary>
         /// アラーム自動解除格納先
         /// </summary>
-        private int _alarmTimerCoutn;
+        private int _alarmTimerCount;
         /// <summary>
         /// ライブモニタの表示位置格納先
         /// </summary>
@@ -286,7 +286,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                 screenCount = 1;
 
                 // This initial call also tries to restore any current group or sequence.
-                ChageMonitaState(MonitaStateType.NothingState);
+                ChangeMonitaState(MonitaStateType.NothingState);
 
                 // 2014/06/26 su08以降フェーズ3対応開発 同時表示数更新対応(START)
                 // チャネル値を取得
@@ -863,7 +863,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
             }
             // A manual cancel goes through the same return path as the automatic timer: back to
             // the current group or sequence, or to a blank single screen.
-            ChageMonitaState(MonitaStateType.NothingState);
+            ChangeMonitaState(MonitaStateType.NothingState);
             _alarmLinkageFlg = false;
             AlarmLinkageDataManager.Instance.GrpAlarmMsg = "";
         }
@@ -877,10 +877,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
         {
             APLog.Print(APLog.TRACE, APLog.DEBUG, "LiveMainForm.tmrAlarm_Tick()");
 
-            _alarmTimerCoutn++;
+            _alarmTimerCount++;
 
             // 自動切り替えタイマーの値を超えた時
-            if (_alarmTimerCoutn * tmrAlarm.Interval > _systemSettingModel.AutoRetTime)
+            if (_alarmTimerCount * tmrAlarm.Interval > _systemSettingModel.AutoRetTime)
             {
                 // 取得画像情報を一旦シャットダウン
                 if ((_masterWindow.Live1TabItem != null) && (_masterWindow.Live1TabItem.LiveTabItemContent.displayControl.LiveIP_Assist != null))
@@ -890,7 +890,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                 // Moving to NothingState disables this timer and brings back the tab's current
                 // group or sequence if there is one.
-                ChageMonitaState(MonitaStateType.NothingState);
+                ChangeMonitaState(MonitaStateType.NothingState);
                 _alarmLinkageFlg = false;
                 AlarmLinkageDataManager.Instance.GrpAlarmMsg = "";
             }
@@ -1007,7 +1007,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
         /// </summary>
         /// <param name="monitaStateType">ライブモニタの状態判別用</param>
         /// <returns>処理結果(0:正常終了、1:グループ復帰、2:シーケンス復帰)</returns>
-        private int ChageMonitaState(MonitaStateType monitaStateType)
+        private int ChangeMonitaState(MonitaStateType monitaStateType)
         {
             APLog.Print(APLog.TRACE, APLog.DEBUG, "LiveMainForm.ChageMonitaState()");
 
@@ -1298,7 +1298,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                     }
                     // The tick counter restarts, so the return delay is measured from the latest
                     // switch into alarm mode.
-                    _alarmTimerCoutn = 0;
+                    _alarmTimerCount = 0;
 
                     break;
             }
@@ -1605,7 +1605,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         // view is replaced further down instead.
                         if (_alarmLinkageFlg == false || AlarmLinkageDataManager.Instance.GetGroupSeq(e.CameraId, e.Message) == 0)
                         {
-                            ChageMonitaState(MonitaStateType.AlarmState);
+                            ChangeMonitaState(MonitaStateType.AlarmState);
                             iaSelectPositon = 0;
                         }
                     }
@@ -1617,7 +1617,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                     // Already in alarm mode: the layout is kept and only the next slot is chosen,
                     // based on the last slot that was used.
-                    iaSelectPositon = SpecifiedAramImageDisplayArea();
+                    iaSelectPositon = SpecifiedAlarmImageDisplayArea();
                 }
 
                 int firstMonitor = 0;
@@ -1645,7 +1645,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                                     firstMonitor = i;
                                 }
                                 // アラームの表示イベントが有った時はタイマーを初期化
-                                _alarmTimerCoutn = 0;
+                                _alarmTimerCount = 0;
                             }
                         }
                     }
@@ -1679,7 +1679,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
 
                     }
                     // アラームの表示イベントが有った時はタイマーを初期化
-                    _alarmTimerCoutn = 0;
+                    _alarmTimerCount = 0;
 
                     string message = "";
 
@@ -1810,7 +1810,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                         // back to area 0, that is, once the layout has been filled.
                         if (firstMonitor == _monitorNo)
                         {
-                            if (SpecifiedAramImageDisplayArea() == 0)
+                            if (SpecifiedAlarmImageDisplayArea() == 0)
                             {
                                 needRenumber = true;
                             }
@@ -1997,7 +1997,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
         /// アラーム表示するエリア決定処理
         /// </summary>
         /// <returns>エリア番号(0～63)</returns>
-        private int SpecifiedAramImageDisplayArea()
+        private int SpecifiedAlarmImageDisplayArea()
         {
             APLog.Print(APLog.TRACE, APLog.DEBUG, "LiveMonitor.SpecifiedAramImageDisplayArea()");
 

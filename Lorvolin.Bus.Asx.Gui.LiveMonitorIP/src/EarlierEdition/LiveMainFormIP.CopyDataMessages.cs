@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // selected position is updated.
                     if (_monitaStateType == MonitaStateType.LiveState || _monitaStateType == MonitaStateType.GroupState || _monitaStateType == MonitaStateType.SequenceState)
                     {
-                        ChageMonitaState(MonitaStateType.AlarmState);
+                        ChangeMonitaState(MonitaStateType.AlarmState);
                         uiaImageArea.SelectPositon = 0;
                         uiaImageArea.ParentImageCount = AreaModeToScreenCnt(areaMode);
                         mnuLiveMainPopUp.Close();

@@ -349,11 +349,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // to group state.
                     if ((int)m.WParam == SIGNAL_FALSE)
                     {
-                        ChageMonitaState(MonitaStateType.NothingState);
+                        ChangeMonitaState(MonitaStateType.NothingState);
                     }
                     else
                     {
-                        ChageMonitaState(MonitaStateType.GroupState);
+                        ChangeMonitaState(MonitaStateType.GroupState);
                     }
                     break;
 
@@ -447,11 +447,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 case WM_MAIN_P_SEQUENCE_CHANGE_BACK:
                     if ((int)m.WParam == SIGNAL_FALSE)
                     {
-                        ChageMonitaState(MonitaStateType.NothingState);
+                        ChangeMonitaState(MonitaStateType.NothingState);
                     }
                     else
                     {
-                        ChageMonitaState(MonitaStateType.GroupState);
+                        ChangeMonitaState(MonitaStateType.GroupState);
                     }
                     break;
 
@@ -1253,11 +1253,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // 監視状態を変更する
                     if ((int)m.WParam == SIGNAL_TRUE)
                     {
-                        ChageMonitaState(MonitaStateType.AlarmState);
+                        ChangeMonitaState(MonitaStateType.AlarmState);
                     }
                     else
                     {
-                        ChageMonitaState(MonitaStateType.NothingState);
+                        ChangeMonitaState(MonitaStateType.NothingState);
                     }
                     break;
 
