@@ -49,18 +49,18 @@ namespace Lorvolin.Bus.Asx.FW.AsServiceReboot
                 }
 
                 // サービス再起動スレッドの起動
-                RebootService reboodService = new RebootService(args[0]);
+                RebootService rebootService = new RebootService(args[0]);
                 // Start the worker only once the message loop is running, so its exit signal is not lost.
                 EventHandler startOnIdle = null;
                 startOnIdle = delegate(object sender, EventArgs e)
                 {
                     Application.Idle -= startOnIdle;
-                    reboodService.Start();
+                    rebootService.Start();
                 };
                 Application.Idle += startOnIdle;
 
                 // ApplicationContext格納スレッド起動
-                Application.Run(reboodService);
+                Application.Run(rebootService);
             }
             catch (ArgumentException ex)
             { 
