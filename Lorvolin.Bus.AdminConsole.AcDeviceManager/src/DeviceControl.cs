@@ -431,7 +431,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             // Table values are either a bare AsynchronousState or a DeviceInfo, and callers read
             // both the same way. The check is an exact type match, so an instance of a class
             // derived from DeviceInfo takes the else branch.
-            if (typeof(DeviceInfo) == ((object)m_RequestAsyncStateTable[strMacAddr]).GetType())
+            if (typeof(DeviceInfo) == m_RequestAsyncStateTable[strMacAddr].GetType())
             {
                 DeviceInfo devInfo = (DeviceInfo)m_RequestAsyncStateTable[strMacAddr];
                 retState = devInfo.State;
@@ -505,7 +505,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 m_devResMutex.ReleaseMutex();
                 return;
             }
-            if (typeof(DeviceInfo) == ((object)m_RequestAsyncStateTable[strKey]).GetType())
+            if (typeof(DeviceInfo) == m_RequestAsyncStateTable[strKey].GetType())
             {
                 DeviceInfo devInfo = (DeviceInfo)m_RequestAsyncStateTable[strKey];
                 devInfo.State = stat;
@@ -535,7 +535,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 m_devResMutex.ReleaseMutex();
                 return;
             }
-            if (typeof(DeviceInfo) == ((object)m_RequestAsyncStateTable[strMac]).GetType())
+            if (typeof(DeviceInfo) == m_RequestAsyncStateTable[strMac].GetType())
             {
                 DeviceInfo devInfo = (DeviceInfo)m_RequestAsyncStateTable[strMac];
                 devInfo.State = stat;
@@ -859,7 +859,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 AsynchronousState tmpState;
                 foreach (DictionaryEntry entry in m_RequestAsyncStateTable)
                 {
-                    if (typeof(DeviceInfo) == ((object)entry.Value).GetType())
+                    if (typeof(DeviceInfo) == entry.Value.GetType())
                     {
                         tmpState = ((DeviceInfo)entry.Value).State;
                     }
@@ -911,7 +911,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                     // The IP-change entries are stored as bare AsynchronousState values, so only
                     // those are counted for CHANGE_IP. DeviceInfo entries are counted only for
                     // DOWNLOAD and IDLE.
-                    if (typeof(AsynchronousState) == ((object)entry.Value).GetType() && AsynchronousState.Ok == (AsynchronousState)entry.Value)
+                    if (typeof(AsynchronousState) == entry.Value.GetType() && AsynchronousState.Ok == (AsynchronousState)entry.Value)
                     {
                         completCount++;
                     }
@@ -919,7 +919,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
 
                 else if (CmnDefine.eTaskTypes.DOWNLOAD == eTaskType || CmnDefine.eTaskTypes.IDLE == eTaskType)
                 {
-                    if (typeof(DeviceInfo) == ((object)entry.Value).GetType())
+                    if (typeof(DeviceInfo) == entry.Value.GetType())
                     {
                         devInfo = (DeviceInfo)entry.Value;
                         if (AsynchronousState.Ok == devInfo.State)
