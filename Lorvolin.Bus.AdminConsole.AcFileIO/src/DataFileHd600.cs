@@ -153,86 +153,86 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           // Sub-entry layout: byte 0 is the manual rate and byte 1 the manual quality. Bytes 4 and
           // 5 are the schedule rate and quality. Bytes 8, 9 and 0x0A are the pre-event rate,
           // quality and time. Bytes 0x0C and 0x0E are the post-event rate and time.
-          if (0 != propRec.CheckValue(134, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000001)))))
+          if (0 != propRec.CheckValue(134, (int)(*((Byte*)scheduleRecSubPtr + (0x00000001)))))
           {
             AppLog.Write(String.Format("SchCamManualQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
-              2589, arrayNum, subArrayCnt, *(Byte*)((Byte*)scheduleRecSubPtr + 0x00000001)));
+              2589, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000001)));
             return (3032);
           }
 
-          propRec.SetValue(134, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000001))));
+          propRec.SetValue(134, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000001))));
 
-          if (0 != propRec.CheckValue(135, (int)(*(Byte*)scheduleRecPtr), (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000000)))))
+          if (0 != propRec.CheckValue(135, (int)(*(Byte*)scheduleRecPtr), (int)(*((Byte*)scheduleRecSubPtr + (0x00000000)))))
           {
             AppLog.Write(String.Format("SchCamManualRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
-              2599, arrayNum, subArrayCnt, *(Byte*)((Byte*)scheduleRecSubPtr + 0x00000000)));
+              2599, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000000)));
             return (3032);
           }
 
-          propRec.SetValue(135, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000000))));
+          propRec.SetValue(135, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000000))));
 
-          if (0 != propRec.CheckValue(136, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000005)))))
+          if (0 != propRec.CheckValue(136, (int)(*((Byte*)scheduleRecSubPtr + (0x00000005)))))
           {
             AppLog.Write(String.Format("SchCamScheduleQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
-              2609, arrayNum, subArrayCnt, *(Byte*)((Byte*)scheduleRecSubPtr + 0x00000005)));
+              2609, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000005)));
             return (3032);
           }
 
-          propRec.SetValue(136, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000005))));
+          propRec.SetValue(136, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000005))));
 
-          if (0 != propRec.CheckValue(137, (int)(*(Byte*)scheduleRecPtr), (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000004)))))
+          if (0 != propRec.CheckValue(137, (int)(*(Byte*)scheduleRecPtr), (int)(*((Byte*)scheduleRecSubPtr + (0x00000004)))))
           {
             AppLog.Write(String.Format("SchCamScheduleRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
-              2618, arrayNum, subArrayCnt, *(Byte*)((Byte*)scheduleRecSubPtr + 0x00000004)));
+              2618, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000004)));
             return (3032);
           }
 
-          propRec.SetValue(137, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000004))));
+          propRec.SetValue(137, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000004))));
 
-          if (0 != propRec.CheckValue(140, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000009)))))
+          if (0 != propRec.CheckValue(140, (int)(*((Byte*)scheduleRecSubPtr + (0x00000009)))))
           {
             AppLog.Write(String.Format("SchCamEvtPreQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
-              2627, arrayNum, subArrayCnt, *(Byte*)((Byte*)scheduleRecSubPtr + 0x00000009)));
+              2627, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000009)));
             return (3032);
           }
 
-          propRec.SetValue(140, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000009))));
+          propRec.SetValue(140, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000009))));
 
-          if (0 != propRec.CheckValue(138, (int)(*(Byte*)scheduleRecPtr), (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000008)))))
+          if (0 != propRec.CheckValue(138, (int)(*(Byte*)scheduleRecPtr), (int)(*((Byte*)scheduleRecSubPtr + (0x00000008)))))
           {
             AppLog.Write(String.Format("SchCamEvtPreRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
-              2636, arrayNum, subArrayCnt, *(Byte*)((Byte*)scheduleRecSubPtr + 0x00000008)));
+              2636, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000008)));
             return (3032);
           }
 
-          propRec.SetValue(138, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x00000008))));
+          propRec.SetValue(138, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000008))));
 
-          if (0 != propRec.CheckValue(139, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000A)))))
+          if (0 != propRec.CheckValue(139, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000A)))))
           {
             AppLog.Write(String.Format("SchCamEvtPreTime Error!:{0:D} [{1:D}][{2:D}]0x{3:X2}",
-              2645, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + 0x0000000A))));
+              2645, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + 0x0000000A))));
             return (3032);
           }
 
-          propRec.SetValue(139, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000A))));
+          propRec.SetValue(139, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000A))));
 
-          if (0 != propRec.CheckValue(141, (int)(*(Byte*)scheduleRecPtr), (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000C)))))
+          if (0 != propRec.CheckValue(141, (int)(*(Byte*)scheduleRecPtr), (int)(*((Byte*)scheduleRecSubPtr + (0x0000000C)))))
           {
             AppLog.Write(String.Format("SchCamEvtPostRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
-              2655, arrayNum, subArrayCnt, *(Byte*)((Byte*)scheduleRecSubPtr + 0x0000000C)));
+              2655, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x0000000C)));
             return (3032);
           }
 
-          propRec.SetValue(141, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000C))));
+          propRec.SetValue(141, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000C))));
 
-          if (0 != propRec.CheckValue(142, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000E)))))
+          if (0 != propRec.CheckValue(142, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000E)))))
           {
             AppLog.Write(String.Format("SchCamEvtPostTime Error!:{0:D} [{1:D}][{2:D}]0x{3:X2}",
-              2664, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + 0x0000000E))));
+              2664, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + 0x0000000E))));
             return (3032);
           }
 
-          propRec.SetValue(142, arrayNum, subArrayCnt, (int)(*(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000E))));
+          propRec.SetValue(142, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000E))));
 
           scheduleRecSubPtr = (DataFileHd600v10x.S_SETUP_SCHEDULEREC*)(((Byte*)scheduleRecSubPtr) + 0x00000010);
         }
@@ -272,35 +272,35 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         for (subArrayCnt = 0; subArrayCnt < nSubNum; ++subArrayCnt)
         {
           propRec.GetValue(134, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x00000001)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x00000001)) = unchecked((byte)nValue);
 
           propRec.GetValue(135, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x00000000)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x00000000)) = unchecked((byte)nValue);
 
           propRec.GetValue(136, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x00000005)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x00000005)) = unchecked((byte)nValue);
 
           propRec.GetValue(137, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x00000004)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x00000004)) = unchecked((byte)nValue);
 
           propRec.GetValue(140, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x00000009)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x00000009)) = unchecked((byte)nValue);
 
           propRec.GetValue(138, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x00000008)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x00000008)) = unchecked((byte)nValue);
 
           propRec.GetValue(139, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000A)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x0000000A)) = unchecked((byte)nValue);
 
           // Byte 0x0D is written here from property 143, but LoadSchedule never reads it back.
           propRec.GetValue(143, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000D)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x0000000D)) = unchecked((byte)nValue);
 
           propRec.GetValue(141, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000C)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x0000000C)) = unchecked((byte)nValue);
 
           propRec.GetValue(142, arrayNum, subArrayCnt, ref nValue);
-          *(Byte*)((Byte*)scheduleRecSubPtr + (0x0000000E)) = unchecked((byte)nValue);
+          *((Byte*)scheduleRecSubPtr + (0x0000000E)) = unchecked((byte)nValue);
 
           scheduleRecSubPtr = (DataFileHd600v10x.S_SETUP_SCHEDULEREC*)(((Byte*)scheduleRecSubPtr) + 0x00000010);
         }
