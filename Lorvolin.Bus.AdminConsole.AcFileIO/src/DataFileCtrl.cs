@@ -420,7 +420,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             if (RESULT_SUCCESS != ret) { return ret; }
             wInt = bufArry.Length;
             void* voidPtr;
-            voidPtr = (void*)UnmanagedMemory.@new((UInt32)wInt);
+            voidPtr = UnmanagedMemory.@new((UInt32)wInt);
             Byte* sptr = (Byte*)voidPtr;
             for (int icnt = 0; icnt < wInt; icnt++)
             {

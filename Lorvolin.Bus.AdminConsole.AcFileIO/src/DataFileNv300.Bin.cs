@@ -217,7 +217,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 j = 0;
                 if (0 < bytes6.GetLength(0))
                 {
-                    sbyte* pBytesSrc = (sbyte*)pAt350 + 294;
+                    sbyte* pBytesSrc = pAt350 + 294;
                     do
                     {
                         ((byte*)pBytesSrc)[j] = bytes6[j];

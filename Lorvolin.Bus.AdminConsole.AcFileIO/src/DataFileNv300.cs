@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                     j = 0;
                     if (0 < bytes6.GetLength(0))
                     {
-                        sbyte* pBytesSrc = (sbyte*)pAt350 + 294;
+                        sbyte* pBytesSrc = pAt350 + 294;
                         do
                         {
                             bytes6[j] = ((byte*)pBytesSrc)[j];

@@ -164,7 +164,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             if ((nbytes & 1) != 0)
             {
                 /* deal with last odd byte */
-                total = *(byte*)(nbytes + shortAlignedAddr - 1) + total;
+                total = *(nbytes + shortAlignedAddr - 1) + total;
             }
 
             total = (total >> 16) + (total & 0xffff);
