@@ -59,11 +59,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 // hold at least cameraCount records, each with scheduleCount schedule entries.
                 int temp = 0;
                 propRec.GetArrayLength((int)PropertyIndexHd600v10x.SetupCameraCount, ref temp);
-                cameraCount = (int)temp;
+                cameraCount = temp;
 
                 temp = 0;
                 propRec.GetArrayLength((int)PropertyIndexHd600v10x.SetupCameraScheduleCount, ref temp);
-                scheduleCount = (int)temp;
+                scheduleCount = temp;
             }
 
             for (count = 0; count < cameraCount; count++)

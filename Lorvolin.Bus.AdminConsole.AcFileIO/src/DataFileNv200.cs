@@ -163,12 +163,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 dwValue += *(UInt16*)(dataPtr + n * 2);/* add last word to 32-bit sum */
             }
 
-            dwValue = (UInt32)(odd + even + dwValue);
+            dwValue = odd + even + dwValue;
 
             // A trailing odd byte is added unshifted, as the low byte.
             if ((nbytes & 0x1) != 0)
             {
-                dwValue = (UInt32)dwValue + (UInt32)(*(dataPtr + nbytes - 1));
+                dwValue = dwValue + (UInt32)(*(dataPtr + nbytes - 1));
             }
 
             /* return one's complement of 32-bit sum */

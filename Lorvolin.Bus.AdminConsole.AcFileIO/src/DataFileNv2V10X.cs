@@ -33,7 +33,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 return dwRet;
             }
 
-            dwRet = CheckSizeBin((int)dwFileLen);
+            dwRet = CheckSizeBin(dwFileLen);
 
             // Both branches return dwRet, so the result is the size check's code.
             return (ErrCode.ERR_AC_NORMAL == dwRet) ? ErrCode.ERR_AC_NORMAL : dwRet;

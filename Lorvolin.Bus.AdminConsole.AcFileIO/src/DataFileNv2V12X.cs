@@ -78,7 +78,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 return dwRet;
             }
 
-            dwRet = CheckSizeBin((int)dwFileLen);
+            dwRet = CheckSizeBin(dwFileLen);
 
             return (ErrCode.ERR_AC_NORMAL == dwRet) ? ErrCode.ERR_AC_NORMAL : dwRet;
         }

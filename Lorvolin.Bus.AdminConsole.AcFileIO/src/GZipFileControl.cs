@@ -135,8 +135,8 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                     // dummy and decompSize always move together. dummy is the write offset and
                     // decompSize is the total length.
-                    dummy = (int)readSize + dummy;
-                    decompSize = (int)readSize + decompSize;
+                    dummy = readSize + dummy;
+                    decompSize = readSize + decompSize;
                 }
             }
             catch (Exception ex)
@@ -257,7 +257,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
                     // ファイルデータをコピー
                     // コピー時に512Byteのヘッダを無視
-                    Array.Copy(_decompGZipFile, (findPos + 512), dest, 0, (int)size);
+                    Array.Copy(_decompGZipFile, (findPos + 512), dest, 0, size);
                     ret = MakeDllRetCode(AppErr.ERR_FILE_TYPE_NORMAL, AppErr.ERR_SETUP_FILE_NORMAL);
                 }
                 else
