@@ -933,7 +933,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                     int nIndex = this.deviceList.FindIndex(data => data.MACAddress.ToString() == macAddr);
                     if (nIndex != -1)
                     {
-                        this.deviceList[nIndex].Result = (int)pair.Value;
+                        this.deviceList[nIndex].Result = pair.Value;
                         // A per-device error downgrades success to warning but never overrides
                         // failure.
                         if (pair.Value != 0 && args.Result != ErrorCode.Failure)

@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
             {
                 TargetDeviceInfo current = new TargetDeviceInfo();
 
-                Int32 ip = (Int32)startIPAddress;
+                Int32 ip = startIPAddress;
                 // Byte swap back to network order for the IPAddress constructor, e.g. host value
                 // 0xC0A8000A becomes 0x0A00A8C0, which yields 192.168.0.10.
                 Int32 ip_net = (Int32)((ip & 0xff000000) >> 24) |
