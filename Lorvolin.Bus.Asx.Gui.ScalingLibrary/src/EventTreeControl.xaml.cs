@@ -184,7 +184,7 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
                 {
                 }
             }
-            return (object)null;
+            return null;
         }
 
         /// <summary>
