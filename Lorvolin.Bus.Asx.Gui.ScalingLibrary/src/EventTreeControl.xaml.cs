@@ -252,8 +252,7 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
             // isOnlyCheck later does not affect nodes already present.
             if (_isOnlyCheck)
             {
-                EventTreeNode node = value as EventTreeNode;
-                SetOnlyCheck(node, true);
+                SetOnlyCheck(value, true);
             }
 
             // The list raises no change notification, so ItemsSource is reassigned inside
