@@ -407,15 +407,15 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
             int addIndex;
 
             //ソート前にプロパティ入れ替わったりしたら終了しないとなので、関数形式にしない
-            List<ColumnListViewItem> list = new List<ColumnListViewItem>();
+            List<ColumnListViewItem> sortedItems = new List<ColumnListViewItem>();
             foreach (ColumnListViewItem item in items)
             {
                 add = false;
                 addIndex = 0;
-                // If the item never beats any placed item, addIndex ends at list.Count and the
+                // If the item never beats any placed item, addIndex ends at sortedItems.Count and the
                 // item is appended. Because of this, an item whose column is null is always
                 // appended after the items already placed.
-                foreach (ColumnListViewItem i in list)
+                foreach (ColumnListViewItem placedItem in sortedItems)
                 {
                     if (isAscending)
                     {
@@ -428,13 +428,13 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
                                 if (item.IsChecked) { add = true; }
                                 break;
                             case 1:
-                                if (item.Column1 != null && (i.Column1 == null || item.Column1.CompareTo(i.Column1) < 0)) { add = true; }
+                                if (item.Column1 != null && (placedItem.Column1 == null || item.Column1.CompareTo(placedItem.Column1) < 0)) { add = true; }
                                 break;
                             case 2:
-                                if (item.Column2 != null && (i.Column2 == null || item.Column2.CompareTo(i.Column2) < 0)) { add = true; }
+                                if (item.Column2 != null && (placedItem.Column2 == null || item.Column2.CompareTo(placedItem.Column2) < 0)) { add = true; }
                                 break;
                             case 3:
-                                if (item.Column3 != null && (i.Column3 == null || item.Column3.CompareTo(i.Column3) < 0)) { add = true; }
+                                if (item.Column3 != null && (placedItem.Column3 == null || item.Column3.CompareTo(placedItem.Column3) < 0)) { add = true; }
                                 break;
                             default:
                                 break;
@@ -452,13 +452,13 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
                                 if (!item.IsChecked) { add = true; }
                                 break;
                             case 1:
-                                if (item.Column1 != null && item.Column1.CompareTo(i.Column1) > 0) { add = true; }
+                                if (item.Column1 != null && item.Column1.CompareTo(placedItem.Column1) > 0) { add = true; }
                                 break;
                             case 2:
-                                if (item.Column2 != null && item.Column2.CompareTo(i.Column2) > 0) { add = true; }
+                                if (item.Column2 != null && item.Column2.CompareTo(placedItem.Column2) > 0) { add = true; }
                                 break;
                             case 3:
-                                if (item.Column3 != null && item.Column3.CompareTo(i.Column3) > 0) { add = true; }
+                                if (item.Column3 != null && item.Column3.CompareTo(placedItem.Column3) > 0) { add = true; }
                                 break;
                             default:
                                 break;
@@ -472,12 +472,12 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
                 }
                 //追加
                 //追加位置決定
-                list.Insert(addIndex, item);
+                sortedItems.Insert(addIndex, item);
             }
 
             // The sorted rows are a new list, so _items and ItemsSource now point to it, not to
             // the list the host passed in.
-            this.SetColumnListViewItem(list);
+            this.SetColumnListViewItem(sortedItems);
         }
 
         /// <summary>
