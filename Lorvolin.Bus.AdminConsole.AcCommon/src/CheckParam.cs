@@ -1045,9 +1045,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             // left as it was.
             nameBlock = splitName;
 
-            var result = (int) ChkRet.RetFormatSetup;
-
-            return result;
+            return (int) ChkRet.RetFormatSetup;
         }
         //  IsSetupNameFormat                           //
         //                                              //
