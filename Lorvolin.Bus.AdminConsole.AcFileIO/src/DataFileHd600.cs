@@ -139,9 +139,10 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         if (0 != propRec.CheckValue(130, (int)(*(Byte*)scheduleRecPtr)))
         {
           AppLog.Write(String.Format("SchCamResolution Error!:{0:D} [{1:D}]0x{2:X2}", 2577, arrayNum, (int)(*(Byte*)scheduleRecPtr)));
-          // On the first value that fails, a line is logged and 3032 is returned. Values stored
-          // for earlier entries stay in propRec, so the properties can end up only partly loaded.
-          return (3032);
+          // On the first value that fails, a line is logged and ERR_SETUP_FILE_INVALID_SETTING is
+          // returned. Values stored for earlier entries stay in propRec, so the properties can end
+          // up only partly loaded.
+          return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
         }
 
         propRec.SetValue(130, arrayNum, (int)(*(Byte*)scheduleRecPtr));
@@ -157,7 +158,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamManualQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
               2589, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000001)));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(134, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000001))));
@@ -166,7 +167,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamManualRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
               2599, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000000)));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(135, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000000))));
@@ -175,7 +176,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamScheduleQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
               2609, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000005)));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(136, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000005))));
@@ -184,7 +185,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamScheduleRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
               2618, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000004)));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(137, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000004))));
@@ -193,7 +194,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamEvtPreQuality Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
               2627, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000009)));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(140, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000009))));
@@ -202,7 +203,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamEvtPreRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
               2636, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x00000008)));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(138, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x00000008))));
@@ -211,7 +212,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamEvtPreTime Error!:{0:D} [{1:D}][{2:D}]0x{3:X2}",
               2645, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + 0x0000000A))));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(139, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000A))));
@@ -220,7 +221,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamEvtPostRate Error!:{0:D} [{1:D}][{2:D}]0x{3:X4}",
               2655, arrayNum, subArrayCnt, *((Byte*)scheduleRecSubPtr + 0x0000000C)));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(141, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000C))));
@@ -229,7 +230,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
           {
             AppLog.Write(String.Format("SchCamEvtPostTime Error!:{0:D} [{1:D}][{2:D}]0x{3:X2}",
               2664, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + 0x0000000E))));
-            return (3032);
+            return AppErr.ERR_SETUP_FILE_INVALID_SETTING;
           }
 
           propRec.SetValue(142, arrayNum, subArrayCnt, (int)(*((Byte*)scheduleRecSubPtr + (0x0000000E))));
