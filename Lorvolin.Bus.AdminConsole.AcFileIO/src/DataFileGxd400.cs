@@ -149,12 +149,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
     protected virtual int LoadBin(string fileName, Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty deviceProperty)
     {
-      return (3030);
+      return ((int)eErrDetails.ErrNotSupport);
     }
 
     protected virtual int SaveBin(Lorvolin.Bus.AdminConsole.AcDocument.SADeviceProperty deviceProperty, string strFileName)
     {
-      return (3030);
+      return ((int)eErrDetails.ErrNotSupport);
     }
 
     protected virtual unsafe UInt16 SETUP_SumValue(byte* dataPtr, UInt32 uiDataSize)

@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 		{
 			// Only the detail half is checked, so any class whose detail is 3000 counts as
 			// success.
-			return 3000 == (nRetCode & 65535);
+			return (int)eErrDetails.OK == (nRetCode & 65535);
 		}
 
 		/// <summary>
