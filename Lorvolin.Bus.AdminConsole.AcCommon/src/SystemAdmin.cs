@@ -80,7 +80,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             if (null == devInf)
             {
                 // The exception's parameter name is the name that eErrDetails gives to 13001.
-                throw new ArgumentNullException(Enum.GetName(typeof(eErrDetails), 13001));
+                throw new ArgumentNullException(Enum.GetName(typeof(eErrDetails), (int)eErrDetails.ErrArgumentNull));
             }
 
             // A copy always starts in the Wait state. The source's DeviceState is not carried
@@ -114,7 +114,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         {
             if (null == devInf)
             {
-                throw new ArgumentNullException(Enum.GetName(typeof(eErrDetails), 13001));
+                throw new ArgumentNullException(Enum.GetName(typeof(eErrDetails), (int)eErrDetails.ErrArgumentNull));
             }
 
             // _modelName starts empty, but the ModelName assignment below overwrites it with the
@@ -925,7 +925,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         {
             if (null == ipInfo)
             {
-                throw new ArgumentNullException(Enum.GetName(typeof(eErrDetails), 13001));
+                throw new ArgumentNullException(Enum.GetName(typeof(eErrDetails), (int)eErrDetails.ErrArgumentNull));
             }
 
             this.m_nIPv4Addr = ipInfo.m_nIPv4Addr;
