@@ -277,9 +277,9 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
 
             try
             {
-                // Result code 2028 is reported as success with an empty device list rather than as
-                // a failure.
-                if (detectRet == 2028)
+                // RESULT_NOT_DETECTED is reported as success with an empty device list rather than
+                // as a failure.
+                if (detectRet == ProtocolBootP.RESULT_NOT_DETECTED)
                 {
                     args.Devices = new DeviceData[0];
                     args.Result = ErrorCode.Success;
