@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                     args.Result = ErrorCode.Success;
                     args.ResultCodeExtended = detectRet;
                 }
-                else if( detectRet != 200 )
+                else if( detectRet != AcResult.SUCCEEDED )
                 {
                     args.Result = ErrorCode.Failure;
                     args.ResultCodeExtended = detectRet;
@@ -408,7 +408,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
             // Asks for one address per enabled device; fewer may be returned when the ping limit
             // or the address range runs out.
             int nRet = GetPossibleForUseIpAddresses(nStartHostAddr, deviceData.Count(), ref nAssignedIPCnt, ref nPingSendCnt, ref nAutoIPAddrs);
-            if(200 != nRet)
+            if(AcResult.SUCCEEDED != nRet)
             {
                 this.isBusy = false;
                 completedArgs.Result = ErrorCode.Failure;
@@ -603,7 +603,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                             if (addr != pingData[pingdatacnt].IpAddr)
                             {
                                 //応答がなかったIPアドレス
-                                if (200 != pingData[pingdatacnt].Result)
+                                if (AcResult.SUCCEEDED != pingData[pingdatacnt].Result)
                                 {
                                     nAutoIPAddrs[idx++] = pingData[pingdatacnt].IpAddr;
 
@@ -622,7 +622,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                     // were found; the caller copies only as many as were found.
                     if (this.ipAddressAutoParameters.PingTargetCount <= nPingSendCnt)
                     {
-                       return 200;
+                       return AcResult.SUCCEEDED;
                     }
                     else if (nSendAtOnce > this.ipAddressAutoParameters.PingTargetCount - nPingSendCnt)
                     {
@@ -690,7 +690,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
 
                 //IPアドレスの再取得
                 int ret = this.GetPossibleForUseIpAddresses(nextStartHostAddr, nWantIpAddrCnt - idx, ref nAssignedIPCnt, ref nPingSendCnt, ref appendAddrs);
-                if (200 != ret)
+                if (AcResult.SUCCEEDED != ret)
                 {
                     return ret;
                 }
@@ -723,7 +723,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                 System.Array.Resize(ref nAutoIPAddrs, nAutoIPAddrsIdx);
             }
 
-            return 200;
+            return AcResult.SUCCEEDED;
         }
 
         //ゲートウェイアドレスの計算
@@ -1021,7 +1021,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                 }
             }
 
-            if (200 != result)
+            if (AcResult.SUCCEEDED != result)
             {
                 // internal エラー
                 if (2036 == result || 2018 == result || 2021 == result)
@@ -1259,7 +1259,7 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
             int nRet = Network.GetNetworkCardInfo(ref infos);
             // 2019 is accepted but skips the MAC search, so it still ends in the not-detected
             // exception.
-            if (nRet != 200 && nRet != 2019)
+            if (nRet != AcResult.SUCCEEDED && nRet != 2019)
             {
                 throw new InvalidOperationException("Network Interface Card is not detected.");
             }
