@@ -1208,7 +1208,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             }
             ThisPtr.SetAsyncState(pMacAddr, tmpType, nRet);
             // 成功以外の結果の場合
-            if (200 != nRet)
+            if (AcResult.SUCCEEDED != nRet)
             {
                 // カメラが変更を受け付けない場合は、待たずに完了させる
                 if (2036 == nRet || 2018 == nRet || 2021 == nRet)
