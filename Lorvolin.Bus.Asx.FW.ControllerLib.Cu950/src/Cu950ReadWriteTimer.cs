@@ -650,7 +650,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
             switch (message.Substring(0, 1))
             {
                 // 押釦スイッチ
-                case "A":
+                case PUSHSWITCH:
                     return this.ParsePushSwitch(ref message);
 
                 // ジョイスティック
@@ -658,7 +658,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                     return true;
 
                 // シャトリング
-                case "C":
+                case SHUTTLING:
                     return true;
             }
 
