@@ -765,12 +765,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                             switch (activeX[0].RateType)
                             {
                                 case SizeRateType.Large:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream1;
+                                    _equipment.StreamType = StreamType.Stream1;
                                     break;
                                 case SizeRateType.Medium:
                                 case SizeRateType.Small:
                                 default:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream2;
+                                    _equipment.StreamType = StreamType.Stream2;
                                     break;
                             }
                         }
@@ -779,12 +779,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                             switch (activeX[0].RateType)
                             {
                                 case SizeRateType.Large:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream1;
+                                    _equipment.StreamType = StreamType.Stream1;
                                     break;
                                 case SizeRateType.Medium:
                                 case SizeRateType.Small:
                                 default:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream2;
+                                    _equipment.StreamType = StreamType.Stream2;
                                     break;
                             }
                         }
@@ -1062,16 +1062,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                             switch (activeX[0].RateType)
                             {
                                 case SizeRateType.Large:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream1;
+                                    _equipment.StreamType = StreamType.Stream1;
                                     break;
                                 case SizeRateType.Medium:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream2;
+                                    _equipment.StreamType = StreamType.Stream2;
                                     break;
                                 case SizeRateType.Small:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream3;
+                                    _equipment.StreamType = StreamType.Stream3;
                                     break;
                                 default:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream4;
+                                    _equipment.StreamType = StreamType.Stream4;
                                     break;
                             }
                         }
@@ -1080,16 +1080,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                             switch (activeX[0].RateType)
                             {
                                 case SizeRateType.Large:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream1;
+                                    _equipment.StreamType = StreamType.Stream1;
                                     break;
                                 case SizeRateType.Medium:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream2;
+                                    _equipment.StreamType = StreamType.Stream2;
                                     break;
                                 case SizeRateType.Small:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream3;
+                                    _equipment.StreamType = StreamType.Stream3;
                                     break;
                                 default:
-                                    _equipment.StreamType = (StreamType)StreamType.Stream4;
+                                    _equipment.StreamType = StreamType.Stream4;
                                     break;
                             }
                         }
