@@ -406,7 +406,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 this.Pause(activeX, screenNumber);
             }
 
-            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
 
             // この時点で保持しているフレームの日付の情報をローカル変数へ設定する
             AsDateTime frameDate = null;
@@ -601,7 +601,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 this.Pause(activeX, screenNumber);
             }
 
-            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
 
             // この時点で保持しているフレームの日付の情報からジャンプ値分ずらしたローカル変数を生成する
             AsDateTime frameDate = null;
@@ -664,7 +664,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 this.Pause(activeX, screenNumber);
             }
 
-            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
 
             // この時点で保持しているフレームの日付の情報からジャンプ値分ずらしたローカル変数を生成する
             AsDateTime frameDate = null;
@@ -713,7 +713,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 this.Pause(activeX, screenNumber);
             }
 
-            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
 
             // speedを初期化
             activeX[0].SDSpeed = 1;
@@ -1092,7 +1092,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 
             if (_equipment.LogOnInfo.Result == LogOnResult.Ok)
             {
-                AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+                AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
                 // RTSPのポートを指定する
                 webVideoCtrl.RTSPPort = 554;
 
@@ -1879,7 +1879,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 this.Pause(activeX, screenNumber);
             }
 
-            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
 
             // この時点で保持しているフレームの日付の情報をローカル変数へ設定する
             AsDateTime frameDate = null;
@@ -1968,7 +1968,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                           "SDPlayComponent.StartPlay() Start" +
                           " ip=" + _equipment.HostName);
 
-            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
 
             // この時点で保持しているフレームの日付の情報をローカル変数へ設定する
             AsDateTime frameDate = null;
@@ -2041,7 +2041,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             activeX[0].SDStatus = 0;
 
             // アクティブX
-            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)((IVideoActiveX)activeX[0]).AxHost;
+            AxWEBMEDIALib.AxWebMedia webVideoCtrl = (AxWEBMEDIALib.AxWebMedia)activeX[0].AxHost;
             webVideoCtrl.StopSend();
 
             // 停止
