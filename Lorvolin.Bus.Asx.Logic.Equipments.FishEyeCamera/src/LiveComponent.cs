@@ -322,7 +322,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 					//　音声4chモード対応
 					if (_equipment.FourStreamMode == 1 && encoderInfo.ChNumber != 1)
 					{
-						webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNoSound;
+						webMedia.AudioMode = CONST_CELMS.AudioModeNoSound;
 					}
 					else
 					{
@@ -362,40 +362,40 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 							{
 								case AudioMode.No_Audio:
 								case AudioMode.No_Sound:
-									webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNoSound;
+									webMedia.AudioMode = CONST_CELMS.AudioModeNoSound;
 									break;
 								case AudioMode.Speaker:
-									webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNoSound;
+									webMedia.AudioMode = CONST_CELMS.AudioModeNoSound;
 									break;
 								case AudioMode.Net_MIC:
 								case AudioMode.OneWay:
 								case AudioMode.Both_SandR:
 									if (MultiAutoLogOnInfoManager.Instance.Search(_equipment.EquipmentId.ToString(), encoderInfo.StreamType.ToString(), encoderInfo.CameraId.ToString()) == false)
                                     {
-                                        webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNetMic;
+                                        webMedia.AudioMode = CONST_CELMS.AudioModeNetMic;
                                         break;
                                     }
                                     else if (_equipment.MulticastAutoAudioCheck(encoderInfo) == true)
                                     {
                                         // 再設定(音声再生不要)が必要な場合はネットマイクを有効にする
-                                        webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNetMic;
+                                        webMedia.AudioMode = CONST_CELMS.AudioModeNetMic;
                                         break;
                                     }
                                     else
                                     {
-                                        webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNoSound;
+                                        webMedia.AudioMode = CONST_CELMS.AudioModeNoSound;
                                         encoderInfo.AudioStatus.AudioInfo.AudioMode = AudioMode.No_Sound;
                                         break;
                                     }
 								default:
-									webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNoSound;
+									webMedia.AudioMode = CONST_CELMS.AudioModeNoSound;
 									break;
 							}
 						}
 						else
 						{
 							//音声コントロール有効エリア以外の場合は音声再生しない
-							webMedia.AudioMode = (Int32)CONST_CELMS.AudioModeNoSound;
+							webMedia.AudioMode = CONST_CELMS.AudioModeNoSound;
 						}
 					}
 
@@ -458,17 +458,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 						imageFormat = DecodeSizeCalculation.ImageFormat.H265;
 					}
 					//　ドットバイドットモードON
-					if ((activeX[0].DotByDotMode == (Int32)CONST_CELMS.DISP_MODE_DOTBYDOT) && (ConstantManager.Instance.GetAsInt(CONST_CELMS.DotByDot_PanelNumber) >= screenNumber))
+					if ((activeX[0].DotByDotMode == CONST_CELMS.DISP_MODE_DOTBYDOT) && (ConstantManager.Instance.GetAsInt(CONST_CELMS.DotByDot_PanelNumber) >= screenNumber))
 					{
 						webMedia.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.Enable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
 						webMedia.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.Enable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
-						webMedia.DotByDotView((Int32)CONST_CELMS.DISP_MODE_DOTBYDOT);
+						webMedia.DotByDotView(CONST_CELMS.DISP_MODE_DOTBYDOT);
 					}
 					else
 					{
 						webMedia.MPEG4DecWidth = DecodeSizeCalculation.GetDecWidth(screenNumber, DecodeSizeCalculation.DotByDot.Disable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
 						webMedia.MPEG4DecHeight = DecodeSizeCalculation.GetDecHeight(screenNumber, DecodeSizeCalculation.DotByDot.Disable, activeX[index].LayoutType, activeX[index].QuoridorType, imageFormat);
-						webMedia.DotByDotView((Int32)CONST_CELMS.DISP_MODE_NOT_DOTBYDOT);
+						webMedia.DotByDotView(CONST_CELMS.DISP_MODE_NOT_DOTBYDOT);
 						webMedia.EleZoom = 1;
 					}
 
@@ -530,8 +530,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 
 					webMedia.H264DecoderType = DecodeSizeCalculation.GetH264DecoderType(_equipment.DispCatalogName, screenNumber, activeX[index].LayoutType);
 					webMedia.HEVCDecoderType = DecodeSizeCalculation.GetH265DecoderType(_equipment.DispCatalogName);
-					webMedia.DecodeBufferCount = DecodeSizeCalculation.GetDecodeBufferCount(screenNumber, (int)webMedia.MPEG4FluctionCtrl, webMedia.H264DecoderType, _equipment.InternetModeSetting);
-					webMedia.ReceiveWaitTime = DecodeSizeCalculation.GetReceiveWaitTime(screenNumber, (int)webMedia.MPEG4FluctionCtrl, webMedia.H264DecoderType, _equipment.InternetModeSetting);
+					webMedia.DecodeBufferCount = DecodeSizeCalculation.GetDecodeBufferCount(screenNumber, webMedia.MPEG4FluctionCtrl, webMedia.H264DecoderType, _equipment.InternetModeSetting);
+					webMedia.ReceiveWaitTime = DecodeSizeCalculation.GetReceiveWaitTime(screenNumber, webMedia.MPEG4FluctionCtrl, webMedia.H264DecoderType, _equipment.InternetModeSetting);
 					APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LiveComponent.StartLive() 画面数：" + screenNumber + ", H264DecoderType = " + webMedia.H264DecoderType + ", MPEG4FluctionCtrl=" + webMedia.MPEG4FluctionCtrl);
 					APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LiveComponent.StartLive() DecodeBufferCount = " + webMedia.DecodeBufferCount);
 					APLog.Print("FishEyeCamera", APLog.LogLevel.Debug, "LiveComponent.StartLive() ReceiveWaitTime = " + webMedia.ReceiveWaitTime);
@@ -618,10 +618,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 					_equipment.HealthCheckResult = HealthCheckStatus.Ok;
 
 					//エリア数が1 && モニターの場合、カメラ設定処理を行う
-					if (screenNumber == (Int32)CONST_CELMS.Screen1 && PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_CONTROL))
+					if (screenNumber == CONST_CELMS.Screen1 && PermissionController.Instance.QueryCommandCategory(CATEGORY_TYPE_CONTROL))
 					{
                         //モニターからのライブじゃない ||  魚眼PTZON/OFF設定がOFFになってないか
-                        if ((activeX[0].Monitor == (Int32)CONST_CELMS.MonitorMode_NotMonitor) || (ConstantManager.Instance.GetAsInt(CONST_CELMS.LiveMonitorPTZEnable) != 0) )
+                        if ((activeX[0].Monitor == CONST_CELMS.MonitorMode_NotMonitor) || (ConstantManager.Instance.GetAsInt(CONST_CELMS.LiveMonitorPTZEnable) != 0) )
                         {
                             //静止SSTの実行中でない && 魚眼カメラ操作が可能か？ 
                             if (activeX[0].Sequence == false && _equipment.EncoderChDictionary[activeX[index].ChannelNo].LogOnInfo.FishEyePTZEnabled == FishEyePTZEnabledType.On)
