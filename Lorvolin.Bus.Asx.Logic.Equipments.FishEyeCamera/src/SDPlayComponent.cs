@@ -994,8 +994,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
           }
 
           ((WebMediaActiveX)webVideoCtrl).ClearFishEyeDecodeMaxRate();
-          webVideoCtrl.H264DecoderType = (int)DecodeSizeCalculation.GetH264DecoderType(this._equipment.DispCatalogName, screenNumber, activeX[i].LayoutType, null);
-          webVideoCtrl.HEVCDecoderType = (int)DecodeSizeCalculation.GetH265DecoderType(this._equipment.DispCatalogName, null);
+          webVideoCtrl.H264DecoderType = DecodeSizeCalculation.GetH264DecoderType(this._equipment.DispCatalogName, screenNumber, activeX[i].LayoutType, null);
+          webVideoCtrl.HEVCDecoderType = DecodeSizeCalculation.GetH265DecoderType(this._equipment.DispCatalogName, null);
           webVideoCtrl.DecodeBufferCount = DecodeSizeCalculation.GetDecodeBufferCount(screenNumber, webVideoCtrl.MPEG4FluctionCtrl, webVideoCtrl.H264DecoderType, this._equipment.InternetModeSetting);
           webVideoCtrl.ReceiveWaitTime = DecodeSizeCalculation.GetReceiveWaitTime(screenNumber, webVideoCtrl.MPEG4FluctionCtrl, webVideoCtrl.H264DecoderType, this._equipment.InternetModeSetting);
           APLog.Print("FishEyeCamera", APLog.LogLevel.DEBUG, "SDPlayComponent.GoToDate() 画面数：" + screenNumber +
