@@ -1831,7 +1831,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                         case 4:// ダブルパノラマ
                             activeX.VmdEnable = 0;
                                     
-                            activeX.FishEyeDoublePanoramaUpsideDown = (int)wPanoramaUpsideDown;
+                            activeX.FishEyeDoublePanoramaUpsideDown = wPanoramaUpsideDown;
 
                             int installationStyle = activeX.FishEyeInstallationStyle;
                             // Only 0 and 180 are accepted. Any other installation style is treated
