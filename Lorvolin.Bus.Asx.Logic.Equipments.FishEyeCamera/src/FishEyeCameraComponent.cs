@@ -917,8 +917,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
                 else
                 {
                     // オートスタート情報あり(2回目以降)の場合はマルチオート情報管理領域からオートスタート情報を取得する
-                    Object obj = MultiAutoLogOnInfoManager.Instance.GetValue(_equipmentId.ToString(), encoderChInfo.StreamType.ToString(), encoderChInfo.CameraId.ToString());
-                    encoderChInfo.LogOnInfo = (LogOnInfo)obj;
+                    Object cachedLogOnInfo = MultiAutoLogOnInfoManager.Instance.GetValue(_equipmentId.ToString(), encoderChInfo.StreamType.ToString(), encoderChInfo.CameraId.ToString());
+                    encoderChInfo.LogOnInfo = (LogOnInfo)cachedLogOnInfo;
                     // 上記のままだとマルチオート情報管理領域とメンバ変数(RTSPプロトコル番号/マルチキャストIPアドレス)のアドレスが同じになるため、別の領域を確保して内容をコピーする
                     encoderChInfo.LogOnInfo = (LogOnInfo)encoderChInfo.LogOnInfo.Clone();
                 }
