@@ -1306,7 +1306,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 					_imageFormat = cameraModel.CompressType;
 					_jpegFrameRate = (float)cameraModel.FrameRate;
 					_jpegResolution = (ResolutionType)(byte)cameraModel.ResolutionType;
-					_cameraId = (int)cameraModel.CameraId;
+					_cameraId = cameraModel.CameraId;
 				}
 			}
 		}
@@ -1331,10 +1331,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Np1000
 				_cameraId = cameraId;
 				_hostName = camera.IPAddress;
 				_convertedHostName = camera.IPAddress;
-				_httpPort = (int)camera.HttpPortNo;
+				_httpPort = camera.HttpPortNo;
 				_userName = camera.CameraLogId;
 				_password = SecureStringConverter.Encode(camera.CameraLogPass);
-				_imageFormat = (int)camera.FtpPortNo;
+				_imageFormat = camera.FtpPortNo;
 				_jpegFrameRate = (float)camera.FrameRate;
 				_jpegResolution = (ResolutionType)(byte)camera.ResolutionType;
 
