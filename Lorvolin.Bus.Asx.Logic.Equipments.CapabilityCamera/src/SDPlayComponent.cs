@@ -1537,7 +1537,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                 if (nChangeResolution == 0 || nChangeResolution == 1)
                 {
                     // ストリームと画像伸処理モードを変更する。
-                    _equipment.ChangeStreamModeSet((int)screenNumber, nChangeResolution);
+                    _equipment.ChangeStreamModeSet(screenNumber, nChangeResolution);
 
                 }
 
