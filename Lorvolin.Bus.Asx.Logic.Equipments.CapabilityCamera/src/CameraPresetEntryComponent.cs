@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             int certi_err = 0;
             // The cast assumes the sender returns a PresetEntryInfoCommon for this CGI. Any other
             // non-null type throws InvalidCastException.
-            Common.PresetEntryInfoCommon result2 = (Common.PresetEntryInfoCommon)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName,
+            Common.PresetEntryInfoCommon presetEntryInfo = (Common.PresetEntryInfoCommon)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName,
                                                                                                                             this._equipment.HttpPort,
                                                                                                                             this._equipment.UserName,
                                                                                                                             this._equipment.Password,
@@ -107,7 +107,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
             // is 0, with no edge detection.
             _equipment.Certificate_Error(certi_err);
 
-            return result2;
+            return presetEntryInfo;
         }
         #endregion
     }
