@@ -364,7 +364,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 {
                     // "as" yields null if the host is not an AxWebMedia, and the first property
                     // set below would then throw NullReferenceException.
-                    AxWebMedia webVideoCtrl = ((AxHost)activeX[i].AxHost) as AxWebMedia;
+                    AxWebMedia webVideoCtrl = activeX[i].AxHost as AxWebMedia;
                     short camCh = activeX[i].ChannelNo;
 
                     // Only codes 1-3 are supported. Any other code throws after logon, leaving the
@@ -840,7 +840,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 }
                 else
                 {
-                    AxWebMedia webVideoCtrl = ((AxHost)activeX[i].AxHost) as AxWebMedia;
+                    AxWebMedia webVideoCtrl = activeX[i].AxHost as AxWebMedia;
                     short camCh = activeX[i].ChannelNo;
 
                     switch (_equipment.ImageFormat[activeX[i].CameraId])
@@ -1230,7 +1230,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     }
                     else
                     {
-                        AxWebMedia webVideoCtrl = ((AxHost)activeX[i].AxHost) as AxWebMedia;
+                        AxWebMedia webVideoCtrl = activeX[i].AxHost as AxWebMedia;
 
                         //最終再生時間保持
                         activeX[i].LastTimePlay = activeX[i].FrameDate;
@@ -1278,7 +1278,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     }
                     else
                     {
-                        AxWebMedia webVideoCtrl = ((AxHost)activeX[i].AxHost) as AxWebMedia;
+                        AxWebMedia webVideoCtrl = activeX[i].AxHost as AxWebMedia;
 
                         //最終再生時間保持
                         if (null != activeX[i].FrameDate)
@@ -1345,7 +1345,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     }
                     else
                     {
-                        AxWebMedia webVideoCtrl = ((AxHost)activeX[i].AxHost) as AxWebMedia;
+                        AxWebMedia webVideoCtrl = activeX[i].AxHost as AxWebMedia;
 
                         APLog.Print("Nd300", APLog.LogLevel.DEBUG, "LiveComponent.StopLive() webVideoCtrl.StopLive() Start");
                         int diff1 = Environment.TickCount;
@@ -1381,7 +1381,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     }
                     else
                     {
-                        AxWebMedia webVideoCtrl = ((AxHost)activeX[i].AxHost) as AxWebMedia;
+                        AxWebMedia webVideoCtrl = activeX[i].AxHost as AxWebMedia;
 
                         APLog.Print("Nd300", APLog.LogLevel.DEBUG, "LiveComponent.StopLive() webVideoCtrl.StopLiveCompel() Start");
                         int diff1 = Environment.TickCount;
