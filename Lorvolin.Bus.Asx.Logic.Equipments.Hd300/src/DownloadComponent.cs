@@ -309,7 +309,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         if (!fileDownLoadTime.Equals("0000"))
                         {
                             downloadFileNameList.Add(
-                                ((IndependEquipment)_equipment).HostName + "_" +
+                                _equipment.HostName + "_" +
                                 chNo[i].ToString("00") + "_" +
                                 fileStartTime + "_" +
                                 fileDownLoadTime + ImageInfoExtension
@@ -400,7 +400,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     if (!fileDownLoadTime.Equals("0000"))
                     {
                         downloadFileNameList.Add(
-                            ((IndependEquipment)_equipment).HostName + "_" +
+                            _equipment.HostName + "_" +
                             chNo[i].ToString("00") + "_" +
                             fileStartTime + "_" +
                             fileDownLoadTime + ImageFileExtension
@@ -410,7 +410,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         if (audioCheck)
                         {
                             downloadFileNameList.Add(
-                                ((IndependEquipment)_equipment).HostName + "_" +
+                                _equipment.HostName + "_" +
                                 chNo[i].ToString("00") + "_" +
                                 fileStartTime + "_" +
                                 fileDownLoadTime + AudioFileExtension
@@ -524,7 +524,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     }
                     else
                     {
-                        fileNameTmp = ((IndependEquipment)_equipment).HostName;
+                        fileNameTmp = _equipment.HostName;
                     }
                     if (!Directory.Exists(path + "/" + fileNameTmp))
                     {
@@ -538,15 +538,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 }
 
                 //proxy設定チェック
-                if (!((IndependEquipment)_equipment).ProxySetting)
+                if (!_equipment.ProxySetting)
                 {
                     // The remote name gets "_00_00" inserted before its extension, so the
                     // requested file differs from the saved name.
-                    fileName[i] = "ftp://" + ((IndependEquipment)_equipment).HostName + ":" + _equipment.FtpPort + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
+                    fileName[i] = "ftp://" + _equipment.HostName + ":" + _equipment.FtpPort + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
                 }
                 else
                 {
-                    fileName[i] = "ftp://" + ((IndependEquipment)_equipment).HostName + ":" + _equipment.FtpPort + "/user/HD300" + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
+                    fileName[i] = "ftp://" + _equipment.HostName + ":" + _equipment.FtpPort + "/user/HD300" + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
                 }
                 i++;
             }
@@ -594,13 +594,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     fileOneName = downloadFileName;
                 }
                 //proxy設定チェック
-                if (!((IndependEquipment)_equipment).ProxySetting)
+                if (!_equipment.ProxySetting)
                 {
-                    fileName[i] = "ftp://" + ((IndependEquipment)_equipment).HostName + ":" + _equipment.FtpPort + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
+                    fileName[i] = "ftp://" + _equipment.HostName + ":" + _equipment.FtpPort + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
                 }
                 else
                 {
-                    fileName[i] = "ftp://" + ((IndependEquipment)_equipment).HostName + ":" + _equipment.FtpPort + "/user/HD300" + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
+                    fileName[i] = "ftp://" + _equipment.HostName + ":" + _equipment.FtpPort + "/user/HD300" + DownloadDirectoryName + fileOneName.Insert(fileOneName.LastIndexOf("."), endFileName);
                 }
                 i++;
             }
@@ -649,9 +649,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                             request.KeepAlive = false;
 
                             //proxy設定
-                            if (((IndependEquipment)_equipment).ProxySetting)
+                            if (_equipment.ProxySetting)
                             {
-                                request.Proxy = new WebProxy(((IndependEquipment)_equipment).ProxyName, ((IndependEquipment)_equipment).ProxyPort);
+                                request.Proxy = new WebProxy(_equipment.ProxyName, _equipment.ProxyPort);
                             }
                             else
                             {
@@ -796,7 +796,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                                 if (!registered)
                                 {
                                     LogInfo logInfo = new LogInfo();
-                                    logInfo.AddSystemErrorLogExt(errMessage, ((IndependEquipment)_equipment).EquipmentId, 0, _equipment.FtpUserName);
+                                    logInfo.AddSystemErrorLogExt(errMessage, _equipment.EquipmentId, 0, _equipment.FtpUserName);
                                     errWriteBuf.Add(errMessage);
                                     logInfo.Dispose();
                                     logInfo = null;
@@ -1000,9 +1000,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                                 request.KeepAlive = false;
 
                                 //proxy設定
-                                if (((IndependEquipment)equipment).ProxySetting)
+                                if (equipment.ProxySetting)
                                 {
-                                    request.Proxy = new WebProxy(((IndependEquipment)equipment).ProxyName, ((IndependEquipment)equipment).ProxyPort);
+                                    request.Proxy = new WebProxy(equipment.ProxyName, equipment.ProxyPort);
                                 }
                                 else
                                 {
@@ -1124,7 +1124,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                                     if (!registered)
                                     {
                                         LogInfo logInfo = new LogInfo();
-                                        logInfo.AddSystemErrorLogExt(errMessage, ((IndependEquipment)equipment).EquipmentId, 0, equipment.FtpUserName);
+                                        logInfo.AddSystemErrorLogExt(errMessage, equipment.EquipmentId, 0, equipment.FtpUserName);
                                         errWriteBuf.Add(errMessage);
                                         logInfo.Dispose();
                                         logInfo = null;
