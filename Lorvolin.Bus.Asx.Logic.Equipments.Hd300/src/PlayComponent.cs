@@ -1934,7 +1934,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
                 // Another area of the same recorder that holds a UID above zero lends it; a UID
                 // of 0 or less means the area holds no login.
-                long useUidExists = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId);
+                long useUidExists = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, _equipment.EquipmentId);
                 if (useUidExists > 0)
                 {
                     existReg = (int)useUidExists;
@@ -1964,7 +1964,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
                 // This application's area is always written, whether it logged in or borrowed the
                 // UID. This lets later logins and logoffs find it.
-                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId, areaNo, _equipment.UID);
+                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, _equipment.EquipmentId, areaNo, _equipment.UID);
 
                 // The mutex is released only after all three fields of the slot are written, so
                 // other applications never see a slot that is half updated.
@@ -2011,9 +2011,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         {
 
                         //他のエリアでも同じ機器のUIDを使用している場合、自エリアのみ初期化する
-                        if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId) > 1)
+                        if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemPtr, _equipment.EquipmentId) > 1)
                         {
-                            SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId, areaNo, 0);
+                            SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, _equipment.EquipmentId, areaNo, 0);
                         }
 
                         // With a single matching slot (loopCount ≤ 1), nothing is written in the
@@ -2035,8 +2035,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         long existReg;
                         try
                         {
-                        SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId, areaNo, 0);
-                        existReg = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, ((IndependEquipment)_equipment).EquipmentId);
+                        SharedMemoryComponent.EquipmentIDProcPartSet(shareMemPtr, _equipment.EquipmentId, areaNo, 0);
+                        existReg = SharedMemoryComponent.EquipmentIDSearch(shareMemPtr, _equipment.EquipmentId);
 
                         // The mutex is released before the network logoff, so other applications
                         // are not blocked while the recorder answers.
@@ -2159,7 +2159,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
                         // Every viewer must belong to this recorder. One foreign viewer rejects
                         // the whole request, and no state has changed at that point.
-                        if (((IndependEquipment)_equipment).EquipmentId != _activeX[i].EquipmentId)
+                        if (_equipment.EquipmentId != _activeX[i].EquipmentId)
                         {
                             throw new ArgumentException("機器IDと一致しないActiveXが渡されました。");
                         }
@@ -2186,7 +2186,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     }
 
                     //以下実際の処理
-                    if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+                    if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
                     {
                         //機器情報格納
                         string timef = GetFrameDate(playInfo);
@@ -2318,7 +2318,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     for (int i = 0; i < _activeX.Count; i++)
                     {
 
-                        if (((IndependEquipment)_equipment).EquipmentId != _activeX[i].EquipmentId)
+                        if (_equipment.EquipmentId != _activeX[i].EquipmentId)
                         {
                             throw new ArgumentException("機器IDと一致しないActiveXが渡されました。");
                         }
@@ -2342,7 +2342,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                     }
 
                     //以下実際の処理
-                    if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+                    if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
                     {
                         //機器情報格納
                         string timef = GetFrameDate(playInfo);
@@ -2504,7 +2504,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // Used for all commands after the start. It always stops the timer, re-reads the
             // position, clears buffers as the command requires, logs in, and sends the command. No
             // mask or properties are sent on this path.
-            if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+            if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
             {
                 //ストロークコントロールの停止
                 PlayTimerStop();
@@ -2544,7 +2544,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 			            {
                             //動作判別
                             StatusDecide(playInfo);
-                            if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+                            if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
                             {
                                 // Only a stop with status NONE logs off. Play commands pass
                                 // NOT_LOG_OFF, and error stops are left to the caller.
@@ -2608,7 +2608,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // Variant without shared memory. A stop with NONE status logs off directly.
             APLog.Print("Hd300", APLog.LogLevel.INFOMATION, "PlayComponent.DecideOperation()");
 
-            if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+            if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
             {
                 //ストロークコントロールの停止
                 PlayTimerStop();
@@ -2642,7 +2642,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                         {
                             //動作判別
                             StatusDecide(playInfo);
-                            if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+                            if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
                             {
                                 if (networkErrorStatus == NetworkErrorStatus.NONE)
                                 {
@@ -2862,17 +2862,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 // HttpTimeout comes from the equipment settings. A missing or non-numeric value
                 // throws FormatException and leaves the remaining viewers unset.
                 hDVideo.HttpTimeout = int.Parse(_equipment.EquipmentType.GetInfo("HttpTimeout"));
-                hDVideo.HttpPort = ((IndependEquipment)_equipment).HttpPort;
+                hDVideo.HttpPort = _equipment.HttpPort;
                 hDVideo.EleZoom = 1;
                 hDVideo.HttpURL = string.Format(
                     null,
                     "http://{0}/cgi-bin/camera.cgi?UID={1}&POS={2}",
-                    ((IndependEquipment)_equipment).ConvertedHostName,
+                    _equipment.ConvertedHostName,
                     _equipment.Uid,
                     _activeX[i].ChannelNo);
 
                 //プロキシ無効時
-                if (!((IndependEquipment)_equipment).ProxySetting)
+                if (!_equipment.ProxySetting)
                 {
                     // AccessType 1 is used when no proxy is configured, and 2 selects the proxy
                     // given below.
@@ -2881,8 +2881,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 else
                 {
                     hDVideo.AccessType = 2;
-                    hDVideo.ProxyName = ((IndependEquipment)_equipment).ConvertedProxyName;
-                    hDVideo.ProxyPort = ((IndependEquipment)_equipment).ProxyPort;
+                    hDVideo.ProxyName = _equipment.ConvertedProxyName;
+                    hDVideo.ProxyPort = _equipment.ProxyPort;
                 }
             }
         }
@@ -2937,17 +2937,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             // is ABNORMAL, the caller sees the value from the previous request.
             PlayCgiRet cgiResult = new PlayCgiRet();
 
-            if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+            if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
             {
                 try
                 {
                     HttpConnection http =
                         new HttpConnection(
-                        ((IndependEquipment)_equipment).HostName,
-                        ((IndependEquipment)_equipment).HttpPort,
-                        ((IndependEquipment)_equipment).ProxyName,
-                        ((IndependEquipment)_equipment).ProxyPort,
-                        ((IndependEquipment)_equipment).ProxySetting);
+                        _equipment.HostName,
+                        _equipment.HttpPort,
+                        _equipment.ProxyName,
+                        _equipment.ProxyPort,
+                        _equipment.ProxySetting);
 
                     // The mask is sent together with the frame date that was prepared before
                     // login.
@@ -2986,17 +2986,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
             _cgiRet = false;
             _playMode = PLAY_RET_NG;
 
-            if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+            if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
             {
                 try
                 {
                     HttpConnection http =
                         new HttpConnection(
-                        ((IndependEquipment)_equipment).HostName,
-                        ((IndependEquipment)_equipment).HttpPort,
-                        ((IndependEquipment)_equipment).ProxyName,
-                        ((IndependEquipment)_equipment).ProxyPort,
-                        ((IndependEquipment)_equipment).ProxySetting);
+                        _equipment.HostName,
+                        _equipment.HttpPort,
+                        _equipment.ProxyName,
+                        _equipment.ProxyPort,
+                        _equipment.ProxySetting);
 
                     // GOTODATE and both jumps are sent as a date request. The direction of a jump
                     // was already applied to FrameDate in GetFrameDate.
@@ -3517,7 +3517,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
             // With an ABNORMAL health check the tick does nothing and leaves the timer enabled, so
             // it keeps firing until it is stopped elsewhere.
-            if (((IndependEquipment)_equipment).HealthCheckResult != HealthCheckStatus.ABNORMAL)
+            if (_equipment.HealthCheckResult != HealthCheckStatus.ABNORMAL)
             {
                 if (_playTimer != null)
                 {
