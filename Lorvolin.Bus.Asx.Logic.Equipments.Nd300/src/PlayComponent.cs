@@ -909,7 +909,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     APLog.Print(Nd300Constant.CategoryNd300Control, APLog.LogLevel.Debug, "LiveComponent.StartLive() Ch=" + activeXList[i].ChannelNo + ", LiveImageSorce=" + ((this._equipment.DisplayImage[activeXList[i].CameraId] == 2) ? "Camera" : "Recorder"));
 
                     //カメラ画像要求はカメラのＩＤで検索する
-                    uId = SharedMemoryComponent.EquipmentIDSearch(shareMemName, ((IndependEquipment)this._equipment).EquipmentId, (this._equipment.DisplayImage[activeXList[i].CameraId] == 2) ? true : false);
+                    uId = SharedMemoryComponent.EquipmentIDSearch(shareMemName, this._equipment.EquipmentId, (this._equipment.DisplayImage[activeXList[i].CameraId] == 2) ? true : false);
                     // The first panel whose search finds a positive UID stops the loop. That UID
                     // is reused without a new logon, so several processes share one recorder
                     // session.
@@ -934,7 +934,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                 // The UID, which is 0 if logon failed, is always written to this area's slot, so
                 // the slot reflects this process's current state.
-                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, ((IndependEquipment)this._equipment).EquipmentId, areaNo, this._equipment.UID);
+                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, areaNo, this._equipment.UID);
                 }
                 finally
                 {
@@ -976,10 +976,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             // A logon-lost status only zeroes this area's slot, and only when more
                             // than one entry references the equipment. With a single entry the
                             // slot is left as is and no logoff is attempted.
-                            if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, ((IndependEquipment)this._equipment).EquipmentId) > 1)
+                            if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, this._equipment.EquipmentId) > 1)
                             {//他のログイン画面があれば、該当エリアのＵＩＤのみ初期化
                                 uId = 0;
-                                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, ((IndependEquipment)this._equipment).EquipmentId, areaNo, uId);
+                                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, areaNo, uId);
                             }
                             }
                             finally
@@ -999,11 +999,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
                             // This area's slot is cleared first, so the search that follows counts
                             // only other users of the same equipment.
-                            SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, ((IndependEquipment)this._equipment).EquipmentId, areaNo, uId);
+                            SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, areaNo, uId);
 
                             //同じＩＤで他のプロセスを利用している場合は、ログオフしない
                             //機器ＩＤを検索して該当するＵＩＤが存在するか探し返却値を判定
-                            ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, ((IndependEquipment)this._equipment).EquipmentId);
+                            ret = SharedMemoryComponent.EquipmentIDSearch(shareMemName, this._equipment.EquipmentId);
                             }
                             finally
                             {
@@ -1979,22 +1979,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 {
                     webvideo.AudioMode = 1; //動作モードを音声出力に設
                     webvideo.HTTPPullUrl =
-                        "http://" + ((IndependEquipment)this._equipment).ConvertedHostName
+                        "http://" + this._equipment.ConvertedHostName
                         + "/cgi-bin/playaudio.cgi?UID=" + this._equipment.Uid + "&CAM=" + ch;
                     webvideo.Mute = activeX[i].MuteLevel;
                     webvideo.Volume = activeX[i].VolumeLevel;
                     webvideo.VoiceBitRate = 0;  //通信データ量を指定
                 }
-                webvideo.HttpPort = ((IndependEquipment)this._equipment).HttpPort;
-                if (!((IndependEquipment)this._equipment).ProxySetting)
+                webvideo.HttpPort = this._equipment.HttpPort;
+                if (!this._equipment.ProxySetting)
                 {
                     webvideo.AccessType = 1;    //直接接続
                 }
                 else
                 {
                     webvideo.AccessType = 2;    //プロキシ経由
-                    webvideo.ProxyName = ((IndependEquipment)this._equipment).ConvertedProxyName;
-                    webvideo.ProxyPort = ((IndependEquipment)this._equipment).ProxyPort;
+                    webvideo.ProxyName = this._equipment.ConvertedProxyName;
+                    webvideo.ProxyPort = this._equipment.ProxyPort;
                 }
                 // -1 is passed as the reconnect count together with a 10-second timeout. These
                 // values are handed to the control as is.
@@ -2009,18 +2009,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                         string.Format
                             (CultureInfo.InvariantCulture,
                                 "http://{0}/cgi-bin/camera.cgi?UID={1}&CAM={2}",
-                                ((IndependEquipment)this._equipment).ConvertedHostName, this._equipment.Uid, activeX[i].ChannelNo);
+                                this._equipment.ConvertedHostName, this._equipment.Uid, activeX[i].ChannelNo);
 
                 webvideo.MPEG4PullUrl =
                     string.Format
                         (CultureInfo.InvariantCulture,
                             "http://{0}/cgi-bin/camera.cgi?UID={1}&CAM={2}",
-                            ((IndependEquipment)this._equipment).ConvertedHostName, this._equipment.Uid, activeX[i].ChannelNo);
+                            this._equipment.ConvertedHostName, this._equipment.Uid, activeX[i].ChannelNo);
                 webvideo.H264PullUrl =
                     string.Format
                         (CultureInfo.InvariantCulture,
                             "http://{0}/cgi-bin/camera.cgi?UID={1}&CAM={2}",
-                            ((IndependEquipment)this._equipment).ConvertedHostName, this._equipment.Uid, activeX[i].ChannelNo);
+                            this._equipment.ConvertedHostName, this._equipment.Uid, activeX[i].ChannelNo);
 
                 // こちらの動画再生はND300・ND210電文を使用するので０を指定する。"
                 webvideo.RecorderType = 0;
@@ -2114,7 +2114,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     ((AxWEBMEDIALib.AxWebMedia)(WebMediaActiveX)activeX[i].AxHost).StartPlay(nextFrameDate);
                     APLog.Print(Nd300Constant.CategoryNd300Control, APLog.LogLevel.Debug, "PlayComponent.AxStartPlay() StartPlay() End");
 
-                    ((IndependEquipment)this._equipment).HealthCheckResult = HealthCheckStatus.CheckOK;
+                    this._equipment.HealthCheckResult = HealthCheckStatus.CheckOK;
                     activeX[i].Status = VideoActiveXStatus.Play;
                     if (activeX[0].DotByDotMode == 1
                         && ConstantManager.Instance.GetAsInt("DotByDot_PanelNumber") >= screenNumber)
