@@ -2111,7 +2111,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     WebMediaActiveX controlaplActiveX = (WebMediaActiveX)activeX[i];
                     controlaplActiveX.IsRecordGap = RecordStatus.None;
                     APLog.Print(Nd300Constant.CategoryNd300Control, APLog.LogLevel.Debug, "PlayComponent.AxStartPlay() StartPlay() Start");
-                    ((AxWEBMEDIALib.AxWebMedia)(WebMediaActiveX)activeX[i].AxHost).StartPlay(nextFrameDate);
+                    ((WebMediaActiveX)activeX[i].AxHost).StartPlay(nextFrameDate);
                     APLog.Print(Nd300Constant.CategoryNd300Control, APLog.LogLevel.Debug, "PlayComponent.AxStartPlay() StartPlay() End");
 
                     this._equipment.HealthCheckResult = HealthCheckStatus.CheckOK;
@@ -2637,7 +2637,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
             for (int i = 0; i < activeX.Length; i++)
             {
                 WebMediaActiveX controlaplActiveX = (WebMediaActiveX)activeX[i];
-                arrAxNextFrameDate[i] = ((AxWEBMEDIALib.AxWebMedia)controlaplActiveX).NextFrameDate;
+                arrAxNextFrameDate[i] = controlaplActiveX.NextFrameDate;
                 // A skip happens only when every control that has a next frame is in a record gap.
                 // The first non-gapped control with a date cancels it. Controls without a date are
                 // ignored in both passes.
@@ -2651,8 +2651,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                             GetSkipBlackImageNextFrameDate
                             (skipNextFrameDate,
                                 arrAxNextFrameDate[i],
-                                ((AxWEBMEDIALib.AxWebMedia)controlaplActiveX).NextFrameTimeZone,
-                                ((AxWEBMEDIALib.AxWebMedia)controlaplActiveX).ShowMode);
+                                controlaplActiveX.NextFrameTimeZone,
+                                controlaplActiveX.ShowMode);
                     }
                     else
                     {
@@ -2668,7 +2668,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 {
                     if (!string.IsNullOrEmpty(arrAxNextFrameDate[i]))
                     {
-                        ((AxWEBMEDIALib.AxWebMedia)((WebMediaActiveX)activeX[i])).Pause();
+                        ((WebMediaActiveX)activeX[i]).Pause();
                     }
                 }
 
@@ -2691,7 +2691,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     {
                         controlaplActiveX.IsRecordGap = RecordStatus.None;
                         APLog.Print(Nd300Constant.CategoryNd300Control, APLog.LogLevel.Debug, "PlayComponent.SkipBlackImage() webvideo.StartPlay() Start");
-                        ((AxWEBMEDIALib.AxWebMedia)controlaplActiveX).StartPlay(nextFrameDate);
+                        controlaplActiveX.StartPlay(nextFrameDate);
                         APLog.Print(Nd300Constant.CategoryNd300Control, APLog.LogLevel.Debug, "PlayComponent.SkipBlackImage() webvideo.StartPlay() End");
                         APLog.Print(Nd300Constant.CategoryNd300Control, APLog.LogLevel.Debug, "PlayComponent 黒画スキップ用NextFrameDate = " + nextFrameDate + "(機器ID:" + activeX[i].EquipmentId + " CH:" + activeX[i].ChannelNo + ")");
                     }
