@@ -1676,16 +1676,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 }
 
                 // SD録画モード 0:デフォルト 1:リモート 
-                ((AxWEBMEDIALib.AxWebMedia)(WebMediaActiveX)webVideoCtrl).SDRecorderMode = 0;
+                ((WebMediaActiveX)webVideoCtrl).SDRecorderMode = 0;
 
                 // AES設定をチェック
                 if (_equipment.Cipher)
                 {
-                    ((AxWEBMEDIALib.AxWebMedia)(WebMediaActiveX)webVideoCtrl).SetAESPassword(_equipment.CipherKey);
+                    ((WebMediaActiveX)webVideoCtrl).SetAESPassword(_equipment.CipherKey);
                 }
                 else
                 {
-                    ((AxWEBMEDIALib.AxWebMedia)(WebMediaActiveX)webVideoCtrl).SetAESPassword("");
+                    ((WebMediaActiveX)webVideoCtrl).SetAESPassword("");
                 }
 
                 // 再生開始
