@@ -1558,18 +1558,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CapabilityCamera
                     ctrl.RTSPSchemeAudio = 0;
                 }
                 //WD41-VMS用復調
-                ((AxWebMedia)(Logic.Equipments.Common.WebMediaActiveX)ctrl).SDRecorderMode = 0;
+                ((Logic.Equipments.Common.WebMediaActiveX)ctrl).SDRecorderMode = 0;
 
                 //暗号化の有無
                 if (_equipment.Cipher)
                 {
                     //暗号化キーの設定
-                    ((AxWebMedia)(Logic.Equipments.Common.WebMediaActiveX)ctrl).SetAESPassword(_equipment.CipherKey);
+                    ((Logic.Equipments.Common.WebMediaActiveX)ctrl).SetAESPassword(_equipment.CipherKey);
                 }
                 else
                 {
                     //暗号化キーをクリア
-                    ((AxWebMedia)(Logic.Equipments.Common.WebMediaActiveX)ctrl).SetAESPassword("");
+                    ((Logic.Equipments.Common.WebMediaActiveX)ctrl).SetAESPassword("");
                 }
 
                 APLog.Print(
