@@ -2007,8 +2007,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.FishEyeCamera
 						APLog.PrintEx("LiveComponent", APLog.LogLevel.Debug, "IDが一致した。");
 						AxWEBMEDIALib.AxWebMedia webMedia = (AxWEBMEDIALib.AxWebMedia)activeX[index].AxHost;
 
-						((AxWebMedia)(WebMediaActiveX)webMedia).SetAESPassword(cipherKey); // -------------- 設定
-						((AxWebMedia)(WebMediaActiveX)webMedia).CancelAESPassword(); // ------------------── 再接続中止(再設定時は強制的に再接続を中止する)
+						((WebMediaActiveX)webMedia).SetAESPassword(cipherKey); // -------------- 設定
+						((WebMediaActiveX)webMedia).CancelAESPassword(); // ------------------── 再接続中止(再設定時は強制的に再接続を中止する)
 					}
 				}
 
