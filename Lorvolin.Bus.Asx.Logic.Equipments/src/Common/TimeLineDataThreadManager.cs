@@ -37,7 +37,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 
         private Thread _dataThread;
         private Thread _healthCheckThread;
-        private readonly ManualResetEvent _helthCheckEnd = new ManualResetEvent(false);
+        private readonly ManualResetEvent _healthCheckEnd = new ManualResetEvent(false);
 
         private string _serverUrl;
         private List<TimeLineInfoParam> _recorders;
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             {
                 return;
             }
-            _helthCheckEnd.Reset();
+            _healthCheckEnd.Reset();
             _healthCheckThread = StartThread(HealthCheck, "TimeLineHelthCheck");
         }
 
@@ -108,7 +108,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// </summary>
         public void EndTimeLineHelthCheck()
         {
-            _helthCheckEnd.Set();
+            _healthCheckEnd.Set();
             Thread thread = _healthCheckThread;
             _healthCheckThread = null;
             if (thread != null)
@@ -201,7 +201,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// </summary>
         private void HealthCheck()
         {
-            while (!_helthCheckEnd.WaitOne(HEALTH_CHECK_INTERVAL))
+            while (!_healthCheckEnd.WaitOne(HEALTH_CHECK_INTERVAL))
             {
                 string url;
                 lock (_lock)
