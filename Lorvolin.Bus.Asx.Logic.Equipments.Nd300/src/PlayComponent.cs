@@ -1863,7 +1863,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                     // setup. One already playing only has its direction and speed changed.
                     if (activeX[0].Status != VideoActiveXStatus.Play)
                     {
-                        this.AxPlayPropertySet(activeX, playInfo.AxViewWidth, playInfo.AxViewHeigh, playInfo.AxMpeg4DecMode, screenNumber);
+                        this.AxPlayPropertySet(activeX, playInfo.AxViewWidth, playInfo.AxViewHeight, playInfo.AxMpeg4DecMode, screenNumber);
                     }
                     else
                     {
@@ -2877,9 +2877,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
 
             private int _directStep;
 
-            private int _axViewWidh;
+            private int _axViewWidth;
 
-            private int _axViewHeigh;
+            private int _axViewHeight;
 
             private int _axMpeg4DecMode;
             #endregion
@@ -3062,9 +3062,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 get { return this._directStep; }
             }
 
-            public int AxViewWidth { get { return _axViewWidh; } }
+            public int AxViewWidth { get { return _axViewWidth; } }
 
-            public int AxViewHeigh { get { return _axViewHeigh; } }
+            public int AxViewHeight { get { return _axViewHeight; } }
 
             public int AxMpeg4DecMode { get { return _axMpeg4DecMode; } }
 
@@ -3152,8 +3152,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 this._cgiFrameRate = GetCgiFrameRate(frameRate);
                 this._directStep = 1;
 
-                this._axViewWidh = GetAxMPEG4ViewWidth(screenNumber);
-                this._axViewHeigh = GetAxMPEG4ViewHeight(screenNumber);
+                this._axViewWidth = GetAxMPEG4ViewWidth(screenNumber);
+                this._axViewHeight = GetAxMPEG4ViewHeight(screenNumber);
                 this._axMpeg4DecMode = FrameRateCalculation.GetMpeg4DecModeForRecorder(screenNumber, monitor, layoutType, quoridorType);
             }
 
@@ -3182,8 +3182,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nd300
                 this._cgiFrameRate = GetCgiFrameRate(frameRate);
                 this._directStep = 1;
 
-                this._axViewWidh = GetAxMPEG4ViewWidth(screenNumber);
-                this._axViewHeigh = GetAxMPEG4ViewHeight(screenNumber);
+                this._axViewWidth = GetAxMPEG4ViewWidth(screenNumber);
+                this._axViewHeight = GetAxMPEG4ViewHeight(screenNumber);
                 this._axMpeg4DecMode = FrameRateCalculation.GetMpeg4DecModeForRecorder(screenNumber, monitor, layoutType, quoridorType);
             }
             #endregion
