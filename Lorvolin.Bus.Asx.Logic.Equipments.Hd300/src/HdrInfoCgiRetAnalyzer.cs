@@ -38,7 +38,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                 // The count stops at the first missing channel. Titles for channels 1-9 only give
                 // 9. Any other count, such as 0, 10 or 15, stays an AnalyzeError with no title
                 // list.
-                switch (GetCamereTitleCount(cgi, fmts))
+                switch (GetCameraTitleCount(cgi, fmts))
                 {
                     case 9:
                         if (true == AddHdrInfoItem(cgi, fmts, (short)1, (short)9,
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <summary>
         /// Counts the consecutive camera titles in the CGI response (at most 16).
         /// </summary>
-        private static int GetCamereTitleCount(string cgiReturn, string fmt)
+        private static int GetCameraTitleCount(string cgiReturn, string fmt)
         {
             string camTitleBuf = "";
             int ret = 0;
