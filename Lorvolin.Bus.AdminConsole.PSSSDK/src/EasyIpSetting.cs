@@ -335,9 +335,6 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
 
             lock (lockObject)
             {
-                // Stored before the busy check, so a call rejected as Busy still replaces the
-                // parameters used by a running assignment.
-                this.ipAddressAutoParameters = param;
                 int nicNo = GetNicNo(networkInterface);
 
                 //排他制御
@@ -346,6 +343,8 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                     return this.SetResult(ErrorCode.Busy, 0);
                 }
 
+                // Stored only after the busy check, as a running assignment reads it until it ends.
+                this.ipAddressAutoParameters = param;
                 this.autoIpChangeList = new List<DeviceData>();
 
                 List<DeviceData> enableChangeIp = new List<DeviceData>();

@@ -116,6 +116,53 @@ namespace Lorvolin.Bus.Tests.PSSSDK
             Assert.Equal(2023, result.Devices.Single().Result);
         }
 
+        /// <summary>
+        /// A second automatic assignment while the first still pings its block is refused as busy,
+        /// and the first one goes on with its own start address and port.
+        /// </summary>
+        [Fact]
+        public void AutoAssignmentRefusedAsBusyLeavesTheRunningOneItsParameters()
+        {
+            EasyIpSetting setting = EasyIpSetting.GetInstance();
+            setting.NetworkInterface = NetworkInterface.GetAllNetworkInterfaces().First(n => m_card == n.Name);
+            DeviceData camera = new DeviceData
+            {
+                ModelName = "SFV631L",
+                IPAddress = IPAddress.Parse("192.168.77.11"),
+                SubnetMask = IPAddress.Parse("255.255.255.0"),
+                Gateway = IPAddress.Parse("192.168.77.1"),
+                MACAddress = PhysicalAddress.Parse("02-00-00-44-00-01"),
+                HTTPPort = 80,
+                IPAddressChangeStatus = IPAddressChangeStatus.Enable,
+            };
+
+            IPAddressSetupCompletedEventArgs got = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                IPAddressSetupCompletedEventHandler handler = (s, e) => { got = e; done.Set(); };
+                setting.IPAddressSetupCompleted += handler;
+                Assert.Equal(ErrorCode.Success, setting.AssignIPAddressAuto(new[] { camera }, Auto("192.168.77.30", 80)));
+                Assert.Equal(ErrorCode.Busy, setting.AssignIPAddressAuto(new[] { camera }, Auto("192.168.77.60", 8080)));
+                done.WaitOne(30000);
+                setting.IPAddressSetupCompleted -= handler;
+            }
+            WhileBusy(setting);
+            Assert.Equal(ErrorCode.Success, got.Result);
+            Assert.Equal("192.168.77.30:80", got.Devices.Single().IPAddress + ":" + got.Devices.Single().HTTPPort);
+        }
+
+        private static IPAddressAutoParameters Auto(string start, int port)
+        {
+            return new IPAddressAutoParameters
+            {
+                StartIPAddress = IPAddress.Parse(start),
+                SubnetMask = IPAddress.Parse("255.255.255.0"),
+                Gateway = IPAddress.Parse("192.168.77.1"),
+                HTTPPort = port,
+                PingTargetCount = 5,
+            };
+        }
+
         private static DeviceData[] Detect(EasyIpSetting setting)
         {
             DeviceDetectionCompletedEventArgs got = null;
