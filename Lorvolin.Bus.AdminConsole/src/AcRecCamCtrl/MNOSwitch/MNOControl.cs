@@ -328,9 +328,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
                         throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(result);
                     }
 
-                    // filename is used here as the text buffer for all Telnet output, not as a
-                    // name; each command's reply is appended after a "\r".
-                    filename = string.Empty;
                     url = string.Empty;
                     strTempURL = string.Empty;
 
@@ -342,6 +339,10 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
 
                         infoWork = info;
                         infoTelnet = (LogInfoTelnet)infoWork;
+
+                        // filename is used here as the text buffer for this entry's Telnet output,
+                        // not as a name; each command's reply is appended after a "\r".
+                        filename = string.Empty;
 
                         // The character set is applied per log entry before its commands run, so
                         // each entry decodes using its own Charset.
@@ -359,8 +360,6 @@ namespace Lorvolin.Bus.AdminConsole.AcRecCamCtrl.MNOSwitch
                                 throw new Lorvolin.Bus.AdminConsole.AcCommon.AdminConsoleException(result);
                             }
 
-                            // filename is never cleared between entries, so every later log file
-                            // also contains the output of all earlier Telnet log entries.
                             filename = string.Concat(filename, string.Concat("\r", url));
                         }
 
