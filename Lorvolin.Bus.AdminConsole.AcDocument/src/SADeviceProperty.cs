@@ -1734,7 +1734,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
 
                 dump += string.Format("Login user name:" + "{0}\n", LoginAdminUserName);
 
-                dump += string.Format("Login password:" + "{0}\n", LoginAdminPassword);
+                dump += string.Format("Login password:" + "{0}\n", "********");
 
 
                 #endregion dump
