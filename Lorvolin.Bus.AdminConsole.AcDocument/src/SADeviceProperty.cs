@@ -1839,6 +1839,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
                     //マイナーバージョンに「*」のない完全一致の検索
                     if (tr == Regex.IsMatch(strVer, verMinor.Replace("*", "[0-9]")))
                     {
+                        nFtMaj_Match = nVerMajor;
+                        nFtMin_Match = nVerMinor;
                         ctlCls = (Type)idEnumerator.Value;
                         break;
                     }
@@ -1875,8 +1877,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
                 return (false);
             }
 
-            // The best candidate is rejected if the requested version is below it. For example, a
-            // request for 3.05 fails against a candidate of 3.19.
+            // The best "or later" candidate is rejected if the requested version is below it. For
+            // example, a request for 3.05 fails against a candidate of 3.19 when no entry matches
+            // 3.05 itself; an exact or wildcard match holds the requested version and passes.
             if (findVer == FindVersion.IsMatchOrLater)
             {
                 if (nVerMajor < nFtMaj_Match) return (false);
