@@ -1785,7 +1785,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
         {
             // Chooses the control class for one model from the version-keyed table of
             // m_SupportedCtrlClassTypes. An exact or wildcard minor match on the same major
-            // version wins at once. Otherwise, with IsMatchOrLater, the last qualifying candidate
+            // version wins at once. Otherwise, with IsMatchOrLater, the highest candidate
             // is kept and then checked against the requested version. Any exception while parsing
             // a table key is logged and yields false with ctlClass left null.
             const bool tr = true;
@@ -1854,7 +1854,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
                         nFtMin_Real = Convert.ToInt32(verMinor);
 
                         //「*」がある中で、最大の機種依存クラスを取得する
-                        if (nFtMaj_Match <= nFtMaj || nFtMaj_Match <= nFtMin_Real)
+                        if (nFtMaj_Match < nFtMaj || nFtMin_Match <= nFtMin_Real)
                         {
                             nFtMaj_Match = nFtMaj;
                             nFtMin_Match = nFtMin_Real;
