@@ -249,7 +249,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             return true;
         }
 
-        public static void SetTextIPAddress(string ipAddr, string txt1, string txt2, string txt3, string txt4)
+        public static void SetTextIPAddress(string ipAddr, out string txt1, out string txt2, out string txt3, out string txt4)
         {
             if (CheckParam.IpFormat(ipAddr) == 5)
             {
