@@ -201,12 +201,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     // SQLを実行する
                     idr = connection.ExecQuery(cmd, 0, 1000);
 
-                    // The list is replaced only when rows come back. With no rows,
-                    // HDDRecordingInfoDataList keeps whatever it held before, which may be null or
-                    // an earlier result.
+                    // The list is replaced on every search, so with no rows
+                    // HDDRecordingInfoDataList is empty rather than an earlier result.
+                    _hddRecordingInfoDataList = new List<HDDRecordingInfoDataModel>();
                     if (idr.HasRows)
                     {
-                        _hddRecordingInfoDataList = new List<HDDRecordingInfoDataModel>();
                         while (idr.Read())
                         {
                             HDDRecordingInfoDataModel hddRecordingInfo = new HDDRecordingInfoDataModel()

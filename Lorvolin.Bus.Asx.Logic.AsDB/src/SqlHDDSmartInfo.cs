@@ -227,12 +227,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 				{
 					reader = connection.ExecQuery(cmd, 0, 1000);
 
-					// When no rows match, HDDSmartInfoDataList is not replaced and keeps whatever
-					// it held before the call, possibly null. It is not set to an empty list.
+					// The list is replaced on every search, so when no rows match it is empty
+					// rather than holding an earlier search or insert batch.
+					// set the value into the Data Model
+					_hddSmartInfoDataList = new List<Logic.DataModel.OperationDataModel.HDDSmartInfoDataModel>();
 					if (reader.HasRows == true)
 					{
-						// set the value into the Data Model
-						_hddSmartInfoDataList = new List<Logic.DataModel.OperationDataModel.HDDSmartInfoDataModel>();
 						
 						while (reader.Read())
 						{
