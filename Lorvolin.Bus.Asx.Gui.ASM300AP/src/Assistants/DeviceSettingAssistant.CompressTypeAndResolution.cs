@@ -556,11 +556,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
 
                 if (info != null)
                 {
-                    // This clears the caller's resInfo list in place, so the caller sees it
-                    // emptied. If the recorder lookup also returns null, info stays that empty
-                    // object, the table gets no rows, and selectedValue becomes
-                    // info.defresolution.id.
-                    info.resolutionlist.Clear();
+                    // The caller's resInfo is dropped, not emptied, so its list stays as it was.
+                    // If the recorder lookup also returns null, info stays null, the table gets
+                    // no rows, and selectedValue is returned unchanged.
+                    info = null;
                 }
                 if (resInfo1 != null)
                 {
