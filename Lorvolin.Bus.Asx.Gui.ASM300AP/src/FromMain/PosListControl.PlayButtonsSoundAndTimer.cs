@@ -556,20 +556,19 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.FromMain
 
                             #region 再生モードによるプレイコントロールの状態変更
 
-                            // The buttons are swapped so that the Play button is shown while the
-                            // recorder reports PLAY, and the Pause button is shown in every other
-                            // mode.
+                            // The Pause button is shown while the recorder reports PLAY, and the
+                            // Play button is shown in every other mode.
                             if (_stateData.PlayMode == PlayModeType.PLAY)
                             {
                                 //再生中の場合
-                                this.PlayButton.Visibility = Visibility.Visible;
-                                this.PauseButton.Visibility = Visibility.Collapsed;
+                                this.PlayButton.Visibility = Visibility.Collapsed;
+                                this.PauseButton.Visibility = Visibility.Visible;
                             }
                             else
                             {
                                 //再生中以外の場合
-                                this.PlayButton.Visibility = Visibility.Collapsed;
-                                this.PauseButton.Visibility = Visibility.Visible;
+                                this.PlayButton.Visibility = Visibility.Visible;
+                                this.PauseButton.Visibility = Visibility.Collapsed;
                             }
 
                             //PlayControlバーのボタン状態を変更
