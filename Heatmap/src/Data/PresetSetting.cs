@@ -22,9 +22,8 @@ namespace Heatmap.Data
         public void Clear()
         {
             Name = string.Empty;
-            // Array.Initialize does nothing on a char array, so the existing contents of data are
-            // kept.
-            data.Initialize();
+            // Every cell goes back to '\0', as in a new preset.
+            Array.Clear(data, 0, data.Length);
         
         }
         public char[,] GetDataArray()
