@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.Asx.FW.DateLib
         /// コンストラクタです。
         /// </summary>
         /// <param name="format">フォーマット</param>
-        /// <param name="hour12Mode">12時間表記かどうか</param>
+        /// <param name="hour12Mode">24時間表記かどうか(trueで0～23時、falseでAM/PM付きの12時間表記)</param>
         /// <exception cref="ArgumentNullException">引数がnullの場合</exception>
         /// <exception cref="ArgumentOutOfRangeException">引数の値が有効でない場合</exception>
         public AsDateFormatter(AsDateFormat format, bool hour12Mode)
