@@ -65,10 +65,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.ImageWindowControl
             { 
                 SaveButton.IsEnabled = value;
                 MemoSpace.IsEnabled = value;
-                // Resetting the ratio to 0 and rerunning the layout collapses the memo row to
-                // height 0, because the last step there multiplies by this ratio. The memo stays
-                // collapsed until the user drags the separator again.
-                _rate = 0;
+                // The layout is rerun with the memo ratio the user set by dragging the separator,
+                // so the memo keeps its height.
                 Owner_SizeChanged(null, null);
             }
             get { return SaveButton.IsEnabled; }
