@@ -87,8 +87,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
         ///==============================================================================
         public bool GetMicID(int camID, out int micID)
 		{
-			// The mic ID is filled when the camera is known, but the return value is always false,
-			// so callers should check micID for 0 rather than the result.
+			// The mic ID is filled and true returned when the camera is known; otherwise micID is 0
+			// and the result false.
 			APLog.Print("MicHealthStateManager", APLog.LogLevel.DEBUG, "GetMicID()");
 			
 			bool isSuccess = false;
@@ -97,6 +97,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
 			if (_linkageInfo.ContainsKey(camID) == true)
 			{
 				micID = _linkageInfo[camID].NetworkMicId;
+				isSuccess = true;
 			}
 
 			return isSuccess;

@@ -1,12 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Tests.Equipments;
@@ -89,6 +92,28 @@ namespace Lorvolin.Bus.Tests.NetworkMic
         {
             PermissionController.Instance.UnloadUserInfo();
             Assert.False(MicInfoManager.Instance.CheckNetworkMic(1));
+        }
+
+        /// <summary>
+        /// The alarm views ask the health store for the microphone linked to a camera whose health came
+        /// back: a camera in the linkage map (camera 10 with microphone 3) is found, with its microphone.
+        /// </summary>
+        [Fact]
+        public void MicOfALinkedCameraIsFound()
+        {
+            FieldInfo field = typeof(MicHealthStateManager).GetField("_linkageInfo", BindingFlags.NonPublic | BindingFlags.Instance);
+            object kept = field.GetValue(MicHealthStateManager.Instance);
+            field.SetValue(MicHealthStateManager.Instance, new Dictionary<int, NetworkMicModel> { { 10, new NetworkMicModel { NetworkMicId = 3, LinkageCameraId = 10 } } });
+            try
+            {
+                int micId;
+                Assert.True(MicHealthStateManager.Instance.GetMicID(10, out micId));
+                Assert.Equal(3, micId);
+            }
+            finally
+            {
+                field.SetValue(MicHealthStateManager.Instance, kept);
+            }
         }
     }
 }
