@@ -67,8 +67,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
             time = Environment.TickCount - time;
             APLog.Print("VI", APLog.LogLevel.Trace, "RecorderLogOnCgiSender.AcquireRecorderUId() End time=" + time);
 
-            // recorderUId is only cleared here and never filled from the reply, so callers receive
-            // an empty string.
+            // On a successful logon the session ID of the reply is handed out as the recorder UID;
+            // otherwise recorderUId stays empty.
+            if (recData.LoginResult == LogOnResult.OK)
+            {
+                recorderUId = recData.SessionID;
+            }
+
             return recData.LoginResult;
         }
 
