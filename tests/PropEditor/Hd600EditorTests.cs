@@ -9,6 +9,7 @@ using Lorvolin.Bus.AdminConsole.PropEditor;
 using Xunit;
 using Hd600 = Lorvolin.Bus.AdminConsole.PropEditor.RecHD600;
 using Hd700 = Lorvolin.Bus.AdminConsole.PropEditor.RecHD700;
+using Nd400 = Lorvolin.Bus.AdminConsole.PropEditor.RecND400;
 
 namespace Lorvolin.Bus.Tests.PropEditor
 {
@@ -314,6 +315,32 @@ namespace Lorvolin.Bus.Tests.PropEditor
             Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "HD600v22x", file }, false));
 
             Hd600.PageRecUsrHost page = ShowPage<Hd600.PageRecUsrHost>();
+            ListView hosts = Find<ListView>(page, "lstVwSetHost");
+            Assert.Equal(2, hosts.Items.Count);
+            hosts.Items[1].Selected = true;
+            Timer yes = Answer(DialogResult.Yes);
+            Find<Button>(page, "btnDel").PerformClick();
+            yes.Stop();
+
+            Assert.Equal(new[] { "192.168.0.10" }, hosts.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+        }
+
+        /// <summary>ND400 hosts in slots 1 and 3 (slot 2 free): deleting the second row deletes slot 3's host.</summary>
+        [Fact]
+        public void Nd400HostDeleteRemovesTheSelectedHost()
+        {
+            RecordingPropertiesV55 props = new RecordingPropertiesV55();
+            props.InitFuncs(false);
+            foreach (int slot in new[] { 0, 2 })
+            {
+                Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, slot, "192.168.0." + (10 + slot)));
+                Assert.Equal(0, props.SetValue((int)RecProperties.PropRecKind.UsrHostRegFlg, slot, true));
+            }
+            string file = Path.Combine(m_dir, "nd4.bin");
+            Assert.True(new DataFileNd4V51x().Save((int)DataFileCtrl.FileType.Bin, file, props));
+            Assert.Equal(0, Program.Start(new[] { "False", "en", "P", Asm, "Nd4V55x", file }, false));
+
+            Nd400.PageRecUsrHost page = ShowPage<Nd400.PageRecUsrHost>();
             ListView hosts = Find<ListView>(page, "lstVwSetHost");
             Assert.Equal(2, hosts.Items.Count);
             hosts.Items[1].Selected = true;

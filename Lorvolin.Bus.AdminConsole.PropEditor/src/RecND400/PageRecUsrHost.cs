@@ -460,54 +460,57 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				int canDelNumber = delIndex[i];
 				int j				= canDelNumber;
 
-				// Copies each following slot one place up until the end of the remaining rows or
-				// the maximum slot count, then erases the last slot of the range.
+				// Copies each following row's slot into the slot of the row above it until the end
+				// of the remaining rows or the maximum slot count, then erases the last row's slot.
 				while(canDelNumber < (lstVwSetHost.Items.Count - cntDeleted))
 				{
 					canDelNumber = j+1;
-					// Stops at the maximum slot count so that no read goes past the end of the
-					// array.
-					if(canDelNumber == this.m_nMaxHostCnt)
+					// Stops at the maximum slot count or past the last row so that no read goes
+					// past the end of the array or the list.
+					if(canDelNumber == this.m_nMaxHostCnt || canDelNumber >= lstVwSetHost.Items.Count)
 					{
 						break;
 					}
+					// Rows list only the non-empty slots, so each row's slot is its Tag.
+					int nSrcSlot	= (int)lstVwSetHost.Items[canDelNumber].Tag;
+					int nDstSlot	= (int)lstVwSetHost.Items[j].Tag;
 
 					string sData = null;
 					int n = 0;
 					int camPart;
 					int[] dataRel	= new int[m_nMaxCamPart];
 					//保存してある次アドレスからデータＧＥＴ
-					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, canDelNumber, ref sData);
-					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, canDelNumber, ref n);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, nSrcSlot, ref sData);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostLevel, nSrcSlot, ref n);
 					int level		= n;
 					n = 0;
-					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostPriority, canDelNumber, ref n);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostPriority, nSrcSlot, ref n);
 					int priority	= n;
 					n = 0;
-					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, canDelNumber, ref n);
+					MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, nSrcSlot, ref n);
 					int mtr			= n;
 					for(int m=0; m<m_nMaxCamPart; m++)
 					{
 						camPart = 0;
-						MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostCamPart, canDelNumber, m, ref camPart);
+						MainApp.PropRec.GetValue((int)RecProperties.PropRecKind.UsrHostCamPart, nSrcSlot, m, ref camPart);
 						dataRel[m]	= camPart;
 					}
 
 					//取得してきたデータを登録
-					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, j, sData);
-					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostLevel, j, level);
-					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostPriority, j, priority);
-					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, j, mtr);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostIpAdr, nDstSlot, sData);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostLevel, nDstSlot, level);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostPriority, nDstSlot, priority);
+					MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostStartMoni, nDstSlot, mtr);
 					for(int m=0; m<m_nMaxCamPart; m++)
 					{
-						MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostCamPart, j, m, dataRel[m]);
+						MainApp.PropRec.SetValue((int)RecProperties.PropRecKind.UsrHostCamPart, nDstSlot, m, dataRel[m]);
 					}
 					j++;
 				}
 
-				// canDelNumber has moved one past the last slot copied, so canDelNumber-1 is the
+				// canDelNumber has moved one past the last row copied, so row canDelNumber-1 holds the
 				// slot left duplicated at the end.
-				MainApp.PropRec.Erase( (int)RecProperties.PropRecKind.UsrHostTbl, canDelNumber-1 );
+				MainApp.PropRec.Erase( (int)RecProperties.PropRecKind.UsrHostTbl, (int)lstVwSetHost.Items[canDelNumber-1].Tag );
 				cntDeleted++;
 			}
 			// Set once after all deletions, even though the loop writes slots without checking for
