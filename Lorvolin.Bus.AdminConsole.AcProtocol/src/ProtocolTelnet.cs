@@ -684,7 +684,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 					this._threadRecvStopFlag = true;
 					cTh.Join();
 				}
-				if (IsConnected()) 
+				if (null != this._socket && this._socket.Connected) 
 				{
 					this._socket.Client.Shutdown(SocketShutdown.Both);
 					this._socket.Client.Close();

@@ -114,5 +114,24 @@ namespace Lorvolin.Bus.Tests.AcProtocol
             Assert.False(telnet.IsConnected());
             listener.Stop();
         }
+
+        [Fact]
+        public void FailedLogInClosesTheConnection()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ProtocolTelnet telnet = new ProtocolTelnet();
+            string banner = string.Empty;
+            // No login prompt comes, so the log-in fails once the wait is over.
+            int ret = telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 1000, "admin", "secret", Prompt, ref banner);
+            Assert.NotEqual(200, ret);
+            using (TcpClient server = listener.AcceptTcpClient())
+            {
+                NetworkStream stream = server.GetStream();
+                stream.ReadTimeout = 3000;
+                Assert.Equal(-1, stream.ReadByte());
+            }
+            listener.Stop();
+        }
     }
 }
