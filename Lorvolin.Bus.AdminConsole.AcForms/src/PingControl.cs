@@ -197,9 +197,10 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             foreach (DeviceInform defInfo in defInfos)
             {
 				// 結果を設定
+				// Only an address that failed validation has no ping result; it keeps its bad-parameter result.
 				if (hash.ContainsKey(defInfo.IpAddrInfo.IpAddr) == false)
 				{
-					defInfo.Result = MakeDllRetCode((Int32)eErrClasses.ErrorPing, (Int32)eErrDetails.ErrorTimeout);
+					defInfo.Result = MakeDllRetCode((Int32)eErrClasses.ErrorPing, (Int32)eErrDetails.ErrorBadParameter);
 					state = AcDocument.SADeviceProperty.DeviceStates.ErrorPing;
 				}
 				else
