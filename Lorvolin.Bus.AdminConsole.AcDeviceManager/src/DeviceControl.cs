@@ -653,9 +653,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
             List<PingData> tmpPingData = new List<PingData>();
             for (int i = 0; i < deviceNum; i++)
             {
-                // An address that fails validation is marked ErrorPing and is not pinged. Its
-                // ErrorBadParameter result is then overwritten in the loop below, because it has no
-                // ping result.
+                // An address that fails validation is marked ErrorPing and is not pinged; it has no
+                // ping result, so the loop below leaves it its ErrorBadParameter result.
                 if (0 != CheckParam.IpValid(defInfos[i].IpAddrInfo.IpAddr, 0, 0, 1))
                 {                                   // 正当な IP アドレス として認められなかった。
                     if (defInfos[i].DeviceType == 0)
@@ -708,11 +707,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDeviceManager
                 SADeviceProperty utmp = null;
                 SADeviceProperty.DeviceStates tmp;
 
-                // No ping result exists for addresses that failed validation, so they end up with
-                // an ICMP error and ErrorPing.
+                // No ping result exists for addresses that failed validation, so they keep the
+                // bad-parameter result and ErrorPing.
                 if (false == dicTmp.ContainsKey(devInfo.IpAddrInfo.IpAddr))
                 {
-                    devInfo.Result = MakeDllRetCode((int)CmnDefine.eErrClasses.ErrorPing, (int)CmnDefine.eErrDetails.ErrorTimeout);
+                    devInfo.Result = MakeDllRetCode((int)CmnDefine.eErrClasses.ErrorPing, (int)CmnDefine.eErrDetails.ErrorBadParameter);
                     tmp = SADeviceProperty.DeviceStates.ErrorPing;
                 }
                 else

@@ -57,6 +57,7 @@ namespace Lorvolin.Bus.Tests.AcDeviceManager
             control.PingDevices(devices);
             Assert.False(DeviceControl.IsSuccess(devices[0].Result));
             Assert.Equal((int)CmnDefine.eErrClasses.ErrorPing, devices[0].Result >> 16);
+            Assert.Equal((int)CmnDefine.eErrDetails.ErrorBadParameter, devices[0].Result & 0xFFFF);
         }
 
         [Fact]
