@@ -762,10 +762,9 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             //Tを一瞬一旦抜けるように変更
             _cu950ControllerEventManager.DisposeDataMode = true;
 
-            // A click in TwentyFiveMode is ignored entirely. No mapping, no alarm stop and no
-            // message are sent, but the DisposeDataMode toggle and the pop-up reordering still
-            // run.
-            if (AreaMode != ImageAreaUC.AreaModeType.TwentyFiveMode)
+            // With no area mode set there is no layout to map against, so nothing is sent. The
+            // DisposeDataMode toggle and the pop-up reordering still run.
+            if (AreaMode != ImageAreaUC.AreaModeType.nullMode)
             {
                 // wParam carries the sub-layout number (procNo) and lParam the clicked cell.
                 int clickMode = childAreaNoToFullAreaNo(AreaMode, wParam, lParam);
