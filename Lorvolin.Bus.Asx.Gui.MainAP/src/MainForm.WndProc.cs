@@ -625,12 +625,12 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
 							_selectArea = areaNo;
 
-							// The full-screen form receives the old _procNumber, because it is
-							// updated only after this block.
+							// The full-screen form receives the clicked viewer's process number;
+							// _procNumber is updated only after this block.
 							if (_fullScreenForm != null)
 							{
 								_fullScreenForm.SelectAreaNo = _selectArea;
-								_fullScreenForm.ProcNumber = _procNumber;
+								_fullScreenForm.ProcNumber = (int)m.WParam;
 							}
 
 							_procNumber = (int)m.WParam;

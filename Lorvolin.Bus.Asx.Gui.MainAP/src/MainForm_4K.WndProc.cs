@@ -526,10 +526,10 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
 
                             if (_fullScreenForm != null)
                             {
-                                // The full-screen form receives the previous process number,
-                                // because _procNumber is updated only after this.
+                                // The full-screen form receives the clicked viewer's process
+                                // number; _procNumber is updated only after this.
                                 _fullScreenForm.SelectAreaNo = this._selectArea;
-                                _fullScreenForm.ProcNumber = this._procNumber;
+                                _fullScreenForm.ProcNumber = (int)m.WParam;
                             }
 
                             this._procNumber = (int)m.WParam;
