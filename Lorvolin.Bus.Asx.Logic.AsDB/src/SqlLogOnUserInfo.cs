@@ -155,6 +155,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                             this.sqlGetUserInfo_StatementCompleted(this, new System.Data.StatementCompletedEventArgs(1));
                         }
                     }
+                    else if ( key == "T_MUSER" )
+                    {
+                        // 該当ユーザーなし
+                        this.sqlGetUserInfo_StatementCompleted(this, new System.Data.StatementCompletedEventArgs(0));
+                    }
                 }
             }
             // カメラ操作パートが全機器操作可能の場合、
