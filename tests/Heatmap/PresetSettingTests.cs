@@ -23,5 +23,18 @@ namespace Lorvolin.Bus.Tests.Heatmap
             Assert.Equal(string.Empty, preset.Name);
             Assert.Equal(new char[64, 64], preset.GetDataArray());
         }
+
+        [Fact]
+        public void EditingACloneLeavesTheOriginalGridAsItWas()
+        {
+            PresetSetting preset = new PresetSetting();
+            PresetSetting clone = preset.Clone();
+            char[,] grid = new char[64, 64];
+            grid[1, 2] = '1';
+            Assert.True(clone.SetDataArray(grid));
+
+            Assert.Equal(new char[64, 64], preset.GetDataArray());
+            Assert.Equal(grid, clone.GetDataArray());
+        }
     }
 }

@@ -64,12 +64,14 @@ namespace Heatmap.Data
         }
 
 		/// <summary>
-		/// Shallow copy: the clone shares the same data array, so editing one preset's grid changes
-		/// the other.
+		/// The clone gets its own copy of the data array, so editing one preset's grid leaves the
+		/// other unchanged.
 		/// </summary>
 		public PresetSetting Clone()
 		{
-			return MemberwiseClone() as PresetSetting;
+			PresetSetting clone = MemberwiseClone() as PresetSetting;
+			clone.data = data.Clone() as char[];
+			return clone;
 		}        
     }
 }
