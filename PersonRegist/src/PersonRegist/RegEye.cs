@@ -192,13 +192,13 @@ namespace PersonRegist
 
             if (dy.IsDefined("face_y"))
             {
+                str = dy.face_y;
                 if (str == null)
                 {
                     facePosY = 0;
                 }
                 else
                 {
-                    str = dy.face_y;
                     int ret = int.Parse(str);
                     facePosY = ret;
                 }
@@ -210,13 +210,13 @@ namespace PersonRegist
 
             if (dy.IsDefined("face_w"))
             {
+                str = dy.face_w;
                 if (str == null)
                 {
                     facePosW = 0;
                 }
                 else
                 {
-                    str = dy.face_w;
                     int ret = int.Parse(str);
                     facePosW = ret;
                 }
@@ -228,13 +228,13 @@ namespace PersonRegist
 
             if (dy.IsDefined("face_h"))
             {
+                str = dy.face_h;
                 if (str == null)
                 {
                     facePosH = 0;
                 }
                 else
                 {
-                    str = dy.face_h;
                     int ret = int.Parse(str);
                     facePosH = ret;
                 }
