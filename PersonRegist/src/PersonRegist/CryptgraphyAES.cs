@@ -80,16 +80,21 @@ namespace PersonRegist
                     //鍵の設定・取得
                     provider.Key = Encoding.UTF8.GetBytes(key);
 
+                    //先頭部分からIVサイズ分のデータをIVに入力する
+                    byte[] iv = new byte[provider.IV.Length];
+                    Array.Copy(src, iv, iv.Length);
+                    provider.IV = iv;
+
                     using (ICryptoTransform transform = provider.CreateDecryptor())
                     {
-                        using (MemoryStream secret = new MemoryStream(src))
+                        using (MemoryStream secret = new MemoryStream(src, iv.Length, src.Length - iv.Length))
                         {
                             //secretに書いてあるストリームを指定して(CryptoStreamMode.Read)
                             using (CryptoStream crypt = new CryptoStream(secret, transform, CryptoStreamMode.Read))
                             {
-                                result = new Byte[crypt.Length];
+                                result = new Byte[secret.Length];
 
-                                crypt.Read(result, 0, result.Length);
+                                Array.Resize(ref result, crypt.Read(result, 0, result.Length));
 
                             }
                         }
