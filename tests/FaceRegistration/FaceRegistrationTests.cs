@@ -209,4 +209,42 @@ namespace Lorvolin.Bus.Tests.FaceRegistration
             }
         }
     }
+
+    /// <summary>
+    /// Values 048 reads from the face-search server: the face rectangle (RegEye) and data
+    /// encrypted with AES, its IV ahead of the cipher text (CryptgraphyAES).
+    /// </summary>
+    public class FaceDataReadTests
+    {
+        [Fact]
+        public void EachFaceValueIsReadFromItsOwnKey()
+        {
+            RegEye eye = new RegEye();
+            eye.DynamicToPosion(DynamicJson.Parse("{\"right_x\":\"1\",\"right_y\":\"2\",\"left_x\":\"3\",\"left_y\":\"4\",\"face_x\":null,\"face_y\":\"5\",\"face_w\":\"6\",\"face_h\":\"7\"}"));
+            Assert.Equal(new[] { 0, 5, 6, 7 }, new[] { eye.facePosX, eye.facePosY, eye.facePosW, eye.facePosH });
+
+            eye.DynamicToPosion(DynamicJson.Parse("{\"right_x\":\"1\",\"right_y\":\"2\",\"left_x\":\"3\",\"left_y\":\"4\",\"face_x\":\"8\",\"face_y\":null,\"face_w\":\"6\",\"face_h\":\"7\"}"));
+            Assert.Equal(new[] { 8, 0, 6, 7 }, new[] { eye.facePosX, eye.facePosY, eye.facePosW, eye.facePosH });
+        }
+
+        [Fact]
+        public void BytesAreDecryptedWithTheIvAheadOfThem()
+        {
+            const string key = "0123456789abcdef0123456789abcdef";
+            byte[] plain = System.Text.Encoding.UTF8.GetBytes("Sato Kenji, 30 years old");
+            using (System.Security.Cryptography.AesCryptoServiceProvider aes = new System.Security.Cryptography.AesCryptoServiceProvider())
+            using (MemoryStream ms = new MemoryStream())
+            {
+                aes.Key = System.Text.Encoding.UTF8.GetBytes(key);
+                ms.Write(aes.IV, 0, aes.IV.Length);
+                using (System.Security.Cryptography.CryptoStream cs = new System.Security.Cryptography.CryptoStream(ms, aes.CreateEncryptor(), System.Security.Cryptography.CryptoStreamMode.Write))
+                {
+                    cs.Write(plain, 0, plain.Length);
+                }
+                Type aesType = typeof(RegEye).Assembly.GetType("PersonRegist.CryptgraphyAES");
+                object decrypted = aesType.GetMethod("Decrypt", new[] { typeof(byte[]), typeof(string) }).Invoke(null, new object[] { ms.ToArray(), key });
+                Assert.Equal(plain, (byte[])decrypted);
+            }
+        }
+    }
 }
