@@ -463,7 +463,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
             this.clmNote.DefaultCellStyle = dataGridViewCellStyle4;
             resources.ApplyResources(this.clmNote, "clmNote");
-            this.clmNote.MaxInputLength = PLAY_DIR_NORMAL;
+            this.clmNote.MaxInputLength = 256;
             this.clmNote.Name = "clmNote";
             this.clmNote.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.clmNote.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
