@@ -351,10 +351,15 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Assistants
             proc = Process.Start(_exeName, args);
 
             // Waits until the viewer has created its main window and shown it; a zero handle here
-            // would make SetParent and MoveWindow act on nothing. There is no timeout, so a viewer
-            // that never shows a window blocks this call forever.
+            // would make SetParent and MoveWindow act on nothing. There is no timeout; a viewer
+            // that keeps running without showing a window blocks this call, while one that exits
+            // ends the wait.
             while (proc.MainWindowHandle == IntPtr.Zero || NativeMethods.IsWindowVisible(proc.MainWindowHandle) == false)
             {
+                if (proc.HasExited)
+                {
+                    throw new InvalidOperationException("The viewer process exited before showing its window.");
+                }
                 Thread.Sleep(10);
                 // Refresh is needed because Process caches MainWindowHandle; without it the loop
                 // would keep reading the first value.
