@@ -524,7 +524,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
             int count = screenCount;
 
             // Turns a layout code back into its plain area count, e.g. 402 gives 4 and 603 gives
-            // 6; other values, including 602, 999 and plain counts, are returned unchanged.
+            // 6; other values, including 999 and plain counts, are returned unchanged.
             switch (screenCount)
             {
                 case 201:
@@ -547,6 +547,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                     break;
 
                 case 601:
+                case 602:
                 case 603:
                     count = 6;
                     break;
