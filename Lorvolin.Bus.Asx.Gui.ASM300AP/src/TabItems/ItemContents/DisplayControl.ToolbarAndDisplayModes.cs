@@ -449,6 +449,9 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
                 case 603:
                     areaMode = AreaModeType.SpecificCrossIOne;
                     break;
+                case 602:
+                    areaMode = AreaModeType.Six_Left1Upper3_Right3Lower1;
+                    break;
                 case 9:
                     areaMode = AreaModeType.NineDiv;
                     break;
