@@ -205,8 +205,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 // DBアクセスなしでDBの初期コピー
                 int StopRET = -9999;
                 // StopRET starts nonzero, so the finally block restarts services only after the
-                // AsmWatch stop returned 0. If a later stop fails, StopRET is nonzero and no
-                // service is restarted.
+                // AsmWatch stop returned 0. Later stops put their outcome in Result, so a later
+                // failed stop still restarts the services.
                 try {
                     // サービス停止
                     APLog.PrintEx("TRACE", APLog.LogLevel.DEBUG, "DataBaseMaintenance.AsdbCheck() サービス停止　開始");
@@ -237,8 +237,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     // The ASISP lineup neither stops nor starts AsmCore and AsmCollector.
                     if (ConstantManager.Lineup != ConstantManager.LineupValue.ASISP)
                     {
-                        StopRET = StopWindowsService(ASMServiceType.AsmCore.ServiceName());
-                        if (StopRET != 0)
+                        Result = StopWindowsService(ASMServiceType.AsmCore.ServiceName());
+                        if (Result != 0)
                         {
                             APLog.PrintEx("TRACE", APLog.LogLevel.DEBUG, "DataBaseMaintenance.AsdbCheck() サービス停止　失敗　" + ASMServiceType.AsmCore.ServiceName());
                             ResultFlg = false;
@@ -246,8 +246,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         }
                         if (ConstantManager.OptionList.Contains((LicenceKeyManage.OptionFunction)MAX_OPE_SCREEN))
                         {
-                            StopRET = StopWindowsService(ASMServiceType.AsmCollector.ServiceName());
-                            if (StopRET != 0)
+                            Result = StopWindowsService(ASMServiceType.AsmCollector.ServiceName());
+                            if (Result != 0)
                             {
                                 APLog.PrintEx("TRACE", APLog.LogLevel.DEBUG, "DataBaseMaintenance.AsdbCheck() サービス停止　失敗　" + ASMServiceType.AsmCollector.ServiceName());
                                 ResultFlg = false;
@@ -256,15 +256,15 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                         }
                     }
 
-                    StopRET = StopWindowsService(ASMServiceType.AsmRegistry.ServiceName());
-                    if (StopRET != 0)
+                    Result = StopWindowsService(ASMServiceType.AsmRegistry.ServiceName());
+                    if (Result != 0)
                     {
                         APLog.PrintEx("TRACE", APLog.LogLevel.DEBUG, "DataBaseMaintenance.AsdbCheck() サービス停止　失敗　" + ASMServiceType.AsmRegistry.ServiceName());
                         ResultFlg = false;
                         return ResultFlg;
                     }
-                    StopRET = StopWindowsService(ASMServiceType.AsmAS.ServiceName());
-                    if (StopRET != 0)
+                    Result = StopWindowsService(ASMServiceType.AsmAS.ServiceName());
+                    if (Result != 0)
                     {
                         APLog.PrintEx("TRACE", APLog.LogLevel.DEBUG, "DataBaseMaintenance.AsdbCheck() サービス停止　失敗　" + ASMServiceType.AsmAS.ServiceName());
                         ResultFlg = false;

@@ -475,10 +475,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             finally
             {
-                // A Result of 2 leaves the services stopped. Any other value, including a failed
-                // stop, an early return inside the try or an exception, restarts every service in
-                // this order.
-                if (this.Result != Constants.ErrorCode)
+                // Every exit, including a failed stop, an early return inside the try or an
+                // exception, restarts every service in this order.
+                if (this.Result != (int)WindowsServiceResult.UserCancel)
                 {
                     startRet = this.StartWindowsService(ASMServiceType.ASM_Cooperation_Service.ServiceName());
                     if (startRet == 0)

@@ -686,7 +686,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             finally
             {
                 // サービスの再開
-                if (Result != Constants.ErrorCode)
+                if (Result != (int)WindowsServiceResult.UserCancel)
                 {
                     ret = StartWindowsService(ASMServiceType.AlarmReceiveControl.ServiceName());
                     if (ret == 0)

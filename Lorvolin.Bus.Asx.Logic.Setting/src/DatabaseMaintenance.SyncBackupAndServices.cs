@@ -602,13 +602,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             finally
             {
-                // Services are restarted only when Result is not ErrorCode. A failed
-                // StopWindowsService returns ErrorCode, so after a failed stop every service
-                // already stopped stays down. An import failure carries _sqlMaintenance.Result and
-                // a failed start carries DbAccessErrorCode, and both still reach this restart.
-                // This block also runs when the backup file is missing, and then it tests whatever
-                // Result held before the call.
-                if (Result != Constants.ErrorCode)
+                // As in the initialization worker, services are restarted on every exit, so after
+                // a failed stop (ErrorCode) the services already stopped start again; a service
+                // still running is left as it is. An import failure carries
+                // _sqlMaintenance.Result and a failed start carries DbAccessErrorCode. This block
+                // also runs when the backup file is missing.
+                if (Result != (int)WindowsServiceResult.UserCancel)
                 {
                     // SQLServerサービスの開始
                     retStartWindowsService = this.StartWindowsService(ServiceTypeExtensions.ServiceName(ASMServiceType.ASMProcess));
@@ -742,8 +741,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 }
 
                 // Stop failures return ErrorCode, while StartWindowsService returns
-                // DbAccessErrorCode. InitDBDataForLite relies on this difference to decide whether
-                // its finally block restarts services.
+                // DbAccessErrorCode, so the result shows which step failed.
                 if (this._serviceController.Status != ServiceControllerStatus.Stopped)
                 {
                     ret = Constants.ErrorCode;
