@@ -485,8 +485,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     return sqlEquipmentSetting.SqlResult;    // 戻り値を返す	
                 }
 
-                // If this second call fails, its failure code is returned. The equipment row from
-                // the first call is not removed here.
+                // If this second call fails, it throws and its rows are rolled back. The equipment
+                // row from the first call is not removed here.
                 using (var sqlPosLinkageCameraSetting = new SqlPOSLinkageCameraSetting())
                 {
                     // The linkage insert keys on sqlEquipmentSetting.EquipmentId, so it relies on

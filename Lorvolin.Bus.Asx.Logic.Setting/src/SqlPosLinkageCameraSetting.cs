@@ -77,8 +77,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         #region データ操作関数
 
         /// <summary>
-        /// Inserts one row per list entry. Errors are logged and not rethrown, and SqlResult then
-        /// keeps its earlier value. Rows already inserted are not removed by this method.
+        /// Inserts one row per list entry. Errors are logged and rethrown, so the caller's
+        /// transaction is rolled back with the rows already inserted, as with the other inserts.
         /// </summary>
         internal void InsertPOSLinkageCameraInfo(SQLiteDBConnection dbConnect)
         {
@@ -112,6 +112,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             catch (Exception ex)
             {
                 APLog.Print("sqlPOSLinkageCameraSetting", APLog.LogLevel._ERR, "InsertPOSLinkageCameraInfo() Error "+ex.Message+", StackTrace = "+ex.StackTrace);
+                throw;
             }
         }
 
@@ -174,8 +175,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
 
         /// <summary>
-        /// Removes every link row for EquipmentId. Unlike the insert, errors propagate to the
-        /// caller.
+        /// Removes every link row for EquipmentId. Errors propagate to the caller, as with the
+        /// insert.
         /// </summary>
         internal void DeletePOSLinkageCameraInfo(SQLiteDBConnection dbConnect)
         {
