@@ -19,8 +19,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
   {
     #region プロパティ
     /// <summary>
-    /// Starts as an empty list. GetLayout appends to it without clearing, so a second call
-    /// duplicates every layout.
+    /// Starts as an empty list. GetLayout replaces it with a new list of the stored layouts, so
+    /// a list handed out earlier is left as it was.
     /// </summary>
     public List<LayoutSettingModel> LayoutSettingModel
     {
@@ -65,6 +65,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         // レイアウト設定の取得
         //---------------------------------------
         iReader = connection.ExecQuery(command, 0, 1000);
+        _layoutSettingModel = new List<LayoutSettingModel>();
         // 取得できた場合には保存する
         if (iReader.HasRows)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.IO;
@@ -67,6 +68,24 @@ namespace Lorvolin.Bus.Tests.Setting
             }
 
             Assert.Equal(0L, Exec(asdb, "SELECT COUNT(*) FROM T_MCAMERA_GRP_INFO WHERE GROUP_SEQ = 5"));
+        }
+
+        [Fact]
+        public void LayoutsReadTwiceAreListedOnce()
+        {
+            string asdb = Asdb();
+            int stored = Convert.ToInt32(Exec(asdb, "SELECT COUNT(*) FROM T_MLAYOUT_SETTING"));
+
+            using (LayoutSetting setting = new LayoutSetting())
+            {
+                List<LayoutSettingModel> first;
+                List<LayoutSettingModel> second;
+                setting.GetLayoutSetting(out first);
+                setting.GetLayoutSetting(out second);
+
+                Assert.Equal(stored, first.Count);
+                Assert.Equal(stored, second.Count);
+            }
         }
     }
 }
