@@ -108,7 +108,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             // False when the camera reports method "2" or reports no method. It is passed to the
             // upload as its auth flag.
             bool bDigestUse = true;
-            int iRet;
+            int iRet = default(int);
             // True means the camera's setup data has UAUTH equal to "1". False means UAUTH has any
             // other value, and then the user setting is switched on for the upload and switched
             // back off in finally.
@@ -220,8 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
             {
                 // 予期できた例外
                 iRet = acEx.ErrorCode;
-                // The error code from the exception becomes the return value, unless the finally
-                // block overwrites it.
+                // The error code from the exception becomes the return value.
                 System.Diagnostics.Debug.WriteLine(string.Format("IP:{0} UpdateSetdataPics:{1}", iPAddress, acEx.ToString()));
                 SharedInstance.AppLog.Write(acEx.ToString());
             }
@@ -247,9 +246,11 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                     string httpRes = string.Empty;
                     string postData = "user=" + "0";
                     http.HttpPost("/cgi-bin/reg_user", "application/x-www-form-urlencoded", postData, ref httpState, ref httpRes, bHttps);
-                    // This replaces iRet with success, so when auth was off, errors caught above
-                    // are reported as success.
-                    iRet = DeviceCtrl.MakeDllRetCode(EcRet.DEV_SUCCESS, EcRetDetail.DEV_SUCCESS);
+                    // An error code from the catch blocks above is kept.
+                    if (DeviceCtrl.IsSuccess(iRet))
+                    {
+                        iRet = DeviceCtrl.MakeDllRetCode(EcRet.DEV_SUCCESS, EcRetDetail.DEV_SUCCESS);
+                    }
                 }
             }
             return (iRet);
