@@ -430,7 +430,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
 				sTime = DateTime.Now;
 				recvBuf = null;
-				while ((DateTime.Now - sTime).Seconds * 1000 < timeout) {
+				while ((DateTime.Now - sTime).TotalMilliseconds < timeout) {
 					System.Threading.Thread.Sleep(5000);
 					recvBuf = GetRecvBufArray();
 					if (null == recvBuf) continue;
@@ -473,7 +473,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				ClearRecvBuffer();
 
 			    this._telnetOption = new TelnetOption();
-				if ((DateTime.Now - sTime).Seconds * 1000 >= timeout) 
+				if ((DateTime.Now - sTime).TotalMilliseconds >= timeout) 
 				{
                     throw (new AdminConsoleException(STATUS_ERR_TIMEOUT));
 				}
@@ -484,13 +484,13 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 sPromptArray = new String[1];
                 sPromptArray[0] = "Password:";
                 
-                lRet = SendCommand(userName + sCmd, timeout - ((DateTime.Now - sTime).Seconds * 1000), sPromptArray, ref sTemp);
+                lRet = SendCommand(userName + sCmd, timeout - (Int32)(DateTime.Now - sTime).TotalMilliseconds, sPromptArray, ref sTemp);
                 
                 if (STATUS_SUCCESS != lRet) 
 				{
                     throw (new AdminConsoleException(STATUS_ERR_WAITRESP));
 				}
-				if ((DateTime.Now - sTime).Seconds * 1000 >= timeout) 
+				if ((DateTime.Now - sTime).TotalMilliseconds >= timeout) 
 				{
 					throw (new AdminConsoleException(STATUS_ERR_TIMEOUT));
 				}
@@ -506,7 +506,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 sPromptArray[0] = prompt;
 
                 this._hideCommandLog = true;
-                lRet = SendCommand(password + sCmd, timeout - ((DateTime.Now - sTime).Seconds * 1000), sPromptArray, ref sTemp);
+                lRet = SendCommand(password + sCmd, timeout - (Int32)(DateTime.Now - sTime).TotalMilliseconds, sPromptArray, ref sTemp);
                 this._hideCommandLog = false;
                 if (STATUS_SUCCESS != lRet) 
 				{
@@ -773,7 +773,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
                 recvBuf = null;
                 while (!bFind)
                 {
-                    if (((DateTime.Now) - sTime).Seconds * 1000 > executeCmdAfterWaitTime)
+                    if (((DateTime.Now) - sTime).TotalMilliseconds > executeCmdAfterWaitTime)
                     {
                         return (STATUS_ERR_TIMEOUT);
                     }
@@ -1064,7 +1064,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			sTime = DateTime.Now;
 
 			Boolean bResponsed;
-			while (timeout > (sTime - hTime).Seconds * 1000) 
+			while (timeout > (sTime - hTime).TotalMilliseconds) 
 			{
 				Monitor.Enter(this._telnetOption);
 				cOpt = this._telnetOption;
@@ -1112,7 +1112,7 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 
 			Boolean bResponsed;
 			TelnetOption cOpt;
-			while (timeout > (sTime - hTime).Seconds * 1000) 
+			while (timeout > (sTime - hTime).TotalMilliseconds) 
 			{
 				Monitor.Enter(this._telnetOption);
 				cOpt = this._telnetOption;
