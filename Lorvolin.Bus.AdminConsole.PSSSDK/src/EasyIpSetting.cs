@@ -687,6 +687,12 @@ namespace Lorvolin.Bus.AdminConsole.PSSSDK
                     nextStartHostAddr = nBroadCastHostAddr - 1;
                 }
 
+                // This scan began where a rescan would begin, so a rescan finds nothing more.
+                if (nextStartHostAddr == nStartHostAddr)
+                {
+                    return AcResult.SUCCEEDED;
+                }
+
                 //IPアドレスの再取得
                 int ret = this.GetPossibleForUseIpAddresses(nextStartHostAddr, nWantIpAddrCnt - idx, ref nAssignedIPCnt, ref nPingSendCnt, ref appendAddrs);
                 if (AcResult.SUCCEEDED != ret)

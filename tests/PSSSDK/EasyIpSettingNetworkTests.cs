@@ -151,6 +151,46 @@ namespace Lorvolin.Bus.Tests.PSSSDK
             Assert.Equal("192.168.77.30:80", got.Devices.Single().IPAddress + ":" + got.Devices.Single().HTTPPort);
         }
 
+        /// <summary>
+        /// With no ping limit, a network with no free host (this card on .1, the gateway on .2,
+        /// the broadcast on .3) ends its automatic assignment after one scan, as a warning with
+        /// no address given.
+        /// </summary>
+        [Fact]
+        public void AutoAssignmentWithNoFreeHostEnds()
+        {
+            EasyIpSetting setting = EasyIpSetting.GetInstance();
+            setting.NetworkInterface = NetworkInterface.GetAllNetworkInterfaces().First(n => m_card == n.Name);
+            DeviceData camera = new DeviceData
+            {
+                ModelName = "SFV631L",
+                IPAddress = IPAddress.Parse("192.168.77.11"),
+                SubnetMask = IPAddress.Parse("255.255.255.0"),
+                Gateway = IPAddress.Parse("192.168.77.1"),
+                MACAddress = PhysicalAddress.Parse("02-00-00-44-00-01"),
+                HTTPPort = 80,
+                IPAddressChangeStatus = IPAddressChangeStatus.Enable,
+            };
+            IPAddressAutoParameters param = Auto("192.168.77.1", 80);
+            param.SubnetMask = IPAddress.Parse("255.255.255.252");
+            param.Gateway = IPAddress.Parse("192.168.77.2");
+            param.PingTargetCount = 0;
+
+            IPAddressSetupCompletedEventArgs got = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                IPAddressSetupCompletedEventHandler handler = (s, e) => { got = e; done.Set(); };
+                setting.IPAddressSetupCompleted += handler;
+                Assert.Equal(ErrorCode.Success, setting.AssignIPAddressAuto(new[] { camera }, param));
+                done.WaitOne(20000);
+                setting.IPAddressSetupCompleted -= handler;
+            }
+            WhileBusy(setting);
+            Assert.NotNull(got);
+            Assert.Equal(ErrorCode.Warning, got.Result);
+            Assert.Equal(2001, got.Devices.Single().Result);
+        }
+
         private static IPAddressAutoParameters Auto(string start, int port)
         {
             return new IPAddressAutoParameters
