@@ -211,6 +211,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                              );
                         }
                     }
+                    evAPI.Close();
                 }
                 else
                 {

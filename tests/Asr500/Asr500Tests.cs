@@ -187,6 +187,29 @@ namespace Lorvolin.Bus.Tests.Asr500
         }
 
         /// <summary>
+        /// Reading the recorder's camera list (CatalogInfo) closes the evAPI session it opened: the
+        /// recorder's network log ends with that session's log-off.
+        /// </summary>
+        [Fact]
+        public void Asr500CatalogInfoClosesItsRecorderSession()
+        {
+            EquipmentType type = EquipmentManager.Instance.GetEquipmentType("ASR500", "1.00");
+            Asr500Component reader = (Asr500Component)type.NewEquipment();
+            reader.Load(m_fx.RecorderId, type, "1.00");
+            reader.RecorderLogOn(LogOnCondition.Normal);
+            HttpConnection connection = new HttpConnection(Asr500Fixture.Ip, Asr500Fixture.Port, null, 0, false, "admin",
+                SecureStringConverter.Encode(Asr500Fixture.Password), false, HttpConnection.AuthenticationType.None);
+            ICatalogInfo catalog = (ICatalogInfo)type.NewTypeCommand("CatalogInfo");
+            Assert.Equal(CatalogInfoCallCgiResult.Success, catalog.GetHdrInfo(connection, "WV-ASR500", "ASR500", "ASR500", null, "", false, "").Result);
+            IRecorderLogList logs = new RecorderLogListComponent(reader);
+            Collection<RecorderLog> network;
+            Assert.Equal(0, logs.BeginGetLogList());
+            Assert.Equal(0, logs.GetNetworkLogList(out network));
+            logs.EndGetLogList();
+            Assert.Equal(new[] { "Logout", "Login" }, network.Take(2).Select(l => l.LogContent).ToArray());
+        }
+
+        /// <summary>
         /// The ASR500's camera control commands (Equipments.xml) move the head of channel 1 through the
         /// recorder (evAPI PTZ): a right move ended, a preset entered there, a left move and a tele zoom,
         /// then the preset recalled; each position as the recorder logs its camera control (log list).
