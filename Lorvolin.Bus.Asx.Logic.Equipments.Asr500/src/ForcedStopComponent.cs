@@ -68,16 +68,22 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 						// 装置情報共有を行い、他の処理で他区画に再生を行っていない場合は
 						// ＵＩ解放処理を行わない。
 						WaitMutex(memMutex);
+						long count;
+						try
+						{
+							// 共有情報更新
+							Common.SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, recordingNo);
 
-						// 共有情報更新
-						Common.SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, recordingNo);
-
-						// 同じ装置で再生が行われているかを確認
-						long count = Common.SharedMemoryComponent.EquipmentIDSearch(shareMemName,
-									_equipment.EquipmentId);
-						// The mutex is released before logoff, so the logoff call does not run
-						// while other processes are blocked on shared memory.
-						ReleaseMutex(memMutex);
+							// 同じ装置で再生が行われているかを確認
+							count = Common.SharedMemoryComponent.EquipmentIDSearch(shareMemName,
+										_equipment.EquipmentId);
+						}
+						finally
+						{
+							// The mutex is released before logoff, so the logoff call does not run
+							// while other processes are blocked on shared memory.
+							ReleaseMutex(memMutex);
+						}
 
 						// The login is released only when no other area is still using this
 						// equipment.
@@ -98,14 +104,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 						// Linkが張れないエラーのとき
 						// 装置情報共有を行い、同じ装置で再生が行われているかを確認
 						WaitMutex(memMutex);
-						// Shared memory is updated here only when more than one entry for this
-						// equipment exists.
-						if (Common.SharedMemoryComponent.EquipmentIDSearchCount(shareMemName,
-							_equipment.EquipmentId) > 1)
+						try
 						{
-							Common.SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, recordingNo);
+							// Shared memory is updated here only when more than one entry for this
+							// equipment exists.
+							if (Common.SharedMemoryComponent.EquipmentIDSearchCount(shareMemName,
+								_equipment.EquipmentId) > 1)
+							{
+								Common.SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, recordingNo);
+							}
 						}
-						ReleaseMutex(memMutex);
+						finally
+						{
+							ReleaseMutex(memMutex);
+						}
 						// 装置情報共有を行わない
 						//		・同じ装置で再生を行っていない場合は装置情報共有を更新する処理があるため不要
 						//		・同じ装置で再生を行っている場合は、どちらかの再生が先に終了した場合、

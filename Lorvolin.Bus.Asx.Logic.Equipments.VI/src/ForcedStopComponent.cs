@@ -42,24 +42,37 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                             // when more than one entry uses this equipment ID, and the recorder is
                             // not logged off here.
                             WaitMutex( memMutex );
-                            if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
+                            try
                             {
-                                //Busyの為、Busyにするのではなく、VIは中止するので中止ステータスに
-                                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, status);
+                                if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
+                                {
+                                    //Busyの為、Busyにするのではなく、VIは中止するので中止ステータスに
+                                    SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, status);
+                                }
                             }
-                            // The mutex is released even if WaitMutex failed or the mutex is null.
-                            // ReleaseMutex on a mutex this thread does not own throws
-                            // ApplicationException, which is not caught here.
-                            ReleaseMutex( memMutex );
+                            finally
+                            {
+                                // The mutex is released even if WaitMutex failed or the mutex is null.
+                                // ReleaseMutex on a mutex this thread does not own throws
+                                // ApplicationException, which is not caught here.
+                                ReleaseMutex( memMutex );
+                            }
                         }
                         break;
                     default:
                         {
                             WaitMutex( memMutex );
-                            SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, status);
-                            //他画面にエラー通知の為、情報共有
-                            int count = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
-                            ReleaseMutex( memMutex );
+                            int count;
+                            try
+                            {
+                                SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, status);
+                                //他画面にエラー通知の為、情報共有
+                                count = (int)SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                            }
+                            finally
+                            {
+                                ReleaseMutex( memMutex );
+                            }
                             // Logoff runs outside the mutex, so another process may register
                             // between the count and the logoff.
                             if (count <= 0)

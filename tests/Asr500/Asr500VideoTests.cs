@@ -80,6 +80,45 @@ namespace Lorvolin.Bus.Tests.Asr500
         }
 
         /// <summary>
+        /// A forced stop whose shared area table cannot be read (a malformed row) still releases the
+        /// table's mutex, so another thread can take it afterwards.
+        /// </summary>
+        [Fact]
+        public void Asr500ForcedStopReleasesTheMutexWhenTheTableFails()
+        {
+            Asr500Component recorder = (Asr500Component)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
+            EvVideo control = (EvVideo)recorder.NewVideoActiveX(EquipmentManager.GetChildCameraKeyCollection(m_fx.RecorderId).First().CameraId, "NW");
+            control.Tag = 0;
+            IForcedStop stop = (IForcedStop)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "ForcedStop").Command;
+            SharedMemoryName areas = SharedMemoryName.Live3SharedMem;
+            Mutex mutex = new Mutex();
+
+            using (MemoryMappedFile table = MemoryMappedFile.CreateOrOpen(areas.DisplayName(), 4096))
+            {
+                using (MemoryMappedViewStream view = table.CreateViewStream())
+                {
+                    byte[] row = System.Text.Encoding.UTF8.GetBytes(m_fx.RecorderId + ";not-a-uid;0;0=1;\n\0");
+                    view.Write(row, 0, row.Length);
+                }
+                Assert.True(stop.ForcedStop(new IVideoActiveX[] { control }, areas, 0, mutex, NetworkErrorStatus.NormalLogOff));
+                bool taken = System.Threading.Tasks.Task.Run(() =>
+                {
+                    bool got = mutex.WaitOne(0);
+                    if (got)
+                    {
+                        mutex.ReleaseMutex();
+                    }
+                    return got;
+                }).Result;
+                using (MemoryMappedViewStream view = table.CreateViewStream())
+                {
+                    view.Write(new byte[1], 0, 1);
+                }
+                Assert.True(taken, "the mutex was left held");
+            }
+        }
+
+        /// <summary>
         /// The viewer's clearing of a stopped area (ImageAreaUC2.ClearVideoImage): the played frame is drawn in the
         /// control's window and a snapshot holds it; after the play is stopped the window keeps it, and
         /// ClearVideoImage blanks it (pixels read from the screen).
