@@ -318,6 +318,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             long uid = 0;
             int EquipmentId = 0;
             int waitFlgCount = 0;
+            bool mutexHeld = false;
 
             try
             {
@@ -331,7 +332,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     case NetworkErrorStatus.Exception:
                         {
                             //ミューテックス獲得
-                            WaitMutex(memMutex, -1);
+                            mutexHeld = WaitMutex(memMutex, -1);
 
                             //画像ログオンしているかチェックする為、画像フラグを確認，0を設定したところで値を戻しておく
                             byte[] imgNo = new byte[4];
@@ -386,6 +387,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                             }
 
                             //ミューテックス開放
+                            mutexHeld = false;
                             ReleaseMutex(memMutex);
                         }
                         break;
@@ -393,7 +395,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     default:
 
                         //情報共有バージョンのログオフにて残ったゴミ掃除
-                        WaitMutex(memMutex, -1);
+                        mutexHeld = WaitMutex(memMutex, -1);
 
                         //対象プロセスのゴミを消す
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, uid);
@@ -433,6 +435,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                             ms.Close();
                         }
 
+                        mutexHeld = false;
                         _equipment.RecorderLogOff(networkErrorStatus, memMutex);
 
                         break;
@@ -447,6 +450,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             }
             catch (Exception ex)
             {
+                if (mutexHeld)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("Asr500", APLog.LogLevel.DEBUG, "LiveComponent.RecorderLogOffWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }
@@ -460,10 +467,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
         /// <param name="memMutex">ミューテックス名</param>
         private void RecorderCameraActiveOffWithInfoShare(SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
         {
+            bool mutexHeld = false;
+
             try
             {
                 //ミューテックス獲得
-                WaitMutex(memMutex, -1);
+                mutexHeld = WaitMutex(memMutex, -1);
 
                 //画像ログオンしているかチェックする為、画像フラグを確認，0を設定したところで値を戻しておく
                 byte[] waitFlg = new byte[2];
@@ -472,10 +481,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                 int WaitPos = (areaNo * 12) + 10;
                 SharedMemoryComponent.WriteMemoryMap(shareMemName, waitFlg, WaitPos, waitFlg.Length);
                 //ミューテックス開放
+                mutexHeld = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
+                if (mutexHeld)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 APLog.Print("Asr500", APLog.LogLevel.DEBUG, "LiveComponent.RecorderLogOffWithInfoShare() ★Exception ex=" + ex.ToString());
                 ExceptionManager.Instance.ThrowException(ex);
             }

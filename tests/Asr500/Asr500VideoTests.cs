@@ -80,18 +80,30 @@ namespace Lorvolin.Bus.Tests.Asr500
         }
 
         /// <summary>
-        /// A forced stop whose shared area table cannot be read (a malformed row) still releases the
-        /// table's mutex, so another thread can take it afterwards.
+        /// A forced stop or a live stop (an error stop and a normal one) whose shared area table cannot
+        /// be read (a malformed row) still releases the table's mutex, so another thread can take it
+        /// afterwards.
         /// </summary>
         [Fact]
-        public void Asr500ForcedStopReleasesTheMutexWhenTheTableFails()
+        public void Asr500StopsReleaseTheMutexWhenTheTableFails()
         {
             Asr500Component recorder = (Asr500Component)EquipmentManager.Instance.Equipments[m_fx.RecorderId];
             EvVideo control = (EvVideo)recorder.NewVideoActiveX(EquipmentManager.GetChildCameraKeyCollection(m_fx.RecorderId).First().CameraId, "NW");
             control.Tag = 0;
+            IVideoActiveX[] controls = { control };
             IForcedStop stop = (IForcedStop)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "ForcedStop").Command;
+            ILive live = (ILive)EquipmentManager.Instance.QueryCommand(m_fx.RecorderId, "Live").Command;
             SharedMemoryName areas = SharedMemoryName.Live3SharedMem;
             Mutex mutex = new Mutex();
+            Func<bool> free = () => System.Threading.Tasks.Task.Run(() =>
+            {
+                bool got = mutex.WaitOne(0);
+                if (got)
+                {
+                    mutex.ReleaseMutex();
+                }
+                return got;
+            }).Result;
 
             using (MemoryMappedFile table = MemoryMappedFile.CreateOrOpen(areas.DisplayName(), 4096))
             {
@@ -100,21 +112,17 @@ namespace Lorvolin.Bus.Tests.Asr500
                     byte[] row = System.Text.Encoding.UTF8.GetBytes(m_fx.RecorderId + ";not-a-uid;0;0=1;\n\0");
                     view.Write(row, 0, row.Length);
                 }
-                Assert.True(stop.ForcedStop(new IVideoActiveX[] { control }, areas, 0, mutex, NetworkErrorStatus.NormalLogOff));
-                bool taken = System.Threading.Tasks.Task.Run(() =>
-                {
-                    bool got = mutex.WaitOne(0);
-                    if (got)
-                    {
-                        mutex.ReleaseMutex();
-                    }
-                    return got;
-                }).Result;
+                Assert.True(stop.ForcedStop(controls, areas, 0, mutex, NetworkErrorStatus.NormalLogOff));
+                bool afterForcedStop = free();
+                live.StopLive(controls, NetworkErrorStatus.Exception, areas, 0, mutex, false);
+                bool afterErrorStop = free();
+                live.StopLive(controls, NetworkErrorStatus.NormalLogOff, areas, 0, mutex, false);
+                bool afterStop = free();
                 using (MemoryMappedViewStream view = table.CreateViewStream())
                 {
                     view.Write(new byte[1], 0, 1);
                 }
-                Assert.True(taken, "the mutex was left held");
+                Assert.Equal(new[] { true, true, true }, new[] { afterForcedStop, afterErrorStop, afterStop });
             }
         }
 
