@@ -46,6 +46,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             set { outTerminal = value; }
         }
 
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public AlarmSet Copy()
+        {
+            return (AlarmSet)this.MemberwiseClone();
+        }
     }
 
 }

@@ -34,5 +34,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             set { m_parCtrl = value; }
         }
 
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public CamPartition Copy()
+        {
+            return (CamPartition)this.MemberwiseClone();
+        }
     }
 }

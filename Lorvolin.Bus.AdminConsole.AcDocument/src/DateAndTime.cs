@@ -92,6 +92,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public DateAndTime()
         {
         }
+
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public DateAndTime Copy()
+        {
+            return (DateAndTime)this.MemberwiseClone();
+        }
     }
 
 }

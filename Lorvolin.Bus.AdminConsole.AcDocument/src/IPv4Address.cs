@@ -63,5 +63,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             get { return m_v4DhcpMode; }
             set { m_v4DhcpMode = value; }
         }
+
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public IPv4Address Copy()
+        {
+            return (IPv4Address)this.MemberwiseClone();
+        }
     }
 }

@@ -50,5 +50,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             set { m_1seqPreset = value; }
         }
 
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public Nw1Sequence Copy()
+        {
+            return (Nw1Sequence)this.MemberwiseClone();
+        }
     }
 }

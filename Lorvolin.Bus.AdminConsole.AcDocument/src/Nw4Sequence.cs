@@ -34,5 +34,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             set { m_4seqDuration = value; }
         }
 
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public Nw4Sequence Copy()
+        {
+            return (Nw4Sequence)this.MemberwiseClone();
+        }
     }
 }

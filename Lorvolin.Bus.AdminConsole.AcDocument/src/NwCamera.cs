@@ -138,5 +138,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             set { m_nwcamPassword = value; }
         }
 
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public NwCamera Copy()
+        {
+            return (NwCamera)this.MemberwiseClone();
+        }
     }
 }

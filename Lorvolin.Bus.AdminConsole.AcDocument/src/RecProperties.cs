@@ -792,7 +792,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public RecProperties()
         {
             // This default of 1 holds until InitFuncs writes property 1 from the shared encoding
-            // type.
+            // type, or Copy takes the source's value.
             m_CmnTelevisionEncodingType = 1;
             // A fresh instance starts unchanged.
             m_flgChanged = false;
@@ -895,6 +895,66 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             copyTargetObject.m_sysAutoTimeAdjMode = this.m_sysAutoTimeAdjMode;
             copyTargetObject.m_sysTimeAdjMasterHour = this.m_sysTimeAdjMasterHour;
             copyTargetObject.m_sysSummerTimeChgMode = this.m_sysSummerTimeChgMode;
+            copyTargetObject.m_CmnTelevisionEncodingType = this.m_CmnTelevisionEncodingType;
+
+            // Arrays of entries are copied entry by entry, so edits to the copy do not reach this
+            // instance. Null arrays are skipped.
+            if (null != m_sysDateTime)
+            {
+                copyTargetObject.m_sysDateTime = m_sysDateTime.Copy();
+            }
+            if (null != m_sysSummerTimes)
+            {
+                copyTargetObject.m_sysSummerTimes = Array.ConvertAll(m_sysSummerTimes, item => item.Copy());
+            }
+            if (null != m_eveTrmAlm)
+            {
+                copyTargetObject.m_eveTrmAlm = Array.ConvertAll(m_eveTrmAlm, item => item.Copy());
+            }
+            if (null != m_eveSiteAlm)
+            {
+                copyTargetObject.m_eveSiteAlm = Array.ConvertAll(m_eveSiteAlm, item => item.Copy());
+            }
+            if (null != m_schSpDay)
+            {
+                copyTargetObject.m_schSpDay = Array.ConvertAll(m_schSpDay, item => item.Copy());
+            }
+            if (null != NetworkCameras)
+            {
+                copyTargetObject.NetworkCameras = Array.ConvertAll(NetworkCameras, item => item.Copy());
+            }
+            if (null != m_camGroupTitle)
+            {
+                copyTargetObject.m_camGroupTitle = (string[])m_camGroupTitle.Clone();
+            }
+            if (null != m_cam1Sequence)
+            {
+                copyTargetObject.m_cam1Sequence = Array.ConvertAll(m_cam1Sequence, item => item.Copy());
+            }
+            if (null != m_cam4Sequence)
+            {
+                copyTargetObject.m_cam4Sequence = Array.ConvertAll(m_cam4Sequence, item => item.Copy());
+            }
+            if (null != m_netV4Ip)
+            {
+                copyTargetObject.m_netV4Ip = Array.ConvertAll(m_netV4Ip, item => item.Copy());
+            }
+            if (null != m_netPanpAddress)
+            {
+                copyTargetObject.m_netPanpAddress = (string[])m_netPanpAddress.Clone();
+            }
+            if (null != m_athAdmin)
+            {
+                copyTargetObject.m_athAdmin = (UserRegistUser)m_athAdmin.Copy();
+            }
+            if (null != m_athUser)
+            {
+                copyTargetObject.m_athUser = Array.ConvertAll(m_athUser, item => (UserRegistUserExt)item.Copy());
+            }
+            if (null != m_athHost)
+            {
+                copyTargetObject.m_athHost = Array.ConvertAll(m_athHost, item => (HostRegistUser)item.Copy());
+            }
 
             copyTargetObject.m_emeRecTime = this.m_emeRecTime;
 
@@ -958,8 +1018,6 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             copyTargetObject.m_netSnmpLoacation = this.m_netSnmpLoacation;
             copyTargetObject.m_netPanpProtNum = this.m_netPanpProtNum;
             copyTargetObject.m_netPanpReTryCnt = this.m_netPanpReTryCnt;
-            // Only the two authentication modes are copied here. The admin, user and host entries
-            // are not assigned in this method.
             copyTargetObject.m_athUserAuth = this.m_athUserAuth;
             copyTargetObject.m_athHostAuth = this.m_athHostAuth;
 
@@ -973,6 +1031,22 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             copyTargetObject.m_setupVer = this.m_setupVer;
             copyTargetObject.m_setupVerSum = this.m_setupVerSum;
+
+            copyTargetObject.m_NetDdnsMode = this.m_NetDdnsMode;
+            copyTargetObject.m_NetDdnsTr069Enable = this.m_NetDdnsTr069Enable;
+            copyTargetObject.m_NetDdnsViewNetEnable = this.m_NetDdnsViewNetEnable;
+            copyTargetObject.m_NetDdnsUpdateEnable = this.m_NetDdnsUpdateEnable;
+            copyTargetObject.m_NetDdnsTr069AccessInterval = this.m_NetDdnsTr069AccessInterval;
+            copyTargetObject.m_NetDdnsTr069RegistStatus = this.m_NetDdnsTr069RegistStatus;
+            copyTargetObject.m_NetDdnsTr069RecorderURL = this.m_NetDdnsTr069RecorderURL;
+            copyTargetObject.m_NetDdnsTr069ServiceURL = this.m_NetDdnsTr069ServiceURL;
+            copyTargetObject.m_NetDdnsViewNetAccessInterval = this.m_NetDdnsViewNetAccessInterval;
+            copyTargetObject.m_NetDdnsViewNetRegistStatus = this.m_NetDdnsViewNetRegistStatus;
+            copyTargetObject.m_NetDdnsViewNetRecorderURL = this.m_NetDdnsViewNetRecorderURL;
+            copyTargetObject.m_NetDdnsViewNetServiceURL = this.m_NetDdnsViewNetServiceURL;
+            copyTargetObject.m_NetDdnsUpdateAccessInterval = this.m_NetDdnsUpdateAccessInterval;
+            copyTargetObject.m_NetDdnsUpdateRegistStatus = this.m_NetDdnsUpdateRegistStatus;
+            copyTargetObject.m_NetDdnsUpdateHostName = this.m_NetDdnsUpdateHostName;
 
             #region コールバックテーブルのコピー
 

@@ -94,6 +94,22 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             }
         }
 
+        /// <summary>
+        /// Returns a separate instance of the same type whose camera entries are copies too.
+        /// </summary>
+        public RegistUser Copy()
+        {
+            RegistUser copy = (RegistUser)this.MemberwiseClone();
+            if (null != m_regusrCamPartition)
+            {
+                copy.m_regusrCamPartition = new CamPartition[m_regusrCamPartition.Length];
+                for (int index = 0; m_regusrCamPartition.Length > index; index++)
+                {
+                    copy.m_regusrCamPartition[index] = m_regusrCamPartition[index].Copy();
+                }
+            }
+            return copy;
+        }
     }
 
 }

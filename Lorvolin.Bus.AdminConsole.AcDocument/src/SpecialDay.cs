@@ -47,5 +47,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             set { m_spDate = value; }
         }
 
+        /// <summary>
+        /// Returns a separate instance holding the same values.
+        /// </summary>
+        public SpecialDay Copy()
+        {
+            return (SpecialDay)this.MemberwiseClone();
+        }
     }
 }

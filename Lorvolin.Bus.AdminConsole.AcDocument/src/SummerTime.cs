@@ -40,5 +40,16 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             this.m_summerIn = new DateAndTime();
             this.m_summerOut = new DateAndTime();
         }
+
+        /// <summary>
+        /// Returns a separate instance whose switch-in and switch-out points are copies too.
+        /// </summary>
+        public SummerTime Copy()
+        {
+            SummerTime copy = new SummerTime();
+            copy.m_summerIn = m_summerIn.Copy();
+            copy.m_summerOut = m_summerOut.Copy();
+            return copy;
+        }
     }
 }
