@@ -185,6 +185,17 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
             //PCMOR
             PcMorRectEditEventManager.Instance.DisconnectGetSnapShotEventHandler(GetSnapShotEventHandler);
         }
+
+        /// <summary>
+        /// タブを閉じる時: Init で通知マネージャーに登録したハンドラを外す
+        /// （外さないとマネージャーが参照を持ち続け、閉じたタブにも通知が届き、ファイナライザも走らない）
+        /// </summary>
+        public void DisconnectEventHandlers()
+        {
+            AlarmDeleteEventManager.Instance.DisconnectAlarmDeleteEventHandler(AlarmDeleteEventHandler);
+            ReturnEventManager.Instance.DisconnectReturnEventHandler(ReturnEventHandler);
+            PcMorRectEditEventManager.Instance.DisconnectGetSnapShotEventHandler(GetSnapShotEventHandler);
+        }
         #endregion 破棄
 
         #region メッソッド
@@ -228,8 +239,8 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.Controllers
                 AlarmDeleteEventManager.Instance.ConnectAlarmDeleteEventHandler(AlarmDeleteEventHandler);   //AlarmDeleteEvnet 2014/04/11
                 FaceTrackEventManager.Instance.ConnectFaceTrackEventHandler(FaceTrackEventHandler);   // 20121201 ReceiveStreamの処理変更に伴い修正
                 ReturnEventManager.Instance.ConnectReturnEventHandler(ReturnEventHandler);
-                // This is disconnected in the finalizer, so the manager's reference to this
-                // handler must be released before the finalizer can run.
+                // These are disconnected when the tab closes (DisconnectEventHandlers); the
+                // face-track manager has no disconnect, so that handler stays registered.
                 PcMorRectEditEventManager.Instance.ConnectGetSnapShotEventHandler(GetSnapShotEventHandler);   //DisplayPartsRectEditEventManager
             }
 

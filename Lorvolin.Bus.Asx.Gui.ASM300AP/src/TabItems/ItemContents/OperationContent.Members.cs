@@ -521,6 +521,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASM300AP.TabItems.ItemContents
         public void ItemTabClosing()
         {
             TerminateChildControl();
+            _commonControl.DisconnectEventHandlers();
             if (_tabName == TabNameType.LIVE && _tabGrpId >= TAB_GRPID_MIM)
             {
                 LiveIpIndex.Set(_tabGrpId - TAB_GRPID_MIM, false);
