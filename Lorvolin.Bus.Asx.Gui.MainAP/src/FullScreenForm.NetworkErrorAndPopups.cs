@@ -89,7 +89,7 @@ namespace Lorvolin.Bus.Asx.Gui.MainAP
                 allIP_SendMessage(WM_MAIN_P_FISHEYE_RECEIVE_CHANGE, e.EquipmentId, (IntPtr)(e.CameraId));
 
                 // The area to check depends on the layout mode: FourB uses 2, FourC uses 16, FourD
-                // uses WMP_MAIN_P_CAM_AUTO_PATROL as the index, and any other mode uses 0.
+                // uses 18 (its top-left area), and any other mode uses 0.
                 int SelectArea = 0;
                 switch (AreaMode)
                 {
