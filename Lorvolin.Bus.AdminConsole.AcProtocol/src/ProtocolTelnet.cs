@@ -512,7 +512,8 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 				{
 					throw (new AdminConsoleException(STATUS_ERR_WAITRESP));
 				}
-                if (0 <= sTemp.IndexOf("login", StringComparison.CurrentCultureIgnoreCase))
+                // A login prompt or message after the password means failure; the "Last login:" banner of a success does not.
+                if (System.Text.RegularExpressions.Regex.IsMatch(sTemp, "(?<!last )login", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 {
                     throw (new AdminConsoleException(STATUS_ERR_WAITRESP));
                 }

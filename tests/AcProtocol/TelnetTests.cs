@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Tests.AcProtocol
     {
         private const string Prompt = "admin$ ";
 
-        private static Thread StartShell(TcpListener listener)
+        private static Thread StartShell(TcpListener listener, string greeting = "")
         {
             Thread thread = new Thread(() =>
             {
@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Tests.AcProtocol
                         Thread.Sleep(2000);
                         return;
                     }
-                    Write(stream, "\r\n" + Prompt);
+                    Write(stream, "\r\n" + greeting + Prompt);
                     string command;
                     while (null != (command = ReadLine(stream, true)))
                     {
@@ -97,6 +97,21 @@ namespace Lorvolin.Bus.Tests.AcProtocol
             string res = null;
             Assert.Equal(200, telnet.SendCommand("uname\r", 1500, ref res));
             Assert.Contains("AC-REC 1.0", res);
+            telnet.Disconnect();
+            listener.Stop();
+        }
+
+        [Fact]
+        public void LogsInWhenTheShellReportsTheLastLogin()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartShell(listener, "Last login: Mon Jan  1 09:00:00 2024 from 192.168.0.10\r\n");
+            ProtocolTelnet telnet = new ProtocolTelnet();
+            string banner = string.Empty;
+            int ret = telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 9000, "admin", "secret", Prompt, ref banner);
+            Assert.Equal(200, ret);
+            Assert.True(telnet.IsConnected());
             telnet.Disconnect();
             listener.Stop();
         }
