@@ -1186,10 +1186,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 			try 
 			{
                 int n = ((TcpClient)(ar.AsyncState)).Client.EndSend(ar);
-                this.Lock(false, LockType.SendPacket);
 			} catch (Exception excep) 
 			{
 				System.Diagnostics.Debug.WriteLine(excep.ToString());
+			} finally
+			{
+                this.Lock(false, LockType.SendPacket);
 			}
 		}
 		

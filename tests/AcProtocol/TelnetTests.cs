@@ -36,6 +36,11 @@ namespace Lorvolin.Bus.Tests.AcProtocol
                     string command;
                     while (null != (command = ReadLine(stream, true)))
                     {
+                        if ("reset" == command)
+                        {
+                            client.LingerState = new LingerOption(true, 0);
+                            return;
+                        }
                         Write(stream, ("uname" == command ? "AC-REC 1.0" : "unknown") + "\r\n" + Prompt);
                     }
                 }
@@ -112,6 +117,26 @@ namespace Lorvolin.Bus.Tests.AcProtocol
             int ret = telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 9000, "admin", "secret", Prompt, ref banner);
             Assert.Equal(200, ret);
             Assert.True(telnet.IsConnected());
+            telnet.Disconnect();
+            listener.Stop();
+        }
+
+        [Fact]
+        public void CommandAfterTheShellResetsDoesNotHang()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartShell(listener);
+            ProtocolTelnet telnet = new ProtocolTelnet();
+            string banner = string.Empty;
+            Assert.Equal(200, telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 9000, "admin", "secret", Prompt, ref banner));
+
+            string res = null;
+            telnet.SendCommand("reset\r", 1000, ref res);
+            Thread command = new Thread(() => telnet.SendCommand("uname\r", 1000, ref res));
+            command.IsBackground = true;
+            command.Start();
+            Assert.True(command.Join(10000));
             telnet.Disconnect();
             listener.Stop();
         }
