@@ -1455,7 +1455,12 @@ namespace Lorvolin.Bus.AdminConsole.AcProtocol
 					{
 						cOpt._allowOption = true;
                         this._telnetOption._responsed = true;
+                        command.Add(TELNET_WILL);
 					} 
+					else 
+					{
+                        command.Add(TELNET_WONT);
+					}
 				} 
 				else 
 				{

@@ -41,6 +41,19 @@ namespace Lorvolin.Bus.Tests.AcProtocol
                             client.LingerState = new LingerOption(true, 0);
                             return;
                         }
+                        if ("opt" == command)
+                        {
+                            // DO NEW-ENVIRON, which the client does not support, so it must answer WONT.
+                            Thread.Sleep(300);
+                            stream.Write(new byte[] { 255, 253, 39 }, 0, 3);
+                            byte[] answer = new byte[3];
+                            for (int i = 0; i < 3; i++)
+                            {
+                                answer[i] = (byte)stream.ReadByte();
+                            }
+                            Write(stream, (255 == answer[0] && 252 == answer[1] && 39 == answer[2] ? "refused" : "bad") + "\r\n" + Prompt);
+                            continue;
+                        }
                         Write(stream, ("uname" == command ? "AC-REC 1.0" : "unknown") + "\r\n" + Prompt);
                     }
                 }
@@ -117,6 +130,23 @@ namespace Lorvolin.Bus.Tests.AcProtocol
             int ret = telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 9000, "admin", "secret", Prompt, ref banner);
             Assert.Equal(200, ret);
             Assert.True(telnet.IsConnected());
+            telnet.Disconnect();
+            listener.Stop();
+        }
+
+        [Fact]
+        public void RefusesAnUnsupportedOptionWithWont()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            StartShell(listener);
+            ProtocolTelnet telnet = new ProtocolTelnet();
+            string banner = string.Empty;
+            Assert.Equal(200, telnet.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, 9000, "admin", "secret", Prompt, ref banner));
+
+            string res = null;
+            Assert.Equal(200, telnet.SendCommand("opt\r", 2000, ref res));
+            Assert.Contains("refused", res);
             telnet.Disconnect();
             listener.Stop();
         }
