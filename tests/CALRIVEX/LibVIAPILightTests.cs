@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using CALRIVEX.Lib.VIApi;
 using VideoServerStandIn;
@@ -76,6 +78,33 @@ namespace Lorvolin.Bus.Tests.CALRIVEX
                 Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(avi, 0, 4));
                 api.Close();
             }
+        }
+
+        /// <summary>
+        /// UserVIAPI.SaveImage with no picture or an unsupported extension leaves the file there.
+        /// UserVIAPI's constructor stops at gdi32 under Mono (README), so it runs up to there.
+        /// </summary>
+        [Fact]
+        public void SaveImageKeepsTheFileItCannotWrite()
+        {
+            UserVIAPI view = (UserVIAPI)FormatterServices.GetUninitializedObject(typeof(UserVIAPI));
+            GC.SuppressFinalize(view);
+            try { typeof(UserVIAPI).GetConstructor(Type.EmptyTypes).Invoke(view, null); } catch (TargetInvocationException) { }
+            object server = FormatterServices.GetUninitializedObject(typeof(VISvr));
+            GC.SuppressFinalize(server);
+            typeof(UserVIAPI).GetField("viServer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, server);
+            string file = Path.Combine(_dir, "snap.bmp");
+            File.WriteAllText(file, "kept");
+
+            Assert.NotEqual(0, view.SaveImage(file));
+            Assert.True(File.Exists(file));
+
+            typeof(UserVIAPI).GetField("DispImage", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, new System.Drawing.Bitmap(4, 4).GetHbitmap());
+            File.Copy(file, Path.ChangeExtension(file, ".png"));
+            Assert.NotEqual(0, view.SaveImage(Path.ChangeExtension(file, ".png")));
+            Assert.True(File.Exists(Path.ChangeExtension(file, ".png")));
+            Assert.Equal(0, view.SaveImage(file));
+            Assert.NotEqual("kept", File.ReadAllText(file));
         }
 
         [Fact]

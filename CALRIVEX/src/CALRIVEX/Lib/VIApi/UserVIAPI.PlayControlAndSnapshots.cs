@@ -723,9 +723,9 @@ namespace CALRIVEX.Lib.VIApi
         }
         /// <summary>
         /// Saves the current picture to FileName. Only .bmp and the JPEG extensions are written,
-        /// matched without regard to case. Any other extension returns 0 without writing, yet an
-        /// existing file with that name has already been deleted by then. A null FileName throws
-        /// and is reported as an Exception error.
+        /// matched without regard to case. Any other extension, or a display with no picture,
+        /// returns an error before an existing file with that name is touched. A null FileName
+        /// throws and is reported as an Exception error.
         /// </summary>
         public int SaveImage(string FileName)
         {
@@ -757,6 +757,16 @@ namespace CALRIVEX.Lib.VIApi
                 if (!System.IO.Directory.Exists(strDir))
                 {
                     return setEventError(ErrorType.DirectoryNotExist, "[" + strDir + "]", null);
+                }
+
+                if (!System.Array.Exists(new[] { ".bmp", ".jpg", ".jpeg", ".jpe", ".jfif", ".jfi", ".jif" }, e => System.String.Compare(strExt, e, true) == 0))
+                {
+                    return setEventError(ErrorType.ParameterError, "Not supported file ext. [" + FileName + "]", null);
+                }
+
+                if (!IsExistSnapShotImage())
+                {
+                    return setEventError(ErrorType.APIError, "No image. [SaveImage]", null);
                 }
 
                 // Deletes an existing file first, so Save writes a new file rather than failing on
