@@ -80,6 +80,20 @@ namespace Lorvolin.Bus.Tests.CALRIVEX
             }
         }
 
+        [Fact]
+        public void DownloadTheServerRefusesIsAnError()
+        {
+            using (LibVIAPILight api = Connect("secret"))
+            {
+                Assert.Equal(0, api.Open());
+                // The session stays logged on; the download request carries a password the server refuses.
+                api.Password = "changed";
+                Assert.Equal((int)LibVIAPILight.ErrorType.DownloadError,
+                    api.Download(12, "2024/05/01 00:30:00U", "2024/05/01 02:00:00U", 0x104, Path.Combine(_dir, "clip.avi")));
+                api.Close();
+            }
+        }
+
         /// <summary>
         /// UserVIAPI.SaveImage with no picture or an unsupported extension leaves the file there.
         /// UserVIAPI's constructor stops at gdi32 under Mono (README), so it runs up to there.

@@ -774,7 +774,12 @@ namespace CALRIVEX.Lib.VIApi
                 downloadInfo.end = EndDT;
                 downloadInfo.filepath = fileName;
                 myStateChange(MyStateType.DOWNLOAD_DOWNLOADING);
-                download((int)CameraID, StartDT, EndDT, fileName);
+                err = download((int)CameraID, StartDT, EndDT, fileName);
+                if (err != 0)
+                {
+                    myStateChange(MyStateType.NO_OPERATION);
+                    return err;
+                }
 
                 // Polling starts only after StartDownload has been called. The timer stops itself
                 // when IsDownloading turns false.
@@ -2534,7 +2539,7 @@ namespace CALRIVEX.Lib.VIApi
             end = end.AddMinutes(Offset);
 
             // The credentials are passed decoded through the public properties. A false return is
-            // reported as DownloadError, and Download still starts its polling timer.
+            // reported as DownloadError, which Download returns without starting its polling timer.
             bool brtl = viServer.StartDownload(camera, UserName, Password, IPAddr, Port, start, end, filepath, 0, false, false);
 
             if (brtl == false)

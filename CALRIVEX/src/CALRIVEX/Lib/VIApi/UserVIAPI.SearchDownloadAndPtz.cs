@@ -278,7 +278,12 @@ namespace CALRIVEX.Lib.VIApi
             // The state must be DOWNLOAD_DOWNLOADING before the timer starts. The timer only moves
             // to DOWNLOAD_COMPLETE from this state.
             myStateChange(MyStateType.DOWNLOAD_DOWNLOADING);
-            download((int)CameraID, StartDT, EndDT, fileName);
+            ret = download((int)CameraID, StartDT, EndDT, fileName);
+            if (ret != 0)
+            {
+                myStateChange(MyStateType.NO_OPERATION);
+                return ret;
+            }
             TimerDownloadCheck.Start();
 
             return ret;
