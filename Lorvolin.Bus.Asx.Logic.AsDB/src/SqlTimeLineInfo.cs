@@ -1363,6 +1363,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     {
                         while (reader.Read())
                         {
+                            // An equipment with no range rows gives one row of NULLs; it adds nothing.
+                            if (reader["PERIOD_START"] is DBNull)
+                            {
+                                break;
+                            }
 
                             TimeLineColRangeResult dataResult = new TimeLineColRangeResult();
                             try
