@@ -74,7 +74,12 @@ namespace Lorvolin.Bus.Asx.FW.Common
         /// <summary>読み込み処理</summary>
         private void Load()
         {
-            LoadRecorderSetting();
+            // Without RecorderSetting.xml (logged) there is nothing to load or merge, and the
+            // resolution lookups find no file.
+            if (!LoadRecorderSetting())
+            {
+                return;
+            }
             LoadRecorderSettingResolution();
 
             NumberStyles styles = NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands;
