@@ -441,8 +441,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                     {
                         float xmlVersion = GetXmlVersion(dispCatalogName);
                         // The version passed here is the one already in the catalogue, not the
-                        // incoming one. A special model at catalogue version 9 or higher only
-                        // loses its existing entry, and the incoming entry is not added.
+                        // incoming one. A special model at catalogue version 9 or higher has its
+                        // existing entry replaced by the incoming one, whatever their versions.
                         if (CheckSpecialDispCatalogName(dispCatalogName, xmlVersion))
                         {
                             //特殊型番はリアル型番またはバージョンが重複している場合に適用しない
@@ -461,6 +461,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                                     }
                                 }
                             }
+                            _xmlInfoDictionary[pair.Key] = pair.Value;
                             continue;
                         }
                         foreach (KeyValuePair<string, CapabilityInfoItem> capability in _xmlInfoDictionary)
