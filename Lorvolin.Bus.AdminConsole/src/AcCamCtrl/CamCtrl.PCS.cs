@@ -490,7 +490,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 							ida = idaWork;
 							iTotalE = iTotalEWork;
 						}
-						else
+						else if (0 == iNumberOfScene_Total)
 						{
 							ida = 0;
 							iTotalE = 0;
@@ -846,7 +846,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl			// VS2010移行対応
 							ida = idaWork;
 							iTotalE = iTotalEWork;
 						}
-						else
+						else if (0 == iNumberOfScene_Total)
 						{
 							ida = 0;
 							iTotalE = 0;

@@ -133,9 +133,8 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             totalCamNum = setNum + totalCamNum; // データ部合計
                         }
 
-                        // A null value item or a zero running total resets both camera header
-                        // fields to zero. Only the last iteration's result is written to the
-                        // header.
+                        // A null value item is skipped; both camera header fields stay zero
+                        // until an item is counted.
                         if (null != (byte[])bCamEvrList[i] && totalCamNum != 0)
                         {
                             addNumAry = (byte[])numDataList[i];
@@ -147,7 +146,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCamCtrl
                             camDataSize = (totalSize + netSize);  // ネット部取得
                             camNumSize = ((sizeNumAry.Length) + (bset_check.Length - 1) + addNumAry.Length + camNumSize);// データ部ファイルサイズ
                         }
-                        else
+                        else if (0 == totalCamNum)
                         {
                             camDataSize = 0;
                             camNumSize = 0;
