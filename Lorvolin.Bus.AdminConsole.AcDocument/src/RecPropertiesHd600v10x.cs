@@ -123,7 +123,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             {
                 m_schSpDay[i] = new SpecialDay();
             }
-            // Filled with zeros by the runtime and not copied by this class's Copy.
+            // Filled with zeros by the runtime.
             this.m_SchCamResolution = new byte[BMCLibrary.N_RESOLUTION_COUNT];  
 
             //画面表示準備モード設定定義エリアの作成
@@ -334,12 +334,20 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             hd600Obj.m_RecEmbeddedTitle = this.m_RecEmbeddedTitle;
             hd600Obj.m_RecEmbeddedTimeDate = this.m_RecEmbeddedTimeDate;
 
+            // 簡易設定
+            hd600Obj.m_SimpleChangeFlag = this.m_SimpleChangeFlag;
+            hd600Obj.m_SimpleResolution = this.m_SimpleResolution;
+            hd600Obj.m_SimpleTimeTable = Array.ConvertAll(this.m_SimpleTimeTable, item => item.Copy());
+
             hd600Obj.m_AudioAudio1 = this.m_AudioAudio1;
             hd600Obj.m_AudioAudio2 = this.m_AudioAudio2;
             hd600Obj.m_AudioAudio3 = this.m_AudioAudio3;
             hd600Obj.m_AudioRcvIntForPC = this.m_AudioRcvIntForPC;
             hd600Obj.m_AudioAudio4 = this.m_AudioAudio4;
             hd600Obj.m_EmeRecResolution = this.m_EmeRecResolution;
+            // 緊急録画定義エリアのオブジェクトコピー
+            hd600Obj.m_emeRecCam = Array.ConvertAll(this.m_emeRecCam,
+                item => new EmeRecordingHD600 { RecRate = item.RecRate, RecQuality = item.RecQuality });
             
             hd600Obj.m_EveAlarmAutoReset = this.m_EveAlarmAutoReset;
             hd600Obj.m_EveAlarmDisarmTime = this.m_EveAlarmDisarmTime;
@@ -433,6 +441,17 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     }
                 }
             }
+            //スケジュールタイマの定義エリアのコピー
+            // The target's constructor built its own table of the same shape, so each of its
+            // entries takes this entry's values.
+            for (int i = 0; i < this.m_schTimeTable.GetLength(0); i++)
+            {
+                for (int j = 0; j < this.m_schTimeTable.GetLength(1); j++)
+                {
+                    hd600Obj.m_schTimeTable[i, j].op_Assign(this.m_schTimeTable[i, j]);
+                }
+            }
+            hd600Obj.m_SchCamResolution = (byte[])this.m_SchCamResolution.Clone();
 
             hd600Obj.m_CamTimePosition = this.m_CamTimePosition;
             hd600Obj.m_CamTitlePosition = this.m_CamTitlePosition;
@@ -487,6 +506,8 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                     this.m_DispMon2LiveSequence[i].Copy();
             }
             hd600Obj.m_DispMon2SequenceTiming = this.m_DispMon2SequenceTiming;
+            hd600Obj.m_DispCamtitleDisplay = (string[])this.m_DispCamtitleDisplay.Clone();
+            hd600Obj.m_DispCamtitleEmbeddedRec = (string[])this.m_DispCamtitleEmbeddedRec.Clone();
 
             hd600Obj.m_DispNetMethodSequence = this.m_DispNetMethodSequence;
 
@@ -516,6 +537,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 
             //サーバ SMTPサーバ転送ポート番号:m_srvMailSmtpPort
             hd600Obj.m_srvMailSmtpPort = this.m_srvMailSmtpPort;
+            //サーバ通知E-Mail送信先:m_srvMailToAddress
+            hd600Obj.m_srvMailToAddress = Array.ConvertAll(this.m_srvMailToAddress,
+                item => new MailDestination { MailAddress = item.MailAddress, ErrorMail = item.ErrorMail, AlarmMail = item.AlarmMail });
           
             //ネットワークカメラ制御接続機器:m_NetCamCtrlComp
             hd600Obj.m_NetCamCtrlComp = (byte[])this.m_NetCamCtrlComp.Clone();
@@ -574,6 +598,22 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             hd600Obj.m_mainHDDAutoDel = this.m_mainHDDAutoDel;
             //イベント的取:セイフティモード
             hd600Obj.m_mainSafetyMode = this.m_mainSafetyMode;
+
+            //認証 レベル操作:m_athLevel
+            hd600Obj.m_athLevel = Array.ConvertAll(this.m_athLevel, item => new Nd4LevelPermitItem
+            {
+                Setup = item.Setup, CamSetup = item.CamSetup, UserSetup = item.UserSetup, Maintenance = item.Maintenance,
+                CamCtrl = item.CamCtrl, ErrorLog = item.ErrorLog, AccessLog = item.AccessLog, EventLog = item.EventLog,
+                NWLog = item.NWLog, AlarmReset = item.AlarmReset, AlarmSpnd = item.AlarmSpnd, ManualRec = item.ManualRec,
+                Play = item.Play, SimpleSetup = item.SimpleSetup, NwSetup = item.NwSetup, ServerSetup = item.ServerSetup,
+                ErrorReset = item.ErrorReset, Copy = item.Copy,
+            });
+            //ネットワーク認証ユーザ登録 追加情報
+            hd600Obj.m_UsrBaseFrontPanelAutoLoginUser = this.m_UsrBaseFrontPanelAutoLoginUser;
+            hd600Obj.m_UsrBaseFrontPanelAutoLogin = this.m_UsrBaseFrontPanelAutoLogin;
+            hd600Obj.m_UsrBaseFrontPanelAutoLogout = this.m_UsrBaseFrontPanelAutoLogout;
+            hd600Obj.m_UsrBaseFrontPanelQuickLogin = this.m_UsrBaseFrontPanelQuickLogin;
+            hd600Obj.m_UsrBasePSDataPSDuser = this.m_UsrBasePSDataPSDuser;
             
 
             //存在テーブルを使用するプロパティのコピー
