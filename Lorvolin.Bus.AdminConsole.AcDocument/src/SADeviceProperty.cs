@@ -1167,8 +1167,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
 
                     int nVal = 0;
 
-                    // Text that does not parse as a number still returns the success code, and in
-                    // that case propertyValue is left unchanged.
+                    // Text that does not parse as a number is refused like a number out of range.
                     if (true == int.TryParse(propertyString, out nVal))
                     {
                         if ((opList[0] <= nVal) && (opList[1] >= nVal))
@@ -1179,6 +1178,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument {
                         {
                             return (MakeDllRetCode(19003, 19007));
                         }
+                    }
+                    else
+                    {
+                        return (MakeDllRetCode(19003, 19007));
                     }
 
                     return (MakeDllRetCode(19000, 19000));
