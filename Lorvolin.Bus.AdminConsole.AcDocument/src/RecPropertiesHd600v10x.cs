@@ -696,7 +696,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // The constructor allocates default arrays. Most array fields are then replaced by
             // copies from the source, while fields not handled by either Copy keep those defaults.
             RecPropertiesHd600v10x copyRec 
-                = new RecPropertiesHd600v10x();
+                = (RecPropertiesHd600v10x)Activator.CreateInstance(GetType());
             // The base copy runs first so this class's Copy can overwrite or add to what the base
             // set. Swapping the order could let base values replace the HD600-specific ones.
             base.Copy(copyRec);

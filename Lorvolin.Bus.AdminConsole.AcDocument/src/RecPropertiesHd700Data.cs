@@ -40,6 +40,13 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             m_SchCamMaxRecRate = new byte[4];
         }
 
+		/// <summary>指定したオブジェクトのフィールドデータをコピーする（最大記録レートを加える）</summary>
+		protected override void Copy(RecProperties copyTargetObject)
+		{
+			base.Copy(copyTargetObject);
+			((RecPropertiesHd700v10x)copyTargetObject).m_SchCamMaxRecRate = (byte[])this.m_SchCamMaxRecRate.Clone();
+		}
+
 		// ***** ここから[RecPropertiesData.Initialize]でコールされる関数 *****
 		/// <summary>
 		/// 各プロパティの[EISUAdmin.GetValueForSetValueList]コールバック関数初期化

@@ -97,5 +97,16 @@ namespace Lorvolin.Bus.Tests.AcDocument
             copy.SetValue((int)K.UsrLevelSetup, 0, false);
             Assert.Equal(expected, Hd600Values(props));
         }
+
+        [Fact]
+        public void Hd700CopyKeepsTheMaximumRatesOfItsOwnClass()
+        {
+            RecProperties props = new RecPropertiesHd700v22x();
+            props.InitFuncs(false);
+            props.SetValue((int)K.SchCamMaxRecRate, 1, 5);
+            int rate = 0;
+            Assert.Equal(0, props.Copy().GetValue((int)K.SchCamMaxRecRate, 1, ref rate));
+            Assert.Equal(5, rate);
+        }
     }
 }
