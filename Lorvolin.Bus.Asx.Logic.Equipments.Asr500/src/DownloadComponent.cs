@@ -510,8 +510,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 			List<string> existFileList = new List<string>();
 			try
 			{
-				// Every file is skipped when Open fails, but the final event is still raised
-				// unless a stop was requested.
+				// When Open fails every file is reported as failed, and the final event is still
+				// raised unless a stop was requested.
 				if (_evAPI.Open() == 0)
 				{
 					// ダウンロード開始
@@ -658,6 +658,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 						FtpDownloadEvent(new DownloadEventArgs(saveFileName, downloadStatus, _downloadFileName.Length));
 					}
 					_evAPI.Close();
+				}
+				else
+				{
+					foreach (string saveFile in _saveFileName)
+					{
+						FtpDownloadEvent(new DownloadEventArgs(saveFile.Substring(saveFile.LastIndexOf("\\") + 1,
+							saveFile.LastIndexOf(".") - (saveFile.LastIndexOf("\\") + 1)) + ImageFileExtension, DownloadStatus.Failed, _downloadFileName.Length));
+					}
 				}
 
 				// 処理中断フラグ

@@ -631,9 +631,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.VI
                     // are caught inside it.
                     this._viAPI.Close();
                 }
+                else
+                {
+                    foreach (string saveFile in this._saveFileName)
+                    {
+                        this.FtpDownloadEvent(new DownloadEventArgs(saveFile.Substring(saveFile.LastIndexOf('\\') + 1,
+                            saveFile.LastIndexOf('.') - (saveFile.LastIndexOf('\\') + 1)) + ImageFileExtension, DownloadStatus.DOWNLOAD_ERROR, this._downloadFileName.Length));
+                    }
+                }
 
-                // The final event is sent even when Open failed and nothing was downloaded, but it
-                // is suppressed after a stop.
+                // The final event is sent even when Open failed, after each file is reported as
+                // failed, but it is suppressed after a stop.
                 if (!this._stopFlg)
                 {
                     this.FtpDownloadFinalEvent(new DownloadFinalEventArgs(viewerErrorStatus));

@@ -162,6 +162,41 @@ namespace Lorvolin.Bus.Tests.Asr500
         }
 
         /// <summary>
+        /// Downloads the first four minutes of the recorded span of channel 1 into a new folder and returns
+        /// the file events; with stop, the download is stopped as soon as it is started.
+        /// </summary>
+        private static List<DownloadEventArgs> Download(IFtpDownload download, bool stop)
+        {
+            Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
+                new AsDateTime(Asr500Fixture.Day.AddHours(10)), new AsDateTime(Asr500Fixture.Day.AddHours(10).AddMinutes(4)), false, EXTENSION.N3R);
+            List<DownloadEventArgs> progress = new List<DownloadEventArgs>();
+            ManualResetEvent downloaded = new ManualResetEvent(false);
+            download.DownloadEvent += (s, e) => { lock (progress) { progress.Add(e); } };
+            download.DownloadFinalEvent += (s, e) => downloaded.Set();
+            string folder = Path.Combine(Path.GetTempPath(), "asr500dl_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            download.StartDownloadFiles(names, folder, false, false, false);
+            if (stop)
+            {
+                download.StopDownloadFiles();
+            }
+            for (Stopwatch wait = Stopwatch.StartNew(); !downloaded.WaitOne(20) && wait.ElapsedMilliseconds < (stop ? 3000 : 60000);)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+            Directory.Delete(folder, true);
+            return progress;
+        }
+
+        /// <summary>A download from a recorder that refuses the log-on reports its file as failed.</summary>
+        [Fact]
+        public void Asr500DownloadFromARefusingRecorderReportsTheFileFailed()
+        {
+            List<DownloadEventArgs> progress = Download(new DownloadComponent(EquipmentManager.Instance.Equipments[m_fx.RefusedId]), false);
+            Assert.Equal(DownloadStatus.Failed, progress.Single().ResultDownloadFilesStatus);
+        }
+
+        /// <summary>
         /// The ASR500 recorder log lists (on an ASR500 made as EquipmentManager makes it) are read from the
         /// recorder's log page (HTTP on its host and port) in the session of its log-on; the network log's
         /// protocol and message codes are named from aplxml\LogNoList.xml, a refused log-on's link error

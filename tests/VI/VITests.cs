@@ -291,6 +291,25 @@ namespace Lorvolin.Bus.Tests.VI
             Assert.Equal(new[] { VIFixture.ServerCamera + ":cmdPanRight", VIFixture.ServerCamera + ":cmdPanRightStop" }, seen);
         }
 
+        /// <summary>A download from a video server that refuses the log-on reports its file as failed.</summary>
+        [Fact]
+        public void VIDownloadFromARefusingServerReportsTheFileFailed()
+        {
+            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(m_fx.RefusedId, "Download").Command;
+            Collection<string> names = download.GetDownloadFileNames(new[] { 1 },
+                new AsDateTime(VIFixture.Day.AddHours(10)), new AsDateTime(VIFixture.Day.AddHours(10).AddMinutes(4)), false, EXTENSION.N3R);
+            List<DownloadEventArgs> progress = new List<DownloadEventArgs>();
+            ManualResetEvent downloaded = new ManualResetEvent(false);
+            download.DownloadEvent += (s, e) => { lock (progress) { progress.Add(e); } };
+            download.DownloadFinalEvent += (s, e) => downloaded.Set();
+            download.StartDownloadFiles(names, m_fx.Dir, false, false, false);
+            for (Stopwatch wait = Stopwatch.StartNew(); !downloaded.WaitOne(20) && wait.ElapsedMilliseconds < 60000;)
+            {
+                System.Windows.Forms.Application.DoEvents();
+            }
+            Assert.Equal(DownloadStatus.DOWNLOAD_ERROR, progress.Single().ResultDownloadFilesStatus);
+        }
+
         /// <summary>A wrong password is refused: the log-on fails without a UID.</summary>
         [Fact]
         public void VILogOnWithAWrongPasswordFails()
