@@ -520,7 +520,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 						// 処理中断フラグ
 						if (_stopFlg)
 						{
-							return;
+							break;
 						}
 						// Rebuilds the bare saved name from the full path so progress events
 						// report the file name without its folder.
@@ -540,7 +540,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 
 							if (_stopFlg)
 							{
-								return;
+								break;
 							}
 							int retAPI = 0;
 
@@ -649,7 +649,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 						{
 							// A stop after a finished file deletes it, and no final event follows.
 							DeleteFile(_saveFileName[I]);
-							return;
+							break;
 						}
 
 						APLog.Print("Asr500",

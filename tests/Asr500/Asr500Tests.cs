@@ -196,6 +196,15 @@ namespace Lorvolin.Bus.Tests.Asr500
             Assert.Equal(DownloadStatus.Failed, progress.Single().ResultDownloadFilesStatus);
         }
 
+        /// <summary>A download started again after a stopped one downloads the clip.</summary>
+        [Fact]
+        public void Asr500DownloadAfterAStoppedOneSucceeds()
+        {
+            IFtpDownload download = new DownloadComponent(EquipmentManager.Instance.Equipments[m_fx.RecorderId]);
+            Download(download, true);
+            Assert.Equal(DownloadStatus.Succeeded, Download(download, false).Last().ResultDownloadFilesStatus);
+        }
+
         /// <summary>
         /// The ASR500 recorder log lists (on an ASR500 made as EquipmentManager makes it) are read from the
         /// recorder's log page (HTTP on its host and port) in the session of its log-on; the network log's
